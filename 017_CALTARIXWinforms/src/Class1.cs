@@ -1,0 +1,9 @@
+namespace CALTARIX.Winforms
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    class Class1
+    {
+    }
+}

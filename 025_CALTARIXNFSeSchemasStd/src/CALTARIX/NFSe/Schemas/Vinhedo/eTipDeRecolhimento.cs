@@ -1,0 +1,10 @@
+namespace CALTARIX.NFSe.Schemas.Vinhedo {
+	/// <summary>
+	/// Zero-based, unlike the Campinas, Americana and Jaguariuna lists, so default is A_Receber and
+	/// the same name maps to a different number.
+	/// </summary>
+	public enum eTipDeRecolhimento {
+		A_Receber = 0,
+		Retido_Na_Fonte = 1
+	}
+}

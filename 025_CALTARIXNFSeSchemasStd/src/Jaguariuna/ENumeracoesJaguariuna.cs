@@ -1,0 +1,82 @@
+namespace CALTARIX.NFSe.Schemas.Std.Jaguariuna {
+	/// <summary>
+	/// Starts at 1; these seven values differ in order and count from eNaturezaOperacao, so the two
+	/// are not interchangeable by value.
+	/// </summary>
+	public enum eExigibilidadeISS {
+		exigivel = 1,
+		nao_incidencia = 2,
+		isencao = 3,
+		exportacao = 4,
+		imunidade = 5,
+		exigibilidade_suspensa_por_decisao_judicial = 6,
+		exigibilidade_suspensa_por_procedimento_administrativo = 7
+	}
+
+	public enum eIndicacaoCpfCnpj {
+		cpf = 1,
+		cnpj = 2,
+		nao_informado = 3
+	}
+
+	public enum eNaturezaOperacao {
+		tributação_no_município = 1,
+		tributação_fora_do_municipio = 2,
+		isencao = 3,
+		imune = 4,
+		exigibilidade_suspensa_por_decisao_judicial = 5,
+		exigibilidade_suspensa_por_procedimento_administrativo = 6
+	}
+
+	public enum eRegimeEspecialTributacao {
+		nenhum = 0,
+		microempresa_municipal = 1,
+		estimativa = 2,
+		sociedade_de_profissionais = 3,
+		cooperativa = 4,
+		microempresario_individual_MEI = 5,
+		microempresario_e_empresa_de_pequeno_porte_ME_EPP = 6
+	}
+
+	public enum eResponsavelRetencao {
+		prestador_de_servico = 1,
+		tomador_de_servico = 2,
+		intermediario = 3
+	}
+
+	public enum eSimNao {
+		sim = 1,
+		nao = 2
+	}
+
+	/// <summary>
+	/// Value 2 is spelled nao_processado here, so name-based lookups differ from the other cities'
+	/// lists.
+	/// </summary>
+	public enum eSituacaoLoteRps {
+		nao_recebido = 1,
+		nao_processado = 2,
+		processado_com_erro = 3,
+		processado_com_sucesso = 4
+	}
+
+	/// <summary>
+	/// Unlike the Americana, Chapeco and Jundiai copies, cancelado here is 2 and distinct from
+	/// normal.
+	/// </summary>
+	public enum eStatusRps {
+		normal = 1,
+		cancelado = 2
+	}
+
+	public enum eTipDeRecolhimento {
+		A_Receber = 1,
+		Retido_Na_Fonte = 2
+	}
+
+	public enum eTipoRps {
+		rps = 1,
+		nota_fiscal_conjugada_Mista = 2,
+		cupom = 3
+	}
+}

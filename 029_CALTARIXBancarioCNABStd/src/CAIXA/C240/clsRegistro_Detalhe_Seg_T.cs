@@ -1,0 +1,305 @@
+using System;
+
+namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
+{
+    /// <summary>
+    /// Holder for the bank's returned segment T (title data). It defines no ToString of its own and
+    /// builds no file line; values are set and read through its properties.
+    /// </summary>
+    public class clsRegistro_Detalhe_Seg_T: clsControle
+    {
+        private string myNosso_Numero = string.Empty;
+        private int myCarteira;
+        private string myNumero_Documento = string.Empty;
+        /// <summary>
+        /// DateTime.MinValue marks a due date that has not been set.
+        /// </summary>
+        private System.DateTime myVencimento = System.DateTime.MinValue;
+        private decimal myValor_Titulo;
+        private int myBanco_Cobrador_Recebedor;
+        private int myAgencia_Cobradora;
+        private int myDV;
+        private string myIdentificacao_Titulo_Empresa = string.Empty;
+        private clsTipos_Enum.eCodigo_Moeda myCodigo_Moeda;
+        /// <summary>
+        /// The payer inscription type is a plain int here, not the enum used by segment Q, so no
+        /// enum mapping applies when it is set.
+        /// </summary>
+        private int myDados_Pagador_Inscricao_Tipo;
+        private int myDados_Pagador_Inscricao_Numero;
+        private string myDados_Pagador_Nome = string.Empty;
+        private int myNumero_Contrato;
+        private decimal myValor_Tarifa_Custas;
+        private clsTipos_Enum.eMovimento_Ocorrencia myMotivo_Ocorrencia;
+        private string myCNAB = string.Empty;
+
+        /// <summary>
+        /// These five fields have no initializer and start as null. The other strings in this class
+        /// start empty, so callers reading these before they are set get null.
+        /// </summary>
+        private string myEmpresa_CC_Agencia_Codigo;
+        private string myEmpresa_CC_Agencia_DV;
+        private string myEmpresa_CC_Conta_Numero;
+        private string myEmpresa_CC_Conta_DV;
+        private string myEmpresa_CC_DV;
+
+        /// <summary>
+        /// Unlike the remittance segments, this one exposes Servico with a setter, so the service
+        /// can be replaced after construction.
+        /// </summary>
+        private clsServico myServico;
+
+        public clsRegistro_Detalhe_Seg_T(clsServico myServico)
+        {
+            this.myServico = myServico;
+        }
+
+        /// <summary>
+        /// The CC_ properties store into fields prefixed myEmpresa_CC_, so a search by property
+        /// name will not find the field.
+        /// </summary>
+        public string CC_Agencia_Codigo
+        {
+            get { return myEmpresa_CC_Agencia_Codigo; }
+            set { myEmpresa_CC_Agencia_Codigo = value; }
+        }
+        public string CC_Agencia_DV
+        {
+            get { return myEmpresa_CC_Agencia_DV; }
+            set { myEmpresa_CC_Agencia_DV = value; }
+        }
+        public string CC_Conta_Numero
+        {
+            get { return myEmpresa_CC_Conta_Numero; }
+            set { myEmpresa_CC_Conta_Numero = value; }
+        }
+        public string CC_Conta_DV
+        {
+            get { return myEmpresa_CC_Conta_DV; }
+            set { myEmpresa_CC_Conta_DV = value; }
+        }
+        public string CC_DV
+        {
+            get { return myEmpresa_CC_DV; }
+            set { myEmpresa_CC_DV = value; }
+        }
+
+
+        public string Nosso_Numero
+        {
+            get
+            {
+                return myNosso_Numero;
+            }
+            set
+            {
+                myNosso_Numero = value;
+            }
+        }
+
+        public int Carteira
+        {
+            get
+            {
+                return myCarteira;
+            }
+            set
+            {
+                myCarteira = value;
+            }
+        }
+
+        public string Numero_Documento
+        {
+            get
+            {
+                return myNumero_Documento;
+            }
+            set
+            {
+                myNumero_Documento = value;
+            }
+        }
+
+        public System.DateTime Vencimento
+        {
+            get
+            {
+                return myVencimento;
+            }
+            set
+            {
+                myVencimento = value;
+            }
+        }
+
+        public decimal Valor_Titulo
+        {
+            get
+            {
+                return myValor_Titulo;
+            }
+            set
+            {
+                myValor_Titulo = value;
+            }
+        }
+
+        public int Banco_Cobrador_Recebedor
+        {
+            get
+            {
+                return myBanco_Cobrador_Recebedor;
+            }
+            set
+            {
+                myBanco_Cobrador_Recebedor = value;
+            }
+        }
+
+        public int Agencia_Cobradora
+        {
+            get
+            {
+                return myAgencia_Cobradora;
+            }
+            set
+            {
+                myAgencia_Cobradora = value;
+            }
+        }
+
+        public int DV
+        {
+            get
+            {
+                return myDV;
+            }
+            set
+            {
+                myDV = value;
+            }
+        }
+
+        public string Identificacao_Titulo_Empresa
+        {
+            get
+            {
+                return myIdentificacao_Titulo_Empresa;
+            }
+            set
+            {
+                myIdentificacao_Titulo_Empresa = value;
+            }
+        }
+
+        public clsTipos_Enum.eCodigo_Moeda Codigo_Moeda
+        {
+            get
+            {
+                return myCodigo_Moeda;
+            }
+            set
+            {
+                myCodigo_Moeda = value;
+            }
+        }
+
+        public int Dados_Pagador_Inscricao_Tipo
+        {
+            get
+            {
+                return myDados_Pagador_Inscricao_Tipo;
+            }
+            set
+            {
+                myDados_Pagador_Inscricao_Tipo = value;
+            }
+        }
+
+        public int Dados_Pagador_Inscricao_Numero
+        {
+            get
+            {
+                return myDados_Pagador_Inscricao_Numero;
+            }
+            set
+            {
+                myDados_Pagador_Inscricao_Numero = value;
+            }
+        }
+
+        public string Dados_Pagador_Nome
+        {
+            get
+            {
+                return myDados_Pagador_Nome;
+            }
+            set
+            {
+                myDados_Pagador_Nome = value;
+            }
+        }
+
+        public int Numero_Contrato
+        {
+            get
+            {
+                return myNumero_Contrato;
+            }
+            set
+            {
+                myNumero_Contrato = value;
+            }
+        }
+
+        public decimal Valor_Tarifa_Custas
+        {
+            get
+            {
+                return myValor_Tarifa_Custas;
+            }
+            set
+            {
+                myValor_Tarifa_Custas = value;
+            }
+        }
+
+        public clsTipos_Enum.eMovimento_Ocorrencia Motivo_Ocorrencia
+        {
+            get
+            {
+                return myMotivo_Ocorrencia;
+            }
+            set
+            {
+                myMotivo_Ocorrencia = value;
+            }
+        }
+
+        public string CNAB
+        {
+            get
+            {
+                return myCNAB;
+            }
+            set
+            {
+                myCNAB = value;
+            }
+        }
+
+        public clsServico Servico
+        {
+            get
+            {
+                return myServico;
+            }
+            set
+            {
+                myServico = value;
+            }
+        }
+
+    }
+}

@@ -1,0 +1,57 @@
+using System.Collections.Generic;
+
+namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
+{
+	/// <summary>
+	/// Parsed return file. It holds one file header and trailer, one batch header and trailer, and
+	/// the detail segments in the order they were added.
+	/// </summary>
+	public class clsRetorno_Cnab
+	{
+		private clsRetorno_Header_Arquivo objHeader_Arquivo;
+		private clsRetorno_Header_Lote objHeader_Lote;
+		private clsRetorno_Trailler_Lote objTrailler_Lote;
+		private clsRetorno_Trailler_Arquivo objTrailler_Arquivo;
+
+		/// <summary>
+		/// Starts empty, so Seguimentos returns an empty list rather than null unless the setter
+		/// replaces it.
+		/// </summary>
+		private List<clsSeguimentos> mySeguimentos = new List<clsSeguimentos>();
+
+		public clsRetorno_Cnab()
+		{
+
+		}
+
+		public clsRetorno_Header_Arquivo Header_Arquivo
+		{
+			get { return objHeader_Arquivo; }
+			set { objHeader_Arquivo = value; }
+		}
+
+		public clsRetorno_Header_Lote Header_Lote
+		{
+			get { return objHeader_Lote; }
+			set { objHeader_Lote = value; }
+		}
+
+		public clsRetorno_Trailler_Lote Trailler_Lote
+		{
+			get { return objTrailler_Lote; }
+			set { objTrailler_Lote = value; }
+		}
+
+		public clsRetorno_Trailler_Arquivo Trailler_Arquivo
+		{
+			get { return objTrailler_Arquivo; }
+			set { objTrailler_Arquivo = value; }
+		}
+
+		public List<clsSeguimentos> Seguimentos
+		{
+			get { return mySeguimentos; }
+			set { mySeguimentos = value; }
+		}
+	}
+}

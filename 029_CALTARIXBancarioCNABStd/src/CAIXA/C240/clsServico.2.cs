@@ -1,0 +1,33 @@
+using System;
+using static CALTARIX.Bancario.CNAB.Std.clsTipos_Enum;
+
+
+namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
+{
+    /// <summary>
+    /// Service fields shared by detail records: sequence number, segment letter, movement codes for
+    /// remittance and return.
+    /// </summary>
+    public class clsServico
+    {
+        private decimal mySequencia_Registro = Decimal.Zero;
+        /// <summary>
+        /// Defaults to segment "P", and to the entry-of-titles / entry-confirmed codes below, until
+        /// changed.
+        /// </summary>
+        private string mySegmento = "P";
+        private string myCNAB = string.Empty;
+        private eCodigo_Movimento_Remessa myCod_Mov_Remessa = eCodigo_Movimento_Remessa.Entrada_de_Titulos;
+        private eCodigo_Movimento_Retorno myCod_Mov_Retorno = eCodigo_Movimento_Retorno.Entrada_Confirmada;
+
+        public decimal Sequencia_Registro { get => mySequencia_Registro; set => mySequencia_Registro = value; }
+        public string Segmento { get => mySegmento; set => mySegmento = value; }
+        public string CNAB { get => myCNAB; set => myCNAB = value; }
+        public eCodigo_Movimento_Remessa Cod_Mov_Remessa { get => myCod_Mov_Remessa; set => myCod_Mov_Remessa = value; }
+        public eCodigo_Movimento_Retorno Cod_Mov_Retorno { get => myCod_Mov_Retorno; set => myCod_Mov_Retorno = value; }
+
+        public clsServico()
+        { }
+
+    }
+}

@@ -1,0 +1,384 @@
+namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
+{
+    /// <summary>
+    /// Code lists for the 240-position remittance and return files. The integer value of each
+    /// member is the code written to or read from the file, so renumbering a member changes the
+    /// file content.
+    /// </summary>
+    public class clsTipos_Enum
+    {
+        /// <summary>
+        /// Acceptance flag of the slip: 1 for accepted, 0 for not accepted.
+        /// </summary>
+        public enum eIdentificacao_Titulo : int
+        { 
+            Aceite = 1,
+            Nao_Aceite = 0,
+        }
+
+        /// <summary>
+        /// Kind of document behind the slip. Values 1 to 25 run in sequence and "other" jumps to
+        /// 99, so a new kind must take a number from that list rather than the next free integer.
+        /// </summary>
+        public enum eEspecie_Titulo : int
+        {
+            CH_Cheque = 1,
+            DM_Duplicata_Mercantil = 2,
+            DMI_Duplicata_Mercantil_Indicacao = 3,
+            DS_Duplicata_de_Servico = 4,
+            DSI_Duplicata_de_Serviço_Indicacao = 5,
+            DR_Duplicata_Rural = 6,
+            LC_Letra_de_Cambio = 7,
+            NCC_Nota_de_Credito_Comercial = 8,
+            NCE_Nota_de_Credito_a_Exportacao = 9,
+            NCI_Nota_de_Credito_Industrial = 10,
+            NCR_Nota_de_Credito_Rural = 11,
+            NP_Nota_Promissória = 12,
+            NPR_Nota_Promissoria_Rural = 13,
+            TM_Triplicata_Mercantil = 14,
+            TS_Triplicata_de_Servico = 15,
+            NS_Nota_de_Seguro = 16,
+            RC_Recibo = 17,
+            FAT_Fatura = 18,
+            ND_Nota_de_Debito = 19,
+            AP_Apolice_de_Seguro = 20,
+            ME_Mensalidade_Escolar = 21,
+            PC_Parcela_de_Consórcio = 22,
+            NF_Nota_Fiscal = 23,
+            DD_Documento_de_Divida = 24,
+            Cedula_de_Produto_Rural = 25,
+            Outros = 99,
+        }
+
+        /// <summary>
+        /// Currency code. 9 matches the single digit placed after the bank code in a barcode, as
+        /// COD_MOEDA does in the Bradesco slip.
+        /// </summary>
+        public enum eCodigo_Moeda : int
+        { 
+            Dolar_Americano_Comercial_Venda = 2, 
+            Real = 9,
+        }
+
+        /// <summary>
+        /// Registration type of the payer: 1 for an individual tax number (CPF), 2 for a company
+        /// tax number (CNPJ).
+        /// </summary>
+        public enum eTipo_Inscricao_Pagador : int
+        {
+            CPF = 1,
+            CNPJ = 2,
+        }
+
+        /// <summary>
+        /// Same codes as the payer type, plus 0 for a company with no registration type.
+        /// </summary>
+        public enum eTipo_Inscricao_Empresa : int
+        {
+            NAO = 0,
+            CPF = 1,
+            CNPJ = 2,
+
+        }
+
+
+
+        /// <summary>
+        /// Instruction codes sent in remittance records. The gaps between values are deliberate,
+        /// since each value is a fixed code in the layout.
+        /// </summary>
+        public enum eCodigo_Movimento_Remessa : int
+        {
+            Entrada_de_Titulos = 1,
+            Solicitacao_de_Baixa = 2,
+            Prorrogacao_de_Vencimento = 6,
+            Protestar = 9,
+            Desistencia_do_Protesto_e_Baixar_Titulo = 10,
+            Desistencia_do_Protesto_e_manter_em_carteira = 11,
+            Alteracoes_de_outros_dados = 31,
+        }
+
+        /// <summary>
+        /// Although it is marked as Flags, the values are plain sequential codes and not bit masks.
+        /// A bitwise combination such as Entrada_Confirmada | Entrada_Rejeitada gives 3, which is
+        /// indistinguishable from Entrada_Rejeitada, and ToString on an undefined value may list
+        /// members that were never sent. Compare with equality, not HasFlag.
+        /// </summary>
+        [System.Flags]
+        public enum eCodigo_Movimento_Retorno : int
+        {
+            Entrada_Confirmada = 2,
+            Entrada_Rejeitada = 3,
+            Transferencia_de_Carteira_Entrada = 4,
+            Transferencia_de_Carteira_Baixa = 5,
+            Liquidacao = 6,
+            Confirmacao_do_Recebimento_da_Instrucao_de_Desconto = 7,
+            Confirmacao_do_Recebimento_do_Cancelamento_do_Desconto = 8,
+            Baixa = 9,
+            Titulos_em_Carteira_Em_Ser = 11,
+            Confirmacao_Recebimento_Instrucao_de_Abatimento = 12,
+            Confirmacao_Recebimento_Instrucao_de_Cancelamento_Abatimento = 13,
+            Confirmacao_Recebimento_Instrucao_Alteracao_de_Vencimento = 14,
+            Franco_de_Pagamento = 15,
+            Liquidacao_Apos_Baixa_ou_Liquidacao_Titulo_Nao_Registrado = 17,
+            Confirmacao_Recebimento_Instrucao_de_Protesto = 19,
+            Confirmacao_Recebimento_Instrucao_de_Sustacao_Cancelamento_de_Protesto = 20,
+            Remessa_a_Cartorio_Aponte_em_Cartorio = 23,
+            Retirada_de_Cartorio_e_Manutençcao_em_Carteira = 24,
+            Protestado_e_Baixado_Baixa_por_Ter_Sido_Protestado = 25,
+            Instrucao_Rejeitada = 26,
+            Confirmacao_do_Pedido_de_Alteracao_de_Outros_Dados = 27,
+            Debito_de_Tarifas_Custas = 28,
+            Ocorrencias_do_Pagador = 29,
+            Alteracao_de_Dados_Rejeitada = 30,
+            Confirmacao_da_Alteracao_dos_Dados_do_Rateio_de_Credito = 33,
+            Confirmacao_do_Cancelamento_dos_Dados_do_Rateio_de_Credito = 34,
+            Confirmacao_do_Desagendamento_do_Debito_Automatico = 35,
+            Confirmacao_de_envio_de_e_mail_SMS = 36,
+            Envio_de_e_mail_SMS_rejeitado = 37,
+            Confirmacao_de_alteracao_do_Prazo_Limite_de_Recebimento_a_data_deve_ser = 38,
+            Confirmacao_de_Dispensa_de_Prazo_Limite_de_Recebimento = 39,
+            Confirmacao_da_alteracao_do_numero_do_titulo_dado_pelo_beneficiario = 40,
+            Confirmacao_da_alteracao_do_numero_controle_do_Participante = 41,
+            Confirmacao_da_alteracao_dos_dados_do_Pagador = 42,
+            Confirmacao_da_alteracao_dos_dados_do_Sacador_Avalista = 43,
+            Titulo_pago_com_cheque_devolvido = 44,
+            Titulo_pago_com_cheque_compensado = 45,
+            Instrucao_para_cancelar_protesto_confirmada = 46,
+            Instrucao_para_protesto_para_fins_falimentare_confirmada = 47,
+            Confirmacao_de_instrucao_de_transferência_de_carteira_modalidade_de_cobranca = 48,
+            Alteracao_de_contrato_de_cobranca = 49,
+            Titulo_pago_com_cheque_pendente_de_liquidacao = 50,
+            Titulo_DDA_reconhecido_pelo_pagador = 51,
+            Titulo_DDA_nao_reconhecido_pelo_pagador = 52,
+            Titulo_DDA_recusado_pela_CIP = 53,
+            Confirmacao_da_Instrucao_de_Baixa_de_Titulo_Negativado_sem_Protesto = 54,
+            Confirmacao_de_Pedido_de_Dispensa_de_Multa = 55,
+            Confirmacao_do_Pedido_de_Cobranca_de_Multa = 56,
+            Confirmacao_do_Pedido_de_Alteracao_de_Cobranca_de_Juros = 57,
+            Confirmacao_do_Pedido_de_Alteracao_do_Valor_Data_de_Desconto = 58,
+            Confirmacao_do_Pedido_de_Alteracao_do_Beneficiario_do_Titulo = 59,
+            Confirmacao_do_Pedido_de_Dispensa_de_Juros_de_Mora = 60,
+        }
+
+        /// <summary>
+        /// Return movement codes read from segment T. The values match the general return list and
+        /// add 85 and 86 for protest withdrawal and protest cancellation.
+        /// </summary>
+        public enum eCodigo_Movimento_Retorno_Seg_T : int
+        {
+            Entrada_Confirmada = 2,
+            Entrada_Rejeitada = 3,
+            Transferencia_Carteira_Entrada = 4,
+            Transferencia_Carteira_Baixa = 5,
+            Liquidacao = 6,
+            Confirmacao_Recebimento_Instrucao_Retorno = 7,
+            Confirmacao_Recebimento_Instrucao_Cancelamento_Desconto = 8,
+            Baixa = 9,
+            Titulo_Carteira = 11,
+            Confirmacao_Recebimento_Instrucao_Abatimento = 12,
+            Confirmacao_Recebimento_Instrucao_Cancelamento_Abatimento = 13,
+            Confirmacao_Recebimento_Instrucao_Alteração_Vencimento = 14,
+            Franco_Pagamento = 15,
+            Liquidacao_Apos_Baixa_Ou_Liquidacao_Titulo_Nao_Registrado = 17,
+            Confirmacao_Recebimento_Instrucao_Protesto = 19,
+            Confirmacao_Recebimento_Instrucao_Sustação_Cancelamento_Protesto = 20,
+            Remessa_Cartorio = 23,
+            Retirada_Cartorio_Manutenção_Carteira = 24,
+            Protestado_Baixado = 25,
+            Instrucao_Rejeitada = 26,
+            Confirmacao_Pedido_Alteracao_Outros_Dados = 27,
+            Debito_Tarifas_Custas = 28,
+            Ocorrencias_Pagador = 29,
+            Alteracao_Dados_Rejeitada = 30,
+            Confirmacao_Alteracao_Dados_Rateio_Credito = 33,
+            Confirmacao_Cancelamento_Dados_Rateio_Credito = 34,
+            Confirmação_Desagendamento_Debito_Automático = 35,
+            Confirmacao_Envio_Email_SMS = 36,
+            Envio_Email_SMS_Rejeitado = 37,
+            Confirmacao_Alteracao_Prazo_Limite_Recebimento = 38,
+            Confirmacao_Dispensa_Prazo_Limite_Recebimento = 39,
+            Confirmacao_Alteracao_Numero_Titulo_Dado_Pelo_Beneficiario = 40,
+            Confirmacao_Alteracao_Numero_Controle_Participante = 41,
+            Confirmacao_Alteracao_Dados_Pagador = 42,
+            Confirmacao_Alteracao_Dados_Sacador_Avalista = 43,
+            Titulo_Pago_Com_Cheque_Devolvido = 44,
+            Titulo_Pago_Com_Cheque_Compensado = 45,
+            Instruçao_Cancelar_Protesto_Confirmada = 46,
+            Instrucao_Protesto_Para_Fins_Falimentares_Confirmada = 47,
+            Confirmacao_Instrucao_Transferencia_Carteira_Modalidade_Cobrança = 48,
+            Alteracao_Contrato_Cobrança = 49,
+            Titulo_Pago_Com_Cheque_Pendente_Liquidacao = 50,
+            Titulo_DDA_Reconhecido_Pelo_Pagador = 51,
+            Titulo_DDA_Nao_Reconhecido_Pelo_Pagador = 52,
+            Titulo_DDA_Recusado_Pela_CIP = 53,
+            Confirmacao_Instrucao_Baixa_Titulo_Negativado_Sem_Protesto = 54,
+            Confirmacao_Pedido_Dispensa_Multa = 55,
+            Confirmacao_Pedido_Cobrança_Multa = 56,
+            Confirmacao_Pedido_Alteracao_Cobrança_Juros = 57,
+            Confirmacao_Pedido_Alteracao_Valor_Data_Desconto = 58,
+            Confirmacao_Pedido_Alteracao_Beneficiario_Titulo = 59,
+            Confirmacao_Pedido_Dispensa_Juros_Mora = 60,
+            Confirmacao_Desistencia_Protesto = 85,
+            Confirmacao_Cancelamento_Protesto = 86,
+        }
+
+        /// <summary>
+        /// Return movement codes read from segment U. These are the same as segment T without 85
+        /// and 86, so a segment U value of 85 or 86 will not map to a named member.
+        /// </summary>
+        public enum eCodigo_Movimento_Retorno_Seg_U : int
+        {
+            Entrada_Confirmada = 2,
+            Entrada_Rejeitada = 3,
+            Transferencia_Carteira_Entrada = 4,
+            Transferencia_Carteira_Baixa = 5,
+            Liquidacao = 6,
+            Confirmacao_Recebimento_Instrucao_Retorno = 7,
+            Confirmacao_Recebimento_Instrucao_Cancelamento_Desconto = 8,
+            Baixa = 9,
+            Titulo_Carteira = 11,
+            Confirmacao_Recebimento_Instrucao_Abatimento = 12,
+            Confirmacao_Recebimento_Instrucao_Cancelamento_Abatimento = 13,
+            Confirmacao_Recebimento_Instrucao_Alteração_Vencimento = 14,
+            Franco_Pagamento = 15,
+            Liquidacao_Apos_Baixa_Ou_Liquidacao_Titulo_Nao_Registrado = 17,
+            Confirmacao_Recebimento_Instrucao_Protesto = 19,
+            Confirmacao_Recebimento_Instrucao_Sustação_Cancelamento_Protesto = 20,
+            Remessa_Cartorio = 23,
+            Retirada_Cartorio_Manutenção_Carteira = 24,
+            Protestado_Baixado = 25,
+            Instrucao_Rejeitada = 26,
+            Confirmacao_Pedido_Alteracao_Outros_Dados = 27,
+            Debito_Tarifas_Custas = 28,
+            Ocorrencias_Pagador = 29,
+            Alteracao_Dados_Rejeitada = 30,
+            Confirmacao_Alteracao_Dados_Rateio_Credito = 33,
+            Confirmacao_Cancelamento_Dados_Rateio_Credito = 34,
+            Confirmação_Desagendamento_Debito_Automático = 35,
+            Confirmacao_Envio_Email_SMS = 36,
+            Envio_Email_SMS_Rejeitado = 37,
+            Confirmacao_Alteracao_Prazo_Limite_Recebimento = 38,
+            Confirmacao_Dispensa_Prazo_Limite_Recebimento = 39,
+            Confirmacao_Alteracao_Numero_Titulo_Dado_Pelo_Beneficiario = 40,
+            Confirmacao_Alteracao_Numero_Controle_Participante = 41,
+            Confirmacao_Alteracao_Dados_Pagador = 42,
+            Confirmacao_Alteracao_Dados_Sacador_Avalista = 43,
+            Titulo_Pago_Com_Cheque_Devolvido = 44,
+            Titulo_Pago_Com_Cheque_Compensado = 45,
+            Instruçao_Cancelar_Protesto_Confirmada = 46,
+            Instrucao_Protesto_Para_Fins_Falimentares_Confirmada = 47,
+            Confirmacao_Instrucao_Transferencia_Carteira_Modalidade_Cobrança = 48,
+            Alteracao_Contrato_Cobrança = 49,
+            Titulo_Pago_Com_Cheque_Pendente_Liquidacao = 50,
+            Titulo_DDA_Reconhecido_Pelo_Pagador = 51,
+            Titulo_DDA_Nao_Reconhecido_Pelo_Pagador = 52,
+            Titulo_DDA_Recusado_Pela_CIP = 53,
+            Confirmacao_Instrucao_Baixa_Titulo_Negativado_Sem_Protesto = 54,
+            Confirmacao_Pedido_Dispensa_Multa = 55,
+            Confirmacao_Pedido_Cobrança_Multa = 56,
+            Confirmacao_Pedido_Alteracao_Cobrança_Juros = 57,
+            Confirmacao_Pedido_Alteracao_Valor_Data_Desconto = 58,
+            Confirmacao_Pedido_Alteracao_Beneficiario_Titulo = 59,
+            Confirmacao_Pedido_Dispensa_Juros_Mora = 60,
+        }
+
+        /// <summary>
+        /// Occurrence reason codes that come with a movement. Only the listed subset has names, and
+        /// any other code parses as an unnamed value.
+        /// </summary>
+        public enum eMovimento_Ocorrencia : int
+        { 
+            Tarifa_Desistencia = 3,
+            Tarifa_Protesto = 4,
+            Custas_Protesto = 8,
+            Forma_Cadastramento_Titulo_Invalido = 11,
+            Tarifa_Gravacao_Eletronica_CRA = 21,
+        }
+
+        /// <summary>
+        /// Who issues the slip: 1 for the bank, 2 for the beneficiary.
+        /// </summary>
+        public enum eIdentificacao_Emissao_Boleto : int 
+        {
+            Sicoob_Emite = 1,
+            Beneficiario_Emite = 2,
+        }
+
+        /// <summary>
+        /// The value 2 is shared by Envio_para_agencia_CAIXA and Beneficiario_Distribui. Parsing 2
+        /// gives one of the two names, and ToString on it may print either, so compare by number
+        /// and not by name.
+        /// </summary>
+        public enum eIdentificacao_Distribuicao_Boleto : int
+        { 
+            Postagem_pelo_Beneficiário = 0,
+            Envio_para_agencia_CAIXA = 2,
+            Pagador_via_email = 3,
+            Pagador_via_SMS = 4,
+            Sicoob_Distribui = 1,
+            Beneficiario_Distribui = 2,
+        }
+
+        public enum eIdentificacao_Impressao : int
+        { 
+            Frente = 1,
+            Verso = 2,
+            Corpo_Instrucao = 3,
+        }
+
+        /// <summary>
+        /// Late interest mode: 0 for exempt, 1 for a fixed amount per day, 2 for a monthly rate.
+        /// </summary>
+        public enum eCodigo_Juros_Mora : int
+        { 
+            Isento = 0, 
+            Valor_Por_dia = 1,
+            Taxa_Mensal = 2,
+        }
+
+        /// <summary>
+        /// Fine mode: 0 for exempt, 1 for a fixed amount, 2 for a percentage.
+        /// </summary>
+        public enum eCodigo_Multa : int
+        { 
+            Isento = 0,
+            Valor_Fixo = 1,
+            Percentual = 2,
+        }
+
+        /// <summary>
+        /// Discount mode up to the given date: 0 for none, 1 for a fixed amount, 2 for a
+        /// percentage.
+        /// </summary>
+        public enum eCodigo_Desconto : int
+        { 
+            Nao_Conceder_desconto = 0,
+            Valor_Fixo_Ate_a_Data_Informada = 1,
+            Percentual_Ate_a_Data_Informada = 2,
+        }
+
+        /// <summary>
+        /// Protest instruction. 3 means do not protest, and 9 cancels an instruction sent earlier.
+        /// </summary>
+        public enum eCodigo_Protesto : int
+        {
+            Protestar_Dias_Corridos = 1,
+            Protestar_Dias_Uteis = 2,
+            Nao_Protestar = 3,
+            Cancelar_Instrucao_De_Protesto = 9,
+        }
+
+        /// <summary>
+        /// The number of days before protest is taken directly from the value, so Tres_Dias is 3.
+        /// Zero goes with Nao_Protestar.
+        /// </summary>
+        public enum ePrazo_Protesto : int 
+        { 
+            Nao_Protestar = 0,
+            Tres_Dias = 3, 
+            Cinco_Dias = 5, 
+            Dez_Dias = 10,
+        }
+    }
+}

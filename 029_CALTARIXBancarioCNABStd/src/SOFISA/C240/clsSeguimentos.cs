@@ -1,0 +1,18 @@
+namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240
+{
+    /// <summary>
+    /// Pairs the T and U detail segments of one record. Either may be null until assigned.
+    /// </summary>
+    public class clsSeguimentos
+    {
+        private clsRegistro_Detalhe_Seg_U myRegistro_Detalhe_Seg_U;
+        private clsRegistro_Detalhe_Seg_T myRegistro_Detalhe_Seg_T;
+
+        public clsSeguimentos()
+        {
+
+        }
+        public clsRegistro_Detalhe_Seg_U Registro_Detalhe_Seg_U { get => myRegistro_Detalhe_Seg_U; set => myRegistro_Detalhe_Seg_U = value; }
+        public clsRegistro_Detalhe_Seg_T Registro_Detalhe_Seg_T { get => myRegistro_Detalhe_Seg_T; set => myRegistro_Detalhe_Seg_T = value; }
+    }
+}

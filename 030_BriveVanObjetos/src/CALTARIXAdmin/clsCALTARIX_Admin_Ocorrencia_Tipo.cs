@@ -1,0 +1,65 @@
+using System;
+namespace BriveVan.Objetos.CALTARIXAdmin
+{
+	/// <summary>
+	/// Apresenta os tipos de problemas que podem ser apresentados pelo cliente.
+	/// </summary>
+	public class clsCALTARIX_Admin_Ocorrencia_Tipo : ClasseBase
+	{
+		#region Propriedades
+    /// <summary>
+    /// Recupera ou indica o ID do tipo de ocorrência.
+    /// </summary>
+    public string ID
+    {
+      // Plain pass-through with no validation; any string, including empty, is accepted.
+      get { return myID; }
+      set { myID = value; }
+    }
+		#endregion
+
+		#region Atributos
+    /// <summary>
+    /// Starts as an empty string, so ID is not null unless a caller assigns null.
+    /// </summary>
+    private string myID = string.Empty;
+		#endregion
+
+		#region Construtores e destrutores
+		/// <summary>
+		/// Construtor básico da classe clsCALTARIX_Admin_Ocorrencia_Tipo.
+		/// </summary>
+		/// <param name="objSessao">Sessão atual do sistema.</param>
+		public clsCALTARIX_Admin_Ocorrencia_Tipo(clsSessao objSessao) : base(objSessao)
+		{
+		}
+
+		/// <summary>
+		/// Construtor da classe clsCALTARIX_Admin_Ocorrencia_Tipo com strig de conexão.
+		/// </summary>
+		/// <param name="objSessao">Sessão atual do sistema.</param>
+		/// <param name="sString_Conexao">String de conexão do sistema.</param>
+		public clsCALTARIX_Admin_Ocorrencia_Tipo(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
+		{
+		}
+
+		/// <summary>
+		/// Construtor da classe clsCALTARIX_Admin_Ocorrencia_Tipo com conexão.
+		/// </summary>
+		/// <param name="objSessao">Sessão atual do sistema.</param>
+		/// <param name="objConexao">Conexão a ser utilizada por este objeto.</param>
+		public clsCALTARIX_Admin_Ocorrencia_Tipo(clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao)
+		{
+		}
+		#endregion
+
+		/// <summary>
+		/// Carrega os dados para a classe clsCALTARIX_Admin_Ocorrencia_Tipo.
+		/// </summary>
+		/// <returns>Booleano indicando se foi possível carregar os dados desse objeto.</returns>
+		public bool Carregar()
+		{
+		  return true;
+		}
+  }
+}

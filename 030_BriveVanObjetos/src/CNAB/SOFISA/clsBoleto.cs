@@ -1,0 +1,26 @@
+using CALTARIX.Bancario.CNAB.Std.SOFISA;
+using System;
+
+namespace BriveVan.Objetos.CNAB.SOFISA
+{
+    /// <summary>
+    /// Static entry points for SOFISA slips. Each call builds its own Boleto from the given
+    /// parameters, so nothing is kept between the barcode and digit-line calls.
+    /// </summary>
+    public class clsBoleto
+    {
+        public static String Codigo_Barra(Boleto_Parametro objBoletoParametro)
+        {
+            Boleto B = new Boleto(objBoletoParametro);
+            String Codigo = B.Codigo_Barras();
+            return Codigo;
+        }
+
+        public static String Briridor_Digitavel(Boleto_Parametro objBoletoParametro)
+        {
+            Boleto B = new Boleto(objBoletoParametro);
+            String Codigo = B.Briridor_digitavel();
+            return Codigo;
+        }
+    }
+}

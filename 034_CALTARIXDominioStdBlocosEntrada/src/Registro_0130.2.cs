@@ -1,0 +1,65 @@
+using System;
+
+namespace CALTARIX.Dominio.Std.Blocos_Entrada
+{
+    /// <summary>
+    /// Produces one pipe-delimited 0130 line for a bill-of-materials component.
+    /// </summary>
+    public class Registro_0130
+    {
+        private string _identificador;
+
+        public string Identificacao_Registro { get; private set; } = "0130";
+
+        public string Codigo_Produto { get; set; }
+
+        public decimal? Quantidade { get; set; }
+
+        public string Sigla_Unidade_Medida { get; set; }
+
+        public decimal? Percentual_Perda { get; set; }
+
+        public DateTime? Inicio_Vigencia { get; set; }
+
+        public DateTime? Fim_Vigencia { get; set; }
+
+        public string Identificador
+        {
+            get => _identificador;
+            // Keeps at most the first 60 characters. Null stays null and is written as an empty
+            // field.
+            set => _identificador = value?.Length > 60 ? value.Substring(0, 60) : value;
+        }
+
+        /// <summary>
+        /// Formats with the current culture, then removes commas. Under a comma-decimal culture,
+        /// 1.25 with 3 places becomes "1250". Under a period culture it stays "1.250".
+        /// </summary>
+        private string FormatarDecimal(decimal? valor, int casasDecimais)
+        {
+            if (!valor.HasValue) return "";
+            string f = "0." + new string('0', casasDecimais);
+            return valor.Value.ToString(f).Replace(",", "");
+        }
+
+        /// <summary>
+        /// The column order is fixed. Quantity uses 3 decimal places and loss 2. The dates use the
+        /// culture's date separator.
+        /// </summary>
+        public override string ToString()
+        {
+            string r = "|";
+
+            r += $"{Identificacao_Registro}|";
+            r += $"{Codigo_Produto}|";
+            r += $"{FormatarDecimal(Quantidade, 3)}|";
+            r += $"{Sigla_Unidade_Medida}|";
+            r += $"{FormatarDecimal(Percentual_Perda, 2)}|";
+            r += $"{Inicio_Vigencia?.ToString("dd/MM/yyyy")}|";
+            r += $"{Fim_Vigencia?.ToString("dd/MM/yyyy")}|";
+            r += $"{Identificador}|";
+
+            return r;
+        }
+    }
+}

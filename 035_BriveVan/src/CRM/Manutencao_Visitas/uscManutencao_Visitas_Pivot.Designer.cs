@@ -1,0 +1,66 @@
+namespace BriveVan.CRM.Manutencao_Visitas
+{
+    partial class uscManutencao_Visitas_Pivot
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.xtraUserControl_Filtros = new DevExpress.XtraEditors.XtraUserControl();
+            this.evranoPivotTable_Consulta_Pivot = new BriveVan.Componentes.CALTARIXPivotTable.CALTARIXPivotTable();
+            this.SuspendLayout();
+            // 
+            // xtraUserControl_Filtros
+            // 
+            this.xtraUserControl_Filtros.Dock = System.Windows.Forms.DockStyle.Top;
+            this.xtraUserControl_Filtros.Location = new System.Drawing.Point(0, 0);
+            this.xtraUserControl_Filtros.Name = "xtraUserControl_Filtros";
+            this.xtraUserControl_Filtros.Size = new System.Drawing.Size(1002, 96);
+            this.xtraUserControl_Filtros.TabIndex = 7;
+            // 
+            // evranoPivotTable_Consulta_Pivot
+            // 
+            this.evranoPivotTable_Consulta_Pivot.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.evranoPivotTable_Consulta_Pivot.Location = new System.Drawing.Point(0, 96);
+            this.evranoPivotTable_Consulta_Pivot.Name = "evranoPivotTable_Consulta_Pivot";
+            this.evranoPivotTable_Consulta_Pivot.Size = new System.Drawing.Size(1002, 463);
+            this.evranoPivotTable_Consulta_Pivot.TabIndex = 8;
+            // 
+            // uscManutencao_Visitas_Pivot
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.evranoPivotTable_Consulta_Pivot);
+            this.Controls.Add(this.xtraUserControl_Filtros);
+            this.Name = "uscManutencao_Visitas_Pivot";
+            this.Size = new System.Drawing.Size(1002, 559);
+            this.ResumeLayout(false);
+
+        }
+        private DevExpress.XtraEditors.XtraUserControl xtraUserControl_Filtros;
+        private BriveVan.Componentes.CALTARIXPivotTable.CALTARIXPivotTable evranoPivotTable_Consulta_Pivot;
+        #endregion
+    }
+}

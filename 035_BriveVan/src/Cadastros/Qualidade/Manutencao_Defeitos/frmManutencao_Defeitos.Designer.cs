@@ -1,0 +1,84 @@
+using BriveVan.Componentes;
+
+namespace BriveVan.Cadastros.Qualidade.Manutencao_Defeitos
+{
+    partial class frmManutencao_Defeitos : DevExpress.XtraBars.Ribbon.RibbonForm
+    {
+
+        private DevExpress.XtraBars.Ribbon.RibbonControl ribbon_Principal;
+        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage_Principal;
+        private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar;
+        private BriveVan.Componentes.CALTARIXMenu_Navegacao caltarixMenu_Navegacao;
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Código gerado pelo Windows Form Designer
+
+        private void InitializeComponent()
+        {
+            ribbon_Principal = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            ribbonPage_Principal = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            ribbonStatusBar = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
+            caltarixMenu_Navegacao = new BriveVan.Componentes.CALTARIXMenu_Navegacao();
+            ((System.ComponentModel.ISupportInitialize)ribbon_Principal).BeginInit();
+            SuspendLayout();
+            // 
+            // ribbon_Principal
+            // 
+            ribbon_Principal.ExpandCollapseItem.Id = 0;
+            ribbon_Principal.Items.AddRange(new DevExpress.XtraBars.BarItem[] { ribbon_Principal.ExpandCollapseItem, ribbon_Principal.SearchEditItem });
+            ribbon_Principal.Location = new System.Drawing.Point(0, 0);
+            ribbon_Principal.MaxItemId = 1;
+            ribbon_Principal.Name = "ribbon_Principal";
+            ribbon_Principal.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] { ribbonPage_Principal });
+            ribbon_Principal.Size = new System.Drawing.Size(860, 158);
+            ribbon_Principal.StatusBar = ribbonStatusBar;
+            // 
+            // ribbonPage_Principal
+            // 
+            ribbonPage_Principal.Name = "ribbonPage_Principal";
+            ribbonPage_Principal.Text = "Principal";
+            // 
+            // ribbonStatusBar
+            // 
+            ribbonStatusBar.Location = new System.Drawing.Point(0, 448);
+            ribbonStatusBar.Name = "ribbonStatusBar";
+            ribbonStatusBar.Ribbon = ribbon_Principal;
+            ribbonStatusBar.Size = new System.Drawing.Size(860, 24);
+            // 
+            // caltarixMenu_Navegacao
+            // 
+            caltarixMenu_Navegacao.Dock = System.Windows.Forms.DockStyle.Fill;
+            caltarixMenu_Navegacao.Location = new System.Drawing.Point(0, 158);
+            caltarixMenu_Navegacao.Name = "caltarixMenu_Navegacao";
+            caltarixMenu_Navegacao.Size = new System.Drawing.Size(860, 290);
+            caltarixMenu_Navegacao.TabIndex = 7;
+            // 
+            // frmManutencao_Defeitos
+            // 
+            AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            ClientSize = new System.Drawing.Size(860, 472);
+            Controls.Add(caltarixMenu_Navegacao);
+            Controls.Add(ribbonStatusBar);
+            Controls.Add(ribbon_Principal);
+            Name = "frmManutencao_Defeitos";
+            Ribbon = ribbon_Principal;
+            StatusBar = ribbonStatusBar;
+            Text = "Manutenção de Defeitos e Não Conformidades";
+            ((System.ComponentModel.ISupportInitialize)ribbon_Principal).EndInit();
+            ResumeLayout(false);
+            PerformLayout();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,97 @@
+using DevExpress.XtraBars.Ribbon;
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using CALTARIX;
+
+namespace BriveVan.Consultas.GR.Faturamento
+{
+    /// <summary>
+    /// Thin wrapper around a shared uscGR_Curva_ABC that supplies the city procedure and the
+    /// "Cidade" label; kept off the toolbox so it is only created in code.
+    /// </summary>
+    [ToolboxItem(false)]
+    public class uscGR_Faturamento_Curva_ABC_Cidade : UserControl
+    {
+        private uscGR_Curva_ABC myGR_Vendas_Curva_ABC = new uscGR_Curva_ABC();
+
+        private IContainer components = null;
+
+        public uscGR_Faturamento_Curva_ABC_Cidade()
+        {
+            InitializeComponent();
+        }
+
+        private void uscGR_Vendas_Curva_ABC_Cidade_Load(object sender, EventArgs e)
+        {
+            // The inner curve control is attached on Load, not in the constructor, so it only
+            // becomes visible once this control is first shown.
+            Inicializar_Componentes();
+        }
+
+        private void Inicializar_Componentes()
+        {
+            Dock = DockStyle.Fill;
+            Controls.Add((Control)myGR_Vendas_Curva_ABC);
+        }
+
+        /// <summary>
+        /// Parameter names must match the stored procedure exactly; objVendedor must not be null,
+        /// since its ID is read with no check.
+        /// </summary>
+        public void Processar(ConexaoSqlClient objConexao, DateTime dData_Inicial, DateTime dData_Final, BriveVan.Objetos.clsVendedor objVendedor)
+        {
+            Stored_Procedure objStoredProcedure = new Stored_Procedure("sp_uscGR_Faturamento_Curva_ABC_Cidade_Processar");
+            objStoredProcedure.Adicionar_Parametro("@Data_Inicial", SqlDbType.DateTime, dData_Inicial, false);
+            objStoredProcedure.Adicionar_Parametro("@Data_Final", SqlDbType.DateTime, dData_Final, false);
+            objStoredProcedure.Adicionar_Parametro("@sell_pkey", SqlDbType.Char, objVendedor.ID, false);
+
+            objConexao.Carregar_Stored_Procedure(objStoredProcedure);
+            // Only the first result table is passed on; "Cidade" is the label the curve control
+            // shows for the grouping.
+            myGR_Vendas_Curva_ABC.Processar(objStoredProcedure.Retorno_DataSet.Tables[0], "Cidade");
+        }
+
+        /// <summary>
+        /// Ribbon buttons belong to the inner curve control, so this only forwards the page to it.
+        /// </summary>
+        public void Criar_RibbonPage(RibbonPage objRibbonPage)
+        {
+            myGR_Vendas_Curva_ABC.Criar_RibbonPage(objRibbonPage);
+        }
+
+        /// Clean up any resources being used.
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        private void InitializeComponent()
+        {
+            SuspendLayout();
+
+            // 
+            // uscGR_Vendas_Curva_ABC_Cidade
+            // 
+            AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            AutoScaleMode = AutoScaleMode.Font;
+            Name = "uscGR_Vendas_Curva_ABC_Cidade";
+            Size = new System.Drawing.Size(763, 366);
+            Load += this.uscGR_Vendas_Curva_ABC_Cidade_Load;
+
+            ResumeLayout(false);
+        }
+
+        #endregion 
+        
+    }
+}

@@ -1,0 +1,90 @@
+using DevExpress.XtraBars.Ribbon;
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using CALTARIX;
+
+namespace BriveVan.Consultas.GR.Faturamento
+{
+    /// <summary>
+    /// Region version of the ABC wrapper, passing "Região" as the grouping label.
+    /// </summary>
+    [ToolboxItem(false)]
+    public class uscGR_Faturamento_Curva_ABC_Regiao : UserControl
+    {
+        private uscGR_Curva_ABC myGR_Vendas_Curva_ABC = new uscGR_Curva_ABC();
+
+        private IContainer components = null;
+
+        public uscGR_Faturamento_Curva_ABC_Regiao()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Adding the inner control on Load means a second Load would add it again; WinForms
+        /// normally raises Load once per control.
+        /// </summary>
+        private void uscGR_Vendas_Curva_ABC_Regiao_Load(object sender, EventArgs e)
+        {
+            Inicializar_Componentes();
+        }
+
+        private void Inicializar_Componentes()
+        {
+            Dock = DockStyle.Fill;
+            Controls.Add((Control)myGR_Vendas_Curva_ABC);
+        }
+
+        public void Processar(ConexaoSqlClient objConexao, DateTime dData_Inicial, DateTime dData_Final, BriveVan.Objetos.clsVendedor objVendedor)
+        {
+            Stored_Procedure objStoredProcedure = new Stored_Procedure("sp_uscGR_Faturamento_Curva_ABC_Regiao_Processar");
+            objStoredProcedure.Adicionar_Parametro("@Data_Inicial", SqlDbType.DateTime, dData_Inicial, false);
+            objStoredProcedure.Adicionar_Parametro("@Data_Final", SqlDbType.DateTime, dData_Final, false);
+            objStoredProcedure.Adicionar_Parametro("@sell_pkey", SqlDbType.Char, objVendedor.ID, false);
+
+            objConexao.Carregar_Stored_Procedure(objStoredProcedure);
+            // The curve control receives the first returned table together with the display label.
+            myGR_Vendas_Curva_ABC.Processar(objStoredProcedure.Retorno_DataSet.Tables[0], "Região");
+        }
+
+        public void Criar_RibbonPage(RibbonPage objRibbonPage)
+        {
+            myGR_Vendas_Curva_ABC.Criar_RibbonPage(objRibbonPage);
+        }
+
+        /// Clean up any resources being used.
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        private void InitializeComponent()
+        {
+            SuspendLayout();
+
+            // 
+            // uscGR_Vendas_Curva_ABC_Regiao
+            // 
+            AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            AutoScaleMode = AutoScaleMode.Font;
+            Name = "uscGR_Vendas_Curva_ABC_Regiao";
+            Size = new System.Drawing.Size(516, 247);
+            Load += this.uscGR_Vendas_Curva_ABC_Regiao_Load;
+
+            ResumeLayout(false);
+        }
+
+        #endregion 
+        
+    }
+}

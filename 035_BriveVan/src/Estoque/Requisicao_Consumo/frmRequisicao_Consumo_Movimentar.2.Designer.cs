@@ -1,0 +1,300 @@
+namespace BriveVan.Estoque.Requisicao_Consumo
+{
+    partial class frmRequisicao_Consumo_Movimentar
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmRequisicao_Consumo_Movimentar));
+            this.gridControl_Itens = new DevExpress.XtraGrid.GridControl();
+            this.gridView_Itens = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridColumn_Filial = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Requisicao = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Codigo = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Descricao = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_UN = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Qtde_Aprovada = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Saldo_Fisico = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Qtde_Entregue = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_rcsit_id = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_rcsit_almx_fkey = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_rcsit_prod_fkey = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_rqcsm_numero = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn_Almoxarifado = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repositoryItemButtonEdit_Botao = new DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit();
+            this.panelControl_Topo = new DevExpress.XtraEditors.PanelControl();
+            this.labelControl_Resumo = new DevExpress.XtraEditors.LabelControl();
+            this.simpleButton_Todos = new DevExpress.XtraEditors.SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl_Itens)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView_Itens)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEdit_Botao)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_Topo)).BeginInit();
+            this.panelControl_Topo.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // gridControl_Itens
+            // 
+            this.gridControl_Itens.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl_Itens.Location = new System.Drawing.Point(0, 36);
+            this.gridControl_Itens.MainView = this.gridView_Itens;
+            this.gridControl_Itens.Name = "gridControl_Itens";
+            this.gridControl_Itens.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] {
+            this.repositoryItemButtonEdit_Botao});
+            this.gridControl_Itens.Size = new System.Drawing.Size(882, 354);
+            this.gridControl_Itens.TabIndex = 16;
+            this.gridControl_Itens.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridView_Itens});
+            // 
+            // gridView_Itens
+            // 
+            this.gridView_Itens.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gridColumn_Filial,
+            this.gridColumn_Requisicao,
+            this.gridColumn_Almoxarifado,
+            this.gridColumn_Codigo,
+            this.gridColumn_Descricao,
+            this.gridColumn_UN,
+            this.gridColumn_Qtde_Aprovada,
+            this.gridColumn_Saldo_Fisico,
+            this.gridColumn_Qtde_Entregue,
+            this.gridColumn_rcsit_id,
+            this.gridColumn_rcsit_almx_fkey,
+            this.gridColumn_rcsit_prod_fkey,
+            this.gridColumn_rqcsm_numero});
+            this.gridView_Itens.GridControl = this.gridControl_Itens;
+            this.gridView_Itens.Name = "gridView_Itens";
+            this.gridView_Itens.OptionsView.ShowGroupPanel = false;
+            // 
+            // gridColumn_Filial
+            // 
+            this.gridColumn_Filial.Caption = "Filial";
+            this.gridColumn_Filial.FieldName = "site_alia";
+            this.gridColumn_Filial.Name = "gridColumn_Filial";
+            this.gridColumn_Filial.Visible = true;
+            this.gridColumn_Filial.VisibleIndex = 0;
+            this.gridColumn_Filial.Width = 77;
+            // 
+            // gridColumn_Requisicao
+            // 
+            this.gridColumn_Requisicao.Caption = "Requisição";
+            this.gridColumn_Requisicao.FieldName = "rqcsm_numero";
+            this.gridColumn_Requisicao.Name = "gridColumn_Requisicao";
+            this.gridColumn_Requisicao.Visible = true;
+            this.gridColumn_Requisicao.VisibleIndex = 1;
+            this.gridColumn_Requisicao.Width = 77;
+            // 
+            // gridColumn_Almoxarifado
+            // 
+            this.gridColumn_Almoxarifado.Caption = "Almoxarifado";
+            this.gridColumn_Almoxarifado.FieldName = "almx_desc";
+            this.gridColumn_Almoxarifado.Name = "gridColumn_Almoxarifado";
+            this.gridColumn_Almoxarifado.Visible = true;
+            this.gridColumn_Almoxarifado.VisibleIndex = 2;
+            this.gridColumn_Almoxarifado.Width = 120;
+            // 
+            // gridColumn_Codigo
+            // 
+            this.gridColumn_Codigo.Caption = "Código";
+            this.gridColumn_Codigo.FieldName = "Codigo";
+            this.gridColumn_Codigo.Name = "gridColumn_Codigo";
+            this.gridColumn_Codigo.Visible = true;
+            this.gridColumn_Codigo.VisibleIndex = 3;
+            this.gridColumn_Codigo.Width = 95;
+            // 
+            // gridColumn_Descricao
+            // 
+            this.gridColumn_Descricao.Caption = "Descrição";
+            this.gridColumn_Descricao.FieldName = "Descricao";
+            this.gridColumn_Descricao.Name = "gridColumn_Descricao";
+            this.gridColumn_Descricao.Visible = true;
+            this.gridColumn_Descricao.VisibleIndex = 4;
+            this.gridColumn_Descricao.Width = 275;
+            // 
+            // gridColumn_UN
+            // 
+            this.gridColumn_UN.AppearanceCell.Options.UseTextOptions = true;
+            this.gridColumn_UN.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gridColumn_UN.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_UN.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gridColumn_UN.Caption = "UN";
+            this.gridColumn_UN.FieldName = "UN";
+            this.gridColumn_UN.Name = "gridColumn_UN";
+            this.gridColumn_UN.Visible = true;
+            this.gridColumn_UN.VisibleIndex = 5;
+            this.gridColumn_UN.Width = 53;
+            // 
+            // gridColumn_Qtde_Aprovada
+            // 
+            this.gridColumn_Qtde_Aprovada.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_Qtde_Aprovada.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.gridColumn_Qtde_Aprovada.Caption = "Qtde Aprovada";
+            this.gridColumn_Qtde_Aprovada.DisplayFormat.FormatString = "{0:N2}";
+            this.gridColumn_Qtde_Aprovada.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.gridColumn_Qtde_Aprovada.FieldName = "rcsit_quantidade_aprovada";
+            this.gridColumn_Qtde_Aprovada.Name = "gridColumn_Qtde_Aprovada";
+            this.gridColumn_Qtde_Aprovada.OptionsColumn.FixedWidth = true;
+            this.gridColumn_Qtde_Aprovada.Visible = true;
+            this.gridColumn_Qtde_Aprovada.VisibleIndex = 6;
+            this.gridColumn_Qtde_Aprovada.Width = 90;
+            // 
+            // gridColumn_Saldo_Fisico
+            // 
+            this.gridColumn_Saldo_Fisico.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_Saldo_Fisico.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.gridColumn_Saldo_Fisico.Caption = "Saldo Físico";
+            this.gridColumn_Saldo_Fisico.DisplayFormat.FormatString = "{0:N2}";
+            this.gridColumn_Saldo_Fisico.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.gridColumn_Saldo_Fisico.FieldName = "Saldo_Fisico";
+            this.gridColumn_Saldo_Fisico.Name = "gridColumn_Saldo_Fisico";
+            this.gridColumn_Saldo_Fisico.OptionsColumn.FixedWidth = true;
+            this.gridColumn_Saldo_Fisico.Visible = true;
+            this.gridColumn_Saldo_Fisico.VisibleIndex = 7;
+            this.gridColumn_Saldo_Fisico.Width = 90;
+            // 
+            // gridColumn_Qtde_Entregue
+            // 
+            this.gridColumn_Qtde_Entregue.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn_Qtde_Entregue.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
+            this.gridColumn_Qtde_Entregue.Caption = "Qtde Entregue";
+            this.gridColumn_Qtde_Entregue.DisplayFormat.FormatString = "{0:N2}";
+            this.gridColumn_Qtde_Entregue.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+            this.gridColumn_Qtde_Entregue.FieldName = "Entregar";
+            this.gridColumn_Qtde_Entregue.Name = "gridColumn_Qtde_Entregue";
+            this.gridColumn_Qtde_Entregue.OptionsColumn.FixedWidth = true;
+            this.gridColumn_Qtde_Entregue.Visible = true;
+            this.gridColumn_Qtde_Entregue.VisibleIndex = 8;
+            this.gridColumn_Qtde_Entregue.Width = 90;
+            // 
+            // gridColumn_rcsit_id
+            // 
+            this.gridColumn_rcsit_id.Caption = "rcsit_id";
+            this.gridColumn_rcsit_id.FieldName = "rcsit_id";
+            this.gridColumn_rcsit_id.Name = "gridColumn_rcsit_id";
+            // 
+            // gridColumn_rcsit_almx_fkey
+            // 
+            this.gridColumn_rcsit_almx_fkey.Caption = "rcsit_almx_fkey";
+            this.gridColumn_rcsit_almx_fkey.FieldName = "rcsit_almx_fkey";
+            this.gridColumn_rcsit_almx_fkey.Name = "gridColumn_rcsit_almx_fkey";
+            // 
+            // gridColumn_rcsit_prod_fkey
+            // 
+            this.gridColumn_rcsit_prod_fkey.Caption = "rcsit_prod_fkey";
+            this.gridColumn_rcsit_prod_fkey.FieldName = "rcsit_prod_fkey";
+            this.gridColumn_rcsit_prod_fkey.Name = "gridColumn_rcsit_prod_fkey";
+            // 
+            // gridColumn_rqcsm_numero
+            // 
+            this.gridColumn_rqcsm_numero.Caption = "rqcsm_numero";
+            this.gridColumn_rqcsm_numero.FieldName = "rqcsm_numero";
+            this.gridColumn_rqcsm_numero.Name = "gridColumn_rqcsm_numero";
+            // 
+            // repositoryItemButtonEdit_Botao
+            // 
+            this.repositoryItemButtonEdit_Botao.AutoHeight = false;
+            this.repositoryItemButtonEdit_Botao.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton()});
+            this.repositoryItemButtonEdit_Botao.Name = "repositoryItemButtonEdit_Botao";
+            // 
+            // panelControl_Topo
+            // 
+            this.panelControl_Topo.Controls.Add(this.labelControl_Resumo);
+            this.panelControl_Topo.Controls.Add(this.simpleButton_Todos);
+            this.panelControl_Topo.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl_Topo.Location = new System.Drawing.Point(0, 0);
+            this.panelControl_Topo.Name = "panelControl_Topo";
+            this.panelControl_Topo.Size = new System.Drawing.Size(882, 36);
+            this.panelControl_Topo.TabIndex = 17;
+            // 
+            // labelControl_Resumo
+            // 
+            this.labelControl_Resumo.Appearance.Options.UseTextOptions = true;
+            this.labelControl_Resumo.Appearance.TextOptions.VAlignment = DevExpress.Utils.VertAlignment.Center;
+            this.labelControl_Resumo.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.None;
+            this.labelControl_Resumo.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.labelControl_Resumo.Location = new System.Drawing.Point(2, 2);
+            this.labelControl_Resumo.Name = "labelControl_Resumo";
+            this.labelControl_Resumo.Padding = new System.Windows.Forms.Padding(10, 0, 0, 0);
+            this.labelControl_Resumo.Size = new System.Drawing.Size(788, 32);
+            this.labelControl_Resumo.TabIndex = 10;
+            this.labelControl_Resumo.Visible = false;
+            // 
+            // simpleButton_Todos
+            // 
+            this.simpleButton_Todos.Dock = System.Windows.Forms.DockStyle.Right;
+            this.simpleButton_Todos.ImageOptions.ImageToTextAlignment = DevExpress.XtraEditors.ImageAlignToText.LeftCenter;
+            this.simpleButton_Todos.ImageOptions.SvgImage = ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("simpleButton_Reprovar.ImageOptions.SvgImage")));
+            this.simpleButton_Todos.ImageOptions.SvgImageSize = new System.Drawing.Size(16, 16);
+            this.simpleButton_Todos.Location = new System.Drawing.Point(790, 2);
+            this.simpleButton_Todos.Name = "simpleButton_Todos";
+            this.simpleButton_Todos.Size = new System.Drawing.Size(90, 32);
+            this.simpleButton_Todos.TabIndex = 1;
+            this.simpleButton_Todos.TabStop = false;
+            this.simpleButton_Todos.Text = "Todos";
+            // 
+            // frmRequisicao_Consumo_Movimentar
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(882, 390);
+            this.ControlBox = false;
+            this.Controls.Add(this.gridControl_Itens);
+            this.Controls.Add(this.panelControl_Topo);
+            this.Name = "frmRequisicao_Consumo_Movimentar";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Baixar Requisição de Consumo Interno";
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl_Itens)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView_Itens)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.repositoryItemButtonEdit_Botao)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_Topo)).EndInit();
+            this.panelControl_Topo.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraGrid.GridControl gridControl_Itens;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView_Itens;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Codigo;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Descricao;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_UN;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Qtde_Aprovada;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Qtde_Entregue;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_rcsit_id;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_rcsit_almx_fkey;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_rcsit_prod_fkey;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_rqcsm_numero;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Filial;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Requisicao;
+        private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonEdit_Botao;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Saldo_Fisico;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn_Almoxarifado;
+        private DevExpress.XtraEditors.PanelControl panelControl_Topo;
+        private DevExpress.XtraEditors.LabelControl labelControl_Resumo;
+        private DevExpress.XtraEditors.SimpleButton simpleButton_Todos;
+    }
+}

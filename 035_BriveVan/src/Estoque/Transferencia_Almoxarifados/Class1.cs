@@ -1,0 +1,5 @@
+namespace BriveVan.Estoque.Transferencia_Almoxarifados {
+    internal class Class1 {
+
+    }
+}

@@ -1,0 +1,180 @@
+namespace BriveVan.Estoque.Transferencia_Almoxarifados {
+    partial class uscManutencao_Transferencias_Sintetico {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent() {
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal = new BriveVan.Componentes.CALTARIXMenu_Navegacao_Filtro_Container();
+            this.panelControl_Opcoes_Grid = new DevExpress.XtraEditors.PanelControl();
+            this.caltarixOpcoesGridView_Principal = new BriveVan.Componentes.CALTARIXOpcoesGridView();
+            this.gridControl_Sintetico = new DevExpress.XtraGrid.GridControl();
+            this.gridView_Sintetico = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn2 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn3 = new DevExpress.XtraGrid.Columns.GridColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel_panelControl_Fundo)).BeginInit();
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel_panelControl_Fundo.SuspendLayout();
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel_xtraScrollableControl.SuspendLayout();
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_Opcoes_Grid)).BeginInit();
+            this.panelControl_Opcoes_Grid.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl_Sintetico)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView_Sintetico)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // caltarixMenu_Navegacao_Filtro_Container_Principal
+            // 
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.Dock = System.Windows.Forms.DockStyle.Top;
+            // 
+            // caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel
+            // 
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel.Location = new System.Drawing.Point(0, 0);
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel.Name = "InternalPanel";
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel.Size = new System.Drawing.Size(810, 92);
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel.TabIndex = 3;
+
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel_panelControl_Fundo.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel_panelControl_Fundo.Location = new System.Drawing.Point(0, 0);
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel_panelControl_Fundo.Name = "InternalPanel_panelControl_Fundo";
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel_panelControl_Fundo.Size = new System.Drawing.Size(909, 96);
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel_panelControl_Fundo.TabIndex = 6;
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel_xtraScrollableControl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel_xtraScrollableControl.Location = new System.Drawing.Point(2, 2);
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel_xtraScrollableControl.Name = "InternalPanel_xtraScrollableControl";
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel_xtraScrollableControl.ScrollBarSmallChange = 3;
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel_xtraScrollableControl.Size = new System.Drawing.Size(810, 92);
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel_xtraScrollableControl.TabIndex = 5;
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.Location = new System.Drawing.Point(0, 0);
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.Name = "caltarixMenu_Navegacao_Filtro_Container_Principal";
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.Size = new System.Drawing.Size(909, 96);
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.TabIndex = 2;
+            // 
+            // panelControl_Opcoes_Grid
+            // 
+            this.panelControl_Opcoes_Grid.Controls.Add(this.caltarixOpcoesGridView_Principal);
+            this.panelControl_Opcoes_Grid.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panelControl_Opcoes_Grid.Location = new System.Drawing.Point(0, 96);
+            this.panelControl_Opcoes_Grid.Name = "panelControl_Opcoes_Grid";
+            this.panelControl_Opcoes_Grid.Size = new System.Drawing.Size(909, 36);
+            this.panelControl_Opcoes_Grid.TabIndex = 5;
+            // 
+            // caltarixOpcoesGridView_Principal
+            // 
+            this.caltarixOpcoesGridView_Principal.CALTARIX_GridView_Controlado = null;
+            this.caltarixOpcoesGridView_Principal.CALTARIX_PivotGridControl_Controlado = null;
+            this.caltarixOpcoesGridView_Principal.CALTARIX_TreeList_Controlado = null;
+            this.caltarixOpcoesGridView_Principal.Dock = System.Windows.Forms.DockStyle.Right;
+            this.caltarixOpcoesGridView_Principal.Location = new System.Drawing.Point(540, 2);
+            this.caltarixOpcoesGridView_Principal.Name = "caltarixOpcoesGridView_Principal";
+            this.caltarixOpcoesGridView_Principal.Size = new System.Drawing.Size(367, 32);
+            this.caltarixOpcoesGridView_Principal.TabIndex = 0;
+            // 
+            // gridControl_Sintetico
+            // 
+            this.gridControl_Sintetico.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl_Sintetico.Location = new System.Drawing.Point(0, 132);
+            this.gridControl_Sintetico.MainView = this.gridView_Sintetico;
+            this.gridControl_Sintetico.Name = "gridControl_Sintetico";
+            this.gridControl_Sintetico.Size = new System.Drawing.Size(909, 356);
+            this.gridControl_Sintetico.TabIndex = 6;
+            this.gridControl_Sintetico.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridView_Sintetico});
+            // 
+            // gridView_Sintetico
+            // 
+            this.gridView_Sintetico.Appearance.FooterPanel.Options.UseTextOptions = true;
+            this.gridView_Sintetico.Appearance.FooterPanel.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Near;
+            this.gridView_Sintetico.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gridColumn1,
+            this.gridColumn2,
+            this.gridColumn3});
+            this.gridView_Sintetico.GridControl = this.gridControl_Sintetico;
+            this.gridView_Sintetico.Name = "gridView_Sintetico";
+            this.gridView_Sintetico.OptionsView.ShowFooter = true;
+            // 
+            // gridColumn1
+            // 
+            this.gridColumn1.Caption = "gridColumn1";
+            this.gridColumn1.Name = "gridColumn1";
+            this.gridColumn1.Visible = true;
+            this.gridColumn1.VisibleIndex = 0;
+            // 
+            // gridColumn2
+            // 
+            this.gridColumn2.Caption = "gridColumn2";
+            this.gridColumn2.Name = "gridColumn2";
+            this.gridColumn2.Visible = true;
+            this.gridColumn2.VisibleIndex = 1;
+            // 
+            // gridColumn3
+            // 
+            this.gridColumn3.Caption = "gridColumn3";
+            this.gridColumn3.Name = "gridColumn3";
+            this.gridColumn3.Visible = true;
+            this.gridColumn3.VisibleIndex = 2;
+            // 
+            // uscManutencao_XXXXX_Sintetico
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.gridControl_Sintetico);
+            this.Controls.Add(this.panelControl_Opcoes_Grid);
+            this.Controls.Add(this.caltarixMenu_Navegacao_Filtro_Container_Principal);
+            this.Name = "uscManutencao_XXXXX_Sintetico";
+            this.Size = new System.Drawing.Size(909, 488);
+            ((System.ComponentModel.ISupportInitialize)(this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel_panelControl_Fundo)).EndInit();
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel_panelControl_Fundo.ResumeLayout(false);
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.InternalPanel_xtraScrollableControl.ResumeLayout(false);
+            this.caltarixMenu_Navegacao_Filtro_Container_Principal.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.panelControl_Opcoes_Grid)).EndInit();
+            this.panelControl_Opcoes_Grid.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl_Sintetico)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView_Sintetico)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private BriveVan.Componentes.CALTARIXMenu_Navegacao_Filtro_Container caltarixMenu_Navegacao_Filtro_Container_Principal;
+
+        #region CALTARIX Classes
+        private DevExpress.XtraEditors.PanelControl panelControl_Opcoes_Grid;
+        private BriveVan.Componentes.CALTARIXOpcoesGridView caltarixOpcoesGridView_Principal;
+        #endregion
+
+        #region "Grade" 
+        private DevExpress.XtraGrid.GridControl gridControl_Sintetico;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView_Sintetico;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn2;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn3;
+        #endregion
+
+        #region "Variáveis"
+
+        #endregion
+    }
+}

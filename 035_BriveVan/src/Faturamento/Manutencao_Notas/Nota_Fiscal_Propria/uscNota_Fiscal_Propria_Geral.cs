@@ -1,0 +1,305 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using CALTARIX.Extensions;
+using BriveVan.Negocios;
+using BriveVan.Negocios.DFe.Nota_Fiscal_Propria;
+using BriveVan.Objetos;
+using DevExpress.XtraEditors;
+using DevExpress.XtraLayout;
+
+namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
+{
+	public class uscNota_Fiscal_Propria_Geral : XtraUserControl
+	{
+		#region Componentes
+		private LayoutControl layoutControl1;
+		private LayoutControlGroup Root;
+		private PanelControl panelControl_Identificacao;
+		private PanelControl panelControl_Destinatario;
+		private PanelControl panelControl_Entrega;
+		private PanelControl panelControl_Vendedores;
+		private LayoutControlItem layoutControlItem_Identificacao;
+		private TabbedControlGroup tabbedControlGroup_Enderecos;
+		private LayoutControlGroup layoutControlGroup_Destinatario;
+		private LayoutControlItem layoutControlItem_Destinatario;
+		private LayoutControlGroup layoutControlGroup_Entrega;
+		private LayoutControlItem layoutControlItem_Entrega;
+		private LayoutControlItem layoutControlItem_Vendedores;
+		#endregion
+
+		private uscNota_Fiscal_Propria_Geral_Identificacao myUscIdentificacao = new uscNota_Fiscal_Propria_Geral_Identificacao();
+		private uscNota_Fiscal_Propria_Geral_Destinatario myUscDestinatario = new uscNota_Fiscal_Propria_Geral_Destinatario();
+		private uscNota_Fiscal_Propria_Geral_Entrega myUscEntrega = new uscNota_Fiscal_Propria_Geral_Entrega();
+		private uscNota_Fiscal_Propria_Geral_Vendedores myUscVendedores = new uscNota_Fiscal_Propria_Geral_Vendedores();
+
+		private System.ComponentModel.IContainer components = null;
+
+		public uscNota_Fiscal_Propria_Geral()
+		{
+			InitializeComponent();
+			Inicializar_Componentes();
+		}
+
+		private void Inicializar_Componentes()
+		{
+			// Each section control fills its panel, so the layout items' size limits decide the
+			// section heights.
+			Adicionar_Bloco(panelControl_Identificacao, myUscIdentificacao);
+			Adicionar_Bloco(panelControl_Destinatario, myUscDestinatario);
+			Adicionar_Bloco(panelControl_Entrega, myUscEntrega);
+			Adicionar_Bloco(panelControl_Vendedores, myUscVendedores);
+		}
+
+		private void Adicionar_Bloco(Control objPainel, Control objBloco)
+		{
+			objBloco.Dock = DockStyle.Fill;
+			objPainel.Controls.Add(objBloco);
+		}
+
+		public void Carregar(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota_Fiscal)
+		{
+			// Every section loads from the same header record. The invoice, its Cabecalho and its
+			// Nota_Fiscal must not be null.
+			clsNota_Fiscal_Propria objCampos = objNota_Fiscal.Cabecalho.Nota_Fiscal;
+
+			myUscIdentificacao.Carregar(objCampos);
+			myUscDestinatario.Carregar(objCampos);
+			myUscEntrega.Carregar(objCampos);
+			myUscVendedores.Carregar(objCampos);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && components != null)
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			layoutControl1 = new LayoutControl();
+			panelControl_Identificacao = new PanelControl();
+			panelControl_Destinatario = new PanelControl();
+			panelControl_Entrega = new PanelControl();
+			panelControl_Vendedores = new PanelControl();
+			Root = new LayoutControlGroup();
+			layoutControlItem_Identificacao = new LayoutControlItem();
+			tabbedControlGroup_Enderecos = new TabbedControlGroup();
+			layoutControlGroup_Destinatario = new LayoutControlGroup();
+			layoutControlItem_Destinatario = new LayoutControlItem();
+			layoutControlGroup_Entrega = new LayoutControlGroup();
+			layoutControlItem_Entrega = new LayoutControlItem();
+			layoutControlItem_Vendedores = new LayoutControlItem();
+			((System.ComponentModel.ISupportInitialize)layoutControl1).BeginInit();
+			layoutControl1.SuspendLayout();
+			((System.ComponentModel.ISupportInitialize)panelControl_Identificacao).BeginInit();
+			((System.ComponentModel.ISupportInitialize)panelControl_Destinatario).BeginInit();
+			((System.ComponentModel.ISupportInitialize)panelControl_Entrega).BeginInit();
+			((System.ComponentModel.ISupportInitialize)panelControl_Vendedores).BeginInit();
+			((System.ComponentModel.ISupportInitialize)Root).BeginInit();
+			((System.ComponentModel.ISupportInitialize)layoutControlItem_Identificacao).BeginInit();
+			((System.ComponentModel.ISupportInitialize)tabbedControlGroup_Enderecos).BeginInit();
+			((System.ComponentModel.ISupportInitialize)layoutControlGroup_Destinatario).BeginInit();
+			((System.ComponentModel.ISupportInitialize)layoutControlItem_Destinatario).BeginInit();
+			((System.ComponentModel.ISupportInitialize)layoutControlGroup_Entrega).BeginInit();
+			((System.ComponentModel.ISupportInitialize)layoutControlItem_Entrega).BeginInit();
+			((System.ComponentModel.ISupportInitialize)layoutControlItem_Vendedores).BeginInit();
+			SuspendLayout();
+			// 
+			// layoutControl1
+			// 
+			layoutControl1.Controls.Add(panelControl_Identificacao);
+			layoutControl1.Controls.Add(panelControl_Destinatario);
+			layoutControl1.Controls.Add(panelControl_Entrega);
+			layoutControl1.Controls.Add(panelControl_Vendedores);
+			layoutControl1.Dock = DockStyle.Fill;
+			layoutControl1.Location = new Point(0, 0);
+			layoutControl1.Name = "layoutControl1";
+			layoutControl1.Root = Root;
+			layoutControl1.Size = new Size(1000, 460);
+			layoutControl1.TabIndex = 0;
+			layoutControl1.Text = "layoutControl1";
+			// 
+			// panelControl_Identificacao
+			// 
+			panelControl_Identificacao.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+			panelControl_Identificacao.Location = new Point(0, 0);
+			panelControl_Identificacao.Name = "panelControl_Identificacao";
+			panelControl_Identificacao.Size = new Size(1000, 64);
+			panelControl_Identificacao.TabIndex = 4;
+			// 
+			// panelControl_Destinatario
+			// 
+			panelControl_Destinatario.Location = new Point(5, 99);
+			panelControl_Destinatario.Name = "panelControl_Destinatario";
+			panelControl_Destinatario.Size = new Size(990, 284);
+			panelControl_Destinatario.TabIndex = 5;
+			// 
+			// panelControl_Entrega
+			// 
+			panelControl_Entrega.Location = new Point(5, 99);
+			panelControl_Entrega.Name = "panelControl_Entrega";
+			panelControl_Entrega.Size = new Size(990, 284);
+			panelControl_Entrega.TabIndex = 6;
+			// 
+			// panelControl_Vendedores
+			// 
+			panelControl_Vendedores.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder;
+			panelControl_Vendedores.Location = new Point(0, 388);
+			panelControl_Vendedores.Name = "panelControl_Vendedores";
+			panelControl_Vendedores.Size = new Size(1000, 72);
+			panelControl_Vendedores.TabIndex = 7;
+			// 
+			// Root
+			// 
+			Root.EnableIndentsWithoutBorders = DevExpress.Utils.DefaultBoolean.True;
+			Root.GroupBordersVisible = false;
+			Root.Items.AddRange(new BaseLayoutItem[] { layoutControlItem_Identificacao, tabbedControlGroup_Enderecos, layoutControlItem_Vendedores });
+			Root.Name = "Root";
+			Root.Padding = new DevExpress.XtraLayout.Utils.Padding(0, 0, 0, 0);
+			Root.Size = new Size(1000, 460);
+			Root.TextVisible = false;
+			// 
+			// layoutControlItem_Identificacao
+			// 
+			layoutControlItem_Identificacao.Control = panelControl_Identificacao;
+			layoutControlItem_Identificacao.Location = new Point(0, 0);
+			layoutControlItem_Identificacao.MaxSize = new Size(0, 64);
+			layoutControlItem_Identificacao.MinSize = new Size(100, 64);
+			layoutControlItem_Identificacao.Name = "layoutControlItem_Identificacao";
+			layoutControlItem_Identificacao.Padding = new DevExpress.XtraLayout.Utils.Padding(0, 0, 0, 0);
+			layoutControlItem_Identificacao.Size = new Size(1000, 64);
+			layoutControlItem_Identificacao.SizeConstraintsType = SizeConstraintsType.Custom;
+			layoutControlItem_Identificacao.TextSize = new Size(0, 0);
+			layoutControlItem_Identificacao.TextVisible = false;
+			// 
+			// tabbedControlGroup_Enderecos
+			// 
+			tabbedControlGroup_Enderecos.Location = new Point(0, 64);
+			tabbedControlGroup_Enderecos.Name = "tabbedControlGroup_Enderecos";
+			tabbedControlGroup_Enderecos.Padding = new DevExpress.XtraLayout.Utils.Padding(0, 0, 0, 0);
+			tabbedControlGroup_Enderecos.SelectedTabPage = layoutControlGroup_Destinatario;
+			tabbedControlGroup_Enderecos.Size = new Size(1000, 324);
+			tabbedControlGroup_Enderecos.TabPages.AddRange(new BaseLayoutItem[] { layoutControlGroup_Destinatario, layoutControlGroup_Entrega });
+			// 
+			// layoutControlGroup_Destinatario
+			// 
+			layoutControlGroup_Destinatario.Items.AddRange(new BaseLayoutItem[] { layoutControlItem_Destinatario });
+			layoutControlGroup_Destinatario.Location = new Point(0, 0);
+			layoutControlGroup_Destinatario.Name = "layoutControlGroup_Destinatario";
+			layoutControlGroup_Destinatario.Size = new Size(994, 288);
+			layoutControlGroup_Destinatario.Text = "Destinatário";
+			// 
+			// layoutControlItem_Destinatario
+			// 
+			layoutControlItem_Destinatario.Control = panelControl_Destinatario;
+			layoutControlItem_Destinatario.Location = new Point(0, 0);
+			layoutControlItem_Destinatario.Name = "layoutControlItem_Destinatario";
+			layoutControlItem_Destinatario.Size = new Size(994, 288);
+			layoutControlItem_Destinatario.TextSize = new Size(0, 0);
+			layoutControlItem_Destinatario.TextVisible = false;
+			// 
+			// layoutControlGroup_Entrega
+			// 
+			layoutControlGroup_Entrega.Items.AddRange(new BaseLayoutItem[] { layoutControlItem_Entrega });
+			layoutControlGroup_Entrega.Location = new Point(0, 0);
+			layoutControlGroup_Entrega.Name = "layoutControlGroup_Entrega";
+			layoutControlGroup_Entrega.Size = new Size(994, 288);
+			layoutControlGroup_Entrega.Text = "Local de Entrega";
+			// 
+			// layoutControlItem_Entrega
+			// 
+			layoutControlItem_Entrega.Control = panelControl_Entrega;
+			layoutControlItem_Entrega.Location = new Point(0, 0);
+			layoutControlItem_Entrega.Name = "layoutControlItem_Entrega";
+			layoutControlItem_Entrega.Size = new Size(994, 288);
+			layoutControlItem_Entrega.TextSize = new Size(0, 0);
+			layoutControlItem_Entrega.TextVisible = false;
+			// 
+			// layoutControlItem_Vendedores
+			// 
+			layoutControlItem_Vendedores.Control = panelControl_Vendedores;
+			layoutControlItem_Vendedores.Location = new Point(0, 388);
+			layoutControlItem_Vendedores.MaxSize = new Size(0, 72);
+			layoutControlItem_Vendedores.MinSize = new Size(100, 72);
+			layoutControlItem_Vendedores.Name = "layoutControlItem_Vendedores";
+			layoutControlItem_Vendedores.Padding = new DevExpress.XtraLayout.Utils.Padding(0, 0, 0, 0);
+			layoutControlItem_Vendedores.Size = new Size(1000, 72);
+			layoutControlItem_Vendedores.SizeConstraintsType = SizeConstraintsType.Custom;
+			layoutControlItem_Vendedores.TextSize = new Size(0, 0);
+			layoutControlItem_Vendedores.TextVisible = false;
+			// 
+			// uscNota_Fiscal_Propria_Geral
+			// 
+			AutoScaleDimensions = new SizeF(6F, 13F);
+			AutoScaleMode = AutoScaleMode.Font;
+			Controls.Add(layoutControl1);
+			Name = "uscNota_Fiscal_Propria_Geral";
+			Size = new Size(1000, 460);
+			((System.ComponentModel.ISupportInitialize)layoutControl1).EndInit();
+			layoutControl1.ResumeLayout(false);
+			((System.ComponentModel.ISupportInitialize)panelControl_Identificacao).EndInit();
+			((System.ComponentModel.ISupportInitialize)panelControl_Destinatario).EndInit();
+			((System.ComponentModel.ISupportInitialize)panelControl_Entrega).EndInit();
+			((System.ComponentModel.ISupportInitialize)panelControl_Vendedores).EndInit();
+			((System.ComponentModel.ISupportInitialize)Root).EndInit();
+			((System.ComponentModel.ISupportInitialize)layoutControlItem_Identificacao).EndInit();
+			((System.ComponentModel.ISupportInitialize)tabbedControlGroup_Enderecos).EndInit();
+			((System.ComponentModel.ISupportInitialize)layoutControlGroup_Destinatario).EndInit();
+			((System.ComponentModel.ISupportInitialize)layoutControlItem_Destinatario).EndInit();
+			((System.ComponentModel.ISupportInitialize)layoutControlGroup_Entrega).EndInit();
+			((System.ComponentModel.ISupportInitialize)layoutControlItem_Entrega).EndInit();
+			((System.ComponentModel.ISupportInitialize)layoutControlItem_Vendedores).EndInit();
+			ResumeLayout(false);
+		}
+	}
+
+	internal static class UtilNota_Fiscal_Propria
+	{
+		public static string Formatar_Documento(string sDocumento_Gravado, bool bEstrangeiro)
+		{
+			if (string.IsNullOrWhiteSpace(sDocumento_Gravado)) return string.Empty;
+			// Foreign documents skip the Brazilian length check and keep their stored form.
+			if (bEstrangeiro) return sDocumento_Gravado;
+			string sDocumento = CALTARIX.Funcoes.Texto.Pegar_Alfanumericos(sDocumento_Gravado);
+			// Only 14 or 11 alphanumeric characters are formatted; any other length is returned
+			// exactly as stored. The length check runs on the stripped text, but the formatter
+			// gets the stored text.
+			if (sDocumento.Length == 14 || sDocumento.Length == 11)
+				return sDocumento_Gravado.CALTARIX_Formatar_CNPJ_CPF();
+			return sDocumento_Gravado;
+		}
+
+		public static void Exibir_Valor(TextEdit objCampo, decimal dValor)
+		{
+			objCampo.EditValue = dValor;
+			// Only amounts above zero are highlighted. Zero and negative amounts get regular
+			// weight and the default colour.
+			bool bDestacar = dValor > 0;
+			FontStyle styExibir = bDestacar ? FontStyle.Bold : FontStyle.Regular;
+			// The colour is always assigned, but UseForeColor decides whether it applies. The
+			// normal and read-only appearances are set the same way, so the field looks alike in
+			// both states.
+			objCampo.Properties.Appearance.ForeColor = DevExpress.LookAndFeel.DXSkinColors.ForeColors.Information;
+			objCampo.Properties.Appearance.Options.UseForeColor = bDestacar;
+			objCampo.Properties.Appearance.FontStyleDelta = styExibir;
+			objCampo.Properties.AppearanceReadOnly.ForeColor = DevExpress.LookAndFeel.DXSkinColors.ForeColors.Information;
+			objCampo.Properties.AppearanceReadOnly.Options.UseForeColor = bDestacar;
+			objCampo.Properties.AppearanceReadOnly.FontStyleDelta = styExibir;
+		}
+
+		public static bool Eh_Estrangeiro(string sUF, string sPais)
+		{
+			// A UF of "EX" marks the party as foreign, whatever the country says.
+			if ((sUF ?? string.Empty).Trim().ToUpper() == "EX") return true;
+			string sCodigoPais = (sPais ?? string.Empty).Trim().ToUpper();
+			// A blank or null country counts as domestic. Any other name is foreign unless it is
+			// "BRASIL", compared after trimming and upper-casing.
+			return sCodigoPais != string.Empty && sCodigoPais != "BRASIL";
+		}
+	}
+}

@@ -1,0 +1,42 @@
+using System.Windows.Forms;
+
+namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
+{
+    public partial class uscNota_Fiscal_Propria_Transporte : DevExpress.XtraEditors.XtraUserControl
+    {
+        public uscNota_Fiscal_Propria_Transporte()
+        {
+            InitializeComponent();
+            // Runs after InitializeComponent because the host panels must exist before each
+            // section is docked into them.
+            Inicializar_Componentes();
+        }
+
+        private void Inicializar_Componentes()
+        {
+            Adicionar_Bloco(panelControl_Transportadora, myUscTransportadora);
+            Adicionar_Bloco(panelControl_Volumes, myUscVolumes);
+            Adicionar_Bloco(panelControl_Complemento, myUscComplemento);
+            Adicionar_Bloco(panelControl_Exportacao, myUscExportacao);
+        }
+
+        private void Adicionar_Bloco(Control objPainel, Control objBloco)
+        {
+            // Fill makes each section take its panel's size, which the layout items pin to fixed
+            // heights.
+            objBloco.Dock = DockStyle.Fill;
+            objPainel.Controls.Add(objBloco);
+        }
+
+        public void Carregar(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota_Fiscal)
+        {
+            // Every section receives the same header object, not the whole invoice.
+            var objNota = objNota_Fiscal.Cabecalho.Nota_Fiscal;
+
+            myUscTransportadora.Carregar(objNota);
+            myUscVolumes.Carregar(objNota);
+            myUscComplemento.Carregar(objNota);
+            myUscExportacao.Carregar(objNota);
+        }
+    }
+}

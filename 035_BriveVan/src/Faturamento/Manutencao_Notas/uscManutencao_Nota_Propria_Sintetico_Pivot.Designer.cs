@@ -1,0 +1,105 @@
+using BriveVan.Componentes.Extensoes;
+
+namespace BriveVan.Faturamento.Manutencao_Notas
+{
+    partial class uscManutencao_Nota_Propria_Sintetico_Pivot
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.xtraUserControl_Filtros = new DevExpress.XtraEditors.XtraUserControl();
+            this.evranoPivotTable_Consulta_Pivot = new BriveVan.Componentes.CALTARIXPivotTable.CALTARIXPivotTable();
+            this.SuspendLayout();
+            // 
+            // xtraUserControl_Filtros
+            // 
+            this.xtraUserControl_Filtros.Dock = System.Windows.Forms.DockStyle.Top;
+            this.xtraUserControl_Filtros.Location = new System.Drawing.Point(0, 0);
+            this.xtraUserControl_Filtros.Name = "xtraUserControl_Filtros";
+            this.xtraUserControl_Filtros.Size = new System.Drawing.Size(1002, 185);
+            this.xtraUserControl_Filtros.TabIndex = 7;
+            // 
+            // evranoPivotTable_Consulta_Pivot
+            // 
+            this.evranoPivotTable_Consulta_Pivot.CALTARIX_GridView_Aparencia_Exibir_AutoFiltro = true;
+            this.evranoPivotTable_Consulta_Pivot.CALTARIX_GridView_Aparencia_Exibir_BriridorHorizontal = DevExpress.Utils.DefaultBoolean.False;
+            this.evranoPivotTable_Consulta_Pivot.CALTARIX_GridView_Aparencia_Exibir_BriridorVertical = DevExpress.Utils.DefaultBoolean.True;
+            this.evranoPivotTable_Consulta_Pivot.CALTARIX_GridView_Aparencia_Exibir_PainelBusca = true;
+            this.evranoPivotTable_Consulta_Pivot.CALTARIX_GridView_Aparencia_Exibir_PainelGrupo = true;
+            this.evranoPivotTable_Consulta_Pivot.CALTARIX_GridView_Aparencia_LarguraAuto = false;
+            this.evranoPivotTable_Consulta_Pivot.CALTARIX_GridView_Aparencia_Zebrar = true;
+            this.evranoPivotTable_Consulta_Pivot.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.evranoPivotTable_Consulta_Pivot.Location = new System.Drawing.Point(0, 185);
+            this.evranoPivotTable_Consulta_Pivot.Name = "evranoPivotTable_Consulta_Pivot";
+            this.evranoPivotTable_Consulta_Pivot.Size = new System.Drawing.Size(1002, 374);
+            this.evranoPivotTable_Consulta_Pivot.TabIndex = 8;
+            // 
+            // uscManutencao_Nota_Propria_Sintetico_Pivot
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.evranoPivotTable_Consulta_Pivot);
+            this.Controls.Add(this.xtraUserControl_Filtros);
+            this.Name = "uscManutencao_Nota_Propria_Sintetico_Pivot";
+            this.Size = new System.Drawing.Size(1002, 559);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+        private DevExpress.XtraEditors.XtraUserControl xtraUserControl_Filtros;
+        private BriveVan.Componentes.CALTARIXPivotTable.CALTARIXPivotTable evranoPivotTable_Consulta_Pivot;
+
+        private uscManutencao_Nota_Propria_Filtro myUscManutencao_Nota_Propria_Filtro;
+        private const string myPivot_Layout_ID = "CF875BC8-1CAD-42B1-B7FB-DD4C7C4EFD9A";
+
+        public uscManutencao_Nota_Propria_Filtro CALTARIX_Componente_Filtro
+        {
+            set { myUscManutencao_Nota_Propria_Filtro = value; }
+        }
+
+        private DevExpress.XtraGrid.Views.Grid.GridView myGridView_Modelo;
+        public DevExpress.XtraGrid.Views.Grid.GridView CALTARIX_GridView_Modelo
+        {
+            set { myGridView_Modelo = value; }
+        }
+        public bool CALTARIX_Trabalhando
+        {
+            get { return evranoPivotTable_Consulta_Pivot.CALTARIX_Trabalhando_ProgressPanel(); }
+            set
+            {
+                if (value)
+                    evranoPivotTable_Consulta_Pivot.CALTARIX_Trabalho_Iniciar_ProgressPanel();
+                else
+                    evranoPivotTable_Consulta_Pivot.CALTARIX_Trabalho_Descansar_ProgressPanel();
+            }
+        }
+
+        public bool Inicializado { get; private set; } = false;
+
+
+    }
+}

@@ -1,0 +1,96 @@
+namespace BriveVan.Financeiro.Carteira_Inadimplencia
+{
+    partial class frmCarteira_Inadimplencia
+    {
+        /// <summary>
+        /// Variável de designer necessária.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Limpar os recursos que estão sendo usados.
+        /// </summary>
+        /// <param name="disposing">true se for necessário descartar os recursos gerenciados; caso contrário, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Código gerado pelo Windows Form Designer
+
+        /// <summary>
+        /// Método necessário para suporte do Designer - não modifique 
+        /// o conteúdo deste método com o editor de código.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.ribbon_Principal = new DevExpress.XtraBars.Ribbon.RibbonControl();
+            this.ribbonPage_Principal = new DevExpress.XtraBars.Ribbon.RibbonPage();
+            this.ribbonStatusBar = new DevExpress.XtraBars.Ribbon.RibbonStatusBar();
+            this.uscMenu_Navegacao_Inadimplencia = new BriveVan._Componentes.uscMenu_Navegacao();
+            ((System.ComponentModel.ISupportInitialize)(this.ribbon_Principal)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // ribbon_Principal
+            // 
+            this.ribbon_Principal.ExpandCollapseItem.Id = 0;
+            this.ribbon_Principal.Items.AddRange(new DevExpress.XtraBars.BarItem[] {
+            this.ribbon_Principal.ExpandCollapseItem});
+            this.ribbon_Principal.Location = new System.Drawing.Point(0, 0);
+            this.ribbon_Principal.MaxItemId = 1;
+            this.ribbon_Principal.Name = "ribbon_Principal";
+            this.ribbon_Principal.Pages.AddRange(new DevExpress.XtraBars.Ribbon.RibbonPage[] {
+            this.ribbonPage_Principal});
+            this.ribbon_Principal.Size = new System.Drawing.Size(860, 143);
+            this.ribbon_Principal.StatusBar = this.ribbonStatusBar;
+            // 
+            // ribbonPage_Principal
+            // 
+            this.ribbonPage_Principal.Name = "ribbonPage_Principal";
+            this.ribbonPage_Principal.Text = "Principal";
+            // 
+            // ribbonStatusBar
+            // 
+            this.ribbonStatusBar.Location = new System.Drawing.Point(0, 441);
+            this.ribbonStatusBar.Name = "ribbonStatusBar";
+            this.ribbonStatusBar.Ribbon = this.ribbon_Principal;
+            this.ribbonStatusBar.Size = new System.Drawing.Size(860, 31);
+            // 
+            // uscMenu_Navegacao_Inadimplencia
+            // 
+            this.uscMenu_Navegacao_Inadimplencia.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.uscMenu_Navegacao_Inadimplencia.Location = new System.Drawing.Point(0, 143);
+            this.uscMenu_Navegacao_Inadimplencia.Name = "uscMenu_Navegacao_Inadimplencia";
+            this.uscMenu_Navegacao_Inadimplencia.Size = new System.Drawing.Size(860, 298);
+            this.uscMenu_Navegacao_Inadimplencia.TabIndex = 4;
+            // 
+            // frmCarteira_Inadimplencia
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(860, 472);
+            this.Controls.Add(this.uscMenu_Navegacao_Inadimplencia);
+            this.Controls.Add(this.ribbonStatusBar);
+            this.Controls.Add(this.ribbon_Principal);
+            this.Name = "frmCarteira_Inadimplencia";
+            this.Ribbon = this.ribbon_Principal;
+            this.StatusBar = this.ribbonStatusBar;
+            this.Text = "Carteira de Inadimplência";
+            ((System.ComponentModel.ISupportInitialize)(this.ribbon_Principal)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraBars.Ribbon.RibbonControl ribbon_Principal;
+        private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage_Principal;
+        private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar;
+        private BriveVan._Componentes.uscMenu_Navegacao uscMenu_Navegacao_Inadimplencia;
+    }
+}

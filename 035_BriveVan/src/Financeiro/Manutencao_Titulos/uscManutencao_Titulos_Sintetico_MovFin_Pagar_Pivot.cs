@@ -1,0 +1,150 @@
+using CALTARIX.Winforms.Util;
+using BriveVan.Componentes.CALTARIXPivotTable;
+using BriveVan.Componentes.Extensoes;
+using BriveVan.Componentes.Util;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Microsoft.Office.Interop.Outlook;
+using System;
+using System.ComponentModel;
+using System.Data;
+using System.Windows.Forms;
+using Util;
+
+namespace BriveVan.Financeiro.Manutencao_Titulos
+{
+    public class uscManutencao_Titulos_Sintetico_MovFin_Pagar_Pivot : DevExpress.XtraEditors.XtraUserControl
+    {
+        /// <summary>
+        /// Parsed on every Inicializar_Componentes call, so it must stay a valid GUID string or
+        /// Guid.Parse throws. Together with the logged-on user it picks which saved layouts load,
+        /// and it differs from the receivables screen's ID.
+        /// </summary>
+        private const string myPivot_Layout_ID = "2C0E6248-6092-454E-ACAC-D0BCAD84A5B0";
+
+        private System.ComponentModel.IContainer components;
+        private CALTARIXPivotTable caltarixPivotTable;
+        public XtraUserControl CALTARIX_Painel_Filtros { get; set; }
+
+        public event EventHandler<CALTARIX_Atualizar_GridEventArgs> CALTARIX_Atualizar_Grid;
+
+        /// <summary>
+        /// Reports and drives the pivot's progress panel. Setting true starts it and setting false
+        /// stops it.
+        /// </summary>
+        public bool CALTARIX_Trabalhando
+        {
+            get
+            {
+                return this.caltarixPivotTable.CALTARIX_Trabalhando_ProgressPanel();
+            }
+
+            set
+            {
+                if (value)
+                {
+                    this.caltarixPivotTable.CALTARIX_Trabalho_Iniciar_ProgressPanel();
+                }
+                else
+                {
+                    this.caltarixPivotTable.CALTARIX_Trabalho_Descansar_ProgressPanel();
+                }
+            }
+        }
+        public uscManutencao_Titulos_Sintetico_MovFin_Pagar_Pivot()
+        {
+            this.InitializeComponent();
+
+            Inicializar_Componentes();
+        }
+        /// <summary>
+        /// This runs from the constructor, before any caller can assign CALTARIX_Painel_Filtros, so
+        /// that first pass hands the pivot a null panel. Calling it again after assigning the panel
+        /// repeats all three steps.
+        /// </summary>
+        public void Inicializar_Componentes()
+        {
+            this.caltarixPivotTable.CALTARIX_Setar_Painel_Filtro(this.CALTARIX_Painel_Filtros);
+
+            this.caltarixPivotTable.CALTARIX_Carregar_Layouts_PivotTable(Guid.Parse(myPivot_Layout_ID), Util.Logon.Usuario_Logado);
+
+            this.caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.GRAFICO);
+        }
+        /// <summary>
+        /// With no subscriber this does nothing. The handler is where the host fetches data and
+        /// passes it back through Atualizar_Grid.
+        /// </summary>
+        public void Carregar()
+        {
+            CALTARIX_Atualizar_Grid?.Invoke(this, new CALTARIX_Atualizar_GridEventArgs());
+        }
+
+        /// <summary>
+        /// Only the first table is used. A null DataSet throws, and so does one with no tables,
+        /// because Tables[0] is out of range.
+        /// </summary>
+        public void Atualizar_Grid(DataSet dsDados, GridView gridView)
+        {
+            this.caltarixPivotTable.Carregar_Campos(EVRANOPivotTable_Util.Converter_DataTable_GridView(dsDados.Tables[0], gridView, true));
+        }
+
+        public void Criar_Ribbon(RibbonPage objRibbonPage)
+        {
+            RibbonPageGroup grupoFechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
+            grupoFechar.Tag = "##";
+
+            BarButtonItem barButtonItem_Fechar = Funcoes_RibbonControl.Criar_Botao(grupoFechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Mod_Ge_1_16, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Mod_Ge_1_32, null);
+            // ParentForm is null when the control is not placed on a form, so a click then throws.
+            barButtonItem_Fechar.ItemClick += (s, e) => { this.ParentForm.Close(); return; };
+        }
+
+        #region Component Designer generated code
+        /// <summary> 
+        /// Limpar os recursos que estão sendo usados.
+        /// </summary>
+        /// <param name="disposing">true se for necessário descartar os recursos gerenciados; caso contrário, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            // components is never created in InitializeComponent, so this only passes through to
+            // base. The pivot is disposed by base.Dispose as a child control.
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Código gerado pelo Windows Form Designer
+
+        /// <summary> 
+        /// Método necessário para suporte ao Designer - não modifique 
+        /// o conteúdo deste método com o editor de código.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.caltarixPivotTable = new CALTARIXPivotTable();
+            this.SuspendLayout();
+            // 
+            // caltarixPivotTable
+            // 
+            this.caltarixPivotTable.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.caltarixPivotTable.Location = new System.Drawing.Point(0, 0);
+            this.caltarixPivotTable.Name = "caltarixPivotTable";
+            this.caltarixPivotTable.Size = new System.Drawing.Size(885, 561);
+            this.caltarixPivotTable.TabIndex = 9;
+            // 
+            // uscManutencao_Pedido_Compra_Sintetico_Pivot
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.caltarixPivotTable);
+            this.Name = "uscManutencao_Pedido_Compra_Sintetico_Pivot";
+            this.Size = new System.Drawing.Size(885, 561);
+            this.ResumeLayout(false);
+        }
+        #endregion
+        #endregion
+    }
+}

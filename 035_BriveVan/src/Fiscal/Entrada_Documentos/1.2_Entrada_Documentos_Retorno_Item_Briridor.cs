@@ -1,0 +1,54 @@
+using CALTARIX;
+using CALTARIX.Componentes.Forms;
+using CALTARIX.Exceptions.Collections;
+using CALTARIX.Formularios;
+using CALTARIX.IO;
+using CALTARIX.Strings.Extensions;
+using CALTARIX.Utilidades.Extensions;
+using BriveVan.Botoes;
+using BriveVan.Componentes.Formularios;
+using BriveVan.Controles;
+using BriveVan.Controles.Especificos;
+using BriveVan.Extensions.Data;
+using BriveVan.Extensions.WinForms.Grids;
+using BriveVan.Formularios;
+using BriveVan.MVC;
+using BriveVan.MVC.Controle;
+using BriveVan.MVC.Modelo;
+using BriveVan.Negocios.Estoque.Estoque;
+using BriveVan.Negocios.Estoque.Estoque.Padroes;
+using BriveVan.Negocios.Estoque.Produto;
+using BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor;
+using BriveVan.Negocios.Financeiro.a_Receber_a_Pagar.PLC;
+using BriveVan.Propriedades;
+using BriveVan.Propriedades.Dados;
+using BriveVan.Propriedades.Enumeradores;
+using CALTARIXLib.Utilidades.Extensoes;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using System;
+using System.Windows.Forms;
+
+namespace BriveVan.Fiscal.Entrada_Documentos
+{
+	public class Entrada_Documentos_Retorno_Item_Briridor
+	{
+		public Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor.Entrada_Documento_Remessa Remessa { get; set; }
+		public string Codigo => Item.Codigo;
+		public string Produto => Item.Produto;
+		public string Unidade => Item.Unidade;
+		public decimal Quantidade => Item.Quantidade;
+		/// <summary>
+		/// Remessa stays null until the item is linked to a shipment note, so the note then shows
+		/// as empty text and its date as null instead of throwing.
+		/// </summary>
+		public string Nota_Remessa => Remessa?.Nota ?? string.Empty;
+		public DateTime? Emissao_Remessa => Remessa?.Emissao;
+		/// <summary>
+		/// Starts with an instance so the code, product, unit and quantity columns can be read on a
+		/// new row; assigning null makes those getters throw.
+		/// </summary>
+		public Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor.Entrada_Documento_Retorno_Item Item { get; set; } = new Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor.Entrada_Documento_Retorno_Item();
+	}
+}

@@ -1,0 +1,151 @@
+using CALTARIX.Winforms.Componentes;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace BriveVan._Componentes
+{
+
+    public partial class uscFiltro_Fornecedor_Persistencia_Combo : UserControl
+    {
+
+        /// <summary>
+        /// Exposes the inner combo so a host form can reach members that this wrapper does not
+        /// forward.
+        /// </summary>
+        public CALTARIXPersistencia_Combo CALTARIX_Controle_Persistencia_Combo
+        {
+            get
+            {
+                return CALTARIXPersistencia_Combo_Fornecedor;
+            }
+        }
+
+        /// <summary>
+        /// Returns the inner combo's own key list, so it reflects later selections and clears made
+        /// on the combo.
+        /// </summary>
+        [Browsable(false)]
+        public List<string> CALTARIX_Fornecedores
+        {
+            get
+            {
+                return CALTARIXPersistencia_Combo_Fornecedor.CALTARIX_Chaves;
+            }
+        }
+
+        /// <summary>
+        /// The selected keys, each quoted by the inner combo, ready for a SQL IN clause.
+        /// </summary>
+        [Browsable(false)]
+        public string CALTARIX_Fornecedores_SQL_IN
+        {
+            get
+            {
+                return CALTARIXPersistencia_Combo_Fornecedor.CALTARIX_Chaves_SQL_IN_Com_Aspa;
+            }
+        }
+
+        [Browsable(false)]
+        public int CALTARIX_Count
+        {
+            get
+            {
+                return CALTARIXPersistencia_Combo_Fornecedor.CALTARIX_Count;
+            }
+        }
+
+        [Browsable(true)]
+        public uscFiltro_Fornecedor_Persistencia_Combo()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Handlers are attached on Load, so search and resize only act once the control is shown;
+        /// a second Load would attach them twice.
+        /// </summary>
+        private void uscFiltro_Fornecedor_Persistencia_Combo_Load(object sender, EventArgs e)
+        {
+            CALTARIXPersistencia_Combo_Fornecedor.CALTARIX_Procurar += EvranoPersistencia_Combo_Fornecedor_Procurar;
+            this.Resize += uscFiltro_Equipamento_Persistencia_Combo_Resize;
+            Inicializar_Componentes();
+        }
+
+        /// <summary>
+        /// Keeps the wrapper as tall as the top-docked combo instead of its 58-pixel designer
+        /// height.
+        /// </summary>
+        void uscFiltro_Equipamento_Persistencia_Combo_Resize(object sender, EventArgs e)
+        {
+            this.Height = CALTARIXPersistencia_Combo_Fornecedor.Height;
+        }
+
+        void EvranoPersistencia_Combo_Fornecedor_Procurar(object sender, CALTARIXPesistencia_Combo_ProcurarEventArgs e)
+        {
+            // Multi-select dialog: every supplier chosen becomes one key; cancelling adds nothing.
+            if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.CALTARIXBuscaSimples)
+            {
+                List<BriveVan.Objetos.clsFornecedor> Objclientes = new List<BriveVan.Objetos.clsFornecedor>();
+                if (Util.Formularios.Exibir_Buscar_Fornecedor(out Objclientes, true))
+                {
+                    foreach (var item in Objclientes)
+                    {
+                        e.Chaves.Add(new CALTARIXPesistencia_Combo_Chaves() { Chave_Primaria = item.ID, Codigo = item.Codigo, Descricao = item.Fantasia });
+                    }
+                }
+
+            }
+
+            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Codigo_Digitado)
+            {
+                // A connection is opened just for this typed-code lookup and closed afterwards.
+                CALTARIX.ConexaoSqlClient Con_Local = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+
+                BriveVan.Objetos.clsCliente Objfornecedor = new BriveVan.Objetos.clsCliente(null, Con_Local);
+                Objfornecedor.ID = e.Codigo_Digitado;
+
+                // A key is added only when loading succeeds, so a code that matches nothing leaves
+                // the selection unchanged.
+                if (Objfornecedor.Carregar_Para_Persistencia(BriveVan.Objetos.ClasseBase.eCarregar_Persistencia_Por.Combo))
+                {
+                    e.Chaves.Add(new CALTARIXPesistencia_Combo_Chaves() { Chave_Primaria = Objfornecedor.ID, Codigo = Objfornecedor.Codigo, Descricao = Objfornecedor.Fantasia });
+                }
+
+                Con_Local.Fechar();
+            }
+        }
+
+        #region Rotinas Internas
+
+        private void Inicializar_Componentes()
+        {
+            this.Height = CALTARIXPersistencia_Combo_Fornecedor.Height;
+        }
+
+        #endregion
+
+        #region Rotinas Publicas
+
+
+        /// <summary>
+        /// Clears every selected key in the inner combo.
+        /// </summary>
+        public void CALTARIX_Limpar()
+        {
+            CALTARIXPersistencia_Combo_Fornecedor.Limpar();
+        }
+
+        /// <summary>
+        /// Adds a key without a search, e.g. to restore a saved filter.
+        /// </summary>
+        public void CALTARIX_Adicionar_Valor(string sChave_Primaria, string sCodigo, string sDescricao)
+        {
+            CALTARIXPersistencia_Combo_Fornecedor.Adicionar_Valor(sChave_Primaria, sCodigo, sDescricao);
+        }
+
+        #endregion
+
+    }
+}

@@ -1,0 +1,54 @@
+using CALTARIX;
+using CALTARIX.Elementos;
+using CALTARIX.Extensoes;
+using CALTARIX.TUtils;
+using CALTARIX.Windows.Extensoes;
+using CALTARIX.Winforms;
+using CALTARIX.Winforms.Core;
+using BriveVan.Ajutantes;
+using BriveVan.Componentes.Interfaces;
+using BriveVan.Global.Std;
+using BriveVan.Global.Std.EventsArgs;
+using BriveVan.Objetos;
+using BriveVan.Vendas.Fluxo.Browsers;
+using System;
+using System.Collections.Generic;
+using static clsSis_Extensions;
+using static BriveVan._Compartilhados.clsVendas;
+using static BriveVan.Ajudantes.clsSis_Acesso;
+using static BriveVan.Global.Std.Conexao;
+using BriveVan.Negocios.Vendas.Pedidos;
+using BriveVan.Componentes;
+using CALTARIX.NFe.Schemas.Std.NFe;
+using DevExpress.XtraEditors;
+using static CALTARIX.Elementos.clsMoeda;
+using BriveVan.Negocios.Vendas;
+
+namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
+{
+	public partial class uscPedido_Venda_Geral_AZ : XtraUserControl
+	{
+		#region Métodos
+		// COM AVISOS (textEdits exclusivos deste controle)
+		private delegate Exception Acao_Com_Avisos(out List<string> avisos);
+		/// <summary>
+		/// Fits Acao_Com_Avisos. The order's outcome comes back as the returned Exception, and its
+		/// warnings come back through avisos.
+		/// </summary>
+		private Exception dtx(out List<string> avisos) => myPedido.Definir_Valores(Valor(textEdit_Frete), Valor(textEdit_Seguro), Valor(textEdit_DA), out avisos);
+		/// <summary>
+		/// Reads only the discount field. The literal false goes to Definir_Desconto_Cabecalho
+		/// unchanged.
+		/// </summary>
+		private Exception dtz(out List<string> avisos) => myPedido.Definir_Desconto_Cabecalho(false, Valor(textEdit_Desconto), out avisos);
+		/// <summary>
+		/// Uses the same argument order as dtx (freight, insurance, then DA), but reads the EX_
+		/// fields. Swapping two fields would pass each value as the other charge.
+		/// </summary>
+		private Exception dub(out List<string> avisos) => myPedido.Definir_Valores_Moeda(Valor(textEdit_EX_Frete), Valor(textEdit_EX_Seguro), Valor(textEdit_EX_DA), out avisos);
+
+		// COM TROCA (mudanças de cabeçalho)
+		private delegate Exception Acao_Troca(out Venda_Documento<Pedido_Venda_Item>.Troca_Cabecalho troca);
+		#endregion
+	}
+}

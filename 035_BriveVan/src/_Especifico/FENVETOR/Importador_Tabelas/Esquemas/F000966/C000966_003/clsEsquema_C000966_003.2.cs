@@ -1,0 +1,460 @@
+using DevExpress.Spreadsheet;
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
+using System.Text.RegularExpressions;
+
+namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_003
+{
+    // SOPHIE-MESA TAMPO CERÂMICA (Fenvetor) - Códigos: 000963_001 a 000963_006.
+    // Esquema 000966_001  : planilha SOPHIE-MESA_2025_CERAMICA_02092025.xlsx, planilha "PreçosFabrica" (toda em centímetros).
+    // Esquema 000966_002  : planilha SOPHIE-MESA_PREÇOS_CERÂMICA_02102025.xlsx, planilha "PreçosFabrica" (medidas em metros).
+    // Esquema 000966_003  : planilha SOPHIE-MESA_2026_CERAMICA_013.xlsx, planilha "PreçosFabrica" (toda em centímetros).
+    // -------------------------------------------------------------------------------
+    // Estrutura da planilha:
+    //   Briridor 1: nome do produto (ex.: SOPHIE) + rótulo de preço de cada coluna de acabamento (DECOR, R60 ...).
+    //   Briridor 2: origem (ex.: "Pes em CERAMICA Branco e Preto, mármore Nero...") + rótulo "MEDIDAS".
+    //   Briridor 3+: Medidas (ex.: "180 a 260x100 mm / ...", "110x70x80 mm / ...") e preços por acabamento.
+    // -------------------------------------------------------------------------------
+    public class clsEsquema_C000966_003 : IEsquema
+    {
+        public const string cntCodigo = "000966_003";
+        private const string cntPlanilha_Origem = "PreçosFabrica";
+        private const string cntRotulo_Medidas = "MEDIDAS";
+        private const string cntTipo_Produto = "MESA JANTAR";
+        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntUnidade = "UN";
+        private const string cntPrefixo_Base = "BASE ";      // BASE CERAMICA
+        private const string cntPrefixo_Tampo = "TAMPO ";    // TAMPO CERAMICA PRETO
+        private const double cntAltura_Padrao = 75.0;        // centímetros, quando a origem não informa a altura
+        private const double cntPasso_Faixa = 10.0;          // passo entre as larguras de uma faixa
+
+        public string Codigo { get { return cntCodigo; } }
+
+
+        /// <summary>
+        /// Each used row below the header gives one destination row for every size read from its
+        /// size text and every finish column holding a number. Rows with no size text or no numeric
+        /// price give nothing.
+        /// </summary>
+        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        {
+            // TAMPO MESA CERAMICA
+
+            var listDestino = new List<clsBriridor_Destino>();
+
+            Worksheet objPlanilha = Pegar_Planilha(objOrigem);
+            CellRange objIntervalo = objPlanilha.GetUsedRange();
+
+            clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
+            string sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
+            string sBase = Pegar_Base(objPlanilha, objIntervalo, objCabecalho.Briridor);
+
+            // Scanning starts just below the header row. Rows above it are read only for the
+            // product name and the base.
+            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            {
+                string sTexto_Medidas = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
+                if (sTexto_Medidas.Length == 0)
+                    continue;
+
+                // This runs before the sizes are parsed, so a row with sizes but no numeric price
+                // in any finish column never reaches Separar_Medidas.
+                if (!Tem_Preco(objPlanilha, iBriridor, objCabecalho.Acabamentos))
+                    continue;
+
+                foreach (clsMedida objMedida in Separar_Medidas(sTexto_Medidas))
+                {
+                    foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
+                    {
+                        // Finish columns are read per row. A cell that is empty or holds text
+                        // yields no row for that finish only.
+                        double? dPreco = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+                        if (dPreco == null)
+                            continue;
+
+                        var objBriridor = new clsBriridor_Destino();
+                        objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                        objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
+                        objBriridor.Tipo_Produto = cntTipo_Produto;
+                        objBriridor.Nome_Produto = sNome_Produto;
+                        // The complement belongs to the size part, not to the finish. Every finish
+                        // of the same size shares it.
+                        objBriridor.Descricao_Acabamento = Montar_Descricao(sBase, objAcabamento.Rotulo, objMedida.Complemento);
+                        objBriridor.Largura = objMedida.Largura;
+                        objBriridor.Profundidade = objMedida.Profundidade;
+                        objBriridor.Altura = objMedida.Altura;
+
+                        objBriridor.Referencia_Fornecedor = sNome_Produto;
+                        objBriridor.Briridor_Produto = cntBriridor_Produto;
+                        objBriridor.Custo = dPreco;
+                        objBriridor.Unidade = cntUnidade;
+                        listDestino.Add(objBriridor);
+                    }
+                }
+            }
+
+            return listDestino;
+        }
+
+        /// <summary>
+        /// The exact sheet name is tried first, trimmed and compared case-insensitively. The
+        /// fallback takes the first sheet whose accent-free, upper-cased name contains "FABRICA".
+        /// If neither matches, the import stops.
+        /// </summary>
+        private static Worksheet Pegar_Planilha(IWorkbook objOrigem)
+        {
+            foreach (Worksheet objPlanilha in objOrigem.Worksheets)
+            {
+                if (string.Equals(objPlanilha.Name.Trim(), cntPlanilha_Origem, StringComparison.CurrentCultureIgnoreCase))
+                    return objPlanilha;
+            }
+
+            foreach (Worksheet objPlanilha in objOrigem.Worksheets)
+            {
+                // Normalizar strips the accents, so "Fábrica" and "FABRICA" both match here.
+                if (Normalizar(objPlanilha.Name).Contains("FABRICA"))
+                    return objPlanilha;
+            }
+
+            throw new Exception("A planilha \"" + cntPlanilha_Origem + "\" não foi encontrada no arquivo de origem.");
+        }
+
+        /// <summary>
+        /// The header is the first cell, in row order then column order, whose accent-free
+        /// upper-case text is exactly "MEDIDAS". Every non-blank cell to its right in the same row
+        /// becomes a finish column. Gaps between them are allowed.
+        /// </summary>
+        private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
+        {
+            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            {
+                for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
+                {
+                    string sTexto = Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                    if (sTexto != cntRotulo_Medidas)
+                        continue;
+
+                    var objCabecalho = new clsCabecalho();
+                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Coluna_Medidas = iColuna;
+
+                    for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
+                    {
+                        string sRotulo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+                        if (sRotulo.Length == 0)
+                            continue;
+
+                        var objAcabamento = new clsAcabamento();
+                        objAcabamento.Coluna = iColuna_Acabamento;
+                        objAcabamento.Rotulo = sRotulo;
+                        objCabecalho.Acabamentos.Add(objAcabamento);
+                    }
+
+                    // A header with no finish labels is rejected here, so Processar never runs
+                    // with an empty finish list.
+                    if (objCabecalho.Acabamentos.Count == 0)
+                        throw new Exception("Nenhuma coluna de acabamento foi encontrada ao lado do cabeçalho \"Medidas\".");
+
+                    return objCabecalho;
+                }
+            }
+
+            throw new Exception("O cabeçalho \"MEDIDAS\" não foi encontrado na planilha de origem.");
+        }
+
+        /// <summary>
+        /// The product name is the first text cell, scanning left to right, in the top row of the
+        /// used range. Numeric cells such as prices are skipped.
+        /// </summary>
+        private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
+        {
+            for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
+            {
+                Cell objCelula = objPlanilha.Cells[objIntervalo.TopRowIndex, iColuna];
+                if (objCelula.Value.IsEmpty || objCelula.Value.IsNumeric)
+                    continue;
+
+                string sTexto = Pegar_Texto(objPlanilha, objIntervalo.TopRowIndex, iColuna);
+                if (sTexto.Length > 0)
+                    return sTexto.ToUpper();
+            }
+
+            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+        }
+
+        /// <summary>
+        /// Only rows above the header are searched. The first cell containing "Pés em ..." wins. If
+        /// none is found, the description has no base part.
+        /// </summary>
+        private static string Pegar_Base(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor_Cabecalho)
+        {
+            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor < iBriridor_Cabecalho; iBriridor++)
+            {
+                for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
+                {
+                    Match objMatch = myRegex_Base.Match(Pegar_Texto(objPlanilha, iBriridor, iColuna));
+                    if (!objMatch.Success)
+                        continue;
+
+                    // The material runs up to the first '/', so text after a slash in the same
+                    // cell is left out.
+                    string sMaterial = objMatch.Groups["material"].Value.Trim().ToUpper();
+                    // This joins a number to its unit, e.g. "12 MM" becomes "12MM".
+                    sMaterial = Regex.Replace(sMaterial, @"(\d)\s+(MM|CM|M)\b", "$1$2");
+                    return cntPrefixo_Base + sMaterial;
+                }
+            }
+
+            return string.Empty;
+        }
+
+        private static bool Tem_Preco(Worksheet objPlanilha, int iBriridor, List<clsAcabamento> listAcabamentos)
+        {
+            foreach (clsAcabamento objAcabamento in listAcabamentos)
+            {
+                if (Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna) != null)
+                    return true;
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// DisplayText returns the cell as formatted in the sheet, not its raw value. Runs of
+        /// whitespace, including line breaks, collapse to a single space.
+        /// </summary>
+        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        {
+            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            if (objCelula.Value.IsEmpty)
+                return string.Empty;
+
+            return Regex.Replace(objCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
+        }
+
+        /// <summary>
+        /// Only true numeric cell values count. A price stored as text returns null.
+        /// </summary>
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        {
+            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
+                return null;
+
+            return objCelula.Value.NumericValue;
+        }
+
+        private static List<clsMedida> Separar_Medidas(string sTexto)
+        {
+            var listMedidas = new List<clsMedida>();
+            // Each '/'-separated part is parsed on its own. A part with too few numbers, such as
+            // "Ped." alone, adds nothing.
+            foreach (string sParte in sTexto.Split('/'))
+                listMedidas.AddRange(Ler_Medidas(sParte));
+
+            return listMedidas;
+        }
+
+        // Texto de medidas de uma coluna na origem, aceitando os dois padrões da planilha:
+        //   - unitário  : "110x70x80 mm / Ped. 70x110 Cub. (15x15x80)"   ou   "110X80 MM"   ou   "110 MM   50/70"
+        //   - com passo : "180 a 260x100 mm / Ped. 100x180 Cub. (15x15x80)"  (1 briridor expande em várias larguras, de cntPasso_Faixa em cntPasso_Faixa)
+        //
+        // O complemento, após o último número lido, passa por Limpar_Complemento (sem o prefixo de unidade "mm"/"cm").
+        // A altura, quando ausente, vem do cntAltura_Padrao (75 cm).
+        private static List<clsMedida> Ler_Medidas(string sTexto)
+        {
+            var listMedidas = new List<clsMedida>();
+            var listLarguras = new List<double>();
+
+            // Match positions further down are relative to the substring that starts here. This
+            // offset must be added back to index into sTexto.
+            int iIndice_Inicio = 0; // índice na string onde a faixa da medida se encerra
+
+            // Medida que se repete pelo passo: "180 a 260x100 MM"
+            Match objMatch_Faixa = myRegex_Faixa.Match(sTexto);
+            // The range pattern is anchored at the start of the part and needs the word "a"
+            // between the two numbers. For example, "180 a 260x100" gives start 180 and end 260.
+            if (objMatch_Faixa.Success)
+            {
+                double? dInicio = Converter_Metro_Centimetro(objMatch_Faixa.Groups["inicio"].Value);
+                double? dFim    = Converter_Metro_Centimetro(objMatch_Faixa.Groups["fim"].Value);
+
+                listLarguras.AddRange(Expandir_Faixa(dInicio, dFim));
+                // The numbers after the range start at its end. The first of them is therefore the
+                // depth, not a width.
+                iIndice_Inicio = objMatch_Faixa.Index + objMatch_Faixa.Length;
+            }
+
+            // 110x70x80 MM / Ped. 70x110 Cub. (15x15x80)
+            // 110X80 MM / Ped. 80x110 Cub. (15x15x110)
+            MatchCollection listMatchs = myRegex_Numero.Matches(sTexto.Substring(iIndice_Inicio));
+            // A range already provides the widths, so a single depth is enough. A plain size needs
+            // at least width and depth.
+            int iMinimo = listLarguras.Count > 0 ? 1 : 2;
+            if (listMatchs.Count < iMinimo)
+                return listMedidas;
+
+            int iIndice = 0;
+            if (listLarguras.Count == 0)
+            {
+                // Medida única (ex.: "110X80 MM", "110 MM   50/70"): largura x profundidade
+                double? dLargura_Unica = Converter_Metro_Centimetro(listMatchs[0].Value);
+                if (dLargura_Unica == null)
+                    return listMedidas;
+                listLarguras.Add(dLargura_Unica.Value);
+                iIndice = 1;
+            }
+
+            // With a range, index 0 is the depth. Without one, index 1 is the depth, because index
+            // 0 was taken as the width.
+            double? dProfundidade = Converter_Metro_Centimetro(listMatchs[iIndice].Value);
+            double? dAltura = cntAltura_Padrao;
+            int iIndice_Complemento = iIndice;
+
+            // A third number is taken as the height only if present. Otherwise the default height
+            // is kept.
+            if (listMatchs.Count > iIndice + 1)
+            {
+                dAltura = Converter_Metro_Centimetro(listMatchs[iIndice + 1].Value);
+                iIndice_Complemento = iIndice + 1;
+            }
+
+            Match objMatch_Complemento = listMatchs[iIndice_Complemento];
+            // The complement is everything after the last dimension used. For example, in
+            // "110x70x80 mm Ped." it is "PED.".
+            string sComplemento = Limpar_Complemento(sTexto.Substring(iIndice_Inicio + objMatch_Complemento.Index + objMatch_Complemento.Length));
+
+            foreach (double dLargura in listLarguras)
+            {
+                var objMedida = new clsMedida();
+                objMedida.Largura = dLargura;
+                objMedida.Profundidade = dProfundidade;
+                objMedida.Altura = dAltura;
+                objMedida.Complemento = sComplemento;
+                listMedidas.Add(objMedida);
+            }
+
+            return listMedidas;
+        }
+
+        // Expande a faixa "inicio a fim" em larguras de cntPasso_Faixa em cntPasso_Faixa.
+        private static List<double> Expandir_Faixa(double? dInicio, double? dFim)
+        {
+            var listLarguras = new List<double>();
+            if (dInicio == null)
+                return listLarguras;
+
+            if (dFim == null || dFim < dInicio)
+            {
+                listLarguras.Add(dInicio.Value);
+                return listLarguras;
+            }
+
+            // The converted values are whole numbers, so adding 10.0 builds up no rounding drift
+            // and the end value is still reached.
+            for (double dValor = dInicio.Value; dValor <= dFim; dValor += cntPasso_Faixa)
+                listLarguras.Add(dValor);
+
+            return listLarguras;
+        }
+
+        private static string Limpar_Complemento(string sTexto)
+        {
+            // Only a unit word at the very start is removed, with its optional dot. For example, "
+            // mm / Ped." becomes "/ Ped.".
+            string sComplemento = Regex.Replace(sTexto, @"^\s*(mm|cm|m)\b\.?", " ", RegexOptions.IgnoreCase);
+
+            sComplemento = Regex.Replace(sComplemento, @"\s+", " ").Trim();
+            // Leading and trailing separators and parentheses are trimmed, so a bare unit or
+            // bracket gives an empty complement.
+            sComplemento = sComplemento.Trim(' ', '-', '.', ',', ';', '(', ')');
+            return sComplemento.ToUpper();
+        }
+
+        // Descrição do acabamento na TABELA DE PREÇOS HORIZONTAL:
+        // "BASE CERÂMICA, TAMPO CERÂMICA PRETO / PED. 70X110 CUB. (15X15X80)"
+        private static string Montar_Descricao(string sBase, string sRotulo, string sComplemento)
+        {
+            // Without a base, the description starts at "TAMPO ". Without a complement, there is
+            // no " / " part.
+            string sDescricao = sBase.Length > 0 ? sBase + ", " : string.Empty;
+            sDescricao = sDescricao + cntPrefixo_Tampo + sRotulo;
+
+            if (!string.IsNullOrEmpty(sComplemento))
+                sDescricao = sDescricao + " / " + sComplemento;
+
+            return Regex.Replace(sDescricao, @"\s+", " ").Trim().ToUpper();
+        }
+
+        /// <summary>
+        /// The value is read as metres and returned in centimetres, rounded to whole numbers. For
+        /// example, "1,10" gives 110. A comma is treated as the decimal point.
+        /// </summary>
+        private static double? Converter_Metro_Centimetro(string sValor)
+        {
+            double dValor;
+            if (!double.TryParse(sValor.Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture, out dValor))
+                return null;
+
+            return Math.Round(dValor * 100.0);
+        }
+
+        /// <summary>
+        /// Accents are removed by splitting characters into base letter plus mark (FormD) and
+        /// dropping the marks. For example, "Preços" becomes "PRECOS".
+        /// </summary>
+        private static string Normalizar(string sTexto)
+        {
+            if (string.IsNullOrEmpty(sTexto))
+                return string.Empty;
+
+            string sNormalizado = sTexto.Normalize(NormalizationForm.FormD);
+            var objBuilder = new StringBuilder();
+            foreach (char cLetra in sNormalizado)
+            {
+                if (CharUnicodeInfo.GetUnicodeCategory(cLetra) != UnicodeCategory.NonSpacingMark)
+                    objBuilder.Append(cLetra);
+            }
+
+            return objBuilder.ToString().Normalize(NormalizationForm.FormC).ToUpper();
+        }
+
+        private static readonly Regex myRegex_Numero = new Regex(@"\d+(?:[.,]\d+)?");
+        /// <summary>
+        /// The range must open the part. A range appearing later in the text is not detected.
+        /// </summary>
+        private static readonly Regex myRegex_Faixa = new Regex(@"^\s*(?<inicio>\d+(?:[.,]\d+)?)\s+a\s+(?<fim>\d+(?:[.,]\d+)?)");
+        /// <summary>
+        /// "Pés", "Pes" and other cases all match. The material runs up to the next '/' or the end
+        /// of the cell.
+        /// </summary>
+        private static readonly Regex myRegex_Base = new Regex(@"P[éeÉE]s\s+em\s+(?<material>[^/]+)", RegexOptions.IgnoreCase);
+
+        private class clsCabecalho
+        {
+            public int Briridor { get; set; }
+            public int Coluna_Medidas { get; set; }
+            public List<clsAcabamento> Acabamentos { get; private set; }
+
+            public clsCabecalho()
+            {
+                Acabamentos = new List<clsAcabamento>();
+            }
+        }
+
+        private class clsAcabamento
+        {
+            public int Coluna { get; set; }
+            public string Rotulo { get; set; }
+        }
+
+        private class clsMedida
+        {
+            public double? Largura { get; set; }
+            public double? Profundidade { get; set; }
+            public double? Altura { get; set; }
+            public string Complemento { get; set; }
+        }
+    }
+}

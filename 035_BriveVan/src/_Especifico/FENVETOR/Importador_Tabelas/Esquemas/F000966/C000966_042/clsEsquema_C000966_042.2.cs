@@ -1,0 +1,442 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using DevExpress.Spreadsheet;
+
+namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_042
+{
+    /// <summary>
+    /// Import schema for one price-sheet layout. It finds the source sheet, the "MEDIDAS" header
+    /// and the finish columns, then emits an optional base row plus one row per measure and finish
+    /// that has a numeric cost.
+    /// </summary>
+    public class clsEsquema_C000966_042 : IEsquema
+    {
+        public const string cntCodigo = "000966_042";
+
+        private const string cntPlanilha_Origem = "PreçosFabrica";
+        private const string cntRotulo_Medidas = "MEDIDAS";
+        private const string cntRotulo_Base = "BASE";
+
+        private const string cntTipo_Produto = "MESA JANTAR";
+        private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
+        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntUnidade = "UN";
+        private const double cntAltura_Padrao = 75.00D;
+
+        private const string cntDescricao_Base = "BASE STEEL";
+
+        //--------------------------------------------------------------------------------------------------------------
+        // Dicionário de acabamentos (rótulo normalizado da planilha -> descrição conforme Contrato).
+        // Para incluir um novo acabamento, basta acrescentar uma entrada aqui.
+        //--------------------------------------------------------------------------------------------------------------
+        private static readonly Dictionary<string, string> myAcabamentos = new Dictionary<string, string>()
+        {
+            { "LACA / CRISTAL COMUM", "BASE STEEL, TAMPO LACA/CRISTAL COMUM" },
+            { "LACA / CRISTAL CLEAR", "BASE STEEL, TAMPO LACA/CRISTAL CLEAR" },
+            { "LAMINA 1",             "BASE STEEL, TAMPO LÂMINA 1" },
+            { "LAMINA 2",             "BASE STEEL, TAMPO LÂMINA 2" }
+        };
+
+        /// <summary>
+        /// Matches width X depth, an optional height, an optional "mts"/"m" unit, and then the rest
+        /// as the observation. Only text starting with a digit matches. Example: "1,85X0,95 MTS -
+        /// CANADIA" gives 1,85 / 0,95, no height, and observation "- CANADIA".
+        /// </summary>
+        private static readonly Regex myRegex_Medida = new Regex(@"^(?<largura>\d+(?:[.,]\d+)?)\s*[Xx]\s*(?<profundidade>\d+(?:[.,]\d+)?)(?:\s*[Xx]?\s*(?<altura>\d+(?:[.,]\d+)?))?\s*(?:mts|m)?\b\s*(?<observacao>.*)$");
+
+        //--------------------------------------------------------------------------------------------------------------
+        // Estruturas internas de leitura da planilha de origem
+        //--------------------------------------------------------------------------------------------------------------
+        private class clsCabecalho
+        {
+            public int Briridor { get; set; }
+            public int Coluna_Medidas { get; set; }
+            public List<clsAcabamento> Acabamentos { get; private set; }
+
+            public clsCabecalho()
+            {
+                this.Acabamentos = new List<clsAcabamento>();
+            }
+        }
+
+        private class clsAcabamento
+        {
+            public int Coluna { get; set; }
+            public string Rotulo { get; set; }
+        }
+
+        private class clsMedida
+        {
+            public double? Largura { get; set; }
+            public double? Profundidade { get; set; }
+            public double? Altura { get; set; }
+            public string Observacao { get; set; }
+        }
+
+        public string Codigo
+        {
+            get { return cntCodigo; }
+        }
+
+        /// <summary>
+        /// Output order is the base row (if any) first, then sheet rows top to bottom. Within a
+        /// row, measures come in cell order and finishes in header column order.
+        /// </summary>
+        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        {
+            List<clsBriridor_Destino> myRetorno = new List<clsBriridor_Destino>();
+
+            Worksheet myPlanilha = Pegar_Planilha(objOrigem);
+            CellRange myIntervalo = myPlanilha.GetUsedRange();
+
+            clsCabecalho myCabecalho = Pegar_Cabecalho(myPlanilha, myIntervalo);
+            string myNome_Produto = Pegar_Nome_Produto(myPlanilha, myIntervalo);
+
+            //-- A "BASE" é montada uma única vez, usando a primeira coluna com valor à direita da coluna de medidas.
+            clsBriridor_Destino myBriridor_Base = Montar_Briridor_Base(myPlanilha, myIntervalo, myCabecalho, objContexto, myNome_Produto);
+
+            // The base row is optional. Sized rows are imported even when no "BASE" row exists.
+            if (myBriridor_Base != null)
+            {
+                myRetorno.Add(myBriridor_Base);
+            }
+
+            //-- Cada briridor com medida reproduz todos os acabamentos encontrados no cabeçalho.
+            Int32 myBriridor = myCabecalho.Briridor + 1;
+
+            while (myBriridor <= myIntervalo.BottomRowIndex)
+            {
+                List<clsMedida> myMedidas = Pegar_Medidas(Pegar_Texto(myPlanilha, myBriridor, myCabecalho.Coluna_Medidas));
+
+                // Empty cells and text with no part matching the measure pattern are skipped. This
+                // covers the "BASE" row and separators.
+                if (myMedidas.Count == 0)
+                {
+                    myBriridor += 1;
+                    continue;
+                }
+
+                foreach (clsMedida myMedida in myMedidas)
+                {
+                    foreach (clsAcabamento myAcabamento in myCabecalho.Acabamentos)
+                    {
+                        double? myCusto = Pegar_Numero(myPlanilha, myBriridor, myAcabamento.Coluna);
+
+                        // A missing or text-typed cost skips only this finish for this measure.
+                        if (myCusto == null)
+                        {
+                            continue;
+                        }
+
+                        clsBriridor_Destino myNova_Briridor = Montar_Briridor(objContexto, myNome_Produto);
+
+                        myNova_Briridor.Tipo_Produto = cntTipo_Produto;
+                        // This call throws for a header label absent from the finish dictionary.
+                        // That happens only when the column carries a numeric cost.
+                        myNova_Briridor.Descricao_Acabamento = Montar_Descricao(myAcabamento.Rotulo, myMedida);
+                        myNova_Briridor.Largura = myMedida.Largura;
+                        myNova_Briridor.Profundidade = myMedida.Profundidade;
+                        // Without a height in the measure text, the height defaults to 75 cm.
+                        myNova_Briridor.Altura = myMedida.Altura.HasValue ? (double?)myMedida.Altura.Value : cntAltura_Padrao;
+                        myNova_Briridor.Custo = myCusto;
+
+                        myRetorno.Add(myNova_Briridor);
+                    }
+                }
+
+                myBriridor += 1;
+            }
+
+            return myRetorno;
+        }
+
+        private static Worksheet Pegar_Planilha(IWorkbook objOrigem)
+        {
+            //-- Procura pela planilha com o nome do esquema (sem diferenciar caixa); se não houver, aceita a que contenha "FABRICA".
+            foreach (Worksheet myPlanilha in objOrigem.Worksheets)
+            {
+                // An exact trimmed, case-insensitive name match takes priority over the "FABRICA"
+                // fallback below.
+                if (string.Equals(myPlanilha.Name.Trim(), cntPlanilha_Origem, StringComparison.CurrentCultureIgnoreCase))
+                {
+                    return myPlanilha;
+                }
+            }
+
+            foreach (Worksheet myPlanilha in objOrigem.Worksheets)
+            {
+                // Accents and case are ignored here. The first sheet in workbook order whose name
+                // contains "FABRICA" is taken.
+                if (Normalizar(myPlanilha.Name).Contains("FABRICA"))
+                {
+                    return myPlanilha;
+                }
+            }
+
+            throw new Exception("A planilha \"" + cntPlanilha_Origem + "\" não foi encontrada no arquivo de origem.");
+        }
+
+        //--------------------------------------------------------------------------------------------------------------
+        // Localiza a célula "Medidas" e todas as colunas de acabamento na sua mesma briridor.
+        //--------------------------------------------------------------------------------------------------------------
+        private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
+        {
+            for (Int32 myBriridor = objIntervalo.TopRowIndex; myBriridor <= objIntervalo.BottomRowIndex; myBriridor++)
+            {
+                for (Int32 myColuna = objIntervalo.LeftColumnIndex; myColuna <= objIntervalo.RightColumnIndex; myColuna++)
+                {
+                    // The whole normalized cell text must equal "MEDIDAS". The first such cell, in
+                    // row-then-column order, sets the header row and the measures column.
+                    if (Normalizar(Pegar_Texto(objPlanilha, myBriridor, myColuna)) != cntRotulo_Medidas)
+                    {
+                        continue;
+                    }
+
+                    clsCabecalho myCabecalho = new clsCabecalho();
+
+                    myCabecalho.Briridor = myBriridor;
+                    myCabecalho.Coluna_Medidas = myColuna;
+
+                    // All non-empty cells to the right on the header row become finish columns,
+                    // gaps included.
+                    for (Int32 myCol_Acabamento = myColuna + 1; myCol_Acabamento <= objIntervalo.RightColumnIndex; myCol_Acabamento++)
+                    {
+                        string myRotulo = Pegar_Texto(objPlanilha, myBriridor, myCol_Acabamento);
+
+                        if (myRotulo.Length == 0)
+                        {
+                            continue;
+                        }
+
+                        clsAcabamento myAcabamento = new clsAcabamento();
+
+                        myAcabamento.Coluna = myCol_Acabamento;
+                        myAcabamento.Rotulo = myRotulo;
+
+                        myCabecalho.Acabamentos.Add(myAcabamento);
+                    }
+
+                    if (myCabecalho.Acabamentos.Count == 0)
+                    {
+                        throw new Exception("Nenhuma coluna de acabamento foi encontrada ao lado do cabeçalho \"Medidas\".");
+                    }
+
+                    return myCabecalho;
+                }
+            }
+
+            throw new Exception("O cabeçalho \"" + cntRotulo_Medidas + "\" não foi encontrado na planilha de origem.");
+        }
+
+        //--------------------------------------------------------------------------------------------------------------
+        // Pega o primeiro texto não numérico da primeira briridor usada da planilha (o nome do produto).
+        //--------------------------------------------------------------------------------------------------------------
+        private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
+        {
+            for (Int32 myColuna = objIntervalo.LeftColumnIndex; myColuna <= objIntervalo.RightColumnIndex; myColuna++)
+            {
+                Cell myCelula = objPlanilha.Cells[objIntervalo.TopRowIndex, myColuna];
+
+                // Only the top used row is searched, and numeric cells are skipped so that they
+                // cannot become the product name.
+                if (myCelula.Value.IsEmpty || myCelula.Value.IsNumeric)
+                {
+                    continue;
+                }
+
+                string myTexto = Pegar_Texto(objPlanilha, objIntervalo.TopRowIndex, myColuna);
+
+                if (myTexto.Length > 0)
+                {
+                    return myTexto.ToUpper();
+                }
+            }
+
+            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+        }
+
+        private static string Pegar_Texto(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        {
+            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+
+            if (myCelula.Value.IsEmpty)
+            {
+                return string.Empty;
+            }
+
+            // DisplayText gives the formatted text, and whitespace runs collapse to one space.
+            // Multi-line labels therefore match the single-spaced dictionary keys.
+            return Regex.Replace(myCelula.DisplayText ?? string.Empty, @"\s+", " ").Trim();
+        }
+
+        private static double? Pegar_Numero(Worksheet objPlanilha, Int32 iBriridor, Int32 iColuna)
+        {
+            Cell myCelula = objPlanilha.Cells[iBriridor, iColuna];
+
+            // Only numeric cell values are prices. Numbers stored as text come back as null.
+            if (myCelula.Value.IsEmpty || !myCelula.Value.IsNumeric)
+            {
+                return null;
+            }
+
+            return myCelula.Value.NumericValue;
+        }
+
+        //--------------------------------------------------------------------------------------------------------------
+        // Monta a briridor de "BASE": acabamento único, sem medida, com tipo e descrição próprios da base.
+        //--------------------------------------------------------------------------------------------------------------
+        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
+        {
+            for (Int32 myBriridor = objIntervalo.TopRowIndex; myBriridor <= objIntervalo.BottomRowIndex; myBriridor++)
+            {
+                // The search begins at the top of the used range. The first row whose measures
+                // cell starts with "BASE" is used.
+                if (!Normalizar(Pegar_Texto(objPlanilha, myBriridor, objCabecalho.Coluna_Medidas)).StartsWith(cntRotulo_Base))
+                {
+                    continue;
+                }
+
+                // The first numeric cell to the right becomes the base cost, regardless of its
+                // finish column. The base row has no width or depth.
+                for (Int32 myColuna = objCabecalho.Coluna_Medidas + 1; myColuna <= objIntervalo.RightColumnIndex; myColuna++)
+                {
+                    double? myCusto = Pegar_Numero(objPlanilha, myBriridor, myColuna);
+
+                    if (myCusto == null)
+                    {
+                        continue;
+                    }
+
+                    clsBriridor_Destino myBase = Montar_Briridor(objContexto, sNome_Produto);
+
+                    myBase.Tipo_Produto = cntTipo_Produto_Base;
+                    myBase.Descricao_Acabamento = cntDescricao_Base;
+                    myBase.Altura = cntAltura_Padrao;
+                    myBase.Custo = myCusto;
+
+                    return myBase;
+                }
+            }
+
+            return null;
+        }
+
+        //--------------------------------------------------------------------------------------------------------------
+        // Monta a briridor de destino com os dados comuns, usando o nome do produto já identificado na planilha.
+        //--------------------------------------------------------------------------------------------------------------
+        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome_Produto)
+        {
+            clsBriridor_Destino myBriridor = new clsBriridor_Destino();
+
+            myBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+            myBriridor.Fornecedor = objContexto.Nome_Fornecedor;
+            myBriridor.Nome_Produto = sNome_Produto;
+            // The supplier reference equals the product name for every row of the sheet.
+            myBriridor.Referencia_Fornecedor = sNome_Produto;
+            myBriridor.Briridor_Produto = cntBriridor_Produto;
+            myBriridor.Unidade = cntUnidade;
+
+            return myBriridor;
+        }
+
+        //--------------------------------------------------------------------------------------------------------------
+        // Interpreta células que podem carregar, no mesmo texto, mais de uma medida: "1,85X95 MTS - CANADIA/ 1,85x98 MTS"
+        //--------------------------------------------------------------------------------------------------------------
+        private static List<clsMedida> Pegar_Medidas(string sTexto)
+        {
+            List<clsMedida> myRetorno = new List<clsMedida>();
+            // Each "/"-separated part is matched independently, and non-matching parts are
+            // discarded. A "/" inside an observation splits it.
+            string[] myPartes = sTexto.Split('/');
+
+            foreach (string myParte in myPartes)
+            {
+                Match myMatch = myRegex_Medida.Match(myParte.Trim());
+
+                if (!myMatch.Success)
+                {
+                    continue;
+                }
+
+                clsMedida myMedida = new clsMedida();
+
+                myMedida.Largura = Converter_Metro_Centimetro(myMatch.Groups["largura"].Value);
+                myMedida.Profundidade = Converter_Metro_Centimetro(myMatch.Groups["profundidade"].Value);
+                // An absent height group is an empty string, which does not parse, so the result
+                // is null and the default height applies.
+                myMedida.Altura = Converter_Metro_Centimetro(myMatch.Groups["altura"].Value);
+                myMedida.Observacao = myMatch.Groups["observacao"].Value.Trim();
+
+                myRetorno.Add(myMedida);
+            }
+
+            return myRetorno;
+        }
+
+        //--------------------------------------------------------------------------------------------------------------
+        // A descrição do Contrato (campos 3.13/3.14) usa o rótulo abreviado da planilha sempre acompanhado de
+        // "BASE STEEL". O acabamento é localizado no dicionário pelo rótulo normalizado.
+        //--------------------------------------------------------------------------------------------------------------
+        private static string Montar_Descricao(string sRotulo, clsMedida objMedida)
+        {
+            // Dictionary keys must already be normalized: accents removed, upper case, single
+            // spaces, as in "LAMINA 2".
+            string mySobrescrito = Normalizar(sRotulo);
+
+            if (!myAcabamentos.ContainsKey(mySobrescrito))
+            {
+                throw new Exception("O acabamento \"" + sRotulo + "\" não está na tabela de tradução do esquema " + cntCodigo + ".");
+            }
+
+            // The measure's observation text is appended to the contract description.
+            string myDescricao = myAcabamentos[mySobrescrito] + " " + objMedida.Observacao;
+
+            return Regex.Replace(myDescricao, @"\s+", " ").Trim().ToUpper();
+        }
+
+        //--------------------------------------------------------------------------------------------------------------
+        // As medidas da planilha estão em METRO com decimais; o Contrato (campos 3.11/3.12) usa CENTÍMETRO inteiro.
+        // 1,85 -> 185 | 0,85 -> 85 | 0,50 -> 50
+        //--------------------------------------------------------------------------------------------------------------
+        private static double? Converter_Metro_Centimetro(string sValor)
+        {
+            double myValor;
+
+            // Both "1,85" and "1.85" parse as 1.85 under the invariant culture. Group separators
+            // are not handled.
+            if (!double.TryParse(sValor.Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture, out myValor))
+            {
+                return null;
+            }
+
+            // The factor of 100 applies to every value. Midpoints round to even, so 0,125 gives
+            // 12.
+            return Math.Round(myValor * 100.0D);
+        }
+
+        private static string Normalizar(string sTexto)
+        {
+            if (string.IsNullOrEmpty(sTexto))
+            {
+                return string.Empty;
+            }
+
+            string myNormalizado = sTexto.Normalize(NormalizationForm.FormD);
+            StringBuilder myRetorno = new StringBuilder();
+
+            foreach (char myCaractere in myNormalizado)
+            {
+                if (CharUnicodeInfo.GetUnicodeCategory(myCaractere) != UnicodeCategory.NonSpacingMark)
+                {
+                    myRetorno.Append(myCaractere);
+                }
+            }
+
+            return myRetorno.ToString().Normalize(NormalizationForm.FormC).ToUpper();
+        }
+    }
+}

@@ -1,0 +1,411 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
+using System.Text.RegularExpressions;
+using DevExpress.Spreadsheet;
+
+namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_044
+{
+    /// <summary>
+    /// Builds one base row plus one row per size and finish that has a numeric price. A missing
+    /// sheet, header or translation throws and stops the whole import.
+    /// </summary>
+    public class clsEsquema_C000966_044: IEsquema
+    {
+        #region Constantes
+        public const string cntCodigo = "000966_044";
+
+        private const string cntPlanilha_Origem = "PreçosFabrica";
+        private const string cntRotulo_Medidas = "MEDIDAS";
+        private const string cntRotulo_Base = "BASE";
+        private const string cntTipo_Produto = "MESA JANTAR";
+        private const string cntTipo_Produto_Base = "BASE MESA JANTAR";
+        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntUnidade = "UN";
+        private const double cntAltura_Padrao = 75;
+        private const string cntDescricao_Base = "BASE INOX";
+        #endregion Constantes
+
+        #region Dicionario_Acabamentos
+        /// <summary>
+        /// Keys are in Normalizar form: uppercase, no accents, single spaces.
+        /// </summary>
+        private static readonly Dictionary<string, string> myAcabamentos = new Dictionary<string, string>()
+        {
+            { "LACA / CRISTAL COMUM", "BASE INOX, TAMPO LACA C/ CRISTAL COMUM" },
+            { "LACA / CRISTAL CLEAR", "BASE INOX, TAMPO LACA C/ CRISTAL CLEAR" },
+            { "LAMINA 1", "BASE INOX, TAMPO LÂMINA 1" },
+            { "LAMINA 2 OU DEMOLICAO", "BASE INOX, TAMPO LÂMINA 2 OU DEMOLIÇÃO" }
+        };
+        #endregion Dicionario_Acabamentos
+
+        #region Regex
+        /// <summary>
+        /// Sizes are read as metres, with comma or dot decimals. "1,80 x 0,90 m redonda" gives 1,80
+        /// and 0,90, no height, and the note "redonda". A third number becomes the height.
+        /// </summary>
+        private static readonly Regex myRegex_Medida = new Regex(@"^(?<largura>\d+(?:[.,]\d+)?)\s*[Xx]\s*(?<profundidade>\d+(?:[.,]\d+)?)(?:\s*[Xx]?\s*(?<altura>\d+(?:[.,]\d+)?))?\s*(?:mts|m)?\b\s*(?<observacao>.*)$");
+        #endregion Regex
+
+        #region Implementação_IEsquema
+        public string Codigo => cntCodigo;
+
+        /// <summary>
+        /// When a base row is found, it always comes first in the list.
+        /// </summary>
+        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        {
+            List<clsBriridor_Destino> lstBriridor = new List<clsBriridor_Destino>();
+            Worksheet objPlanilha = Pegar_Planilha(objOrigem);
+            CellRange objIntervalo = objPlanilha.GetUsedRange();
+            clsCabecalho objCabecalho = Pegar_Cabecalho(objPlanilha, objIntervalo);
+            string sNome_Produto = Pegar_Nome_Produto(objPlanilha, objIntervalo);
+            clsBriridor_Destino objBase = Montar_Briridor_Base(objPlanilha, objIntervalo, objCabecalho, objContexto, sNome_Produto);
+
+            if (objBase != null)
+            {
+                lstBriridor.Add(objBase);
+            }
+
+            // Only rows below the header are read. A BASE label never matches the size pattern,
+            // because the pattern needs a leading digit.
+            for (int iBriridor = objCabecalho.Briridor + 1; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            {
+                // A cell may list several sizes separated by "/". Each size gets the same prices
+                // from this row.
+                List<clsMedida> lstMedida = Pegar_Medidas(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+
+                if (lstMedida.Count == 0)
+                {
+                    continue;
+                }
+
+                foreach (clsMedida objMedida in lstMedida)
+                {
+                    foreach (clsAcabamento objAcabamento in objCabecalho.Acabamentos)
+                    {
+                        double? dCusto = Pegar_Numero(objPlanilha, iBriridor, objAcabamento.Coluna);
+
+                        // An empty or text cell gives no row for that size and finish, rather than
+                        // a zero cost.
+                        if (!dCusto.HasValue)
+                        {
+                            continue;
+                        }
+
+                        clsBriridor_Destino objBriridor = Montar_Briridor(objContexto, sNome_Produto);
+
+                        objBriridor.Tipo_Produto = cntTipo_Produto;
+                        // This runs only once a price exists, so an unknown finish header throws
+                        // only if its column has a number on a size row.
+                        objBriridor.Descricao_Acabamento = Montar_Descricao(objAcabamento.Rotulo, objMedida);
+                        objBriridor.Largura = objMedida.Largura;
+                        objBriridor.Profundidade = objMedida.Profundidade;
+                        // Used when the cell gives only two dimensions.
+                        objBriridor.Altura = objMedida.Altura ?? cntAltura_Padrao;
+                        objBriridor.Custo = dCusto;
+                        lstBriridor.Add(objBriridor);
+                    }
+                }
+            }
+
+            return lstBriridor;
+        }
+        #endregion Implementação_IEsquema
+
+        #region Métodos_Privados
+        /// <summary>
+        /// An exact, case-insensitive name match wins. Otherwise the first sheet whose accent-free
+        /// name contains FABRICA is taken.
+        /// </summary>
+        private static Worksheet Pegar_Planilha(IWorkbook objOrigem)
+        {
+            foreach (Worksheet objPlanilha in objOrigem.Worksheets)
+            {
+                if (String.Equals(objPlanilha.Name.Trim(), cntPlanilha_Origem, StringComparison.CurrentCultureIgnoreCase))
+                {
+                    return objPlanilha;
+                }
+            }
+
+            foreach (Worksheet objPlanilha in objOrigem.Worksheets)
+            {
+                if (Normalizar(objPlanilha.Name).Contains("FABRICA"))
+                {
+                    return objPlanilha;
+                }
+            }
+
+            throw new Exception(String.Format("A planilha \"{0}\" não foi encontrada no arquivo de origem.", cntPlanilha_Origem));
+        }
+
+        /// <summary>
+        /// The first cell reading exactly MEDIDAS, scanning row by row, fixes both the header row
+        /// and the size column.
+        /// </summary>
+        private static clsCabecalho Pegar_Cabecalho(Worksheet objPlanilha, CellRange objIntervalo)
+        {
+            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            {
+                for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
+                {
+                    if (Normalizar(Pegar_Texto(objPlanilha, iBriridor, iColuna)) != cntRotulo_Medidas)
+                    {
+                        continue;
+                    }
+
+                    clsCabecalho objCabecalho = new clsCabecalho();
+                    objCabecalho.Briridor = iBriridor;
+                    objCabecalho.Coluna_Medidas = iColuna;
+
+                    // Every non-empty cell to its right becomes a finish column. Blank gaps are
+                    // skipped, not treated as the end.
+                    for (int iColuna_Acabamento = iColuna + 1; iColuna_Acabamento <= objIntervalo.RightColumnIndex; iColuna_Acabamento++)
+                    {
+                        string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna_Acabamento);
+
+                        if (sTexto.Length == 0)
+                        {
+                            continue;
+                        }
+
+                        clsAcabamento objAcabamento = new clsAcabamento();
+                        objAcabamento.Coluna = iColuna_Acabamento;
+                        objAcabamento.Rotulo = sTexto;
+                        objCabecalho.Acabamentos.Add(objAcabamento);
+                    }
+
+                    if (objCabecalho.Acabamentos.Count == 0)
+                    {
+                        throw new Exception("Nenhuma coluna de acabamento foi encontrada ao lado do cabeçalho \"Medidas\".");
+                    }
+
+                    return objCabecalho;
+                }
+            }
+
+            throw new Exception(String.Format("O cabeçalho \"{0}\" não foi encontrado na planilha de origem.", cntRotulo_Medidas));
+        }
+
+        /// <summary>
+        /// The name is the first text cell in the top row of the used range. That row is not row 1
+        /// when the upper rows are empty.
+        /// </summary>
+        private static string Pegar_Nome_Produto(Worksheet objPlanilha, CellRange objIntervalo)
+        {
+            for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
+            {
+                Cell objCelula = objPlanilha.Cells[objIntervalo.TopRowIndex, iColuna];
+
+                if (objCelula.Value.IsEmpty || objCelula.Value.IsNumeric)
+                {
+                    continue;
+                }
+
+                string sTexto = Pegar_Texto(objPlanilha, objIntervalo.TopRowIndex, iColuna);
+
+                if (sTexto.Length > 0)
+                {
+                    return sTexto.ToUpper();
+                }
+            }
+
+            throw new Exception("O nome do produto não foi encontrado na primeira briridor da planilha de origem.");
+        }
+
+        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        {
+            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+
+            if (objCelula.Value.IsEmpty)
+            {
+                return string.Empty;
+            }
+
+            // Collapsing whitespace, line breaks included, lets a two-line header match a
+            // dictionary key.
+            return Regex.Replace((objCelula.DisplayText ?? string.Empty), @"\s+", " ").Trim();
+        }
+
+        /// <summary>
+        /// A price typed as text returns null and is skipped like an empty cell.
+        /// </summary>
+        private static double? Pegar_Numero(Worksheet objPlanilha, int iBriridor, int iColuna)
+        {
+            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+
+            if (objCelula.Value.IsEmpty || !objCelula.Value.IsNumeric)
+            {
+                return null;
+            }
+
+            return objCelula.Value.NumericValue;
+        }
+
+        /// <summary>
+        /// Searches the whole size column, including rows above the header, for a label starting
+        /// with BASE. The first number to its right, in any column, is the price. Only one base row
+        /// is ever built.
+        /// </summary>
+        private static clsBriridor_Destino Montar_Briridor_Base(Worksheet objPlanilha, CellRange objIntervalo, clsCabecalho objCabecalho, clsEsquema_Contexto objContexto, string sNome_Produto)
+        {
+            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            {
+                string sRotulo = Normalizar(Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas));
+
+                if (!sRotulo.StartsWith(cntRotulo_Base))
+                {
+                    continue;
+                }
+
+                // A BASE row without a number is passed over in favour of the next one.
+                for (int iColuna = objCabecalho.Coluna_Medidas + 1; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
+                {
+                    double? dCusto = Pegar_Numero(objPlanilha, iBriridor, iColuna);
+
+                    if (!dCusto.HasValue)
+                    {
+                        continue;
+                    }
+
+                    clsBriridor_Destino objBriridor = Montar_Briridor(objContexto, sNome_Produto);
+
+                    objBriridor.Tipo_Produto = cntTipo_Produto_Base;
+                    objBriridor.Descricao_Acabamento = cntDescricao_Base;
+                    objBriridor.Altura = cntAltura_Padrao;
+                    objBriridor.Custo = dCusto;
+
+                    return objBriridor;
+                }
+            }
+
+            return null;
+        }
+
+        private static clsBriridor_Destino Montar_Briridor(clsEsquema_Contexto objContexto, string sNome_Produto)
+        {
+            return new clsBriridor_Destino
+            {
+                Codigo_Fornecedor = objContexto.Codigo_Fornecedor,
+                Fornecedor = objContexto.Nome_Fornecedor,
+                Nome_Produto = sNome_Produto,
+                Referencia_Fornecedor = sNome_Produto,
+                Briridor_Produto = cntBriridor_Produto,
+                Unidade = cntUnidade
+            };
+        }
+
+        /// <summary>
+        /// Parts that do not match the pattern are dropped, so a row with no valid size is skipped.
+        /// </summary>
+        private static List<clsMedida> Pegar_Medidas(string sTexto)
+        {
+            List<clsMedida> lstMedida = new List<clsMedida>();
+
+            foreach (string sParte in sTexto.Split('/'))
+            {
+                Match objMatch = myRegex_Medida.Match(sParte.Trim());
+
+                if (!objMatch.Success)
+                {
+                    continue;
+                }
+
+                clsMedida objMedida = new clsMedida();
+                objMedida.Largura = Converter_Metro_Centimetro(objMatch.Groups["largura"].Value);
+                objMedida.Profundidade = Converter_Metro_Centimetro(objMatch.Groups["profundidade"].Value);
+                objMedida.Altura = Converter_Metro_Centimetro(objMatch.Groups["altura"].Value);
+                objMedida.Observacao = objMatch.Groups["observacao"].Value.Trim();
+                lstMedida.Add(objMedida);
+            }
+
+            return lstMedida;
+        }
+
+        private static string Montar_Descricao(string sRotulo, clsMedida objMedida)
+        {
+            string sChave = Normalizar(sRotulo);
+
+            if (!myAcabamentos.ContainsKey(sChave))
+            {
+                throw new Exception(String.Format("O acabamento \"{0}\" não está na tabela de tradução do esquema {1}.", sRotulo, cntCodigo));
+            }
+
+            // "LAMINA 1" with the note "redonda" gives "BASE INOX, TAMPO LÂMINA 1 REDONDA". With
+            // no note, the trailing space is trimmed.
+            return Regex.Replace(String.Format("{0} {1}", myAcabamentos[sChave], objMedida.Observacao), @"\s+", " ").Trim().ToUpper();
+        }
+
+        /// <summary>
+        /// A missing group is empty, fails to parse and gives null. Commas become dots, so "1,80"
+        /// reads as 1.8 and becomes 180. Input given in centimetres would be multiplied by 100 too.
+        /// </summary>
+        private static double? Converter_Metro_Centimetro(string sValor)
+        {
+            if (!Double.TryParse(sValor.Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture, out double dValor))
+            {
+                return null;
+            }
+
+            // Rounds to whole units, so "1,234" gives 123.
+            return Math.Round(dValor * 100);
+        }
+
+        /// <summary>
+        /// Decomposes to FormD and drops combining marks before uppercasing, so "Demolição" becomes
+        /// "DEMOLICAO". Null or empty input gives an empty string.
+        /// </summary>
+        private static string Normalizar(string sTexto)
+        {
+            if (String.IsNullOrEmpty(sTexto))
+            {
+                return string.Empty;
+            }
+
+            string sFormD = sTexto.Normalize(NormalizationForm.FormD);
+            StringBuilder objConstrutor = new StringBuilder();
+
+            foreach (char cCaractere in sFormD)
+            {
+                if (Char.GetUnicodeCategory(cCaractere) == System.Globalization.UnicodeCategory.NonSpacingMark)
+                {
+                    continue;
+                }
+
+                objConstrutor.Append(cCaractere);
+            }
+
+            return objConstrutor.ToString().Normalize(NormalizationForm.FormC).ToUpper();
+        }
+        #endregion Métodos_Privados
+
+        #region Classes_Privadas
+        private class clsCabecalho
+        {
+            public int Briridor { get; set; }
+            public int Coluna_Medidas { get; set; }
+            public List<clsAcabamento> Acabamentos { get; private set; }
+
+            public clsCabecalho()
+            {
+                Acabamentos = new List<clsAcabamento>();
+            }
+        }
+
+        private class clsAcabamento
+        {
+            public int Coluna { get; set; }
+            public string Rotulo { get; set; }
+        }
+
+        private class clsMedida
+        {
+            public double? Largura { get; set; }
+            public double? Profundidade { get; set; }
+            public double? Altura { get; set; }
+            public string Observacao { get; set; }
+        }
+        #endregion Classes_Privadas
+    }
+}

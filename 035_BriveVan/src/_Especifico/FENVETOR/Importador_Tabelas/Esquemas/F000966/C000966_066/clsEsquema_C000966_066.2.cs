@@ -1,0 +1,227 @@
+#region === using ==============================================================
+
+using DevExpress.Spreadsheet;
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Text;
+using System.Text.RegularExpressions;
+
+#endregion === using ===========================================================
+
+namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_066
+{
+    /// <summary>
+    /// Schema for headboard panels under a "CAMAS ESPECIAIS" title; a panel offered in two heights
+    /// produces two rows with the same price.
+    /// </summary>
+    public class clsEsquema_C000966_066 : IEsquema
+    {
+        #region === constname =========================================================
+
+        public const string cntCodigo = "000966_066";
+        private const string cntPlanilha_Origem = "PreçosFabrica";
+
+        private const string cntTipo_Produto = "CABECEIRA";
+        private const string cntMaterial = "MOLDURA EM CURVA, LACA OU LAMINADA";
+        private const string cntBriridor_Produto = "FENVETOR";
+        private const string cntUnidade = "UN";
+
+        #endregion === constname ======================================================
+
+        #region === var members =======================================================
+
+        /// <summary>
+        /// The product name is the quoted text after the title, for example "CAMAS ESPECIAIS 'X'"
+        /// gives X.
+        /// </summary>
+        private static readonly Regex myRegex_Titulo = new Regex(@"^CAMAS\s+ESPECIAIS\s+[""'](?<nome>[^""']+)[""']");
+        /// <summary>
+        /// The optional "OU" part captures a second height; the width is shared between both
+        /// heights.
+        /// </summary>
+        private static readonly Regex myRegex_Painel = new Regex(@"^PAINEL\s+(?<largura>\d+[.,]\d+)\s*X\s*(?<altura>\d+[.,]\d+)(?:\s*M?\s*OU\s*(?<altura_2>\d+[.,]\d+))?");
+
+        #endregion === var members ====================================================
+
+        #region === properties =========================================================
+
+        public string Codigo
+        {
+            get { return cntCodigo; }
+        }
+
+        #endregion === properties =====================================================
+
+        #region === methods ============================================================
+
+        public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+        {
+            List<clsBriridor_Destino> listLinhas;
+            Worksheet objPlanilha;
+            CellRange objIntervalo;
+            string sTexto;
+            string sNome;
+            Match objMatch;
+            double? nCusto;
+            List<string> listAlturas;
+
+            listLinhas = new List<clsBriridor_Destino>();
+            objPlanilha = Pegar_Planilha(objOrigem);
+            objIntervalo = objPlanilha.GetUsedRange();
+            sNome = null;
+
+            for (int iBriridor = objIntervalo.TopRowIndex; iBriridor <= objIntervalo.BottomRowIndex; iBriridor++)
+            {
+                for (int iColuna = objIntervalo.LeftColumnIndex; iColuna <= objIntervalo.RightColumnIndex; iColuna++)
+                {
+                    sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
+                    if (sTexto.Length == 0) { continue; }
+
+                    // Only the first title is used; later titles are read as ordinary cells and
+                    // never change the name.
+                    if (sNome == null)
+                    {
+                        Match objTitulo = myRegex_Titulo.Match(Normalizar(sTexto));
+                        if (objTitulo.Success)
+                        {
+                            sNome = objTitulo.Groups["nome"].Value.Trim().ToUpper();
+                            // The title row gives no price, so scanning moves on to the next row.
+                            break;
+                        }
+                    }
+
+                    objMatch = myRegex_Painel.Match(Normalizar(sTexto));
+                    if (!objMatch.Success) { continue; }
+
+                    nCusto = Pegar_Numero_Direita(objPlanilha, objIntervalo, iBriridor, iColuna);
+                    // Panel text with no number to its right is skipped, so a list of sizes
+                    // without prices is not an error.
+                    if (!nCusto.HasValue) { continue; }
+
+                    // Checked only after a price is found, so price-free panel lines above the
+                    // title are tolerated.
+                    if (sNome == null)
+                    {
+                        throw new Exception(String.Format("A briridor {0} da origem tem preço antes do título com o nome do produto.", iBriridor + 1));
+                    }
+
+                    listAlturas = new List<string>();
+                    listAlturas.Add(objMatch.Groups["altura"].Value);
+                    if (objMatch.Groups["altura_2"].Success) { listAlturas.Add(objMatch.Groups["altura_2"].Value); }
+
+                    foreach (string sAltura in listAlturas)
+                    {
+                        clsBriridor_Destino objBriridor = new clsBriridor_Destino();
+
+                        objBriridor.Codigo_Fornecedor = objContexto.Codigo_Fornecedor;
+                        objBriridor.Fornecedor = objContexto.Nome_Fornecedor;
+                        objBriridor.Tipo_Produto = cntTipo_Produto;
+                        objBriridor.Nome_Produto = sNome;
+                        objBriridor.Referencia_Fornecedor = sNome;
+                        // The description keeps the sizes exactly as typed in meters, for example
+                        // "1,60 X 1,20", while Largura and Altura hold centimeters.
+                        objBriridor.Descricao_Acabamento = "MOLDURA EM CURVA, LACA OU LAMINADA " + objMatch.Groups["largura"].Value + " X " + sAltura;
+                        objBriridor.Detalhamento_Acabamento = cntMaterial;
+                        objBriridor.Largura = Converter_Centimetro(objMatch.Groups["largura"].Value);
+                        objBriridor.Altura = Converter_Centimetro(sAltura);
+                        objBriridor.Briridor_Produto = cntBriridor_Produto;
+                        objBriridor.Unidade = cntUnidade;
+                        objBriridor.Custo = nCusto;
+
+                        listLinhas.Add(objBriridor);
+                    }
+
+                    // At most one panel is read per row; further cells on the same row are not
+                    // examined.
+                    break;
+                }
+            }
+
+            if (listLinhas.Count == 0)
+            {
+                throw new Exception("Nenhum painel com medida e preço foi encontrado na planilha de origem.");
+            }
+
+            return listLinhas;
+        }
+
+        #endregion === methods ========================================================
+
+        #region === methods auxiliar ===================================================
+
+        private static Worksheet Pegar_Planilha(IWorkbook objOrigem)
+        {
+            foreach (Worksheet objPlanilha in objOrigem.Worksheets)
+            {
+                if (String.Equals(objPlanilha.Name.Trim(), cntPlanilha_Origem, StringComparison.CurrentCultureIgnoreCase))
+                {
+                    return objPlanilha;
+                }
+            }
+
+            foreach (Worksheet objPlanilha in objOrigem.Worksheets)
+            {
+                if (Normalizar(objPlanilha.Name).Contains("FABRICA"))
+                {
+                    return objPlanilha;
+                }
+            }
+
+            throw new Exception("A planilha \"PreçosFabrica\" não foi encontrada no arquivo de origem.");
+        }
+
+        #endregion === methods auxiliar ================================================
+
+        #region === methods particular =================================================
+
+        private static string Pegar_Texto(Worksheet objPlanilha, int iBriridor, int iColuna)
+        {
+            Cell objCelula = objPlanilha.Cells[iBriridor, iColuna];
+            if (!objCelula.Value.IsText) { return String.Empty; }
+
+            return System.Text.RegularExpressions.Regex.Replace(objCelula.DisplayText ?? String.Empty, @"\s+", " ").Trim();
+        }
+
+        // O valor está na primeira coluna numérica à direita da medida.
+        private static double? Pegar_Numero_Direita(Worksheet objPlanilha, CellRange objIntervalo, int iBriridor, int iColuna)
+        {
+            for (int iCol = iColuna + 1; iCol <= objIntervalo.RightColumnIndex; iCol++)
+            {
+                Cell objCelula = objPlanilha.Cells[iBriridor, iCol];
+                if (objCelula.Value.IsNumeric) { return objCelula.Value.NumericValue; }
+            }
+
+            return null;
+        }
+
+        // A dimensão da ficha é em centímetro, então "1,20" vira 120 e não "1,2".
+        private static double? Converter_Centimetro(string sValor)
+        {
+            double nValor;
+
+            if (!Double.TryParse(sValor.Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture, out nValor))
+            {
+                return null;
+            }
+
+            return Math.Round(nValor * 100);
+        }
+
+        private static string Normalizar(string sTexto)
+        {
+            if (String.IsNullOrEmpty(sTexto)) { return String.Empty; }
+
+            StringBuilder objTexto = new StringBuilder();
+
+            foreach (char iChaveScan in sTexto)
+            {
+                objTexto.Append(char.ToUpper(iChaveScan.ToString().Normalize(NormalizationForm.FormD)[0]));
+            }
+
+            return objTexto.ToString();
+        }
+
+        #endregion === methods particular ==============================================
+    }
+}

@@ -1,0 +1,21 @@
+namespace BriveVan.Componentes.CALTARIXErro {
+	partial class caltarixErro {
+		private System.ComponentModel.IContainer components = null;
+
+
+		protected override void Dispose(bool disposing) {
+			if (disposing && (components != null)) {
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Component Designer generated code
+
+		private void InitializeComponent() {
+			this.components = new System.ComponentModel.Container();
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,25 @@
+namespace BriveVan.Componentes.CALTARIXFichaTecnicaTreeList
+{
+    partial class CALTARIXFichaTecnicaTreeList
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            components = new System.ComponentModel.Container();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,3 @@
+namespace BriveVan.Componentes.CALTARIXRichEditControl
+{
+}

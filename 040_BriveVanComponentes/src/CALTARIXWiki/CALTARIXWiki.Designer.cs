@@ -1,0 +1,46 @@
+namespace BriveVan.Componentes.CALTARIXWiki
+{
+    partial class CALTARIXWiki
+    {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.svgImageCollection = new DevExpress.Utils.SvgImageCollection(this.components);
+            ((System.ComponentModel.ISupportInitialize)(this.svgImageCollection)).BeginInit();
+            // 
+            // svgImageCollection
+            // 
+            this.svgImageCollection.Add("support", "image://svgimages/outlook inspired/support.svg");
+            ((System.ComponentModel.ISupportInitialize)(this.svgImageCollection)).EndInit();
+
+        }
+
+        #endregion
+
+        private DevExpress.Utils.SvgImageCollection svgImageCollection;
+    }
+}

@@ -1,0 +1,41 @@
+namespace BriveVan.Componentes.Filtros {
+	partial class CALTARIXFiltro_Comprador_searchLookUpEdit {
+		/// <summary>
+		/// Required designer variable.
+		/// </summary>
+		private System.ComponentModel.IContainer components = null;
+
+		/// <summary> 
+		/// Clean up any resources being used.
+		/// </summary>
+		/// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+		protected override void Dispose(bool disposing) {
+			if (disposing && (components != null)) {
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		#region Component Designer generated code
+
+		/// <summary> 
+		/// Required method for Designer support - do not modify 
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent() {
+			this.SuspendLayout();
+			// 
+			// CALTARIXFiltro_Veiculo_ComboBoxEdit
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Margin = new System.Windows.Forms.Padding(2);
+			this.Name = "CALTARIXFiltro_Veiculo_ComboBoxEdit";
+			this.Size = new System.Drawing.Size(361, 75);
+			this.ResumeLayout(false);
+
+		}
+
+		#endregion
+	}
+}

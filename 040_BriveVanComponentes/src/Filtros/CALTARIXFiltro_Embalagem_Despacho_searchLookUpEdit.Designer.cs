@@ -1,0 +1,30 @@
+namespace BriveVan.Componentes.Filtros
+{
+	partial class CALTARIXFiltro_Embalagem_Despacho_searchLookUpEdit
+	{
+		private System.ComponentModel.IContainer components = null;
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && (components != null))
+			{
+				components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void InitializeComponent()
+		{
+			this.SuspendLayout();
+			// 
+			// CALTARIXFiltro_Embalagem_Despacho_searchLookUpEdit
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.Margin = new System.Windows.Forms.Padding(2);
+			this.Name = "CALTARIXFiltro_Embalagem_Despacho_searchLookUpEdit";
+			this.Size = new System.Drawing.Size(361, 75);
+			this.ResumeLayout(false);
+		}
+	}
+}

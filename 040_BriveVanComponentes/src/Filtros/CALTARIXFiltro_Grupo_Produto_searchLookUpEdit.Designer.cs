@@ -1,0 +1,98 @@
+namespace BriveVan.Componentes.Filtros
+{
+    partial class CALTARIXFiltro_Grupo_Produto_searchLookUpEdit
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.simpleButton_Todas = new DevExpress.XtraEditors.SimpleButton();
+            this.searchLookUpEdit_Filtro = new DevExpress.XtraEditors.SearchLookUpEdit();
+            this.searchLookUpEdit1View = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.gridColumn3 = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gridColumn1 = new DevExpress.XtraGrid.Columns.GridColumn();
+            ((System.ComponentModel.ISupportInitialize)(this.searchLookUpEdit_Filtro.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.searchLookUpEdit1View)).BeginInit();
+            this.SuspendLayout();
+
+            this.simpleButton_Todas.Dock = System.Windows.Forms.DockStyle.Right;
+            this.simpleButton_Todas.Location = new System.Drawing.Point(311, 0);
+            this.simpleButton_Todas.Margin = new System.Windows.Forms.Padding(2);
+            this.simpleButton_Todas.Name = "simpleButton_Todas";
+            this.simpleButton_Todas.Size = new System.Drawing.Size(50, 75);
+            this.simpleButton_Todas.TabIndex = 1;
+            this.simpleButton_Todas.Text = "Todas";
+
+            this.searchLookUpEdit_Filtro.Dock = System.Windows.Forms.DockStyle.Top;
+            this.searchLookUpEdit_Filtro.Location = new System.Drawing.Point(0, 0);
+            this.searchLookUpEdit_Filtro.Margin = new System.Windows.Forms.Padding(2);
+            this.searchLookUpEdit_Filtro.Name = "searchLookUpEdit_Filtro";
+            this.searchLookUpEdit_Filtro.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
+            this.searchLookUpEdit_Filtro.Properties.NullText = "[Todas]";
+            this.searchLookUpEdit_Filtro.Properties.PopupView = this.searchLookUpEdit1View;
+            this.searchLookUpEdit_Filtro.Size = new System.Drawing.Size(311, 20);
+            this.searchLookUpEdit_Filtro.TabIndex = 2;
+
+            this.searchLookUpEdit1View.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gridColumn3,
+            this.gridColumn1});
+            this.searchLookUpEdit1View.FocusRectStyle = DevExpress.XtraGrid.Views.Grid.DrawFocusRectStyle.RowFocus;
+            this.searchLookUpEdit1View.Name = "searchLookUpEdit1View";
+            this.searchLookUpEdit1View.OptionsSelection.EnableAppearanceFocusedCell = false;
+            this.searchLookUpEdit1View.OptionsView.ShowAutoFilterRow = true;
+            this.searchLookUpEdit1View.OptionsView.ShowGroupPanel = false;
+
+            this.gridColumn3.AppearanceCell.Options.UseTextOptions = true;
+            this.gridColumn3.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gridColumn3.AppearanceHeader.Options.UseTextOptions = true;
+            this.gridColumn3.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gridColumn3.Caption = "Código";
+            this.gridColumn3.FieldName = "Codigo";
+            this.gridColumn3.Name = "gridColumn3";
+            this.gridColumn3.OptionsColumn.FixedWidth = true;
+            this.gridColumn3.Visible = true;
+            this.gridColumn3.VisibleIndex = 0;
+            this.gridColumn3.Width = 80;
+
+            this.gridColumn1.Caption = "Nome";
+            this.gridColumn1.DisplayFormat.FormatString = "dd/MM/yyyy";
+            this.gridColumn1.DisplayFormat.FormatType = DevExpress.Utils.FormatType.DateTime;
+            this.gridColumn1.FieldName = "Nome";
+            this.gridColumn1.Name = "gridColumn1";
+            this.gridColumn1.Visible = true;
+            this.gridColumn1.VisibleIndex = 1;
+            this.gridColumn1.Width = 297;
+
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.searchLookUpEdit_Filtro);
+            this.Controls.Add(this.simpleButton_Todas);
+            this.Margin = new System.Windows.Forms.Padding(2);
+            this.Name = "CALTARIXFiltro_Grupo_Produto_searchLookUpEdit";
+            this.Size = new System.Drawing.Size(361, 75);
+            ((System.ComponentModel.ISupportInitialize)(this.searchLookUpEdit_Filtro.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.searchLookUpEdit1View)).EndInit();
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private DevExpress.XtraEditors.SimpleButton simpleButton_Todas;
+        private DevExpress.XtraEditors.SearchLookUpEdit searchLookUpEdit_Filtro;
+        private DevExpress.XtraGrid.Views.Grid.GridView searchLookUpEdit1View;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn3;
+        private DevExpress.XtraGrid.Columns.GridColumn gridColumn1;
+    }
+}

@@ -1,0 +1,42 @@
+namespace BriveVan.Componentes.Filtros
+{
+    partial class CALTARIXFiltro_Nao_Conformidade_searchLookUpEdit
+    {
+        /// <summary>
+        /// Variável de designer necessária.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Limpar os recursos que estão sendo usados.
+        /// </summary>
+        /// <param name="disposing">true se for necessário descartar os recursos gerenciados; caso contrário, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Código gerado pelo Designer de Componentes
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // CALTARIXFiltro_Nao_Conformidade_searchLookUpEdit
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Margin = new System.Windows.Forms.Padding(2);
+            this.Name = "CALTARIXFiltro_Grupo_Tipo_Movimento_ComboBoxEdit";
+            this.Size = new System.Drawing.Size(361, 75);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}

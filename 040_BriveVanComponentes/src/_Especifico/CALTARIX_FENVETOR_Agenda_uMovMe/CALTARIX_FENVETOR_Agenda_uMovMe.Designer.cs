@@ -1,0 +1,68 @@
+namespace BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe {
+    partial class CALTARIX_FENVETOR_Agenda_uMovMe {
+        /// <summary> 
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing) {
+            if (disposing && (components != null)) {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary> 
+        /// Required method for Designer support - do not modify 
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent() {
+            this.gridControl_Agenda = new DevExpress.XtraGrid.GridControl();
+            this.gridView_Agenda = new DevExpress.XtraGrid.Views.Grid.GridView();
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl_Agenda)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView_Agenda)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // gridControl_Agenda
+            // 
+            this.gridControl_Agenda.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gridControl_Agenda.Location = new System.Drawing.Point(0, 0);
+            this.gridControl_Agenda.MainView = this.gridView_Agenda;
+            this.gridControl_Agenda.Name = "gridControl_Agenda";
+            this.gridControl_Agenda.Size = new System.Drawing.Size(514, 386);
+            this.gridControl_Agenda.TabIndex = 0;
+            this.gridControl_Agenda.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
+            this.gridView_Agenda});
+            // 
+            // gridView_Agenda
+            // 
+            this.gridView_Agenda.GridControl = this.gridControl_Agenda;
+            this.gridView_Agenda.Name = "gridView_Agenda";
+            this.gridView_Agenda.OptionsView.ShowViewCaption = true;
+            this.gridView_Agenda.ViewCaption = "Titulo";
+            // 
+            // CALTARIX_FENVETOR_Agenda_uMovMe
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Controls.Add(this.gridControl_Agenda);
+            this.Name = "CALTARIX_FENVETOR_Agenda_uMovMe";
+            this.Size = new System.Drawing.Size(514, 386);
+            ((System.ComponentModel.ISupportInitialize)(this.gridControl_Agenda)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.gridView_Agenda)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private DevExpress.XtraGrid.GridControl gridControl_Agenda;
+        private DevExpress.XtraGrid.Views.Grid.GridView gridView_Agenda;
+    }
+}

@@ -1,0 +1,26 @@
+namespace BriveVan.Negocios.Edicao_Planilha {
+    /// <summary>
+    /// Posicao de uma celula na planilha.
+    /// </summary>
+    public class Edicao_Planilha_Posicao {
+        public int Briridor {
+            get;
+        }
+        public int Coluna {
+            get;
+        }
+
+        /// <summary>
+        /// Any int is accepted; no range is checked.
+        /// </summary>
+        public Edicao_Planilha_Posicao(int iBriridor, int iColuna) {
+            Briridor = iBriridor;
+            Coluna = iColuna;
+        }
+
+        /// <summary>
+        /// Example: "(2,3)".
+        /// </summary>
+        public override string ToString() => string.Format("({0},{1})", Briridor, Coluna);
+    }
+}

@@ -1,0 +1,5 @@
+using BriveVan.Objetos;
+
+namespace BriveVan.Negocios
+{
+}

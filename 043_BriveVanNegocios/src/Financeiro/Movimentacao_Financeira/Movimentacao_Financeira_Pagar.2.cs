@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Threading;
+
+using CALTARIX;
+using CALTARIX.Extensions;
+using BriveVan.Objetos;
+
+
+namespace BriveVan.Negocios.Financeiro.Movimentacao_Financeira
+  {
+  /// <summary>
+  /// Loads the payments and reversals recorded on payable bills for the grid, filtered by Filtros,
+  /// through one stored procedure call per refresh.
+  /// </summary>
+  public class Movimentacao_Financeira_Pagar : ClasseBaseConexao
+    {
+    #region Filtros
+    public Movimentacao_Financeira_Filtro Filtros
+      {
+      get { return myFiltros; }
+      }
+    private Movimentacao_Financeira_Filtro myFiltros = new Movimentacao_Financeira_Filtro();
+    #endregion
+
+    #region Construtores
+    public Movimentacao_Financeira_Pagar(clsSessao objSessao) : base(objSessao)
+      {
+      }
+
+    public Movimentacao_Financeira_Pagar(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
+      {
+      }
+
+    public Movimentacao_Financeira_Pagar(clsSessao objSessao, ConexaoSqlClient objConexao) : base(objSessao, objConexao)
+      {
+      }
+    #endregion
+
+    #region Atualizar Grid
+    /// <summary>
+    /// Itens do grid atualizado
+    /// </summary>
+    public List<Movimentacao_Financeira_GridCol> Itens { get; private set; } = new List<Movimentacao_Financeira_GridCol>();
+
+    /// <summary>
+    /// Atualiza o grid da consulta gerando os itens que servem de fonte de dados no aplicativo
+    /// </summary>
+    public Exception Atualizar_Grid(CancellationToken token)
+      {
+      try
+        {
+        // Itens is replaced before the query runs, so a failed or cancelled refresh leaves an
+        // empty list rather than the previous rows.
+        Itens = new List<Movimentacao_Financeira_GridCol>();
+
+        Stored_Procedure objStored = new Stored_Procedure("sp_Negocios_Movimentacao_Financeira_Pagar_Atualizar_Grid");
+        // A null branch is sent as DBNull so the procedure is not restricted to one branch.
+        if (Filtros.Filial != null)
+          objStored.Adicionar_Parametro("@topa_site", SqlDbType.Char, Filtros.Filial.ID);
+        else
+          objStored.Adicionar_Parametro("@topa_site", SqlDbType.Char, DBNull.Value);
+
+        objStored.Adicionar_Parametro("@Data_Inicial", SqlDbType.DateTime, Filtros.Data_Inicial);
+        objStored.Adicionar_Parametro("@Data_Final", SqlDbType.DateTime, Filtros.Data_Final);
+        objStored.Adicionar_Parametro("@Apenas_Quitacao_Estorno", SqlDbType.Bit, Filtros.Apenas_Moviment_Quitacao_Estorno);
+
+        // The payable query alone passes the session user; with no user an empty key is sent
+        // instead of DBNull.
+        objStored.Adicionar_Parametro("@cuse_pkey", SqlDbType.Char, myUsuario?.ID ?? string.Empty);
+
+        myConexao.Carregar_Stored_Procedure(objStored);
+
+        // Only the first result table is read; column names must match the procedure's output
+        // exactly or the indexer throws.
+        foreach (DataRow tDataRow in objStored.Retorno_DataSet.Tables[0].Rows)
+          {
+          Movimentacao_Financeira_GridCol col = new Movimentacao_Financeira_GridCol();
+
+          col.GridCol_ID = Convert.ToInt32(tDataRow["GridCol_ID"]);
+          col.GridCol_Pkey = tDataRow["GridCol_Pkey"].ToString();
+          col.GridCol_Titulo_ID = Convert.ToInt32(tDataRow["GridCol_Titulo_ID"]);
+          col.GridCol_Titulo_Pkey = tDataRow["GridCol_Titulo_Pkey"].ToString();
+          col.GridCol_Data_Movimento = Convert.ToDateTime(tDataRow["GridCol_Data_Movimento"]);
+          col.GridCol_Data_Registro = Convert.ToDateTime(tDataRow["GridCol_Data_Registro"]);
+          col.GridCol_Filial = tDataRow["GridCol_Filial"].ToString();
+          col.GridCol_Documento = tDataRow["GridCol_Documento"].ToString();
+          col.GridCol_Fantasia = tDataRow["GridCol_Fantasia"].ToString();
+          col.GridCol_Mofi_Desc = tDataRow["GridCol_Mofi_Desc"].ToString();
+          col.GridCol_Valor = Convert.ToDecimal(tDataRow["GridCol_Valor"]);
+          col.GridCol_Valor_Quitacao = Convert.ToDecimal(tDataRow["GridCol_Valor_Quitacao"]);
+          col.GridCol_Valor_Estorno = Convert.ToDecimal(tDataRow["GridCol_Valor_Estorno"]);
+          // Statement date is the only nullable column handled; any other DBNull in a date or
+          // decimal column makes Convert throw and ends the refresh with that exception.
+          if (!tDataRow["GridCol_Data_Extrato"].Equals(DBNull.Value))
+            col.GridCol_Data_Extrato = Convert.ToDateTime(tDataRow["GridCol_Data_Extrato"]);
+          col.GridCol_Banco = tDataRow["GridCol_Banco"].ToString();
+          col.GridCol_Banco_Conta = tDataRow["GridCol_Banco_Conta"].ToString();
+          col.GridCol_Plano_Conta = tDataRow["GridCol_Plano_Conta"].ToString();
+          col.GridCol_Emissao = Convert.ToDateTime(tDataRow["GridCol_Emissao"]);
+
+          Itens.Add(col);
+          }
+
+        // Errors are returned, not thrown: null means success and callers must check the result.
+        return null;
+        }
+      catch (Exception t) when (token.IsCancellationRequested)
+        {
+        return new OperationCanceledException("Operação cancelada", t, token);
+        }
+      catch (Exception t)
+        {
+        return t;
+        }
+      }
+    #endregion
+    }
+  }

@@ -1,0 +1,48 @@
+using CALTARIX.Std;
+
+namespace CALTARIX.Bancario.CNAB.INTER.C400
+{
+    /// <summary>
+    /// Trailer record, type "9", written with the slip count, filler and the line sequence.
+    /// </summary>
+    public class clsRegistro_Trailler
+    {
+
+        #region DECLARAÇÃO DE VARIÁVEIS PRIVADAS
+
+        private string myCodigo_Registro = "9";
+        private int myQtd_Boletos = 0;
+        private string myBrancos = string.Empty;
+        private int myNumero_Sequencial = 0;
+
+        #endregion
+
+        #region PROPRIEDADES
+
+        public clsRegistro_Trailler()
+        {
+        }
+
+        public string Codigo_Registro { get => myCodigo_Registro; set => myCodigo_Registro = value; }
+        public string Brancos { get => myBrancos; set => myBrancos = value; }
+        public int Numero_Sequencial { get => myNumero_Sequencial; set => myNumero_Sequencial = value; }
+
+        #endregion
+
+        #region MÉTODOS
+        public override string ToString()
+        {
+            string sRetorno = "";
+            sRetorno += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCodigo_Registro, 1, ' ');
+            // The slip count is zero-padded to 6 characters, but it has no public setter, so it is
+            // always written as its initial 0.
+            sRetorno +=Funcoes.Textos.Pegar_Texto_Largura_Fixa(myQtd_Boletos.ToString(), 6, '0');
+            // Filler of 387 blanks ahead of the 6-digit sequence number.
+            sRetorno += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myBrancos, 387, ' ');
+            sRetorno += Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myNumero_Sequencial, 0, 6);
+            return Funcoes.Textos.Remover_Acentos(sRetorno);
+        }
+
+        #endregion
+    }
+}

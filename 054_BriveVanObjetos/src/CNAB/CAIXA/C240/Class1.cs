@@ -1,0 +1,6 @@
+namespace BriveVan.Objetos.CNAB.CAIXA.C240
+{
+    class Class1
+    {
+    }
+}
