@@ -285,26 +285,23 @@ namespace CALTARIX.Exceptions
             }
             else if (ex is CaminhoFormatoInvalido_Exception)
             {
-                // The formatted text is computed but the new exception receives the raw resource
-                // template, so the original message does not appear; the same holds for the three
-                // IO branches below.
                 var mensagem = string.Format(Mensagens.IO_CaminhoFormatoInvalido_Exception, ex.Message);
-                return new CaminhoFormatoInvalido_Exception(Mensagens.IO_CaminhoFormatoInvalido_Exception, ex.InnerException);
+                return new CaminhoFormatoInvalido_Exception(mensagem, ex.InnerException);
             }
             else if (ex is UnidadeInexistente_Exception)
             {
                 var mensagem = string.Format(Mensagens.IO_UnidadeInexistente_Exception, ex.Message);
-                return new UnidadeInexistente_Exception(Mensagens.IO_UnidadeInexistente_Exception, ex.InnerException);
+                return new UnidadeInexistente_Exception(mensagem, ex.InnerException);
             }
             else if (ex is CaminhoInexistente_Exception)
             {
                 var mensagem = string.Format(Mensagens.IO_CaminhoInexistente_Exception, ex.Message);
-                return new CaminhoInexistente_Exception(Mensagens.IO_CaminhoInexistente_Exception, ex.InnerException);
+                return new CaminhoInexistente_Exception(mensagem, ex.InnerException);
             }
             else if (ex is CaminhoNaoVazio_Exception)
             {
                 var mensagem = string.Format(Mensagens.IO_CaminhoNaoVazio_Exception, ex.Message);
-                return new CaminhoNaoVazio_Exception(Mensagens.IO_CaminhoNaoVazio_Exception, ex.InnerException);
+                return new CaminhoNaoVazio_Exception(mensagem, ex.InnerException);
             }
             else
             {

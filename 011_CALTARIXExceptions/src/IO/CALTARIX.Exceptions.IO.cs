@@ -22,9 +22,6 @@ namespace CALTARIX.Exceptions.IO
         }
     }
 
-    /// <summary>
-    /// Traduzir_Erro replaces the message of this type with the resource text alone.
-    /// </summary>
     public class UnidadeInexistente_Exception : Exception
     {
         public UnidadeInexistente_Exception() : base()

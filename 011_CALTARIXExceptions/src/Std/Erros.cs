@@ -95,9 +95,7 @@ namespace CALTARIX.Exceptions.Std
             }else if(ex is FCI.ArquivoRetornoDivergenteEnvio_Exception)
             {
                 var msg = (String)String.Format(Mensagens.FCI_ArquivoRetornoDivergenteEnvio_Exception, ex.Message);
-                // This branch builds EVRANOCadastro.SetarFormConflito_Exception, not an FCI type, so
-                // callers catching the FCI type will not match the result.
-                return new EVRANOCadastro.SetarFormConflito_Exception(msg, ex.InnerException);
+                return new FCI.ArquivoRetornoDivergenteEnvio_Exception(msg, ex.InnerException);
             }
             #endregion
 

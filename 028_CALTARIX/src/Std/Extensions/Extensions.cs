@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using CALTARIX.Std.Funcoes;
+using Documentos = CALTARIX.Funcoes.Documentos;
 using System.IO;
 using System.Data;
 using System.Collections.Generic;
