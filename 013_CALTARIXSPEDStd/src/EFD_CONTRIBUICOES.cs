@@ -78,21 +78,11 @@ namespace CALTARIX.SPED.Std
 			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("0100", this.mvarRegistro_0000.Registro_0001.Registros_0100.Count));
 			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("0110", 1));
 			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("0140", this.mvarRegistro_0000.Registro_0001.Registros_0140.Count));
-			// iQtdRegistrosBlocoAtual is not reset between 0145 and 0400, so each of these entries
-			// carries the running sum of its own count and all earlier counts. For example, with 2
-			// rows in 0145 and 3 in 0150, the 0150 entry records 5, not 3.
-			iQtdRegistrosBlocoAtual += this.mvarRegistro_0000.Registro_0001.Registros_0145.Count;
-			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("0145", iQtdRegistrosBlocoAtual));
-			iQtdRegistrosBlocoAtual += this.mvarRegistro_0000.Registro_0001.Registros_0150.Count;
-			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("0150", iQtdRegistrosBlocoAtual));
-			iQtdRegistrosBlocoAtual += this.mvarRegistro_0000.Registro_0001.Registros_0190.Count;
-			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("0190", iQtdRegistrosBlocoAtual));
-			iQtdRegistrosBlocoAtual += this.mvarRegistro_0000.Registro_0001.Registros_0200.Count;
-			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("0200", iQtdRegistrosBlocoAtual));
-			iQtdRegistrosBlocoAtual += this.mvarRegistro_0000.Registro_0001.Registros_0400.Count;
-			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("0400", iQtdRegistrosBlocoAtual));
-			// The running sum is reset here, so 0450 and 0500 are counted on their own.
-			iQtdRegistrosBlocoAtual = 0;
+			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("0145", this.mvarRegistro_0000.Registro_0001.Registros_0145.Count));
+			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("0150", this.mvarRegistro_0000.Registro_0001.Registros_0150.Count));
+			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("0190", this.mvarRegistro_0000.Registro_0001.Registros_0190.Count));
+			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("0200", this.mvarRegistro_0000.Registro_0001.Registros_0200.Count));
+			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("0400", this.mvarRegistro_0000.Registro_0001.Registros_0400.Count));
 
 			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("0450", this.mvarRegistro_0000.Registro_0001.Registros_0450.Count));
 			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("0500", this.mvarRegistro_0000.Registro_0001.Registros_0500.Count));
@@ -111,8 +101,6 @@ namespace CALTARIX.SPED.Std
 			// Artigo 72 - Item VIII
 			
 			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("C001", 1));
-			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("C010", 1));
-			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("C110", 1));
 			this.mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("C990", 1));
 			
 			// Each accumulator starts at zero and collects counts for one record type. It is added

@@ -21,8 +21,8 @@ namespace CALTARIX.Bancario.Std
 
         private List<clsExtrato_Lancamento> myLancamentos = new List<clsExtrato_Lancamento>();
 
-        private OFX.Std.clsOFX myOrigem_OFX;
-        private BB.Std.clsBBT myOrigem_BBT;
+        private OFX.clsOFX myOrigem_OFX;
+        private BB.clsBBT myOrigem_BBT;
 
         /// <summary>
         /// Tipos de Arquivo.
@@ -62,12 +62,12 @@ namespace CALTARIX.Bancario.Std
         /// <summary>
         /// Lançamentos do arquivo carregado no Origem_OFX.
         /// </summary>
-        public CALTARIX.Bancario.OFX.Std.clsOFX Origem_OFX { get { return myOrigem_OFX; } }
+        public CALTARIX.Bancario.OFX.clsOFX Origem_OFX { get { return myOrigem_OFX; } }
 
         /// <summary>
         /// Lançamentos do arquivo carregado no Origem_BBT.
         /// </summary>
-        public CALTARIX.Bancario.OFX.Std.clsOFX Origem_BBT { get { return myOrigem_OFX; } }
+        public CALTARIX.Bancario.OFX.clsOFX Origem_BBT { get { return myOrigem_OFX; } }
 
         /// <summary>
         /// Carregar o arquivo OFX ou BBT.
@@ -81,7 +81,7 @@ namespace CALTARIX.Bancario.Std
             if (Path.GetExtension(sArquivo).ToUpper() == ".OFX" && Tipo_Arquivo == eTipo_Arquivo.Generico_OFX) //OFX.
             {
                 //Carrega no Origem_OFX.
-                myOrigem_OFX = new OFX.Std.clsOFX();
+                myOrigem_OFX = new OFX.clsOFX();
                 myOrigem_OFX.Carregar_Arquivo(sArquivo);
 
                 //Seta o que serão as informações principais do Extrato (Banco e Conta Corrente).
@@ -89,14 +89,14 @@ namespace CALTARIX.Bancario.Std
                 myAgencia_Conta = myOrigem_OFX.Conta_Corrente.ACCTID;
 
                 //Percorre todos os lançamentos carregados no ORIGEM_OFX (especificamente nas transações).
-                foreach (OFX.Std.clsSTMTTRN myTransacao in myOrigem_OFX.Transacoes)
+                foreach (OFX.clsSTMTTRN myTransacao in myOrigem_OFX.Transacoes)
                 {
                     clsExtrato_Lancamento myLancamento = new clsExtrato_Lancamento();
                     myLancamento.ID = myTransacao.FITID;
                     myLancamento.Data_Lancamento = myTransacao.DTPOSTED;
                     myLancamento.Historico = myTransacao.MEMO;
                     myLancamento.Complemento = string.Empty;
-                    myLancamento.Valor = myTransacao.TRNAMT;
+                    myLancamento.Valor = (decimal)myTransacao.TRNAMT;
                     // Every entry starts as not imported; the other status properties are left at
                     // their defaults for the caller to set.
                     myLancamento.Importado = false;
@@ -107,7 +107,7 @@ namespace CALTARIX.Bancario.Std
             else if (Path.GetExtension(sArquivo).ToUpper() == ".BBT" && Tipo_Arquivo == eTipo_Arquivo.BB_BBT) //BB_BBT.
             {
                 //Carrega no Origem_BBT.
-                myOrigem_BBT = new BB.Std.clsBBT();
+                myOrigem_BBT = new BB.clsBBT();
                 myOrigem_BBT.Carregar_Arquivo(sArquivo);
 
                 //Seta o que serão as informações principais do Extrato (Banco e Conta Corrente).
@@ -119,7 +119,7 @@ namespace CALTARIX.Bancario.Std
                 myAgencia_Conta = myAgencia + myConta;
 
                 //Percorre todos os lançamentos carregados no Origem_BBT (especificamente nas transações).
-                foreach (BB.Std.clsTransacao myTransacao in myOrigem_BBT.Transacoes)
+                foreach (BB.clsTransacao myTransacao in myOrigem_BBT.Transacoes)
                 {
                     clsExtrato_Lancamento myLancamento = new clsExtrato_Lancamento();
                     myLancamento.ID = myTransacao.Documento;

@@ -2,7 +2,7 @@ using CALTARIX.Exceptions;
 using CALTARIX.FCI.Bloco_0;
 using CALTARIX.FCI.Bloco_5;
 using CALTARIX.FCI.Bloco_9;
-using EVRANO.Funcoes;
+using CALTARIX.Funcoes;
 using System;
 using System.Collections.Generic;
 using System.IO;

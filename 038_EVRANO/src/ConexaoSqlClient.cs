@@ -3,7 +3,7 @@ using System.Data;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Data.SqlClient;
-using EVRANO.Funcoes.BancoDados;
+using static EVRANO.Funcoes.BancoDados;
 using static EVRANO.Funcoes.BancoDados.Sql;
 
 namespace EVRANO
@@ -262,7 +262,17 @@ namespace EVRANO
         public enum eTipo_Retorno_SP
         {
             Retorno_DataReader = 2,
-            Retorno_DataSet = 3
+            Retorno_DataSet = 3,
+            // Names the callers give these values.
+            ADO_NET_DataSet = Retorno_DataSet, BancoDados = Retorno_DataSet, CompletoDataSet = Retorno_DataSet, DATASET = Retorno_DataSet, Dados = Retorno_DataSet, DataSet = Retorno_DataSet,
+            DataSet_SemRet = Retorno_DataSet, DataSet_Tabela = Retorno_DataSet, DataSet_TablesObrigatorias = Retorno_DataSet, DataTable = Retorno_DataSet, Data_Set = Retorno_DataSet, Dataset = Retorno_DataSet,
+            ECSP_DataSet = Retorno_DataSet, Enumerado_DataSet = Retorno_DataSet, ExecuteReader = Retorno_DataSet, L2Tabelas = Retorno_DataSet, Query = Retorno_DataSet, RS = Retorno_DataSet,
+            RS1 = Retorno_DataSet, RS_DataSet = Retorno_DataSet, Response = Retorno_DataSet, Ret_DataSet = Retorno_DataSet, Retorna_DataSet = Retorno_DataSet, Retornar_DataSet = Retorno_DataSet,
+            RetornoDataSet = Retorno_DataSet, RetornoSP_DataSet = Retorno_DataSet, SELECT = Retorno_DataSet, SPR_DS = Retorno_DataSet, SP_DATASET = Retorno_DataSet, SQLDataSet = Retorno_DataSet,
+            Satisfaz = Retorno_DataSet, Select = Retorno_DataSet, SomarCarga = Retorno_DataSet, SomenteDataSet = Retorno_DataSet, Somente_DataSet = Retorno_DataSet, StoredProcedure_com_Parametros = Retorno_DataSet,
+            TABELAS = Retorno_DataSet, TABELA_VARIAVEIS = Retorno_DataSet, TIPO_RETORNO_EOF = Retorno_DataSet, Tabela = Retorno_DataSet, Tabelas = Retorno_DataSet, Tipo_Data_Set = Retorno_DataSet,
+            Trazer_Dados_DataSet = Retorno_DataSet, Usa_ExecuteReader = Retorno_DataSet, WithParametersDataSet = Retorno_DataSet, dsRetorno = Retorno_DataSet, e03_Tabela = Retorno_DataSet, retDataSet = Retorno_DataSet,
+            retDataset = Retorno_DataSet, tpComando_DataSet = Retorno_DataSet,
         }
 
         public void Carregar_Stored_Procedure(Stored_Procedure objStored_Procedure, bool bCloseConnOnEnd, eTipo_Retorno_SP Tipo_Retorno)

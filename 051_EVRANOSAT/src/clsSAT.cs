@@ -1,9 +1,9 @@
 using System;
-using EVRANO.Funcoes;
+using CALTARIX.Funcoes;
 using System.Text;
 using System.Collections.Generic;
 
-namespace EVRANO.SAT
+namespace CALTARIX.SAT.Std
 {
     /// <summary>
     /// Drives one coupon through the SAT device calls. The XML_* parts must be set before Envio,

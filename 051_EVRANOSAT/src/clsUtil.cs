@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-namespace EVRANO.SAT
+namespace CALTARIX.SAT.Std
 {
     public class clsUtil
     {

@@ -1,8 +1,8 @@
-using EVRANO.Funcoes;
+using CALTARIX.Funcoes;
 
 
 
-namespace EVRANO.SAT
+namespace CALTARIX.SAT.Std
 {
     /// <summary>
     /// Builds the dest block passed to coupon opening: the buyer identity and an optional delivery
@@ -93,7 +93,7 @@ namespace EVRANO.SAT
             // the result is "<dest></dest>".
             if (!(myCNPJ == ""))
             {
-                if(EVRANO.Funcoes.Documentos.Eh_CNPJ_Valido(myCNPJ))
+                if(CALTARIX.Funcoes.Documentos.Eh_CNPJ_Valido(myCNPJ))
                 {
                     X_Dest += string.Format("<CNPJ>{0}</CNPJ>", myCNPJ);
                     X_Dest += string.Format("<xNome>{0}</xNome>",myxNome);
@@ -104,7 +104,7 @@ namespace EVRANO.SAT
 
             if (!(myCPF == "" ))
             {
-                if(EVRANO.Funcoes.Documentos.Eh_CPF_Valido(myCPF))
+                if(CALTARIX.Funcoes.Documentos.Eh_CPF_Valido(myCPF))
                 {
                     X_Dest += string.Format("<CPF>{0}</CPF>", myCPF);
                     X_Dest += string.Format("<xNome>{0}</xNome>", myxNome);

@@ -1,7 +1,7 @@
-using EVRANO.Funcoes;
+using CALTARIX.Funcoes;
 
 
-namespace EVRANO.SAT
+namespace CALTARIX.SAT.Std
 {
     /// <summary>
     /// Builds the CFeCanc XML for cancelling the coupon whose key is Chave.
@@ -55,7 +55,7 @@ namespace EVRANO.SAT
 
             if (!(myCNPJ == ""))
             {
-                if (EVRANO.Funcoes.Documentos.Eh_CNPJ_Valido(myCNPJ))
+                if (CALTARIX.Funcoes.Documentos.Eh_CNPJ_Valido(myCNPJ))
                 {
                     XML_CABEC += string.Format("<CNPJ>{0}</CNPJ>", myCNPJ);
 
@@ -65,7 +65,7 @@ namespace EVRANO.SAT
 
             if (!(myCPF == ""))
             {
-                if (EVRANO.Funcoes.Documentos.Eh_CPF_Valido(myCPF))
+                if (CALTARIX.Funcoes.Documentos.Eh_CPF_Valido(myCPF))
                 {
                     XML_CABEC += string.Format("<CPF>{0}</CPF>", myCPF);
 

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using CALTARIX.SPED.Std.ICMS_IPI.Util;
+using static CALTARIX.SPED.Std.Util;
 
 namespace CALTARIX.SPED.Std.ICMS_IPI
 {

@@ -41,7 +41,7 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
          value = value.Trim().ToUpper();
 
          // An unknown state code throws and the previous value stays in place.
-         if (CALTARIX.SPED.Std.ICMS_IPI.Util.Is_UF_Valida(value) == false)
+         if (CALTARIX.SPED.Std.Util.Is_UF_Valida(value) == false)
          {
             throw(new Exception("UF Inválida"));
          }

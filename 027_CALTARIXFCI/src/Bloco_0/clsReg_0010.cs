@@ -1,4 +1,4 @@
-using EVRANO.Funcoes;
+using CALTARIX.Funcoes;
 using CALTARIX.Exceptions;
 using System.Collections.Generic;
 using System.Text;

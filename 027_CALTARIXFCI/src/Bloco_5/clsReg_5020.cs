@@ -1,4 +1,4 @@
-using EVRANO.Funcoes;
+using CALTARIX.Funcoes;
 using CALTARIX.Exceptions;
 using System;
 using System.Collections.Generic;

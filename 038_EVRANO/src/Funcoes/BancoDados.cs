@@ -196,7 +196,7 @@ namespace EVRANO.Funcoes
                     objConn = Abrir_Conexao(mvarString_Conexao);
                 }
 
-                SqlCommand objCommand = new SqlCommand(objStored_Procedure.Nome_Stored_Procedure, objConn, objTransaction);
+                SqlCommand objCommand = new SqlCommand(objStored_Procedure.Nome_Procedure, objConn, objTransaction);
 
                 objCommand.CommandTimeout = iCommandTimeout;
                 objCommand.CommandType = CommandType.StoredProcedure;

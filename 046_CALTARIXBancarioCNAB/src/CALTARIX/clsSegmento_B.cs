@@ -50,7 +50,7 @@ namespace CALTARIX
                             /// This has no initializer, so it keeps the enum's default value unless
                             /// set. Its integer value is written as one digit.
                             /// </summary>
-                            private CALTARIX.Bancario.CNAB.clsTipos_Enum.eTipo_Inscricao_Favorecido myDados_Complementares_Favorecido_Inscricao_Tipo;
+                            private clsTipos_Enum.eTipo_Inscricao_Favorecido myDados_Complementares_Favorecido_Inscricao_Tipo;
 
                             /// <summary>
                             /// Número do registro no lote.
@@ -83,7 +83,7 @@ namespace CALTARIX
                             /// <summary>
                             /// 1- CPF , 2- CNPJ
                             /// </summary>
-                            public CALTARIX.Bancario.CNAB.clsTipos_Enum.eTipo_Inscricao_Favorecido Dados_Complementares_Favorecido_Inscricao_Tipo
+                            public clsTipos_Enum.eTipo_Inscricao_Favorecido Dados_Complementares_Favorecido_Inscricao_Tipo
                             {
                                 get { return myDados_Complementares_Favorecido_Inscricao_Tipo; }
                                 set { myDados_Complementares_Favorecido_Inscricao_Tipo = value; }

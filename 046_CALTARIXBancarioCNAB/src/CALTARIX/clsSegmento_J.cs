@@ -22,9 +22,9 @@ namespace CALTARIX
                             /// </summary>
                             private const string myServico_Segmento = "J";
 
-                            private CALTARIX.Bancario.CNAB.clsTipos_Enum.eTipo_Movimento myServico_Movimento_Tipo;
+                            private clsTipos_Enum.eTipo_Movimento myServico_Movimento_Tipo;
 
-                            private CALTARIX.Bancario.CNAB.clsTipos_Enum.eCodigo_Instrucao_Movimento myServico_Movimento_Codigo;
+                            private clsTipos_Enum.eCodigo_Instrucao_Movimento myServico_Movimento_Codigo;
 
                             /// <summary>
                             /// This has no initializer, so it is null until set. It must be set
@@ -92,7 +92,7 @@ namespace CALTARIX
                             /// <summary>
                             /// Tipo de Movimento.
                             /// </summary>
-                            public CALTARIX.Bancario.CNAB.clsTipos_Enum.eTipo_Movimento Servico_Movimento_Tipo
+                            public clsTipos_Enum.eTipo_Movimento Servico_Movimento_Tipo
                             {
                                 get { return myServico_Movimento_Tipo; }
                                 set { myServico_Movimento_Tipo = value; }
@@ -101,7 +101,7 @@ namespace CALTARIX
                             /// <summary>
                             /// Código da instrução para o movimento.
                             /// </summary>
-                            public CALTARIX.Bancario.CNAB.clsTipos_Enum.eCodigo_Instrucao_Movimento Servico_Movimento_Codigo
+                            public clsTipos_Enum.eCodigo_Instrucao_Movimento Servico_Movimento_Codigo
                             {
                                 get { return myServico_Movimento_Codigo; }
                                 set { myServico_Movimento_Codigo = value; }

@@ -23,14 +23,14 @@ namespace CALTARIX
                             /// </summary>
                             const string myServico_Segmento = "J";
 
-                            private CALTARIX.Bancario.CNAB.clsTipos_Enum.eCodigo_Movimento_Remessa myServico_Codigo_Movimento;
+                            private clsTipos_Enum.eCodigo_Movimento_Remessa myServico_Codigo_Movimento;
 
                             /// <summary>
                             /// Written as "52" in the 2-position operational record code field.
                             /// </summary>
                             const int myCodigo_Registro_Operacinal = 52;
 
-                            private CALTARIX.Bancario.CNAB.clsTipos_Enum.eTipo_Inscricao_Pagador myDados_Pagador_Inscricao_Tipo;
+                            private clsTipos_Enum.eTipo_Inscricao_Pagador myDados_Pagador_Inscricao_Tipo;
 
                             /// <summary>
                             /// This and the other two registration numbers below have no
@@ -39,11 +39,11 @@ namespace CALTARIX
                             /// </summary>
                             private string myDados_Pagador_Inscricao_Numero;
 
-                            private CALTARIX.Bancario.CNAB.clsTipos_Enum.eTipo_Inscricao_Beneficiario myDados_Beneficiario_Inscricao_Tipo;
+                            private clsTipos_Enum.eTipo_Inscricao_Beneficiario myDados_Beneficiario_Inscricao_Tipo;
 
                             private string myDados_Beneficiario_Inscricao_Numero;
 
-                            private CALTARIX.Bancario.CNAB.clsTipos_Enum.eTipo_Inscricao_Pagador_Avalista myDados_Pagador_Avalista_Inscricao_Tipo;
+                            private clsTipos_Enum.eTipo_Inscricao_Pagador_Avalista myDados_Pagador_Avalista_Inscricao_Tipo;
 
                             private string myDados_Pagador_Avalista_Inscricao_Numero;
                             /// <summary>
@@ -90,7 +90,7 @@ namespace CALTARIX
                             /// <summary>
                             /// Código do Movimento
                             /// </summary>
-                            public CALTARIX.Bancario.CNAB.clsTipos_Enum.eCodigo_Movimento_Remessa Servico_Codigo_Movimento
+                            public clsTipos_Enum.eCodigo_Movimento_Remessa Servico_Codigo_Movimento
                             {
                                 get { return myServico_Codigo_Movimento; }
                                 set { myServico_Codigo_Movimento = value; }
@@ -107,7 +107,7 @@ namespace CALTARIX
                             /// <summary>
                             /// Tipo Inscrição do Pagador.
                             /// </summary>
-                            public CALTARIX.Bancario.CNAB.clsTipos_Enum.eTipo_Inscricao_Pagador Dados_Pagador_Inscricao_Tipo
+                            public clsTipos_Enum.eTipo_Inscricao_Pagador Dados_Pagador_Inscricao_Tipo
                             {
                                 get { return myDados_Pagador_Inscricao_Tipo; }
                                 set { myDados_Pagador_Inscricao_Tipo = value; }
@@ -136,7 +136,7 @@ namespace CALTARIX
                             /// Tipo de Inscrição do Beneficiário
                             /// Dados do Fornecedor
                             /// </summary>
-                            public CALTARIX.Bancario.CNAB.clsTipos_Enum.eTipo_Inscricao_Beneficiario Dados_Beneficiario_Inscricao_Tipo
+                            public clsTipos_Enum.eTipo_Inscricao_Beneficiario Dados_Beneficiario_Inscricao_Tipo
                             {
                                 get { return myDados_Beneficiario_Inscricao_Tipo; }
                                 set { myDados_Beneficiario_Inscricao_Tipo = value; }
@@ -164,7 +164,7 @@ namespace CALTARIX
                             /// <summary>
                             /// Tipo de Inscrição do Pagador Avalista
                             /// </summary>
-                            public CALTARIX.Bancario.CNAB.clsTipos_Enum.eTipo_Inscricao_Pagador_Avalista Dados_Pagador_Avalista_Inscricao_Tipo
+                            public clsTipos_Enum.eTipo_Inscricao_Pagador_Avalista Dados_Pagador_Avalista_Inscricao_Tipo
                             {
                                 get { return myDados_Pagador_Avalista_Inscricao_Tipo; }
                                 set { myDados_Pagador_Avalista_Inscricao_Tipo = value; }

@@ -22,8 +22,8 @@ namespace CALTARIX
                             /// Starts at 1 and is written zero-padded to 5 positions.
                             /// </summary>
                             private int myServico_Registro_Lote = 1;
-                            private CALTARIX.Bancario.CNAB.clsTipos_Enum.eTipo_Movimento myServico_Tipo_Movimento;
-                            private CALTARIX.Bancario.CNAB.clsTipos_Enum.eCodigo_Instrucao_Movimento myServico_Codigo_Movimento;
+                            private clsTipos_Enum.eTipo_Movimento myServico_Tipo_Movimento;
+                            private clsTipos_Enum.eCodigo_Instrucao_Movimento myServico_Codigo_Movimento;
                             private string myPagto_Seu_Numero = string.Empty;
                             private string myPagto_Nosso_Numero = string.Empty;
                             private string myPagto_Contribuinte = string.Empty;
@@ -53,7 +53,7 @@ namespace CALTARIX
                             /// <summary>
                             /// Tipo de Movimento.
                             /// </summary>
-                            public CALTARIX.Bancario.CNAB.clsTipos_Enum.eTipo_Movimento Servico_Tipo_Movimento
+                            public clsTipos_Enum.eTipo_Movimento Servico_Tipo_Movimento
                             {
                                 get { return myServico_Tipo_Movimento; }
                                 set { myServico_Tipo_Movimento = value; }
@@ -62,7 +62,7 @@ namespace CALTARIX
                             /// <summary>
                             /// Código da instrução para o movimento.
                             /// </summary>
-                            public CALTARIX.Bancario.CNAB.clsTipos_Enum.eCodigo_Instrucao_Movimento Servico_Codigo_Movimento
+                            public clsTipos_Enum.eCodigo_Instrucao_Movimento Servico_Codigo_Movimento
                             {
                                 get { return myServico_Codigo_Movimento; }
                                 set { myServico_Codigo_Movimento = value; }

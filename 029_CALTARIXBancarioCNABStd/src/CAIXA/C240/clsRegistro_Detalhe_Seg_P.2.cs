@@ -318,7 +318,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
             mystring += Texto.Pegar_Texto_Largura_Fixa(myFiller1, 2);
             // Only digits are kept. The value is filled with spaces to 18 positions on the side
             // given by DireitaEspaco, not with zeros.
-            mystring += Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(myNosso_Numero), 18, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.DireitaEspaco);
+            mystring += Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(myNosso_Numero), 18, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
             mystring += Texto.Pegar_Texto_Largura_Fixa(myCaracteristica_Cobranca_Carteira, 1);
             mystring += Texto.Pegar_Texto_Largura_Fixa(myCaracteristica_Cobranca_Cadastramento, 1);
             mystring += Texto.Pegar_Texto_Largura_Fixa(myCaracteristica_Cobranca_Documento, 1);

@@ -1,8 +1,6 @@
 using System;
-using static CALTARIX.Bancario.CNAB.Std.clsTipos_Enum;
 using CALTARIX.Funcoes;
 using static CALTARIX.Funcoes.Texto;
-using ws = CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eCodigo_Movimento_Retorno;
 
 
 namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240

@@ -51,7 +51,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
             this.myServico = myServico;
         }
 
-        public CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eCodigo_Desconto Desconto2_Codigo
+        public clsTipos_Enum.eCodigo_Desconto Desconto2_Codigo
         {
             get
             {
@@ -84,7 +84,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
                 this.myDesconto2_Valor = value;
             }
         }
-        public CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eCodigo_Desconto Desconto3_Codigo
+        public clsTipos_Enum.eCodigo_Desconto Desconto3_Codigo
         {
             get
             {
@@ -117,7 +117,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
                 this.myDesconto3_Valor = value;
             }
         }
-        public CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eCodigo_Multa Multa_Codigo
+        public clsTipos_Enum.eCodigo_Multa Multa_Codigo
         {
             get
             {

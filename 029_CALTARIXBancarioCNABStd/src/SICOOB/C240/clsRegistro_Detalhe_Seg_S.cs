@@ -37,7 +37,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
             this.myServico = myServico;
         }
 
-        public CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eIdentificacao_Impressao Tipo_Impressao
+        public clsTipos_Enum.eIdentificacao_Impressao Tipo_Impressao
         {
             get
             {

@@ -210,7 +210,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
                 this.myIdentificacao_Titulo_Empresa = value;
             }
         }
-        public CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eCodigo_Moeda Codigo_Moeda
+        public clsTipos_Enum.eCodigo_Moeda Codigo_Moeda
         {
             get
             {
@@ -276,7 +276,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
                 this.myValor_Tarifa_Custas = value;
             }
         }
-        public CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eMovimento_Ocorrencia Motivo_Ocorrencia
+        public clsTipos_Enum.eMovimento_Ocorrencia Motivo_Ocorrencia
         {
             get
             {

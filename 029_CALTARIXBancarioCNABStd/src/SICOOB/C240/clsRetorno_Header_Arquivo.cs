@@ -23,12 +23,12 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
         /// <summary>
         /// Codigo de identificação da empresa
         /// </summary>
-        public CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eTipo_Inscricao_Empresa Empresa_Inscricao_Tipo { get { return myEmpresa_Inscricao_Tipo; } set { myEmpresa_Inscricao_Tipo = value; } }
+        public clsTipos_Enum.eTipo_Inscricao_Empresa Empresa_Inscricao_Tipo { get { return myEmpresa_Inscricao_Tipo; } set { myEmpresa_Inscricao_Tipo = value; } }
         /// <summary>
         /// Written as the enum's integer value into the single position 018, so the field has room
         /// for one digit only.
         /// </summary>
-        private CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eTipo_Inscricao_Empresa myEmpresa_Inscricao_Tipo = CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
+        private clsTipos_Enum.eTipo_Inscricao_Empresa myEmpresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
         /// <summary>
         /// Numero de identificação da empresa
         /// </summary>

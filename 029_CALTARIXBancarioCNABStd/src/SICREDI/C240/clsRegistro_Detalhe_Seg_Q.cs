@@ -170,7 +170,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
 
             // Nao_Informado writes fifteen zeros whatever the number holds. Any other type uses
             // space filler, unlike the zero-filled payer number.
-            if (mySacador_Avalista_Tipo_Inscricao == clsTipos_Enum.eTipo_Inscricao_Empresa.Nao_Informado)
+            if (mySacador_Avalista_Tipo_Inscricao == clsTipos_Enum.eTipo_Inscricao_Empresa.NAO)
             {
                 sRetorno += "000000000000000";
             }

@@ -1,6 +1,5 @@
 using System;
 using CALTARIX.Funcoes;
-using CALTARIX.ControlesUsuario;
 
 namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
 {

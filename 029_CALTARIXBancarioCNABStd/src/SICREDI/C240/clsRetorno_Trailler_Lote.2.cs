@@ -1,4 +1,3 @@
-using CALTARIX.Bancario.CNAB.Std.CNAB.C240;
 using CALTARIX.Funcoes;
 
 namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240

@@ -148,7 +148,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240
             get { return myJuros_Mora_Percentual; }
             set { myJuros_Mora_Percentual = value; }
         }
-        private clsTipos_Enum.eCodigo_Desconto myDesconto_Codigo = clsTipos_Enum.eCodigo_Desconto.SemDesconto;
+        private clsTipos_Enum.eCodigo_Desconto myDesconto_Codigo = clsTipos_Enum.eCodigo_Desconto.Nao_Conceder_desconto;
         public clsTipos_Enum.eCodigo_Desconto Desconto_Codigo
         {
             get { return myDesconto_Codigo; }
@@ -261,14 +261,14 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myServico.CNAB, 1);
             // The enum's integer value is written as two digits, so 1 becomes "01".
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)this.myServico.Cod_Mov_Remessa).ToString("00"), 2);
-            myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myEmpresa_Codigo_Convenio, 20, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerdo);
+            myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myEmpresa_Codigo_Convenio, 20, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myDirecionamento_Cobranca, 1);
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myModalidade_Cobranca_Correspontente, 3);
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myUso_Exclusivo_AutBank, 2, '0');
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myModalidade_Cobranca_Cedente, 3, '0');
             // Only the result of Pegar_Numeros goes into columns 47-57, filled with '0' to 11
             // columns.
-            myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros(this.myNosso_Numero), 11, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direito);
+            myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros(this.myNosso_Numero), 11, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myCaracteristica_Cobranca_Carteira, 1);
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myCaracteristica_Cobranca_Cadastramento, 1);
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myCaracteristica_Cobranca_Documento, 1);
@@ -282,7 +282,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240
             // becomes "1234567890". Repeat calls give the same line, since a value of 10
             // characters or fewer is kept whole. A null value throws here.
             this.myNum_Documento = this.myNum_Documento.Substring(Math.Max(0, this.myNum_Documento.Length - 10));
-            myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myNum_Documento, 15, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerdo);
+            myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myNum_Documento, 15, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
             // This date has no zero fallback, unlike the discount date, so an unset value writes
             // DateTime.MinValue as "01010001". The issue date and the interest date below follow
             // the same rule.

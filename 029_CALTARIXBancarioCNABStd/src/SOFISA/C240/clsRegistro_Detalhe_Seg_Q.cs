@@ -130,7 +130,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)this.myServico.Cod_Mov_Remessa).ToString("00"), 2);
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)this.myPagador_Tipo_Inscricao).ToString(), 1);
             // The payer number is filled with '0' to 15 columns, 19-33.
-            myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myPagador_Numero_Inscricao, 15, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direito);
+            myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myPagador_Numero_Inscricao, 15, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myPagador_Nome, 40, ' ');
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myPagador_Endereco, 40, ' ');
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myPagador_Bairro, 15, ' ');
@@ -148,11 +148,11 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240
             else
             {
                 // Filled with spaces, not with zeros as the payer number is.
-                myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.mySacador_Avalista_Numero_Inscricao, 15, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direito);
+                myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.mySacador_Avalista_Numero_Inscricao, 15, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             }
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.mySacador_Avalista_Nome, 40, ' ');
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myCodigo_Banco_Correspondente_Compensacao, 3);
-            myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myNosso_Numero_Banco_Correspondente, 20, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerdo);
+            myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myNosso_Numero_Banco_Correspondente, 20, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
             // Eight filler columns, 233-240, empty by default.
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myCNAB, 8);
 

@@ -1,7 +1,6 @@
 using System.Linq;
 using System.Text;
 using CALTARIX.Funcoes;
-using static CALTARIX.Bancario.CNAB.Std.clsTipos_Enum;
 using static CALTARIX.Funcoes.Texto;
 
 namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240

@@ -200,7 +200,7 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
         private string myCNAB_01 = string.Empty;
 
         //-- 2
-        private CALTARIX.Bancario.CNAB.clsTipos_Enum.eTipo_Inscricao_Empresa myEmpresa_Inscricao_Tipo = Bancario.CNAB.clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
+        private clsTipos_Enum.eTipo_Inscricao_Empresa myEmpresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
         /// <summary>
         /// Written as exactly 14 characters with no digit extraction. Punctuation left in a CNPJ
         /// takes up part of that width.

@@ -218,7 +218,7 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
 
 
         //-- 2
-        private CALTARIX.Bancario.CNAB.clsTipos_Enum.eTipo_Inscricao_Empresa myEmpresa_Inscricao_Tipo = Bancario.CNAB.clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
+        private clsTipos_Enum.eTipo_Inscricao_Empresa myEmpresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
         /// <summary>
         /// Written with a width of 15 and zero-padded on the Direita side. This is one wider than
         /// the 14 used in the file header.

@@ -160,7 +160,7 @@ namespace CALTARIX.Bancario.CNAB.INTER.C400
             sRetorno += Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myNumero_Sequencial,0 ,6);
             // Accents are stripped last so that the whole line, including the free-text fields, is
             // plain.
-            return Funcoes.Textos.Remover_Acentos(sRetorno);
+            return CALTARIX.Std.Funcoes.Textos.Remover_Acentos(sRetorno);
         }
 
         #endregion

@@ -55,7 +55,7 @@ namespace CALTARIX.Bancario.CNAB.INTER.C400
         public override string ToString()
         {
             string sRetorno = "";
-            sRetorno += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCodigo_Registro, 1, ' ');
+            sRetorno += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCodigo_Registro, 1, ' ');
             sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCodigo_Remessa, 1, ' ');
             sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myLiteral_Remessa, 7, ' ');
             sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCodigo_Servico, 2, '0');
@@ -70,11 +70,11 @@ namespace CALTARIX.Bancario.CNAB.INTER.C400
             sRetorno += myData_Gravacao.ToString("ddMMyy");
             sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myBrancos_01, 10, ' ');
             // Remittance sequence, 7 digits with no decimals.
-            sRetorno += Funcoes.Textos.Pegar_Numero_Largura_Fixa(Sequencial_Remessa, 0, 7);
+            sRetorno += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(Sequencial_Remessa, 0, 7);
             // Filler of 277 blanks ahead of the 6-digit record sequence.
             sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myBrancos_02, 277, ' ');
-            sRetorno += Funcoes.Textos.Pegar_Numero_Largura_Fixa(Sequencial, 0, 6);
-            return Funcoes.Textos.Remover_Acentos(sRetorno);
+            sRetorno += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(Sequencial, 0, 6);
+            return CALTARIX.Std.Funcoes.Textos.Remover_Acentos(sRetorno);
         }
 
         #endregion

@@ -53,8 +53,8 @@ namespace CALTARIX.Bancario.CNAB.INTER.C400
             sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myChave_Acesso_Nfe, 44, ' ');
             // Filler of 313 blanks before the 6-digit sequence that closes the line.
             sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myBrancos_1, 313, ' ');
-            sRetorno += Funcoes.Textos.Pegar_Numero_Largura_Fixa(myNumero_Sequencial, 0, 6);
-            return Funcoes.Textos.Remover_Acentos(sRetorno);
+            sRetorno += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myNumero_Sequencial, 0, 6);
+            return CALTARIX.Std.Funcoes.Textos.Remover_Acentos(sRetorno);
         }
 
         #endregion

@@ -33,14 +33,14 @@ namespace CALTARIX.Bancario.CNAB.INTER.C400
         public override string ToString()
         {
             string sRetorno = "";
-            sRetorno += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCodigo_Registro, 1, ' ');
+            sRetorno += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCodigo_Registro, 1, ' ');
             // The slip count is zero-padded to 6 characters, but it has no public setter, so it is
             // always written as its initial 0.
-            sRetorno +=Funcoes.Textos.Pegar_Texto_Largura_Fixa(myQtd_Boletos.ToString(), 6, '0');
+            sRetorno +=CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myQtd_Boletos.ToString(), 6, '0');
             // Filler of 387 blanks ahead of the 6-digit sequence number.
-            sRetorno += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myBrancos, 387, ' ');
+            sRetorno += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myBrancos, 387, ' ');
             sRetorno += Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myNumero_Sequencial, 0, 6);
-            return Funcoes.Textos.Remover_Acentos(sRetorno);
+            return CALTARIX.Std.Funcoes.Textos.Remover_Acentos(sRetorno);
         }
 
         #endregion

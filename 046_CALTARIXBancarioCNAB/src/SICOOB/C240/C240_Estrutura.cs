@@ -3,23 +3,9 @@ using System.Reflection.Emit;
 
 using CALTARIX.Std;
 using CALTARIX.Std.Funcoes;
-using CALTARIX.Std.Funcoes.Banco;
-using CALTARIX.Std.Funcoes.Web;
-using CALTARIX.Std.ModuloHelpers;
-using CALTARIX.Std.Mensagens;
-using CALTARIX.Std.Auxiliares;
 
 using CALTARIX;
-using CALTARIX.Analise;
-using CALTARIX.Analise.Controles;
-using CALTARIX.Analise.Dados;
-using CALTARIX.CALTARIXEngenharia.Cobranca;
-using CALTARIX.MEC;
 
-using CALTARIX.Bancario.CNAB.Retorno;
-using CALTARIX.Bancario.CNAB.Remessa;
-using CALTARIX.CALTARIXEngenharia.Cobranca.Enums;
-using CALTARIX.Controles;
 
 namespace CALTARIX.Bancario.CNAB.SICOOB.C240
 {

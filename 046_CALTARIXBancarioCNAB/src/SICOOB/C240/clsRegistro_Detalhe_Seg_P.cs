@@ -635,18 +635,18 @@ namespace CALTARIX.Bancario.CNAB.SICOOB.C240
 
             // Only the Pegar_Numeros output of the agency is used, right-aligned and zero-padded
             // to 5.
-            t += Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(myCC_Agencia_Codigo), 5, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita_SemEspaco);
+            t += Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(myCC_Agencia_Codigo), 5, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             t += Textos.Pegar_Texto_Largura_Fixa(myCC_Agencia_DV, 1);
 
             // The account number goes through Pegar_Numeros and is zero-padded to 12 positions.
-            t += Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(myCC_Conta_Numero), 12, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita_SemEspaco);
+            t += Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(myCC_Conta_Numero), 12, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             t += Textos.Pegar_Texto_Largura_Fixa(myCC_Conta_DV, 1);
 
             t += Textos.Pegar_Texto_Largura_Fixa(myCC_DV, 1);
 
             // The Nosso Numero goes through Pegar_Numeros and is space-padded on the opposite side
             // from the agency and account, filling 20 positions.
-            t += Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(myNosso_Numero), 20, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda_SemEspaco);
+            t += Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(myNosso_Numero), 20, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
             t += Textos.Pegar_Texto_Largura_Fixa(myCaracteristica_Cobranca_Carteira, 1);           
             t += Textos.Pegar_Texto_Largura_Fixa(myCaracteristica_Cobranca_Cadastramento, 1);           
             t += Textos.Pegar_Texto_Largura_Fixa(myCaracteristica_Cobranca_Documento, 1);            
@@ -654,7 +654,7 @@ namespace CALTARIX.Bancario.CNAB.SICOOB.C240
             t += Textos.Pegar_Texto_Largura_Fixa(((int)myCaracteristica_Cobranca_Emissao_Boleto).ToString(), 1);            
             t += Textos.Pegar_Texto_Largura_Fixa(((int)myCaracteristica_Cobranca_Distrib_Boleto).ToString(), 1);
             // Document number zero-padded to 15 positions.
-            t += Textos.Pegar_Texto_Largura_Fixa(myNum_Documento, 15, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita_SemEspaco);
+            t += Textos.Pegar_Texto_Largura_Fixa(myNum_Documento, 15, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // Written without the MinValue check used for the discount date.
             t += myData_Vencimento.ToString("ddMMyyyy");
             t += Textos.Pegar_Numero_Largura_Fixa(myValor_Titulo, 2, 15);

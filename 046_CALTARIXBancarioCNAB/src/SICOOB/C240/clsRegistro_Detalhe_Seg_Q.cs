@@ -295,7 +295,7 @@ namespace CALTARIX.Bancario.CNAB.SICOOB.C240
             // The payer type enum is written as one digit.
             t += Textos.Pegar_Texto_Largura_Fixa(((int)myPagador_Tipo_Inscricao).ToString(), 1);
             // Registration number right-aligned and zero-padded to 15 positions.
-            t += Textos.Pegar_Texto_Largura_Fixa(myPagador_Numero_Inscricao, 15, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita_SemEspaco);
+            t += Textos.Pegar_Texto_Largura_Fixa(myPagador_Numero_Inscricao, 15, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             t += Textos.Pegar_Texto_Largura_Fixa(myPagador_Nome, 40, ' ');
             t += Textos.Pegar_Texto_Largura_Fixa(myPagador_Endereco, 40, ' ');
             t += Textos.Pegar_Texto_Largura_Fixa(myPagador_Bairro, 15, ' ');
@@ -309,7 +309,7 @@ namespace CALTARIX.Bancario.CNAB.SICOOB.C240
             if (mySacador_Avalista_Tipo_Inscricao == clsTipos_Enum.eTipo_Inscricao_Empresa.NAO)
                 t += "000000000000000";
             else
-                t += Textos.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Numero_Inscricao, 15, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita_SemEspaco);
+                t += Textos.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Numero_Inscricao, 15, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             // The guarantor name is still written when the type is NAO, so it should be left empty
             // in that case.

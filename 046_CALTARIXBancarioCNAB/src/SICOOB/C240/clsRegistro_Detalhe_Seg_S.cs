@@ -1,4 +1,3 @@
-using CALTARIX.Std.Classes;
 using CALTARIX.Std.Funcoes;
 
 namespace CALTARIX.Bancario.CNAB.SICOOB.C240

@@ -1,5 +1,4 @@
 using System;
-using CALTARIX.Std.Classes;
 
 namespace CALTARIX.Bancario.CNAB.SICOOB.C240
 {

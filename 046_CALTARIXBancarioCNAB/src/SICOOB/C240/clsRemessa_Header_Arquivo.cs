@@ -1,5 +1,4 @@
 using System;
-using CALTARIX.Std.Classes;
 using CALTARIX.Std.Funcoes;
 
 namespace CALTARIX.Bancario.CNAB.SICOOB.C240
@@ -183,12 +182,12 @@ namespace CALTARIX.Bancario.CNAB.SICOOB.C240
             
             // The agreement code is padded to 20 columns using the Direito side option, unlike the
             // default padding used for the other text fields.
-            t += Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio, 20, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Direito);
+            t += Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio, 20, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // Pegar_Numeros is applied before zero padding to 5 columns on the Direito side. The
             // account on the next lines gets the same treatment with 12 columns.
-            t += Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(myEmpresa_CC_Agencia_Codigo), 5, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Direito);
+            t += Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(myEmpresa_CC_Agencia_Codigo), 5, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             t += Textos.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_DV, 1);
-            t += Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(myEmpresa_CC_Conta_Numero), 12, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Direito);
+            t += Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(myEmpresa_CC_Conta_Numero), 12, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             t += Textos.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Conta_DV, 1);
             // Padded with '0', so an empty value still fills its single column with a zero.
             t += Textos.Pegar_Texto_Largura_Fixa(myEmpresa_CC_DV, 1, '0');

@@ -1,4 +1,3 @@
-using CALTARIX.Bancario.CNAB.z_Padroes002;
 using System;
 
 namespace CALTARIX.Bancario.CNAB.SICOOB.C240

@@ -17,9 +17,9 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
         /// two columns. A value with another digit count would move every field after it.
         /// </summary>
         private const int myServico_Tipo_Pagamento = 98;
-        private CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eHeader_Lote_ON_Forma_Pagamento myServico_Forma_Pagamento;
+        private clsTipos_Enum.eHeader_Lote_ON_Forma_Pagamento myServico_Forma_Pagamento;
         private int myServico_Layout_Lote;
-        private CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eHeader_Lote_J_Tipo_Inscricao_Empresa myEmpresa_Inscricao_Tipo;
+        private clsTipos_Enum.eHeader_Lote_J_Tipo_Inscricao_Empresa myEmpresa_Inscricao_Tipo;
         /// <summary>
         /// An int holds at most ten digits, so the 14-column field it fills always starts with at
         /// least four zeros.
@@ -70,7 +70,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
         {
             get { return myServico_Tipo_Pagamento; }
         }
-        public CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eHeader_Lote_ON_Forma_Pagamento Servico_Forma_Pagamento
+        public clsTipos_Enum.eHeader_Lote_ON_Forma_Pagamento Servico_Forma_Pagamento
         {
             get { return myServico_Forma_Pagamento; }
             set { myServico_Forma_Pagamento = value; }
@@ -85,7 +85,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
             get { return myCNAB; }
             set { myCNAB = value; }
         }
-        public CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eHeader_Lote_J_Tipo_Inscricao_Empresa Empresa_Inscricao_Tipo
+        public clsTipos_Enum.eHeader_Lote_J_Tipo_Inscricao_Empresa Empresa_Inscricao_Tipo
         {
             get { return myEmpresa_Inscricao_Tipo; }
             set { myEmpresa_Inscricao_Tipo = value; }

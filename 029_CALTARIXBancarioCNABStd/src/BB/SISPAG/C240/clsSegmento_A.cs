@@ -16,9 +16,9 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
         /// </summary>
         int myServico_Registro_Lote = 1;
         private const string myServico_Segmento = "A";
-        private CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eTipo_Movimento myServico_Movimento_Tipo;
-        private CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eCodigo_Instrucao_Movimento myServico_Movimento_Codigo;
-        private CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eCodigo_Camara_Centralizadora myFavorecido_Camara;
+        private clsTipos_Enum.eTipo_Movimento myServico_Movimento_Tipo;
+        private clsTipos_Enum.eCodigo_Instrucao_Movimento myServico_Movimento_Codigo;
+        private clsTipos_Enum.eCodigo_Camara_Centralizadora myFavorecido_Camara;
         /// <summary>
         /// These string fields have no initializer and start null. Agency code and account number
         /// are read through .ToString() when the record is built, which throws
@@ -69,17 +69,17 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
         {
             get { return myServico_Segmento; }
         }
-        public CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eTipo_Movimento Servico_Movimento_Tipo
+        public clsTipos_Enum.eTipo_Movimento Servico_Movimento_Tipo
         {
             get { return myServico_Movimento_Tipo; }
             set { myServico_Movimento_Tipo = value; }
         }
-        public CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eCodigo_Instrucao_Movimento Servico_Movimento_Codigo
+        public clsTipos_Enum.eCodigo_Instrucao_Movimento Servico_Movimento_Codigo
         {
             get { return myServico_Movimento_Codigo; }
             set { myServico_Movimento_Codigo = value; }
         }
-        public CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eCodigo_Camara_Centralizadora Favorecido_Camara
+        public clsTipos_Enum.eCodigo_Camara_Centralizadora Favorecido_Camara
         {
             get { return myFavorecido_Camara; }
             set { myFavorecido_Camara = value; }
@@ -208,7 +208,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
             // The movement code enum is cast to int and zero-padded to two columns, so a member
             // with value 5 is written as 05.
             Registro += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myServico_Movimento_Codigo).ToString(), 2, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            if(myFavorecido_Camara == CALTARIX.Bancario.CNAB.Std.clsTipos_Enum.eCodigo_Camara_Centralizadora.Nenhum)
+            if(myFavorecido_Camara == clsTipos_Enum.eCodigo_Camara_Centralizadora.NENHUM)
                 Registro += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myFavorecido_Camara).ToString(), 3, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             else
                 Registro += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa("", 3, ' ', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);

@@ -201,7 +201,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
                  .Append(Texto.Pegar_Texto_Largura_Fixa(myDados_Pagador_Avalista_Nome, 40, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita))     //40 posições 148 187  40(187)
 
                  .Append(Texto.Pegar_Texto_Largura_Fixa(myCNAB, 53, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita))                       //53 posições 188 240  53(240)
-               ).ToString());
+               .ToString()));
         }
     }
 }

@@ -129,7 +129,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
                  .Append(Texto.Pegar_Numero_Largura_Fixa(myPagto_Valor_Pagamento, 2, 15, '0'))           //15posições  096 a 110 15(110)
                  .Append(Texto.Pegar_Texto_Largura_Fixa(myInfo_Complementares, 120, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita)) //120posições 111 a 230 120(230)
                  .Append(Texto.Pegar_Texto_Largura_Fixa(myOcorrencias, 10))        //10 posições 231 a 240 10(240)
-               ).ToString());
+               .ToString()));
         }
     }
 }

@@ -104,7 +104,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
                  .Append(Texto.Pegar_Numero_Largura_Fixa(myValor_Outras_Entidades, 2, 15))
                  .Append(Texto.Pegar_Numero_Largura_Fixa(myAtualizacao_Monetaria, 2, 15))
                  .Append(Texto.Pegar_Texto_Largura_Fixa(myCNAB, 45, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita))
-               ).ToString()
+               .ToString())
                 );
         }
     }

@@ -145,7 +145,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
                  .Append(Texto.Pegar_Numero_Largura_Fixa(myValor_Juros_Encargos, 2, 15, '0'))
                  .Append(Texto.Pegar_Numero_Largura_Fixa(myValor_Multa, 2, 15, '0'))
                  .Append(Texto.Pegar_Texto_Largura_Fixa(myCNAB, 1,' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita))
-               ).ToString()
+               .ToString())
                 );
         }
     }

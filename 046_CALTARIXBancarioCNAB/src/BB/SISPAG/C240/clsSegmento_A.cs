@@ -357,26 +357,26 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
             myRetorno += Textos.Pegar_Texto_Largura_Fixa(this.Controle_Registro, 1, ' ');
             // The counter is padded on the left with zeros; left padding is what keeps numeric
             // fields right-aligned.
-            myRetorno += Textos.Pegar_Texto_Largura_Fixa(this.myServico_Registro_Lote.ToString(), 5, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.ESQUERDA);
+            myRetorno += Textos.Pegar_Texto_Largura_Fixa(this.myServico_Registro_Lote.ToString(), 5, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             myRetorno += Textos.Pegar_Texto_Largura_Fixa(myServico_Segmento, 1, ' ');
             myRetorno += Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Movimento_Tipo).ToString(), 1, ' ');
             // Enum values are written as their integer codes; a value of 3 becomes "03".
-            myRetorno += Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Movimento_Codigo).ToString(), 2, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.ESQUERDA);
+            myRetorno += Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Movimento_Codigo).ToString(), 2, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // Only the NENHUM value writes its numeric code; any other value leaves three blanks.
             // Keep this branch in sync with how the enum is used by callers, since the code
             // written depends on it.
             if (myFavorecido_Camara == clsTipos_Enum.eCodigo_Camara_Centralizadora.NENHUM)
-                myRetorno += Textos.Pegar_Texto_Largura_Fixa(((int)myFavorecido_Camara).ToString(), 3, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.ESQUERDA);
+                myRetorno += Textos.Pegar_Texto_Largura_Fixa(((int)myFavorecido_Camara).ToString(), 3, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             else
-                myRetorno += Textos.Pegar_Texto_Largura_Fixa(string.Empty, 3, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.ESQUERDA);
+                myRetorno += Textos.Pegar_Texto_Largura_Fixa(string.Empty, 3, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // Bank, agency and account arrive as strings here and are zero-filled on the left; a
             // null value in any of these fields depends on how the padding helper treats null.
-            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myFavorecido_Banco, 3, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.ESQUERDA);
+            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myFavorecido_Banco, 3, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // Calling ToString on a null agency or account string throws, so these fields must be
             // set before the line is built.
-            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_Agencia_Codigo.ToString(), 5, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.ESQUERDA);
+            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_Agencia_Codigo.ToString(), 5, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             myRetorno += Textos.Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_Agencia_DV, 1, ' ');
-            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_Conta_Numero.ToString(), 12, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.ESQUERDA);
+            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_Conta_Numero.ToString(), 12, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             myRetorno += Textos.Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_Conta_DV, 1, ' ');
             myRetorno += Textos.Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_DV, 1, ' ');
             myRetorno += Textos.Pegar_Texto_Largura_Fixa(myFavorecido_Nome, 30, ' ');

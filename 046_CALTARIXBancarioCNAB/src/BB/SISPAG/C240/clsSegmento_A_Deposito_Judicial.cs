@@ -356,27 +356,27 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
             myRetorno += Textos.Pegar_Texto_Largura_Fixa(this.Controle_Codigo_BB, 3);
             myRetorno += Textos.Pegar_Numero_Largura_Fixa(this.Controle_Lote, 0, 4, '0');
             myRetorno += Textos.Pegar_Texto_Largura_Fixa(this.Controle_Registro, 1);
-            myRetorno += Textos.Pegar_Texto_Largura_Fixa(this.myServico_Registro_Lote.ToString(), 5, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.ESQUERDA);
+            myRetorno += Textos.Pegar_Texto_Largura_Fixa(this.myServico_Registro_Lote.ToString(), 5, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             myRetorno += Textos.Pegar_Texto_Largura_Fixa(myServico_Segmento, 1);
             myRetorno += Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Movimento_Tipo).ToString(), 1);
-            myRetorno += Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Movimento_Codigo).ToString(), 2, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.ESQUERDA);
+            myRetorno += Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Movimento_Codigo).ToString(), 2, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // Unlike clsSegmento_A, the code is always written zero-padded to three digits, so 18
             // becomes "018".
-            myRetorno += Textos.Pegar_Texto_Largura_Fixa(((int)myFavorecido_Camara).ToString(), 3, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.ESQUERDA);
+            myRetorno += Textos.Pegar_Texto_Largura_Fixa(((int)myFavorecido_Camara).ToString(), 3, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // Integer bank number formatted with zero decimals in three columns using the helper's
             // default fill.
             myRetorno += Textos.Pegar_Numero_Largura_Fixa(myFavorecido_Banco, 0, 3);
-            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_Agencia_Codigo.ToString(), 5, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.ESQUERDA);
+            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_Agencia_Codigo.ToString(), 5, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // The check digits are appended raw: each must be exactly one character, and a null
             // value adds nothing and shifts every later column left.
             myRetorno += myFavorecido_Conta_Corrente_Agencia_DV;
-            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_Conta_Numero.ToString(), 12, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.ESQUERDA);
+            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_Conta_Numero.ToString(), 12, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             myRetorno += myFavorecido_Conta_Corrente_Conta_DV;
             myRetorno += myFavorecido_Conta_Corrente_DV;
             // Text fields are explicitly padded on the right, keeping them left-aligned, for
             // example a 30-column name.
-            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myFavorecido_Nome, 30, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.DIREITA);
-            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myCredito_Seu_Numero, 20, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.DIREITA);
+            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myFavorecido_Nome, 30, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myCredito_Seu_Numero, 20, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
             myRetorno += myCredito_Data_Pagamento.ToString("ddMMyyyy");
             myRetorno += myCredito_Moeda_Tipo;
             // Five decimals for quantity, two for amounts, each in 15 columns.
@@ -384,14 +384,14 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
             // The amount fields use the helper's default fill character instead of an explicit
             // '0'.
             myRetorno += Textos.Pegar_Numero_Largura_Fixa(myCredito_Valor_Pagamento, 2, 15);
-            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myCredito_Nosso_Numero, 20, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.DIREITA);
+            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myCredito_Nosso_Numero, 20, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
             myRetorno += myCredito_Data_Real.ToString("ddMMyyyy");
             myRetorno += Textos.Pegar_Numero_Largura_Fixa(myCredito_Valor_Real, 2, 15);
-            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myInformacoes_2, 40, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.DIREITA);
+            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myInformacoes_2, 40, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
             myRetorno += Textos.Pegar_Texto_Largura_Fixa(myCodigo_Finalidade_DOC, 2);
             myRetorno += Textos.Pegar_Texto_Largura_Fixa(myCodigo_Finalidade_TED, 5);
             myRetorno += Textos.Pegar_Texto_Largura_Fixa(myCodigo_Finalidade_Complementar, 2);
-            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myCNAB, 3, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.DIREITA);
+            myRetorno += Textos.Pegar_Texto_Largura_Fixa(myCNAB, 3, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
             // Aviso comes from the integer constant, giving "0".
             myRetorno += myAviso.ToString();
             myRetorno += Textos.Pegar_Texto_Largura_Fixa(myOcorrencias, 10);

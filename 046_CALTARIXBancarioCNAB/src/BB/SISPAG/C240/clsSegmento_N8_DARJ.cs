@@ -104,23 +104,23 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
             string Texto = "";
 
             //....., N8, RECEITA, 9(06)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myReceita, 6, ' ', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myReceita, 6, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //....., N8, TIPO INSCRICAO, 9(02), TIPO INSCRICAO DECLARANTE(contribuinte)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myTipo_Identificacao_Contribuinte).ToString(), 2, ' ', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myTipo_Identificacao_Contribuinte).ToString(), 2, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //....., N8, NUMERO OR CNPJ BASE, 9(14), NUMERO INSCTICAO DECLARANTE
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(myIdentificacao_Contribuinte, 0, 14);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myIdentificacao_Contribuinte, 0, 14);
             //....., N8, INSCRICAO ESTADUAL MUNICIPIO DECLARACAO, 9(08)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myIE_Municipio_Declaracao, 8, ' ', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myIE_Municipio_Declaracao, 8, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //....., N8, ORIGEM PAGAMENTO, 9(16)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myOrigem.ToString(), 16, '0', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myOrigem.ToString(), 16, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
             //....., N8, VALOR PRINCIPAL, 9(13)V9(02)
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(myValor_Principal, 2, 15, '0');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myValor_Principal, 2, 15, '0');
             //....., N8, VALOR ATUALIZACAO MONETARIA, 9(13)V9(02)
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(myAtualizacao_Monetaria, 2, 15, '0');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myAtualizacao_Monetaria, 2, 15, '0');
             //....., N8, VALOR MORA, 9(13)V9(02)
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(myValor_Mora, 2, 15, '0');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myValor_Mora, 2, 15, '0');
             //....., N8, VALOR MULTA, 9(13)V9(02)
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(myValor_Multa, 2, 15, '0');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myValor_Multa, 2, 15, '0');
             //....., N8, DATA VENCIMENTO, 99999999 
             Texto += myData_Vencimento.ToString("ddMMyyyy");
             //....., N8, PERIODO PARCELA , 999999
@@ -128,7 +128,7 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
 
             // Accents are stripped from the finished string, after padding, so they are removed
             // from user text and padding alike.
-            return Funcoes.Textos.Remover_Acentos(Texto);
+            return CALTARIX.Std.Funcoes.Textos.Remover_Acentos(Texto);
         }
     }
 }

@@ -144,40 +144,40 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
             string Texto = "";
 
             //session.1 banco, 9(03)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Codigo_BB, 3);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Codigo_BB, 3);
             //BatchRecord.Number, 9(04)
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
             //Record.Type, 9(01)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
             //Number, 9(05)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
             //Segment, 9(01)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(Servico_Segmento, 1);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Servico_Segmento, 1);
             //Type, 9(01), Inclusao = 0
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Movimento_Tipo).ToString(), 1);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Movimento_Tipo).ToString(), 1);
             //Instruction, 9(02), Inclusao = 00
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Movimento_Codigo).ToString(), 2, '0', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Movimento_Codigo).ToString(), 2, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
             //Payment[BarCode], 9(44)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myPagamento_Codigo_Barras, 44);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myPagamento_Codigo_Barras, 44);
             //Payment[Description], X(30)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myPagamento_Nome_Concessionaria, 30, ' ', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myPagamento_Nome_Concessionaria, 30, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //Payment[Due], DDMMAAAA
             Texto += myPagamento_Data_Vencimento.ToString("ddMMyyyy");
             //Payment[ADate], DDMMAAAA
             Texto += myPagamento_Data_Pagamento.ToString("ddMMyyyy");
             //Payment[Amount], 9(13)V9(02)
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(myPagamento_Valor_Pagamento, 2, 15, '0');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myPagamento_Valor_Pagamento, 2, 15, '0');
             //SeuNum(Covenant.YourNumber), X(20)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(mySeu_Numero, 20);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(mySeu_Numero, 20);
             //OurNum(Covenant.ourNumber), X(20)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myNosso_Numero, 20);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myNosso_Numero, 20);
             //CNABReserv, X(68)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCNAB, 68, ' ', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCNAB, 68, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //Occurrence, X(10)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myOcorrencias, 10);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myOcorrencias, 10);
 
             // Accents are removed from the whole line after padding.
-            return Funcoes.Textos.Remover_Acentos(Texto);
+            return CALTARIX.Std.Funcoes.Textos.Remover_Acentos(Texto);
         }
     }
 }

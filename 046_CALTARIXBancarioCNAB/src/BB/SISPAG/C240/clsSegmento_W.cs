@@ -111,34 +111,34 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
             string Texto = "";
 
             //session.1 banco, 9(03)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Codigo_BB, 3);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Codigo_BB, 3);
             //BatchRecord.Number, 9(04)
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
             //Record.Type, 9(01)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
             //Number, 9(05)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
             //Segment, 9(01)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(Servico_Segmento, 1);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Servico_Segmento, 1);
             //Bit Value (Operational Information), 9(01)
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(myComplemento_Registro, 0, 1);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myComplemento_Registro, 0, 1);
             //Add[Tyep], X(01)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myIdentifica_Infos_1_2, 1);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myIdentifica_Infos_1_2, 1);
             //Add[Piece1], X(80)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myInfo_Complementar_1, 80, ' ', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myInfo_Complementar_1, 80, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //Add[Piece2], X(80)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myInfo_Complementar_2, 80, ' ', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myInfo_Complementar_2, 80, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //Add[TributaryId], X(02)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myInfo_Complementar_3_Identificacao_Tributo, 2);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myInfo_Complementar_3_Identificacao_Tributo, 2);
             //Add[TributaryInf], X(48)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myInfo_Complementar_3_Complemento_Tributo, 48, ' ', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myInfo_Complementar_3_Complemento_Tributo, 48, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //BitValue[reserved], X(02)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myReservado, 2, ' ', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myReservado, 2, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //Occurrence, X(10)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myOcorrencias, 10);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myOcorrencias, 10);
 
             // Accents are removed after padding.
-            return Funcoes.Textos.Remover_Acentos(Texto);
+            return CALTARIX.Std.Funcoes.Textos.Remover_Acentos(Texto);
         }
 
     }

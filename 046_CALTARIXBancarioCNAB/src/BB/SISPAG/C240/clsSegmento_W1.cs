@@ -82,15 +82,15 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
 
             Texto += myIdentificador_Tributo;//"01" tem que ser constante
             // The int cast writes the numeric value, so CPF becomes "2" followed by five spaces.
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myCodigo_Receita_Tributo).ToString(), 6, ' ', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myTipo_Identificacao_Contribuinte, 2, ' ', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myIdentificacao_Contribuinte, 14, ' ', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myIdentificador_FGTS, 16, ' ', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myLacre_Conectividade_Social, 9, ' ', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDigito_Lacre_Conectividade_Social, 2, ' ', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myCodigo_Receita_Tributo).ToString(), 6, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myTipo_Identificacao_Contribuinte, 2, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myIdentificacao_Contribuinte, 14, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myIdentificador_FGTS, 16, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myLacre_Conectividade_Social, 9, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDigito_Lacre_Conectividade_Social, 2, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             Texto += myReservado;
 
-            return Funcoes.Textos.Remover_Acentos(Texto);
+            return CALTARIX.Std.Funcoes.Textos.Remover_Acentos(Texto);
         }
     }
 }

@@ -64,25 +64,25 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
 
             string Texto = "";
             //session.1 bank, 9(03)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Codigo_BB, 3);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Codigo_BB, 3);
             //BatchRecord.Number, 9(04)
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
             //Record.Type, 9(01)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
             //Segment.Number, 9(05)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
             //Segment, 9(01)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(Servico_Segmento, 1);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Servico_Segmento, 1);
             //Validation [.], X(64)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myAutenticacao, 64, ' ', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myAutenticacao, 64, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //BankingCtrl[.], X(25)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myControle_Bancario, 25, ' ', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myControle_Bancario, 25, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //Bit Value [Reserved], X(127)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myReservado, 127, ' ', Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myReservado, 127, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //Ocorrency, X(10)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myOcorrencias, 10);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myOcorrencias, 10);
 
-            return Funcoes.Textos.Remover_Acentos(Texto);
+            return CALTARIX.Std.Funcoes.Textos.Remover_Acentos(Texto);
         }
     }
 }

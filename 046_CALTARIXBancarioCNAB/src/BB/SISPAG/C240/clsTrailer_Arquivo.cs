@@ -57,24 +57,24 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
 
             //Trailer Arquivo
             //session.1 banco, 9(03)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Codigo_BB, 3);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Codigo_BB, 3);
             //BatchRecord.Number, 9(04)
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
             //Record.Type, 9(01)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
             //RecordBankNumber, X(9)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCNAB_01, 9, ' ');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCNAB_01, 9, ' ');
             //BatchRecordsQtd, 9(06)
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(myTotal_Qtd_Lote, 0, 6, '0');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myTotal_Qtd_Lote, 0, 6, '0');
             //RecordQtd, 9(06)
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(myTotal_Qtd_Registro, 0, 6, '0');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myTotal_Qtd_Registro, 0, 6, '0');
             //AccNumber, 9(06)
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(myTotal_Qtd_Contas_Conciliada, 0, 6, '0');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myTotal_Qtd_Contas_Conciliada, 0, 6, '0');
             //E[EmpresaIE](cnab), X(205)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCNAB_02, 205, ' ');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCNAB_02, 205, ' ');
 
             // Accents are removed after padding.
-            return Funcoes.Textos.Remover_Acentos(Texto);
+            return CALTARIX.Std.Funcoes.Textos.Remover_Acentos(Texto);
         }
     }
 }

@@ -83,30 +83,30 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
 
             //raileLote
             //session.1 banco, 9(03)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Codigo_BB, 3);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Codigo_BB, 3);
             //BatchRecord.Number, 9(04)
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
             //Record.Type, 9(01)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
             //RecordBankNumber, X(09)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCNAB_01, 9, ' ');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCNAB_01, 9, ' ');
             //RecordQtd, 9(06)
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(myTotal_Qtd_Registro, 0, 6, '0');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myTotal_Qtd_Registro, 0, 6, '0');
             //Amount, 9(16)V9(02)
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(myTotal_Valor, 2, 18, '0');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myTotal_Valor, 2, 18, '0');
             //QtdMoeda(Currency), 9(13)V9(05)
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(myTotal_Qtd_Moeda, 5, 18, '0');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myTotal_Qtd_Moeda, 5, 18, '0');
             //AvisoNumber, 9(06)
-            Texto += Funcoes.Textos.Pegar_Numero_Largura_Fixa(myNumero_Aviso_Debito, 0, 6, '0');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myNumero_Aviso_Debito, 0, 6, '0');
             //winbank(CNAB), X(165)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCNAB_02, 165, ' ');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCNAB_02, 165, ' ');
             //Ocorrencia, X(10)
-            Texto += Funcoes.Textos.Pegar_Texto_Largura_Fixa(myOcorrencias, 10,'0');
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myOcorrencias, 10,'0');
 
 
 
             // Accents are removed after padding.
-            return Funcoes.Textos.Remover_Acentos(Texto);
+            return CALTARIX.Std.Funcoes.Textos.Remover_Acentos(Texto);
         }
 
 

@@ -1,4 +1,3 @@
-using CALTARIX.Bancario.CNAB.z_Padroes002;
 using CALTARIX.Std.Funcoes;
 using static CALTARIX.Bancario.CNAB.ITAU.SISPAG.C240.clsTipos_Enum;
 using System;

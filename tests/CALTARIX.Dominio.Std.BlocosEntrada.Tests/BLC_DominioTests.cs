@@ -1,0 +1,60 @@
+using System;
+using System.IO;
+using CALTARIX.Dominio.Std;
+using CALTARIX.Dominio.Std.Blocos_Entrada;
+using Xunit;
+
+namespace CALTARIX.Dominio.Std.BlocosEntrada.Tests
+{
+    public class BLC_DominioTests : IDisposable
+    {
+        private readonly string mPasta = Path.Combine(Path.GetTempPath(), "dominio_" + Guid.NewGuid().ToString("N")) + Path.DirectorySeparatorChar;
+
+        public BLC_DominioTests() { Directory.CreateDirectory(mPasta); }
+        public void Dispose() { Directory.Delete(mPasta, true); }
+
+        // The accounting export fills Registro_0000 of a BLC_Dominio and calls GerarArquivo with the
+        // chosen folder, as the Dominio screen does.
+        [Fact]
+        public void GerarArquivo_writes_each_entry_block_under_its_parent_and_counts_the_lines()
+        {
+            var oDominio = new BLC_Dominio();
+            oDominio.Registro_0000.Inscricao_Empresa = "11222333000181";
+
+            var fornecedor = new Registro_0020 { Inscricao = "11444777000161", Razao_Social = "FORNECEDOR A", UF = "SP" };
+            fornecedor.Registros_0021.Add(new Registro_0021 { Data_Alteracao = new DateTime(2024, 3, 1), Campo_Alterado = Registro_0021.TipoCampoAlterado.RazaoSocial, Valor_Anterior_Alteracao = "ANTIGA", Valor_Posterior_Alteracao = "FORNECEDOR A" });
+            oDominio.Registro_0000.Registros_0020.Add(fornecedor);
+            oDominio.Registro_0000.Registros_0020.Add(new Registro_0020 { Inscricao = "11222333000262", Razao_Social = "FORNECEDOR B" });
+
+            var nota = new Registro_1000 { Inscricao_Fornecedor = "11444777000161", Numero_Documento = 123 };
+            nota.Registros_1020.Add(new Registro_1020 { Codigo_Imposto = Registro_1020.CodigoImposto.ICMS, Base_Calculo = 1234.5m, Aliquota = 18m, Valor_Imposto = 222.21m });
+            oDominio.Registro_0000.Registros_1000.Add(nota);
+
+            Assert.True(oDominio.GerarArquivo(mPasta));
+
+            string[] linhas = File.ReadAllLines(mPasta + "DOMINIO_ENTRADA.TXT");
+            Assert.Equal(new[] { "0000", "0020", "0021", "0020", "1000", "1020" }, Array.ConvertAll(linhas, l => l.Substring(1, 4)));
+            Assert.Equal("|0000|11222333000181|", linhas[0]);
+            Assert.Equal("|0021|01/03/2024|" + (int)Registro_0021.TipoCampoAlterado.RazaoSocial + "|ANTIGA|FORNECEDOR A|", linhas[2]);
+            Assert.StartsWith("|1020|1||1234,50|", linhas[5]);
+            Assert.Contains("|222,21|", linhas[5]);
+            Assert.Equal(6, oDominio.TotalLinhas);
+
+            // A second run starts the count again.
+            oDominio.GerarArquivo(mPasta);
+            Assert.Equal(6, oDominio.TotalLinhas);
+        }
+
+        [Fact]
+        public void Missing_header_data_is_refused()
+        {
+            var oDominio = new BLC_Dominio();
+            Assert.Throws<ArgumentException>(() => oDominio.ValidarDados());
+
+            oDominio.Registro_0000 = null;
+            var erro = Assert.Throws<Exception>(() => oDominio.GerarArquivo(mPasta));
+            Assert.StartsWith("Erro ao gerar arquivo DOMINIO", erro.Message);
+            Assert.IsType<NullReferenceException>(erro.InnerException);
+        }
+    }
+}
