@@ -5,14 +5,14 @@ using System.Runtime.InteropServices;
 namespace PelriNex.BarcodeFonts2D
 {
     /// <summary>
-    /// Not derived from Exception, so it cannot be thrown; it only carries a message and code.
+    /// Thrown by the encoders; carries a message and an error code (see ErrorName).
     /// </summary>
-    public class BarcodeException : IDisposable
+    public class BarcodeException : Exception, IDisposable
     {
         private string message;
         private int errorCode;
 
-        public BarcodeException(string message, int errorCode)
+        public BarcodeException(string message, int errorCode) : base(message)
         {
             this.message = message;
             this.errorCode = errorCode;
@@ -22,7 +22,7 @@ namespace PelriNex.BarcodeFonts2D
             this.errorCode = errorCode;
         }
 
-        public BarcodeException(string message)
+        public BarcodeException(string message) : base(message)
         {
             this.message = message;
         }

@@ -78,12 +78,12 @@ namespace PelriNex.BarcodeFonts2D
 		private string output;
 		public MicroQR(string csInputMessage, int version, sbyte ecl, int mask)
 		{
-			this.cb();
+			this.InitializeDefaults();
 			this.Initialize(csInputMessage, version, ecl, mask);
 		}
 		public MicroQR()
 		{
-			this.cb();
+			this.InitializeDefaults();
 			this.Initialize("12345678", 0, 77, 8);
 		}
 		private void ReleaseMatrices()

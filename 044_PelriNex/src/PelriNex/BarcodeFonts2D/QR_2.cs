@@ -90,7 +90,7 @@ namespace PelriNex.BarcodeFonts2D
 
 		private string fv;
 
-		private string fw;
+		private string message;
 
 		private int fx;
 
@@ -106,7 +106,7 @@ namespace PelriNex.BarcodeFonts2D
 
 		private static int gd;
 
-		private QR.b[][] ge;
+		private VersionInfo[][] versionTable;
 
 		private int gf;
 
@@ -118,7 +118,7 @@ namespace PelriNex.BarcodeFonts2D
 
 		public QR(string csInputMessage, string ecl, int mask)
 		{
-			this.gk();
+			this.InitializeVersionTable();
 			// The first character of ecl selects the error-correction level: 'L', 'M', 'Q' or 'H';
 			// any other character falls back to level 0. An empty ecl throws before Setup runs.
 			this.Setup(csInputMessage, 0, (sbyte)ecl[0], mask);
@@ -126,7 +126,7 @@ namespace PelriNex.BarcodeFonts2D
 
 		public QR()
 		{
-			this.gk();
+			this.InitializeVersionTable();
 			// Default symbol: data "12345678", level 'M' (77), mask mode 8, which makes Encode
 			// pick the mask itself.
 			this.Setup("12345678", 0, (sbyte)77, 8);
@@ -198,13 +198,13 @@ namespace PelriNex.BarcodeFonts2D
 						}
 					}
 				}
-				return this.fw;
+				return this.message;
 			}
 			// In non-strict mode, characters that break the rules are dropped rather than
 			// rejected.
 			if (length <= 0)
 			{
-				return this.fw;
+				return this.message;
 			}
 			string text = "";
 			if (this.hq(input) == 1)
@@ -299,12 +299,12 @@ namespace PelriNex.BarcodeFonts2D
 			if (chosen == -1)
 			{
 				int dataLength = text.Length;
-				// The loop stops at the first version whose data capacity (iq - ir) holds the
+				// The loop stops at the first version whose data capacity (totalCodewords - eccCodewords) holds the
 				// encoded text, so the smallest such version wins.
 				for (int candidate = 0; candidate < 40 && this.gf == -1; candidate++)
 				{
-					QR.b info = this.ge[candidate][this.gg];
-					if (dataLength <= info.iq - info.ir)
+					VersionInfo info = this.versionTable[candidate][this.gg];
+					if (dataLength <= info.totalCodewords - info.eccCodewords)
 					{
 						this.gf = candidate;
 					}
@@ -329,8 +329,8 @@ namespace PelriNex.BarcodeFonts2D
 					int dataLength = text.Length;
 					for (int candidate = 0; candidate < 40 && this.gf == -1; candidate++)
 					{
-						QR.b info = this.ge[candidate][this.gg];
-						if (dataLength <= info.iq - info.ir)
+						VersionInfo info = this.versionTable[candidate][this.gg];
+						if (dataLength <= info.totalCodewords - info.eccCodewords)
 						{
 							this.gf = candidate;
 						}
@@ -350,8 +350,8 @@ namespace PelriNex.BarcodeFonts2D
 					int dataLength = text.Length;
 					for (int candidate = 0; candidate < 40 && this.gf == -1; candidate++)
 					{
-						QR.b info = this.ge[candidate][this.gg];
-						if (dataLength <= info.iq - info.ir)
+						VersionInfo info = this.versionTable[candidate][this.gg];
+						if (dataLength <= info.totalCodewords - info.eccCodewords)
 						{
 							this.gf = candidate;
 						}
@@ -364,15 +364,15 @@ namespace PelriNex.BarcodeFonts2D
 					}
 				}
 			}
-			this.fr = this.ge[chosen][this.gg].io;
-			this.fq = this.ge[chosen][this.gg].ip;
+			this.fr = this.versionTable[chosen][this.gg].moduleWidth;
+			this.fq = this.versionTable[chosen][this.gg].moduleHeight;
 			this.ft = new int[this.fq * this.fr];
 			this.fu = new int[this.fq * this.fr];
 			this.fs = 1;
 			this.go();
 			string errorCorrection = "";
-			QR.b capacity = this.ge[this.gf][this.gg];
-			int padCount = capacity.iq - capacity.ir - text.Length;
+			VersionInfo capacity = this.versionTable[this.gf][this.gg];
+			int padCount = capacity.totalCodewords - capacity.eccCodewords - text.Length;
 			// The free capacity is filled with 236 and 17 taken in turn. With three free codewords
 			// the fill is 236, 17, 236.
 			int pad = 236;
@@ -394,15 +394,15 @@ namespace PelriNex.BarcodeFonts2D
 			{
 				for (int group = 0; group < 2; group++)
 				{
-					// Group 1 blocks exist only when the table entry's it field is 84 ('T').
-					if (group == 0 || (group == 1 && this.ge[this.gf][this.gg].it == 84))
+					// Group 1 blocks exist only when the table entry's groupFlag is 84 ('T').
+					if (group == 0 || (group == 1 && this.versionTable[this.gf][this.gg].groupFlag == 84))
 					{
-						for (int block = 0; block < this.ge[this.gf][this.gg].iu[group]; block++)
+						for (int block = 0; block < this.versionTable[this.gf][this.gg].blockCount[group]; block++)
 						{
-							int dataCount = this.ge[this.gf][this.gg].iw[group];
+							int dataCount = this.versionTable[this.gf][this.gg].blockDataCodewords[group];
 							string data = text.Substring(position, dataCount);
-							QR.b info = this.ge[this.gf][this.gg];
-							int ecCount = info.iv[group] - info.iw[group];
+							VersionInfo info = this.versionTable[this.gf][this.gg];
+							int ecCount = info.blockCodewords[group] - info.blockDataCodewords[group];
 							string ec = this.hi(data, ecCount);
 							for (int i = 0; i < ec.Length; i++)
 							{
