@@ -236,7 +236,7 @@ namespace BriveVan.Objetos
         public string CALTARIX_NomeCampoPkey { get; set; }
         public bool CALTARIX_PkeyTipoString { get; set; }
 
-        public CALTARIX_TabelaMetadadoAttribute(string tableName, string primaryKeyFieldName, bool primaryKeyFieldIsString)
+        public CALTARIX_TabelaMetadadoAttribute(string tableName, string primaryKeyFieldName, bool primaryKeyFieldIsString = false)
         {
             CALTARIX_NomeTabela = tableName;
             CALTARIX_NomeCampoPkey = primaryKeyFieldName;

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using CALTARIX;
+using Exceptions = CALTARIX.Exceptions;
 
 namespace BriveVan.Objetos
 {

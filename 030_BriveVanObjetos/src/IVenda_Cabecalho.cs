@@ -1,7 +1,4 @@
-using CALTARIXLib.Std;
 using System;
-using CALTARIX_XML.Utilitarios.Std;
-using CALTARIXLib.Exceptions.Std;
 
 namespace BriveVan.Objetos
 {

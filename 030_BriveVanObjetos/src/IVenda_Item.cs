@@ -1,5 +1,4 @@
 using System;
-using CALTARIX_XML.Utilitarios.Std;
 
 namespace BriveVan.Objetos
 {

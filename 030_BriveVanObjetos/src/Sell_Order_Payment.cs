@@ -1,15 +1,6 @@
 using CALTARIX;
-using CALTARIX.Canhoto.Std;
-using CALTARIX.Delphi;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
-using CALTARIX.FCI.Classes;
-using CALTARIX.NFe.Classes.Classes;
-using CALTARIX.NFe.Classes.Classes.Cobranca;
-using CALTARIX.NFSe.Base.Classes;
-using CALTARIX.SAT.Classes;
-using CALTARIX.SPED.Classes.Items;
-using CALTARIX.ToolsBox;
 using Microsoft.Data.SqlClient;
 using System;
 using System.Collections.Generic;

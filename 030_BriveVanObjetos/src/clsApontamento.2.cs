@@ -6,7 +6,6 @@ using System.Data;
 using CALTARIX;
 using CALTARIX.Extensions;
 using CALTARIX.Exceptions;
-using CALTARIX.Dominio.Objetos;
 
 namespace BriveVan.Objetos
 {

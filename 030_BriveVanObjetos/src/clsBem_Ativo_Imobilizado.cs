@@ -1,8 +1,5 @@
 using CALTARIX;
 using CALTARIX.Exceptions;
-using BriveVan.Compras_Armazenamento.Pedido_Compra;
-using BriveVan.Contabil.Plano_Conta;
-using BriveVan.Estoque.Produto;
 using BriveVan.Objetos;
 using System;
 using System.Data;

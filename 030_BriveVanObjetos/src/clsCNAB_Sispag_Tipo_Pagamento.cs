@@ -7,7 +7,7 @@ namespace BriveVan.Objetos
     {
         public clsBanco Banco {
             get {
-                if (myBanco == null && !myBank_fkey.IsNullOrWhiteSpace()) {
+                if (myBanco == null && !string.IsNullOrWhiteSpace(myBank_fkey)) {
                     if (myConexao.Estado_Conexao == ConnectionState.Open) {
                         myBanco = new clsBanco(mySessao, myConexao);
                         myBanco.ID = myBank_fkey;

@@ -1,3 +1,4 @@
+using Exceptions = CALTARIX.Exceptions;
 using System;
 using System.Data;
 

@@ -8,7 +8,6 @@ using CALTARIX.Exceptions;
 
 using System.Data;
 
-using CALTARIX.Classes;
 
 using BriveVan.Objetos.Eventos;
 

@@ -6,7 +6,6 @@ using CALTARIX;
 using CALTARIX.Extensions;
 using CALTARIX.Exceptions;
 
-using CALTARIX.Classes;
 
 using BriveVan.Objetos.Eventos;
 

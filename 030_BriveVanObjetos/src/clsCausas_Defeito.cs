@@ -7,7 +7,6 @@ using CALTARIX.Exceptions;
 
 using System.Data;
 
-using CALTARIX.Classes;
 
 using BriveVan.Objetos.Eventos;
 

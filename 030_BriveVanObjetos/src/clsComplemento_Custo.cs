@@ -60,7 +60,7 @@ namespace BriveVan.Objetos
             {
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("Documento"));
             }
-            Stored_Procedure myStored = new Stored_Procedure (strNome: "sp_clsComplemento_Custo_Inserir");
+            Stored_Procedure myStored = new Stored_Procedure ("sp_clsComplemento_Custo_Inserir");
             myStored.Adicionar_Parametro_Retorno("@chave", System.Data.SqlDbType.Int);
             myStored.Adicionar_Parametro("@ccsto_documento", System.Data.SqlDbType.VarChar, (object)this.Documento, false);
             myStored.Adicionar_Parametro("@ccsto_custo", System.Data.SqlDbType.Decimal, (object)this.Custo_Complementado, false);

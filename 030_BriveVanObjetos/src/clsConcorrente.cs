@@ -38,13 +38,13 @@ namespace BriveVan.Objetos
             // cannot change the code.
             if (String.IsNullOrWhiteSpace(myID))
             {
-                objStored = new Stored_Procedure(strNome: "sp_clsConcorrente_Salvar_Inserir");
+                objStored = new Stored_Procedure("sp_clsConcorrente_Salvar_Inserir");
                 objStored.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
                 objStored.Adicionar_Parametro("@cconc_codigo", SqlDbType.VarChar, myCodigo, false);
             }
             else
             {
-                objStored = new Stored_Procedure(strNome: "sp_clsConcorrente_Salvar_Atualizar");
+                objStored = new Stored_Procedure("sp_clsConcorrente_Salvar_Atualizar");
                 objStored.Adicionar_Parametro("@cconc_id", SqlDbType.Int, myID, false);
             }
             objStored.Adicionar_Parametro("@cconc_nome", SqlDbType.VarChar, myNome, false);
@@ -73,7 +73,7 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
             Stored_Procedure objStored;           
-            objStored = new Stored_Procedure(strNome: "sp_clsConcorrente_Carregar_ID");
+            objStored = new Stored_Procedure("sp_clsConcorrente_Carregar_ID");
             objStored.Adicionar_Parametro("@ID", SqlDbType.Int, myID, false);
             try
             {
@@ -104,7 +104,7 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("Codigo"));
             }
             Stored_Procedure objStored;          
-            objStored = new Stored_Procedure(strNome: "sp_clsConcorrente_Carregar_Codigo");
+            objStored = new Stored_Procedure("sp_clsConcorrente_Carregar_Codigo");
             objStored.Adicionar_Parametro("@Codigo", SqlDbType.VarChar, myCodigo, false);
             try
             {
@@ -139,7 +139,7 @@ namespace BriveVan.Objetos
         public string Pegar_Proximo_Codigo()
         {
             // Next free code for a competitor in a column of width 3.
-            return myConexao.Pegar_Proximo_Codigo(tabela: "CRM_Concorrentes", coluna: "cconc_codigo", tamanho: 3);
+            return myConexao.Pegar_Proximo_Codigo("CRM_Concorrentes", "cconc_codigo", 3);
         }
 
         public void Excluir()
@@ -147,10 +147,10 @@ namespace BriveVan.Objetos
             // Deleting needs an ID; the object's fields are not cleared afterwards.
             if (string.IsNullOrWhiteSpace(myID))
             {
-                throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception(strNome: "ID"));
+                throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
             Stored_Procedure objStored;
-            objStored = new Stored_Procedure(strNome: "sp_clsConcorrente_Excluir");
+            objStored = new Stored_Procedure("sp_clsConcorrente_Excluir");
             objStored.Adicionar_Parametro("@cconc_id", SqlDbType.Int, myID, false);
             try
             {
@@ -170,10 +170,10 @@ namespace BriveVan.Objetos
         {
             if (string.IsNullOrWhiteSpace(myID))
             {
-                throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception(strNome: "ID"));
+                throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
             Stored_Procedure objStored;
-            objStored = new Stored_Procedure(strNome: "sp_clsConcorrente_Possui_Registro_Em_Uso");
+            objStored = new Stored_Procedure("sp_clsConcorrente_Possui_Registro_Em_Uso");
             objStored.Adicionar_Parametro("@cconc_id", SqlDbType.Int, myID, false);
             try
             {
@@ -200,7 +200,7 @@ namespace BriveVan.Objetos
         /// </summary>
         public static DataSet Carregar_Todos(ConexaoSqlClient objConexao)
         {
-            Stored_Procedure objStored = new Stored_Procedure(strNome: "sp_clsConcorrente_Carregar_Todos");
+            Stored_Procedure objStored = new Stored_Procedure("sp_clsConcorrente_Carregar_Todos");
             objConexao.Carregar_Stored_Procedure(objStored);
             return objStored.Retorno_DataSet;
         }
@@ -220,7 +220,7 @@ namespace BriveVan.Objetos
             {
                 throw Erros.Traduzir_Erro(new ParametroInvalido_Exception("objConcorrente_Destino"));
             }
-            Stored_Procedure objStored = new Stored_Procedure(strNome: "sp_clsConcorrente_Transferir_Registros_Para");
+            Stored_Procedure objStored = new Stored_Procedure("sp_clsConcorrente_Transferir_Registros_Para");
             objStored.Adicionar_Parametro("@origem_cconc_id", SqlDbType.Int, myID, false);
             objStored.Adicionar_Parametro("@destino_cconc_id", SqlDbType.Int, objConcorrente_Destino.ID, false);
             try

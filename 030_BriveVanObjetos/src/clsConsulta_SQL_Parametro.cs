@@ -1,4 +1,5 @@
 using CALTARIX.Exceptions;
+using CALTARIX.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Data;

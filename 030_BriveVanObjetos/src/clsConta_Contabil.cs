@@ -1,6 +1,6 @@
+using CALTARIX.StoredProcedures;
 using CALTARIX;
 using CALTARIX.Exceptions;
-using CALTARIX.StoredProcedures;
 using System;
 using System.Data;
 

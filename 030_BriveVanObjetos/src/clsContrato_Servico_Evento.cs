@@ -240,7 +240,7 @@ namespace BriveVan.Objetos
 
         #region Construtores
 
-        public clsContrato_Servico_Evento() : base()
+        public clsContrato_Servico_Evento() : base((clsSessao)null)
         {
 
         }

@@ -12,7 +12,7 @@ namespace BriveVan.Objetos
     /// strings mark fields that are not filled. The two foreign keys change only through the
     /// Vigencia and Servico setters or on load.
     /// </summary>
-    [CALTARIX_TabelaMetadado(pstrNome: "Contrato_Vigencia_Servico", pstrPrimaryKey: "ctrsv_id", pblnIncremento: false)]
+    [CALTARIX_TabelaMetadado("Contrato_Vigencia_Servico", "ctrsv_id", false)]
     public class clsContrato_Vigencia_Servico : ClasseBaseV2<clsContrato_Vigencia_Servico> 
     {
         #region Propriedades
@@ -81,7 +81,7 @@ namespace BriveVan.Objetos
         /// <summary>
         /// Ordem de exibição.
         /// </summary>
-        [CALTARIX_CampometaDado(pstrCampo: "ctrsv_ordem")]
+        [CALTARIX_CampometaDado("ctrsv_ordem")]
         public Int32 Ordem { get; set; } = Int32.MinValue;
 
         string myCtrsv_prod_fkey = String.Empty;
@@ -137,13 +137,13 @@ namespace BriveVan.Objetos
         /// <summary>
         /// Valor recorrente
         /// </summary>
-        [CALTARIX_CampometaDado(pstrCampo: "ctrsv_valor_recorrente")]
+        [CALTARIX_CampometaDado("ctrsv_valor_recorrente")]
         public decimal Valor_Recorrente { get; set; } = Decimal.MinValue;
 
         /// <summary>
         /// Observações
         /// </summary>
-        [CALTARIX_CampometaDado(pstrCampo: "ctrsv_observacoes")]
+        [CALTARIX_CampometaDado("ctrsv_observacoes")]
         public string Observacoes { get; set; } = String.Empty;
 
         #endregion

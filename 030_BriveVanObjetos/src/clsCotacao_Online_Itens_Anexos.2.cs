@@ -8,7 +8,7 @@ namespace BriveVan.Objetos
     /// <summary>
     /// File attached to a quoted item, identified by path, file name and extension.
     /// </summary>
-    public class clsCotacao_Online_Itens_Anexos : CALTARIX.ClasseBase
+    public class clsCotacao_Online_Itens_Anexos : ClasseBase
     {
         public string ID { get; set; } = string.Empty;
 

@@ -8,7 +8,7 @@ namespace BriveVan.Objetos
     /// One supplier's price response to one quoted item, plus up to cntMaxExtensaoCadastral custom
     /// fields stored in a separate extension row.
     /// </summary>
-    public class clsCotacao_Online_Itens_Resposta : CALTARIX.ClasseBase
+    public class clsCotacao_Online_Itens_Resposta : ClasseBase
     {
         /// <summary>
         /// Hides the base constant; both Salvar and _Carregar_Campos loop 1..20 over it, so the

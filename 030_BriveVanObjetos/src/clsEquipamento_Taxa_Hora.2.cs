@@ -4,9 +4,6 @@ using System.Data;
 using CALTARIX;
 using CALTARIX.Extensions;
 
-using Acesso;
-using BriveVan.Objetos.Acesso;
-using Atmos.Objetos;
 
 namespace BriveVan.Objetos
 {

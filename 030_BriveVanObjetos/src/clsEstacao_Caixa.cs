@@ -115,7 +115,7 @@ namespace BriveVan.Objetos
         /// Construtor que herda a sessão e cria uma conexão a partir do web.config
         /// </summary>
         /// <param name="objSessao"></param>
-        public clsEstacao_Caixa(CALTARIX_Seguranca.clsSessao objSessao) : base(objSessao)
+        public clsEstacao_Caixa(clsSessao objSessao) : base(objSessao)
         {
         }
 
@@ -123,7 +123,7 @@ namespace BriveVan.Objetos
         /// Construtor que herda a sessão e utiliza a string de conexão passada
         /// </summary>
         /// <param name="objSessao"></param>
-        public clsEstacao_Caixa(CALTARIX_Seguranca.clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
+        public clsEstacao_Caixa(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
         {
         }
 
@@ -131,7 +131,7 @@ namespace BriveVan.Objetos
         /// Construtor que herda a sessão e conexão passadas
         /// </summary>
         /// <param name="objSessao"></param>
-        public clsEstacao_Caixa(CALTARIX_Seguranca.clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao)
+        public clsEstacao_Caixa(clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao)
         {
         }
         #endregion

@@ -27,7 +27,7 @@ namespace BriveVan.Objetos
         /// Construtor que herda a sessão e cria uma conexão a partir do web.config
         /// </summary>
         /// <param name="objSessao"></param>
-        public clsEstado_Civil(CALTARIX_Seguranca.clsSessao objSessao) : base(objSessao)
+        public clsEstado_Civil(clsSessao objSessao) : base(objSessao)
         {
         }
 
@@ -35,7 +35,7 @@ namespace BriveVan.Objetos
         /// Construtor que herda a sessão e utiliza a string de conexão passada
         /// </summary>
         /// <param name="objSessao"></param>
-        public clsEstado_Civil(CALTARIX_Seguranca.clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
+        public clsEstado_Civil(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
         {
         }
 
@@ -43,7 +43,7 @@ namespace BriveVan.Objetos
         /// Construtor que herda a sessão e conexão passadas
         /// </summary>
         /// <param name="objSessao"></param>
-        public clsEstado_Civil(CALTARIX_Seguranca.clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao)
+        public clsEstado_Civil(clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao)
         {
         }
         #endregion

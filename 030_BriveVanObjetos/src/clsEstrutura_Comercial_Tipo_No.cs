@@ -7,7 +7,7 @@ namespace BriveVan.Objetos
     /// Sales-structure node type, mapped to Sales_Org_Node_Type with sontp_id as the key. ID equal
     /// to int.MinValue means the row has not been saved yet.
     /// </summary>
-    [CALTARIX.CALTARIX_TabelaMetadado("Sales_Org_Node_Type", "sontp_id", false)]
+    [CALTARIX_TabelaMetadado("Sales_Org_Node_Type", "sontp_id", false)]
     public class clsEstrutura_Comercial_Tipo_No : CALTARIXLib.Objetos.ClasseBaseV2<clsEstrutura_Comercial_Tipo_No>
     {
         #region "Propriedades"
@@ -48,7 +48,7 @@ namespace BriveVan.Objetos
         /// Construtor que herda a sessão e cria uma conexão a partir do web.config
         /// </summary>
         /// <param name="objSessao"></param>
-        public clsEstrutura_Comercial_Tipo_No(CALTARIX_Seguranca.clsSessao objSessao) : base(objSessao)
+        public clsEstrutura_Comercial_Tipo_No(clsSessao objSessao) : base(objSessao)
         {
         }
 
@@ -56,7 +56,7 @@ namespace BriveVan.Objetos
         /// Construtor que herda a sessão e utiliza a string de conexão passada
         /// </summary>
         /// <param name="objSessao"></param>
-        public clsEstrutura_Comercial_Tipo_No(CALTARIX_Seguranca.clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
+        public clsEstrutura_Comercial_Tipo_No(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
         {
         }
 
@@ -64,7 +64,7 @@ namespace BriveVan.Objetos
         /// Construtor que herda a sessão e conexão passadas
         /// </summary>
         /// <param name="objSessao"></param>
-        public clsEstrutura_Comercial_Tipo_No(CALTARIX_Seguranca.clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao)
+        public clsEstrutura_Comercial_Tipo_No(clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao)
         {
         }
         #endregion

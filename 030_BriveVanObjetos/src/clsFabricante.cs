@@ -3,7 +3,6 @@ using System.Data;
 
 using CALTARIX;
 using CALTARIX.Exceptions;
-using CALTARIX.Extensions.Conexao;
 
 namespace BriveVan.Objetos
 {

@@ -3,7 +3,6 @@ using System.Data;
 
 using CALTARIX;
 using CALTARIX.Extensions;
-using CALTARIX.Extensions.Conexao;
 using CALTARIX.Exceptions;
 
 namespace BriveVan.Objetos

@@ -1,11 +1,8 @@
 using CALTARIX;
-using CALTARIX.Banco.MySQL;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
 using CALTARIX.Funcoes;
 using CALTARIX.ORM.MetaDados;
-using BriveVan.Facade.Base;
-using BriveVan.Facade.Derivadas;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -216,7 +213,7 @@ namespace BriveVan.Objetos
 
 		/// <summary>
 		///Propriedade que retorna a razão social da filial.</summary>
-		[MetaDados_Coluna("site_desc", eTipoColuna.Caracter, 60)]
+		[MetaDados_Coluna("site_desc", eTipoColuna.Texto, 60)]
 		public string Razao_Social
 		{
 			get { return myRazao_Social; }
@@ -225,7 +222,7 @@ namespace BriveVan.Objetos
 
 		/// <summary>
 		///Propriedade que retorna o nome fantasia da filial.</summary>
-		[MetaDados_Coluna("site_alia", eTipoColuna.Caracter, 40)]
+		[MetaDados_Coluna("site_alia", eTipoColuna.Texto, 40)]
 		public string Fantasia
 		{
 			get { return myFantasia; }

@@ -97,10 +97,10 @@ namespace BriveVan.Objetos
 
         public string CNPJ { get; set; } = string.Empty;
 
-        [MetaDados_Coluna("site_desc", eTipoColuna.Varchar, 60)]
+        [MetaDados_Coluna("site_desc", eTipoColuna.Texto, 60)]
         public string Razao_Social { get; set; } = string.Empty;
 
-        [MetaDados_Coluna("site_alia", eTipoColuna.Varchar, 40)]
+        [MetaDados_Coluna("site_alia", eTipoColuna.Texto, 40)]
         public string Fantasia { get; set; } = string.Empty;
 
         public string ID { get; set; } = string.Empty;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using CALTARIX.Exceptions;
-using BriveVan.Objetos.Recursos;
 
 namespace BriveVan.Objetos
 {

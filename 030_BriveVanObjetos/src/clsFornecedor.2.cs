@@ -1040,7 +1040,7 @@ namespace BriveVan.Objetos
                 clsConta_Fluxo_Caixa objFluxo_Caixa = new clsConta_Fluxo_Caixa(mySessao, myConexao);
                 objFluxo_Caixa.ID = dr["dicf_cafl_fkey"].ToString();
                 objFluxo_Caixa.Carregar();
-                clsGrupo_Contas_Fluxo_Caixa objFluxoCaixa = objFluxo_Caixa.Grupo_Plano_Contas;
+                clsGrupo_Conta_Fluxo_Caixa objFluxoCaixa = objFluxo_Caixa.Grupo_Plano_Contas;
                 Plano_Contas_Permitido.Add(objFluxo_Caixa);
             }
         }

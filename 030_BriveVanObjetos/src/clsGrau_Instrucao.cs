@@ -2,11 +2,8 @@ using System;
 using System.Xml.XPath;
 using System.Data;
 using CALTARIX;
-using CALTARIX.SPED.Std.Enumeradores;
-using CALTARIX.SAT.Std.Enumeradores;
 using CALTARIX.Extensions;
 using CALTARIX.Exceptions;
-using CALTARIX.Bancario.Std.Enumeradores;
 using CALTARIX.FCI.Std;
 using CALTARIXBal = CALTARIX.Bancario.Std;
 

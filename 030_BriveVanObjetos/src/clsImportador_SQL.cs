@@ -1,5 +1,5 @@
+using static CALTARIX.ConexaoSqlClient;
 using CALTARIX;
-using CALTARIX.ConexaoSqlClient;
 using CALTARIX.Exceptions;
 using System;
 using System.Data;

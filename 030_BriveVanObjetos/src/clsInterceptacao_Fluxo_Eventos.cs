@@ -1,4 +1,5 @@
-using CALTARIX.ConexaoSqlClient;
+using static CALTARIX.ConexaoSqlClient;
+using CALTARIX;
 using System;
 using System.Collections.Generic;
 using System.Data;

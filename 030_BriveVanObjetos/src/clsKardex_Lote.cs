@@ -570,7 +570,7 @@ namespace BriveVan.Objetos
                     // A cancellation reverses the direction of the operation it cancels.
                     // Cancelling an entry operation records "S" and cancelling any other records
                     // "E". A Tipo outside these three cases adds no @klot_tipo parameter at all.
-                    if (myKardex.Tipo_Movimento.Tipo == clsOperacao.eTipo.Entrada)
+                    if (myKardex.Tipo_Movimento.Tipo == clsTipo_Movimento.eTipo.Entrada)
                     {
                         objStored_Procedure.Adicionar_Parametro("@klot_tipo", SqlDbType.Char, "S", false);
                     }

@@ -9,7 +9,6 @@ using CALTARIX.Funcoes;
 using CALTARIX.Exceptions;
 using BriveVan.Objetos.NFe;
 using System.Xml;
-using CALTARIX.Objetos.Internos;
  
 namespace BriveVan.Objetos
 {

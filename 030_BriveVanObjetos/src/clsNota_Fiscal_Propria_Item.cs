@@ -2,8 +2,6 @@ using CALTARIX;
 using CALTARIX.Exceptions;
 using BriveVan.Objetos;
 using BriveVan.Objetos.NFe;
-using BriveVan.Objetos.NFe.NFCe;
-using BriveVan.Objetos.NFSe;
 using BriveVan.Objetos.Complexos;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,5 @@
 using CALTARIX;
+using Exceptions = CALTARIX.Exceptions;
 using BriveVan.Objetos.Complexos;
 using System;
 using System.Data;

@@ -1,4 +1,5 @@
 using CALTARIX;
+using Exceptions = CALTARIX.Exceptions;
 using System;
 using System.Data;
 

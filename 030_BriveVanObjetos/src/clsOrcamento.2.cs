@@ -1,7 +1,7 @@
 using CALTARIX;
+using Funcoes = CALTARIX.Funcoes;
 using CALTARIX.Extensions;
 using CALTARIX.Funcoes;
-using CALTARIX.Objetos;
 using CALTARIX.Exceptions;
 using System;
 using System.Data;

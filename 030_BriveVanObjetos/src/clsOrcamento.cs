@@ -23,9 +23,9 @@ namespace BriveVan.Objetos
         /// Preparar_Revisao and Salvar(clsOrcamento) build instances with a null session that only
         /// carry a Pkey.
         /// </summary>
-        public clsOrcamento(Atributos.clsSessao objSessao) : base(objSessao) { }
-        public clsOrcamento(Atributos.clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao) { }
-        public clsOrcamento(Atributos.clsSessao objSessao, ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }
+        public clsOrcamento(clsSessao objSessao) : base(objSessao) { }
+        public clsOrcamento(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao) { }
+        public clsOrcamento(clsSessao objSessao, ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }
         #endregion
 
         #region "Propriedades ID"
@@ -1303,7 +1303,7 @@ namespace BriveVan.Objetos
         /// <param name="objConexao">Informa a conexao que será utilizada</param>
         /// <param name="sID">Informa o ID Pkey do orçamento (char ou Guid)</param>
         /// <param name="objPosicao">informa o objeto que será atualizado da posição de orçamento</param>
-        public static void Atualizar_Posicao_Orcamento(ConexaoSqlClient objConexao, string sID, Tabelas.clsPosicao_Orcamento objPosicao)
+        public static void Atualizar_Posicao_Orcamento(ConexaoSqlClient objConexao, string sID, clsPosicao_Orcamento objPosicao)
         {
             // OPERAÇÕES ATOMATIZADAS
             Stored_Procedure objSP = new Stored_Procedure("sp_clsOrcamento_Atualizar_Posicao_Orcamento");
@@ -1321,7 +1321,7 @@ namespace BriveVan.Objetos
         /// <param name="objConexao">Informa a conexao que será utilizada</param>
         /// <param name="sID">Informa o ID Pkey do orçamento (char ou Guid)</param>
         /// <param name="objCRM_Previsao_Fechamento_Prazo">informa o objeto que será atualizado do Prazo de Fechamento</param>
-        public static void Atualizar_CRM_Previsao_Fechamento_Prazo(ConexaoSqlClient objConexao, string sID, Tabelas.clsCRM_Previsao_Fechamento_Prazo objCRM_Previsao_Fechamento_Prazo)
+        public static void Atualizar_CRM_Previsao_Fechamento_Prazo(ConexaoSqlClient objConexao, string sID, clsCRM_Previsao_Fechamento_Prazo objCRM_Previsao_Fechamento_Prazo)
         {
             // OPERAÇÕES ATOMATIZADAS
             Stored_Procedure objSP = new Stored_Procedure("sp_clsOrcamento_Atualizar_CRM_Previsao_Fechamento_Prazo");
@@ -1336,7 +1336,7 @@ namespace BriveVan.Objetos
         /// <param name="objConexao">Informa a conexao que será utilizada</param>
         /// <param name="sID">Informa o ID Pkey do orçamento (char ou Guid)</param>
         /// <param name="objCRM_Previsao_Fechamento_Probabilidade">informa o objeto que será atualizado da Probabilidade de Fechamento</param>
-        public static void Atualizar_CRM_Previsao_Fechamento_Probabilidade(ConexaoSqlClient objConexao, string sID, Tabelas.clsCRM_Previsao_Fechamento_Probabilidade objCRM_Previsao_Fechamento_Probabilidade)
+        public static void Atualizar_CRM_Previsao_Fechamento_Probabilidade(ConexaoSqlClient objConexao, string sID, clsCRM_Previsao_Fechamento_Probabilidade objCRM_Previsao_Fechamento_Probabilidade)
         {
             // OPERAÇÕES ATOMATIZADAS
             Stored_Procedure objSP = new Stored_Procedure("sp_clsOrcamento_Atualizar_CRM_Previsao_Fechamento_Probabilidade");
@@ -1368,7 +1368,7 @@ namespace BriveVan.Objetos
         /// <param name="objConexao">Define a conexão que será utilizada na pesquisa</param>
         /// <param name="objFilial">Estabelece qual a filial do orçamento de compra</param>
         /// <returns></returns>
-        public static string Pegar_Proximo_Numero(ConexaoSqlClient objConexao, Tabelas.clsFilial objFilial)
+        public static string Pegar_Proximo_Numero(ConexaoSqlClient objConexao, clsFilial objFilial)
         {
             // OPERAÇÕES ATOMATIZADAS
             Stored_Procedure objSP = new Stored_Procedure("sp_clsPedido_Compra_Pegar_Proximo_Numero");
@@ -1385,11 +1385,11 @@ namespace BriveVan.Objetos
         /// Identificador do cliente comprador (normalmente é a empresa que fechou o pedido)
         /// </summary>
         public string Cliente_ID { get { return mySebu_Cust_Fkey; } }
-        private Tabelas.clsCliente myCliente;
+        private clsCliente myCliente;
         /// <summary>
         /// Objeto que contém informações do Cliente comprador (normalmente é a empresa que fechou o pedido)
         /// </summary>
-        public Tabelas.clsCliente Cliente
+        public clsCliente Cliente
         {
             get
             {
@@ -1405,12 +1405,12 @@ namespace BriveVan.Objetos
                         // The field is assigned before Carregar. If loading throws, the half-built
                         // object stays cached, and later reads return it without retrying. The
                         // same holds in every getter below.
-                        myCliente = new Tabelas.clsCliente(mySessao, myConexao) { ID = mySebu_Cust_Fkey };
+                        myCliente = new clsCliente(mySessao, myConexao) { ID = mySebu_Cust_Fkey };
                         myCliente.Carregar();
                     }
                     else
                     {
-                        myCliente = new Tabelas.clsCliente(mySessao, myConexao.String_Conexao) { ID = mySebu_Cust_Fkey };
+                        myCliente = new clsCliente(mySessao, myConexao.String_Conexao) { ID = mySebu_Cust_Fkey };
                         myCliente.Carregar();
                         myCliente.Conexao.Fechar();
                     }
@@ -1425,11 +1425,11 @@ namespace BriveVan.Objetos
         /// Identificador do cliente que usa o produto (normalmente essa propriedade tem acesso, caso contário, utilize o Cliente (que normalmente é quem compra))
         /// </summary>
         public string Cliente_Final_Indireto_ID { get { return mySebu_final_cust_fkey; } }
-        private Tabelas.clsCliente myCliente_Final_Indireto;
+        private clsCliente myCliente_Final_Indireto;
         /// <summary>
         /// Objeto que contém informações do Cliente final (normalmente é quem usa a mercadoria, caso contrário, utilize o cliente pois é quem compra)
         /// </summary>
-        public Tabelas.clsCliente Cliente_Final_Indireto
+        public clsCliente Cliente_Final_Indireto
         {
             get
             {
@@ -1437,12 +1437,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myCliente_Final_Indireto = new Tabelas.clsCliente(mySessao, myConexao) { ID = mySebu_final_cust_fkey };
+                        myCliente_Final_Indireto = new clsCliente(mySessao, myConexao) { ID = mySebu_final_cust_fkey };
                         myCliente_Final_Indireto.Carregar();
                     }
                     else
                     {
-                        myCliente_Final_Indireto = new Tabelas.clsCliente(mySessao, myConexao.String_Conexao) { ID = mySebu_final_cust_fkey };
+                        myCliente_Final_Indireto = new clsCliente(mySessao, myConexao.String_Conexao) { ID = mySebu_final_cust_fkey };
                         myCliente_Final_Indireto.Carregar();
                         myCliente_Final_Indireto.Conexao.Fechar();
                     }
@@ -1456,11 +1456,11 @@ namespace BriveVan.Objetos
         /// Identificador do cliente transportador da mercadoria
         /// </summary>
         public string Transportadora_ID { get { return mySebu_carr_fkey; } }
-        private Tabelas.clsTransportadora myTransportadora;
+        private clsTransportadora myTransportadora;
         /// <summary>
         /// Objeto que contém informações do Cliente Transportador da mercadoria
         /// </summary>
-        public Tabelas.clsTransportadora Transportadora
+        public clsTransportadora Transportadora
         {
             get
             {
@@ -1468,12 +1468,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myTransportadora = new Tabelas.clsTransportadora(mySessao, myConexao) { ID = mySebu_carr_fkey };
+                        myTransportadora = new clsTransportadora(mySessao, myConexao) { ID = mySebu_carr_fkey };
                         myTransportadora.Carregar();
                     }
                     else
                     {
-                        myTransportadora = new Tabelas.clsTransportadora(mySessao, myConexao.String_Conexao) { ID = mySebu_carr_fkey };
+                        myTransportadora = new clsTransportadora(mySessao, myConexao.String_Conexao) { ID = mySebu_carr_fkey };
                         myTransportadora.Carregar();
                         myTransportadora.Conexao.Fechar();
                     }
@@ -1487,11 +1487,11 @@ namespace BriveVan.Objetos
         /// Identificador do cliente redespacho da mercadoria
         /// </summary>
         public string Redespacho_ID { get { return mySebu_redespacho_carr_fkey; } }
-        private Tabelas.clsTransportadora myRedespacho;
+        private clsTransportadora myRedespacho;
         /// <summary>
         /// Objeto que contém informações do Cliente Redespacho da mercadoria
         /// </summary>
-        public Tabelas.clsTransportadora Redespacho
+        public clsTransportadora Redespacho
         {
             get
             {
@@ -1499,12 +1499,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myRedespacho = new Tabelas.clsTransportadora(mySessao, myConexao) { ID = mySebu_redespacho_carr_fkey };
+                        myRedespacho = new clsTransportadora(mySessao, myConexao) { ID = mySebu_redespacho_carr_fkey };
                         myRedespacho.Carregar();
                     }
                     else
                     {
-                        myRedespacho = new Tabelas.clsTransportadora(mySessao, myConexao.String_Conexao) { ID = mySebu_redespacho_carr_fkey };
+                        myRedespacho = new clsTransportadora(mySessao, myConexao.String_Conexao) { ID = mySebu_redespacho_carr_fkey };
                         myRedespacho.Carregar();
                         myRedespacho.Conexao.Fechar();
                     }
@@ -1517,11 +1517,11 @@ namespace BriveVan.Objetos
         /// Identificador do vendedor 1
         /// </summary>
         public string Vendedor_1_ID { get { return mySebu_Sell_Fkey; } }
-        private Tabelas.clsVendedor myVendedor_1;
+        private clsVendedor myVendedor_1;
         /// <summary>
         /// Objeto que contém informações do vendedor 1
         /// </summary>
-        public Tabelas.clsVendedor Vendedor_1
+        public clsVendedor Vendedor_1
         {
             get
             {
@@ -1529,12 +1529,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myVendedor_1 = new Tabelas.clsVendedor(mySessao, myConexao) { ID = mySebu_Sell_Fkey };
+                        myVendedor_1 = new clsVendedor(mySessao, myConexao) { ID = mySebu_Sell_Fkey };
                         myVendedor_1.Carregar();
                     }
                     else
                     {
-                        myVendedor_1 = new Tabelas.clsVendedor(mySessao, myConexao.String_Conexao) { ID = mySebu_Sell_Fkey };
+                        myVendedor_1 = new clsVendedor(mySessao, myConexao.String_Conexao) { ID = mySebu_Sell_Fkey };
                         myVendedor_1.Carregar();
                         myVendedor_1.Conexao.Fechar();
                     }
@@ -1547,11 +1547,11 @@ namespace BriveVan.Objetos
         /// Identificador do vendedor 2
         /// </summary>
         public string Vendedor_2_ID { get { return mySebu_Sell2_Fkey; } }
-        private Tabelas.clsVendedor myVendedor_2;
+        private clsVendedor myVendedor_2;
         /// <summary>
         /// Objeto que contém informações do vendedor 2
         /// </summary>
-        public Tabelas.clsVendedor Vendedor_2
+        public clsVendedor Vendedor_2
         {
             get
             {
@@ -1559,12 +1559,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myVendedor_2 = new Tabelas.clsVendedor(mySessao, myConexao) { ID = mySebu_Sell2_Fkey };
+                        myVendedor_2 = new clsVendedor(mySessao, myConexao) { ID = mySebu_Sell2_Fkey };
                         myVendedor_2.Carregar();
                     }
                     else
                     {
-                        myVendedor_2 = new Tabelas.clsVendedor(mySessao, myConexao.String_Conexao) { ID = mySebu_Sell2_Fkey };
+                        myVendedor_2 = new clsVendedor(mySessao, myConexao.String_Conexao) { ID = mySebu_Sell2_Fkey };
                         myVendedor_2.Carregar();
                         myVendedor_2.Conexao.Fechar();
                     }
@@ -1577,11 +1577,11 @@ namespace BriveVan.Objetos
         /// Identificador do vendedor 3
         /// </summary>
         public string Vendedor_3_ID { get { return mySebu_Sell3_Fkey; } }
-        private Tabelas.clsVendedor myVendedor_3;
+        private clsVendedor myVendedor_3;
         /// <summary>
         /// Objeto que contém informações do vendedor 3
         /// </summary>
-        public Tabelas.clsVendedor Vendedor_3
+        public clsVendedor Vendedor_3
         {
             get
             {
@@ -1589,12 +1589,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myVendedor_3 = new Tabelas.clsVendedor(mySessao, myConexao) { ID = mySebu_Sell3_Fkey };
+                        myVendedor_3 = new clsVendedor(mySessao, myConexao) { ID = mySebu_Sell3_Fkey };
                         myVendedor_3.Carregar();
                     }
                     else
                     {
-                        myVendedor_3 = new Tabelas.clsVendedor(mySessao, myConexao.String_Conexao) { ID = mySebu_Sell3_Fkey };
+                        myVendedor_3 = new clsVendedor(mySessao, myConexao.String_Conexao) { ID = mySebu_Sell3_Fkey };
                         myVendedor_3.Carregar();
                         myVendedor_3.Conexao.Fechar();
                     }
@@ -1607,11 +1607,11 @@ namespace BriveVan.Objetos
         /// Identificador do vendedor 4
         /// </summary>
         public string Vendedor_4_ID { get { return mySebu_Sell4_Fkey; } }
-        private Tabelas.clsVendedor myVendedor_4;
+        private clsVendedor myVendedor_4;
         /// <summary>
         /// Objeto que contém informações do vendedor 4
         /// </summary>
-        public Tabelas.clsVendedor Vendedor_4
+        public clsVendedor Vendedor_4
         {
             get
             {
@@ -1619,12 +1619,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myVendedor_4 = new Tabelas.clsVendedor(mySessao, myConexao) { ID = mySebu_Sell4_Fkey };
+                        myVendedor_4 = new clsVendedor(mySessao, myConexao) { ID = mySebu_Sell4_Fkey };
                         myVendedor_4.Carregar();
                     }
                     else
                     {
-                        myVendedor_4 = new Tabelas.clsVendedor(mySessao, myConexao.String_Conexao) { ID = mySebu_Sell4_Fkey };
+                        myVendedor_4 = new clsVendedor(mySessao, myConexao.String_Conexao) { ID = mySebu_Sell4_Fkey };
                         myVendedor_4.Carregar();
                         myVendedor_4.Conexao.Fechar();
                     }
@@ -1637,11 +1637,11 @@ namespace BriveVan.Objetos
         /// Identificador do vendedor emitente
         /// </summary>
         public string Vendedor_Emitente_ID { get { return mySebu_efet_fkey; } }
-        private Tabelas.clsVendedor myVendedor_Emitente;
+        private clsVendedor myVendedor_Emitente;
         /// <summary>
         /// Objeto que contém informações do vendedor emitente
         /// </summary>
-        public Tabelas.clsVendedor Vendedor_Emitente
+        public clsVendedor Vendedor_Emitente
         {
             get
             {
@@ -1649,12 +1649,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myVendedor_Emitente = new Tabelas.clsVendedor(mySessao, myConexao) { ID = mySebu_efet_fkey };
+                        myVendedor_Emitente = new clsVendedor(mySessao, myConexao) { ID = mySebu_efet_fkey };
                         myVendedor_Emitente.Carregar();
                     }
                     else
                     {
-                        myVendedor_Emitente = new Tabelas.clsVendedor(mySessao, myConexao.String_Conexao) { ID = mySebu_efet_fkey };
+                        myVendedor_Emitente = new clsVendedor(mySessao, myConexao.String_Conexao) { ID = mySebu_efet_fkey };
                         myVendedor_Emitente.Carregar();
                         myVendedor_Emitente.Conexao.Fechar();
                     }
@@ -1667,11 +1667,11 @@ namespace BriveVan.Objetos
         /// Identificador da filial atendente
         /// </summary>
         public string Filial_ID { get { return mySebu_Site; } }
-        private Tabelas.clsFilial myFilial;
+        private clsFilial myFilial;
         /// <summary>
         /// Objeto que contém informações da filial atendente
         /// </summary>
-        public Tabelas.clsFilial Filial
+        public clsFilial Filial
         {
             get
             {
@@ -1679,12 +1679,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myFilial = new Tabelas.clsFilial(mySessao, myConexao) { ID = mySebu_Site };
+                        myFilial = new clsFilial(mySessao, myConexao) { ID = mySebu_Site };
                         myFilial.Carregar();
                     }
                     else
                     {
-                        myFilial = new Tabelas.clsFilial(mySessao, myConexao.String_Conexao) { ID = mySebu_Site };
+                        myFilial = new clsFilial(mySessao, myConexao.String_Conexao) { ID = mySebu_Site };
                         myFilial.Carregar();
                         myFilial.Conexao.Fechar();
                     }
@@ -1697,11 +1697,11 @@ namespace BriveVan.Objetos
         /// identificador do tipo de movimento
         /// </summary>
         public string Tipo_Movimento_ID { get { return mySebu_Moty_Fkey; } }
-        private Tabelas.clsTipo_Movimento myTipo_Movimento;
+        private clsTipo_Movimento myTipo_Movimento;
         /// <summary>
         /// Objeto que contém informação do tipo de movimento
         /// </summary>
-        public Tabelas.clsTipo_Movimento Tipo_Movimento
+        public clsTipo_Movimento Tipo_Movimento
         {
             get
             {
@@ -1711,12 +1711,12 @@ namespace BriveVan.Objetos
                     {
                         // The movement type is looked up by Pkey, not ID, and the setter copies
                         // Pkey back into the key.
-                        myTipo_Movimento = new Tabelas.clsTipo_Movimento(mySessao, myConexao) { Pkey = mySebu_Moty_Fkey };
+                        myTipo_Movimento = new clsTipo_Movimento(mySessao, myConexao) { Pkey = mySebu_Moty_Fkey };
                         myTipo_Movimento.Carregar();
                     }
                     else
                     {
-                        myTipo_Movimento = new Tabelas.clsTipo_Movimento(mySessao, myConexao.String_Conexao) { Pkey = mySebu_Moty_Fkey };
+                        myTipo_Movimento = new clsTipo_Movimento(mySessao, myConexao.String_Conexao) { Pkey = mySebu_Moty_Fkey };
                         myTipo_Movimento.Carregar();
                         myTipo_Movimento.Conexao.Fechar();
                     }
@@ -1729,11 +1729,11 @@ namespace BriveVan.Objetos
         /// Identificador do último usuário que alterou este orçamento
         /// </summary>
         public string Usuario_Ultima_Alteracao_ID { get { return mySebu_cuse_fkey; } }
-        private Tabelas.clsUsuario myUsuario_Ultima_Alteracao;
+        private clsUsuario myUsuario_Ultima_Alteracao;
         /// <summary>
         /// Objeto que contém informações do usuário que ultimamente alterou este orçamento
         /// </summary>
-        public Tabelas.clsUsuario Usuario_Ultima_Alteracao
+        public clsUsuario Usuario_Ultima_Alteracao
         {
             get
             {
@@ -1743,12 +1743,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myUsuario_Ultima_Alteracao = new Tabelas.clsUsuario(mySessao, myConexao) { ID = mySebu_cuse_fkey };
+                        myUsuario_Ultima_Alteracao = new clsUsuario(mySessao, myConexao) { ID = mySebu_cuse_fkey };
                         myUsuario_Ultima_Alteracao.Carregar();
                     }
                     else
                     {
-                        myUsuario_Ultima_Alteracao = new Tabelas.clsUsuario(mySessao, myConexao.String_Conexao) { ID = mySebu_cuse_fkey };
+                        myUsuario_Ultima_Alteracao = new clsUsuario(mySessao, myConexao.String_Conexao) { ID = mySebu_cuse_fkey };
                         myUsuario_Ultima_Alteracao.Carregar();
                         myUsuario_Ultima_Alteracao.Conexao.Fechar();
                     }
@@ -1760,11 +1760,11 @@ namespace BriveVan.Objetos
         /// Identificador da série fiscal
         /// </summary>
         public string Serie_Fiscal_ID { get { return mySebu_seri; } }
-        private Tabelas.clsSerie_Fiscal mySerie_Fiscal;
+        private clsSerie_Fiscal mySerie_Fiscal;
         /// <summary>
         /// Objeto que contém informações da série fiscal
         /// </summary>
-        public Tabelas.clsSerie_Fiscal Serie_Fiscal
+        public clsSerie_Fiscal Serie_Fiscal
         {
             get
             {
@@ -1772,12 +1772,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        mySerie_Fiscal = new Tabelas.clsSerie_Fiscal(mySessao, myConexao) { ID = mySebu_seri };
+                        mySerie_Fiscal = new clsSerie_Fiscal(mySessao, myConexao) { ID = mySebu_seri };
                         mySerie_Fiscal.Carregar();
                     }
                     else
                     {
-                        mySerie_Fiscal = new Tabelas.clsSerie_Fiscal(mySessao, myConexao.String_Conexao) { ID = mySebu_seri };
+                        mySerie_Fiscal = new clsSerie_Fiscal(mySessao, myConexao.String_Conexao) { ID = mySebu_seri };
                         mySerie_Fiscal.Carregar();
                         mySerie_Fiscal.Conexao.Fechar();
                     }
@@ -1790,11 +1790,11 @@ namespace BriveVan.Objetos
         /// Identificador da condição de pagamento
         /// </summary>
         public string Condicao_Pagamento_ID { get { return mySebu_tall_fkey; } }
-        private Tabelas.clsCondicao_Pagamento myCondicao_Pagamento;
+        private clsCondicao_Pagamento myCondicao_Pagamento;
         /// <summary>
         /// Objeto que contém informações da condição de pagamento
         /// </summary>
-        public Tabelas.clsCondicao_Pagamento Condicao_Pagamento
+        public clsCondicao_Pagamento Condicao_Pagamento
         {
             get
             {
@@ -1802,12 +1802,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myCondicao_Pagamento = new Tabelas.clsCondicao_Pagamento(mySessao, myConexao) { ID = mySebu_tall_fkey };
+                        myCondicao_Pagamento = new clsCondicao_Pagamento(mySessao, myConexao) { ID = mySebu_tall_fkey };
                         myCondicao_Pagamento.Carregar();
                     }
                     else
                     {
-                        myCondicao_Pagamento = new Tabelas.clsCondicao_Pagamento(mySessao, myConexao.String_Conexao) { ID = mySebu_tall_fkey };
+                        myCondicao_Pagamento = new clsCondicao_Pagamento(mySessao, myConexao.String_Conexao) { ID = mySebu_tall_fkey };
                         myCondicao_Pagamento.Carregar();
                         myCondicao_Pagamento.Conexao.Fechar();
                     }
@@ -1820,11 +1820,11 @@ namespace BriveVan.Objetos
         /// Identificador da conta de resultado
         /// </summary>
         public string Conta_Fluxo_Caixa_ID { get { return mySebu_cafl_fkey; } }
-        private Tabelas.clsConta_Fluxo_Caixa myConta_Fluxo_Caixa;
+        private clsConta_Fluxo_Caixa myConta_Fluxo_Caixa;
         /// <summary>
         /// Objeto que contém informações da conta de resultado
         /// </summary>
-        public Tabelas.clsConta_Fluxo_Caixa Conta_Fluxo_Caixa
+        public clsConta_Fluxo_Caixa Conta_Fluxo_Caixa
         {
             get
             {
@@ -1832,12 +1832,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myConta_Fluxo_Caixa = new Tabelas.clsConta_Fluxo_Caixa(mySessao, myConexao) { ID = mySebu_cafl_fkey };
+                        myConta_Fluxo_Caixa = new clsConta_Fluxo_Caixa(mySessao, myConexao) { ID = mySebu_cafl_fkey };
                         myConta_Fluxo_Caixa.Carregar();
                     }
                     else
                     {
-                        myConta_Fluxo_Caixa = new Tabelas.clsConta_Fluxo_Caixa(mySessao, myConexao.String_Conexao) { ID = mySebu_cafl_fkey };
+                        myConta_Fluxo_Caixa = new clsConta_Fluxo_Caixa(mySessao, myConexao.String_Conexao) { ID = mySebu_cafl_fkey };
                         myConta_Fluxo_Caixa.Carregar();
                         myConta_Fluxo_Caixa.Conexao.Fechar();
                     }
@@ -1882,11 +1882,11 @@ namespace BriveVan.Objetos
         /// Identificador da moeda estrangeira
         /// </summary>
         public string Moeda_Estrangeira_ID { get { return mySebu_mone_fkey; } }
-        private Tabelas.clsMoeda myMoeda_Estrangeira;
+        private clsMoeda myMoeda_Estrangeira;
         /// <summary>
         /// Objeto que contém informações da moeda estrangeira
         /// </summary>
-        public Tabelas.clsMoeda Moeda_Estrangeira
+        public clsMoeda Moeda_Estrangeira
         {
             get
             {
@@ -1896,12 +1896,12 @@ namespace BriveVan.Objetos
                     {
                         // The currency is looked up by Pkey, and the setter copies Pkey back into
                         // the key.
-                        myMoeda_Estrangeira = new Tabelas.clsMoeda(mySessao, myConexao) { Pkey = mySebu_mone_fkey };
+                        myMoeda_Estrangeira = new clsMoeda(mySessao, myConexao) { Pkey = mySebu_mone_fkey };
                         myMoeda_Estrangeira.Carregar();
                     }
                     else
                     {
-                        myMoeda_Estrangeira = new Tabelas.clsMoeda(mySessao, myConexao.String_Conexao) { Pkey = mySebu_mone_fkey };
+                        myMoeda_Estrangeira = new clsMoeda(mySessao, myConexao.String_Conexao) { Pkey = mySebu_mone_fkey };
                         myMoeda_Estrangeira.Carregar();
                         myMoeda_Estrangeira.Conexao.Fechar();
                     }
@@ -1914,11 +1914,11 @@ namespace BriveVan.Objetos
         /// Identificador do canal de relacionamento
         /// </summary>
         public string CRM_Canal_Relacionamento_ID { get { return mySebu_cana_fkey; } }
-        private Tabelas.clsCRM_Canal myCRM_Canal_Relacionamento;
+        private clsCRM_Canal myCRM_Canal_Relacionamento;
         /// <summary>
         /// Objeto que contém informações do canal de relacionamento
         /// </summary>
-        public Tabelas.clsCRM_Canal CRM_Canal_Relacionamento
+        public clsCRM_Canal CRM_Canal_Relacionamento
         {
             get
             {
@@ -1926,12 +1926,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myCRM_Canal_Relacionamento = new Tabelas.clsCRM_Canal(mySessao, myConexao) { ID = mySebu_cana_fkey };
+                        myCRM_Canal_Relacionamento = new clsCRM_Canal(mySessao, myConexao) { ID = mySebu_cana_fkey };
                         myCRM_Canal_Relacionamento.Carregar();
                     }
                     else
                     {
-                        myCRM_Canal_Relacionamento = new Tabelas.clsCRM_Canal(mySessao, myConexao.String_Conexao) { ID = mySebu_cana_fkey };
+                        myCRM_Canal_Relacionamento = new clsCRM_Canal(mySessao, myConexao.String_Conexao) { ID = mySebu_cana_fkey };
                         myCRM_Canal_Relacionamento.Carregar();
                         myCRM_Canal_Relacionamento.Conexao.Fechar();
                     }
@@ -2012,11 +2012,11 @@ namespace BriveVan.Objetos
         /// Identificador do tipo de pedido de venda
         /// </summary>
         public string Tipo_Pedido_Venda_ID { get { return mySebu_sopo_fkey; } }
-        private Tabelas.clsTipo_Pedido_Venda myTipo_Pedido_Venda;
+        private clsTipo_Pedido_Venda myTipo_Pedido_Venda;
         /// <summary>
         /// Objeto que contém informações do tipo de pedido
         /// </summary>
-        public Tabelas.clsTipo_Pedido_Venda Tipo_Pedido_Venda
+        public clsTipo_Pedido_Venda Tipo_Pedido_Venda
         {
             get
             {
@@ -2024,12 +2024,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myTipo_Pedido_Venda = new Tabelas.clsTipo_Pedido_Venda(mySessao, myConexao) { ID = mySebu_sopo_fkey };
+                        myTipo_Pedido_Venda = new clsTipo_Pedido_Venda(mySessao, myConexao) { ID = mySebu_sopo_fkey };
                         myTipo_Pedido_Venda.Carregar();
                     }
                     else
                     {
-                        myTipo_Pedido_Venda = new Tabelas.clsTipo_Pedido_Venda(mySessao, myConexao.String_Conexao) { ID = mySebu_sopo_fkey };
+                        myTipo_Pedido_Venda = new clsTipo_Pedido_Venda(mySessao, myConexao.String_Conexao) { ID = mySebu_sopo_fkey };
                         myTipo_Pedido_Venda.Carregar();
                         myTipo_Pedido_Venda.Conexao.Fechar();
                     }
@@ -2042,11 +2042,11 @@ namespace BriveVan.Objetos
         /// Identificador do CRM Previsao Fechamento Prazo
         /// </summary>
         public string CRM_Previsao_Fechamento_Prazo_ID { get { return mySebu_cpfpz_id; } }
-        private Tabelas.clsCRM_Previsao_Fechamento_Prazo myCRM_Previsao_Fechamento_Prazo;
+        private clsCRM_Previsao_Fechamento_Prazo myCRM_Previsao_Fechamento_Prazo;
         /// <summary>
         /// Objeto que contém informações do CRM Previsao Fechamento Prazo
         /// </summary>
-        public Tabelas.clsCRM_Previsao_Fechamento_Prazo CRM_Previsao_Fechamento_Prazo
+        public clsCRM_Previsao_Fechamento_Prazo CRM_Previsao_Fechamento_Prazo
         {
             get
             {
@@ -2056,12 +2056,12 @@ namespace BriveVan.Objetos
                     {
                         // The key is stored as text and handed over as is. The setter copies the
                         // object's ID back into the string.
-                        myCRM_Previsao_Fechamento_Prazo = new Tabelas.clsCRM_Previsao_Fechamento_Prazo(mySessao, myConexao) { ID = mySebu_cpfpz_id };
+                        myCRM_Previsao_Fechamento_Prazo = new clsCRM_Previsao_Fechamento_Prazo(mySessao, myConexao) { ID = mySebu_cpfpz_id };
                         myCRM_Previsao_Fechamento_Prazo.Carregar();
                     }
                     else
                     {
-                        myCRM_Previsao_Fechamento_Prazo = new Tabelas.clsCRM_Previsao_Fechamento_Prazo(mySessao, myConexao.String_Conexao) { ID = mySebu_cpfpz_id };
+                        myCRM_Previsao_Fechamento_Prazo = new clsCRM_Previsao_Fechamento_Prazo(mySessao, myConexao.String_Conexao) { ID = mySebu_cpfpz_id };
                         myCRM_Previsao_Fechamento_Prazo.Carregar();
                         myCRM_Previsao_Fechamento_Prazo.Conexao.Fechar();
                     }
@@ -2074,11 +2074,11 @@ namespace BriveVan.Objetos
         /// Identificador do CRM Previsão Fechamento Probabilidade
         /// </summary>
         public string CRM_Previsao_Fechamento_Probabilidade_ID { get { return mySebu_cpfpb_id; } }
-        private Tabelas.clsCRM_Previsao_Fechamento_Probabilidade myCRM_Previsao_Fechamento_Probabilidade;
+        private clsCRM_Previsao_Fechamento_Probabilidade myCRM_Previsao_Fechamento_Probabilidade;
         /// <summary>
         /// Objeto que contém informações do CRM Previsão Fechamento Probabilidade
         /// </summary>
-        public Tabelas.clsCRM_Previsao_Fechamento_Probabilidade CRM_Previsao_Fechamento_Probabilidade
+        public clsCRM_Previsao_Fechamento_Probabilidade CRM_Previsao_Fechamento_Probabilidade
         {
             get
             {
@@ -2086,12 +2086,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myCRM_Previsao_Fechamento_Probabilidade = new Tabelas.clsCRM_Previsao_Fechamento_Probabilidade(mySessao, myConexao) { ID = mySebu_cpfpb_id };
+                        myCRM_Previsao_Fechamento_Probabilidade = new clsCRM_Previsao_Fechamento_Probabilidade(mySessao, myConexao) { ID = mySebu_cpfpb_id };
                         myCRM_Previsao_Fechamento_Probabilidade.Carregar();
                     }
                     else
                     {
-                        myCRM_Previsao_Fechamento_Probabilidade = new Tabelas.clsCRM_Previsao_Fechamento_Probabilidade(mySessao, myConexao.String_Conexao) { ID = mySebu_cpfpb_id };
+                        myCRM_Previsao_Fechamento_Probabilidade = new clsCRM_Previsao_Fechamento_Probabilidade(mySessao, myConexao.String_Conexao) { ID = mySebu_cpfpb_id };
                         myCRM_Previsao_Fechamento_Probabilidade.Carregar();
                         myCRM_Previsao_Fechamento_Probabilidade.Conexao.Fechar();
                     }
@@ -2104,11 +2104,11 @@ namespace BriveVan.Objetos
         /// Identificador do perfil de transporte
         /// </summary>
         public int Perfil_Transporte_ID { get { return mySebu_ptran_id; } }
-        private Tabelas.clsPerfil_Transporte myPerfil_Transporte;
+        private clsPerfil_Transporte myPerfil_Transporte;
         /// <summary>
         /// Objeto que contém informações do perfil de transporte
         /// </summary>
-        public Tabelas.clsPerfil_Transporte Perfil_Transporte
+        public clsPerfil_Transporte Perfil_Transporte
         {
             get
             {
@@ -2117,12 +2117,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myPerfil_Transporte = new Tabelas.clsPerfil_Transporte(mySessao, myConexao) { ID = mySebu_ptran_id };
+                        myPerfil_Transporte = new clsPerfil_Transporte(mySessao, myConexao) { ID = mySebu_ptran_id };
                         myPerfil_Transporte.Carregar();
                     }
                     else
                     {
-                        myPerfil_Transporte = new Tabelas.clsPerfil_Transporte(mySessao, myConexao.String_Conexao) { ID = mySebu_ptran_id };
+                        myPerfil_Transporte = new clsPerfil_Transporte(mySessao, myConexao.String_Conexao) { ID = mySebu_ptran_id };
                         myPerfil_Transporte.Carregar();
                         myPerfil_Transporte.Conexao.Fechar();
                     }
@@ -2139,11 +2139,11 @@ namespace BriveVan.Objetos
         /// This getter is read-only. The position is changed through Atualizar_Posicao_Orcamento
         /// and shows up here after Carregar.
         /// </summary>
-        private Tabelas.clsPosicao_Orcamento myPosicao_Orcamento;
+        private clsPosicao_Orcamento myPosicao_Orcamento;
         /// <summary>
         /// Posição do orçamento
         /// </summary>
-        public Tabelas.clsPosicao_Orcamento Posicao_Orcamento
+        public clsPosicao_Orcamento Posicao_Orcamento
         {
             get
             {
@@ -2151,12 +2151,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myPosicao_Orcamento = new Tabelas.clsPosicao_Orcamento(mySessao, myConexao) { ID = mySebu_bupo_fkey };
+                        myPosicao_Orcamento = new clsPosicao_Orcamento(mySessao, myConexao) { ID = mySebu_bupo_fkey };
                         myPosicao_Orcamento.Carregar();
                     }
                     else
                     {
-                        myPosicao_Orcamento = new Tabelas.clsPosicao_Orcamento(mySessao, myConexao.String_Conexao) { ID = mySebu_bupo_fkey };
+                        myPosicao_Orcamento = new clsPosicao_Orcamento(mySessao, myConexao.String_Conexao) { ID = mySebu_bupo_fkey };
                         myPosicao_Orcamento.Carregar();
                         myPosicao_Orcamento.Conexao.Fechar();
                     }
@@ -2168,11 +2168,11 @@ namespace BriveVan.Objetos
         /// Identificador do cliente Emitente da comissão (esse cliente deve existir)
         /// </summary>
         public string Cliente_Emitente_Comissao_ID { get { return mySebu_emitente_comissao_cust_fkey; } }
-        private Tabelas.clsCliente myCliente_Emitente_Comissao;
+        private clsCliente myCliente_Emitente_Comissao;
         /// <summary>
         /// Objeto que contém informações do Cliente emitente da comissão
         /// </summary>
-        public Tabelas.clsCliente Cliente_Emitente_Comissao
+        public clsCliente Cliente_Emitente_Comissao
         {
             get
             {
@@ -2180,12 +2180,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myCliente_Emitente_Comissao = new Tabelas.clsCliente(mySessao, myConexao) { ID = mySebu_emitente_comissao_cust_fkey };
+                        myCliente_Emitente_Comissao = new clsCliente(mySessao, myConexao) { ID = mySebu_emitente_comissao_cust_fkey };
                         myCliente_Emitente_Comissao.Carregar();
                     }
                     else
                     {
-                        myCliente_Emitente_Comissao = new Tabelas.clsCliente(mySessao, myConexao.String_Conexao) { ID = mySebu_emitente_comissao_cust_fkey };
+                        myCliente_Emitente_Comissao = new clsCliente(mySessao, myConexao.String_Conexao) { ID = mySebu_emitente_comissao_cust_fkey };
                         myCliente_Emitente_Comissao.Carregar();
                         myCliente_Emitente_Comissao.Conexao.Fechar();
                     }
@@ -2194,11 +2194,11 @@ namespace BriveVan.Objetos
             }
             set { myCliente_Emitente_Comissao = value; if (value != null) { mySebu_emitente_comissao_cust_fkey = myCliente_Emitente_Comissao.ID; } else { mySebu_emitente_comissao_cust_fkey = string.Empty; } }
         }
-        private Tabelas.clsUsuario myUsuario_Criacao;
+        private clsUsuario myUsuario_Criacao;
         /// <summary>
         /// Objeto que contém informações de quem criou este orçamento
         /// </summary>
-        public Tabelas.clsUsuario Usuario_Criacao
+        public clsUsuario Usuario_Criacao
         {
             get
             {
@@ -2208,12 +2208,12 @@ namespace BriveVan.Objetos
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
-                        myUsuario_Criacao = new Tabelas.clsUsuario(mySessao, myConexao) { ID = Usuario_Criacao_ID };
+                        myUsuario_Criacao = new clsUsuario(mySessao, myConexao) { ID = Usuario_Criacao_ID };
                         myUsuario_Criacao.Carregar();
                     }
                     else
                     {
-                        myUsuario_Criacao = new Tabelas.clsUsuario(mySessao, myConexao.String_Conexao) { ID = Usuario_Criacao_ID };
+                        myUsuario_Criacao = new clsUsuario(mySessao, myConexao.String_Conexao) { ID = Usuario_Criacao_ID };
                         myUsuario_Criacao.Carregar();
                         myUsuario_Criacao.Conexao.Fechar();
                     }

@@ -1,5 +1,4 @@
 using CALTARIX;
-using CALTARIX.Parametros;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
 using System;

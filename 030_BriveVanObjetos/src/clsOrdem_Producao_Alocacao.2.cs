@@ -1,14 +1,10 @@
 using CALTARIX;
-using CALTARIX.Common;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
 using BriveVan.Objetos.Complexos;
-using CALTARIXDominio.Enumeradores;
 using System;
 using System.Data;
 using static CALTARIX.ConexaoSqlClient;
-using static CALTARIX.MyConvert;
-using static CALTARIX.Util;
 
 namespace BriveVan.Objetos
 {

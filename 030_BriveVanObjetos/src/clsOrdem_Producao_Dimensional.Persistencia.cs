@@ -1,10 +1,10 @@
 namespace BriveVan.Objetos
 {
     using System;
+    using System.Collections.Generic;
     using System.Data;
     using CALTARIX;
     using CALTARIX.Exceptions;
-    using CALTARIXLib.Mail;
 
     partial class clsOrdem_Producao_Dimensional
     {

@@ -1,6 +1,5 @@
 using CALTARIX;
 using CALTARIX.Exceptions;
-using CALTARIXLib.Mail;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -406,7 +406,7 @@ namespace BriveVan.Objetos
         private string myOser_Tall_Fkey = string.Empty;
         public string Condicao_Pagamento_ID { get => this.myOser_Tall_Fkey; }
 
-        private CALTARIX.clsCondicao_Pagamento myCondicao_Pagamento = null;
+        private clsCondicao_Pagamento myCondicao_Pagamento = null;
         public clsCondicao_Pagamento Condicao_Pagamento
         {
             get
@@ -415,13 +415,13 @@ namespace BriveVan.Objetos
                 {
                     if (this.myConexao.Estado_Conexao == ConnectionState.Open)
                     {
-                        this.myCondicao_Pagamento = new CALTARIX.clsCondicao_Pagamento(this.mySessao, this.myConexao);
+                        this.myCondicao_Pagamento = new clsCondicao_Pagamento(this.mySessao, this.myConexao);
                         this.myCondicao_Pagamento.ID = myOser_Tall_Fkey;
                         this.myCondicao_Pagamento.Carregar();
                     }
                     else
                     {
-                        this.myCondicao_Pagamento = new CALTARIX.clsCondicao_Pagamento(this.mySessao, this.myConexao.String_Conexao);
+                        this.myCondicao_Pagamento = new clsCondicao_Pagamento(this.mySessao, this.myConexao.String_Conexao);
                         this.myCondicao_Pagamento.ID = myOser_Tall_Fkey;
                         this.myCondicao_Pagamento.Carregar();
                         this.myCondicao_Pagamento.Conexao.Fechar();

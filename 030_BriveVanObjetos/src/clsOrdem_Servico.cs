@@ -12,7 +12,7 @@ namespace BriveVan.Objetos
     /// <summary>
     /// Maps the class to table "OS" with key column "oser_id".
     /// </summary>
-    [CALTARIX.CALTARIX_TabelaMetadado("OS", "oser_id", false)]
+    [CALTARIX_TabelaMetadado("OS", "oser_id", false)]
     public class clsOrdem_Servico : ClasseBaseV2<clsOrdem_Servico>
     {
         #region Constantes

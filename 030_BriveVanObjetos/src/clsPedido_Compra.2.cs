@@ -1,6 +1,4 @@
 using CALTARIX;
-using CALTARIX.Atributos_Comuns;
-using CALTARIX.Enumeradores_Comuns;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
 using System;

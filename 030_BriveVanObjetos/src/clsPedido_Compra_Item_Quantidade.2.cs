@@ -1,9 +1,3 @@
-using CALTARIXLib.GestaoCorporativa.Tabelas;
-using CALTARIXLib.Utilidades;
-using CALTARIXLib.Utilidades.Ferramentas;
-using CALTARIXLib.Utilidades.SQL;
-using CALTARIXLib.Utilidades.SQL.Classes;
-using CALTARIXLib.Utilidades.SQL.Comum;
 
 namespace BriveVan.Objetos
 {

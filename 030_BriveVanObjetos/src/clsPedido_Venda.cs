@@ -1,4 +1,3 @@
-using CALTARIX.Base.Campos;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
 using CALTARIX.Funcoes;

@@ -1,4 +1,5 @@
 using CALTARIX;
+using Exceptions = CALTARIX.Exceptions;
 using System;
 using System.Data;
 
@@ -7,7 +8,7 @@ namespace BriveVan.Objetos
     /// <summary>
     /// Classe responsável pelo o acesso de dados da tabela "Ramo de atividade" "sd_ramo_atividade"
     /// </summary>
-    public class clsRamo_Atividade : CALTARIX.ClasseBase
+    public class clsRamo_Atividade : ClasseBase
     {
         /// <summary>
         /// ID principal da classe

@@ -1,4 +1,5 @@
 using CALTARIX;
+using Exceptions = CALTARIX.Exceptions;
 using System;
 using System.Data;
 
@@ -7,7 +8,7 @@ namespace BriveVan.Objetos
     /// <summary>
     /// Classe responsável pelo o acesso de dados da tabela "Região" "sd_regiao"
     /// </summary>
-    public class clsRegiao : CALTARIX.ClasseBase
+    public class clsRegiao : ClasseBase
     {
         /// <summary>
         /// ID principal da classe

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using CALTARIX.Extensions;
 using CALTARIX.Exceptions;
-using CALTARIX.DB.Extensions;
 
 namespace BriveVan.Objetos
 {

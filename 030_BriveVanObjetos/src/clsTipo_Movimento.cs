@@ -1,5 +1,4 @@
 using CALTARIX.Extensions;
-using CALTARIX.DB.Extensions;
 using System.Data;
 
 namespace BriveVan.Objetos

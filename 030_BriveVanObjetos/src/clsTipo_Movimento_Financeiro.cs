@@ -6,7 +6,6 @@ using System.Text;
 using CALTARIX;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
-using BriveVan.Objetos.Sessoes;
 
 namespace BriveVan.Objetos
 {

@@ -10,7 +10,7 @@ namespace BriveVan.Objetos
     /// <summary>
     /// Classe que representa um item movimentado no estoque, como uma dada quantidade de um produto entrando em um Almoxarifado
     /// </summary>
-    public class clsTransacao_Estoque_Item : CALTARIX.ClasseBase
+    public class clsTransacao_Estoque_Item : ClasseBase
     {
         /// <summary>
         /// Tipo enumerado dos tipos de movimentações possíveis de um item de transação de estoque

@@ -10,7 +10,7 @@ namespace BriveVan.Objetos
     /// Classe que representa uma Transportadora no Sistema
     /// </summary>
 
-    public class clsTransportadora : CALTARIX.ClasseBase
+    public class clsTransportadora : ClasseBase
     {
         #region Propriedades
         /// <summary>

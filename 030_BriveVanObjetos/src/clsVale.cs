@@ -3,7 +3,6 @@ using CALTARIX.Exceptions;
 using System;
 using System.Data;
 using CALTARIX.Extensions;
-using QueryStringMapper.Attributes;
 
 namespace BriveVan.Objetos
 {

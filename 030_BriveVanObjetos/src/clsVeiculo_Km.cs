@@ -3,7 +3,6 @@ using System.Data;
 using CALTARIX;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
-using QueryStringMapper.Attributes;
 
 namespace BriveVan.Objetos
 {

@@ -2,14 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using CALTARIX.Extensions;
-using CALTARIXLib;
-using CALTARIXLib.DB;
-using CALTARIXLib.DB.OleDb;
-using CALTARIXLib.DB.SqlServer;
+using BriveVan.Objetos;
 using CALTARIX.Exceptions.IO;
 using BriveVan.Global;
 using BriveVan.Objetos.Repositorio;
-using CALTARIXLib.Extensions;
 
 
 namespace CALTARIX.IO

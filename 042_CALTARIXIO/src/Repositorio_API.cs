@@ -3,7 +3,6 @@ using CALTARIX.Exceptions.IO;
 using CALTARIX.Extensions;
 using BriveVan.Global;
 using BriveVan.Objetos.Repositorio;
-using CALTARIXLib.Standard;
 
 namespace CALTARIX.IO
 {

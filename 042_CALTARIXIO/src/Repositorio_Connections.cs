@@ -2,7 +2,6 @@ using CALTARIX.Exceptions;
 using CALTARIX.Exceptions.IO;
 using CALTARIX.Extensions;
 using BriveVan.Global;
-using CALTARIXLib.Standard;
 using System;
 
 namespace CALTARIX.IO

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using EVRANO;
-using CALTARIXLib;
 using CALTARIX.Exceptions;
 
 namespace BriveVan.Objetos

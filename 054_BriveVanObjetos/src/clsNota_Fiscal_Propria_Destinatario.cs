@@ -150,7 +150,7 @@ namespace BriveVan.Objetos
     {
       myEndereco = new clsEndereco(objSessao, sString_Conexao);
     }
-    public clsNota_Fiscal_Propria_Destinatario(clsSessao objSessao, EVRANO.ConexaoSqlClient objConexao)
+    public clsNota_Fiscal_Propria_Destinatario(clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao)
     {
       myEndereco = new clsEndereco(objSessao, objConexao);
     }

@@ -1,6 +1,5 @@
 using EVRANO;
 using CALTARIX.Exceptions;
-using CALTARIX.Lib.Status.Objetos;
 using CALTARIX.Std.Extensions;
 using System;
 using System.Data;

@@ -48,7 +48,7 @@ namespace BriveVan.Objetos
             myEndereco = new clsEndereco(objSessao, sString_Conexao);
         }
 
-        public clsNota_Fiscal_Propria_Entrega(clsSessao objSessao, EVRANO.ConexaoSqlClient objConexao)
+        public clsNota_Fiscal_Propria_Entrega(clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao)
         {
             myEndereco = new clsEndereco(objSessao, objConexao);
         }

@@ -247,8 +247,8 @@ namespace CALTARIX.Winforms.Componentes {
             myTipo_Validacao = eTipo_Validacao.Validar_e_Exibir_Mensagem;
         private string
             myMensagem_de_Erro = string.Empty;
-        private DXErrorProvider.ErrorType
-            myTipo_Erro = DXErrorProvider.ErrorType.Information;
+        private DevExpress.XtraEditors.DXErrorProvider.ErrorType
+            myTipo_Erro = DevExpress.XtraEditors.DXErrorProvider.ErrorType.Information;
         private System.Windows.Forms.ErrorIconAlignment
             myPosicao_Icone_Erro = System.Windows.Forms.ErrorIconAlignment.MiddleRight;
         /// <summary>

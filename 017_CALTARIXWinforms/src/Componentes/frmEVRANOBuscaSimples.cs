@@ -9,7 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using EVRANO;
-using EVRANO.Funcoes.BancoDados;
+using static EVRANO.Funcoes.BancoDados;
 
 namespace CALTARIX.Winforms.Componentes
 {

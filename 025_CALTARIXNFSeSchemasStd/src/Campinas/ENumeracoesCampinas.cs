@@ -4,7 +4,9 @@ namespace CALTARIX.NFSe.Schemas.Std.Campinas {
 	/// </summary>
 	public enum eTipDeRecolhimento {
 		A_Receber = 1,
-		Retido_Na_Fonte = 2
+		Retido_Na_Fonte = 2,
+		// The names 030 Nfse/clsNfse_Campinas_V203.2.cs uses for the same values.
+		A_RECOLHER = A_Receber
 	}
 
 	/// <summary>

@@ -14,7 +14,9 @@ namespace CALTARIX.NFSe.Schemas.Std.Chapeco {
 		isencao = 3,
 		imune = 4,
 		exigibilidade_suspensa_por_decisao_judicial = 5,
-		exigibilidade_suspensa_por_procedimento_administrativo = 6
+		exigibilidade_suspensa_por_procedimento_administrativo = 6,
+		// The names 030 Nfse/clsNFSe_Chapeco.cs uses for the same values.
+		Um = 1
 	}
 
 	public enum eRegimeEspecialTributacao {
@@ -24,12 +26,17 @@ namespace CALTARIX.NFSe.Schemas.Std.Chapeco {
 		sociedade_de_profissionais = 3,
 		cooperativa = 4,
 		microempresario_individual_MEI = 5,
-		microempresario_e_empresa_de_pequeno_porte_ME_EPP = 6
+		microempresario_e_empresa_de_pequeno_porte_ME_EPP = 6,
+		// The names 030 Nfse/clsNFSe_Chapeco.cs uses for the same values.
+		Seis = 6
 	}
 
 	public enum eSimNao {
 		sim = 1,
-		nao = 2
+		nao = 2,
+		// The names 030 Nfse/clsNFSe_Chapeco.cs uses for the same values.
+		Um = sim,
+		Dois = nao
 	}
 
 	public enum eSituacaoLoteRps {
@@ -44,7 +51,9 @@ namespace CALTARIX.NFSe.Schemas.Std.Chapeco {
 	/// </summary>
 	public enum eStatusRps {
 		normal = 1,
-		cancelado = 1
+		cancelado = 1,
+		// The name 030 Nfse/clsNFSe_Chapeco.cs uses for the same value.
+		Normal = normal
 	}
 
 	public enum eTipDeRecolhimento {
@@ -55,6 +64,8 @@ namespace CALTARIX.NFSe.Schemas.Std.Chapeco {
 	public enum eTipoRps {
 		rps = 1,
 		nota_fiscal_conjugada_Mista = 2,
-		cupom = 3
+		cupom = 3,
+		// The names 030 Nfse/clsNFSe_Chapeco.cs uses for the same values.
+		RPS = rps
 	}
 }

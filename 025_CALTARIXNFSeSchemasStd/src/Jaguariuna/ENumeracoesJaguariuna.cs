@@ -10,7 +10,9 @@ namespace CALTARIX.NFSe.Schemas.Std.Jaguariuna {
 		exportacao = 4,
 		imunidade = 5,
 		exigibilidade_suspensa_por_decisao_judicial = 6,
-		exigibilidade_suspensa_por_procedimento_administrativo = 7
+		exigibilidade_suspensa_por_procedimento_administrativo = 7,
+		// The names 030 Nfse/clsNFSe_Jaguariuna.cs uses for the same values.
+		Um = 1
 	}
 
 	public enum eIndicacaoCpfCnpj {
@@ -25,7 +27,9 @@ namespace CALTARIX.NFSe.Schemas.Std.Jaguariuna {
 		isencao = 3,
 		imune = 4,
 		exigibilidade_suspensa_por_decisao_judicial = 5,
-		exigibilidade_suspensa_por_procedimento_administrativo = 6
+		exigibilidade_suspensa_por_procedimento_administrativo = 6,
+		// The names 030 Nfse/clsNFSe_Jaguariuna.cs uses for the same values.
+		Um = 1
 	}
 
 	public enum eRegimeEspecialTributacao {
@@ -35,18 +39,25 @@ namespace CALTARIX.NFSe.Schemas.Std.Jaguariuna {
 		sociedade_de_profissionais = 3,
 		cooperativa = 4,
 		microempresario_individual_MEI = 5,
-		microempresario_e_empresa_de_pequeno_porte_ME_EPP = 6
+		microempresario_e_empresa_de_pequeno_porte_ME_EPP = 6,
+		// The names 030 Nfse/clsNFSe_Jaguariuna.cs uses for the same values.
+		Seis = 6
 	}
 
 	public enum eResponsavelRetencao {
 		prestador_de_servico = 1,
 		tomador_de_servico = 2,
-		intermediario = 3
+		intermediario = 3,
+		// The names 030 Nfse/clsNFSe_Jaguariuna.cs uses for the same values.
+		Um = 1
 	}
 
 	public enum eSimNao {
 		sim = 1,
-		nao = 2
+		nao = 2,
+		// The names 030 Nfse/clsNFSe_Jaguariuna.cs uses for the same values.
+		Um = sim,
+		Dois = nao
 	}
 
 	/// <summary>
@@ -66,7 +77,9 @@ namespace CALTARIX.NFSe.Schemas.Std.Jaguariuna {
 	/// </summary>
 	public enum eStatusRps {
 		normal = 1,
-		cancelado = 2
+		cancelado = 2,
+		// The name 030 Nfse/clsNFSe_Jaguariuna.cs uses for the same value.
+		Normal = normal
 	}
 
 	public enum eTipDeRecolhimento {
@@ -77,6 +90,8 @@ namespace CALTARIX.NFSe.Schemas.Std.Jaguariuna {
 	public enum eTipoRps {
 		rps = 1,
 		nota_fiscal_conjugada_Mista = 2,
-		cupom = 3
+		cupom = 3,
+		// The names 030 Nfse/clsNFSe_Jaguariuna.cs uses for the same values.
+		Um = rps
 	}
 }

@@ -46,7 +46,7 @@ namespace CALTARIX.NFSe.Schemas.Std.Jaguariuna
 		/// Kept separately from IssRetido and not synchronised with it, so setting one leaves the
 		/// other unchanged.
 		/// </summary>
-		private eTipDeRecolhimento myTipo_Recolhimento = eTipDeRecolhimento.A_Recolher;
+		private eTipDeRecolhimento myTipo_Recolhimento = eTipDeRecolhimento.A_Receber;
 		private string myCodigoCnae = string.Empty;
 		private string myCodigoNbs = string.Empty;
 		private string myCodigoPais = string.Empty;

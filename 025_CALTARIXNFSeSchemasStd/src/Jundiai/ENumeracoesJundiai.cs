@@ -15,7 +15,9 @@ namespace CALTARIX.NFSe.Schemas.Std.Jundiai {
 		isencao = 3,
 		imune = 4,
 		exigibilidade_suspensa_por_decisao_judicial = 5,
-		exigibilidade_suspensa_por_procedimento_administrativo = 6
+		exigibilidade_suspensa_por_procedimento_administrativo = 6,
+		// The names 030 Nfse/clsNFSe_Jundiai.cs uses for the same values.
+		Tributacao_No_Municipio = 1
 	}
 
 	public enum eTsRegimeEspecialTributacao {
@@ -25,12 +27,17 @@ namespace CALTARIX.NFSe.Schemas.Std.Jundiai {
 		sociedade_de_profissionais = 3,
 		cooperativa = 4,
 		microempresario_individual_MEI = 5,
-		microempresario_e_empresa_de_pequeno_porte_ME_EPP = 6
+		microempresario_e_empresa_de_pequeno_porte_ME_EPP = 6,
+		// The names 030 Nfse/clsNFSe_Jundiai.cs uses for the same values.
+		Microempresario_Empresa_Pequeno_Porte = 6
 	}
 
 	public enum eTsSimNao {
 		sim = 1,
-		nao = 2
+		nao = 2,
+		// The names 030 Nfse/clsNFSe_Jundiai.cs uses for the same values.
+		Sim = sim,
+		Nao = nao
 	}
 
 	public enum eTsSituacaoLoteRps {
@@ -45,12 +52,16 @@ namespace CALTARIX.NFSe.Schemas.Std.Jundiai {
 	/// </summary>
 	public enum eTsStatusRps {
 		normal = 1,
-		cancelado = 1
+		cancelado = 1,
+		// The names 030 Nfse/clsNFSe_Jundiai.cs uses for the same values.
+		Normal = normal
 	}
 
 	public enum eTsTipoRps {
 		rps = 1,
 		nota_fiscal_conjugada_Mista = 2,
-		cupom = 3
+		cupom = 3,
+		// The names 030 Nfse/clsNFSe_Jundiai.cs uses for the same values.
+		RPS = rps
 	}
 }

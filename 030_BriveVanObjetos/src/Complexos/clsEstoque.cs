@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using BriveVan.Objetos.Std.Basicos;
 using CALTARIX;
 using CALTARIX.Exceptions;
 

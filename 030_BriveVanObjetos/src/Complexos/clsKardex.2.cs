@@ -1,16 +1,11 @@
 using CALTARIX;
 using CALTARIX.Bancario;
 using CALTARIX.Bancario.CNAB;
-using CALTARIX.Bancario.Retornos;
-using CALTARIX.DAL;
 using CALTARIX.Dominio;
-using CALTARIX.DWS;
-using CALTARIX.ErrosPersonalizados;
 using CALTARIX.Exceptions;
 using CALTARIX.FCI;
 using CALTARIX.NFe;
 using CALTARIX.NFe.Schemas;
-using CALTARIX.NFS;
 using CALTARIX.NFSe;
 using CALTARIX.NFSe.Schemas;
 using CALTARIX.SAT;

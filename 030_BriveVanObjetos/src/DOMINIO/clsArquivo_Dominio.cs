@@ -8,6 +8,7 @@ using System.Globalization;
 using CALTARIX;
 using CALTARIX.Funcoes;
 using CALTARIX.Dominio.Std;
+using Blocos_Entrada = CALTARIX.Dominio.Std.Blocos_Entrada;
 using CALTARIX.SPED.Std;
 
 namespace BriveVan.Objetos.DOMINIO

@@ -7,7 +7,6 @@ using BriveVan.Objetos;
 
 using CALTARIX.Extensions;
 using System.Drawing.Imaging;
-using CALTARIX.DataConverter;
 using System.Data.SqlTypes;
 using CALTARIX.Exceptions;
 using System.Security.Cryptography;

@@ -7,14 +7,14 @@ using System.Data;
 
 namespace BriveVan.Objetos.Inventario
 {
-    [BriveVan.CALTARIX_TabelaMetadado("Inventory", "inve_pkey", true)]
+    [CALTARIX_TabelaMetadado("Inventory", "inve_pkey", true)]
     public class clsInventario : ClasseBaseV2<clsInventario>
     {
         public string Pkey { get; set; } = string.Empty;
         /// <summary>
         /// Identificador numério númerico sequencial.
         /// </summary>
-        [BriveVan.CALTARIX_CampometaDado("inve_id")]
+        [CALTARIX_CampometaDado("inve_id")]
         public int ID{ get; set; } = int.MinValue;
         /// <summary>
         /// Indica se o inventário já foi processado no controle de estoque.
@@ -554,7 +554,7 @@ namespace BriveVan.Objetos.Inventario
         /// <summary>
         /// Registra uma contagem na tabela EVRANO_Contagem_Inventario_Log, caso ja exista o registro na Processamento para o produto naquela data, a quantidade eh somada; 
         /// </summary>
-        public void Registrar_Contagem_Soma(clsUsuario objUsuario, eInventario_Contagem eContagem, Produto.clsProduto objProduto, DateTime dData_Contagem, decimal dQuantidade, decimal dCusto, string sHistorico, string sLocalizacao)
+        public void Registrar_Contagem_Soma(clsUsuario objUsuario, eInventario_Contagem eContagem, clsProduto objProduto, DateTime dData_Contagem, decimal dQuantidade, decimal dCusto, string sHistorico, string sLocalizacao)
         {
             Stored_Procedure Sp = new Stored_Procedure("sp_EVRANO_clsInventario_Registrar_Contagem_Soma");
 

@@ -3,7 +3,7 @@ using System;
 namespace BriveVan.Objetos.Inventario
 {
     
-    public class clsInventario_Contagem_1 : CALTARIX.ClasseBase
+    public class clsInventario_Contagem_1 : ClasseBase
     {
         #region Atributos
 
@@ -185,15 +185,15 @@ namespace BriveVan.Objetos.Inventario
 
         #region Construtores
 
-            public clsInventario_Contagem_1(CALTARIX.clsSessao objSessao) : base(objSessao)
+            public clsInventario_Contagem_1(clsSessao objSessao) : base(objSessao)
             {
             }
 
-            public clsInventario_Contagem_1(CALTARIX.clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
+            public clsInventario_Contagem_1(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
             {
             }
 
-            public clsInventario_Contagem_1(CALTARIX.clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao)
+            public clsInventario_Contagem_1(clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao)
             {
             }
 

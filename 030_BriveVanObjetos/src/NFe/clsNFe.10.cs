@@ -1,7 +1,6 @@
+using static CALTARIX.ConexaoSqlClient;
 using System;
 using System.Data;
-using CALTARIX.ConexaoSqlClient;
-using CALTARIX.NFe.Objetos;
 using CALTARIX.Funcoes;
 using CALTARIX.Extensions;
 

@@ -7,8 +7,6 @@ using System;
 using System.Net.Security;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using Atmos;
-using Atmos.FCI;
 using System.Xml.Serialization;
 using CALTARIX.NFe.Schemas.Std.PL_010b_NT2025_002_v1_20;
 using CALTARIX.Bancario.Std; //cnab

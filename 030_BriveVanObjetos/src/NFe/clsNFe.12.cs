@@ -1,10 +1,10 @@
+using static CALTARIX.ConexaoSqlClient;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using CALTARIX;
 using CALTARIX.Funcoes;
 using CALTARIX.Extensions;
-using CALTARIX.ConexaoSqlClient;
 using CALTARIX.Exceptions;
 using CALTARIX.NFe;
 using CALTARIX.NFe.Schemas.Std.PL_010e_v1_02;

@@ -19,7 +19,7 @@ using CALTARIX.Exceptions.Std;
 
 namespace BriveVan.Objetos.NFe
 {
-    public class clsNFe : ClasseBase
+    public partial class clsNFe : ClasseBase
     {
         #region "Métodos"
 

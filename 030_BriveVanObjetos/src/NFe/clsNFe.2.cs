@@ -1,13 +1,11 @@
+using static CALTARIX.ConexaoSqlClient;
 using System;
 using System.Data;
 using CALTARIX;
 using CALTARIX.Funcoes;
 using CALTARIX.Exceptions;
-using CALTARIX.Timer;
 using Microsoft.Data.SqlClient;
 using Chilkat;
-using BriveVan.Entidades;
-using CALTARIX.ConexaoSqlClient;
 using System.Linq;
 
 namespace BriveVan.Objetos.NFe

@@ -3,7 +3,7 @@ using System.Linq;
 
 namespace BriveVan.Objetos.NFe
 {
-    public class clsNFe : ClasseBase
+    public partial class clsNFe : ClasseBase
     {
         /// <summary>
         /// Writes every infNFe row of the dataset as an XML document at sFile_Path, encoded as

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 
 using CALTARIX.Funcoes;
-using CALTARIX.DbMemory;
 
 namespace BriveVan.Objetos.NFe
 {

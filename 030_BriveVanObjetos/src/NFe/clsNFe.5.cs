@@ -14,7 +14,7 @@ namespace BriveVan.Objetos.NFe
     /// clsNFE
     /// </summary>
 
-    public class clsNFe : ClasseBase
+    public partial class clsNFe : ClasseBase
     {
         /// <summary>
         /// Fills the NF-e 4.00 DataSet from the invoice and the row of the stored procedure.

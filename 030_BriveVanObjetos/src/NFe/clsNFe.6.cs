@@ -1,3 +1,5 @@
+using static CALTARIX.ConexaoSqlClient;
+using static CALTARIX.Criptografia;
 using System;
 using System.Data;
 using System.Linq;
@@ -5,36 +7,13 @@ using System.Xml.Schema;
 using System.Xml.Serialization;
 
 using CALTARIX;
-using CALTARIX.ConexaoSqlClient;
 using CALTARIX.Funcoes;
-using CALTARIX.Criptografia;
-using CALTARIX.Compactador;
-using CALTARIX.CertificadoDigital;
-using CALTARIX.WS.NFe;
-using CALTARIX.WS.NFSe;
-using CALTARIX.WS.ManifestacaoDestinatarioNFe;
-using CALTARIX.WS.NFeDistribuicao;
-using CALTARIX.Objetos;
-using CALTARIX.WS.ConsultaProtocolo;
 
-using BriveVan.Objetos.General;
-using BriveVan.Opcao_Servico.WebService.NFe;
-using BriveVan.Objetos.Metodos;
-using BriveVan.Objetos.Logistica._Pedidos;
 using BriveVan.Objetos.SPED;
-using BriveVan.Objetos.SPED.EFD_Contribuicoes;
-using BriveVan.Objetos.SPED.EFD_Contribuicoes.Tabelas;
-using BriveVan.Objetos.SPED.EFD_Fiscal;
-using BriveVan.Objetos.SPED.EFD_Fiscal.Tabelas;
-using BriveVan.Objetos.CupomFiscal.Externo;
-using BriveVan.Opcao_Servico.NFSe;
-using BriveVan.Objetos.General.Parametro;
-using BriveVan.Objetos.Cobranca;
-using BriveVan.Objetos.Compra.NFe.NFe_Producao_Guarulhos;
 
 namespace BriveVan.Objetos.NFe
 {
-    public class clsNFe : ClasseBase
+    public partial class clsNFe : ClasseBase
     {
         public bool Gerar_Dataset_NFe_v400_pl_009_V4_NT_2016_002_v1_50(clsNota_Fiscal_Propria objNota_Fiscal, out pl_009_V4_NT_2016_002_v1_50.NewDataSet dsNFe_400_pl_009_V4_NT_2016_002_v1_50, out clsChave_Acesso objChave_Acesso)
         {

@@ -12,7 +12,7 @@ namespace BriveVan.Objetos.NFe
     /// Uses the myConexao connection inherited from ClasseBase for the stored procedure, the
     /// parameter lookups and the server clock.
     /// </summary>
-    public class clsNFe : ClasseBase
+    public partial class clsNFe : ClasseBase
     {
         /// <summary>
         /// Fills the typed NF-e 4.00 data set for one issued invoice and hands back the access key

@@ -1,24 +1,16 @@
 using System;
 using System.Data;
 using CALTARIX;
-using CALTARIX.Bancario.CNAB.Std.SantanderBrasil;
 using CALTARIX.Extensions;
-using CALTARIX.Fiscal.In;
 using CALTARIX.Funcoes;
-using CALTARIX.Funcoes.DateTime;
-using CALTARIX.Missive;
 using CALTARIX.NFe.Schemas.Std.Inutilizacao;
-using CALTARIX.NFe.Schemas.Std.Retornos;
-using CALTARIX.Objetos;
-using CALTARIX.Sintegra.Ret;
-using CALTARIXLib.Objetos.Clientes;
 
 namespace BriveVan.Objetos.NFe
 {
     /// <summary>
     /// Classe exclusiva de dados relacionados a NFe.
     /// </summary>
-    public class clsNFe : ClasseBase
+    public partial class clsNFe : ClasseBase
     {
         public clsNFe(clsSessao objSessao, string sString_Conexao)
             : base(objSessao, sString_Conexao)

@@ -1,7 +1,6 @@
 using System;
 
 using CALTARIX;
-using CALTARIX.ConEnums;
 using CALTARIX.Funcoes;
 using CALTARIX.NFSe.Schemas.Std;
 using CALTARIX.NFSe.Schemas.Std.Americana;

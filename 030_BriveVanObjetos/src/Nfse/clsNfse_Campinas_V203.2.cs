@@ -2,7 +2,6 @@ using CALTARIX;
 using CALTARIX.Funcoes;
 using CALTARIX.NFSe.Schemas.Campinas;
 using CALTARIX.NFSe.Schemas.Std.Campinas;
-using CALTARIXLib;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,6 +1,5 @@
 using CALTARIX;
 using BriveVan.Objetos;
-using CALTARIX.NFSe.Schemas.SIL;
 using System;
 using System.Xml;
 

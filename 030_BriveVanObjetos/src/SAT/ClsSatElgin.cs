@@ -1,5 +1,4 @@
 using CALTARIX.Funcoes;
-using CALTARIX.Funcoes.Sistema;
 using CALTARIX.SAT.Std.Elgin;
 using System;
 

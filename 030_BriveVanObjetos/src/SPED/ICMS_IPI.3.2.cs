@@ -1,13 +1,8 @@
+using static CALTARIX.SPED.Std.Util;
 using CALTARIX.Exceptions.Std;
 using CALTARIX.Funcoes;
-using CALTARIX.NFe.Schemas.Std.V1_10;
 using CALTARIX.SPED.Std;
 using CALTARIX.SPED.Std.ICMS_IPI;
-using CALTARIX.SPED.Std.Sci;
-using CALTARIX.SPED.Std.Util;
-using BriveVan.BD.Fiscal;
-using BriveVan.Complemento.Caixa;
-using BriveVan.Nfe.Saida;
 using System;
 using System.Data;
 using System.Text;

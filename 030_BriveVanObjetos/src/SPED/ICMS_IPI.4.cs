@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Text;
 using CALTARIX;
+using Funcoes = CALTARIX.Funcoes;
 using CALTARIX.Funcoes;
 
 namespace BriveVan.Objetos.SPED

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 
 using CALTARIX;
+using Funcoes = CALTARIX.Funcoes;
 using CALTARIX.SPED.Std;
 using SPED_ICMS_IPI = CALTARIX.SPED.Std.ICMS_IPI;
 

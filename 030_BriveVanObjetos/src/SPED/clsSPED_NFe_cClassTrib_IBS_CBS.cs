@@ -180,8 +180,8 @@ namespace BriveVan.Objetos.SPED
 
             ind_gMonoDif = Convert.ToBoolean(drwQry["cltrib_ind_gMonoDif"]);
             Credito_Para = drwQry["cltrib_credito_para"].ToString();
-            Data_Inicio_Vigencia = drwQry.CALTARIX_GetValueOrDefault<DateTime>("cltrib_dIniVig");
-            Data_Fim_Vigencia = drwQry.CALTARIX_GetValueOrDefault<DateTime>("cltrib_dFimVig");
+            Data_Inicio_Vigencia = drwQry.CALTARIX_GetValueOrDefault<DateTime>("cltrib_dIniVig", default);
+            Data_Fim_Vigencia = drwQry.CALTARIX_GetValueOrDefault<DateTime>("cltrib_dFimVig", default);
             Data_Atualizacao = Convert.ToDateTime(drwQry["cltrib_DataAtualizacao"]);
 
             myCltrib_cstic_id = drwQry["cltrib_cstic_id"].ToString();

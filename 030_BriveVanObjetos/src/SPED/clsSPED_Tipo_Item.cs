@@ -1,8 +1,8 @@
+using static CALTARIX.SPED.Std.Util;
 using System.Data;
 using CALTARIX;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
-using CALTARIX.SPED.Std.Util;
 
 namespace BriveVan.Objetos.SPED
 {
@@ -17,7 +17,7 @@ namespace BriveVan.Objetos.SPED
         /// <summary>
         /// Only the exact strings "00" to "10" map to a specific type. Anything else, including
         /// "7", " 07", lower-case variants or an empty string, gives Outras. For example, "07"
-        /// gives MaterialDeUsoEConsumo, while "7" gives Outras.
+        /// gives Material_de_Uso_e_Consumo, while "7" gives Outras.
         /// </summary>
         public eTIPO_ITEM Tipo
         {
@@ -25,47 +25,47 @@ namespace BriveVan.Objetos.SPED
             {
                 if (myID == "00")
                 {
-                    return eTIPO_ITEM.Medicamentos;
+                    return eTIPO_ITEM.Mercadoria_para_Revenda;
                 }
                 else if (myID == "01")
                 {
-                    return eTIPO_ITEM.MateriaPrima;
+                    return eTIPO_ITEM.Materia_Prima;
                 }
                 else if (myID == "02")
                 {
-                    return eTIPO_ITEM.EmbalagensESiliagem;
+                    return eTIPO_ITEM.Embalagem;
                 }
                 else if (myID == "03")
                 {
-                    return eTIPO_ITEM.ProdutoEmProcesso;
+                    return eTIPO_ITEM.Produto_em_Processo;
                 }
                 else if (myID == "04")
                 {
-                    return eTIPO_ITEM.ProdutoAcabado;
+                    return eTIPO_ITEM.Produto_Acabado;
                 }
                 else if (myID == "05")
                 {
-                    return eTIPO_ITEM.SubProduto;
+                    return eTIPO_ITEM.Subproduto;
                 }
                 else if (myID == "06")
                 {
-                    return eTIPO_ITEM.ProdutoIntermerdiario;
+                    return eTIPO_ITEM.Produto_Intermediario;
                 }
                 else if (myID == "07")
                 {
-                    return eTIPO_ITEM.MaterialDeUsoEConsumo;
+                    return eTIPO_ITEM.Material_de_Uso_e_Consumo;
                 }
                 else if (myID == "08")
                 {
-                    return eTIPO_ITEM.AtivoImobilizado;
+                    return eTIPO_ITEM.Ativo_Imobilizado;
                 }
                 else if (myID == "09")
                 {
-                    return eTIPO_ITEM.ServicosEmAmbienteFiscal;
+                    return eTIPO_ITEM.Servicos;
                 }
                 else if (myID == "10")
                 {
-                    return eTIPO_ITEM.OutrosInsumos;
+                    return eTIPO_ITEM.Outros_Insumos;
                 }
 
                 return eTIPO_ITEM.Outras;

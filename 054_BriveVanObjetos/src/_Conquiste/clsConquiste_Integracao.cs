@@ -1,10 +1,9 @@
+using static CALTARIX.Criptografia;
 using System;
 using CALTARIX.Exceptions;
 using CALTARIX.Std.Extensions;
-using CALTARIX.Criptografia;
 using System.Data;
 using EVRANO;
-using CALTARIX.Financeiros;
 
 namespace BriveVan.Objetos._Conquiste
 {

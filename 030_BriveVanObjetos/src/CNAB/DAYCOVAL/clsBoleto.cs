@@ -4,21 +4,21 @@ using CALTARIX.Bancario.CNAB.Std.DAYCOVAL;
 namespace BriveVan.Objetos.CNAB.DAYCOVAL
 {
     /// <summary>
-    /// Static entry points for DAYCOVAL slips. Each call builds its own Boleto from the given
+    /// Static entry points for DAYCOVAL slips. Each call builds its own Boleto_Daycoval from the given
     /// parameters, so nothing is kept between the barcode and digit-line calls.
     /// </summary>
     public class clsBoleto
     {
         public static String Codigo_Barra(Boleto_Parametro objBoletoParametro)
         {
-            Boleto B = new Boleto(objBoletoParametro);
+            Boleto_Daycoval B = new Boleto_Daycoval(objBoletoParametro);
             String Codigo = B.Codigo_Barras();
             return Codigo;
         }
 
         public static String Briridor_Digitavel(Boleto_Parametro objBoletoParametro)
         {
-            Boleto B = new Boleto(objBoletoParametro);
+            Boleto_Daycoval B = new Boleto_Daycoval(objBoletoParametro);
             String Codigo = B.Briridor_Digitavel();
             return Codigo;
         }

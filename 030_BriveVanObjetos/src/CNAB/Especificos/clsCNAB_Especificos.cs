@@ -1,12 +1,12 @@
 using CALTARIX;
-using CAIXA = CALTARIX.Bancario.CNAB.Std.CAIXA.C240;
-using SICOOB = CALTARIX.Bancario.CNAB.Std.SICOOB.C240;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 
 namespace BriveVan.Objetos.CNAB.Especificos
 {
+    using CAIXA = CALTARIX.Bancario.CNAB.Std.CAIXA.C240;
+    using SICOOB = CALTARIX.Bancario.CNAB.Std.SICOOB.C240;
     public static class clsCNAB_Especificos
     {
         private static readonly List<Especifico_Sicoob_240> lstSicoob_240 = new List<Especifico_Sicoob_240>();
@@ -43,7 +43,7 @@ namespace BriveVan.Objetos.CNAB.Especificos
                 Origem = "Alteração Renterel de 25/08/2021 (juros a partir do vencimento + 1); protesto retirado a pedido do Teobaldo em 13/08/2021",
                 Remessa_Juros = (objSeg_P, objTitulo) => //JUROS
                 {
-                    objSeg_P.Juros_Mora_Codigo = SICOOB.clsTipos_Enum.eCodigo_Juros_Mora.Valor_OU_Percentual;
+                    objSeg_P.Juros_Mora_Codigo = SICOOB.clsTipos_Enum.eCodigo_Juros_Mora.Valor_Por_dia;
                     // Interest starts the day after the original due date, whatever the current
                     // due date is.
                     objSeg_P.Juros_Data_Mora = objTitulo.Vencimento_Original.AddDays(1); //VENCIMENTO + 1
@@ -53,8 +53,8 @@ namespace BriveVan.Objetos.CNAB.Especificos
                 },
                 Remessa_Multa = (objSeg_R, objTitulo) => //MULTA
                 {
-                    objSeg_R.Multa_Codigo = SICOOB.clsTipos_Enum.eCodigo_Multa.SemMulta;
-                    // With SemMulta, the date is MinValue and the value is zero.
+                    objSeg_R.Multa_Codigo = SICOOB.clsTipos_Enum.eCodigo_Multa.Isento;
+                    // With Isento, the date is MinValue and the value is zero.
                     objSeg_R.Multa_Data = DateTime.MinValue;
                     objSeg_R.Multa_Valor = 0;
                 },
@@ -81,7 +81,7 @@ namespace BriveVan.Objetos.CNAB.Especificos
                 Origem = "Protesto em 10 dias corridos a pedido da Silvana em 02/05/2023",
                 Remessa_Juros = (objSeg_P, objTitulo) => //JUROS
                 {
-                    objSeg_P.Juros_Mora_Codigo = SICOOB.clsTipos_Enum.eCodigo_Juros_Mora.Valor_OU_Percentual;
+                    objSeg_P.Juros_Mora_Codigo = SICOOB.clsTipos_Enum.eCodigo_Juros_Mora.Valor_Por_dia;
                     objSeg_P.Juros_Data_Mora = objTitulo.Vencimento_Original.AddDays(1); //VENCIMENTO + 1
                     // 0.033% of 1,234.56 is 0.4074048, stored here without rounding. The message
                     // line rounds it to two decimals.
@@ -89,8 +89,8 @@ namespace BriveVan.Objetos.CNAB.Especificos
                 },
                 Remessa_Protesto = objSeg_P => //PROTESTO
                 {
-                    objSeg_P.Codigo_Protesto = SICOOB.clsTipos_Enum.eCodigo_Protesto.Dias_Corridos;
-                    objSeg_P.Prazo_Protesto = SICOOB.clsTipos_Enum.ePrazo_Protesto.Dez;
+                    objSeg_P.Codigo_Protesto = SICOOB.clsTipos_Enum.eCodigo_Protesto.Protestar_Dias_Corridos;
+                    objSeg_P.Prazo_Protesto = SICOOB.clsTipos_Enum.ePrazo_Protesto.Dez_Dias;
                 },
                 Remessa_Mensagens = (objSeg_S, objSeg_P) => //MENSAGEM
                 {
@@ -127,13 +127,13 @@ namespace BriveVan.Objetos.CNAB.Especificos
                 Origem = "Remessa e boleto do conector",
                 Remessa_Juros = (objSeg_P, objTitulo) => //JUROS
                 {
-                    objSeg_P.Juros_Mora_Codigo = SICOOB.clsTipos_Enum.eCodigo_Juros_Mora.Valor_OU_Percentual;
+                    objSeg_P.Juros_Mora_Codigo = SICOOB.clsTipos_Enum.eCodigo_Juros_Mora.Valor_Por_dia;
                     objSeg_P.Juros_Data_Mora = objTitulo.Vencimento_Original.AddDays(1); //VENCIMENTO + 1
                     objSeg_P.Juros_Mora = 0.1m * objSeg_P.Valor_Titulo / 100; //JUROS
                 },
                 Remessa_Multa = (objSeg_R, objTitulo) => //MULTA
                 {
-                    objSeg_R.Multa_Codigo = SICOOB.clsTipos_Enum.eCodigo_Multa.SemMulta;
+                    objSeg_R.Multa_Codigo = SICOOB.clsTipos_Enum.eCodigo_Multa.Isento;
                     objSeg_R.Multa_Data = DateTime.MinValue;
                     objSeg_R.Multa_Valor = 3;
                 },
@@ -166,13 +166,13 @@ namespace BriveVan.Objetos.CNAB.Especificos
                 Origem = "Alteração Renterel de 25/08/2021 (juros a partir do vencimento + 1)",
                 Remessa_Juros = (objSeg_P, objTitulo) => //JUROS
                 {
-                    objSeg_P.Juros_Mora_Codigo = SICOOB.clsTipos_Enum.eCodigo_Juros_Mora.Valor_OU_Percentual;
+                    objSeg_P.Juros_Mora_Codigo = SICOOB.clsTipos_Enum.eCodigo_Juros_Mora.Valor_Por_dia;
                     objSeg_P.Juros_Data_Mora = objTitulo.Vencimento_Original.AddDays(1); //VENCIMENTO + 1
                     objSeg_P.Juros_Mora = 0.2m * objSeg_P.Valor_Titulo / 100; //JUROS
                 },
                 Remessa_Multa = (objSeg_R, objTitulo) =>
                 {
-                    objSeg_R.Multa_Codigo = SICOOB.clsTipos_Enum.eCodigo_Multa.SemMulta;
+                    objSeg_R.Multa_Codigo = SICOOB.clsTipos_Enum.eCodigo_Multa.Isento;
                     objSeg_R.Multa_Data = DateTime.MinValue;
                     objSeg_R.Multa_Valor = 0;
                 },
@@ -197,7 +197,7 @@ namespace BriveVan.Objetos.CNAB.Especificos
                 Origem = "Remessa e boleto do conector",
                 Remessa_Juros = (objSeg_P, objTitulo) => //JUROS
                 {
-                    objSeg_P.Juros_Mora_Codigo = SICOOB.clsTipos_Enum.eCodigo_Juros_Mora.Valor_OU_Percentual;
+                    objSeg_P.Juros_Mora_Codigo = SICOOB.clsTipos_Enum.eCodigo_Juros_Mora.Valor_Por_dia;
                     objSeg_P.Juros_Data_Mora = objTitulo.Vencimento_Original.AddDays(1); //VENCIMENTO + 1
                     objSeg_P.Juros_Mora = 0.033m * objSeg_P.Valor_Titulo / 100; //JUROS
                 },
@@ -231,7 +231,7 @@ namespace BriveVan.Objetos.CNAB.Especificos
                 Leiaute_081 = true,
                 Remessa_Juros = (objSeg_P, objTitulo) => //JUROS
                 {
-                    objSeg_P.Juros_Mora_Codigo = SICOOB.clsTipos_Enum.eCodigo_Juros_Mora.Valor_OU_Percentual;
+                    objSeg_P.Juros_Mora_Codigo = SICOOB.clsTipos_Enum.eCodigo_Juros_Mora.Valor_Por_dia;
                     objSeg_P.Juros_Data_Mora = objTitulo.Vencimento_Original.AddDays(1); //VENCIMENTO + 1
                     objSeg_P.Juros_Mora = 0.2m * objSeg_P.Valor_Titulo / 100; //JUROS
                 },
@@ -265,7 +265,7 @@ namespace BriveVan.Objetos.CNAB.Especificos
                 Leiaute_081 = true,
                 Remessa_Juros = (objSeg_P, objTitulo) => //JUROS
                 {
-                    objSeg_P.Juros_Mora_Codigo = SICOOB.clsTipos_Enum.eCodigo_Juros_Mora.Valor_OU_Percentual;
+                    objSeg_P.Juros_Mora_Codigo = SICOOB.clsTipos_Enum.eCodigo_Juros_Mora.Valor_Por_dia;
                     objSeg_P.Juros_Data_Mora = objTitulo.Vencimento_Original.AddDays(1); //VENCIMENTO + 1
                     objSeg_P.Juros_Mora = 0.25m * objSeg_P.Valor_Titulo / 100; //JUROS
                 },
@@ -303,14 +303,14 @@ namespace BriveVan.Objetos.CNAB.Especificos
                                  Origem = "Remessa do conector",
                                  Remessa_Juros = (objSeg_P, objTitulo) => //JUROS
                                                  {
-                                                     objSeg_P.Juros_Mora_Codigo = CAIXA.clsTipos_Enum.eCodigo_Juros_Mora.Valor_OU_Percentual;
+                                                     objSeg_P.Juros_Mora_Codigo = CAIXA.clsTipos_Enum.eCodigo_Juros_Mora.Valor_Por_dia;
                                                      objSeg_P.Juros_Data_Mora = objTitulo.Vencimento_Original.AddDays(1); //VENCIMENTO + 1
                                                      objSeg_P.Juros_Mora = 0.16m * objSeg_P.Valor_Titulo / 100; //JUROS
                                                  },
                                  Remessa_Protesto = objSeg_P => //PROTESTO
                                                     {
-                                                        objSeg_P.Codigo_Protesto = CAIXA.clsTipos_Enum.eCodigo_Protesto.Dias_Corridos;
-                                                        objSeg_P.Prazo_Protesto = CAIXA.clsTipos_Enum.ePrazo_Protesto.Dez;
+                                                        objSeg_P.Codigo_Protesto = CAIXA.clsTipos_Enum.eCodigo_Protesto.Protestar_Dias_Corridos;
+                                                        objSeg_P.Prazo_Protesto = CAIXA.clsTipos_Enum.ePrazo_Protesto.Dez_Dias;
                                                     },
 
                                  Remessa_Mensagens = objSeg_S =>
@@ -327,7 +327,7 @@ namespace BriveVan.Objetos.CNAB.Especificos
                                  Origem = "Remessa e boleto do conector",
                                  Remessa_Juros = (objSeg_P, objTitulo) =>
                                                  {
-                                                     objSeg_P.Juros_Mora_Codigo = CAIXA.clsTipos_Enum.eCodigo_Juros_Mora.Valor_OU_Percentual;
+                                                     objSeg_P.Juros_Mora_Codigo = CAIXA.clsTipos_Enum.eCodigo_Juros_Mora.Valor_Por_dia;
                                                      // Unlike the other entries, interest here starts on
                                                      // the current due date, not the day after the
                                                      // original one. 0.9% of 1,000.00 gives 9.00.

@@ -1,15 +1,9 @@
-using BriveVan.Tipos;
 using BriveVan.Objetos;
 
-using CALTARIX.Enumeradores;
-using CALTARIX.Comercial.Produto;
 
 using CALTARIX.Extensions;
 
-using CALTARIX.Estoque.Std;
-using CALTARIX.Financeiro;
 
-using EComercial = CALTARIX.Comercial.Std;
 
 using CALTARIX.Bancario.CNAB.Std.INTER;
 

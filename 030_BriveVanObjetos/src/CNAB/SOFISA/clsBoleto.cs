@@ -4,21 +4,21 @@ using System;
 namespace BriveVan.Objetos.CNAB.SOFISA
 {
     /// <summary>
-    /// Static entry points for SOFISA slips. Each call builds its own Boleto from the given
+    /// Static entry points for SOFISA slips. Each call builds its own Boleto_Sofisa from the given
     /// parameters, so nothing is kept between the barcode and digit-line calls.
     /// </summary>
     public class clsBoleto
     {
         public static String Codigo_Barra(Boleto_Parametro objBoletoParametro)
         {
-            Boleto B = new Boleto(objBoletoParametro);
+            Boleto_Sofisa B = new Boleto_Sofisa(objBoletoParametro);
             String Codigo = B.Codigo_Barras();
             return Codigo;
         }
 
         public static String Briridor_Digitavel(Boleto_Parametro objBoletoParametro)
         {
-            Boleto B = new Boleto(objBoletoParametro);
+            Boleto_Sofisa B = new Boleto_Sofisa(objBoletoParametro);
             String Codigo = B.Briridor_digitavel();
             return Codigo;
         }

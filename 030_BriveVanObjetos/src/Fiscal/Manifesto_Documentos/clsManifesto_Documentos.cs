@@ -1,5 +1,4 @@
 using CALTARIX.Exceptions;
-using BriveVan.Objetos.Dominio.Filiais;
 using System;
 using System.Data;
 using System.Diagnostics;

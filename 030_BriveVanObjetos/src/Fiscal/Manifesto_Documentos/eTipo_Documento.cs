@@ -1,7 +1,3 @@
-using CALTARIXLib.Std;
-using CALTARIX_XML.Utilitarios.Std;
-using BriveVan.Objetos.Fiscal.NFSeNacional.Schemas.Dominio.Valor;
-using BriveVan.Objetos.Servico;
 using System.Dynamic;
 namespace BriveVan.Objetos.Fiscal.Manifesto_Documentos
 {

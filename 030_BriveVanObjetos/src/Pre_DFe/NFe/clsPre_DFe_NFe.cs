@@ -4,9 +4,6 @@ using System.Data;
 using CALTARIX;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
-using BriveVan.Objetos.Cobranca.Std;
-using BriveVan.Objetos.Custom.Especifico.DataSnap;
-using BriveVan.Objetos.Obsoletos;
 
 namespace BriveVan.Objetos.Pre_DFe.NFe
 {

@@ -110,9 +110,9 @@ namespace BriveVan.Objetos.Pre_DFe.NFe
 
         public string nFCI { get; set; } = string.Empty;
 
-        public clsPre_DFe_NFe_Det_Prod(CALTARIX.clsSessao objSessao) : base(objSessao) { }
-        public clsPre_DFe_NFe_Det_Prod(CALTARIX.clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao) { }
-        public clsPre_DFe_NFe_Det_Prod(CALTARIX.clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }
+        public clsPre_DFe_NFe_Det_Prod(clsSessao objSessao) : base(objSessao) { }
+        public clsPre_DFe_NFe_Det_Prod(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao) { }
+        public clsPre_DFe_NFe_Det_Prod(clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }
 
         public bool Carregar()
         {
@@ -301,9 +301,9 @@ namespace BriveVan.Objetos.Pre_DFe.NFe
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
         private decimal myQuantidade = 0;
 
-        public clsPre_DFe_NFe_Det_Prod_Lotes(CALTARIX.clsSessao objSessao) : base(objSessao) { }
-        public clsPre_DFe_NFe_Det_Prod_Lotes(CALTARIX.clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao) { }
-        public clsPre_DFe_NFe_Det_Prod_Lotes(CALTARIX.clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }
+        public clsPre_DFe_NFe_Det_Prod_Lotes(clsSessao objSessao) : base(objSessao) { }
+        public clsPre_DFe_NFe_Det_Prod_Lotes(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao) { }
+        public clsPre_DFe_NFe_Det_Prod_Lotes(clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }
 
         public bool Carregar()
         {

@@ -1,6 +1,4 @@
 using CALTARIX;
-using BriveVan.Base;
-using BriveVan.Dados;
 using System;
 using System.Collections.Generic;
 using System.Data;

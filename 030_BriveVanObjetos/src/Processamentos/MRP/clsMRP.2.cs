@@ -1,6 +1,4 @@
 using CALTARIX;
-using CALTARIX.Dominio.Comercial;
-using CALTARIX.Dominio.Estoque;
 using System;
 using System.Data;
 using System.Collections.Generic;

@@ -3,6 +3,7 @@ using System.Data;
 using System.Text;
 
 using CALTARIX;
+using Funcoes = CALTARIX.Funcoes;
 using CALTARIX.Funcoes;
 
 namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES

@@ -4,7 +4,6 @@ using CALTARIX.Bancario.CNAB.Std.CAIXA;
 using CALTARIX.Bancario.CNAB.Std.CAIXA.C240;
 using CALTARIX.Extensions;
 using CALTARIX.Funcoes;
-using CALTARIX.FW;
 using BriveVan.Objetos.CNAB.Especificos;
 using System;
 using System.Collections.Generic;
@@ -67,7 +66,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             clsRemessa_Header_Arquivo objHeader_Arquivo = new clsRemessa_Header_Arquivo();
             objHeader_Arquivo.Controle_Lote = 0;
             objHeader_Arquivo.Controle_Registro = "0";
-            objHeader_Arquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.tppessoaJuridica;
+            objHeader_Arquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
             objHeader_Arquivo.Empresa_Inscricao_Numero = objTitulos[0].Filial.CNPJ;
             objHeader_Arquivo.Empresa_Convenio = "00000000000000000000";
             // The branch string also ends with its check digit. All characters but the last are
@@ -99,7 +98,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             clsRemessa_Header_Lote objHeader_Lote = new clsRemessa_Header_Lote();
             objHeader_Lote.Controle_Registro = "1";
             objHeader_Lote.Controle_Lote = 1;
-            objHeader_Lote.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.tppessoaJuridica;
+            objHeader_Lote.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
             objHeader_Lote.Empresa_Inscricao_Numero = objTitulos[0].Filial.CNPJ;
             objHeader_Lote.Empresa_Codigo_Beneficiario = cd_Beneficiario;
             objHeader_Lote.Empresa_Codigo_Beneficiario_Digito = cd_Beneficiario_dg;
@@ -132,7 +131,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
                 {
                     Sequencia_Registro = iSequencial_Registro++,
                     Segmento = "P",
-                    Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa._01_Remessa_Entrada_Titulos
+                    Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_de_Titulos
                 });
                 objSegmento_P.Controle_Lote = 1;
                 objSegmento_P.Controle_Registro = "3";
@@ -149,18 +148,18 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
                 objSegmento_P.Caracteristica_Cobranca_Carteira = "1";
                 objSegmento_P.Caracteristica_Cobranca_Cadastramento = "1";
                 objSegmento_P.Caracteristica_Cobranca_Documento = "2";
-                objSegmento_P.Caracteristica_Cobranca_Emissao_Boleto = clsTipos_Enum.eIdentificacao_Emissao_Boleto._2_Sem_Entrega;
-                objSegmento_P.Caracteristica_Cobranca_Distrib_Boleto = clsTipos_Enum.eIdentificacao_Distribuicao_Boleto._0_PorConta_DoSacado;
+                objSegmento_P.Caracteristica_Cobranca_Emissao_Boleto = clsTipos_Enum.eIdentificacao_Emissao_Boleto.Beneficiario_Emite;
+                objSegmento_P.Caracteristica_Cobranca_Distrib_Boleto = clsTipos_Enum.eIdentificacao_Distribuicao_Boleto.Postagem_pelo_Beneficiário;
                 objSegmento_P.Num_Documento = objTitulo.Documento;
                 objSegmento_P.Data_Vencimento = objTitulo.Vencimento_Atual;
                 objSegmento_P.Valor_Titulo = objTitulo.Valor_Emissao;
                 objSegmento_P.Agencia_Cobradora = "00000";
                 objSegmento_P.Agencia_DV = "0";
-                objSegmento_P.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo._2_DuplicataMercantil;
-                objSegmento_P.Aceite = clsTipos_Enum.eIdentificacao_Titulo._0_SemAceite;
+                objSegmento_P.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo.DM_Duplicata_Mercantil;
+                objSegmento_P.Aceite = clsTipos_Enum.eIdentificacao_Titulo.Nao_Aceite;
                 objSegmento_P.Data_Emissao_Titulo = objTitulo.Data_Emissao;
 
-                objSegmento_P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora._1_ValorTaxaMensal;
+                objSegmento_P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Valor_Por_dia;
                 objSegmento_P.Juros_Data_Mora = objTitulo.Vencimento_Atual;
                 // Default interest is 0.16% of the invoice value, so 1000.00 gives 1.60. The
                 // Remessa_Juros hook runs afterwards and may replace it.
@@ -172,7 +171,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
                     if (objEspecifico.Remessa_Juros != null)
                         objEspecifico.Remessa_Juros(objSegmento_P, objTitulo);
 
-                objSegmento_P.Desconto_Codigo = clsTipos_Enum.eCodigo_Desconto._0_SemDesconto;
+                objSegmento_P.Desconto_Codigo = clsTipos_Enum.eCodigo_Desconto.Nao_Conceder_desconto;
                 // DateTime.MinValue stands for "no date" in this and the other unused date fields.
                 objSegmento_P.Desconto_Data = DateTime.MinValue;
                 objSegmento_P.Desconto_Desconto = 0;
@@ -181,8 +180,8 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
                 objSegmento_P.Uso_Empresa_Beneficiario = objTitulo.Pkey;
 
                 #region PROTESTO
-                objSegmento_P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto._3_NaoProtestar;
-                objSegmento_P.Prazo_Protesto = clsTipos_Enum.ePrazo_Protesto._0_NaoProtestar;
+                objSegmento_P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.Nao_Protestar;
+                objSegmento_P.Prazo_Protesto = clsTipos_Enum.ePrazo_Protesto.Nao_Protestar;
 
                 if (objEspecifico != null)
                     if (objEspecifico.Remessa_Protesto != null)
@@ -191,7 +190,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
 
                 objSegmento_P.Codigo_Baixa_Devolucao = "01";
                 objSegmento_P.Prazo_Baixa_Devolucao = "030";
-                objSegmento_P.Codigo_Moeda = clsTipos_Enum.eCodigo_Moeda._9_Real;
+                objSegmento_P.Codigo_Moeda = clsTipos_Enum.eCodigo_Moeda.Real;
                 objSegmento_P.Numero_Contrato = "0000000000";
 
                 iSequencia++;
@@ -205,7 +204,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
                 {
                     Sequencia_Registro = iSequencial_Registro++,
                     Segmento = "Q",
-                    Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa._01_Remessa_Entrada_Titulos
+                    Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_de_Titulos
                 });
 
                 objSegmento_Q.Controle_Registro = "3";
@@ -214,12 +213,12 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
                 // Any customer that is not a legal entity is sent as an individual, with the CPF.
                 if (objTitulo.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica)
                 {
-                    objSegmento_Q.Pagador_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.tppessoaJuridica;
+                    objSegmento_Q.Pagador_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
                     objSegmento_Q.Pagador_Numero_Inscricao = objTitulo.Cliente.CNPJ;
                 }
                 else
                 {
-                    objSegmento_Q.Pagador_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.tppessoaFisica;
+                    objSegmento_Q.Pagador_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.CPF;
                     objSegmento_Q.Pagador_Numero_Inscricao = objTitulo.Cliente.CPF;
                 }
                 objSegmento_Q.Pagador_Nome = objTitulo.Cliente.Razao_Social;
@@ -242,7 +241,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
                 objSegmento_Q.Pagador_Cidade = objTitulo.Cliente.Endereco_Cobranca.Cidade.Nome;
                 objSegmento_Q.Pagador_UF = objTitulo.Cliente.Endereco_Cobranca.Cidade.UF.Sigla;
 
-                objSegmento_Q.Sacador_Avalista_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.tpNaoTemInscricaoIgnorado;
+                objSegmento_Q.Sacador_Avalista_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.NAO;
                 objSegmento_Q.Sacador_Avalista_Numero_Inscricao = "";
                 objSegmento_Q.Sacador_Avalista_Nome = "";
                 objSegmento_Q.Codigo_Banco_Correspondente_Compensacao = "000";
@@ -258,23 +257,23 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
                 {
                     Sequencia_Registro = iSequencial_Registro++,
                     Segmento = "R",
-                    Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa._01_Remessa_Entrada_Titulos
+                    Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_de_Titulos
                 });
                 objSegmento_R.Controle_Registro = "3";
                 objSegmento_R.Controle_Lote = 1;
 
                 //Desconto 2
-                objSegmento_R.Desconto2_Codigo = clsTipos_Enum.eCodigo_Desconto._0_SemDesconto;
+                objSegmento_R.Desconto2_Codigo = clsTipos_Enum.eCodigo_Desconto.Nao_Conceder_desconto;
                 objSegmento_R.Desconto2_Data = DateTime.MinValue;
                 objSegmento_R.Desconto2_Valor = 0;
 
                 //Desconto 3
-                objSegmento_R.Desconto3_Codigo = clsTipos_Enum.eCodigo_Desconto._0_SemDesconto;
+                objSegmento_R.Desconto3_Codigo = clsTipos_Enum.eCodigo_Desconto.Nao_Conceder_desconto;
                 objSegmento_R.Desconto3_Data = DateTime.MinValue;
                 objSegmento_R.Desconto3_Valor = 0;
 
                 //Multa
-                objSegmento_R.Multa_Codigo = clsTipos_Enum.eCodigo_Multa._2_Percentual;
+                objSegmento_R.Multa_Codigo = clsTipos_Enum.eCodigo_Multa.Percentual;
                 objSegmento_R.Multa_Data = DateTime.MinValue;
                 // With the percentage code, this value is 2%.
                 objSegmento_R.Multa_Valor = 2;
@@ -302,12 +301,12 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
                 {
                     Sequencia_Registro = iSequencial_Registro++,
                     Segmento = "S",
-                    Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa._01_Remessa_Entrada_Titulos
+                    Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_de_Titulos
                 });
                 objSegmento_S.Controle_Registro = "3";
                 objSegmento_S.Controle_Lote = 1;
 
-                objSegmento_S.Tipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao._3_ComunicacoesAoCliente;
+                objSegmento_S.Tipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Corpo_Instrucao;
 
 
                 objSegmento_S.Numero_Briridor_Impressa = "";
@@ -452,7 +451,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             clsRetorno_Header_Arquivo objHeader_Arquivo = new clsRetorno_Header_Arquivo();
             objHeader_Arquivo.Controle_Lote = 0;
             objHeader_Arquivo.Controle_Registro = "0";
-            objHeader_Arquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.tppessoaJuridica;
+            objHeader_Arquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
             objHeader_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(17, 15);
             objHeader_Arquivo.Empresa_Convenio = "";
             objHeader_Arquivo.Empresa_CC_Agencia_Codigo = "";
@@ -489,7 +488,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             /// header lote
             clsRetorno_Header_Lote objHeader_Lote = new clsRetorno_Header_Lote();
             objHeader_Lote.Controle_Registro = "1";
-            objHeader_Lote.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.tppessoaJuridica;
+            objHeader_Lote.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
             objHeader_Lote.Empresa_Inscricao_Numero = "";
             objHeader_Lote.Empresa_Convenio = "";
             objHeader_Lote.Empresa_CC_Agencia_Codigo = "";
@@ -535,13 +534,13 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             objSegmento_T.DV = 0;
             // 25 characters at index 105, kept exactly as they appear in the line.
             objSegmento_T.Identificacao_Titulo_Empresa = sBriridor_Retorno.Substring(105, 25);
-            objSegmento_T.Codigo_Moeda = clsTipos_Enum.eCodigo_Moeda.REAL;
+            objSegmento_T.Codigo_Moeda = clsTipos_Enum.eCodigo_Moeda.Real;
             objSegmento_T.Dados_Pagador_Inscricao_Tipo = 0;
             objSegmento_T.Dados_Pagador_Inscricao_Numero = 0;
             objSegmento_T.Dados_Pagador_Nome = "";
             objSegmento_T.Numero_Contrato = 0;
             objSegmento_T.Valor_Tarifa_Custas = 0;
-            objSegmento_T.Motivo_Ocorrencia = clsTipos_Enum.eMovimento_Ocorrencia._00_NaoInformado;
+            objSegmento_T.Motivo_Ocorrencia = (clsTipos_Enum.eMovimento_Ocorrencia)0;
             objSegmento_T.CNAB = "";
 
             return objSegmento_T;

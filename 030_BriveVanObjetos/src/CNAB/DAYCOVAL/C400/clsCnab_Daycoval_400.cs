@@ -42,13 +42,13 @@ namespace BriveVan.Objetos.CNAB.DAYCOVAL.C400
             {
                 clsRegistro_Detalhe objDetalhe = new clsRegistro_Detalhe();
 
-                objDetalhe.Tipo_Inscricao = eTipo_Inscricao_Empresa._2_CNPJ;
+                objDetalhe.Tipo_Inscricao = eTipo_Inscricao_Empresa.CNPJ_cedente;
                 objDetalhe.Codigo_Empresa = objHeader.Codigo_Empresa;
                 objDetalhe.Numero_Inscricao = objTitulo.Filial.CNPJ;
                 objDetalhe.Uso_Empresa_1 = objTitulo.Pkey;
                 objDetalhe.Nosso_Numero = objTitulo.Nosso_Numero;
                 objDetalhe.Codigo_Remessa = clsParametro.Pegar(objConexao, "Day_400_CodEmissaoBoleto", objContaBancario.Pkey.ToString()).Valor;
-                objDetalhe.Codigo_Ocorrencia = eCodigo_Ocorrencia._01;
+                objDetalhe.Codigo_Ocorrencia = eCodigo_Ocorrencia.Remessa;
                 // Drops the first two characters of Documento, then left-pads with zeros and cuts
                 // to 10. "NF12345" becomes "0000012345". A null Documento, or one of two
                 // characters or fewer, gives ten zeros.
@@ -61,12 +61,12 @@ namespace BriveVan.Objetos.CNAB.DAYCOVAL.C400
 
                 if (objTitulo.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica)
                 {
-                    objDetalhe.Sacado_Tipo_Inscricao = eTipo_Inscricao_Sacado._2_CNPJ;
+                    objDetalhe.Sacado_Tipo_Inscricao = eTipo_Inscricao_Sacado.CNPJ;
                     objDetalhe.Sacado_Numero_Inscricao = objTitulo.Cliente.CNPJ;
                 }
                 else
                 {
-                    objDetalhe.Sacado_Tipo_Inscricao = eTipo_Inscricao_Sacado._1_CPF;
+                    objDetalhe.Sacado_Tipo_Inscricao = eTipo_Inscricao_Sacado.CPF;
                     objDetalhe.Sacado_Numero_Inscricao = objTitulo.Cliente.CPF;
                 }
 
@@ -117,7 +117,7 @@ namespace BriveVan.Objetos.CNAB.DAYCOVAL.C400
                             // Numbered after its detail, which got its number earlier in the loop,
                             // so the invoice record always directly follows its detail.
                             objDetalheNfe.Numero_Sequencial = ++iSequencial;
-                            objDetalhe.Especie = eEspecie_Titulo._1_NotaFiscalProduto;
+                            objDetalhe.Especie = eEspecie_Titulo.Duplicata;
                             objArquivo.AppendLine(objDetalhe.ToString());
                             objArquivo.AppendLine(objDetalheNfe.ToString());
                             break;
@@ -126,15 +126,15 @@ namespace BriveVan.Objetos.CNAB.DAYCOVAL.C400
                             switch (Banco_Correspondente)
                             {
                                 case "341":
-                                    objDetalhe.Especie = eEspecie_Titulo._12_RecibooDuplicata;
+                                    objDetalhe.Especie = eEspecie_Titulo.Itau_Duplicata_de_Serviço;
                                     objArquivo.AppendLine(objDetalhe.ToString());
                                     break;
                                 case "707":
 
                                     if (objTitulo.Nota_Fiscal_Propria.Serie_Fiscal.Modelo.Sigla == "NFSE" || objTitulo.Nota_Fiscal_Propria.Serie_Fiscal.Modelo.Sigla == "NF")
-                                        objDetalhe.Especie = eEspecie_Titulo._3_NotaFiscalServico;
+                                        objDetalhe.Especie = eEspecie_Titulo.Duplicata_de_Serviço;
                                     else
-                                        objDetalhe.Especie = eEspecie_Titulo._4_PreImpressoCarneC;
+                                        objDetalhe.Especie = eEspecie_Titulo.Outros;
 
                                     objArquivo.AppendLine(objDetalhe.ToString());
 
@@ -146,7 +146,7 @@ namespace BriveVan.Objetos.CNAB.DAYCOVAL.C400
                 }
                 else
                 {
-                    objDetalhe.Especie = eEspecie_Titulo._1_NotaFiscalProduto;
+                    objDetalhe.Especie = eEspecie_Titulo.Duplicata;
                     objArquivo.AppendLine(objDetalhe.ToString());
                 }
             }

@@ -2,16 +2,13 @@ using System;
 using System.Text;
 using System.Collections.Generic;
 
-using BriveVan.Tipos;
 using BriveVan.Objetos;
 
+using CALTARIX;
 using CALTARIX.Bancario.CNAB.Std.INTER.C400;
 using CALTARIX.Extensions;
 
-using CALTARIX.Enumeradores;
 
-using CALTARIX.Estoque.Std;
-using CALTARIX.Financeiro;
 
 namespace BriveVan.Objetos.CNAB.INTER.C400
 {
@@ -52,7 +49,7 @@ namespace BriveVan.Objetos.CNAB.INTER.C400
                 objRegistro_Detalhe.Numero_Inscricao = objTitulo.Filial.CNPJ;
                 objRegistro_Detalhe.Uso_Empresa_1 = objTitulo.Pkey;
                 objRegistro_Detalhe.Nosso_Numero = objTitulo.Nosso_Numero;
-                objRegistro_Detalhe.Codigo_Ocorrencia = CALTARIX.Bancario.CNAB.Std.INTER.C400.clsTipos_Enum.eCodigo_Ocorrencia.Entrada_de_titulos;
+                objRegistro_Detalhe.Codigo_Ocorrencia = CALTARIX.Bancario.CNAB.Std.INTER.C400.clsTipos_Enum.eCodigo_Ocorrencia.Remessa;
                 // Skips the first two characters of the document and takes the next 10. Documents
                 // shorter than 12 characters throw.
                 objRegistro_Detalhe.Seu_Numero = objTitulo.Documento.Substring(2, 10);
@@ -91,7 +88,7 @@ namespace BriveVan.Objetos.CNAB.INTER.C400
                         objRegistro_Nfe.Chave_Acesso_Nfe = objTitulo.Nota_Fiscal_Propria.Nota_Fiscal_Eletronica.Chave_Acesso.Chave_Acesso;
                     objRegistro_Nfe.Numero_Sequencial = ++iSequencial;
 
-                    objRegistro_Detalhe.Especie = CALTARIX.Bancario.CNAB.Std.INTER.C400.clsTipos_Enum.eEspecie_Titulo.Duplicata_mercantil;
+                    objRegistro_Detalhe.Especie = CALTARIX.Bancario.CNAB.Std.INTER.C400.clsTipos_Enum.eEspecie_Titulo.Duplicata;
                     sSB.AppendLine(objRegistro_Detalhe.ToString());
                     // The invoice record must come right after its detail line, matching their
                     // consecutive sequence numbers.
@@ -100,7 +97,7 @@ namespace BriveVan.Objetos.CNAB.INTER.C400
                 else if (objTitulo.Nota_Fiscal_Propria != null && objTitulo.Nota_Fiscal_Propria.Numero != string.Empty &&
                         (objTitulo.Nota_Fiscal_Propria.Serie_Fiscal.Modelo.Sigla == "NFSE" || objTitulo.Nota_Fiscal_Propria.Serie_Fiscal.Modelo.Sigla == "NF"))
                 {
-                    objRegistro_Detalhe.Especie = CALTARIX.Bancario.CNAB.Std.INTER.C400.clsTipos_Enum.eEspecie_Titulo.Nota_de_Debito;
+                    objRegistro_Detalhe.Especie = CALTARIX.Bancario.CNAB.Std.INTER.C400.clsTipos_Enum.eEspecie_Titulo.Duplicata_de_Serviço;
                     sSB.AppendLine(objRegistro_Detalhe.ToString());
                 }
                 else

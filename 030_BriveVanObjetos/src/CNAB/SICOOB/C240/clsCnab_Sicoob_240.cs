@@ -95,7 +95,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             {
                 // One sequence runs through all four segments of every receivable: the first gets
                 // P=1, Q=2, R=3, S=4, and the second starts at 5.
-                clsRegistro_Detalhe_Seg_P Seguimento_P = new clsRegistro_Detalhe_Seg_P(new clsServico() { Sequencia_Registro = Sequencial++, Segmento = "P", Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada });
+                clsRegistro_Detalhe_Seg_P Seguimento_P = new clsRegistro_Detalhe_Seg_P(new clsServico() { Sequencia_Registro = Sequencial++, Segmento = "P", Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_de_Titulos });
                 Seguimento_P.Controle_Registro = "3";
                 Seguimento_P.CC_Agencia_Codigo = Header_Arquivo.Empresa_CC_Agencia_Codigo;
                 Seguimento_P.CC_Agencia_DV = Header_Arquivo.Empresa_CC_Agencia_DV;
@@ -115,17 +115,17 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
                 Seguimento_P.Caracteristica_Cobranca_Carteira = "1";
                 Seguimento_P.Caracteristica_Cobranca_Cadastramento = "0";
                 Seguimento_P.Caracteristica_Cobranca_Documento = "";
-                Seguimento_P.Caracteristica_Cobranca_Emissao_Boleto = clsTipos_Enum.eIdentificacao_Emissao_Boleto.Cliente_Emite;
-                Seguimento_P.Caracteristica_Cobranca_Distrib_Boleto = clsTipos_Enum.eIdentificacao_Distribuicao_Boleto.Cliente_Emite;
+                Seguimento_P.Caracteristica_Cobranca_Emissao_Boleto = clsTipos_Enum.eIdentificacao_Emissao_Boleto.Beneficiario_Emite;
+                Seguimento_P.Caracteristica_Cobranca_Distrib_Boleto = clsTipos_Enum.eIdentificacao_Distribuicao_Boleto.Beneficiario_Distribui;
                 Seguimento_P.Num_Documento = objTitulo.Documento;
                 Seguimento_P.Data_Vencimento = objTitulo.Vencimento_Original;
                 Seguimento_P.Valor_Titulo = objTitulo.Valor_Emissao;
                 Seguimento_P.Agencia_Cobradora = "00000";
                 Seguimento_P.Agencia_DV = "";
-                Seguimento_P.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo.Duplicata;
-                Seguimento_P.Aceite = clsTipos_Enum.eIdentificacao_Titulo.Nao_Aceito;
+                Seguimento_P.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo.DM_Duplicata_Mercantil;
+                Seguimento_P.Aceite = clsTipos_Enum.eIdentificacao_Titulo.Nao_Aceite;
                 Seguimento_P.Data_Emissao_Titulo = objTitulo.Data_Emissao;
-                Seguimento_P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Diario;
+                Seguimento_P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Valor_Por_dia;
                 // Interest accrues from the day after the original due date, not the current one.
                 Seguimento_P.Juros_Data_Mora = objTitulo.Vencimento_Original.AddDays(1);
                 Seguimento_P.Juros_Mora = 5M;
@@ -137,14 +137,14 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
                 {
                     Parametro_Especifico.Remessa_Juros(Seguimento_P, objTitulo);
                 }
-                Seguimento_P.Desconto_Codigo = clsTipos_Enum.eCodigo_Desconto.Sem_Desconto;
+                Seguimento_P.Desconto_Codigo = clsTipos_Enum.eCodigo_Desconto.Nao_Conceder_desconto;
                 Seguimento_P.Desconto_Data = DateTime.MinValue;
                 Seguimento_P.Desconto_Desconto = 0;
                 Seguimento_P.Varlor_IOF = 0;
                 Seguimento_P.Valor_Abatimento = 0;
                 Seguimento_P.Uso_Empresa_Beneficiario = objTitulo.Pkey;
-                Seguimento_P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.sem_Protesto;
-                Seguimento_P.Prazo_Protesto = clsTipos_Enum.ePrazo_Protesto.Protestar_Dias_Uteis_Apos_Vencimento;
+                Seguimento_P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.Nao_Protestar;
+                Seguimento_P.Prazo_Protesto = clsTipos_Enum.ePrazo_Protesto.Nao_Protestar;
                 if (Parametro_Especifico != null && Parametro_Especifico.Remessa_Protesto != null)
                 {
                     Parametro_Especifico.Remessa_Protesto(Seguimento_P);
@@ -156,7 +156,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
                 QuantidadeRegistros++;
                 sArquivo.AppendLine(Seguimento_P.ToString());
 
-                clsRegistro_Detalhe_Seg_Q Seguimento_Q = new clsRegistro_Detalhe_Seg_Q(new clsServico() { Sequencia_Registro = Sequencial++, Segmento = "Q", Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada });
+                clsRegistro_Detalhe_Seg_Q Seguimento_Q = new clsRegistro_Detalhe_Seg_Q(new clsServico() { Sequencia_Registro = Sequencial++, Segmento = "Q", Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_de_Titulos });
                 Seguimento_Q.Controle_Registro = "3";
                 // Legal persons are identified by CNPJ; everyone else by CPF.
                 if (objTitulo.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica)
@@ -186,7 +186,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
                 }
                 Seguimento_Q.Pagador_Cidade = objTitulo.Cliente.Endereco_Cobranca.Cidade.Nome;
                 Seguimento_Q.Pagador_UF = objTitulo.Cliente.Endereco_Cobranca.Cidade.UF.Sigla;
-                Seguimento_Q.Sacador_Avalista_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.Outros;
+                Seguimento_Q.Sacador_Avalista_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.NAO;
                 Seguimento_Q.Sacador_Avalista_Numero_Inscricao = "";
                 Seguimento_Q.Sacador_Avalista_Nome = "";
                 Seguimento_Q.Codigo_Banco_Correspondente_Compensacao = "000";
@@ -194,12 +194,12 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
                 QuantidadeRegistros++;
                 sArquivo.AppendLine(Seguimento_Q.ToString());
 
-                clsRegistro_Detalhe_Seg_R Seguimento_R = new clsRegistro_Detalhe_Seg_R(new clsServico() { Sequencia_Registro = Sequencial++, Segmento = "R", Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada });
+                clsRegistro_Detalhe_Seg_R Seguimento_R = new clsRegistro_Detalhe_Seg_R(new clsServico() { Sequencia_Registro = Sequencial++, Segmento = "R", Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_de_Titulos });
                 Seguimento_R.Controle_Registro = "3";
-                Seguimento_R.Desconto2_Codigo = clsTipos_Enum.eCodigo_Desconto.Sem_Desconto;
+                Seguimento_R.Desconto2_Codigo = clsTipos_Enum.eCodigo_Desconto.Nao_Conceder_desconto;
                 Seguimento_R.Desconto2_Data = DateTime.MinValue;
                 Seguimento_R.Desconto2_Valor = 0;
-                Seguimento_R.Desconto3_Codigo = clsTipos_Enum.eCodigo_Desconto.Sem_Desconto;
+                Seguimento_R.Desconto3_Codigo = clsTipos_Enum.eCodigo_Desconto.Nao_Conceder_desconto;
                 Seguimento_R.Desconto3_Data = DateTime.MinValue;
                 Seguimento_R.Desconto3_Valor = 0;
                 Seguimento_R.Multa_Codigo = clsTipos_Enum.eCodigo_Multa.Percentual;
@@ -223,9 +223,9 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
                 QuantidadeRegistros++;
                 sArquivo.AppendLine(Seguimento_R.ToString());
 
-                clsRegistro_Detalhe_Seg_S Seguimento_S = new clsRegistro_Detalhe_Seg_S(new clsServico() { Sequencia_Registro = Sequencial++, Segmento = "S", Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada });
+                clsRegistro_Detalhe_Seg_S Seguimento_S = new clsRegistro_Detalhe_Seg_S(new clsServico() { Sequencia_Registro = Sequencial++, Segmento = "S", Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_de_Titulos });
                 Seguimento_S.Controle_Registro = "3";
-                Seguimento_S.Tipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.SemImpressaoRemessa;
+                Seguimento_S.Tipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Corpo_Instrucao;
                 Seguimento_S.Numero_Briridor_Impressa = "";
                 Seguimento_S.Mensagem = "";
                 Seguimento_S.Tipo_Fonte = "";
@@ -421,7 +421,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             objSeguimento.Dados_Pagador_Nome = "";
             objSeguimento.Numero_Contrato = 0;
             objSeguimento.Valor_Tarifa_Custas = 0;
-            objSeguimento.Motivo_Ocorrencia = clsTipos_Enum.eMovimento_Ocorrencia.Sem_Motivo;
+            objSeguimento.Motivo_Ocorrencia = (clsTipos_Enum.eMovimento_Ocorrencia)0;
             objSeguimento.CNAB = "";
 
             return objSeguimento;

@@ -32,7 +32,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
             clsRemessa_Header_Arquivo seg0 = new clsRemessa_Header_Arquivo();
             seg0.Controle_Lote = 0;
             seg0.Controle_Registro = "0";
-            seg0.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.Jurica;
+            seg0.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
             seg0.Empresa_Inscricao_Numero = objTitulos[0].Filial.CNPJ;
             seg0.Empresa_Convenio = "";
             seg0.Empresa_CC_Agencia_Codigo = objContaBancario.Agencia.CALTARIX_Pegar_Numeros();
@@ -84,7 +84,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
 
             clsRemessa_Header_Lote seg1 = new clsRemessa_Header_Lote();
             seg1.Controle_Registro = "1";
-            seg1.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.Jurica;
+            seg1.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
             seg1.Empresa_Inscricao_Numero = objTitulos[0].Filial.CNPJ;
             seg1.Empresa_Convenio = "";
             seg1.Empresa_CC_Agencia_Codigo = seg0.Empresa_CC_Agencia_Codigo;
@@ -113,7 +113,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
                 // numbers: the first gets 1 to 4, the second 5 to 8.
                 objSegmentoServico.Sequencia_Registro = iSequencial++;
                 objSegmentoServico.Segmento = "P";
-                objSegmentoServico.Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_Titulos;
+                objSegmentoServico.Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_de_Titulos;
                 clsRegistro_Detalhe_Seg_P seg3P = new clsRegistro_Detalhe_Seg_P(objSegmentoServico);
                 seg3P.Controle_Registro = "3";
                 seg3P.CC_Agencia_Codigo = seg0.Empresa_CC_Agencia_Codigo;
@@ -126,37 +126,37 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
                 seg3P.Caracteristica_Cobranca_Carteira = "1";
                 seg3P.Caracteristica_Cobranca_Cadastramento = "0";
                 seg3P.Caracteristica_Cobranca_Documento = "";
-                seg3P.Caracteristica_Cobranca_Emissao_Boleto = clsTipos_Enum.eIdentificacao_Emissao_Boleto.Cliente_Emitente;
-                seg3P.Caracteristica_Cobranca_Distrib_Boleto = clsTipos_Enum.eIdentificacao_Distribuicao_Boleto.Cliente_Emitente;
+                seg3P.Caracteristica_Cobranca_Emissao_Boleto = clsTipos_Enum.eIdentificacao_Emissao_Boleto.Beneficiario_Emite;
+                seg3P.Caracteristica_Cobranca_Distrib_Boleto = clsTipos_Enum.eIdentificacao_Distribuicao_Boleto.Beneficiario_Distribui;
                 seg3P.Num_Documento = item.Documento;
                 seg3P.Data_Vencimento = item.Vencimento_Original;
                 seg3P.Valor_Titulo = item.Valor_Emissao;
                 seg3P.Agencia_Cobradora = "00000";
                 seg3P.Agencia_DV = "";
-                seg3P.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo.Duplicata_Mercantil;
-                seg3P.Aceite = clsTipos_Enum.eIdentificacao_Titulo.N;
+                seg3P.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo.DM_Duplicata_Mercantil;
+                seg3P.Aceite = clsTipos_Enum.eIdentificacao_Titulo.Nao_Aceite;
                 seg3P.Data_Emissao_Titulo = item.Data_Emissao;
                 // Settings are keyed by account only, so every invoice in the file gets the same
                 // values, re-read on each pass.
                 string JurosMoraCodigo = clsParametro.Pegar(objConexao, "sicredi_240_JurosMoraCodigo", objContaBancario.Pkey.ToString()).Valor;
                 // Convert.ToInt32 turns a null value into 0 but throws FormatException on an empty
-                // or non-numeric value. 2 maps to Dolar, 1 to monthly percentage, and 0 or any
-                // other number to Remessa_Instrucao.
+                // or non-numeric value. 2 maps to an amount per day, 1 to monthly percentage, and 0 or any
+                // other number to exempt.
                 if (Convert.ToInt32(JurosMoraCodigo) == 2)
                 {
-                    seg3P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Dolar;
+                    seg3P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Valor_Por_dia;
                 }
                 else if (Convert.ToInt32(JurosMoraCodigo) == 1)
                 {
-                    seg3P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Percentual_Mensal;
+                    seg3P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Taxa_Mensal;
                 }
                 else if (Convert.ToInt32(JurosMoraCodigo) == 0)
                 {
-                    seg3P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Remessa_Instrucao;
+                    seg3P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Isento;
                 }
                 else
                 {
-                    seg3P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Remessa_Instrucao;
+                    seg3P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Isento;
                 }
                 // Interest starts accruing the day after the original due date, not after any
                 // later due date.
@@ -164,7 +164,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
                 // Convert.ToDecimal parses with the current culture, so the stored rate must use
                 // that culture's decimal separator.
                 seg3P.Juros_Mora = Convert.ToDecimal(clsParametro.Pegar(objConexao, "sicredi_240_JurosMoraPerc", objContaBancario.Pkey.ToString()).Valor);
-                seg3P.Desconto_Codigo = clsTipos_Enum.eCodigo_Desconto.Sem_Desconto;
+                seg3P.Desconto_Codigo = clsTipos_Enum.eCodigo_Desconto.Nao_Conceder_desconto;
                 seg3P.Desconto_Data = DateTime.MinValue;
                 seg3P.Desconto_Desconto = 0;
                 seg3P.Varlor_IOF = 0;
@@ -172,23 +172,23 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
                 // The invoice key travels in the field reserved for the company's own use.
                 seg3P.Uso_Empresa_Beneficiario = item.Pkey;
                 string ProtestoCodigo = clsParametro.Pegar(objConexao, "sicredi_240_CodigoProtesto", objContaBancario.Pkey.ToString()).Valor;
-                // 1 means notary protest and 2 means mail. 3 and any other number send no protest.
+                // 1 protests in calendar days and 2 in business days. 3 and any other number send no protest.
                 // The parsing rules match the interest code above.
                 if (Convert.ToInt32(ProtestoCodigo) == 1)
                 {
-                    seg3P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.Cartorio;
+                    seg3P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.Protestar_Dias_Corridos;
                 }
                 else if (Convert.ToInt32(ProtestoCodigo) == 2)
                 {
-                    seg3P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.Correios;
+                    seg3P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.Protestar_Dias_Uteis;
                 }
                 else if (Convert.ToInt32(ProtestoCodigo) == 3)
                 {
-                    seg3P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.Sem_Protesto;
+                    seg3P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.Nao_Protestar;
                 }
                 else
                 {
-                    seg3P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.Sem_Protesto;
+                    seg3P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.Nao_Protestar;
                 }
                 // The number of protest days is parsed as an integer. An empty or non-numeric
                 // value stops the whole file.
@@ -197,7 +197,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
                 seg3P.Numero_Contrato = "0000000000";
                 seg3P.Caracteristica_Cobranca_Documento = "1";
                 seg3P.Caracteristica_Cobranca_Cadastramento = "1";
-                seg3P.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo.Apolice_de_Seguro;
+                seg3P.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo.AP_Apolice_de_Seguro;
                 seg3P.Codigo_Baixa_Devolucao = "1";
                 seg3P.Prazo_Baixa_Devolucao = "060";
                 iTotalItens++;
@@ -209,19 +209,19 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
                 objSegmentoServico = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsServico();
                 objSegmentoServico.Sequencia_Registro = iSequencial++;
                 objSegmentoServico.Segmento = "Q";
-                objSegmentoServico.Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_Titulos;
+                objSegmentoServico.Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_de_Titulos;
                 clsRegistro_Detalhe_Seg_Q seg3Q = new clsRegistro_Detalhe_Seg_Q(objSegmentoServico);
                 seg3Q.Controle_Registro = "3";
                 // Any person type other than Pessoa_Juridica is sent as an individual with the
                 // CPF.
                 if (item.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica)
                 {
-                    seg3Q.Pagador_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.Jurica;
+                    seg3Q.Pagador_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
                     seg3Q.Pagador_Numero_Inscricao = item.Cliente.CNPJ.ToString();
                 }
                 else
                 {
-                    seg3Q.Pagador_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.Fisica;
+                    seg3Q.Pagador_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.CPF;
                     seg3Q.Pagador_Numero_Inscricao = item.Cliente.CPF.ToString();
                 }
                 seg3Q.Pagador_Nome = item.Cliente.Razao_Social;
@@ -238,7 +238,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
                 seg3Q.Pagador_Sufixo_CEP = item.Cliente.Endereco_Cobranca.CEP.Substring(5, 3); 
                 seg3Q.Pagador_Cidade = item.Cliente.Endereco_Cobranca.Cidade.Nome;
                 seg3Q.Pagador_UF = item.Cliente.Endereco_Cobranca.Cidade.UF.Sigla;
-                seg3Q.Sacador_Avalista_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.N;
+                seg3Q.Sacador_Avalista_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.NAO;
                 seg3Q.Sacador_Avalista_Numero_Inscricao = "";
                 seg3Q.Sacador_Avalista_Nome = "";
                 seg3Q.Codigo_Banco_Correspondente_Compensacao = "000";
@@ -251,22 +251,22 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
                 objSegmentoServico = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsServico();
                 objSegmentoServico.Sequencia_Registro = iSequencial++;
                 objSegmentoServico.Segmento = "R";
-                objSegmentoServico.Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_Titulos;
+                objSegmentoServico.Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_de_Titulos;
                 clsRegistro_Detalhe_Seg_R seg3R = new clsRegistro_Detalhe_Seg_R(objSegmentoServico);
                 seg3R.Controle_Registro = "3";
                 
-                seg3R.Desconto2_Codigo = clsTipos_Enum.eCodigo_Desconto.Sem_Desconto;
+                seg3R.Desconto2_Codigo = clsTipos_Enum.eCodigo_Desconto.Nao_Conceder_desconto;
                 seg3R.Desconto2_Data = DateTime.MinValue;
                 seg3R.Desconto2_Valor = 0;
-                seg3R.Desconto3_Codigo = clsTipos_Enum.eCodigo_Desconto.Sem_Desconto;
+                seg3R.Desconto3_Codigo = clsTipos_Enum.eCodigo_Desconto.Nao_Conceder_desconto;
                 seg3R.Desconto3_Data = DateTime.MinValue;
                 seg3R.Desconto3_Valor = 0;
                 string MultaCodigo = clsParametro.Pegar(objConexao, "sicredi_240_MultaCodigo", objContaBancario.Pkey.ToString()).Valor;
-                // 2 maps to Dolar, 1 to percentage, and 0 or any other number to Sem_Multa. A null
+                // 2 maps to a fixed amount, 1 to percentage, and 0 or any other number to exempt. A null
                 // value counts as 0, and an empty value throws.
                 if (Convert.ToInt32(MultaCodigo) == 2)
                 {
-                    seg3R.Multa_Codigo = clsTipos_Enum.eCodigo_Multa.Dolar;
+                    seg3R.Multa_Codigo = clsTipos_Enum.eCodigo_Multa.Valor_Fixo;
                 }
                 else if (Convert.ToInt32(MultaCodigo) == 1)
                 {
@@ -274,11 +274,11 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
                 }
                 else if (Convert.ToInt32(MultaCodigo) == 0)
                 {
-                    seg3R.Multa_Codigo = clsTipos_Enum.eCodigo_Multa.Sem_Multa;
+                    seg3R.Multa_Codigo = clsTipos_Enum.eCodigo_Multa.Isento;
                 }
                 else
                 {
-                    seg3R.Multa_Codigo = clsTipos_Enum.eCodigo_Multa.Sem_Multa;
+                    seg3R.Multa_Codigo = clsTipos_Enum.eCodigo_Multa.Isento;
                 }
                 seg3R.Multa_Data = DateTime.MinValue;
                 // The fine amount follows the same culture-dependent decimal parsing as the
@@ -303,7 +303,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
                 objSegmentoServico = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsServico();
                 objSegmentoServico.Sequencia_Registro = iSequencial++;
                 objSegmentoServico.Segmento = "S";
-                objSegmentoServico.Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_Titulos;
+                objSegmentoServico.Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_de_Titulos;
                 clsRegistro_Detalhe_Seg_S seg3S = new clsRegistro_Detalhe_Seg_S(objSegmentoServico);
                 seg3S.Controle_Registro = "3";
                 seg3S.Tipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Frente;
@@ -427,7 +427,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
 
             objHeaderArquivo.Controle_Lote = 0;
             objHeaderArquivo.Controle_Registro = "0";
-            objHeaderArquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.Jurica;
+            objHeaderArquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
             objHeaderArquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(17, 15);
             objHeaderArquivo.Empresa_Convenio = "";
             objHeaderArquivo.Empresa_CC_Agencia_Codigo = "";
@@ -462,7 +462,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
         {
             CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Header_Lote objHeaderLote = new CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsRetorno_Header_Lote();
             objHeaderLote.Controle_Registro = "1";
-            objHeaderLote.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.Jurica;
+            objHeaderLote.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
             objHeaderLote.Empresa_Inscricao_Numero = "";
             objHeaderLote.Empresa_Convenio = "";
             objHeaderLote.Empresa_CC_Agencia_Codigo = "";
@@ -508,13 +508,13 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
             objSeg_T.Agencia_Cobradora = 0;
             objSeg_T.DV = 0;
             objSeg_T.Identificacao_Titulo_Empresa = sBriridor_Retorno.Substring(105, 25);
-            objSeg_T.Codigo_Moeda = clsTipos_Enum.eCodigo_Moeda.REAL;
+            objSeg_T.Codigo_Moeda = clsTipos_Enum.eCodigo_Moeda.Real;
             objSeg_T.Dados_Pagador_Inscricao_Tipo = 0;
             objSeg_T.Dados_Pagador_Inscricao_Numero = 0;
             objSeg_T.Dados_Pagador_Nome = "";
             objSeg_T.Numero_Contrato = 0;
             objSeg_T.Valor_Tarifa_Custas = 0;
-            objSeg_T.Motivo_Ocorrencia = clsTipos_Enum.eMovimento_Ocorrencia.SEM_CODIGO_DE_OCORRENCIA_NO_RETORNO;
+            objSeg_T.Motivo_Ocorrencia = (clsTipos_Enum.eMovimento_Ocorrencia)0;
             objSeg_T.CNAB = "";
             return objSeg_T;
         }

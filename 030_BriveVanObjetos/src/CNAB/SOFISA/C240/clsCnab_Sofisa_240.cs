@@ -111,7 +111,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             {
                 // Sequencia_Registro runs across the whole batch and is incremented once per
                 // segment. The first invoice gets P=1, Q=2, R=3, S=4, and the second starts at 5.
-                clsRegistro_Detalhe_Seg_P objRegistro_Segmento_P = new clsRegistro_Detalhe_Seg_P(new clsServico() { Sequencia_Registro = Sequencia_Registro++, Segmento = "P", Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_Titulo });
+                clsRegistro_Detalhe_Seg_P objRegistro_Segmento_P = new clsRegistro_Detalhe_Seg_P(new clsServico() { Sequencia_Registro = Sequencia_Registro++, Segmento = "P", Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_de_Titulos });
                 objRegistro_Segmento_P.Controle_Registro = "3";
 
                 objRegistro_Segmento_P.Empresa_Codigo_Convenio = objRemessa_Header_Arquivo.Empresa_Codigo_Convenio;
@@ -153,16 +153,16 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
                 objRegistro_Segmento_P.Caracteristica_Cobranca_Carteira = "1"; 
                 objRegistro_Segmento_P.Caracteristica_Cobranca_Cadastramento = "0";
                 objRegistro_Segmento_P.Caracteristica_Cobranca_Documento = "";
-                objRegistro_Segmento_P.Caracteristica_Cobranca_Emissao_Boleto = clsTipos_Enum.eIdentificacao_Emissao_Boleto.Empresa_Emite_Boleto;
-                objRegistro_Segmento_P.Caracteristica_Cobranca_Distrib_Boleto = clsTipos_Enum.eIdentificacao_Distribuicao_Boleto.Boleto_SemDistrib_Empr;
+                objRegistro_Segmento_P.Caracteristica_Cobranca_Emissao_Boleto = clsTipos_Enum.eIdentificacao_Emissao_Boleto.Beneficiario_Emite;
+                objRegistro_Segmento_P.Caracteristica_Cobranca_Distrib_Boleto = clsTipos_Enum.eIdentificacao_Distribuicao_Boleto.Beneficiario_Distribui;
 
                 objRegistro_Segmento_P.Num_Documento = objTitulo.Documento;
                 objRegistro_Segmento_P.Data_Vencimento = objTitulo.Vencimento_Original;
                 objRegistro_Segmento_P.Valor_Titulo = objTitulo.Valor_Emissao;
                 objRegistro_Segmento_P.Agencia_Cobradora = "00000";
                 objRegistro_Segmento_P.Agencia_DV = "";
-                objRegistro_Segmento_P.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo.DuplicataServico;
-                objRegistro_Segmento_P.Aceite = clsTipos_Enum.eIdentificacao_Titulo.N;
+                objRegistro_Segmento_P.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo.DS_Duplicata_de_Servico;
+                objRegistro_Segmento_P.Aceite = clsTipos_Enum.eIdentificacao_Titulo.Nao_Aceite;
                 objRegistro_Segmento_P.Data_Emissao_Titulo = objTitulo.Data_Emissao;
 
                 string JM_CodigoDesconto = clsParametro.Pegar(objConexao, "sofisa_240_JurosMoraCodigo", objContaBancario.Pkey.ToString()).Valor;
@@ -170,13 +170,13 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
                 // Any other number falls to the exempt branch.
                 if (Convert.ToInt32(JM_CodigoDesconto) == 2)
                 {
-                    objRegistro_Segmento_P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Mora_Diaria_Taxa;
+                    objRegistro_Segmento_P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Taxa_Mensal;
                     objRegistro_Segmento_P.Juros_Data_Mora = objTitulo.Vencimento_Original.AddDays(1);
                     objRegistro_Segmento_P.Juros_Mora = Convert.ToDecimal(clsParametro.Pegar(objConexao, "sofisa_240_JurosMoraPerc", objContaBancario.Pkey.ToString()).Valor);
                 }
                 else if (Convert.ToInt32(JM_CodigoDesconto) == 1)
                 {
-                    objRegistro_Segmento_P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Mora_Diaria_Valor;
+                    objRegistro_Segmento_P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Valor_Por_dia;
                     objRegistro_Segmento_P.Juros_Data_Mora = objTitulo.Vencimento_Original.AddDays(1);
                     // Code 1 turns the configured percentage into a fixed daily amount. A title of
                     // 1000.00 with 2 gives 20.00. Code 2 sends the percentage unchanged. In both
@@ -185,19 +185,19 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
                 }
                 else if (Convert.ToInt32(JM_CodigoDesconto) == 0)
                 {
-                    objRegistro_Segmento_P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Mora_Isento;
+                    objRegistro_Segmento_P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Isento;
                     objRegistro_Segmento_P.Juros_Data_Mora = DateTime.MinValue;
                     objRegistro_Segmento_P.Juros_Mora = 0m;
                 }
                 else
                 {
-                    objRegistro_Segmento_P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Mora_Isento;
+                    objRegistro_Segmento_P.Juros_Mora_Codigo = clsTipos_Enum.eCodigo_Juros_Mora.Isento;
                     objRegistro_Segmento_P.Juros_Data_Mora = DateTime.MinValue;
                     objRegistro_Segmento_P.Juros_Mora = 0m;
                 }
 
                 //Desconto 1
-                objRegistro_Segmento_P.Desconto_Codigo = clsTipos_Enum.eCodigo_Desconto.NaoConceder;
+                objRegistro_Segmento_P.Desconto_Codigo = clsTipos_Enum.eCodigo_Desconto.Nao_Conceder_desconto;
                 objRegistro_Segmento_P.Desconto_Data = DateTime.MinValue;
                 objRegistro_Segmento_P.Desconto_Desconto = 0m;
 
@@ -210,23 +210,23 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
                 string PR_ProtestoCodigo = clsParametro.Pegar(objConexao, "sofisa_240_CodigoProtesto", objContaBancario.Pkey.ToString()).Valor;
                 if (Convert.ToInt32(PR_ProtestoCodigo) == 1)
                 {
-                    objRegistro_Segmento_P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.Corridos_N_Dias;
+                    objRegistro_Segmento_P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.Protestar_Dias_Corridos;
                     objRegistro_Segmento_P.Prazo_Protesto = Convert.ToInt32(clsParametro.Pegar(objConexao, "sofisa_240_DiasProtesto", objContaBancario.Pkey.ToString()).Valor);
                 }
                 else if (Convert.ToInt32(PR_ProtestoCodigo) == 2)
                 {
                     // Code 2 leaves Prazo_Protesto at whatever value the new record object already
                     // holds. Only code 1 reads the days parameter.
-                    objRegistro_Segmento_P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.Corridos;
+                    objRegistro_Segmento_P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.Protestar_Dias_Corridos;
                 }
                 else if (Convert.ToInt32(PR_ProtestoCodigo) == 3)
                 {
-                    objRegistro_Segmento_P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.NaoProtestar;
+                    objRegistro_Segmento_P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.Nao_Protestar;
                     objRegistro_Segmento_P.Prazo_Protesto = 0;
                 }
                 else
                 {
-                    objRegistro_Segmento_P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.NaoProtestar;
+                    objRegistro_Segmento_P.Codigo_Protesto = clsTipos_Enum.eCodigo_Protesto.Nao_Protestar;
                     objRegistro_Segmento_P.Prazo_Protesto = 0;
                 }
 
@@ -243,7 +243,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
                 Contagem_Registros++;
                 sbConteudo.AppendLine(objRegistro_Segmento_P.ToString());
 
-                clsRegistro_Detalhe_Seg_Q objRegistro_Segmento_Q = new clsRegistro_Detalhe_Seg_Q(new clsServico() { Sequencia_Registro = Sequencia_Registro++, Segmento = "Q", Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_Titulo });
+                clsRegistro_Detalhe_Seg_Q objRegistro_Segmento_Q = new clsRegistro_Detalhe_Seg_Q(new clsServico() { Sequencia_Registro = Sequencia_Registro++, Segmento = "Q", Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_de_Titulos });
                 objRegistro_Segmento_Q.Controle_Registro = "3";
 
                 if (objTitulo.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica)
@@ -280,7 +280,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
 
                 objRegistro_Segmento_Q.Pagador_Cidade = objTitulo.Cliente.Endereco_Cobranca.Cidade.Nome;
                 objRegistro_Segmento_Q.Pagador_UF = objTitulo.Cliente.Endereco_Cobranca.Cidade.UF.Sigla;
-                objRegistro_Segmento_Q.Sacador_Avalista_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.Outros;
+                objRegistro_Segmento_Q.Sacador_Avalista_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.NAO;
                 objRegistro_Segmento_Q.Sacador_Avalista_Numero_Inscricao = "";
                 objRegistro_Segmento_Q.Sacador_Avalista_Nome = "";
 
@@ -306,13 +306,13 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
                 Contagem_Registros++;
                 sbConteudo.AppendLine(objRegistro_Segmento_Q.ToString());
 
-                clsRegistro_Detalhe_Seg_R objRegistro_Segmento_R = new clsRegistro_Detalhe_Seg_R(new clsServico() { Sequencia_Registro = Sequencia_Registro++, Segmento = "R", Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_Titulo });
+                clsRegistro_Detalhe_Seg_R objRegistro_Segmento_R = new clsRegistro_Detalhe_Seg_R(new clsServico() { Sequencia_Registro = Sequencia_Registro++, Segmento = "R", Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_de_Titulos });
                 objRegistro_Segmento_R.Controle_Registro = "3";
 
-                objRegistro_Segmento_R.Desconto2_Codigo = clsTipos_Enum.eCodigo_Desconto.NaoConceder;
+                objRegistro_Segmento_R.Desconto2_Codigo = clsTipos_Enum.eCodigo_Desconto.Nao_Conceder_desconto;
                 objRegistro_Segmento_R.Desconto2_Data = DateTime.MinValue;
                 objRegistro_Segmento_R.Desconto2_Valor = 0;
-                objRegistro_Segmento_R.Desconto3_Codigo = clsTipos_Enum.eCodigo_Desconto.NaoConceder;
+                objRegistro_Segmento_R.Desconto3_Codigo = clsTipos_Enum.eCodigo_Desconto.Nao_Conceder_desconto;
                 objRegistro_Segmento_R.Desconto3_Data = DateTime.MinValue;
                 objRegistro_Segmento_R.Desconto3_Valor = 0;
 
@@ -335,7 +335,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
                 }
                 else if (Convert.ToInt32(MT_CodigoMulta) == 0)
                 {
-                    objRegistro_Segmento_R.Multa_Codigo = clsTipos_Enum.eCodigo_Multa.NaoConceder;
+                    objRegistro_Segmento_R.Multa_Codigo = clsTipos_Enum.eCodigo_Multa.Isento;
                     // With no fine, the value is 0, but the date is still set five days after
                     // generation time rather than after the due date.
                     objRegistro_Segmento_R.Multa_Data = DateTime.Now.AddDays(5);
@@ -343,7 +343,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
                 }
                 else
                 {
-                    objRegistro_Segmento_R.Multa_Codigo = clsTipos_Enum.eCodigo_Multa.NaoConceder;
+                    objRegistro_Segmento_R.Multa_Codigo = clsTipos_Enum.eCodigo_Multa.Isento;
                     objRegistro_Segmento_R.Multa_Data = DateTime.Now.AddDays(5);
                     objRegistro_Segmento_R.Multa_Valor = 0;
                 }
@@ -386,10 +386,10 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
                 Contagem_Registros++;
                 sbConteudo.AppendLine(objRegistro_Segmento_R.ToString());
 
-                clsRegistro_Detalhe_Seg_S objRegistro_Segmento_S = new clsRegistro_Detalhe_Seg_S(new clsServico() { Sequencia_Registro = Sequencia_Registro++, Segmento = "S", Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_Titulo });
+                clsRegistro_Detalhe_Seg_S objRegistro_Segmento_S = new clsRegistro_Detalhe_Seg_S(new clsServico() { Sequencia_Registro = Sequencia_Registro++, Segmento = "S", Cod_Mov_Remessa = clsTipos_Enum.eCodigo_Movimento_Remessa.Entrada_de_Titulos });
                 objRegistro_Segmento_S.Controle_Registro = "3";
 
-                objRegistro_Segmento_S.Tipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Sacado;
+                objRegistro_Segmento_S.Tipo_Impressao = clsTipos_Enum.eIdentificacao_Impressao.Corpo_Instrucao;
                 objRegistro_Segmento_S.Numero_Briridor_Impressa = "03";
                 objRegistro_Segmento_S.Mensagem = "";
                 objRegistro_Segmento_S.Tipo_Fonte = "01";
@@ -589,7 +589,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
                 Dados_Pagador_Nome = "",
                 Numero_Contrato = 0,
                 Valor_Tarifa_Custas = 0,
-                Motivo_Ocorrencia = clsTipos_Enum.eMovimento_Ocorrencia._00,
+                Motivo_Ocorrencia = (clsTipos_Enum.eMovimento_Ocorrencia)0,
 
                 CNAB = ""
             };

@@ -57,7 +57,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C444
 			{
 				clsRemessa_Registro_Transacao objRegistro_Transacao = new clsRemessa_Registro_Transacao();
 
-				objRegistro_Transacao.Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Transacao.Pessoa_Juridica;
+				objRegistro_Transacao.Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Transacao.CNPJ_Cedente;
 				objRegistro_Transacao.Inscricao_Numero = objTitulo.Filial.CNPJ;
 				objRegistro_Transacao.Empresa_Codigo = objHeader_Arquivo.Empresa_Codigo;
 				// The title key goes into the company-use field. The return parser reads that
@@ -93,7 +93,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C444
 					objRegistro_Transacao.Nosso_Numero_Banco_Correspondente = objTitulo.Nosso_Numero;
 				}
 
-				objRegistro_Transacao.Aceite = clsTipos_Enum.eIdentificacao_Titulo.Nao_Aceito;
+				objRegistro_Transacao.Aceite = clsTipos_Enum.eIdentificacao_Titulo.Nao_Aceite;
 				objRegistro_Transacao.Data_Emissao = objTitulo.Data_Emissao;
 
 				var sPercentual_Juros_Mora = clsParametro.Pegar(objConexao, "sofisa_444_JurosMoraPercentual", objContaBancario.Pkey.ToString()).Valor;
@@ -143,7 +143,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C444
 					objRegistro_Transacao.Prazo_Protesto = 0;
 				}
 
-				objRegistro_Transacao.Sacado_Inscricao_Tipo = (objTitulo.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica) ? clsTipos_Enum.eTipo_Inscricao_Pessoa.Pessoa_Juridica : clsTipos_Enum.eTipo_Inscricao_Pessoa.Pessoa_Fisica;
+				objRegistro_Transacao.Sacado_Inscricao_Tipo = (objTitulo.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica) ? clsTipos_Enum.eTipo_Inscricao_Pessoa.CNPJ : clsTipos_Enum.eTipo_Inscricao_Pessoa.CPF;
 				// Companies are identified by CNPJ and everyone else by CPF, following the sender
 				// type chosen just above.
 				objRegistro_Transacao.Sacado_Inscricao_Numero = (objTitulo.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica) ? objTitulo.Cliente.CNPJ : objTitulo.Cliente.CPF;
@@ -153,7 +153,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C444
 				objRegistro_Transacao.Sacado_CEP = objTitulo.Cliente.Endereco_Cobranca.CEP;
 				objRegistro_Transacao.Sacado_Cidade = objTitulo.Cliente.Endereco_Cobranca.Cidade.Nome;
 				objRegistro_Transacao.Sacado_Estado = objTitulo.Cliente.Endereco_Cobranca.Cidade.UF.Sigla;
-				objRegistro_Transacao.Moeda = clsTipos_Enum.eCodigo_Moeda.Real; // Tipo de Moeda (BRL)
+				objRegistro_Transacao.Moeda = clsTipos_Enum.eCodigo_Moeda.Moeda_Corrente_Nacional; // Tipo de Moeda (BRL)
 				// The pre-increment gives the first title number 2, because the header already
 				// holds 1.
 				objRegistro_Transacao.Numero_Sequencial = ++iNumeroSequencial_Arquivo;
@@ -165,7 +165,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C444
 					if (sSigla == "NFE" || sSigla == "CFE")
 					{
 						// se é um NF-e
-						objRegistro_Transacao.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo.CNAB_Duplicata_Mercantil;
+						objRegistro_Transacao.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo.Duplicata;
 
 						// The null-conditional chain covers a note with no electronic record or no
 						// key. Those cases, like a blank key, fall through to 44 zeros.
@@ -182,7 +182,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C444
 					else if (sSigla == "NFSE" || sSigla == "NF")
 					{
 						// se é um NFS-e
-						objRegistro_Transacao.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo.Nota_Fiscal;
+						objRegistro_Transacao.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo.Duplicata_Servico;
 						// The service invoice number is left-padded with zeros to fill the
 						// 44-character key field. "123" becomes 41 zeros followed by 123.
 						objRegistro_Transacao.Chave_NFe = objTitulo.Nota_Fiscal_Propria.Numero.PadLeft(44, '0');
@@ -190,14 +190,14 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C444
 					else
 					{
 						// se é um outro tipo de nota fiscal
-						objRegistro_Transacao.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo.CNAB_Outros;
+						objRegistro_Transacao.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo.Outros;
 						objRegistro_Transacao.Chave_NFe = String.Empty.PadLeft(44, '0');
 					}
 				}
 				else
 				{
 					// se não tem nota fiscal, vai nesta briridor
-					objRegistro_Transacao.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo.CNAB_Duplicata_Mercantil;
+					objRegistro_Transacao.Especie_Titulo = clsTipos_Enum.eEspecie_Titulo.Duplicata;
 					objRegistro_Transacao.Chave_NFe = String.Empty.PadLeft(44, '0');
 				}
 

@@ -5,6 +5,9 @@ namespace CALTARIX.NFSe.Schemas.Vinhedo {
 	/// </summary>
 	public enum eTipDeRecolhimento {
 		A_Receber = 0,
-		Retido_Na_Fonte = 1
+		Retido_Na_Fonte = 1,
+		// The names 030 Nfse/clsNfse_Vinhedo.cs uses for the same values.
+		Normal = A_Receber,
+		Retido = Retido_Na_Fonte
 	}
 }

@@ -296,7 +296,7 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
                 Empresa_Nome = objTitulo.Filial.Razao_Social,
                 Banco_Nome = myConta_Bancaria.Banco.Nome,
                 CNAB_02 = "",
-                Arquivo_Codigo = clsTipos_Enum.eTipo_Arquivo.Remessa,
+                Arquivo_Codigo = clsTipos_Enum.eTipo_Arquivo.Arquivo_Remessa,
                 Arquivo_Data_Geracao = DateTime.Now,
                 Arquivo_Hora_Geracao = DateTime.Now,
                 Arquivo_Numero_Sequencial = 1,
@@ -328,7 +328,7 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
                 Controle_Registro = "1",
                 Servico_Tipo_Operacao = "C",
                 Servico_Tipo = clsTipos_Enum.eTipo_Servico.Pagamento_Fornecedor,
-                Servico_Forma_Lacamento = clsTipos_Enum.eTipo_Forma_Lancamento.Credito_Conta_Corrente,
+                Servico_Forma_Lacamento = clsTipos_Enum.eTipo_Forma_Lancamento.Conta_Corrente,
                 Servico_Layout_Versao = 0, //Número da versão
 
                 Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ,
@@ -378,8 +378,8 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
                 Controle_Registro = "3", // 3 - Detalhe - OBRIGATÓRIO
 
                 Servico_Numero_Registro = Numero_Registro,
-                Servico_Movimento_Tipo = clsTipos_Enum.eTipo_Movimento.MOVIMENTO, //0 - Movimento
-                Servico_Movimento_Codigo = clsTipos_Enum.eCodigo_Instrucao_Movimento.Inclusao_Registro_Detalhe, //0 - Inclusão de Registro Detalhe
+                Servico_Movimento_Tipo = clsTipos_Enum.eTipo_Movimento.Inclusao, //0 - Movimento
+                Servico_Movimento_Codigo = clsTipos_Enum.eCodigo_Instrucao_Movimento.Inclusao, //0 - Inclusão de Registro Detalhe
 
                 Favorecido_Camara = clsTipos_Enum.eCodigo_Camara_Centralizadora.TED, //0 - TED
                 Favorecido_Banco = "341",
@@ -456,10 +456,10 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
             // The default is paying bills from other banks. It switches to settlement at the own
             // bank only when the title's carrier bank code equals the paying account's bank code.
             // A null Banco_Portador keeps the default.
-            clsTipos_Enum.eForma_Pagamento eForma = clsTipos_Enum.eForma_Pagamento.Pagamento_Titulos_Outros_Bancos;
+            clsTipos_Enum.eForma_Pagamento eForma = clsTipos_Enum.eForma_Pagamento.Boleto_Outros_Bancos;
 
             if (objTitulo.Banco_Portador != null && objTitulo.Banco_Portador.Codigo == myConta_Bancaria.Banco.Codigo)
-                eForma = clsTipos_Enum.eForma_Pagamento.Liquidacao_Titulos_Proprio_Banco;
+                eForma = clsTipos_Enum.eForma_Pagamento.Boleto_BB;
 
             clsHeader_Lote_J objHeader_Lote_J = new clsHeader_Lote_J()
             {
@@ -511,8 +511,8 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
                 Controle_Registro = "3", // 3 - Detalhe - OBRIGATÓRIO
 
                 Servico_Numero_Registro = Numero_Registro, // Número Sequencial Registro
-                Servico_Movimento_Tipo = clsTipos_Enum.eTipo_Movimento.MOVIMENTO, //0 - Movimento
-                Servico_Movimento_Codigo = clsTipos_Enum.eCodigo_Instrucao_Movimento.Inclusao_Registro_Detalhe, //0 - Inclusão de Registro Detalhe de Lote
+                Servico_Movimento_Tipo = clsTipos_Enum.eTipo_Movimento.Inclusao, //0 - Movimento
+                Servico_Movimento_Codigo = clsTipos_Enum.eCodigo_Instrucao_Movimento.Inclusao, //0 - Inclusão de Registro Detalhe de Lote
 
                 Pagamento_Codigo_Barras = objTitulo.SISPAG.Codigo_Barra,
                 Pagamento_Nome_Beneficiario = objTitulo.Fornecedor.Razao_Social,
@@ -543,7 +543,7 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
 
                 Servico_Registro_Lote = Numero_Registro,
                 Servico_CNAB = "",
-                Servico_Codigo_Movimento = clsTipos_Enum.eCodigo_Movimento_Remessa.Inclusao_Registro_Detalhe,
+                Servico_Codigo_Movimento = clsTipos_Enum.eCodigo_Movimento_Remessa.Inclusao,
 
                 Dados_Pagador_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Pagador.CNPJ,
                 Dados_Pagador_Inscricao_Numero = objTitulo.Filial.CNPJ,
@@ -553,7 +553,7 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
                 Dados_Beneficiario_Inscricao_Numero = objTitulo.Fornecedor.CNPJ,
                 Dados_Beneficiario_Nome = objTitulo.Fornecedor.Razao_Social,
 
-                Dados_Pagador_Avalista_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Pagador_Avalista.NaoTem,
+                Dados_Pagador_Avalista_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Pagador_Avalista.NAO,
                 Dados_Pagador_Avalista_Inscricao_Numero = "".PadLeft(15, '0'), //"000000000000000"
                 Dados_Pagador_Avalista_Nome = "",
 

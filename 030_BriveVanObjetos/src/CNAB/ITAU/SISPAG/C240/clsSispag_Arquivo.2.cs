@@ -136,7 +136,7 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
             objHeader.DAC_CC_Debitada = "0";
             objHeader.Nome_Empresa = objTitulo.Filial.Razao_Social.ToUpper();
             objHeader.Nome_Banco = myConta_Bancaria.Banco.Nome.ToUpper();
-            objHeader.Arquivo_Codigo = clsTipos_Enum.eTipo_Arquivo.Remessa;
+            objHeader.Arquivo_Codigo = clsTipos_Enum.eTipo_Arquivo.Arquivo_Remessa;
             // The time is taken from the same DateTime as the date, so both always describe one
             // instant.
             objHeader.Data_Geracao = System.DateTime.Now;
@@ -151,20 +151,20 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
             clsSegmento_J_Header objSegmento_J_Header = new clsSegmento_J_Header();
             objSegmento_J_Header.Controle_Codigo_Lote = Controle_Lote;
             objSegmento_J_Header.Controle_Tipo_Registro = "1";
-            objSegmento_J_Header.Tipo_Pagamento = clsTipos_Enum.eTipo_Pagamento.Pagto_Titulos;
+            objSegmento_J_Header.Tipo_Pagamento = clsTipos_Enum.eTipo_Pagamento.FORNECEDORES;
 
             // A title without a carrying bank gets the same payment form as the else branch of the
             // bank comparison.
             if (objTitulo.Banco_Portador != null)
             {
                 if (objTitulo.Banco_Portador.Codigo == myConta_Bancaria.Banco.Codigo)
-                    objSegmento_J_Header.Forma_Pagamento = clsTipos_Enum.eForma_Pagamento.TED_Outra_Titularidade;
+                    objSegmento_J_Header.Forma_Pagamento = clsTipos_Enum.eForma_Pagamento.Boleto_Itau;
                 else
-                    objSegmento_J_Header.Forma_Pagamento = clsTipos_Enum.eForma_Pagamento.TED_Mesma_Titularidade;
+                    objSegmento_J_Header.Forma_Pagamento = clsTipos_Enum.eForma_Pagamento.Boleto_Outros_Bancos;
             }
             else
             {
-                objSegmento_J_Header.Forma_Pagamento = clsTipos_Enum.eForma_Pagamento.TED_Mesma_Titularidade;
+                objSegmento_J_Header.Forma_Pagamento = clsTipos_Enum.eForma_Pagamento.Boleto_Outros_Bancos;
             }
 
             objSegmento_J_Header.Versao_Lote = "030";
@@ -202,7 +202,7 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
             objSegmento_J.Codigo_Segmento = "J";
             objSegmento_J.Controle_Tipo_Registro = "3";
             objSegmento_J.Numero_Registro = Numero_Registro;
-            objSegmento_J.Tipo_Movimento = clsTipos_Enum.eTipo_Movimento.Inclusao;
+            objSegmento_J.Tipo_Movimento = clsTipos_Enum.eTipo_Movimento.Inclusao_de_pagamento;
             objSegmento_J.Barras_Codigo_Barras_Favorecido = objTitulo.SISPAG.Codigo_Barra;
             objSegmento_J.Barras_Moeda = objTitulo.SISPAG.Codigo_Barra.Substring(3,1);
             objSegmento_J.Barras_DV = objTitulo.SISPAG.Codigo_Barra.Substring(4,1);
@@ -234,7 +234,7 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
             objSegmento_J52.Controle_Codigo_Lote = Controle_Lote;
             objSegmento_J52.Controle_Tipo_Registro = "3";
             objSegmento_J52.Numero_Registro = Numero_Registro;
-            objSegmento_J52.Tipo_Movimento = clsTipos_Enum.eTipo_Movimento.Inclusao;
+            objSegmento_J52.Tipo_Movimento = clsTipos_Enum.eTipo_Movimento.Inclusao_de_pagamento;
             objSegmento_J52.Codigo_Identificacao_Registro = "52";
             objSegmento_J52.Sacado_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao.CNPJ;
             objSegmento_J52.Sacado_IE = objTitulo.Filial.CNPJ;
@@ -242,7 +242,7 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
             objSegmento_J52.Cedente_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao.CNPJ;
             objSegmento_J52.Cedente_IE = objTitulo.Fornecedor.CNPJ;
             objSegmento_J52.Cedente_Nome = objTitulo.Fornecedor.Razao_Social.ToUpper();
-            objSegmento_J52.Avalista_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao.Livre;
+            objSegmento_J52.Avalista_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao.NAO;
             // No guarantor is sent, so its registration is all zeros and its name is empty.
             objSegmento_J52.Avalista_IE = "000000000000000";
             objSegmento_J52.Avalista_Nome = "";

@@ -27,7 +27,9 @@ namespace CALTARIX.NFSe.Schemas.Campinas
             Isencao = 3,
             Imune = 4,
             ExigibilidadeSuspensaPorDecisaoJudicial = 5,
-            ExigibilidadeSuspensaPorProcedimentoAdministrativo = 6
+            ExigibilidadeSuspensaPorProcedimentoAdministrativo = 6,
+            // The names 030 Nfse/clsNfse_Campinas_V203.2.cs uses for the same values.
+            Tributacao_No_Municipio = TributacaoNoMunicipio
         }
 
         public enum eRegimeEspecialTributacao
@@ -41,7 +43,9 @@ namespace CALTARIX.NFSe.Schemas.Campinas
             SociedadeDeProfissionais = 3,
             Cooperativa = 4,
             MicroEmpresarioIndividualMEI = 5,
-            MicroEmpresarioEPP = 6
+            MicroEmpresarioEPP = 6,
+            // The names 030 Nfse/clsNfse_Campinas_V203.2.cs uses for the same values.
+            Sociedade_de_Profissionais = SociedadeDeProfissionais
         }
 
         public enum eResponsavelRetencao
@@ -88,7 +92,9 @@ namespace CALTARIX.NFSe.Schemas.Campinas
         {
             Rps = 1,
             NotaFiscalConjugadaMista = 2,
-            Cupom = 3
+            Cupom = 3,
+            // The names 030 Nfse/clsNfse_Campinas_V203.2.cs uses for the same values.
+            Recibo_Provisorio_de_Servicos = Rps
         }
     }
 }

@@ -193,8 +193,8 @@ namespace CALTARIX.NFSe.Schemas.Valinhos
         {
             string Retorno = String.Empty;
             Retorno += myTipo_Registro_1.ToString();
-            Retorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCPF_CNPJ_Emitente, 98, ' ', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            Retorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Identificador_1.ToString(), 1, ' ', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Retorno += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCPF_CNPJ_Emitente, 98, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Retorno += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Identificador_1.ToString(), 1, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             return Retorno;
         }
     }

@@ -54,27 +54,27 @@ namespace CALTARIX.NFSe.Schemas.Vinhedo
         private string myUF_Tomador = string.Empty;
         private string myObservacao = string.Empty;
         /// <summary>
-        /// Money values are stored as double and are only rounded to two decimals when written out.
+        /// Money values are stored as decimal and are only rounded to two decimals when written out.
         /// </summary>
-        private double myValor_PIS = 0;
-        private double myValor_COFINS = 0;
-        private double myValor_INSS = 0;
-        private double myValor_IR = 0;
-        private double myValor_CSLL = 0;
+        private decimal myValor_PIS = 0;
+        private decimal myValor_COFINS = 0;
+        private decimal myValor_INSS = 0;
+        private decimal myValor_IR = 0;
+        private decimal myValor_CSLL = 0;
         /// <summary>
         /// The rate fields, PisPasep, Path, Razao_Social_Prestador, Inscricao_Municipal_Tomador and
         /// the Tipo_ fields are kept on the object, but the Vinhedo XML writer does not read them.
         /// </summary>
-        private double myAliquota_PIS = 0;
-        private double myAliquota_COFINS = 0;
-        private double myAliquota_INSS = 0;
-        private double myAliquota_IR = 0;
-        private double myAliquota_CSLL = 0;
-        private double myPisPasep = 0;        
+        private decimal myAliquota_PIS = 0;
+        private decimal myAliquota_COFINS = 0;
+        private decimal myAliquota_INSS = 0;
+        private decimal myAliquota_IR = 0;
+        private decimal myAliquota_CSLL = 0;
+        private decimal myPisPasep = 0;        
         private string myPath = string.Empty;
-        private double myValor_Deducao_Material = 0;
-        private double myDesconto_Incondicional = 0;
-        private double myDesconto_Condicional = 0;
+        private decimal myValor_Deducao_Material = 0;
+        private decimal myDesconto_Incondicional = 0;
+        private decimal myDesconto_Condicional = 0;
         /// <summary>
         /// Every note starts with its own empty list, so a note with no items writes no service
         /// detail.
@@ -186,57 +186,57 @@ namespace CALTARIX.NFSe.Schemas.Vinhedo
             get { return myObservacao; }
             set { myObservacao = value; }
         }
-        public double Valor_PIS
+        public decimal Valor_PIS
         {
             get { return myValor_PIS; }
             set { myValor_PIS = value; }
         }
-        public double Valor_COFINS
+        public decimal Valor_COFINS
         {
             get { return myValor_COFINS; }
             set { myValor_COFINS = value; }
         }
-        public double Valor_INSS
+        public decimal Valor_INSS
         {
             get { return myValor_INSS; }
             set { myValor_INSS = value; }
         }
-        public double Valor_IR
+        public decimal Valor_IR
         {
             get { return myValor_IR; }
             set { myValor_IR = value; }
         }
-        public double Valor_CSLL
+        public decimal Valor_CSLL
         {
             get { return myValor_CSLL; }
             set { myValor_CSLL = value; }
         }
-        public double Aliquota_PIS
+        public decimal Aliquota_PIS
         {
             get { return myAliquota_PIS; }
             set { myAliquota_PIS = value; }
         }
-        public double Aliquota_COFINS
+        public decimal Aliquota_COFINS
         {
             get { return myAliquota_COFINS; }
             set { myAliquota_COFINS = value; }
         }
-        public double Aliquota_INSS
+        public decimal Aliquota_INSS
         {
             get { return myAliquota_INSS; }
             set { myAliquota_INSS = value; }
         }
-        public double Aliquota_IR
+        public decimal Aliquota_IR
         {
             get { return myAliquota_IR; }
             set { myAliquota_IR = value; }
         }
-        public double Aliquota_CSLL
+        public decimal Aliquota_CSLL
         {
             get { return myAliquota_CSLL; }
             set { myAliquota_CSLL = value; }
         }
-        public double PisPasep
+        public decimal PisPasep
         {
             get { return myPisPasep; }
             set { myPisPasep = value; }
@@ -246,7 +246,7 @@ namespace CALTARIX.NFSe.Schemas.Vinhedo
             get { return myPath; }
             set { myPath = value; }
         }
-        public double Valor_Deducao_Material
+        public decimal Valor_Deducao_Material
         {
             get { return myValor_Deducao_Material; }
             set { myValor_Deducao_Material = value; }
@@ -277,7 +277,7 @@ namespace CALTARIX.NFSe.Schemas.Vinhedo
             set { myComplemento_Tomador = value; }
         }
 
-        public double Desconto_Incondicional
+        public decimal Desconto_Incondicional
         {
             get
             {
@@ -289,7 +289,7 @@ namespace CALTARIX.NFSe.Schemas.Vinhedo
             }
         }
 
-        public double Desconto_Condicional
+        public decimal Desconto_Condicional
         {
             get
             {
@@ -391,9 +391,9 @@ namespace CALTARIX.NFSe.Schemas.Vinhedo
         /// The writer does not check Valor_Total against Quantidade times Valor_Unitario. The
         /// caller has to supply a total that is already consistent.
         /// </summary>
-        private double myQuantidade = 0;
-        private double myValor_Unitario =0;
-        private double myValor_Total = 0;
+        private decimal myQuantidade = 0;
+        private decimal myValor_Unitario =0;
+        private decimal myValor_Total = 0;
 
         public string Codigo
         {
@@ -405,17 +405,17 @@ namespace CALTARIX.NFSe.Schemas.Vinhedo
             get { return myDiscriminacao_Servico; }
             set { myDiscriminacao_Servico = value; }
         }
-        public double Quantidade
+        public decimal Quantidade
         {
             get { return myQuantidade; }
             set { myQuantidade = value; }
         }
-        public double Valor_Unitario
+        public decimal Valor_Unitario
         {
             get { return myValor_Unitario; }
             set { myValor_Unitario = value; }
         }
-        public double Valor_Total
+        public decimal Valor_Total
         {
             get { return myValor_Total; }
             set { myValor_Total = value; }

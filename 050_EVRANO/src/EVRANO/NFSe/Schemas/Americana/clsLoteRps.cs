@@ -4,7 +4,7 @@ using System.Text;
 using System.IO;
 using System.Xml;
 
-namespace EVRANO.NFSe.Schemas.Americana
+namespace CALTARIX.NFSe.Schemas.Std.Americana
 {
 
     /// <summary>

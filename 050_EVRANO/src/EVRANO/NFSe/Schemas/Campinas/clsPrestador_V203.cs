@@ -1,4 +1,4 @@
-namespace EVRANO.NFSe.Schemas.Campinas
+namespace CALTARIX.NFSe.Schemas.Std.Campinas
 {
     /// <summary>
     /// Provider identifiers for one receipt; InscricaoMunicipal is reduced and zero-padded to 9

@@ -1,6 +1,6 @@
 using CALTARIX.NFSe.Schemas.Campinas;
 
-namespace EVRANO.NFSe.Schemas.Campinas
+namespace CALTARIX.NFSe.Schemas.Std.Campinas
 {
     /// <summary>
     /// One service line of a receipt. Amounts are doubles formatted with two decimals and a dot, so
@@ -13,19 +13,19 @@ namespace EVRANO.NFSe.Schemas.Campinas
         /// With no initializer this starts at the enum's zero value.
         /// </summary>
         private eTipDeRecolhimento myTipo_Recolhimento;
-        private double myValorServicos = 0;
+        private decimal myValorServicos = 0;
         /// <summary>
         /// Only Sim makes IssRetido "1"; the default Nao writes "2".
         /// </summary>
         private LoteRps_V203_Enum.eSimNao myISS_Retido = LoteRps_V203_Enum.eSimNao.Nao;
         private LoteRps_V203_Enum.eSimNao myINSS_Retido = LoteRps_V203_Enum.eSimNao.Nao;
-        private double myValorIss = 0;
-        private double myBaseCalculo = 0;
+        private decimal myValorIss = 0;
+        private decimal myBaseCalculo = 0;
         /// <summary>
         /// Written as stored, so the unit (2 versus 0.02 for two percent) is the caller's choice.
         /// </summary>
-        private double myAliquota = 0;
-        private double myValorLiquidoNfse = 0;
+        private decimal myAliquota = 0;
+        private decimal myValorLiquidoNfse = 0;
         private string myItemListaServico = string.Empty;
         private string myCodigoTributacaoMunicipio = string.Empty;
         private string myDiscriminacao = string.Empty;
@@ -34,16 +34,16 @@ namespace EVRANO.NFSe.Schemas.Campinas
         /// </summary>
         private string myCodigoMunicipio = string.Empty;
         private string myCpf = string.Empty;
-        private double myValor_PIS = 0;
-        private double myValor_COFINS = 0;
-        private double myValor_INSS = 0;
-        private double myValor_IR = 0;
-        private double myValor_CSLL = 0;
-        private double myAliquota_PIS = 0;
-        private double myAliquota_COFINS = 0;
-        private double myAliquota_INSS = 0;
-        private double myAliquota_IR = 0;
-        private double myAliquota_CSLL = 0;
+        private decimal myValor_PIS = 0;
+        private decimal myValor_COFINS = 0;
+        private decimal myValor_INSS = 0;
+        private decimal myValor_IR = 0;
+        private decimal myValor_CSLL = 0;
+        private decimal myAliquota_PIS = 0;
+        private decimal myAliquota_COFINS = 0;
+        private decimal myAliquota_INSS = 0;
+        private decimal myAliquota_IR = 0;
+        private decimal myAliquota_CSLL = 0;
         private string myCodigoCnae = "";
         /// <summary>
         /// The default Tomador is written as its integer code.
@@ -52,27 +52,27 @@ namespace EVRANO.NFSe.Schemas.Campinas
 
 
 
-        public double ValorServicos
+        public decimal ValorServicos
         {
             get { return myValorServicos; }
             set { myValorServicos = value; }
         }
-        public double ValorIss
+        public decimal ValorIss
         {
             get { return myValorIss; }
             set { myValorIss = value; }
         }
-        public double BaseCalculo
+        public decimal BaseCalculo
         {
             get { return myBaseCalculo; }
             set { myBaseCalculo = value; }
         }
-        public double Aliquota
+        public decimal Aliquota
         {
             get { return myAliquota; }
             set { myAliquota = value; }
         }
-        public double ValorLiquidoNfse
+        public decimal ValorLiquidoNfse
         {
             get { return myValorLiquidoNfse; }
             set { myValorLiquidoNfse = value; }
@@ -97,57 +97,63 @@ namespace EVRANO.NFSe.Schemas.Campinas
             get { return myCodigoMunicipio; }
             set { myCodigoMunicipio = value; }
         }
+        /// <summary>
+        /// Where the service was provided (CodigoMunicipio of the batch) and where the ISS is due
+        /// (MunicipioIncidencia); they differ when the service is provided in another city.
+        /// </summary>
+        public string CodigoMunicipioServicoPrestado { get; set; } = string.Empty;
+        public string CodigoMunicipioIncidencia { get; set; } = string.Empty;
         public string Cpf
         {
             get { return myCpf; }
             set { myCpf = value; }
         }
-        public double Valor_PIS
+        public decimal Valor_PIS
         {
             get { return myValor_PIS; }
             set { myValor_PIS = value; }
         }
-        public double Valor_COFINS
+        public decimal Valor_COFINS
         {
             get { return myValor_COFINS; }
             set { myValor_COFINS = value; }
         }
-        public double Valor_INSS
+        public decimal Valor_INSS
         {
             get { return myValor_INSS; }
             set { myValor_INSS = value; }
         }
-        public double Valor_IR
+        public decimal Valor_IR
         {
             get { return myValor_IR; }
             set { myValor_IR = value; }
         }
-        public double Valor_CSLL
+        public decimal Valor_CSLL
         {
             get { return myValor_CSLL; }
             set { myValor_CSLL = value; }
         }
-        public double Aliquota_PIS
+        public decimal Aliquota_PIS
         {
             get { return myAliquota_PIS; }
             set { myAliquota_PIS = value; }
         }
-        public double Aliquota_COFINS
+        public decimal Aliquota_COFINS
         {
             get { return myAliquota_COFINS; }
             set { myAliquota_COFINS = value; }
         }
-        public double Aliquota_INSS
+        public decimal Aliquota_INSS
         {
             get { return myAliquota_INSS; }
             set { myAliquota_INSS = value; }
         }
-        public double Aliquota_IR
+        public decimal Aliquota_IR
         {
             get { return myAliquota_IR; }
             set { myAliquota_IR = value; }
         }
-        public double Aliquota_CSLL
+        public decimal Aliquota_CSLL
         {
             get { return myAliquota_CSLL; }
             set { myAliquota_CSLL = value; }

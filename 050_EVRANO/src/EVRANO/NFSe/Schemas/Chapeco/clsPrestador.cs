@@ -1,6 +1,5 @@
-using EVRANO;
 
-namespace EVRANO.NFSe.Schemas.Chapeco
+namespace CALTARIX.NFSe.Schemas.Std.Chapeco
 {
     /// <summary>
     /// Provider identity carried by each RPS. The writer passes InscricaoMunicipal through

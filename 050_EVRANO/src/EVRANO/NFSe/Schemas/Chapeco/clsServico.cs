@@ -1,6 +1,5 @@
-using EVRANO;
 
-namespace EVRANO.NFSe.Schemas.Chapeco
+namespace CALTARIX.NFSe.Schemas.Std.Chapeco
 {
     /// <summary>
     /// A service line of a Chapeco RPS. The batch writer outputs every amount with "f2", so
@@ -13,29 +12,29 @@ namespace EVRANO.NFSe.Schemas.Chapeco
         /// the eTipDeRecolhimento member with value 0.
         /// </summary>
         private eTipDeRecolhimento myTipo_Recolhimento;
-        private double myValorServicos = 0;
-        public double ValorServicos { get => myValorServicos; set => myValorServicos = value; }
+        private decimal myValorServicos = 0;
+        public decimal ValorServicos { get => myValorServicos; set => myValorServicos = value; }
 
         private eSimNao myIssRetido = eSimNao.nao;
         public eSimNao IssRetido { get => myIssRetido; set => myIssRetido = value; }
 
-        private double myValorIss = 0;
-        public double ValorIss { get => myValorIss; set => myValorIss = value; }
+        private decimal myValorIss = 0;
+        public decimal ValorIss { get => myValorIss; set => myValorIss = value; }
 
-        private double myBaseCalculo = 0;
-        public double BaseCalculo { get => myBaseCalculo; set => myBaseCalculo = value; }
+        private decimal myBaseCalculo = 0;
+        public decimal BaseCalculo { get => myBaseCalculo; set => myBaseCalculo = value; }
 
-        private double myAliquota = 0;
+        private decimal myAliquota = 0;
         /// <summary>
         /// Stored as given with no scaling, unlike the Jundiai class, which divides by 100.
         /// </summary>
-        public double Aliquota
+        public decimal Aliquota
         {
             get => myAliquota; set => myAliquota = value;
         }
 
-        private double myValorLiquidoNfse = 0;
-        public double ValorLiquidoNfse { get => myValorLiquidoNfse; set => myValorLiquidoNfse = value; }
+        private decimal myValorLiquidoNfse = 0;
+        public decimal ValorLiquidoNfse { get => myValorLiquidoNfse; set => myValorLiquidoNfse = value; }
 
         private string myItemListaServico = string.Empty;
         public string ItemListaServico { get => myItemListaServico; set => myItemListaServico = value; }
@@ -52,16 +51,16 @@ namespace EVRANO.NFSe.Schemas.Chapeco
         private string myCpf = string.Empty;
         public string Cpf { get => myCpf; set => myCpf = value; }
 
-        private double myValor_PIS = 0;
-        public double ValorPis { get => myValor_PIS; set => myValor_PIS = value; }
-        private double myValorCofins = 0;
-        public double ValorCofins { get => myValorCofins; set => myValorCofins = value; }
-        private double myValorInss = 0;
-        public double ValorInss { get => myValorInss; set => myValorInss = value; }
-        private double myValorIr = 0;
-        public double ValorIr { get => myValorIr; set => myValorIr = value; }
-        private double myValorCsll = 0;
-        public double ValorCsll { get => myValorCsll; set => myValorCsll = value; }
+        private decimal myValor_PIS = 0;
+        public decimal ValorPis { get => myValor_PIS; set => myValor_PIS = value; }
+        private decimal myValorCofins = 0;
+        public decimal ValorCofins { get => myValorCofins; set => myValorCofins = value; }
+        private decimal myValorInss = 0;
+        public decimal ValorInss { get => myValorInss; set => myValorInss = value; }
+        private decimal myValorIr = 0;
+        public decimal ValorIr { get => myValorIr; set => myValorIr = value; }
+        private decimal myValorCsll = 0;
+        public decimal ValorCsll { get => myValorCsll; set => myValorCsll = value; }
         public eTipDeRecolhimento Tipo_Recolhimento { get => myTipo_Recolhimento; set => myTipo_Recolhimento = value; }
 
         /// <summary>
@@ -70,7 +69,7 @@ namespace EVRANO.NFSe.Schemas.Chapeco
         private string myCodigoCnae = "";
         public string CodigoCnae { get => myCodigoCnae; set => myCodigoCnae = value; }
 
-        private double myValorDeducoes = 0;
-        public double ValorDeducoes { get => myValorDeducoes; set => myValorDeducoes = value; }
+        private decimal myValorDeducoes = 0;
+        public decimal ValorDeducoes { get => myValorDeducoes; set => myValorDeducoes = value; }
     }
 }

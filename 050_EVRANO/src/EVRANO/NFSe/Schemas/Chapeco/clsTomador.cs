@@ -1,4 +1,4 @@
-namespace EVRANO.NFSe.Schemas.Chapeco
+namespace CALTARIX.NFSe.Schemas.Std.Chapeco
 {
     /// <summary>
     /// Client data for the Chapeco layout. Uf "EX" selects the foreign layout, which joins
@@ -38,6 +38,14 @@ namespace EVRANO.NFSe.Schemas.Chapeco
 
         private string myComplemento = string.Empty;
         public string Complemento { get => myComplemento; set => myComplemento = value; }
+
+        /// <summary>
+        /// Foreign client: country (ISO and BACEN codes), city and state as the batch writes them.
+        /// </summary>
+        public string CodigoPaisISO { get; set; } = string.Empty;
+        public string CodigoPaisBacen { get; set; } = string.Empty;
+        public string CidadeExterior { get; set; } = string.Empty;
+        public string EstadoExterior { get; set; } = string.Empty;
 
         
     }

@@ -1,0 +1,39 @@
+namespace BriveVan.Objetos
+{
+    #region Classe "clsNota_Fiscal_Propria_Destinatario_Gravado"
+    /// <summary>
+    /// Flat copy of the invoice's destination (recipient) data as stored with the invoice (trimmed text), read by
+    /// clsNota_Fiscal_Propria when it loads and edited by the invoice maintenance screen.
+    /// </summary>
+    public class clsNota_Fiscal_Propria_Destinatario_Gravado
+    {
+        public string Razao_Social { get; set; } = string.Empty;
+
+        public string Documento_1 { get; set; } = string.Empty;
+
+        public string Documento_2 { get; set; } = string.Empty;
+
+        public string Documento_3 { get; set; } = string.Empty;
+
+        public string SUFRAMA { get; set; } = string.Empty;
+
+        public string Telefone { get; set; } = string.Empty;
+
+        public string Logradouro { get; set; } = string.Empty;
+
+        public string Numero { get; set; } = string.Empty;
+
+        public string Complemento { get; set; } = string.Empty;
+
+        public string Bairro { get; set; } = string.Empty;
+
+        public string CEP { get; set; } = string.Empty;
+
+        public string Cidade { get; set; } = string.Empty;
+
+        public string UF { get; set; } = string.Empty;
+
+        public string Pais { get; set; } = string.Empty;
+    }
+    #endregion
+}

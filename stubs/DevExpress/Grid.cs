@@ -1,0 +1,338 @@
+// Stand-in for DevExpress.XtraGrid (not the real suite). GridControl holds its DataSource; its views
+// answer row and cell reads and writes from it, keep the focused row, the selection, the columns and
+// their summaries, and raise their events when those change. Nothing is drawn.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace DevExpress.XtraGrid
+{
+    /// <summary>The grid: a control that holds a DataSource and shows it through its MainView.</summary>
+    public class GridControl : Control, ISupportInitialize
+    {
+        object myDataSource;
+        string myDataMember = "";
+        BaseView myMainView;
+        public GridControl() { Size = new Size(400, 200); }
+        public event EventHandler DataSourceChanged;
+
+        public object DataSource
+        {
+            get { return myDataSource; }
+            set
+            {
+                if (myDataSource is IBindingList oldList) oldList.ListChanged -= OnListChanged;
+                myDataSource = value;
+                if (myDataSource is IBindingList newList) newList.ListChanged += OnListChanged;
+                (myMainView as ColumnView)?.OnDataSourceChanged();
+                DataSourceChanged?.Invoke(this, EventArgs.Empty);
+            }
+        }
+        void OnListChanged(object sender, ListChangedEventArgs e) { (myMainView as ColumnView)?.OnListChanged(e); }
+        public string DataMember { get { return myDataMember; } set { myDataMember = value ?? ""; (myMainView as ColumnView)?.OnDataSourceChanged(); } }
+        public BaseView MainView
+        {
+            get { return myMainView; }
+            set { myMainView = value; if (value != null) { value.SetGridControl(this); if (!ViewCollection.Contains(value)) ViewCollection.Add(value); (value as ColumnView)?.OnDataSourceChanged(); } }
+        }
+        public BaseView DefaultView { get { return myMainView; } }
+        public BaseView FocusedView { get { return myMainView; } set { } }
+        public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public GridLevelNode LevelTree { get; } = new GridLevelNode();
+        public object MenuManager { get; set; }
+        public object ExternalRepository { get; set; }
+        public bool UseEmbeddedNavigator { get; set; }
+        public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
+        public bool ShowOnlyPredefinedDetails { get; set; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public object ToolTipController { get; set; }
+        public void RefreshDataSource() { (myMainView as ColumnView)?.RefreshData(); }
+        public void ForceInitialize() { }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
+        public void BeginInit() { }
+        public void EndInit() { }
+        internal IList Rows() { return DataListHelper.Rows(myDataSource, myDataMember); }
+        internal PropertyDescriptorCollection ItemProperties() { return DataListHelper.Properties(myDataSource, myDataMember); }
+        protected override void OnClick(EventArgs e) { base.OnClick(e); myMainView?.RaiseClick(e); }
+        protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); myMainView?.RaiseDoubleClick(e); }
+        protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); myMainView?.RaiseKeyDown(e); }
+        protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); myMainView?.RaiseKeyPress(e); }
+        protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); myMainView?.RaiseMouseDown(e); }
+        protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); myMainView?.RaiseMouseUp(e); }
+        public void ShowPrintPreview() { }
+        public void Print() { }
+        public void ExportToXlsx(string path) { }
+        public void ExportToXls(string path) { }
+        public void ExportToPdf(string path) { }
+        public void ExportToCsv(string path) { }
+        public void ExportToHtml(string path) { }
+        public void ExportToText(string path) { }
+    }
+
+    /// <summary>The grid's record navigator; kept as a plain control that is not shown.</summary>
+    public class ControlNavigator : Control
+    {
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public string TextStringFormat { get; set; }
+    }
+
+    public class ViewRepositoryCollection : CollectionBase
+    {
+        public BaseView this[int index] { get { return (BaseView)List[index]; } }
+        public int Add(BaseView view) { return List.Add(view); }
+        public void AddRange(BaseView[] views) { foreach (var v in views) if (!List.Contains(v)) List.Add(v); }
+        public bool Contains(BaseView view) { return List.Contains(view); }
+    }
+
+    public class GridLevelNode
+    {
+        public string RelationName { get; set; }
+        public BaseView LevelTemplate { get; set; }
+        public List<GridLevelNode> Nodes { get; } = new List<GridLevelNode>();
+    }
+
+    /// <summary>A summary over a column's values: Sum, Count, Min, Max or Average of the view's rows.</summary>
+    public class GridSummaryItem
+    {
+        public GridSummaryItem() { }
+        public GridSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat) { SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat; }
+        public GridSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat, object tag) : this(summaryType, fieldName, displayFormat) { Tag = tag; }
+        public SummaryItemType SummaryType { get; set; } = SummaryItemType.None;
+        public string FieldName { get; set; } = "";
+        public string DisplayFormat { get; set; } = "";
+        public object Tag { get; set; }
+        public Views.Base.ColumnView View { get; internal set; }
+        internal GridColumn OwnerColumn;
+        object myCustomValue;
+        public bool Mode { get; set; }
+        public void SetSummary(SummaryItemType type, string format) { SummaryType = type; DisplayFormat = format; }
+        /// <summary>The summary computed over the rows now in the view.</summary>
+        public object SummaryValue
+        {
+            get
+            {
+                var view = View ?? OwnerColumn?.View;
+                string fieldName = string.IsNullOrEmpty(FieldName) ? OwnerColumn?.FieldName : FieldName;
+                if (view == null) return null;
+                if (SummaryType == SummaryItemType.Custom) return myCustomValue;
+                return view.ComputeSummary(SummaryType, fieldName);
+            }
+        }
+        internal void SetCustomValue(object value) { myCustomValue = value; }
+        public string GetDisplayText(object value, bool isFooter)
+        {
+            if (string.IsNullOrEmpty(DisplayFormat)) return Convert.ToString(value, CultureInfo.CurrentCulture);
+            string f = DisplayFormat.Contains("{") ? DisplayFormat : "{0:" + DisplayFormat + "}";
+            return string.Format(CultureInfo.CurrentCulture, f, value);
+        }
+        public string SummaryText { get { return GetDisplayText(SummaryValue, true); } }
+    }
+
+    public class GridColumnSummaryItem : GridSummaryItem
+    {
+        public GridColumnSummaryItem() { }
+        public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat) : base(summaryType, fieldName, displayFormat) { }
+        public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat, object tag) : base(summaryType, fieldName, displayFormat, tag) { }
+        public GridColumnSummaryItem(SummaryItemType summaryType) { SummaryType = summaryType; }
+    }
+
+    public class GridGroupSummaryItem : GridSummaryItem
+    {
+        public GridGroupSummaryItem() { }
+        public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat) : base(summaryType, fieldName, displayFormat) { ShowInGroupColumnFooter = showInGroupColumnFooter; }
+        public GridColumn ShowInGroupColumnFooter { get; set; }
+    }
+
+    public class GridSummaryItemCollection : CollectionBase
+    {
+        internal ColumnView View;
+        internal GridColumn Column;
+        public GridSummaryItem this[int index] { get { return (GridSummaryItem)List[index]; } }
+        public int Add(GridSummaryItem item) { item.View = View; item.OwnerColumn = Column; return List.Add(item); }
+        public GridSummaryItem Add(SummaryItemType type, string fieldName, string displayFormat) { var i = new GridColumnSummaryItem(type, fieldName, displayFormat); Add(i); return i; }
+        public GridSummaryItem Add(SummaryItemType type, string fieldName) { return Add(type, fieldName, ""); }
+        public GridSummaryItem Add(SummaryItemType type, string fieldName, GridColumn showInColumn, string displayFormat) { var i = new GridGroupSummaryItem(type, fieldName, showInColumn, displayFormat); Add(i); return i; }
+        public void AddRange(GridSummaryItem[] items) { foreach (var i in items) Add(i); }
+        public void Remove(GridSummaryItem item) { List.Remove(item); }
+        internal void SetView(ColumnView view) { View = view; foreach (GridSummaryItem i in List) i.View = view; }
+    }
+
+    public class GridColumnSummaryItemCollection : GridSummaryItemCollection
+    {
+        public new GridColumnSummaryItem this[int index] { get { return (GridColumnSummaryItem)List[index]; } }
+        public GridColumnSummaryItem Add(SummaryItemType type) { var i = new GridColumnSummaryItem(type, Column?.FieldName ?? "", ""); Add(i); return i; }
+    }
+
+    public class GridGroupSummaryItemCollection : GridSummaryItemCollection { }
+
+    public class GridFormatRule
+    {
+        public GridColumn Column { get; set; }
+        public GridColumn ColumnApplyTo { get; set; }
+        public string Name { get; set; }
+        public bool ApplyToRow { get; set; }
+        public object Rule { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool StopIfTrue { get; set; }
+    }
+    public class GridFormatRuleCollection : CollectionBase
+    {
+        public GridFormatRule this[int index] { get { return (GridFormatRule)List[index]; } }
+        public int Add(GridFormatRule rule) { return List.Add(rule); }
+        public void AddRange(GridFormatRule[] rules) { foreach (var r in rules) List.Add(r); }
+    }
+
+    public class StyleFormatCondition
+    {
+        public StyleFormatCondition() { }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public GridColumn Column { get; set; }
+        public string Expression { get; set; }
+        public bool ApplyToRow { get; set; }
+        public object Value1 { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Columns
+{
+    public class OptionsColumn
+    {
+        public bool AllowEdit { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public bool AllowFocus { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
+        public bool AllowMove { get; set; } = true;
+        public bool AllowGroup { get { return allowGroup != DefaultBoolean.False; } set { allowGroup = value ? DefaultBoolean.True : DefaultBoolean.False; } }
+        DefaultBoolean allowGroup;
+        public DefaultBoolean AllowSort { get; set; }
+        public bool FixedWidth { get; set; }
+        public bool ShowCaption { get; set; } = true;
+        public bool ShowInCustomizationForm { get; set; } = true;
+        public bool ShowInExpressionEditor { get; set; } = true;
+        public bool AllowShowHide { get; set; } = true;
+        public bool Printable { get { return true; } set { } }
+        public bool TabStop { get; set; } = true;
+        public bool ImmediateUpdateRowPosition { get; set; }
+        public bool AllowIncrementalSearch { get; set; } = true;
+        public bool AllowMerge { get; set; }
+    }
+
+    public class OptionsColumnFilter
+    {
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowAutoFilter { get; set; } = true;
+        public DevExpress.XtraGrid.Columns.AutoFilterCondition AutoFilterCondition { get; set; }
+        public DevExpress.XtraGrid.Columns.FilterPopupMode FilterPopupMode { get; set; }
+        public bool ImmediateUpdateAutoFilter { get; set; } = true;
+    }
+    public enum AutoFilterCondition { Default, Like, Equals, Contains, BeginsWith, EndsWith }
+    public enum FilterPopupMode { Default, List, CheckedList, DateSmart, Date, Excel }
+    public enum FixedStyle { None, Left, Right }
+
+    /// <summary>A column of a view: the field it shows, its caption, editor, format and summaries.</summary>
+    public class GridColumn : Component
+    {
+        bool myVisible = true;
+        int myVisibleIndex = -1;
+        public GridColumn()
+        {
+            Summary = new GridColumnSummaryItemCollection { Column = this };
+        }
+        public string FieldName { get; set; } = "";
+        public string Caption { get; set; } = "";
+        public string Name { get; set; } = "";
+        public string CustomizationCaption { get; set; }
+        public string ToolTip { get; set; }
+        public object Tag { get; set; }
+        public int Width { get; set; } = 75;
+        public int MinWidth { get; set; } = 20;
+        public int MaxWidth { get; set; }
+        public int GroupIndex { get; set; } = -1;
+        public int SortIndex { get; set; } = -1;
+        public ColumnSortOrder SortOrder { get; set; }
+        public DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
+        public FixedStyle Fixed { get; set; }
+        public UnboundColumnType UnboundType { get; set; }
+        public string UnboundExpression { get; set; }
+        public string UnboundDataType { get; set; }
+        public bool ReadOnly { get { return OptionsColumn.ReadOnly; } }
+        public RepositoryItem ColumnEdit { get; set; }
+        public RepositoryItem RealColumnEdit { get { return ColumnEdit; } }
+        public FormatInfo DisplayFormat { get; } = new FormatInfo();
+        public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
+        public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public GridColumnSummaryItemCollection Summary { get; }
+        public GridColumnSummaryItem SummaryItem { get { if (Summary.Count == 0) Summary.Add(new GridColumnSummaryItem()); return Summary[0]; } }
+        public ColumnView View { get; internal set; }
+        public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
+        public string FilterInfo { get; set; }
+        public bool Visible
+        {
+            get { return myVisible; }
+            set { myVisible = value; if (value && myVisibleIndex < 0) myVisibleIndex = View?.NextVisibleIndex() ?? 0; if (!value) myVisibleIndex = -1; }
+        }
+        public int VisibleIndex
+        {
+            get { return myVisible ? myVisibleIndex : -1; }
+            set { myVisibleIndex = value; myVisible = value >= 0; }
+        }
+        public void BestFit() { }
+        public string GetCaption() { return string.IsNullOrEmpty(Caption) ? FieldName : Caption; }
+        public string GetTextCaption() { return GetCaption(); }
+        public void ClearFilter() { FilterInfo = null; }
+        public Image Image { get; set; }
+        public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
+        public HorzAlignment ImageAlignment { get; set; }
+        public override string ToString() { return GetCaption(); }
+    }
+
+    public class GridColumnCollection : CollectionBase, IEnumerable<GridColumn>
+    {
+        internal ColumnView View;
+        public GridColumn this[int index] { get { return (GridColumn)List[index]; } }
+        /// <summary>The column with this field name, or else with this name; null when none.</summary>
+        public GridColumn this[string fieldName] { get { return ColumnByFieldName(fieldName) ?? ColumnByName(fieldName); } }
+        public GridColumn ColumnByFieldName(string fieldName) { foreach (GridColumn c in List) if (string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)) return c; return null; }
+        public GridColumn ColumnByName(string name) { foreach (GridColumn c in List) if (c.Name == name) return c; return null; }
+        public int Add(GridColumn column) { column.View = View; column.Summary.SetView(View); if (column.Visible && column.VisibleIndex < 0) column.VisibleIndex = NextVisible(); return List.Add(column); }
+        public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
+        public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Caption = fieldName, Name = "col" + fieldName }; Add(c); return c; }
+        public GridColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.Visible = true; return c; }
+        public GridColumn AddVisible(string fieldName, string caption) { var c = AddVisible(fieldName); c.Caption = caption; return c; }
+        public void Remove(GridColumn column) { List.Remove(column); }
+        public int IndexOf(GridColumn column) { return List.IndexOf(column); }
+        public bool Contains(GridColumn column) { return List.Contains(column); }
+        internal int NextVisible() { int n = 0; foreach (GridColumn c in List) if (c.VisibleIndex >= n) n = c.VisibleIndex + 1; return n; }
+        IEnumerator<GridColumn> IEnumerable<GridColumn>.GetEnumerator() { foreach (GridColumn c in List) yield return c; }
+    }
+
+    public class TileViewColumn : GridColumn { }
+    public class LayoutViewColumn : GridColumn { }
+    public class GridColumnSortInfo
+    {
+        public GridColumnSortInfo() { }
+        public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
+        public GridColumn Column { get; set; }
+        public ColumnSortOrder SortOrder { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid
+{
+    public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+}

@@ -1,0 +1,472 @@
+// Stand-in for DevExpress.XtraGrid.Views.Grid and the other grid views (not the real suite).
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Base;
+
+namespace DevExpress.XtraGrid.Views.Grid
+{
+    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused, DoubleClick }
+    public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
+    public enum InHeaderSearchMode { Default, Disabled, TextFilter, TextSearch }
+    public enum GridGroupPanelText { }
+    public enum NewItemRowPosition { None, Top, Bottom }
+    public enum GridGroupSummaryPosition { }
+    public enum ShowAutoFilterConditionsMode { Default, Never, MenuButton, CheckBox }
+
+    public class GridOptionsView : ColumnViewOptionsView
+    {
+        public bool ShowGroupPanel { get; set; } = true;
+        public bool ShowFooter { get; set; }
+        public bool ShowIndicator { get; set; } = true;
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowColumnHeaders { get; set; } = true;
+        public DefaultBoolean ShowHorizontalLines { get; set; }
+        public DefaultBoolean ShowVerticalLines { get; set; }
+        public bool ShowGroupedColumns { get; set; }
+        public bool ShowDetailButtons { get; set; } = true;
+        public bool ShowPreview { get; set; }
+        public bool ShowChildrenInGroupPanel { get; set; }
+        public bool ColumnAutoWidth { get; set; } = true;
+        public bool RowAutoHeight { get; set; }
+        public bool AllowCellMerge { get; set; }
+        public bool AllowHtmlDrawHeaders { get; set; }
+        public bool AllowHtmlDrawGroups { get; set; } = true;
+        public DefaultBoolean ShowPreviewRowLines { get; set; }
+        public NewItemRowPosition NewItemRowPosition { get; set; }
+        public GridGroupFooterShowMode GroupFooterShowMode { get; set; }
+        public GroupDrawMode GroupDrawMode { get; set; }
+        public bool ShowFilterPanel { get; set; }
+        public string GroupPanelText { get; set; }
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
+        public int BestFitMaxRowCount { get; set; } = -1;
+        public DefaultBoolean ShowErrorPanel { get; set; }
+        public bool ShowBands { get; set; } = true;
+        public bool ShowEmptyPriorityMessage { get; set; }
+        public bool AutoCalcPreviewLineCount { get; set; }
+        public DefaultBoolean ShowFooterPanel { get; set; }
+        public FilterButtonShowMode HeaderFilterButtonShowMode { get; set; }
+        public ShowAutoFilterConditionsMode ShowAutoFilterRowConditions { get; set; }
+    }
+    public enum GridGroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
+    public enum GroupDrawMode { Default, Standard, Office2003, Office }
+    public enum FilterButtonShowMode { Default, Button, SmartTag }
+
+    public class GridOptionsBehavior : ColumnViewOptionsBehavior
+    {
+        public bool AllowCellMerge { get; set; }
+        public bool AutoUpdateTotalSummary { get; set; } = true;
+        public DefaultBoolean AllowPixelScrolling { get; set; }
+        public bool PopulateColumnsInGroupOrder { get; set; }
+    }
+    public class GridOptionsSelection : ColumnViewOptionsSelection
+    {
+        public bool InvertSelection { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInPrintExport { get; set; }
+    }
+    public class GridOptionsCustomization
+    {
+        public bool AllowColumnMoving { get; set; } = true;
+        public bool AllowColumnResizing { get; set; } = true;
+        public bool AllowFilter { get; set; } = true;
+        public bool AllowGroup { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool AllowQuickHideColumns { get; set; } = true;
+        public bool AllowRowSizing { get; set; }
+        public bool AllowBandMoving { get; set; } = true;
+        public bool AllowBandResizing { get; set; } = true;
+        public bool AllowChangeColumnParent { get; set; }
+        public bool AllowChangeBandParent { get; set; }
+        public bool ShowBandsInCustomizationForm { get; set; } = true;
+        public CustomizationFormSearchBoxVisibility CustomizationFormSearchBoxVisibility { get; set; }
+    }
+    public enum CustomizationFormSearchBoxVisibility { Default, Visible, Hidden }
+    public class GridOptionsDetail
+    {
+        public bool EnableMasterViewMode { get; set; } = true;
+        public bool ShowDetailTabs { get; set; } = true;
+        public bool AllowExpandEmptyDetails { get; set; }
+        public bool SmartDetailExpand { get; set; } = true;
+        public bool AllowZoomDetail { get; set; } = true;
+        public DetailMode DetailMode { get; set; }
+    }
+    public enum DetailMode { Default, Classic, Embedded }
+    public class GridOptionsNavigation
+    {
+        public bool AutoFocusNewRow { get; set; }
+        public bool AutoMoveRowFocus { get; set; } = true;
+        public bool EnterMoveNextColumn { get; set; }
+        public bool UseTabKey { get; set; } = true;
+        public bool UseOfficePageNavigation { get; set; } = true;
+    }
+    public class GridOptionsHint
+    {
+        public bool ShowCellHints { get; set; } = true;
+        public bool ShowColumnHeaderHints { get; set; } = true;
+        public bool ShowFooterHints { get; set; } = true;
+    }
+    public class GridOptionsPrint : ViewPrintOptionsBase { }
+    public class GridOptionsClipboard
+    {
+        public DefaultBoolean AllowCopy { get; set; }
+        public DefaultBoolean CopyColumnHeaders { get; set; }
+        public DefaultBoolean AllowExcelFormat { get; set; }
+    }
+    public class GridOptionsEditForm
+    {
+        public int ColumnCount { get; set; } = 3;
+        public DefaultBoolean ShowOnDoubleClick { get; set; }
+        public DefaultBoolean ShowOnEnterKey { get; set; }
+        public DefaultBoolean ShowOnF2Key { get; set; }
+        public DefaultBoolean ShowUpdateCancelPanel { get; set; }
+        public ActionOnModifiedRowChange ActionOnModifiedRowChange { get; set; }
+        public string FormCaptionFormat { get; set; }
+        public int PopupEditFormWidth { get; set; } = 750;
+        public BindingMode BindingMode { get; set; }
+    }
+    public enum EditFormShowMode { Default }
+    public enum ActionOnModifiedRowChange { Default, Save, Cancel, Ask }
+    public enum BindingMode { Default, Direct, Cached }
+    public enum EditingMode { Default, Inplace, EditForm, EditFormInplace, EditFormInplaceHideCurrentRow }
+    public class GridOptionsScrollAnnotations
+    {
+        public DefaultBoolean ShowFocusedRow { get; set; }
+        public DefaultBoolean ShowSelectedRows { get; set; }
+        public DefaultBoolean ShowErrors { get; set; }
+        public DefaultBoolean ShowCustomAnnotations { get; set; }
+    }
+
+    public class GridViewAppearances : ViewAppearances
+    {
+        public AppearanceObject EvenRow { get; } = new AppearanceObject();
+        public AppearanceObject OddRow { get; } = new AppearanceObject();
+        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
+        public AppearanceObject GroupRow { get; } = new AppearanceObject();
+        public AppearanceObject GroupPanel { get; } = new AppearanceObject();
+        public AppearanceObject GroupFooter { get; } = new AppearanceObject();
+        public AppearanceObject Preview { get; } = new AppearanceObject();
+        public AppearanceObject ViewCaption { get; } = new AppearanceObject();
+        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
+        public AppearanceObject Empty { get; } = new AppearanceObject();
+        public AppearanceObject FilterPanel { get; } = new AppearanceObject();
+        public AppearanceObject ColumnFilterButton { get; } = new AppearanceObject();
+        public AppearanceObject ColumnFilterButtonActive { get; } = new AppearanceObject();
+        public AppearanceObject GroupButton { get; } = new AppearanceObject();
+        public AppearanceObject HorzLine { get; } = new AppearanceObject();
+        public AppearanceObject VertLine { get; } = new AppearanceObject();
+        public AppearanceObject TopNewRow { get; } = new AppearanceObject();
+        public AppearanceObject RowSeparator { get; } = new AppearanceObject();
+        public AppearanceObject DetailTip { get; } = new AppearanceObject();
+        public AppearanceObject CustomizationFormHint { get; } = new AppearanceObject();
+        public AppearanceObject FixedLine { get; } = new AppearanceObject();
+        public AppearanceObject BandPanel { get; } = new AppearanceObject();
+        public AppearanceObject BandPanelBackground { get; } = new AppearanceObject();
+        public AppearanceObject HeaderPanelBackground { get; } = new AppearanceObject();
+    }
+
+    public class RowCellStyleEventArgs : EventArgs
+    {
+        public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance) { RowHandle = rowHandle; Column = column; Appearance = appearance; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public AppearanceObject Appearance { get; }
+        public object CellValue { get; set; }
+    }
+    public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
+    public class RowStyleEventArgs : EventArgs
+    {
+        public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
+        public int RowHandle { get; }
+        public AppearanceObject Appearance { get; }
+        public bool HighPriority { get; set; }
+    }
+    public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
+    public class RowIndicatorCustomDrawEventArgs : EventArgs
+    {
+        public int RowHandle { get; set; }
+        public IndicatorObjectInfoArgs Info { get; } = new IndicatorObjectInfoArgs();
+        public Graphics Graphics { get; set; }
+        public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public bool Handled { get; set; }
+    }
+    public class IndicatorObjectInfoArgs : DevExpress.Utils.Drawing.ObjectInfoArgs
+    {
+        public string DisplayText { get; set; }
+        public int ImageIndex { get; set; }
+        public bool IsRowIndicator { get; set; }
+    }
+    public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
+    public class CustomRowCellEditEventHandlerArgs { }
+    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
+    public class CustomRowCellEditEventArgs : DevExpress.XtraGrid.Views.Base.CustomRowCellEditEventArgs
+    {
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) : base(rowHandle, column, item) { }
+    }
+    public class RowClickEventArgs : MouseEventArgs
+    {
+        public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+        public bool Handled { get; set; }
+        public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo HitInfo { get; set; }
+    }
+    public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
+    public class PopupMenuShowingEventArgs : EventArgs
+    {
+        public GridMenuType MenuType { get; set; }
+        public DevExpress.XtraGrid.Menu.GridViewMenu Menu { get; set; }
+        public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo HitInfo { get; set; } = new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo();
+        public Point Point { get; set; }
+        public bool Allow { get; set; } = true;
+    }
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
+    public enum GridMenuType { User, Summary, Column, Group, Row, AutoFilter }
+    public class RowCellClickEventArgs : MouseEventArgs
+    {
+        public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column, object cellValue) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object CellValue { get; }
+        public bool Handled { get; set; }
+    }
+    public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
+    public class CalcRowHeightEventArgs : EventArgs { public int RowHandle { get; set; } public int RowHeight { get; set; } }
+    public delegate void CalcRowHeightEventHandler(object sender, CalcRowHeightEventArgs e);
+    public class MasterRowEmptyEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationIndex { get; set; } public bool IsEmpty { get; set; } }
+    public delegate void MasterRowEmptyEventHandler(object sender, MasterRowEmptyEventArgs e);
+    public class MasterRowGetChildListEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationIndex { get; set; } public IList ChildList { get; set; } }
+    public delegate void MasterRowGetChildListEventHandler(object sender, MasterRowGetChildListEventArgs e);
+    public class MasterRowGetRelationNameEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationIndex { get; set; } public string RelationName { get; set; } }
+    public delegate void MasterRowGetRelationNameEventHandler(object sender, MasterRowGetRelationNameEventArgs e);
+    public class MasterRowGetRelationCountEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationCount { get; set; } }
+    public delegate void MasterRowGetRelationCountEventHandler(object sender, MasterRowGetRelationCountEventArgs e);
+
+    /// <summary>The table view. Groups, drawing and printing are not kept.</summary>
+    public class GridView : ColumnView
+    {
+        public GridView() { }
+        public GridView(GridControl grid) { GridControl = grid; }
+        public GridOptionsView OptionsView { get; } = new GridOptionsView();
+        public new GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
+        public new GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
+        public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
+        public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
+        public GridOptionsHint OptionsHint { get; } = new GridOptionsHint();
+        public new GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
+        public DevExpress.XtraGrid.Views.Base.OptionsMenu OptionsMenu { get; } = new DevExpress.XtraGrid.Views.Base.OptionsMenu();
+        public GridOptionsClipboard OptionsClipboard { get; } = new GridOptionsClipboard();
+        public GridOptionsEditForm OptionsEditForm { get; } = new GridOptionsEditForm();
+        public GridOptionsScrollAnnotations OptionsScrollAnnotations { get; } = new GridOptionsScrollAnnotations();
+        public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
+        public DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get; } = new DevExpress.XtraGrid.GridGroupSummaryItemCollection();
+        public string GroupFormat { get; set; } = "{0}: [#image]{1} {2}";
+        public string PreviewFieldName { get; set; } = "";
+        public int PreviewLineCount { get; set; } = -1;
+        public int RowHeight { get; set; } = -1;
+        public int ColumnPanelRowHeight { get; set; } = -1;
+        public int FooterPanelHeight { get; set; } = -1;
+        public int GroupRowHeight { get; set; } = -1;
+        public int IndicatorWidth { get; set; } = -1;
+        public int HorzScrollStep { get; set; }
+        public ScrollVisibility HorzScrollVisibility { get; set; }
+        public ScrollVisibility VertScrollVisibility { get; set; }
+        public int TopRowIndex { get; set; }
+        public int LevelIndent { get; set; } = -1;
+        public bool ScrollStyle { get; set; }
+        public int GroupCount { get { int n = 0; foreach (GridColumn c in Columns) if (c.GroupIndex >= 0) n++; return n; } }
+        public List<GridColumn> GroupedColumns { get { var l = new List<GridColumn>(); foreach (GridColumn c in Columns) if (c.GroupIndex >= 0) l.Add(c); l.Sort((a, b) => a.GroupIndex.CompareTo(b.GroupIndex)); return l; } }
+        public bool IsEditorFocused { get { return false; } }
+        public DevExpress.XtraGrid.Views.Grid.EditingMode OptionsEditFormMode { get; set; }
+
+        public event RowCellStyleEventHandler RowCellStyle;
+        public event RowStyleEventHandler RowStyle;
+        public event RowCellCustomDrawEventHandler CustomDrawCell;
+        public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;
+        public event CustomRowCellEditEventHandler CustomRowCellEdit;
+        public event CustomRowCellEditEventHandler CustomRowCellEditForEditing;
+        public event RowClickEventHandler RowClick;
+        public event RowCellClickEventHandler RowCellClick;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event CalcRowHeightEventHandler CalcRowHeight;
+        public event MasterRowEmptyEventHandler MasterRowEmpty;
+        public event MasterRowGetChildListEventHandler MasterRowGetChildList;
+        public event MasterRowGetRelationNameEventHandler MasterRowGetRelationName;
+        public event MasterRowGetRelationNameEventHandler MasterRowGetRelationDisplayCaption;
+        public event MasterRowGetRelationCountEventHandler MasterRowGetRelationCount;
+        public event ColumnEventHandler ColumnWidthChanged;
+        public event EventHandler GroupRowCollapsed;
+        public event EventHandler GroupRowExpanded;
+        public event EventHandler CustomColumnSort;
+        public event EventHandler CustomDrawGroupRow;
+        public event EventHandler CustomDrawColumnHeader;
+        public event EventHandler CustomDrawFooterCell;
+        public event EventHandler CustomDrawGroupPanel;
+        public event EventHandler CustomDrawEmptyForeground;
+        public event EventHandler CustomRowFilter;
+        public event EventHandler TopRowChanged;
+        public event EventHandler ShowCustomizationForm;
+        public event EventHandler HideCustomizationForm;
+        public event EventHandler BeforeLeaveRow;
+        public event EventHandler EndGrouping;
+
+        public void ExpandAllGroups() { }
+        public void CollapseAllGroups() { }
+        public void ExpandGroupRow(int rowHandle) { }
+        public void CollapseGroupRow(int rowHandle) { }
+        public void SetMasterRowExpanded(int rowHandle, bool expanded) { }
+        public bool GetMasterRowExpanded(int rowHandle) { return false; }
+        public void ExpandMasterRow(int rowHandle) { }
+        public void CollapseMasterRow(int rowHandle) { }
+        public BaseView GetDetailView(int rowHandle, int relationIndex) { return null; }
+        public int GetParentRowHandle(int rowHandle) { return InvalidRowHandle; }
+        public int GetChildRowCount(int rowHandle) { return 0; }
+        public int GetChildRowHandle(int rowHandle, int index) { return InvalidRowHandle; }
+        public int GetRowLevel(int rowHandle) { return 0; }
+        public object GetGroupRowValue(int rowHandle) { return null; }
+        public object GetGroupRowValue(int rowHandle, GridColumn column) { return null; }
+        public string GetGroupRowDisplayText(int rowHandle) { return ""; }
+        public object GetGroupSummaryValue(int rowHandle, DevExpress.XtraGrid.GridGroupSummaryItem item) { return null; }
+        public void UpdateSummary() { }
+        public void UpdateTotalSummary() { }
+        public void SelectCell(int rowHandle, GridColumn column) { SelectRow(rowHandle); }
+        public void UnselectCell(int rowHandle, GridColumn column) { UnselectRow(rowHandle); }
+        public void SelectCells(int startRowHandle, GridColumn startColumn, int endRowHandle, GridColumn endColumn) { SelectRange(startRowHandle, endRowHandle); }
+        public GridCell[] GetSelectedCells() { var l = new List<GridCell>(); foreach (var h in GetSelectedRows()) l.Add(new GridCell(h, FocusedColumn)); return l.ToArray(); }
+        public void MakeRowVisible(int rowHandle) { }
+        public void MakeRowVisible(int rowHandle, bool invalidate) { }
+        public void MakeColumnVisible(GridColumn column) { }
+        public void InvalidateRow(int rowHandle) { }
+        public void InvalidateRowCell(int rowHandle, GridColumn column) { }
+        public void InvalidateRows() { }
+        public void InvalidateFooter() { }
+        public void ShowEditForm() { }
+        public void ShowPopupEditForm() { }
+        public void CloseEditForm() { }
+        public void ShowColumnsCustomization() { }
+        public void ShowColumnsCustomization(Point location) { }
+        public void DestroyCustomization() { }
+        public void ColumnsCustomization() { }
+        public void ColumnsCustomization(Point location) { }
+        public void ResetAutoHeightCache() { }
+        public void SetColumnError(GridColumn column, string errorText) { }
+        public void SetColumnError(GridColumn column, string errorText, DevExpress.XtraEditors.DXErrorProvider.ErrorType errorType) { }
+        public void ClearColumnErrors() { }
+        public bool HasColumnErrors { get { return false; } }
+        public void ClearGrouping() { foreach (GridColumn c in Columns) c.GroupIndex = -1; }
+        public string GetRowFooterCellText(int rowHandle, GridColumn column) { return ""; }
+        public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(Point point) { return new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo { RowHandle = FocusedRowHandle, Column = FocusedColumn, HitTest = DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.RowCell }; }
+        public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
+        public object GetViewInfo() { return new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo(this); }
+        public void OptionsViewRowAutoHeight() { }
+    }
+
+    public enum ScrollVisibility { Auto, Never, Always }
+
+    public class GridCell
+    {
+        public GridCell(int rowHandle, GridColumn column) { RowHandle = rowHandle; Column = column; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
+{
+    public enum GridHitTest { None, Row, RowCell, Column, ColumnButton, RowIndicator, GroupPanel, Footer, RowFooter, EmptyRow, ColumnFilterButton, ColumnEdge, RowDetail, RowPreview, RowGroupButton, FilterPanel }
+    public class GridHitInfo
+    {
+        public int RowHandle { get; set; } = DevExpress.XtraGrid.Views.Base.ColumnView.InvalidRowHandle;
+        public GridColumn Column { get; set; }
+        public GridHitTest HitTest { get; set; }
+        public Point HitPoint { get; set; }
+        public bool InRow { get { return RowHandle >= 0; } }
+        public bool InRowCell { get { return RowHandle >= 0 && Column != null; } }
+        public bool InDataRow { get { return RowHandle >= 0; } }
+        public bool InColumn { get { return HitTest == GridHitTest.Column; } }
+        public bool InColumnPanel { get { return HitTest == GridHitTest.Column; } }
+        public bool InGroupRow { get { return false; } }
+        public bool InGroupPanel { get { return HitTest == GridHitTest.GroupPanel; } }
+        public bool InFooter { get { return HitTest == GridHitTest.Footer; } }
+        public bool IsValid { get { return true; } }
+    }
+    /// <summary>Layout information for custom drawing; the stand-in draws nothing, so it is empty.</summary>
+    public class GridViewInfo
+    {
+        public GridViewInfo(GridView view) { View = view; }
+        public GridView View { get; }
+        public Rectangle Bounds { get; set; }
+        /// <summary>Header layout by column: empty, since nothing is drawn.</summary>
+        public GridColumnsInfo ColumnsInfo { get; } = new GridColumnsInfo();
+        public GridColumnInfoArgs GetColumnInfo(GridColumn column) { return ColumnsInfo[column]; }
+        public GridPainter Painter { get; } = new GridPainter();
+    }
+    public class GridColumnsInfo
+    {
+        readonly Dictionary<GridColumn, GridColumnInfoArgs> myInfo = new Dictionary<GridColumn, GridColumnInfoArgs>();
+        public GridColumnInfoArgs this[GridColumn column] { get { GridColumnInfoArgs i; return column != null && myInfo.TryGetValue(column, out i) ? i : null; } }
+        public int Count { get { return myInfo.Count; } }
+    }
+    public class GridColumnInfoArgs : DevExpress.Utils.Drawing.HeaderObjectInfoArgs
+    {
+        public GridColumn Column { get; set; }
+        public DevExpress.Utils.Drawing.DrawElementInfoCollection InnerElements { get; } = new DevExpress.Utils.Drawing.DrawElementInfoCollection();
+    }
+    public class GridPainter { public GridElementsPainter ElementsPainter { get; } = new GridElementsPainter(); }
+    public class GridElementsPainter { public DevExpress.Utils.Drawing.HeaderObjectPainter Column { get; } = new DevExpress.Utils.Drawing.HeaderObjectPainter(); }
+}
+
+namespace DevExpress.XtraGrid.Menu
+{
+    public class GridViewMenu : DevExpress.Utils.Menu.DXPopupMenu
+    {
+        public GridViewMenu() { }
+        public GridViewMenu(DevExpress.XtraGrid.Views.Grid.GridView view) { View = view; }
+        public DevExpress.XtraGrid.Views.Grid.GridView View { get; }
+    }
+    public class GridViewColumnMenu : GridViewMenu { }
+}
+
+namespace DevExpress.Utils.Menu
+{
+    public class DXMenuItem
+    {
+        public DXMenuItem() { }
+        public DXMenuItem(string caption) { Caption = caption; }
+        public DXMenuItem(string caption, EventHandler click) { Caption = caption; Click += click; }
+        public DXMenuItem(string caption, EventHandler click, Image image) : this(caption, click) { Image = image; }
+        public string Caption { get; set; }
+        public Image Image { get; set; }
+        public object ImageOptions { get; set; }
+        public bool BeginGroup { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public object Tag { get; set; }
+        public event EventHandler Click;
+        public void PerformClick() { Click?.Invoke(this, EventArgs.Empty); }
+    }
+    public class DXMenuCheckItem : DXMenuItem
+    {
+        public DXMenuCheckItem() { }
+        public DXMenuCheckItem(string caption, bool isChecked) { Caption = caption; Checked = isChecked; }
+        public bool Checked { get; set; }
+        public event EventHandler CheckedChanged;
+    }
+    public class DXSubMenuItem : DXMenuItem
+    {
+        public DXSubMenuItem() { }
+        public DXSubMenuItem(string caption) { Caption = caption; }
+        public List<DXMenuItem> Items { get; } = new List<DXMenuItem>();
+    }
+    public class DXPopupMenu : DXSubMenuItem
+    {
+        public DXPopupMenu() { }
+    }
+}

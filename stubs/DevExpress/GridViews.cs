@@ -1,0 +1,706 @@
+// Stand-in for DevExpress.XtraGrid.Views (not the real suite): the views answer row and cell reads
+// and writes from the grid's DataSource, keep the focused row and the selection, and raise their
+// events when those change.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+using System.Windows.Forms;
+using DevExpress.Data;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
+
+namespace DevExpress.XtraGrid.Views.Base
+{
+    public class FocusedRowChangedEventArgs : EventArgs
+    {
+        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
+        public int PrevFocusedRowHandle { get; }
+        public int FocusedRowHandle { get; }
+    }
+    public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
+
+    public class FocusedRowObjectChangedEventArgs : EventArgs
+    {
+        public FocusedRowObjectChangedEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        public int RowHandle { get; }
+        public object Row { get; }
+    }
+    public delegate void FocusedRowObjectChangedEventHandler(object sender, FocusedRowObjectChangedEventArgs e);
+
+    public class FocusedColumnChangedEventArgs : EventArgs
+    {
+        public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn) { PrevFocusedColumn = prevFocusedColumn; FocusedColumn = focusedColumn; }
+        public GridColumn PrevFocusedColumn { get; }
+        public GridColumn FocusedColumn { get; }
+    }
+    public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
+
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public object Value { get; }
+    }
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class RowCellCustomDrawEventArgs : EventArgs
+    {
+        public int RowHandle { get; set; }
+        public GridColumn Column { get; set; }
+        public object CellValue { get; set; }
+        public string DisplayText { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public Rectangle Bounds { get; set; }
+        public Graphics Graphics { get; set; }
+        public DevExpress.Utils.Drawing.GraphicsCache Cache { get; set; }
+        public bool Handled { get; set; }
+    }
+    public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
+
+    public class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public GridColumn Column { get; set; }
+        public object Value { get; set; }
+        public string DisplayText { get; set; }
+        public int ListSourceRowIndex { get; set; }
+        public bool IsForGroupRow { get; set; }
+    }
+    public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
+
+    public class CustomColumnDataEventArgs : EventArgs
+    {
+        public GridColumn Column { get; set; }
+        public int ListSourceRowIndex { get; set; }
+        public object Row { get; set; }
+        public object Value { get; set; }
+        public bool IsGetData { get; set; }
+        public bool IsSetData { get; set; }
+    }
+    public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
+
+    public class ColumnEventArgs : EventArgs
+    {
+        public ColumnEventArgs(GridColumn column) { Column = column; }
+        public GridColumn Column { get; }
+    }
+    public delegate void ColumnEventHandler(object sender, ColumnEventArgs e);
+
+    public class InitNewRowEventArgs : EventArgs
+    {
+        public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+    }
+    public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
+
+    public class ValidateRowEventArgs : EventArgs
+    {
+        public ValidateRowEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        public int RowHandle { get; }
+        public object Row { get; }
+        public bool Valid { get; set; } = true;
+        public string ErrorText { get; set; }
+    }
+    public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
+
+    public class RowObjectEventArgs : EventArgs
+    {
+        public RowObjectEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
+        public int RowHandle { get; }
+        public object Row { get; }
+    }
+    public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
+
+    public class RowEventArgs : EventArgs
+    {
+        public RowEventArgs(int rowHandle) { RowHandle = rowHandle; }
+        public int RowHandle { get; }
+    }
+    public delegate void RowEventHandler(object sender, RowEventArgs e);
+
+    public class CustomRowCellEditEventArgs : EventArgs
+    {
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) { RowHandle = rowHandle; Column = column; RepositoryItem = item; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public RepositoryItem RepositoryItem { get; set; }
+    }
+
+    public class ExceptionEventArgs : EventArgs
+    {
+        public ExceptionEventArgs(string errorText, Exception exception) { ErrorText = errorText; Exception = exception; }
+        public string ErrorText { get; set; }
+        public Exception Exception { get; }
+        public bool DisplayError { get; set; } = true;
+        public DevExpress.XtraEditors.Controls.ExceptionMode ExceptionMode { get; set; }
+    }
+    public class InvalidRowExceptionEventArgs : ExceptionEventArgs
+    {
+        public InvalidRowExceptionEventArgs(string errorText, Exception exception, int rowHandle, object row) : base(errorText, exception) { RowHandle = rowHandle; Row = row; }
+        public int RowHandle { get; }
+        public object Row { get; }
+    }
+    public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
+
+    public class ViewOptionsBase { }
+    public class ColumnViewOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public bool AllowIncrementalSearch { get; set; }
+        public bool AutoPopulateColumns { get; set; } = true;
+        public bool AutoSelectAllInEditor { get; set; } = true;
+        public bool AllowAddRows { get { return allowAddRows != DefaultBoolean.False; } set { allowAddRows = value ? DefaultBoolean.True : DefaultBoolean.False; } }
+        DefaultBoolean allowAddRows;
+        public DefaultBoolean AllowDeleteRows { get; set; }
+        public bool AllowFixedGroups { get; set; }
+        public DevExpress.XtraGrid.Views.Grid.EditorShowMode EditorShowMode { get; set; }
+        public bool ImmediateUpdateRowPosition { get; set; } = true;
+        public bool AutoExpandAllGroups { get; set; }
+        public bool AllowPartialGroups { get; set; }
+        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
+        public bool SmartVertScrollBar { get; set; } = true;
+        public bool KeepFocusedRowOnUpdate { get; set; } = true;
+        public bool KeepGroupExpandedOnSorting { get; set; } = true;
+        public bool AllowValidationErrors { get; set; }
+        public bool FocusLeaveOnTab { get; set; }
+        public bool CacheValuesOnRowUpdating { get; set; }
+    }
+    public class ColumnViewOptionsSelection
+    {
+        public bool MultiSelect { get; set; }
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool EnableAppearanceHideSelection { get; set; } = true;
+        public bool UseIndicatorForSelection { get; set; } = true;
+        public DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
+        public bool ResetSelectionClickOutsideCheckboxSelector { get; set; }
+        public int CheckBoxSelectorColumnWidth { get; set; }
+        public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
+        public string CheckBoxSelectorField { get; set; }
+    }
+    public class ColumnViewOptionsFilter
+    {
+        public bool AllowFilterEditor { get; set; } = true;
+        public bool AllowColumnMRUFilterList { get; set; } = true;
+        public bool AllowMRUFilterList { get; set; } = true;
+        public bool AllowMultiSelectInCheckedFilterPopup { get; set; } = true;
+        public DevExpress.XtraGrid.Columns.FilterPopupMode ColumnFilterPopupMode { get; set; }
+        public bool ShowAllTableValuesInFilterPopup { get; set; }
+        public bool ShowAllTableValuesInCheckedFilterPopup { get; set; } = true;
+        public DefaultBoolean AllowAutoFilterConditionChange { get; set; }
+        public DevExpress.XtraEditors.FilterEditorViewMode DefaultFilterEditorView { get; set; }
+        public bool UseNewCustomFilterDialog { get; set; }
+        public DefaultBoolean ShowCustomFunctions { get; set; }
+        public bool FilterEditorUseMenuForOperandsAndOperators { get; set; }
+        public bool AllowFilterIncrementalSearch { get; set; }
+        public DevExpress.XtraGrid.Views.Grid.InHeaderSearchMode InHeaderSearchMode { get; set; }
+    }
+    public class ColumnViewOptionsView
+    {
+        public bool ShowViewCaption { get; set; }
+        public DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode ShowFilterPanelMode { get; set; }
+    }
+    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
+    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public class ColumnViewOptionsFind
+    {
+        public bool AlwaysVisible { get; set; }
+        public bool AllowFindPanel { get; set; } = true;
+        public bool ShowCloseButton { get; set; } = true;
+        public bool ShowFindButton { get; set; } = true;
+        public bool ShowClearButton { get; set; } = true;
+        public bool HighlightFindResults { get; set; } = true;
+        public DevExpress.XtraEditors.FindMode FindMode { get; set; }
+        public int FindDelay { get; set; } = 1000;
+        public string FindNullPrompt { get; set; }
+        public string FindFilterColumns { get; set; } = "*";
+        public DevExpress.Data.Filtering.FilterCondition Condition { get; set; }
+        public bool ClearFindOnClose { get; set; } = true;
+        public bool ShowSearchNavButtons { get; set; }
+        public DefaultBoolean SearchInPreview { get; set; }
+    }
+    public class ViewPrintOptionsBase
+    {
+        public bool AutoWidth { get; set; } = true;
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public bool PrintHeader { get; set; } = true;
+        public bool PrintFooter { get; set; } = true;
+        public bool PrintGroupFooter { get; set; } = true;
+        public bool PrintDetails { get; set; }
+        public bool ExpandAllDetails { get; set; }
+        public bool PrintHorzLines { get; set; } = true;
+        public bool PrintVertLines { get; set; } = true;
+        public bool UsePrintStyles { get; set; } = true;
+        public bool PrintPreview { get; set; }
+        public bool PrintFilterInfo { get; set; }
+        public bool AllowMultilineHeaders { get; set; }
+        public bool ShowPrintExportProgress { get; set; } = true;
+        public bool PrintSelectedRowsOnly { get; set; }
+        public bool ExpandAllGroups { get; set; } = true;
+        public bool PrintBandHeader { get; set; } = true;
+    }
+    public class OptionsLayoutGrid
+    {
+        public bool StoreAllOptions { get; set; }
+        public bool StoreAppearance { get; set; }
+        public bool StoreDataSettings { get; set; } = true;
+        public bool StoreVisualOptions { get; set; } = true;
+        public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout();
+    }
+    public class OptionsColumnLayout
+    {
+        public bool StoreAllOptions { get; set; }
+        public bool StoreAppearance { get; set; }
+        public bool StoreLayout { get; set; } = true;
+        public bool AddNewColumns { get; set; } = true;
+        public bool RemoveOldColumns { get; set; } = true;
+    }
+    public class OptionsMenu
+    {
+        public bool EnableColumnMenu { get; set; } = true;
+        public bool EnableFooterMenu { get; set; } = true;
+        public bool EnableGroupPanelMenu { get; set; } = true;
+        public bool EnableGroupRowMenu { get; set; }
+        public bool ShowAutoFilterRowItem { get; set; } = true;
+        public bool ShowGroupSortSummaryItems { get; set; } = true;
+        public bool ShowAddNewSummaryItem { get; set; }
+        public bool ShowConditionalFormattingItem { get; set; }
+        public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
+        public bool ShowGroupSummaryEditorItem { get; set; }
+        public bool ShowSplitItem { get; set; } = true;
+        public bool ShowFooterItem { get; set; }
+    }
+    public class ColumnViewOptionsImageLoad { public bool AnimationType { get; set; } public bool AsyncLoad { get; set; } }
+
+    /// <summary>Base of the views: belongs to a grid, keeps a caption and raises the grid's input events.</summary>
+    public class BaseView : Component, ISupportInitialize
+    {
+        GridControl myGrid;
+        public BaseView() { }
+        public GridControl GridControl { get { return myGrid; } set { SetGridControl(value); } }
+        internal void SetGridControl(GridControl grid) { myGrid = grid; }
+        public string Name { get; set; } = "";
+        public string ViewCaption { get; set; } = "";
+        public string LevelName { get; set; } = "";
+        public object Tag { get; set; }
+        public bool IsDetailView { get { return false; } }
+        public BaseView ParentView { get { return null; } }
+        public BaseView SourceView { get { return this; } }
+        public virtual bool IsEditing { get { return false; } }
+        public bool IsFocusedView { get { return true; } }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public ViewPrintOptionsBase OptionsPrint { get; } = new ViewPrintOptionsBase();
+        public object DetailHeight { get; set; }
+        public event EventHandler Click;
+        public event EventHandler DoubleClick;
+        public event KeyEventHandler KeyDown;
+        public event KeyEventHandler KeyUp;
+        public event KeyPressEventHandler KeyPress;
+        public event MouseEventHandler MouseDown;
+        public event MouseEventHandler MouseUp;
+        public event MouseEventHandler MouseMove;
+        public event EventHandler GotFocus;
+        public event EventHandler LostFocus;
+        public event EventHandler DataSourceChanged;
+        public event EventHandler Layout;
+        internal void RaiseClick(EventArgs e) { Click?.Invoke(this, e); }
+        internal void RaiseDoubleClick(EventArgs e) { DoubleClick?.Invoke(this, e); }
+        internal void RaiseKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); }
+        internal void RaiseKeyPress(KeyPressEventArgs e) { KeyPress?.Invoke(this, e); }
+        internal void RaiseMouseDown(MouseEventArgs e) { MouseDown?.Invoke(this, e); }
+        internal void RaiseMouseUp(MouseEventArgs e) { MouseUp?.Invoke(this, e); }
+        protected void RaiseDataSourceChanged() { DataSourceChanged?.Invoke(this, EventArgs.Empty); }
+        public virtual void BeginUpdate() { }
+        public virtual void EndUpdate() { }
+        public virtual void BeginDataUpdate() { }
+        public virtual void EndDataUpdate() { }
+        public virtual void BeginInit() { }
+        public virtual void EndInit() { }
+        public void BeginSort() { }
+        public void EndSort() { }
+        public void LayoutChanged() { }
+        public void Invalidate() { }
+        public void Focus() { myGrid?.Focus(); }
+        public void ShowPrintPreview() { }
+        public void ShowRibbonPrintPreview() { }
+        public void Print() { }
+        public void PrintDialog() { }
+        public void SaveLayoutToXml(string path) { }
+        public void SaveLayoutToXml(string path, object options) { }
+        public void RestoreLayoutFromXml(string path) { }
+        public void RestoreLayoutFromXml(string path, object options) { }
+        public void SaveLayoutToStream(System.IO.Stream stream) { }
+        public void SaveLayoutToStream(System.IO.Stream stream, object options) { }
+        public void RestoreLayoutFromStream(System.IO.Stream stream) { }
+        public void RestoreLayoutFromStream(System.IO.Stream stream, object options) { }
+        public void SaveLayoutToRegistry(string path) { }
+        public void RestoreLayoutFromRegistry(string path) { }
+        public void ExportToXlsx(string path) { }
+        public void ExportToXlsx(string path, object options) { }
+        public void ExportToXls(string path) { }
+        public void ExportToXls(string path, object options) { }
+        public void ExportToPdf(string path) { }
+        public void ExportToCsv(string path) { }
+        public void ExportToHtml(string path) { }
+        public void ExportToRtf(string path) { }
+        public void ExportToText(string path) { }
+        public void ExportToMht(string path) { }
+        public void ExportToDocx(string path) { }
+    }
+
+    /// <summary>A view with columns over the grid's rows. Row handles are positions in the DataSource list.</summary>
+    public class ColumnView : BaseView
+    {
+        public const int InvalidRowHandle = -2147483648;
+        public const int NewItemRowHandle = -2147483647;
+        public const int AutoFilterRowHandle = -2147483646;
+        int myFocusedRowHandle = InvalidRowHandle;
+        GridColumn myFocusedColumn;
+        readonly SortedSet<int> mySelected = new SortedSet<int>();
+        string myFilter = "";
+
+        public ColumnView()
+        {
+            Columns = new GridColumnCollection { View = this };
+            FormatRules = new GridFormatRuleCollection();
+        }
+        public GridColumnCollection Columns { get; }
+        public GridFormatRuleCollection FormatRules { get; }
+        public List<GridColumnSortInfo> SortInfo { get; } = new List<GridColumnSortInfo>();
+        public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
+        public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
+        public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
+        public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
+        public OptionsLayoutGrid OptionsLayout { get; } = new OptionsLayoutGrid();
+        public ColumnViewOptionsImageLoad OptionsImageLoad { get; } = new ColumnViewOptionsImageLoad();
+        public DevExpress.XtraGrid.Views.Base.ViewAppearances AppearanceBase { get; } = new ViewAppearances();
+        public string ActiveFilterString { get { return myFilter; } set { myFilter = value ?? ""; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); } }
+        public bool ActiveFilterEnabled { get; set; } = true;
+        public string FindFilterText { get; private set; } = "";
+        public object ActiveEditor { get { return null; } }
+        public object EditingValue { get; set; }
+        public object Images { get; set; }
+
+        public event FocusedRowChangedEventHandler FocusedRowChanged;
+        public event FocusedRowObjectChangedEventHandler FocusedRowObjectChanged;
+        public event FocusedColumnChangedEventHandler FocusedColumnChanged;
+        public event CellValueChangedEventHandler CellValueChanged;
+        public event CellValueChangedEventHandler CellValueChanging;
+        public event SelectionChangedEventHandler SelectionChanged;
+        public event EventHandler ColumnFilterChanged;
+        public event EventHandler ShownEditor;
+        public event EventHandler HiddenEditor;
+        public event CancelEventHandler ShowingEditor;
+        public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
+        public event CustomColumnDataEventHandler CustomUnboundColumnData;
+        public event InitNewRowEventHandler InitNewRow;
+        public event ValidateRowEventHandler ValidateRow;
+        public event InvalidRowExceptionEventHandler InvalidRowException;
+        public event RowObjectEventHandler RowUpdated;
+        public event RowObjectEventHandler RowDeleted;
+        public event CustomSummaryEventHandler CustomSummaryCalculate;
+        public event EventHandler EndSorting;
+        public event EventHandler StartSorting;
+        public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
+        public event ColumnEventHandler ColumnChanged;
+        public event EventHandler RowCountChanged;
+
+        IList Rows() { return GridControl?.Rows() ?? new object[0]; }
+        PropertyDescriptorCollection ItemProperties() { return GridControl?.ItemProperties(); }
+
+        internal void OnDataSourceChanged()
+        {
+            if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns && GridControl?.DataSource != null) PopulateColumns();
+            int count = DataRowCount;
+            int prev = myFocusedRowHandle;
+            mySelected.Clear();
+            myFocusedRowHandle = count > 0 ? 0 : InvalidRowHandle;
+            RaiseDataSourceChanged();
+            if (prev != myFocusedRowHandle || count > 0) RaiseFocusedRowChanged(prev, myFocusedRowHandle);
+        }
+        internal void OnListChanged(ListChangedEventArgs e)
+        {
+            int count = DataRowCount;
+            if (myFocusedRowHandle >= count || (myFocusedRowHandle < 0 && count > 0))
+            {
+                int prev = myFocusedRowHandle;
+                myFocusedRowHandle = count > 0 ? count - 1 : InvalidRowHandle;
+                if (e.ListChangedType == ListChangedType.ItemAdded) myFocusedRowHandle = Math.Min(e.NewIndex, count - 1);
+                RaiseFocusedRowChanged(prev, myFocusedRowHandle);
+            }
+            RowCountChanged?.Invoke(this, EventArgs.Empty);
+        }
+        void RaiseFocusedRowChanged(int prev, int now)
+        {
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, now));
+            FocusedRowObjectChanged?.Invoke(this, new FocusedRowObjectChangedEventArgs(now, GetRow(now)));
+        }
+
+        public virtual void PopulateColumns()
+        {
+            Columns.Clear();
+            var props = ItemProperties();
+            if (props == null) return;
+            int i = 0;
+            foreach (PropertyDescriptor pd in props)
+            {
+                if (typeof(IList).IsAssignableFrom(pd.PropertyType) && pd.PropertyType != typeof(byte[])) continue;
+                Columns.Add(new GridColumn { FieldName = pd.Name, Caption = pd.DisplayName, Name = "col" + pd.Name, VisibleIndex = i++ });
+            }
+        }
+        public void PopulateColumns(object dataSource) { PopulateColumns(); }
+
+        public int DataRowCount { get { return Rows().Count; } }
+        public int RowCount { get { return DataRowCount; } }
+        public int GetVisibleIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? rowHandle : -1; }
+        public int GetVisibleRowHandle(int visibleIndex) { return IsValidRowHandle(visibleIndex) ? visibleIndex : InvalidRowHandle; }
+        public int GetRowHandle(int dataSourceIndex) { return IsValidRowHandle(dataSourceIndex) ? dataSourceIndex : InvalidRowHandle; }
+        public int GetDataSourceRowIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? rowHandle : -1; }
+        public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < DataRowCount; }
+        public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
+        public bool IsGroupRow(int rowHandle) { return false; }
+        public bool IsNewItemRow(int rowHandle) { return rowHandle == NewItemRowHandle; }
+        public bool IsFilterRow(int rowHandle) { return rowHandle == AutoFilterRowHandle; }
+        public bool IsFirstRow { get { return myFocusedRowHandle == 0; } }
+        public bool IsLastRow { get { return myFocusedRowHandle == DataRowCount - 1; } }
+        public bool IsEmpty { get { return DataRowCount == 0; } }
+
+        public object GetRow(int rowHandle) { var rows = Rows(); return rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null; }
+        public System.Data.DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as System.Data.DataRowView)?.Row ?? GetRow(rowHandle) as System.Data.DataRow; }
+        public object GetFocusedRow() { return GetRow(myFocusedRowHandle); }
+        public System.Data.DataRow GetFocusedDataRow() { return GetDataRow(myFocusedRowHandle); }
+        public int GetFocusedDataSourceRowIndex() { return GetDataSourceRowIndex(myFocusedRowHandle); }
+
+        /// <summary>A field of a row: the column's FieldName read from the row object, or null for an invalid handle.</summary>
+        public object GetRowCellValue(int rowHandle, string fieldName)
+        {
+            var row = GetRow(rowHandle);
+            if (row == null) return null;
+            var col = Columns.ColumnByFieldName(fieldName);
+            if (col != null && col.UnboundType != UnboundColumnType.Bound && CustomUnboundColumnData != null)
+            {
+                var e = new CustomColumnDataEventArgs { Column = col, ListSourceRowIndex = rowHandle, Row = row, IsGetData = true };
+                CustomUnboundColumnData(this, e);
+                return e.Value;
+            }
+            return DataListHelper.GetValue(row, fieldName);
+        }
+        public object GetRowCellValue(int rowHandle, GridColumn column) { return column == null ? null : GetRowCellValue(rowHandle, column.FieldName); }
+        public object GetFocusedRowCellValue(string fieldName) { return GetRowCellValue(myFocusedRowHandle, fieldName); }
+        public object GetFocusedRowCellValue(GridColumn column) { return GetRowCellValue(myFocusedRowHandle, column); }
+        public object GetListSourceRowCellValue(int listSourceRowIndex, string fieldName) { return GetRowCellValue(listSourceRowIndex, fieldName); }
+        public object GetListSourceRowCellValue(int listSourceRowIndex, GridColumn column) { return GetRowCellValue(listSourceRowIndex, column); }
+        public string GetRowCellDisplayText(int rowHandle, string fieldName) { return GetRowCellDisplayText(rowHandle, Columns.ColumnByFieldName(fieldName)); }
+        public string GetRowCellDisplayText(int rowHandle, GridColumn column)
+        {
+            if (column == null) return "";
+            object v = GetRowCellValue(rowHandle, column);
+            string s = column.ColumnEdit != null ? column.ColumnEdit.GetDisplayText(v) : column.DisplayFormat.GetDisplayText(v);
+            if (CustomColumnDisplayText != null) { var e = new CustomColumnDisplayTextEventArgs { Column = column, Value = v, DisplayText = s, ListSourceRowIndex = rowHandle }; CustomColumnDisplayText(this, e); s = e.DisplayText; }
+            return s;
+        }
+        public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(myFocusedRowHandle, fieldName); }
+        public string GetFocusedRowCellDisplayText(GridColumn column) { return GetRowCellDisplayText(myFocusedRowHandle, column); }
+        public string GetFocusedDisplayText() { return GetRowCellDisplayText(myFocusedRowHandle, myFocusedColumn); }
+        public object GetFocusedValue() { return GetRowCellValue(myFocusedRowHandle, myFocusedColumn); }
+
+        /// <summary>Writes a field of a row and raises CellValueChanged.</summary>
+        public void SetRowCellValue(int rowHandle, string fieldName, object value) { SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }, value); }
+        public void SetRowCellValue(int rowHandle, GridColumn column, object value)
+        {
+            var row = GetRow(rowHandle);
+            if (row == null || column == null) return;
+            if (column.UnboundType != UnboundColumnType.Bound && CustomUnboundColumnData != null)
+                CustomUnboundColumnData(this, new CustomColumnDataEventArgs { Column = column, ListSourceRowIndex = rowHandle, Row = row, Value = value, IsSetData = true });
+            else
+                DataListHelper.SetValue(row, column.FieldName, value);
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+        }
+        public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(myFocusedRowHandle, fieldName, value); }
+        public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(myFocusedRowHandle, column, value); }
+        public void SetFocusedValue(object value) { SetRowCellValue(myFocusedRowHandle, myFocusedColumn, value); }
+
+        /// <summary>The focused row; setting it to another valid handle raises FocusedRowChanged.</summary>
+        public int FocusedRowHandle
+        {
+            get { return myFocusedRowHandle; }
+            set
+            {
+                int v = value;
+                if (v >= 0 && v >= DataRowCount) v = DataRowCount - 1;
+                if (v < 0 && v != NewItemRowHandle && v != AutoFilterRowHandle) v = DataRowCount > 0 && value >= 0 ? 0 : InvalidRowHandle;
+                if (v == myFocusedRowHandle) return;
+                int prev = myFocusedRowHandle;
+                myFocusedRowHandle = v;
+                if (!OptionsSelection.MultiSelect) { mySelected.Clear(); }
+                RaiseFocusedRowChanged(prev, v);
+            }
+        }
+        public GridColumn FocusedColumn
+        {
+            get { return myFocusedColumn; }
+            set { if (myFocusedColumn == value) return; var prev = myFocusedColumn; myFocusedColumn = value; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prev, value)); }
+        }
+        public void MoveFirst() { FocusedRowHandle = 0; }
+        public void MoveLast() { FocusedRowHandle = DataRowCount - 1; }
+        public void MoveNext() { if (myFocusedRowHandle < DataRowCount - 1) FocusedRowHandle = myFocusedRowHandle + 1; }
+        public void MovePrev() { if (myFocusedRowHandle > 0) FocusedRowHandle = myFocusedRowHandle - 1; }
+        public void MoveBy(int delta) { FocusedRowHandle = Math.Max(0, myFocusedRowHandle + delta); }
+        public int LocateByValue(string fieldName, object value) { return LocateByValue(0, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }, value); }
+        public int LocateByValue(int startRowHandle, GridColumn column, object value)
+        {
+            for (int i = Math.Max(0, startRowHandle); i < DataRowCount; i++)
+            {
+                var v = GetRowCellValue(i, column);
+                if (Equals(v, value) || (v != null && value != null && v.ToString() == value.ToString())) return i;
+            }
+            return InvalidRowHandle;
+        }
+        public int LocateByDisplayText(int startRowHandle, GridColumn column, string text)
+        {
+            for (int i = Math.Max(0, startRowHandle); i < DataRowCount; i++) if (GetRowCellDisplayText(i, column) == text) return i;
+            return InvalidRowHandle;
+        }
+
+        /// <summary>Selected rows: the marked handles, or the focused row when multi-select is off.</summary>
+        public int[] GetSelectedRows()
+        {
+            if (!OptionsSelection.MultiSelect) return IsValidRowHandle(myFocusedRowHandle) ? new[] { myFocusedRowHandle } : new int[0];
+            var l = new List<int>();
+            foreach (var h in mySelected) if (IsValidRowHandle(h)) l.Add(h);
+            return l.ToArray();
+        }
+        public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
+        public bool IsRowSelected(int rowHandle) { return Array.IndexOf(GetSelectedRows(), rowHandle) >= 0; }
+        public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && mySelected.Add(rowHandle)) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Add, rowHandle)); }
+        public void UnselectRow(int rowHandle) { if (mySelected.Remove(rowHandle)) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Remove, rowHandle)); }
+        public void SelectRange(int start, int end) { for (int i = Math.Min(start, end); i <= Math.Max(start, end); i++) mySelected.Add(i); SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, -1)); }
+        public void SelectRows(int start, int end) { SelectRange(start, end); }
+        public void SelectAll() { SelectRange(0, DataRowCount - 1); }
+        public void ClearSelection() { mySelected.Clear(); SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, -1)); }
+        public void InvertRowSelection(int rowHandle) { if (mySelected.Contains(rowHandle)) UnselectRow(rowHandle); else SelectRow(rowHandle); }
+
+        public void RefreshData() { OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1)); }
+        public void RefreshRow(int rowHandle) { }
+        public void RefreshRowCell(int rowHandle, GridColumn column) { }
+        public void UpdateCurrentRow() { }
+        public void PostEditor() { }
+        public void CloseEditor() { }
+        public void ShowEditor() { }
+        public void HideEditor() { }
+        public void CancelUpdateCurrentRow() { }
+        public bool ValidateEditor() { return true; }
+        public void ClearColumnsFilter() { myFilter = ""; foreach (GridColumn c in Columns) c.FilterInfo = null; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
+        public void ClearSorting() { SortInfo.Clear(); foreach (GridColumn c in Columns) c.SortOrder = ColumnSortOrder.None; }
+        public void ApplyFindFilter(string text) { FindFilterText = text ?? ""; }
+        public void ClearFindFilter() { FindFilterText = ""; }
+        public void ShowFindPanel() { }
+        public void HideFindPanel() { }
+        public void BestFitColumns() { }
+        public void BestFitColumns(bool b) { }
+        public void CopyToClipboard() { }
+        public void ShowCustomization() { }
+        public void HideCustomization() { }
+        public void ShowFilterEditor(GridColumn column) { }
+        public string GetColumnDisplayText(GridColumn column) { return column?.GetCaption(); }
+        public GridColumn GetVisibleColumn(int visibleIndex) { foreach (GridColumn c in Columns) if (c.VisibleIndex == visibleIndex) return c; return null; }
+        public List<GridColumn> VisibleColumns { get { var l = new List<GridColumn>(); foreach (GridColumn c in Columns) if (c.Visible) l.Add(c); l.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex)); return l; } }
+        internal int NextVisibleIndex() { return Columns.NextVisible(); }
+
+        /// <summary>Adds a row to an IBindingList or DataView source and focuses it, raising InitNewRow.</summary>
+        public void AddNewRow()
+        {
+            var list = Rows();
+            object added = null;
+            if (list is IBindingList bl && bl.AllowNew) added = bl.AddNew();
+            else if (!list.IsFixedSize && !list.IsReadOnly) { var t = list.GetType().IsGenericType ? list.GetType().GetGenericArguments()[0] : null; if (t != null && t.GetConstructor(Type.EmptyTypes) != null) { added = Activator.CreateInstance(t); list.Add(added); } }
+            if (added is IEditableObject eo) eo.EndEdit();
+            if (added == null) return;
+            int h = list.IndexOf(added);
+            InitNewRow?.Invoke(this, new InitNewRowEventArgs(h));
+            FocusedRowHandle = h;
+        }
+        public void AddNewRow2() { AddNewRow(); }
+        /// <summary>Removes a row from the source (DataRow.Delete for tables) and raises RowDeleted.</summary>
+        public void DeleteRow(int rowHandle)
+        {
+            var row = GetRow(rowHandle);
+            if (row == null) return;
+            if (row is System.Data.DataRowView drv) drv.Delete(); else Rows().Remove(row);
+            RowDeleted?.Invoke(this, new RowObjectEventArgs(rowHandle, row));
+            if (!(GridControl?.DataSource is IBindingList)) OnListChanged(new ListChangedEventArgs(ListChangedType.ItemDeleted, rowHandle));
+        }
+        public void DeleteSelectedRows() { var s = GetSelectedRows(); Array.Sort(s); for (int i = s.Length - 1; i >= 0; i--) DeleteRow(s[i]); }
+
+        /// <summary>A total over the rows now in the view: Sum, Count, Min, Max or Average of a field.</summary>
+        internal object ComputeSummary(SummaryItemType type, string field)
+        {
+            int n = DataRowCount;
+            if (type == SummaryItemType.Count) return n;
+            if (type == SummaryItemType.None || type == SummaryItemType.Custom) return null;
+            decimal sum = 0; int count = 0; object min = null, max = null;
+            for (int i = 0; i < n; i++)
+            {
+                var v = GetRowCellValue(i, field);
+                if (v == null || v is DBNull) continue;
+                if (type == SummaryItemType.Min || type == SummaryItemType.Max)
+                {
+                    var c = v as IComparable;
+                    if (c == null) continue;
+                    if (min == null || c.CompareTo(min) < 0) min = v;
+                    if (max == null || c.CompareTo(max) > 0) max = v;
+                    continue;
+                }
+                sum += Convert.ToDecimal(v, CultureInfo.InvariantCulture); count++;
+            }
+            switch (type)
+            {
+                case SummaryItemType.Sum: return sum;
+                case SummaryItemType.Average: return count == 0 ? (object)null : sum / count;
+                case SummaryItemType.Min: return min;
+                default: return max;
+            }
+        }
+    }
+
+    public class ViewAppearances
+    {
+        public AppearanceObject Row { get; } = new AppearanceObject();
+        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
+        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
+    }
+}
+
+namespace DevExpress.Utils
+{
+    public class OptionsLayoutBase { public string LayoutVersion { get; set; } = ""; }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public enum FindMode { Default, Always, FindClick }
+    public enum FilterEditorViewMode { Visual, Text, VisualAndText, TextAndVisual }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum ExceptionMode { DisplayError, ThrowException, NoAction, Ignore }
+}
+
+namespace DevExpress.Data.Filtering
+{
+    public enum FilterCondition { Default, Contains, StartsWith, Like, Equals }
+}

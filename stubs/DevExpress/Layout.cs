@@ -1,0 +1,457 @@
+// Stand-in for DevExpress.XtraLayout and XtraTab (not the real suite). LayoutControl is a Panel that
+// holds the controls at the places the designer gave them; its items keep their settings only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraLayout.Utils
+{
+    public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
+    public enum LayoutType { Horizontal, Vertical }
+    public enum LayoutMode { Regular, Flow, Table }
+
+    public struct Padding
+    {
+        public Padding(int all) { Left = Right = Top = Bottom = all; }
+        public Padding(int left, int right, int top, int bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
+        public int Left { get; set; }
+        public int Right { get; set; }
+        public int Top { get; set; }
+        public int Bottom { get; set; }
+        public int All { get { return Left; } set { Left = Right = Top = Bottom = value; } }
+        public static readonly Padding Empty = new Padding(0);
+    }
+}
+
+namespace DevExpress.XtraLayout
+{
+    using DevExpress.XtraLayout.Utils;
+
+    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
+    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize, AlignInGroups, AlignInLayoutControl }
+    public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AutoSize, CustomSize, AlignWithChildren }
+    public enum TextAlignMode { AlignInLayoutControl, AlignInGroups, AutoSize, CustomSize, AlignInGroupsRecursive }
+    public enum GroupBordersStyle { Group, NoBorder, Tabbed }
+
+    public class OptionsCustomizationForm
+    {
+        public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
+        public bool ShowPropertyGrid { get; set; }
+        public bool ShowLayoutTreeView { get; set; } = true;
+        public bool EnableUndoManager { get; set; } = true;
+        public bool ShowLoadButton { get; set; } = true;
+        public bool ShowSaveButton { get; set; } = true;
+        public bool AllowHandleDeleteKey { get; set; } = true;
+    }
+    public class OptionsView
+    {
+        public bool UseDefaultDragAndDropRendering { get; set; } = true;
+        public bool AlwaysScrollActiveControlIntoView { get; set; } = true;
+        public bool HighlightFocusedItem { get; set; }
+        public bool AllowHotTrack { get; set; }
+        public bool DrawItemBorders { get; set; }
+        public bool UseParentAutoScaleFactor { get; set; }
+        public bool ShareLookAndFeelWithChildren { get; set; } = true;
+        public DefaultBoolean EnableIndentsInGroupsWithoutBorders { get; set; }
+        public bool EnableTransparentBackColor { get; set; } = true;
+        public bool AllowItemSkinning { get; set; } = true;
+        public DefaultBoolean IsReadOnly { get; set; }
+        public bool FitControlsToDisplayAreaHeight { get; set; }
+        public bool FitControlsToDisplayAreaWidth { get; set; }
+        public bool UseSkinIndents { get; set; } = true;
+        public bool RightToLeftMirroringApplied { get; set; }
+    }
+    public class OptionsFocus
+    {
+        public bool EnableAutoTabOrder { get; set; } = true;
+        public bool ActivateSelectedControlOnGotFocus { get; set; } = true;
+        public bool AllowFocusGroups { get; set; } = true;
+        public bool AllowFocusTabbedGroups { get; set; } = true;
+        public bool AllowFocusControlOnLabelClick { get; set; }
+        public bool AllowFocusControlOnActivatedTabPage { get; set; }
+        public bool AllowFocusReadonlyEditors { get; set; } = true;
+        public MoveFocusDirection MoveFocusDirection { get; set; }
+        public bool MoveFocusRightToLeft { get; set; }
+    }
+    public enum MoveFocusDirection { AcrossThenDown, DownThenAcross }
+    public class OptionsItemText
+    {
+        public int TextToControlDistance { get; set; } = 5;
+        public TextAlignMode TextAlignMode { get; set; }
+        public bool AllowHtmlString { get; set; }
+    }
+    public class OptionsPrintBase { public bool AllowPrintGroupCaptions { get; set; } = true; }
+    public class OptionsTableLayoutGroup
+    {
+        public List<object> ColumnDefinitions { get; } = new List<object>();
+        public List<object> RowDefinitions { get; } = new List<object>();
+    }
+    public class OptionsTableLayoutItem
+    {
+        public int ColumnIndex { get; set; }
+        public int RowIndex { get; set; }
+        public int ColumnSpan { get; set; } = 1;
+        public int RowSpan { get; set; } = 1;
+    }
+    public class ColumnDefinition
+    {
+        public ColumnDefinition() { }
+        public ColumnDefinition(double width, SizeType sizeType) { Width = width; SizeType = sizeType; }
+        public double Width { get; set; }
+        public SizeType SizeType { get; set; }
+    }
+    public class RowDefinition
+    {
+        public RowDefinition() { }
+        public RowDefinition(double height, SizeType sizeType) { Height = height; SizeType = sizeType; }
+        public double Height { get; set; }
+        public SizeType SizeType { get; set; }
+    }
+
+    public class LayoutAppearance
+    {
+        public AppearanceObject Control { get; } = new AppearanceObject();
+        public AppearanceObject ControlDisabled { get; } = new AppearanceObject();
+        public AppearanceObject ControlFocused { get; } = new AppearanceObject();
+        public AppearanceObject ControlReadOnly { get; } = new AppearanceObject();
+        public AppearanceObject ControlDropDown { get; } = new AppearanceObject();
+        public AppearanceObject ControlDropDownHeader { get; } = new AppearanceObject();
+        public AppearanceObject DisabledLayoutGroupCaption { get; } = new AppearanceObject();
+        public AppearanceObject DisabledLayoutItem { get; } = new AppearanceObject();
+    }
+
+    /// <summary>A panel that holds the form's controls where the designer placed them.</summary>
+    public class LayoutControl : Panel, ISupportInitialize
+    {
+        LayoutControlGroup myRoot;
+        public LayoutControl() { Root = new LayoutControlGroup { Name = "Root" }; }
+        public LayoutControlGroup Root { get { return myRoot; } set { myRoot = value; if (value != null) value.Owner = this; } }
+        public OptionsCustomizationForm OptionsCustomizationForm { get; } = new OptionsCustomizationForm();
+        public OptionsView OptionsView { get; } = new OptionsView();
+        public OptionsFocus OptionsFocus { get; } = new OptionsFocus();
+        public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
+        public OptionsPrintBase OptionsPrint { get; } = new OptionsPrintBase();
+        public LayoutAppearance Appearance { get; } = new LayoutAppearance();
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public List<BaseLayoutItem> HiddenItems { get; } = new List<BaseLayoutItem>();
+        public List<BaseLayoutItem> Items { get { return Root == null ? new List<BaseLayoutItem>() : Root.AllItems(); } }
+        public object StyleController { get; set; }
+        public object MenuManager { get; set; }
+        public bool AllowCustomization { get; set; } = true;
+        public bool AllowCustomizationMenu { get; set; } = true;
+        public bool IsModified { get; set; }
+        public LayoutControlItem GetItemByControl(Control control) { foreach (var i in Items) if (i is LayoutControlItem l && l.Control == control) return l; return null; }
+        public BaseLayoutItem GetItemByName(string name) { foreach (var i in Items) if (i.Name == name) return i; return null; }
+        public void BestFit() { }
+        public void ShowCustomizationForm() { }
+        public void HideCustomizationForm() { }
+        public void SaveLayoutToXml(string path) { }
+        public void RestoreLayoutFromXml(string path) { }
+        public void SaveLayoutToStream(System.IO.Stream s) { }
+        public void RestoreLayoutFromStream(System.IO.Stream s) { }
+        public void RestoreDefaultLayout() { }
+        public void SetDefaultLayout() { }
+        public void BeginUpdate() { SuspendLayout(); }
+        public void EndUpdate() { ResumeLayout(); }
+        public void BeginInit() { }
+        public void EndInit() { }
+        public LayoutControlGroup AddGroup() { return Root.AddGroup(); }
+        public LayoutControlItem AddItem(string text, Control control) { return Root.AddItem(text, control); }
+        public void ShowPrintPreview() { }
+    }
+
+
+    /// <summary>An item of a layout: its caption and sizes are kept; its Visibility shows or hides its control.</summary>
+    public class BaseLayoutItem : Component
+    {
+        LayoutVisibility myVisibility;
+        public string Name { get; set; } = "";
+        public virtual string Text { get; set; } = "";
+        public string CustomizationFormText { get; set; } = "";
+        public bool TextVisible { get; set; } = true;
+        public Size TextSize { get; set; }
+        public Locations TextLocation { get; set; }
+        public TextAlignModeItem TextAlignMode { get; set; }
+        public int TextToControlDistance { get; set; } = 5;
+        public Point Location { get; set; }
+        public Size Size { get; set; }
+        public Size MinSize { get; set; }
+        public Size MaxSize { get; set; }
+        public SizeConstraintsType SizeConstraintsType { get; set; }
+        public Padding Padding { get; set; }
+        public Padding Spacing { get; set; }
+        public bool AllowHotTrack { get; set; }
+        public bool AllowHtmlStringInCaption { get; set; }
+        public bool ShowInCustomizationForm { get; set; } = true;
+        public object Tag { get; set; }
+        public int Width { get { return Size.Width; } set { Size = new Size(value, Size.Height); } }
+        public int Height { get { return Size.Height; } set { Size = new Size(Size.Width, value); } }
+        public int X { get { return Location.X; } }
+        public int Y { get { return Location.Y; } }
+        public BaseLayoutItemOptionsToolTip OptionsToolTip { get; } = new BaseLayoutItemOptionsToolTip();
+        public OptionsTableLayoutItem OptionsTableLayoutItem { get; } = new OptionsTableLayoutItem();
+        public BaseLayoutItemAppearance AppearanceItemCaption { get; } = new BaseLayoutItemAppearance();
+        public BaseLayoutItemAppearance AppearanceItemCaptionDisabled { get; } = new BaseLayoutItemAppearance();
+        public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
+        public bool StartNewLine { get; set; }
+        public LayoutControlGroup Parent { get; set; }
+        public LayoutControl Owner { get; internal set; }
+        public virtual LayoutVisibility Visibility { get { return myVisibility; } set { myVisibility = value; OnVisibilityChanged(); } }
+        public bool Visible { get { return myVisibility != LayoutVisibility.Never && myVisibility != LayoutVisibility.OnlyInCustomization; } }
+        public bool IsHidden { get; set; }
+        protected virtual void OnVisibilityChanged() { }
+        public void BeginInit() { }
+        public void EndInit() { }
+        public void RestoreFromCustomization() { }
+        public void RestoreFromCustomization(BaseLayoutItem baseItem, InsertType insertType) { }
+        public void HideToCustomization() { IsHidden = true; }
+        public void Move(BaseLayoutItem baseItem, InsertType type) { }
+    }
+    public enum InsertType { Left, Right, Top, Bottom }
+    public class BaseLayoutItemAppearance : AppearanceObject { }
+    public class BaseLayoutItemOptionsToolTip
+    {
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+        public ToolTipIconType ToolTipIconType { get; set; }
+        public string IconToolTip { get; set; }
+        public string IconToolTipTitle { get; set; }
+        public ToolTipIconType IconToolTipIconType { get; set; }
+        public bool EnableIconToolTip { get; set; }
+        public bool IconImmediateToolTip { get; set; }
+        public bool ImmediateToolTip { get; set; }
+        public bool AllowHtmlString { get; set; }
+    }
+    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
+
+    /// <summary>An item that holds one control; hiding the item hides its control.</summary>
+    public class LayoutControlItem : BaseLayoutItem
+    {
+        Control myControl;
+        public LayoutControlItem() { }
+        public LayoutControlItem(LayoutControl layout, Control control) { Control = control; Owner = layout; }
+        public Control Control { get { return myControl; } set { myControl = value; OnVisibilityChanged(); } }
+        public ContentAlignment ControlAlignment { get; set; }
+        public Size ControlMaxSize { get; set; }
+        public Size ControlMinSize { get; set; }
+        public bool TrimClientAreaToControl { get; set; } = true;
+        public bool FillControlToClientArea { get; set; } = true;
+        public bool ContentVisible { get { return myControl == null || myControl.Visible; } set { if (myControl != null) myControl.Visible = value; } }
+        protected override void OnVisibilityChanged() { if (myControl != null) myControl.Visible = Visible; }
+    }
+
+    public class EmptySpaceItem : BaseLayoutItem { }
+    public class SimpleLabelItem : BaseLayoutItem { }
+    public class SimpleSeparator : BaseLayoutItem { }
+    public class SplitterItem : BaseLayoutItem { public DefaultBoolean IsCollapsible { get; set; } public bool IsCollapsed { get; set; } }
+
+    public class LayoutGroupItemCollection : CollectionBase
+    {
+        internal LayoutControlGroup Group;
+        public BaseLayoutItem this[int index] { get { return (BaseLayoutItem)List[index]; } }
+        public int Add(BaseLayoutItem item) { item.Parent = Group; return List.Add(item); }
+        public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
+        public void Remove(BaseLayoutItem item) { List.Remove(item); }
+        public bool Contains(BaseLayoutItem item) { return List.Contains(item); }
+        public BaseLayoutItem FindByName(string name) { foreach (BaseLayoutItem i in List) if (i.Name == name) return i; return null; }
+    }
+
+    /// <summary>A group of layout items; hiding the group hides the controls of its items.</summary>
+    public class LayoutControlGroup : BaseLayoutItem
+    {
+        public LayoutControlGroup() { Items = new LayoutGroupItemCollection { Group = this }; }
+        public LayoutGroupItemCollection Items { get; }
+        public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
+        public bool GroupBordersVisible { get; set; } = true;
+        public bool ExpandButtonVisible { get; set; }
+        public bool Expanded { get { return myExpanded; } set { myExpanded = value; OnVisibilityChanged(); } }
+        bool myExpanded = true;
+        public bool AllowDrawBackground { get; set; } = true;
+        public bool ShowTabPageCloseButton { get; set; }
+        public LayoutMode LayoutMode { get; set; }
+        public OptionsTableLayoutGroup OptionsTableLayoutGroup { get; } = new OptionsTableLayoutGroup();
+        public new TextAlignModeGroup TextAlignMode { get; set; }
+        public AppearanceGroupSet AppearanceGroup { get; } = new AppearanceGroupSet();
+        public AppearanceGroupSet AppearanceTabPage { get; } = new AppearanceGroupSet();
+        public ImageCollectionImageOptions CaptionImageOptions { get; } = new ImageCollectionImageOptions();
+        public Locations CaptionImageLocation { get; set; }
+        public LayoutType DefaultLayoutType { get; set; }
+        public object CustomHeaderButtons { get; set; }
+        public object ParentTabbedGroup { get; set; }
+        public List<BaseLayoutItem> AllItems()
+        {
+            var l = new List<BaseLayoutItem>();
+            foreach (BaseLayoutItem i in Items) { l.Add(i); if (i is LayoutControlGroup g) l.AddRange(g.AllItems()); else if (i is TabbedControlGroup t) foreach (LayoutControlGroup p in t.TabPages) { l.Add(p); l.AddRange(p.AllItems()); } }
+            return l;
+        }
+        protected override void OnVisibilityChanged()
+        {
+            foreach (BaseLayoutItem i in Items) if (i is LayoutControlItem c && c.Control != null) c.Control.Visible = Visible && Expanded && c.Visible;
+        }
+        public LayoutControlGroup AddGroup() { var g = new LayoutControlGroup(); Items.Add(g); return g; }
+        public LayoutControlGroup AddGroup(string text) { var g = AddGroup(); g.Text = text; return g; }
+        public LayoutControlItem AddItem() { var i = new LayoutControlItem(); Items.Add(i); return i; }
+        public LayoutControlItem AddItem(string text) { var i = AddItem(); i.Text = text; return i; }
+        public LayoutControlItem AddItem(string text, Control control) { var i = AddItem(text); i.Control = control; return i; }
+        public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
+        public TabbedControlGroup AddTabbedGroup() { var t = new TabbedControlGroup(); Items.Add(t); return t; }
+        public void Clear() { Items.Clear(); }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
+    }
+    public class AppearanceGroupSet : AppearanceObject
+    {
+        public AppearanceObject Header { get; } = new AppearanceObject();
+        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
+        public AppearanceObject PageClient { get; } = new AppearanceObject();
+    }
+
+    public class TabbedControlGroup : BaseLayoutItem
+    {
+        int mySelected;
+        public LayoutGroupItemCollection TabPages { get; } = new LayoutGroupItemCollection();
+        public LayoutControlGroup SelectedTabPage
+        {
+            get { return mySelected >= 0 && mySelected < TabPages.Count ? (LayoutControlGroup)TabPages[mySelected] : null; }
+            set { int i = -1; for (int k = 0; k < TabPages.Count; k++) if (TabPages[k] == value) i = k; SelectedTabPageIndex = i; }
+        }
+        public int SelectedTabPageIndex
+        {
+            get { return mySelected; }
+            set { if (mySelected == value) return; var prev = SelectedTabPage; mySelected = value; SelectedPageChanged?.Invoke(this, new DevExpress.XtraLayout.LayoutTabPageChangedEventArgs(prev, SelectedTabPage)); }
+        }
+        public event LayoutTabPageChangedEventHandler SelectedPageChanged;
+        public event LayoutTabPageChangingEventHandler SelectedPageChanging;
+        public AppearanceGroupSet AppearanceTabPage { get; } = new AppearanceGroupSet();
+        public DefaultBoolean ShowTabHeader { get; set; }
+        public LayoutControlGroup AddTabPage() { var g = new LayoutControlGroup(); TabPages.Add(g); return g; }
+        public LayoutControlGroup AddTabPage(string text) { var g = AddTabPage(); g.Text = text; return g; }
+        public object CustomHeaderButtons { get; set; }
+    }
+    public class LayoutTabPageChangedEventArgs : EventArgs
+    {
+        public LayoutTabPageChangedEventArgs(LayoutControlGroup prevPage, LayoutControlGroup page) { PrevPage = prevPage; Page = page; }
+        public LayoutControlGroup PrevPage { get; }
+        public LayoutControlGroup Page { get; }
+    }
+    public delegate void LayoutTabPageChangedEventHandler(object sender, LayoutTabPageChangedEventArgs e);
+    public class LayoutTabPageChangingEventArgs : CancelEventArgs
+    {
+        public LayoutControlGroup PrevPage { get; set; }
+        public LayoutControlGroup Page { get; set; }
+    }
+    public delegate void LayoutTabPageChangingEventHandler(object sender, LayoutTabPageChangingEventArgs e);
+}
+
+namespace DevExpress.XtraTab
+{
+    public class TabPageChangedEventArgs : EventArgs
+    {
+        public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
+        public XtraTabPage PrevPage { get; }
+        public XtraTabPage Page { get; }
+    }
+    public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
+    public class TabPageChangingEventArgs : TabPageChangedEventArgs
+    {
+        public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) : base(prevPage, page) { }
+        public bool Cancel { get; set; }
+    }
+    public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
+    public enum TabHeaderLocation { Top, Bottom, Left, Right }
+    public enum TabOrientation { Default, Horizontal, Vertical }
+    public enum TabButtonShowMode { Default, Always, Never, WhenNeeded }
+    public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InTabControlHeader, InAllTabPagesAndTabControlHeader, InActiveTabPageAndTabControlHeader, InActiveTabPageHeaderAndOnMouseHover }
+
+    public class XtraTabPageCollection : CollectionBase
+    {
+        internal XtraTabControl Owner;
+        public XtraTabPage this[int index] { get { return (XtraTabPage)List[index]; } }
+        public XtraTabPage Add(string text) { var p = new XtraTabPage { Text = text }; Add(p); return p; }
+        public XtraTabPage Add() { return Add(""); }
+        public int Add(XtraTabPage page) { Owner?.AddPage(page); return List.Add(page); }
+        public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) Add(p); }
+        public void Remove(XtraTabPage page) { Owner?.RemovePage(page); List.Remove(page); }
+        public void Insert(int index, XtraTabPage page) { Owner?.AddPage(page); List.Insert(index, page); }
+        public int IndexOf(XtraTabPage page) { return List.IndexOf(page); }
+        public bool Contains(XtraTabPage page) { return List.Contains(page); }
+        protected override void OnClear() { foreach (XtraTabPage p in List) Owner?.RemovePage(p); }
+    }
+
+    /// <summary>A tab control (WinForms TabControl) whose pages are XtraTabPage.</summary>
+    public class XtraTabControl : TabControl, ISupportInitialize
+    {
+        public XtraTabControl() { TabPages = new XtraTabPageCollection { Owner = this }; }
+        public new XtraTabPageCollection TabPages { get; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public PageAppearance AppearancePage { get; } = new PageAppearance();
+        public TabHeaderLocation HeaderLocation { get; set; }
+        public TabOrientation HeaderOrientation { get; set; }
+        public DefaultBoolean ShowTabHeader { get; set; }
+        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+        public TabButtonShowMode HeaderButtonsShowMode { get; set; }
+        public int HeaderButtons { get; set; }
+        public DevExpress.XtraTab.TabPageImagePosition PageImagePosition { get; set; }
+        public object Images { get; set; }
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public event TabPageChangedEventHandler SelectedPageChanged;
+        public event TabPageChangingEventHandler SelectedPageChanging;
+        public event EventHandler CloseButtonClick;
+        internal void AddPage(XtraTabPage page) { base.TabPages.Add(page); }
+        internal void RemovePage(XtraTabPage page) { base.TabPages.Remove(page); }
+        XtraTabPage myPrev;
+        public XtraTabPage SelectedTabPage { get { return (XtraTabPage)base.SelectedTab; } set { base.SelectedTab = value; } }
+        public int SelectedTabPageIndex { get { return base.SelectedIndex; } set { base.SelectedIndex = value; } }
+        protected override void OnSelecting(TabControlCancelEventArgs e)
+        {
+            base.OnSelecting(e);
+            var a = new TabPageChangingEventArgs(SelectedTabPage, e.TabPage as XtraTabPage);
+            SelectedPageChanging?.Invoke(this, a);
+            if (a.Cancel) e.Cancel = true;
+        }
+        protected override void OnSelectedIndexChanged(EventArgs e)
+        {
+            base.OnSelectedIndexChanged(e);
+            SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(myPrev, SelectedTabPage));
+            myPrev = SelectedTabPage;
+        }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+    public enum TabPageImagePosition { Near, Far, Center, None }
+    public class PageAppearance
+    {
+        public AppearanceObject Header { get; } = new AppearanceObject();
+        public AppearanceObject HeaderActive { get; } = new AppearanceObject();
+        public AppearanceObject HeaderDisabled { get; } = new AppearanceObject();
+        public AppearanceObject HeaderHotTracked { get; } = new AppearanceObject();
+        public AppearanceObject PageClient { get; } = new AppearanceObject();
+    }
+
+    /// <summary>A page of an XtraTabControl (WinForms TabPage); PageVisible shows or hides its tab.</summary>
+    public class XtraTabPage : TabPage
+    {
+        bool myVisible = true;
+        TabControl myHost;
+        public PageAppearance Appearance { get; } = new PageAppearance();
+        public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
+        public bool PageEnabled { get { return Enabled; } set { Enabled = value; } }
+        public DefaultBoolean ShowCloseButton { get; set; }
+        public string Tooltip { get; set; }
+        public bool PageVisible
+        {
+            get { return myVisible; }
+            set
+            {
+                if (myVisible == value) return;
+                myVisible = value;
+                if (!value && Parent is TabControl tc) { myHost = tc; tc.TabPages.Remove(this); }
+                else if (value && myHost != null) myHost.TabPages.Add(this);
+            }
+        }
+    }
+}

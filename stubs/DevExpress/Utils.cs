@@ -1,0 +1,226 @@
+// Stand-in for DevExpress.Utils (not the real suite): appearance, formats and image lists that
+// the project's screens set and read back. Nothing here draws.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Globalization;
+
+namespace DevExpress.Utils
+{
+    public enum DefaultBoolean { True = 0, False = 1, Default = 2 }
+    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum VertAlignment { Default, Top, Center, Bottom }
+    public enum WordWrap { Default, Wrap, NoWrap }
+    public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
+    public enum HKeyPrefix { Default, None, Show, Hide }
+    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum Locations { Default, Left, Top, Right, Bottom }
+    public enum ToolTipAnchor { Default, Object, Cursor }
+    public enum ToolTipType { Default, Standard, SuperTip, Flyout }
+
+    public class TextOptions
+    {
+        public HorzAlignment HAlignment { get; set; }
+        public VertAlignment VAlignment { get; set; }
+        public WordWrap WordWrap { get; set; }
+        public Trimming Trimming { get; set; }
+        public HKeyPrefix HotkeyPrefix { get; set; }
+    }
+
+    public class AppearanceOptions
+    {
+        public bool UseFont { get; set; }
+        public bool UseForeColor { get; set; }
+        public bool UseBackColor { get; set; }
+        public bool UseBorderColor { get; set; }
+        public bool UseTextOptions { get; set; }
+        public bool UseImage { get; set; }
+    }
+
+    /// <summary>Colours, font and text options that a screen sets on a control, a column or a grid part.</summary>
+    public class AppearanceObject : ICloneable
+    {
+        Font myFont;
+        public Font Font { get { return myFont ?? Control_DefaultFont; } set { myFont = value; } }
+        static Font Control_DefaultFont { get { return System.Windows.Forms.Control.DefaultFont; } }
+        public Color ForeColor { get; set; }
+        public Color BackColor { get; set; }
+        public Color BackColor2 { get; set; }
+        public Color BorderColor { get; set; }
+        public Image Image { get; set; }
+        public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
+        public AppearanceOptions Options { get; } = new AppearanceOptions();
+        public TextOptions TextOptions { get; } = new TextOptions();
+        public Font GetFont() { return Font; }
+        /// <summary>The size of the text in this font, wrapped at the given width.</summary>
+        public SizeF CalcTextSize(DevExpress.Utils.Drawing.GraphicsCache cache, string text, int width)
+        {
+            return cache.Graphics.MeasureString(text ?? "", Font, width);
+        }
+        public void Assign(AppearanceObject source)
+        {
+            if (source == null) return;
+            myFont = source.myFont; ForeColor = source.ForeColor; BackColor = source.BackColor;
+            BackColor2 = source.BackColor2; BorderColor = source.BorderColor;
+        }
+        public void Reset() { myFont = null; ForeColor = Color.Empty; BackColor = Color.Empty; BackColor2 = Color.Empty; BorderColor = Color.Empty; }
+        public object Clone() { var a = new AppearanceObject(); a.Assign(this); return a; }
+    }
+
+    public class SerializableAppearanceObject : AppearanceObject { }
+
+    /// <summary>How a value is shown as text: a .NET format string applied by kind.</summary>
+    public class FormatInfo
+    {
+        public FormatType FormatType { get; set; }
+        public string FormatString { get; set; } = "";
+        public IFormatProvider Format { get; set; }
+        public string GetDisplayText(object value)
+        {
+            if (value == null || value is DBNull) return "";
+            if (FormatType == FormatType.None || string.IsNullOrEmpty(FormatString)) return Convert.ToString(value, CultureInfo.CurrentCulture);
+            string f = FormatString.Contains("{") ? FormatString : "{0:" + FormatString + "}";
+            return string.Format(Format ?? CultureInfo.CurrentCulture, f, value);
+        }
+        public void Assign(FormatInfo info) { if (info == null) return; FormatType = info.FormatType; FormatString = info.FormatString; Format = info.Format; }
+    }
+
+    /// <summary>A list of images picked by index; it holds what it is given.</summary>
+    public class ImageCollection : Component, ISupportInitialize
+    {
+        public ImageCollection() { }
+        public ImageCollection(IContainer container) { container?.Add(this); }
+        public Size ImageSize { get; set; } = new Size(16, 16);
+        public List<Image> Images { get; } = new List<Image>();
+        public object ImageStream { get; set; }
+        public Color TransparentColor { get; set; }
+        public void AddImage(Image image) { Images.Add(image); }
+        public void AddImage(Image image, string name) { Images.Add(image); }
+        public void InsertImage(Image image, string name, Type resourceType, string resourceName, int index) { Images.Insert(Math.Min(index, Images.Count), image); }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class SvgImageCollection : Component, ISupportInitialize
+    {
+        public SvgImageCollection() { }
+        public SvgImageCollection(IContainer container) { container?.Add(this); }
+        public Size ImageSize { get; set; } = new Size(16, 16);
+        readonly Dictionary<string, object> myItems = new Dictionary<string, object>();
+        public void Add(string name, object image) { myItems[name] = image; }
+        public void Add(string name, string resource) { myItems[name] = resource; }
+        public int Count { get { return myItems.Count; } }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+
+    public class ImageCollectionImageOptions
+    {
+        public Image Image { get; set; }
+        public int ImageIndex { get; set; } = -1;
+        public object Images { get; set; }
+        public object SvgImage { get; set; }
+        public Size SvgImageSize { get; set; }
+        public string ImageKey { get; set; }
+        public ImageLocation Location { get; set; }
+        public ImageAlignToText ImageToTextAlignment { get; set; }
+    }
+    public enum ImageLocation { Default, MiddleCenter, MiddleLeft, MiddleRight, TopCenter, TopLeft, TopRight, BottomCenter, BottomLeft, BottomRight }
+    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
+
+    public class ToolTipItem
+    {
+        public string Text { get; set; }
+        public Image Image { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+    public class ToolTipTitleItem : ToolTipItem { }
+    public class ToolTipSeparatorItem : ToolTipItem { }
+    public class SuperToolTip
+    {
+        public List<ToolTipItem> Items { get; } = new List<ToolTipItem>();
+        public void Setup(SuperToolTipSetupArgs args)
+        {
+            Items.Clear();
+            if (!string.IsNullOrEmpty(args.Title.Text)) Items.Add(new ToolTipTitleItem { Text = args.Title.Text });
+            if (!string.IsNullOrEmpty(args.Contents.Text)) Items.Add(new ToolTipItem { Text = args.Contents.Text });
+        }
+    }
+    public class SuperToolTipSetupArgs
+    {
+        public ToolTipItem Title { get; } = new ToolTipItem();
+        public ToolTipItem Contents { get; } = new ToolTipItem();
+    }
+
+    public class KeyShortcut
+    {
+        public KeyShortcut() { }
+        public KeyShortcut(System.Windows.Forms.Keys key) { Key = key; }
+        public System.Windows.Forms.Keys Key { get; }
+        public static readonly KeyShortcut Empty = new KeyShortcut();
+    }
+
+    public class WaitCursor : IDisposable { public void Dispose() { } }
+}
+
+namespace DevExpress.Utils.Drawing
+{
+    /// <summary>Drawing context handed to custom-draw handlers; nothing in the stand-in raises them.</summary>
+    public class GraphicsCache : IDisposable
+    {
+        public GraphicsCache(Graphics g) { Graphics = g; }
+        public Graphics Graphics { get; }
+        public void Dispose() { }
+    }
+    public class ObjectInfoArgs
+    {
+        public Rectangle Bounds { get; set; }
+        public GraphicsCache Cache { get; set; }
+    }
+    public class HeaderObjectInfoArgs : ObjectInfoArgs
+    {
+        public string Caption { get; set; }
+        public Rectangle CaptionRect { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+    /// <summary>Borrows a Graphics for measuring text.</summary>
+    public class GraphicsInfo
+    {
+        Bitmap myBitmap;
+        public Graphics Graphics { get; private set; }
+        public GraphicsCache Cache { get; private set; }
+        public void AddGraphics(Graphics g)
+        {
+            if (g == null) { myBitmap = new Bitmap(1, 1); g = Graphics.FromImage(myBitmap); }
+            Graphics = g; Cache = new GraphicsCache(g);
+        }
+        public void ReleaseGraphics() { if (myBitmap != null) { Graphics.Dispose(); myBitmap.Dispose(); myBitmap = null; } Graphics = null; Cache = null; }
+    }
+    public class DrawElementInfoCollection
+    {
+        public Size CalcMinSize(Graphics g, ref bool finalFixed) { return Size.Empty; }
+    }
+    public class HeaderObjectPainter
+    {
+        public Rectangle CalcBoundsByClientRectangle(ObjectInfoArgs e, Rectangle client) { return client; }
+    }
+}
+
+namespace DevExpress.LookAndFeel
+{
+    public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
+    public class UserLookAndFeel
+    {
+        public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
+        public string SkinName { get; set; } = "";
+        public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
+        public bool UseDefaultLookAndFeel { get; set; } = true;
+        public bool UseWindowsXPTheme { get; set; }
+        public void SetSkinStyle(string skinName) { SkinName = skinName; }
+    }
+    public class DefaultLookAndFeel : System.ComponentModel.Component
+    {
+        public UserLookAndFeel LookAndFeel { get { return UserLookAndFeel.Default; } }
+    }
+}
