@@ -80,7 +80,7 @@ namespace CALTARIX.SAT.Std {
                 xml_item_det += string.Format("<vOutro>{0}</vOutro>", Numeros.Formatar_Numero_SQL(myProdvOutro, 2));
             }
             if (myProdvRatDesc > 0) {
-                xml_item_det += string.Format("<vDesc>{0}</vDesc>", Numeros.Formatar_Numero_SQL(myProdvDesc, 2));
+                xml_item_det += string.Format("<vDesc>{0}</vDesc>", Numeros.Formatar_Numero_SQL(myProdvRatDesc, 2));
             }
             // The prorated surcharge is written only when positive.
             if (myProdvRatAcr > 0) {

@@ -119,7 +119,9 @@ namespace CALTARIX.SPED.Std
         public enum eIND_APUR
         {
             Mensal,
-            Decendial
+            Decendial,
+            // The names 030 SPED/ICMS_IPI.3.2.cs uses for the same values.
+            MENSAL = Mensal
         }
 
         /// <summary>
@@ -141,7 +143,9 @@ namespace CALTARIX.SPED.Std
         public enum eIND_ORIG_CRED
         {
             Operacao_no_Mercador_Interno,
-            Operacao_de_Importacao
+            Operacao_de_Importacao,
+            // The names 030 SPED/EFD_CONTRIBUICOES/CONTRIBUICOES.cs uses for the same values.
+            Mercado_Interno = Operacao_no_Mercador_Interno
         }
 
         /// <summary>
@@ -150,7 +154,10 @@ namespace CALTARIX.SPED.Std
         public enum eIND_OPER
         {
             Entrada,
-            Saida
+            Saida,
+            // The names 030 SPED/ICMS_IPI.3.2.cs uses for the same values.
+            ENTRADA = Entrada,
+            SAIDA = Saida
         }
 
         /// <summary>
@@ -159,7 +166,12 @@ namespace CALTARIX.SPED.Std
         public enum eIND_EMIT
         {
             Emissao_Propria,
-            Terceiros
+            Terceiros,
+            // The names 030 SPED/CONTRIBUICOES.cs and ICMS_IPI*.cs uses for the same values.
+            EmissaoPropria = Emissao_Propria,
+            Propria = Emissao_Propria,
+            PROPRIA = Emissao_Propria,
+            TERCEIROS = Terceiros
         }
 
         /// <summary>
@@ -179,7 +191,13 @@ namespace CALTARIX.SPED.Std
             NFe_ou_CTe_Numeracao_Inutilizada,
             Documento_Fiscal_Complementar,
             Documento_Fiscal_Complementar_Extemporaneo,
-            Documento_Fiscal_Emitido_Em_Regime_Especial_ou_Norma_Especifica
+            Documento_Fiscal_Emitido_Em_Regime_Especial_ou_Norma_Especifica,
+            // The names 030 SPED/CONTRIBUICOES.cs and ICMS_IPI*.cs uses for the same values.
+            Cancelado = Documento_Cancelado,
+            Documento_regular = Documento_Regular,
+            DOCUMENTO_REGULAR = Documento_Regular,
+            Emitido_Escrit = Documento_Regular,
+            Normal___Escriturada = Documento_Regular
         }
 
         /// <summary>
@@ -421,7 +439,16 @@ namespace CALTARIX.SPED.Std
             Por_conta_do_emitente = 0,
             Por_conta_do_destinatario_remetente = 1,
             Por_conta_de_terceiros = 2,
-            Sem_cobranca_de_frete = 9
+            Sem_cobranca_de_frete = 9,
+            // The names 030 SPED/CONTRIBUICOES.cs and ICMS_IPI*.cs uses for the same values.
+            Contratacao_Pelo_Emitente = Por_conta_do_emitente,
+            Contratacao_Pelo_Destinatario = Por_conta_do_destinatario_remetente,
+            Contratacao_Por_Terceiros = Por_conta_de_terceiros,
+            Sem_Cobranca_De_Frete = Sem_cobranca_de_frete,
+            Por_Conta_Do_Emitente = Por_conta_do_emitente,
+            Por_Conta_Do_Destinatario = Por_conta_do_destinatario_remetente,
+            Por_conta_do_destinatario = Por_conta_do_destinatario_remetente,
+            Por_Conta_De_Terceiros = Por_conta_de_terceiros
         }
     }
 }

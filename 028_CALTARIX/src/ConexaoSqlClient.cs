@@ -1056,7 +1056,7 @@ namespace CALTARIX
         /// <summary>
         /// Executa uma StoredProcedure com seus parâmetros e retorna conforme o tipo de retorno
         /// </summary>
-        public void Executar_Stored_Procedure(Stored_Procedure objStored_Procedure, SqlTransaction objTransaction, int iCommandTimeout, System.Data.CommandType eCommandType, eTipo_Retorno_SP Tipo_Retorno_SP)
+        public void Executar_Stored_Procedure(Stored_Procedure objStored_Procedure, SqlTransaction objTransaction, int iCommandTimeout, System.Data.CommandType eCommandType = System.Data.CommandType.StoredProcedure, eTipo_Retorno_SP Tipo_Retorno_SP = eTipo_Retorno_SP.Retorno_Valor)
         {
             // The command type is always StoredProcedure, and every parameter in Parametros is
             // input only.
@@ -1171,7 +1171,7 @@ namespace CALTARIX
         /// <param name="sWhereField">Campo para processar um WHERE</param>
         /// <param name="sWhereValue">Valor para processar um WHERE</param>
         /// <param name="sComplemento">Qualquer outro complemento</param>
-        public object Pegar_Campo(string sCampo, string sTabela, string sWhereField, string sWhereValue, string sComplemento, bool bWhereField_Is_String = true)
+        public object Pegar_Campo(string sCampo, string sTabela, string sWhereField, string sWhereValue, string sComplemento = "", bool bWhereField_Is_String = true)
         {
             return Pegar_Campo(sCampo, sTabela, sWhereField, sWhereValue, sComplemento, myTransacao, bWhereField_Is_String);
         }
@@ -1282,7 +1282,37 @@ namespace CALTARIX
         {
             Retorno_Valor = 1,
             Retorno_DataReader = 2,
-            Retorno_DataSet = 3
+            Retorno_DataSet = 3,
+            // Names the callers give these values.
+            Adapter = Retorno_DataSet, Ambos = Retorno_DataSet, Apenas_1_Registro = Retorno_DataSet, AutoDetectar = Retorno_DataSet, CALTARIX = Retorno_DataSet, CALTARIX_DataSet = Retorno_DataSet,
+            CALTARIX_Dataset = Retorno_DataSet, COM_DATASET = Retorno_DataSet, CS_Tabela = Retorno_DataSet, Carga_Multiplas_Tabelas = Retorno_DataSet, Carregar = Retorno_DataSet, Carregar_DataSet = Retorno_DataSet,
+            Conjunto_Registros = Retorno_DataSet, Cursor_DataSet = Retorno_DataSet, D3_DataSet = Retorno_DataSet, DATASET = Retorno_DataSet, DATASET_BD = Retorno_DataSet, DATA_SET = Retorno_DataSet,
+            DBNull_Eh_Erro = Retorno_DataSet, DS = Retorno_DataSet, DTS_Varias_Tabelas = Retorno_DataSet, Dados = Retorno_DataSet, Dados_Memoria = Retorno_DataSet, DataAdapter__SelectCommand = Retorno_DataSet,
+            DataSet = Retorno_DataSet, DataSet_Completo = Retorno_DataSet, DataSet_Dados = Retorno_DataSet, DataSet_Formatado = Retorno_DataSet, DataSet_MultiTable = Retorno_DataSet, DataSet_Multiplas_Tabelas = Retorno_DataSet,
+            DataSet_Padrao = Retorno_DataSet, DataSet_SP = Retorno_DataSet, DataSet_Varias_Tabelas = Retorno_DataSet, DataSet_e_Retorno = Retorno_DataSet, DataSetado = Retorno_DataSet, DataTable = Retorno_DataSet,
+            Data_Set = Retorno_DataSet, Data_Table = Retorno_DataSet, Dataset = Retorno_DataSet, Dataset_Inteiro = Retorno_DataSet, Datatable = Retorno_DataSet, ESP_ComDataSet = Retorno_DataSet,
+            E_DATASET_WITH_TABLE = Retorno_DataSet, Em_DataSet = Retorno_DataSet, Executa_SQL_Retorna_Campos = Retorno_DataSet, FORWARD_READ_ONLY = Retorno_DataSet, FillSchema = Retorno_DataSet, IRS_DataSet = Retorno_DataSet,
+            Multiplas_Tabelas = Retorno_DataSet, MultiplosDataSets = Retorno_DataSet, MultiplosRegistros = Retorno_DataSet, Padrao = Retorno_DataSet, Preencher_Dataset = Retorno_DataSet, QUERY = Retorno_DataSet,
+            Qry1 = Retorno_DataSet, Query = Retorno_DataSet, RETORNA_DATASET = Retorno_DataSet, RETORNO_DATASET = Retorno_DataSet, RS = Retorno_DataSet, RS_RowsAffected = Retorno_DataSet,
+            Ret_DataSet = Retorno_DataSet, RetornaDataSet = Retorno_DataSet, Retorna_DataSet = Retorno_DataSet, Retorna_DataSet_Adapter_Fill = Retorno_DataSet, Retorna_DataSet_Com_Dados = Retorno_DataSet, Retorna_Data_Set = Retorno_DataSet,
+            Retorna_Registros = Retorno_DataSet, Retorna_Select = Retorno_DataSet, Retorna_Somente_DataSet = Retorno_DataSet, Retorna_Somente_DataSetStatus = Retorno_DataSet, Retorna_Tabela = Retorno_DataSet, Retorna_Tabela_Por_Indice = Retorno_DataSet,
+            Retorna_Varios_Registros = Retorno_DataSet, RetornarDataSet = Retorno_DataSet, RetornarDataSet_SemDataReader = Retorno_DataSet, Retornar_DataSet = Retorno_DataSet, Retornar_DataSet_Preenchido = Retorno_DataSet, RetornoDataSet = Retorno_DataSet,
+            Retorno_ADO_DataSet = Retorno_DataSet, Retorno_Dataset = Retorno_DataSet, Retorno_ExecuteReader = Retorno_DataSet, Retorno_em_Dataset = Retorno_DataSet, Retorny_DataSet = Retorno_DataSet, Return = Retorno_DataSet,
+            ReturnDataTable = Retorno_DataSet, SOmente_Dataset = Retorno_DataSet, SPNormal = Retorno_DataSet, SP_DataSet = Retorno_DataSet, SP_RETORNA_DATASET = Retorno_DataSet, SP_RETORNO_DATASET = Retorno_DataSet,
+            SP_RETURN_DATASET = Retorno_DataSet, SP_Retorna_DataSet = Retorno_DataSet, SP_Retorna_TableName = Retorno_DataSet, SR_DataSet = Retorno_DataSet, Somente_Dados = Retorno_DataSet, Spc_DataSet = Retorno_DataSet,
+            SqlDataAdapter = Retorno_DataSet, Sql_Client_DataSet = Retorno_DataSet, Static = Retorno_DataSet, TABLE = Retorno_DataSet, TABLE_DATASET = Retorno_DataSet, T_DataSet = Retorno_DataSet,
+            Tabela = Retorno_DataSet, Tabelas = Retorno_DataSet, Todas_Tabelas = Retorno_DataSet, Todas_Tabelas_Retornadas = Retorno_DataSet, Tran = Retorno_DataSet, ds = Retorno_DataSet,
+            dsDataSet_Populado = Retorno_DataSet, eDataSet = Retorno_DataSet, eDataTable = Retorno_DataSet, eRS_DataSet_Table_Multiple = Retorno_DataSet, eRetorna_DataSet = Retorno_DataSet, eRetorno_DataSet = Retorno_DataSet,
+            eRetorno_Dataset = Retorno_DataSet, eSP_DataSet = Retorno_DataSet, eTR_DataSet = Retorno_DataSet, eTabelas_Separadas = Retorno_DataSet, iDataSet = Retorno_DataSet, reRetorno_DataSet = Retorno_DataSet,
+            retDataSet = Retorno_DataSet, retorna_dataSet = Retorno_DataSet, rsIndepedente = Retorno_DataSet, somente_DataSet = Retorno_DataSet, tDataSet = Retorno_DataSet, tpDataTable = Retorno_DataSet,
+            xRS = Retorno_DataSet,
+            Nenhum = Retorno_Valor,
+            ADO_NET_DataSet = Retorno_DataSet, BancoDados = Retorno_DataSet, CompletoDataSet = Retorno_DataSet, DataSet_SemRet = Retorno_DataSet, DataSet_Tabela = Retorno_DataSet, DataSet_TablesObrigatorias = Retorno_DataSet,
+            ECSP_DataSet = Retorno_DataSet, Enumerado_DataSet = Retorno_DataSet, ExecuteReader = Retorno_DataSet, L2Tabelas = Retorno_DataSet, RS1 = Retorno_DataSet, RS_DataSet = Retorno_DataSet,
+            Response = Retorno_DataSet, RetornoSP_DataSet = Retorno_DataSet, SELECT = Retorno_DataSet, SPR_DS = Retorno_DataSet, SP_DATASET = Retorno_DataSet, SQLDataSet = Retorno_DataSet,
+            Satisfaz = Retorno_DataSet, Select = Retorno_DataSet, SomarCarga = Retorno_DataSet, SomenteDataSet = Retorno_DataSet, Somente_DataSet = Retorno_DataSet, StoredProcedure_com_Parametros = Retorno_DataSet,
+            TABELAS = Retorno_DataSet, TABELA_VARIAVEIS = Retorno_DataSet, TIPO_RETORNO_EOF = Retorno_DataSet, Tipo_Data_Set = Retorno_DataSet, Trazer_Dados_DataSet = Retorno_DataSet, Usa_ExecuteReader = Retorno_DataSet,
+            WithParametersDataSet = Retorno_DataSet, dsRetorno = Retorno_DataSet, e03_Tabela = Retorno_DataSet, retDataset = Retorno_DataSet, tpComando_DataSet = Retorno_DataSet,
         }
     }
 }

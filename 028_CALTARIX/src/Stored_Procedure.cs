@@ -21,9 +21,9 @@ namespace CALTARIX
 
         public int Registros_Afetados { get; set; }
 
-        public Stored_Procedure(string sNome)
+        public Stored_Procedure(string strNome)
         {
-            this.Nome = sNome;
+            this.Nome = strNome;
             this.Retorno_DataSet = new DataSet();
         }
 
@@ -32,7 +32,7 @@ namespace CALTARIX
             this.Retorno_DataSet.Dispose();
         }
 
-        public void Adicionar_Parametro(string Nome, SqlDbType Tipo_Dados, object Valor, bool ForcarDBNullOnEmpty = false)
+        public Stored_Procedure Adicionar_Parametro(string Nome, SqlDbType Tipo_Dados, object Valor, bool Permite_Nulo = false)
         {
             Stored_Procedure_Parametro par = new Stored_Procedure_Parametro();
 
@@ -53,7 +53,7 @@ namespace CALTARIX
             // SmallInt = short.MinValue
             // BigInt= long.MinValue
 
-            if (ForcarDBNullOnEmpty)
+            if (Permite_Nulo)
             {
                 if (Valor == null)
                 {
@@ -127,9 +127,10 @@ namespace CALTARIX
 
             // Adiciona na lista
             this.Parametros.Add(par);
+            return this;
         }
 
-        public void Adicionar_Parametro(string Nome, SqlDbType Tipo_Dados)
+        public Stored_Procedure Adicionar_Parametro(string Nome, SqlDbType Tipo_Dados)
         {
             Stored_Procedure_Parametro par = new Stored_Procedure_Parametro();
 
@@ -139,6 +140,7 @@ namespace CALTARIX
 
             // Adiciona na lista
             this.Parametros.Add(par);
+            return this;
         }
 
         public void Adicionar_Parametro_Retorno(string Nome, SqlDbType Tipo_Dados, int iTamanho)
@@ -149,7 +151,7 @@ namespace CALTARIX
             this.Parametro_Retorno.Tamanho = iTamanho;
         }
 
-        public void Adicionar_Parametro_Retorno(string Nome, SqlDbType Tipo_Dados)
+        public void Adicionar_Parametro_Retorno(string Nome, SqlDbType Tipo_Dados = SqlDbType.Int)
         {
             this.Parametro_Retorno = new Stored_Procedure_Parametro();
             this.Parametro_Retorno.Nome_Parametro = Nome;

@@ -8,7 +8,7 @@ namespace BriveVan.Objetos
     /// to int.MinValue means the row has not been saved yet.
     /// </summary>
     [CALTARIX_TabelaMetadado("Sales_Org_Node_Type", "sontp_id", false)]
-    public class clsEstrutura_Comercial_Tipo_No : CALTARIXLib.Objetos.ClasseBaseV2<clsEstrutura_Comercial_Tipo_No>
+    public class clsEstrutura_Comercial_Tipo_No : ClasseBaseV2<clsEstrutura_Comercial_Tipo_No>
     {
         #region "Propriedades"
         public int ID

@@ -1,6 +1,4 @@
 using CALTARIX;
-using CALTARIX.App;
-using CALTARIX.CrossCutting;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
 using BriveVan.Objetos;

@@ -108,7 +108,9 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             EmpresaPublicaEstadual = 5,
             EmpresaPublicaMunicipal = 6,
             EmpresaPrivada = 7,
-            SociedadeCooperativa = 8
+            SociedadeCooperativa = 8,
+            // The names 030 DOMINIO/clsArquivo_Dominio.cs uses for the same values.
+            Empresa_Privada_Nacional = EmpresaPrivada
         }
 
         /// <summary>

@@ -23,7 +23,24 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             Pais = 7,
             InscricaoEstadual = 8,
             InscricaoSuframa = 9,
-            Inscricao = 10
+            Inscricao = 10,
+            // The names 030 DOMINIO/clsArquivo_Dominio.cs uses for the same values.
+            CodigoMunicipio = Municipio,
+            CodigoPais = Pais,
+            InscricaoCNPJCPF = Inscricao,
+            InscricaoSUFRAMA = InscricaoSuframa,
+            NumeroEnderecoComercial = Numero,
+            // The names 030 DOMINIO/clsIDominio_Nota_Terceiros_Antes_de_Segmentar.cs uses for the same values.
+            RAZAO_SOCIAL = RazaoSocial,
+            ENDERECO = Endereco,
+            COMPLEMENTO = Complemento,
+            NUMERO = Numero,
+            BAIRRO = Bairro,
+            MUNICIPIO = Municipio,
+            PAIS = Pais,
+            INSCRICAO_ESTADUAL = InscricaoEstadual,
+            SUFRAMA = InscricaoSuframa,
+            CNPJ = Inscricao
         }
         #endregion
 

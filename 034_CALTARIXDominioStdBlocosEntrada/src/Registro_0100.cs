@@ -292,7 +292,9 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         {
             Mercadoria = 1,
             ServicoComICMS = 2,
-            ServicoSemICMS = 3
+            ServicoSemICMS = 3,
+            // The names 030 DOMINIO/clsArquivo_Dominio.cs uses for the same values.
+            Mercadoria_Revenda = Mercadoria
         }
 
         /// <summary>

@@ -21,14 +21,14 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         /// letters by their converters. For these enums the numeric values never reach the line.
         /// </summary>
         public enum EmitenteNotaFiscal : int { Proprio = 0, Terceiros = 1 }
-        public enum FatoGerador : int { Emissao = 0, Pagamento = 1 }
+        public enum FatoGerador : int { Emissao = 0, Pagamento = 1, Emissao_Nota_Fiscal = Emissao }
         public enum IndicativoPrestacaoServicoEFDReinf : int { NaoObraConstrucaoCivil = 0, ObraConstrucaoCivilEmpreitadaTotal = 1, ObraConstrucaoCivilEmpreitadaParcial = 2 }
-        public enum ModalidadeFrete : int { CIF = 0, FOB = 1, SemFrete = 2, Terceiros = 3, TransporteProprioRemetente = 4, TransporteProprioDestinatario = 5 }
+        public enum ModalidadeFrete : int { CIF = 0, FOB = 1, SemFrete = 2, Terceiros = 3, TransporteProprioRemetente = 4, TransporteProprioDestinatario = 5, Contratacao_Frete_Conta_Emitente = CIF }
         public enum ModalidadeImportacao : int { ComDireitoCredito = 1, Compensacao = 2, RegimeEspecial = 3, SemDireitoCredito = 4, OutrasSituacoesSemCredito = 5 }
         public enum NaturezaFretePISCOFINS : int { VendaOnusVendedor = 0, VendaOnusAdquirente = 1, CompraGeradoresCredito = 2, CompraNaoGeradoresCredito = 3, TransferenciaAcabados = 4, TransferenciaElaboracao = 5, Outras = 9 }
         public enum OrigemProcesso : int { JusticaFederal = 1, ReceitaFederal = 3, Outros = 9 }
         public enum ResponsavelFETHAB : int { Empresa = 0, Cliente = 1 }
-        public enum SituacaoNota : int { DocumentoRegular = 0, DocumentoRegularExtemporaneo = 1, DocumentoCancelado = 2, DocumentoFiscalComplementar = 6, NFeDenegado = 7, NFeNumeracaoInutilizada = 8, DocumentoRegimeEspecial = 9, DocumentoComplementarExtemporaneo = 10 }
+        public enum SituacaoNota : int { DocumentoRegular = 0, DocumentoRegularExtemporaneo = 1, DocumentoCancelado = 2, DocumentoFiscalComplementar = 6, NFeDenegado = 7, NFeNumeracaoInutilizada = 8, DocumentoRegimeEspecial = 9, DocumentoComplementarExtemporaneo = 10, Regular = DocumentoRegular }
         public enum TipoCTe : int { Normal = 0, ComplementoValores = 1, AnulacaoDebito = 2 }
         public enum TipoDocumentoImportacao : int { DeclaracaoImportacao = 10, DeclaracaoSimplificada = 1 }
         public enum TipoServico : int { TransporteCargas = 1, TransportePassageiros = 2 }

@@ -28,7 +28,9 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         public enum CodigoInformacaoComplementar
         {
             InteresseFisco = 1,
-            InteresseContribuinte = 2
+            InteresseContribuinte = 2,
+            // The names 030 DOMINIO/clsArquivo_Dominio.cs uses for the same values.
+            Interesse_Do_Fisco = InteresseFisco
         }
 
         public override string ToString()

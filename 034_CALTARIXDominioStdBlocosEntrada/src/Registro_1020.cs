@@ -144,7 +144,11 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             ICMS_ST = 27,
             COSIRF = 38,
             IRRFP = 39,
-            IRRF_APF = 63
+            IRRF_APF = 63,
+            // The names 030 DOMINIO/clsArquivo_Dominio.cs uses for the same values.
+            COFINS_Retido = COFINS_RETIDO,
+            ISS_Retido = ISS_RETIDO,
+            PIS_Retido = PIS_RETIDO
         }
 
         /// <summary>

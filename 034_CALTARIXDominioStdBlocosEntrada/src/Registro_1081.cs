@@ -276,6 +276,8 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             /// 	Outros
             /// </summary>
             Outros = 36,
+            // The names 030 DOMINIO/clsArquivo_Dominio.cs uses for the same values.
+            CTe = ConhecimentoTransporteEletronico
         }
 
         /// <summary>
@@ -291,6 +293,11 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             /// 	Terceiros
             /// </summary>
             Terceiros = 1,
+            // The names 030 DOMINIO/clsArquivo_Dominio.cs uses for the same values.
+            Proprio = EmissaoPropria,
+            Terceiro = Terceiros,
+            // The name 030 DOMINIO/clsIDominio_Nota_Terceiros_Antes_de_Segmentar.cs uses for the same value.
+            EmissaoTerceiros = Terceiros
         }
     }
 }

@@ -427,6 +427,13 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             Dutoviario = 5,
             Aereo = 6,
             Outro = 7,
+            // The names 030 DOMINIO/clsArquivo_Dominio.cs uses for the same values.
+            RODOVIARIO = Rodoviario,
+            AEREO = Aereo,
+            MARITIMO = Aquaviario,
+            FERROVIARIO = Ferroviario,
+            DUTOVIARIO = Dutoviario,
+            OUTROS = Outro
         }
 
         public enum FretePorConta
@@ -434,6 +441,9 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             Destinatario = 0,
             Emitente = 1,
             Outro = 2,
+            // The names 030 DOMINIO/clsArquivo_Dominio.cs uses for the same values.
+            REMETENTE = Emitente,
+            DESTINATARIO = Destinatario
         }
 
         /// <summary>

@@ -56,13 +56,26 @@ namespace EVRANO
             sqlEdit_Number = 1,
             sqlEdit_Datetime = 2,
             sqlEdit_Boolean = 3,
-            sqlEdit_NoChanges = 4
+            sqlEdit_NoChanges = 4,
+            // Names the callers give these values.
+            BOOLEANO = sqlEdit_Boolean, Boolean = sqlEdit_Boolean, CHR = sqlEdit_String, Caractere = sqlEdit_String, Char = sqlEdit_String,
+            CharorEnum = sqlEdit_String, CommandText = sqlEdit_NoChanges, Currency = sqlEdit_Number, Data = sqlEdit_Datetime, DateHour = sqlEdit_NoChanges,
+            DateTime = sqlEdit_Datetime, Datetime = sqlEdit_Datetime, FL = sqlEdit_Number, GUID = sqlEdit_NoChanges, INTEIRO = sqlEdit_Number,
+            Int = sqlEdit_Number, IntPKey = sqlEdit_Number, Integer_Long = sqlEdit_Number, Inteiro = sqlEdit_Number, Monetario = sqlEdit_Number,
+            NAO_PROCESSAR = sqlEdit_NoChanges, NON_TEXTUAL = sqlEdit_NoChanges, NUMERIC = sqlEdit_Number, Numeric = sqlEdit_Number, Numerico = sqlEdit_Number,
+            Numérico_Double = sqlEdit_Number, Others = sqlEdit_NoChanges, REAL = sqlEdit_Number, Raw = sqlEdit_NoChanges, SQL_DatetimeNullable = sqlEdit_NoChanges,
+            SQL_IntNullable = sqlEdit_Number, SQL_PK = sqlEdit_NoChanges, Sql = sqlEdit_NoChanges, String = sqlEdit_String, Text = sqlEdit_String,
+            Valor = sqlEdit_Number, sql = sqlEdit_NoChanges, sql_decimal = sqlEdit_Number, sql_varchar = sqlEdit_String, sqlboolean = sqlEdit_Boolean,
+            trfDBVarChar = sqlEdit_String, varchar = sqlEdit_String,
         }
 
         public enum eType
         {
             Access = 1, 
-            Sql_Server = 2
+            Sql_Server = 2,
+            // Names the callers give these values.
+            Alterar = Sql_Server, Comando1 = Sql_Server, Edit = Sql_Server, Flexivel = Sql_Server, INSERT = Sql_Server, INSERT_INTO = Sql_Server, Inserir = Sql_Server, Insert = Sql_Server,
+            PKey = Sql_Server, Table = Sql_Server, UPDATE = Sql_Server, Update = Sql_Server, update = Sql_Server,
         }
 
         public void AddNew(string sTabela, SQLEdit.eType DatabaseType = eType.Sql_Server)
@@ -86,6 +99,9 @@ namespace EVRANO
         }
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining | System.Runtime.CompilerServices.MethodImplOptions.NoOptimization)]
+        // Callers also write Fd(campo, valor): the type follows the value.
+        public void Fd(string sCampo, object vValor) => Fd(sCampo, vValor, vValor is DateTime ? eSQLEdit_DataType.sqlEdit_Datetime : vValor is bool ? eSQLEdit_DataType.sqlEdit_Boolean : vValor is IConvertible && !(vValor is string) && !(vValor is char) ? eSQLEdit_DataType.sqlEdit_Number : eSQLEdit_DataType.sqlEdit_String);
+
         public void Fd(string sCampo, object vValor, eSQLEdit_DataType ForcarTipo, int iSize = 0, bool bNullOnEmpty = false)
         {
             string sTemp;

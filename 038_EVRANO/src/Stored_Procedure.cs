@@ -158,13 +158,13 @@ namespace EVRANO
             myRetorno_DataSet = new DataSet();
         }
 
-        public void Adicionar_Parametro(string Nome, SqlDbType Tipo_Dados, object Valor, bool ForcarDBNullOnEmpty = false)
+        public void Adicionar_Parametro(string Nome, SqlDbType Tipo_Dados, object Valor, bool Permite_Nulo = false)
         {
             var xParametro = new Stored_Procedure_Parametro();
             xParametro.Nome_Parametro = Nome;
             xParametro.Tipo_Dados = Tipo_Dados;
 
-            if (ForcarDBNullOnEmpty)
+            if (Permite_Nulo)
             {
                 if (Valor is null)
                 {

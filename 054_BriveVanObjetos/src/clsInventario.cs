@@ -2,6 +2,7 @@ namespace BriveVan.Objetos
 {
     using EVRANO;
     using CALTARIX.Exceptions;
+    using CALTARIX.Principal;
     using CALTARIX.Std.Extensions;
     using System;
     using System.Collections.Generic;
@@ -166,13 +167,13 @@ namespace BriveVan.Objetos
             }
         }
 
-        public clsInventario(clsSessao objSessao) : base(objSessao)
+        public clsInventario(CALTARIX.Principal.clsSessao objSessao) : base(objSessao)
         {
         }
-        public clsInventario(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
+        public clsInventario(CALTARIX.Principal.clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
         {
         }
-        public clsInventario(clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao)
+        public clsInventario(CALTARIX.Principal.clsSessao objSessao, EVRANO.ConexaoSqlClient objConexao) : base(objSessao, objConexao)
         {
         }
         private void Salvar()

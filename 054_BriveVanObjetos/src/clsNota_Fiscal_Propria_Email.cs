@@ -1,4 +1,4 @@
-using EVRANO;
+using CALTARIX;
 using CALTARIX.Exceptions;
 using CALTARIX.Std.Extensions;
 using System;

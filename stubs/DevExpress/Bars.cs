@@ -34,7 +34,6 @@ namespace DevExpress.XtraBars
     {
         public Image LargeImage { get; set; }
         public int LargeImageIndex { get; set; } = -1;
-        public object DisabledImage { get; set; }
         public DefaultBoolean AllowGlyphSkinning { get; set; }
     }
 
@@ -71,7 +70,6 @@ namespace DevExpress.XtraBars
         public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
         public int LargeImageIndex { get { return ImageOptions.LargeImageIndex; } set { ImageOptions.LargeImageIndex = value; } }
         public Image Glyph { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
-        public Image LargeGlyph { get { return ImageOptions.LargeImage; } set { ImageOptions.LargeImage = value; } }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public BarItemAppearance ItemAppearance { get; } = new BarItemAppearance();
         public AppearanceObject Appearance { get { return ItemAppearance; } }
@@ -79,15 +77,15 @@ namespace DevExpress.XtraBars
         public DevExpress.XtraBars.Ribbon.RibbonItemStyles RibbonStyle { get; set; } = DevExpress.XtraBars.Ribbon.RibbonItemStyles.All;
         public BarItemPaintStyle PaintStyle { get; set; }
         public BarShortcut ItemShortcut { get; set; } = BarShortcut.Empty;
-        public string ShortcutKeyDisplayString { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public int MergeOrder { get; set; }
-        public BarMenuMerge MergeType { get; set; }
         public BarItemBorderStyle Border { get; set; }
         public int Width { get; set; }
+        public BarItemLinkAlignment Alignment { get; set; }
+        public string AccessibleName { get; set; }
+        public int EditWidth { get; set; }
         public DefaultBoolean AllowHtmlText { get; set; }
         public bool CausesValidation { get; set; }
-        public bool CloseSubMenuOnClick { get; set; } = true;
         public BarManager Manager { get; set; }
         public List<BarItemLink> Links { get; } = new List<BarItemLink>();
         public event ItemClickEventHandler ItemClick;
@@ -105,10 +103,9 @@ namespace DevExpress.XtraBars
             Manager?.RaiseItemClick(e);
         }
         protected virtual void OnClick(BarItemLink link) { }
-        public void ResetSuperTip() { SuperTip = null; }
         public override string ToString() { return Caption; }
     }
-    public enum BarMenuMerge { Add, MergeItems, Remove, Replace }
+    public enum BarItemLinkAlignment { Default, Left, Right, Near, Far }
 
     public class BarItemLink
     {
@@ -146,7 +143,7 @@ namespace DevExpress.XtraBars
         public LinkPersistInfo(BarItem item) { Item = item; }
         public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
         public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, bool beginGroup, BarItemPaintStyle paintStyle) { Item = item; BeginGroup = beginGroup; PaintStyle = paintStyle; UserDefine = userDefine; }
-        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string caption, bool beginGroup, bool mostRecentlyUsed, string keyTip, int width, int editWidth, BarItemPaintStyle paintStyle)
+        public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string caption, bool beginGroup, bool mostRecentlyUsed, bool visible, int width, Image glyph, BarItemPaintStyle paintStyle)
         { Item = item; BeginGroup = beginGroup; PaintStyle = paintStyle; UserDefine = userDefine; }
         public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, string caption, bool beginGroup, bool mostRecentlyUsed, bool visible, int width, Image glyph, BarItemPaintStyle paintStyle, string keyTip, string dropDownKeyTip)
         { Item = item; BeginGroup = beginGroup; PaintStyle = paintStyle; UserDefine = userDefine; }
@@ -168,7 +165,6 @@ namespace DevExpress.XtraBars
     {
         bool myDown;
         public int GroupIndex { get; set; }
-        public bool AllowAllUp { get; set; }
         public virtual bool Down { get { return myDown; } set { if (myDown == value) return; myDown = value; OnDownChanged(); } }
         protected virtual void OnDownChanged() { DownChanged?.Invoke(this, new ItemClickEventArgs(this, null)); }
         public event ItemClickEventHandler DownChanged;
@@ -181,9 +177,7 @@ namespace DevExpress.XtraBars
         public BarButtonItem(BarManager manager, string caption, int imageIndex) : this(manager, caption) { ImageIndex = imageIndex; }
         public BarButtonStyle ButtonStyle { get; set; }
         public object DropDownControl { get; set; }
-        public bool DropDownEnabled { get; set; } = true;
         public bool ActAsDropDown { get; set; }
-        public bool RememberLastCommand { get; set; }
         protected override void OnClick(BarItemLink link) { if (ButtonStyle == BarButtonStyle.Check || ButtonStyle == BarButtonStyle.CheckDropDown) Down = !Down; }
     }
 
@@ -207,25 +201,14 @@ namespace DevExpress.XtraBars
         public BarCustomContainerItem() { LinksPersistInfo = new LinksInfo { Target = ItemLinks }; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public LinksInfo LinksPersistInfo { get; }
-        public BarMenuAppearance MenuAppearance { get; } = new BarMenuAppearance();
         public MenuDrawMode MenuDrawMode { get; set; }
-        public DefaultBoolean ShowNavigationHeader { get; set; }
         public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
         public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         public void ClearLinks() { ItemLinks.Clear(); }
         public event EventHandler Popup;
         public event EventHandler CloseUp;
-        public event EventHandler GetItemData;
     }
     public enum MenuDrawMode { Default, LargeImagesText, SmallImagesText, LargeImagesTextDescription }
-    public class BarMenuAppearance
-    {
-        public AppearanceObject HeaderItemAppearance { get; } = new AppearanceObject();
-        public AppearanceObject Menu { get; } = new AppearanceObject();
-        public AppearanceObject MenuBar { get; } = new AppearanceObject();
-        public AppearanceObject MenuCaption { get; } = new AppearanceObject();
-        public AppearanceObject SideStrip { get; } = new AppearanceObject();
-    }
 
     public class BarSubItem : BarCustomContainerItem
     {
@@ -237,21 +220,15 @@ namespace DevExpress.XtraBars
     public class BarLinkContainerItem : BarCustomContainerItem { }
     public class BarButtonGroup : BarLinkContainerItem { public object ButtonGroupsLayout { get; set; } }
     public class BarMdiChildrenListItem : BarLinkContainerItem { public bool ShowNumbers { get; set; } }
-    public class BarListItem : BarLinkContainerItem { public List<string> Strings { get; } = new List<string>(); public int ItemIndex { get; set; } = -1; public event ListItemClickEventHandler ListItemClick; }
     public delegate void ListItemClickEventHandler(object sender, ListItemClickEventArgs e);
     public class ListItemClickEventArgs : EventArgs { public int Index { get; set; } }
-    public class BarToolbarsListItem : BarLinkContainerItem { }
 
     public class BarStaticItem : BarItem
     {
         public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
         public StringAlignment TextAlignment { get; set; }
-        public int LeftIndent { get; set; }
-        public int RightIndent { get; set; }
-        public bool ShowImageInToolbar { get; set; } = true;
     }
     public class BarHeaderItem : BarItem { public DefaultBoolean MultiColumn { get; set; } }
-    public class BarLargeButtonItem : BarButtonItem { }
 
     /// <summary>An editor placed on a bar; EditValue is kept and EditValueChanged raised when it changes.</summary>
     public class BarEditItem : BarItem
@@ -260,8 +237,6 @@ namespace DevExpress.XtraBars
         public BarEditItem() { }
         public BarEditItem(BarManager manager, RepositoryItem edit) { Manager = manager; Edit = edit; manager?.Items.Add(this); }
         public RepositoryItem Edit { get; set; }
-        public int EditWidth { get; set; }
-        public int EditHeight { get; set; }
         public object EditValue { get { return myValue; } set { if (Equals(myValue, value)) return; myValue = value; EditValueChanged?.Invoke(this, EventArgs.Empty); } }
         public event EventHandler EditValueChanged;
         public event EventHandler ShownEditor;
@@ -273,9 +248,6 @@ namespace DevExpress.XtraBars
     public class SkinPaletteDropDownButtonItem : BarButtonItem { }
     public class SkinRibbonGalleryBarItem : BarItem { }
     public class SkinPaletteRibbonGalleryBarItem : BarItem { }
-    public class RibbonGalleryBarItem : BarItem { public object Gallery { get; set; } }
-    public class BarDockingMenuItem : BarSubItem { }
-    public class BarWorkspaceMenuItem : BarSubItem { }
 
     public class BarItems : CollectionBase
     {
@@ -290,7 +262,6 @@ namespace DevExpress.XtraBars
         public BarButtonItem CreateButton(string caption) { var b = new BarButtonItem { Caption = caption }; Add(b); return b; }
         public BarCheckItem CreateCheckItem(string caption, bool isChecked) { var b = new BarCheckItem { Caption = caption, Checked = isChecked }; Add(b); return b; }
         public BarSubItem CreateMenu(string caption, params BarItem[] items) { var b = new BarSubItem { Caption = caption }; b.AddItems(items); Add(b); return b; }
-        public BarItem FindById(int id) { foreach (BarItem i in List) if (i.Id == id) return i; return null; }
     }
 
     public class Bar : Component
@@ -300,28 +271,14 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public string BarName { get; set; } = "";
         public string Text { get; set; } = "";
-        public int DockCol { get; set; }
-        public int DockRow { get; set; }
         public BarDockStyle DockStyle { get; set; }
         public Point FloatLocation { get; set; }
         public bool Visible { get; set; } = true;
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public LinksInfo LinksPersistInfo { get; }
-        public BarOptions OptionsBar { get; } = new BarOptions();
         public BarItemLink AddItem(BarItem item) { return ItemLinks.Add(item); }
         public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         public void ClearLinks() { ItemLinks.Clear(); }
-    }
-    public class BarOptions
-    {
-        public bool AllowQuickCustomization { get; set; } = true;
-        public bool DrawDragBorder { get; set; } = true;
-        public bool DrawSizeGrip { get; set; }
-        public bool MultiLine { get; set; }
-        public bool UseWholeRow { get; set; }
-        public bool DisableClose { get; set; }
-        public bool DisableCustomization { get; set; }
-        public bool AllowRename { get; set; }
     }
     public class Bars : CollectionBase
     {
@@ -339,26 +296,30 @@ namespace DevExpress.XtraBars
         public Bars Bars { get; } = new Bars();
         public List<BarDockControl> DockControls { get; } = new List<BarDockControl>();
         public Control Form { get; set; }
-        public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
         public object Images { get; set; }
         public object LargeImages { get; set; }
         public int MaxItemId { get; set; }
         public bool AllowCustomization { get; set; } = true;
         public bool AllowQuickCustomization { get; set; } = true;
-        public bool AllowShowToolbarsPopup { get; set; } = true;
-        public bool ShowFullMenus { get; set; }
         public object Controller { get; set; }
         public object DockManager { get; set; }
         public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public event ItemClickEventHandler ItemClick;
         internal void RaiseItemClick(ItemClickEventArgs e) { ItemClick?.Invoke(this, e); }
+        readonly Dictionary<Control, PopupMenu> myPopups = new Dictionary<Control, PopupMenu>();
+        /// <summary>Shows the menu when the control is right-clicked.</summary>
+        public void SetPopupContextMenu(Control control, PopupMenu menu)
+        {
+            if (myPopups.ContainsKey(control)) { myPopups[control] = menu; return; }
+            myPopups[control] = menu;
+            control.MouseUp += (s, e) => { PopupMenu m; if (e.Button == MouseButtons.Right && myPopups.TryGetValue(control, out m) && m != null) m.ShowPopup(control.PointToScreen(e.Location)); };
+        }
         public void BeginUpdate() { }
         public void EndUpdate() { }
         public void BeginInit() { }
         public void EndInit() { }
         public void ForceInitialize() { }
-        public int GetNewItemId() { return ++MaxItemId; }
     }
 
     public class BarAndDockingController : Component
@@ -366,7 +327,6 @@ namespace DevExpress.XtraBars
         public BarAndDockingController() { }
         public BarAndDockingController(IContainer container) { container?.Add(this); }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public object PropertiesBar { get; set; }
     }
 
     public class BarDockControl : Control
@@ -425,7 +385,6 @@ namespace DevExpress.XtraBars
         public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon { get; set; }
         public bool ShowCloseButton { get; set; }
         public bool ShowSizeGrip { get; set; }
-        public bool CloseOnOuterMouseClick { get; set; } = true;
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public void ShowPopup(Point p) { }
         public void HidePopup() { }
@@ -443,21 +402,14 @@ namespace DevExpress.Utils
         public ToolTipController() { }
         public ToolTipController(IContainer container) { container?.Add(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public AppearanceObject AppearanceTitle { get; } = new AppearanceObject();
         public bool AllowHtmlText { get; set; }
-        public int AutoPopDelay { get; set; } = 5000;
-        public int InitialDelay { get; set; } = 500;
-        public int ReshowDelay { get; set; } = 100;
         public bool Rounded { get; set; }
-        public bool ShowBeak { get; set; }
         public ToolTipType ToolTipType { get; set; }
         public event EventHandler<ToolTipControllerGetActiveObjectInfoEventArgs> GetActiveObjectInfo;
         public void SetToolTip(Control control, string text) { }
-        public void SetSuperTip(Control control, SuperToolTip tip) { }
         public void SetTitle(Control control, string title) { }
         public void ShowHint(string text) { }
         public void ShowHint(string text, Point location) { }
-        public void HideHint() { }
     }
     public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
     {
@@ -491,12 +443,11 @@ namespace DevExpress.XtraBars.Ribbon
     using DevExpress.XtraBars;
 
     [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
-    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, OfficeUniversal, Office2019, TabletOffice }
-    public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages }
+    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, OfficeUniversal, Office2019, TabletOffice, TabletOfficeUniversal }
+    public enum RibbonPageGroupAlignment { Default, Near, Far }
+    public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages, ShowOnlyInEditor }
     public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
     public enum RibbonPageGroupItemsLayout { Default, OneRow, TwoRows, ThreeRows }
-    public enum ShowItemCaptionsInPageHeader { Default, True, False }
-    public enum ShowCustomizationMenu { }
 
     public class RibbonPageGroupCollection : CollectionBase
     {
@@ -522,8 +473,8 @@ namespace DevExpress.XtraBars.Ribbon
         public bool Visible { get; set; } = true;
         public bool Enabled { get; set; } = true;
         public bool AllowTextClipping { get; set; } = true;
-        public bool ShowCaptionButton { get; set; } = true;
-        public bool AllowMinimize { get; set; } = true;
+        public RibbonPageGroupAlignment Alignment { get; set; }
+        public DefaultBoolean CaptionButtonVisible { get; set; }
         public int ImageIndex { get; set; } = -1;
         public object Tag { get; set; }
         public string KeyTip { get; set; }
@@ -533,7 +484,6 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPage Page { get; internal set; }
         public RibbonControl Ribbon { get { return Page?.Ribbon; } }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
-        public event EventHandler CaptionButtonClick;
         public override string ToString() { return Text; }
     }
 
@@ -585,12 +535,6 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageCollection Pages { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
-    public class RibbonPageCategoryCollection : CollectionBase
-    {
-        public RibbonPageCategory this[int index] { get { return (RibbonPageCategory)List[index]; } }
-        public int Add(RibbonPageCategory c) { return List.Add(c); }
-        public void AddRange(RibbonPageCategory[] cs) { foreach (var c in cs) List.Add(c); }
-    }
 
     public class RibbonBarItems : BarItems
     {
@@ -636,7 +580,6 @@ namespace DevExpress.XtraBars.Ribbon
         }
         public RibbonBarItems Items { get; }
         public RibbonPageCollection Pages { get; }
-        public RibbonPageCategoryCollection PageCategories { get; } = new RibbonPageCategoryCollection();
         public BarManager Manager { get; } = new BarManager();
         public BarItem ExpandCollapseItem { get; set; }
         public BarItem SearchEditItem { get; set; }
@@ -650,48 +593,34 @@ namespace DevExpress.XtraBars.Ribbon
         public DefaultBoolean ShowApplicationButton { get; set; }
         public DefaultBoolean ShowExpandCollapseButton { get; set; }
         public bool ShowToolbarCustomizeItem { get; set; } = true;
-        public bool ShowCategoryInCaption { get; set; } = true;
         public bool ShowQatLocationSelector { get; set; } = true;
         public bool ShowItemCaptionsInQAT { get; set; }
         public DefaultBoolean ShowDisplayOptionsMenuButton { get; set; }
-        public bool ShowSearchItem { get; set; }
         public DefaultBoolean ShowPageHeadersInFormCaption { get; set; }
-        public DefaultBoolean ShowFullScreenButton { get; set; }
-        public bool ShowMoreCommandsButton { get; set; }
+        public DefaultBoolean ShowMoreCommandsButton { get; set; }
+        public DefaultBoolean DrawGroupsBorderMode { get; set; }
+        public int OptionsMenuMinWidth { get; set; }
+        public ImageCollectionImageOptions EmptyAreaImageOptions { get; } = new ImageCollectionImageOptions();
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public bool AllowMinimizeRibbon { get; set; } = true;
-        public bool AllowKeyTips { get; set; } = true;
         public bool AllowCustomization { get; set; }
-        public bool AllowTrimPageText { get; set; } = true;
-        public bool AllowMdiChildButtons { get; set; } = true;
         public bool AllowGlyphSkinning { get; set; }
-        public bool AutoHideEmptyItems { get; set; }
-        public bool AutoSizeItems { get; set; }
         public bool Minimized { get; set; }
         public DefaultBoolean DrawGroupCaptions { get; set; }
-        public DefaultBoolean DrawGroupsBorder { get; set; }
         public object ApplicationButtonDropDownControl { get; set; }
-        public string ApplicationButtonText { get; set; }
-        public string ApplicationCaption { get; set; }
-        public string ApplicationDocumentCaption { get; set; }
         public Image ApplicationIcon { get; set; }
         public ImageCollectionImageOptions ApplicationButtonImageOptions { get; } = new ImageCollectionImageOptions();
         public RibbonStatusBar StatusBar { get; set; }
-        public object OptionsTouch { get; set; }
         public object QuickToolbarItemLinks { get; set; }
-        public object OptionsPageCategories { get; set; }
-        public object TransparentEditorsMode { get; set; }
         public object MdiMergeStyle { get; set; }
         public RibbonControl MergedRibbon { get; private set; }
         public RibbonControl MergeOwner { get; private set; }
         public List<RibbonPage> MergedPages { get; } = new List<RibbonPage>();
-        public bool IsMerged { get { return MergedRibbon != null; } }
         public event RibbonPageChangingEventHandler SelectedPageChanging;
         public event EventHandler SelectedPageChanged;
         public event ItemClickEventHandler ItemClick;
         public event RibbonMergeEventHandler Merge;
         public event RibbonMergeEventHandler UnMerge;
-        public event EventHandler MinimizedChanged;
-        public event EventHandler ApplicationButtonClick;
 
         /// <summary>The page shown; the first visible page when none was chosen.</summary>
         public RibbonPage SelectedPage
@@ -753,9 +682,7 @@ namespace DevExpress.XtraBars.Ribbon
         public void BeginInit() { }
         public void EndInit() { }
         public void ForceInitialize() { }
-        public void Minimize() { Minimized = true; }
         public void ShowCustomizationForm() { }
-        public void ResetLayoutChanges() { }
         public void SaveLayoutToXml(string path) { }
         public void RestoreLayoutFromXml(string path) { }
     }
@@ -768,8 +695,6 @@ namespace DevExpress.XtraBars.Ribbon
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public bool ShowSizeGrip { get; set; } = true;
         public RibbonStatusBar MergedStatusBar { get; private set; }
-        public void MergeStatusBar(RibbonStatusBar bar) { MergedStatusBar = bar; }
-        public void UnMergeStatusBar() { MergedStatusBar = null; }
     }
 
     /// <summary>A form with a ribbon (a plain Form; the ribbon is a control docked at its top).</summary>
@@ -777,9 +702,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
-        public bool AllowRibbonFormShadows { get; set; }
         public RibbonVisibility RibbonVisibility { get; set; }
-        public bool AllowDisplayRibbon { get; set; } = true;
     }
     public enum RibbonVisibility { Auto, Visible, Hidden }
 
@@ -787,17 +710,8 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) : base(container) { }
-        public Control RightPaneControlContainer { get; set; }
-        public bool ShowRightPane { get; set; }
-        public Control BottomPaneControlContainer { get; set; }
     }
 
-    public class BackstageViewControl : Control, ISupportInitialize
-    {
-        public RibbonControl Ribbon { get; set; }
-        public void BeginInit() { }
-        public void EndInit() { }
-    }
 
     public class RadialMenu : PopupMenu
     {
@@ -805,5 +719,4 @@ namespace DevExpress.XtraBars.Ribbon
         public RadialMenu(IContainer container) : base(container) { }
     }
 
-    public class GalleryDropDown : PopupMenu { }
 }

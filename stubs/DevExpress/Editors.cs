@@ -37,7 +37,6 @@ namespace DevExpress.Data
         public int RowHandle { get; set; }
         public CustomSummaryProcess SummaryProcess { get; set; }
         public object Item { get; set; }
-        public bool TotalValueReady { get; set; }
         public bool IsTotalSummary { get { return true; } }
     }
     public enum CustomSummaryProcess { Start, Calculate, Finalize }
@@ -46,7 +45,17 @@ namespace DevExpress.Data
 
 namespace DevExpress.XtraEditors
 {
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical, UseControlHeight }
+    public enum ImageLocation { Default, MiddleCenter, MiddleLeft, MiddleRight, TopCenter, TopLeft, TopRight, BottomCenter, BottomLeft, BottomRight }
+    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
+    public enum SvgImageSizeMode { None, Zoom, Stretch, Squeeze, Clip }
+    public enum RadioItemHorzAlignment { Near, Center, Far, Left, Right }
+    public enum RadioItemVertAlignment { Top, Center, Bottom }
+    public enum RadioGroupItemsLayout { Default, Column, Flow }
+    [Flags] public enum ShowNullValuePromptOptions { Default = 0, NoText = 1, EditorFocused = 2, EditorReadOnly = 4, EmptyValue = 8, EditorNullValuePrompt = 16 }
+    public enum FindPanelBehavior { Default, Search, Filter }
+    public enum FormatCondition { None, Equal, NotEqual, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual, Expression }
+    public enum StepProgressBarItemState { Inactive, Active }
 
     /// <summary>Base of the suite's controls: a WinForms control that keeps an appearance and takes ISupportInitialize.</summary>
     public class BaseControl : Control, ISupportInitialize
@@ -152,7 +161,6 @@ namespace DevExpress.XtraEditors
         public bool IsModified { get; set; }
         public string ErrorText { get; set; }
         public ErrorIconAlignment ErrorIconAlignment { get; set; }
-        public Image ErrorImage { get; set; }
         public bool ReadOnly { get { return myProperties.ReadOnly; } set { myProperties.ReadOnly = value; } }
         /// <summary>The editor's own font (its appearance's), never its parent's, as in the suite.</summary>
         public override Font Font
@@ -160,19 +168,14 @@ namespace DevExpress.XtraEditors
             get { return myProperties.Appearance.Font; }
             set { myProperties.Appearance.Font = value; base.Font = value; }
         }
-        public bool InplaceType { get; set; }
-        public bool EnterMoveNextControl { get; set; }
         public BorderStyles BorderStyle { get { return myProperties.BorderStyle; } set { myProperties.BorderStyle = value; } }
         public override string Text { get { return InnerControl != null ? InnerControl.Text : base.Text; } set { if (InnerControl != null) InnerControl.Text = value; else base.Text = value; } }
-        public virtual bool IsEditorActive { get { return ContainsFocus; } }
         public virtual void Reset() { EditValue = null; }
         public virtual bool DoValidate() { var e = new CancelEventArgs(); OnValidating(e); return !e.Cancel; }
-        public void SendKey(object message, KeyPressEventArgs e) { OnKeyPress(e); }
         public virtual void SelectAll() { (InnerControl as TextBoxBase)?.SelectAll(); }
         public virtual void ClosePopup() { }
         public virtual void ShowPopup() { }
         public virtual void RefreshEditValue() { ShowValue(); }
-        public virtual void CancelPopup() { }
         public new bool Focus() { return InnerControl != null ? InnerControl.Focus() : base.Focus(); }
 
         protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); myProperties.RaiseKeyDown(this, e); }
@@ -207,7 +210,6 @@ namespace DevExpress.XtraEditors
             return base.GetDisplayText();
         }
         protected TextBox TextBox { get { return InnerControl as TextBox; } }
-        public TextBoxMaskBox MaskBox { get { return new TextBoxMaskBox(TextBox); } }
         /// <summary>Text typed by the user becomes the EditValue (parsed into the kind of the value held, when it can be).</summary>
         protected virtual void OnTextTyped()
         {
@@ -263,7 +265,6 @@ namespace DevExpress.XtraEditors
     {
         readonly TextBox myBox;
         internal TextBoxMaskBox(TextBox box) { myBox = box; }
-        public string MaskBoxText { get { return myBox?.Text; } set { if (myBox != null) myBox.Text = value; } }
         public int SelectionStart { get { return myBox?.SelectionStart ?? 0; } set { if (myBox != null) myBox.SelectionStart = value; } }
         public void Select(int start, int length) { myBox?.Select(start, length); }
     }
@@ -470,7 +471,6 @@ namespace DevExpress.XtraEditors
         internal protected override void OnPropertiesChanged() { Combo.Enabled = !Properties.ReadOnly; ShowValue(); }
     }
 
-    public class MRUEdit : ComboBoxEdit { }
 
     /// <summary>A combo whose items pair a description with a value; EditValue is the value.</summary>
     public class ImageComboBoxEdit : ComboBoxEdit
@@ -511,7 +511,6 @@ namespace DevExpress.XtraEditors
             return myEditValue;
         }
         public object GetSelectedDataRow() { return Properties.GetRowByKeyValue(myEditValue); }
-        public object GetColumnValue(string fieldName) { return DataListHelper.GetValue(GetSelectedDataRow(), fieldName); }
         public int ItemIndex
         {
             get { var rows = DataListHelper.Rows(Properties.DataSource); var r = GetSelectedDataRow(); return r == null ? -1 : rows.IndexOf(r); }
@@ -558,7 +557,6 @@ namespace DevExpress.XtraEditors
         public string[] Lines { get { return TextBox.Lines; } set { Text = string.Join(Environment.NewLine, value); } }
     }
 
-    public class MemoExEdit : MemoEdit { }
 
     /// <summary>A check editor shown as a CheckBox; EditValue is ValueChecked or ValueUnchecked.</summary>
     public class CheckEdit : BaseEdit
@@ -663,16 +661,11 @@ namespace DevExpress.XtraEditors
         }
         protected override void ShowValueCore() { ((PictureBox)InnerControl).Image = Image; }
         public void LoadImage() { }
-        public void SaveImage() { }
     }
 
-    public class ImageEdit : PopupBaseEdit { public Image Image { get { return EditValue as Image; } set { EditValue = value; } } }
     public class ColorEdit : PopupBaseEdit { public Color Color { get { return myEditValue is Color c ? c : Color.Empty; } set { EditValue = value; } } }
     public class ColorPickEdit : ColorEdit { }
-    public class HyperLinkEdit : ButtonEdit { }
-    public class BreadCrumbEdit : PopupBaseEdit { public string Path { get { return Text; } set { Text = value; } } }
     public class TokenEdit : BaseEdit { protected override Control CreateInnerControl() { return new TextBox(); } }
-    public class FontEdit : ComboBoxEdit { }
 
     /// <summary>A progress bar (WinForms ProgressBar); Position is its value.</summary>
     public class ProgressBarControl : BaseEdit
@@ -684,7 +677,6 @@ namespace DevExpress.XtraEditors
         public int Position { get { return myEditValue == null ? 0 : Convert.ToInt32(myEditValue); } set { EditValue = Math.Max(Properties.Minimum, Math.Min(Properties.Maximum, value)); } }
         public void PerformStep() { Position += Properties.Step; }
         public void Increment(int value) { Position += value; }
-        public void ResetProgress() { Position = Properties.Minimum; }
         protected override void ShowValueCore() { Bar.Minimum = Properties.Minimum; Bar.Maximum = Properties.Maximum; Bar.Value = Math.Max(Bar.Minimum, Math.Min(Bar.Maximum, Position)); }
     }
 
@@ -720,11 +712,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public LabelAutoSizeMode AutoSizeMode { get; set; }
         public bool AllowHtmlString { get; set; }
-        public bool ShowLineShadow { get; set; }
-        public LabelLineOrientation LineOrientation { get; set; }
-        public bool LineVisible { get; set; }
         public System.Drawing.Drawing2D.DashStyle LineStyle { get; set; }
-        public Color LineColor { get; set; }
         public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
         public ImageAlignToText ImageAlignToText { get; set; }
         public new BorderStyles BorderStyle { get; set; }
@@ -735,13 +723,10 @@ namespace DevExpress.XtraEditors
         public void BeginInit() { }
         public void EndInit() { }
     }
-    public enum LabelLineOrientation { Default, Horizontal, Vertical }
     public class HyperlinkClickEventArgs : EventArgs { public string Link { get; set; } public string Text { get; set; } }
 
-    public class HyperlinkLabelControl : LabelControl { }
 
     public enum ButtonStyles { Default, Flat, HotFlat, Office2003, Simple, Style3D, UltraFlat, NoBorder }
-    public enum PaintStyles { Default, Light }
 
     /// <summary>A push button (WinForms Button).</summary>
     public class SimpleButton : Button, ISupportInitialize
@@ -752,10 +737,11 @@ namespace DevExpress.XtraEditors
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public SimpleButtonImageOptions ImageOptions { get; } = new SimpleButtonImageOptions();
         public ButtonStyles ButtonStyle { get; set; }
-        public PaintStyles PaintStyle { get; set; }
+        public DevExpress.XtraEditors.Controls.PaintStyles PaintStyle { get; set; }
         public bool AllowFocus { get; set; } = true;
-        public bool AllowHtmlDraw { get; set; }
-        public bool AutoWidthInLayoutControl { get; set; }
+        public DefaultBoolean ShowFocusRectangle { get; set; }
+        public ImageLocation ImageLocation { get { return ImageOptions.Location; } set { ImageOptions.Location = value; } }
+        public ImageAlignToText ImageToTextAlignment { get { return ImageOptions.ImageToTextAlignment; } set { ImageOptions.ImageToTextAlignment = value; } }
         public object StyleController { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public string ToolTip { get; set; }
@@ -768,7 +754,7 @@ namespace DevExpress.XtraEditors
 
     public class SimpleButtonImageOptions : ImageCollectionImageOptions
     {
-        public bool AllowGlyphSkinning { get; set; }
+        public DefaultBoolean AllowGlyphSkinning { get; set; }
         public ImageLocation ImageLocation { get { return Location; } set { Location = value; } }
     }
 
@@ -794,7 +780,6 @@ namespace DevExpress.XtraEditors
         public DropDownArrowStyle DropDownArrowStyle { get; set; }
         public bool ActAsDropDown { get; set; }
         public object MenuManager { get; set; }
-        public event EventHandler ArrowButtonClick;
         public void ShowDropDown() { (DropDownControl as DevExpress.XtraBars.PopupMenu)?.ShowPopup(PointToScreen(new Point(0, Height))); }
     }
 
@@ -804,7 +789,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public new BorderStyles BorderStyle { get; set; }
-        public bool ContentImageAlignment { get; set; }
+        public ContentAlignment ContentImageAlignment { get; set; }
         public Image ContentImage { get; set; }
         public object StyleController { get; set; }
         public void BeginInit() { }
@@ -816,11 +801,9 @@ namespace DevExpress.XtraEditors
     {
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public bool ShowCaption { get; set; } = true;
-        public Locations CaptionLocation { get; set; }
+        public GroupStyle GroupStyle { get; set; }
         public ImageCollectionImageOptions CaptionImageOptions { get; } = new ImageCollectionImageOptions();
         public GroupControlCustomButtonCollection CustomHeaderButtons { get; } = new GroupControlCustomButtonCollection();
-        public bool AllowBorderColorBlending { get; set; }
-        public event EventHandler<DevExpress.XtraBars.Docking2010.BaseButtonEventArgs> CustomButtonClick;
         [Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
         public override string Text { get { return base.Text; } set { base.Text = value; } }
     }
@@ -859,9 +842,7 @@ namespace DevExpress.XtraEditors
         SplitPanelVisibility myVisibility;
         public SplitCollapsePanel CollapsePanel { get; set; }
         public bool Collapsed { get; set; }
-        public bool IsSplitterFixed { get; set; }
         public int SplitterPosition { get { return myHorizontal ? Panel1.Width : Panel1.Height; } set { if (myHorizontal) Panel1.Width = value; else Panel1.Height = value; } }
-        public int SplitterPositionX { get { return SplitterPosition; } }
         void Arrange() { Panel1.Dock = myHorizontal ? DockStyle.Left : DockStyle.Top; mySplitter.Dock = Panel1.Dock; }
         public SplitContainerControl Panels { get { return this; } }
     }
@@ -869,8 +850,8 @@ namespace DevExpress.XtraEditors
     public class XtraScrollableControl : ScrollableControl, ISupportInitialize
     {
         public XtraScrollableControl() { AutoScroll = true; }
+        public int ScrollBarSmallChange { get; set; } = 5;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public bool FireScrollEventOnMouseWheel { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -884,9 +865,7 @@ namespace DevExpress.XtraEditors
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public FormIconOptions IconOptions { get; } = new FormIconOptions();
         public FormBorderEffect FormBorderEffect { get; set; }
-        public bool AllowFormSkin { get; set; }
         public bool AllowMdiBar { get; set; }
-        public bool ShowMdiChildCaptionInParentTitle { get; set; }
         public object HtmlText { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
@@ -934,7 +913,6 @@ namespace DevExpress.XtraEditors
         public DialogResult[] Buttons { get; set; }
         public MessageBoxIcon Icon { get; set; }
         public bool AllowHtmlText { get; set; }
-        public int AutoCloseOptions { get; set; }
     }
 
     public static class XtraInputBox
@@ -1006,6 +984,7 @@ namespace DevExpress.XtraEditors
     /// <summary>A list box (WinForms ListBox) holding Items or a DataSource.</summary>
     public class ListBoxControl : ListBox, ISupportInitialize
     {
+        public object StyleController { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public new BorderStyles BorderStyle { get; set; }
         public void BeginInit() { }
@@ -1014,17 +993,18 @@ namespace DevExpress.XtraEditors
 
     public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
+        public object StyleController { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public new CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public void BeginInit() { }
         public void EndInit() { }
     }
 
-    public class ImageListBoxControl : ListBoxControl { }
 
     public class SvgImageBox : PictureBox, ISupportInitialize
     {
         public object SvgImage { get; set; }
+        public new SvgImageSizeMode SizeMode { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -1059,8 +1039,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             if (control is BaseEdit b) b.ErrorText = text;
         }
         public void SetIconAlignment(Control control, ErrorIconAlignment alignment) { myProvider.SetIconAlignment(control, alignment); }
-        public string GetError(Control control) { string s; return myErrors.TryGetValue(control, out s) ? s : ""; }
-        public bool HasErrors { get { return myErrors.Count > 0; } }
         public void ClearErrors() { foreach (var c in new System.Collections.Generic.List<Control>(myErrors.Keys)) SetError(c, ""); }
         public Control[] GetControlsWithError() { return new System.Collections.Generic.List<Control>(myErrors.Keys).ToArray(); }
     }

@@ -52,8 +52,6 @@ namespace DevExpress.XtraGrid
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public object MenuManager { get; set; }
-        public object ExternalRepository { get; set; }
-        public bool UseEmbeddedNavigator { get; set; }
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
         public bool ShowOnlyPredefinedDetails { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
@@ -86,7 +84,6 @@ namespace DevExpress.XtraGrid
     public class ControlNavigator : Control
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public string TextStringFormat { get; set; }
     }
 
     public class ViewRepositoryCollection : CollectionBase
@@ -100,7 +97,6 @@ namespace DevExpress.XtraGrid
     public class GridLevelNode
     {
         public string RelationName { get; set; }
-        public BaseView LevelTemplate { get; set; }
         public List<GridLevelNode> Nodes { get; } = new List<GridLevelNode>();
     }
 
@@ -117,8 +113,8 @@ namespace DevExpress.XtraGrid
         public Views.Base.ColumnView View { get; internal set; }
         internal GridColumn OwnerColumn;
         object myCustomValue;
-        public bool Mode { get; set; }
-        public void SetSummary(SummaryItemType type, string format) { SummaryType = type; DisplayFormat = format; }
+        /// <summary>Which rows the summary counts: all, the selected ones, or the selected ones when more than one is.</summary>
+        public SummaryMode Mode { get; set; }
         /// <summary>The summary computed over the rows now in the view.</summary>
         public object SummaryValue
         {
@@ -128,7 +124,7 @@ namespace DevExpress.XtraGrid
                 string fieldName = string.IsNullOrEmpty(FieldName) ? OwnerColumn?.FieldName : FieldName;
                 if (view == null) return null;
                 if (SummaryType == SummaryItemType.Custom) return myCustomValue;
-                return view.ComputeSummary(SummaryType, fieldName);
+                return view.ComputeSummary(SummaryType, fieldName, Mode);
             }
         }
         internal void SetCustomValue(object value) { myCustomValue = value; }
@@ -138,7 +134,6 @@ namespace DevExpress.XtraGrid
             string f = DisplayFormat.Contains("{") ? DisplayFormat : "{0:" + DisplayFormat + "}";
             return string.Format(CultureInfo.CurrentCulture, f, value);
         }
-        public string SummaryText { get { return GetDisplayText(SummaryValue, true); } }
     }
 
     public class GridColumnSummaryItem : GridSummaryItem
@@ -147,6 +142,7 @@ namespace DevExpress.XtraGrid
         public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat) : base(summaryType, fieldName, displayFormat) { }
         public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat, object tag) : base(summaryType, fieldName, displayFormat, tag) { }
         public GridColumnSummaryItem(SummaryItemType summaryType) { SummaryType = summaryType; }
+        public GridColumnSummaryItem(SummaryItemType summaryType, SummaryMode mode, string fieldName, string displayFormat) : base(summaryType, fieldName, displayFormat) { Mode = mode; }
     }
 
     public class GridGroupSummaryItem : GridSummaryItem
@@ -186,7 +182,6 @@ namespace DevExpress.XtraGrid
         public bool ApplyToRow { get; set; }
         public object Rule { get; set; }
         public bool Enabled { get; set; } = true;
-        public bool StopIfTrue { get; set; }
     }
     public class GridFormatRuleCollection : CollectionBase
     {
@@ -222,12 +217,10 @@ namespace DevExpress.XtraGrid.Columns
         public bool ShowCaption { get; set; } = true;
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool ShowInExpressionEditor { get; set; } = true;
-        public bool AllowShowHide { get; set; } = true;
-        public bool Printable { get { return true; } set { } }
         public bool TabStop { get; set; } = true;
         public bool ImmediateUpdateRowPosition { get; set; }
         public bool AllowIncrementalSearch { get; set; } = true;
-        public bool AllowMerge { get; set; }
+        public DefaultBoolean AllowMerge { get; set; }
     }
 
     public class OptionsColumnFilter
@@ -236,7 +229,6 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowAutoFilter { get; set; } = true;
         public DevExpress.XtraGrid.Columns.AutoFilterCondition AutoFilterCondition { get; set; }
         public DevExpress.XtraGrid.Columns.FilterPopupMode FilterPopupMode { get; set; }
-        public bool ImmediateUpdateAutoFilter { get; set; } = true;
     }
     public enum AutoFilterCondition { Default, Like, Equals, Contains, BeginsWith, EndsWith }
     public enum FilterPopupMode { Default, List, CheckedList, DateSmart, Date, Excel }
@@ -267,10 +259,11 @@ namespace DevExpress.XtraGrid.Columns
         public FixedStyle Fixed { get; set; }
         public UnboundColumnType UnboundType { get; set; }
         public string UnboundExpression { get; set; }
-        public string UnboundDataType { get; set; }
+        public Type UnboundDataType { get; set; }
+        public FormatInfo GroupFormat { get; } = new FormatInfo();
+        public string FieldNameSortGroup { get; set; } = "";
         public bool ReadOnly { get { return OptionsColumn.ReadOnly; } }
         public RepositoryItem ColumnEdit { get; set; }
-        public RepositoryItem RealColumnEdit { get { return ColumnEdit; } }
         public FormatInfo DisplayFormat { get; } = new FormatInfo();
         public OptionsColumn OptionsColumn { get; } = new OptionsColumn();
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
@@ -293,10 +286,9 @@ namespace DevExpress.XtraGrid.Columns
         }
         public void BestFit() { }
         public string GetCaption() { return string.IsNullOrEmpty(Caption) ? FieldName : Caption; }
-        public string GetTextCaption() { return GetCaption(); }
         public void ClearFilter() { FilterInfo = null; }
         public Image Image { get; set; }
-        public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
+        public GridColumnImageOptions ImageOptions { get; } = new GridColumnImageOptions();
         public HorzAlignment ImageAlignment { get; set; }
         public override string ToString() { return GetCaption(); }
     }
@@ -321,8 +313,12 @@ namespace DevExpress.XtraGrid.Columns
         IEnumerator<GridColumn> IEnumerable<GridColumn>.GetEnumerator() { foreach (GridColumn c in List) yield return c; }
     }
 
+    public class GridColumnImageOptions : ImageCollectionImageOptions
+    {
+        public new StringAlignment Alignment { get; set; }
+    }
+
     public class TileViewColumn : GridColumn { }
-    public class LayoutViewColumn : GridColumn { }
     public class GridColumnSortInfo
     {
         public GridColumnSortInfo() { }

@@ -13,12 +13,11 @@ using DevExpress.XtraGrid.Views.Base;
 namespace DevExpress.XtraGrid.Views.Grid
 {
     public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused, DoubleClick }
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum GridBestFitMode { Default, Fast, Full }
     public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
     public enum InHeaderSearchMode { Default, Disabled, TextFilter, TextSearch }
-    public enum GridGroupPanelText { }
     public enum NewItemRowPosition { None, Top, Bottom }
-    public enum GridGroupSummaryPosition { }
-    public enum ShowAutoFilterConditionsMode { Default, Never, MenuButton, CheckBox }
 
     public class GridOptionsView : ColumnViewOptionsView
     {
@@ -29,30 +28,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowColumnHeaders { get; set; } = true;
         public DefaultBoolean ShowHorizontalLines { get; set; }
         public DefaultBoolean ShowVerticalLines { get; set; }
-        public bool ShowGroupedColumns { get; set; }
-        public bool ShowDetailButtons { get; set; } = true;
         public bool ShowPreview { get; set; }
-        public bool ShowChildrenInGroupPanel { get; set; }
         public bool ColumnAutoWidth { get; set; } = true;
         public bool RowAutoHeight { get; set; }
         public bool AllowCellMerge { get; set; }
-        public bool AllowHtmlDrawHeaders { get; set; }
-        public bool AllowHtmlDrawGroups { get; set; } = true;
         public DefaultBoolean ShowPreviewRowLines { get; set; }
         public NewItemRowPosition NewItemRowPosition { get; set; }
         public GridGroupFooterShowMode GroupFooterShowMode { get; set; }
         public GroupDrawMode GroupDrawMode { get; set; }
-        public bool ShowFilterPanel { get; set; }
-        public string GroupPanelText { get; set; }
         public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public int BestFitMaxRowCount { get; set; } = -1;
-        public DefaultBoolean ShowErrorPanel { get; set; }
-        public bool ShowBands { get; set; } = true;
-        public bool ShowEmptyPriorityMessage { get; set; }
+        public GridBestFitMode BestFitMode { get; set; }
         public bool AutoCalcPreviewLineCount { get; set; }
-        public DefaultBoolean ShowFooterPanel { get; set; }
         public FilterButtonShowMode HeaderFilterButtonShowMode { get; set; }
-        public ShowAutoFilterConditionsMode ShowAutoFilterRowConditions { get; set; }
     }
     public enum GridGroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
     public enum GroupDrawMode { Default, Standard, Office2003, Office }
@@ -61,9 +49,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsBehavior : ColumnViewOptionsBehavior
     {
         public bool AllowCellMerge { get; set; }
-        public bool AutoUpdateTotalSummary { get; set; } = true;
-        public DefaultBoolean AllowPixelScrolling { get; set; }
-        public bool PopulateColumnsInGroupOrder { get; set; }
     }
     public class GridOptionsSelection : ColumnViewOptionsSelection
     {
@@ -78,69 +63,22 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowGroup { get; set; } = true;
         public bool AllowSort { get; set; } = true;
         public bool AllowQuickHideColumns { get; set; } = true;
-        public bool AllowRowSizing { get; set; }
-        public bool AllowBandMoving { get; set; } = true;
-        public bool AllowBandResizing { get; set; } = true;
-        public bool AllowChangeColumnParent { get; set; }
-        public bool AllowChangeBandParent { get; set; }
-        public bool ShowBandsInCustomizationForm { get; set; } = true;
         public CustomizationFormSearchBoxVisibility CustomizationFormSearchBoxVisibility { get; set; }
     }
     public enum CustomizationFormSearchBoxVisibility { Default, Visible, Hidden }
     public class GridOptionsDetail
     {
         public bool EnableMasterViewMode { get; set; } = true;
-        public bool ShowDetailTabs { get; set; } = true;
         public bool AllowExpandEmptyDetails { get; set; }
-        public bool SmartDetailExpand { get; set; } = true;
-        public bool AllowZoomDetail { get; set; } = true;
         public DetailMode DetailMode { get; set; }
     }
     public enum DetailMode { Default, Classic, Embedded }
     public class GridOptionsNavigation
     {
         public bool AutoFocusNewRow { get; set; }
-        public bool AutoMoveRowFocus { get; set; } = true;
-        public bool EnterMoveNextColumn { get; set; }
-        public bool UseTabKey { get; set; } = true;
-        public bool UseOfficePageNavigation { get; set; } = true;
-    }
-    public class GridOptionsHint
-    {
-        public bool ShowCellHints { get; set; } = true;
-        public bool ShowColumnHeaderHints { get; set; } = true;
-        public bool ShowFooterHints { get; set; } = true;
     }
     public class GridOptionsPrint : ViewPrintOptionsBase { }
-    public class GridOptionsClipboard
-    {
-        public DefaultBoolean AllowCopy { get; set; }
-        public DefaultBoolean CopyColumnHeaders { get; set; }
-        public DefaultBoolean AllowExcelFormat { get; set; }
-    }
-    public class GridOptionsEditForm
-    {
-        public int ColumnCount { get; set; } = 3;
-        public DefaultBoolean ShowOnDoubleClick { get; set; }
-        public DefaultBoolean ShowOnEnterKey { get; set; }
-        public DefaultBoolean ShowOnF2Key { get; set; }
-        public DefaultBoolean ShowUpdateCancelPanel { get; set; }
-        public ActionOnModifiedRowChange ActionOnModifiedRowChange { get; set; }
-        public string FormCaptionFormat { get; set; }
-        public int PopupEditFormWidth { get; set; } = 750;
-        public BindingMode BindingMode { get; set; }
-    }
-    public enum EditFormShowMode { Default }
-    public enum ActionOnModifiedRowChange { Default, Save, Cancel, Ask }
     public enum BindingMode { Default, Direct, Cached }
-    public enum EditingMode { Default, Inplace, EditForm, EditFormInplace, EditFormInplaceHideCurrentRow }
-    public class GridOptionsScrollAnnotations
-    {
-        public DefaultBoolean ShowFocusedRow { get; set; }
-        public DefaultBoolean ShowSelectedRows { get; set; }
-        public DefaultBoolean ShowErrors { get; set; }
-        public DefaultBoolean ShowCustomAnnotations { get; set; }
-    }
 
     public class GridViewAppearances : ViewAppearances
     {
@@ -149,25 +87,12 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject FocusedCell { get; } = new AppearanceObject();
         public AppearanceObject GroupRow { get; } = new AppearanceObject();
         public AppearanceObject GroupPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupFooter { get; } = new AppearanceObject();
         public AppearanceObject Preview { get; } = new AppearanceObject();
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();
-        public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
         public AppearanceObject FilterPanel { get; } = new AppearanceObject();
         public AppearanceObject ColumnFilterButton { get; } = new AppearanceObject();
-        public AppearanceObject ColumnFilterButtonActive { get; } = new AppearanceObject();
-        public AppearanceObject GroupButton { get; } = new AppearanceObject();
-        public AppearanceObject HorzLine { get; } = new AppearanceObject();
-        public AppearanceObject VertLine { get; } = new AppearanceObject();
-        public AppearanceObject TopNewRow { get; } = new AppearanceObject();
-        public AppearanceObject RowSeparator { get; } = new AppearanceObject();
-        public AppearanceObject DetailTip { get; } = new AppearanceObject();
-        public AppearanceObject CustomizationFormHint { get; } = new AppearanceObject();
-        public AppearanceObject FixedLine { get; } = new AppearanceObject();
         public AppearanceObject BandPanel { get; } = new AppearanceObject();
-        public AppearanceObject BandPanelBackground { get; } = new AppearanceObject();
-        public AppearanceObject HeaderPanelBackground { get; } = new AppearanceObject();
     }
 
     public class RowCellStyleEventArgs : EventArgs
@@ -200,10 +125,8 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public string DisplayText { get; set; }
         public int ImageIndex { get; set; }
-        public bool IsRowIndicator { get; set; }
     }
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
-    public class CustomRowCellEditEventHandlerArgs { }
     public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
     public class CustomRowCellEditEventArgs : DevExpress.XtraGrid.Views.Base.CustomRowCellEditEventArgs
     {
@@ -258,33 +181,23 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
         public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
-        public GridOptionsHint OptionsHint { get; } = new GridOptionsHint();
         public new GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
         public DevExpress.XtraGrid.Views.Base.OptionsMenu OptionsMenu { get; } = new DevExpress.XtraGrid.Views.Base.OptionsMenu();
-        public GridOptionsClipboard OptionsClipboard { get; } = new GridOptionsClipboard();
-        public GridOptionsEditForm OptionsEditForm { get; } = new GridOptionsEditForm();
-        public GridOptionsScrollAnnotations OptionsScrollAnnotations { get; } = new GridOptionsScrollAnnotations();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
-        public GridViewAppearances AppearancePrint { get; } = new GridViewAppearances();
         public DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get; } = new DevExpress.XtraGrid.GridGroupSummaryItemCollection();
         public string GroupFormat { get; set; } = "{0}: [#image]{1} {2}";
         public string PreviewFieldName { get; set; } = "";
         public int PreviewLineCount { get; set; } = -1;
         public int RowHeight { get; set; } = -1;
         public int ColumnPanelRowHeight { get; set; } = -1;
-        public int FooterPanelHeight { get; set; } = -1;
-        public int GroupRowHeight { get; set; } = -1;
         public int IndicatorWidth { get; set; } = -1;
-        public int HorzScrollStep { get; set; }
         public ScrollVisibility HorzScrollVisibility { get; set; }
-        public ScrollVisibility VertScrollVisibility { get; set; }
         public int TopRowIndex { get; set; }
-        public int LevelIndent { get; set; } = -1;
         public bool ScrollStyle { get; set; }
-        public int GroupCount { get { int n = 0; foreach (GridColumn c in Columns) if (c.GroupIndex >= 0) n++; return n; } }
-        public List<GridColumn> GroupedColumns { get { var l = new List<GridColumn>(); foreach (GridColumn c in Columns) if (c.GroupIndex >= 0) l.Add(c); l.Sort((a, b) => a.GroupIndex.CompareTo(b.GroupIndex)); return l; } }
-        public bool IsEditorFocused { get { return false; } }
-        public DevExpress.XtraGrid.Views.Grid.EditingMode OptionsEditFormMode { get; set; }
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        int myGroupCount;
+        /// <summary>How many columns group the rows: those with a GroupIndex, else the count set.</summary>
+        public int GroupCount { get { int n = 0; foreach (GridColumn c in Columns) if (c.GroupIndex >= 0) n++; return n > 0 ? n : myGroupCount; } set { myGroupCount = value; } }
 
         public event RowCellStyleEventHandler RowCellStyle;
         public event RowStyleEventHandler RowStyle;
@@ -295,23 +208,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event RowClickEventHandler RowClick;
         public event RowCellClickEventHandler RowCellClick;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
-        public event CalcRowHeightEventHandler CalcRowHeight;
-        public event MasterRowEmptyEventHandler MasterRowEmpty;
-        public event MasterRowGetChildListEventHandler MasterRowGetChildList;
-        public event MasterRowGetRelationNameEventHandler MasterRowGetRelationName;
-        public event MasterRowGetRelationNameEventHandler MasterRowGetRelationDisplayCaption;
-        public event MasterRowGetRelationCountEventHandler MasterRowGetRelationCount;
         public event ColumnEventHandler ColumnWidthChanged;
-        public event EventHandler GroupRowCollapsed;
-        public event EventHandler GroupRowExpanded;
         public event EventHandler CustomColumnSort;
-        public event EventHandler CustomDrawGroupRow;
-        public event EventHandler CustomDrawColumnHeader;
         public event EventHandler CustomDrawFooterCell;
-        public event EventHandler CustomDrawGroupPanel;
-        public event EventHandler CustomDrawEmptyForeground;
         public event EventHandler CustomRowFilter;
-        public event EventHandler TopRowChanged;
         public event EventHandler ShowCustomizationForm;
         public event EventHandler HideCustomizationForm;
         public event EventHandler BeforeLeaveRow;
@@ -319,53 +219,26 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public void ExpandAllGroups() { }
         public void CollapseAllGroups() { }
-        public void ExpandGroupRow(int rowHandle) { }
-        public void CollapseGroupRow(int rowHandle) { }
-        public void SetMasterRowExpanded(int rowHandle, bool expanded) { }
-        public bool GetMasterRowExpanded(int rowHandle) { return false; }
-        public void ExpandMasterRow(int rowHandle) { }
-        public void CollapseMasterRow(int rowHandle) { }
-        public BaseView GetDetailView(int rowHandle, int relationIndex) { return null; }
-        public int GetParentRowHandle(int rowHandle) { return InvalidRowHandle; }
-        public int GetChildRowCount(int rowHandle) { return 0; }
-        public int GetChildRowHandle(int rowHandle, int index) { return InvalidRowHandle; }
-        public int GetRowLevel(int rowHandle) { return 0; }
         public object GetGroupRowValue(int rowHandle) { return null; }
         public object GetGroupRowValue(int rowHandle, GridColumn column) { return null; }
-        public string GetGroupRowDisplayText(int rowHandle) { return ""; }
         public object GetGroupSummaryValue(int rowHandle, DevExpress.XtraGrid.GridGroupSummaryItem item) { return null; }
         public void UpdateSummary() { }
         public void UpdateTotalSummary() { }
         public void SelectCell(int rowHandle, GridColumn column) { SelectRow(rowHandle); }
-        public void UnselectCell(int rowHandle, GridColumn column) { UnselectRow(rowHandle); }
-        public void SelectCells(int startRowHandle, GridColumn startColumn, int endRowHandle, GridColumn endColumn) { SelectRange(startRowHandle, endRowHandle); }
-        public GridCell[] GetSelectedCells() { var l = new List<GridCell>(); foreach (var h in GetSelectedRows()) l.Add(new GridCell(h, FocusedColumn)); return l.ToArray(); }
         public void MakeRowVisible(int rowHandle) { }
         public void MakeRowVisible(int rowHandle, bool invalidate) { }
-        public void MakeColumnVisible(GridColumn column) { }
-        public void InvalidateRow(int rowHandle) { }
-        public void InvalidateRowCell(int rowHandle, GridColumn column) { }
-        public void InvalidateRows() { }
-        public void InvalidateFooter() { }
         public void ShowEditForm() { }
-        public void ShowPopupEditForm() { }
-        public void CloseEditForm() { }
         public void ShowColumnsCustomization() { }
         public void ShowColumnsCustomization(Point location) { }
         public void DestroyCustomization() { }
         public void ColumnsCustomization() { }
         public void ColumnsCustomization(Point location) { }
-        public void ResetAutoHeightCache() { }
         public void SetColumnError(GridColumn column, string errorText) { }
         public void SetColumnError(GridColumn column, string errorText, DevExpress.XtraEditors.DXErrorProvider.ErrorType errorType) { }
-        public void ClearColumnErrors() { }
-        public bool HasColumnErrors { get { return false; } }
         public void ClearGrouping() { foreach (GridColumn c in Columns) c.GroupIndex = -1; }
-        public string GetRowFooterCellText(int rowHandle, GridColumn column) { return ""; }
         public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(Point point) { return new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo { RowHandle = FocusedRowHandle, Column = FocusedColumn, HitTest = DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitTest.RowCell }; }
         public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo CalcHitInfo(int x, int y) { return CalcHitInfo(new Point(x, y)); }
         public object GetViewInfo() { return new DevExpress.XtraGrid.Views.Grid.ViewInfo.GridViewInfo(this); }
-        public void OptionsViewRowAutoHeight() { }
     }
 
     public enum ScrollVisibility { Auto, Never, Always }
@@ -386,16 +259,8 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public int RowHandle { get; set; } = DevExpress.XtraGrid.Views.Base.ColumnView.InvalidRowHandle;
         public GridColumn Column { get; set; }
         public GridHitTest HitTest { get; set; }
-        public Point HitPoint { get; set; }
         public bool InRow { get { return RowHandle >= 0; } }
         public bool InRowCell { get { return RowHandle >= 0 && Column != null; } }
-        public bool InDataRow { get { return RowHandle >= 0; } }
-        public bool InColumn { get { return HitTest == GridHitTest.Column; } }
-        public bool InColumnPanel { get { return HitTest == GridHitTest.Column; } }
-        public bool InGroupRow { get { return false; } }
-        public bool InGroupPanel { get { return HitTest == GridHitTest.GroupPanel; } }
-        public bool InFooter { get { return HitTest == GridHitTest.Footer; } }
-        public bool IsValid { get { return true; } }
     }
     /// <summary>Layout information for custom drawing; the stand-in draws nothing, so it is empty.</summary>
     public class GridViewInfo
@@ -405,7 +270,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public Rectangle Bounds { get; set; }
         /// <summary>Header layout by column: empty, since nothing is drawn.</summary>
         public GridColumnsInfo ColumnsInfo { get; } = new GridColumnsInfo();
-        public GridColumnInfoArgs GetColumnInfo(GridColumn column) { return ColumnsInfo[column]; }
         public GridPainter Painter { get; } = new GridPainter();
     }
     public class GridColumnsInfo
@@ -431,7 +295,6 @@ namespace DevExpress.XtraGrid.Menu
         public GridViewMenu(DevExpress.XtraGrid.Views.Grid.GridView view) { View = view; }
         public DevExpress.XtraGrid.Views.Grid.GridView View { get; }
     }
-    public class GridViewColumnMenu : GridViewMenu { }
 }
 
 namespace DevExpress.Utils.Menu

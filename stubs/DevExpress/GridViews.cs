@@ -69,7 +69,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Value { get; set; }
         public string DisplayText { get; set; }
         public int ListSourceRowIndex { get; set; }
-        public bool IsForGroupRow { get; set; }
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
@@ -147,7 +146,6 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
 
-    public class ViewOptionsBase { }
     public class ColumnViewOptionsBehavior
     {
         public bool Editable { get; set; } = true;
@@ -158,18 +156,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowAddRows { get { return allowAddRows != DefaultBoolean.False; } set { allowAddRows = value ? DefaultBoolean.True : DefaultBoolean.False; } }
         DefaultBoolean allowAddRows;
         public DefaultBoolean AllowDeleteRows { get; set; }
-        public bool AllowFixedGroups { get; set; }
         public DevExpress.XtraGrid.Views.Grid.EditorShowMode EditorShowMode { get; set; }
         public bool ImmediateUpdateRowPosition { get; set; } = true;
         public bool AutoExpandAllGroups { get; set; }
-        public bool AllowPartialGroups { get; set; }
-        public bool CopyToClipboardWithColumnHeaders { get; set; } = true;
-        public bool SmartVertScrollBar { get; set; } = true;
-        public bool KeepFocusedRowOnUpdate { get; set; } = true;
-        public bool KeepGroupExpandedOnSorting { get; set; } = true;
-        public bool AllowValidationErrors { get; set; }
-        public bool FocusLeaveOnTab { get; set; }
-        public bool CacheValuesOnRowUpdating { get; set; }
+        public bool AllowSmoothScrolling { get; set; }
     }
     public class ColumnViewOptionsSelection
     {
@@ -179,27 +169,16 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool EnableAppearanceHideSelection { get; set; } = true;
         public bool UseIndicatorForSelection { get; set; } = true;
         public DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode MultiSelectMode { get; set; }
-        public DefaultBoolean ShowCheckBoxSelectorInColumnHeader { get; set; }
         public bool ResetSelectionClickOutsideCheckboxSelector { get; set; }
         public int CheckBoxSelectorColumnWidth { get; set; }
         public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
         public string CheckBoxSelectorField { get; set; }
+        public bool AllowMarqueeSelection { get; set; }
+        public DevExpress.XtraGrid.Views.WinExplorer.IconItemSelectionMode ItemSelectionMode { get; set; }
     }
     public class ColumnViewOptionsFilter
     {
         public bool AllowFilterEditor { get; set; } = true;
-        public bool AllowColumnMRUFilterList { get; set; } = true;
-        public bool AllowMRUFilterList { get; set; } = true;
-        public bool AllowMultiSelectInCheckedFilterPopup { get; set; } = true;
-        public DevExpress.XtraGrid.Columns.FilterPopupMode ColumnFilterPopupMode { get; set; }
-        public bool ShowAllTableValuesInFilterPopup { get; set; }
-        public bool ShowAllTableValuesInCheckedFilterPopup { get; set; } = true;
-        public DefaultBoolean AllowAutoFilterConditionChange { get; set; }
-        public DevExpress.XtraEditors.FilterEditorViewMode DefaultFilterEditorView { get; set; }
-        public bool UseNewCustomFilterDialog { get; set; }
-        public DefaultBoolean ShowCustomFunctions { get; set; }
-        public bool FilterEditorUseMenuForOperandsAndOperators { get; set; }
-        public bool AllowFilterIncrementalSearch { get; set; }
         public DevExpress.XtraGrid.Views.Grid.InHeaderSearchMode InHeaderSearchMode { get; set; }
     }
     public class ColumnViewOptionsView
@@ -211,7 +190,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public DevExpress.XtraGrid.Views.Base.ShowFilterPanelMode ShowFilterPanelMode { get; set; }
     }
     public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
-    public enum ShowFilterPanelMode { Default, ShowAlways, Never }
+    public enum ShowFilterPanelMode { Default, ShowAlways, Never, ActiveFilterString }
     public class ColumnViewOptionsFind
     {
         public bool AlwaysVisible { get; set; }
@@ -219,36 +198,22 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ShowCloseButton { get; set; } = true;
         public bool ShowFindButton { get; set; } = true;
         public bool ShowClearButton { get; set; } = true;
-        public bool HighlightFindResults { get; set; } = true;
         public DevExpress.XtraEditors.FindMode FindMode { get; set; }
         public int FindDelay { get; set; } = 1000;
-        public string FindNullPrompt { get; set; }
         public string FindFilterColumns { get; set; } = "*";
         public DevExpress.Data.Filtering.FilterCondition Condition { get; set; }
-        public bool ClearFindOnClose { get; set; } = true;
-        public bool ShowSearchNavButtons { get; set; }
-        public DefaultBoolean SearchInPreview { get; set; }
+        public bool SearchInPreview { get; set; }
+        public DevExpress.XtraEditors.FindPanelBehavior Behavior { get; set; }
     }
     public class ViewPrintOptionsBase
     {
         public bool AutoWidth { get; set; } = true;
         public bool EnableAppearanceEvenRow { get; set; }
         public bool EnableAppearanceOddRow { get; set; }
-        public bool PrintHeader { get; set; } = true;
-        public bool PrintFooter { get; set; } = true;
-        public bool PrintGroupFooter { get; set; } = true;
-        public bool PrintDetails { get; set; }
-        public bool ExpandAllDetails { get; set; }
-        public bool PrintHorzLines { get; set; } = true;
-        public bool PrintVertLines { get; set; } = true;
         public bool UsePrintStyles { get; set; } = true;
         public bool PrintPreview { get; set; }
-        public bool PrintFilterInfo { get; set; }
-        public bool AllowMultilineHeaders { get; set; }
-        public bool ShowPrintExportProgress { get; set; } = true;
         public bool PrintSelectedRowsOnly { get; set; }
         public bool ExpandAllGroups { get; set; } = true;
-        public bool PrintBandHeader { get; set; } = true;
     }
     public class OptionsLayoutGrid
     {
@@ -262,24 +227,9 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         public bool StoreAllOptions { get; set; }
         public bool StoreAppearance { get; set; }
-        public bool StoreLayout { get; set; } = true;
-        public bool AddNewColumns { get; set; } = true;
-        public bool RemoveOldColumns { get; set; } = true;
     }
     public class OptionsMenu
     {
-        public bool EnableColumnMenu { get; set; } = true;
-        public bool EnableFooterMenu { get; set; } = true;
-        public bool EnableGroupPanelMenu { get; set; } = true;
-        public bool EnableGroupRowMenu { get; set; }
-        public bool ShowAutoFilterRowItem { get; set; } = true;
-        public bool ShowGroupSortSummaryItems { get; set; } = true;
-        public bool ShowAddNewSummaryItem { get; set; }
-        public bool ShowConditionalFormattingItem { get; set; }
-        public bool ShowDateTimeGroupIntervalItems { get; set; } = true;
-        public bool ShowGroupSummaryEditorItem { get; set; }
-        public bool ShowSplitItem { get; set; } = true;
-        public bool ShowFooterItem { get; set; }
     }
     public class ColumnViewOptionsImageLoad { public bool AnimationType { get; set; } public bool AsyncLoad { get; set; } }
 
@@ -292,13 +242,8 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void SetGridControl(GridControl grid) { myGrid = grid; }
         public string Name { get; set; } = "";
         public string ViewCaption { get; set; } = "";
-        public string LevelName { get; set; } = "";
         public object Tag { get; set; }
-        public bool IsDetailView { get { return false; } }
-        public BaseView ParentView { get { return null; } }
-        public BaseView SourceView { get { return this; } }
         public virtual bool IsEditing { get { return false; } }
-        public bool IsFocusedView { get { return true; } }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public ViewPrintOptionsBase OptionsPrint { get; } = new ViewPrintOptionsBase();
         public object DetailHeight { get; set; }
@@ -309,7 +254,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public event KeyPressEventHandler KeyPress;
         public event MouseEventHandler MouseDown;
         public event MouseEventHandler MouseUp;
-        public event MouseEventHandler MouseMove;
         public event EventHandler GotFocus;
         public event EventHandler LostFocus;
         public event EventHandler DataSourceChanged;
@@ -344,8 +288,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SaveLayoutToStream(System.IO.Stream stream, object options) { }
         public void RestoreLayoutFromStream(System.IO.Stream stream) { }
         public void RestoreLayoutFromStream(System.IO.Stream stream, object options) { }
-        public void SaveLayoutToRegistry(string path) { }
-        public void RestoreLayoutFromRegistry(string path) { }
         public void ExportToXlsx(string path) { }
         public void ExportToXlsx(string path, object options) { }
         public void ExportToXls(string path) { }
@@ -384,9 +326,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
         public OptionsLayoutGrid OptionsLayout { get; } = new OptionsLayoutGrid();
         public ColumnViewOptionsImageLoad OptionsImageLoad { get; } = new ColumnViewOptionsImageLoad();
-        public DevExpress.XtraGrid.Views.Base.ViewAppearances AppearanceBase { get; } = new ViewAppearances();
         public string ActiveFilterString { get { return myFilter; } set { myFilter = value ?? ""; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); } }
-        public bool ActiveFilterEnabled { get; set; } = true;
         public string FindFilterText { get; private set; } = "";
         public object ActiveEditor { get { return null; } }
         public object EditingValue { get; set; }
@@ -405,13 +345,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public event CustomColumnDisplayTextEventHandler CustomColumnDisplayText;
         public event CustomColumnDataEventHandler CustomUnboundColumnData;
         public event InitNewRowEventHandler InitNewRow;
-        public event ValidateRowEventHandler ValidateRow;
-        public event InvalidRowExceptionEventHandler InvalidRowException;
         public event RowObjectEventHandler RowUpdated;
         public event RowObjectEventHandler RowDeleted;
         public event CustomSummaryEventHandler CustomSummaryCalculate;
-        public event EventHandler EndSorting;
-        public event EventHandler StartSorting;
         public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event ColumnEventHandler ColumnChanged;
         public event EventHandler RowCountChanged;
@@ -463,17 +399,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public int DataRowCount { get { return Rows().Count; } }
         public int RowCount { get { return DataRowCount; } }
-        public int GetVisibleIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? rowHandle : -1; }
-        public int GetVisibleRowHandle(int visibleIndex) { return IsValidRowHandle(visibleIndex) ? visibleIndex : InvalidRowHandle; }
         public int GetRowHandle(int dataSourceIndex) { return IsValidRowHandle(dataSourceIndex) ? dataSourceIndex : InvalidRowHandle; }
         public int GetDataSourceRowIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? rowHandle : -1; }
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < DataRowCount; }
         public bool IsDataRow(int rowHandle) { return IsValidRowHandle(rowHandle); }
-        public bool IsGroupRow(int rowHandle) { return false; }
-        public bool IsNewItemRow(int rowHandle) { return rowHandle == NewItemRowHandle; }
         public bool IsFilterRow(int rowHandle) { return rowHandle == AutoFilterRowHandle; }
-        public bool IsFirstRow { get { return myFocusedRowHandle == 0; } }
-        public bool IsLastRow { get { return myFocusedRowHandle == DataRowCount - 1; } }
         public bool IsEmpty { get { return DataRowCount == 0; } }
 
         public object GetRow(int rowHandle) { var rows = Rows(); return rowHandle >= 0 && rowHandle < rows.Count ? rows[rowHandle] : null; }
@@ -512,8 +442,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public string GetFocusedRowCellDisplayText(string fieldName) { return GetRowCellDisplayText(myFocusedRowHandle, fieldName); }
         public string GetFocusedRowCellDisplayText(GridColumn column) { return GetRowCellDisplayText(myFocusedRowHandle, column); }
-        public string GetFocusedDisplayText() { return GetRowCellDisplayText(myFocusedRowHandle, myFocusedColumn); }
-        public object GetFocusedValue() { return GetRowCellValue(myFocusedRowHandle, myFocusedColumn); }
 
         /// <summary>Writes a field of a row and raises CellValueChanged.</summary>
         public void SetRowCellValue(int rowHandle, string fieldName, object value) { SetRowCellValue(rowHandle, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }, value); }
@@ -552,11 +480,8 @@ namespace DevExpress.XtraGrid.Views.Base
             get { return myFocusedColumn; }
             set { if (myFocusedColumn == value) return; var prev = myFocusedColumn; myFocusedColumn = value; FocusedColumnChanged?.Invoke(this, new FocusedColumnChangedEventArgs(prev, value)); }
         }
-        public void MoveFirst() { FocusedRowHandle = 0; }
         public void MoveLast() { FocusedRowHandle = DataRowCount - 1; }
         public void MoveNext() { if (myFocusedRowHandle < DataRowCount - 1) FocusedRowHandle = myFocusedRowHandle + 1; }
-        public void MovePrev() { if (myFocusedRowHandle > 0) FocusedRowHandle = myFocusedRowHandle - 1; }
-        public void MoveBy(int delta) { FocusedRowHandle = Math.Max(0, myFocusedRowHandle + delta); }
         public int LocateByValue(string fieldName, object value) { return LocateByValue(0, Columns.ColumnByFieldName(fieldName) ?? new GridColumn { FieldName = fieldName }, value); }
         public int LocateByValue(int startRowHandle, GridColumn column, object value)
         {
@@ -586,35 +511,25 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && mySelected.Add(rowHandle)) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Add, rowHandle)); }
         public void UnselectRow(int rowHandle) { if (mySelected.Remove(rowHandle)) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Remove, rowHandle)); }
         public void SelectRange(int start, int end) { for (int i = Math.Min(start, end); i <= Math.Max(start, end); i++) mySelected.Add(i); SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, -1)); }
-        public void SelectRows(int start, int end) { SelectRange(start, end); }
         public void SelectAll() { SelectRange(0, DataRowCount - 1); }
         public void ClearSelection() { mySelected.Clear(); SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, -1)); }
         public void InvertRowSelection(int rowHandle) { if (mySelected.Contains(rowHandle)) UnselectRow(rowHandle); else SelectRow(rowHandle); }
 
         public void RefreshData() { OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1)); }
         public void RefreshRow(int rowHandle) { }
-        public void RefreshRowCell(int rowHandle, GridColumn column) { }
         public void UpdateCurrentRow() { }
         public void PostEditor() { }
         public void CloseEditor() { }
         public void ShowEditor() { }
         public void HideEditor() { }
-        public void CancelUpdateCurrentRow() { }
-        public bool ValidateEditor() { return true; }
         public void ClearColumnsFilter() { myFilter = ""; foreach (GridColumn c in Columns) c.FilterInfo = null; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
         public void ClearSorting() { SortInfo.Clear(); foreach (GridColumn c in Columns) c.SortOrder = ColumnSortOrder.None; }
-        public void ApplyFindFilter(string text) { FindFilterText = text ?? ""; }
         public void ClearFindFilter() { FindFilterText = ""; }
         public void ShowFindPanel() { }
-        public void HideFindPanel() { }
         public void BestFitColumns() { }
         public void BestFitColumns(bool b) { }
         public void CopyToClipboard() { }
         public void ShowCustomization() { }
-        public void HideCustomization() { }
-        public void ShowFilterEditor(GridColumn column) { }
-        public string GetColumnDisplayText(GridColumn column) { return column?.GetCaption(); }
-        public GridColumn GetVisibleColumn(int visibleIndex) { foreach (GridColumn c in Columns) if (c.VisibleIndex == visibleIndex) return c; return null; }
         public List<GridColumn> VisibleColumns { get { var l = new List<GridColumn>(); foreach (GridColumn c in Columns) if (c.Visible) l.Add(c); l.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex)); return l; } }
         internal int NextVisibleIndex() { return Columns.NextVisible(); }
 
@@ -631,7 +546,6 @@ namespace DevExpress.XtraGrid.Views.Base
             InitNewRow?.Invoke(this, new InitNewRowEventArgs(h));
             FocusedRowHandle = h;
         }
-        public void AddNewRow2() { AddNewRow(); }
         /// <summary>Removes a row from the source (DataRow.Delete for tables) and raises RowDeleted.</summary>
         public void DeleteRow(int rowHandle)
         {
@@ -641,16 +555,19 @@ namespace DevExpress.XtraGrid.Views.Base
             RowDeleted?.Invoke(this, new RowObjectEventArgs(rowHandle, row));
             if (!(GridControl?.DataSource is IBindingList)) OnListChanged(new ListChangedEventArgs(ListChangedType.ItemDeleted, rowHandle));
         }
-        public void DeleteSelectedRows() { var s = GetSelectedRows(); Array.Sort(s); for (int i = s.Length - 1; i >= 0; i--) DeleteRow(s[i]); }
 
         /// <summary>A total over the rows now in the view: Sum, Count, Min, Max or Average of a field.</summary>
-        internal object ComputeSummary(SummaryItemType type, string field)
+        internal object ComputeSummary(SummaryItemType type, string field, SummaryMode mode = SummaryMode.AllRows)
         {
-            int n = DataRowCount;
+            var handles = new List<int>();
+            var selected = GetSelectedRows();
+            if (mode == SummaryMode.Selection || (mode == SummaryMode.Mixed && selected.Length > 1)) handles.AddRange(selected);
+            else for (int h = 0; h < DataRowCount; h++) handles.Add(h);
+            int n = handles.Count;
             if (type == SummaryItemType.Count) return n;
             if (type == SummaryItemType.None || type == SummaryItemType.Custom) return null;
             decimal sum = 0; int count = 0; object min = null, max = null;
-            for (int i = 0; i < n; i++)
+            foreach (int i in handles)
             {
                 var v = GetRowCellValue(i, field);
                 if (v == null || v is DBNull) continue;
@@ -686,13 +603,11 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.Utils
 {
-    public class OptionsLayoutBase { public string LayoutVersion { get; set; } = ""; }
 }
 
 namespace DevExpress.XtraEditors
 {
     public enum FindMode { Default, Always, FindClick }
-    public enum FilterEditorViewMode { Visual, Text, VisualAndText, TextAndVisual }
 }
 
 namespace DevExpress.XtraEditors.Controls

@@ -11,7 +11,6 @@ using DevExpress.Utils;
 namespace DevExpress.XtraLayout.Utils
 {
     public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
-    public enum LayoutType { Horizontal, Vertical }
     public enum LayoutMode { Regular, Flow, Table }
 
     public struct Padding
@@ -31,51 +30,23 @@ namespace DevExpress.XtraLayout
 {
     using DevExpress.XtraLayout.Utils;
 
-    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom }
-    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize, AlignInGroups, AlignInLayoutControl }
+    public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom, Minimum }
+    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize, AlignInGroups, AlignInLayoutControl, AlignWithControl, AlignLocal }
     public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AutoSize, CustomSize, AlignWithChildren }
     public enum TextAlignMode { AlignInLayoutControl, AlignInGroups, AutoSize, CustomSize, AlignInGroupsRecursive }
-    public enum GroupBordersStyle { Group, NoBorder, Tabbed }
 
     public class OptionsCustomizationForm
     {
-        public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
-        public bool ShowPropertyGrid { get; set; }
-        public bool ShowLayoutTreeView { get; set; } = true;
-        public bool EnableUndoManager { get; set; } = true;
-        public bool ShowLoadButton { get; set; } = true;
-        public bool ShowSaveButton { get; set; } = true;
-        public bool AllowHandleDeleteKey { get; set; } = true;
+        public Rectangle? DesignTimeCustomizationFormPositionAndSize { get; set; }
     }
     public class OptionsView
     {
-        public bool UseDefaultDragAndDropRendering { get; set; } = true;
-        public bool AlwaysScrollActiveControlIntoView { get; set; } = true;
-        public bool HighlightFocusedItem { get; set; }
         public bool AllowHotTrack { get; set; }
-        public bool DrawItemBorders { get; set; }
-        public bool UseParentAutoScaleFactor { get; set; }
-        public bool ShareLookAndFeelWithChildren { get; set; } = true;
-        public DefaultBoolean EnableIndentsInGroupsWithoutBorders { get; set; }
-        public bool EnableTransparentBackColor { get; set; } = true;
-        public bool AllowItemSkinning { get; set; } = true;
         public DefaultBoolean IsReadOnly { get; set; }
-        public bool FitControlsToDisplayAreaHeight { get; set; }
-        public bool FitControlsToDisplayAreaWidth { get; set; }
-        public bool UseSkinIndents { get; set; } = true;
-        public bool RightToLeftMirroringApplied { get; set; }
     }
     public class OptionsFocus
     {
-        public bool EnableAutoTabOrder { get; set; } = true;
-        public bool ActivateSelectedControlOnGotFocus { get; set; } = true;
-        public bool AllowFocusGroups { get; set; } = true;
-        public bool AllowFocusTabbedGroups { get; set; } = true;
-        public bool AllowFocusControlOnLabelClick { get; set; }
-        public bool AllowFocusControlOnActivatedTabPage { get; set; }
-        public bool AllowFocusReadonlyEditors { get; set; } = true;
         public MoveFocusDirection MoveFocusDirection { get; set; }
-        public bool MoveFocusRightToLeft { get; set; }
     }
     public enum MoveFocusDirection { AcrossThenDown, DownThenAcross }
     public class OptionsItemText
@@ -88,7 +59,6 @@ namespace DevExpress.XtraLayout
     public class OptionsTableLayoutGroup
     {
         public List<object> ColumnDefinitions { get; } = new List<object>();
-        public List<object> RowDefinitions { get; } = new List<object>();
     }
     public class OptionsTableLayoutItem
     {
@@ -115,13 +85,6 @@ namespace DevExpress.XtraLayout
     public class LayoutAppearance
     {
         public AppearanceObject Control { get; } = new AppearanceObject();
-        public AppearanceObject ControlDisabled { get; } = new AppearanceObject();
-        public AppearanceObject ControlFocused { get; } = new AppearanceObject();
-        public AppearanceObject ControlReadOnly { get; } = new AppearanceObject();
-        public AppearanceObject ControlDropDown { get; } = new AppearanceObject();
-        public AppearanceObject ControlDropDownHeader { get; } = new AppearanceObject();
-        public AppearanceObject DisabledLayoutGroupCaption { get; } = new AppearanceObject();
-        public AppearanceObject DisabledLayoutItem { get; } = new AppearanceObject();
     }
 
     /// <summary>A panel that holds the form's controls where the designer placed them.</summary>
@@ -137,15 +100,12 @@ namespace DevExpress.XtraLayout
         public OptionsPrintBase OptionsPrint { get; } = new OptionsPrintBase();
         public LayoutAppearance Appearance { get; } = new LayoutAppearance();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public List<BaseLayoutItem> HiddenItems { get; } = new List<BaseLayoutItem>();
         public List<BaseLayoutItem> Items { get { return Root == null ? new List<BaseLayoutItem>() : Root.AllItems(); } }
         public object StyleController { get; set; }
         public object MenuManager { get; set; }
         public bool AllowCustomization { get; set; } = true;
-        public bool AllowCustomizationMenu { get; set; } = true;
         public bool IsModified { get; set; }
         public LayoutControlItem GetItemByControl(Control control) { foreach (var i in Items) if (i is LayoutControlItem l && l.Control == control) return l; return null; }
-        public BaseLayoutItem GetItemByName(string name) { foreach (var i in Items) if (i.Name == name) return i; return null; }
         public void BestFit() { }
         public void ShowCustomizationForm() { }
         public void HideCustomizationForm() { }
@@ -153,8 +113,6 @@ namespace DevExpress.XtraLayout
         public void RestoreLayoutFromXml(string path) { }
         public void SaveLayoutToStream(System.IO.Stream s) { }
         public void RestoreLayoutFromStream(System.IO.Stream s) { }
-        public void RestoreDefaultLayout() { }
-        public void SetDefaultLayout() { }
         public void BeginUpdate() { SuspendLayout(); }
         public void EndUpdate() { ResumeLayout(); }
         public void BeginInit() { }
@@ -185,7 +143,6 @@ namespace DevExpress.XtraLayout
         public Padding Padding { get; set; }
         public Padding Spacing { get; set; }
         public bool AllowHotTrack { get; set; }
-        public bool AllowHtmlStringInCaption { get; set; }
         public bool ShowInCustomizationForm { get; set; } = true;
         public object Tag { get; set; }
         public int Width { get { return Size.Width; } set { Size = new Size(value, Size.Height); } }
@@ -197,7 +154,6 @@ namespace DevExpress.XtraLayout
         public BaseLayoutItemAppearance AppearanceItemCaption { get; } = new BaseLayoutItemAppearance();
         public BaseLayoutItemAppearance AppearanceItemCaptionDisabled { get; } = new BaseLayoutItemAppearance();
         public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
-        public bool StartNewLine { get; set; }
         public LayoutControlGroup Parent { get; set; }
         public LayoutControl Owner { get; internal set; }
         public virtual LayoutVisibility Visibility { get { return myVisibility; } set { myVisibility = value; OnVisibilityChanged(); } }
@@ -218,12 +174,6 @@ namespace DevExpress.XtraLayout
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
         public ToolTipIconType ToolTipIconType { get; set; }
-        public string IconToolTip { get; set; }
-        public string IconToolTipTitle { get; set; }
-        public ToolTipIconType IconToolTipIconType { get; set; }
-        public bool EnableIconToolTip { get; set; }
-        public bool IconImmediateToolTip { get; set; }
-        public bool ImmediateToolTip { get; set; }
         public bool AllowHtmlString { get; set; }
     }
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
@@ -235,11 +185,9 @@ namespace DevExpress.XtraLayout
         public LayoutControlItem() { }
         public LayoutControlItem(LayoutControl layout, Control control) { Control = control; Owner = layout; }
         public Control Control { get { return myControl; } set { myControl = value; OnVisibilityChanged(); } }
+        public bool Enabled { get { return myControl == null || myControl.Enabled; } set { if (myControl != null) myControl.Enabled = value; } }
         public ContentAlignment ControlAlignment { get; set; }
-        public Size ControlMaxSize { get; set; }
-        public Size ControlMinSize { get; set; }
         public bool TrimClientAreaToControl { get; set; } = true;
-        public bool FillControlToClientArea { get; set; } = true;
         public bool ContentVisible { get { return myControl == null || myControl.Visible; } set { if (myControl != null) myControl.Visible = value; } }
         protected override void OnVisibilityChanged() { if (myControl != null) myControl.Visible = Visible; }
     }
@@ -247,7 +195,7 @@ namespace DevExpress.XtraLayout
     public class EmptySpaceItem : BaseLayoutItem { }
     public class SimpleLabelItem : BaseLayoutItem { }
     public class SimpleSeparator : BaseLayoutItem { }
-    public class SplitterItem : BaseLayoutItem { public DefaultBoolean IsCollapsible { get; set; } public bool IsCollapsed { get; set; } }
+    public class SplitterItem : BaseLayoutItem { public DefaultBoolean IsCollapsible { get; set; } public bool IsCollapsed { get; set; } public bool Inverted { get; set; } }
 
     public class LayoutGroupItemCollection : CollectionBase
     {
@@ -257,7 +205,6 @@ namespace DevExpress.XtraLayout
         public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
         public void Remove(BaseLayoutItem item) { List.Remove(item); }
         public bool Contains(BaseLayoutItem item) { return List.Contains(item); }
-        public BaseLayoutItem FindByName(string name) { foreach (BaseLayoutItem i in List) if (i.Name == name) return i; return null; }
     }
 
     /// <summary>A group of layout items; hiding the group hides the controls of its items.</summary>
@@ -267,21 +214,16 @@ namespace DevExpress.XtraLayout
         public LayoutGroupItemCollection Items { get; }
         public DefaultBoolean EnableIndentsWithoutBorders { get; set; }
         public bool GroupBordersVisible { get; set; } = true;
-        public bool ExpandButtonVisible { get; set; }
         public bool Expanded { get { return myExpanded; } set { myExpanded = value; OnVisibilityChanged(); } }
         bool myExpanded = true;
-        public bool AllowDrawBackground { get; set; } = true;
-        public bool ShowTabPageCloseButton { get; set; }
         public LayoutMode LayoutMode { get; set; }
+        public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
         public OptionsTableLayoutGroup OptionsTableLayoutGroup { get; } = new OptionsTableLayoutGroup();
         public new TextAlignModeGroup TextAlignMode { get; set; }
         public AppearanceGroupSet AppearanceGroup { get; } = new AppearanceGroupSet();
         public AppearanceGroupSet AppearanceTabPage { get; } = new AppearanceGroupSet();
         public ImageCollectionImageOptions CaptionImageOptions { get; } = new ImageCollectionImageOptions();
-        public Locations CaptionImageLocation { get; set; }
-        public LayoutType DefaultLayoutType { get; set; }
         public object CustomHeaderButtons { get; set; }
-        public object ParentTabbedGroup { get; set; }
         public List<BaseLayoutItem> AllItems()
         {
             var l = new List<BaseLayoutItem>();
@@ -298,7 +240,6 @@ namespace DevExpress.XtraLayout
         public LayoutControlItem AddItem(string text) { var i = AddItem(); i.Text = text; return i; }
         public LayoutControlItem AddItem(string text, Control control) { var i = AddItem(text); i.Control = control; return i; }
         public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
-        public TabbedControlGroup AddTabbedGroup() { var t = new TabbedControlGroup(); Items.Add(t); return t; }
         public void Clear() { Items.Clear(); }
         public void BeginUpdate() { }
         public void EndUpdate() { }
@@ -363,8 +304,6 @@ namespace DevExpress.XtraTab
     }
     public delegate void TabPageChangingEventHandler(object sender, TabPageChangingEventArgs e);
     public enum TabHeaderLocation { Top, Bottom, Left, Right }
-    public enum TabOrientation { Default, Horizontal, Vertical }
-    public enum TabButtonShowMode { Default, Always, Never, WhenNeeded }
     public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InTabControlHeader, InAllTabPagesAndTabControlHeader, InActiveTabPageAndTabControlHeader, InActiveTabPageHeaderAndOnMouseHover }
 
     public class XtraTabPageCollection : CollectionBase
@@ -388,16 +327,13 @@ namespace DevExpress.XtraTab
         public XtraTabControl() { TabPages = new XtraTabPageCollection { Owner = this }; }
         public new XtraTabPageCollection TabPages { get; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public PageAppearance AppearancePage { get; } = new PageAppearance();
         public TabHeaderLocation HeaderLocation { get; set; }
-        public TabOrientation HeaderOrientation { get; set; }
         public DefaultBoolean ShowTabHeader { get; set; }
         public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
-        public TabButtonShowMode HeaderButtonsShowMode { get; set; }
-        public int HeaderButtons { get; set; }
-        public DevExpress.XtraTab.TabPageImagePosition PageImagePosition { get; set; }
         public object Images { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public TabTransition Transition { get; } = new TabTransition();
+        public string PaintStyleName { get; set; }
         public event TabPageChangedEventHandler SelectedPageChanged;
         public event TabPageChangingEventHandler SelectedPageChanging;
         public event EventHandler CloseButtonClick;
@@ -422,13 +358,11 @@ namespace DevExpress.XtraTab
         public void BeginInit() { }
         public void EndInit() { }
     }
-    public enum TabPageImagePosition { Near, Far, Center, None }
+    public class TabTransition { public object TransitionType { get; set; } public DefaultBoolean AllowTransition { get; set; } }
     public class PageAppearance
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
         public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject HeaderDisabled { get; } = new AppearanceObject();
-        public AppearanceObject HeaderHotTracked { get; } = new AppearanceObject();
         public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 

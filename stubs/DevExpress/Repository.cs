@@ -19,10 +19,7 @@ namespace DevExpress.XtraEditors.Mask
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; } = "";
         public bool UseMaskAsDisplayFormat { get; set; }
-        public bool SaveLiteral { get; set; } = true;
-        public bool ShowPlaceHolders { get; set; } = true;
-        public bool IgnoreMaskBlank { get; set; } = true;
-        public char PlaceHolder { get; set; } = '_';
+        public void Set(string name, object value) { if (name == "mask") EditMask = Convert.ToString(value); }
         public bool BeepOnError { get; set; }
         public AutoCompleteType AutoComplete { get; set; }
         public System.Globalization.CultureInfo Culture { get; set; }
@@ -33,8 +30,10 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
-    public enum ButtonPredefines { Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, Minus, Plus, Redo, Undo, Delete, OK, Search, Clear, Separator, DropDown }
+    public enum ButtonPredefines { Opened, Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, Minus, Plus, Redo, Undo, Delete, OK, Search, Clear, Separator, DropDown }
     public enum CheckStyles { Standard, Radio, UserDefined }
+    public enum CameraMenuItemVisibility { Auto, Always, Never }
+    public enum PaintStyles { Default, Light }
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
     public enum ShowDropDown { SingleClick, DoubleClick, Never }
     public enum BestFitMode { None, BestFit, BestFitResizePopup }
@@ -54,7 +53,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool Enabled { get; set; } = true;
         public bool Visible { get; set; } = true;
         public bool IsLeft { get; set; }
-        public bool IsDefaultButton { get; set; }
         public string ToolTip { get; set; } = "";
         public object Tag { get; set; }
         public int Index { get; internal set; }
@@ -280,10 +278,11 @@ namespace DevExpress.XtraEditors.Repository
         bool myReadOnly;
         public bool ReadOnly { get { return myReadOnly; } set { myReadOnly = value; OwnerEdit?.OnPropertiesChanged(); } }
         public bool Enabled { get; set; } = true;
+        public string Name { get; set; } = "";
+        public DefaultBoolean AllowNullInput { get; set; }
         public bool AutoHeight { get; set; } = true;
         public string NullText { get; set; } = "";
         public string NullValuePrompt { get; set; } = "";
-        public bool NullValuePromptShowForEmptyValue { get; set; }
         public bool AllowFocused { get; set; } = true;
         public object Tag { get; set; }
         public BorderStyles BorderStyle { get; set; }
@@ -325,7 +324,6 @@ namespace DevExpress.XtraEditors.Repository
             return s;
         }
         public string GetDisplayText(FormatInfo format, object editValue) { return (format ?? DisplayFormat).GetDisplayText(editValue); }
-        public BaseEdit OwnerEditBase { get { return OwnerEdit; } }
         public virtual string EditorTypeName { get { return GetType().Name.Replace("RepositoryItem", ""); } }
         public virtual BaseEdit CreateEditor() { return null; }
         public virtual void Assign(RepositoryItem item) { if (item == null) return; ReadOnly = item.ReadOnly; NullText = item.NullText; DisplayFormat.Assign(item.DisplayFormat); EditFormat.Assign(item.EditFormat); }
@@ -347,9 +345,6 @@ namespace DevExpress.XtraEditors.Repository
         public char PasswordChar { get { return myPassword; } set { myPassword = value; OwnerEdit?.OnPropertiesChanged(); } }
         public bool UseSystemPasswordChar { get; set; }
         public bool HideSelection { get; set; } = true;
-        public bool ValidateOnEnterKey { get; set; }
-        public bool AllowNullInput { get; set; }
-        public DevExpress.Utils.DefaultBoolean AllowNullInputDefault { get; set; }
         public TextEditStyles TextEditStyle { get; set; }
         public HorzAlignment HAlignment { get; set; }
         public ContextMenuStrip ContextMenuStrip { get; set; }
@@ -361,6 +356,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RepositoryItemButtonEdit() { Buttons.Add(new EditorButton()); }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
+        public BorderStyles ButtonsStyle { get; set; }
         public event ButtonPressedEventHandler ButtonClick;
         public event ButtonPressedEventHandler ButtonPressed;
         internal void RaiseButtonClick(object sender, ButtonPressedEventArgs e) { ButtonPressed?.Invoke(sender, e); ButtonClick?.Invoke(sender, e); }
@@ -372,9 +368,9 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public ShowDropDown ShowDropDown { get; set; }
         public Size PopupFormSize { get; set; }
-        public Size PopupFormMinSize { get; set; }
-        public bool ImmediatePopup { get; set; }
-        public bool ShowPopupShadow { get; set; }
+        public DefaultBoolean AllowDropDownWhenReadOnly { get; set; }
+        public Color AutomaticColor { get; set; }
+        public AppearanceObject AppearanceDropDown { get; } = new AppearanceObject();
         public event EventHandler Popup;
         public event CancelEventHandler QueryPopUp;
         public event CloseUpEventHandler CloseUp;
@@ -386,15 +382,11 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItemDateEdit() { DisplayFormat.FormatType = FormatType.DateTime; DisplayFormat.FormatString = "d"; EditFormat.FormatType = FormatType.DateTime; EditFormat.FormatString = "d"; }
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MaxValue;
-        public DateTime NullDate { get; set; } = DateTime.MinValue;
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
-        public DefaultBoolean CalendarTimeEditing { get; set; }
+        public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DevExpress.XtraEditors.Repository.CalendarView CalendarView { get; set; }
         public DevExpress.XtraEditors.Controls.VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
-        public DefaultBoolean VistaDisplayMode { get; set; }
-        public DefaultBoolean VistaEditTime { get; set; }
         public bool ShowClear { get; set; } = true;
-        public bool ShowToday { get; set; } = true;
         public override BaseEdit CreateEditor() { return new DateEdit(); }
     }
     public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
@@ -402,7 +394,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit
     {
         public RepositoryItemBaseSpinEdit() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.SpinUp)); }
-        public bool AllowMouseWheel { get; set; } = true;
     }
 
     public class RepositoryItemTimeEdit : RepositoryItemBaseSpinEdit
@@ -436,8 +427,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool Sorted { get; set; }
         public int DropDownRows { get; set; } = 7;
         public bool AutoComplete { get; set; } = true;
-        public bool CaseSensitiveSearch { get; set; }
-        public bool UseCtrlScroll { get; set; }
+        public DevExpress.XtraEditors.ShowNullValuePromptOptions ShowNullValuePrompt { get; set; }
         public event EventHandler SelectedIndexChanged;
         public event EventHandler SelectedValueChanged;
         internal void RaiseSelectedIndexChanged(object sender, EventArgs e) { SelectedIndexChanged?.Invoke(sender, e); SelectedValueChanged?.Invoke(sender, e); }
@@ -482,7 +472,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowFooter { get; set; } = true;
         public SearchMode SearchMode { get; set; }
         public PopupFilterMode PopupFilterMode { get; set; }
-        public event ProcessNewValueEventHandler ProcessNewValue;
         public object KeyValue(object row) { return Field(row, ValueMember); }
         /// <summary>The row of DataSource whose ValueMember field equals the value, or null.</summary>
         public object GetRowByKeyValue(object keyValue)
@@ -491,8 +480,6 @@ namespace DevExpress.XtraEditors.Repository
             foreach (var row in DataListHelper.Rows(DataSource)) { var k = Field(row, ValueMember); if (Equals(k, keyValue) || (k != null && k.ToString() == keyValue.ToString())) return row; }
             return null;
         }
-        public object GetDataSourceRowByKeyValue(object keyValue) { return GetRowByKeyValue(keyValue); }
-        public object GetDataSourceValue(string fieldName, int rowIndex) { var rows = DataListHelper.Rows(DataSource); return rowIndex >= 0 && rowIndex < rows.Count ? Field(rows[rowIndex], fieldName) : null; }
         internal static object Field(object row, string member) { return string.IsNullOrEmpty(member) ? row : DataListHelper.GetValue(row, member); }
         public override string GetDisplayText(object editValue)
         {
@@ -506,6 +493,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
         public bool AutoSearchColumnIndex { get; set; }
+        public int PopupWidth { get; set; }
         public void PopulateColumns() { Columns.Clear(); foreach (PropertyDescriptor pd in DataListHelper.Properties(DataSource)) Columns.Add(new LookUpColumnInfo(pd.Name, pd.Name)); }
         public override BaseEdit CreateEditor() { return new LookUpEdit(); }
     }
@@ -514,7 +502,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         DevExpress.XtraGrid.Views.Grid.GridView myView;
         public DevExpress.XtraGrid.Views.Grid.GridView View { get { return myView ?? (myView = new DevExpress.XtraGrid.Views.Grid.GridView()); } set { myView = value; } }
-        public DevExpress.XtraGrid.Views.Grid.GridView PopupView { get { return View; } }
+        public DevExpress.XtraGrid.Views.Grid.GridView PopupView { get { return View; } set { View = value; } }
     }
 
     public class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase
@@ -525,7 +513,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase
     {
         public bool ShowClearButton { get; set; } = true;
-        public bool ShowAddNewButton { get; set; }
         public override BaseEdit CreateEditor() { return new SearchLookUpEdit(); }
     }
 
@@ -534,7 +521,6 @@ namespace DevExpress.XtraEditors.Repository
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool WordWrap { get; set; } = true;
         public bool AcceptsReturn { get; set; } = true;
-        public bool AcceptsTab { get; set; }
         public int LinesCount { get; set; }
         public override BaseEdit CreateEditor() { return new MemoEdit(); }
     }
@@ -548,8 +534,12 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueGrayed { get; set; }
         public bool AllowGrayed { get; set; }
         public CheckStyles CheckStyle { get; set; }
-        public int RadioGroupIndex { get; set; } = -1;
         public HorzAlignment GlyphAlignment { get; set; }
+        public DefaultBoolean InplaceModeImmediatePostChanges { get; set; }
+        public bool AutoWidth { get; set; }
+        public HorzAlignment ContentAlignment { get; set; }
+        public object DisplayValueChecked { get; set; }
+        public object DisplayValueUnchecked { get; set; }
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
         internal void RaiseCheckedChanged(object sender, EventArgs e) { CheckedChanged?.Invoke(sender, e); CheckStateChanged?.Invoke(sender, e); }
@@ -568,7 +558,11 @@ namespace DevExpress.XtraEditors.Repository
     {
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
-        public int ItemsLayout { get; set; }
+        public DevExpress.XtraEditors.RadioGroupItemsLayout ItemsLayout { get; set; }
+        public DevExpress.XtraEditors.RadioItemHorzAlignment ItemHorzAlignment { get; set; }
+        public DevExpress.XtraEditors.RadioItemVertAlignment ItemVertAlignment { get; set; }
+        public HorzAlignment GlyphAlignment { get; set; }
+        public System.Windows.Forms.Padding Padding { get; set; }
         public event EventHandler SelectedIndexChanged;
         internal void RaiseSelectedIndexChanged(object sender, EventArgs e) { SelectedIndexChanged?.Invoke(sender, e); }
         public override BaseEdit CreateEditor() { return new RadioGroup(); }
@@ -578,10 +572,9 @@ namespace DevExpress.XtraEditors.Repository
     {
         public PictureSizeMode SizeMode { get; set; }
         public bool ShowMenu { get; set; } = true;
-        public DefaultBoolean ShowZoomSubMenu { get; set; }
-        public DefaultBoolean ShowCameraMenuItem { get; set; }
-        public HorzAlignment PictureAlignment { get; set; }
-        public int ZoomPercent { get; set; } = 100;
+        public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
+        public double ZoomPercent { get; set; } = 100;
+        public SvgImageColorizationMode SvgImageColorizationMode { get; set; }
         public override BaseEdit CreateEditor() { return new PictureEdit(); }
     }
 
@@ -594,6 +587,7 @@ namespace DevExpress.XtraEditors.Repository
         public int Step { get; set; } = 10;
         public bool ShowTitle { get; set; }
         public bool PercentView { get; set; } = true;
+        public int MarqueeAnimationSpeed { get; set; } = 100;
         public override BaseEdit CreateEditor() { return new ProgressBarControl(); }
     }
 
@@ -604,12 +598,15 @@ namespace DevExpress.XtraEditors.Repository
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 10;
         public int TickFrequency { get; set; } = 1;
-        public int SmallChange { get; set; } = 1;
         public int LargeChange { get; set; } = 5;
         public bool ShowValueToolTip { get; set; }
     }
 
-    public class RepositoryItemRangeTrackBar : RepositoryItemTrackBar { }
+    public class RepositoryItemRangeTrackBar : RepositoryItemTrackBar
+    {
+        public bool ShowLabels { get; set; }
+        public AppearanceObject LabelAppearance { get; } = new AppearanceObject();
+    }
 
     public class TrackBarRange
     {
@@ -619,15 +616,7 @@ namespace DevExpress.XtraEditors.Repository
         public int Maximum { get; set; }
     }
 
-    public class RepositoryItemHyperLinkEdit : RepositoryItemButtonEdit { public string Caption { get; set; } }
-    public class RepositoryItemColorEdit : RepositoryItemPopupBase { }
-    public class RepositoryItemColorPickEdit : RepositoryItemColorEdit { }
-    public class RepositoryItemTimeSpanEdit : RepositoryItemTimeEdit { }
     public class RepositoryItemBreadCrumbEdit : RepositoryItemPopupBase { }
-    public class RepositoryItemTokenEdit : RepositoryItem { }
-    public class RepositoryItemRichTextEdit : RepositoryItem { }
-    public class RepositoryItemFontEdit : RepositoryItemComboBox { }
-    public class RepositoryItemZoomTrackBar : RepositoryItemTrackBar { }
 
     public class RepositoryItemCollection : CollectionBase
     {

@@ -13,11 +13,12 @@ namespace DevExpress.Utils
     public enum VertAlignment { Default, Top, Center, Bottom }
     public enum WordWrap { Default, Wrap, NoWrap }
     public enum Trimming { Default, None, Character, Word, EllipsisCharacter, EllipsisWord, EllipsisPath }
-    public enum HKeyPrefix { Default, None, Show, Hide }
     public enum FormatType { None, Numeric, DateTime, Custom }
     public enum Locations { Default, Left, Top, Right, Bottom }
     public enum ToolTipAnchor { Default, Object, Cursor }
     public enum ToolTipType { Default, Standard, SuperTip, Flyout }
+    public enum GroupStyle { Default, Title, Card, Light }
+    public enum SvgImageColorizationMode { Default, None, Full, CommonPalette }
 
     public class TextOptions
     {
@@ -25,7 +26,6 @@ namespace DevExpress.Utils
         public VertAlignment VAlignment { get; set; }
         public WordWrap WordWrap { get; set; }
         public Trimming Trimming { get; set; }
-        public HKeyPrefix HotkeyPrefix { get; set; }
     }
 
     public class AppearanceOptions
@@ -48,11 +48,12 @@ namespace DevExpress.Utils
         public Color BackColor { get; set; }
         public Color BackColor2 { get; set; }
         public Color BorderColor { get; set; }
+        public FontStyle FontStyleDelta { get; set; }
+        public float FontSizeDelta { get; set; }
         public Image Image { get; set; }
         public System.Drawing.Drawing2D.LinearGradientMode GradientMode { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
-        public Font GetFont() { return Font; }
         /// <summary>The size of the text in this font, wrapped at the given width.</summary>
         public SizeF CalcTextSize(DevExpress.Utils.Drawing.GraphicsCache cache, string text, int width)
         {
@@ -97,7 +98,6 @@ namespace DevExpress.Utils
         public Color TransparentColor { get; set; }
         public void AddImage(Image image) { Images.Add(image); }
         public void AddImage(Image image, string name) { Images.Add(image); }
-        public void InsertImage(Image image, string name, Type resourceType, string resourceName, int index) { Images.Insert(Math.Min(index, Images.Count), image); }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -123,11 +123,13 @@ namespace DevExpress.Utils
         public object SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
         public string ImageKey { get; set; }
-        public ImageLocation Location { get; set; }
-        public ImageAlignToText ImageToTextAlignment { get; set; }
+        public DevExpress.XtraEditors.ImageLocation Location { get; set; }
+        public DevExpress.XtraEditors.ImageAlignToText ImageToTextAlignment { get; set; }
+        public int ImageToTextIndent { get; set; } = -1;
+        public System.Windows.Forms.Padding ImagePadding { get; set; }
+        public ContentAlignment Alignment { get; set; }
+        public DevExpress.XtraEditors.SvgImageSizeMode SvgImageSizeMode { get; set; }
     }
-    public enum ImageLocation { Default, MiddleCenter, MiddleLeft, MiddleRight, TopCenter, TopLeft, TopRight, BottomCenter, BottomLeft, BottomRight }
-    public enum ImageAlignToText { None, LeftTop, LeftCenter, LeftBottom, RightTop, RightCenter, RightBottom, TopLeft, TopCenter, TopRight, BottomLeft, BottomCenter, BottomRight }
 
     public class ToolTipItem
     {
@@ -216,11 +218,6 @@ namespace DevExpress.LookAndFeel
         public string SkinName { get; set; } = "";
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
         public void SetSkinStyle(string skinName) { SkinName = skinName; }
-    }
-    public class DefaultLookAndFeel : System.ComponentModel.Component
-    {
-        public UserLookAndFeel LookAndFeel { get { return UserLookAndFeel.Default; } }
     }
 }

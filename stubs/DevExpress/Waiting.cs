@@ -7,7 +7,7 @@ using DevExpress.Utils;
 
 namespace DevExpress.Utils.Animation
 {
-    public enum WaitingAnimatorType { Default, Bar, Line, Ring }
+    public enum WaitingAnimatorType { Default, Bar, Bars, Line, Ring }
 }
 
 namespace DevExpress.XtraWaitForm
@@ -23,11 +23,10 @@ namespace DevExpress.XtraWaitForm
         public string Caption { get { return myCaption; } set { myCaption = value ?? ""; Show(); } }
         public string Description { get { return myDescription; } set { myDescription = value ?? ""; Show(); } }
         public bool ShowCaption { get; set; } = true;
-        public bool ShowDescription { get; set; } = true;
         public int BarAnimationElementThickness { get; set; }
         public ContentAlignment ContentAlignment { get; set; }
         public DevExpress.Utils.Animation.WaitingAnimatorType WaitAnimationType { get; set; }
-        public bool AnimationToTextDistance { get; set; }
+        public object StyleController { get; set; }
         void Show() { myLabel.Text = myCaption + "\n" + myDescription; }
         public void BeginInit() { }
         public void EndInit() { }

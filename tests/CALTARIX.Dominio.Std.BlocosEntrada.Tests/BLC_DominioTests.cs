@@ -56,5 +56,22 @@ namespace CALTARIX.Dominio.Std.BlocosEntrada.Tests
             Assert.StartsWith("Erro ao gerar arquivo DOMINIO", erro.Message);
             Assert.IsType<NullReferenceException>(erro.InnerException);
         }
+
+        // The export asks these before adding a supplier, product or account, so each is written once.
+        [Fact]
+        public void Lookups_find_registered_suppliers_products_and_accounts()
+        {
+            var o0000 = new BLC_Dominio().Registro_0000;
+            o0000.Registros_0020.Add(new Registro_0020 { Inscricao = "11444777000161" });
+            o0000.Registros_0100.Add(new Registro_0100 { Codigo_Produto = "P1" });
+            o0000.Registros_0200.Add(new Registro_0200 { Codigo_Reduzido = "10" });
+
+            Assert.True(o0000.Existe_Registro_0020(" 11444777000161 "));
+            Assert.False(o0000.Existe_Registro_0020("11222333000181"));
+            Assert.True(o0000.Existe_Registro_0100("P1 "));
+            Assert.True(o0000.Existe_Registro_0200("10"));
+            // Account codes are compared as given, without trimming.
+            Assert.False(o0000.Existe_Registro_0200(" 10"));
+        }
     }
 }

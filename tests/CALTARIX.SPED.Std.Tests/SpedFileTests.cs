@@ -107,5 +107,26 @@ namespace CALTARIX.SPED.Std.Tests
             o0000.UF = " sp ";
             Assert.Equal("SP", o0000.UF);
         }
+
+        // The builders ask these before adding a participant, unit or item, so each is written once.
+        [Fact]
+        public void Lookups_find_registered_codes_after_trimming_the_argument()
+        {
+            var o0001 = new EFD_ICMS_IPI().Registro_0000.Registro_0001;
+            o0001.Registros_0150.Add(new ICMS_IPI.Registro_0150 { COD_PART = "F1" });
+            o0001.Registros_0190.Add(new ICMS_IPI.Registro_0190("UN", "UNIDADE"));
+            o0001.Registros_0200.Add(new ICMS_IPI.Registro_0200 { COD_ITEM = "P1" });
+
+            Assert.True(o0001.Existe_Registro_0150(" F1 "));
+            Assert.False(o0001.Existe_Registro_0150("F2"));
+            Assert.True(o0001.Existe_Registro_0190("UN"));
+            Assert.False(o0001.Existe_Registro_0190("KG"));
+            Assert.True(o0001.Existe_Registro_0200("P1 "));
+
+            var o0001C = new EFD_CONTRIBUICOES().Registro_0000.Registro_0001;
+            o0001C.Registros_0150.Add(new CONTRIBUICOES.Registro_0150 { COD_PART = "F1" });
+            Assert.True(o0001C.Existe_Registro_0150("F1 "));
+            Assert.False(o0001C.Existe_Registro_0150("F3"));
+        }
     }
 }

@@ -863,7 +863,9 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
         public enum eIND_ESCRI
         {
             Apuracao_Consolidada_Operações_por_NFe_e_por_ECF = 1,
-            Apuracao_Individualizada_de_NFe_e_ECF = 2
+            Apuracao_Individualizada_de_NFe_e_ECF = 2,
+            // The names 030 SPED/EFD_CONTRIBUICOES/CONTRIBUICOES.cs uses for the same values.
+            Registro_Individualizado = Apuracao_Individualizada_de_NFe_e_ECF
         }
         string mvarREG;
         string mvarCNPJ;

@@ -16,7 +16,10 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
 		public enum eIND_MOV
 		{
 			SIM=0,
-			NAO=1
+			NAO=1,
+			// The names 030 SPED/EFD_CONTRIBUICOES/CONTRIBUICOES.cs uses for the same values.
+			Sim = SIM,
+			Nao = NAO
 		}
 		private string mvarREG;
 		private int mvarNUM_ITEM;

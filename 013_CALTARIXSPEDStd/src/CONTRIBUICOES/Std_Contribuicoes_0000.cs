@@ -56,7 +56,9 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
             Atividade_Comercio = 2,
             Atividade_Financeira = 3,
             Atividade_Imobiliaria = 4,
-            Outros = 9
+            Outros = 9,
+            // The names 030 SPED/EFD_CONTRIBUICOES/CONTRIBUICOES.cs uses for the same values.
+            Comercio = Atividade_Comercio
         }
 
         public Registro_0000()
@@ -922,7 +924,7 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
         private eCOD_TIPO_CONT mvarCOD_TIPO_CONT;
         private eIND_REG_CUM mvarIND_REG_CUM;
 
-        public enum eCOD_INC_TRIB { Regime_Nao_Cumulativo = 1, Regime_Cumulativo = 2, Regime_Nao_Cumulativo_e_Cumulativo = 3 }
+        public enum eCOD_INC_TRIB { Regime_Nao_Cumulativo = 1, Regime_Cumulativo = 2, Regime_Nao_Cumulativo_e_Cumulativo = 3, Cumulativo = Regime_Cumulativo }
         public enum eIND_APRO_CRED { Apropriacao_Direta = 1, Rateio_Proporcional = 2 }
         public enum eCOD_TIPO_CONT { Exclusivamente_a_Aliquota = 1, Aliquotas_Especificas = 2 }
         public enum eIND_REG_CUM { Regime_de_Caixa = 1, Regime_de_Competencia_Consolidado = 2, Regime_de_Competencia_Detalhado = 9 }

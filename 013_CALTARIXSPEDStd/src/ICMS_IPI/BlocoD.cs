@@ -131,7 +131,9 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
             Residencial_Pessoa_Fisica = 3,
             Publico = 4,
             Semi_Publico = 5,
-            Outros = 6
+            Outros = 6,
+            // The name 030 SPED/ICMS_IPI.4.cs uses for the same value.
+            Comercial_ou_industrial = Comercial_Industrial
         }
 
         private string mvarREG;

@@ -17,7 +17,9 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
         public enum eIND_ATIV
         {
             Industrial_Ou_Equiparado_Industrial,
-            Outros
+            Outros,
+            // The names 030 SPED/ICMS_IPI.cs uses for the same values.
+            Industrial_ou_Equiparado_a_Industrial = Industrial_Ou_Equiparado_Industrial
         }
 
         public enum eIND_PERFIL

@@ -22,7 +22,10 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
         public enum eIndicador_Tipo_Conta
         {
             Sintetica,
-            Analitica
+            Analitica,
+            // The names 030 SPED/ICMS_IPI.cs uses for the same values.
+            S = Sintetica,
+            A = Analitica
         }
 
         private string myREG = "0500";

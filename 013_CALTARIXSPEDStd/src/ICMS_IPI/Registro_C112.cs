@@ -19,7 +19,9 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
         public enum eCOD_DA
         {
             Documento_Estadual_Arrecadacao = 0,
-            GNRE = 1
+            GNRE = 1,
+            // The names 030 SPED/ICMS_IPI.2.2.cs uses for the same values.
+            Documento_de_arrecadação_estadual = Documento_Estadual_Arrecadacao
         }
 
         public Registro_C112()

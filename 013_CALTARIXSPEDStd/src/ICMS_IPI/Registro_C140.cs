@@ -28,7 +28,9 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
             Cheque = 1,
             Promissoria = 2,
             Recibo = 3,
-            Outros = 99
+            Outros = 99,
+            // The name 030 SPED/ICMS_IPI.3.2.cs uses for the same value.
+            DUPLICATAS_NF_MODELO_1B_AVULSA = Duplicata
         }
         
         

@@ -17,7 +17,9 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
         public enum eIND_OPER
         {
             Aquisicao = 0,
-            Prestacao = 1
+            Prestacao = 1,
+            // The name 030 SPED/ICMS_IPI.4.cs uses for the same value.
+            Contratacao_Servico = Aquisicao
         }
 
         private string myCODVER;

@@ -32,7 +32,9 @@ namespace CALTARIX.NFSe.Schemas.Std.Americana {
 		sociedade_de_profissionais = 3,
 		cooperativa = 4,
 		microempresario_individual_MEI = 5,
-		microempresario_e_empresa_de_pequeno_porte_ME_EPP = 6
+		microempresario_e_empresa_de_pequeno_porte_ME_EPP = 6,
+		// The names 030 Nfse/clsNFSe_Americana.cs uses for the same values.
+		Microempresa_Municipal = microempresa_municipal
 	}
 
 	/// <summary>
@@ -41,7 +43,10 @@ namespace CALTARIX.NFSe.Schemas.Std.Americana {
 	/// </summary>
 	public enum eSimNao {
 		sim = 1,
-		nao = 2
+		nao = 2,
+		// The names 030 Nfse/clsNFSe_Americana.cs uses for the same values.
+		Sim = sim,
+		Nao = nao
 	}
 
 	/// <summary>
@@ -100,7 +105,9 @@ namespace CALTARIX.NFSe.Schemas.Std.Americana {
 	/// </summary>
 	public enum eStatusRps {
 		normal = 1,
-		cancelado = 1
+		cancelado = 1,
+		// The names 030 Nfse/clsNFSe_Americana.cs uses for the same values.
+		Normal = normal
 	}
 
 	public enum eTipDeRecolhimento {
@@ -114,6 +121,8 @@ namespace CALTARIX.NFSe.Schemas.Std.Americana {
 	public enum eTipoRps {
 		rps = 1,
 		nota_fiscal_conjugada_Mista = 2,
-		cupom = 3
+		cupom = 3,
+		// The names 030 Nfse/clsNFSe_Americana.cs uses for the same values.
+		RPS = rps
 	}
 }

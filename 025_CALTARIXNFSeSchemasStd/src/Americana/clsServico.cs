@@ -6,11 +6,11 @@ namespace CALTARIX.NFSe.Schemas.Std.Americana
 
 
 	/// <summary>
-	/// One service line with its tax amounts. All money values are double and start at zero.
+	/// One service line with its tax amounts. All money values are decimal and start at zero.
 	/// </summary>
 	public class clsServico
 	{
-		public System.Double ValorServicos
+		public System.Decimal ValorServicos
 		{
 			get { return myValorServicos; }
 			set { myValorServicos = value; }
@@ -20,12 +20,12 @@ namespace CALTARIX.NFSe.Schemas.Std.Americana
 			get { return myIssRetido; }
 			set { myIssRetido = value; }
 		}
-		public System.Double ValorIss
+		public System.Decimal ValorIss
 		{
 			get { return myValorIss; }
 			set { myValorIss = value; }
 		}
-		public System.Double BaseCalculo
+		public System.Decimal BaseCalculo
 		{
 			get { return myBaseCalculo; }
 			set { myBaseCalculo = value; }
@@ -35,12 +35,12 @@ namespace CALTARIX.NFSe.Schemas.Std.Americana
 		/// fraction. Setting 5 stores 0.05, and reading it back gives 0.05. Copying Aliquota from
 		/// one instance to another divides it by 100 again, giving 0.0005.
 		/// </summary>
-		public System.Double Aliquota
+		public System.Decimal Aliquota
 		{
 			get { return myAliquota; }
 			set { myAliquota = value / 100; }
 		}
-		public System.Double ValorLiquidoNfse
+		public System.Decimal ValorLiquidoNfse
 		{
 			get { return myValorLiquidoNfse; }
 			set { myValorLiquidoNfse = value; }
@@ -70,27 +70,27 @@ namespace CALTARIX.NFSe.Schemas.Std.Americana
 			get { return myCpf; }
 			set { myCpf = value; }
 		}
-		public System.Double ValorPis
+		public System.Decimal ValorPis
 		{
 			get { return myValor_PIS; }
 			set { myValor_PIS = value; }
 		}
-		public System.Double ValorCofins
+		public System.Decimal ValorCofins
 		{
 			get { return myValorCofins; }
 			set { myValorCofins = value; }
 		}
-		public System.Double ValorInss
+		public System.Decimal ValorInss
 		{
 			get { return myValorInss; }
 			set { myValorInss = value; }
 		}
-		public System.Double ValorIr
+		public System.Decimal ValorIr
 		{
 			get { return myValorIr; }
 			set { myValorIr = value; }
 		}
-		public System.Double ValorCsll
+		public System.Decimal ValorCsll
 		{
 			get { return myValorCsll; }
 			set { myValorCsll = value; }
@@ -110,25 +110,25 @@ namespace CALTARIX.NFSe.Schemas.Std.Americana
             set => myCodigoCnae = value; 
         }
 
-        private double myValorServicos = 0.0d;
+        private decimal myValorServicos = 0;
 		/// <summary>
 		/// ISS withholding defaults to no.
 		/// </summary>
 		private eSimNao myIssRetido = eSimNao.nao;
-		private double myValorIss = 0.0d;
-		private double myBaseCalculo = 0.0d;
-		private double myAliquota = 0.0d;
-		private double myValorLiquidoNfse = 0.0d;
+		private decimal myValorIss = 0;
+		private decimal myBaseCalculo = 0;
+		private decimal myAliquota = 0;
+		private decimal myValorLiquidoNfse = 0;
 		private string myItemListaServico = string.Empty;
 		private string myCodigoTributacaoMunicipio = string.Empty;
 		private string myDiscriminacao = string.Empty;
 		private string myCodigoMunicipio = string.Empty;
 		private string myCpf = string.Empty;
-        private double myValor_PIS = 0.0d;
-        private double myValorCofins = 0.0d;
-        private double myValorInss = 0.0d;
-        private double myValorIr = 0.0d;
-        private double myValorCsll = 0.0d;
+        private decimal myValor_PIS = 0;
+        private decimal myValorCofins = 0;
+        private decimal myValorInss = 0;
+        private decimal myValorIr = 0;
+        private decimal myValorCsll = 0;
         private eTipDeRecolhimento myTipo_Recolhimento;
         private string myCodigoCnae = "";
     }

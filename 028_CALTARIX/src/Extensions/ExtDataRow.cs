@@ -28,7 +28,7 @@ namespace CALTARIX.Extensions
         public static T CALTARIX_GetValueOrDefault<T>(
             this DataRow row,
             string columnName,
-            T defaultValue,
+            T defaultValue = default,
             bool suppressMissingColumn = false,
             IFormatProvider provider = null)
         {

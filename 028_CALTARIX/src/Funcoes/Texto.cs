@@ -788,4 +788,15 @@ namespace CALTARIX.Funcoes
         }
 
     }
+
+    public static class ExtTexto
+    {
+        // Callers write s.Pegar_Esquerda(n), s.Pegar_Numeros(), s.Preencher_Zeros(n), d.Formatar_Numero_SQL(n) ... with CALTARIX.Funcoes in scope.
+        public static string Pegar_Esquerda(this string sTexto, int iTamanho) => Texto.Pegar_Esquerda(sTexto, iTamanho);
+        public static string Pegar_Direita(this string sTexto, int iTamanho) => Texto.Pegar_Direita(sTexto, iTamanho);
+        public static string Pegar_Numeros(this string sTexto) => Texto.Pegar_Numeros(sTexto);
+        public static string Remover_Acentos(this string sTexto) => Texto.Remover_Acentos(sTexto);
+        public static string Preencher_Zeros(this string sTexto, int iTamanho) => Texto.Preencher_Zeros(sTexto, iTamanho);
+        public static string Formatar_Numero_SQL(this decimal dNumero, int iDecimais = 2) => Numeros.Formatar_Numero_SQL(dNumero, iDecimais);
+    }
 }

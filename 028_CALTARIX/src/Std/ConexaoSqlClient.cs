@@ -34,7 +34,9 @@ namespace CALTARIX.Std
             /// <summary>
             /// DataSet
             /// </summary>
-            Retorno_DataSet = 3
+            Retorno_DataSet = 3,
+            // Names the callers give these values.
+            DATASET = Retorno_DataSet, DataSet = Retorno_DataSet, SQLDataSet = Retorno_DataSet, Tipo_Data_Set = Retorno_DataSet, retDataSet = Retorno_DataSet,
         }
 
         /// <summary>

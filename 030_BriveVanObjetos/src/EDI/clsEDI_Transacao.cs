@@ -10,7 +10,6 @@ using System.Drawing.Imaging;
 using System.Data.SqlTypes;
 using CALTARIX.Exceptions;
 using System.Security.Cryptography;
-using Chilkat;
 
 namespace BriveVan.Objetos.EDI
 {

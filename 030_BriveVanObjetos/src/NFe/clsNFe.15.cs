@@ -9,7 +9,6 @@ using System.Xml.Schema;
 
 using CALTARIX.Bancario.Std;
 using CALTARIX.NFe.Schemas.Std;
-using Chilkat;
 using CALTARIX.FCI.Std;
 using System.Globalization;
 using CALTARIX.SPED.Std;

@@ -167,7 +167,7 @@ namespace BriveVan.Objetos.Nfse
                 xEnvioLote.ListaRps[0].Tomador.CpfCnpj = "NL800502917B01";
                 // For foreign recipients, the country is looked up by the name stored on the
                 // recipient's address.
-                CALTARIX.Objetos.clsPais pais = new CALTARIX.Objetos.clsPais(mySessao, myConexao);
+                clsPais pais = new clsPais(mySessao, myConexao);
                 pais.Nome = objNota_Fiscal.Destinatario.Endereco.Pais_Nome;
                 pais.Carregar();
                 // When the lookup yields no ISO code, a fixed country code is sent instead.

@@ -12,14 +12,14 @@ namespace BriveVan.Objetos.Nfse
 	public class clsNfse_Sigis_Valinhos : ClasseBase
 	{
 
-		public clsNfse_Sigis_Valinhos(CALTARIXLib.Std.clsSessao objSessao, string sString_Conexao)
+		public clsNfse_Sigis_Valinhos(clsSessao objSessao, string sString_Conexao)
 			: base(objSessao, sString_Conexao)
 		{
 
 
 		}
 
-		public clsNfse_Sigis_Valinhos(CALTARIXLib.Std.clsSessao objSessao, ConexaoSqlClient objConexao)
+		public clsNfse_Sigis_Valinhos(clsSessao objSessao, ConexaoSqlClient objConexao)
 			: base(objSessao, objConexao)
 		{
 

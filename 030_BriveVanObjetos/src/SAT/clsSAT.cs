@@ -4,7 +4,6 @@ using CALTARIX.SAT.Std;
 using BriveVan.Objetos.Interop;
 using System;
 using System.Collections.Generic;
-using static BriveVan.Objetos.eChaveValor;
 
 namespace BriveVan.Objetos.SAT
 {

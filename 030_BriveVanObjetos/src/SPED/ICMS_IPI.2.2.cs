@@ -199,7 +199,7 @@ namespace BriveVan.Objetos.SPED
                     objRegistro_C100.DT_E_S = objNota_Propria.Data_Emissao;
 
                 objRegistro_C100.VL_DOC = objNota_Propria.Total_Nota;
-                objRegistro_C100.IND_PGTO = objNota_Propria.Pegar_Indicador_Forma_Pagamento();
+                objRegistro_C100.IND_PGTO = (CALTARIX.SPED.Std.Util.eIND_PGTO)objNota_Propria.Pegar_Indicador_Forma_Pagamento();
                 objRegistro_C100.VL_DESC = objNota_Propria.Total_Desconto;
                 objRegistro_C100.VL_ABAT_NT = 0;
                 objRegistro_C100.VL_MERC = objNota_Propria.Total_Produtos;

@@ -242,7 +242,7 @@ namespace BriveVan.Objetos.SPED
                 registroC100.DT_DOC = Convert.ToDateTime(dr["fiin_date"]);
                 registroC100.DT_E_S = Convert.ToDateTime(dr["fiin_in___date"]);
                 registroC100.VL_DOC = Convert.ToDecimal(dr["fiin_valu"]);
-                registroC100.IND_PGTO = objNota_Fiscal_Terceiros.Pegar_Indicador_Forma_Pagamento();
+                registroC100.IND_PGTO = (CALTARIX.SPED.Std.Util.eIND_PGTO)objNota_Fiscal_Terceiros.Pegar_Indicador_Forma_Pagamento();
                 registroC100.VL_DESC = Convert.ToDecimal(dr["fiin_disc_valu"]);
                 registroC100.VL_ABAT_NT = Decimal.Zero;
                 registroC100.IND_FRT = eIND_FRT.RECEITA_PROPRIA;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Chilkat;
 using System.Data;
 using CALTARIX;
 using CALTARIX.Dominio.Std;

@@ -3,7 +3,7 @@ using System;
 using CALTARIX.Exceptions;
 using CALTARIX.Std.Extensions;
 using System.Data;
-using EVRANO;
+using CALTARIX;
 
 namespace BriveVan.Objetos._Conquiste
 {

@@ -930,4 +930,10 @@ namespace CALTARIX.Std.Funcoes
             return texto;
         }
     }
+
+    public static class ExtTextos
+    {
+        // Callers write sTexto.Pegar_Texto_Largura_Fixa(iTamanho) with CALTARIX.Std.Funcoes in scope.
+        public static string Pegar_Texto_Largura_Fixa(this string sTexto, int iTamanho) => Textos.Pegar_Texto_Largura_Fixa(sTexto, iTamanho);
+    }
 }

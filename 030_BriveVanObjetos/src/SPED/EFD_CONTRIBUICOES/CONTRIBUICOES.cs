@@ -356,7 +356,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 				else
 					objRegistro_A100.DT_EXE_SERV = objNota.Data_Emissao;
 				objRegistro_A100.VL_DOC = objNota.Total_Nota;
-				objRegistro_A100.IND_PGTO = objNota.Pegar_Indicador_Forma_Pagamento();
+				objRegistro_A100.IND_PGTO = (CALTARIX.SPED.Std.Util.eIND_PGTO)objNota.Pegar_Indicador_Forma_Pagamento();
 				objRegistro_A100.VL_DESC = objNota.Total_Desconto;
 				// Both the PIS and COFINS bases take the whole note total, not the sum of item
 				// bases.
@@ -843,7 +843,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 				else
 					objRegistro_C100.DT_E_S = objNota.Data_Emissao;
 				objRegistro_C100.VL_DOC = objNota.Total_Nota;
-				objRegistro_C100.IND_PGTO = objNota.Pegar_Indicador_Forma_Pagamento();
+				objRegistro_C100.IND_PGTO = (CALTARIX.SPED.Std.Util.eIND_PGTO)objNota.Pegar_Indicador_Forma_Pagamento();
 				objRegistro_C100.VL_DESC = objNota.Total_Desconto;
 				objRegistro_C100.VL_ABAT_NT = 0.00m;
 				objRegistro_C100.VL_MERC = objNota.Total_Produtos;

@@ -1,0 +1,322 @@
+// Stand-in for the banded grid, accordion, tree list, docking and fluent-form parts of the
+// DevExpress suite (not the real suite). The accordion shows its elements in a TreeView whose
+// clicks raise ElementClick; the tree list builds its nodes from its DataSource; nothing is drawn.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid;
+
+namespace DevExpress.XtraGrid.Views.BandedGrid
+{
+    public class BandedGridColumn : GridColumn
+    {
+        public GridBand OwnerBand { get; set; }
+        public int RowIndex { get; set; }
+        public int RowCount { get; set; } = 1;
+    }
+    public class OptionsBand
+    {
+        public bool AllowMove { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
+        public bool AllowHotTrack { get; set; } = true;
+        public bool ShowCaption { get; set; } = true;
+        public bool ShowInCustomizationForm { get; set; } = true;
+        public bool FixedWidth { get; set; }
+    }
+    public class BandedGridColumnCollection : CollectionBase
+    {
+        internal GridBand Band;
+        public BandedGridColumn this[int index] { get { return (BandedGridColumn)List[index]; } }
+        public int Add(BandedGridColumn column) { column.OwnerBand = Band; return List.Add(column); }
+        public void AddRange(BandedGridColumn[] columns) { foreach (var c in columns) Add(c); }
+        public void Remove(BandedGridColumn column) { List.Remove(column); }
+    }
+    public class GridBandCollection : CollectionBase
+    {
+        public GridBand this[int index] { get { return (GridBand)List[index]; } }
+        public GridBand this[string name] { get { foreach (GridBand b in List) if (b.Name == name) return b; return null; } }
+        public int Add(GridBand band) { return List.Add(band); }
+        public GridBand AddBand(string caption) { var b = new GridBand { Caption = caption }; Add(b); return b; }
+        public void AddRange(GridBand[] bands) { foreach (var b in bands) Add(b); }
+    }
+    /// <summary>A band: a captioned group of columns over the banded view.</summary>
+    public class GridBand : Component
+    {
+        public GridBand() { Columns = new BandedGridColumnCollection { Band = this }; }
+        public string Caption { get; set; } = "";
+        public string Name { get; set; } = "";
+        public string CustomizationCaption { get; set; }
+        public int Width { get; set; }
+        public int MinWidth { get; set; }
+        public int VisibleIndex { get; set; }
+        public bool Visible { get; set; } = true;
+        public int RowCount { get; set; } = 1;
+        public object Tag { get; set; }
+        public DevExpress.XtraGrid.Columns.FixedStyle Fixed { get; set; }
+        public BandedGridColumnCollection Columns { get; }
+        public GridBandCollection Children { get; } = new GridBandCollection();
+        public OptionsBand OptionsBand { get; } = new OptionsBand();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
+    }
+    public class BandedGridView : DevExpress.XtraGrid.Views.Grid.GridView
+    {
+        public BandedGridView() { }
+        public BandedGridView(GridControl grid) : base(grid) { }
+        public GridBandCollection Bands { get; } = new GridBandCollection();
+    }
+}
+
+namespace DevExpress.XtraBars.Navigation
+{
+    public enum ElementStyle { Group, Item }
+    public enum AccordionControlViewType { Standard, HamburgerMenu }
+    public enum ScrollBarMode { Default, Auto, Touch, Fluent, Hidden }
+    public enum ShowFilterControl { Auto, Always, Never }
+    public enum ExpandElementMode { Single, Multiple }
+
+    public class AccordionControlElementCollection : CollectionBase
+    {
+        internal AccordionControl Owner;
+        public AccordionControlElement this[int index] { get { return (AccordionControlElement)List[index]; } }
+        public int Add(AccordionControlElement element) { int i = List.Add(element); Owner?.Rebuild(); return i; }
+        public void AddRange(AccordionControlElement[] elements) { foreach (var e in elements) List.Add(e); Owner?.Rebuild(); }
+        public void Remove(AccordionControlElement element) { List.Remove(element); Owner?.Rebuild(); }
+        public bool Contains(AccordionControlElement element) { return List.Contains(element); }
+    }
+
+    /// <summary>An element of the accordion: a group that holds elements, or an item to click.</summary>
+    public class AccordionControlElement : Component
+    {
+        public AccordionControlElement() { Elements = new AccordionControlElementCollection(); }
+        public AccordionControlElement(ElementStyle style) : this() { Style = style; }
+        public string Text { get; set; } = "";
+        public string Name { get; set; } = "";
+        public string Hint { get; set; }
+        public object Tag { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool Enabled { get; set; } = true;
+        public bool Expanded { get; set; }
+        public int Height { get; set; }
+        public ElementStyle Style { get; set; }
+        public AccordionControlElementCollection Elements { get; }
+        public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
+        public AccordionElementAppearances Appearance { get; } = new AccordionElementAppearances();
+        public SuperToolTip SuperTip { get; set; }
+        public AccordionControlElement OwnerElement { get; internal set; }
+        public event EventHandler Click;
+        internal void RaiseClick() { Click?.Invoke(this, EventArgs.Empty); }
+    }
+    public class AccordionControlSeparator : AccordionControlElement { }
+    public class AccordionElementAppearances
+    {
+        public AppearanceObject Default { get; } = new AppearanceObject();
+        public AppearanceObject Normal { get; } = new AppearanceObject();
+        public AppearanceObject Hovered { get; } = new AppearanceObject();
+        public AppearanceObject Pressed { get; } = new AppearanceObject();
+        public AppearanceObject Disabled { get; } = new AppearanceObject();
+    }
+    public enum AccordionControlState { Normal, Minimized }
+
+    public class ElementClickEventArgs : EventArgs
+    {
+        public ElementClickEventArgs(AccordionControlElement element) { Element = element; }
+        public AccordionControlElement Element { get; }
+        public bool Handled { get; set; }
+    }
+    public delegate void ElementClickEventHandler(object sender, ElementClickEventArgs e);
+    public class SelectedElementChangedEventArgs : EventArgs
+    {
+        public SelectedElementChangedEventArgs(AccordionControlElement element) { Element = element; }
+        public AccordionControlElement Element { get; }
+    }
+    public delegate void SelectedElementChangedEventHandler(object sender, SelectedElementChangedEventArgs e);
+    public class AccordionOptionsMinimizing { public bool AllowMinimizeMode { get; set; } public AccordionControlState State { get; set; } }
+
+    /// <summary>A navigation menu shown as a TreeView: a click on an item raises ElementClick.</summary>
+    public class AccordionControl : Control, ISupportInitialize
+    {
+        readonly TreeView myTree = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
+        AccordionControlElement mySelected;
+        public AccordionControl()
+        {
+            Elements = new AccordionControlElementCollection { Owner = this };
+            Controls.Add(myTree);
+            myTree.NodeMouseClick += (s, e) => { if (e.Node.Tag is AccordionControlElement el) Click(el); };
+            Size = new Size(200, 300);
+        }
+        public AccordionControlElementCollection Elements { get; }
+        public AccordionControlViewType ViewType { get; set; }
+        public ScrollBarMode ScrollBarMode { get; set; }
+        public ShowFilterControl ShowFilterControl { get; set; }
+        public ExpandElementMode ExpandElementMode { get; set; }
+        public bool AllowItemSelection { get; set; }
+        public bool AllowHtmlText { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public AccordionOptionsMinimizing OptionsMinimizing { get; } = new AccordionOptionsMinimizing();
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
+        public object MenuManager { get; set; }
+        public event ElementClickEventHandler ElementClick;
+        public event SelectedElementChangedEventHandler SelectedElementChanged;
+        public AccordionControlElement SelectedElement
+        {
+            get { return mySelected; }
+            set { if (mySelected == value) return; mySelected = value; SelectedElementChanged?.Invoke(this, new SelectedElementChangedEventArgs(value)); }
+        }
+        void Click(AccordionControlElement el)
+        {
+            if (!el.Enabled) return;
+            var e = new ElementClickEventArgs(el);
+            ElementClick?.Invoke(this, e);
+            if (e.Handled) return;
+            el.RaiseClick();
+            if (el.Style == ElementStyle.Item && AllowItemSelection) SelectedElement = el;
+        }
+        /// <summary>Raises the click of an element, as a click on it does.</summary>
+        public void PerformClick(AccordionControlElement element) { Click(element); }
+        internal void Rebuild()
+        {
+            myTree.BeginUpdate();
+            myTree.Nodes.Clear();
+            foreach (AccordionControlElement e in Elements) Add(myTree.Nodes, e, null);
+            myTree.EndUpdate();
+        }
+        void Add(TreeNodeCollection nodes, AccordionControlElement e, AccordionControlElement owner)
+        {
+            e.OwnerElement = owner;
+            if (!e.Visible || e is AccordionControlSeparator) return;
+            var n = nodes.Add(e.Text); n.Tag = e;
+            foreach (AccordionControlElement c in e.Elements) Add(n.Nodes, c, e);
+            if (e.Expanded) n.Expand();
+        }
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
+        public IEnumerable<AccordionControlElement> GetElements() { var l = new List<AccordionControlElement>(); foreach (AccordionControlElement e in Elements) Collect(e, l); return l; }
+        void Collect(AccordionControlElement e, List<AccordionControlElement> l) { l.Add(e); foreach (AccordionControlElement c in e.Elements) Collect(c, l); }
+        public void ExpandAll() { foreach (var e in GetElements()) e.Expanded = true; Rebuild(); }
+        public void CollapseAll() { foreach (var e in GetElements()) e.Expanded = false; Rebuild(); }
+        public void BeginInit() { }
+        public void EndInit() { Rebuild(); }
+    }
+
+    public class NavigationPageBase : Panel
+    {
+        public string Caption { get; set; }
+        public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
+    }
+    public class TabNavigationPage : NavigationPageBase { }
+    public class TabPane : Panel, ISupportInitialize
+    {
+        public List<NavigationPageBase> Pages { get; } = new List<NavigationPageBase>();
+        public NavigationPageBase SelectedPage { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+    public class TileNavPane : Control { }
+    public class OfficeNavigationBar : Control, ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
+}
+
+namespace DevExpress.XtraBars.Docking
+{
+    public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
+    public enum DockVisibility { Visible, Hidden, AutoHide }
+    public class DockPanelOptions
+    {
+        public bool ShowCloseButton { get; set; } = true;
+        public bool ShowAutoHideButton { get; set; } = true;
+        public bool ShowMaximizeButton { get; set; } = true;
+        public bool AllowDockFill { get; set; } = true;
+        public bool AllowDockTop { get; set; } = true;
+        public bool AllowDockBottom { get; set; } = true;
+        public bool FloatOnDblClick { get; set; } = true;
+    }
+    public class ControlContainer : Panel { }
+    /// <summary>A panel docked at a side of its form; Visibility shows or hides it.</summary>
+    public class DockPanel : Panel
+    {
+        DockingStyle myDock;
+        DockVisibility myVisibility;
+        public DockPanel() { ControlContainer = new ControlContainer { Dock = System.Windows.Forms.DockStyle.Fill }; Controls.Add(ControlContainer); }
+        public ControlContainer ControlContainer { get; }
+        public new DockingStyle Dock { get { return myDock; } set { myDock = value; base.Dock = value == DockingStyle.Top ? System.Windows.Forms.DockStyle.Top : value == DockingStyle.Bottom ? System.Windows.Forms.DockStyle.Bottom : value == DockingStyle.Left ? System.Windows.Forms.DockStyle.Left : value == DockingStyle.Right ? System.Windows.Forms.DockStyle.Right : value == DockingStyle.Fill ? System.Windows.Forms.DockStyle.Fill : System.Windows.Forms.DockStyle.None; } }
+        public Guid ID { get; set; }
+        public Size OriginalSize { get; set; }
+        public Point FloatLocation { get; set; }
+        public DockingStyle SavedDock { get; set; }
+        public int SavedIndex { get; set; }
+        public DockPanelOptions Options { get; } = new DockPanelOptions();
+        public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
+        public string Hint { get; set; }
+        public DockVisibility Visibility { get { return myVisibility; } set { myVisibility = value; Visible = value != DockVisibility.Hidden; } }
+        public void Show() { Visibility = DockVisibility.Visible; }
+        public new void Hide() { Visibility = DockVisibility.Hidden; }
+        public void HideImmediately() { Hide(); }
+        public void HideSliding() { Hide(); }
+    }
+    public class AutoHideContainer : Panel
+    {
+        public DockPanel[] Panels { get; private set; } = new DockPanel[0];
+        public void AddRange(DockPanel[] panels) { Panels = panels; }
+    }
+    public class DockManager : Component, ISupportInitialize
+    {
+        public DockManager() { }
+        public DockManager(IContainer container) { container?.Add(this); }
+        public ContainerControl Form { get; set; }
+        public List<DockPanel> RootPanels { get; } = new List<DockPanel>();
+        public List<AutoHideContainer> AutoHideContainers { get; } = new List<AutoHideContainer>();
+        public List<string> TopZIndexControls { get; } = new List<string>();
+        public object MenuManager { get; set; }
+        public DevExpress.XtraBars.Docking.DockingOptions DockingOptions { get; } = new DockingOptions();
+        public object DockMode { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+        public void SaveLayoutToXml(string path) { }
+        public void RestoreLayoutFromXml(string path) { }
+    }
+    public class DockingOptions
+    {
+        public bool ShowCloseButton { get; set; } = true;
+        public bool ShowAutoHideButton { get; set; } = true;
+        public bool ShowMaximizeButton { get; set; } = true;
+        public bool FloatOnDblClick { get; set; } = true;
+    }
+}
+
+namespace DevExpress.XtraBars.Docking.Helpers
+{
+    public enum DockMode { Standard, VS2005 }
+}
+
+namespace DevExpress.XtraBars.FluentDesignSystem
+{
+    public class FluentDesignFormContainer : Panel { }
+    public class FluentDesignFormControl : Control, ISupportInitialize
+    {
+        public FluentDesignFormControl() { Dock = DockStyle.Top; Height = 31; TitleItemLinks = new BarItemLinkCollection(); }
+        public BarItemLinkCollection TitleItemLinks { get; }
+        public FluentDesignForm FluentDesignForm { get; set; }
+        public FluentFormDefaultManager Manager { get; set; }
+        public BarItems Items { get { return Manager?.Items; } }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+    public class FluentFormDefaultManager : BarManager
+    {
+        public FluentFormDefaultManager() { }
+        public FluentFormDefaultManager(IContainer container) : base(container) { }
+    }
+    public class FluentDesignForm : DevExpress.XtraEditors.XtraForm
+    {
+        public FluentDesignFormControl FluentDesignFormControl { get; set; }
+        public FluentDesignFormContainer ControlContainer { get; set; }
+        public AccordionControlNavigation NavigationControl { get; set; }
+    }
+    public class AccordionControlNavigation { }
+}

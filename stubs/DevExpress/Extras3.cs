@@ -1,0 +1,345 @@
+// Stand-in for the chart, nav bar, tile/explorer/card views, splash screen, tabbed MDI, data layout,
+// property grid and bar code parts of the DevExpress suite (not the real suite). Charts keep their
+// series and points; nothing is drawn or printed.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+
+namespace DevExpress.XtraCharts
+{
+    public enum ViewType { Bar, StackedBar, FullStackedBar, SideBySideStackedBar, Line, StepLine, Spline, Area, StackedArea, Pie, Doughnut, Point, Bubble, Gantt, SideBySideGantt, RangeBar }
+    public enum ChartAnimationMode { OnLoad, OnDataChanged, OnLoadAndDataChanged, Never }
+    public enum FillMode { Empty, Solid, Gradient, Hatch }
+    public enum LegendAlignmentHorizontal { Left, LeftOutside, Center, Right, RightOutside }
+    public enum LegendAlignmentVertical { Top, TopOutside, Center, Bottom, BottomOutside }
+    public enum ScaleType { Auto, Qualitative, Numerical, DateTime, TimeSpan }
+    public class FillStyle { public FillMode FillMode { get; set; } }
+    public class SeriesViewBase
+    {
+        public Color Color { get; set; }
+        public FillStyle FillStyle { get; } = new FillStyle();
+    }
+    public class BarSeriesView : SeriesViewBase { public double BarWidth { get; set; } = 0.6; }
+    public class SideBySideBarSeriesView : BarSeriesView { }
+    public class LineSeriesView : SeriesViewBase { public DefaultBoolean MarkerVisibility { get; set; } }
+    public class GanttSeriesView : SeriesViewBase { }
+    public class SeriesPoint
+    {
+        public SeriesPoint() { }
+        public SeriesPoint(object argument, params double[] values) { Argument = Convert.ToString(argument); Values = values; }
+        public SeriesPoint(object argument, params object[] values) { Argument = Convert.ToString(argument); Values = Array.ConvertAll(values, v => Convert.ToDouble(v)); }
+        public string Argument { get; set; }
+        public double[] Values { get; set; } = new double[0];
+        public Color Color { get; set; }
+        public object Tag { get; set; }
+    }
+    public class SeriesPointCollection : List<SeriesPoint> { }
+    public class TopNOptions { public bool Enabled { get; set; } public int Count { get; set; } = 5; public bool ShowOthers { get; set; } }
+    /// <summary>A series of a chart: its name, kind and points (or the fields read from its DataSource).</summary>
+    public class Series
+    {
+        public Series() { }
+        public Series(string name, ViewType viewType) { Name = name; ViewType = viewType; }
+        public string Name { get; set; }
+        public ViewType ViewType { get; set; }
+        public SeriesViewBase View { get; set; }
+        public SeriesPointCollection Points { get; } = new SeriesPointCollection();
+        public object DataSource { get; set; }
+        public string ArgumentDataMember { get; set; }
+        public List<string> ValueDataMembers { get; } = new List<string>();
+        public ScaleType ArgumentScaleType { get; set; }
+        public ScaleType ValueScaleType { get; set; }
+        public string LegendTextPattern { get; set; }
+        public DefaultBoolean LabelsVisibility { get; set; }
+        public bool Visible { get; set; } = true;
+        public TopNOptions TopNOptions { get; } = new TopNOptions();
+        public object Tag { get; set; }
+    }
+    public class SeriesCollection : List<Series>
+    {
+        public Series this[string name] { get { return Find(s => s.Name == name); } }
+        public Series Add(string name, ViewType viewType) { var s = new Series(name, viewType); Add(s); return s; }
+    }
+    public class ChartTitle
+    {
+        public string Text { get; set; }
+        public Font Font { get; set; }
+        public Color TextColor { get; set; }
+        public StringAlignment Alignment { get; set; }
+        public bool Visible { get; set; } = true;
+    }
+    public class ChartTitleCollection : List<ChartTitle> { }
+    public class Legend
+    {
+        public string Name { get; set; }
+        public DefaultBoolean Visibility { get; set; }
+        public LegendAlignmentHorizontal AlignmentHorizontal { get; set; }
+        public LegendAlignmentVertical AlignmentVertical { get; set; }
+        public bool Visible { get; set; } = true;
+    }
+    public class Axis
+    {
+        public bool TitleVisible { get; set; }
+        public bool ShowGridLines { get; set; }
+        public bool AlwaysShowZeroLevel { get; set; }
+        public AxisTitle Title { get; } = new AxisTitle();
+        public bool Visible { get; set; } = true;
+    }
+    public class AxisTitle { public string Text { get; set; } public DefaultBoolean Visibility { get; set; } }
+    public class Diagram { }
+    public class XYDiagram2D : Diagram { }
+    public class XYDiagram : XYDiagram2D
+    {
+        public Axis AxisX { get; } = new Axis();
+        public Axis AxisY { get; } = new Axis();
+        public bool Rotated { get; set; }
+    }
+    public class GanttDiagram : XYDiagram { }
+    public class ConstantLine { public ConstantLine() { } public ConstantLine(string name, object value) { Name = name; AxisValue = value; } public string Name { get; set; } public object AxisValue { get; set; } public Color Color { get; set; } }
+
+    /// <summary>A chart: a plain control that keeps its series, titles, legend and diagram.</summary>
+    public class ChartControl : Control, ISupportInitialize
+    {
+        public ChartControl() { Size = new Size(300, 200); }
+        public SeriesCollection Series { get; } = new SeriesCollection();
+        public Series[] SeriesSerializable { get { return Series.ToArray(); } set { Series.Clear(); if (value != null) Series.AddRange(value); } }
+        public Series SeriesTemplate { get; } = new Series();
+        public ChartTitleCollection Titles { get; } = new ChartTitleCollection();
+        public Legend Legend { get; } = new Legend();
+        public Diagram Diagram { get; set; } = new XYDiagram();
+        public object DataSource { get; set; }
+        public ChartAnimationMode AnimationStartMode { get; set; }
+        public Series GetSeriesByName(string name) { return Series[name]; }
+        public void RefreshData() { }
+        public void ShowRibbonPrintPreview() { }
+        public void ShowPrintPreview() { }
+        public void ExportToImage(string path, System.Drawing.Imaging.ImageFormat format) { }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraNavBar
+{
+    public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, ControlContainer }
+    public class NavBarItemLink { public NavBarItemLink(NavBarItem item) { Item = item; } public NavBarItem Item { get; } }
+    public class NavBarLinkEventArgs : EventArgs { public NavBarLinkEventArgs(NavBarItemLink link) { Link = link; } public NavBarItemLink Link { get; } }
+    public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
+    public class NavBarItem : Component
+    {
+        public NavBarItem() { }
+        public NavBarItem(string caption) { Caption = caption; }
+        public string Caption { get; set; }
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public bool Enabled { get; set; } = true;
+        public bool Visible { get; set; } = true;
+        public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
+        public event NavBarLinkEventHandler LinkClicked;
+        internal void RaiseLinkClicked(NavBarItemLink link) { LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link)); }
+    }
+    public class NavBarItemLinkCollection : List<NavBarItemLink>
+    {
+        public NavBarItemLink Add(NavBarItem item) { var l = new NavBarItemLink(item); Add(l); return l; }
+    }
+    public class NavBarGroupControlContainer : Panel { }
+    public class NavBarGroup : Component
+    {
+        public NavBarGroup() { }
+        public NavBarGroup(string caption) { Caption = caption; }
+        public string Caption { get; set; }
+        public string Name { get; set; }
+        public bool Expanded { get; set; }
+        public bool Visible { get; set; } = true;
+        public NavBarGroupStyle GroupStyle { get; set; }
+        public NavBarGroupControlContainer ControlContainer { get; set; }
+        public int GroupClientHeight { get; set; }
+        public NavBarItemLinkCollection ItemLinks { get; } = new NavBarItemLinkCollection();
+        public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
+    }
+    /// <summary>The nav bar: groups of items; LinkClicked is raised by a click on an item link.</summary>
+    public class NavBarControl : Panel, ISupportInitialize
+    {
+        public List<NavBarGroup> Groups { get; } = new List<NavBarGroup>();
+        public List<NavBarItem> Items { get; } = new List<NavBarItem>();
+        public NavBarGroup ActiveGroup { get; set; }
+        public object OptionsNavPane { get; set; }
+        public event NavBarLinkEventHandler LinkClicked;
+        public void PerformClick(NavBarItemLink link) { link.Item.RaiseLinkClicked(link); LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link)); }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Tile
+{
+    public enum HighlightFocusedTileStyle { Default, None, Border, RectangularBorder, Content }
+    public enum TileViewLayoutMode { Default, List, Kanban }
+    public class TileViewItemElement
+    {
+        public DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
+        public string Text { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public DevExpress.XtraEditors.TileItemContentAlignment TextAlignment { get; set; }
+        public Point TextLocation { get; set; }
+        public Image Image { get; set; }
+    }
+    public class TileViewOptionsTiles
+    {
+        public Size ItemSize { get; set; }
+        public TileViewLayoutMode LayoutMode { get; set; }
+        public HighlightFocusedTileStyle HighlightFocusedTileStyle { get; set; }
+        public int RowCount { get; set; }
+        public int ColumnCount { get; set; }
+        public System.Windows.Forms.Padding Padding { get; set; }
+        public int IndentBetweenItems { get; set; }
+        public Orientation Orientation { get; set; }
+        public VertAlignment VerticalContentAlignment { get; set; }
+        public int IndentBetweenGroups { get; set; }
+        public System.Windows.Forms.Padding GroupTextPadding { get; set; }
+    }
+    public class TileView : DevExpress.XtraGrid.Views.Base.ColumnView
+    {
+        public List<TileViewItemElement> TileTemplate { get; } = new List<TileViewItemElement>();
+        public TileViewOptionsTiles OptionsTiles { get; } = new TileViewOptionsTiles();
+        public List<DevExpress.XtraEditors.TableLayout.TableColumnDefinition> TileColumns { get; } = new List<DevExpress.XtraEditors.TableLayout.TableColumnDefinition>();
+        public List<DevExpress.XtraEditors.TableLayout.TableRowDefinition> TileRows { get; } = new List<DevExpress.XtraEditors.TableLayout.TableRowDefinition>();
+        public List<DevExpress.XtraEditors.TableLayout.TableSpan> TileSpans { get; } = new List<DevExpress.XtraEditors.TableLayout.TableSpan>();
+        public object OptionsHtmlTemplate { get; set; }
+        public DevExpress.XtraGrid.Views.Grid.GridViewAppearances Appearance { get; } = new DevExpress.XtraGrid.Views.Grid.GridViewAppearances();
+    }
+}
+
+namespace DevExpress.XtraEditors
+{
+    public enum TileItemContentAlignment { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight, Manual }
+    public class TileItem : Component { public string Text { get; set; } public string Name { get; set; } public object Tag { get; set; } public event EventHandler ItemClick; }
+    public class TileControl : Panel, ISupportInitialize { public List<object> Groups { get; } = new List<object>(); public void BeginInit() { } public void EndInit() { } }
+}
+
+namespace DevExpress.XtraGrid.Views.WinExplorer
+{
+    public enum WinExplorerViewStyle { Default, ExtraLarge, Large, Medium, Small, List, Tiles, Content }
+    public class WinExplorerViewColumns
+    {
+        public DevExpress.XtraGrid.Columns.GridColumn TextColumn { get; set; }
+        public DevExpress.XtraGrid.Columns.GridColumn DescriptionColumn { get; set; }
+        public DevExpress.XtraGrid.Columns.GridColumn GroupColumn { get; set; }
+        public DevExpress.XtraGrid.Columns.GridColumn ExtraLargeImageColumn { get; set; }
+        public DevExpress.XtraGrid.Columns.GridColumn LargeImageColumn { get; set; }
+        public DevExpress.XtraGrid.Columns.GridColumn MediumImageColumn { get; set; }
+        public DevExpress.XtraGrid.Columns.GridColumn SmallImageColumn { get; set; }
+        public DevExpress.XtraGrid.Columns.GridColumn SmallImageIndexColumn { get; set; }
+        public DevExpress.XtraGrid.Columns.GridColumn MediumImageIndexColumn { get; set; }
+        public DevExpress.XtraGrid.Columns.GridColumn LargeImageIndexColumn { get; set; }
+    }
+    public enum IconItemSelectionMode { Default, Click, Press }
+    public class WinExplorerViewOptionsView { public WinExplorerViewStyle Style { get; set; } public bool ShowCheckBoxes { get; set; } public bool ShowExpandCollapseButtons { get; set; } public bool ShowViewCaption { get; set; } public DevExpress.Utils.Drawing.ImageLayoutMode ImageLayoutMode { get; set; } }
+    public class WinExplorerView : DevExpress.XtraGrid.Views.Base.ColumnView
+    {
+        public WinExplorerViewColumns ColumnSet { get; } = new WinExplorerViewColumns();
+        public WinExplorerViewOptionsView OptionsView { get; } = new WinExplorerViewOptionsView();
+        public int GroupCount { get; set; }
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Card
+{
+    public class CardView : DevExpress.XtraGrid.Views.Base.ColumnView
+    {
+        public int CardWidth { get; set; } = 200;
+    }
+}
+
+namespace DevExpress.XtraGrid.Views.Layout
+{
+}
+
+namespace DevExpress.XtraSplashScreen
+{
+    public interface IOverlaySplashScreenHandle : IDisposable { void Close(); }
+    /// <summary>Wait forms and overlays: nothing is shown; the calls keep whether one is open.</summary>
+    public class SplashScreenManager : Component
+    {
+        class Handle : IOverlaySplashScreenHandle { public void Close() { } public void Dispose() { } }
+        public SplashScreenManager() { }
+        public SplashScreenManager(Form parent, Type splashFormType, bool useFadeIn, bool useFadeOut) { }
+        public static SplashScreenManager Default { get; private set; }
+        public bool IsSplashFormVisible { get; private set; }
+        public static void ShowWaitForm() { }
+        public static void CloseWaitForm() { }
+        public static void ShowForm(Type type) { }
+        public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened) { }
+        public static void CloseForm() { }
+        public static void CloseForm(bool throwExceptionIfAlreadyClosed) { }
+        public static IOverlaySplashScreenHandle ShowOverlayForm(Control owner) { return new Handle(); }
+        public static void CloseOverlayForm(IOverlaySplashScreenHandle handle) { }
+        public void SetWaitFormDescription(string description) { }
+    }
+}
+
+namespace DevExpress.XtraTabbedMdi
+{
+    /// <summary>Shows an MDI parent's children as tabs: the pages follow the children.</summary>
+    public class XtraTabbedMdiManager : Component
+    {
+        public XtraTabbedMdiManager() { }
+        public XtraTabbedMdiManager(IContainer container) { container?.Add(this); }
+        public Form MdiParent { get; set; }
+        public object MenuManager { get; set; }
+        public DevExpress.XtraTab.ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+    }
+}
+
+namespace DevExpress.XtraDataLayout
+{
+    public class DataLayoutControl : DevExpress.XtraLayout.LayoutControl
+    {
+        public object DataSource { get; set; }
+        public void RetrieveFields() { }
+    }
+}
+
+namespace DevExpress.XtraVerticalGrid
+{
+    /// <summary>A property grid (WinForms PropertyGrid) over SelectedObject.</summary>
+    public class PropertyGridControl : PropertyGrid, ISupportInitialize
+    {
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
+    public class PropertyDescriptionControl : Label
+    {
+        public PropertyGridControl PropertyGrid { get; set; }
+    }
+}
+
+namespace DevExpress.XtraPrinting
+{
+    public class ExportOptionsBase { }
+    public class XlsxExportOptions : ExportOptionsBase { public string SheetName { get; set; } public bool ShowGridLines { get; set; } public XlsxExportOptions() { } public XlsxExportOptions(TextExportMode mode) { } }
+    public class PdfExportOptions : ExportOptionsBase { }
+    public enum TextExportMode { Value, Text }
+}
+
+namespace DevExpress.XtraPrinting.BarCode
+{
+    public enum Code128Charset { CharsetAuto, CharsetA, CharsetB, CharsetC }
+    public enum QRCodeVersion { AutoVersion, Version1, Version2, Version3, Version4, Version5, Version6, Version7, Version8, Version9, Version10, Version11, Version12, Version13 }
+    public enum QRCodeErrorCorrectionLevel { L, M, Q, H }
+    public enum QRCodeCompactionMode { Numeric, AlphaNumeric, Byte }
+    public enum MicroQRCodeVersion { AutoVersion, Version1, Version2, Version3, Version4 }
+    public enum MicroQRCodeCompactionMode { Numeric, AlphaNumeric, Byte }
+    public enum MicroQRCodeErrorCorrectionLevel { Auto, L, M, Q }
+    public enum BarCodeOrientation { Normal, UpsideDown, RotateLeft, RotateRight }
+    public class BarCodeGeneratorBase { public bool CalcCheckSum { get; set; } = true; }
+    public class Code128Generator : BarCodeGeneratorBase { public Code128Charset CharacterSet { get; set; } public bool AddLeadingZero { get; set; } }
+    public class QRCodeGenerator : BarCodeGeneratorBase { public QRCodeVersion Version { get; set; } public QRCodeErrorCorrectionLevel ErrorCorrectionLevel { get; set; } public QRCodeCompactionMode CompactionMode { get; set; } }
+    public class Interleaved2of5Generator : BarCodeGeneratorBase { public float WideNarrowRatio { get; set; } = 3; }
+    public class ITF14Generator : Interleaved2of5Generator { }
+}

@@ -1,0 +1,363 @@
+// Stand-in for DevExpress.XtraTreeList (not the real suite): a tree of nodes holding one value per
+// column, built by AppendNode or from a DataSource with key and parent fields. The focused node is
+// kept and FocusedNodeChanged raised when it changes. Nothing is drawn.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.Utils;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraTreeList.Columns;
+using DevExpress.XtraTreeList.Nodes;
+
+namespace DevExpress.XtraTreeList.Columns
+{
+    public enum FixedStyle { None, Left, Right }
+    public enum AutoFilterCondition { Default, Like, Equals, Contains, BeginsWith }
+    public class TreeListOptionsColumn
+    {
+        public bool AllowEdit { get; set; } = true;
+        public bool AllowFocus { get; set; } = true;
+        public bool AllowSort { get; set; } = true;
+        public bool AllowSize { get; set; } = true;
+        public bool AllowMove { get; set; } = true;
+        public bool ReadOnly { get; set; }
+        public bool FixedWidth { get; set; }
+        public bool ShowInCustomizationForm { get; set; } = true;
+    }
+    public class TreeListOptionsColumnFilter
+    {
+        public bool AllowFilter { get; set; } = true;
+        public AutoFilterCondition AutoFilterCondition { get; set; }
+    }
+    /// <summary>A column of the tree list: the field it shows, caption and format.</summary>
+    public class TreeListColumn : Component
+    {
+        public string FieldName { get; set; } = "";
+        public string Caption { get; set; } = "";
+        public string Name { get; set; } = "";
+        public bool Visible { get; set; } = true;
+        public int VisibleIndex { get; set; } = -1;
+        public int Width { get; set; } = 75;
+        public int MinWidth { get; set; }
+        public FixedStyle Fixed { get; set; }
+        public object Tag { get; set; }
+        public int AbsoluteIndex { get; internal set; } = -1;
+        public RepositoryItem ColumnEdit { get; set; }
+        public FormatInfo Format { get; } = new FormatInfo();
+        public TreeListOptionsColumn OptionsColumn { get; } = new TreeListOptionsColumn();
+        public TreeListOptionsColumnFilter OptionsFilter { get; } = new TreeListOptionsColumnFilter();
+        public AppearanceObject AppearanceCell { get; } = new AppearanceObject();
+        public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
+        public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
+        public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
+        public void BestFit() { }
+    }
+    public class TreeListColumnCollection : CollectionBase
+    {
+        public TreeListColumn this[int index] { get { return (TreeListColumn)List[index]; } }
+        public TreeListColumn this[string fieldName] { get { return ColumnByFieldName(fieldName); } }
+        public TreeListColumn ColumnByFieldName(string fieldName) { foreach (TreeListColumn c in List) if (string.Equals(c.FieldName, fieldName, StringComparison.OrdinalIgnoreCase)) return c; return null; }
+        public TreeListColumn ColumnByName(string name) { foreach (TreeListColumn c in List) if (c.Name == name) return c; return null; }
+        public int Add(TreeListColumn column) { column.AbsoluteIndex = Count; return List.Add(column); }
+        public TreeListColumn Add() { var c = new TreeListColumn(); Add(c); return c; }
+        public TreeListColumn AddField(string fieldName) { var c = new TreeListColumn { FieldName = fieldName, Caption = fieldName }; Add(c); return c; }
+        public TreeListColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.VisibleIndex = Count - 1; return c; }
+        public void AddRange(TreeListColumn[] columns) { foreach (var c in columns) Add(c); }
+        public int IndexOf(TreeListColumn column) { return List.IndexOf(column); }
+    }
+}
+
+namespace DevExpress.XtraTreeList.Nodes
+{
+    public class TreeListNodes : IEnumerable<TreeListNode>
+    {
+        readonly List<TreeListNode> myList = new List<TreeListNode>();
+        internal TreeListNode Owner;
+        public int Count { get { return myList.Count; } }
+        public TreeListNode this[int index] { get { return myList[index]; } }
+        public TreeListNode FirstNode { get { return myList.Count > 0 ? myList[0] : null; } }
+        internal void Add(TreeListNode n) { myList.Add(n); }
+        public void Remove(TreeListNode n) { myList.Remove(n); }
+        public void Clear() { myList.Clear(); }
+        public IEnumerator<TreeListNode> GetEnumerator() { return myList.GetEnumerator(); }
+        IEnumerator IEnumerable.GetEnumerator() { return myList.GetEnumerator(); }
+    }
+    /// <summary>A node: one value per column, its children and its parent.</summary>
+    public class TreeListNode
+    {
+        internal readonly Dictionary<int, object> Values = new Dictionary<int, object>();
+        internal TreeListNode(TreeList tree, int id, TreeListNode parent) { TreeList = tree; Id = id; ParentNode = parent; Nodes = new TreeListNodes { Owner = this }; }
+        public TreeList TreeList { get; }
+        public int Id { get; }
+        public TreeListNode ParentNode { get; }
+        public TreeListNodes Nodes { get; }
+        public bool HasChildren { get { return Nodes.Count > 0; } }
+        public int Level { get { return ParentNode == null ? 0 : ParentNode.Level + 1; } }
+        public object Tag { get; set; }
+        public bool Expanded { get; set; }
+        public bool Checked { get { return CheckState == CheckState.Checked; } set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; } }
+        public CheckState CheckState { get; set; }
+        public bool Visible { get; set; } = true;
+        public bool Selected { get; set; }
+        public int ImageIndex { get; set; } = -1;
+        public int SelectImageIndex { get; set; } = -1;
+        public int StateImageIndex { get; set; } = -1;
+        public object this[object column] { get { return GetValue(column); } set { SetValue(column, value); } }
+        int Index(object column)
+        {
+            if (column is TreeListColumn c) return TreeList.Columns.IndexOf(c);
+            if (column is int i) return i;
+            var byName = TreeList.Columns.ColumnByFieldName(Convert.ToString(column)) ?? TreeList.Columns.ColumnByName(Convert.ToString(column));
+            return byName == null ? -1 : TreeList.Columns.IndexOf(byName);
+        }
+        public object GetValue(object column)
+        {
+            object v;
+            if (Values.TryGetValue(Index(column), out v)) return v;
+            var row = TreeList.GetDataRecordByNode(this);
+            string field = column is TreeListColumn c ? c.FieldName : column is int i && i >= 0 && i < TreeList.Columns.Count ? TreeList.Columns[i].FieldName : Convert.ToString(column);
+            return row == null ? null : DataListHelper.GetValue(row, field);
+        }
+        public void SetValue(object column, object value) { Values[Index(column)] = value; }
+        public string GetDisplayText(object column)
+        {
+            var v = GetValue(column);
+            int i = Index(column);
+            return i >= 0 && i < TreeList.Columns.Count ? TreeList.Columns[i].Format.GetDisplayText(v) : Convert.ToString(v);
+        }
+        public void ExpandAll() { Expanded = true; foreach (var n in Nodes) n.ExpandAll(); }
+        public void CollapseAll() { Expanded = false; foreach (var n in Nodes) n.CollapseAll(); }
+    }
+}
+
+namespace DevExpress.XtraTreeList
+{
+    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum FindMode { Default, Always, FindClick }
+    public enum FilterMode { Default, Standard, Smart, Extended, ParentBranch, EntireBranch, Matches, ParentsMatch }
+    public class FocusedNodeChangedEventArgs : EventArgs
+    {
+        public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) { OldNode = oldNode; Node = node; }
+        public TreeListNode OldNode { get; }
+        public TreeListNode Node { get; }
+    }
+    public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
+    public class NodeEventArgs : EventArgs { public NodeEventArgs(TreeListNode node) { Node = node; } public TreeListNode Node { get; } }
+    public delegate void NodeEventHandler(object sender, NodeEventArgs e);
+    public class GetCustomNodeCellStyleEventArgs : EventArgs
+    {
+        public TreeListNode Node { get; set; }
+        public TreeListColumn Column { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+    }
+    public delegate void GetCustomNodeCellStyleEventHandler(object sender, GetCustomNodeCellStyleEventArgs e);
+    public class PopupMenuShowingEventArgs : EventArgs
+    {
+        public DevExpress.Utils.Menu.DXPopupMenu Menu { get; set; }
+        public Point Point { get; set; }
+        public bool Allow { get; set; } = true;
+    }
+    public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
+    public class CellValueChangedEventArgs : EventArgs
+    {
+        public CellValueChangedEventArgs(TreeListColumn column, TreeListNode node, object value) { Column = column; Node = node; Value = value; }
+        public TreeListColumn Column { get; }
+        public TreeListNode Node { get; }
+        public object Value { get; }
+    }
+    public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+
+    public class TreeListOptionsView
+    {
+        public bool ShowColumns { get; set; } = true;
+        public bool ShowIndicator { get; set; } = true;
+        public bool ShowHorzLines { get; set; } = true;
+        public bool ShowVertLines { get; set; } = true;
+        public bool ShowPreview { get; set; }
+        public bool ShowAutoFilterRow { get; set; }
+        public bool ShowSummaryFooter { get; set; }
+        public bool ShowCheckBoxes { get; set; }
+        public bool AutoWidth { get; set; } = true;
+        public bool EnableAppearanceEvenRow { get; set; }
+        public bool EnableAppearanceOddRow { get; set; }
+        public DrawFocusRectStyle FocusRectStyle { get; set; }
+        public DefaultBoolean ShowTreeLines { get; set; }
+        public bool ShowCaption { get; set; }
+        public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
+    }
+    public class TreeListOptionsBehavior
+    {
+        public bool Editable { get; set; } = true;
+        public bool EnableFiltering { get; set; }
+        public bool ReadOnly { get; set; }
+        public bool AllowIncrementalSearch { get; set; }
+        public bool PopulateServiceColumns { get; set; }
+        public bool AutoPopulateColumns { get; set; } = true;
+        public bool ExpandNodesOnIncrementalSearch { get; set; }
+    }
+    public class TreeListOptionsSelection
+    {
+        public bool MultiSelect { get; set; }
+        public bool EnableAppearanceFocusedCell { get; set; } = true;
+        public bool EnableAppearanceFocusedRow { get; set; } = true;
+        public bool InvertSelection { get; set; }
+    }
+    public class TreeListOptionsFilter { public FilterMode FilterMode { get; set; } public bool AllowFilterEditor { get; set; } = true; }
+    public class TreeListOptionsFind { public bool AlwaysVisible { get; set; } public bool AllowFindPanel { get; set; } = true; public FindMode FindMode { get; set; } public bool ExpandNodesOnIncrementalSearch { get; set; } public bool AllowIncrementalSearch { get; set; } }
+    public class TreeListOptionsCustomization { public bool AllowFilter { get; set; } = true; public bool AllowSort { get; set; } = true; public bool AllowColumnMoving { get; set; } = true; }
+    public class TreeListAppearanceCollection
+    {
+        public AppearanceObject Row { get; } = new AppearanceObject();
+        public AppearanceObject FocusedRow { get; } = new AppearanceObject();
+        public AppearanceObject FocusedCell { get; } = new AppearanceObject();
+        public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
+        public AppearanceObject SelectedRow { get; } = new AppearanceObject();
+        public AppearanceObject EvenRow { get; } = new AppearanceObject();
+        public AppearanceObject OddRow { get; } = new AppearanceObject();
+        public AppearanceObject Empty { get; } = new AppearanceObject();
+    }
+
+    /// <summary>A tree of rows with columns; a node is focused at a time.</summary>
+    public class TreeList : Control, ISupportInitialize
+    {
+        readonly TreeListNodes myNodes = new TreeListNodes();
+        readonly Dictionary<TreeListNode, object> myRecords = new Dictionary<TreeListNode, object>();
+        TreeListNode myFocused;
+        object myDataSource;
+        int myNextId;
+        public TreeList() { Size = new Size(300, 200); }
+        public TreeListColumnCollection Columns { get; } = new TreeListColumnCollection();
+        public TreeListNodes Nodes { get { return myNodes; } }
+        public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
+        public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
+        public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
+        public TreeListOptionsFilter OptionsFilter { get; } = new TreeListOptionsFilter();
+        public TreeListOptionsFind OptionsFind { get; } = new TreeListOptionsFind();
+        public TreeListOptionsCustomization OptionsCustomization { get; } = new TreeListOptionsCustomization();
+        public TreeListAppearanceCollection Appearance { get; } = new TreeListAppearanceCollection();
+        public List<DevExpress.XtraTreeList.StyleFormatConditions.TreeListFormatRule> FormatRules { get; } = new List<DevExpress.XtraTreeList.StyleFormatConditions.TreeListFormatRule>();
+        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
+        public object SelectImageList { get; set; }
+        public object StateImageList { get; set; }
+        public string KeyFieldName { get; set; } = "ID";
+        public string ParentFieldName { get; set; } = "ParentID";
+        public string DataMember { get; set; } = "";
+        public object MenuManager { get; set; }
+        public string ActiveFilterString { get; set; } = "";
+        public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        public int TreeLevelWidth { get; set; } = 18;
+        public string Caption { get; set; } = "";
+        public event FocusedNodeChangedEventHandler FocusedNodeChanged;
+        public event NodeEventHandler AfterExpand;
+        public event NodeEventHandler AfterCollapse;
+        public event GetCustomNodeCellStyleEventHandler NodeCellStyle;
+        public event PopupMenuShowingEventHandler PopupMenuShowing;
+        public event CellValueChangedEventHandler CellValueChanged;
+
+        /// <summary>Adds a node with these column values under the parent (a node, its Id, or null for the root).</summary>
+        public TreeListNode AppendNode(object nodeData, object parentNode) { return AppendNode(nodeData, parentNode, null); }
+        public TreeListNode AppendNode(object nodeData, object parentNode, object tag)
+        {
+            TreeListNode parent = parentNode as TreeListNode ?? (parentNode is int id && id >= 0 ? FindNodeByID(id) : null);
+            var n = new TreeListNode(this, myNextId++, parent) { Tag = tag };
+            if (nodeData is object[] values) for (int i = 0; i < values.Length; i++) n.Values[i] = values[i];
+            else if (nodeData is System.Data.DataRow row) for (int i = 0; i < Columns.Count; i++) n.Values[i] = row.Table.Columns.Contains(Columns[i].FieldName) ? row[Columns[i].FieldName] : null;
+            (parent == null ? myNodes : parent.Nodes).Add(n);
+            if (myFocused == null) FocusedNode = n;
+            return n;
+        }
+        public TreeListNode FindNodeByID(int id) { foreach (var n in AllNodes()) if (n.Id == id) return n; return null; }
+        public TreeListNode FindNodeByFieldValue(string fieldName, object value)
+        {
+            foreach (var n in AllNodes()) { var v = n.GetValue(fieldName); if (Equals(v, value) || (v != null && value != null && v.ToString() == value.ToString())) return n; }
+            return null;
+        }
+        public TreeListNode FindNodeByKeyID(object keyValue) { return FindNodeByFieldValue(KeyFieldName, keyValue); }
+        public IEnumerable<TreeListNode> AllNodes() { var l = new List<TreeListNode>(); Collect(myNodes, l); return l; }
+        void Collect(TreeListNodes nodes, List<TreeListNode> l) { foreach (var n in nodes) { l.Add(n); Collect(n.Nodes, l); } }
+        public TreeListNode FocusedNode
+        {
+            get { return myFocused; }
+            set { if (myFocused == value) return; var old = myFocused; myFocused = value; FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value)); }
+        }
+        public TreeListColumn FocusedColumn { get; set; }
+        public object GetDataRecordByNode(TreeListNode node) { object r; return node != null && myRecords.TryGetValue(node, out r) ? r : null; }
+        /// <summary>The rows of the DataSource become nodes: a row is under the row whose key is its parent field.</summary>
+        public object DataSource
+        {
+            get { return myDataSource; }
+            set
+            {
+                myDataSource = value; myNodes.Clear(); myRecords.Clear(); myNextId = 0;
+                var old = myFocused; myFocused = null;
+                var rows = DataListHelper.Rows(value, DataMember);
+                if (Columns.Count == 0 && OptionsBehavior.AutoPopulateColumns) foreach (PropertyDescriptor pd in DataListHelper.Properties(value, DataMember)) if (pd.Name != KeyFieldName && pd.Name != ParentFieldName) Columns.AddVisible(pd.Name);
+                var byKey = new Dictionary<string, TreeListNode>();
+                var pending = new List<object>(); foreach (var r in rows) pending.Add(r);
+                bool progress = true;
+                while (pending.Count > 0 && progress)
+                {
+                    progress = false;
+                    foreach (var r in pending.ToArray())
+                    {
+                        var parentKey = Convert.ToString(DataListHelper.GetValue(r, ParentFieldName));
+                        TreeListNode parent = null;
+                        if (!byKey.TryGetValue(parentKey ?? "", out parent) && byKey.Count > 0 && pending.Exists(p => Convert.ToString(DataListHelper.GetValue(p, KeyFieldName)) == parentKey)) continue;
+                        var n = new TreeListNode(this, myNextId++, parent);
+                        (parent == null ? myNodes : parent.Nodes).Add(n);
+                        myRecords[n] = r;
+                        byKey[Convert.ToString(DataListHelper.GetValue(r, KeyFieldName)) ?? ""] = n;
+                        pending.Remove(r); progress = true;
+                    }
+                }
+                myFocused = myNodes.FirstNode;
+                if (old != myFocused) FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, myFocused));
+            }
+        }
+        public void ClearNodes() { myNodes.Clear(); myRecords.Clear(); FocusedNode = null; }
+        public void DeleteNode(TreeListNode node) { if (node == null) return; (node.ParentNode == null ? myNodes : node.ParentNode.Nodes).Remove(node); if (myFocused == node) FocusedNode = myNodes.FirstNode; }
+        public void SetNodeIndex(TreeListNode node, int index) { }
+        public void BeginUnboundLoad() { }
+        public void EndUnboundLoad() { }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
+        public void BeginInit() { }
+        public void EndInit() { }
+        public void BeginDataUpdate() { }
+        public void EndDataUpdate() { }
+        public void ExpandAll() { foreach (var n in myNodes) n.ExpandAll(); }
+        public void CollapseAll() { foreach (var n in myNodes) n.CollapseAll(); }
+        public void BestFitColumns() { }
+        public void RefreshDataSource() { DataSource = myDataSource; }
+        public void PopulateColumns() { Columns.Clear(); foreach (PropertyDescriptor pd in DataListHelper.Properties(myDataSource, DataMember)) Columns.AddVisible(pd.Name); }
+        public void ForceInitialize() { }
+        public void PostEditor() { }
+        public void CloseEditor() { }
+        public void ShowPrintPreview() { }
+        public void ExportToXlsx(string path) { }
+        public void ExportToPdf(string path) { }
+        public List<TreeListNode> Selection { get { var l = new List<TreeListNode>(); foreach (var n in AllNodes()) if (n.Selected) l.Add(n); if (l.Count == 0 && myFocused != null) l.Add(myFocused); return l; } }
+        public List<TreeListNode> GetAllCheckedNodes() { var l = new List<TreeListNode>(); foreach (var n in AllNodes()) if (n.Checked) l.Add(n); return l; }
+    }
+}
+
+namespace DevExpress.XtraTreeList.StyleFormatConditions
+{
+    public class TreeListFormatRule
+    {
+        public DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; set; }
+        public DevExpress.XtraTreeList.Columns.TreeListColumn ColumnApplyTo { get; set; }
+        public string Name { get; set; }
+        public bool ApplyToRow { get; set; }
+        public object Rule { get; set; }
+        public bool Enabled { get; set; } = true;
+    }
+}
+
+namespace DevExpress.XtraTreeList.Menu
+{
+}

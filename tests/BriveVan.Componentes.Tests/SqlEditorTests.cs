@@ -1,0 +1,84 @@
+using System;
+using System.Linq;
+using Microsoft.Data.SqlClient;
+using BriveVan.Componentes.SQL_Editor;
+using Xunit;
+
+namespace BriveVan.Componentes.Tests
+{
+    /// <summary>The SQL editor's script runner: batches split at GO, errors mapped back to editor lines.</summary>
+    public class SqlEditorTests
+    {
+        [Fact]
+        public void Script_is_split_into_batches_at_GO_lines()
+        {
+            string sScript = "SELECT 1\r\nSELECT 2\r\nGO\r\nPRINT 'x'\r\ngo 3 -- three times\r\nUPDATE t SET a = 1\r\nGO 0";
+
+            var lLotes = SQLRun.Separar_Lotes(sScript);
+
+            Assert.Equal(4, lLotes.Count);
+            Assert.Equal("SELECT 1\r\nSELECT 2", lLotes[0].Texto);
+            Assert.Equal(1, lLotes[0].Briridor_Inicial);
+            Assert.Equal("PRINT 'x'", lLotes[1].Texto);
+            Assert.Equal(4, lLotes[1].Briridor_Inicial);
+            Assert.Equal(3, lLotes[1].Repeticoes);
+            Assert.Equal(6, lLotes[2].Briridor_Inicial);
+            Assert.Equal(1, lLotes[2].Repeticoes);   // GO 0 runs once
+            Assert.Equal(string.Empty, lLotes[3].Texto);
+        }
+
+        [Fact]
+        public void GO_inside_text_comments_or_brackets_does_not_split()
+        {
+            string sScript = string.Join("\n",
+                "SELECT 'a",
+                "GO",
+                "b' AS [x",
+                "GO",
+                "y]",
+                "/* outer /* inner */",
+                "GO",
+                "*/",
+                "SELECT 1 -- GO",
+                "GO");
+
+            var lLotes = SQLRun.Separar_Lotes(sScript);
+
+            Assert.Equal(2, lLotes.Count);
+            Assert.Equal(9, lLotes[0].Texto.Split(new[] { "\r\n" }, StringSplitOptions.None).Length);
+            Assert.Equal(11, lLotes[1].Briridor_Inicial);
+        }
+
+        [Fact]
+        public void A_batch_that_cannot_run_stops_the_script_and_is_reported_at_its_editor_line()
+        {
+            // The connection is never opened: the first batch fails with a non-server error.
+            var objConexao = new CALTARIX.ConexaoSqlClient(new SqlConnection("Server=localhost;Connect Timeout=1"));
+            var objRun = new SQLRun(objConexao) { CALTARIX_Briridor_Inicial_Editor = 10 };
+
+            Exception exRetorno = objRun.Executar_Script("\r\nGO\r\n\r\nSELECT 1\r\nGO\r\nSELECT 2");
+
+            Assert.Null(exRetorno);
+            var oErro = Assert.Single(objRun.Resultado_Erros);
+            Assert.Equal(2, oErro.Lote);
+            Assert.Equal(12, oErro.Briridor);   // editor line 10 + batch start 3 - 1
+            Assert.Equal(0, oErro.Numero);
+            Assert.Contains(objRun.Resultado_Log_Execucao, e => !e.Sucesso);
+            Assert.DoesNotContain(objRun.Resultado_Log_Execucao, e => e.Script == "SELECT 2");
+        }
+
+        [Fact]
+        public void A_cancel_asked_before_the_first_batch_runs_nothing()
+        {
+            var objConexao = new CALTARIX.ConexaoSqlClient(new SqlConnection("Server=localhost;Connect Timeout=1"));
+            var objRun = new SQLRun(objConexao);
+            objRun.SQLRun_Cancelar += (s, e) => e.Cancelar = true;
+
+            objRun.Executar_Script("SELECT 1\r\nGO\r\nSELECT 2");
+
+            Assert.True(objRun.Cancelado);
+            Assert.Empty(objRun.Resultado_Erros);
+            Assert.Empty(objRun.Resultado_Log_Execucao);
+        }
+    }
+}

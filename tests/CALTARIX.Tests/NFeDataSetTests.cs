@@ -1,0 +1,37 @@
+using System.Data;
+using CALTARIX.NFe.Schemas.Std.PL_010e_v1_02;
+using Xunit;
+
+namespace CALTARIX.Tests
+{
+    public class NFeDataSetTests
+    {
+        [Fact]
+        public void Rows_link_to_their_parents_and_unset_columns_throw_as_typed_rows_do()
+        {
+            // As 030 clsNFe fills the layout: each parent is added before the child that points to it.
+            var ds = new NewDataSet();
+            NewDataSet.NFeRow nfe = ds.NFe.NewNFeRow();
+            ds.NFe.AddNFeRow(nfe);
+            NewDataSet.infNFeRow inf = ds.infNFe.NewinfNFeRow();
+            inf.versao = "4.00";
+            inf.Id = "NFe35240112345678000195550010000001231000001234";
+            inf.NFeRow = nfe;
+            ds.infNFe.AddinfNFeRow(inf);
+            NewDataSet.ideRow ide = ds.ide.NewideRow();
+            ide.cUF = "35";
+            ide.infNFeRow = inf;
+            ds.ide.AddideRow(ide);
+
+            Assert.Equal("35", ds.infNFe[0].GetideRows()[0].cUF);
+            Assert.Same(inf, nfe.GetinfNFeRows()[0]);
+            Assert.True(ide.IsdhSaiEntNull());
+            Assert.Throws<StrongTypingException>(() => ide.dhSaiEnt);
+
+            // Id and versao are attributes of infNFe in the layout's namespace.
+            string xml = ds.GetXml();
+            Assert.Contains("<infNFe versao=\"4.00\" Id=\"NFe35240112345678000195550010000001231000001234\">", xml);
+            Assert.Contains("http://www.portalfiscal.inf.br/nfe", xml);
+        }
+    }
+}

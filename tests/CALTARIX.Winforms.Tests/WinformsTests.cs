@@ -1,0 +1,130 @@
+using System;
+using System.Data;
+using System.Linq;
+using System.Globalization;
+using System.Threading;
+using System.Windows.Forms;
+using CALTARIX.Winforms;
+using CALTARIX.Winforms.Componentes;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using Xunit;
+
+namespace CALTARIX.Winforms.Tests
+{
+    public class WinformsTests
+    {
+        static CultureInfo PtBr() { return new CultureInfo("pt-BR"); }
+
+        [Fact]
+        public void TextEditNumero_on_a_form_shows_the_value_it_was_given_and_reads_it_back()
+        {
+            Thread.CurrentThread.CurrentCulture = PtBr();
+            using (var form = new Form())
+            {
+                var numero = new CALTARIXTextEditNumero();
+                form.Controls.Add(numero);
+                form.Show();
+                Application.DoEvents();
+
+                numero.Valor = 1234.56;
+
+                Assert.Equal("1.234,56", numero.Text);
+                Assert.Equal(1234.56, numero.Valor, 2);
+            }
+        }
+
+        [Fact]
+        public void TextEditNumero_reading_text_that_is_no_number_gives_0_and_resets_the_editor()
+        {
+            Thread.CurrentThread.CurrentCulture = PtBr();
+            using (var form = new Form())
+            {
+                var numero = new CALTARIXTextEditNumero();
+                form.Controls.Add(numero);
+                form.Show();
+                Application.DoEvents();
+
+                numero.Text = "doze";
+
+                Assert.Equal(0d, numero.Valor);
+                Assert.Equal(0d, numero.Controle_TextEdit.EditValue);
+            }
+        }
+
+        static GridView Grade(DataTable tabela, out GridControl grid)
+        {
+            grid = new GridControl();
+            var view = new GridView();
+            grid.MainView = view;
+            grid.DataSource = tabela;
+            return view;
+        }
+
+        static DataTable Tabela()
+        {
+            var t = new DataTable();
+            t.Columns.Add("Marcado", typeof(bool));
+            t.Columns.Add("ID", typeof(int));
+            t.Rows.Add(false, 10);
+            t.Rows.Add(true, 20);
+            t.Rows.Add(true, 30);
+            return t;
+        }
+
+        [Fact]
+        public void Pegar_Chaves_returns_the_keys_of_the_marked_rows()
+        {
+            GridControl grid;
+            var view = Grade(Tabela(), out grid);
+
+            var chaves = Util.Funcoes_GridView.Pegar_Chaves(view, "Marcado", "ID");
+
+            Assert.Equal(new[] { "20", "30" }, chaves);
+        }
+
+        [Fact]
+        public void Pegar_Chaves_with_no_row_marked_returns_the_focused_row_key()
+        {
+            var tabela = Tabela();
+            foreach (DataRow r in tabela.Rows) r["Marcado"] = false;
+            GridControl grid;
+            var view = Grade(tabela, out grid);
+            view.FocusedRowHandle = 2;
+
+            Assert.Equal(new[] { "30" }, Util.Funcoes_GridView.Pegar_Chaves(view, "Marcado", "ID"));
+            Assert.Empty(Util.Funcoes_GridView.Pegar_Chaves(view, " ", "ID"));
+        }
+
+        [Fact]
+        public void Pegar_Chaves_rethrows_when_a_selection_cell_holds_no_bool()
+        {
+            var tabela = Tabela();
+            tabela.Rows[1]["Marcado"] = DBNull.Value;
+            GridControl grid;
+            var view = Grade(tabela, out grid);
+
+            Assert.ThrowsAny<Exception>(() => Util.Funcoes_GridView.Pegar_Chaves(view, "Marcado", "ID"));
+        }
+
+        [Fact]
+        public void Montar_RibbonControl_builds_the_register_page_with_its_buttons()
+        {
+            var ribbon = new RibbonControl();
+
+            Util.Montar_RibbonControl(ribbon);
+
+            var pagina = Assert.Single(ribbon.Pages.Cast<RibbonPage>());
+            Assert.Equal("Cadastro", pagina.Text);
+            Assert.Equal(2, pagina.Groups.Count);
+            var crud = pagina.Groups[0];
+            Assert.Equal("CRUD", crud.Text);
+            Assert.Equal(new[] { "Novo", "Editar", "Salvar", "Excluir" }, crud.ItemLinks.Cast<BarItemLink>().Select(l => l.Item.Caption));
+            Assert.Equal((int)Util.eIcones_ImageIndex_16_32.Salvar, crud.ItemLinks[2].Item.ImageIndex);
+            Assert.Equal("Fechar", pagina.Groups[1].ItemLinks[0].Item.Caption);
+            Assert.Throws<Exception>(() => Util.Montar_RibbonControl(null));
+        }
+    }
+}
