@@ -1184,7 +1184,7 @@ namespace BriveVan.Componentes
                 return;
             }
 
-            if (GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma exclusão do layout?") == GlobalUtil.Mensagem.WindowsDialogResult.Nao)
+            if (GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma exclusão do layout?") == GlobalUtil.Mensagem.WindowsDialogResult.No)
             {
                 return;
             }

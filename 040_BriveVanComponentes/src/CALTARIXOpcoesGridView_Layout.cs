@@ -1,5 +1,5 @@
 using BriveVan.Componentes.Idiomas;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using System;
 
 namespace BriveVan.Componentes {

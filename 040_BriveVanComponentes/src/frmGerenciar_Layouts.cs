@@ -356,7 +356,7 @@ namespace BriveVan.Componentes
             CALTARIXOpcoesGridView_Layout oLayout = this.Layout_Proprio_Focado();
             if (oLayout == null) return;
 
-            if (GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao(string.Format(Idioma.frmGerenciar_Layouts_Salvar_Confirmar, oLayout.Nome)) == GlobalUtil.Mensagem.WindowsDialogResult.Nao) return;
+            if (GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao(string.Format(Idioma.frmGerenciar_Layouts_Salvar_Confirmar, oLayout.Nome)) == GlobalUtil.Mensagem.WindowsDialogResult.No) return;
 
             // The current grid state is captured only after confirmation, and it replaces the
             // stored content of the focused layout.
@@ -439,7 +439,7 @@ namespace BriveVan.Componentes
             CALTARIXOpcoesGridView_Layout oLayout = this.Layout_Proprio_Focado();
             if (oLayout == null) return;
 
-            if (GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao(string.Format(Idioma.frmGerenciar_Layouts_Excluir_Confirmar, oLayout.Nome)) == GlobalUtil.Mensagem.WindowsDialogResult.Nao) return;
+            if (GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao(string.Format(Idioma.frmGerenciar_Layouts_Excluir_Confirmar, oLayout.Nome)) == GlobalUtil.Mensagem.WindowsDialogResult.No) return;
 
             ConexaoSqlClient oSQL = null;
             try

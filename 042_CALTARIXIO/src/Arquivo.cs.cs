@@ -7,7 +7,9 @@ namespace CALTARIX.IO
             Unidade,
             Caminho_Sem_Unidade,
             Caminho_Com_Unidade,
-            Arquivo
+            Arquivo,
+            // Names the callers give these values (035: the folder and the file handed to Repositorio.Download_Arquivo).
+            CaminhoCompleto = Caminho_Com_Unidade, Parte2_Pasta_ID = Caminho_Com_Unidade, ArquivoEExtensao = Arquivo, Parte3_Arquivo_Nome_Com_Extensao = Arquivo
         }
 
         public static string Pegar_Parte(string sArquivo_Com_Caminho_Completo, eParte Parte)

@@ -19,7 +19,6 @@ namespace Chilkat
         public string LastErrorText { get; protected set; } = "";
         public bool LastMethodSuccess { get; protected set; }
         public bool VerboseLogging { get; set; }
-        public string DebugLogFilePath { get; set; }
         protected bool Ok() { LastErrorText = ""; LastMethodSuccess = true; return true; }
         protected bool Fail(string text) { LastErrorText = text; LastMethodSuccess = false; return false; }
         protected bool Fail(Exception ex) { return Fail(ex.GetType().Name + ": " + ex.Message); }
@@ -35,8 +34,6 @@ namespace Chilkat
             UnlockStatus = 0;
             return Fail("UnlockBundle: this build has no Chilkat licence; the component is not unlocked.");
         }
-        public int DefaultUtf8 { get; set; }
-        public int MaxThreads { get; set; } = 100;
     }
 
     internal static class Encodings
@@ -72,13 +69,10 @@ namespace Chilkat
     public class BinData : ChilkatObject
     {
         internal byte[] Data = new byte[0];
-        public int NumBytes { get { return Data.Length; } }
         public bool LoadFile(string path) { try { Data = File.ReadAllBytes(path); return Ok(); } catch (Exception ex) { return Fail(ex); } }
         public bool WriteFile(string path) { try { File.WriteAllBytes(path, Data); return Ok(); } catch (Exception ex) { return Fail(ex); } }
         public bool AppendEncoded(string encData, string encoding) { try { Data = Data.Concat(Encodings.Decode(encData, encoding)).ToArray(); return Ok(); } catch (Exception ex) { return Fail(ex); } }
-        public bool AppendBinary(byte[] data) { Data = Data.Concat(data).ToArray(); return Ok(); }
         public string GetEncoded(string encoding) { return Encodings.Encode(Data, encoding); }
-        public byte[] GetBinary() { return (byte[])Data.Clone(); }
         public bool Clear() { Data = new byte[0]; return Ok(); }
     }
 
@@ -134,7 +128,6 @@ namespace Chilkat
         public bool Append(string value) { mySb.Append(value); return Ok(); }
         public bool AppendLine(string value, bool crlf) { mySb.Append(value).Append(crlf ? "\r\n" : "\n"); return Ok(); }
         public bool AppendInt(int value) { mySb.Append(value); return Ok(); }
-        public string GetAsString() { return mySb.ToString(); }
         public void Clear() { mySb.Clear(); }
         public bool LoadFile(string path, string charset) { try { mySb.Clear().Append(File.ReadAllText(path)); return Ok(); } catch (Exception ex) { return Fail(ex); } }
         public bool WriteFile(string path, string charset, bool emitBom) { try { File.WriteAllText(path, mySb.ToString()); return Ok(); } catch (Exception ex) { return Fail(ex); } }
@@ -153,8 +146,6 @@ namespace Chilkat
     {
         internal DateTime Value;
         public long GetAsDateTimeTicks(bool bLocal) { return (bLocal ? Value.ToLocalTime() : Value.ToUniversalTime()).Ticks; }
-        public DateTime GetAsDateTime(bool bLocal) { return bLocal ? Value.ToLocalTime() : Value.ToUniversalTime(); }
-        public bool SetFromCurrentSystemTime() { Value = DateTime.UtcNow; return Ok(); }
     }
 
     /// <summary>A JSON object; paths are dotted names with [i] array indexes ("a.b[0].c").</summary>
@@ -162,29 +153,23 @@ namespace Chilkat
     {
         internal JObject Obj = new JObject();
         public bool EmitCompact { get; set; } = true;
-        public bool EmitCrLf { get; set; } = true;
         public int Size { get { return Obj.Count; } }
         internal static JsonObject Wrap(JObject o) { return o == null ? null : new JsonObject { Obj = o }; }
         public bool Load(string json) { try { Obj = JObject.Parse(json); return Ok(); } catch (Exception ex) { return Fail(ex); } }
         public bool LoadSb(StringBuilder sb) { return Load(sb.ToString()); }
         public bool LoadFile(string path) { try { return Load(File.ReadAllText(path)); } catch (Exception ex) { return Fail(ex); } }
         public string Emit() { return Obj.ToString(EmitCompact ? Formatting.None : Formatting.Indented); }
-        public bool EmitSb(StringBuilder sb) { return sb.Append(Emit()); }
         JToken Token(string path) { return Obj.SelectToken(path); }
         public bool HasMember(string path) { return Token(path) != null; }
         public string StringOf(string path) { var t = Token(path); LastMethodSuccess = t != null; return t == null ? null : (t.Type == JTokenType.String ? (string)t : t.ToString(Formatting.None)); }
         public int IntOf(string path) { var t = Token(path); LastMethodSuccess = t != null; try { return t == null ? 0 : (int)t; } catch (Exception) { return 0; } }
         public bool BoolOf(string path) { var t = Token(path); LastMethodSuccess = t != null; try { return t != null && (bool)t; } catch (Exception) { return false; } }
         public JsonObject ObjectOf(string path) { return Wrap(Token(path) as JObject); }
-        public JsonArray ArrayOf(string path) { var a = Token(path) as JArray; return a == null ? null : new JsonArray { Arr = a }; }
         public bool UpdateString(string path, string value) { return Update(path, value == null ? JValue.CreateNull() : new JValue(value)); }
         public bool UpdateInt(string path, int value) { return Update(path, new JValue(value)); }
         public bool UpdateBool(string path, bool value) { return Update(path, new JValue(value)); }
         public bool AppendString(string name, string value) { Obj[name] = value; return Ok(); }
         public bool AppendInt(string name, int value) { Obj[name] = value; return Ok(); }
-        public bool AppendBool(string name, bool value) { Obj[name] = value; return Ok(); }
-        public JsonObject AppendObject(string name) { var o = new JObject(); Obj[name] = o; return Wrap(o); }
-        public JsonArray AppendArray(string name) { var a = new JArray(); Obj[name] = a; return new JsonArray { Arr = a }; }
         /// <summary>Sets the value at the path, making the objects and array slots on the way.</summary>
         bool Update(string path, JToken value)
         {
@@ -226,9 +211,6 @@ namespace Chilkat
         public string Emit() { return Arr.ToString(EmitCompact ? Formatting.None : Formatting.Indented); }
         public JsonObject ObjectAt(int index) { return index >= 0 && index < Arr.Count ? JsonObject.Wrap(Arr[index] as JObject) : null; }
         public string StringAt(int index) { return index >= 0 && index < Arr.Count ? (string)Arr[index] : null; }
-        public int IntAt(int index) { return index >= 0 && index < Arr.Count ? (int)Arr[index] : 0; }
-        public bool AddStringAt(int index, string value) { if (index < 0) Arr.Add(value); else Arr.Insert(index, value); return Ok(); }
-        public bool AddObjectAt(int index) { if (index < 0) Arr.Add(new JObject()); else Arr.Insert(index, new JObject()); return Ok(); }
     }
 
     /// <summary>JSON Web Token: reads the payload part of a token.</summary>
@@ -256,7 +238,6 @@ namespace Chilkat
         public string Content { get { return myElement.InnerText; } set { myElement.InnerText = value; } }
         public int NumChildren { get { return myElement.ChildNodes.OfType<System.Xml.XmlElement>().Count(); } }
         public bool LoadXml(string xml) { try { var d = new System.Xml.XmlDocument(); d.LoadXml(xml); myElement = d.DocumentElement; return Ok(); } catch (Exception ex) { return Fail(ex); } }
-        public bool LoadXmlFile(string path) { try { return LoadXml(File.ReadAllText(path)); } catch (Exception ex) { return Fail(ex); } }
         public string GetXml() { return myElement.OuterXml; }
         public bool TagEquals(string tag) { return myElement.Name == tag || myElement.LocalName == tag; }
         public Xml GetChild(int index) { var c = myElement.ChildNodes.OfType<System.Xml.XmlElement>().ElementAtOrDefault(index); LastMethodSuccess = c != null; return c == null ? null : new Xml(c); }
@@ -270,7 +251,6 @@ namespace Chilkat
         public string GetChildContent(string tag) { var c = Find(tag); LastMethodSuccess = c != null; return c?.InnerText; }
         public int GetChildIntValue(string tag) { int v; return int.TryParse(GetChildContent(tag), out v) ? v : 0; }
         public int GetAttrValueInt(string name) { int v; return int.TryParse(myElement.GetAttribute(name), out v) ? v : 0; }
-        public string GetAttrValue(string name) { return myElement.HasAttribute(name) ? myElement.GetAttribute(name) : null; }
     }
 
     /// <summary>Symmetric encryption (AES, 3DES), random bytes and signing, with .NET cryptography.</summary>
@@ -281,7 +261,6 @@ namespace Chilkat
         public string CryptAlgorithm { get; set; } = "aes";
         public string CipherMode { get; set; } = "cbc";
         public int KeyLength { get; set; } = 128;
-        public int PaddingScheme { get; set; }
         public string EncodingMode { get; set; } = "base64";
         public string Charset { get; set; } = "utf-8";
         public string HashAlgorithm { get; set; } = "sha1";
@@ -367,7 +346,6 @@ namespace Chilkat
             try { Certificate = new X509Certificate2(path, password, X509KeyStorageFlags.Exportable); return Ok(); }
             catch (Exception ex) { return Fail(ex); }
         }
-        public bool LoadFromFile(string path) { try { Certificate = new X509Certificate2(path); return Ok(); } catch (Exception ex) { return Fail(ex); } }
         static string Cn(string dn) { foreach (var p in (dn ?? "").Split(',')) { var t = p.Trim(); if (t.StartsWith("CN=")) return t.Substring(3); } return ""; }
         public string SubjectCN { get { return Cn(Certificate?.Subject); } }
         public string SubjectDN { get { return Certificate?.Subject ?? ""; } }
@@ -379,7 +357,6 @@ namespace Chilkat
         public string SerialNumber { get { return Certificate?.SerialNumber ?? ""; } }
         public bool HasPrivateKey() { return Certificate != null && Certificate.HasPrivateKey; }
         public CkDateTime GetValidToDt() { return new CkDateTime { Value = Certificate?.NotAfter.ToUniversalTime() ?? DateTime.MinValue }; }
-        public CkDateTime GetValidFromDt() { return new CkDateTime { Value = Certificate?.NotBefore.ToUniversalTime() ?? DateTime.MinValue }; }
         public string ExportCertPem()
         {
             if (Certificate == null) return null;

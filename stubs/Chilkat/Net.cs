@@ -22,7 +22,6 @@ namespace Chilkat
     public class HttpRequest : ChilkatObject
     {
         internal readonly List<KeyValuePair<string, string>> Params = new List<KeyValuePair<string, string>>();
-        public string HttpVerb { get; set; } = "POST";
         public void AddParam(string name, string value) { Params.Add(new KeyValuePair<string, string>(name, value)); }
         public void AddHeader(string name, string value) { Headers[name] = value; }
         internal readonly Dictionary<string, string> Headers = new Dictionary<string, string>();
@@ -64,7 +63,6 @@ namespace Chilkat
         public string AuthToken { get; set; }
         public string Accept { get; set; }
         public int ConnectTimeout { get; set; }
-        public int ReadTimeout { get; set; }
         public string AwsAccessKey { get; set; }
         public string AwsSecretKey { get; set; }
         public string AwsRegion { get; set; }

@@ -33,7 +33,6 @@ namespace CrystalDecisions.Shared
     {
         public ConnectionInfo ConnectionInfo { get; set; } = new ConnectionInfo();
         public string TableName { get; set; }
-        public string ReportName { get; set; }
     }
     public class ExportDestinationOptions { }
     public class DiskFileDestinationOptions : ExportDestinationOptions { public string DiskFileName { get; set; } }
@@ -42,7 +41,6 @@ namespace CrystalDecisions.Shared
         public ExportDestinationType ExportDestinationType { get; set; }
         public ExportFormatType ExportFormatType { get; set; }
         public object DestinationOptions { get; set; }
-        public object FormatOptions { get; set; }
     }
     public class ParameterValue { }
     public class ParameterDiscreteValue : ParameterValue { public object Value { get; set; } }
@@ -53,9 +51,7 @@ namespace CrystalDecisions.Shared
     public class ParameterField
     {
         public string Name { get; set; }
-        public string ParameterFieldName { get { return Name; } set { Name = value; } }
         public ParameterValues CurrentValues { get; } = new ParameterValues();
-        public ParameterValues DefaultValues { get; } = new ParameterValues();
     }
     /// <summary>The report's parameters by name; a name not yet seen is added when first read.</summary>
     public class ParameterFields : List<ParameterField>
@@ -95,7 +91,6 @@ namespace CrystalDecisions.CrystalReports.Engine
     public class FormulaFieldDefinition
     {
         public string Name { get; set; }
-        public string FormulaName { get { return "{@" + Name + "}"; } }
         public string Text { get; set; }
     }
     public class FormulaFieldDefinitions : List<FormulaFieldDefinition>
@@ -143,8 +138,6 @@ namespace CrystalDecisions.CrystalReports.Engine
             if (!File.Exists(filename)) throw new LoadSaveReportException("Load report failed: " + filename);
             FileName = filename; Name = Path.GetFileNameWithoutExtension(filename); IsLoaded = true;
         }
-        public void SetDataSource(object dataSource) { DataSource = dataSource; }
-        public void SetParameterValue(string name, object value) { var p = ParameterFields[name]; p.CurrentValues.Clear(); p.CurrentValues.AddValue(value); }
         public void SetDatabaseLogon(string user, string password) { }
         public void SetDatabaseLogon(string user, string password, string server, string database) { }
         public void Refresh() { }
@@ -171,24 +164,12 @@ namespace CrystalDecisions.Windows.Forms
         public object ReportSource { get { return mySource; } set { mySource = value; } }
         public PrintMode PrintMode { get; set; }
         public bool ShowLogo { get; set; } = true;
-        public bool ShowGroupTreeButton { get; set; } = true;
-        public bool ShowParameterPanelButton { get; set; } = true;
-        public bool ShowRefreshButton { get; set; } = true;
-        public bool ShowExportButton { get; set; } = true;
-        public bool ShowPrintButton { get; set; } = true;
-        public bool DisplayStatusBar { get; set; } = true;
-        public bool DisplayToolbar { get; set; } = true;
-        public ToolPanelViewType ToolPanelView { get; set; }
         public string SelectionFormula { get; set; }
-        public int ActiveViewIndex { get; set; } = -1;
         public event EventHandler ReportRefresh;
         public void RefreshReport() { ReportRefresh?.Invoke(this, EventArgs.Empty); }
         public void PrintReport() { throw new CrystalDecisions.CrystalReports.Engine.ReportEngineUnavailableException(); }
         public void ExportReport() { throw new CrystalDecisions.CrystalReports.Engine.ReportEngineUnavailableException(); }
         public int GetCurrentPageNumber() { return mySource == null ? 0 : 1; }
-        public void ShowFirstPage() { }
-        public void ShowLastPage() { }
-        public void ShowNthPage(int page) { }
         public void Zoom(int level) { }
         public void BeginInit() { }
         public void EndInit() { }

@@ -65,6 +65,7 @@ namespace DevExpress.XtraBars
         public object Tag { get; set; }
         public string Hint { get; set; } = "";
         public string Description { get; set; } = "";
+        public string SearchTags { get; set; } = "";
         public bool Enabled { get; set; } = true;
         public BarItemVisibility Visibility { get; set; }
         public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
@@ -249,8 +250,9 @@ namespace DevExpress.XtraBars
     public class SkinRibbonGalleryBarItem : BarItem { }
     public class SkinPaletteRibbonGalleryBarItem : BarItem { }
 
-    public class BarItems : CollectionBase
+    public class BarItems : CollectionBase, IEnumerable<BarItem>
     {
+        IEnumerator<BarItem> IEnumerable<BarItem>.GetEnumerator() { foreach (BarItem i in List) yield return i; }
         internal BarManager Manager;
         public BarItem this[int index] { get { return (BarItem)List[index]; } }
         public BarItem this[string name] { get { foreach (BarItem i in List) if (i.Name == name) return i; return null; } }
@@ -335,8 +337,10 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A context menu: the WinForms ContextMenuStrip built from its item links.</summary>
-    public class PopupMenu : Component
+    public class PopupMenu : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public PopupMenu() { LinksPersistInfo = new LinksInfo { Target = ItemLinks }; }
         public PopupMenu(IContainer container) : this() { container?.Add(this); }
         public PopupMenu(BarManager manager) : this() { Manager = manager; }
@@ -381,6 +385,8 @@ namespace DevExpress.XtraBars
 
     public class PopupControlContainer : Panel, ISupportInitialize
     {
+        public PopupControlContainer() { }
+        public PopupControlContainer(IContainer container) { container?.Add(this); }
         public BarManager Manager { get; set; }
         public DevExpress.XtraBars.Ribbon.RibbonControl Ribbon { get; set; }
         public bool ShowCloseButton { get; set; }
@@ -445,7 +451,8 @@ namespace DevExpress.XtraBars.Ribbon
     [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
     public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, OfficeUniversal, Office2019, TabletOffice, TabletOfficeUniversal }
     public enum RibbonPageGroupAlignment { Default, Near, Far }
-    public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages, ShowOnlyInEditor }
+    public class RibbonOptionsStubGlyphs { public System.Windows.Forms.Padding Padding { get; set; } }
+    public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages, ShowOnlyInEditor, ShowForPinnedPageOnly }
     public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
     public enum RibbonPageGroupItemsLayout { Default, OneRow, TwoRows, ThreeRows }
 
@@ -576,6 +583,7 @@ namespace DevExpress.XtraBars.Ribbon
             Height = 28;
             Controls.Add(myStrip);
             ExpandCollapseItem = new BarButtonItem();
+            SearchEditItem = new BarEditItem();
             ApplicationButtonDropDownControl = null;
         }
         public RibbonBarItems Items { get; }
@@ -601,6 +609,7 @@ namespace DevExpress.XtraBars.Ribbon
         public DefaultBoolean DrawGroupsBorderMode { get; set; }
         public int OptionsMenuMinWidth { get; set; }
         public ImageCollectionImageOptions EmptyAreaImageOptions { get; } = new ImageCollectionImageOptions();
+        public RibbonOptionsStubGlyphs OptionsStubGlyphs { get; } = new RibbonOptionsStubGlyphs();
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
         public bool AllowMinimizeRibbon { get; set; } = true;
         public bool AllowCustomization { get; set; }

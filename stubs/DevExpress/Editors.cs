@@ -4,6 +4,7 @@
 // kept in Properties are held and read back; the shown control's own events are raised as the editor's.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Globalization;
@@ -54,6 +55,9 @@ namespace DevExpress.XtraEditors
     public enum RadioGroupItemsLayout { Default, Column, Flow }
     [Flags] public enum ShowNullValuePromptOptions { Default = 0, NoText = 1, EditorFocused = 2, EditorReadOnly = 4, EmptyValue = 8, EditorNullValuePrompt = 16 }
     public enum FindPanelBehavior { Default, Search, Filter }
+    public enum NavigatorButtonsTextLocation { None, Begin, Center, End }
+    /// <summary>Something that keeps shared editor appearance (a StyleController or a LayoutControl).</summary>
+    public interface IStyleController { }
     public enum FormatCondition { None, Equal, NotEqual, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual, Expression }
     public enum StepProgressBarItemState { Inactive, Active }
 
@@ -316,6 +320,8 @@ namespace DevExpress.XtraEditors
             return p;
         }
         public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
+        public event EventHandler DateTimeChanged;
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); DateTimeChanged?.Invoke(this, EventArgs.Empty); }
         DateTimePicker Picker { get { return (DateTimePicker)InnerControl; } }
         public override object EditValue
         {
@@ -554,6 +560,9 @@ namespace DevExpress.XtraEditors
         }
         public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
         public bool UseOptimizedRendering { get; set; }
+        /// <summary>Adds a line of text at the end.</summary>
+        public void AppendLine(string line) { Text = (Text ?? "") + (line ?? "") + Environment.NewLine; }
+        public void Clear() { Text = ""; }
         public string[] Lines { get { return TextBox.Lines; } set { Text = string.Join(Environment.NewLine, value); } }
     }
 
@@ -660,12 +669,37 @@ namespace DevExpress.XtraEditors
             set { EditValue = value; }
         }
         protected override void ShowValueCore() { ((PictureBox)InnerControl).Image = Image; }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public void LoadImage() { }
     }
 
     public class ColorEdit : PopupBaseEdit { public Color Color { get { return myEditValue is Color c ? c : Color.Empty; } set { EditValue = value; } } }
     public class ColorPickEdit : ColorEdit { }
-    public class TokenEdit : BaseEdit { protected override Control CreateInnerControl() { return new TextBox(); } }
+    /// <summary>A text box holding tokens (Properties.Tokens); EditValue is the chosen values joined by commas.</summary>
+    public class TokenEdit : BaseEdit
+    {
+        protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTokenEdit(); }
+        protected override Control CreateInnerControl() { return new TextBox(); }
+        public new RepositoryItemTokenEdit Properties { get { return (RepositoryItemTokenEdit)base.Properties; } }
+        readonly List<TokenEditToken> mySelected = new List<TokenEditToken>();
+        /// <summary>The tokens chosen; EditValue lists their values joined by commas.</summary>
+        public List<TokenEditToken> SelectedItems { get { return mySelected; } }
+        public void SelectItem(object value)
+        {
+            var t = Properties.Tokens.Find(x => Equals(x.Value, value) || (x.Value != null && value != null && x.Value.ToString() == value.ToString()));
+            if (t == null || mySelected.Contains(t)) return;
+            mySelected.Add(t);
+            EditValue = string.Join(", ", mySelected.ConvertAll(x => Convert.ToString(x.Value)));
+        }
+        protected override void ShowValueCore() { InnerControl.Text = string.Join(", ", mySelected.ConvertAll(x => x.Description)); }
+    }
+    public class TokenEditToken
+    {
+        public TokenEditToken() { }
+        public TokenEditToken(string description, object value) { Description = description; Value = value; }
+        public string Description { get; set; }
+        public object Value { get; set; }
+    }
 
     /// <summary>A progress bar (WinForms ProgressBar); Position is its value.</summary>
     public class ProgressBarControl : BaseEdit
@@ -701,11 +735,14 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemRangeTrackBar(); }
         public new RepositoryItemRangeTrackBar Properties { get { return (RepositoryItemRangeTrackBar)base.Properties; } }
         public TrackBarRange Value { get { return myEditValue as TrackBarRange ?? new TrackBarRange(); } set { EditValue = value; } }
+        public event EventHandler ValueChanged;
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
     }
 
     /// <summary>A caption (WinForms Label).</summary>
     public class LabelControl : Label, ISupportInitialize
     {
+        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
@@ -729,9 +766,31 @@ namespace DevExpress.XtraEditors
     public enum ButtonStyles { Default, Flat, HotFlat, Office2003, Simple, Style3D, UltraFlat, NoBorder }
 
     /// <summary>A push button (WinForms Button).</summary>
-    public class SimpleButton : Button, ISupportInitialize
+    public class SimpleButton : BaseControl, IButtonControl
     {
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        readonly Button myButton = new Button { Dock = DockStyle.Fill, UseVisualStyleBackColor = true };
+        public SimpleButton()
+        {
+            Controls.Add(myButton);
+            myButton.Click += (s, e) => OnClick(e);
+            myButton.MouseDown += (s, e) => OnMouseDown(e);
+            myButton.MouseUp += (s, e) => OnMouseUp(e);
+            myButton.KeyDown += (s, e) => OnKeyDown(e);
+            myButton.GotFocus += (s, e) => OnGotFocus(e);
+            myButton.LostFocus += (s, e) => OnLostFocus(e);
+            Size = new Size(75, 23);
+        }
+        public override string Text { get { return base.Text; } set { base.Text = value; myButton.Text = value; } }
+        /// <summary>Set on the form when the button is clicked, as a WinForms Button does.</summary>
+        public DialogResult DialogResult { get; set; }
+        public void NotifyDefault(bool value) { myButton.NotifyDefault(value); }
+        public void PerformClick() { if (Enabled && Visible) OnClick(EventArgs.Empty); }
+        protected override void OnClick(EventArgs e)
+        {
+            var form = FindForm();
+            if (form != null && DialogResult != DialogResult.None) form.DialogResult = DialogResult;
+            base.OnClick(e);
+        }
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
@@ -742,14 +801,10 @@ namespace DevExpress.XtraEditors
         public DefaultBoolean ShowFocusRectangle { get; set; }
         public ImageLocation ImageLocation { get { return ImageOptions.Location; } set { ImageOptions.Location = value; } }
         public ImageAlignToText ImageToTextAlignment { get { return ImageOptions.ImageToTextAlignment; } set { ImageOptions.ImageToTextAlignment = value; } }
-        public object StyleController { get; set; }
-        public SuperToolTip SuperTip { get; set; }
-        public string ToolTip { get; set; }
-        public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public new Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; base.Image = value; } }
-        public new int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
-        public void BeginInit() { }
-        public void EndInit() { }
+        public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; myButton.Image = value; } }
+        public int ImageIndex { get { return ImageOptions.ImageIndex; } set { ImageOptions.ImageIndex = value; } }
+        /// <summary>The size the caption needs.</summary>
+        public Size CalcBestSize() { var s = TextRenderer.MeasureText(Text ?? "", Font); return new Size(s.Width + 16, Math.Max(s.Height + 8, 23)); }
     }
 
     public class SimpleButtonImageOptions : ImageCollectionImageOptions
@@ -875,7 +930,7 @@ namespace DevExpress.XtraEditors
     {
         public Icon Icon { get; set; }
         public Image Image { get; set; }
-        public object SvgImage { get; set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public bool ShowIcon { get; set; } = true;
     }
 
@@ -951,6 +1006,8 @@ namespace DevExpress.XtraEditors
         public string InitialDirectory { get { return myDialog.InitialDirectory; } set { myDialog.InitialDirectory = value; } }
         public bool RestoreDirectory { get { return myDialog.RestoreDirectory; } set { myDialog.RestoreDirectory = value; } }
         public string DefaultExt { get { return myDialog.DefaultExt; } set { myDialog.DefaultExt = value; } }
+        public bool CheckFileExists { get { return myDialog.CheckFileExists; } set { myDialog.CheckFileExists = value; } }
+        public bool AddExtension { get { return myDialog.AddExtension; } set { myDialog.AddExtension = value; } }
         public DialogResult ShowDialog() { return myDialog.ShowDialog(); }
         public DialogResult ShowDialog(IWin32Window owner) { return myDialog.ShowDialog(owner); }
     }
@@ -963,13 +1020,14 @@ namespace DevExpress.XtraEditors
         public string SelectedPath { get { return myDialog.SelectedPath; } set { myDialog.SelectedPath = value; } }
         public string Description { get { return myDialog.Description; } set { myDialog.Description = value; } }
         public string Title { get; set; }
+        public DevExpress.Utils.CommonDialogs.FolderBrowserDialogStyle DialogStyle { get; set; }
         public bool ShowNewFolderButton { get { return myDialog.ShowNewFolderButton; } set { myDialog.ShowNewFolderButton = value; } }
         public DialogResult ShowDialog() { return myDialog.ShowDialog(); }
         public DialogResult ShowDialog(IWin32Window owner) { return myDialog.ShowDialog(owner); }
     }
 
     /// <summary>Keeps shared editor appearance; editors name it as their StyleController.</summary>
-    public class StyleController : Component, ISupportInitialize
+    public class StyleController : Component, ISupportInitialize, IStyleController
     {
         public StyleController() { }
         public StyleController(IContainer container) { container?.Add(this); }
@@ -1003,7 +1061,7 @@ namespace DevExpress.XtraEditors
 
     public class SvgImageBox : PictureBox, ISupportInitialize
     {
-        public object SvgImage { get; set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public new SvgImageSizeMode SizeMode { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
@@ -1014,7 +1072,10 @@ namespace DevExpress.XtraEditors
         public object Symbology { get; set; }
         public bool AutoModule { get; set; }
         public bool ShowText { get; set; } = true;
+        public double Module { get; set; } = 1;
         public override string Text { get { return base.Text; } set { base.Text = value; } }
+        /// <summary>The bar code as a picture of the control's size; bar codes are not drawn here, so it is blank.</summary>
+        public Image ExportToImage() { return new Bitmap(Math.Max(1, Width), Math.Max(1, Height)); }
     }
 }
 
@@ -1023,8 +1084,10 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2 }
 
     /// <summary>Error marks on controls: the WinForms ErrorProvider.</summary>
-    public class DXErrorProvider : Component
+    public class DXErrorProvider : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         readonly System.Windows.Forms.ErrorProvider myProvider = new System.Windows.Forms.ErrorProvider();
         readonly System.Collections.Generic.Dictionary<Control, string> myErrors = new System.Collections.Generic.Dictionary<Control, string>();
         public DXErrorProvider() { }

@@ -28,6 +28,9 @@ namespace DevExpress.Utils.Svg
         public SvgImage() { }
         public SvgImage(System.IO.Stream stream) { using (var r = new System.IO.StreamReader(stream)) Source = r.ReadToEnd(); }
         public string Source { get; private set; }
+        /// <summary>An SVG picture from the bytes of its file (as the resource classes hold it).</summary>
+        public static implicit operator SvgImage(byte[] data) { return data == null ? null : new SvgImage { Source = System.Text.Encoding.UTF8.GetString(data) }; }
+        internal static SvgImage FromUri(string uri) { return new SvgImage { Source = uri }; }
         public static SvgImage FromFile(string path) { return new SvgImage { Source = System.IO.File.ReadAllText(path) }; }
         public static SvgImage FromStream(System.IO.Stream stream) { return new SvgImage(stream); }
         public Image Render(object palette) { return null; }

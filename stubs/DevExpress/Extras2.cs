@@ -87,6 +87,8 @@ namespace DevExpress.XtraBars.Navigation
         internal AccordionControl Owner;
         public AccordionControlElement this[int index] { get { return (AccordionControlElement)List[index]; } }
         public int Add(AccordionControlElement element) { int i = List.Add(element); Owner?.Rebuild(); return i; }
+        /// <summary>Adds a new item element and returns it.</summary>
+        public AccordionControlElement Add() { var e = new AccordionControlElement(ElementStyle.Item); Add(e); return e; }
         public void AddRange(AccordionControlElement[] elements) { foreach (var e in elements) List.Add(e); Owner?.Rebuild(); }
         public void Remove(AccordionControlElement element) { List.Remove(element); Owner?.Rebuild(); }
         public bool Contains(AccordionControlElement element) { return List.Contains(element); }
@@ -108,6 +110,7 @@ namespace DevExpress.XtraBars.Navigation
         public ElementStyle Style { get; set; }
         public AccordionControlElementCollection Elements { get; }
         public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
+        public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         public AccordionElementAppearances Appearance { get; } = new AccordionElementAppearances();
         public SuperToolTip SuperTip { get; set; }
         public AccordionControlElement OwnerElement { get; internal set; }
@@ -200,6 +203,13 @@ namespace DevExpress.XtraBars.Navigation
         public IEnumerable<AccordionControlElement> GetElements() { var l = new List<AccordionControlElement>(); foreach (AccordionControlElement e in Elements) Collect(e, l); return l; }
         void Collect(AccordionControlElement e, List<AccordionControlElement> l) { l.Add(e); foreach (AccordionControlElement c in e.Elements) Collect(c, l); }
         public void ExpandAll() { foreach (var e in GetElements()) e.Expanded = true; Rebuild(); }
+        /// <summary>Runs the action on every element, groups and their items, in order.</summary>
+        public void ForEachElement(Action<AccordionControlElement> action) { foreach (var e in GetElements()) action(e); }
+        /// <summary>Adds a new group element and returns it.</summary>
+        public AccordionControlElement AddGroup() { var g = new AccordionControlElement(ElementStyle.Group); Elements.Add(g); return g; }
+        public void Clear() { Elements.Clear(); Rebuild(); }
+        public void BeginUpdate() { myTree.BeginUpdate(); }
+        public void EndUpdate() { myTree.EndUpdate(); Rebuild(); }
         public void CollapseAll() { foreach (var e in GetElements()) e.Expanded = false; Rebuild(); }
         public void BeginInit() { }
         public void EndInit() { Rebuild(); }

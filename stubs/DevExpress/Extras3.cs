@@ -11,15 +11,17 @@ using DevExpress.Utils;
 
 namespace DevExpress.XtraCharts
 {
-    public enum ViewType { Bar, StackedBar, FullStackedBar, SideBySideStackedBar, Line, StepLine, Spline, Area, StackedArea, Pie, Doughnut, Point, Bubble, Gantt, SideBySideGantt, RangeBar }
+    public enum ViewType { Bar, StackedBar, FullStackedBar, SideBySideStackedBar, Line, StepLine, Spline, Area, StackedArea, Pie, Pie3D, Doughnut, Doughnut3D, Point, Bubble, Gantt, SideBySideGantt, RangeBar }
     public enum ChartAnimationMode { OnLoad, OnDataChanged, OnLoadAndDataChanged, Never }
     public enum FillMode { Empty, Solid, Gradient, Hatch }
     public enum LegendAlignmentHorizontal { Left, LeftOutside, Center, Right, RightOutside }
     public enum LegendAlignmentVertical { Top, TopOutside, Center, Bottom, BottomOutside }
     public enum ScaleType { Auto, Qualitative, Numerical, DateTime, TimeSpan }
     public class FillStyle { public FillMode FillMode { get; set; } }
-    public class SeriesViewBase
+    public class SeriesViewBase : ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public Color Color { get; set; }
         public FillStyle FillStyle { get; } = new FillStyle();
     }
@@ -38,10 +40,15 @@ namespace DevExpress.XtraCharts
         public object Tag { get; set; }
     }
     public class SeriesPointCollection : List<SeriesPoint> { }
+    public enum ResolveOverlappingMode { None, Default, HideOverlapped, JustifyAroundPoint, JustifyAllAroundPoint }
+    public class SeriesLabel { public string TextPattern { get; set; } public bool Visible { get; set; } public ResolveOverlappingMode ResolveOverlappingMode { get; set; } }
+    public class AxisLabel { public string TextPattern { get; set; } public int Angle { get; set; } }
     public class TopNOptions { public bool Enabled { get; set; } public int Count { get; set; } = 5; public bool ShowOthers { get; set; } }
     /// <summary>A series of a chart: its name, kind and points (or the fields read from its DataSource).</summary>
-    public class Series
+    public class Series : ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public Series() { }
         public Series(string name, ViewType viewType) { Name = name; ViewType = viewType; }
         public string Name { get; set; }
@@ -57,6 +64,9 @@ namespace DevExpress.XtraCharts
         public DefaultBoolean LabelsVisibility { get; set; }
         public bool Visible { get; set; } = true;
         public TopNOptions TopNOptions { get; } = new TopNOptions();
+        public string CrosshairLabelPattern { get; set; }
+        public SeriesLabel Label { get; } = new SeriesLabel();
+        public void ChangeView(ViewType viewType) { ViewType = viewType; }
         public object Tag { get; set; }
     }
     public class SeriesCollection : List<Series>
@@ -87,10 +97,11 @@ namespace DevExpress.XtraCharts
         public bool ShowGridLines { get; set; }
         public bool AlwaysShowZeroLevel { get; set; }
         public AxisTitle Title { get; } = new AxisTitle();
+        public AxisLabel Label { get; } = new AxisLabel();
         public bool Visible { get; set; } = true;
     }
     public class AxisTitle { public string Text { get; set; } public DefaultBoolean Visibility { get; set; } }
-    public class Diagram { }
+    public class Diagram : ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
     public class XYDiagram2D : Diagram { }
     public class XYDiagram : XYDiagram2D
     {
@@ -115,6 +126,13 @@ namespace DevExpress.XtraCharts
         public ChartAnimationMode AnimationStartMode { get; set; }
         public Series GetSeriesByName(string name) { return Series[name]; }
         public void RefreshData() { }
+        /// <summary>Keeps the chart's settings in the stream: its series with their points, as XML.</summary>
+        public void SaveToStream(System.IO.Stream stream)
+        {
+            var x = new System.Xml.Linq.XElement("Chart");
+            foreach (var s in Series) { var e = new System.Xml.Linq.XElement("Series", new System.Xml.Linq.XAttribute("Name", s.Name ?? ""), new System.Xml.Linq.XAttribute("ViewType", s.ViewType)); foreach (var p in s.Points) e.Add(new System.Xml.Linq.XElement("Point", new System.Xml.Linq.XAttribute("Argument", p.Argument ?? ""), string.Join(";", p.Values))); x.Add(e); }
+            x.Save(stream);
+        }
         public void ShowRibbonPrintPreview() { }
         public void ShowPrintPreview() { }
         public void ExportToImage(string path, System.Drawing.Imaging.ImageFormat format) { }
@@ -202,6 +220,7 @@ namespace DevExpress.XtraGrid.Views.Tile
         public int IndentBetweenGroups { get; set; }
         public System.Windows.Forms.Padding GroupTextPadding { get; set; }
     }
+    public class TileViewOptionsHtmlTemplate { public bool ItemAutoHeight { get; set; } }
     public class TileView : DevExpress.XtraGrid.Views.Base.ColumnView
     {
         public List<TileViewItemElement> TileTemplate { get; } = new List<TileViewItemElement>();
@@ -209,7 +228,7 @@ namespace DevExpress.XtraGrid.Views.Tile
         public List<DevExpress.XtraEditors.TableLayout.TableColumnDefinition> TileColumns { get; } = new List<DevExpress.XtraEditors.TableLayout.TableColumnDefinition>();
         public List<DevExpress.XtraEditors.TableLayout.TableRowDefinition> TileRows { get; } = new List<DevExpress.XtraEditors.TableLayout.TableRowDefinition>();
         public List<DevExpress.XtraEditors.TableLayout.TableSpan> TileSpans { get; } = new List<DevExpress.XtraEditors.TableLayout.TableSpan>();
-        public object OptionsHtmlTemplate { get; set; }
+        public TileViewOptionsHtmlTemplate OptionsHtmlTemplate { get; } = new TileViewOptionsHtmlTemplate();
         public DevExpress.XtraGrid.Views.Grid.GridViewAppearances Appearance { get; } = new DevExpress.XtraGrid.Views.Grid.GridViewAppearances();
     }
 }
@@ -237,7 +256,7 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
         public DevExpress.XtraGrid.Columns.GridColumn MediumImageIndexColumn { get; set; }
         public DevExpress.XtraGrid.Columns.GridColumn LargeImageIndexColumn { get; set; }
     }
-    public enum IconItemSelectionMode { Default, Click, Press }
+    public enum IconItemSelectionMode { Default, Click, Press, Ctrl }
     public class WinExplorerViewOptionsView { public WinExplorerViewStyle Style { get; set; } public bool ShowCheckBoxes { get; set; } public bool ShowExpandCollapseButtons { get; set; } public bool ShowViewCaption { get; set; } public DevExpress.Utils.Drawing.ImageLayoutMode ImageLayoutMode { get; set; } }
     public class WinExplorerView : DevExpress.XtraGrid.Views.Base.ColumnView
     {
@@ -321,25 +340,71 @@ namespace DevExpress.XtraVerticalGrid
 
 namespace DevExpress.XtraPrinting
 {
+    public enum ExportTarget { Xls, Xlsx, Pdf, Html, Mht, Rtf, Text, Csv, Image, Docx }
+    public enum XlsxExportMode { SingleFile, SingleFilePageByPage, DifferentFiles }
+    public enum PdfJpegImageQuality { Lowest, Low, Medium, High, Highest }
     public class ExportOptionsBase { }
-    public class XlsxExportOptions : ExportOptionsBase { public string SheetName { get; set; } public bool ShowGridLines { get; set; } public XlsxExportOptions() { } public XlsxExportOptions(TextExportMode mode) { } }
-    public class PdfExportOptions : ExportOptionsBase { }
+    public class XlsxExportOptions : ExportOptionsBase
+    {
+        public XlsxExportOptions() { }
+        public XlsxExportOptions(TextExportMode mode) { TextExportMode = mode; }
+        public string SheetName { get; set; }
+        public bool ShowGridLines { get; set; }
+        public TextExportMode TextExportMode { get; set; }
+        public XlsxExportMode ExportMode { get; set; }
+    }
+    public class PdfDocumentOptions { public string Author { get; set; } public string Title { get; set; } public string Subject { get; set; } }
+    public class PdfExportOptions : ExportOptionsBase
+    {
+        public bool Compressed { get; set; }
+        public PdfJpegImageQuality ImageQuality { get; set; }
+        public PdfDocumentOptions DocumentOptions { get; } = new PdfDocumentOptions();
+    }
+    public class ImageExportOptions : ExportOptionsBase { public DevExpress.Drawing.DXImageFormat Format { get; set; } }
     public enum TextExportMode { Value, Text }
 }
 
 namespace DevExpress.XtraPrinting.BarCode
 {
     public enum Code128Charset { CharsetAuto, CharsetA, CharsetB, CharsetC }
-    public enum QRCodeVersion { AutoVersion, Version1, Version2, Version3, Version4, Version5, Version6, Version7, Version8, Version9, Version10, Version11, Version12, Version13 }
+    public enum QRCodeVersion { AutoVersion, Version1, Version2, Version3, Version4, Version5, Version6, Version7, Version8, Version9, Version10, Version11, Version12, Version13, Version14, Version15, Version16, Version17, Version18, Version19, Version20, Version21, Version22, Version23, Version24, Version25, Version26, Version27, Version28, Version29, Version30, Version31, Version32, Version33, Version34, Version35, Version36, Version37, Version38, Version39, Version40 }
     public enum QRCodeErrorCorrectionLevel { L, M, Q, H }
     public enum QRCodeCompactionMode { Numeric, AlphaNumeric, Byte }
-    public enum MicroQRCodeVersion { AutoVersion, Version1, Version2, Version3, Version4 }
+    public enum MicroQRCodeVersion { AutoVersion, VersionM1, VersionM2, VersionM3, VersionM4 }
     public enum MicroQRCodeCompactionMode { Numeric, AlphaNumeric, Byte }
-    public enum MicroQRCodeErrorCorrectionLevel { Auto, L, M, Q }
+    public enum MicroQRCodeErrorCorrectionLevel { Auto, Detection, L, M, Q, D = Detection }
     public enum BarCodeOrientation { Normal, UpsideDown, RotateLeft, RotateRight }
     public class BarCodeGeneratorBase { public bool CalcCheckSum { get; set; } = true; }
     public class Code128Generator : BarCodeGeneratorBase { public Code128Charset CharacterSet { get; set; } public bool AddLeadingZero { get; set; } }
     public class QRCodeGenerator : BarCodeGeneratorBase { public QRCodeVersion Version { get; set; } public QRCodeErrorCorrectionLevel ErrorCorrectionLevel { get; set; } public QRCodeCompactionMode CompactionMode { get; set; } }
     public class Interleaved2of5Generator : BarCodeGeneratorBase { public float WideNarrowRatio { get; set; } = 3; }
     public class ITF14Generator : Interleaved2of5Generator { }
+}
+
+namespace DevExpress.XtraGrid.Views.Layout
+{
+    /// <summary>The card-layout view; screens import its namespace.</summary>
+    public class LayoutView : DevExpress.XtraGrid.Views.Base.ColumnView { }
+}
+
+namespace DevExpress.Drawing
+{
+    /// <summary>Picture formats named by export options.</summary>
+    public class DXImageFormat
+    {
+        DXImageFormat(string name) { Name = name; }
+        public static explicit operator DXImageFormat(System.Drawing.Imaging.ImageFormat format)
+        {
+            if (format == null) return null;
+            if (format.Guid == System.Drawing.Imaging.ImageFormat.Jpeg.Guid) return Jpeg;
+            if (format.Guid == System.Drawing.Imaging.ImageFormat.Bmp.Guid) return Bmp;
+            if (format.Guid == System.Drawing.Imaging.ImageFormat.Gif.Guid) return Gif;
+            return Png;
+        }
+        public string Name { get; }
+        public static readonly DXImageFormat Png = new DXImageFormat("Png");
+        public static readonly DXImageFormat Jpeg = new DXImageFormat("Jpeg");
+        public static readonly DXImageFormat Bmp = new DXImageFormat("Bmp");
+        public static readonly DXImageFormat Gif = new DXImageFormat("Gif");
+    }
 }

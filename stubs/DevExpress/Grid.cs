@@ -72,17 +72,23 @@ namespace DevExpress.XtraGrid
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); myMainView?.RaiseMouseUp(e); }
         public void ShowPrintPreview() { }
         public void Print() { }
-        public void ExportToXlsx(string path) { }
-        public void ExportToXls(string path) { }
-        public void ExportToPdf(string path) { }
-        public void ExportToCsv(string path) { }
-        public void ExportToHtml(string path) { }
-        public void ExportToText(string path) { }
+        public void ExportToXlsx(string path) { RequireView().ExportToXlsx(path); }
+        public void ExportToXls(string path) { RequireView().ExportToXls(path); }
+        public void ExportToPdf(string path) { RequireView().ExportToPdf(path); }
+        public void ExportToCsv(string path) { RequireView().ExportToCsv(path); }
+        public void ExportToHtml(string path) { RequireView().ExportToHtml(path); }
+        public void ExportToText(string path) { RequireView().ExportToText(path); }
+        BaseView RequireView() { if (myMainView == null) throw new InvalidOperationException("The grid has no view."); return myMainView; }
     }
 
     /// <summary>The grid's record navigator; kept as a plain control that is not shown.</summary>
     public class ControlNavigator : Control
     {
+        public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
+        public DevExpress.XtraEditors.NavigatorButtonsTextLocation TextLocation { get; set; }
+        public string ToolTip { get; set; }
+        public string ToolTipTitle { get; set; }
+        public DevExpress.Utils.ToolTipIconType ToolTipIconType { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
@@ -286,6 +292,18 @@ namespace DevExpress.XtraGrid.Columns
         }
         public void BestFit() { }
         public string GetCaption() { return string.IsNullOrEmpty(Caption) ? FieldName : Caption; }
+        /// <summary>The width the column needs for its caption (no cells are measured).</summary>
+        public int GetBestWidth() { return Math.Max(MinWidth, TextRenderer.MeasureText(GetCaption(), AppearanceHeader.Font).Width + 16); }
+        /// <summary>The type of the field in the data source (or of the unbound column).</summary>
+        public Type ColumnType
+        {
+            get
+            {
+                if (UnboundType != UnboundColumnType.Bound) return UnboundDataType ?? typeof(object);
+                var pd = View?.GridControl == null ? null : DataListHelper.Properties(View.GridControl.DataSource, View.GridControl.DataMember).Find(FieldName, true);
+                return pd?.PropertyType ?? typeof(object);
+            }
+        }
         public void ClearFilter() { FilterInfo = null; }
         public Image Image { get; set; }
         public GridColumnImageOptions ImageOptions { get; } = new GridColumnImageOptions();

@@ -40,11 +40,11 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int BestFitMaxRowCount { get; set; } = -1;
         public GridBestFitMode BestFitMode { get; set; }
         public bool AutoCalcPreviewLineCount { get; set; }
-        public FilterButtonShowMode HeaderFilterButtonShowMode { get; set; }
+        public DevExpress.XtraEditors.Controls.FilterButtonShowMode HeaderFilterButtonShowMode { get; set; }
     }
     public enum GridGroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
     public enum GroupDrawMode { Default, Standard, Office2003, Office }
-    public enum FilterButtonShowMode { Default, Button, SmartTag }
+
 
     public class GridOptionsBehavior : ColumnViewOptionsBehavior
     {
@@ -127,11 +127,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int ImageIndex { get; set; }
     }
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
-    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
-    public class CustomRowCellEditEventArgs : DevExpress.XtraGrid.Views.Base.CustomRowCellEditEventArgs
-    {
-        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) : base(rowHandle, column, item) { }
-    }
+    public delegate void CustomRowCellEditEventHandler(object sender, DevExpress.XtraGrid.Views.Base.CustomRowCellEditEventArgs e);
     public class RowClickEventArgs : MouseEventArgs
     {
         public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
@@ -169,6 +165,13 @@ namespace DevExpress.XtraGrid.Views.Grid
     public delegate void MasterRowGetRelationNameEventHandler(object sender, MasterRowGetRelationNameEventArgs e);
     public class MasterRowGetRelationCountEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationCount { get; set; } }
     public delegate void MasterRowGetRelationCountEventHandler(object sender, MasterRowGetRelationCountEventArgs e);
+    public class CustomMasterRowEventArgs : EventArgs
+    {
+        public CustomMasterRowEventArgs(int rowHandle, int relationIndex) { RowHandle = rowHandle; RelationIndex = relationIndex; }
+        public int RowHandle { get; }
+        public int RelationIndex { get; }
+    }
+    public delegate void CustomMasterRowEventHandler(object sender, CustomMasterRowEventArgs e);
 
     /// <summary>The table view. Groups, drawing and printing are not kept.</summary>
     public class GridView : ColumnView
@@ -184,6 +187,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public new GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
         public DevExpress.XtraGrid.Views.Base.OptionsMenu OptionsMenu { get; } = new DevExpress.XtraGrid.Views.Base.OptionsMenu();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
+        public GridViewAppearances PaintAppearance { get { return Appearance; } }
+        /// <summary>Detail views are not kept (no master-detail), so there is none.</summary>
+        public BaseView GetVisibleDetailView(int rowHandle) { return null; }
         public DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get; } = new DevExpress.XtraGrid.GridGroupSummaryItemCollection();
         public string GroupFormat { get; set; } = "{0}: [#image]{1} {2}";
         public string PreviewFieldName { get; set; } = "";
@@ -200,6 +206,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int GroupCount { get { int n = 0; foreach (GridColumn c in Columns) if (c.GroupIndex >= 0) n++; return n > 0 ? n : myGroupCount; } set { myGroupCount = value; } }
 
         public event RowCellStyleEventHandler RowCellStyle;
+        public event CustomMasterRowEventHandler MasterRowExpanded;
+        public event CustomMasterRowEventHandler MasterRowCollapsed;
         public event RowStyleEventHandler RowStyle;
         public event RowCellCustomDrawEventHandler CustomDrawCell;
         public event RowIndicatorCustomDrawEventHandler CustomDrawRowIndicator;

@@ -221,6 +221,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool StoreAppearance { get; set; }
         public bool StoreDataSettings { get; set; } = true;
         public bool StoreVisualOptions { get; set; } = true;
+        public bool StoreFormatRules { get; set; }
         public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout();
     }
     public class OptionsColumnLayout
@@ -242,6 +243,8 @@ namespace DevExpress.XtraGrid.Views.Base
         internal void SetGridControl(GridControl grid) { myGrid = grid; }
         public string Name { get; set; } = "";
         public string ViewCaption { get; set; } = "";
+        public virtual int FocusedRowHandle { get; set; }
+        public virtual int RowCount { get { return 0; } }
         public object Tag { get; set; }
         public virtual bool IsEditing { get { return false; } }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
@@ -288,17 +291,31 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SaveLayoutToStream(System.IO.Stream stream, object options) { }
         public void RestoreLayoutFromStream(System.IO.Stream stream) { }
         public void RestoreLayoutFromStream(System.IO.Stream stream, object options) { }
-        public void ExportToXlsx(string path) { }
-        public void ExportToXlsx(string path, object options) { }
-        public void ExportToXls(string path) { }
-        public void ExportToXls(string path, object options) { }
-        public void ExportToPdf(string path) { }
-        public void ExportToCsv(string path) { }
-        public void ExportToHtml(string path) { }
-        public void ExportToRtf(string path) { }
-        public void ExportToText(string path) { }
-        public void ExportToMht(string path) { }
-        public void ExportToDocx(string path) { }
+        /// <summary>Formats with a document or picture layout (Excel, PDF, RTF, MHT, DOCX, image) are not written here.</summary>
+        protected static Exception NoExport(string format) { return new NotSupportedException("Exporting to " + format + " is not available in this build."); }
+        public void ExportToXlsx(string path) { throw NoExport("XLSX"); }
+        public void ExportToXlsx(string path, object options) { throw NoExport("XLSX"); }
+        public void ExportToXls(string path) { throw NoExport("XLS"); }
+        public void ExportToXls(string path, object options) { throw NoExport("XLS"); }
+        public void ExportToPdf(string path) { throw NoExport("PDF"); }
+        public void ExportToPdf(string path, object options) { throw NoExport("PDF"); }
+        public void ExportToRtf(string path) { throw NoExport("RTF"); }
+        public void ExportToMht(string path) { throw NoExport("MHT"); }
+        public void ExportToDocx(string path) { throw NoExport("DOCX"); }
+        public virtual void ExportToCsv(string path) { throw NoExport("CSV"); }
+        public virtual void ExportToHtml(string path) { throw NoExport("HTML"); }
+        public virtual void ExportToText(string path) { throw NoExport("TXT"); }
+        public void Export(DevExpress.XtraPrinting.ExportTarget target, string path, DevExpress.XtraPrinting.ExportOptionsBase options)
+        {
+            switch (target)
+            {
+                case DevExpress.XtraPrinting.ExportTarget.Csv: ExportToCsv(path); break;
+                case DevExpress.XtraPrinting.ExportTarget.Html: ExportToHtml(path); break;
+                case DevExpress.XtraPrinting.ExportTarget.Text: ExportToText(path); break;
+                default: throw NoExport(target.ToString());
+            }
+        }
+        public object DataSource { get { return GridControl?.DataSource; } }
     }
 
     /// <summary>A view with columns over the grid's rows. Row handles are positions in the DataSource list.</summary>
@@ -398,7 +415,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public void PopulateColumns(object dataSource) { PopulateColumns(); }
 
         public int DataRowCount { get { return Rows().Count; } }
-        public int RowCount { get { return DataRowCount; } }
+        public override int RowCount { get { return DataRowCount; } }
+        /// <summary>The list the view reads its rows from (for a DataTable, its DataView).</summary>
+        public ViewDataController DataController { get { return new ViewDataController(Rows()); } }
         public int GetRowHandle(int dataSourceIndex) { return IsValidRowHandle(dataSourceIndex) ? dataSourceIndex : InvalidRowHandle; }
         public int GetDataSourceRowIndex(int rowHandle) { return IsValidRowHandle(rowHandle) ? rowHandle : -1; }
         public bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < DataRowCount; }
@@ -460,7 +479,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public void SetFocusedValue(object value) { SetRowCellValue(myFocusedRowHandle, myFocusedColumn, value); }
 
         /// <summary>The focused row; setting it to another valid handle raises FocusedRowChanged.</summary>
-        public int FocusedRowHandle
+        public override int FocusedRowHandle
         {
             get { return myFocusedRowHandle; }
             set
@@ -533,6 +552,28 @@ namespace DevExpress.XtraGrid.Views.Base
         public List<GridColumn> VisibleColumns { get { var l = new List<GridColumn>(); foreach (GridColumn c in Columns) if (c.Visible) l.Add(c); l.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex)); return l; } }
         internal int NextVisibleIndex() { return Columns.NextVisible(); }
 
+        /// <summary>The visible columns' display texts, a line a row (CSV: quoted and separated by commas; text: tabs).</summary>
+        string Delimited(string sep, bool quote)
+        {
+            var cols = VisibleColumns;
+            Func<string, string> q = s => quote ? "\"" + (s ?? "").Replace("\"", "\"\"") + "\"" : (s ?? "");
+            var sb = new System.Text.StringBuilder();
+            sb.AppendLine(string.Join(sep, cols.ConvertAll(c => q(c.GetCaption()))));
+            for (int r = 0; r < DataRowCount; r++) sb.AppendLine(string.Join(sep, cols.ConvertAll(c => q(GetRowCellDisplayText(r, c)))));
+            return sb.ToString();
+        }
+        public override void ExportToCsv(string path) { System.IO.File.WriteAllText(path, Delimited(",", true), System.Text.Encoding.UTF8); }
+        public override void ExportToText(string path) { System.IO.File.WriteAllText(path, Delimited("\t", false), System.Text.Encoding.UTF8); }
+        public override void ExportToHtml(string path)
+        {
+            var cols = VisibleColumns;
+            Func<string, string> h = System.Net.WebUtility.HtmlEncode;
+            var sb = new System.Text.StringBuilder("<html><body><table><tr>");
+            foreach (var c in cols) sb.Append("<th>").Append(h(c.GetCaption())).Append("</th>");
+            sb.Append("</tr>");
+            for (int r = 0; r < DataRowCount; r++) { sb.Append("<tr>"); foreach (var c in cols) sb.Append("<td>").Append(h(GetRowCellDisplayText(r, c))).Append("</td>"); sb.Append("</tr>"); }
+            System.IO.File.WriteAllText(path, sb.Append("</table></body></html>").ToString(), System.Text.Encoding.UTF8);
+        }
         /// <summary>Adds a row to an IBindingList or DataView source and focuses it, raising InitNewRow.</summary>
         public void AddNewRow()
         {
@@ -589,6 +630,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 default: return max;
             }
         }
+    }
+
+    public class ViewDataController
+    {
+        internal ViewDataController(IList list) { ListSource = list; }
+        public IList ListSource { get; }
     }
 
     public class ViewAppearances

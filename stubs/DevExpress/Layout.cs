@@ -88,7 +88,7 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>A panel that holds the form's controls where the designer placed them.</summary>
-    public class LayoutControl : Panel, ISupportInitialize
+    public class LayoutControl : Panel, ISupportInitialize, DevExpress.XtraEditors.IStyleController
     {
         LayoutControlGroup myRoot;
         public LayoutControl() { Root = new LayoutControlGroup { Name = "Root" }; }
@@ -105,6 +105,8 @@ namespace DevExpress.XtraLayout
         public object MenuManager { get; set; }
         public bool AllowCustomization { get; set; } = true;
         public bool IsModified { get; set; }
+        /// <summary>The control with this name among the layout's controls (searched in depth), or null.</summary>
+        public Control GetControlByName(string name) { var found = Controls.Find(name, true); return found.Length > 0 ? found[0] : null; }
         public LayoutControlItem GetItemByControl(Control control) { foreach (var i in Items) if (i is LayoutControlItem l && l.Control == control) return l; return null; }
         public void BestFit() { }
         public void ShowCustomizationForm() { }
@@ -124,7 +126,7 @@ namespace DevExpress.XtraLayout
 
 
     /// <summary>An item of a layout: its caption and sizes are kept; its Visibility shows or hides its control.</summary>
-    public class BaseLayoutItem : Component
+    public class BaseLayoutItem : Component, ISupportInitialize
     {
         LayoutVisibility myVisibility;
         public string Name { get; set; } = "";
@@ -217,6 +219,8 @@ namespace DevExpress.XtraLayout
         public bool Expanded { get { return myExpanded; } set { myExpanded = value; OnVisibilityChanged(); } }
         bool myExpanded = true;
         public LayoutMode LayoutMode { get; set; }
+        public ImageCollectionImageOptions BackgroundImageOptions { get; } = new ImageCollectionImageOptions();
+        public ImageCollectionImageOptions ContentImageOptions { get; } = new ImageCollectionImageOptions();
         public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
         public OptionsTableLayoutGroup OptionsTableLayoutGroup { get; } = new OptionsTableLayoutGroup();
         public new TextAlignModeGroup TextAlignMode { get; set; }

@@ -14,6 +14,7 @@ namespace DevExpress.XtraEditors.Mask
 {
     public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom, TimeSpan, DateOnly, TimeOnly }
     public enum AutoCompleteType { Default, None, Strong, Optimistic }
+    public static class MaskSettings { }
     public class MaskProperties
     {
         public MaskType MaskType { get; set; }
@@ -33,6 +34,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum ButtonPredefines { Opened, Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, Minus, Plus, Redo, Undo, Delete, OK, Search, Clear, Separator, DropDown }
     public enum CheckStyles { Standard, Radio, UserDefined }
     public enum CameraMenuItemVisibility { Auto, Always, Never }
+    public enum FilterButtonShowMode { Default, Button, SmartTag }
     public enum PaintStyles { Default, Light }
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
     public enum ShowDropDown { SingleClick, DoubleClick, Never }
@@ -265,6 +267,9 @@ namespace DevExpress.XtraEditors.Controls
         public int Add(object value) { return List.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
         public int Add(object value, bool isChecked) { return List.Add(new CheckedListBoxItem(value, isChecked)); }
         public int Add(object value, string description) { return List.Add(new CheckedListBoxItem(value, description)); }
+        public int Add(object value, string description, CheckState state, bool enabled) { return List.Add(new CheckedListBoxItem(value, description, state) { Enabled = enabled }); }
+        /// <summary>The values of the checked items, in order.</summary>
+        public List<object> GetCheckedValues() { var l = new List<object>(); foreach (CheckedListBoxItem i in List) if (i.CheckState == CheckState.Checked) l.Add(i.Value); return l; }
         public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) List.Add(i); }
     }
 }
@@ -453,6 +458,7 @@ namespace DevExpress.XtraEditors.Repository
     {
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
+        public bool IncrementalSearch { get; set; }
         public object DataSource { get; set; }
         public string DisplayMember { get; set; } = "";
         public string ValueMember { get; set; } = "";
@@ -474,6 +480,8 @@ namespace DevExpress.XtraEditors.Repository
         public PopupFilterMode PopupFilterMode { get; set; }
         public object KeyValue(object row) { return Field(row, ValueMember); }
         /// <summary>The row of DataSource whose ValueMember field equals the value, or null.</summary>
+        /// <summary>The position in DataSource of the row whose ValueMember equals the key, or -1.</summary>
+        public int GetIndexByKeyValue(object keyValue) { var row = GetRowByKeyValue(keyValue); return row == null ? -1 : DataListHelper.Rows(DataSource).IndexOf(row); }
         public object GetRowByKeyValue(object keyValue)
         {
             if (keyValue == null || DataSource == null) return null;
@@ -536,6 +544,8 @@ namespace DevExpress.XtraEditors.Repository
         public CheckStyles CheckStyle { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
         public DefaultBoolean InplaceModeImmediatePostChanges { get; set; }
+        public string DisplayValueGrayed { get; set; }
+        public VertAlignment GlyphVerticalAlignment { get; set; }
         public bool AutoWidth { get; set; }
         public HorzAlignment ContentAlignment { get; set; }
         public object DisplayValueChecked { get; set; }
@@ -618,10 +628,24 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemBreadCrumbEdit : RepositoryItemPopupBase { }
 
+    public class RepositoryItemTokenEdit : RepositoryItem
+    {
+        public List<DevExpress.XtraEditors.TokenEditToken> Tokens { get; } = new List<DevExpress.XtraEditors.TokenEditToken>();
+        public override BaseEdit CreateEditor() { return new TokenEdit(); }
+    }
+
     public class RepositoryItemCollection : CollectionBase
     {
         public RepositoryItem this[int index] { get { return (RepositoryItem)List[index]; } }
         public int Add(RepositoryItem item) { return List.Add(item); }
+        /// <summary>Creates the repository item of the editor named ("TextEdit", "ImageComboBoxEdit" ...) and adds it.</summary>
+        public RepositoryItem Add(string editorName)
+        {
+            var t = typeof(RepositoryItem).Assembly.GetType("DevExpress.XtraEditors.Repository.RepositoryItem" + editorName.Replace("Edit", "").Replace("ComboBox", "ComboBox")) ?? typeof(RepositoryItem).Assembly.GetType("DevExpress.XtraEditors.Repository.RepositoryItem" + editorName);
+            if (t == null) throw new ArgumentException("Unknown editor: " + editorName);
+            var item = (RepositoryItem)Activator.CreateInstance(t);
+            Add(item); return item;
+        }
         public void AddRange(RepositoryItem[] items) { foreach (var i in items) List.Add(i); }
     }
 

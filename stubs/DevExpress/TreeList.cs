@@ -129,6 +129,8 @@ namespace DevExpress.XtraTreeList.Nodes
             int i = Index(column);
             return i >= 0 && i < TreeList.Columns.Count ? TreeList.Columns[i].Format.GetDisplayText(v) : Convert.ToString(v);
         }
+        public void Expand() { Expanded = true; TreeList.RaiseAfterExpand(this); }
+        public void Collapse() { Expanded = false; }
         public void ExpandAll() { Expanded = true; foreach (var n in Nodes) n.ExpandAll(); }
         public void CollapseAll() { Expanded = false; foreach (var n in Nodes) n.CollapseAll(); }
     }
@@ -198,7 +200,10 @@ namespace DevExpress.XtraTreeList
         public bool PopulateServiceColumns { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
         public bool ExpandNodesOnIncrementalSearch { get; set; }
+        public bool AllowExpandOnDblClick { get; set; } = true;
     }
+    public class TreeListOptionsPrint { public bool UsePrintStyles { get; set; } = true; public bool PrintTree { get; set; } = true; public bool PrintAllNodes { get; set; } public bool AutoWidth { get; set; } = true; }
+    public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
     public class TreeListOptionsSelection
     {
         public bool MultiSelect { get; set; }
@@ -253,6 +258,23 @@ namespace DevExpress.XtraTreeList
         public string Caption { get; set; } = "";
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event NodeEventHandler AfterExpand;
+        internal void RaiseAfterExpand(TreeListNode node) { AfterExpand?.Invoke(this, new NodeEventArgs(node)); }
+        public event EventHandler DataSourceChanged;
+        public event EventHandler ColumnFilterChanged;
+        public DevExpress.XtraTreeList.Nodes.Operations.TreeListNodesIterator NodesIterator { get { return new DevExpress.XtraTreeList.Nodes.Operations.TreeListNodesIterator(); } }
+        public TreeListOptionsPrint OptionsPrint { get; } = new TreeListOptionsPrint();
+        public void SaveLayoutToXml(string path) { }
+        public void RestoreLayoutFromXml(string path) { }
+        public void SaveLayoutToStream(System.IO.Stream stream) { }
+        public void RestoreLayoutFromStream(System.IO.Stream stream) { }
+        public void ShowRibbonPrintPreview() { }
+        public void ShowCustomization() { }
+        static Exception NoExport(string format) { return new NotSupportedException("Exporting to " + format + " is not available in this build."); }
+        public void ExportToCsv(string path) { throw NoExport("CSV"); }
+        public void ExportToHtml(string path) { throw NoExport("HTML"); }
+        public void ExportToMht(string path) { throw NoExport("MHT"); }
+        public void ExportToRtf(string path) { throw NoExport("RTF"); }
+        public void ExportToText(string path) { throw NoExport("TXT"); }
         public event NodeEventHandler AfterCollapse;
         public event GetCustomNodeCellStyleEventHandler NodeCellStyle;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
@@ -314,6 +336,7 @@ namespace DevExpress.XtraTreeList
                         pending.Remove(r); progress = true;
                     }
                 }
+                DataSourceChanged?.Invoke(this, EventArgs.Empty);
                 myFocused = myNodes.FirstNode;
                 if (old != myFocused) FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, myFocused));
             }
@@ -338,8 +361,8 @@ namespace DevExpress.XtraTreeList
         public void PostEditor() { }
         public void CloseEditor() { }
         public void ShowPrintPreview() { }
-        public void ExportToXlsx(string path) { }
-        public void ExportToPdf(string path) { }
+        public void ExportToXlsx(string path) { throw NoExport("XLSX"); }
+        public void ExportToPdf(string path) { throw NoExport("PDF"); }
         public List<TreeListNode> Selection { get { var l = new List<TreeListNode>(); foreach (var n in AllNodes()) if (n.Selected) l.Add(n); if (l.Count == 0 && myFocused != null) l.Add(myFocused); return l; } }
         public List<TreeListNode> GetAllCheckedNodes() { var l = new List<TreeListNode>(); foreach (var n in AllNodes()) if (n.Checked) l.Add(n); return l; }
     }
@@ -360,4 +383,68 @@ namespace DevExpress.XtraTreeList.StyleFormatConditions
 
 namespace DevExpress.XtraTreeList.Menu
 {
+}
+
+namespace DevExpress.XtraTreeList.Menu
+{
+    /// <summary>The context menu of a node, handed to PopupMenuShowing.</summary>
+    public class TreeListNodeMenu : DevExpress.Utils.Menu.DXPopupMenu
+    {
+        public TreeListNodeMenu(TreeList treeList) { TreeList = treeList; }
+        public TreeList TreeList { get; }
+        public DevExpress.XtraTreeList.Nodes.TreeListNode Node { get; set; }
+    }
+}
+
+namespace DevExpress.XtraTreeList.Nodes.Operations
+{
+    /// <summary>Something done to each node a TreeListNodesIterator visits.</summary>
+    public abstract class TreeListOperation
+    {
+        public abstract void Execute(TreeListNode node);
+        public virtual bool NeedsVisitChildren(TreeListNode node) { return true; }
+    }
+    public class TreeListNodesIterator
+    {
+        /// <summary>Runs the operation on the nodes and, where it asks, on their children.</summary>
+        public void DoLocalOperation(TreeListOperation operation, TreeListNodes nodes)
+        {
+            foreach (var n in nodes) { operation.Execute(n); if (operation.NeedsVisitChildren(n)) DoLocalOperation(operation, n.Nodes); }
+        }
+        public void DoOperation(TreeListOperation operation, TreeList treeList) { DoLocalOperation(operation, treeList.Nodes); }
+    }
+    /// <summary>A total of a column over the nodes visited (their children too when recursive).</summary>
+    public class TreeListOperationCalcSummarySum : TreeListOperation
+    {
+        readonly DevExpress.XtraTreeList.Columns.TreeListColumn myColumn;
+        readonly SummaryItemType myType;
+        readonly bool myRecursive, myVisibleOnly;
+        decimal mySum; int myCount; object myMin, myMax;
+        public TreeListOperationCalcSummarySum(DevExpress.XtraTreeList.Columns.TreeListColumn column, SummaryItemType type, bool recursive, bool visibleOnly)
+        { myColumn = column; myType = type; myRecursive = recursive; myVisibleOnly = visibleOnly; }
+        public override bool NeedsVisitChildren(TreeListNode node) { return myRecursive; }
+        public override void Execute(TreeListNode node)
+        {
+            if (myVisibleOnly && !node.Visible) return;
+            var v = node.GetValue(myColumn);
+            if (v == null || v is DBNull) return;
+            myCount++;
+            if (v is IComparable c) { if (myMin == null || c.CompareTo(myMin) < 0) myMin = v; if (myMax == null || c.CompareTo(myMax) > 0) myMax = v; }
+            try { mySum += Convert.ToDecimal(v); } catch (FormatException) { } catch (InvalidCastException) { }
+        }
+        public object Result
+        {
+            get
+            {
+                switch (myType)
+                {
+                    case SummaryItemType.Count: return myCount;
+                    case SummaryItemType.Average: return myCount == 0 ? 0m : mySum / myCount;
+                    case SummaryItemType.Min: return myMin;
+                    case SummaryItemType.Max: return myMax;
+                    default: return mySum;
+                }
+            }
+        }
+    }
 }

@@ -18,6 +18,13 @@ namespace DevExpress.Utils
     public enum ToolTipAnchor { Default, Object, Cursor }
     public enum ToolTipType { Default, Standard, SuperTip, Flyout }
     public enum GroupStyle { Default, Title, Card, Light }
+    public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
+    /// <summary>Mouse event data whose Handled flag stops the control's own handling.</summary>
+    public class DXMouseEventArgs : System.Windows.Forms.MouseEventArgs
+    {
+        public DXMouseEventArgs(System.Windows.Forms.MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta) { }
+        public bool Handled { get; set; }
+    }
     public enum SvgImageColorizationMode { Default, None, Full, CommonPalette }
 
     public class TextOptions
@@ -41,6 +48,7 @@ namespace DevExpress.Utils
     /// <summary>Colours, font and text options that a screen sets on a control, a column or a grid part.</summary>
     public class AppearanceObject : ICloneable
     {
+        public static Font DefaultFont { get { return System.Windows.Forms.Control.DefaultFont; } }
         Font myFont;
         public Font Font { get { return myFont ?? Control_DefaultFont; } set { myFont = value; } }
         static Font Control_DefaultFont { get { return System.Windows.Forms.Control.DefaultFont; } }
@@ -107,10 +115,24 @@ namespace DevExpress.Utils
         public SvgImageCollection() { }
         public SvgImageCollection(IContainer container) { container?.Add(this); }
         public Size ImageSize { get; set; } = new Size(16, 16);
-        readonly Dictionary<string, object> myItems = new Dictionary<string, object>();
-        public void Add(string name, object image) { myItems[name] = image; }
-        public void Add(string name, string resource) { myItems[name] = resource; }
+        readonly List<KeyValuePair<string, DevExpress.Utils.Svg.SvgImage>> myItems = new List<KeyValuePair<string, DevExpress.Utils.Svg.SvgImage>>();
+        /// <summary>Adds an image under a key; a key given again replaces its image.</summary>
+        public void Add(string key, DevExpress.Utils.Svg.SvgImage image)
+        {
+            int i = myItems.FindIndex(p => p.Key == key);
+            if (i >= 0) myItems[i] = new KeyValuePair<string, DevExpress.Utils.Svg.SvgImage>(key, image);
+            else myItems.Add(new KeyValuePair<string, DevExpress.Utils.Svg.SvgImage>(key, image));
+        }
+        public void Add(DevExpress.Utils.Svg.SvgImage image) { Add("image" + myItems.Count, image); }
+        /// <summary>Adds one of the suite's own images by its address ("image://svgimages/...").</summary>
+        public void Add(string key, string imageUri) { Add(key, DevExpress.Utils.Svg.SvgImage.FromUri(imageUri)); }
         public int Count { get { return myItems.Count; } }
+        public IList<string> Keys { get { return myItems.ConvertAll(p => p.Key); } }
+        public DevExpress.Utils.Svg.SvgImage this[int index] { get { return myItems[index].Value; } }
+        public DevExpress.Utils.Svg.SvgImage this[string key] { get { int i = myItems.FindIndex(p => p.Key == key); return i >= 0 ? myItems[i].Value : null; } }
+        /// <summary>The image at the index as a bitmap of the size asked: SVG is not drawn here, so it is blank.</summary>
+        public Image GetImage(int index, Size size) { return index >= 0 && index < myItems.Count ? new Bitmap(Math.Max(1, size.Width), Math.Max(1, size.Height)) : null; }
+        public Image GetImage(int index) { return GetImage(index, ImageSize); }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -120,7 +142,7 @@ namespace DevExpress.Utils
         public Image Image { get; set; }
         public int ImageIndex { get; set; } = -1;
         public object Images { get; set; }
-        public object SvgImage { get; set; }
+        public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
         public string ImageKey { get; set; }
         public DevExpress.XtraEditors.ImageLocation Location { get; set; }
@@ -133,7 +155,9 @@ namespace DevExpress.Utils
 
     public class ToolTipItem
     {
+        public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
         public string Text { get; set; }
+        public Font Font { get; set; }
         public Image Image { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
@@ -164,6 +188,20 @@ namespace DevExpress.Utils
     }
 
     public class WaitCursor : IDisposable { public void Dispose() { } }
+}
+
+namespace DevExpress.Utils.Colors
+{
+    public static class DXSkinColorHelper
+    {
+        /// <summary>The colour as the active skin shows it: with no skins, the colour itself.</summary>
+        public static Color GetDXSkinColor(Color color) { return color; }
+    }
+}
+
+namespace DevExpress.Utils.CommonDialogs
+{
+    public enum FolderBrowserDialogStyle { Default, Compact, Wide, SelectedPath }
 }
 
 namespace DevExpress.Utils.Drawing
@@ -211,6 +249,27 @@ namespace DevExpress.Utils.Drawing
 
 namespace DevExpress.LookAndFeel
 {
+    /// <summary>The skin's named colours: with no skins here, each is a fixed plain colour.</summary>
+    public static class DXSkinColors
+    {
+        public static class FillColors
+        {
+            public static Color Primary { get { return Color.FromArgb(0, 120, 215); } }
+            public static Color Success { get { return Color.FromArgb(16, 124, 16); } }
+            public static Color Warning { get { return Color.FromArgb(255, 185, 0); } }
+            public static Color Danger { get { return Color.FromArgb(232, 17, 35); } }
+            public static Color Question { get { return Color.FromArgb(0, 99, 177); } }
+        }
+        public static class ForeColors
+        {
+            public static Color Critical { get { return Color.FromArgb(232, 17, 35); } }
+            public static Color Warning { get { return Color.FromArgb(202, 80, 16); } }
+            public static Color Information { get { return Color.FromArgb(0, 120, 215); } }
+            public static Color Question { get { return Color.FromArgb(0, 99, 177); } }
+            public static Color WindowText { get { return SystemColors.WindowText; } }
+            public static Color DisabledText { get { return SystemColors.GrayText; } }
+        }
+    }
     public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
     public class UserLookAndFeel
     {
@@ -218,6 +277,9 @@ namespace DevExpress.LookAndFeel
         public string SkinName { get; set; } = "";
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public void SetSkinStyle(string skinName) { SkinName = skinName; }
+        public string ActiveSkinName { get { return SkinName; } }
+        public string ActiveSvgPaletteName { get; set; } = "";
+        public event EventHandler StyleChanged;
+        public void SetSkinStyle(string skinName) { SkinName = skinName; StyleChanged?.Invoke(this, EventArgs.Empty); }
     }
 }

@@ -46,7 +46,6 @@ namespace FastColoredTextBoxNS
         Place myStart;
         public Place End { get; set; }
         public int FromLine { get { return Math.Min(Start.iLine, End.iLine); } }
-        public int ToLine { get { return Math.Max(Start.iLine, End.iLine); } }
         public string Text { get { int a = myBox.IndexOf(Start), b = myBox.IndexOf(End); return myBox.Text.Substring(Math.Min(a, b), Math.Abs(b - a)); } }
         public void ClearStyle(StyleIndex styles) { }
         public void SetStyle(Style style) { }
@@ -63,12 +62,6 @@ namespace FastColoredTextBoxNS
     [Serializable]
     public class ServiceColors
     {
-        public Color CollapseMarkerForeColor { get; set; }
-        public Color CollapseMarkerBackColor { get; set; }
-        public Color CollapseMarkerBorderColor { get; set; }
-        public Color ExpandMarkerForeColor { get; set; }
-        public Color ExpandMarkerBackColor { get; set; }
-        public Color ExpandMarkerBorderColor { get; set; }
     }
 
     /// <summary>The code editor: a multi-line TextBox; TextChanged carries the changed range.</summary>
@@ -106,10 +99,11 @@ namespace FastColoredTextBoxNS
         public void ClearStylesBuffer() { }
         public int AddStyle(Style style) { return 0; }
         public void Redo() { }
+        /// <summary>Makes the font larger or smaller by the step given (points).</summary>
+        public void ChangeFontSize(int step) { if (Font.Size + step > 1) Font = new Font(Font.FontFamily, Font.Size + step, Font.Style); }
         public void OpenFile(string fileName, Encoding enc) { Text = File.ReadAllText(fileName, enc); }
         public void SaveToFile(string fileName, Encoding enc) { File.WriteAllText(fileName, Text, enc); }
         public char[] AutoCompleteBracketsList { get; set; }
-        public bool AutoCompleteBrackets { get; set; }
         public string AutoIndentCharsPatterns { get; set; }
         public bool AutoIndentExistingLines { get; set; }
         public Brush BackBrush { get; set; }
@@ -136,6 +130,5 @@ namespace FastColoredTextBoxNS
     {
         public FastColoredTextBox Target { get; set; }
         public float Scale { get; set; } = 0.3f;
-        public bool ScrollbarVisible { get; set; } = true;
     }
 }

@@ -1,5 +1,6 @@
 using System.Data;
 using CALTARIX.NFe.Schemas.Std.PL_010e_v1_02;
+using System.IO;
 using Xunit;
 
 namespace CALTARIX.Tests
@@ -32,6 +33,25 @@ namespace CALTARIX.Tests
             string xml = ds.GetXml();
             Assert.Contains("<infNFe versao=\"4.00\" Id=\"NFe35240112345678000195550010000001231000001234\">", xml);
             Assert.Contains("http://www.portalfiscal.inf.br/nfe", xml);
+        }
+
+        [Fact]
+        public void Importing_an_NFe_file_fills_the_nested_tables()
+        {
+            // As 030 clsImportar_XML reads a received NF-e: the file goes into infNFe and its groups are read through Get...Rows.
+            string arquivo = Path.GetTempFileName();
+            File.WriteAllText(arquivo, "<nfeProc xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"4.00\"><NFe><infNFe versao=\"4.00\" Id=\"NFe35\">" +
+                "<ide><cUF>35</cUF><nNF>123</nNF></ide><emit><CNPJ>11222333000181</CNPJ><enderEmit><UF>SP</UF></enderEmit></emit></infNFe></NFe></nfeProc>");
+            try
+            {
+                var ds = new CALTARIX.NFe.Schemas.Std.PL_009k_NT2023_001_v120.NewDataSet();
+                ds.infNFe.ReadXml(arquivo);
+                var inf = ds.infNFe[0];
+                Assert.Equal("NFe35", inf.Id);
+                Assert.Equal("123", inf.GetideRows()[0].nNF);
+                Assert.Equal("SP", inf.GetemitRows()[0].GetenderEmitRows()[0].UF);
+            }
+            finally { File.Delete(arquivo); }
         }
     }
 }

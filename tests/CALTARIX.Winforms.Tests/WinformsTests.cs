@@ -29,10 +29,10 @@ namespace CALTARIX.Winforms.Tests
                 form.Show();
                 Application.DoEvents();
 
-                numero.Valor = 1234.56;
+                numero.Valor = 1234.56m;
 
                 Assert.Equal("1.234,56", numero.Text);
-                Assert.Equal(1234.56, numero.Valor, 2);
+                Assert.Equal(1234.56m, numero.Valor);
             }
         }
 
@@ -49,8 +49,8 @@ namespace CALTARIX.Winforms.Tests
 
                 numero.Text = "doze";
 
-                Assert.Equal(0d, numero.Valor);
-                Assert.Equal(0d, numero.Controle_TextEdit.EditValue);
+                Assert.Equal(0m, numero.Valor);
+                Assert.Equal(0m, numero.Controle_TextEdit.EditValue);
             }
         }
 

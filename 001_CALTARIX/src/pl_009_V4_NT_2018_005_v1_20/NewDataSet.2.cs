@@ -4,112 +4,112 @@ public partial class NewDataSet : global::System.Data.DataSet {
     /// One read-only property per schema element table. Each name is the same as the string used
     /// for that table in ReadXmlSerializable.
     /// </summary>
-    public NewDataSet.enviNFeDataTable enviNFe { get; }
-    public NewDataSet.NFeDataTable NFe { get; }
-    public NewDataSet.infNFeDataTable infNFe { get; }
-    public NewDataSet.ideDataTable ide { get; }
-    public NewDataSet.NFrefDataTable NFref { get; }
-    public NewDataSet.refNFDataTable refNF { get; }
-    public NewDataSet.refNFPDataTable refNFP { get; }
-    public NewDataSet.refECFDataTable refECF { get; }
-    public NewDataSet.emitDataTable emit { get; }
-    public NewDataSet.enderEmitDataTable enderEmit { get; }
-    public NewDataSet.avulsaDataTable avulsa { get; }
-    public NewDataSet.destDataTable dest { get; }
-    public NewDataSet.enderDestDataTable enderDest { get; }
-    public NewDataSet.retiradaDataTable retirada { get; }
-    public NewDataSet.entregaDataTable entrega { get; }
-    public NewDataSet.autXMLDataTable autXML { get; }
-    public NewDataSet.detDataTable det { get; }
-    public NewDataSet.prodDataTable prod { get; }
-    public NewDataSet.DIDataTable DI { get; }
-    public NewDataSet.adiDataTable adi { get; }
-    public NewDataSet.detExportDataTable detExport { get; }
-    public NewDataSet.exportIndDataTable exportInd { get; }
-    public NewDataSet.rastroDataTable rastro { get; }
-    public NewDataSet.veicProdDataTable veicProd { get; }
-    public NewDataSet.medDataTable med { get; }
-    public NewDataSet.armaDataTable arma { get; }
-    public NewDataSet.combDataTable comb { get; }
-    public NewDataSet.CIDEDataTable CIDE { get; }
-    public NewDataSet.encerranteDataTable encerrante { get; }
-    public NewDataSet.impostoDataTable imposto { get; }
-    public NewDataSet.ICMSDataTable ICMS { get; }
-    public NewDataSet.ICMS00DataTable ICMS00 { get; }
-    public NewDataSet.ICMS10DataTable ICMS10 { get; }
-    public NewDataSet.ICMS20DataTable ICMS20 { get; }
-    public NewDataSet.ICMS30DataTable ICMS30 { get; }
-    public NewDataSet.ICMS40DataTable ICMS40 { get; }
-    public NewDataSet.ICMS51DataTable ICMS51 { get; }
-    public NewDataSet.ICMS60DataTable ICMS60 { get; }
-    public NewDataSet.ICMS70DataTable ICMS70 { get; }
-    public NewDataSet.ICMS90DataTable ICMS90 { get; }
-    public NewDataSet.ICMSPartDataTable ICMSPart { get; }
-    public NewDataSet.ICMSSTDataTable ICMSST { get; }
-    public NewDataSet.ICMSSN101DataTable ICMSSN101 { get; }
-    public NewDataSet.ICMSSN102DataTable ICMSSN102 { get; }
-    public NewDataSet.ICMSSN201DataTable ICMSSN201 { get; }
-    public NewDataSet.ICMSSN202DataTable ICMSSN202 { get; }
-    public NewDataSet.ICMSSN500DataTable ICMSSN500 { get; }
-    public NewDataSet.ICMSSN900DataTable ICMSSN900 { get; }
-    public NewDataSet.IPIDataTable IPI { get; }
-    public NewDataSet.IPITribDataTable IPITrib { get; }
-    public NewDataSet.IPINTDataTable IPINT { get; }
-    public NewDataSet.IIDataTable II { get; }
-    public NewDataSet.ISSQNDataTable ISSQN { get; }
-    public NewDataSet.PISDataTable PIS { get; }
-    public NewDataSet.PISAliqDataTable PISAliq { get; }
-    public NewDataSet.PISQtdeDataTable PISQtde { get; }
-    public NewDataSet.PISNTDataTable PISNT { get; }
-    public NewDataSet.PISOutrDataTable PISOutr { get; }
-    public NewDataSet.PISSTDataTable PISST { get; }
-    public NewDataSet.COFINSDataTable COFINS { get; }
-    public NewDataSet.COFINSAliqDataTable COFINSAliq { get; }
-    public NewDataSet.COFINSQtdeDataTable COFINSQtde { get; }
-    public NewDataSet.COFINSNTDataTable COFINSNT { get; }
-    public NewDataSet.COFINSOutrDataTable COFINSOutr { get; }
-    public NewDataSet.COFINSSTDataTable COFINSST { get; }
-    public NewDataSet.ICMSUFDestDataTable ICMSUFDest { get; }
-    public NewDataSet.impostoDevolDataTable impostoDevol { get; }
-    public NewDataSet.totalDataTable total { get; }
-    public NewDataSet.ICMSTotDataTable ICMSTot { get; }
-    public NewDataSet.ISSQNtotDataTable ISSQNtot { get; }
-    public NewDataSet.retTribDataTable retTrib { get; }
-    public NewDataSet.transpDataTable transp { get; }
-    public NewDataSet.transportaDataTable transporta { get; }
-    public NewDataSet.retTranspDataTable retTransp { get; }
-    public NewDataSet.veicTranspDataTable veicTransp { get; }
-    public NewDataSet.reboqueDataTable reboque { get; }
-    public NewDataSet.volDataTable vol { get; }
-    public NewDataSet.lacresDataTable lacres { get; }
-    public NewDataSet.cobrDataTable cobr { get; }
-    public NewDataSet.fatDataTable fat { get; }
-    public NewDataSet.dupDataTable dup { get; }
-    public NewDataSet.pagDataTable pag { get; }
-    public NewDataSet.detPagDataTable detPag { get; }
-    public NewDataSet.cardDataTable card { get; }
-    public NewDataSet.infAdicDataTable infAdic { get; }
-    public NewDataSet.obsContDataTable obsCont { get; }
-    public NewDataSet.obsFiscoDataTable obsFisco { get; }
-    public NewDataSet.procRefDataTable procRef { get; }
-    public NewDataSet.exportaDataTable exporta { get; }
-    public NewDataSet.compraDataTable compra { get; }
-    public NewDataSet.canaDataTable cana { get; }
-    public NewDataSet.forDiaDataTable forDia { get; }
-    public NewDataSet.deducDataTable deduc { get; }
-    public NewDataSet.infRespTecDataTable infRespTec { get; }
-    public NewDataSet.infNFeSuplDataTable infNFeSupl { get; }
-    public NewDataSet.SignatureDataTable Signature { get; }
-    public NewDataSet.SignedInfoDataTable SignedInfo { get; }
-    public NewDataSet.CanonicalizationMethodDataTable CanonicalizationMethod { get; }
-    public NewDataSet.SignatureMethodDataTable SignatureMethod { get; }
-    public NewDataSet.ReferenceDataTable Reference { get; }
-    public NewDataSet.TransformsDataTable Transforms { get; }
-    public NewDataSet.TransformDataTable Transform { get; }
-    public NewDataSet.DigestMethodDataTable DigestMethod { get; }
-    public NewDataSet.SignatureValueDataTable SignatureValue { get; }
-    public NewDataSet.KeyInfoDataTable KeyInfo { get; }
-    public NewDataSet.X509DataDataTable X509Data { get; }
+    public NewDataSet.enviNFeDataTable enviNFe => this.tableenviNFe;
+    public NewDataSet.NFeDataTable NFe => this.tableNFe;
+    public NewDataSet.infNFeDataTable infNFe => this.tableinfNFe;
+    public NewDataSet.ideDataTable ide => this.tableide;
+    public NewDataSet.NFrefDataTable NFref => this.tableNFref;
+    public NewDataSet.refNFDataTable refNF => this.tablerefNF;
+    public NewDataSet.refNFPDataTable refNFP => this.tablerefNFP;
+    public NewDataSet.refECFDataTable refECF => this.tablerefECF;
+    public NewDataSet.emitDataTable emit => this.tableemit;
+    public NewDataSet.enderEmitDataTable enderEmit => this.tableenderEmit;
+    public NewDataSet.avulsaDataTable avulsa => this.tableavulsa;
+    public NewDataSet.destDataTable dest => this.tabledest;
+    public NewDataSet.enderDestDataTable enderDest => this.tableenderDest;
+    public NewDataSet.retiradaDataTable retirada => this.tableretirada;
+    public NewDataSet.entregaDataTable entrega => this.tableentrega;
+    public NewDataSet.autXMLDataTable autXML => this.tableautXML;
+    public NewDataSet.detDataTable det => this.tabledet;
+    public NewDataSet.prodDataTable prod => this.tableprod;
+    public NewDataSet.DIDataTable DI => this.tableDI;
+    public NewDataSet.adiDataTable adi => this.tableadi;
+    public NewDataSet.detExportDataTable detExport => this.tabledetExport;
+    public NewDataSet.exportIndDataTable exportInd => this.tableexportInd;
+    public NewDataSet.rastroDataTable rastro => this.tablerastro;
+    public NewDataSet.veicProdDataTable veicProd => this.tableveicProd;
+    public NewDataSet.medDataTable med => this.tablemed;
+    public NewDataSet.armaDataTable arma => this.tablearma;
+    public NewDataSet.combDataTable comb => this.tablecomb;
+    public NewDataSet.CIDEDataTable CIDE => this.tableCIDE;
+    public NewDataSet.encerranteDataTable encerrante => this.tableencerrante;
+    public NewDataSet.impostoDataTable imposto => this.tableimposto;
+    public NewDataSet.ICMSDataTable ICMS => this.tableICMS;
+    public NewDataSet.ICMS00DataTable ICMS00 => this.tableICMS00;
+    public NewDataSet.ICMS10DataTable ICMS10 => this.tableICMS10;
+    public NewDataSet.ICMS20DataTable ICMS20 => this.tableICMS20;
+    public NewDataSet.ICMS30DataTable ICMS30 => this.tableICMS30;
+    public NewDataSet.ICMS40DataTable ICMS40 => this.tableICMS40;
+    public NewDataSet.ICMS51DataTable ICMS51 => this.tableICMS51;
+    public NewDataSet.ICMS60DataTable ICMS60 => this.tableICMS60;
+    public NewDataSet.ICMS70DataTable ICMS70 => this.tableICMS70;
+    public NewDataSet.ICMS90DataTable ICMS90 => this.tableICMS90;
+    public NewDataSet.ICMSPartDataTable ICMSPart => this.tableICMSPart;
+    public NewDataSet.ICMSSTDataTable ICMSST => this.tableICMSST;
+    public NewDataSet.ICMSSN101DataTable ICMSSN101 => this.tableICMSSN101;
+    public NewDataSet.ICMSSN102DataTable ICMSSN102 => this.tableICMSSN102;
+    public NewDataSet.ICMSSN201DataTable ICMSSN201 => this.tableICMSSN201;
+    public NewDataSet.ICMSSN202DataTable ICMSSN202 => this.tableICMSSN202;
+    public NewDataSet.ICMSSN500DataTable ICMSSN500 => this.tableICMSSN500;
+    public NewDataSet.ICMSSN900DataTable ICMSSN900 => this.tableICMSSN900;
+    public NewDataSet.IPIDataTable IPI => this.tableIPI;
+    public NewDataSet.IPITribDataTable IPITrib => this.tableIPITrib;
+    public NewDataSet.IPINTDataTable IPINT => this.tableIPINT;
+    public NewDataSet.IIDataTable II => this.tableII;
+    public NewDataSet.ISSQNDataTable ISSQN => this.tableISSQN;
+    public NewDataSet.PISDataTable PIS => this.tablePIS;
+    public NewDataSet.PISAliqDataTable PISAliq => this.tablePISAliq;
+    public NewDataSet.PISQtdeDataTable PISQtde => this.tablePISQtde;
+    public NewDataSet.PISNTDataTable PISNT => this.tablePISNT;
+    public NewDataSet.PISOutrDataTable PISOutr => this.tablePISOutr;
+    public NewDataSet.PISSTDataTable PISST => this.tablePISST;
+    public NewDataSet.COFINSDataTable COFINS => this.tableCOFINS;
+    public NewDataSet.COFINSAliqDataTable COFINSAliq => this.tableCOFINSAliq;
+    public NewDataSet.COFINSQtdeDataTable COFINSQtde => this.tableCOFINSQtde;
+    public NewDataSet.COFINSNTDataTable COFINSNT => this.tableCOFINSNT;
+    public NewDataSet.COFINSOutrDataTable COFINSOutr => this.tableCOFINSOutr;
+    public NewDataSet.COFINSSTDataTable COFINSST => this.tableCOFINSST;
+    public NewDataSet.ICMSUFDestDataTable ICMSUFDest => this.tableICMSUFDest;
+    public NewDataSet.impostoDevolDataTable impostoDevol => this.tableimpostoDevol;
+    public NewDataSet.totalDataTable total => this.tabletotal;
+    public NewDataSet.ICMSTotDataTable ICMSTot => this.tableICMSTot;
+    public NewDataSet.ISSQNtotDataTable ISSQNtot => this.tableISSQNtot;
+    public NewDataSet.retTribDataTable retTrib => this.tableretTrib;
+    public NewDataSet.transpDataTable transp => this.tabletransp;
+    public NewDataSet.transportaDataTable transporta => this.tabletransporta;
+    public NewDataSet.retTranspDataTable retTransp => this.tableretTransp;
+    public NewDataSet.veicTranspDataTable veicTransp => this.tableveicTransp;
+    public NewDataSet.reboqueDataTable reboque => this.tablereboque;
+    public NewDataSet.volDataTable vol => this.tablevol;
+    public NewDataSet.lacresDataTable lacres => this.tablelacres;
+    public NewDataSet.cobrDataTable cobr => this.tablecobr;
+    public NewDataSet.fatDataTable fat => this.tablefat;
+    public NewDataSet.dupDataTable dup => this.tabledup;
+    public NewDataSet.pagDataTable pag => this.tablepag;
+    public NewDataSet.detPagDataTable detPag => this.tabledetPag;
+    public NewDataSet.cardDataTable card => this.tablecard;
+    public NewDataSet.infAdicDataTable infAdic => this.tableinfAdic;
+    public NewDataSet.obsContDataTable obsCont => this.tableobsCont;
+    public NewDataSet.obsFiscoDataTable obsFisco => this.tableobsFisco;
+    public NewDataSet.procRefDataTable procRef => this.tableprocRef;
+    public NewDataSet.exportaDataTable exporta => this.tableexporta;
+    public NewDataSet.compraDataTable compra => this.tablecompra;
+    public NewDataSet.canaDataTable cana => this.tablecana;
+    public NewDataSet.forDiaDataTable forDia => this.tableforDia;
+    public NewDataSet.deducDataTable deduc => this.tablededuc;
+    public NewDataSet.infRespTecDataTable infRespTec => this.tableinfRespTec;
+    public NewDataSet.infNFeSuplDataTable infNFeSupl => this.tableinfNFeSupl;
+    public NewDataSet.SignatureDataTable Signature => this.tableSignature;
+    public NewDataSet.SignedInfoDataTable SignedInfo => this.tableSignedInfo;
+    public NewDataSet.CanonicalizationMethodDataTable CanonicalizationMethod => this.tableCanonicalizationMethod;
+    public NewDataSet.SignatureMethodDataTable SignatureMethod => this.tableSignatureMethod;
+    public NewDataSet.ReferenceDataTable Reference => this.tableReference;
+    public NewDataSet.TransformsDataTable Transforms => this.tableTransforms;
+    public NewDataSet.TransformDataTable Transform => this.tableTransform;
+    public NewDataSet.DigestMethodDataTable DigestMethod => this.tableDigestMethod;
+    public NewDataSet.SignatureValueDataTable SignatureValue => this.tableSignatureValue;
+    public NewDataSet.KeyInfoDataTable KeyInfo => this.tableKeyInfo;
+    public NewDataSet.X509DataDataTable X509Data => this.tableX509Data;
     /// <summary>
     /// The value set here decides whether serialized XML carries the inline schema. The reading
     /// side chooses its branch in ReadXmlSerializable from what the XML says, not from its own

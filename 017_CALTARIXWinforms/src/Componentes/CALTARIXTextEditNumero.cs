@@ -59,8 +59,8 @@ namespace CALTARIX.Winforms.Componentes
             set { textEdit_Usc.Text = value; }
         }
 
-        [System.ComponentModel.DefaultValue(0)]
-        public double Valor
+        [System.ComponentModel.DefaultValue(typeof(decimal), "0")]
+        public decimal Valor
         {
             get
             {
@@ -70,7 +70,7 @@ namespace CALTARIX.Winforms.Componentes
 
                 try
                 {
-                    return Convert.ToDouble(textEdit_Usc.Text, cultura_local);
+                    return Convert.ToDecimal(textEdit_Usc.Text, cultura_local);
                 }
                 catch (Exception)
                 {
@@ -80,12 +80,12 @@ namespace CALTARIX.Winforms.Componentes
                     {
                         // NumberStyles.Currency also accepts a currency symbol, as in "R$
                         // 1.234,56".
-                        return Double.Parse(textEdit_Usc.Text, System.Globalization.NumberStyles.Currency, cultura_local);
+                        return Decimal.Parse(textEdit_Usc.Text, System.Globalization.NumberStyles.Currency, cultura_local);
                     }
                     catch (Exception)
                     {
                         // Reading an unparsable value has a side effect: the editor is reset to 0.
-                        textEdit_Usc.EditValue = 0d;
+                        textEdit_Usc.EditValue = 0m;
 
                         return 0;
                     }
@@ -168,7 +168,7 @@ namespace CALTARIX.Winforms.Componentes
             textEdit_Usc.Properties.Mask.EditMask = myMascara;
 
             // E para inicializar o campo, colocar 0 neste controle;
-            if (textEdit_Usc.EditValue == null) textEdit_Usc.EditValue = 0d;
+            if (textEdit_Usc.EditValue == null) textEdit_Usc.EditValue = 0m;
         }
 
         #endregion

@@ -105,7 +105,7 @@ namespace BriveVan.Objetos.Backup
       // Deciphers on every read, so the plain text is never cached.
       get => clsCofre.Decifrar(myBkpf_zip_senha);
       // A null result from Cifrar is stored as empty, which makes Zip_Senha_Definida false.
-      set => myBkpf_zip_senha = CALTARIX.clsCofre.Cifrar(value) ?? string.Empty;
+      set => myBkpf_zip_senha = clsCofre.Cifrar(value) ?? string.Empty;
     }
     /// <summary>
     /// Tests the ciphered field directly, so no deciphering is needed to learn whether a password

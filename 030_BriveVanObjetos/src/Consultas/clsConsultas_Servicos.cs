@@ -67,11 +67,11 @@ namespace BriveVan.Objetos.Consultas
 		{
 			//Preparar a chamada da stored procedure.
 			CALTARIX.Stored_Procedure objSP;
-			// Only GridView is handled. Any other value returns null before touching the database,
+			// Only Tipo_Evento_Servico is handled. Any other value returns null before touching the database,
 			// so callers must check for null.
 			switch(Tipo_Consulta)
 			{
-				case eTipo_Consulta.GridView:
+				case eTipo_Consulta.Tipo_Evento_Servico:
           objSP = new CALTARIX.Stored_Procedure("sp_clsTipo_Evento_Servico_Consulta_Grid");
           break;
 
@@ -98,11 +98,11 @@ namespace BriveVan.Objetos.Consultas
 		{
 			//Preparar a chamada da stored procedure.
 			CALTARIX.Stored_Procedure objSP;
-			// Only GridViewLookUp is handled. Any other value returns null before touching the
+			// Only Tipo_Evento_Servico is handled. Any other value returns null before touching the
 			// database.
 			switch (Tipo_Consulta)
 			{
-				case eTipo_Consulta.GridViewLookUp:
+				case eTipo_Consulta.Tipo_Evento_Servico:
 					objSP = new CALTARIX.Stored_Procedure("sp_clsPessoa_Consulta_GridLooKup");
 					break;
 

@@ -1,3 +1,4 @@
+using Funcoes = CALTARIX.Funcoes;
 using static CALTARIX.ConexaoSqlClient;
 using System;
 using System.Data;

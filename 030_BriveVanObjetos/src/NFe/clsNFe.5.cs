@@ -2,6 +2,7 @@ using System;
 using System.Data;
 
 using CALTARIX;
+using Funcoes = CALTARIX.Funcoes;
 using CALTARIX.Funcoes;
 /*
  * DataSets utilizados

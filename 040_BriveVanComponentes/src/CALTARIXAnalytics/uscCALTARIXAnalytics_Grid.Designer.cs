@@ -1,4 +1,3 @@
-using BriveVan.Componentes.Controles;
 
 namespace BriveVan.Componentes.CALTARIXAnalytics
 {

@@ -1,9 +1,7 @@
 using CALTARIX;
 using BriveVan.Componentes;
-using BriveVan.Componentes.Controles;
 using BriveVan.Componentes.CALTARIXErro;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.Handlers;
 using BriveVan.Global;
 using DevExpress.Data;
 using DevExpress.Utils;

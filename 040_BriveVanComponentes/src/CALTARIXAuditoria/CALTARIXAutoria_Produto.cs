@@ -293,7 +293,7 @@ namespace BriveVan.Componentes.CALTARIXAuditoria
         private void CALTARIX_Processar_Auditoria(BriveVan.Objetos.clsGrupo_Auditoria_Produto objGrupo_Auditoria_Produto)
         {
             // Re-auditing an already audited group makes the current user its last auditor.
-            if (BriveVan.Global.GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("Você confirma a auditoria do grupo selecionado? Caso o grupo já se encontre auditado, você assumirá como último auditor.") == Global.GlobalUtil.Mensagem.WindowsDialogResult.Nao)
+            if (BriveVan.Global.GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("Você confirma a auditoria do grupo selecionado? Caso o grupo já se encontre auditado, você assumirá como último auditor.") == Global.GlobalUtil.Mensagem.WindowsDialogResult.No)
                 return;
 
             // Every exit after this point calls Descansar to end the work state.

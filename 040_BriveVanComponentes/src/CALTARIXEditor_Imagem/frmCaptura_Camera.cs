@@ -1,6 +1,6 @@
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Idiomas;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using DevExpress.Data.Camera;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Camera;

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Idiomas;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;

@@ -247,15 +247,6 @@ namespace BriveVan.Componentes.CALTARIXExtensaoCadastral
 
         #endregion
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #endregion
     }
 }

@@ -1,4 +1,3 @@
-using CALTARIX.Resources.Std.XMLs;
 
 namespace BriveVan.Componentes.CALTARIXMarcar_Imagem
 {

@@ -1,9 +1,7 @@
 using CALTARIX;
 using CALTARIX.IO;
 using BriveVan.Componentes.CALTARIXErro;
-using BriveVan.Componentes.CALTARIXErro.EventArgs;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.Svg;
 using BriveVan.Global;
 using BriveVan.Objetos.Repositorio;
 using DevExpress.Utils;

@@ -160,7 +160,7 @@ namespace BriveVan.Componentes.CALTARIXStoredProcedure
         private void Salvar()
         {
             // Answering No leaves the dialog open with nothing executed.
-            if (GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma alteração da Stored Procedure?") == GlobalUtil.Mensagem.WindowsDialogResult.Windows_No)
+            if (GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma alteração da Stored Procedure?") == GlobalUtil.Mensagem.WindowsDialogResult.No)
             {
                 return;
             }

@@ -1,6 +1,5 @@
 using CALTARIX.D4Sign;
 using CALTARIX.Resources;
-using BriveVan.Componentes.Shared_Forms;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -4,7 +4,7 @@ using CALTARIX;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Idiomas;
 using BriveVan.Componentes.Util;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using BriveVan.Objetos;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

@@ -56,7 +56,7 @@ namespace BriveVan.Componentes.Filtros
             // changes nothing and raises no event.
             simpleButton_Buscar.Click += (s, e) =>
             {
-                CALTARIXFormularios objForms = new CALTARIXFormularios();
+                CALTARIXFormularios.CALTARIXFormularios objForms = new CALTARIXFormularios.CALTARIXFormularios();
                 if (objForms.CALTARIX_Exibir_Buscar_Centro_Custo_Receita(out clsCentro_Custo_Receita objCentro_Custo_Receita))
                 {
                     CALTARIX_Adicionar(objCentro_Custo_Receita);

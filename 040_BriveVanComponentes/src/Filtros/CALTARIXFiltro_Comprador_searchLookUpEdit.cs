@@ -1,6 +1,5 @@
 using CALTARIX;
 using BriveVan.Componentes.CALTARIXPersistencia;
-using BriveVan.Componentes.Filtros.DataSets;
 using BriveVan.Componentes.Util;
 using BriveVan.Global;
 using BriveVan.Objetos;

@@ -10,7 +10,7 @@ using CALTARIX;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Idiomas;
 using BriveVan.Componentes.Util;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 

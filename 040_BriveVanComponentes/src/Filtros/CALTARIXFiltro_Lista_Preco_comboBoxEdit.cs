@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using CALTARIX.Classes;
 using CALTARIX.Extensions;
 using BriveVan.Objetos;
 using BriveVan.Componentes.Extensoes;

@@ -8,7 +8,6 @@ using BriveVan.Componentes.CALTARIXFormularios.Busca.Usuarios_Grupos;
 using CALTARIX;
 using CALTARIX.Resources.Idiomas;
 using BriveVan.Global;
-using BriveVan.Global.CALTARIXMensagens.CALTARIXWindows;
 using BriveVan.Objetos;
 using CALTARIX.Resources;
 
@@ -99,7 +98,7 @@ namespace BriveVan.Componentes.Filtros
 				// A negative handle means no data row is focused, so there is nothing to remove.
 				if (gridView_Usuario_Grupo.FocusedRowHandle < 0) return;
 
-				if (GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao(Compartilhado.RES_LBL_00024) == GlobalUtil.Mensagem.WindowsDialogResult.no)
+				if (GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao(Compartilhado.RES_LBL_00024) == GlobalUtil.Mensagem.WindowsDialogResult.No)
 					return;
 
 				this.CALTARIX_Trabalho_Iniciar();

@@ -1,4 +1,4 @@
-using CALTARIX.IO.Repositorio;
+using static CALTARIX.IO.Repositorio;
 using BriveVan.Componentes.Extensoes;
 using System;
 using System.Windows.Forms;

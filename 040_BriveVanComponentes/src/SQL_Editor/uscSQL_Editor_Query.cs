@@ -153,7 +153,7 @@ namespace BriveVan.Componentes.SQL_Editor
             this.barButtonItem_Limpar.ItemClick += (s, e) =>
             {
                 if (BriveVan.Global.GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("Deseja apagar todo o conteúdo?\r\n\r\nNão é possível desfazer essa ação.",
-                            this) == Global.GlobalUtil.Mensagem.WindowsDialogResult.Não)
+                            this) == Global.GlobalUtil.Mensagem.WindowsDialogResult.No)
                     return;
 
                 this.myQuery.Limpar();
@@ -564,7 +564,7 @@ namespace BriveVan.Componentes.SQL_Editor
 
                 if (System.IO.File.Exists(xtraSaveFileDialog.FileName))
                 {
-                    if (BriveVan.Global.GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("Já existe um arquivo com mesmo nome, deseja substituir?") == Global.GlobalUtil.Mensagem.WindowsDialogResult.Não)
+                    if (BriveVan.Global.GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("Já existe um arquivo com mesmo nome, deseja substituir?") == Global.GlobalUtil.Mensagem.WindowsDialogResult.No)
                     {
                         return null;
                     }

@@ -5,10 +5,9 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 
-using CALTARIX.Resources.Std;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils.Svg;
-using SQLRun;
+using static BriveVan.Componentes.SQL_Editor.SQLRun;
 #endregion
 
 namespace BriveVan.Componentes.SQL_Editor

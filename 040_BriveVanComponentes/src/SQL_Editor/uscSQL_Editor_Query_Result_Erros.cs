@@ -5,12 +5,11 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using CALTARIX.Resources.Std;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using SQLRun;
+using static BriveVan.Componentes.SQL_Editor.SQLRun;
 #endregion
 
 namespace BriveVan.Componentes.SQL_Editor

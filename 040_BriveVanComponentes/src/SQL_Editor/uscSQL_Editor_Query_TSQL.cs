@@ -1,4 +1,3 @@
-using BriveVan.Componentes.Lib_Classes;
 using FastColoredTextBoxNS;
 using System;
 using System.Drawing;

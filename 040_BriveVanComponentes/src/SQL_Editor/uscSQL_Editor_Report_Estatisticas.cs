@@ -1,6 +1,5 @@
 #region Libraries
 
-using CALTARIX.IO.Std;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Global;
 using DevExpress.Utils;

@@ -1,6 +1,6 @@
 using CALTARIX;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using DevExpress.Utils;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraBars;

@@ -1,6 +1,6 @@
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Global;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Columns;

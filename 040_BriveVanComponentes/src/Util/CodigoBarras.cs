@@ -1,7 +1,7 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using CALTARIX;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using static CALTARIX.Funcoes.Imagens;
 
 namespace BriveVan.Componentes.Util {

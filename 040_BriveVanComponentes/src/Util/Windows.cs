@@ -1,4 +1,4 @@
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
 using System.Windows.Forms;

@@ -122,7 +122,7 @@ namespace BriveVan.Negocios.Backup
                         return new MensagemInformativa_Exception("Há destino sem pasta informada. Preencha a pasta ou remova a briridor.");
                     }
 
-                    if (objDestino.Tipo != clsBackup_Destino.eTipo.Local && clsBackup_Destino_Parametros.Ler(objDestino.Parametros).Host.IsNullOrWhiteSpace())
+                    if (objDestino.Tipo != clsBackup_Destino.eTipo.Pasta && clsBackup_Destino_Parametros.Ler(objDestino.Parametros).Host.IsNullOrWhiteSpace())
                     {
                         return new MensagemInformativa_Exception($"O destino remoto {objDestino.Caminho} não tem servidor informado. Abra a configuração dele (duplo clique) ou remova a briridor.");
                     }
@@ -266,7 +266,7 @@ namespace BriveVan.Negocios.Backup
         {
             // Both "D:\Backup\" and " d:\backup" give the key "D:\BACKUP".
             string strCaminho = objDestino.Caminho.Trim().TrimEnd('\\', '/').ToUpperInvariant();
-            if (objDestino.Tipo == clsBackup_Destino.eTipo.Local) { return strCaminho; }
+            if (objDestino.Tipo == clsBackup_Destino.eTipo.Pasta) { return strCaminho; }
 
             clsBackup_Destino_Parametros objParametros = clsBackup_Destino_Parametros.Ler(objDestino.Parametros);
             // The key uses the port as Porta_Efetiva resolves it for the type, not the raw field.

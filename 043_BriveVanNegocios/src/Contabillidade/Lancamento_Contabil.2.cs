@@ -3,7 +3,6 @@ using BriveVan.Objetos;
 using System;
 using System.Data;
 using static BriveVan.Objetos.clsLancamento_Contabil;
-using static BriveVan.Objetos.clsMatriz_Tributaria;
 using Exceptions = CALTARIX.Exceptions;
 using BriveVan.Global;
 

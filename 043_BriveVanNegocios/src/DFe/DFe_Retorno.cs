@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using BriveVan.Global.Std;
 using BriveVan.Negocios.DFe;
 using CALTARIX;
 

@@ -11,10 +11,11 @@ using BriveVan.Objetos;
 using CALTARIX.Extensions;
 using CALTARIX.Funcoes;
 using CALTARIX.Exceptions;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using BriveVan.Objetos.Eventos;
 using BriveVan.Objetos.NFe;
 using BriveVan.Objetos.Nfse;
+using BriveVan.Global;
 
 
 namespace BriveVan.Negocios.DFe
@@ -242,8 +243,8 @@ namespace BriveVan.Negocios.DFe
                                 sSqlGetIdentityRPS = String.Format("SELECT ISNULL(MAX(fiex_nfse_numero_rps),0)+1 AS Next_Number FROM Fiscal_Document_Out_Ex INNER JOIN Fiscal_Document_Out ON fiex_fiou_fkey = fiou_pkey WHERE fiou_seri = '{0}'", rowCurrent["fiou_seri"].ToString().Replace("'", "''"));
                                 iFiex_Fiou_nfse_numero_rps = Convert.ToInt32(objConexao.Pegar_Campo(sSqlGetIdentityRPS));
                                 SQLEdit objSql_Edit = new SQLEdit();
-                                objSql_Edit.Edit("Fiscal_Document_Out_Ex", String.Format("WHERE fiex_fiou_fkey = '{0}'", sFiou_Pkey_Sql), SQLEdit.eType.Update);
-                                objSql_Edit.Fd("fiex_nfse_numero_rps", iFiex_Fiou_nfse_numero_rps, SQLEdit.eSQLEdit_DataType.Numerico, 0, false);
+                                objSql_Edit.Edit("Fiscal_Document_Out_Ex", String.Format("WHERE fiex_fiou_fkey = '{0}'", sFiou_Pkey_Sql), SQLEdit.eType.Sql_Server);
+                                objSql_Edit.Fd("fiex_nfse_numero_rps", iFiex_Fiou_nfse_numero_rps, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
                                 objSql_Edit.CreateSQL();
                                 objConexao.Executar_Sql(objSql_Edit.SQL);
                             }
@@ -251,8 +252,8 @@ namespace BriveVan.Negocios.DFe
                             // The print date is set to the server's GETDATE() on every NFS-e send,
                             // resends included.
                             SQLEdit objSql_Edit_Date = new SQLEdit();
-                            objSql_Edit_Date.Edit("Fiscal_Document_Out", String.Format("WHERE fiou_id = {0}", iFiou_ID), SQLEdit.eType.Update);
-                            objSql_Edit_Date.Fd("fiou_prin_date", "GETDATE()", SQLEdit.eSQLEdit_DataType.Data, 0, false);
+                            objSql_Edit_Date.Edit("Fiscal_Document_Out", String.Format("WHERE fiou_id = {0}", iFiou_ID), SQLEdit.eType.Sql_Server);
+                            objSql_Edit_Date.Fd("fiou_prin_date", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_Datetime, 0, false);
                             objSql_Edit_Date.CreateSQL();
                             objConexao.Executar_Sql(objSql_Edit_Date.SQL);
                             #endregion
@@ -575,7 +576,7 @@ namespace BriveVan.Negocios.DFe
                             this.Adicionar_Informativo(iFiou_ID, sNumero_Nota, "A nota não tem chave de acesso, por isso não há o que consultar na SEFAZ.");
                             continue;
                         }
-                        if (objNota_Fiscal.Nota_Fiscal_Eletronica.Tipo_Ambiente == clsNota_Fiscal_Eletronica.eTipo_Ambiente.Nao_Informado)
+                        if (objNota_Fiscal.Nota_Fiscal_Eletronica.Tipo_Ambiente == clsNota_Fiscal_Eletronica.eTipo_Ambiente.Desconhecido)
                         {
                             this.Adicionar_Informativo(iFiou_ID, sNumero_Nota, "A nota não tem o ambiente (produção ou homologação) gravado, por isso a consulta não foi pedida.");
                             continue;
@@ -675,7 +676,7 @@ namespace BriveVan.Negocios.DFe
 
         public Exception Gerar_XML_CCe_NFe(List<int> listFiou_ID, string xCorrecao)
         {
-            return this._Gerar_XML_Evento_NFe(listFiou_ID, xCorrecao, clsNota_Fiscal_Propria_Evento.eEvento.Carta_Correcao);
+            return this._Gerar_XML_Evento_NFe(listFiou_ID, xCorrecao, clsNota_Fiscal_Propria_Evento.eEvento.CCe);
         }
 
 
@@ -683,7 +684,7 @@ namespace BriveVan.Negocios.DFe
         {
             // Cancellation and CC-e share this method. They differ only in the file name and in
             // the generator called.
-            bool bEh_CCe = eTipo_Evento == clsNota_Fiscal_Propria_Evento.eEvento.Carta_Correcao;
+            bool bEh_CCe = eTipo_Evento == clsNota_Fiscal_Propria_Evento.eEvento.CCe;
             string sPath_UNInfe = string.Empty;
             string sPath_ValnoTra = string.Empty;
             string sPath_Envio = string.Empty;
@@ -1293,8 +1294,8 @@ namespace BriveVan.Negocios.DFe
         private void Atualizar_Situacao_NFSe(ConexaoSqlClient objConexao, int iFiou_ID, string mensagem)
         {
             SQLEdit objSql_Edit = new SQLEdit();
-            objSql_Edit.Edit("Fiscal_Document_Out", String.Format("WHERE fiou_id = {0}", iFiou_ID), SQLEdit.eType.Update);
-            objSql_Edit.Fd("fiou_nfe_situacao", mensagem, SQLEdit.eSQLEdit_DataType.Texto, 0, false);
+            objSql_Edit.Edit("Fiscal_Document_Out", String.Format("WHERE fiou_id = {0}", iFiou_ID), SQLEdit.eType.Sql_Server);
+            objSql_Edit.Fd("fiou_nfe_situacao", mensagem, SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
             objSql_Edit.CreateSQL();
             objConexao.Executar_Sql(objSql_Edit.SQL);
         }
@@ -1707,7 +1708,7 @@ namespace BriveVan.Negocios.DFe
                 listAdicionais.Add(new KeyValuePair<string, string>(item.Caminho, item.Antes_Depois));
             listAdicionais.Add(new KeyValuePair<string, string>("XML_Original", sXML_Original));
 
-            Seguranca.Registrar_Evento(objConexao, eEventos.Nota_Fiscal_Propria_XML_Editado, GetType().FullName + "._Revisar_XML_NFe()", objNota_Fiscal.Numero, objNota_Fiscal.Pkey, sMotivo, null, listAdicionais.ToArray());
+            GlobalUtil.Seguranca.Registrar_Evento(objConexao, eEventos.Nota_Fiscal_Propria_XML_Editado, GetType().FullName + "._Revisar_XML_NFe()", objNota_Fiscal.Numero, objNota_Fiscal.Pkey, sMotivo, null, listAdicionais.ToArray());
         }
 
 

@@ -1055,8 +1055,8 @@ namespace BriveVan.Negocios.DFe
 
             // The logical path is split into folder and file name, because the repository download
             // takes them separately.
-            string sCaminho_Arquivo = Arquivo.Pegar_Parte(sCaminho_Repositorio, Arquivo.eParte.Caminho);
-            string sNome_Arquivo = Arquivo.Pegar_Parte(sCaminho_Repositorio, Arquivo.eParte.Nome);
+            string sCaminho_Arquivo = Arquivo.Pegar_Parte(sCaminho_Repositorio, Arquivo.eParte.Caminho_Com_Unidade);
+            string sNome_Arquivo = Arquivo.Pegar_Parte(sCaminho_Repositorio, Arquivo.eParte.Arquivo);
 
             ConexaoSqlClient objConexao_Repositorio = null;
             try

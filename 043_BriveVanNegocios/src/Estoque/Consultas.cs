@@ -2,6 +2,7 @@ using CALTARIX;
 using CALTARIX.Exceptions;
 using System;
 using System.Data;
+using CALTARIX.Extensions;
 
 
 namespace BriveVan.Negocios.Estoque

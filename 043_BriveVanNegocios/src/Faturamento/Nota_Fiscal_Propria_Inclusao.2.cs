@@ -636,8 +636,8 @@ namespace BriveVan.Negocios.Faturamento
             // other usage, an iTipo_Uso outside the enum, or an empty ID clears the type.
             var bGuarda = sTipo != string.Empty &&
                           (depoisAVista == clsTipo_Pagamento.eTipo_Uso.Antecipadamente ||
-                           (depoisAVista == clsTipo_Pagamento.eTipo_Uso.Vista_Faturamento && objParcela.Dias > 0) ||
-                           (depoisAVista == clsTipo_Pagamento.eTipo_Uso.Vista_Emissao && objParcela.Dias == 0));
+                           (depoisAVista == clsTipo_Pagamento.eTipo_Uso.A_Vista && objParcela.Dias > 0) ||
+                           (depoisAVista == clsTipo_Pagamento.eTipo_Uso.A_Vista && objParcela.Dias == 0));
 
             var sNovo = bGuarda ? sTipo : string.Empty;
 

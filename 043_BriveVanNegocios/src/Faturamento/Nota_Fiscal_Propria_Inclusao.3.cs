@@ -197,7 +197,7 @@ namespace BriveVan.Negocios.Faturamento
                 // Any restriction that is not an `Alerta` blocks the save. Every blocking
                 // description is listed, one per line, and nothing is written. Alerts pass through
                 // in the result.
-                List<BriveVan.Objetos.clsRestricoes_Item> lBl = lst.Where(r => r.Situacao != BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Alerta).ToList();
+                List<BriveVan.Objetos.clsRestricoes_Item> lBl = lst.Where(r => r.Situacao != BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao).ToList();
                 if (lBl.Count > 0)
                 {
                     return new MensagemInformativa_Exception("A nota fiscal não foi incluída:" + Environment.NewLine + Environment.NewLine + "- " + string.Join(Environment.NewLine + "- ", lBl.Select(r => r.Descricao)));
@@ -340,7 +340,7 @@ namespace BriveVan.Negocios.Faturamento
             _Preencher_Vendedores();
             // Uses the value the header procedure read back after saving, not the one typed in the
             // header. A NULL stored value counts as "Não".
-            nfp.Nota_Fiscal_Eletronica.Indicador_Consumidor = myIndicador_Consumidor_Final_Gravado ? BriveVan.Objetos.clsNota_Fiscal_Eletronica.eindFinal.Sim : BriveVan.Objetos.clsNota_Fiscal_Eletronica.eindFinal.Não;
+            nfp.Nota_Fiscal_Eletronica.Indicador_Consumidor = myIndicador_Consumidor_Final_Gravado ? BriveVan.Objetos.clsNota_Fiscal_Eletronica.eindFinal.Consumidor_Final : BriveVan.Objetos.clsNota_Fiscal_Eletronica.eindFinal.Normal;
             nfp.Total_Nota = myCalculo.Total_Nota;
             nfp.Total_Frete = myCalculo.Total_Frete;
             nfp.Total_Seguro = myCalculo.Total_Seguro;

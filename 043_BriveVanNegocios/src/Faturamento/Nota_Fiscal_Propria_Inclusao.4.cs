@@ -3,18 +3,18 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using CALTARIX;
-using CALTARIX.ConexaoSqlClient;
+using static CALTARIX.ConexaoSqlClient;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
 using CALTARIX.Funcoes;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using BriveVan.Negocios.DFe.Nota_Fiscal_Propria;
 using BriveVan.Negocios.Fiscal.Impostos;
 using BriveVan.Negocios.Vendas;
-using BriveVan.Negocios.Vendas.Leitura;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Complexos;
 using BriveVan.Objetos.Eventos;
+using BriveVan.Global;
 
 namespace BriveVan.Negocios.Faturamento
 {
@@ -279,7 +279,7 @@ namespace BriveVan.Negocios.Faturamento
             // only when the entered value did not prevail.
             var divergencias = myDivergencias.Count == 0 ? "Nenhum" : string.Join(" | ", myDivergencias.Select(d => string.Format("item {0} {1}, {2}: sugerido {3}, informado {4}", d.Sequencia, d.Produto, Nome_Campo(d.Campo), d.Sugerido, d.Informado) + (d.Prevaleceu ? string.Empty : ", ficou " + d.Final)));
 
-            Seguranca.Registrar_Evento(myConexao, eEventos.Nota_Fiscal_Propria_Incluida, sFonte, numero, r.Nota_Pkey, numero == string.Empty ? "Nota incluída manualmente" : "Nota " + numero + " incluída manualmente como já emitida",
+            GlobalUtil.Seguranca.Registrar_Evento(myConexao, eEventos.Nota_Fiscal_Propria_Incluida, sFonte, numero, r.Nota_Pkey, numero == string.Empty ? "Nota incluída manualmente" : "Nota " + numero + " incluída manualmente como já emitida",
                                        null,
                                        new KeyValuePair<string, string>("Nota_ID", r.Nota_ID.ToString()),
                                        new KeyValuePair<string, string>("Filial", myCabecalho.Filial),

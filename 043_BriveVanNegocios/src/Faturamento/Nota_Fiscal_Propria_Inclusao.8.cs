@@ -1,5 +1,5 @@
 using CALTARIX;
-using CALTARIX.ConexaoSqlClient;
+using static CALTARIX.ConexaoSqlClient;
 using CALTARIX.Extensions;
 using BriveVan.Negocios.Vendas;
 using BriveVan.Objetos;
@@ -85,7 +85,7 @@ namespace BriveVan.Negocios.Faturamento
                 }
 
                 clsNota_Fiscal_Eletronica ne = myDados.Nota_Fiscal_Eletronica;
-                if (ne.Intermediador_Indicador == clsNota_Fiscal_Eletronica.eindIntermed.Sim)
+                if (ne.Intermediador_Indicador == clsNota_Fiscal_Eletronica.eindIntermed.Com_Intermediador)
                 {
                     string documento = (ne.Intermediador_CNPJ ?? string.Empty).CALTARIX_Pegar_CNPJ_Sem_Formatacao();
                     // The intermediary must be a CNPJ; a CPF is not accepted here.
@@ -396,7 +396,7 @@ namespace BriveVan.Negocios.Faturamento
                     {
                         ID = restricoes.Count + 1,
                         Descricao = aviso,
-                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Impeditivo
+                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido
                     });
                 }
 

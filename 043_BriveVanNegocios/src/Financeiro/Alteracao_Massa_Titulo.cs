@@ -327,9 +327,9 @@ namespace BriveVan.Negocios.Financeiro
                 _Conferir_Pedido_Venda(objConexao, dr, objPedido, objResultado, out sPedido_Antes, out sPedido_Depois);
 
             SQLEdit objRS = new SQLEdit();
-            objRS.Edit(sTabela, "WHERE " + sPrefixo + "_pkey = '" + sPkey_SQL + "'", SQLEdit.eType.Edition);
-            objRS.Fd(sPrefixo + "_alteracao_sessa_id", GlobalUtil.Sessao.Sessao_Atual.ID, SQLEdit.eSQLEdit_DataType.Numeric);
-            objRS.Fd(sPrefixo + "_alteracao_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.Numeric);
+            objRS.Edit(sTabela, "WHERE " + sPrefixo + "_pkey = '" + sPkey_SQL + "'", SQLEdit.eType.Sql_Server);
+            objRS.Fd(sPrefixo + "_alteracao_sessa_id", GlobalUtil.Sessao.Sessao_Atual.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+            objRS.Fd(sPrefixo + "_alteracao_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
 
             //Log das alterações: campo, valor antes -> valor depois. O centro de custo não tem coluna no título
             //e entra no log depois, com o rateio.
@@ -383,7 +383,7 @@ namespace BriveVan.Negocios.Financeiro
             // Aceita_Vazio can reach this branch.
             if (item.Valor == null || (item.Valor is string && String.IsNullOrWhiteSpace((string)item.Valor)))
             {
-                objRS.Fd(sColuna, "NULL", SQLEdit.eSQLEdit_DataType.Numeric);
+                objRS.Fd(sColuna, "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 return;
             }
             switch (item.Campo)
@@ -391,26 +391,26 @@ namespace BriveVan.Negocios.Financeiro
                 case eCampo.Emissao:
                 case eCampo.Vencimento:
                 case eCampo.Entrada_Carteira:
-                    objRS.Fd(sColuna, Convert.ToDateTime(item.Valor).Date, SQLEdit.eSQLEdit_DataType.DateTime);
+                    objRS.Fd(sColuna, Convert.ToDateTime(item.Valor).Date, SQLEdit.eSQLEdit_DataType.sqlEdit_Datetime);
                     break;
                 case eCampo.Conferido:
-                    objRS.Fd(sColuna, Convert.ToBoolean(item.Valor), SQLEdit.eSQLEdit_DataType.Boolean);
+                    objRS.Fd(sColuna, Convert.ToBoolean(item.Valor), SQLEdit.eSQLEdit_DataType.sqlEdit_Boolean);
                     break;
                 case eCampo.Projeto:
                     // A non-integer project value throws here. That error is caught per title in
                     // Aplicar.
-                    objRS.Fd(sColuna, Convert.ToInt32(item.Valor).ToString(), SQLEdit.eSQLEdit_DataType.Numeric);
+                    objRS.Fd(sColuna, Convert.ToInt32(item.Valor).ToString(), SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                     break;
                 case eCampo.Pedido_Venda:
                     // Guid.Parse then ToString writes the order key in the standard hyphenated
                     // form, whatever format the value came in.
-                    objRS.Fd(sColuna, Guid.Parse(Convert.ToString(item.Valor)).ToString(), SQLEdit.eSQLEdit_DataType.String);
+                    objRS.Fd(sColuna, Guid.Parse(Convert.ToString(item.Valor)).ToString(), SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                     break;
                 case eCampo.Descricao:
-                    objRS.Fd(sColuna, Convert.ToString(item.Valor).Trim(), SQLEdit.eSQLEdit_DataType.String, cntTamanho_Descricao);
+                    objRS.Fd(sColuna, Convert.ToString(item.Valor).Trim(), SQLEdit.eSQLEdit_DataType.sqlEdit_String, cntTamanho_Descricao);
                     break;
                 default:
-                    objRS.Fd(sColuna, Convert.ToString(item.Valor).Trim(), SQLEdit.eSQLEdit_DataType.String);
+                    objRS.Fd(sColuna, Convert.ToString(item.Valor).Trim(), SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                     break;
             }
         }

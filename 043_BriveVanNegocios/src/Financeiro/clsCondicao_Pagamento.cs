@@ -121,7 +121,7 @@ namespace BriveVan.Negocios.Financeiro
 
                 Condicao_Pagamento_Parcela objCP_Parcela = new Condicao_Pagamento_Parcela(dataBase);
 
-                // Only the Comercial deviation sets a due date. Under any other deviation the
+                // Only the Dias_Corridos deviation sets a due date. Under any other deviation the
                 // installment keeps the MinValue and int.MinValue markers.
                 objCP_Parcela.Calcular_Vencimento(objParcela.Dias, this.myCondicao.Desvio);
 
@@ -273,13 +273,13 @@ namespace BriveVan.Negocios.Financeiro
             {
                 return this.myDias;
             }
-            // Setting the days always recalculates the due date with the Comercial deviation,
+            // Setting the days always recalculates the due date with the Dias_Corridos deviation,
             // whatever deviation the condition uses.
             set
             {
                 this.myDias = value;
 
-                this.Calcular_Vencimento(this.myDias, clsCondicao_Pagamento.eDesvio.Comercial);
+                this.Calcular_Vencimento(this.myDias, clsCondicao_Pagamento.eDesvio.Dias_Corridos);
             }
         }
         /// <summary>
@@ -368,7 +368,7 @@ namespace BriveVan.Negocios.Financeiro
 
         public void Calcular_Vencimento(int dias, clsCondicao_Pagamento.eDesvio desvio)
         {
-            if (desvio == clsCondicao_Pagamento.eDesvio.Comercial)
+            if (desvio == clsCondicao_Pagamento.eDesvio.Dias_Corridos)
             {
                 this.myVencimento = this.myData_Base.AddDays(dias);
 

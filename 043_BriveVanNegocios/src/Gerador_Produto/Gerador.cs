@@ -1,7 +1,7 @@
 using CALTARIX;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Eventos;
 using BriveVan.Objetos.Gerador;
@@ -13,6 +13,8 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Text.RegularExpressions;
+using BriveVan.Global;
+using Funcoes = CALTARIX.Funcoes;
 
 namespace BriveVan.Negocios.Gerador_Produto
 {
@@ -426,7 +428,7 @@ namespace BriveVan.Negocios.Gerador_Produto
                     // type stops it.
                     foreach (clsInterceptacao_Fluxo_Eventos oErro in oErros)
                     {
-                        if (oErro.Tipo == clsInterceptacao_Fluxo_Eventos.eRestricao.Aviso)
+                        if (oErro.Tipo == clsInterceptacao_Fluxo_Eventos.eRestricao.Exibir_Alerta)
                         {
                             objAplicacao.Alertas.Add(sEtapa + ": " + oErro.Descricao);
                             continue;
@@ -565,26 +567,26 @@ namespace BriveVan.Negocios.Gerador_Produto
                 for (int i = 0; i < myPreenchimento.Count; i++)
                 {
                     objSQLEdit = new SQLEdit();
-                    objSQLEdit.AddNew("Interceptacao_Fluxo_Gerador_Produto_Atributos_Valores", SQLEdit.eType.Insercao);
-                    objSQLEdit.Fd("ifgpav_sessa_id", mySessao.ID, SQLEdit.eSQLEdit_DataType.Numerico);
-                    objSQLEdit.Fd("ifgpav_gratr_id", myPreenchimento[i].Atributo.ID, SQLEdit.eSQLEdit_DataType.Numerico);
-                    objSQLEdit.Fd("ifgpav_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.Expressao);
-                    objSQLEdit.Fd("ifgpav_tipo_valor", (int)myPreenchimento[i].Atributo.Tipo_Valor, SQLEdit.eSQLEdit_DataType.Numerico);
+                    objSQLEdit.AddNew("Interceptacao_Fluxo_Gerador_Produto_Atributos_Valores", SQLEdit.eType.Sql_Server);
+                    objSQLEdit.Fd("ifgpav_sessa_id", mySessao.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    objSQLEdit.Fd("ifgpav_gratr_id", myPreenchimento[i].Atributo.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    objSQLEdit.Fd("ifgpav_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                    objSQLEdit.Fd("ifgpav_tipo_valor", (int)myPreenchimento[i].Atributo.Tipo_Valor, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                     if (myPreenchimento[i].Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Numerico)
                     {
-                        objSQLEdit.Fd("ifgpav_valor_numerico", myPreenchimento[i].Valor_Atributo.Valor_Numerico, SQLEdit.eSQLEdit_DataType.Numerico);
-                        objSQLEdit.Fd("ifgpav_gratv_id", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
+                        objSQLEdit.Fd("ifgpav_valor_numerico", myPreenchimento[i].Valor_Atributo.Valor_Numerico, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                        objSQLEdit.Fd("ifgpav_gratv_id", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     }
                     else if (myPreenchimento[i].Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Texto)
                     {
-                        objSQLEdit.Fd("ifgpav_gratv_id", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
-                        objSQLEdit.Fd("ifgpav_valor_numerico", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
-                        objSQLEdit.Fd("ifgpav_valor_texto", myPreenchimento[i].Valor_Atributo.Valor_Literal, SQLEdit.eSQLEdit_DataType.Texto);
+                        objSQLEdit.Fd("ifgpav_gratv_id", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                        objSQLEdit.Fd("ifgpav_valor_numerico", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                        objSQLEdit.Fd("ifgpav_valor_texto", myPreenchimento[i].Valor_Atributo.Valor_Literal, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                     }
                     else
                     {
-                        objSQLEdit.Fd("ifgpav_gratv_id", myPreenchimento[i].Valor_Atributo.ID, SQLEdit.eSQLEdit_DataType.Numerico);
-                        objSQLEdit.Fd("ifgpav_valor_numerico", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
+                        objSQLEdit.Fd("ifgpav_gratv_id", myPreenchimento[i].Valor_Atributo.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                        objSQLEdit.Fd("ifgpav_valor_numerico", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     }
                     objSQLEdit.CreateSQL();
                     objConexao.Executar_Sql(objSQLEdit.SQL);
@@ -654,14 +656,14 @@ namespace BriveVan.Negocios.Gerador_Produto
 
                 // grava os valores na tabela de interceptação, que será usada logo em seguida pela stored procedure de apuração dos itens da estrutura
                 objSQLEdit = new SQLEdit();
-                objSQLEdit.AddNew("Interceptacao_Fluxo_Gerador_Produto", SQLEdit.eType.Insercao);
-                objSQLEdit.Fd("ifgrpr_sessa_id", mySessao.ID, SQLEdit.eSQLEdit_DataType.Texto);
-                objSQLEdit.Fd("ifgrpr_gerad_id", myGerador_Produto.ID, SQLEdit.eSQLEdit_DataType.Numerico);
-                objSQLEdit.Fd("ifgrpr_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.Expressao);
-                objSQLEdit.Fd("ifgrpr_formula_codigo", Apuracao.Formula_Codigo, SQLEdit.eSQLEdit_DataType.Texto);
-                objSQLEdit.Fd("ifgrpr_formula_codigo_res", Apuracao.Codigo_Final, SQLEdit.eSQLEdit_DataType.Texto);
-                objSQLEdit.Fd("ifgrpr_formula_descricao", Apuracao.Formula_Descricao, SQLEdit.eSQLEdit_DataType.Texto);
-                objSQLEdit.Fd("ifgrpr_formula_descricao_res", Apuracao.Descricao_Final, SQLEdit.eSQLEdit_DataType.Texto);
+                objSQLEdit.AddNew("Interceptacao_Fluxo_Gerador_Produto", SQLEdit.eType.Sql_Server);
+                objSQLEdit.Fd("ifgrpr_sessa_id", mySessao.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objSQLEdit.Fd("ifgrpr_gerad_id", myGerador_Produto.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                objSQLEdit.Fd("ifgrpr_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                objSQLEdit.Fd("ifgrpr_formula_codigo", Apuracao.Formula_Codigo, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objSQLEdit.Fd("ifgrpr_formula_codigo_res", Apuracao.Codigo_Final, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objSQLEdit.Fd("ifgrpr_formula_descricao", Apuracao.Formula_Descricao, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objSQLEdit.Fd("ifgrpr_formula_descricao_res", Apuracao.Descricao_Final, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                 objSQLEdit.CreateSQL();
                 objConexao.Executar_Sql(objSQLEdit.SQL);
 
@@ -672,23 +674,23 @@ namespace BriveVan.Negocios.Gerador_Produto
                     if (!item.Valor_Atributo.Produto_ID.IsNullOrWhiteSpace())
                     {
                         objSQLEdit = new SQLEdit();
-                        objSQLEdit.AddNew("Interceptacao_Fluxo_Gerador_Produto_Itens", SQLEdit.eType.Insercao);
-                        objSQLEdit.Fd("ifgrpi_sessa_id", mySessao.ID, SQLEdit.eSQLEdit_DataType.Numerico);
-                        objSQLEdit.Fd("ifgrpi_origem_gratr_id", item.Atributo.ID, SQLEdit.eSQLEdit_DataType.Numerico);
-                        objSQLEdit.Fd("ifgrpi_origem_gratv_id", Convert.ToInt32(item.Valor_Atributo.ID), SQLEdit.eSQLEdit_DataType.Numerico);
-                        objSQLEdit.Fd("ifgrpi_prod_fkey", item.Valor_Atributo.Produto_ID, SQLEdit.eSQLEdit_DataType.Texto);
-                        objSQLEdit.Fd("ifgrpi_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.Expressao);
+                        objSQLEdit.AddNew("Interceptacao_Fluxo_Gerador_Produto_Itens", SQLEdit.eType.Sql_Server);
+                        objSQLEdit.Fd("ifgrpi_sessa_id", mySessao.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                        objSQLEdit.Fd("ifgrpi_origem_gratr_id", item.Atributo.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                        objSQLEdit.Fd("ifgrpi_origem_gratv_id", Convert.ToInt32(item.Valor_Atributo.ID), SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                        objSQLEdit.Fd("ifgrpi_prod_fkey", item.Valor_Atributo.Produto_ID, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                        objSQLEdit.Fd("ifgrpi_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                         // Commercial items on a separate line start with quantity 1, and all
                         // others start at 0. Validar_Quantidades later rejects any item that is
                         // not on a separate line and still has a quantity of zero or less.
                         bool bIgArAP = item.Atributo.Eh_Comercial && item.Atributo.Briridor_A_Parte;
-                        objSQLEdit.Fd("ifgrpi_quantidade", bIgArAP ? 1 : 0, SQLEdit.eSQLEdit_DataType.Numerico);
-                        objSQLEdit.Fd("ifgrpi_unitario", 0, SQLEdit.eSQLEdit_DataType.Numerico);
+                        objSQLEdit.Fd("ifgrpi_quantidade", bIgArAP ? 1 : 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                        objSQLEdit.Fd("ifgrpi_unitario", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                         // só se grava o destino quando o atributo é comercial e de briridor à parte,
                         // nos demais casos vale o padrão da coluna
                         if (bIgArAP)
                         {
-                            objSQLEdit.Fd("ifgrpi_briridor_a_parte", true, SQLEdit.eSQLEdit_DataType.Boolean);
+                            objSQLEdit.Fd("ifgrpi_briridor_a_parte", true, SQLEdit.eSQLEdit_DataType.sqlEdit_Boolean);
                         }
                         objSQLEdit.CreateSQL();
                         objConexao.Executar_Sql(objSQLEdit.SQL);
@@ -872,10 +874,10 @@ namespace BriveVan.Negocios.Gerador_Produto
                     sGpreg_id = ds_Registros.Tables[0].Rows[0]["gpreg_id"].ToString();
                     // ao atualizar um produto existente, é atualizado apenas o registro da geração (data e descrição técnica apuradas)
                     SQLEdit objSQLEdit = new SQLEdit();
-                    objSQLEdit.Edit("Gerador_Produto_Registro", "WHERE gpreg_id = " + sGpreg_id, SQLEdit.eType.Insercao);
-                    objSQLEdit.Fd("gpreg_descricao_tecnica", Apuracao.Descricao_Tecnica, SQLEdit.eSQLEdit_DataType.Texto);
-                    objSQLEdit.Fd("gpreg_sessa_id", mySessao.ID, SQLEdit.eSQLEdit_DataType.Numerico);
-                    objSQLEdit.Fd("gpreg_data_atualizacao", "GETDATE()", SQLEdit.eSQLEdit_DataType.Expressao);
+                    objSQLEdit.Edit("Gerador_Produto_Registro", "WHERE gpreg_id = " + sGpreg_id, SQLEdit.eType.Sql_Server);
+                    objSQLEdit.Fd("gpreg_descricao_tecnica", Apuracao.Descricao_Tecnica, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                    objSQLEdit.Fd("gpreg_sessa_id", mySessao.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    objSQLEdit.Fd("gpreg_data_atualizacao", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     objSQLEdit.CreateSQL();
                     objConexao.Executar_Sql(objSQLEdit.SQL);
                 }
@@ -890,22 +892,22 @@ namespace BriveVan.Negocios.Gerador_Produto
                     // the record and to every child row below.
                     sGpreg_id = objConexao.Pegar_Campo("SELECT NEXT VALUE FOR Sequence_gpreg_id AS Proximo", null).ToString();
                     SQLEdit objSQLEdit = new SQLEdit();
-                    objSQLEdit.AddNew("Gerador_Produto_Registro", SQLEdit.eType.Insercao);
-                    objSQLEdit.Fd("gpreg_id", sGpreg_id, SQLEdit.eSQLEdit_DataType.Texto);
-                    objSQLEdit.Fd("gpreg_sessa_id", mySessao.ID, SQLEdit.eSQLEdit_DataType.Numerico);
-                    objSQLEdit.Fd("gpreg_gerad_id", myGerador_Produto.ID, SQLEdit.eSQLEdit_DataType.Numerico);
-                    objSQLEdit.Fd("gpreg_tag", TAG_Final, SQLEdit.eSQLEdit_DataType.Texto);
-                    objSQLEdit.Fd("gpreg_prod_fkey", objProduto.Pkey, SQLEdit.eSQLEdit_DataType.Texto);
-                    objSQLEdit.Fd("gpreg_especial", false, SQLEdit.eSQLEdit_DataType.Boolean);
-                    objSQLEdit.Fd("gpreg_descricao_tecnica", Apuracao.Descricao_Tecnica, SQLEdit.eSQLEdit_DataType.Texto);
-                    objSQLEdit.Fd("gpreg_data_atualizacao", "GETDATE()", SQLEdit.eSQLEdit_DataType.Expressao);
-                    objSQLEdit.Fd("gpreg_codigo_gerado", objProduto.Codigo, SQLEdit.eSQLEdit_DataType.Texto);
-                    objSQLEdit.Fd("gpreg_data_criacao", "GETDATE()", SQLEdit.eSQLEdit_DataType.Expressao);
+                    objSQLEdit.AddNew("Gerador_Produto_Registro", SQLEdit.eType.Sql_Server);
+                    objSQLEdit.Fd("gpreg_id", sGpreg_id, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                    objSQLEdit.Fd("gpreg_sessa_id", mySessao.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    objSQLEdit.Fd("gpreg_gerad_id", myGerador_Produto.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    objSQLEdit.Fd("gpreg_tag", TAG_Final, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                    objSQLEdit.Fd("gpreg_prod_fkey", objProduto.Pkey, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                    objSQLEdit.Fd("gpreg_especial", false, SQLEdit.eSQLEdit_DataType.sqlEdit_Boolean);
+                    objSQLEdit.Fd("gpreg_descricao_tecnica", Apuracao.Descricao_Tecnica, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                    objSQLEdit.Fd("gpreg_data_atualizacao", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                    objSQLEdit.Fd("gpreg_codigo_gerado", objProduto.Codigo, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                    objSQLEdit.Fd("gpreg_data_criacao", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     if (bModo_Sob_Projeto)
                     {
                         // descobre o próximo número de geração desta TAG
                         iRepeticao = Convert.ToInt32(objConexao.Pegar_Campo("SELECT ISNULL(MAX(ISNULL(gpreg_repeticao, 1)), 0) + 1 FROM Gerador_Produto_Registro WHERE gpreg_tag = '" + Funcoes.Texto.Duplicar_Aspa(TAG_Final) + "'", null));
-                        objSQLEdit.Fd("gpreg_repeticao", iRepeticao, SQLEdit.eSQLEdit_DataType.Numerico);
+                        objSQLEdit.Fd("gpreg_repeticao", iRepeticao, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                     }
                     objSQLEdit.CreateSQL();
                     objConexao.Executar_Sql(objSQLEdit.SQL);
@@ -917,24 +919,24 @@ namespace BriveVan.Negocios.Gerador_Produto
                 foreach (clsApuracao.Item item in Apuracao.Itens)
                 {
                     SQLEdit objSQLEdit = new SQLEdit();
-                    objSQLEdit.AddNew("Gerador_Produto_Registro_Item", SQLEdit.eType.Insercao);
-                    objSQLEdit.Fd("gprit_gpreg_id", sGpreg_id, SQLEdit.eSQLEdit_DataType.Numerico);
-                    objSQLEdit.Fd("gprit_gratr_id", item.GridCol_Origem_gratr_id, SQLEdit.eSQLEdit_DataType.Numerico);
+                    objSQLEdit.AddNew("Gerador_Produto_Registro_Item", SQLEdit.eType.Sql_Server);
+                    objSQLEdit.Fd("gprit_gpreg_id", sGpreg_id, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    objSQLEdit.Fd("gprit_gratr_id", item.GridCol_Origem_gratr_id, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                     // itens sem valor de atributo de origem não gravam este campo, que não é obrigatório
                     if (item.GridCol_Origem_gratv_id != int.MinValue)
                     {
-                        objSQLEdit.Fd("gprit_gratv_id", item.GridCol_Origem_gratv_id, SQLEdit.eSQLEdit_DataType.Numerico);
+                        objSQLEdit.Fd("gprit_gratv_id", item.GridCol_Origem_gratv_id, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                     }
-                    objSQLEdit.Fd("gprit_prod_fkey", item.GridCol_Prod_Pkey, SQLEdit.eSQLEdit_DataType.Texto);
-                    objSQLEdit.Fd("gprit_quantidade", item.GridCol_Quantidade, SQLEdit.eSQLEdit_DataType.Numerico);
-                    objSQLEdit.Fd("gprit_unitario_inicial", item.GridCol_Unitario_Inicial, SQLEdit.eSQLEdit_DataType.Numerico);
-                    objSQLEdit.Fd("gprit_unitario_final", item.GridCol_Unitario_Final, SQLEdit.eSQLEdit_DataType.Numerico);
-                    objSQLEdit.Fd("gprit_observacoes", item.GridCol_Observacoes, SQLEdit.eSQLEdit_DataType.Texto);
+                    objSQLEdit.Fd("gprit_prod_fkey", item.GridCol_Prod_Pkey, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                    objSQLEdit.Fd("gprit_quantidade", item.GridCol_Quantidade, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    objSQLEdit.Fd("gprit_unitario_inicial", item.GridCol_Unitario_Inicial, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    objSQLEdit.Fd("gprit_unitario_final", item.GridCol_Unitario_Final, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    objSQLEdit.Fd("gprit_observacoes", item.GridCol_Observacoes, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                     // o destino só é gravado quando marcado, assim um item de estrutura normal
                     // continua gerando o registro de sempre
                     if (item.GridCol_Briridor_A_Parte)
                     {
-                        objSQLEdit.Fd("gprit_briridor_a_parte", true, SQLEdit.eSQLEdit_DataType.Boolean);
+                        objSQLEdit.Fd("gprit_briridor_a_parte", true, SQLEdit.eSQLEdit_DataType.sqlEdit_Boolean);
                     }
                     objSQLEdit.CreateSQL();
                     objConexao.Executar_Sql(objSQLEdit.SQL);
@@ -942,34 +944,34 @@ namespace BriveVan.Negocios.Gerador_Produto
                 foreach (clsPreenchimento item in Preenchimento)
                 {
                     SQLEdit objSQLEdit = new SQLEdit();
-                    objSQLEdit.AddNew("Gerador_Produto_Registro_Valor", SQLEdit.eType.Insercao);
-                    objSQLEdit.Fd("gpivl_gpreg_id", sGpreg_id, SQLEdit.eSQLEdit_DataType.Numerico);
-                    objSQLEdit.Fd("gpivl_gratr_id", item.Atributo.ID, SQLEdit.eSQLEdit_DataType.Numerico);
+                    objSQLEdit.AddNew("Gerador_Produto_Registro_Valor", SQLEdit.eType.Sql_Server);
+                    objSQLEdit.Fd("gpivl_gpreg_id", sGpreg_id, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    objSQLEdit.Fd("gpivl_gratr_id", item.Atributo.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                     if (item.Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Numerico)
                     {
-                        objSQLEdit.Fd("gpivl_valor_numerico", item.Valor_Atributo.Valor_Numerico, SQLEdit.eSQLEdit_DataType.Numerico);
-                        objSQLEdit.Fd("gpivl_gratv_id", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
+                        objSQLEdit.Fd("gpivl_valor_numerico", item.Valor_Atributo.Valor_Numerico, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                        objSQLEdit.Fd("gpivl_gratv_id", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     }
                     else if (item.Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Texto)
                     {
                         // Text values store NULL in both value columns. Their text goes only into
                         // gpivl_descricao.
-                        objSQLEdit.Fd("gpivl_gratv_id", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
-                        objSQLEdit.Fd("gpivl_valor_numerico", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
+                        objSQLEdit.Fd("gpivl_gratv_id", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                        objSQLEdit.Fd("gpivl_valor_numerico", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     }
                     else
                     {
-                        objSQLEdit.Fd("gpivl_gratv_id", item.Valor_Atributo.ID, SQLEdit.eSQLEdit_DataType.Numerico);
-                        objSQLEdit.Fd("gpivl_valor_numerico", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
+                        objSQLEdit.Fd("gpivl_gratv_id", item.Valor_Atributo.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                        objSQLEdit.Fd("gpivl_valor_numerico", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     }
                     // Falls back to the literal value when there is no description text.
                     if (!item.Texto_Para_Formar_Descricao.IsNullOrWhiteSpace())
                     {
-                        objSQLEdit.Fd("gpivl_descricao", item.Texto_Para_Formar_Descricao, SQLEdit.eSQLEdit_DataType.Texto);
+                        objSQLEdit.Fd("gpivl_descricao", item.Texto_Para_Formar_Descricao, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                     }
                     else
                     {
-                        objSQLEdit.Fd("gpivl_descricao", item.Valor_Literal, SQLEdit.eSQLEdit_DataType.Texto);
+                        objSQLEdit.Fd("gpivl_descricao", item.Valor_Literal, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                     }
                     objSQLEdit.CreateSQL();
                     objConexao.Executar_Sql(objSQLEdit.SQL);
@@ -1422,7 +1424,7 @@ namespace BriveVan.Negocios.Gerador_Produto
                         // mark, while TAG uses the invariant culture.
                         return Valor_Atributo.Valor_Numerico.ToString("N" + Atributo.Precisao_Decimais);
                     }
-                    else if (Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Produto)
+                    else if (Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Produto_Relacionado)
                     {
                         if (Valor_Atributo.Produto != null)
                         {
@@ -1454,7 +1456,7 @@ namespace BriveVan.Negocios.Gerador_Produto
                         {
                             sTexto = Valor_Atributo.Valor_Numerico.ToString("N" + Atributo.Precisao_Decimais);
                         }
-                        else if (Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Produto)
+                        else if (Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Produto_Relacionado)
                         {
                             // na fórmula de código o produto entra pelo código do cadastro (prod_bar__code)
                             if (Valor_Atributo.Produto != null)
@@ -1489,7 +1491,7 @@ namespace BriveVan.Negocios.Gerador_Produto
                         {
                             sTexto = Valor_Atributo.Valor_Numerico.ToString("N" + Atributo.Precisao_Decimais);
                         }
-                        else if (Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Produto)
+                        else if (Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Produto_Relacionado)
                         {
                             // na fórmula de descrição o produto entra pela descrição do cadastro (prod_desc)
                             if (Valor_Atributo.Produto != null)

@@ -6,7 +6,6 @@ using System.Text;
 using CALTARIX;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
-using BriveVan.Negocios.Gerador;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Gerador;
 
@@ -90,12 +89,12 @@ namespace BriveVan.Negocios.Gerador_Produto
                 myValores = new List<ValorAtributo>();
 
                 //Verifica qual o tipo de valor para poder executar o método correto para carregar os resultados para a tela
-                if (myAtributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Lista)
+                if (myAtributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Lista_Valores)
                 {
                     //Executa o método para os valores de lista
                     this._Carregar_Valores_Lista(objConexao, preenchimento);
                 }
-                else if (myAtributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Produto)
+                else if (myAtributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Produto_Relacionado)
                 {
                     //Executa o método para os códigos de produto
                     this._Carregar_Valores_Produto(objConexao, preenchimento);
@@ -804,12 +803,12 @@ namespace BriveVan.Negocios.Gerador_Produto
                 //Inserir os dados na tabela Interceptacao_Fluxo_Gerador_Produto
                 SQLEdit objSQLEdit = new SQLEdit();
 
-                objSQLEdit.AddNew("Interceptacao_Fluxo_Gerador_Produto", SQLEdit.eType.Inserir_Identity);
+                objSQLEdit.AddNew("Interceptacao_Fluxo_Gerador_Produto", SQLEdit.eType.Sql_Server);
 
                 objSQLEdit.Fd("ifgrpr_sessa_id", mySessao.ID);
                 objSQLEdit.Fd("ifgrpr_gerad_id", this.Item.Gerador_Produto_ID);
                 // GETDATE() is sent unquoted so the database server's clock is used.
-                objSQLEdit.Fd("ifgrpr_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.Texto_sem_aspas);
+                objSQLEdit.Fd("ifgrpr_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                 objSQLEdit.Fd("ifgrpr_formula_codigo", myAtributo.Gerador_Produto.Formula_Codigo);
                 objSQLEdit.Fd("ifgrpr_formula_codigo_res", string.Empty);
                 objSQLEdit.Fd("ifgrpr_formula_descricao", myAtributo.Gerador_Produto.Formula_Descricao);
@@ -824,13 +823,13 @@ namespace BriveVan.Negocios.Gerador_Produto
                 {
                     SQLEdit objSQLEdit_Atributos_Valores = new SQLEdit();
 
-                    objSQLEdit_Atributos_Valores.AddNew("Interceptacao_Fluxo_Gerador_Produto_Atributos_Valores", SQLEdit.eType.Inserir_Identity);
+                    objSQLEdit_Atributos_Valores.AddNew("Interceptacao_Fluxo_Gerador_Produto_Atributos_Valores", SQLEdit.eType.Sql_Server);
 
                     objSQLEdit_Atributos_Valores.Fd("ifgpav_sessa_id", mySessao.ID);
                     // Atributo must not be null here; a null value throws and the whole
                     // transaction is rolled back.
                     objSQLEdit_Atributos_Valores.Fd("ifgpav_gratr_id", infoPreenchimento.Atributo.ID);
-                    objSQLEdit_Atributos_Valores.Fd("ifgpav_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.Texto_sem_aspas);
+                    objSQLEdit_Atributos_Valores.Fd("ifgpav_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     objSQLEdit_Atributos_Valores.Fd("ifgpav_tipo_valor", Convert.ToInt16(infoPreenchimento.Atributo.Tipo_Valor));
 
                     if ((infoPreenchimento.Valor_Atributo != null) && (!infoPreenchimento.Valor_Atributo.ID.IsNullOrWhiteSpace()))
@@ -839,7 +838,7 @@ namespace BriveVan.Negocios.Gerador_Produto
                     }
                     else
                     {
-                        objSQLEdit_Atributos_Valores.Fd("ifgpav_gratv_id", "NULL", SQLEdit.eSQLEdit_DataType.Texto_sem_aspas);
+                        objSQLEdit_Atributos_Valores.Fd("ifgpav_gratv_id", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     }
 
                     if ((infoPreenchimento.Valor_Atributo != null) && (infoPreenchimento.Valor_Atributo.Valor_Numerico != Decimal.MinValue))
@@ -848,7 +847,7 @@ namespace BriveVan.Negocios.Gerador_Produto
                     }
                     else
                     {
-                        objSQLEdit_Atributos_Valores.Fd("ifgpav_valor_numerico", "NULL", SQLEdit.eSQLEdit_DataType.Texto_sem_aspas);
+                        objSQLEdit_Atributos_Valores.Fd("ifgpav_valor_numerico", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     }
 
                     // Text is written only for Literal attributes. For any other type the column

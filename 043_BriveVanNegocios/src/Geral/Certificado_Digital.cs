@@ -1,4 +1,3 @@
-using Chilkat;
 using CALTARIX;
 using CALTARIX.Exceptions;
 using BriveVan.Global;

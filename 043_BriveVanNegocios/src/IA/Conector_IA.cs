@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
-using Chilkat;
 using CALTARIX.Extensions;
 
 namespace BriveVan.Negocios.IA

@@ -1,5 +1,4 @@
 using CALTARIX;
-using CALTARIX.Functions;
 using BriveVan.Objetos;
 
 namespace BriveVan.Negocios.Importador

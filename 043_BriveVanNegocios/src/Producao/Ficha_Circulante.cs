@@ -9,6 +9,7 @@ using System.Text;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 using CALTARIX.Extensions;
+using Eventos = BriveVan.Objetos.Eventos;
 
 namespace BriveVan.Negocios.Producao
 {
@@ -531,16 +532,16 @@ namespace BriveVan.Negocios.Producao
                 SQLEdit objSQLEdit = new SQLEdit();
 
                 if (!sProm_Pkey.IsNullOrWhiteSpace())
-                    objSQLEdit.Edit("Process_Flow_Report", string.Format("WHERE flcr_prom_fkey = '{0}' AND flcr_sequencia = {1}", Chave_Sql(sProm_Pkey), iSequencia_Numero), SQLEdit.eType.SQLStr);
+                    objSQLEdit.Edit("Process_Flow_Report", string.Format("WHERE flcr_prom_fkey = '{0}' AND flcr_sequencia = {1}", Chave_Sql(sProm_Pkey), iSequencia_Numero), SQLEdit.eType.Sql_Server);
                 else
-                    objSQLEdit.Edit("Process_Flow_Report", string.Format("WHERE flcr_prom_fkey IS NULL AND flcr_pror_fkey = '{0}' AND flcr_sequencia = {1}", Chave_Sql(sPror_Pkey), iSequencia_Numero), SQLEdit.eType.SQLStr);
+                    objSQLEdit.Edit("Process_Flow_Report", string.Format("WHERE flcr_prom_fkey IS NULL AND flcr_pror_fkey = '{0}' AND flcr_sequencia = {1}", Chave_Sql(sPror_Pkey), iSequencia_Numero), SQLEdit.eType.Sql_Server);
                  
                 // Both links are cleared on every row of the sequence first, so afterwards only
                 // the current first and last operations carry one. Without this step, an operation
                 // that used to be first or last would keep its old link after a renumbering or a
                 // move.
-                objSQLEdit.Fd("flcr_divergente_flcr_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Nulo, 0, false);
-                objSQLEdit.Fd("flcr_convergente_flcr_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Nulo, 0, false);
+                objSQLEdit.Fd("flcr_divergente_flcr_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
+                objSQLEdit.Fd("flcr_convergente_flcr_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
 
                 objSQLEdit.CreateSQL();
                 objConexao.Executar_Sql(objSQLEdit.SQL);
@@ -551,8 +552,8 @@ namespace BriveVan.Negocios.Producao
                 if (!string.IsNullOrWhiteSpace(sUltima) && !string.IsNullOrWhiteSpace(sFlcr_divergente_flcr_fkey)) 
                 { 
                     objSQLEdit = new SQLEdit();
-                    objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(sUltima) + "'", SQLEdit.eType.SQLStr);
-                    objSQLEdit.Fd("flcr_divergente_flcr_fkey", sFlcr_divergente_flcr_fkey, SQLEdit.eSQLEdit_DataType.Texto, 0, false);
+                    objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(sUltima) + "'", SQLEdit.eType.Sql_Server);
+                    objSQLEdit.Fd("flcr_divergente_flcr_fkey", sFlcr_divergente_flcr_fkey, SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
                     objSQLEdit.CreateSQL();
                     objConexao.Executar_Sql(objSQLEdit.SQL);
                 }
@@ -564,8 +565,8 @@ namespace BriveVan.Negocios.Producao
                 if (!string.IsNullOrWhiteSpace(sDivergente))
                 {
                     objSQLEdit = new SQLEdit();
-                    objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(sDivergente) + "'", SQLEdit.eType.SQLStr);
-                    objSQLEdit.Fd("flcr_convergente_flcr_fkey", sFlcr_convergente_flcr_fkey, SQLEdit.eSQLEdit_DataType.Texto, 0, false);
+                    objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(sDivergente) + "'", SQLEdit.eType.Sql_Server);
+                    objSQLEdit.Fd("flcr_convergente_flcr_fkey", sFlcr_convergente_flcr_fkey, SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
                     objSQLEdit.CreateSQL();
                     objConexao.Executar_Sql(objSQLEdit.SQL);
                 }
@@ -923,38 +924,38 @@ namespace BriveVan.Negocios.Producao
                     }
 
                     SQLEdit objEdit = new SQLEdit();
-                    objEdit.AddNew("Process_Flow_Report", SQLEdit.eType.SQLStr);
+                    objEdit.AddNew("Process_Flow_Report", SQLEdit.eType.Sql_Server);
                     // Values given with eSQLEdit_DataType.Nulo go into the statement as SQL
                     // expressions. Here that is NewId(), and further down "NULL", "flcr_order - 1"
                     // and the barcode subquery.
-                    objEdit.Fd("flcr_pkey", "NewId()", SQLEdit.eSQLEdit_DataType.Nulo, 0, false);
-                    objEdit.Fd("flcr_prod_fkey", objProduto.Pkey, SQLEdit.eSQLEdit_DataType.Texto, 0, false);
+                    objEdit.Fd("flcr_pkey", "NewId()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
+                    objEdit.Fd("flcr_prod_fkey", objProduto.Pkey, SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
                     // This column receives Equipamento.ID, not a Pkey.
-                    objEdit.Fd("flcr_ouqu_fkey", Equipamento.ID, SQLEdit.eSQLEdit_DataType.Texto, 0, false);
-                    objEdit.Fd("flcr_oper_fkey", Operacao_Fabril.Pkey, SQLEdit.eSQLEdit_DataType.Texto, 0, false);
-                    objEdit.Fd("flcr_tempo_padrao", Tempo_Producao, SQLEdit.eSQLEdit_DataType.Numero, 0, false);
-                    objEdit.Fd("flcr_tempo_setup", Tempo_Setup, SQLEdit.eSQLEdit_DataType.Numero, 0, false);
-                    objEdit.Fd("flcr_tempo_ociosidade", Tempo_Ociosidade, SQLEdit.eSQLEdit_DataType.Numero, 0, false);
-                    objEdit.Fd("flcr_ignorar_centro_trabalho", Ignorar_Centro_Trabalho, SQLEdit.eSQLEdit_DataType.Booleano, 0, false);
+                    objEdit.Fd("flcr_ouqu_fkey", Equipamento.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+                    objEdit.Fd("flcr_oper_fkey", Operacao_Fabril.Pkey, SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+                    objEdit.Fd("flcr_tempo_padrao", Tempo_Producao, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objEdit.Fd("flcr_tempo_setup", Tempo_Setup, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objEdit.Fd("flcr_tempo_ociosidade", Tempo_Ociosidade, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objEdit.Fd("flcr_ignorar_centro_trabalho", Ignorar_Centro_Trabalho, SQLEdit.eSQLEdit_DataType.sqlEdit_Boolean, 0, false);
                     // The order key is always written, and the programação key only when one is
                     // present, matching the scope rule.
-                    objEdit.Fd("flcr_pror_fkey", myPror_Pkey, SQLEdit.eSQLEdit_DataType.Texto, 0, false);
+                    objEdit.Fd("flcr_pror_fkey", myPror_Pkey, SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
                     if (!myProm_Pkey.IsNullOrWhiteSpace())
-                        objEdit.Fd("flcr_prom_fkey", myProm_Pkey, SQLEdit.eSQLEdit_DataType.Texto, 0, false);
+                        objEdit.Fd("flcr_prom_fkey", myProm_Pkey, SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
                     else
-                        objEdit.Fd("flcr_prom_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Nulo, 0, false);
+                        objEdit.Fd("flcr_prom_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
 
                     //Parametros de Origem de Identificação de rota de processos.
                     if (!sOrigem_Rota_ValnoTra_Prfl_pkey.IsNullOrWhiteSpace())
-                        objEdit.Fd("flcr_prfl_fkey", sOrigem_Rota_ValnoTra_Prfl_pkey, SQLEdit.eSQLEdit_DataType.Texto, 0, false);
+                        objEdit.Fd("flcr_prfl_fkey", sOrigem_Rota_ValnoTra_Prfl_pkey, SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
                     else
-                        objEdit.Fd("flcr_prfl_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Nulo, 0, false);
+                        objEdit.Fd("flcr_prfl_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
                    
                     // "-1" is handled the same as an empty route ID.
                     if (!sOrigem_Rota_ID.IsNullOrWhiteSpace() && sOrigem_Rota_ID != "-1")
-                        objEdit.Fd("flcr_rotaf_id", sOrigem_Rota_ID, SQLEdit.eSQLEdit_DataType.Numero, 0, false);
+                        objEdit.Fd("flcr_rotaf_id", sOrigem_Rota_ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
                     else
-                        objEdit.Fd("flcr_rotaf_id", "NULL", SQLEdit.eSQLEdit_DataType.Nulo, 0, false);
+                        objEdit.Fd("flcr_rotaf_id", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
 
                     // The next order is MAX(flcr_order) + 1 within this sequence and scope, and
                     // the operation code is ten times that. Example: with orders up to 4, the new
@@ -970,8 +971,8 @@ namespace BriveVan.Negocios.Producao
                     {
                         iProxima_Ordem = Convert.ToInt32(objConexao.Pegar_Campo(string.Format("SELECT ISNULL(MAX(flcr_order), 0) + 1 AS Proximo FROM Process_Flow_Report WHERE flcr_prom_fkey IS NULL AND flcr_pror_fkey = '{0}' AND flcr_sequencia = {1}", Chave_Sql(myPror_Pkey), Sequencia_Numero)));
                     }
-                    objEdit.Fd("flcr_order", iProxima_Ordem, SQLEdit.eSQLEdit_DataType.Numero, 0, false);
-                    objEdit.Fd("flcr_oper_code", (iProxima_Ordem * 10), SQLEdit.eSQLEdit_DataType.Numero, 0, false);
+                    objEdit.Fd("flcr_order", iProxima_Ordem, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objEdit.Fd("flcr_oper_code", (iProxima_Ordem * 10), SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
 
                     //Código de barras sequencial.
                     StringBuilder strSQL_Max = new StringBuilder();
@@ -991,14 +992,14 @@ namespace BriveVan.Negocios.Producao
                     strSQL_Max.Append("    , 9) ");
                     strSQL_Max.Append("FROM Process_Flow_Report ");
                     strSQL_Max.Append("WHERE LEFT(flcr_id, 1) = 'X'");
-                    objEdit.Fd("flcr_id", string.Format("({0})", strSQL_Max), SQLEdit.eSQLEdit_DataType.Nulo, 0, false);
-                    objEdit.Fd("flcr_sequencia", Sequencia_Numero, SQLEdit.eSQLEdit_DataType.Numero, 0, false);
+                    objEdit.Fd("flcr_id", string.Format("({0})", strSQL_Max), SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
+                    objEdit.Fd("flcr_sequencia", Sequencia_Numero, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
 
                     //NULL em Convergente e Divergente
-                    objEdit.Fd("flcr_divergente_flcr_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Nulo, 0, false);
-                    objEdit.Fd("flcr_convergente_flcr_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Nulo, 0, false);
+                    objEdit.Fd("flcr_divergente_flcr_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
+                    objEdit.Fd("flcr_convergente_flcr_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
 
-                    objEdit.Fd("flcr_orientacao_fabricacao", sOrientacao_Fabricacao, SQLEdit.eSQLEdit_DataType.Texto, 0, false);
+                    objEdit.Fd("flcr_orientacao_fabricacao", sOrientacao_Fabricacao, SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
 
                     objEdit.CreateSQL();
 
@@ -1212,28 +1213,28 @@ namespace BriveVan.Negocios.Producao
 
 
                         SQLEdit objSQLEdit = new SQLEdit();
-                        objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(GridCol_flcr_pkey) + "'", SQLEdit.eType.SQLStr);
+                        objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(GridCol_flcr_pkey) + "'", SQLEdit.eType.Sql_Server);
                         // The order changes first, and the next statement recomputes
                         // flcr_oper_code from the stored flcr_order. Doing them the other way
                         // round would leave the old code in place. Example: moving order 3 (code
                         // 30) above order 2 (code 20) leaves this row at 2/20 and the other at
                         // 3/30.
-                        objSQLEdit.Fd("flcr_order", "flcr_order - 1", SQLEdit.eSQLEdit_DataType.Nulo, 0, false);
+                        objSQLEdit.Fd("flcr_order", "flcr_order - 1", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
                         objSQLEdit.CreateSQL();
                         objConexao.Executar_Sql(objSQLEdit.SQL);
 
-                        objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(GridCol_flcr_pkey) + "'", SQLEdit.eType.SQLStr);
-                        objSQLEdit.Fd("flcr_oper_code", "cast(flcr_order * 10 as varchar(max))", SQLEdit.eSQLEdit_DataType.Nulo, 0, false);
+                        objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(GridCol_flcr_pkey) + "'", SQLEdit.eType.Sql_Server);
+                        objSQLEdit.Fd("flcr_oper_code", "cast(flcr_order * 10 as varchar(max))", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
                         objSQLEdit.CreateSQL();
                         objConexao.Executar_Sql(objSQLEdit.SQL);
 
-                        objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(sUltima) + "'", SQLEdit.eType.SQLStr);
-                        objSQLEdit.Fd("flcr_order", "flcr_order + 1", SQLEdit.eSQLEdit_DataType.Nulo, 0, false);
+                        objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(sUltima) + "'", SQLEdit.eType.Sql_Server);
+                        objSQLEdit.Fd("flcr_order", "flcr_order + 1", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
                         objSQLEdit.CreateSQL();
                         objConexao.Executar_Sql(objSQLEdit.SQL);
 
-                        objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(sUltima) + "'", SQLEdit.eType.SQLStr);
-                        objSQLEdit.Fd("flcr_oper_code", "cast(flcr_order * 10 as varchar(max))", SQLEdit.eSQLEdit_DataType.Nulo, 0, false);
+                        objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(sUltima) + "'", SQLEdit.eType.Sql_Server);
+                        objSQLEdit.Fd("flcr_oper_code", "cast(flcr_order * 10 as varchar(max))", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
                         objSQLEdit.CreateSQL();
                         objConexao.Executar_Sql(objSQLEdit.SQL);
 
@@ -1282,25 +1283,25 @@ namespace BriveVan.Negocios.Producao
                         objConexao.Transacao_Begin();
 
                         SQLEdit objSQLEdit = new SQLEdit();
-                        objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(GridCol_flcr_pkey) + "'", SQLEdit.eType.SQLStr);
+                        objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(GridCol_flcr_pkey) + "'", SQLEdit.eType.Sql_Server);
                         // As in Alterar_Ordem_Up, the order is updated before the code that is
                         // derived from it.
-                        objSQLEdit.Fd("flcr_order", "flcr_order + 1", SQLEdit.eSQLEdit_DataType.Nulo, 0, false);
+                        objSQLEdit.Fd("flcr_order", "flcr_order + 1", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
                         objSQLEdit.CreateSQL();
                         objConexao.Executar_Sql(objSQLEdit.SQL);
 
-                        objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(GridCol_flcr_pkey) + "'", SQLEdit.eType.SQLStr);
-                        objSQLEdit.Fd("flcr_oper_code", "cast(flcr_order * 10 as varchar(max))", SQLEdit.eSQLEdit_DataType.Nulo, 0, false);
+                        objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(GridCol_flcr_pkey) + "'", SQLEdit.eType.Sql_Server);
+                        objSQLEdit.Fd("flcr_oper_code", "cast(flcr_order * 10 as varchar(max))", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
                         objSQLEdit.CreateSQL();
                         objConexao.Executar_Sql(objSQLEdit.SQL);
 
-                        objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(sProxima) + "'", SQLEdit.eType.SQLStr);
-                        objSQLEdit.Fd("flcr_order", "flcr_order - 1", SQLEdit.eSQLEdit_DataType.Nulo, 0, false);
+                        objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(sProxima) + "'", SQLEdit.eType.Sql_Server);
+                        objSQLEdit.Fd("flcr_order", "flcr_order - 1", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
                         objSQLEdit.CreateSQL();
                         objConexao.Executar_Sql(objSQLEdit.SQL);
 
-                        objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(sProxima) + "'", SQLEdit.eType.SQLStr);
-                        objSQLEdit.Fd("flcr_oper_code", "cast(flcr_order * 10 as varchar(max))", SQLEdit.eSQLEdit_DataType.Nulo, 0, false);
+                        objSQLEdit.Edit("Process_Flow_Report", "WHERE flcr_pkey = '" + Chave_Sql(sProxima) + "'", SQLEdit.eType.Sql_Server);
+                        objSQLEdit.Fd("flcr_oper_code", "cast(flcr_order * 10 as varchar(max))", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
                         objSQLEdit.CreateSQL();
                         objConexao.Executar_Sql(objSQLEdit.SQL);
 

@@ -66,7 +66,7 @@ public abstract partial class Venda_Documento<TItem> : IVenda_Ambientes, IVenda_
 				if (dt.Rows[0]["familia"].ToString().Trim() == cntFAMILIA_DESCARTAVEL) continue;
 				// tem_ficha is 1 exactly when prod_prmo_fkey is not null.
 				if (Convert.ToInt32(dt.Rows[0]["tem_ficha"]) == 1) continue;
-				Venda_Documento<TItem>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Restricao, "O produto " + iv.Produto_Codigo.Trim() + " não possui Ficha Técnica e está impedido de ser relacionado em Orçamento ou Pedido.", "");
+				Venda_Documento<TItem>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, "O produto " + iv.Produto_Codigo.Trim() + " não possui Ficha Técnica e está impedido de ser relacionado em Orçamento ou Pedido.", "");
 			}
 		}
 
@@ -424,11 +424,11 @@ public abstract partial class Venda_Documento<TItem> : IVenda_Ambientes, IVenda_
 		{
 			// The seller-change directive is always required. Orders also need the edit directive
 			// when EDIT_SELO_VALIDATE is "1".
-			var lista = new List<clsRestricoes_Item> { new clsRestricoes_Item { Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Liberacao, Descricao = cntMENSAGEM_DIRETIVA_VENDEDOR, Diretiva = cntDRTV_VENDAS_ALTERAR_VENDEDOR } };
+			var lista = new List<clsRestricoes_Item> { new clsRestricoes_Item { Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado, Descricao = cntMENSAGEM_DIRETIVA_VENDEDOR, Diretiva = cntDRTV_VENDAS_ALTERAR_VENDEDOR } };
 			if (bOrcamento == false)
 			{
 				var p = clsParametro.Pegar(objConexao, cntEDIT_SELO_VALIDATE, "");
-				if ((p.Valor ?? string.Empty).ToString().Trim() == "1") lista.Add(new clsRestricoes_Item { Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Liberacao, Descricao = cntMENSAGEM_DIRETIVA_EDICAO, Diretiva = "DRTV_PV_LIBERAR_EDICAO" });
+				if ((p.Valor ?? string.Empty).ToString().Trim() == "1") lista.Add(new clsRestricoes_Item { Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado, Descricao = cntMENSAGEM_DIRETIVA_EDICAO, Diretiva = "DRTV_PV_LIBERAR_EDICAO" });
 			}
 			return lista;
 		}
@@ -439,7 +439,7 @@ public abstract partial class Venda_Documento<TItem> : IVenda_Ambientes, IVenda_
 		/// always returns Venda_Restricoes_Exception. Otherwise a Liberacao clears only with an
 		/// Autorizacao of equal Descricao and equal Diretiva, null counting as empty.
 		/// </summary>
-		private static List<clsRestricoes_Item> _Pendentes(List<clsRestricoes_Item> restricoes, List<clsRestricoes_Item> autorizacoes) => restricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Restricao || autorizacoes == null || !autorizacoes.Any(a => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizacao && a.Descricao == r.Descricao && (a.Diretiva ?? string.Empty) == (r.Diretiva ?? string.Empty))).ToList();
+		private static List<clsRestricoes_Item> _Pendentes(List<clsRestricoes_Item> restricoes, List<clsRestricoes_Item> autorizacoes) => restricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao || autorizacoes == null || !autorizacoes.Any(a => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao && a.Descricao == r.Descricao && (a.Diretiva ?? string.Empty) == (r.Diretiva ?? string.Empty))).ToList();
 
 		private static void _Desfazer(CALTARIX.ConexaoSqlClient objConexao, bool bTransacao, bool bFecharConexao)
 		{

@@ -13,7 +13,6 @@ namespace BriveVan.Negocios.Vendas
     using System.Linq;
     using System.Runtime.CompilerServices;
     using static BriveVan.Objetos.clsRestricoes_Item;
-    using static BriveVan.Objetos.SPED.clsSPED_Util;
 
     public abstract partial class Venda_Documento<TItem> : IVenda_Ambientes, IVenda_Duplicatas_Edicao, IVenda_AZ_Comissao
         where TItem : class
@@ -235,7 +234,7 @@ namespace BriveVan.Negocios.Vendas
             }
             if (blnValido) return;
 
-            Adicionar_Restricao(restricoes, eRestricoes_Item_Tipo.Alerta, "O " + sDoc + " do endereço para entrega (" + sCPF_CNPJ
+            Adicionar_Restricao(restricoes, eRestricoes_Item_Tipo.Requer_Autorizacao, "O " + sDoc + " do endereço para entrega (" + sCPF_CNPJ
                 + ") é inválido. Corrija na aba Outros e depois no cadastro do cliente, para não repetir nos próximos documentos.", "");
         }
 

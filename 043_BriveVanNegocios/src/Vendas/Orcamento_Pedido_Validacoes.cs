@@ -338,7 +338,7 @@ namespace BriveVan.Negocios.Vendas
                 // check.
                 if (!Cust_Pkey.IsNullOrWhiteSpace() && Cust_Status != "2")
                 {
-                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_Bloqueadora,
+                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                         $"O Cliente selecionado encontra-se com status: {Cust_Status_Desc}.",
                         cntDRTV_VENDAS_LIBERAR_CLIENTE_BLOQUEADO);
                 }
@@ -348,61 +348,61 @@ namespace BriveVan.Negocios.Vendas
             // never flags.
             if (Tipo_Documento == eTipoDoc.Pedido && Convert.ToInt32(myDados["cutm_total"]) > 0 && Convert.ToInt32(myDados["cutm_moty"]) == 0)
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_Bloqueadora,
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                     "O Tipo de Movimento utilizado não é permitido para este cliente.",
                     cntDRTV_PV_LIBERAR_MOVIMENTO_NAO_PERMITIDO);
             }
 
             if (Convert.ToInt32(myDados["mtyu_total"]) > 0 && Convert.ToInt32(myDados["mtyu_usuario"]) == 0)
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info,
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                     "O Tipo de Movimento utilizado não é permitido para seu usuário.");
             }
 
             if (Tipo_Documento == eTipoDoc.Pedido && !Transportadora_Dispensada && clsParametro.Pegar(objConexao, "SELLER_CARRIER_NOT_OPTIONAL", "").Valor.ToString().Trim() == "1" && Carr_Pkey.IsNullOrWhiteSpace())
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info, "Transportadora no Pedido é obrigatória.");
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, "Transportadora no Pedido é obrigatória.");
             }
 
             if (Tipo_Documento == eTipoDoc.Orcamento)
             {
                 if (clsParametro.Pegar(objConexao, "ERP_VENDAS_ORC_CANAL_OBRG", "").Valor.ToString().Trim() == "1" && Cana_Pkey.IsNullOrWhiteSpace())
                 {
-                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info, "Canal de Relacionamento no Orçamento é obrigatório.");
+                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, "Canal de Relacionamento no Orçamento é obrigatório.");
                 }
             }
             else if (Tipo_Documento == eTipoDoc.Pedido && clsParametro.Pegar(objConexao, "ERP_VENDAS_PV_CANAL_OBRG", "").Valor.ToString().Trim() == "1" && Cana_Pkey.IsNullOrWhiteSpace())
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info, "Canal de Relacionamento no Pedido é obrigatório.");
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, "Canal de Relacionamento no Pedido é obrigatório.");
             }
 
             if (Tipo_Documento == eTipoDoc.Orcamento)
             {
                 if (clsParametro.Pegar(objConexao, "ERP_VENDAS_ORC_REFCLI_OBRG", "").Valor.ToString().Trim() == "1" && Referencia_Cliente.IsNullOrWhiteSpace())
                 {
-                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info, "Referência do Cliente no Orçamento é obrigatório.");
+                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, "Referência do Cliente no Orçamento é obrigatório.");
                 }
             }
             else if (Tipo_Documento == eTipoDoc.Pedido && clsParametro.Pegar(objConexao, "ERP_VENDAS_PV_REFCLI_OBRG", "").Valor.ToString().Trim() == "1" && Referencia_Cliente.IsNullOrWhiteSpace())
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info, "Referência do Cliente no Pedido é obrigatório.");
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, "Referência do Cliente no Pedido é obrigatório.");
             }
 
             if (Tipo_Documento == eTipoDoc.Orcamento)
             {
                 if (!Cust_Cuty_Fkey.IsNullOrWhiteSpace() && !Cuty_Orcamento)
                 {
-                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info, "O cliente está classificado com um Tipo de Cliente que não pode ser utilizado em Orçamento.");
+                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, "O cliente está classificado com um Tipo de Cliente que não pode ser utilizado em Orçamento.");
                 }
             }
             else if (Tipo_Documento == eTipoDoc.Pedido && !Cust_Cuty_Fkey.IsNullOrWhiteSpace() && !Cuty_Pedido)
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info, "O cliente está classificado com um Tipo de Cliente que não pode ser utilizado em Pedidos de Venda.");
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, "O cliente está classificado com um Tipo de Cliente que não pode ser utilizado em Pedidos de Venda.");
             }
 
             if (Tipo_Documento == eTipoDoc.Pedido && !Tipo_Frete.IsNullOrWhiteSpace() && stfrt_uso_restrito_pv)
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_Bloqueadora,
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                     $"O Tipo de Frete selecionado [{stfrt_nome}] requer autorização de uso no Pedido de Venda.",
                     "DRTV_LIBERAR_RESTRICAO_TIPO_FRETE");
             }
@@ -411,7 +411,7 @@ namespace BriveVan.Negocios.Vendas
             // Venda in the message.
             if (!ptran_id.IsNullOrWhiteSpace() && ptran_transp_redesp_obrigatoria && Redespacho_carr_fkey.IsNullOrWhiteSpace())
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info,
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                     $"A transportadora de redespacho é obrigatória no {(Tipo_Documento == eTipoDoc.Orcamento ? "Orçamento" : "Pedido de Venda")}.");
             }
         }
@@ -422,31 +422,31 @@ namespace BriveVan.Negocios.Vendas
 
             if (Cust_Pkey.IsNullOrWhiteSpace())
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info, "Definição de Cliente é obrigatória.");
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, "Definição de Cliente é obrigatória.");
             }
             if (Vendedor_1_ID.IsNullOrWhiteSpace())
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info, "Definição do Vendedor 1 é obrigatória.");
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, "Definição do Vendedor 1 é obrigatória.");
             }
             if (Moty_Pkey.IsNullOrWhiteSpace())
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info, "Definição do Tipo de Movimento é obrigatória.");
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, "Definição do Tipo de Movimento é obrigatória.");
             }
             if (Serie_ID.IsNullOrWhiteSpace())
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info, "Definição da Série é obrigatória.");
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, "Definição da Série é obrigatória.");
             }
             if (Tipo_Frete.IsNullOrWhiteSpace())
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info, "Definição do Tipo de Frete é obrigatória.");
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, "Definição do Tipo de Frete é obrigatória.");
             }
             if (Itens.Count == 0)
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info, "A inclusão de um ou mais produtos é obrigatória.");
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, "A inclusão de um ou mais produtos é obrigatória.");
             }
             if (!Condicao_Pagamento_ID.IsNullOrWhiteSpace() && _Bool(myDados["tall_security"]))
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_Bloqueadora,
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                     "A Condição de Pagamento utilizada exige liberação.");
             }
 
@@ -459,14 +459,14 @@ namespace BriveVan.Negocios.Vendas
             {
                 if (Duplicatas.Any(d => d.Tipo_Pagamento_ID.IsNullOrWhiteSpace()))
                 {
-                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info,
+                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                                "A indicação do Tipo de Pagamento nas duplicatas é obrigatória.");
                 }
             }
 
             if (Conta_Fluxo_Caixa_ID.IsNullOrWhiteSpace())
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info,
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                     "O campo de Conta Fluxo de Caixa padrão para uso nas duplicatas não foi informado.");
             }
 
@@ -481,27 +481,27 @@ namespace BriveVan.Negocios.Vendas
             {
                 if (Entrega_Logradouro.IsNullOrWhiteSpace())
                 {
-                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info,
+                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                         "Endereço de Entrega é obrigatório.");
                 }
                 if (Entrega_Numero.IsNullOrWhiteSpace())
                 {
-                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info,
+                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                         "Número do Endereço de Entrega é obrigatório.");
                 }
                 if (Entrega_Cidade.IsNullOrWhiteSpace())
                 {
-                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info,
+                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                         "Cidade do Endereço de Entrega é obrigatória.");
                 }
                 if (Entrega_Pais.IsNullOrWhiteSpace())
                 {
-                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info,
+                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                         "País do Endereço de Entrega é obrigatório.");
                 }
                 if (Entrega_UF.IsNullOrWhiteSpace())
                 {
-                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info,
+                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                         "UF do Endereço de Entrega é obrigatória.");
                 }
             }
@@ -509,7 +509,7 @@ namespace BriveVan.Negocios.Vendas
             if (!Cust_Pkey.IsNullOrWhiteSpace() && !Vendedor_1_ID.IsNullOrWhiteSpace() &&
                 Convert.ToInt32(myDados["sera_total"]) > 0 && Convert.ToInt32(myDados["sera_ramo"]) == 0)
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info,
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                     "O cliente escolhido pertence a um ramo de atividade cujo vendedor selecionado não possui permissão para vender.");
             }
 
@@ -558,7 +558,7 @@ namespace BriveVan.Negocios.Vendas
                 {
                     DateTime dtMaisAntigo = Convert.ToDateTime(dr["Atraso_Menor_Vencimento"]);
 
-                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_Bloqueadora,
+                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                         $"O cliente tem títulos a receber em atraso (o mais antigo venceu em {dtMaisAntigo:dd/MM/yyyy}), e a venda precisa de liberação de crédito.",
                         cntDRTV_PV_LIBERAR_TITULO_ATRASO);
                 }
@@ -578,7 +578,7 @@ namespace BriveVan.Negocios.Vendas
             // being reported a second time under the same directive.
             if (dr["Situacao"].ToString().Trim() == "Bloqueado")
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_Bloqueadora,
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                     $"O crédito do cliente está bloqueado (limite de {dLimite:C2}), e esta venda tem {dDocumentoAPrazo:C2} a prazo.",
                     cntDRTV_PV_LIBERAR_CREDITO_ESTOURADO);
 
@@ -590,7 +590,7 @@ namespace BriveVan.Negocios.Vendas
 
             if (dDocumentoAPrazo > dDisponivel)
             {
-                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_Bloqueadora,
+                _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                     $"Esta venda tem {dDocumentoAPrazo:C2} a prazo, e o crédito disponível do cliente é {dDisponivel:C2} (limite {dLimite:C2}, em aberto {Convert.ToDecimal(dr["Em_Aberto"]):C2}, descontados a vencer {Convert.ToDecimal(dr["Descontado_A_Vencer"]):C2}).",
 
                     cntDRTV_PV_LIBERAR_CREDITO_ESTOURADO);
@@ -607,14 +607,14 @@ namespace BriveVan.Negocios.Vendas
             {
                 if (_Bool(myDados["moty_gera_dupl"]))
                 {
-                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info,
+                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                         "Definição de duplicatas é obrigatória segundo o Tipo de Movimento utilizado.");
                 }
                 else if (clsParametro.Pegar(objConexao, "SELLER_BLOQ_SEM_DUPL", "").Valor.ToString().Trim() == "1")
                 {
                     if (!bOrcamento || Condicao_Pagamento_Personalizada.IsNullOrWhiteSpace())
                     {
-                        _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info,
+                        _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                             bOrcamento
                                 ? "Definição de duplicatas ou nomeação de forma de pagamento é obrigatório."
                                 : "Definição de duplicatas é obrigatória.");
@@ -637,7 +637,7 @@ namespace BriveVan.Negocios.Vendas
                 // 1000 with ISS 50 accepts instalment sums from 949.98 to 950.02.
                 if (dTotalDuplicatas < (dTotalDocumento - dTolerancia) || dTotalDuplicatas > (dTotalDocumento + dTolerancia))
                 {
-                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_info,
+                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                         "Total das Duplicatas não bate com Total do Documento.");
                 }
 
@@ -645,7 +645,7 @@ namespace BriveVan.Negocios.Vendas
                 decimal dMinima = _Decimal(clsParametro.Pegar(objConexao, "FATURAMENTO_PARCELA_MINIMA", "").Valor.ToString());
                 if (dMinima > 0 && Duplicatas.Any(d => d.Valor < dMinima))
                 {
-                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_Bloqueadora,
+                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                         $"Uma ou mais parcelas estão abaixo do valor mínimo de {dMinima:C2}.",
                         cntDRTV_VENDAS_LIBERAR_PARCELA_ABAIXO_MINIMO);
                 }
@@ -658,7 +658,7 @@ namespace BriveVan.Negocios.Vendas
                 // not checked and 3 are. Once it applies, every instalment is compared.
                 if (dMinima_Moty > 0 && Duplicatas.Count > Convert.ToInt32(myDados["moty_duplicata_valor_minimo_ini_parc"]) && Duplicatas.Any(d => d.Valor < dMinima_Moty))
                 {
-                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_Bloqueadora,
+                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                         $"Uma ou mais parcelas estão abaixo do valor mínimo de {dMinima_Moty:C2} definido para este tipo de movimento.",
                         cntDRTV_VENDAS_LIBERAR_PARCELA_ABAIXO_MINIMO);
                 }
@@ -732,7 +732,7 @@ namespace BriveVan.Negocios.Vendas
                 // which in practice never flags.
                 if (lComDesconto.Any(i => Venda_Desconto.Percentual_Item(i.Preco_Original, i.Unitario) > dMaximo + dTolerancia))
                 {
-                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_Bloqueadora,
+                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                         $"Um ou mais produtos excede o limite máximo de desconto de {dMaximo}% + 0,5% Tolerância.",
                         sDiretiva);
                 }
@@ -753,7 +753,7 @@ namespace BriveVan.Negocios.Vendas
                 {
                     Item_Validacao pior = lExcesso.OrderByDescending(i => Venda_Desconto.Percentual_Item(i.Preco_Original, i.Unitario)).First();
 
-                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_Bloqueadora,
+                    _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                         $"{lExcesso.Count} produto(s) com desconto acima do máximo por item de {dMax_Item:N2}% (o maior: {pior.Produto_Codigo.Trim()}, com {Venda_Desconto.Percentual_Item(pior.Preco_Original, pior.Unitario):N2}%).",
                         sDiretiva);
                 }
@@ -783,7 +783,7 @@ namespace BriveVan.Negocios.Vendas
                 {
                     if (bDescontoDocumentoAmpliado)
                     {
-                        _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.rirt_Bloqueadora,
+                        _Adicionar(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                             $"O desconto do documento ({dPercentualEfetivo:N2}%) passa do máximo de {dMax_Documento:N2}%.",
                             sDiretiva);
                     }

@@ -33,7 +33,7 @@ namespace BriveVan.Negocios.Vendas
         {
             return new clsRestricoes_Item
             {
-                Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Restricao_Obrigatoria_Com_Autorizacao,
+                Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                 Descricao = "Formar o preço de venda dos itens requer autorização.",
                 Diretiva = cntDRTV_FORMACAO_PRECO
             };

@@ -6,25 +6,15 @@ using CALTARIX.IO;
 using CALTARIX.NFe;
 using CALTARIX.NFe.Schemas;
 using Sefaz = CALTARIX.NFe.Schemas;
-using Sefaz2013 = CALTARIX.NFe.Schemas.Sefaz2013;
-using CALTARIX.Objetos;
-using CALTARIX.Data;
 using CALTARIX.Bancario;
 using CALTARIX.Bancario.BB;
-using CALTARIX.FCI.NFe;
 using CALTARIX.Exceptions;
 using CALTARIX.Bancario.OFX;
-using CALTARIX.Bancario.OFX.Bancos;
 using BriveVan.Global;
-using BriveVan.Global.Formularios;
 using BriveVan.Objetos;
-using CALTARIX.Bancario.CNAB.Leitura;
 using BriveVan.Negocios.Fiscal.Impostos;
 using CALTARIX.Extensions;
-using BriveVan.Negocios.Correios;
 using BriveVan.Negocios.Vendas;
-using CALTARIX.Bancario.CNAB.Movimento;
-using BriveVan.Negocios.Fiscal.Impostos.IBSCBS;
 namespace BriveVan.Negocios.Vendas
 {
     /// <summary>

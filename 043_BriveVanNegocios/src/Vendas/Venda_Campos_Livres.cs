@@ -2,11 +2,8 @@ using System;
 using System.Data;
 using System.Collections.Generic;
 using CALTARIX;
-using CALTARIX.Objetos;
-using CALTARIX.Data;
 using CALTARIX.Exceptions;
 using BriveVan.Global;
-using BriveVan.Global.Formularios;
 using BriveVan.Objetos;
 
 namespace BriveVan.Negocios.Vendas

@@ -21,7 +21,7 @@ namespace BriveVan.Negocios.Vendas
 		public static clsRestricoes_Item Restricao_Lote()
 		{
 			return new clsRestricoes_Item {
-				Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.eVenda,
+				Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
 				Descricao = "Aplicar desconto em lote ou ratear valor de desconto nos itens requer autorização.",
 				Diretiva = "DRTV_VENDAS_DESCONTO_LOTE"
 			};

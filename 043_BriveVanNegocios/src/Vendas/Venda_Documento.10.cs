@@ -962,11 +962,6 @@ namespace BriveVan.Negocios.Vendas
         #endregion
 
         /// <summary>
-        /// Origem do documento (Venda_Origem). Quem sabe a origem informa antes do Salvar; origem já salva não é mexida.
-        /// </summary>
-        public Venda_Origem? Origem { get; set; }
-
-        /// <summary>
         /// Na inclusão, grava a origem informada quando o cabeçalho ainda não tem origem.
         /// </summary>
         protected void _Definir_Origem(bool bInclusao)

@@ -82,7 +82,7 @@ namespace BriveVan.Negocios.Vendas
         // so the current installments stay. Any other error is rethrown.
         if (erro is MensagemInformativa_Exception)
         {
-          Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Aviso, erro.Message, "");
+          Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, erro.Message, "");
           return;
         }
 

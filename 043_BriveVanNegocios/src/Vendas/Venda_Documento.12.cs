@@ -513,8 +513,8 @@ namespace BriveVan.Negocios.Vendas
             // stays pending. A null directive matches an empty one, and a null authorization list
             // leaves everything pending.
             foreach (clsRestricoes_Item restricao in restricoes)
-                if (restricao.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Validacao && autorizacoes != null &&
-                    autorizacoes.Any(a => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizacao &&
+                if (restricao.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao && autorizacoes != null &&
+                    autorizacoes.Any(a => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao &&
                                           a.Descricao == restricao.Descricao && (a.Diretiva ?? string.Empty) == (restricao.Diretiva ?? string.Empty)))
                     continue;
                 else
@@ -621,7 +621,7 @@ namespace BriveVan.Negocios.Vendas
                 if (bSoAlerta)
                     alertas.Add(Mensagem_Inativo(sDescricao, true));
                 else
-                    Venda_Documento<TItem>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Bloqueio, Mensagem_Inativo(sDescricao, false), "");
+                    Venda_Documento<TItem>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, Mensagem_Inativo(sDescricao, false), "");
             }
         }
 
@@ -641,12 +641,12 @@ namespace BriveVan.Negocios.Vendas
 
             if (_Parametro_Ativo(objConexao, bOrcamento ? cntERP_VENDAS_ORC_CONTATO_OBRG : cntERP_VENDAS_PV_CONTATO_OBRG)
                 && objCAB.Contato_Cliente.IsNullOrWhiteSpace())
-                Venda_Documento<TItem>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Bloqueio,
+                Venda_Documento<TItem>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                     "O contato do cliente no " + sDocumento + " é obrigatório.", "");
 
             if (_Parametro_Ativo(objConexao, cntERP_VENDAS_QUANTIDADE_POSITIVA))
                 foreach (TItem item in Itens_Venda.Where(i => Item_Venda(i).Quantidade <= 0))
-                    Venda_Documento<TItem>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Bloqueio,
+                    Venda_Documento<TItem>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                         string.Format("O item {0} está com quantidade {1:N2}. A quantidade precisa ser maior que zero.", Item_Venda(item).Produto_Codigo.Trim(), Item_Venda(item).Quantidade), "");
 
             if (_Parametro_Ativo(objConexao, cntERP_VENDAS_REFCLI_REPETIDA_AVISO) && !objCAB.Referencia_Cliente.IsNullOrWhiteSpace())

@@ -60,7 +60,7 @@ namespace BriveVan.Negocios.Vendas
                 bool bVale = sRequerido != string.Empty
                           && ((eUso == clsTipo_Pagamento.eTipo_Uso.A_Vista && oParcela.Dias == 0)
                            || (eUso == clsTipo_Pagamento.eTipo_Uso.A_Prazo && oParcela.Dias > 0)
-                           || (eUso == clsTipo_Pagamento.eTipo_Uso.Ambos));
+                           || (eUso == clsTipo_Pagamento.eTipo_Uso.Qualquer_Parcela));
 
                 string sAplicar = bVale ? sRequerido : string.Empty;
                 // Compares trimmed and ignoring case. Only installments whose type really changes

@@ -724,11 +724,11 @@ namespace BriveVan.Negocios.Vendas
                 // needs authorization. Otherwise authorization is needed only when the recomputed
                 // price differs from the one typed. An equal price adds nothing.
                 if (!mudanca.Motivo.IsNullOrWhiteSpace())
-                    Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Forca_Autorizacao,
+                    Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                         string.Format("O preço de lista do item {0} foi alterado para {1:#,##0.00##} e não pôde ser conferido com a lista ({2}). A alteração requer autorização.", sCodigo, i.Preco_Original, mudanca.Motivo),
                         cntDRTV_VENDAS_ALTERAR_PRECO_LISTA);
                 else if (mudanca.Preco_Lista_Depois != i.Preco_Original)
-                    Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Forca_Autorizacao,
+                    Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                         string.Format("O preço de lista do item {0} foi alterado para {1:#,##0.00##}, e a lista {2} dá {3:#,##0.00##}. A alteração requer autorização.", sCodigo, i.Preco_Original, mudanca.Lista_Depois, mudanca.Preco_Lista_Depois),
                         cntDRTV_VENDAS_ALTERAR_PRECO_LISTA);
             }
@@ -753,7 +753,7 @@ namespace BriveVan.Negocios.Vendas
                     && !_Quantidade_Pai_Alterada_Venda(item))
                 {
                     string produto = i.Produto_Codigo.IsNullOrWhiteSpace() ? i.Produto_ID.Trim() : i.Produto_Codigo.Trim();
-                    Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Bloqueio,
+                    Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                         "O item " + produto + " faz parte de um kit e a quantidade dele só muda pela quantidade do kit inteiro.",
                         "");
                 }

@@ -192,7 +192,7 @@ namespace BriveVan.Negocios.Vendas
                 _Executar_Interceptacao(objConexao, sSessao, iNao_Recusado, lstInterceptacao, alertas, false, item);
             }
 
-            List<clsRestricoes_Item> lstRecusados = lstInterceptacao.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Recusado).ToList();
+            List<clsRestricoes_Item> lstRecusados = lstInterceptacao.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido).ToList();
 
             // The result is all or nothing. A single refused restriction returns the exception,
             // and none of the restrictions are added to the caller's list.

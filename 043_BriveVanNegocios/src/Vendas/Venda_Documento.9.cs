@@ -2,7 +2,7 @@ using CALTARIX;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
 using BriveVan.Global;
-using BriveVan.Negocios.Gerador_Produto.Gerador;
+using static BriveVan.Negocios.Gerador_Produto.Gerador;
 using BriveVan.Objetos;
 using System;
 using System.Collections.Generic;
@@ -472,7 +472,7 @@ namespace BriveVan.Negocios.Vendas
 			// returns 0, so the SP is skipped.
 			if (GlobalUtil.Sessao.Sessao_Atual == null || int.TryParse(GlobalUtil.Sessao.Sessao_Atual.ID, out var iSessao) == false || iSessao <= 0)
 			{
-				Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Bloqueio, "A interceptação de fluxo " + sSP + " exige uma sessão do sistema, e não há sessão válida.", "");
+				Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, "A interceptação de fluxo " + sSP + " exige uma sessão do sistema, e não há sessão válida.", "");
 
 				return 0;
 			}
@@ -518,11 +518,11 @@ namespace BriveVan.Negocios.Vendas
 					}
 					else if (sTipo == "1")
 					{
-						Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Aviso, sDesc, sDir);
+						Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, sDesc, sDir);
 					}
 					else
 					{
-						Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Bloqueio, sDesc, sDir);
+						Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, sDesc, sDir);
 					}
 				}
 
@@ -537,7 +537,7 @@ namespace BriveVan.Negocios.Vendas
 
 				if (bSo_Alertas) throw;
 
-				Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Bloqueio, "Não foi possível executar a interceptação de fluxo " + sSP + ": " + ex.Message, "");
+				Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, "Não foi possível executar a interceptação de fluxo " + sSP + ": " + ex.Message, "");
 			}
 			finally
 			{

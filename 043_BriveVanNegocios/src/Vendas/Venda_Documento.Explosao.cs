@@ -21,39 +21,39 @@ namespace BriveVan.Negocios.Vendas {
 			string sPrefixo_Item = "iflx_" + Interceptacao_Prefixo_Item + "_";
 			
 			SQLEdit objRS = new SQLEdit();
-			objRS.AddNew(Interceptacao_Tabela, SQLEdit.eType.Insert);
-			objRS.Fd("iflx_tag", tag.ToString(), SQLEdit.eSQLEdit_DataType.String, 0, false);
-			objRS.Fd("iflx_sessa_id", iSessao, SQLEdit.eSQLEdit_DataType.Number, 0, false);
+			objRS.AddNew(Interceptacao_Tabela, SQLEdit.eType.Sql_Server);
+			objRS.Fd("iflx_tag", tag.ToString(), SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+			objRS.Fd("iflx_sessa_id", iSessao, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
 			// The timestamp is taken on the database server.
-			objRS.Fd("iflx_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.Literal, 0, false);
+			objRS.Fd("iflx_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
 			// A sale not yet saved has no ID, so its ID and key are written as NULL and its items
 			// get no sale key.
 			if (cabecalho.ID != int.MinValue) {
-				objRS.Fd(sPrefixo + "id", cabecalho.ID, SQLEdit.eSQLEdit_DataType.Number, 0, false);
-				objRS.Fd(sPrefixo + "pkey", cabecalho.Pkey, SQLEdit.eSQLEdit_DataType.String, 0, false);
+				objRS.Fd(sPrefixo + "id", cabecalho.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+				objRS.Fd(sPrefixo + "pkey", cabecalho.Pkey, SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
 			}
 			else {
-				objRS.Fd(sPrefixo + "id", "NULL", SQLEdit.eSQLEdit_DataType.Literal, 0, false);
-				objRS.Fd(sPrefixo + "pkey", "NULL", SQLEdit.eSQLEdit_DataType.Literal, 0, false);
+				objRS.Fd(sPrefixo + "id", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
+				objRS.Fd(sPrefixo + "pkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
 			}
-			objRS.Fd(sPrefixo + "site", cabecalho.Filial_ID, SQLEdit.eSQLEdit_DataType.String, 0, false);
-			objRS.Fd(sPrefixo + "regi_date", cabecalho.Data_Emissao, SQLEdit.eSQLEdit_DataType.Date, 0, false);
+			objRS.Fd(sPrefixo + "site", cabecalho.Filial_ID, SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+			objRS.Fd(sPrefixo + "regi_date", cabecalho.Data_Emissao, SQLEdit.eSQLEdit_DataType.sqlEdit_Datetime, 0, false);
 			_Fd_Texto(objRS, sPrefixo + "moty_fkey", cabecalho.Tipo_Movimento_ID);
 			_Fd_Texto(objRS, sPrefixo + "cust_fkey", cabecalho.Cliente_ID);
-			objRS.Fd(sPrefixo + "valu", cabecalho.Valor_Total, SQLEdit.eSQLEdit_DataType.Number, 0, false);
+			objRS.Fd(sPrefixo + "valu", cabecalho.Valor_Total, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
 			_Fd_Texto(objRS, sPrefixo + "sell_fkey", cabecalho.Vendedor_1_ID);
 			_Fd_Texto(objRS, sPrefixo + "sell2_fkey", cabecalho.Vendedor_2_ID);
-			objRS.Fd(sPrefixo + "sell3_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Literal, 0, false);
-			objRS.Fd(sPrefixo + "sell4_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Literal, 0, false);
+			objRS.Fd(sPrefixo + "sell3_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
+			objRS.Fd(sPrefixo + "sell4_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
 			_Fd_Texto(objRS, sPrefixo + "carr_fkey", cabecalho.Transportadora_ID);
-			objRS.Fd(sPrefixo + "carr_paid", cabecalho.SPED_Tipo_Frete_Sigla.Trim(), SQLEdit.eSQLEdit_DataType.String, 0, false);
-			objRS.Fd(sPrefixo + "seri", cabecalho.Serie_Fiscal_ID.Trim(), SQLEdit.eSQLEdit_DataType.String, 0, false);
+			objRS.Fd(sPrefixo + "carr_paid", cabecalho.SPED_Tipo_Frete_Sigla.Trim(), SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+			objRS.Fd(sPrefixo + "seri", cabecalho.Serie_Fiscal_ID.Trim(), SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
 			_Fd_Texto(objRS, sPrefixo + "tall_fkey", cabecalho.Condicao_Pagamento_ID);
 			_Fd_Texto(objRS, sPrefixo + "mone_fkey", cabecalho.Moeda_Estrangeira_ID);
 			_Fd_Texto(objRS, sPrefixo + "sopo_fkey", cabecalho.Tipo_Pedido_Venda_ID);
-			objRS.Fd(sPrefixo + "desp_acce", cabecalho.Valor_Despesas_Acessorias, SQLEdit.eSQLEdit_DataType.Number, 0, false);
-			objRS.Fd(sPrefixo + "disc_valo", cabecalho.Desconto_Valor, SQLEdit.eSQLEdit_DataType.Number, 0, false);
-			objRS.Fd(sPrefixo + "carr_valo", cabecalho.Valor_Frete, SQLEdit.eSQLEdit_DataType.Number, 0, false);
+			objRS.Fd(sPrefixo + "desp_acce", cabecalho.Valor_Despesas_Acessorias, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+			objRS.Fd(sPrefixo + "disc_valo", cabecalho.Desconto_Valor, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+			objRS.Fd(sPrefixo + "carr_valo", cabecalho.Valor_Frete, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
 			_Fd_Texto(objRS, sPrefixo + "cana_fkey", cabecalho.CRM_Canal_Relacionamento_ID);
 			objRS.CreateSQL();
 			objConexao.Executar_Sql(objRS.SQL);
@@ -81,35 +81,35 @@ namespace BriveVan.Negocios.Vendas {
 				}
 				
 				objRS = new SQLEdit();
-				objRS.AddNew(Interceptacao_Tabela + "_Iten", SQLEdit.eType.Insert);
-				objRS.Fd("iflx_tag", tag.ToString(), SQLEdit.eSQLEdit_DataType.String, 0, false);
-				objRS.Fd("iflx_sessa_id", iSessao, SQLEdit.eSQLEdit_DataType.Number, 0, false);
-				objRS.Fd("iflx_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.Literal, 0, false);
+				objRS.AddNew(Interceptacao_Tabela + "_Iten", SQLEdit.eType.Sql_Server);
+				objRS.Fd("iflx_tag", tag.ToString(), SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+				objRS.Fd("iflx_sessa_id", iSessao, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+				objRS.Fd("iflx_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
 				_Fd_Texto(objRS, sPrefixo_Item + "pkey", i.Pkey);
 				if (cabecalho.ID != int.MinValue) {
-					objRS.Fd(sPrefixo_Item + "selo_fkey", cabecalho.Pkey, SQLEdit.eSQLEdit_DataType.String, 0, false);
+					objRS.Fd(sPrefixo_Item + "selo_fkey", cabecalho.Pkey, SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
 				}
 				_Fd_Texto(objRS, sPrefixo_Item + "prod_fkey", i.Produto_ID);
-				objRS.Fd(sPrefixo_Item + "orde", iOrdem, SQLEdit.eSQLEdit_DataType.Number, 0, false);
-				objRS.Fd(sPrefixo_Item + "qty", i.Quantidade, SQLEdit.eSQLEdit_DataType.Number, 0, false);
-				objRS.Fd(sPrefixo_Item + "orig_pric", i.Preco_Original, SQLEdit.eSQLEdit_DataType.Number, 0, false);
-				objRS.Fd(sPrefixo_Item + "unit_pric", i.Unitario, SQLEdit.eSQLEdit_DataType.Number, 0, false);
-				objRS.Fd(sPrefixo_Item + "perc_ipi", i.IPI_Aliquota, SQLEdit.eSQLEdit_DataType.Number, 0, false);
-				objRS.Fd(sPrefixo_Item + "prod_sell_price", i.Preco_Venda_Produto, SQLEdit.eSQLEdit_DataType.Number, 0, false);
+				objRS.Fd(sPrefixo_Item + "orde", iOrdem, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+				objRS.Fd(sPrefixo_Item + "qty", i.Quantidade, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+				objRS.Fd(sPrefixo_Item + "orig_pric", i.Preco_Original, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+				objRS.Fd(sPrefixo_Item + "unit_pric", i.Unitario, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+				objRS.Fd(sPrefixo_Item + "perc_ipi", i.IPI_Aliquota, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+				objRS.Fd(sPrefixo_Item + "prod_sell_price", i.Preco_Venda_Produto, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
 				_Preencher_Entrega_Interceptacao(objRS, item);
-				objRS.Fd(sPrefixo_Item + "cust_invo", i.Pedido_Cliente, SQLEdit.eSQLEdit_DataType.String, 0, false);
-				objRS.Fd(sPrefixo_Item + "pric_list", i.Lista_Preco.Trim(), SQLEdit.eSQLEdit_DataType.String, 0, false);
-				objRS.Fd(sPrefixo_Item + "fator_liquidez", i.Fator_Liquidez, SQLEdit.eSQLEdit_DataType.Number, 0, false);
-				objRS.Fd(sPrefixo_Item + "preco_moeda_estrangeira", i.Preco_Moeda_Estrangeira, SQLEdit.eSQLEdit_DataType.Number, 0, false);
-				objRS.Fd(sPrefixo_Item + "cotacao_moeda", i.Cotacao_Moeda, SQLEdit.eSQLEdit_DataType.Number, 0, false);
+				objRS.Fd(sPrefixo_Item + "cust_invo", i.Pedido_Cliente, SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+				objRS.Fd(sPrefixo_Item + "pric_list", i.Lista_Preco.Trim(), SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+				objRS.Fd(sPrefixo_Item + "fator_liquidez", i.Fator_Liquidez, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+				objRS.Fd(sPrefixo_Item + "preco_moeda_estrangeira", i.Preco_Moeda_Estrangeira, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+				objRS.Fd(sPrefixo_Item + "cotacao_moeda", i.Cotacao_Moeda, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
 				_Fd_Texto(objRS, sPrefixo_Item + "almx_fkey", i.Almoxarifado_ID);
-				objRS.Fd(sPrefixo_Item + "num_item_pc", i.Numero_Item_Pedido_Cliente, SQLEdit.eSQLEdit_DataType.String, 0, false);
+				objRS.Fd(sPrefixo_Item + "num_item_pc", i.Numero_Item_Pedido_Cliente, SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
 				// DateTime.MinValue means no delivery date and is written as NULL.
 				if (i.Data_Entrega == DateTime.MinValue) {
-					objRS.Fd(sPrefixo_Item + "entrega_fabrica", "NULL", SQLEdit.eSQLEdit_DataType.Literal, 0, false);
+					objRS.Fd(sPrefixo_Item + "entrega_fabrica", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
 				}
 				else {
-					objRS.Fd(sPrefixo_Item + "entrega_fabrica", i.Data_Entrega, SQLEdit.eSQLEdit_DataType.Date, 0, false);
+					objRS.Fd(sPrefixo_Item + "entrega_fabrica", i.Data_Entrega, SQLEdit.eSQLEdit_DataType.sqlEdit_Datetime, 0, false);
 				}
 				
 				decimal[] campos = new decimal[] {
@@ -122,7 +122,7 @@ namespace BriveVan.Negocios.Vendas {
 				for (int iCampo = 0; iCampo < campos.Length; iCampo++) {
 					// Column names are padded to two digits: the first field maps to
 					// joke_numeric_01 and the last to joke_numeric_20.
-					objRS.Fd(string.Format("{0}joke_numeric_{1:00}", sPrefixo_Item, iCampo + 1), campos[iCampo], SQLEdit.eSQLEdit_DataType.Number, 0, false);
+					objRS.Fd(string.Format("{0}joke_numeric_{1:00}", sPrefixo_Item, iCampo + 1), campos[iCampo], SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
 				}
 				objRS.CreateSQL();
 				objConexao.Executar_Sql(objRS.SQL);
@@ -191,10 +191,10 @@ namespace BriveVan.Negocios.Vendas {
 		/// </summary>
 		protected static void _Fd_Texto(SQLEdit objRS, string sCampo, string sValor) {
 			if (sValor.IsNullOrWhiteSpace()) {
-				objRS.Fd(sCampo, "NULL", SQLEdit.eSQLEdit_DataType.Literal, 0, false);
+				objRS.Fd(sCampo, "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
 				return;
 			}
-			objRS.Fd(sCampo, sValor.Trim(), SQLEdit.eSQLEdit_DataType.String, 0, false);
+			objRS.Fd(sCampo, sValor.Trim(), SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
 		}
 		
 		/// <summary>

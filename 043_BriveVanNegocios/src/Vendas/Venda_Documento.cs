@@ -534,7 +534,7 @@ namespace BriveVan.Negocios.Vendas
                 {
                     restricoes.Add(new clsRestricoes_Item
                     {
-                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Png_Vermelho_Erro,
+                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                         Descricao = "O item " + item.Produto_Codigo.Trim() + " tem unitário negativo (" + li.Unitario.ToString("N2") + "): desconto acima de 100%."
                     });
                 }
@@ -579,7 +579,7 @@ namespace BriveVan.Negocios.Vendas
             {
                 restricoes.Add(new clsRestricoes_Item
                 {
-                    Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Png_Vermelho_Erro,
+                    Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                     Descricao = "O desconto (" + cab.Desconto_Valor.ToString("N2") + ") é maior que o total de produtos e serviços (" + dProdutos.ToString("N2") + ")."
                 });
             }

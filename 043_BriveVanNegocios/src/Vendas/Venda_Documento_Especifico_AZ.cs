@@ -209,29 +209,29 @@ namespace BriveVan.Negocios.Vendas
 			decimal[] aParticipacao = _AZ_Participacao_Atual();
 			// The sum must equal exactly 100. 50 + 30 + 20 passes, and 33.33 × 3 = 99.99 fails.
 			if (aParticipacao.Sum() != 100)
-				Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Erro,
+				Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
 					$"A soma das participações do Vendedor 1, 2 e 3 deve resultar em 100% (hoje {aParticipacao.Sum():N2}%).", "");
 
 			if (cabecalho.Vendedor_Emitente_ID.IsNullOrWhiteSpace())
-				Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Erro,
+				Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
 					$"O Vendedor que Efetiva o {sContexto} é obrigatório.", "");
 
 			// A year of 1900 or earlier counts as an unfilled date, and that includes the default
 			// DateTime.
 			if (cabecalho.Data_Solicitacao.Year <= 1900)
-				Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Erro,
+				Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
 					"A Data de Solicitação do documento é obrigatória.", "");
 
 			// The contract administrator is required only for orders, not for quotes.
 			if (!bOrcamento && sFuncionario_Administrativo_ID.IsNullOrWhiteSpace())
-				Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Erro,
+				Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
 					"A definição de Administrador do Contrato é obrigatória.", "");
 
 			foreach (TItem item in Itens_Venda)
 				{
 				IVenda_Item oItem = Item_Venda(item);
 				if (oItem.Criticidade < 0 || oItem.Criticidade > 3)
-					Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Erro,
+					Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
 						$"O item {oItem.Produto_Codigo.Trim()} está com criticidade {oItem.Criticidade}. A criticidade vai de 0 a 3.", "");
 				}
 			}
@@ -468,7 +468,7 @@ namespace BriveVan.Negocios.Vendas
 			// Each out-of-limit value becomes a warning tied to the free-formation directive.
 			foreach (string sDescricao in formacao.Fora_Dos_Limites())
 				restricoes.Add(new clsRestricoes_Item()
-					{ Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Aviso, Descricao = sDescricao, Diretiva = cntDRTV_RENLATRA_FORMACAO_PRECO_LIVRE });
+					{ Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, Descricao = sDescricao, Diretiva = cntDRTV_RENLATRA_FORMACAO_PRECO_LIVRE });
 
 			return restricoes;
 			}

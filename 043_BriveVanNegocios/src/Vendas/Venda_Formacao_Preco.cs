@@ -548,35 +548,35 @@ namespace BriveVan.Negocios.Vendas
             Venda_Formacao_Preco_Cabecalho oCab = Cabecalho ?? new Venda_Formacao_Preco_Cabecalho();
 
             SQLEdit objRS = new SQLEdit();
-            objRS.AddNew(_Tabela_Cabecalho(), SQLEdit.eType.Insert);
-            objRS.Fd("iflx_tag", tag.ToString(), SQLEdit.eSQLEdit_DataType.ftDBText);
-            objRS.Fd("iflx_sessa_id", iSessao, SQLEdit.eSQLEdit_DataType.ftDBNumeric);
-            objRS.Fd("iflx_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.ftDBSQL);
+            objRS.AddNew(_Tabela_Cabecalho(), SQLEdit.eType.Sql_Server);
+            objRS.Fd("iflx_tag", tag.ToString(), SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+            objRS.Fd("iflx_sessa_id", iSessao, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+            objRS.Fd("iflx_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
-            objRS.Fd("iflx_" + sPrefixo + "_id", "NULL", SQLEdit.eSQLEdit_DataType.ftDBSQL);
+            objRS.Fd("iflx_" + sPrefixo + "_id", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
             _Fd_Texto(objRS, "iflx_" + sPrefixo + "_pkey", oCab.Documento_Pkey);
             _Fd_Texto(objRS, "iflx_" + sPrefixo + "_site", Filial_ID);
             // DateTime.MinValue means no issue date, so the server date is written instead.
             if (oCab.Data_Emissao == DateTime.MinValue)
-                objRS.Fd("iflx_" + sPrefixo + "_regi_date", "GETDATE()", SQLEdit.eSQLEdit_DataType.ftDBSQL);
+                objRS.Fd("iflx_" + sPrefixo + "_regi_date", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
             else
-                objRS.Fd("iflx_" + sPrefixo + "_regi_date", oCab.Data_Emissao, SQLEdit.eSQLEdit_DataType.ftDBDate);
+                objRS.Fd("iflx_" + sPrefixo + "_regi_date", oCab.Data_Emissao, SQLEdit.eSQLEdit_DataType.sqlEdit_Datetime);
             _Fd_Texto(objRS, "iflx_" + sPrefixo + "_moty_fkey", oCab.Tipo_Movimento_ID);
             _Fd_Texto(objRS, "iflx_" + sPrefixo + "_cust_fkey", Cliente_ID);
-            objRS.Fd("iflx_" + sPrefixo + "_valu", oCab.Valor_Total, SQLEdit.eSQLEdit_DataType.ftDBNumeric);
+            objRS.Fd("iflx_" + sPrefixo + "_valu", oCab.Valor_Total, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
             _Fd_Texto(objRS, "iflx_" + sPrefixo + "_sell_fkey", oCab.Vendedor_1_ID);
             _Fd_Texto(objRS, "iflx_" + sPrefixo + "_sell2_fkey", oCab.Vendedor_2_ID);
-            objRS.Fd("iflx_" + sPrefixo + "_sell3_fkey", "NULL", SQLEdit.eSQLEdit_DataType.ftDBSQL);
-            objRS.Fd("iflx_" + sPrefixo + "_sell4_fkey", "NULL", SQLEdit.eSQLEdit_DataType.ftDBSQL);
-            objRS.Fd("iflx_" + sPrefixo + "_carr_fkey", "NULL", SQLEdit.eSQLEdit_DataType.ftDBSQL);
-            objRS.Fd("iflx_" + sPrefixo + "_carr_paid", "NULL", SQLEdit.eSQLEdit_DataType.ftDBSQL);
+            objRS.Fd("iflx_" + sPrefixo + "_sell3_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+            objRS.Fd("iflx_" + sPrefixo + "_sell4_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+            objRS.Fd("iflx_" + sPrefixo + "_carr_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+            objRS.Fd("iflx_" + sPrefixo + "_carr_paid", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
             _Fd_Texto(objRS, "iflx_" + sPrefixo + "_seri", oCab.Serie_Fiscal_ID);
             _Fd_Texto(objRS, "iflx_" + sPrefixo + "_tall_fkey", oCab.Condicao_Pagamento_ID);
             _Fd_Texto(objRS, "iflx_" + sPrefixo + "_mone_fkey", oCab.Moeda_ID);
             _Fd_Texto(objRS, "iflx_" + sPrefixo + "_sopo_fkey", oCab.Tipo_Pedido_ID);
-            objRS.Fd("iflx_" + sPrefixo + "_desp_acce", oCab.Valor_Despesas_Acessorias, SQLEdit.eSQLEdit_DataType.ftDBNumeric);
-            objRS.Fd("iflx_" + sPrefixo + "_disc_valo", oCab.Desconto_Valor, SQLEdit.eSQLEdit_DataType.ftDBNumeric);
-            objRS.Fd("iflx_" + sPrefixo + "_carr_valo", oCab.Valor_Frete, SQLEdit.eSQLEdit_DataType.ftDBNumeric);
+            objRS.Fd("iflx_" + sPrefixo + "_desp_acce", oCab.Valor_Despesas_Acessorias, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+            objRS.Fd("iflx_" + sPrefixo + "_disc_valo", oCab.Desconto_Valor, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+            objRS.Fd("iflx_" + sPrefixo + "_carr_valo", oCab.Valor_Frete, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
             _Fd_Texto(objRS, "iflx_" + sPrefixo + "_cana_fkey", oCab.Canal_ID);
             objRS.CreateSQL();
             myConexao.Executar_Sql(objRS.SQL);
@@ -587,26 +587,26 @@ namespace BriveVan.Negocios.Vendas
                 return;
 
             objRS = new SQLEdit();
-            objRS.AddNew(_Tabela_Item(), SQLEdit.eType.Insert);
-            objRS.Fd("iflx_tag", tag.ToString(), SQLEdit.eSQLEdit_DataType.ftDBText);
-            objRS.Fd("iflx_sessa_id", iSessao, SQLEdit.eSQLEdit_DataType.ftDBNumeric);
-            objRS.Fd("iflx_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.ftDBSQL);
+            objRS.AddNew(_Tabela_Item(), SQLEdit.eType.Sql_Server);
+            objRS.Fd("iflx_tag", tag.ToString(), SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+            objRS.Fd("iflx_sessa_id", iSessao, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+            objRS.Fd("iflx_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
-            objRS.Fd("iflx_" + sItem + "_pkey", "NULL", SQLEdit.eSQLEdit_DataType.ftDBSQL);
+            objRS.Fd("iflx_" + sItem + "_pkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
             _Fd_Texto(objRS, "iflx_" + sItem + "_selo_fkey", oCab.Documento_Pkey);
-            objRS.Fd("iflx_" + sItem + "_prod_fkey", sProduto_ID.Trim(), SQLEdit.eSQLEdit_DataType.ftDBText);
+            objRS.Fd("iflx_" + sItem + "_prod_fkey", sProduto_ID.Trim(), SQLEdit.eSQLEdit_DataType.sqlEdit_String);
             // List, price and free fields are written only for the formation interception. The
             // list interception writes just the product.
             if (iLista.HasValue)
             {
-                objRS.Fd("iflx_" + sItem + "_pric_list", iLista.Value.ToString(), SQLEdit.eSQLEdit_DataType.ftDBText);
-                objRS.Fd("iflx_" + sItem + "_prod_sell_price", dPreco.GetValueOrDefault(), SQLEdit.eSQLEdit_DataType.ftDBNumeric);
+                objRS.Fd("iflx_" + sItem + "_pric_list", iLista.Value.ToString(), SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objRS.Fd("iflx_" + sItem + "_prod_sell_price", dPreco.GetValueOrDefault(), SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 // Always fills exactly 20 columns, _01 to _20. Example: 3 free fields fill 01–03
                 // and write 0 into 04–20. Any values beyond 20 are not sent.
                 for (int i = 0; i < 20; i++)
                 {
                     decimal dCampo = (campos_livres != null && i < campos_livres.Count ? campos_livres[i] : 0);
-                    objRS.Fd($"iflx_{sItem}_joke_numeric_{(i + 1):00}", dCampo, SQLEdit.eSQLEdit_DataType.ftDBNumeric);
+                    objRS.Fd($"iflx_{sItem}_joke_numeric_{(i + 1):00}", dCampo, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 }
             }
             objRS.CreateSQL();
@@ -638,9 +638,9 @@ namespace BriveVan.Negocios.Vendas
         {
             // Blank text is written as SQL NULL. Anything else is written trimmed.
             if (sValor.IsNullOrWhiteSpace())
-                objRS.Fd(sCampo, "NULL", SQLEdit.eSQLEdit_DataType.ftDBSQL);
+                objRS.Fd(sCampo, "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
             else
-                objRS.Fd(sCampo, sValor.Trim(), SQLEdit.eSQLEdit_DataType.ftDBText);
+                objRS.Fd(sCampo, sValor.Trim(), SQLEdit.eSQLEdit_DataType.sqlEdit_String);
         }
 
         #endregion

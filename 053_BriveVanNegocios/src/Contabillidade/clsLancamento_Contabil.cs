@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using EVRANO;
+using Stored_Procedure = CALTARIX.Stored_Procedure;
 using BriveVan.Global;
 using CALTARIX.Std.Extensions;
 using BriveVan.Objetos;
@@ -114,9 +115,9 @@ namespace BriveVan.Negocios.Contabillidade
 
                     // Relacionar Nota Fiscal com o Lançamento
                     EVRANO.SQLEdit objSQL = new SQLEdit();
-                    objSQL.AddNew("Lancamentos_Contabeis_Nota_Terceiros", SQLEdit.eType.insert);
-                    objSQL.Fd("lcntr_fiin_id", objNota.ID, SQLEdit.eSQLEdit_DataType.Numero_Int);
-                    objSQL.Fd("lcntr_lacon_id", objLancamento.ID, SQLEdit.eSQLEdit_DataType.Numero_Int);
+                    objSQL.AddNew("Lancamentos_Contabeis_Nota_Terceiros", SQLEdit.eType.Sql_Server);
+                    objSQL.Fd("lcntr_fiin_id", objNota.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    objSQL.Fd("lcntr_lacon_id", objLancamento.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                     objSQL.CreateSQL();
                     myConexao.Executar_Sql(objSQL.SQL);
 
@@ -306,9 +307,9 @@ namespace BriveVan.Negocios.Contabillidade
 
                     // Relacionar Nota Fiscal Própria com o Lançamento
                     EVRANO.SQLEdit objSQL = new SQLEdit();
-                    objSQL.AddNew("Lancamentos_Contabeis_Nota_Propria", SQLEdit.eType.insert);
-                    objSQL.Fd("lcnpp_fiou_id", objNota.ID, SQLEdit.eSQLEdit_DataType.Numero_Int);
-                    objSQL.Fd("lcnpp_lacon_id", objLancamento.ID, SQLEdit.eSQLEdit_DataType.Numero_Int);
+                    objSQL.AddNew("Lancamentos_Contabeis_Nota_Propria", SQLEdit.eType.Sql_Server);
+                    objSQL.Fd("lcnpp_fiou_id", objNota.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    objSQL.Fd("lcnpp_lacon_id", objLancamento.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                     objSQL.CreateSQL();
                     myConexao.Executar_Sql(objSQL.SQL);
 

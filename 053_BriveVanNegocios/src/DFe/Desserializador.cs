@@ -1,4 +1,3 @@
-using CALTARIX.NFe.Schemas.PL_009o_NT2024_001_v100;
 using System;
 using System.IO;
 using System.Xml.Serialization;

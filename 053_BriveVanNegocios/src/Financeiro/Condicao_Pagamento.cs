@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
 using BriveVan.Global;
 using System.Data;
 

@@ -1,4 +1,5 @@
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
 using BriveVan.Global;
 using BriveVan.Objetos;
 using System;

@@ -4,6 +4,8 @@ using System.Linq;
 using System.Text;
 using BriveVan.Objetos;
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
+using Stored_Procedure = CALTARIX.Stored_Procedure;
 
 namespace BriveVan.Negocios.GR
 {
@@ -88,20 +90,20 @@ namespace BriveVan.Negocios.GR
                     {
                         //INSERE REGISTRO DE FATURAMENTO
                         objCampos = new SQLEdit();
-                        objCampos.AddNew("GR_Resumo_Faturamento", SQLEdit.eType.Insert);
+                        objCampos.AddNew("GR_Resumo_Faturamento", SQLEdit.eType.Sql_Server);
                         objCampos.Fd("grsft_sell_fkey", objVendedor.ID);
                         objCampos.Fd("grsft_cust_fkey", dr["fiou_cust_fkey"].ToString());
                         objCampos.Fd("grsft_fiou_fkey", dr["fiou_pkey"].ToString());
-                        objCampos.Fd("grsft_participacao", dPercentualParticipacao, SQLEdit.eSQLEdit_DataType.Numeric);
+                        objCampos.Fd("grsft_participacao", dPercentualParticipacao, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                         dTotalGr = Convert.ToDouble(dr["fiou_prod_valu"]);
                         // Returns are stored negative so that summing the column nets them against
                         // sales: a sale of 1000 and a return of 250 total 750. A type flagged as
                         // both sale and return counts as a return.
                         if (Convert.ToBoolean(dr["moty_devo"])) { dTotalGr *= -1; }
-                        objCampos.Fd("grsft_total_gr", dTotalGr, SQLEdit.eSQLEdit_DataType.Numeric);
+                        objCampos.Fd("grsft_total_gr", dTotalGr, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                         // The session ID is written so that the session delete above finds these
                         // rows on the next run.
-                        objCampos.Fd("grsft_sessa_id", objSessao.ID, SQLEdit.eSQLEdit_DataType.Numeric);
+                        objCampos.Fd("grsft_sessa_id", objSessao.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                         objCampos.CreateSQL();
                         // Each row is its own statement with no transaction here, so a failure
                         // midway keeps the earlier inserts.

@@ -2,7 +2,6 @@ using System;
 using BriveVan.Global;
 using CALTARIX.Std.Extensions;
 using BriveVan.Objetos;
-using BriveVan.Negocios.Administrativo;
 
 namespace BriveVan.Negocios.Geral
 {

@@ -4,7 +4,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Idiomas;
-using BriveVan.Global.GlobalUtil;
+using BriveVan.Global;
+using static BriveVan.Global.GlobalUtil;
 
 namespace BriveVan.Componentes.CALTARIXFormularios.Genericos;
 

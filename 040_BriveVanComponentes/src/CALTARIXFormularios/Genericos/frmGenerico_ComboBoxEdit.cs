@@ -91,7 +91,7 @@ namespace BriveVan.Componentes.CALTARIXFormularios.Genericos
                 // the caller sees a result other than OK and must treat it as a cancel.
                 if (CALTARIX_Exibir_Mensagem_Confirmacao)
                 {
-                    if (GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma o item selecionado") == GlobalUtil.Mensagem.WindowsDialogResult.Sim)
+                    if (GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma o item selecionado") == GlobalUtil.Mensagem.WindowsDialogResult.Yes)
                     {
                         this.DialogResult = System.Windows.Forms.DialogResult.OK;
                     }

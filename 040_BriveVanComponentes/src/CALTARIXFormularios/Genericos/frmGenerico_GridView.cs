@@ -1,5 +1,6 @@
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Global.GlobalUtil;
+using BriveVan.Global;
+using static BriveVan.Global.GlobalUtil;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

@@ -208,7 +208,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
                 }
 
                 Concluido_Com_Avisos = myAvisos.Count > 0;
-                objExecucao.Registrar_Conclusao(Concluido_Com_Avisos ? clsBackup_Execucao.eSituacao.ConcluidoComAvisos : clsBackup_Execucao.eSituacao.Concluido, String.Empty, sInfoAdicional.ToString());
+                objExecucao.Registrar_Conclusao(Concluido_Com_Avisos ? clsBackup_Execucao.eSituacao.ConcluidoComAvisos : clsBackup_Execucao.eSituacao.Ok, String.Empty, sInfoAdicional.ToString());
                 return null;
             }
             catch (Exception ex)
@@ -1245,7 +1245,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
             // finished yet. Any error means Erro, even if there are also warnings.
             var objSituacao = myErros.Count > 0 ? clsBackup_Execucao.eSituacao.Erro
                 : myAvisos.Count > 0 ? clsBackup_Execucao.eSituacao.ConcluidoComAvisos
-                : clsBackup_Execucao.eSituacao.Concluido;
+                : clsBackup_Execucao.eSituacao.Ok;
             Boolean bEnviar;
             switch (objPerfil.Email_Quando)
             {
@@ -1256,7 +1256,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
                     bEnviar = objSituacao == clsBackup_Execucao.eSituacao.Erro;
                     break;
                 case clsBackup_Perfil.eEmail_Quando.Erro_Ou_Aviso:
-                    bEnviar = objSituacao != clsBackup_Execucao.eSituacao.Concluido;
+                    bEnviar = objSituacao != clsBackup_Execucao.eSituacao.Ok;
                     break;
                 // Nunca, and any value not listed, sends nothing.
                 default:

@@ -4,7 +4,6 @@ using CALTARIX.Extensions;
 using BriveVan.Negocios.Backup.RUN_BACKUP.Destinos;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Backup;
-using Chilkat;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -251,14 +250,14 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
                 // message.
                 if (myErros.Count > 0)
                 {
-                    objExecucao.Registrar_Conclusao(clsBackup_Execucao.eSituacao.Falhou, string.Join(Environment.NewLine, myErros), sInfoAdicional.ToString());
+                    objExecucao.Registrar_Conclusao(clsBackup_Execucao.eSituacao.Erro, string.Join(Environment.NewLine, myErros), sInfoAdicional.ToString());
 
                     return new MensagemInformativa_Exception(sInfoAdicional.ToString());
                 }
 
                 Concluido_Com_Avisos = myAvisos.Count > 0;
 
-                objExecucao.Registrar_Conclusao(Concluido_Com_Avisos ? clsBackup_Execucao.eSituacao.Concluido_Com_Avisos : clsBackup_Execucao.eSituacao.Concluido, string.Empty, sInfoAdicional.ToString());
+                objExecucao.Registrar_Conclusao(Concluido_Com_Avisos ? clsBackup_Execucao.eSituacao.Concluida_Com_Aviso : clsBackup_Execucao.eSituacao.Ok, string.Empty, sInfoAdicional.ToString());
 
                 return null;
             }
@@ -276,7 +275,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
 
                 // sInfoAdicional holds only what was appended before the exception, so it is empty
                 // when the failure came before the result section.
-                objExecucao.Registrar_Conclusao(clsBackup_Execucao.eSituacao.Falhou, ex.Message, sInfoAdicional.ToString());
+                objExecucao.Registrar_Conclusao(clsBackup_Execucao.eSituacao.Erro, ex.Message, sInfoAdicional.ToString());
 
                 return ex;
             }
@@ -511,7 +510,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
 
                 // S3 has no folder path here, so the location shown is the description plus the
                 // file name.
-                string sArquivo_No_Destino = objDestino.Tipo == clsBackup_Destino.eTipo.Bucket_S3 ? _Descricao(objDestino) + "/" + Path.GetFileName(sOrigem) : _Acesso(objDestino).Caminho_Completo(Path.GetFileName(sOrigem));
+                string sArquivo_No_Destino = objDestino.Tipo == clsBackup_Destino.eTipo.S3 ? _Descricao(objDestino) + "/" + Path.GetFileName(sOrigem) : _Acesso(objDestino).Caminho_Completo(Path.GetFileName(sOrigem));
 
                 lstCopias.Add("cópia em " + _Duracao(tsDuracao) + _Acesso(objDestino).Detalhe_Envio + ": " + sArquivo_No_Destino);
             }
@@ -1217,7 +1216,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
             objArquivo.Tamanho = lTamanho;
             objArquivo.Duracao_Ms = iDuracao_Ms;
             // An empty or whitespace error means success.
-            objArquivo.Situacao = Extensoes.IsNullOrWhiteSpace(sErro) ? clsBackup_Execucao_Arquivo.eSituacao.OK : clsBackup_Execucao_Arquivo.eSituacao.Falhou;
+            objArquivo.Situacao = Extensoes.IsNullOrWhiteSpace(sErro) ? clsBackup_Execucao_Arquivo.eSituacao.Ok : clsBackup_Execucao_Arquivo.eSituacao.Erro;
             objArquivo.Erro = sErro;
             objArquivo.Inserir();
         }
@@ -1569,7 +1568,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
 
                 if (sErro_Destino == string.Empty)
                 {
-                    string sQuem_Grava = objDestino.Tipo == clsBackup_Destino.eTipo.Pasta ? "a conta da tarefa grava e apaga" : objDestino.Tipo == clsBackup_Destino.eTipo.Bucket_S3 ? "a access key grava, lista e apaga" : "o usuário do servidor grava e apaga";
+                    string sQuem_Grava = objDestino.Tipo == clsBackup_Destino.eTipo.Pasta ? "a conta da tarefa grava e apaga" : objDestino.Tipo == clsBackup_Destino.eTipo.S3 ? "a access key grava, lista e apaga" : "o usuário do servidor grava e apaga";
 
                     myInfo.Add("Destino " + _Descricao(objDestino) + ": " + sQuem_Grava + ".");
                 }
@@ -1667,10 +1666,10 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
         {
             // Decided from the lists as they are now. Warnings added later, here or by the
             // reminder, do not change what this e-mail says.
-            clsBackup_Execucao.eSituacao eResultado = myErros.Count > 0 ? clsBackup_Execucao.eSituacao.Falhou : (myAvisos.Count > 0 ? clsBackup_Execucao.eSituacao.Concluido_Com_Avisos : clsBackup_Execucao.eSituacao.Concluido);
+            clsBackup_Execucao.eSituacao eResultado = myErros.Count > 0 ? clsBackup_Execucao.eSituacao.Erro : (myAvisos.Count > 0 ? clsBackup_Execucao.eSituacao.Concluida_Com_Aviso : clsBackup_Execucao.eSituacao.Ok);
 
             // Nunca matches none of the three conditions, so no e-mail is sent.
-            bool bEnviar = objPerfil.Email_Quando == clsBackup_Perfil.eEmail_Quando.Sempre || (objPerfil.Email_Quando == clsBackup_Perfil.eEmail_Quando.So_Com_Erro && eResultado == clsBackup_Execucao.eSituacao.Falhou) || (objPerfil.Email_Quando == clsBackup_Perfil.eEmail_Quando.Com_Erro_Ou_Aviso && eResultado != clsBackup_Execucao.eSituacao.Concluido);
+            bool bEnviar = objPerfil.Email_Quando == clsBackup_Perfil.eEmail_Quando.Sempre || (objPerfil.Email_Quando == clsBackup_Perfil.eEmail_Quando.So_Com_Erro && eResultado == clsBackup_Execucao.eSituacao.Erro) || (objPerfil.Email_Quando == clsBackup_Perfil.eEmail_Quando.Com_Erro_Ou_Aviso && eResultado != clsBackup_Execucao.eSituacao.Ok);
 
             if (!bEnviar)
             {
@@ -1706,7 +1705,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
                     return;
                 }
 
-                string sSituacao = eResultado == clsBackup_Execucao.eSituacao.Falhou ? "ERRO" : (eResultado == clsBackup_Execucao.eSituacao.Concluido_Com_Avisos ? "Com aviso" : "Ok");
+                string sSituacao = eResultado == clsBackup_Execucao.eSituacao.Erro ? "ERRO" : (eResultado == clsBackup_Execucao.eSituacao.Concluida_Com_Aviso ? "Com aviso" : "Ok");
 
                 List<string> lstLinhas = new List<string>();
                 // Every message is HTML-encoded because paths and exception texts can contain '<'
@@ -1945,7 +1944,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
                 clsBackup_Destino.eTipo.Pasta,
                 clsBackup_Destino.eTipo.FTP,
                 clsBackup_Destino.eTipo.SFTP,
-                clsBackup_Destino.eTipo.Bucket_S3
+                clsBackup_Destino.eTipo.S3
             };
 
             // Inactive destinations are dropped without a message.
@@ -2000,7 +1999,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
                     return new clsDestino_FTP(objDestino);
                 case clsBackup_Destino.eTipo.SFTP:
                     return new clsDestino_SFTP(objDestino);
-                case clsBackup_Destino.eTipo.Bucket_S3:
+                case clsBackup_Destino.eTipo.S3:
                     return new clsDestino_S3(objDestino);
                 default:
                     throw new NotSupportedException(string.Format("tipo de destino {0} ainda não disponível nesta versão do serviço", objDestino.Tipo));

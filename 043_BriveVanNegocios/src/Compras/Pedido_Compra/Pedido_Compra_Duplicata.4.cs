@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 
 using BriveVan.Objetos;
 using BriveVan.Negocios;
-using CALTARIX.Exceptions.Global;
 using BriveVan.Negocios.Compras.Pedido_Compra;
 using BriveVan.Global;
 using CALTARIX;

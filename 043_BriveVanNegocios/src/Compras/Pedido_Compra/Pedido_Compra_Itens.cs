@@ -14,7 +14,6 @@ using BriveVan.Objetos.Eventos;
 
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
-using BriveVan.Negocios.Vendas.Pedido_Venda;
 
 
 using static BriveVan.Objetos.clsPedido_Compra_Item;

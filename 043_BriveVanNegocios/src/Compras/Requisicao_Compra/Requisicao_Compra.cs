@@ -563,7 +563,7 @@ namespace BriveVan.Negocios.Compras.Requisicao_Compra
 
               // The status parameter depends on two things: whether the quotation is Finalizada or
               // in any other state, and whether the requisition is for quotation or for purchase.
-              if (objCotacaoOnline.Situacao == clsCotacao_Online.eSituacao.Finalizada)
+              if (objCotacaoOnline.Situacao == clsCotacao_Online.eSituacao.Encerrada)
               {
                 if (objRequisicao.Requisicao_Para_Cotacao == true)
                 {

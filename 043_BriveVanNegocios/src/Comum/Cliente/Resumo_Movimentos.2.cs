@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using CALTARIX;
-using CALTARIX.Utilidades;
 using BriveVan.Objetos;
 
 #endregion

@@ -87,8 +87,8 @@ namespace BriveVan.Negocios.Comum.Produto
                         if (produto.Fiit_ID != int.MinValue)
                         {
                             SQLEdit objSql = new SQLEdit();
-                            objSql.Edit("Fiscal_Document_In_Item", $"WHERE fiit_id = {produto.Fiit_ID}", SQLEdit.eType.Update);
-                            objSql.Fd("fiit_upda_cust", true, SQLEdit.eSQLEdit_DataType.Boolean, 0, false);
+                            objSql.Edit("Fiscal_Document_In_Item", $"WHERE fiit_id = {produto.Fiit_ID}", SQLEdit.eType.Sql_Server);
+                            objSql.Fd("fiit_upda_cust", true, SQLEdit.eSQLEdit_DataType.sqlEdit_Boolean, 0, false);
                             objSql.CreateSQL();
                             objConexao.Executar_Sql(objSql.SQL);
                         }
@@ -126,14 +126,14 @@ namespace BriveVan.Negocios.Comum.Produto
             try
             {
                 SQLEdit oSql = new SQLEdit();
-                oSql.Edit("Product", $"WHERE prod_pkey = '{sProd_Pkey?.Replace("'", "''")}'", SQLEdit.eType.Update);
+                oSql.Edit("Product", $"WHERE prod_pkey = '{sProd_Pkey?.Replace("'", "''")}'", SQLEdit.eType.Sql_Server);
                 if (Ativo)
                 {
-                    oSql.Fd("prod_type", "2", SQLEdit.eSQLEdit_DataType.LISTBOX, 0, false);
+                    oSql.Fd("prod_type", "2", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
                 }
                 else
                 {
-                    oSql.Fd("prod_type", "4", SQLEdit.eSQLEdit_DataType.LISTBOX, 0, false);
+                    oSql.Fd("prod_type", "4", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
                 }
                 oSql.CreateSQL();
 

@@ -367,7 +367,7 @@ namespace BriveVan.Negocios.Comum.Veiculo
             return sPlaca.Replace("-", string.Empty).Replace(" ", string.Empty).Trim().ToUpper();
         }
 
-        public static Exception Validar_Leitura(Leitura_KM leitura, IEnumerable<Leitura_KM> listLeituras_Atuais, Unidade_Medicao unidade = Unidade_Medicao.KM)
+        public static Exception Validar_Leitura(Leitura_KM leitura, IEnumerable<Leitura_KM> listLeituras_Atuais, Unidade_Medicao unidade = Unidade_Medicao.Km)
         {
             var sUnidade = Sigla_Unidade(unidade);
             if (leitura.Data == DateTime.MinValue) return new MensagemInformativa_Exception("Informe a data da leitura.");
@@ -612,7 +612,7 @@ namespace BriveVan.Negocios.Comum.Veiculo
                 if (exValidacao != null) return exValidacao;
 
                 // Without the extra fields, messages always say "km", whatever unit is stored.
-                var unidade = veiculo.Gravar_Campos_V6 ? veiculo.Unidade : Unidade_Medicao.KM;
+                var unidade = veiculo.Gravar_Campos_V6 ? veiculo.Unidade : Unidade_Medicao.Km;
                 // Only readings without an ID are new. They are validated against the whole list,
                 // including each other.
                 foreach (var objNova in veiculo.Leituras.Where(l => l.ID.IsNullOrWhiteSpace()))

@@ -314,8 +314,8 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
             // refused.
             switch (objNota.Cabecalho.Nota_Fiscal.Situacao)
             {
-                case clsNota_Fiscal_Propria.eNota_Propria_Situacao.AGUARDANDO_IMPRESSAO:
-                case clsNota_Fiscal_Propria.eNota_Propria_Situacao.IMPRESSA:
+                case clsNota_Fiscal_Propria.eNota_Propria_Situacao.Aguardando_Impressao:
+                case clsNota_Fiscal_Propria.eNota_Propria_Situacao.Impressa:
                     return null;
 
                 default:

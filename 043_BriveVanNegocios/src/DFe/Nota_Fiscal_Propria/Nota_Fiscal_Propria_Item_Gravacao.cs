@@ -2,7 +2,6 @@ using CALTARIX;
 using CALTARIX.Exceptions;
 using CALTARIX.IO;
 using BriveVan.Global;
-using BriveVan.Objetos.DFe.Nota_Fiscal_Propria;
 using System;
 using System.Collections.Generic;
 using System.Data;

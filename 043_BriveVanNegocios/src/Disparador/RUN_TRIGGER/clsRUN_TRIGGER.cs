@@ -14,6 +14,7 @@ using BriveVan.Negocios.DFe;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Disparador;
 using BriveVan.Objetos.Repositorio;
+using clsSessao = BriveVan.Objetos.clsSessao;
 
 namespace BriveVan.Negocios.Disparador.RUN_TRIGGER
 {

@@ -5,7 +5,7 @@ using CALTARIX;
 using CALTARIX.Extensions;
 
 //BriveVan.Global.Std
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 
 //BriveVan.Negocios.Std
 using BriveVan.Negocios;

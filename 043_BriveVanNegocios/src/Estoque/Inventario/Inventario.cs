@@ -102,8 +102,8 @@ namespace BriveVan.Negocios.Estoque.Inventario
         {
             CALTARIX.SQLEdit edit = new CALTARIX.SQLEdit();
             // Single quotes in the Pkey are doubled so the key stays inside the SQL literal.
-            edit.Edit("Inventory", "WHERE inve_pkey = '" + this.myInventario.Pkey?.Replace("'", "''") + "'", CALTARIX.SQLEdit.eType.Atualizacao);
-            edit.Fd("inve_visivel_sped", disponivel, CALTARIX.SQLEdit.eSQLEdit_DataType.Boleano);
+            edit.Edit("Inventory", "WHERE inve_pkey = '" + this.myInventario.Pkey?.Replace("'", "''") + "'", CALTARIX.SQLEdit.eType.Sql_Server);
+            edit.Fd("inve_visivel_sped", disponivel, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Boolean);
             edit.CreateSQL();
             myConexao.Executar_Sql(edit.SQL);
         }
@@ -114,8 +114,8 @@ namespace BriveVan.Negocios.Estoque.Inventario
         public void Disponibilizar_Para_Bloco_K(bool disponivel)
         {
             CALTARIX.SQLEdit edit = new CALTARIX.SQLEdit();
-            edit.Edit("Inventory", "WHERE inve_pkey = '" + this.myInventario.Pkey?.Replace("'", "''") + "'", CALTARIX.SQLEdit.eType.Atualizacao);
-            edit.Fd("inve_bloco_k", disponivel, CALTARIX.SQLEdit.eSQLEdit_DataType.Boleano);
+            edit.Edit("Inventory", "WHERE inve_pkey = '" + this.myInventario.Pkey?.Replace("'", "''") + "'", CALTARIX.SQLEdit.eType.Sql_Server);
+            edit.Fd("inve_bloco_k", disponivel, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Boolean);
             edit.CreateSQL();
             myConexao.Executar_Sql(edit.SQL);
         }

@@ -6,7 +6,7 @@ using CALTARIX;
 using CALTARIX.Extensions;
 
 using BriveVan.Objetos;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using BriveVan.Objetos.Eventos;
 
 //CALTARIX.Exceptions.Std
@@ -15,6 +15,7 @@ using CALTARIX.Exceptions;
 //BriveVan.Negocios.Std
 using BriveVan.Negocios;
 using BriveVan.Negocios.Estoque;
+using BriveVan.Global;
 
 namespace BriveVan.Negocios.Estoque.Inventario
 {
@@ -172,7 +173,7 @@ namespace BriveVan.Negocios.Estoque.Inventario
                 }
 
                 // Written on the same connection, inside the open transaction.
-                Seguranca.Registrar_Evento(myConexao,
+                GlobalUtil.Seguranca.Registrar_Evento(myConexao,
                                            eEventos.Inventario_Serie_Removida,
                                            cntFonte_Evento,
                                            sInve_Pkey,
@@ -309,7 +310,7 @@ namespace BriveVan.Negocios.Estoque.Inventario
                 // what was replaced.
                 string sJustificativa_Anterior = dr["justificativa_anterior"].ToString().Trim();
 
-                Seguranca.Registrar_Evento(myConexao,
+                GlobalUtil.Seguranca.Registrar_Evento(myConexao,
                                            eEventos.Inventario_Serie_Mantida,
                                            cntFonte_Evento,
                                            sInve_Pkey,

@@ -279,7 +279,7 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
 
                 // In All mode, a single database transaction wraps every item. An error on any
                 // item rolls the whole set back after the loop.
-                if (Transacao.Tipo_Transacao == clsTransacao_Estoque.eTransacao.All) // Transação massiva.
+                if (Transacao.Tipo_Transacao == clsTransacao_Estoque.eTransacao.Transacao_Unica) // Transação massiva.
                     objConexao.Transacao_Begin();
 
                 foreach (Transacao_Estoque_Item item in Itens!.Itens)
@@ -300,12 +300,12 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                             // In Single mode, each pending item gets its own database transaction,
                             // committed at the end of the item. Earlier items stay posted even if
                             // a later one fails.
-                            if (Transacao.Tipo_Transacao == clsTransacao_Estoque.eTransacao.Single)
+                            if (Transacao.Tipo_Transacao == clsTransacao_Estoque.eTransacao.Transacao_Por_Item)
                                 objConexao.Transacao_Begin();
 
                             // A transfer posts two movements: an exit from the origin warehouse,
                             // then an entry into the destination. Both share one transfer key.
-                            if (rtitem.Tipo == clsTransacao_Estoque_Item.eTipo.Transferencia)
+                            if (rtitem.Tipo == clsTransacao_Estoque_Item.eTipo.Transferencia_Entre_Almoxarifados)
                             {
                                 /* Primeiro, movimenta a saida. */
 
@@ -374,7 +374,7 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                                         rtitem.Atualizar_Erro(retorno.Message);
                                         iQtde_Itens_Erro++;
 
-                                        if (Transacao.Tipo_Transacao == clsTransacao_Estoque.eTransacao.All)
+                                        if (Transacao.Tipo_Transacao == clsTransacao_Estoque.eTransacao.Transacao_Unica)
                                         {
                                             // Breaking out skips the remaining items, because the
                                             // rollback after the loop undoes everything anyway.
@@ -387,7 +387,7 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                                     rtitem.Atualizar_Erro(retorno.Message);
                                     iQtde_Itens_Erro++;
 
-                                    if (Transacao.Tipo_Transacao == clsTransacao_Estoque.eTransacao.All)
+                                    if (Transacao.Tipo_Transacao == clsTransacao_Estoque.eTransacao.Transacao_Unica)
                                     {
                                         break; // Se a transação for Massiva (tudo ou nada), então sai do loop.
                                     }
@@ -427,19 +427,19 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                                 parms.Data_Movimento = rtitem.Data_Transacao;
                                 parms.Hora_Movimento = DateTime.MinValue; // Usa a hora atual DB.
 
-                                if (rtitem.Tipo == clsTransacao_Estoque_Item.eTipo.Entrada)
+                                if (rtitem.Tipo == clsTransacao_Estoque_Item.eTipo.Somar)
                                 {
                                     parms.Tipo_Movimento = myTransacao_Estoque.Tipo_Movimento_Entrada;
                                     parms.Quantidade = rtitem.Quantidade;
                                     parms.Observacoes = $"{parms.Observacoes} [ATMOS: Transação Manual Tipo SOMAR]".Trim();
                                 }
-                                else if (rtitem.Tipo == clsTransacao_Estoque_Item.eTipo.Saida)
+                                else if (rtitem.Tipo == clsTransacao_Estoque_Item.eTipo.Subtrair)
                                 {
                                     parms.Tipo_Movimento = myTransacao_Estoque.Tipo_Movimento_Saida;
                                     parms.Quantidade = rtitem.Quantidade;
                                     parms.Observacoes = $"{parms.Observacoes} [ATMOS: Transação Manual Tipo SUBTRAIR]".Trim();
                                 }
-                                else if (rtitem.Tipo == clsTransacao_Estoque_Item.eTipo.Ajustar_Campo_Fisico)
+                                else if (rtitem.Tipo == clsTransacao_Estoque_Item.eTipo.Ajustar_Fisico)
                                 {
                                     // The physical-count correction posts only the difference
                                     // between the current physical balance and the target in
@@ -484,7 +484,7 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                                     rtitem.Atualizar_Erro(retorno.Message);
                                     iQtde_Itens_Erro++;
 
-                                    if (Transacao.Tipo_Transacao == clsTransacao_Estoque.eTransacao.All)
+                                    if (Transacao.Tipo_Transacao == clsTransacao_Estoque.eTransacao.Transacao_Unica)
                                     {
                                         break; // Se a transação for Massiva (tudo ou nada), então sai do loop.
                                     }
@@ -493,7 +493,7 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
 
                             // Single mode commits after each processed item, including items whose
                             // movement failed and only had their error recorded.
-                            if (Transacao.Tipo_Transacao == clsTransacao_Estoque.eTransacao.Single)
+                            if (Transacao.Tipo_Transacao == clsTransacao_Estoque.eTransacao.Transacao_Por_Item)
                             {
                                 objConexao.Transacao_Commit(false); // Confirma o item.
                             }
@@ -503,7 +503,7 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
 
                 // All-or-nothing: commit only if no item failed; otherwise undo every movement and
                 // every error write.
-                if (Transacao.Tipo_Transacao == clsTransacao_Estoque.eTransacao.All)
+                if (Transacao.Tipo_Transacao == clsTransacao_Estoque.eTransacao.Transacao_Unica)
                 {
                     if (iQtde_Itens_Erro == 0) // Sem erro durante a execução.
                         objConexao.Transacao_Commit(false);
@@ -735,7 +735,7 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                 clsTransacao_Estoque_Item objItem = new clsTransacao_Estoque_Item(Sessao.Sessao_Atual);
                 objItem.Lote_Numero = numero_serie;
                 objItem.Lote_Validade = DateTime.MinValue;
-                objItem.Tipo = clsTransacao_Estoque_Item.eTipo.Saida;
+                objItem.Tipo = clsTransacao_Estoque_Item.eTipo.Subtrair;
                 objItem.Data_Transacao = DateTime.MinValue; // USa Data/Hora Atual
                 objItem.Quantidade = 1;
                 objItem.Custo = decimal.MinValue; // Usa o custo atual do Produto

@@ -114,7 +114,7 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                 if (this.myTipo == BriveVan.Objetos.clsTransacao_Estoque_Item.eTipo.Somar) return "Somar";
                 else if (this.myTipo == BriveVan.Objetos.clsTransacao_Estoque_Item.eTipo.Subtrair) return "Subtrair";
                 else if (this.myTipo == BriveVan.Objetos.clsTransacao_Estoque_Item.eTipo.Ajustar_Fisico) return "Ajustar Físico";
-                else if (this.myTipo == BriveVan.Objetos.clsTransacao_Estoque_Item.eTipo.Transferir) return "Transferência";
+                else if (this.myTipo == BriveVan.Objetos.clsTransacao_Estoque_Item.eTipo.Transferencia_Entre_Almoxarifados) return "Transferência";
                 else return "Indefinido";
             }
         }
@@ -496,9 +496,9 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                 objSQL.Fd("titct_treit_id", this.GridCol_ID);
 
                 // The registration time comes from the database server, not from the local clock.
-                objSQL.Fd("titct_data_registro", myConexao.Pegar_Data_Servidor(), CALTARIX.SQLEdit.eSQLEdit_DataType.Data_Hora);
+                objSQL.Fd("titct_data_registro", myConexao.Pegar_Data_Servidor(), CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Datetime);
 
-                objSQL.Fd("titct_data_contagem", data, CALTARIX.SQLEdit.eSQLEdit_DataType.Data_Hora);
+                objSQL.Fd("titct_data_contagem", data, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Datetime);
                 objSQL.Fd("titct_qtde_contagem", quantidade);
                 objSQL.Fd("titct_qtde_desvio", quantidade_desvio);
                 objSQL.Fd("titct_sessa_id", this.mySessao.ID);

@@ -1,7 +1,7 @@
 using CALTARIX;
 using BriveVan.Global;
 using BriveVan.Negocios.Financeiro.Cheques;
-using BriveVan.Negocios.Financeiro.Vale_Credito;
+using static BriveVan.Negocios.Financeiro.Vale_Credito;
 using System;
 using System.Collections.Generic;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using BriveVan.Negocios.Financeiro.Cheques;
-using BriveVan.Negocios.Financeiro.Vale_Credito;
+using static BriveVan.Negocios.Financeiro.Vale_Credito;
 
 namespace BriveVan.Negocios.Faturamento.Caixa
 {

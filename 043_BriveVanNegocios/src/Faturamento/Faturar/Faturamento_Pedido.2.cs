@@ -6,7 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using CALTARIX.ConexaoSqlClient;
+using static CALTARIX.ConexaoSqlClient;
 using System.Data;
 using BriveVan.Objetos.Eventos;
 

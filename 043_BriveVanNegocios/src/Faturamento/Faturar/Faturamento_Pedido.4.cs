@@ -7,12 +7,13 @@ using System.Text;
 using Microsoft.Data.SqlClient;
 using CALTARIX;
 using CALTARIX.Exceptions;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using BriveVan.Negocios.Faturamento.Caixa;
 using BriveVan.Negocios.Fiscal.Impostos;
 using BriveVan.Negocios.Vendas;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Eventos;
+using BriveVan.Global;
 
 namespace BriveVan.Negocios.Faturamento.Faturar
 {
@@ -492,7 +493,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
                     .Where(v => v.Item_Nota == item.Item_ID)
                     .Select(v => (dcVale_Codigo.ContainsKey(v.Vale_ID) ? dcVale_Codigo[v.Vale_ID] : v.Vale_ID.ToString()) + " " + v.Quantidade.ToString("N4")))
                 + ")"));
-            Seguranca.Registrar_Evento(
+            GlobalUtil.Seguranca.Registrar_Evento(
                 myConexao,
                 eEventos.Faturamento_Vale_Fechado,
                 sFonte,

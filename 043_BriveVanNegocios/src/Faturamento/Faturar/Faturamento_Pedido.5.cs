@@ -275,7 +275,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
                     // decimals in the current culture.
                     restricoes.Add(new clsRestricoes_Item
                     {
-                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Bloqueada,
+                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                         Descricao = string.Format("Solicitação {0}, pedido {1}: o item {2} [{3}] {4} está sem saldo físico para faturar ({5:#,##0.####} no almoxarifado {6}, a solicitação pede {7:#,##0.####}). O tipo de movimento impede liberar sem saldo físico.",
                             row["solbi_solbp_id"], row["Pedido"], row["Item"], row["Codigo"], row["Descricao"], Convert.ToDecimal(row["Saldo_Fisico"]), row["Almoxarifado"], Convert.ToDecimal(row["Quantidade"])),
                         Diretiva = "DRTV_PV_LIBERAR_SEM_SALDO_FISICO"

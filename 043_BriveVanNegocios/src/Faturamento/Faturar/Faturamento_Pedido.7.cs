@@ -8,11 +8,8 @@ using BriveVan.Objetos;
 using BriveVan.Objetos.Complexos;
 using BriveVan.Objetos.Eventos;
 using BriveVan.Global;
-using BriveVan.Global.GlobalObjects.ObjectsFunction;
-using BriveVan.Global.GlobalObjects.ObjectsResult;
 using Decimal = System.Decimal;
 using BriveVan.Negocios.Fiscal.Impostos;
-using BriveVan.Negocios.NFe.Emitidas.Total.ICMS;
 using BriveVan.Negocios.Faturamento.Caixa;
 using BriveVan.Negocios.Vendas;
 

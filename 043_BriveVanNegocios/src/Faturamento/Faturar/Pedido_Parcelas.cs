@@ -1,6 +1,6 @@
 using CALTARIX;
 using CALTARIX.Exceptions;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using BriveVan.Negocios.Faturamento.Caixa;
 using BriveVan.Negocios.Vendas;
 using BriveVan.Objetos;
@@ -12,6 +12,7 @@ using System.Data;
 using System.Globalization;
 using System.Linq;
 using System.Text;
+using BriveVan.Global;
 
 namespace BriveVan.Negocios.Faturamento.Faturar
 {
@@ -418,7 +419,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
         {
           sDepoisTipo = "sem tipo";
         }
-        Seguranca.Registrar_Evento(myConexao, eEventos.Pedido_Venda_Parcela_Alterada, sFonte, objPedido.Numero, objPedido.Selo_ID.ToString(CultureInfo.InvariantCulture),
+        GlobalUtil.Seguranca.Registrar_Evento(myConexao, eEventos.Pedido_Venda_Parcela_Alterada, sFonte, objPedido.Numero, objPedido.Selo_ID.ToString(CultureInfo.InvariantCulture),
           $"Parcela {objParcela.Numero} do pedido {objPedido.Numero}: vencimento {objParcela.Vencimento.ToString("dd/MM/yyyy", culture)} → " + dVencimento.ToString("dd/MM/yyyy", culture) + (bFixar ? " (fixado)" : string.Empty) +
           ", tipo " + sAntesTipo + " → " + sDepoisTipo,
           null,

@@ -512,7 +512,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
             }
             // The renegotiation movement must subtract from the net value and create no bank
             // entry, because it zeroes the originals without money moving.
-            if (objMovimento_Estorno.Flag_Valor_Liquido != clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag.Valor_Liquido_Negativo || objMovimento_Estorno.Movimento_Gera_Banco)
+            if (objMovimento_Estorno.Flag_Valor_Liquido != clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag.Subtrai || objMovimento_Estorno.Movimento_Gera_Banco)
             {
                 return new MensagemInformativa_Exception("O movimento de renegociação/agrupamento " + objMovimento_Estorno.Nome + " precisa tirar do valor líquido do título e não gerar movimento bancário. Confira o cadastro de movimentos financeiros.");
             }
@@ -552,8 +552,8 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                 return string.Empty;
             }
 
-            bool bNegativo = objMovimento.Flag_Valor_Liquido == clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag.Valor_Liquido_Negativo;
-            bool bPositivo = objMovimento.Flag_Valor_Liquido == clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag.Valor_Liquido_Positivo;
+            bool bNegativo = objMovimento.Flag_Valor_Liquido == clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag.Subtrai;
+            bool bPositivo = objMovimento.Flag_Valor_Liquido == clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag.Soma;
             string sProblema = string.Empty;
 
             // Estorno, credit and emission movements are refused for every default movement.
@@ -1185,7 +1185,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                 {
                     return new MensagemInformativa_Exception(string.Format("O valor pago passa do corrigido em {0:N2}, que viraria crédito {1}, mas não há movimento financeiro de concessão de crédito cadastrado e ativo. Confira o cadastro de movimentos financeiros, ou informe só o valor corrigido.", Credito_Concedido, _Texto_Da_Parte()));
                 }
-                if (objMovimento_Credito.Flag_Valor_Liquido != clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag.Valor_Liquido_Positivo)
+                if (objMovimento_Credito.Flag_Valor_Liquido != clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag.Soma)
                 {
                     return new MensagemInformativa_Exception("O movimento de concessão de crédito " + objMovimento_Credito.Nome + " precisa somar ao valor líquido do título. Confira o cadastro de movimentos financeiros.");
                 }
@@ -1237,7 +1237,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                 }
                 bool bTem_Cheques = objConta.Cheques != null && objConta.Cheques.Selecionados.Count > 0;
                 // Either the account's own restriction or the row flag demands cheques.
-                if (objConta_Carregada.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.So_Cheque || objConta.Apenas_Cheque)
+                if (objConta_Carregada.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Apenas_Cheque || objConta.Apenas_Cheque)
                 {
                     if (!bTem_Cheques)
                     {
@@ -1246,7 +1246,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                 }
                 else if (bTem_Cheques)
                 {
-                    if (objConta_Carregada.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Sem_Cheque)
+                    if (objConta_Carregada.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Cheque_Probido)
                     {
                         return new MensagemInformativa_Exception("A conta " + objConta.Rotulo + " não aceita cheques. Tire os cheques da briridor, ou use outra conta.");
                     }

@@ -104,7 +104,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
         {
             // The `== null == false` reads as "is not null". Credit can only pay a movement that
             // generates banking, is not a reversal and reduces the net value.
-            return this.Tipo_Movimento == null == false && this.Tipo_Movimento.Movimento_Gera_Banco && !this.Tipo_Movimento.Movimento_Estorno && this.Tipo_Movimento.Flag_Valor_Liquido == eMovimento_Flag_Valor_Liquido.Sim_Diminui;
+            return this.Tipo_Movimento == null == false && this.Tipo_Movimento.Movimento_Gera_Banco && !this.Tipo_Movimento.Movimento_Estorno && this.Tipo_Movimento.Flag_Valor_Liquido == clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag.Subtrai;
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
             {
                 // The voucher takes the opposite banking rule: only settlement movements on
                 // receivables that do not generate banking and are not reversals.
-                return this.Natureza == eNatureza_Titulo.Receber && this.Tipo_Movimento == null == false && this.Tipo_Movimento.Movimento_Quitacao && !this.Tipo_Movimento.Movimento_Estorno && !this.Tipo_Movimento.Movimento_Gera_Banco && this.Tipo_Movimento.Flag_Valor_Liquido == eMovimento_Flag_Valor_Liquido.Sim_Diminui;
+                return this.Natureza == eNatureza_Titulo.Receber && this.Tipo_Movimento == null == false && this.Tipo_Movimento.Movimento_Quitacao && !this.Tipo_Movimento.Movimento_Estorno && !this.Tipo_Movimento.Movimento_Gera_Banco && this.Tipo_Movimento.Flag_Valor_Liquido == clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag.Subtrai;
             }
         }
 
@@ -540,7 +540,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
         /// <summary>
         /// Gives the net value after moving dValor. The integer value of the flag is the
         /// multiplier, so the enum's numeric values carry the direction and renumbering
-        /// eMovimento_Flag_Valor_Liquido changes this result. With no movement chosen, the net
+        /// eMovimento_Financeiro_Flag changes this result. With no movement chosen, the net
         /// value is returned unchanged.
         /// </summary>
         public decimal Calcular_Liquido_Final(decimal dValor)
@@ -1192,7 +1192,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
 
             // Skipped for a new title, because when this runs its key does not exist in the
             // database yet.
-            if (objConta_Bancaria.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Somente_Especie && !this.Titulo_Novo)
+            if (objConta_Bancaria.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Cheque_Probido && !this.Titulo_Novo)
             {
                 Exception wException_Especie = Selecao_Cheques.Validar_Conta_So_Especie(this.myConexao, this.Natureza, new List<KeyValuePair<string, string>>
                 {
@@ -1205,7 +1205,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                 }
             }
 
-            if (objConta_Bancaria.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Somente_Cheques)
+            if (objConta_Bancaria.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Apenas_Cheque)
             {
                 if (this.Tipo_Movimento.Movimento_Estorno)
                 {
@@ -1219,7 +1219,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
             }
             else if (this.Com_Cheques)
             {
-                if (objConta_Bancaria.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Somente_Especie)
+                if (objConta_Bancaria.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Cheque_Probido)
                 {
                     return new MensagemInformativa_Exception("Esta conta bancária não aceita cheques. Escolha outra conta, ou tire os cheques escolhidos.");
                 }
@@ -1348,7 +1348,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
             }
 
             // Only movements that reduce the net value are capped by it.
-            if (this.Tipo_Movimento.Flag_Valor_Liquido == eMovimento_Flag_Valor_Liquido.Sim_Diminui && this.Valor_Movimentado > dValor_Liquido)
+            if (this.Tipo_Movimento.Flag_Valor_Liquido == clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag.Subtrai && this.Valor_Movimentado > dValor_Liquido)
             {
                 return new MensagemInformativa_Exception(string.Format("O valor movimentado ({0:N2}) passa do valor líquido do título ({1:N2}). Informe até {2:N2}. Para tratar valor acima do líquido, use a Baixa Avançada.", this.Valor_Movimentado, dValor_Liquido, dValor_Liquido));
             }

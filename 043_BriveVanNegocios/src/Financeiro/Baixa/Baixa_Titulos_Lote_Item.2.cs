@@ -1,4 +1,3 @@
-using CALTARIX.Utils;
 using System;
 using System.Data;
 using System.Linq;

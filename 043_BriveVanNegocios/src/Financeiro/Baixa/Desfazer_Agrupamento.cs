@@ -1,12 +1,13 @@
 using CALTARIX;
 using CALTARIX.Exceptions;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Eventos;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using BriveVan.Global;
 
 namespace BriveVan.Negocios.Financeiro.Baixa
 {

@@ -1,6 +1,6 @@
 using CALTARIX;
 using CALTARIX.Exceptions;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using BriveVan.Negocios.Financeiro.Desconto_Titulo;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Eventos;
@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
+using BriveVan.Global;
 
 namespace BriveVan.Negocios.Financeiro.Baixa
 {
@@ -366,7 +367,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                                     : string.Format("Mantido: {0} outro(s) movimento(s) ligado(s) à mesma briridor do extrato", objMovimento.Importacao_Outros_Vinculos)));
                         }
 
-                        Seguranca.Registrar_Evento(
+                        GlobalUtil.Seguranca.Registrar_Evento(
                             myConexao,
                             Natureza == eNatureza_Titulo.Receber ? eEventos.Financeiro_Movimento_Receber_Excluido : eEventos.Financeiro_Movimento_Pagar_Excluido,
                             sFonte,

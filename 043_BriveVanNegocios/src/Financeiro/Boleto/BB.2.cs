@@ -11,7 +11,6 @@ using CALTARIX.Extensions;
 
 using BriveVan.Objetos.CNAB;
 
-using BriveVan.Objetos.CNAB.Boleto;
 
 namespace BriveVan.Negocios.Financeiro.Boleto
 {
@@ -261,7 +260,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     //  Seta as informações no título.
                     neg_SQLEdit = new CALTARIX.SQLEdit();
 
-                    neg_SQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Change);
+                    neg_SQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Sql_Server);
 
                     neg_SQLEdit.Fd("tore_boleto_bacc_fkey", sBacc_Pkey);
 
@@ -282,8 +281,8 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     // Records the first-issue time and clears any second-copy time. Both are
                     // written in the same statement as the reserved number, so a title with a
                     // number always has a first-issue time.
-                    neg_SQLEdit.Fd("tore_boleto_1a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.eComando_SQL);
-                    neg_SQLEdit.Fd("tore_boleto_2a_via_datetime", "NULL", SQLEdit.eSQLEdit_DataType.eComando_SQL);
+                    neg_SQLEdit.Fd("tore_boleto_1a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                    neg_SQLEdit.Fd("tore_boleto_2a_via_datetime", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
                     neg_SQLEdit.CreateSQL();
 
@@ -304,10 +303,10 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     sIn_Convenio = BriveVan.Objetos.CNAB.clsParametro.Pegar(neg_Conexao, BB.cntBB_NumConvenio, sBacc_Pkey).Valor.Trim();
 
                     neg_SQLEdit = new CALTARIX.SQLEdit();
-                    neg_SQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Change);
+                    neg_SQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Sql_Server);
 
                     // A reprint only moves the second-copy time; the first-issue time is kept.
-                    neg_SQLEdit.Fd("tore_boleto_2a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.eComando_SQL);
+                    neg_SQLEdit.Fd("tore_boleto_2a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
                     neg_SQLEdit.CreateSQL();
 
@@ -328,7 +327,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
 
                 neg_SQLEdit = new CALTARIX.SQLEdit();
 
-                neg_SQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Change);
+                neg_SQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Sql_Server);
 
                 neg_SQLEdit.Fd("tore_boleto_ipte", objBoleto.IPTE_Formatado);
 

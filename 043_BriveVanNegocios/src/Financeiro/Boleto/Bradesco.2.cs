@@ -1,7 +1,6 @@
 using System;
 
 using CALTARIX;
-using BriveVan.Objetos.CNAB.Boleto;
 using CALTARIX.Exceptions;
 using System.Data;
 using CALTARIX.Extensions;
@@ -245,7 +244,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     //  Seta as informações no título.
                     neg_SQLEdit = new SQLEdit();
 
-                    neg_SQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Change);
+                    neg_SQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Sql_Server);
 
                     neg_SQLEdit.Fd("tore_boleto_bacc_fkey", sBacc_Pkey);
 
@@ -265,8 +264,8 @@ namespace BriveVan.Negocios.Financeiro.Boleto
 
                     // Sets the first-issue time and clears any second-copy time in the same update
                     // that stores the new number.
-                    neg_SQLEdit.Fd("tore_boleto_1a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.eComando_SQL);
-                    neg_SQLEdit.Fd("tore_boleto_2a_via_datetime", "NULL", SQLEdit.eSQLEdit_DataType.eComando_SQL);
+                    neg_SQLEdit.Fd("tore_boleto_1a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                    neg_SQLEdit.Fd("tore_boleto_2a_via_datetime", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
                     neg_SQLEdit.CreateSQL();
 
@@ -282,11 +281,11 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     sIn_MsgMulta = drTitulo["tore_msg_multa"].ToString();
 
                     neg_SQLEdit = new SQLEdit();
-                    neg_SQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Change);
+                    neg_SQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Sql_Server);
 
                     // A reprint only updates the second-copy time and keeps everything issued
                     // before.
-                    neg_SQLEdit.Fd("tore_boleto_2a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.eComando_SQL);
+                    neg_SQLEdit.Fd("tore_boleto_2a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
                     neg_SQLEdit.CreateSQL();
 
@@ -313,7 +312,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
 
                 neg_SQLEdit = new SQLEdit();
 
-                neg_SQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Change);
+                neg_SQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Sql_Server);
 
                 neg_SQLEdit.Fd("tore_boleto_ipte", objBoleto.IPTE_Formatado);
 

@@ -6,10 +6,7 @@ using CALTARIX.Bancario;
 using static CALTARIX.Bancario.CNAB.Std.SICOOB.clsBoleto;
 
 using BriveVan.Global;
-using CALTARIX.Bancario.OFX.Std;
-using ChilkatDnCore;
 using CALTARIX.IO;
-using CALTARIX.NFe.Schemas.NFe_v4_00;
 using Microsoft.Data.SqlClient;
 using CALTARIX.Extensions;
 
@@ -173,19 +170,19 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                         }
 
                         oEditor = new SQLEdit();
-                        oEditor.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), SQLEdit.eType.Edit);
-                        oEditor.Fd("tore_boleto_bacc_fkey", sBacc_Pkey, SQLEdit.eSQLEdit_DataType.Other);
+                        oEditor.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), SQLEdit.eType.Sql_Server);
+                        oEditor.Fd("tore_boleto_bacc_fkey", sBacc_Pkey, SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                         string sBank = oConexao.Pegar_Campo("SELECT bacc_bank_fkey FROM Bank_Account WHERE bacc_pkey = '" + sBacc_Pkey.Replace("'", "''") + "'").ToString().Trim();
-                        oEditor.Fd("tore_boleto_bank_fkey", sBank, SQLEdit.eSQLEdit_DataType.Other);
-                        oEditor.Fd("tore_bank_fkey", sBank, SQLEdit.eSQLEdit_DataType.Other);
-                        oEditor.Fd("tore_boleto_carteira", Sicoob.cntCarteira, SQLEdit.eSQLEdit_DataType.Other);
-                        oEditor.Fd("tore_boleto_msg_corpo", sMsgCorpo, SQLEdit.eSQLEdit_DataType.Other);
-                        oEditor.Fd("tore_msg_mora", sMsgMora, SQLEdit.eSQLEdit_DataType.Other);
-                        oEditor.Fd("tore_msg_multa", sMsgMulta, SQLEdit.eSQLEdit_DataType.Other);
-                        oEditor.Fd("tore_boleto_1a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.DateTime);
+                        oEditor.Fd("tore_boleto_bank_fkey", sBank, SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                        oEditor.Fd("tore_bank_fkey", sBank, SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                        oEditor.Fd("tore_boleto_carteira", Sicoob.cntCarteira, SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                        oEditor.Fd("tore_boleto_msg_corpo", sMsgCorpo, SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                        oEditor.Fd("tore_msg_mora", sMsgMora, SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                        oEditor.Fd("tore_msg_multa", sMsgMulta, SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                        oEditor.Fd("tore_boleto_1a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_Datetime);
                         // The second-copy timestamp is cleared so a fresh first issue never
                         // carries a reprint mark.
-                        oEditor.Fd("tore_boleto_2a_via_datetime", "NULL", SQLEdit.eSQLEdit_DataType.DateTime);
+                        oEditor.Fd("tore_boleto_2a_via_datetime", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_Datetime);
                         oEditor.CreateSQL();
                         oConexao.Executar_Sql(oEditor.SQL);
                     }
@@ -211,8 +208,8 @@ namespace BriveVan.Negocios.Financeiro.Boleto
 
                     //Marcar como reemissão de 2a via
                     oEditor = new SQLEdit();
-                    oEditor.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), SQLEdit.eType.Edit);
-                    oEditor.Fd("tore_boleto_2a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.DateTime);
+                    oEditor.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), SQLEdit.eType.Sql_Server);
+                    oEditor.Fd("tore_boleto_2a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_Datetime);
                     oEditor.CreateSQL();
                     oConexao.Executar_Sql(oEditor.SQL);
                 }
@@ -237,14 +234,14 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     return new Exception(string.Format("{0} - (tore_id = {1})", oBol.Erro, tore_id));
 
                 oEditor = new SQLEdit();
-                oEditor.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), SQLEdit.eType.Edit);
-                oEditor.Fd("tore_boleto_ipte", oBol.IPTE_Formatado, SQLEdit.eSQLEdit_DataType.Other);
-                oEditor.Fd("tore_boleto_barras", oBol.Codigo_Barras, SQLEdit.eSQLEdit_DataType.Other);
-                oEditor.Fd("tore_boleto_barras_codificado", ">>>PNG<<<", SQLEdit.eSQLEdit_DataType.Other);
+                oEditor.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), SQLEdit.eType.Sql_Server);
+                oEditor.Fd("tore_boleto_ipte", oBol.IPTE_Formatado, SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                oEditor.Fd("tore_boleto_barras", oBol.Codigo_Barras, SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                oEditor.Fd("tore_boleto_barras_codificado", ">>>PNG<<<", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                 // This overwrites the stored value with the calculated one. A reprint reads it
                 // back and strips its last character.
-                oEditor.Fd("tore_boleto_nosso_numero", oBol.Nosso_Numero_Calculado, SQLEdit.eSQLEdit_DataType.Other);
-                oEditor.Fd("tore_boleto_nosso_numero_dac", oBol.DAC_Nosso_Numero, SQLEdit.eSQLEdit_DataType.Other);
+                oEditor.Fd("tore_boleto_nosso_numero", oBol.Nosso_Numero_Calculado, SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                oEditor.Fd("tore_boleto_nosso_numero_dac", oBol.DAC_Nosso_Numero, SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
                 oEditor.CreateSQL();
                 oConexao.Executar_Sql(oEditor.SQL);

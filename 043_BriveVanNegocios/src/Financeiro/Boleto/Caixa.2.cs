@@ -171,7 +171,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     //Update da data/hora de 1a impressão com o nosso número:
                     SQLEdit edt = new SQLEdit();
 
-                    edt.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), SQLEdit.eType.Update);
+                    edt.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), SQLEdit.eType.Sql_Server);
                     edt.Fd("tore_boleto_bacc_fkey", sBacc_Pkey);
                     string bank_pkey = cnn.Pegar_Campo("SELECT bacc_bank_fkey FROM Bank_Account WHERE bacc_pkey = '" + sBacc_Pkey.Replace("'", "''") + "'").ToString().Trim();
                     // The bank is read from the chosen account at print time because the locally
@@ -181,10 +181,10 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     edt.Fd("tore_boleto_msg_corpo", msg_corpo);
                     edt.Fd("tore_msg_mora", msg_mora);
                     edt.Fd("tore_msg_multa", msg_multa);
-                    edt.Fd("tore_boleto_1a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.Sql);
+                    edt.Fd("tore_boleto_1a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     // A first print clears any earlier second-copy date so the two stamps describe
                     // the current numbering.
-                    edt.Fd("tore_boleto_2a_via_datetime", "NULL", SQLEdit.eSQLEdit_DataType.Sql);
+                    edt.Fd("tore_boleto_2a_via_datetime", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
                     edt.CreateSQL();
 
@@ -218,8 +218,8 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     //Update da data/hora de 2a impressão com base no nosso número que gerou:
                     SQLEdit edt = new SQLEdit();
 
-                    edt.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), SQLEdit.eType.Update);
-                    edt.Fd("tore_boleto_2a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.Sql);
+                    edt.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), SQLEdit.eType.Sql_Server);
+                    edt.Fd("tore_boleto_2a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
                     edt.CreateSQL();
 
@@ -242,7 +242,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
 
                 SQLEdit edt2 = new SQLEdit();
 
-                edt2.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), SQLEdit.eType.Update);
+                edt2.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), SQLEdit.eType.Sql_Server);
                 edt2.Fd("tore_boleto_ipte", boleto.IPTE_Formatado);
                 edt2.Fd("tore_boleto_barras", boleto.Codigo_Barras);
                 // A fixed marker is stored instead of an encoded barcode image.

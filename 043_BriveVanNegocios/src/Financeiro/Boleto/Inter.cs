@@ -227,7 +227,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     // registrar os dados bancários onde é impresso localmente
                     //
                     mySQL = new SQLEdit();
-                    mySQL.Edit("Account_ToReceive", "WHERE tore_id = '" + tore_id + "'", SQLEdit.eType.Update);
+                    mySQL.Edit("Account_ToReceive", "WHERE tore_id = '" + tore_id + "'", SQLEdit.eType.Sql_Server);
                     mySQL.Fd("tore_boleto_bacc_fkey", sBacc_Pkey);
                     String sBank_Fkey = myCon.Pegar_Campo("SELECT bacc_bank_fkey " +
                                                             "FROM Bank_Account " +
@@ -243,8 +243,8 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     mySQL.Fd("tore_boleto_msg_corpo", sMsg_Corpo);
                     mySQL.Fd("tore_msg_mora", sMsg_Mora);
                     mySQL.Fd("tore_msg_multa", sMsg_Multa);
-                    mySQL.Fd("tore_boleto_1a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.Otro_Dato); //* registrar que foi gerado este boleto
-                    mySQL.Fd("tore_boleto_2a_via_datetime", "NULL", SQLEdit.eSQLEdit_DataType.Otro_Dato);
+                    mySQL.Fd("tore_boleto_1a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges); //* registrar que foi gerado este boleto
+                    mySQL.Fd("tore_boleto_2a_via_datetime", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     mySQL.CreateSQL();
 
                     myCon.Executar_Sql(mySQL.SQL);
@@ -265,8 +265,8 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     // registrar que foi gerado a 2a via do boleto
                     //
                     mySQL = new SQLEdit();
-                    mySQL.Edit("Account_ToReceive", "WHERE tore_id = '" + tore_id + "'", SQLEdit.eType.Update);
-                    mySQL.Fd("tore_boleto_2a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.Otro_Dato); //* registrar que foi gerada esta 2a via
+                    mySQL.Edit("Account_ToReceive", "WHERE tore_id = '" + tore_id + "'", SQLEdit.eType.Sql_Server);
+                    mySQL.Fd("tore_boleto_2a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges); //* registrar que foi gerada esta 2a via
                     mySQL.CreateSQL();
 
                     myCon.Executar_Sql(mySQL.SQL);
@@ -293,7 +293,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                 }
 
                 mySQL = new SQLEdit();
-                mySQL.Edit("Account_ToReceive", "WHERE tore_id = '" + tore_id + "'", SQLEdit.eType.Update);
+                mySQL.Edit("Account_ToReceive", "WHERE tore_id = '" + tore_id + "'", SQLEdit.eType.Sql_Server);
                 mySQL.Fd("tore_boleto_ipte", myBoleto.IPTE_Formatado);
                 mySQL.Fd("tore_boleto_barras", myBoleto.Codigo_Barras);
                 mySQL.Fd("tore_boleto_barras_codificado", ">>>PNG<<<");

@@ -130,7 +130,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
 
                     objSQLEdit = new SQLEdit();
 
-                    objSQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Update);
+                    objSQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Sql_Server);
                     objSQLEdit.Fd("tore_boleto_bacc_fkey", sBacc_Pkey);
 
                     string sBank = objCon.Pegar_Campo("SELECT bacc_bank_fkey FROM Bank_Account WHERE bacc_pkey = '" + sBacc_Pkey.Replace("'", "''") + "'").ToString().Trim();
@@ -144,8 +144,8 @@ namespace BriveVan.Negocios.Financeiro.Boleto
 
                     // The first-copy time comes from the database clock. The second-copy time is
                     // cleared, so a fresh slip never looks like a reprint.
-                    objSQLEdit.Fd("tore_boleto_1a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.Funcao);
-                    objSQLEdit.Fd("tore_boleto_2a_via_datetime", "NULL", SQLEdit.eSQLEdit_DataType.Funcao);
+                    objSQLEdit.Fd("tore_boleto_1a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                    objSQLEdit.Fd("tore_boleto_2a_via_datetime", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
                     objSQLEdit.CreateSQL();
                     objCon.Executar_Sql(objSQLEdit.SQL);
@@ -163,8 +163,8 @@ namespace BriveVan.Negocios.Financeiro.Boleto
 
                     objSQLEdit = new SQLEdit();
 
-                    objSQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Update);
-                    objSQLEdit.Fd("tore_boleto_2a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.Funcao);
+                    objSQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Sql_Server);
+                    objSQLEdit.Fd("tore_boleto_2a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
                     objSQLEdit.CreateSQL();
                     objCon.Executar_Sql(objSQLEdit.SQL);
@@ -184,7 +184,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     return new Exception($"{objRetorno.Erro} - (tore_id = {tore_id})");
 
                 var objSQL_UpdatePrincipal = new SQLEdit();
-                objSQL_UpdatePrincipal.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Update);
+                objSQL_UpdatePrincipal.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Sql_Server);
 
                 //Atualiza os campos de IPTE e Barras na tabela
                 objSQL_UpdatePrincipal.Fd("tore_boleto_ipte", objRetorno.IPTE_Formatado);

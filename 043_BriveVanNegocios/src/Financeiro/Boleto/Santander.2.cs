@@ -140,7 +140,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     sMsgCorpo = clsParametro.Pegar(objCon, cntBNP_Msg_Boleto_Local, sBacc_Pkey).Valor.Trim();
 
                     objSQLEdit = new SQLEdit();
-                    objSQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Update);
+                    objSQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Sql_Server);
                     objSQLEdit.Fd("tore_boleto_bacc_fkey", sBacc_Pkey);
 
                     string sBank = objCon.Pegar_Campo("SELECT bacc_bank_fkey FROM Bank_Account WHERE bacc_pkey = '" + sBacc_Pkey.Replace("'", "''") + "'").ToString().Trim();
@@ -152,8 +152,8 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     objSQLEdit.Fd("tore_msg_mora", sMsgJuros);
                     objSQLEdit.Fd("tore_msg_multa", sMsgMulta);
                     
-                    objSQLEdit.Fd("tore_boleto_1a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.Funcao);
-                    objSQLEdit.Fd("tore_boleto_2a_via_datetime", "NULL", SQLEdit.eSQLEdit_DataType.Funcao);
+                    objSQLEdit.Fd("tore_boleto_1a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                    objSQLEdit.Fd("tore_boleto_2a_via_datetime", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
                     objSQLEdit.CreateSQL();
                     objCon.Executar_Sql(objSQLEdit.SQL);
@@ -172,8 +172,8 @@ namespace BriveVan.Negocios.Financeiro.Boleto
 
                     objSQLEdit = new SQLEdit();
 
-                    objSQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Update);
-                    objSQLEdit.Fd("tore_boleto_2a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.Funcao);
+                    objSQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Sql_Server);
+                    objSQLEdit.Fd("tore_boleto_2a_via_datetime", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
                     objSQLEdit.CreateSQL();
                     objCon.Executar_Sql(objSQLEdit.SQL);
@@ -189,7 +189,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     return new Exception($"{objRetorno.Erro} - (tore_id = {tore_id})");
 
                 objSQLEdit = new SQLEdit();
-                objSQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Update);
+                objSQLEdit.Edit("Account_ToReceive", $"WHERE tore_id = '{tore_id}'", SQLEdit.eType.Sql_Server);
 
                 //Atualiza os campos de IPTE, Barras e DAC do Nosso Número na tabela
                 objSQLEdit.Fd("tore_boleto_ipte", objRetorno.IPTE_Formatado);

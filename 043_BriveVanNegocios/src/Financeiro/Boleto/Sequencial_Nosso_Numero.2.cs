@@ -1,6 +1,7 @@
 using CALTARIX;
 using BriveVan.Objetos.CNAB;
 using System;
+using CALTARIX.Extensions;
 
 namespace BriveVan.Negocios.Financeiro.Boleto
 {

@@ -125,7 +125,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
 
                     /// UPDATE Account_ToReceive apenas os campos de configuração, sem tocar nos de geracao.
                     CALTARIX.SQLEdit objEditSQL = new CALTARIX.SQLEdit();
-                    objEditSQL.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), CALTARIX.SQLEdit.eType.UPDATE);
+                    objEditSQL.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), CALTARIX.SQLEdit.eType.Sql_Server);
                     objEditSQL.Fd("tore_boleto_bacc_fkey", sBacc_Pkey);
                     string sSQL_Pesq_Banco = "SELECT bacc_bank_fkey FROM Bank_Account WHERE bacc_pkey = '" + sBacc_Pkey.Replace("'", "''") + "'";
                     string sBank_pkey = objConexao.Pegar_Campo(sSQL_Pesq_Banco, null).ToString().Trim();
@@ -137,10 +137,10 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     objEditSQL.Fd("tore_boleto_msg_corpo", sMsg_Corpo);
                     objEditSQL.Fd("tore_msg_mora", sMsg_Mora);
                     objEditSQL.Fd("tore_msg_multa", sMsg_Multa);
-                    objEditSQL.Fd("tore_boleto_1a_via_datetime", "GETDATE()", CALTARIX.SQLEdit.eSQLEdit_DataType.SQL);
+                    objEditSQL.Fd("tore_boleto_1a_via_datetime", "GETDATE()", CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     // A fresh first issue clears any earlier reprint timestamp, so the reprint
                     // date only ever follows the current first issue.
-                    objEditSQL.Fd("tore_boleto_2a_via_datetime", "NULL", CALTARIX.SQLEdit.eSQLEdit_DataType.SQL);
+                    objEditSQL.Fd("tore_boleto_2a_via_datetime", "NULL", CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     objEditSQL.CreateSQL();
                     objConexao.Executar_Sql(objEditSQL.SQL);
                 }
@@ -168,8 +168,8 @@ namespace BriveVan.Negocios.Financeiro.Boleto
 
                     /// Atualiza apenas a data de 2ª via.
                     CALTARIX.SQLEdit objEditSQL = new CALTARIX.SQLEdit();
-                    objEditSQL.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), CALTARIX.SQLEdit.eType.UPDATE);
-                    objEditSQL.Fd("tore_boleto_2a_via_datetime", "GETDATE()", CALTARIX.SQLEdit.eSQLEdit_DataType.SQL);
+                    objEditSQL.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), CALTARIX.SQLEdit.eType.Sql_Server);
+                    objEditSQL.Fd("tore_boleto_2a_via_datetime", "GETDATE()", CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     objEditSQL.CreateSQL();
                     objConexao.Executar_Sql(objEditSQL.SQL);
                 }
@@ -203,7 +203,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                 /// *************************************
                 /// Atualiza o título com os dados calculados.
                 CALTARIX.SQLEdit objEditSQL_Final = new CALTARIX.SQLEdit();
-                objEditSQL_Final.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), CALTARIX.SQLEdit.eType.UPDATE);
+                objEditSQL_Final.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), CALTARIX.SQLEdit.eType.Sql_Server);
                 objEditSQL_Final.Fd("tore_boleto_ipte", sIPTE_Gravar);
                 objEditSQL_Final.Fd("tore_boleto_barras", sCodigo_Barras_Gravar);
                 objEditSQL_Final.Fd("tore_boleto_barras_codificado", ">>>PNG<<<");

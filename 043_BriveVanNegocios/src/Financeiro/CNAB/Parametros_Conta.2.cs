@@ -8,6 +8,7 @@ using CALTARIX.Exceptions;
 using BriveVan.Global;
 using BriveVan.Objetos;
 using BriveVan.Objetos.CNAB;
+using clsParametro = BriveVan.Objetos.CNAB.clsParametro;
 
 namespace BriveVan.Negocios.Financeiro.CNAB
 {
@@ -119,9 +120,9 @@ namespace BriveVan.Negocios.Financeiro.CNAB
                 Numero = objConta.Numero.Trim();
                 Titular = objConta.Titular.Trim();
 
-                if (objConta.Tipo_CNAB_Receber == clsConta_Bancaria.eTipo_CNAB_Receber._240_Posicoes)
+                if (objConta.Tipo_CNAB_Receber == clsConta_Bancaria.eTipo_CNAB_Receber.CNAB_240)
                     Tipo_CNAB = "240";
-                else if (objConta.Tipo_CNAB_Receber == clsConta_Bancaria.eTipo_CNAB_Receber._400_Posicoes)
+                else if (objConta.Tipo_CNAB_Receber == clsConta_Bancaria.eTipo_CNAB_Receber.CNAB_400)
                     Tipo_CNAB = "400";
                 else
                     return new MensagemInformativa_Exception("A conta " + Banco + " agência " + Agencia + " conta " + Numero + " não tem tipo de CNAB definido. Para configurar os parâmetros, abra a conta em Detalhes, escolha 240 ou 400 em Tipo CNAB e salve.");

@@ -6,6 +6,7 @@ using CALTARIX.Extensions;
 using BriveVan.Global;
 using BriveVan.Objetos;
 using BriveVan.Objetos.CNAB;
+using clsParametro = BriveVan.Objetos.CNAB.clsParametro;
 
 namespace BriveVan.Negocios.Financeiro.CNAB
 {

@@ -90,7 +90,7 @@ namespace BriveVan.Negocios.Financeiro.Cheques
                     return new MensagemInformativa_Exception("A conta de origem não foi localizada.");
                 }
 
-                if (objOrigem.Restricao_Cheque != clsConta_Bancaria.eRestrCheque.Somente_Cheque)
+                if (objOrigem.Restricao_Cheque != clsConta_Bancaria.eRestrCheque.Apenas_Cheque)
                 {
                     // Cleared on rejection so _Validar finds no origin afterwards.
                     Origem_ID = int.MinValue;
@@ -385,7 +385,7 @@ namespace BriveVan.Negocios.Financeiro.Cheques
             }
 
             //  Cobre conta que deixou de ser só de cheques depois de escolhida.
-            if (objOrigem.Restricao_Cheque != clsConta_Bancaria.eRestrCheque.Somente_Cheque)
+            if (objOrigem.Restricao_Cheque != clsConta_Bancaria.eRestrCheque.Apenas_Cheque)
             {
                 return new MensagemInformativa_Exception("A conta de origem deixou de ser só de cheques. Escolha a origem de novo.");
             }

@@ -146,7 +146,7 @@ namespace BriveVan.Negocios.Financeiro.Cheques
                     }
                     // Any restriction other than third-party-only puts a payment in own-cheque
                     // mode. Receiving always leaves Cheque_Proprio false.
-                    Cheque_Proprio = objConta.Restricao_Cheque != clsConta_Bancaria.eRestrCheque.Somente_Cheque_Terceiro;
+                    Cheque_Proprio = objConta.Restricao_Cheque != clsConta_Bancaria.eRestrCheque.Apenas_Cheque;
                     if (Cheque_Proprio)
                     {
                         clsBanco objBanco = objConta.Banco;

@@ -6,7 +6,8 @@ using BriveVan.Objetos;
 using BriveVan.Objetos.Eventos;
 using CALTARIX;
 using CALTARIX.Exceptions;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
+using BriveVan.Global;
 
 namespace BriveVan.Negocios.Financeiro.Conta_Corrente
 {
@@ -249,7 +250,7 @@ namespace BriveVan.Negocios.Financeiro.Conta_Corrente
         sChave_Referencia = sChave_Referencia.Substring(0, 30);
       }
 
-      Seguranca.Registrar_Evento(objConexao,
+      GlobalUtil.Seguranca.Registrar_Evento(objConexao,
                                  eEventos.Financeiro_Conta_Bancaria_Alterada,
                                  sFonte,
                                  sChave_Referencia,

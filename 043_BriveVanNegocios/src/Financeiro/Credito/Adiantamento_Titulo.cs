@@ -785,7 +785,7 @@ namespace BriveVan.Negocios.Financeiro.Credito
                 return new MensagemInformativa_Exception(string.Format("A conta bancária está conciliada até {0:dd/MM/yyyy} e não aceita movimento nessa data ou antes. Informe uma data posterior.", objConta_Bancaria.Data_Conciliacao));
 
             // Cheque-only accounts are refused because this operation does not select cheques.
-            if ((objConta_Bancaria.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Somente_Com_Cheque))
+            if ((objConta_Bancaria.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Apenas_Cheque))
                 return new MensagemInformativa_Exception("Esta conta bancária aceita apenas movimentos com cheque, e a seleção de cheques ainda não está disponível no adiantamento. Escolha outra conta.");
 
             if (string.IsNullOrWhiteSpace(Historico_Bancario_ID))

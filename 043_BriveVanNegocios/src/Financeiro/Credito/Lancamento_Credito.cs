@@ -337,7 +337,7 @@ namespace BriveVan.Negocios.Financeiro.Credito
                     // When cash entry is on, _Validar has already loaded objConta_Corrente. For an
                     // "only cheques" account it has also ensured Cheques_Caixa is set and not
                     // empty.
-                    if (Entrada_Caixa && objConta_Corrente!.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Apenas_Cheques)
+                    if (Entrada_Caixa && objConta_Corrente!.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Apenas_Cheque)
                     {
                         Cheques_Caixa!.Conexao = myConexao;
 
@@ -559,7 +559,7 @@ namespace BriveVan.Negocios.Financeiro.Credito
                 return new MensagemInformativa_Exception($"A conta corrente está conciliada até {objConta_Corrente.Data_Conciliacao:dd/MM/yyyy} e não aceita movimento nessa data ou antes. " +
                     "Informe uma data posterior.");
 
-            if (objConta_Corrente.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Apenas_Cheques)
+            if (objConta_Corrente.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Apenas_Cheque)
             {
                 // The selection must belong to this exact cash account and contain at least one
                 // cheque.

@@ -429,7 +429,7 @@ namespace BriveVan.Negocios.Financeiro.Desconto_Titulo
                 }
 
                 //juros são saída, o plano não pode ser de entrada.
-                if (objPlano.Natureza == clsConta_Fluxo_Caixa.eNatureza.Entrada)
+                if (objPlano.Natureza == clsConta_Fluxo_Caixa.eNatureza.Ingresso)
                 {
                     return new MensagemInformativa_Exception("O plano de contas dos juros da recompra (" + objPlano.Nome + ") é de entrada. Escolha um de saída.");
                 }
@@ -469,7 +469,7 @@ namespace BriveVan.Negocios.Financeiro.Desconto_Titulo
                 return new MensagemInformativa_Exception(string.Format("A conta bancária está conciliada até {0:dd/MM/yyyy} e não aceita movimento nessa data ou antes.", objConferidos.Conta_Bancaria.Data_Conciliacao));
             }
 
-            if (objConferidos.Conta_Bancaria.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Somente_Cheque)
+            if (objConferidos.Conta_Bancaria.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Apenas_Cheque)
             {
                 return new MensagemInformativa_Exception("Esta conta bancária aceita apenas movimentos com cheque. Escolha outra conta.");
             }

@@ -459,7 +459,7 @@ public class Processo_Desconto : ClasseBaseConexao
         {
             return new MensagemInformativa_Exception($"A conta bancária está conciliada até {objConferidos.Conta_Bancaria.Data_Conciliacao:dd/MM/yyyy} e não aceita movimento nessa data ou antes. Informe uma data da operação posterior.");
         }
-        if (objConferidos.Conta_Bancaria.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.CHEQUE)
+        if (objConferidos.Conta_Bancaria.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Apenas_Cheque)
         {
             return new MensagemInformativa_Exception("Esta conta bancária aceita apenas movimentos com cheque. Escolha outra conta.");
         }
@@ -524,7 +524,7 @@ public class Processo_Desconto : ClasseBaseConexao
         {
             return new MensagemInformativa_Exception($"O plano de contas {sPapel} ({objConta.Nome}) está inativo.");
         }
-        if (objConta.Natureza == clsConta_Fluxo_Caixa.eNatureza.ENTRADA)
+        if (objConta.Natureza == clsConta_Fluxo_Caixa.eNatureza.Ingresso)
         {
             return new MensagemInformativa_Exception($"O plano de contas {sPapel} ({objConta.Nome}) é de entrada. Escolha um de saída.");
         }

@@ -6,6 +6,7 @@ using CALTARIX;
 using CALTARIX.Exceptions;
 
 using BriveVan.Objetos;
+using Eventos = BriveVan.Objetos.Eventos;
 
 namespace BriveVan.Negocios.Financeiro.Extrato_Bancario
 {
@@ -373,10 +374,10 @@ namespace BriveVan.Negocios.Financeiro.Extrato_Bancario
             // Together with the next check: an entry with one or more checks needs a destination
             // that allows checks, and one with none needs a destination that does not require
             // them.
-            if (Cheques > 0 && objDestino.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Nao_Permitir)
+            if (Cheques > 0 && objDestino.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Cheque_Probido)
                 return new MensagemInformativa_Exception($"O movimento tem {Cheques} cheque(s), e a conta escolhida não aceita movimento com cheque.");
 
-            if (Cheques == 0 && objDestino.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Obrigatorio)
+            if (Cheques == 0 && objDestino.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Apenas_Cheque)
                 return new MensagemInformativa_Exception("A conta escolhida aceita apenas movimentos com cheque, e este movimento não tem cheque.");
 
             // Only the date part is compared, so the time of the entry does not push it past a

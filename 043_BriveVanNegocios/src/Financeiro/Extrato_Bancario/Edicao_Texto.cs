@@ -2,12 +2,13 @@
 
 using CALTARIX;
 using CALTARIX.Exceptions;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Eventos;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using BriveVan.Global;
 
 #endregion
 
@@ -157,7 +158,7 @@ namespace BriveVan.Negocios.Financeiro.Extrato_Bancario
 
                     // The document argument is the value read before the update, so an edited
                     // document is logged under its old number.
-                    Seguranca.Registrar_Evento( myConexao,
+                    GlobalUtil.Seguranca.Registrar_Evento( myConexao,
                                                 eEventos.Financeiro_Movimento_Bancario_Texto_Alterado,
                                                 sFonte,
                                                 drRow["bamo_docu_numb"].ToString(),

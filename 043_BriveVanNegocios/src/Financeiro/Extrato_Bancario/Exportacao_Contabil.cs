@@ -1,7 +1,6 @@
 using CALTARIX;
 using CALTARIX.Bancario.Std;
 using CALTARIX.Bancario.Std.Contabil;
-using CALTARIX.Bancario.OFX.Std;
 using CALTARIX.Exceptions;
 using BriveVan.Global;
 using BriveVan.Negocios.Financeiro.Baixa;

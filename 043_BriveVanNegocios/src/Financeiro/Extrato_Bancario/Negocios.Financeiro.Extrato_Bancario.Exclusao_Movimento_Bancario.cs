@@ -3,10 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using CALTARIX;
 using CALTARIX.Exceptions;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Eventos;
 using Microsoft.Data.SqlClient;
+using BriveVan.Global;
 
 namespace BriveVan.Negocios.Financeiro.Extrato_Bancario
 {
@@ -278,7 +279,7 @@ namespace BriveVan.Negocios.Financeiro.Extrato_Bancario
                         // One event is written per item. The chosen entry has an empty note, and
                         // every other entry states its role. Each event also records the chosen
                         // key in Movimento_Escolhido.
-                        Seguranca.Registrar_Evento(myConexao, eEventos.Financeiro_Movimento_Bancario_Excluido,
+                        GlobalUtil.Seguranca.Registrar_Evento(myConexao, eEventos.Financeiro_Movimento_Bancario_Excluido,
                             sFonte, objItem.Documento, objItem.Pkey,
                             objItem.Papel == ePapel.Escolhido ? string.Empty :
                             $"Excluído junto com o movimento escolhido ({Texto_Papel(objItem.Papel)})",

@@ -283,7 +283,7 @@ public class Novo_Movimento : ClasseBaseConexao
             return new MensagemInformativa_Exception("Conta de crédito de cliente ou fornecedor não recebe movimento avulso. Use o Lançar Crédito do extrato de crédito.");
 
         // Accounts limited to cheque entries are refused, since this entry carries no cheque.
-        if (objConta.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Com_Cheque)
+        if (objConta.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Apenas_Cheque)
             return new MensagemInformativa_Exception("Esta conta aceita apenas movimentos com cheque, e o novo movimento ainda não tem a seleção de cheques.");
 
         if (Data_Movimento == DateTime.MinValue)

@@ -327,7 +327,7 @@ namespace BriveVan.Negocios.Financeiro.Extrato_Bancario
 
             //  Conta que aceita só cheque ainda não tem grade de cheques na tela, então não recebe
             //  transferência nenhuma.
-            if (objConta.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.AceitaSomenteCheque)
+            if (objConta.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Apenas_Cheque)
             {
                 return new MensagemInformativa_Exception("A conta " + sPapel + " aceita apenas movimentos com cheque, e a transferência ainda não tem a seleção de cheques.");
             }

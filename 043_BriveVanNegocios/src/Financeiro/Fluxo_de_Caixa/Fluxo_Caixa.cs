@@ -177,12 +177,12 @@ namespace BriveVan.Negocios.Financeiro.Fluxo_de_Caixa
 
                 // Registrar movimentação realizada.
                 if (
-                        Filtros.Modo == clsFluxo_Caixa.eModo.Analitico
-                        || Filtros.Modo == clsFluxo_Caixa.eModo.Sintetico
+                        Filtros.Modo == clsFluxo_Caixa.eModo.Realizado
+                        || Filtros.Modo == clsFluxo_Caixa.eModo.Ambos
                     )
                 {
 
-                    // Actual movements run only in Analitico and Sintetico mode. Sintetico runs
+                    // Actual movements run only in Realizado and Ambos mode. Ambos runs
                     // both this block and the forecast block.
                     objSTP = new Stored_Procedure("sp_Fluxo_Caixa_Processar_Realizado");
 
@@ -199,7 +199,7 @@ namespace BriveVan.Negocios.Financeiro.Fluxo_de_Caixa
                 // Registrar movimentação prevista.
                 if (
                         Filtros.Modo == clsFluxo_Caixa.eModo.Previsto
-                        || Filtros.Modo == clsFluxo_Caixa.eModo.Sintetico
+                        || Filtros.Modo == clsFluxo_Caixa.eModo.Ambos
                     )
                 {
 
@@ -359,12 +359,12 @@ namespace BriveVan.Negocios.Financeiro.Fluxo_de_Caixa
 
                 // Registrar previsto e realizado.
                 if (
-                        Filtros.Modo == clsFluxo_Caixa.eModo.Analitico
-                        || Filtros.Modo == clsFluxo_Caixa.eModo.Sintetico
+                        Filtros.Modo == clsFluxo_Caixa.eModo.Realizado
+                        || Filtros.Modo == clsFluxo_Caixa.eModo.Ambos
                     )
                 {
 
-                    // Runs after transfers, and only in Analitico or Sintetico mode.
+                    // Runs after transfers, and only in Realizado or Ambos mode.
                     objSTP = new Stored_Procedure("sp_Fluxo_Caixa_Processar_Diferencas");
 
                     objSTP.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, Processo_Fluxo_Caixa.ID);

@@ -188,7 +188,7 @@ namespace BriveVan.Negocios.Financeiro.Tipo_Movimento
             {
                 // deixar de ser movimento especial não mexe nos outros campos do código, só desfaz a comissão que a liberação de comissão tinha posto
                 if (bComissao_Era_Liberacao)
-                    objTipo.Comissao = clsTipo_Movimento_Financeiro.eComissao.Nada;
+                    objTipo.Comissao = clsTipo_Movimento_Financeiro.eComissao.Nao_Gera;
 
                 return;
             }
@@ -297,7 +297,7 @@ namespace BriveVan.Negocios.Financeiro.Tipo_Movimento
             if (Especial == eEspecial.Liberacao_Comissao)
                 Adicionar("comissão de crédito", () => objTipo.Comissao == clsTipo_Movimento_Financeiro.eComissao.Credito, delegate () { objTipo.Comissao = clsTipo_Movimento_Financeiro.eComissao.Credito; });
             else if (Especial != eEspecial.Credito)
-                Adicionar("sem comissão", () => objTipo.Comissao == clsTipo_Movimento_Financeiro.eComissao.Nada, delegate () { objTipo.Comissao = clsTipo_Movimento_Financeiro.eComissao.Nada; });
+                Adicionar("sem comissão", () => objTipo.Comissao == clsTipo_Movimento_Financeiro.eComissao.Nao_Gera, delegate () { objTipo.Comissao = clsTipo_Movimento_Financeiro.eComissao.Nao_Gera; });
 
             return listCampos;
         }

@@ -75,7 +75,7 @@ namespace BriveVan.Negocios.Financeiro.Tipo_Pagamento
                 // This is empty when all 999 codes are taken. Validar then rejects the save
                 // through Normalizar_ID.
                 this.Tipo.ID = this.Proximo_ID();
-                this.Tipo.Tipo_Uso = clsTipo_Pagamento.eTipo_Uso.QualquerParcela;
+                this.Tipo.Tipo_Uso = clsTipo_Pagamento.eTipo_Uso.Qualquer_Parcela;
                 this.Tipo.Uso_Pagar_Receber = clsTipo_Pagamento.eUso_Pagar_Receber.Ambos;
                 this.Tipo.Ativo = true;
 
@@ -332,7 +332,7 @@ namespace BriveVan.Negocios.Financeiro.Tipo_Pagamento
                 lstDivergencias_Temp.Add("Só uma modalidade pode ser marcada, e estão marcadas " + string.Join(" e ", lstModalidades_Temp.Select(m => Descrever_Modalidade(m))) + ". Deixe marcada só a que vale para este tipo.");
             }
 
-            if (objTipo.Cheque_Pre_Datado && objTipo.Tipo_Uso == clsTipo_Pagamento.eTipo_Uso.ParcelaAVista)
+            if (objTipo.Cheque_Pre_Datado && objTipo.Tipo_Uso == clsTipo_Pagamento.eTipo_Uso.A_Vista)
             {
                 lstDivergencias_Temp.Add("Cheque pré-datado não pode ser usado só em parcelas à vista. Escolha \"Qualquer Parcela\" ou \"Parcelas à Prazo\".");
             }
@@ -400,7 +400,7 @@ namespace BriveVan.Negocios.Financeiro.Tipo_Pagamento
                     return new MensagemInformativa_Exception("O nome no ECF pode ter no máximo 30 caracteres.");
                 }
 
-                if (this.Tipo.Tipo_Uso == clsTipo_Pagamento.eTipo_Uso.Nenhuma)
+                if (this.Tipo.Tipo_Uso == clsTipo_Pagamento.eTipo_Uso.Desconhecido)
                 {
                     return new MensagemInformativa_Exception("Escolha em quais parcelas o tipo pode ser usado.");
                 }

@@ -1,5 +1,5 @@
 using CALTARIX;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using BriveVan.Negocios.Financeiro.Titulo_Repeticao;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Eventos;
@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using BriveVan.Global;
 
 namespace BriveVan.Negocios.Financeiro.Titulo_Modelo
 {
@@ -629,7 +630,7 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Modelo
             // the preview values of that nature only.
             List<Geracao_Modelos_Item> listDoEvento = Itens.Where(x => x.Pagar == bPagar).ToList();
 
-            Seguranca.Registrar_Evento(myConexao, objEvento, sFonte, listDoEvento[0].Documento, sPrimeira_Pkey,
+            GlobalUtil.Seguranca.Registrar_Evento(myConexao, objEvento, sFonte, listDoEvento[0].Documento, sPrimeira_Pkey,
                 string.Format("{0} títulos gerados por {1} modelo(s) no lote {2}", listIDs.Count, listDoEvento.Select(x => x.Modelo.Pkey).Distinct().Count(), iLote),
                 (List<clsRestricoes_Item>)null,
                 new KeyValuePair<string, string>("Lote", iLote.ToString()),

@@ -4,10 +4,11 @@ using System.Data;
 using System.Linq;
 using CALTARIX;
 using CALTARIX.Exceptions;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using BriveVan.Negocios.Financeiro.Titulo_Repeticao;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Eventos;
+using BriveVan.Global;
 
 namespace BriveVan.Negocios.Financeiro.Titulo_Parcelado
 {
@@ -823,7 +824,7 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Parcelado
 
                 // The audit event is written in the same transaction, so if it throws, the titles
                 // are rolled back with it.
-                Seguranca.Registrar_Evento(
+                GlobalUtil.Seguranca.Registrar_Evento(
                     myConexao,
                     (Natureza == eNatureza_Titulo.Receber) ? eEventos.Financeiro_Titulo_Receber_Parcelado : eEventos.Financeiro_Titulo_Pagar_Parcelado,
                     sFonte,

@@ -4,11 +4,12 @@ using System.Data;
 using System.Linq;
 using CALTARIX;
 using CALTARIX.Exceptions;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Eventos;
 using BriveVan.Negocios.Financeiro.Titulo_Pagar;
 using BriveVan.Negocios.Financeiro.Titulo_Receber;
+using BriveVan.Global;
 
 namespace BriveVan.Negocios.Financeiro.Titulo_Repeticao
 {
@@ -416,7 +417,7 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Repeticao
 
                 // Logged inside the transaction, so an exception from the audit call rolls back
                 // every title. Min and Max are safe here because Validar refused an empty Itens.
-                Seguranca.Registrar_Evento(
+                GlobalUtil.Seguranca.Registrar_Evento(
                     myConexao,
                     Natureza == eNatureza_Titulo.Receber ? eEventos.Financeiro_Titulo_Receber_Repetido : eEventos.Financeiro_Titulo_Pagar_Repetido,
                     sFonte,

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Text;
 
 using CALTARIX;
-using BriveVan.Negocios.Global;
 using BriveVan.Global;
 using CALTARIX.Extensions;
 

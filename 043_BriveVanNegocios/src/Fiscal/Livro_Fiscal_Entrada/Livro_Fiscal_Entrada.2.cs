@@ -822,37 +822,37 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
 
                     // Criar tabela de salvamento de SQL
                     objSQL = new CALTARIX.SQLEdit();
-                    objSQL.AddNew("Pre_DFe_NFe_Det_SPED", CALTARIX.SQLEdit.eType.Update);
-                    objSQL.Fd("pdnfe_det_sped_pdnfe_det_id", item.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
+                    objSQL.AddNew("Pre_DFe_NFe_Det_SPED", CALTARIX.SQLEdit.eType.Sql_Server);
+                    objSQL.Fd("pdnfe_det_sped_pdnfe_det_id", item.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
 
                     // A blank suffix is written as SQL NULL. The text "NULL" is passed unquoted so
                     // that it lands as the keyword.
                     if (!item.Sufixo_ID.IsNullOrWhiteSpace())
-                        objSQL.Fd("pdnfe_det_sped_mttsf_id", item.Sufixo_ID, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
+                        objSQL.Fd("pdnfe_det_sped_mttsf_id", item.Sufixo_ID, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
                     else
-                        objSQL.Fd("pdnfe_det_sped_mttsf_id", "NULL", CALTARIX.SQLEdit.eSQLEdit_DataType.Long_Text_sem_aspas, 0, false);
+                        objSQL.Fd("pdnfe_det_sped_mttsf_id", "NULL", CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
 
-                    objSQL.Fd("pdnfe_det_sped_cfop", item.CFOP, CALTARIX.SQLEdit.eSQLEdit_DataType.Text_String, 0, false);
+                    objSQL.Fd("pdnfe_det_sped_cfop", item.CFOP, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
 
-                    objSQL.Fd("pdnfe_det_sped_icms_cst", item.CST_ICMS, CALTARIX.SQLEdit.eSQLEdit_DataType.Text_String, 0, false);
-                    objSQL.Fd("pdnfe_det_sped_icms_credito_valor_base", item.ICMS_BC, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("pdnfe_det_sped_icms_credito_aliquota", item.ICMS_Aliquota, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("pdnfe_det_sped_icms_credito_valor", item.ICMS_Valor, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
+                    objSQL.Fd("pdnfe_det_sped_icms_cst", item.CST_ICMS, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+                    objSQL.Fd("pdnfe_det_sped_icms_credito_valor_base", item.ICMS_BC, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("pdnfe_det_sped_icms_credito_aliquota", item.ICMS_Aliquota, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("pdnfe_det_sped_icms_credito_valor", item.ICMS_Valor, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
 
-                    objSQL.Fd("pdnfe_det_sped_ipi_cst", item.CST_IPI, CALTARIX.SQLEdit.eSQLEdit_DataType.Text_String, 0, false);
-                    objSQL.Fd("pdnfe_det_sped_ipi_credito_valor_base", item.IPI_BC, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("pdnfe_det_sped_ipi_credito_aliquota", item.IPI_Aliquota, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("pdnfe_det_sped_ipi_credito_valor", item.IPI_Valor, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
+                    objSQL.Fd("pdnfe_det_sped_ipi_cst", item.CST_IPI, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+                    objSQL.Fd("pdnfe_det_sped_ipi_credito_valor_base", item.IPI_BC, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("pdnfe_det_sped_ipi_credito_aliquota", item.IPI_Aliquota, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("pdnfe_det_sped_ipi_credito_valor", item.IPI_Valor, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
 
-                    objSQL.Fd("pdnfe_det_sped_pis_cst", item.CST_PIS, CALTARIX.SQLEdit.eSQLEdit_DataType.Text_String, 0, false);
-                    objSQL.Fd("pdnfe_det_sped_pis_credito_valor_base", item.PIS_BC, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("pdnfe_det_sped_pis_credito_aliquota", item.PIS_Aliquota, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("pdnfe_det_sped_pis_credito_valor", item.PIS_Valor, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
+                    objSQL.Fd("pdnfe_det_sped_pis_cst", item.CST_PIS, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+                    objSQL.Fd("pdnfe_det_sped_pis_credito_valor_base", item.PIS_BC, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("pdnfe_det_sped_pis_credito_aliquota", item.PIS_Aliquota, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("pdnfe_det_sped_pis_credito_valor", item.PIS_Valor, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
 
-                    objSQL.Fd("pdnfe_det_sped_cofins_cst", item.CST_COFINS, CALTARIX.SQLEdit.eSQLEdit_DataType.Text_String, 0, false);
-                    objSQL.Fd("pdnfe_det_sped_cofins_credito_valor_base", item.COFINS_BC, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("pdnfe_det_sped_cofins_credito_aliquota", item.COFINS_Aliquota, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("pdnfe_det_sped_cofins_credito_valor", item.COFINS_Valor, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
+                    objSQL.Fd("pdnfe_det_sped_cofins_cst", item.CST_COFINS, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+                    objSQL.Fd("pdnfe_det_sped_cofins_credito_valor_base", item.COFINS_BC, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("pdnfe_det_sped_cofins_credito_aliquota", item.COFINS_Aliquota, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("pdnfe_det_sped_cofins_credito_valor", item.COFINS_Valor, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
 
                     objSQL.CreateSQL();
                     objConselt.Executar_Sql(objSQL.SQL);
@@ -865,13 +865,13 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
                 foreach (var item in Items_C113)
                 {
                     objSQL = new CALTARIX.SQLEdit();
-                    objSQL.AddNew("Pre_DFe_NFe_SPED_C113", CALTARIX.SQLEdit.eType.Update);
-                    objSQL.Fd("pdnfe_C113_pdnfe_id", myPre_DFe_NFe.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
+                    objSQL.AddNew("Pre_DFe_NFe_SPED_C113", CALTARIX.SQLEdit.eType.Sql_Server);
+                    objSQL.Fd("pdnfe_C113_pdnfe_id", myPre_DFe_NFe.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
                     // An entry with neither document set is inserted with only the parent ID.
                     if (item.Nota_Fiscal_Propria != null)
-                        objSQL.Fd("pdnfe_C113_referenciada_fiou_id", item.Nota_Fiscal_Propria.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
+                        objSQL.Fd("pdnfe_C113_referenciada_fiou_id", item.Nota_Fiscal_Propria.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
                     else if (item.Nota_Fiscal_Terceiros != null)
-                        objSQL.Fd("pdnfe_C113_referenciada_fiin_id", item.Nota_Fiscal_Terceiros.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
+                        objSQL.Fd("pdnfe_C113_referenciada_fiin_id", item.Nota_Fiscal_Terceiros.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
 
                     objSQL.CreateSQL();
                     objConselt.Executar_Sql(objSQL.SQL);
@@ -884,10 +884,10 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
                 foreach (var item in Items_C110)
                 {
                     objSQL = new CALTARIX.SQLEdit();
-                    objSQL.AddNew("Pre_DFe_NFe_Det_SPED_C110", CALTARIX.SQLEdit.eType.Update);
-                    objSQL.Fd("pdnfe_det_C110_pdnfe_id", myPre_DFe_NFe.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("pdnfe_det_C110_infdf_id", item.Informacao_Complementar_Documento_Fiscal.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("pdnfe_det_C110_complemento", item.Informacao_Complementar, CALTARIX.SQLEdit.eSQLEdit_DataType.Text_String, 0, false);
+                    objSQL.AddNew("Pre_DFe_NFe_Det_SPED_C110", CALTARIX.SQLEdit.eType.Sql_Server);
+                    objSQL.Fd("pdnfe_det_C110_pdnfe_id", myPre_DFe_NFe.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("pdnfe_det_C110_infdf_id", item.Informacao_Complementar_Documento_Fiscal.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("pdnfe_det_C110_complemento", item.Informacao_Complementar, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
 
                     objSQL.CreateSQL();
                     objConselt.Executar_Sql(objSQL.SQL);
@@ -897,29 +897,29 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
                 objSQL = new CALTARIX.SQLEdit();
                 // This only updates the existing additional-info row. If the row does not exist,
                 // the notes are not stored.
-                objSQL.Edit("Pre_DFe_NFe_infAdic", "WHERE pdnfe_infAdic_pdnfe_id = " + myPre_DFe_NFe.ID, CALTARIX.SQLEdit.eType.Update);
+                objSQL.Edit("Pre_DFe_NFe_infAdic", "WHERE pdnfe_infAdic_pdnfe_id = " + myPre_DFe_NFe.ID, CALTARIX.SQLEdit.eType.Sql_Server);
 
-                objSQL.Fd("pdnfe_infAdic_infCpl", Observacoes, CALTARIX.SQLEdit.eSQLEdit_DataType.Text_String, 0, false);
+                objSQL.Fd("pdnfe_infAdic_infCpl", Observacoes, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
 
                 objSQL.CreateSQL();
                 objConselt.Executar_Sql(objSQL.SQL);
 
                 // Salvar dados da nota
                 objSQL = new CALTARIX.SQLEdit();
-                objSQL.Edit("Pre_DFe_NFe", "WHERE pdnfe_id = " + myPre_DFe_NFe.ID, CALTARIX.SQLEdit.eType.Update);
+                objSQL.Edit("Pre_DFe_NFe", "WHERE pdnfe_id = " + myPre_DFe_NFe.ID, CALTARIX.SQLEdit.eType.Sql_Server);
 
                 // The validation time comes from the database server clock (GETDATE()), not from
                 // Data_Validacao, and the current session is recorded with it. When the document
                 // is not validated, both columns are cleared.
                 if (Validado)
                 {
-                    objSQL.Fd("pdnfe_sped_sessa_id", GlobalUtil.Sessao.Sessao_Atual.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("pdnfe_sped_data_validacao", "GETDATE()", CALTARIX.SQLEdit.eSQLEdit_DataType.Long_Text_sem_aspas, 0, false);
+                    objSQL.Fd("pdnfe_sped_sessa_id", GlobalUtil.Sessao.Sessao_Atual.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("pdnfe_sped_data_validacao", "GETDATE()", CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
                 }
                 else
                 {
-                    objSQL.Fd("pdnfe_sped_sessa_id", "NULL", CALTARIX.SQLEdit.eSQLEdit_DataType.Long_Text_sem_aspas, 0, false);
-                    objSQL.Fd("pdnfe_sped_data_validacao", "NULL", CALTARIX.SQLEdit.eSQLEdit_DataType.Long_Text_sem_aspas, 0, false);
+                    objSQL.Fd("pdnfe_sped_sessa_id", "NULL", CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
+                    objSQL.Fd("pdnfe_sped_data_validacao", "NULL", CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
                 }
 
                 objSQL.CreateSQL();
@@ -965,43 +965,43 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
                     objSQL = new CALTARIX.SQLEdit();
                     // Items are updated in place by their text key, with single quotes doubled so
                     // the key stays inside the SQL literal. No rows are inserted here.
-                    objSQL.Edit("Fiscal_Document_In_Item", "WHERE fiit_pkey = '" + item.ID?.Replace("'", "''") + "'", CALTARIX.SQLEdit.eType.Update);
+                    objSQL.Edit("Fiscal_Document_In_Item", "WHERE fiit_pkey = '" + item.ID?.Replace("'", "''") + "'", CALTARIX.SQLEdit.eType.Sql_Server);
 
                     if (!item.Sufixo_ID.IsNullOrWhiteSpace())
-                        objSQL.Fd("fiit_mttsf_id", item.Sufixo_ID, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
+                        objSQL.Fd("fiit_mttsf_id", item.Sufixo_ID, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
                     else
-                        objSQL.Fd("fiit_mttsf_id", "NULL", CALTARIX.SQLEdit.eSQLEdit_DataType.Long_Text_sem_aspas, 0, false);
+                        objSQL.Fd("fiit_mttsf_id", "NULL", CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
 
-                    objSQL.Fd("fiit_clas_fkey", item.CFOP, CALTARIX.SQLEdit.eSQLEdit_DataType.Text_String, 0, false);
+                    objSQL.Fd("fiit_clas_fkey", item.CFOP, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
 
-                    objSQL.Fd("fiit_prod_trib_situ", item.CST_ICMS, CALTARIX.SQLEdit.eSQLEdit_DataType.Text_String, 0, false);
-                    objSQL.Fd("fiit_icms_credito_valor_base", item.ICMS_BC, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("fiit_icms_credito_aliquota", item.ICMS_Aliquota, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("fiit_icms_credito_valor", item.ICMS_Valor, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
+                    objSQL.Fd("fiit_prod_trib_situ", item.CST_ICMS, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+                    objSQL.Fd("fiit_icms_credito_valor_base", item.ICMS_BC, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("fiit_icms_credito_aliquota", item.ICMS_Aliquota, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("fiit_icms_credito_valor", item.ICMS_Valor, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
 
-                    objSQL.Fd("fiit_csti_fkey", item.CST_IPI, CALTARIX.SQLEdit.eSQLEdit_DataType.Text_String, 0, false);
-                    objSQL.Fd("fiit_ipi_credito_valor_base", item.IPI_BC, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("fiit_ipi_credito_aliquota", item.IPI_Aliquota, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("fiit_ipi_credito_valor", item.IPI_Valor, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
+                    objSQL.Fd("fiit_csti_fkey", item.CST_IPI, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+                    objSQL.Fd("fiit_ipi_credito_valor_base", item.IPI_BC, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("fiit_ipi_credito_aliquota", item.IPI_Aliquota, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("fiit_ipi_credito_valor", item.IPI_Valor, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
 
                     // The invoice's own IPI base, rate and value are overwritten only when a
                     // credit rate exists. With a zero rate, the stored document figures are kept.
                     if(item.IPI_Aliquota > 0.0M)
                     {
-                        objSQL.Fd("fiit_ipi_valor_base", item.IPI_BC, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                        objSQL.Fd("fiit_tax2_rate", item.IPI_Aliquota, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                        objSQL.Fd("fiit_ipi_valor", item.IPI_Valor, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
+                        objSQL.Fd("fiit_ipi_valor_base", item.IPI_BC, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                        objSQL.Fd("fiit_tax2_rate", item.IPI_Aliquota, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                        objSQL.Fd("fiit_ipi_valor", item.IPI_Valor, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
                     }
 
-                    objSQL.Fd("fiit_cstp_fkey", item.CST_PIS, CALTARIX.SQLEdit.eSQLEdit_DataType.Text_String, 0, false);
-                    objSQL.Fd("fiit_pis_credito_base_valor", item.PIS_BC, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("fiit_pis_credito_aliquota", item.PIS_Aliquota, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("fiit_pis_credito_valor", item.PIS_Valor, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
+                    objSQL.Fd("fiit_cstp_fkey", item.CST_PIS, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+                    objSQL.Fd("fiit_pis_credito_base_valor", item.PIS_BC, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("fiit_pis_credito_aliquota", item.PIS_Aliquota, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("fiit_pis_credito_valor", item.PIS_Valor, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
                     
-                    objSQL.Fd("fiit_cstc_fkey", item.CST_COFINS, CALTARIX.SQLEdit.eSQLEdit_DataType.Text_String, 0, false);
-                    objSQL.Fd("fiit_cofins_credito_base_valor", item.COFINS_BC, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("fiit_cofins_credito_aliquota", item.COFINS_Aliquota, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("fiit_cofins_credito_valor", item.COFINS_Valor, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
+                    objSQL.Fd("fiit_cstc_fkey", item.CST_COFINS, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+                    objSQL.Fd("fiit_cofins_credito_base_valor", item.COFINS_BC, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("fiit_cofins_credito_aliquota", item.COFINS_Aliquota, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("fiit_cofins_credito_valor", item.COFINS_Valor, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
 
                     objSQL.CreateSQL();
                     objConselt.Executar_Sql(objSQL.SQL);
@@ -1019,14 +1019,14 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
                 {
                     objSQL = new CALTARIX.SQLEdit();
 
-                    objSQL.AddNew("Fiscal_Document_In_Referenciada", CALTARIX.SQLEdit.eType.Update);
-                    objSQL.Fd("fdirf_fiin_fkey", pKEY, CALTARIX.SQLEdit.eSQLEdit_DataType.Text_String, 0, false);
+                    objSQL.AddNew("Fiscal_Document_In_Referenciada", CALTARIX.SQLEdit.eType.Sql_Server);
+                    objSQL.Fd("fdirf_fiin_fkey", pKEY, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
                     // Here the entry's Pkey is stored, whereas the Pre DF-e save stores the
                     // referenced document's ID.
                     if(item.Nota_Fiscal_Propria != null)
-                        objSQL.Fd("fdirf_referenciada_fiou_fkey", item.Pkey, CALTARIX.SQLEdit.eSQLEdit_DataType.Text_String, 0, false);
+                        objSQL.Fd("fdirf_referenciada_fiou_fkey", item.Pkey, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
                     else if(item.Nota_Fiscal_Terceiros != null)
-                        objSQL.Fd("fdirf_referenciada_fiin_fkey", item.Pkey, CALTARIX.SQLEdit.eSQLEdit_DataType.Text_String, 0, false);
+                        objSQL.Fd("fdirf_referenciada_fiin_fkey", item.Pkey, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
 
                     objSQL.CreateSQL();
                     objConselt.Executar_Sql(objSQL.SQL);
@@ -1040,10 +1040,10 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
                 {
                     objSQL = new CALTARIX.SQLEdit();
 
-                    objSQL.AddNew("Fiscal_Document_In_Info_Complementar", CALTARIX.SQLEdit.eType.Update);
-                    objSQL.Fd("fincp_fiin_fkey", pKEY, CALTARIX.SQLEdit.eSQLEdit_DataType.Text_String, 0, false);
-                    objSQL.Fd("fincp_infdf_id", item.Informacao_Complementar_Documento_Fiscal.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric_Integer, 0, false);
-                    objSQL.Fd("fincp_descricao_complementar", item.Informacao_Complementar, CALTARIX.SQLEdit.eSQLEdit_DataType.Text_String, 0, false);
+                    objSQL.AddNew("Fiscal_Document_In_Info_Complementar", CALTARIX.SQLEdit.eType.Sql_Server);
+                    objSQL.Fd("fincp_fiin_fkey", pKEY, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+                    objSQL.Fd("fincp_infdf_id", item.Informacao_Complementar_Documento_Fiscal.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objSQL.Fd("fincp_descricao_complementar", item.Informacao_Complementar, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
 
                     objSQL.CreateSQL();
                     objConselt.Executar_Sql(objSQL.SQL);
@@ -1051,13 +1051,13 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
 
                 // Salvar dados da nota
                 objSQL = new CALTARIX.SQLEdit();
-                objSQL.Edit("Fiscal_Document_In", string.Format("WHERE fiin_id = {0}", myNota_Fiscal_Terceiros.ID), CALTARIX.SQLEdit.eType.Update);
+                objSQL.Edit("Fiscal_Document_In", string.Format("WHERE fiin_id = {0}", myNota_Fiscal_Terceiros.ID), CALTARIX.SQLEdit.eType.Sql_Server);
 
                 // Only a boolean is persisted. The date is lost, and reloading turns it into the
                 // current time.
-                objSQL.Fd("fiin_fiscal_validado", Validado, CALTARIX.SQLEdit.eSQLEdit_DataType.Bool, 0, false);
+                objSQL.Fd("fiin_fiscal_validado", Validado, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Boolean, 0, false);
 
-                objSQL.Fd("fiin_memo", Observacoes, CALTARIX.SQLEdit.eSQLEdit_DataType.Text_String, 0, false);
+                objSQL.Fd("fiin_memo", Observacoes, CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
 
                 objSQL.CreateSQL();
                 objConselt.Executar_Sql(objSQL.SQL);

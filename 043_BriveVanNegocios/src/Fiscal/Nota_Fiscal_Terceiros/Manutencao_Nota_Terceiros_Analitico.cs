@@ -1,6 +1,5 @@
 using CALTARIX.Extensions;
 using CALTARIX.Funcoes;
-using CALTARIX.Parametros;
 using BriveVan.Objetos;
 using Microsoft.Data.SqlClient;
 using System;

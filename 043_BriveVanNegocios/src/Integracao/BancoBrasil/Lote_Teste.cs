@@ -8,7 +8,7 @@ using CALTARIX.Bancario.BB.Std;
 using CALTARIX.Bancario.BB.Std.API;
 using CALTARIX.Exceptions;
 using BriveVan.Negocios.Integracao.Bancos;
-using BriveVan.Negocios.Integracao.Bancos.Configuracao_API;
+using static BriveVan.Negocios.Integracao.Bancos.Configuracao_API;
 
 namespace BriveVan.Negocios.Integracao.BancoBrasil
 {

@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using Eventos = BriveVan.Objetos.Eventos;
 
 namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 {

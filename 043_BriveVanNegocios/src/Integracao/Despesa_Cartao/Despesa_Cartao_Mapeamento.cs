@@ -6,6 +6,7 @@ using BriveVan.Objetos.Eventos;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using Eventos = BriveVan.Objetos.Eventos;
 
 namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 {

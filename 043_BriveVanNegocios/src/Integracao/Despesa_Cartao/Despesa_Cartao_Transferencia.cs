@@ -11,6 +11,7 @@ using BriveVan.Objetos;
 using BriveVan.Negocios;
 using BriveVan.Negocios.Financeiro.Extrato_Bancario;
 using BriveVan.Negocios.Financeiro.Baixa;
+using Eventos = BriveVan.Objetos.Eventos;
 
 namespace BriveVan.Negocios.Integracao.Despesa_Cartao
 {

@@ -7,6 +7,7 @@ using BriveVan.Objetos;
 using BriveVan.Objetos.Repositorio;
 using System;
 using System.Data;
+using clsSessao = BriveVan.Objetos.clsSessao;
 
 namespace BriveVan.Negocios.Integracao.Paytrack
 {
@@ -174,88 +175,88 @@ namespace BriveVan.Negocios.Integracao.Paytrack
 
                 // Executar Insert
                 SQLEdit objEdit = new SQLEdit();
-                objEdit.AddNew("Paytrack_Dados", SQLEdit.eType.Insert);
-                objEdit.Fd("paytrack_sessa_id", mySessao.ID, SQLEdit.eSQLEdit_DataType.Number);
+                objEdit.AddNew("Paytrack_Dados", SQLEdit.eType.Sql_Server);
+                objEdit.Fd("paytrack_sessa_id", mySessao.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 // GETDATE() takes the import time from the database server's clock, not from this
                 // machine.
-                objEdit.Fd("paytrack_data_importacao", "GETDATE()", SQLEdit.eSQLEdit_DataType.ServerFunction);
-                objEdit.Fd("paytrack_id_registro", paytrack_id_registro, SQLEdit.eSQLEdit_DataType.Number);
-                objEdit.Fd("paytrack_descricao", paytrack_descricao, SQLEdit.eSQLEdit_DataType.String);
-                objEdit.Fd("paytrack_situacao", paytrack_situacao, SQLEdit.eSQLEdit_DataType.String);
+                objEdit.Fd("paytrack_data_importacao", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                objEdit.Fd("paytrack_id_registro", paytrack_id_registro, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                objEdit.Fd("paytrack_descricao", paytrack_descricao, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objEdit.Fd("paytrack_situacao", paytrack_situacao, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                 if (paytrack_data_prestacao_contas != DateTime.MinValue)
                 {
-                    objEdit.Fd("paytrack_data_prestacao_contas", paytrack_data_prestacao_contas, SQLEdit.eSQLEdit_DataType.DateTime);
+                    objEdit.Fd("paytrack_data_prestacao_contas", paytrack_data_prestacao_contas, SQLEdit.eSQLEdit_DataType.sqlEdit_Datetime);
                 }
                 else
                 {
                     // DateTime.MinValue is stored as SQL NULL. The same rule applies to every date
                     // column in this insert.
-                    objEdit.Fd("paytrack_data_prestacao_contas", "NULL", SQLEdit.eSQLEdit_DataType.ServerFunction);
+                    objEdit.Fd("paytrack_data_prestacao_contas", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                 }
-                objEdit.Fd("paytrack_conferente", paytrack_conferente, SQLEdit.eSQLEdit_DataType.String);
+                objEdit.Fd("paytrack_conferente", paytrack_conferente, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                 if (paytrack_data_conferencia != DateTime.MinValue)
                 {
-                    objEdit.Fd("paytrack_data_conferencia", paytrack_data_conferencia, SQLEdit.eSQLEdit_DataType.DateTime);
+                    objEdit.Fd("paytrack_data_conferencia", paytrack_data_conferencia, SQLEdit.eSQLEdit_DataType.sqlEdit_Datetime);
                 }
                 else
                 {
-                    objEdit.Fd("paytrack_data_conferencia", "NULL", SQLEdit.eSQLEdit_DataType.ServerFunction);
+                    objEdit.Fd("paytrack_data_conferencia", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                 }
-                objEdit.Fd("paytrack_aprovador", paytrack_aprovador, SQLEdit.eSQLEdit_DataType.String);
+                objEdit.Fd("paytrack_aprovador", paytrack_aprovador, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                 if (paytrack_data_finalizacao != DateTime.MinValue)
                 {
-                    objEdit.Fd("paytrack_data_finalizacao", paytrack_data_finalizacao, SQLEdit.eSQLEdit_DataType.DateTime);
+                    objEdit.Fd("paytrack_data_finalizacao", paytrack_data_finalizacao, SQLEdit.eSQLEdit_DataType.sqlEdit_Datetime);
                 }
                 else
                 {
-                    objEdit.Fd("paytrack_data_finalizacao", "NULL", SQLEdit.eSQLEdit_DataType.ServerFunction);
+                    objEdit.Fd("paytrack_data_finalizacao", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                 }
-                objEdit.Fd("paytrack_colaborador", paytrack_colaborador, SQLEdit.eSQLEdit_DataType.String);
-                objEdit.Fd("paytrack_participantes", paytrack_participantes, SQLEdit.eSQLEdit_DataType.String);
-                objEdit.Fd("paytrack_matricula", paytrack_matricula, SQLEdit.eSQLEdit_DataType.String);
-                objEdit.Fd("paytrack_CPF", paytrack_CPF, SQLEdit.eSQLEdit_DataType.String);
-                objEdit.Fd("paytrack_fornecedor", paytrack_fornecedor, SQLEdit.eSQLEdit_DataType.String);
-                objEdit.Fd("paytrack_tipo_despesa", paytrack_tipo_despesa, SQLEdit.eSQLEdit_DataType.String);
+                objEdit.Fd("paytrack_colaborador", paytrack_colaborador, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objEdit.Fd("paytrack_participantes", paytrack_participantes, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objEdit.Fd("paytrack_matricula", paytrack_matricula, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objEdit.Fd("paytrack_CPF", paytrack_CPF, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objEdit.Fd("paytrack_fornecedor", paytrack_fornecedor, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objEdit.Fd("paytrack_tipo_despesa", paytrack_tipo_despesa, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                 if(paytrack_data_despesa != DateTime.MinValue)
                 {
-                    objEdit.Fd("paytrack_data_despesa", paytrack_data_despesa, SQLEdit.eSQLEdit_DataType.DateTime);
+                    objEdit.Fd("paytrack_data_despesa", paytrack_data_despesa, SQLEdit.eSQLEdit_DataType.sqlEdit_Datetime);
                 }
                 else
                 {
-                    objEdit.Fd("paytrack_data_despesa", "NULL", SQLEdit.eSQLEdit_DataType.ServerFunction);
+                    objEdit.Fd("paytrack_data_despesa", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                 }
-                objEdit.Fd("paytrack_identificador", paytrack_identificador, SQLEdit.eSQLEdit_DataType.String);
-                objEdit.Fd("paytrack_centro_de_custo", paytrack_centro_de_custo, SQLEdit.eSQLEdit_DataType.String);
-                objEdit.Fd("paytrack_percentual", paytrack_percentual, SQLEdit.eSQLEdit_DataType.Number);
+                objEdit.Fd("paytrack_identificador", paytrack_identificador, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objEdit.Fd("paytrack_centro_de_custo", paytrack_centro_de_custo, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objEdit.Fd("paytrack_percentual", paytrack_percentual, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 if (paytrack_quantidade != decimal.MinValue)
                 {
-                    objEdit.Fd("paytrack_quantidade", paytrack_quantidade, SQLEdit.eSQLEdit_DataType.Number);
+                    objEdit.Fd("paytrack_quantidade", paytrack_quantidade, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 }
                 else
                 {
                     // A missing quantity (decimal.MinValue) is stored as 0, not NULL.
-                    objEdit.Fd("paytrack_quantidade", 0, SQLEdit.eSQLEdit_DataType.Number);
+                    objEdit.Fd("paytrack_quantidade", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 }
-                objEdit.Fd("paytrack_moeda", paytrack_moeda, SQLEdit.eSQLEdit_DataType.String);
-                objEdit.Fd("paytrack_valor", paytrack_valor, SQLEdit.eSQLEdit_DataType.Number);
-                objEdit.Fd("paytrack_justificativa", paytrack_justificativa, SQLEdit.eSQLEdit_DataType.String);
-                objEdit.Fd("paytrack_projeto", paytrack_projeto, SQLEdit.eSQLEdit_DataType.String);
-                objEdit.Fd("paytrack_unidade_negocio", paytrack_unidade_negocio, SQLEdit.eSQLEdit_DataType.String);
-                objEdit.Fd("paytrack_fluxo", paytrack_fluxo, SQLEdit.eSQLEdit_DataType.String);
-                objEdit.Fd("paytrack_conta_contabil", paytrack_conta_contabil, SQLEdit.eSQLEdit_DataType.String);
-                objEdit.Fd("paytrack_conta_financeira", paytrack_conta_financeira, SQLEdit.eSQLEdit_DataType.String);
-                objEdit.Fd("paytrack_tipo_pagamento", paytrack_tipo_pagamento, SQLEdit.eSQLEdit_DataType.String);
+                objEdit.Fd("paytrack_moeda", paytrack_moeda, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objEdit.Fd("paytrack_valor", paytrack_valor, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                objEdit.Fd("paytrack_justificativa", paytrack_justificativa, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objEdit.Fd("paytrack_projeto", paytrack_projeto, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objEdit.Fd("paytrack_unidade_negocio", paytrack_unidade_negocio, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objEdit.Fd("paytrack_fluxo", paytrack_fluxo, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objEdit.Fd("paytrack_conta_contabil", paytrack_conta_contabil, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objEdit.Fd("paytrack_conta_financeira", paytrack_conta_financeira, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objEdit.Fd("paytrack_tipo_pagamento", paytrack_tipo_pagamento, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                 if (paytrack_data_criacao != DateTime.MinValue)
                 {
-                    objEdit.Fd("paytrack_data_criacao", paytrack_data_criacao, SQLEdit.eSQLEdit_DataType.DateTime);
+                    objEdit.Fd("paytrack_data_criacao", paytrack_data_criacao, SQLEdit.eSQLEdit_DataType.sqlEdit_Datetime);
                 }
                 else
                 {
-                    objEdit.Fd("paytrack_data_criacao", "NULL", SQLEdit.eSQLEdit_DataType.ServerFunction);
+                    objEdit.Fd("paytrack_data_criacao", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                 }
-                objEdit.Fd("paytrack_numero_nota", paytrack_numero_nota, SQLEdit.eSQLEdit_DataType.String);
-                objEdit.Fd("paytrack_url_imagem", paytrack_url_imagem, SQLEdit.eSQLEdit_DataType.String);
-                objEdit.Fd("paytrack_caminho_anexo", paytrack_caminho_anexo, SQLEdit.eSQLEdit_DataType.String);
+                objEdit.Fd("paytrack_numero_nota", paytrack_numero_nota, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objEdit.Fd("paytrack_url_imagem", paytrack_url_imagem, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
+                objEdit.Fd("paytrack_caminho_anexo", paytrack_caminho_anexo, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
 
                 objEdit.CreateSQL();
 

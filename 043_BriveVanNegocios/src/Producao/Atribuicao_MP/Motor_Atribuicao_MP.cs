@@ -8,7 +8,6 @@ using CALTARIX.Funcoes;
 using BriveVan.Global;
 using BriveVan.Negocios._Especifico.AZ;
 using BriveVan.Objetos;
-using CALTARIXLib;
 
 namespace BriveVan.Negocios.Producao.Atribuicao_MP
 {

@@ -611,14 +611,14 @@ namespace BriveVan.Negocios.Producao.Estrutura
         /// </summary>
         public Exception Replicar_e_Importar_Estrutura_Offline(BriveVan.Objetos.clsProduto_Ficha_Tecnica objOrigem_Produto_Ficha_Tecnica, Importar_Estrutura_Params Parametros, BriveVan.Objetos.clsProduto objProduto = null)
         {
-            return _Replicar_e_Importar_Estrutura(BriveVan.Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Offline, objOrigem_Produto_Ficha_Tecnica, Parametros, objProduto);
+            return _Replicar_e_Importar_Estrutura(BriveVan.Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Offline, objOrigem_Produto_Ficha_Tecnica, Parametros, objProduto);
         }
         /// <summary>
         /// Importa a estrutura do produto especificado 
         /// </summary>
         public Exception Replicar_e_Importar_Estrutura_Online(BriveVan.Objetos.clsProduto_Ficha_Tecnica objOrigem_Produto_Ficha_Tecnica, Importar_Estrutura_Params Parametros, BriveVan.Objetos.clsProduto objProduto = null)
         {
-            return _Replicar_e_Importar_Estrutura(BriveVan.Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Online, objOrigem_Produto_Ficha_Tecnica, Parametros, objProduto);
+            return _Replicar_e_Importar_Estrutura(BriveVan.Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Online, objOrigem_Produto_Ficha_Tecnica, Parametros, objProduto);
         }
         /// <summary>
         /// Importa a estrutura de um produto especificado como parametro 

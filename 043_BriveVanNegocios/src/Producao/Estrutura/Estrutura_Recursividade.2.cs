@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using CALTARIX;
-using CALTARIX.Mensagens;
 using BriveVan.Objetos;
 
 namespace BriveVan.Negocios.Producao.Estrutura

@@ -1,7 +1,6 @@
 #region Usings
 
 using System;
-using CALTARIXLib.BD;
 
 #endregion
 

@@ -126,7 +126,7 @@ namespace BriveVan.Negocios.Producao.OP
 
                 // ID and Pkey are copied before myCabecalho is replaced, because the new header
                 // starts empty.
-                clsOrdem_Producao objOP = new clsOrdem_Producao();
+                clsOrdem_Producao objOP = new clsOrdem_Producao(GlobalUtil.Sessao.Sessao_Atual);
                 objOP.ID = myCabecalho.Ordem_Producao.ID;
                 objOP.Pkey = myCabecalho.Ordem_Producao.Pkey;
 
@@ -193,7 +193,7 @@ namespace BriveVan.Negocios.Producao.OP
             // Unlike CarregarAsync, this loads all four parts in sequence on one connection and
             // returns the first exception instead of throwing it.
             ConexaoSqlClient objConexao = null;
-            clsOrdem_Producao objOp = new clsOrdem_Producao();
+            clsOrdem_Producao objOp = new clsOrdem_Producao(GlobalUtil.Sessao.Sessao_Atual);
             objOp.ID = myCabecalho.Ordem_Producao.ID;
             objOp.Pkey = myCabecalho.Ordem_Producao.Pkey;
 
@@ -901,7 +901,7 @@ namespace BriveVan.Negocios.Producao.OP
                         // Each component is copied with its unit structure quantity, and its total
                         // is unit × destination quantity. For example, unit 2.5 with destination
                         // 30 registers 75.
-                        objOP_Nova.Cabecalho.Ordem_Producao.Registrar_Item(new clsProduto() { Pkey = item_para_pegar_de_origem.GridCol_Prod_Pkey }, item_para_pegar_de_origem.GridCol_Qtde_Unitaria_FT, item_para_pegar_de_origem.GridCol_Qtde_Unitaria_FT * param.Quantidade_Destino); // Esse campo é a quantidade de Estrutura
+                        objOP_Nova.Cabecalho.Ordem_Producao.Registrar_Item(new clsProduto(GlobalUtil.Sessao.Sessao_Atual) { Pkey = item_para_pegar_de_origem.GridCol_Prod_Pkey }, item_para_pegar_de_origem.GridCol_Qtde_Unitaria_FT, item_para_pegar_de_origem.GridCol_Qtde_Unitaria_FT * param.Quantidade_Destino); // Esse campo é a quantidade de Estrutura
                     }
 
                     objOP_Nova.Cabecalho.Ordem_Producao.Ajustar_Empenho();
@@ -1157,7 +1157,7 @@ namespace BriveVan.Negocios.Producao.OP
                     return new MensagemInformativa_Exception(string.Format("OP não localizada Pror_ID {0}.", iPror_ID));
               
                 // Carregar Rota Padrão
-                clsRota_Fabricacao objRota = Ficha_Circulante.Pegar_Rota_Padrao(new clsProduto() { Pkey = sProd_pkey }, objConexao);
+                clsRota_Fabricacao objRota = Ficha_Circulante.Pegar_Rota_Padrao(new clsProduto(GlobalUtil.Sessao.Sessao_Atual) { Pkey = sProd_pkey }, objConexao);
                 // A product without a default route returns null without changes.
                 if (objRota == null)
                     return null;
@@ -1177,9 +1177,9 @@ namespace BriveVan.Negocios.Producao.OP
                     Ficha_Circulante.Sequencia objEtapa_Fabricacao = new Ficha_Circulante.Sequencia(0, sPror_pkey, string.Empty);
                     foreach (clsRota_Fabricacao_Item Item in objRota.Itens)
                     {
-                        clsOperacao_Fabril Operacao_Fabril = new clsOperacao_Fabril() { ID = Item.Operacao_Fabril.ID, Pkey = Item.Operacao_Fabril.Pkey };
-                        clsEquipamento Equipamento = new clsEquipamento() { ID = Item.Equipamento.ID, Nome = Item.Equipamento.Nome };
-                        clsProduto Produto = new clsProduto() { Pkey = sProd_pkey };
+                        clsOperacao_Fabril Operacao_Fabril = new clsOperacao_Fabril(GlobalUtil.Sessao.Sessao_Atual) { ID = Item.Operacao_Fabril.ID, Pkey = Item.Operacao_Fabril.Pkey };
+                        clsEquipamento Equipamento = new clsEquipamento(GlobalUtil.Sessao.Sessao_Atual) { ID = Item.Equipamento.ID, Nome = Item.Equipamento.Nome };
+                        clsProduto Produto = new clsProduto(GlobalUtil.Sessao.Sessao_Atual) { Pkey = sProd_pkey };
                         // Operations are added in route item order.
                         objEtapa_Fabricacao.Adicionar_Operacao(Operacao_Fabril, Equipamento, Item.Tempo_Producao, Item.Tempo_Setup, Produto, 0, false, string.Empty, string.Empty, Item.Orientacoes_Fabricacao, objConexao);
                     }
@@ -1339,7 +1339,7 @@ namespace BriveVan.Negocios.Producao.OP
 
                         clsOrdem_Producao_Item ordem_item = new clsOrdem_Producao_Item(GlobalUtil.Sessao.Sessao_Atual, objConexao);
                         ordem_item.Ordem_Producao = myCabecalho.Ordem_Producao;
-                        ordem_item.Produto = new clsProduto() { Pkey = item.GridGol_Prod_Pkey };
+                        ordem_item.Produto = new clsProduto(GlobalUtil.Sessao.Sessao_Atual) { Pkey = item.GridGol_Prod_Pkey };
                         ordem_item.Almoxarifado = myCabecalho.Ordem_Producao.Almoxarifado_MP;
                         ordem_item.Quantidade_Estrutura = item.GridGol_MP_Qtde_Unitaria;
                         // Rounded to 3 decimals. For example, unit -0.3333 × order 3 gives -1.000
@@ -1492,17 +1492,17 @@ namespace BriveVan.Negocios.Producao.OP
 
                     //Gravar O histórico do kardex de entrada do componente para guardar o valor de custo utilizado nesta entrada
                     SQLEdit objEdit = new SQLEdit();
-                    objEdit.AddNew("Production_Order_Moviment_History", SQLEdit.eType.SQLInsert);
-                    objEdit.Fd("prhy_pkey", "NEWID()", SQLEdit.eSQLEdit_DataType.Raw, 0, false);
-                    objEdit.Fd("prhy_prom_fkey", programacao.Pkey, SQLEdit.eSQLEdit_DataType.String, 0, false);
-                    objEdit.Fd("prhy_prod_fkey", dr["poit_prod_fkey"].ToString(), SQLEdit.eSQLEdit_DataType.String, 0, false);
-                    objEdit.Fd("prhy_saldo_alocado", poit_qty, SQLEdit.eSQLEdit_DataType.Number, 0, false);
-                    objEdit.Fd("prhy_saldo_utilizado", poit_qty, SQLEdit.eSQLEdit_DataType.Number, 0, false);
-                    objEdit.Fd("prhy_saldo_desvio", 0, SQLEdit.eSQLEdit_DataType.Number, 0, false);
-                    objEdit.Fd("prhy_custo", poit_custo_unitario, SQLEdit.eSQLEdit_DataType.Number, 0, false);
-                    objEdit.Fd("prhy_tipo_valorizacao", "C", SQLEdit.eSQLEdit_DataType.String, 0, false);
-                    objEdit.Fd("prhy_poit_fkey", dr["poit_pkey"].ToString(), SQLEdit.eSQLEdit_DataType.String, 0, false);
-                    objEdit.Fd("prhy_baixa_kard_fkey", oKardex.ID, SQLEdit.eSQLEdit_DataType.Number, 0, false);
+                    objEdit.AddNew("Production_Order_Moviment_History", SQLEdit.eType.Sql_Server);
+                    objEdit.Fd("prhy_pkey", "NEWID()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
+                    objEdit.Fd("prhy_prom_fkey", programacao.Pkey, SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+                    objEdit.Fd("prhy_prod_fkey", dr["poit_prod_fkey"].ToString(), SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+                    objEdit.Fd("prhy_saldo_alocado", poit_qty, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objEdit.Fd("prhy_saldo_utilizado", poit_qty, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objEdit.Fd("prhy_saldo_desvio", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objEdit.Fd("prhy_custo", poit_custo_unitario, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                    objEdit.Fd("prhy_tipo_valorizacao", "C", SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+                    objEdit.Fd("prhy_poit_fkey", dr["poit_pkey"].ToString(), SQLEdit.eSQLEdit_DataType.sqlEdit_String, 0, false);
+                    objEdit.Fd("prhy_baixa_kard_fkey", oKardex.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
                     objEdit.CreateSQL();
                     objConexao.Executar_Sql(objEdit.SQL);
                 }
@@ -1523,10 +1523,10 @@ namespace BriveVan.Negocios.Producao.OP
                 SQLEdit objEditOP = new SQLEdit();
                 // The programming is closed with the full order quantity as produced and linked to
                 // the exit kardex.
-                objEditOP.Edit("Production_Order_Moviment", "WHERE prom_pkey = '" + Guid.Parse(programacao.Pkey).ToString() + "'", SQLEdit.eType.SQLInsert);
-                objEditOP.Fd("prom_qty_produzido", myCabecalho.Ordem_Producao.Quantidade, SQLEdit.eSQLEdit_DataType.Number, 0, false);
-                objEditOP.Fd("prom_end__date", "GETDATE()", SQLEdit.eSQLEdit_DataType.Raw, 0, false);
-                objEditOP.Fd("prom_kard_fkey", kardexSaida.ID, SQLEdit.eSQLEdit_DataType.Number, 0, false);
+                objEditOP.Edit("Production_Order_Moviment", "WHERE prom_pkey = '" + Guid.Parse(programacao.Pkey).ToString() + "'", SQLEdit.eType.Sql_Server);
+                objEditOP.Fd("prom_qty_produzido", myCabecalho.Ordem_Producao.Quantidade, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
+                objEditOP.Fd("prom_end__date", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
+                objEditOP.Fd("prom_kard_fkey", kardexSaida.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number, 0, false);
                 objEditOP.CreateSQL();
                 objConexao.Executar_Sql(objEditOP.SQL);
 

@@ -849,7 +849,7 @@ namespace BriveVan.Negocios.Producao.OP
 
                 // With a single level, no further OP layer is planned below an opened OP. Phantoms
                 // above it were already expanded.
-                if (ctx.Plano.Opcoes.Niveis == Ordem_Producao_Cascata_Opcoes.eNiveis.Um)
+                if (ctx.Plano.Opcoes.Niveis == Ordem_Producao_Cascata_Opcoes.eNiveis.Primeiro)
                 {
                     return;
                 }

@@ -262,7 +262,7 @@ namespace BriveVan.Negocios.Producao.OP
                 objProgramacao.Sequencia = parametros.Numero_Romaneio;
                 objProgramacao.Tipo_Movimento_Transf_Entrada = null;
                 objProgramacao.Tipo_Movimento_Transf_Saida = null;
-                objProgramacao.Tipo_Programacao = clsOrdem_Producao_Programacao.eTipo.Romaneio;
+                objProgramacao.Tipo_Programacao = clsOrdem_Producao_Programacao.eTipo.Programacao_por_Romaneio;
 
                 objProgramacao.Inserir();
 

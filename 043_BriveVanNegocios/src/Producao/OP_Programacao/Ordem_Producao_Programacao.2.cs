@@ -11,6 +11,7 @@ using BriveVan.Negocios.Estoque;
 using Microsoft.Data.SqlClient;
 using System.Data;
 using CALTARIX.Extensions;
+using Eventos = BriveVan.Objetos.Eventos;
 
 namespace BriveVan.Negocios.Producao.OP_Programacao
 {
@@ -49,11 +50,11 @@ namespace BriveVan.Negocios.Producao.OP_Programacao
         {
             get
             {
-                if (this.GridCol_Tipo_Enum == clsOrdem_Producao_Programacao.eTipo.Saldo)
+                if (this.GridCol_Tipo_Enum == clsOrdem_Producao_Programacao.eTipo.Programacao_por_Saldo)
                     return BriveVan.Negocios.Idiomas.Mensagens.Ordem_Producao_Programacao__GridCol_Tipo_Descritivo__Por_Saldo;
-                else if (this.GridCol_Tipo_Enum == clsOrdem_Producao_Programacao.eTipo.Saldo_Retrabalho)
+                else if (this.GridCol_Tipo_Enum == clsOrdem_Producao_Programacao.eTipo.Programacao_por_Saldo_Retrabalho)
                     return BriveVan.Negocios.Idiomas.Mensagens.Ordem_Producao_Programacao__GridCol_Tipo_Descritivo__Por_Saldo_Retrabalho;
-                else if (this.GridCol_Tipo_Enum == clsOrdem_Producao_Programacao.eTipo.Romaneio)
+                else if (this.GridCol_Tipo_Enum == clsOrdem_Producao_Programacao.eTipo.Programacao_por_Romaneio)
                     return BriveVan.Negocios.Idiomas.Mensagens.Ordem_Producao_Programacao__GridCol_Tipo_Descritivo__Por_Romaneio;
                 else
                     return BriveVan.Negocios.Idiomas.Mensagens.Ordem_Producao_Programacao__GridCol_Tipo_Descritivo__Desconhecido;
@@ -925,7 +926,7 @@ namespace BriveVan.Negocios.Producao.OP_Programacao
 
                 // Romaneio programmings are reversed through the invoice they are linked to, and
                 // only programmings already posted can be reversed.
-                if (programacao2.Tipo_Programacao == clsOrdem_Producao_Programacao.eTipo.Romaneio)
+                if (programacao2.Tipo_Programacao == clsOrdem_Producao_Programacao.eTipo.Programacao_por_Romaneio)
                     return new MensagemInformativa_Exception("As programações por Romaneio devem ser estornadas na Nota Fiscal à qual foram vinculadas, e não diretamente na Ordem de Produção.");
 
                 if (programacao2.Data_Conclusao == DateTime.MinValue)
@@ -1106,7 +1107,7 @@ namespace BriveVan.Negocios.Producao.OP_Programacao
                 //
                 // Validações:                
                 //
-                if (programacao2.Tipo_Programacao != clsOrdem_Producao_Programacao.eTipo.Romaneio)
+                if (programacao2.Tipo_Programacao != clsOrdem_Producao_Programacao.eTipo.Programacao_por_Romaneio)
                     return new MensagemInformativa_Exception("Apenas programaçãoes por romaneio podem ser canceladas por esta função.");
                 if (programacao2.Nota_Fiscal_Vinculada_Romaneio_Pkey.IsNullOrWhiteSpace() == false)
                     return new MensagemInformativa_Exception("Este romaneio já está vinculado a uma Nota Fiscal. Apenas programações por romaneio que ainda não foram vinculadas podem ser canceladas.");
@@ -1257,7 +1258,7 @@ namespace BriveVan.Negocios.Producao.OP_Programacao
                 programacao2.Carregar();
 
                 // Only balance type programmings can have their sequence edited.
-                if (programacao2.Tipo_Programacao != clsOrdem_Producao_Programacao.eTipo.Saldo)
+                if (programacao2.Tipo_Programacao != clsOrdem_Producao_Programacao.eTipo.Programacao_por_Saldo)
                     return new MensagemInformativa_Exception("Apenas programaçãoes por saldo podem ter a sequência editada.");
 
                 var prc = new Stored_Procedure("sp_Negocios_Ordem_Producao_Programacao_Editar_Identificacao_Sequencia");
@@ -1607,7 +1608,7 @@ namespace BriveVan.Negocios.Producao.OP_Programacao
                 try
                 {
                     //Validação do tipo de programacao
-                    if (Tipo_Programacao == clsOrdem_Producao_Programacao.eTipo.Romaneio)
+                    if (Tipo_Programacao == clsOrdem_Producao_Programacao.eTipo.Programacao_por_Romaneio)
                     {
                         erros.Add(new Exception("As programações por Romaneio devem ser baixadas mediante vinculação em uma nota fiscal."));
                         // The romaneio and already produced checks return straight away. The other

@@ -84,7 +84,7 @@ namespace BriveVan.Negocios.Servicos.Contrato
                 objConexao = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
                 myGrupo_Consumivel_Excedente.Conexao = objConexao;
 
-                return myGrupo_Consumivel_Excedente.Atualizar_Atributo(myGrupo_Consumivel_Excedente, "Quantidade_Multipla", dQtde_Multipla, SQLEdit.eSQLEdit_DataType.Decimal);
+                return myGrupo_Consumivel_Excedente.Atualizar_Atributo(myGrupo_Consumivel_Excedente, "Quantidade_Multipla", dQtde_Multipla, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
             }
             catch (Exception ex)
             {

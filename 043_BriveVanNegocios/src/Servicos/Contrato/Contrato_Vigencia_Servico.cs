@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using CALTARIX;
 using CALTARIX.Exceptions;
-using CALTARIX.SQLEdit;
+using static CALTARIX.SQLEdit;
 using BriveVan.Objetos;
 
 namespace BriveVan.Negocios.Servicos.Contrato
@@ -119,7 +119,7 @@ namespace BriveVan.Negocios.Servicos.Contrato
                 objConexao = new ConexaoSqlClient(Global.GlobalUtil.Logon.String_Conexao);
                 myServico.Conexao = objConexao;
 
-                return myServico.Atualizar_Atributo(myServico, "Valor_Recorrente", dValor, eSQLEdit_DataType.SQLEdit_Double);
+                return myServico.Atualizar_Atributo(myServico, "Valor_Recorrente", dValor, eSQLEdit_DataType.sqlEdit_Number);
             }
             catch (Exception ae)
             {
@@ -153,7 +153,7 @@ namespace BriveVan.Negocios.Servicos.Contrato
                 objConexao = new ConexaoSqlClient(Global.GlobalUtil.Logon.String_Conexao);
                 myServico.Conexao = objConexao;
 
-                return myServico.Atualizar_Atributo(myServico, "Observacoes", observacoes, eSQLEdit_DataType.SQLEdit_String);
+                return myServico.Atualizar_Atributo(myServico, "Observacoes", observacoes, eSQLEdit_DataType.sqlEdit_String);
             }
             catch (Exception ae)
             {

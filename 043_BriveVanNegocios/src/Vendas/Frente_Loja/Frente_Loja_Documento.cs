@@ -538,12 +538,12 @@ namespace BriveVan.Negocios.Vendas.Frente_Loja
             }
 
             foreach (clsRestricoes_Item restricao in ex_restricoes.Restricoes
-              .Where(x => x.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Restricao_Aviso))
+              .Where(x => x.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao))
             {
               autorizacoes_validas.Add(new clsRestricoes_Item() {
                 Descricao = restricao.Descricao,
                 Diretiva = restricao.Diretiva,
-                Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Restricao_Aceita
+                Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado
               });
             }
 

@@ -98,9 +98,9 @@ namespace BriveVan.Negocios.Vendas.Frente_Loja
                 // Restrições definitivas e restrições sem autorização correspondente 
                 // bloqueiam a exclusão
                 List<clsRestricoes_Item> colBloqueios = colRestrs
-                    .Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Restricao
+                    .Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao
                         || autorizacoes == null
-                        || !autorizacoes.Any(a => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizacao
+                        || !autorizacoes.Any(a => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao
                             && a.Descricao == r.Descricao
                             && (a.Diretiva ?? string.Empty) == (r.Diretiva ?? string.Empty)))
                     .ToList();
@@ -173,7 +173,7 @@ namespace BriveVan.Negocios.Vendas.Frente_Loja
             // and then the release-opening restrictions when they apply.
             restricoes.Add(new clsRestricoes_Item()
             {
-                Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Confirmacao,
+                Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                 Descricao = cntMENSAGEM_DIRETIVA,
                 Diretiva = cntDRTV_FL_EXCLUIR_PEDIDO_LIBERADO,
             });

@@ -500,11 +500,11 @@ namespace BriveVan.Negocios.Vendas.Impressao
                     }
                     else if (sTipo == "1")
                     {
-                        resultado.Restricoes.Add(new clsRestricoes_Item() { Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Restricao, Descricao = sDescricao, Diretiva = sDiretiva });
+                        resultado.Restricoes.Add(new clsRestricoes_Item() { Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, Descricao = sDescricao, Diretiva = sDiretiva });
                     }
                     else
                     {
-                        resultado.Restricoes.Add(new clsRestricoes_Item() { Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Avaliacao_de_Crédito, Descricao = sDescricao, Diretiva = sDiretiva });
+                        resultado.Restricoes.Add(new clsRestricoes_Item() { Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, Descricao = sDescricao, Diretiva = sDiretiva });
                     }
                 }
                 return null;

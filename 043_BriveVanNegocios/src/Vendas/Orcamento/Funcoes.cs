@@ -112,7 +112,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                 foreach (string id_informado in listSebu_id.Where(id => !orcamentos.Any(r => r["sebu_id"].ToString() == id.Trim())))
                 {
                     clsRestricoes_Item iRestricao = new clsRestricoes_Item();
-                    iRestricao.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Bloquear_Recurso;
+                    iRestricao.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido;
                     iRestricao.Descricao = "O orçamento de ID " + id_informado.Trim() + " não foi encontrado ou o cliente dele não existe mais.";
                     restricoes.Add(iRestricao);
                 }
@@ -133,14 +133,14 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                     if (!Convert.ToBoolean(dr_orcamento["sebu_aprovado"]))
                     {
                         clsRestricoes_Item item = new clsRestricoes_Item();
-                        item.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Bloquear_Recurso;
+                        item.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido;
                         item.Descricao = string.Format("{0} | O orçamento não está aprovado, impedido que seja transformado em pedido.", dr_orcamento["sebu_docu_numb"]);
                         restricoes.Add(item);
                     }
                     if (!dr_orcamento["sebu_revisao_proxima"].ToString().IsNullOrWhiteSpace())
                     {
                         clsRestricoes_Item item = new clsRestricoes_Item();
-                        item.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Bloquear_Recurso;
+                        item.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido;
                         item.Descricao = string.Format("{0} | O orçamento foi revisado e uma versão superior foi gerada, impedindo novas gerações de pedido de venda a partir dele.", dr_orcamento["sebu_docu_numb"]);
                         restricoes.Add(item);
                     }
@@ -152,7 +152,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                         if (ox != null && !ox.Equals(DBNull.Value) && ox.ToString().Trim() != String.Empty)
                         {
                             clsRestricoes_Item item = new clsRestricoes_Item();
-                            item.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Bloquear_Recurso;
+                            item.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido;
                             item.Descricao = string.Format("{0} | Este orçamento já gerou o pedido de venda {1}, e esta base não permite gerar outro pedido a partir do mesmo orçamento.", dr_orcamento["sebu_docu_numb"], ox.ToString().Trim());
                             restricoes.Add(item);
                         }
@@ -165,7 +165,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                     if (!dr_hist["sebu_cupo_fkey"].ToString().IsNullOrWhiteSpace())
                     {
                         clsRestricoes_Item item = new clsRestricoes_Item();
-                        item.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Bloquear_Recurso;
+                        item.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido;
                         item.Descricao = string.Format("{0} | O orçamento é de um cliente potencial. Cadastre o cliente antes de gerar o pedido de venda.", dr_orcamento["sebu_docu_numb"]);
                         restricoes.Add(item);
                     }
@@ -180,7 +180,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                         if (Convert.ToDateTime(dr_hist["sebu_regi_date"]).Date < hoje.AddDays(dias_validade * -1))
                         {
                             clsRestricoes_Item item = new clsRestricoes_Item();
-                            item.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Exigir_Autorizacao;
+                            item.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao;
                             item.Descricao = string.Format("{0} | O orçamento foi emitido há mais de {1} dias, a validade definida, e gerar o pedido exige liberação.", dr_orcamento["sebu_docu_numb"], dias_validade);
                             item.Diretiva = "DRTV_PV_LIBERAR_ORCAMENTO_VENCIDO";
                             restricoes.Add(item);
@@ -189,7 +189,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                     if (lExigir_Autorizacao)
                     {
                         clsRestricoes_Item item = new clsRestricoes_Item();
-                        item.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Exigir_Autorizacao;
+                        item.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao;
                         item.Descricao = string.Format("{0} | Gerar pedido de venda a partir do orçamento exige autorização.", dr_orcamento["sebu_docu_numb"]);
                         item.Diretiva = "DRTV_PV_GERAR_PEDIDO_DO_ORCAMENTO";
                         restricoes.Add(item);
@@ -200,7 +200,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                     if (clsParametro.Pegar(myConexao, "SELO_PEDI_CLIE_OBRIG", "").Valor.ToString().Trim() == "1" && Convert.ToInt32(dr_orcamento["Tamanho_sebi_cust_invo"]) == 0)
                     {
                         clsRestricoes_Item item = new clsRestricoes_Item();
-                        item.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Bloquear_Recurso;
+                        item.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido;
                         item.Descricao = string.Format("{0} | É obrigatório informar o Pedido do Cliente em todos os itens da cotação antes de gerar Pedido.", dr_orcamento["sebu_docu_numb"]);
                         restricoes.Add(item);
                     }
@@ -439,9 +439,9 @@ namespace BriveVan.Negocios.Vendas.Orcamento
             {
                 // Only items that needed authorization are copied, marked as authorized. Blocking
                 // items are never recorded here.
-                foreach (clsRestricoes_Item item in restricoes.Where(x => x.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Exigir_Autorizacao))
+                foreach (clsRestricoes_Item item in restricoes.Where(x => x.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao))
                 {
-                    Autorizacoes.Add(new clsRestricoes_Item() { Descricao = item.Descricao, Diretiva = item.Diretiva, Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Restricao_Autorizada });
+                    Autorizacoes.Add(new clsRestricoes_Item() { Descricao = item.Descricao, Diretiva = item.Diretiva, Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado });
                 }
             }
             return e_autoriza.Autorizado;
@@ -621,12 +621,12 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                         clsRestricoes_Item restricao = new clsRestricoes_Item();
                         if (drFlux["ifevt_tipo"].ToString().Trim() == "1")
                         {
-                            restricao.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Exigir_Autorizacao;
+                            restricao.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao;
                             restricao.Diretiva = drFlux["ifevt_diretiva"].ToString().Trim();
                         }
                         else
                         {
-                            restricao.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Bloquear_Recurso;
+                            restricao.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido;
                         }
                         restricao.Descricao = sMsgFlux;
                         restricoes.Add(restricao);

@@ -5,7 +5,6 @@ using BriveVan.Global;
 using BriveVan.Negocios.Edicao_Planilha;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Eventos;
-using BriveVan.Objetos.OFX;
 using BriveVan.Objetos.Repositorio;
 using BriveVan.Objetos.SPED;
 using System;
@@ -105,7 +104,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
         {
             ConexaoSqlClient objConexao = null;
             // Only the ID and key are carried over. They are what locates the quote to load.
-            clsOrcamento objOrcamento = new clsOrcamento();
+            clsOrcamento objOrcamento = new clsOrcamento(GlobalUtil.Sessao.Sessao_Atual);
             objOrcamento.ID = myCabecalho.Orcamento.ID;
             objOrcamento.Pkey = myCabecalho.Orcamento.Pkey;
 
@@ -758,7 +757,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
             // The branch-level text comes first. An empty branch, or an empty branch value, falls
             // back to the global parameter.
             if (!string.IsNullOrWhiteSpace(objOrcamento.Filial_ID))
-                sObservacoesValidade = clsParametro.Pegar(objConexao, cntSEBU_MEMO_VALIDADE, new clsFilial() { ID = objOrcamento.Filial_ID.Trim() }, "").Valor.ToString().Trim();
+                sObservacoesValidade = clsParametro.Pegar(objConexao, cntSEBU_MEMO_VALIDADE, new clsFilial(GlobalUtil.Sessao.Sessao_Atual) { ID = objOrcamento.Filial_ID.Trim() }, "").Valor.ToString().Trim();
             if (sObservacoesValidade == string.Empty)
                 sObservacoesValidade = clsParametro.Pegar(objConexao, cntSEBU_MEMO_VALIDADE, "").Valor.ToString().Trim();
             objOrcamento.Observacoes_Validade = sObservacoesValidade;
@@ -824,7 +823,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
             // A blank condition clears the payment condition. Otherwise the ID is trimmed.
             objOrcamento.Condicao_Pagamento = string.IsNullOrWhiteSpace(sCondicao_ID)
                 ? null
-                : new clsCondicao_Pagamento() { ID = sCondicao_ID.Trim() };
+                : new clsCondicao_Pagamento(GlobalUtil.Sessao.Sessao_Atual) { ID = sCondicao_ID.Trim() };
         }
 
         protected override string Nome_Personalizada_Venda
@@ -1016,7 +1015,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
             clsOrcamento objOrcamento = myCabecalho.Orcamento;
             objOrcamento.Transportadora = string.IsNullOrWhiteSpace(sTransportadora_ID)
                 ? null
-                : new clsTransportadora() { ID = sTransportadora_ID.Trim() };
+                : new clsTransportadora(GlobalUtil.Sessao.Sessao_Atual) { ID = sTransportadora_ID.Trim() };
         }
 
         protected override void _Definir_Tipo_Frete_Venda(clsSPED_Tipo_Frete frete)
@@ -1456,11 +1455,11 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                 // Service orders with no client skip this check. Otherwise the client ID must
                 // match the quote's client, ignoring case.
                 if (gerador.Cliente_ID != string.Empty && !string.Equals(gerador.Cliente_ID, sCliente, StringComparison.OrdinalIgnoreCase))
-                    restricoesLeitura.Add(new clsRestricoes_Item() { Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Inconsistente, Descricao = "As OS marcadas são de outro cliente." });
+                    restricoesLeitura.Add(new clsRestricoes_Item() { Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, Descricao = "As OS marcadas são de outro cliente." });
 
                 // Only inconsistent restrictions from reading the service orders block the import.
                 // Other kinds read here are not passed back to the caller.
-                List<clsRestricoes_Item> impeditivas = restricoesLeitura.Where(c => c.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Inconsistente).ToList();
+                List<clsRestricoes_Item> impeditivas = restricoesLeitura.Where(c => c.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido).ToList();
                 if (impeditivas.Count > 0)
                     return new MensagemInformativa_Exception("Não é possível importar as OS marcadas:" + Environment.NewLine + string.Join(Environment.NewLine, impeditivas.Select(r => "- " + r.Descricao)));
 
@@ -1563,7 +1562,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
 
         protected override void _Preencher_Entrega_Interceptacao(SQLEdit objRS, Orcamento_Item item)
         {
-            objRS.Fd("iflx_sebi_deli_days", item.Item.Prazo_Entrega_Dias, SQLEdit.eSQLEdit_DataType.INTEIRO);
+            objRS.Fd("iflx_sebi_deli_days", item.Item.Prazo_Entrega_Dias, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
         }
 
         // Completa o endereço de entrega com o padrão do cliente (ou do cliente potencial) quando nenhum campo foi preenchido.
@@ -1618,7 +1617,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                 // does the save fail.
                 if (GlobalUtil.Logon.Filial_Atual == null)
                     return new MensagemInformativa_Exception("Informe a filial do orçamento.");
-                objOrcamento.Filial = new clsFilial() { ID = GlobalUtil.Logon.Filial_Atual.ID };
+                objOrcamento.Filial = new clsFilial(GlobalUtil.Sessao.Sessao_Atual) { ID = GlobalUtil.Logon.Filial_Atual.ID };
             }
             if (bInclusao)
                 _Completar_Entrega(objConexao, objOrcamento);
@@ -1629,7 +1628,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
 
             if (!string.IsNullOrWhiteSpace(objOrcamento.Vendedor_1_ID))
                 if (!Especifico_AZ || string.IsNullOrWhiteSpace(objOrcamento.Vendedor_Emitente_ID))
-                    objOrcamento.Vendedor_Emitente = new clsVendedor() { ID = objOrcamento.Vendedor_1_ID };
+                    objOrcamento.Vendedor_Emitente = new clsVendedor(GlobalUtil.Sessao.Sessao_Atual) { ID = objOrcamento.Vendedor_1_ID };
 
             // Conta do fluxo de caixa padrão quando o orçamento está sem conta.
             if (string.IsNullOrWhiteSpace(objOrcamento.Conta_Fluxo_Caixa_ID))
@@ -1638,7 +1637,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                 // leaves the account empty.
                 string sContaPadrao = clsParametro.Pegar(objConexao, cntCASH_FLOW_DEFAULT, "").Valor.ToString().Trim();
                 if (!string.IsNullOrWhiteSpace(sContaPadrao))
-                    objOrcamento.Conta_Fluxo_Caixa = new clsConta_Fluxo_Caixa() { ID = sContaPadrao };
+                    objOrcamento.Conta_Fluxo_Caixa = new clsConta_Fluxo_Caixa(GlobalUtil.Sessao.Sessao_Atual) { ID = sContaPadrao };
             }
 
             return null;
@@ -1769,14 +1768,14 @@ namespace BriveVan.Negocios.Vendas.Orcamento
             Pendencias_Pedido = new List<clsRestricoes_Item>();
 
             if (Troca_Pendente)
-                _Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Inconsistente, "Responda se os itens devem ser reprecificados pela troca de cliente ou de filial antes de gravar.");
+                _Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, "Responda se os itens devem ser reprecificados pela troca de cliente ou de filial antes de gravar.");
 
             // The duplicate-number check runs only for a new quote with a number typed in. An
             // automatically numbered quote is checked by the numbering itself.
             if (bInclusao && !string.IsNullOrWhiteSpace(objOrcamento.Numero))
             {
-                if (Funcoes.Existe_Codigo(objConexao, new clsFilial() { ID = objOrcamento.Filial_ID }, objOrcamento.Numero))
-                    _Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Inconsistente, "O número " + objOrcamento.Numero.Trim() + " já foi utilizado em outro orçamento desta filial.");
+                if (Funcoes.Existe_Codigo(objConexao, new clsFilial(GlobalUtil.Sessao.Sessao_Atual) { ID = objOrcamento.Filial_ID }, objOrcamento.Numero))
+                    _Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, "O número " + objOrcamento.Numero.Trim() + " já foi utilizado em outro orçamento desta filial.");
             }
 
             if (!bInclusao)
@@ -1784,7 +1783,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                 DataRow drGravado = _Carregar_Gravado(objConexao, objOrcamento.Pkey);
                 string sImpedimento = _Impedimento_Gravacao(drGravado);
                 if (sImpedimento != string.Empty)
-                    _Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Inconsistente, sImpedimento);
+                    _Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, sImpedimento);
 
                 if (drGravado != null)
                 {
@@ -1792,13 +1791,13 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                     // DRTV_ORC_ALTERAR_CLIENTE. The check compares the client stored in the
                     // database with the one in memory, after trimming both.
                     if (drGravado["sebu_cust_fkey"].ToString().Trim() != objOrcamento.Cliente_ID.Trim())
-                        _Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Liberavel, "Alteração de cliente requer autorização.", "DRTV_ORC_ALTERAR_CLIENTE");
+                        _Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado, "Alteração de cliente requer autorização.", "DRTV_ORC_ALTERAR_CLIENTE");
 
                     // A quote that has already been printed is blocked only when
                     // SEBU_FORCE_REVISION_ON_PRINT is exactly "1". The block can be authorized
                     // through DRTV_ORC_ALTERAR_IMPRESSO.
                     if (Convert.ToBoolean(drGravado["sebu_impresso"]) && clsParametro.Pegar(objConexao, cntSEBU_FORCE_REVISION_ON_PRINT, "").Valor.ToString().Trim() == "1")
-                        _Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Liberavel, "As diretivas de segurança atuais impedem que um orçamento já impresso seja alterado. Para efetuar alterações, gere uma nova revisão.", "DRTV_ORC_ALTERAR_IMPRESSO");
+                        _Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado, "As diretivas de segurança atuais impedem que um orçamento já impresso seja alterado. Para efetuar alterações, gere uma nova revisão.", "DRTV_ORC_ALTERAR_IMPRESSO");
                 }
             }
 
@@ -1836,9 +1835,9 @@ namespace BriveVan.Negocios.Vendas.Orcamento
             if (!_Parametro_Ativo(objConexao, cntERP_VENDAS_ORC_PREVISAO_OBRG)) return;
 
             if (string.IsNullOrWhiteSpace(objOrcamento.CRM_Previsao_Fechamento_Prazo_ID))
-                _Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Inconsistente, "O campo Previsão de Fechamento é obrigatório.");
+                _Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, "O campo Previsão de Fechamento é obrigatório.");
             if (string.IsNullOrWhiteSpace(objOrcamento.CRM_Previsao_Fechamento_Probabilidade_ID))
-                _Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Inconsistente, "O campo Probabilidade de Fechamento é obrigatório.");
+                _Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, "O campo Probabilidade de Fechamento é obrigatório.");
         }
 
         // Pendências do pedido que deriva do documento validado, sem as que já constam nas restrições do orçamento.
@@ -2010,9 +2009,9 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                 // The payment type and the debtor are set only when given, and are otherwise left
                 // empty.
                 if (!string.IsNullOrWhiteSpace(parcela.Tipo_Pagamento_ID))
-                    d.Tipo_Pagamento = new clsTipo_Pagamento() { ID = parcela.Tipo_Pagamento_ID };
+                    d.Tipo_Pagamento = new clsTipo_Pagamento(GlobalUtil.Sessao.Sessao_Atual) { ID = parcela.Tipo_Pagamento_ID };
                 if (!string.IsNullOrWhiteSpace(parcela.Cliente_Devedor_ID))
-                    d.Cliente_Devedor = new clsCliente() { ID = parcela.Cliente_Devedor_ID };
+                    d.Cliente_Devedor = new clsCliente(GlobalUtil.Sessao.Sessao_Atual) { ID = parcela.Cliente_Devedor_ID };
                 myDuplicatas.Adicionar(d);
             }
         }

@@ -606,7 +606,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
         {
             restricoes.Add(new clsRestricoes_Item
             {
-                Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Erro,
+                Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                 Descricao = sDescricao
             });
         }

@@ -2,7 +2,6 @@ using CALTARIX;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
 using BriveVan.Global;
-using BriveVan.Negocios.Vendas.Venda;
 using BriveVan.Objetos;
 using System;
 using System.Collections.Generic;

@@ -7,6 +7,7 @@ using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
 using BriveVan.Global;
 using BriveVan.Objetos;
+using Eventos = BriveVan.Objetos.Eventos;
 
 namespace BriveVan.Negocios.Vendas.Orcamento
 {
@@ -380,7 +381,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
 			if (posDestino.Exige_Autorizacao || (dados.Atual != null && dados.Atual.Exige_Autorizacao))
 				restricoes.Add(new clsRestricoes_Item()
 				{
-					Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizacao,
+					Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
 					Diretiva = cntDRTV_ORC_POSICAO_EXIGE_AUTORIZACAO,
 					Descricao = posDestino.Exige_Autorizacao
 						? $"Orçamento {dados.Numero}: a posição {posDestino} exige autorização."
@@ -407,7 +408,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
 		{
 			restricoes.Add(new clsRestricoes_Item()
 			{
-				Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Restricao,
+				Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
 				Descricao = sDescricao,
 			});
 		}
@@ -420,14 +421,14 @@ namespace BriveVan.Negocios.Vendas.Orcamento
 		{
 			// Every plain restriction is reported at once, one per line. Any of them blocks before
 			// authorisations are looked at.
-			List<clsRestricoes_Item> restrB = restricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Restricao).ToList();
+			List<clsRestricoes_Item> restrB = restricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao).ToList();
 
 			if (restrB.Count > 0)
 				return new MensagemInformativa_Exception(string.Join(Environment.NewLine, restrB.Select(r => r.Descricao)));
 
 			//A autorização vale para uma cópia exata da restrição.
 			List<clsRestricoes_Item> autorizacoesB = restricoes.Where(r =>
-				r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizacao &&
+				r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao &&
 				(autorizacoes == null || !autorizacoes.Any(a =>
 					a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado &&
 					a.Descricao == r.Descricao &&

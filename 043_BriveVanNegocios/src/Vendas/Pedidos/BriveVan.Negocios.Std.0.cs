@@ -334,7 +334,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
 				{
 					restricoes.Add(new clsRestricoes_Item
 					{
-						Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizavel,
+						Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
 						Descricao = "A exclusão do pedido de venda requer autorização.",
 						Diretiva = "DRTV_PV_EXCLUIR"
 					});
@@ -379,7 +379,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
 				// or if no authorized item matches its description and directive. A null directive
 				// is treated as empty.
 				List<clsRestricoes_Item> list = (from r in restricoes
-				where r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Impeditiva || autorizacoes == null || !autorizacoes.Any((clsRestricoes_Item a) => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizada && a.Descricao == r.Descricao && (a.Diretiva ?? string.Empty) == (r.Diretiva ?? string.Empty))
+				where r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido || autorizacoes == null || !autorizacoes.Any((clsRestricoes_Item a) => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado && a.Descricao == r.Descricao && (a.Diretiva ?? string.Empty) == (r.Diretiva ?? string.Empty))
 				select r).ToList();
 				if (list.Count > 0)
 				{

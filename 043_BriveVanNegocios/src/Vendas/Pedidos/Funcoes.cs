@@ -115,7 +115,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                 {
                     restricoes.Add(new clsRestricoes_Item()
                     {
-                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Restricao,
+                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                         Descricao = "Um ou mais pedidos selecionados são do tipo VALE, o que impede seu faturamento agrupado. Vales precisam ser gerados individualmente."
                     });
                     // A voucher order ends the check at once, so the series, customer, movement
@@ -137,7 +137,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                 {
                     restricoes.Add(new clsRestricoes_Item()
                     {
-                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Restricao,
+                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                         Descricao = "Os pedidos selecionados possuem séries fiscais diferentes, o que impede seu faturamento agrupado."
                     });
                 }
@@ -153,7 +153,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                 {
                     restricoes.Add(new clsRestricoes_Item()
                     {
-                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Restricao,
+                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                         Descricao = "Os pedidos selecionados possuem clientes diferentes, o que impede seu faturamento agrupado."
                     });
                 }
@@ -169,7 +169,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                 {
                     restricoes.Add(new clsRestricoes_Item()
                     {
-                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Restricao,
+                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                         Descricao = "Os pedidos selecionados possuem tipos de movimento diferentes, o que impede seu faturamento agrupado."
                     });
                 }
@@ -189,7 +189,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                 {
                     restricoes.Add(new clsRestricoes_Item()
                     {
-                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Restricao,
+                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                         Descricao = "Um ou mais pedidos selecionados possuem definição customizada de duplicatas, o que impede seu faturamento agrupado."
                     });
                 }
@@ -209,7 +209,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                 {
                     restricoes.Add(new clsRestricoes_Item()
                     {
-                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Restricao,
+                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                         Descricao = "Os pedidos selecionados possuem definições de duplicatas diferentes, o que impede seu faturamento agrupado."
                     });
                 }
@@ -291,7 +291,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                         // through the directive.
                         restricoes.Add(new clsRestricoes_Item()
                         {
-                            Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Maior_Igual,
+                            Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                             Descricao = $"O cliente {primeiro["cust_desc"].ToString().Trim()} ({string.Join(" e ", orig)}) está com a situação {Controle_Credito_Cliente.Descrever_Situacao(status)} no cadastro.",
                             Diretiva = "DRTV_VENDAS_LIBERAR_CLIENTE_BLOQUEADO"
                         });

@@ -2143,7 +2143,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
 			}
 
 			/* Só erro impede a gravação do recálculo. */
-			List<clsRestricoes_Item> graves = restricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Erro).ToList();
+			List<clsRestricoes_Item> graves = restricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido).ToList();
 
 			if (graves.Count > 0)
 			{
@@ -2228,7 +2228,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
 			/* Troca de cliente ou de filial pendente: o salvar não decide preço aqui. */
 			if (Troca_Pendente)
 			{
-				Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Erro, "Responda se os itens devem ser reprecificados pela troca de cliente ou de filial antes de gravar.");
+				Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, "Responda se os itens devem ser reprecificados pela troca de cliente ou de filial antes de gravar.");
 			}
 
 			if (!bInclusao)
@@ -2238,7 +2238,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
 
 				if (sImpedimento != string.Empty)
 				{
-					Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Erro, sImpedimento);
+					Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, sImpedimento);
 				}
 
 				if (dr != null)
@@ -2247,19 +2247,19 @@ namespace BriveVan.Negocios.Vendas.Pedidos
 					// DRTV_PV_ALTERAR_CLIENTE authorization.
 					if (dr["selo_cust_fkey"].ToString().Trim() != objPedido.Cliente_ID.Trim())
 					{
-						Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Warning, "Alteração de cliente no pedido de venda requer autorização.", "DRTV_PV_ALTERAR_CLIENTE");
+						Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, "Alteração de cliente no pedido de venda requer autorização.", "DRTV_PV_ALTERAR_CLIENTE");
 					}
 
 					if (clsParametro.Pegar(objConexao, cntEDIT_SELO_VALIDATE, "").Valor.ToString().Trim() == "1")
 					{
-						Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Warning, "A alteração do pedido de venda requer autorização.", "DRTV_PV_LIBERAR_EDICAO");
+						Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao, "A alteração do pedido de venda requer autorização.", "DRTV_PV_LIBERAR_EDICAO");
 					}
 				}
 			}
 
 			foreach (Pedido_Venda_Item item in myItens.Itens.Where(i => i.Item.Data_Entrega_Atual == DateTime.MinValue || i.Item.Data_Entrega_Atual.Year <= 1900))
 			{
-				Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Erro, "O item " + _Nome_Item(item) + " está sem data de entrega.");
+				Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, "O item " + _Nome_Item(item) + " está sem data de entrega.");
 			}
 
 			_Conferir_Itens_Ligados(objConexao, restricoes);
@@ -2333,23 +2333,23 @@ namespace BriveVan.Negocios.Vendas.Pedidos
 
 					if (Convert.ToInt32(dr["romaneio"]) == 1)
 					{
-						Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Erro, "O item " + _Nome_Item(item) + " está em romaneio e a quantidade dele não pode mudar.");
+						Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, "O item " + _Nome_Item(item) + " está em romaneio e a quantidade dele não pode mudar.");
 					}
 					else if (bPV8 && Ligacao_Texto(dr, "op_movimentada") != string.Empty)
 					{
-						Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Erro, Mensagem_OP_Movimentada(_Nome_Item(item), Ligacao_Texto(dr, "op_movimentada")));
+						Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, Mensagem_OP_Movimentada(_Nome_Item(item), Ligacao_Texto(dr, "op_movimentada")));
 					}
 					else if (bPV8 && Ligacao_Texto(dr, "requisicao_atendida") != string.Empty)
 					{
-						Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Erro, Mensagem_Requisicao_Atendida(_Nome_Item(item), Ligacao_Texto(dr, "requisicao_atendida")));
+						Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, Mensagem_Requisicao_Atendida(_Nome_Item(item), Ligacao_Texto(dr, "requisicao_atendida")));
 					}
 					else if (!bPV8 && Convert.ToInt32(dr["ordem_producao"]) == 1)
 					{
-						Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Erro, "O item " + _Nome_Item(item) + " está ligado a ordem de produção e a quantidade dele não pode mudar.");
+						Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, "O item " + _Nome_Item(item) + " está ligado a ordem de produção e a quantidade dele não pode mudar.");
 					}
 					else if (dr["nota_pendente"] != System.DBNull.Value)
 					{
-						Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Erro, string.Format("O item {0} está na nota fiscal {1}, ainda não emitida, e a quantidade dele não pode mudar.", _Nome_Item(item), dr["nota_pendente"]));
+						Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, string.Format("O item {0} está na nota fiscal {1}, ainda não emitida, e a quantidade dele não pode mudar.", _Nome_Item(item), dr["nota_pendente"]));
 					}
 				}
 			}
@@ -2361,11 +2361,11 @@ namespace BriveVan.Negocios.Vendas.Pedidos
 				{
 					if (Ligacao_Texto(dr, "op_movimentada") != string.Empty)
 					{
-						Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Erro, Mensagem_OP_Movimentada(_Nome_Item(item), Ligacao_Texto(dr, "op_movimentada")));
+						Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, Mensagem_OP_Movimentada(_Nome_Item(item), Ligacao_Texto(dr, "op_movimentada")));
 					}
 					else if (Ligacao_Texto(dr, "requisicao_atendida") != string.Empty)
 					{
-						Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Erro, Mensagem_Requisicao_Atendida(_Nome_Item(item), Ligacao_Texto(dr, "requisicao_atendida")));
+						Venda_Documento<Pedido_Venda_Item>.Adicionar_Restricao(restricoes, clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido, Mensagem_Requisicao_Atendida(_Nome_Item(item), Ligacao_Texto(dr, "requisicao_atendida")));
 					}
 				}
 			}
@@ -2499,11 +2499,11 @@ namespace BriveVan.Negocios.Vendas.Pedidos
 			// An empty date is written as NULL.
 			if (item.Item.Data_Entrega_Atual == DateTime.MinValue)
 			{
-				objRS.Fd("iflx_seli_deli_date", "NULL", SQLEdit.eSQLEdit_DataType.Nulo, 0, false);
+				objRS.Fd("iflx_seli_deli_date", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges, 0, false);
 				return;
 			}
 
-			objRS.Fd("iflx_seli_deli_date", item.Item.Data_Entrega_Atual, SQLEdit.eSQLEdit_DataType.Data, 0, false);
+			objRS.Fd("iflx_seli_deli_date", item.Item.Data_Entrega_Atual, SQLEdit.eSQLEdit_DataType.sqlEdit_Datetime, 0, false);
 		}
 
 		protected override bool Condicao_Personalizada_Informada { get { return false; } }

@@ -44,7 +44,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                 {
                     restricoes.Add(new clsRestricoes_Item()
                     {
-                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Bloqueado,
+                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                         Descricao = "A alteração do pedido de venda requer autorização.",
                         Diretiva = "DRTV_PV_LIBERAR_EDICAO"
                     });
@@ -162,7 +162,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                 // Descricao and Diretiva, where a null Diretiva counts as empty. If autorizacoes
                 // is null, every restriction blocks.
                 var bloqueios = restricoes.Where(r => autorizacoes == null ||
-                    !autorizacoes.Any(a => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Liberado && a.Descricao == r.Descricao && (a.Diretiva ?? string.Empty) == (r.Diretiva ?? string.Empty))).ToList();
+                    !autorizacoes.Any(a => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado && a.Descricao == r.Descricao && (a.Diretiva ?? string.Empty) == (r.Diretiva ?? string.Empty))).ToList();
                 if (bloqueios.Count > 0) return new Venda_Restricoes_Exception(bloqueios);
 
                 // Confere o pedido na base de novo: outro usuário pode ter faturado, excluído ou trocado em outra tela.

@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using CALTARIX;
 using CALTARIX.Exceptions;
 using BriveVan.Objetos;
-using BriveVan.Objetos.AtributosExtensao;
 using System.Data;
 using BriveVan.Global;
 

@@ -103,7 +103,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                 {
                     restricoes.Add(new clsRestricoes_Item
                     {
-                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Impedimento,
+                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                         Descricao = objRow["texto"].ToString(),
                     });
                 }
@@ -125,7 +125,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                 {
                     restricoes.Add(new clsRestricoes_Item
                     {
-                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Restricao,
+                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao,
                         Descricao = "O cancelamento do pedido de venda requer autorização.",
                         Diretiva = "DRTV_PV_CANCELAR",
                     });
@@ -208,7 +208,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                 // if an Autorizado entry has the same Descricao and the same Diretiva, with null
                 // Diretiva matched as empty. With null autorizacoes, every restriction stays
                 // pending.
-                List<clsRestricoes_Item> lstPendentes = lstRestricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Impedimento ||
+                List<clsRestricoes_Item> lstPendentes = lstRestricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido ||
                     autorizacoes == null || !autorizacoes.Any(a => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado &&
                     a.Descricao == r.Descricao && (a.Diretiva ?? string.Empty) == (r.Diretiva ?? string.Empty))).ToList();
                 if (lstPendentes.Count > 0)

@@ -107,7 +107,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                 // A restriction is dropped only when some authorisation has Situacao AUTORIZADO
                 // and matches both its Descricao and its Diretiva, with a null Diretiva counting
                 // as empty. When autorizacoes is null, every restriction goes back to the user.
-                List<clsRestricoes_Item> restricoes = restricoesCondicoes.Where(r => autorizacoes == null || !autorizacoes.Any(a => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.AUTORIZADO && a.Descricao == r.Descricao && (a.Diretiva ?? string.Empty) == (r.Diretiva ?? string.Empty))).ToList();
+                List<clsRestricoes_Item> restricoes = restricoesCondicoes.Where(r => autorizacoes == null || !autorizacoes.Any(a => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado && a.Descricao == r.Descricao && (a.Diretiva ?? string.Empty) == (r.Diretiva ?? string.Empty))).ToList();
                 if (restricoes.Count > 0)
                 {
                     return new Venda_Restricoes_Exception(restricoes);

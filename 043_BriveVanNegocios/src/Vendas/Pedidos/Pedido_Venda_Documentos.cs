@@ -412,7 +412,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
 
                 // The literal must match cntDRTV_PV_GERAR_DOCUMENTO_INTEGRAL. A single release
                 // authorizes every order in this call.
-                Boolean bIntegral_Autorizado = ( autorizacoes != null && autorizacoes.Any( a => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Libera && a.Diretiva == "DRTV_PV_GERAR_DOCUMENTO_INTEGRAL" ) );
+                Boolean bIntegral_Autorizado = ( autorizacoes != null && autorizacoes.Any( a => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado && a.Diretiva == "DRTV_PV_GERAR_DOCUMENTO_INTEGRAL" ) );
 
                 // Um pedido por transacao: o pedido que falha vira aviso e o resto continua
                 foreach ( IGrouping<Int32, Escolha> objPedido in objEscolhas.GroupBy( e => e.Selo_ID ) )
@@ -827,7 +827,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
         {
             return new clsRestricoes_Item()
             {
-                Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Bloquear,
+                Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido,
                 Descricao = "Gerar ordem de produção ou requisição de compra acima da falta de saldo (base Integral) requer autorização.",
                 Diretiva = cntDRTV_PV_GERAR_DOCUMENTO_INTEGRAL
             };

@@ -209,7 +209,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                 if ( Pedido_Venda_Liberacao._Parametro_Ligado( objConexao , Pedido_Venda_Liberacao.cntRELEASE_SELO_VALIDATE ) )
                     restricoes.Add( new clsRestricoes_Item()
                     {
-                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Recusar ,
+                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido ,
                         Descricao = bCancelar ? "O cancelamento da liberação do pedido de venda requer autorização."
                                               : "A liberação do pedido de venda para faturamento requer autorização." ,
                         Diretiva = "DRTV_FAT_PERMITE_LIBERAR_PV" });
@@ -464,7 +464,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                 {
                     restricoes.Add( new clsRestricoes_Item()
                     {
-                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Informacao ,
+                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao ,
                         Descricao = "Nenhum item foi preenchido para liberação." });
 
                     return null;
@@ -489,12 +489,12 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                         if ( sErro != null )
                             restricoes.Add( new clsRestricoes_Item()
                             {
-                                Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Informacao ,
+                                Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao ,
                                 Descricao = sRef + sErro } );
                         else if ( item.Sem_Saldo_Fisico( pedido ) )
                             restricoes.Add( new clsRestricoes_Item()
                             {
-                                Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Recusar ,
+                                Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido ,
                                 Descricao = sRef + "O item " + item.Codigo + " - " + item.Descricao + " está sem saldo físico disponível"
                                                  + " para faturamento. O tipo de movimento impede a liberação sem saldo." ,
                                 Diretiva = "DRTV_PV_LIBERAR_SEM_SALDO_FISICO" } );
@@ -589,13 +589,13 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                 // with a single message that joins them all. Only Recusar ones go on to the
                 // authorization check. "Nenhum item foi preenchido" is Informacao, so a release
                 // with every quantity at zero always fails here.
-                List<clsRestricoes_Item> restricoes_Impeditivas = restricoes_Abertura.Where( r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Informacao ).ToList();
+                List<clsRestricoes_Item> restricoes_Impeditivas = restricoes_Abertura.Where( r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao ).ToList();
 
                 if ( restricoes_Impeditivas.Count > 0 )
                     return new MensagemInformativa_Exception( string.Join( Environment.NewLine , restricoes_Impeditivas.Select( r => r.Descricao ) ) );
 
                 // Restrições sem autorização correspondente impedem a gravação.
-                List<clsRestricoes_Item> restricoes_Sem_Autorizacao = restricoes_Abertura.Where( r => autorizacoes == null || autorizacoes.Any( a => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Liberar && a.Descricao == r.Descricao && ( a.Diretiva ?? string.Empty ) == ( r.Diretiva ?? string.Empty ) ) == false ).ToList();
+                List<clsRestricoes_Item> restricoes_Sem_Autorizacao = restricoes_Abertura.Where( r => autorizacoes == null || autorizacoes.Any( a => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado && a.Descricao == r.Descricao && ( a.Diretiva ?? string.Empty ) == ( r.Diretiva ?? string.Empty ) ) == false ).ToList();
 
                 if ( restricoes_Sem_Autorizacao.Count > 0 )
                     return new Venda_Restricoes_Exception( restricoes_Sem_Autorizacao );
@@ -732,7 +732,7 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                     return erro2;
 
                 // Restrições da abertura sem autorização correspondente impedem o cancelamento.
-                List<clsRestricoes_Item> restricoes_Sem_Autorizacao = restricoes_Abertura.Where( r => autorizacoes == null || autorizacoes.Any( a => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Liberar && a.Descricao == r.Descricao && ( a.Diretiva ?? string.Empty ) == ( r.Diretiva ?? string.Empty ) ) == false ).ToList();
+                List<clsRestricoes_Item> restricoes_Sem_Autorizacao = restricoes_Abertura.Where( r => autorizacoes == null || autorizacoes.Any( a => a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado && a.Descricao == r.Descricao && ( a.Diretiva ?? string.Empty ) == ( r.Diretiva ?? string.Empty ) ) == false ).ToList();
                 if ( restricoes_Sem_Autorizacao.Count > 0 )
                     return new Venda_Restricoes_Exception( restricoes_Sem_Autorizacao );
 

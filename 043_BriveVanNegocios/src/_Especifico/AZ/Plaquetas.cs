@@ -71,33 +71,33 @@ namespace BriveVan.Negocios._Especifico.AZ
 
                     SQLEdit edit = new SQLEdit();
                     edit.AddNew(
-                        "AZ_Plaquetas", SQLEdit.eType.INSERT);
+                        "AZ_Plaquetas", SQLEdit.eType.Sql_Server);
                     edit.Fd("azplq_prom_id", promID,
-                        SQLEdit.eSQLEdit_DataType.Integer);
+                        SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                     edit.Fd("azplq_data_atualizacao", "GETDATE()",
-                        SQLEdit.eSQLEdit_DataType.Sql);
+                        SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     edit.Fd("azplq_alteracao_sessa_id", GlobalUtil.Sessao.Sessao_Atual.ID,
-                        SQLEdit.eSQLEdit_DataType.Integer);
+                        SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                     edit.Fd("azplq_descritivo", plaqueta.Descritivo,
-                        SQLEdit.eSQLEdit_DataType.String);
+                        SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                     edit.Fd("azplq_descritivo_identificacao", plaqueta.Descritivo_identificacao,
-                        SQLEdit.eSQLEdit_DataType.String);
+                        SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                     edit.Fd("azplq_descritivo_tipo", plaqueta.Descritivo_tipo,
-                        SQLEdit.eSQLEdit_DataType.String);
+                        SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                     edit.Fd("azplq_descritivo_dn", plaqueta.Descritivo_dn,
-                        SQLEdit.eSQLEdit_DataType.String);
+                        SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                     edit.Fd("azplq_descritivo_cl", plaqueta.Descritivo_cl,
-                        SQLEdit.eSQLEdit_DataType.String);
+                        SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                     edit.Fd("azplq_descritivo_corpo", plaqueta.Descritivo_corpo,
-                        SQLEdit.eSQLEdit_DataType.String);
+                        SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                     edit.Fd("azplq_descritivo_bucha", plaqueta.Descritivo_bucha,
-                        SQLEdit.eSQLEdit_DataType.String);
+                        SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                     edit.Fd("azplq_descritivo_macho", plaqueta.Descritivo_macho,
-                        SQLEdit.eSQLEdit_DataType.String);
+                        SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                     edit.Fd("azplq_descritivo_tampa", plaqueta.Descritivo_tampa,
-                        SQLEdit.eSQLEdit_DataType.String);
+                        SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                     edit.Fd("azplq_descritivo_temp_max", plaqueta.Descritivo_temp_max,
-                        SQLEdit.eSQLEdit_DataType.String);
+                        SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                     edit.CreateSQL();
                     myConexao.Executar_Sql(edit.SQL);
                     myConexao.Transacao_Commit(false);

@@ -85,12 +85,12 @@ namespace BriveVan.Negocios._Especifico.AZ
                     {
                         CALTARIX.SQLEdit oInsert = new CALTARIX.SQLEdit();
 
-                        oInsert.AddNew("Process_Flow_Report_Item", CALTARIX.SQLEdit.eType.INSERT);
+                        oInsert.AddNew("Process_Flow_Report_Item", CALTARIX.SQLEdit.eType.Sql_Server);
                         oInsert.Fd("flcri_flcr_fkey", (object)sFlcr_Pkey);
                         oInsert.Fd("flcri_prod_fkey", drItens["Prod_Pkey"]);
                         // Qtde_Pendente is always above zero here, because the query filters out
                         // products with no balance left.
-                        oInsert.Fd("flcri_qtde", Convert.ToDecimal(drItens["Qtde_Pendente"]), CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric);
+                        oInsert.Fd("flcri_qtde", Convert.ToDecimal(drItens["Qtde_Pendente"]), CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                         oInsert.CreateSQL();
 
                         objConexao.Executar_Sql(oInsert.SQL);
@@ -112,10 +112,10 @@ namespace BriveVan.Negocios._Especifico.AZ
                         {
                             CALTARIX.SQLEdit oInsert = new CALTARIX.SQLEdit();
 
-                            oInsert.AddNew("Process_Flow_Report_Item", CALTARIX.SQLEdit.eType.INSERT);
+                            oInsert.AddNew("Process_Flow_Report_Item", CALTARIX.SQLEdit.eType.Sql_Server);
                             oInsert.Fd("flcri_flcr_fkey", (object)sFlcr_Pkey);
                             oInsert.Fd("flcri_prod_fkey", drItens["Prod_Pkey"]);
-                            oInsert.Fd("flcri_qtde", Convert.ToDecimal(drItens["Qtde_Pendente"]), CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric);
+                            oInsert.Fd("flcri_qtde", Convert.ToDecimal(drItens["Qtde_Pendente"]), CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                             oInsert.CreateSQL();
 
                             objConexao.Executar_Sql(oInsert.SQL);
@@ -139,10 +139,10 @@ namespace BriveVan.Negocios._Especifico.AZ
                         {
                             CALTARIX.SQLEdit oInsert = new CALTARIX.SQLEdit();
 
-                            oInsert.AddNew("Process_Flow_Report_Item", CALTARIX.SQLEdit.eType.INSERT);
+                            oInsert.AddNew("Process_Flow_Report_Item", CALTARIX.SQLEdit.eType.Sql_Server);
                             oInsert.Fd("flcri_flcr_fkey", (object)sFlcr_Pkey);
                             oInsert.Fd("flcri_prod_fkey", drItens["Prod_Pkey"]);
-                            oInsert.Fd("flcri_qtde", Convert.ToDecimal(drItens["Qtde_Pendente"]), CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric);
+                            oInsert.Fd("flcri_qtde", Convert.ToDecimal(drItens["Qtde_Pendente"]), CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                             oInsert.CreateSQL();
 
                             objConexao.Executar_Sql(oInsert.SQL);
@@ -179,10 +179,10 @@ namespace BriveVan.Negocios._Especifico.AZ
                         {
                             CALTARIX.SQLEdit oInsert = new CALTARIX.SQLEdit();
 
-                            oInsert.AddNew("Process_Flow_Report_Item", CALTARIX.SQLEdit.eType.INSERT);
+                            oInsert.AddNew("Process_Flow_Report_Item", CALTARIX.SQLEdit.eType.Sql_Server);
                             oInsert.Fd("flcri_flcr_fkey", (object)sFlcr_Pkey);
                             oInsert.Fd("flcri_prod_fkey", drItens["Prod_Pkey"]);
-                            oInsert.Fd("flcri_qtde", Convert.ToDecimal(drItens["Qtde_Pendente"]), CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric);
+                            oInsert.Fd("flcri_qtde", Convert.ToDecimal(drItens["Qtde_Pendente"]), CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                             oInsert.CreateSQL();
 
                             objConexao.Executar_Sql(oInsert.SQL);
@@ -203,10 +203,10 @@ namespace BriveVan.Negocios._Especifico.AZ
                         // whatever balance the earlier steps left.
                         CALTARIX.SQLEdit oInsert = new CALTARIX.SQLEdit();
 
-                        oInsert.AddNew("Process_Flow_Report_Item", CALTARIX.SQLEdit.eType.INSERT);
+                        oInsert.AddNew("Process_Flow_Report_Item", CALTARIX.SQLEdit.eType.Sql_Server);
                         oInsert.Fd("flcri_flcr_fkey", (object)sFlcr_Pkey);
                         oInsert.Fd("flcri_prod_fkey", drItens["Prod_Pkey"]);
-                        oInsert.Fd("flcri_qtde", Convert.ToDecimal(drItens["Qtde_Pendente"]), CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric);
+                        oInsert.Fd("flcri_qtde", Convert.ToDecimal(drItens["Qtde_Pendente"]), CALTARIX.SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                         oInsert.CreateSQL();
 
                         objConexao.Executar_Sql(oInsert.SQL);

@@ -364,7 +364,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
 				}
 
 				// Every restriction other than SemRestrição blocks the note.
-				objNota.Pendencias.AddRange(ortRetorno.Where(r => (r.Situacao != clsRestricoes_Item.eRestricoes_Item_Tipo.SemRestrição)).Select(r => r.Descricao));
+				objNota.Pendencias.AddRange(ortRetorno.Where(r => (r.Situacao != clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao)).Select(r => r.Descricao));
 				objNota.Alertas.AddRange(ortAlertas);
 
 				return null;

@@ -1,5 +1,4 @@
 using CALTARIX;
-using CALTARIX.BancoDados.SqlServer;
 using CALTARIX.Extensions;
 using BriveVan.Global;
 using BriveVan.Objetos;

@@ -547,10 +547,10 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
 
                 csql = new SQLEdit();
                 csql.Edit("Sell_Order", String.Format("WHERE selo_pkey = '{0}'", Sql_Texto(drProd["selo_pkey"])),
-                    SQLEdit.eType.Atualizacao);
+                    SQLEdit.eType.Sql_Server);
                 // Every item of an order computes the same order-level value, so writing it once
                 // per item leaves the same result.
-                csql.Fd("selo_joke_numeric_01", VP_Repasse_Total, SQLEdit.eSQLEdit_DataType.Valor);
+                csql.Fd("selo_joke_numeric_01", VP_Repasse_Total, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 csql.CreateSQL();
                 myConexao.Executar_Sql(csql.SQL);
 
@@ -569,16 +569,16 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                 #region Fazer as gravações do bignumber que será usado para criar o relatório
 
                 csql = new SQLEdit();
-                csql.AddNew("Report_Fenvetor_Rentabilidade", SQLEdit.eType.Atualizacao);
+                csql.AddNew("Report_Fenvetor_Rentabilidade", SQLEdit.eType.Sql_Server);
                 // NEWID() and NULL are passed as custom expressions so that the server evaluates
                 // them instead of storing them as text.
-                csql.Fd("rpar_pkey", "NEWID()", SQLEdit.eSQLEdit_DataType.Customizado);
+                csql.Fd("rpar_pkey", "NEWID()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                 csql.Fd("rpar_site", drProd["Filial"].ToString());
                 csql.Fd("rpar_selo_fkey", drProd["Selo_Pkey"].ToString());
                 csql.Fd("rpar_seli_fkey", drProd["Seli_Pkey"].ToString());
                 if (Buoi_Pkey.IsNullOrWhiteSpace())
                 {
-                    csql.Fd("rpar_buoi_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Customizado);
+                    csql.Fd("rpar_buoi_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                 }
                 else
                 {
@@ -587,7 +587,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
 
                 if (Buyo_pkey.IsNullOrWhiteSpace())
                 {
-                    csql.Fd("rpar_buyo_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Customizado);
+                    csql.Fd("rpar_buyo_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                 }
                 else
                 {
@@ -595,41 +595,41 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                 }
                 csql.Fd("rpar_prod_fkey", drProd["seli_prod_fkey"].ToString());
 
-                csql.Fd("rpar_prazo_medio_venda", 0, SQLEdit.eSQLEdit_DataType.Valor);
-                csql.Fd("rpar_prazo_medio_compras", 0, SQLEdit.eSQLEdit_DataType.Valor);
-                csql.Fd("rpar_unitario_compra", VLR_Unit_Final, SQLEdit.eSQLEdit_DataType.Valor);
-                csql.Fd("rpar_idade", 0, SQLEdit.eSQLEdit_DataType.Valor);
+                csql.Fd("rpar_prazo_medio_venda", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                csql.Fd("rpar_prazo_medio_compras", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                csql.Fd("rpar_unitario_compra", VLR_Unit_Final, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                csql.Fd("rpar_idade", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
 
 
                 if (Dist_Fkey.IsNullOrWhiteSpace())
                 {
-                    csql.Fd("rpar_participante_dist_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Customizado);
-                    csql.Fd("rpar_participante_perc", 0, SQLEdit.eSQLEdit_DataType.Valor);
+                    csql.Fd("rpar_participante_dist_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                    csql.Fd("rpar_participante_perc", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 }
                 else
                 {
                     csql.Fd("rpar_participante_dist_fkey", Dist_Fkey);
-                    csql.Fd("rpar_participante_perc", Perc_Repasse_Total, SQLEdit.eSQLEdit_DataType.Valor);
+                    csql.Fd("rpar_participante_perc", Perc_Repasse_Total, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 }
 
-                csql.Fd("rpar_venda_total_vp", VP_Venda_Total, SQLEdit.eSQLEdit_DataType.Valor);
-                csql.Fd("rpar_compra_total_vp", VP_Compra_Total, SQLEdit.eSQLEdit_DataType.Valor);
+                csql.Fd("rpar_venda_total_vp", VP_Venda_Total, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                csql.Fd("rpar_compra_total_vp", VP_Compra_Total, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 if (Convert.ToDecimal(drProd["selo_valu"]) > 0)
                 {
                     // The item's share of the order value carries the same share of the
                     // participant value. For example, 2 × 150 on an order of 1000 with 80 gives
                     // 24. The price here already includes the IPI added by the query for those
                     // movement types.
-                    csql.Fd("rpar_valor_rt_rateado", Convert.ToDecimal(drProd["seli_qty"]) * Convert.ToDecimal(drProd["seli_unit_pric"]) / Convert.ToDecimal(drProd["selo_valu"]) * VP_Repasse_Total, SQLEdit.eSQLEdit_DataType.Valor);
+                    csql.Fd("rpar_valor_rt_rateado", Convert.ToDecimal(drProd["seli_qty"]) * Convert.ToDecimal(drProd["seli_unit_pric"]) / Convert.ToDecimal(drProd["selo_valu"]) * VP_Repasse_Total, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 }
                 else
                 {
-                    csql.Fd("rpar_valor_rt_rateado", 0, SQLEdit.eSQLEdit_DataType.Valor);
+                    csql.Fd("rpar_valor_rt_rateado", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 }
                 csql.Fd("rpar_sell_fkey", drProd["selo_sell_fkey"].ToString());
                 // A value of 100 marks a row as not yet split, and the second phase selects
                 // exactly these rows.
-                csql.Fd("rpar_participacao_vendedor", 100, SQLEdit.eSQLEdit_DataType.Valor);
+                csql.Fd("rpar_participacao_vendedor", 100, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 csql.CreateSQL();
 
                 myConexao.Executar_Sql(csql.SQL);
@@ -677,14 +677,14 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                 for (int x = 0; x < 2; x++)
                 {
                     csql = new SQLEdit();
-                    csql.AddNew("Report_Fenvetor_Rentabilidade", SQLEdit.eType.Atualizacao);
-                    csql.Fd("rpar_pkey", "NEWID()", SQLEdit.eSQLEdit_DataType.Customizado);
+                    csql.AddNew("Report_Fenvetor_Rentabilidade", SQLEdit.eType.Sql_Server);
+                    csql.Fd("rpar_pkey", "NEWID()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
                     csql.Fd("rpar_selo_fkey", drSell_Order["rpar_selo_fkey"].ToString());
                     csql.Fd("rpar_seli_fkey", drSell_Order["rpar_seli_fkey"].ToString());
                     if (drSell_Order["rpar_buoi_fkey"].ToString().IsNullOrWhiteSpace())
                     {
-                        csql.Fd("rpar_buoi_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Customizado);
+                        csql.Fd("rpar_buoi_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     }
                     else
                     {
@@ -693,7 +693,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
 
                     if (drSell_Order["rpar_buyo_fkey"].ToString().IsNullOrWhiteSpace())
                     {
-                        csql.Fd("rpar_buyo_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Customizado);
+                        csql.Fd("rpar_buyo_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     }
                     else
                     {
@@ -701,43 +701,43 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                     }
                     csql.Fd("rpar_prod_fkey", drSell_Order["rpar_prod_fkey"].ToString());
 
-                    csql.Fd("rpar_prazo_medio_venda", 0, SQLEdit.eSQLEdit_DataType.Valor);
-                    csql.Fd("rpar_prazo_medio_compras", 0, SQLEdit.eSQLEdit_DataType.Valor);
-                    csql.Fd("rpar_unitario_compra", Convert.ToDecimal(drSell_Order["rpar_unitario_compra"]), SQLEdit.eSQLEdit_DataType.Valor);
-                    csql.Fd("rpar_idade", 0, SQLEdit.eSQLEdit_DataType.Valor);
+                    csql.Fd("rpar_prazo_medio_venda", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    csql.Fd("rpar_prazo_medio_compras", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    csql.Fd("rpar_unitario_compra", Convert.ToDecimal(drSell_Order["rpar_unitario_compra"]), SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    csql.Fd("rpar_idade", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
 
 
                     if (drSell_Order["rpar_participante_dist_fkey"].ToString().IsNullOrWhiteSpace())
                     {
-                        csql.Fd("rpar_participante_dist_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Customizado);
+                        csql.Fd("rpar_participante_dist_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     }
                     else
                     {
                         csql.Fd("rpar_participante_dist_fkey", drSell_Order["rpar_participante_dist_fkey"].ToString());
                     }
-                    csql.Fd("rpar_participante_perc", Convert.ToDecimal(drSell_Order["rpar_participante_perc"]), SQLEdit.eSQLEdit_DataType.Valor);
+                    csql.Fd("rpar_participante_perc", Convert.ToDecimal(drSell_Order["rpar_participante_perc"]), SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
 
                     if (x == 0)
                     {
                         // Each share is rounded to cents on its own, so the two halves can differ
                         // from the source by a cent. For example, 333.33 at 50% gives 166.67
                         // twice.
-                        csql.Fd("rpar_venda_total_vp", Math.Round(Convert.ToDecimal(drSell_Order["rpar_venda_total_vp"]) * Convert.ToDecimal(drSell_Order["selo_sell_1_participacao_perc"]) / 100, 2, MidpointRounding.AwayFromZero), SQLEdit.eSQLEdit_DataType.Valor);
-                        csql.Fd("rpar_compra_total_vp", Math.Round(Convert.ToDecimal(drSell_Order["rpar_compra_total_vp"]) * Convert.ToDecimal(drSell_Order["selo_sell_1_participacao_perc"]) / 100, 2, MidpointRounding.AwayFromZero), SQLEdit.eSQLEdit_DataType.Valor);
-                        csql.Fd("rpar_valor_rt_rateado", Math.Round(Convert.ToDecimal(drSell_Order["rpar_valor_rt_rateado"]) * Convert.ToDecimal(drSell_Order["selo_sell_1_participacao_perc"]) / 100, 2, MidpointRounding.AwayFromZero), SQLEdit.eSQLEdit_DataType.Valor);
+                        csql.Fd("rpar_venda_total_vp", Math.Round(Convert.ToDecimal(drSell_Order["rpar_venda_total_vp"]) * Convert.ToDecimal(drSell_Order["selo_sell_1_participacao_perc"]) / 100, 2, MidpointRounding.AwayFromZero), SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                        csql.Fd("rpar_compra_total_vp", Math.Round(Convert.ToDecimal(drSell_Order["rpar_compra_total_vp"]) * Convert.ToDecimal(drSell_Order["selo_sell_1_participacao_perc"]) / 100, 2, MidpointRounding.AwayFromZero), SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                        csql.Fd("rpar_valor_rt_rateado", Math.Round(Convert.ToDecimal(drSell_Order["rpar_valor_rt_rateado"]) * Convert.ToDecimal(drSell_Order["selo_sell_1_participacao_perc"]) / 100, 2, MidpointRounding.AwayFromZero), SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                         csql.Fd("rpar_sell_fkey", drSell_Order["selo_sell_fkey"].ToString());
-                        csql.Fd("rpar_participacao_vendedor", Convert.ToDecimal(drSell_Order["selo_sell_1_participacao_perc"]), SQLEdit.eSQLEdit_DataType.Valor);
+                        csql.Fd("rpar_participacao_vendedor", Convert.ToDecimal(drSell_Order["selo_sell_1_participacao_perc"]), SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                         // Each seller's row carries that seller's site, and for the second seller
                         // this is selo_site_2.
                         csql.Fd("rpar_site", drSell_Order["Filial_V1"]);
                     }
                     else
                     {
-                        csql.Fd("rpar_venda_total_vp", Math.Round(Convert.ToDecimal(drSell_Order["rpar_venda_total_vp"]) * Convert.ToDecimal(drSell_Order["selo_sell_2_participacao_perc"]) / 100, 2, MidpointRounding.AwayFromZero), SQLEdit.eSQLEdit_DataType.Valor);
-                        csql.Fd("rpar_compra_total_vp", Math.Round(Convert.ToDecimal(drSell_Order["rpar_compra_total_vp"]) * Convert.ToDecimal(drSell_Order["selo_sell_2_participacao_perc"]) / 100, 2, MidpointRounding.AwayFromZero), SQLEdit.eSQLEdit_DataType.Valor);
-                        csql.Fd("rpar_valor_rt_rateado", Math.Round(Convert.ToDecimal(drSell_Order["rpar_valor_rt_rateado"]) * Convert.ToDecimal(drSell_Order["selo_sell_2_participacao_perc"]) / 100, 2, MidpointRounding.AwayFromZero), SQLEdit.eSQLEdit_DataType.Valor);
+                        csql.Fd("rpar_venda_total_vp", Math.Round(Convert.ToDecimal(drSell_Order["rpar_venda_total_vp"]) * Convert.ToDecimal(drSell_Order["selo_sell_2_participacao_perc"]) / 100, 2, MidpointRounding.AwayFromZero), SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                        csql.Fd("rpar_compra_total_vp", Math.Round(Convert.ToDecimal(drSell_Order["rpar_compra_total_vp"]) * Convert.ToDecimal(drSell_Order["selo_sell_2_participacao_perc"]) / 100, 2, MidpointRounding.AwayFromZero), SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                        csql.Fd("rpar_valor_rt_rateado", Math.Round(Convert.ToDecimal(drSell_Order["rpar_valor_rt_rateado"]) * Convert.ToDecimal(drSell_Order["selo_sell_2_participacao_perc"]) / 100, 2, MidpointRounding.AwayFromZero), SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                         csql.Fd("rpar_sell_fkey", drSell_Order["selo_sell2_fkey"].ToString());
-                        csql.Fd("rpar_participacao_vendedor", Convert.ToDecimal(drSell_Order["selo_sell_2_participacao_perc"]), SQLEdit.eSQLEdit_DataType.Valor);
+                        csql.Fd("rpar_participacao_vendedor", Convert.ToDecimal(drSell_Order["selo_sell_2_participacao_perc"]), SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                         csql.Fd("rpar_site", drSell_Order["Filial_V2"]);
                     }
                     csql.CreateSQL();

@@ -293,7 +293,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                                 //	topa_acpo_fkey = '01037' [PREVISÃO ROYALTIE RECEBIDA]
 
                                 var SQLTP = new SQLEdit();
-                                SQLTP.Edit("Account_ToPay", String.Format("WHERE topa_pkey = '{0}'", Row["topa_pkey"]), SQLEdit.eType.Alterar);
+                                SQLTP.Edit("Account_ToPay", String.Format("WHERE topa_pkey = '{0}'", Row["topa_pkey"]), SQLEdit.eType.Sql_Server);
                                 SQLTP.Fd("topa_acpo_fkey", "01037");
                                 SQLTP.CreateSQL();
                                 objConexao.Executar_Sql(SQLTP.SQL);

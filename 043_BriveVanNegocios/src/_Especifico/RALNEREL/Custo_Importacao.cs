@@ -4,9 +4,10 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using CALTARIX.Exceptions;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Eventos;
+using BriveVan.Global;
 
 namespace BriveVan.Negocios._Especifico.RALNEREL
 {
@@ -351,7 +352,7 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 
 					// The event is written on the same connection inside the transaction, so the
 					// log entry and the cost change commit or roll back together.
-					Seguranca.Registrar_Evento(objConexao, eEventos.RALNEREL_Custo_Importacao_Recalculado, sFonte,
+					GlobalUtil.Seguranca.Registrar_Evento(objConexao, eEventos.RALNEREL_Custo_Importacao_Recalculado, sFonte,
 						sNota,
 						objNota.Cabecalho.Nota_Fiscal.Pkey?.Trim() ?? string.Empty,
 						string.Format("Custo de importação de {0} item(ns) da nota {1} recalculado pelo arquivo do despacho", iContados, sNota),
@@ -380,7 +381,7 @@ namespace BriveVan.Negocios._Especifico.RALNEREL
 			if (objNota.Somente_Consulta)
 				return new MensagemInformativa_Exception("A nota foi aberta só para consulta.");
 
-			if (objNota.Cabecalho.Nota_Fiscal.Situacao == clsNota_Fiscal_Propria.eNota_Propria_Situacao.Fisc_Cancelada)
+			if (objNota.Cabecalho.Nota_Fiscal.Situacao == clsNota_Fiscal_Propria.eNota_Propria_Situacao.Cancelada)
 				return new MensagemInformativa_Exception("A nota está cancelada.");
 
 			return null;

@@ -1,4 +1,6 @@
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
+using Stored_Procedure = CALTARIX.Stored_Procedure;
 
 using CALTARIX.Exceptions;
 using CALTARIX.IO;
@@ -270,7 +272,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                         myCabecalho.Conexao,
                         myCabecalho.Pedido,
                         GlobalUtil.Logon.Usuario_Interno_Sistema,
-                        clsPedido_Compra.eAprovacao.Aguardando,
+                        clsPedido_Compra.eAprovacao.Pendente,
                         string.Empty);
                 }
                 else
@@ -636,7 +638,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                                 string strStatus = string.Empty;
                                 if (status_destino == clsPedido_Compra.eAprovacao.Aprovado) strStatus = Mensagens.Compras_Msg_00010;
                                 else if (status_destino == clsPedido_Compra.eAprovacao.Rejeitado) strStatus = Mensagens.Compras_Msg_00009;
-                                else if (status_destino == clsPedido_Compra.eAprovacao.Aguardando) strStatus = Mensagens.Compras_Msg_00008;
+                                else if (status_destino == clsPedido_Compra.eAprovacao.Pendente) strStatus = Mensagens.Compras_Msg_00008;
 
                                 return new MensagemInformativa_Exception(string.Format(Mensagens.Compras_Msg_00002, objPedido.Numero, strStatus));
                             }

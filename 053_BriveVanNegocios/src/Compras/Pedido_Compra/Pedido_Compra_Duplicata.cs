@@ -1,6 +1,7 @@
 using System;
 using BriveVan.Objetos;
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
 using BriveVan.Global;
 using System.Data;
 using System.Runtime.CompilerServices;

@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using BriveVan.Objetos;
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
+using Stored_Procedure = CALTARIX.Stored_Procedure;
 using BriveVan.Global;
 using CALTARIX.Std.Extensions;
 using System.Data;

@@ -5,11 +5,10 @@ using System.Data.SqlTypes;
 using System.Linq;
 using System.Threading.Tasks;
 using EVRANO;
-using EVRANO.Constantes.NFe;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
+using Stored_Procedure = CALTARIX.Stored_Procedure;
 using EVRANO.Funcoes;
-using CALTARIX.NFe.Schemas.XSD;
 using CALTARIX.Std.Extensions;
-using CALTARIX.NFe.Schemas.XSD.nfe_v4_00;
 using BriveVan.Global;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Pre_DFe.NFe;
@@ -360,7 +359,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                     // this.Pre_DFe_NFe still returns the field assigned at the start of the
                     // method, because only the setter raises the notice.
                     c110.Pre_DFe_NFe = this.Pre_DFe_NFe;
-                    c110.Informacao_Complementar_Documento_Fiscal = new clsInformacao_Complementar_Documento_Fiscal() { ID = drItem["pdnfe_det_C110_infdf_id"].ToString() };
+                    c110.Informacao_Complementar_Documento_Fiscal = new clsInformacao_Complementar_Documento_Fiscal(GlobalUtil.Sessao.Sessao_Atual) { ID = drItem["pdnfe_det_C110_infdf_id"].ToString() };
                     c110.Carregar();
                     // The complementary info is read while the connection is still open, for the
                     // same reason as the C113 references above.
@@ -1118,7 +1117,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
         /// <param name="drMsgiD"></param>
         private void Validar_MsgID_002(DataRow drMsgiD)
         {
-            if (myPre_DFe_NFe_Emit.Fornecedor != null && myPre_DFe_NFe_Emit.Fornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Juridica)
+            if (myPre_DFe_NFe_Emit.Fornecedor != null && myPre_DFe_NFe_Emit.Fornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Pessoa_Juridica)
             {
                 ConexaoSqlClient objCon = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
                 Stored_Procedure proc = new Stored_Procedure("sp_Pre_DFe_NFe_Validador_Validar_MsgID_002");
@@ -1150,7 +1149,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
         /// <param name="drMsgiD"></param>
         private void Validar_MsgID_003(DataRow drMsgiD)
         {
-            if (myPre_DFe_NFe_Emit.Fornecedor != null && myPre_DFe_NFe_Emit.Fornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Fisica)
+            if (myPre_DFe_NFe_Emit.Fornecedor != null && myPre_DFe_NFe_Emit.Fornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Pessoa_Fisica)
             {
                 ConexaoSqlClient objCon = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
                 Stored_Procedure proc = new Stored_Procedure("sp_Pre_DFe_NFe_Validador_Validar_MsgID_003");
@@ -1180,7 +1179,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
         /// <param name="drMsgiD"></param>
         private void Validar_MsgID_004(DataRow drMsgiD)
         {
-            if (myPre_DFe_NFe_Emit.Cliente != null && myPre_DFe_NFe_Emit.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Juridica)
+            if (myPre_DFe_NFe_Emit.Cliente != null && myPre_DFe_NFe_Emit.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica)
             {
                 ConexaoSqlClient objCon = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
                 Stored_Procedure proc = new Stored_Procedure("sp_Pre_DFe_NFe_Validador_Validar_MsgID_004");
@@ -1210,7 +1209,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
         /// <param name="drMsgiD"></param>
         private void Validar_MsgID_005(DataRow drMsgiD)
         {
-            if (myPre_DFe_NFe_Emit.Cliente != null && myPre_DFe_NFe_Emit.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Fisica)
+            if (myPre_DFe_NFe_Emit.Cliente != null && myPre_DFe_NFe_Emit.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Fisica)
             {
                 ConexaoSqlClient objCon = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
                 Stored_Procedure proc = new Stored_Procedure("sp_Pre_DFe_NFe_Validador_Validar_MsgID_005");
@@ -1396,7 +1395,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
             {
                 if (item.Pre_DFe_NFe_Det.Pedido_Compra_Item != null)
                 {
-                    double dRetorno = item.GridCol_vUnCom - item.Pre_DFe_NFe_Det.Pedido_Compra_Item.Unitario;
+                    decimal dRetorno = item.GridCol_vUnCom - item.Pre_DFe_NFe_Det.Pedido_Compra_Item.Unitario;
                     // The allowed difference is ±0.03 per unit. For example, a document price of
                     // 10.04 against an order price of 10.00 gives 0.04, which raises a finding.
                     if (dRetorno < -0.03 || dRetorno > 0.03)
@@ -1452,7 +1451,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                     // split links. For example, links of 4 and 6 allow up to 10.
                     if (item.Pre_DFe_NFe_Det.Pre_DFe_NFe_Det_Pedidos != null && item.Pre_DFe_NFe_Det.Pre_DFe_NFe_Det_Pedidos.Count > 0)
                     {
-                        double dDisponivel = 0.0;
+                        decimal dDisponivel = 0M;
                         foreach (clsPre_DFe_NFe_Det_Pedido obj in item.Pre_DFe_NFe_Det.Pre_DFe_NFe_Det_Pedidos)
                         {
                             dDisponivel += obj.Quantidade;
@@ -1727,7 +1726,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
         private void Validar_MsgID_022(DataRow drMsgiD)
         {
             int nEfe = 0;
-            double dTotalDias = 0;
+            decimal dTotalDias = 0;
             // Instalments are paired by position, so both lists must be in due-date order, as
             // Carregar_Por_ID leaves them. When the counts differ this rule is skipped, and rule
             // 21 reports it instead.
@@ -1767,7 +1766,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
         /// <param name="drMsgiD"></param>
         private void Validar_MsgID_023(DataRow drMsgiD)
         {
-            double dTotalEfet = 0.0;
+            decimal dTotalEfet = 0M;
             bool bValidar = false;
             // Only the first item decides. The check runs when its movement type creates payables,
             // and it is skipped when that item has no movement type.
@@ -1789,7 +1788,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                 {
                     dTotalEfet += efetiva.GridCol_Valor;
                 }
-                // This is an exact double comparison with no rounding, unlike rule 26.
+                // This is an exact decimal comparison with no rounding, unlike rule 26.
                 if (dTotalEfet != myPre_DFe_NFe_Total.vNF)
                 {
                     Pre_DFe_NFe_Validador_Criticas critica = new Pre_DFe_NFe_Validador_Criticas();
@@ -1817,7 +1816,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
             {
                 if (item.Pre_DFe_NFe_Det.Pedido_Compra_Item != null)
                 {
-                    double dQuantidade = item.Pre_DFe_NFe_Det.Pedido_Compra_Item.Calcular_Quantidade_Vinculada_PreDFe(item.Pre_DFe_NFe_Det.ID);
+                    decimal dQuantidade = item.Pre_DFe_NFe_Det.Pedido_Compra_Item.Calcular_Quantidade_Vinculada_PreDFe(item.Pre_DFe_NFe_Det.ID);
                     if (dQuantidade > 0)
                     {
                         Pre_DFe_NFe_Validador_Criticas critica = new Pre_DFe_NFe_Validador_Criticas();
@@ -1874,7 +1873,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
         /// <param name="drMsgiD"></param>
         private void Validar_MsgID_026(DataRow drMsgiD)
         {
-            double dTotalEfet = 0.0;
+            decimal dTotalEfet = 0M;
             bool bValidar = false;
             // The same first-item rule as rule 23 decides whether this check runs.
             foreach (Pre_DFe_NFe_Validador_Itens item in myItens)
@@ -1900,7 +1899,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                 {
                     string sMsg = "O valor total das parcelas informadas [{0}] está superior ao valor total permitido [{1}].";
 
-                    double dTotalProdutos = 0;
+                    decimal dTotalProdutos = 0;
                     foreach (Pre_DFe_NFe_Validador_Itens item in myItens)
                     {
                         // Items linked to an order are valued at the order price. Other items use
@@ -1914,7 +1913,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                     dTotalProdutos = Math.Round(dTotalProdutos, 2, MidpointRounding.AwayFromZero);
                     // The allowed total is products + IPI + freight + insurance + other + ST −
                     // discount.
-                    double dTotalPermitido = dTotalProdutos + myPre_DFe_NFe_Total.vIPI + myPre_DFe_NFe_Total.vFrete + myPre_DFe_NFe_Total.vSeg + myPre_DFe_NFe_Total.vOutro + myPre_DFe_NFe_Total.vST - myPre_DFe_NFe_Total.vDesc;
+                    decimal dTotalPermitido = dTotalProdutos + myPre_DFe_NFe_Total.vIPI + myPre_DFe_NFe_Total.vFrete + myPre_DFe_NFe_Total.vSeg + myPre_DFe_NFe_Total.vOutro + myPre_DFe_NFe_Total.vST - myPre_DFe_NFe_Total.vDesc;
                     if (dTotalEfet > dTotalPermitido)
                     {
                         Pre_DFe_NFe_Validador_Criticas critica = new Pre_DFe_NFe_Validador_Criticas();
@@ -2046,7 +2045,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
             {
                 ConexaoSqlClient objConexao = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
 
-                clsPre_DFe_NFe_Cobr_Dup_Efetivo Pre_DFe = new clsPre_DFe_NFe_Cobr_Dup_Efetivo();
+                clsPre_DFe_NFe_Cobr_Dup_Efetivo Pre_DFe = new clsPre_DFe_NFe_Cobr_Dup_Efetivo(GlobalUtil.Sessao.Sessao_Atual);
                 Pre_DFe.ID = objPre_DFe_NFe_Cobr_Dup_Efetivo_Editado.ID;
                 // An edit is done as remove, then insert, so the instalment gets a new ID. false
                 // stops the removal from raising a notice for an in-between state.
@@ -2466,7 +2465,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                 objNota.ISS_BC = 0;
                 objNota.ISS_Valor = 0;
                 objNota.Local_Arquivamento = string.Empty;
-                objNota.Modelo = new clsModelo_Fiscal() { ID = "55" };
+                objNota.Modelo = new clsModelo_Fiscal(GlobalUtil.Sessao.Sessao_Atual) { ID = "55" };
                 // The invoice number is padded with leading zeros to 10 characters, for example
                 // 1234 becomes 0000001234. The same padding is used in the payable title document
                 // numbers below.
@@ -2516,7 +2515,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                     else if (Pre_DFe_NFe_IDE.idDest == "3")
                         sCFOP = Pre_DFe_NFe_Validador_Itens_Item.Pre_DFe_NFe_Det.Tipo_Movimento.CFOP_Operacao_Exterior;
 
-                    objNota_Fiscal_Terceiros_Item.CFOPP = new clsCFOP() { ID = sCFOP };
+                    objNota_Fiscal_Terceiros_Item.CFOPP = new clsCFOP(GlobalUtil.Sessao.Sessao_Atual) { ID = sCFOP };
                     objNota_Fiscal_Terceiros_Item.Unitario = Pre_DFe_NFe_Validador_Itens_Item.GridCol_vUnCom;
                     objNota_Fiscal_Terceiros_Item.Quantidade = Pre_DFe_NFe_Validador_Itens_Item.GridCol_qCom;
                     // The product fields are read without a null check. Items with no linked
@@ -2529,13 +2528,13 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                     objNota_Fiscal_Terceiros_Item.TipoMovimento = Pre_DFe_NFe_Validador_Itens_Item.Pre_DFe_NFe_Det.Tipo_Movimento;
 
                     // Create a clsCST_ICMS_Origem object
-                    objNota_Fiscal_Terceiros_Item.CST_ICMS_Origem = new clsCST_ICMS_Origem() { ID = Pre_DFe_NFe_Validador_Itens_Item.Pre_DFe_NFe_Det_ICMS.orig };
+                    objNota_Fiscal_Terceiros_Item.CST_ICMS_Origem = new clsCST_ICMS_Origem(GlobalUtil.Sessao.Sessao_Atual) { ID = Pre_DFe_NFe_Validador_Itens_Item.Pre_DFe_NFe_Det_ICMS.orig };
 
                     // Create a clsCST_ICMS object
                     string cstICMSValue = string.IsNullOrWhiteSpace(Pre_DFe_NFe_Validador_Itens_Item?.Pre_DFe_NFe_Det_SPED?.ICMS_CST)
                         ? (string.IsNullOrWhiteSpace(objLivro_Fiscal_Entrada?.Items[k]?.CST_ICMS) ? "41" : objLivro_Fiscal_Entrada?.Items[k]?.CST_ICMS)
                         : objLivro_Fiscal_Entrada?.Items[k]?.CST_ICMS;
-                    objNota_Fiscal_Terceiros_Item.CST_ICMS = new clsCST_ICMS() { ID = cstICMSValue };
+                    objNota_Fiscal_Terceiros_Item.CST_ICMS = new clsCST_ICMS(GlobalUtil.Sessao.Sessao_Atual) { ID = cstICMSValue };
 
                     // Assign other properties
                     objNota_Fiscal_Terceiros_Item.ICMS_BC = Pre_DFe_NFe_Validador_Itens_Item.Pre_DFe_NFe_Det_ICMS.vBC;
@@ -2558,7 +2557,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                     string cstIPIValue = string.IsNullOrWhiteSpace(Pre_DFe_NFe_Validador_Itens_Item?.Pre_DFe_NFe_Det_SPED?.IPI_CST)
                         ? (string.IsNullOrWhiteSpace(objLivro_Fiscal_Entrada?.Items[k]?.CST_IPI) ? "03" : objLivro_Fiscal_Entrada?.Items[k]?.CST_IPI)
                         : objLivro_Fiscal_Entrada?.Items[k]?.CST_IPI;
-                    objNota_Fiscal_Terceiros_Item.CST_IPI = new clsCST_IPI() { ID = cstIPIValue };
+                    objNota_Fiscal_Terceiros_Item.CST_IPI = new clsCST_IPI(GlobalUtil.Sessao.Sessao_Atual) { ID = cstIPIValue };
 
                     // Assign other properties
                     objNota_Fiscal_Terceiros_Item.IPI_BC = Pre_DFe_NFe_Validador_Itens_Item.Pre_DFe_NFe_Det_IPI.vBC;
@@ -2573,7 +2572,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                     string cstPisValue = string.IsNullOrWhiteSpace(Pre_DFe_NFe_Validador_Itens_Item?.Pre_DFe_NFe_Det_SPED?.PIS_CST)
                         ? (string.IsNullOrWhiteSpace(objLivro_Fiscal_Entrada?.Items[k]?.CST_PIS) ? "99" : objLivro_Fiscal_Entrada?.Items[k]?.CST_PIS)
                         : objLivro_Fiscal_Entrada?.Items[k]?.CST_PIS;
-                    objNota_Fiscal_Terceiros_Item.CST_PIS = new clsCST_PIS() { ID = cstPisValue };
+                    objNota_Fiscal_Terceiros_Item.CST_PIS = new clsCST_PIS(GlobalUtil.Sessao.Sessao_Atual) { ID = cstPisValue };
 
                     // Assign other properties
                     objNota_Fiscal_Terceiros_Item.PIS_BC = Pre_DFe_NFe_Validador_Itens_Item.Pre_DFe_NFe_Det_PIS.vBC;
@@ -2588,7 +2587,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                     string cstCofinsValue = string.IsNullOrWhiteSpace(Pre_DFe_NFe_Validador_Itens_Item?.Pre_DFe_NFe_Det_SPED?.COFINS_CST)
                         ? (string.IsNullOrWhiteSpace(objLivro_Fiscal_Entrada?.Items[k]?.CST_COFINS) ? "99" : objLivro_Fiscal_Entrada?.Items[k]?.CST_COFINS)
                         : objLivro_Fiscal_Entrada?.Items[k]?.CST_COFINS;
-                    objNota_Fiscal_Terceiros_Item.CST_COFINS = new clsCST_COFINS() { ID = cstCofinsValue };
+                    objNota_Fiscal_Terceiros_Item.CST_COFINS = new clsCST_COFINS(GlobalUtil.Sessao.Sessao_Atual) { ID = cstCofinsValue };
 
                     // Assign other properties
                     objNota_Fiscal_Terceiros_Item.COFINS_BC = Pre_DFe_NFe_Validador_Itens_Item.Pre_DFe_NFe_Det_COFINS.vBC;
@@ -2600,13 +2599,13 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                     objNota_Fiscal_Terceiros_Item.COFINS_CREDITO_Aliquota = Pre_DFe_NFe_Validador_Itens_Item.Pre_DFe_NFe_Det_SPED.COFINS_Credito_Aliq;
 
                     // Assign other properties
-                    objNota_Fiscal_Terceiros_Item.Desconto_Rateado = 0.0;
-                    objNota_Fiscal_Terceiros_Item.Frete_Rateado = 0.0;
-                    objNota_Fiscal_Terceiros_Item.Despesas_Acessorias_Rateado = 0.0;
-                    objNota_Fiscal_Terceiros_Item.Seguro_Rateado = 0.0;
-                    objNota_Fiscal_Terceiros_Item.Diferenca_ICMS_Percentual = 0.0;
-                    objNota_Fiscal_Terceiros_Item.Custo_Unitario = 0.0;
-                    objNota_Fiscal_Terceiros_Item.Peso_Liquido_Unitario = 0.0;
+                    objNota_Fiscal_Terceiros_Item.Desconto_Rateado = 0M;
+                    objNota_Fiscal_Terceiros_Item.Frete_Rateado = 0M;
+                    objNota_Fiscal_Terceiros_Item.Despesas_Acessorias_Rateado = 0M;
+                    objNota_Fiscal_Terceiros_Item.Seguro_Rateado = 0M;
+                    objNota_Fiscal_Terceiros_Item.Diferenca_ICMS_Percentual = 0M;
+                    objNota_Fiscal_Terceiros_Item.Custo_Unitario = 0M;
+                    objNota_Fiscal_Terceiros_Item.Peso_Liquido_Unitario = 0M;
                     // nFCI must be a valid GUID string when it is present, because Guid.Parse
                     // throws otherwise and the whole entry is rolled back. A blank value is stored
                     // as Guid.Empty.
@@ -2677,7 +2676,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                         Titulo_Pagar.Filial = myPre_DFe_NFe.Filial;
                         Titulo_Pagar.Fornecedor = Pre_DFe_NFe_Emit.Fornecedor;
                         Titulo_Pagar.Numero_Parcela = nNumero;
-                        Titulo_Pagar.Tipo_Movimento_Financeiro_Emissao = new clsTipo_Movimento_Financeiro() { ID = "010001" };
+                        Titulo_Pagar.Tipo_Movimento_Financeiro_Emissao = new clsTipo_Movimento_Financeiro(GlobalUtil.Sessao.Sessao_Atual) { ID = "010001" };
                         Titulo_Pagar.Valor_Emissao = cobranca_efet.GridCol_Valor;
                         Titulo_Pagar.Vencimento_Atual = cobranca_efet.GridCol_Vencimento;
                         Titulo_Pagar.Salvar();
@@ -2697,7 +2696,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                     foreach (clsPre_DFe_NFe_C110 item in this.Pre_DFe_NFe_C110)
                     {
                         SQLEdit objRetorno = new SQLEdit();
-                        objRetorno.AddNew("Fiscal_Document_In_Info_Complementar", SQLEdit.eType.Insert);
+                        objRetorno.AddNew("Fiscal_Document_In_Info_Complementar", SQLEdit.eType.Sql_Server);
 
                         objRetorno.Fd("fincp_fiin_fkey", objNota.Pkey);
                         objRetorno.Fd("fincp_infdf_id", item.Informacao_Complementar_Documento_Fiscal.ID);
@@ -2720,7 +2719,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                     foreach (clsPre_DFe_NFe_C113 item in this.Pre_DFe_NFe_C113)
                     {
                         SQLEdit objRetorno = new SQLEdit();
-                        objRetorno.AddNew("Fiscal_Document_In_Referenciada", SQLEdit.eType.Insert);
+                        objRetorno.AddNew("Fiscal_Document_In_Referenciada", SQLEdit.eType.Sql_Server);
 
                         objRetorno.Fd("fdirf_fiin_fkey", objNota.Pkey);
 
@@ -2772,7 +2771,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
         /// <param name="objConexao"></param>
         /// <param name="bNotificar_Customizacao"></param>
         /// <returns></returns>
-        public Exception Importar_Item_de_Pedido_de_Compra(string sBuoi_Pkey, double dQuantidade, int nItem, ConexaoSqlClient objConexao = null, bool bNotificar_Customizacao = true)
+        public Exception Importar_Item_de_Pedido_de_Compra(string sBuoi_Pkey, decimal dQuantidade, int nItem, ConexaoSqlClient objConexao = null, bool bNotificar_Customizacao = true)
         {
             if (this.myPre_DFe_NFe == null)
                 return new CALTARIX.Exceptions.CampoNaoPreenchido_Exception("Pre_DFe_NFe");
@@ -2815,12 +2814,12 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                 clsProd.CFOP = drItem["CFOP"].ToString();
                 clsProd.uCom = drItem["prod_unit"].ToString();
                 clsProd.qCom = dQuantidade;
-                clsProd.vUnCom = System.Convert.ToDouble(drItem["buoi_unit_pric_final"]);
-                clsProd.vProd = dQuantidade * System.Convert.ToDouble(drItem["buoi_unit_pric_final"]);
+                clsProd.vUnCom = System.Convert.ToDecimal(drItem["buoi_unit_pric_final"]);
+                clsProd.vProd = dQuantidade * System.Convert.ToDecimal(drItem["buoi_unit_pric_final"]);
                 clsProd.cEANTrib = string.Empty;
                 clsProd.uTrib = drItem["prod_unit"].ToString();
                 clsProd.qTrib = dQuantidade;
-                clsProd.vUnTrib = System.Convert.ToDouble(drItem["buoi_unit_pric_final"]);
+                clsProd.vUnTrib = System.Convert.ToDecimal(drItem["buoi_unit_pric_final"]);
                 clsProd.vFrete = 0;
                 clsProd.vSeg = 0;
                 clsProd.vDesc = 0;
@@ -2868,14 +2867,14 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                 clsIPI.cSelo = string.Empty;
                 clsIPI.qSelo = string.Empty;
                 clsIPI.CST = drItem["moty_csti_fkey"].ToString();
-                double dValorTotalProduto = System.Convert.ToDouble(drItem["buoi_unit_pric_final"]) * clsProd.qTrib;
-                clsIPI.pIPI = System.Convert.ToDouble(drItem["buoi_tax2_valu"]);
+                decimal dValorTotalProduto = System.Convert.ToDecimal(drItem["buoi_unit_pric_final"]) * clsProd.qTrib;
+                clsIPI.pIPI = System.Convert.ToDecimal(drItem["buoi_tax2_valu"]);
                 // The IPI base includes the order freight when the order flag is 1. For example, a
                 // product total of 100 with freight of 10 at 5% gives 5.50, and 5.00 without the
                 // freight.
                 if (System.Convert.ToInt16(drItem["buyo_frete_bc_ipi"]) == 1)
                 {
-                    double dFrete = System.Convert.ToDouble(drItem["buoi_frete"]);
+                    decimal dFrete = System.Convert.ToDecimal(drItem["buoi_frete"]);
                     clsIPI.vIPI = System.Math.Round((dValorTotalProduto + dFrete) * clsIPI.pIPI / 100, 2, MidpointRounding.AwayFromZero);
                 }
                 else
@@ -3051,24 +3050,24 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                 // The total is products + IPI + ST + FCP-ST + freight + insurance + other −
                 // discount. The in-memory totals are updated only after the database has been
                 // updated.
-                double dTotal_Nota = System.Convert.ToDouble(drRetorno["Total_Prduto"])
-                    + System.Convert.ToDouble(drRetorno["pdnfe_det_ipi_vIPI"])
-                    + System.Convert.ToDouble(drRetorno["pdnfe_total_vST"])
-                    + System.Convert.ToDouble(drRetorno["pdnfe_total_vFCPST"])
-                    + System.Convert.ToDouble(drRetorno["pdnfe_total_vFrete"])
-                    + System.Convert.ToDouble(drRetorno["pdnfe_total_vSeg"])
-                    + System.Convert.ToDouble(drRetorno["pdnfe_total_vOutro"])
-                    - System.Convert.ToDouble(drRetorno["pdnfe_total_vDesc"]);
+                decimal dTotal_Nota = System.Convert.ToDecimal(drRetorno["Total_Prduto"])
+                    + System.Convert.ToDecimal(drRetorno["pdnfe_det_ipi_vIPI"])
+                    + System.Convert.ToDecimal(drRetorno["pdnfe_total_vST"])
+                    + System.Convert.ToDecimal(drRetorno["pdnfe_total_vFCPST"])
+                    + System.Convert.ToDecimal(drRetorno["pdnfe_total_vFrete"])
+                    + System.Convert.ToDecimal(drRetorno["pdnfe_total_vSeg"])
+                    + System.Convert.ToDecimal(drRetorno["pdnfe_total_vOutro"])
+                    - System.Convert.ToDecimal(drRetorno["pdnfe_total_vDesc"]);
 
                 proc = new Stored_Procedure("sp_Pre_DFe_NFe_Validador_Recalcular_Totais_Aplicar");
                 proc.Adicionar_Parametro("@pdnfe_id", System.Data.SqlDbType.Int, Pre_DFe_NFe.ID);
-                proc.Adicionar_Parametro("@pdnfe_total_vProd", System.Data.SqlDbType.Decimal, System.Convert.ToDouble(drRetorno["Total_Prduto"]));
-                proc.Adicionar_Parametro("@pdnfe_total_vIPI", System.Data.SqlDbType.Decimal, System.Convert.ToDouble(drRetorno["pdnfe_det_ipi_vIPI"]));
+                proc.Adicionar_Parametro("@pdnfe_total_vProd", System.Data.SqlDbType.Decimal, System.Convert.ToDecimal(drRetorno["Total_Prduto"]));
+                proc.Adicionar_Parametro("@pdnfe_total_vIPI", System.Data.SqlDbType.Decimal, System.Convert.ToDecimal(drRetorno["pdnfe_det_ipi_vIPI"]));
                 proc.Adicionar_Parametro("@pdnfe_total_vNF", System.Data.SqlDbType.Decimal, dTotal_Nota);
                 objConexao.Executar_Stored_Procedure(proc);
 
-                myPre_DFe_NFe_Total.vProd = System.Convert.ToDouble(drRetorno["Total_Prduto"]);
-                myPre_DFe_NFe_Total.vIPI = System.Convert.ToDouble(drRetorno["pdnfe_det_ipi_vIPI"]);
+                myPre_DFe_NFe_Total.vProd = System.Convert.ToDecimal(drRetorno["Total_Prduto"]);
+                myPre_DFe_NFe_Total.vIPI = System.Convert.ToDecimal(drRetorno["pdnfe_det_ipi_vIPI"]);
                 myPre_DFe_NFe_Total.vNF = dTotal_Nota;
 
                 if (bNotificar_Customizacao)

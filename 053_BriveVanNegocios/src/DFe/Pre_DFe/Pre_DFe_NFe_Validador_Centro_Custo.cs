@@ -3,6 +3,7 @@ using BriveVan.Objetos;
 using BriveVan.Objetos.Pre_DFe.NFe;
 using BriveVan.Objetos.Pre_DFe;
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
 using CALTARIX.Std.Extensions;
 using CALTARIX.Exceptions;
 
@@ -24,7 +25,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
             }
         }
 
-        public double GridCol_Percentual
+        public decimal GridCol_Percentual
         {
             get
             {

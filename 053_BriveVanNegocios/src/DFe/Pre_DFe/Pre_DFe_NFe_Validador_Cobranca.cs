@@ -4,6 +4,7 @@ using BriveVan.Objetos;
 using BriveVan.Objetos.Pre_DFe.NFe;
 using BriveVan.Objetos.Pre_DFe;
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
 using CALTARIX.Std.Extensions;
 using CALTARIX.Exceptions;
 
@@ -33,7 +34,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
             }
         }
 
-        public Double GridCol_vDup
+        public decimal GridCol_vDup
         {
             get
             {

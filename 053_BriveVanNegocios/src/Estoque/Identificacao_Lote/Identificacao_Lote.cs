@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
+using Stored_Procedure = CALTARIX.Stored_Procedure;
 using CALTARIX.Std;
 using CALTARIX.Std.Extensions;
 using BriveVan.Global;

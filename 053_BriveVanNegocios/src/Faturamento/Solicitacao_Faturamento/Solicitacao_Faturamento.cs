@@ -7,6 +7,8 @@ using CALTARIX.Exceptions;
 using CALTARIX.IO;
 
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
+using Stored_Procedure = CALTARIX.Stored_Procedure;
 
 using BriveVan.Objetos;
 

@@ -9,6 +9,7 @@ using BriveVan.Objetos;
 using BriveVan.Global;
 
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
 
 namespace BriveVan.Negocios.Financeiro.Titulo_Pagar
 {

@@ -1,4 +1,6 @@
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
+using Stored_Procedure = CALTARIX.Stored_Procedure;
 using CALTARIX.Exceptions;
 using CALTARIX.Exceptions.FCI;
 using CALTARIX.FCI;
@@ -47,7 +49,7 @@ namespace BriveVan.Negocios.Fiscal.FCI
                 // nothing pending does no writes.
                 oSP.Adicionar_Parametro("@Filial", SqlDbType.VarChar, c_Filial.ID);
 
-                objConexao.Carregar_Stored_Procedure(oSP, ConexaoSqlClient.eTipo_Retorno_SP.DataSet_SemRet);
+                objConexao.Carregar_Stored_Procedure(oSP, ConexaoSqlClient.eTipo_Retorno_SP.Retorno_DataSet);
 
                 //Gerar Arquivo Caso Tenha Pendências
                 if (oSP.Retorno_DataSet.Tables[0].Rows.Count > 0)

@@ -1,4 +1,5 @@
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
 using CALTARIX.Std.Extensions;
 using BriveVan.Global;
 using BriveVan.Objetos;

@@ -1,8 +1,8 @@
 using EVRANO;
-using EVRANOLib;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
+using Stored_Procedure = CALTARIX.Stored_Procedure;
 using BriveVan.Global;
 using BriveVan.Objetos;
-using BriveVan.Objetos.Util;
 using System;
 using System.Collections.Generic;
 

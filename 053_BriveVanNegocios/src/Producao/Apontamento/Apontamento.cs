@@ -1,10 +1,12 @@
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
 using CALTARIX.Std.Extensions;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Eventos;
 using System;
 using System.Collections.Generic;
+using BriveVan.Global;
 
 namespace BriveVan.Negocios.Producao.Apontamento
 {

@@ -8,6 +8,8 @@ using BriveVan.Global;
 using BriveVan.Objetos;
 
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
+using Stored_Procedure = CALTARIX.Stored_Procedure;
 using CALTARIX.Std.Extensions;
 
 namespace BriveVan.Negocios.Servicos.Ordem_Servico

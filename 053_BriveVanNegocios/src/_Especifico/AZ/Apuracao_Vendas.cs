@@ -1,4 +1,5 @@
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
 using CALTARIX.Exceptions;
 using CALTARIX.Std.Extensions;
 using BriveVan.Objetos;
@@ -206,8 +207,8 @@ namespace BriveVan.Negocios._Especifico.AZ
         private void Lancar_Item(ConexaoSqlClient objConexao, DataRow dr, string sSell_Pkey, int iVPosicao, double dParticipacao, double dComissao_Perc, double dComissao_Valor, double dICMS_Valor, double dPIS_COFINS_Valor)
         {
             SQLEdit SQLItem = new SQLEdit();
-            SQLItem.AddNew("AZ_Apuracao_Vendas_Iten", SQLEdit.eType.PKey);
-            SQLItem.Fd("azavi_azavd_id", Processo_Apuracao_Vendas.ID, SQLEdit.eSQLEdit_DataType.IntPKey);
+            SQLItem.AddNew("AZ_Apuracao_Vendas_Iten", SQLEdit.eType.Sql_Server);
+            SQLItem.Fd("azavi_azavd_id", Processo_Apuracao_Vendas.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
             SQLItem.Fd("azavi_selo_fkey", dr["selo_pkey"].ToString());
             SQLItem.Fd("azavi_sell_fkey", sSell_Pkey);
             SQLItem.Fd("azavi_sell_vposicao", iVPosicao);

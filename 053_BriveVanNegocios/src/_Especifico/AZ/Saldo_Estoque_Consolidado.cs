@@ -1,5 +1,7 @@
 using System;
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
+using Stored_Procedure = CALTARIX.Stored_Procedure;
 using CALTARIX.Std.Extensions;
 using BriveVan.Objetos;
 

@@ -1,4 +1,6 @@
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
+using Stored_Procedure = CALTARIX.Stored_Procedure;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -7,7 +9,7 @@ using System.Text;
 using BriveVan.Global;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Complexos;
-using CALTARIXLib.Std;
+using Funcoes = CALTARIX.Funcoes;
 
 namespace BriveVan.Negocios._Especifico.FENVETOR
 {
@@ -330,7 +332,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                 #region Inserindo a nota...
                 SQLEdit sql = new SQLEdit();
 
-                sql.AddNew("Fiscal_Document_Out", SQLEdit.eType.Insert);
+                sql.AddNew("Fiscal_Document_Out", SQLEdit.eType.Sql_Server);
 
                 // The header fields ente, site, year, seri and sequ repeat the parts of pkey_nf.
                 // Changing how the key is built means changing these fields too.
@@ -340,15 +342,15 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                 sql.Fd("fiou_year", ano);
                 sql.Fd("fiou_seri", serie_nfi);
                 sql.Fd("fiou_sequ", nro_nf);
-                sql.Fd("fiou_docu_numb", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
-                sql.Fd("fiou_empl_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
+                sql.Fd("fiou_docu_numb", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                sql.Fd("fiou_empl_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                 sql.Fd("fiou_sell_fkey", retorno.Itens[0].Sell_Pkey);
                 sql.Fd("fiou_sell_fkey_efet", retorno.Itens[0].Sell_Pkey);
 
                 if (retorno.Itens[0].Cust_Pkey != null)
                 {
                     sql.Fd("fiou_cust_fkey", retorno.Itens[0].Cust_Pkey);
-                    sql.Fd("fiou_dist_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
+                    sql.Fd("fiou_dist_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
                     sql.Fd("fiou_cust_desc", cust_dist["cust_desc"].ToString());
                     sql.Fd("fiou_cust_docu_01", cust_dist["cust_docu_01"].ToString());
@@ -412,77 +414,77 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                 sql.Fd("fiou_clas_fkey", "1.913");
                 sql.Fd("fiou_moty_fkey", clsTipo_Movimento_Saida.Pkey);
 
-                sql.Fd("fiou_date", "GETDATE()", SQLEdit.eSQLEdit_DataType.Expressao);
-                sql.Fd("fiou_out__date", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
-                sql.Fd("fiou_prin_date", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
+                sql.Fd("fiou_date", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                sql.Fd("fiou_out__date", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                sql.Fd("fiou_prin_date", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
                 sql.Fd("fiou_stat", "2");
-                sql.Fd("fiou_tax1_basi", "0", SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_tax3_basi", "0", SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_tax1_basi_valo", "0", SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_tax4_basi", "0", SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_base_icms_subst_trib", "0", SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_tax1_valu", "0", SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_tax2_valu", "0", SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_ipi_valor_bc", "0", SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_tax3_valu", "0", SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_tax4_valu", "0", SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_valor_icms_subst_trib", "0", SQLEdit.eSQLEdit_DataType.Decimal);
+                sql.Fd("fiou_tax1_basi", "0", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_tax3_basi", "0", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_tax1_basi_valo", "0", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_tax4_basi", "0", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_base_icms_subst_trib", "0", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_tax1_valu", "0", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_tax2_valu", "0", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_ipi_valor_bc", "0", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_tax3_valu", "0", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_tax4_valu", "0", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_valor_icms_subst_trib", "0", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 // Product value and invoice value both get the item total. Every other amount on
                 // the header is zero.
-                sql.Fd("fiou_prod_valu", retorno_total, SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_serv_valu", "0", SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_valu", retorno_total, SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_tax2_basi", "100", SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_insu_valu", "0", SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_tran_valu", "0", SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_disc_valu", "0", SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_desp_acce", "0", SQLEdit.eSQLEdit_DataType.Decimal);
+                sql.Fd("fiou_prod_valu", retorno_total, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_serv_valu", "0", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_valu", retorno_total, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_tax2_basi", "100", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_insu_valu", "0", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_tran_valu", "0", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_disc_valu", "0", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_desp_acce", "0", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 sql.Fd("fiou_memo", string.Empty);
                 sql.Fd("fiou_memo2", string.Empty);
                 sql.Fd("fiou_memo_interno", string.Empty);
-                sql.Fd("fiou_jo11", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
-                sql.Fd("fiou_jo12", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
-                sql.Fd("fiou_jo21", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
-                sql.Fd("fiou_jo22", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
-                sql.Fd("fiou_jo31", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
-                sql.Fd("fiou_jo32", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
-                sql.Fd("fiou_jo41", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
-                sql.Fd("fiou_expo_Date", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
+                sql.Fd("fiou_jo11", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                sql.Fd("fiou_jo12", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                sql.Fd("fiou_jo21", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                sql.Fd("fiou_jo22", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                sql.Fd("fiou_jo31", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                sql.Fd("fiou_jo32", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                sql.Fd("fiou_jo41", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                sql.Fd("fiou_expo_Date", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                 sql.Fd("fiou_clas_desc", "RETORNO DE MERCADORIA OU BEM REMETIDO PARA DEMONSTRAÇÃO");
 
                 sql.Fd("fiou_carr_paid", "E");
                 sql.Fd("fiou_carr_placa", string.Empty);
-                sql.Fd("fiou_carr_qty", 0, SQLEdit.eSQLEdit_DataType.Decimal);
+                sql.Fd("fiou_carr_qty", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 sql.Fd("fiou_carr_espe", string.Empty);
                 sql.Fd("fiou_carr_marc", string.Empty);
                 sql.Fd("fiou_carr_nume", string.Empty);
-                sql.Fd("fiou_carr_peso_brut", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_carr_peso_liqu", 0, SQLEdit.eSQLEdit_DataType.Decimal);
+                sql.Fd("fiou_carr_peso_brut", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_carr_peso_liqu", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
 
                 // The invoice is recorded under the user who is logged on, not under the session
                 // passed to the constructors.
                 sql.Fd("fiou_cuse_fkey", GlobalUtil.Logon.Usuario_Logado.ID);
 
-                sql.Fd("fiou_tall_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
+                sql.Fd("fiou_tall_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                 sql.Fd("fiou_tall_memo", string.Empty);
-                sql.Fd("fiou_nsu", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
-                sql.Fd("fiou_nsu_date", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
-                sql.Fd("fiou_pis_valor", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_pis_valor_bc", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_cofins_valor", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_cofins_valor_bc", 0, SQLEdit.eSQLEdit_DataType.Decimal);
+                sql.Fd("fiou_nsu", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                sql.Fd("fiou_nsu_date", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                sql.Fd("fiou_pis_valor", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_pis_valor_bc", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_cofins_valor", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_cofins_valor_bc", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 sql.Fd("fiou_city_ibge_code", string.Empty);
                 sql.Fd("fiou_cobranca_city_ibge_code", string.Empty);
                 sql.Fd("fiou_entrega_city_ibge_code", string.Empty);
                 sql.Fd("fiou_coun_bacen_code", string.Empty);
-                sql.Fd("fiou_nfe_tipo_emissao", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
-                sql.Fd("fiou_nfe_ambiente", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
-                sql.Fd("fiou_iss_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_pis_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_cofins_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_csll_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                sql.Fd("fiou_nfe_finalidade", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
+                sql.Fd("fiou_nfe_tipo_emissao", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                sql.Fd("fiou_nfe_ambiente", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                sql.Fd("fiou_iss_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_pis_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_cofins_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_csll_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                sql.Fd("fiou_nfe_finalidade", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
                 sql.CreateSQL();
 
@@ -493,15 +495,15 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                 // The extension row is keyed by the same invoice key and must follow the header
                 // insert.
                 sql = new SQLEdit();
-                sql.AddNew("Fiscal_Document_Out_Ex", SQLEdit.eType.Insert);
+                sql.AddNew("Fiscal_Document_Out_Ex", SQLEdit.eType.Sql_Server);
                 sql.Fd("fiex_fiou_fkey", pkey_nf);
 
-                sql.Fd("fiex_regi_date", "GETDATE()", SQLEdit.eSQLEdit_DataType.Expressao);
+                sql.Fd("fiex_regi_date", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                 sql.Fd("fiex_upda_cuse_fkey", GlobalUtil.Logon.Usuario_Logado.ID);
-                sql.Fd("fiex_upda_date", "GETDATE()", SQLEdit.eSQLEdit_DataType.Expressao);
+                sql.Fd("fiex_upda_date", "GETDATE()", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
-                sql.Fd("fiex_cust_retira", false, SQLEdit.eSQLEdit_DataType.Booleano);
-                sql.Fd("fiex_nfe_indFinal", 0, SQLEdit.eSQLEdit_DataType.Decimal);
+                sql.Fd("fiex_cust_retira", false, SQLEdit.eSQLEdit_DataType.sqlEdit_Boolean);
+                sql.Fd("fiex_nfe_indFinal", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 sql.Fd("fiex_ie_st", string.Empty);
 
                 sql.CreateSQL();
@@ -553,34 +555,34 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
 
                     #region Criando o item da nota...
                     sql = new SQLEdit();
-                    sql.AddNew("Fiscal_Document_Out_Item", SQLEdit.eType.Insert);
+                    sql.AddNew("Fiscal_Document_Out_Item", SQLEdit.eType.Sql_Server);
 
                     sql.Fd("fiot_pkey", sFiot_Pkey);
                     sql.Fd("fiot_fiou_fkey", pkey_nf);
                     sql.Fd("fiot_prod_fkey", item.Prod_Pkey);
-                    sql.Fd("fiot_qty", item.Quantidade_Retornada, SQLEdit.eSQLEdit_DataType.Decimal);
+                    sql.Fd("fiot_qty", item.Quantidade_Retornada, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                     // The unit price is the one given on the return item, not the product's
                     // purchase price. The purchase price is stored separately, in
                     // fiot_prod_buy__pric.
-                    sql.Fd("fiot_unit_pric", item.Unitario, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_disc_perc", 0, SQLEdit.eSQLEdit_DataType.Decimal);
+                    sql.Fd("fiot_unit_pric", item.Unitario, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_disc_perc", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                     sql.Fd("fiot_sell_fkey", item.Sell_Pkey);
                     sql.Fd("fiot_sell_fkey_efet", item.Sell_Pkey);
 
-                    sql.Fd("fiot_tax1_rate", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_tax1_redu", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_tax2_rate", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_ipi_valor", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_ipi_valor_bc", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_tax2_redu", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_tax3_rate", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_iss_valor", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_tax3_redu", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_tax4_rate", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_tax4_redu", 0, SQLEdit.eSQLEdit_DataType.Decimal);
+                    sql.Fd("fiot_tax1_rate", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_tax1_redu", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_tax2_rate", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_ipi_valor", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_ipi_valor_bc", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_tax2_redu", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_tax3_rate", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_iss_valor", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_tax3_redu", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_tax4_rate", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_tax4_redu", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                     sql.Fd("fiot_sequ", Funcoes.Texto.Preencher_Zeros(cnt.ToString(), 4));
                     sql.Fd("fiot_prod_desc", item.Descricao);
-                    sql.Fd("fiot_prod_desc_mascara", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
+                    sql.Fd("fiot_prod_desc_mascara", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     sql.Fd("fiot_prod_alia", item.Descricao);
                     sql.Fd("fiot_prod_unit", dados_prod["prod_unit"].ToString());
                     sql.Fd("fiot_prod_bar__code", item.Codigo);
@@ -589,42 +591,42 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                     sql.Fd("fiot_prod_trib_situ", dados_prod["prod_trib_situ"].ToString());
                     sql.Fd("fiot_cson_fkey", "102");
                     sql.Fd("fiot_cest", String.Empty);
-                    sql.Fd("fiot_buac_qty", "0", SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_buac_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
-                    sql.Fd("fiot_prod_buy__pric", dados_prod["prod_buy__pric"].ToString(), SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_custo_medio", 0, SQLEdit.eSQLEdit_DataType.Decimal);
+                    sql.Fd("fiot_buac_qty", "0", SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_buac_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                    sql.Fd("fiot_prod_buy__pric", dados_prod["prod_buy__pric"].ToString(), SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_custo_medio", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                     sql.Fd("fiot_prod_desc_tecn", dados_prod["prod_desc_tecn"].ToString());
 
-                    sql.Fd("fiot_perc_iva", 0, SQLEdit.eSQLEdit_DataType.Decimal);
+                    sql.Fd("fiot_perc_iva", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                     sql.Fd("fiot_clas_fkey", "1.913");
-                    sql.Fd("fiot_icms_valor_base", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_icms_valor", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_icms_valor_base_subst_trib", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_icms_valor_subst_trib", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_pis_valor_bc", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_pis_aliq", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_pis_valor", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_cofins_valor_bc", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_cofins_aliq", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_cofins_valor", 0, SQLEdit.eSQLEdit_DataType.Decimal);
+                    sql.Fd("fiot_icms_valor_base", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_icms_valor", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_icms_valor_base_subst_trib", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_icms_valor_subst_trib", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_pis_valor_bc", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_pis_aliq", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_pis_valor", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_cofins_valor_bc", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_cofins_aliq", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_cofins_valor", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
 
                     sql.Fd("fiot_cstp_fkey", "08");
                     sql.Fd("fiot_cstc_fkey", "08");
                     sql.Fd("fiot_csti_fkey", "49");
 
-                    sql.Fd("fiot_spcei_id", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
-                    sql.Fd("fiot_iss_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_pis_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_pis_aliq_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_cofins_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_cofins_aliq_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_csll_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_csll_aliq_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_ii_valor_base_calculo", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_ii_valor_desp_aduaneiras", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_ii_valor_iof", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_ii_valor", 0, SQLEdit.eSQLEdit_DataType.Decimal);
-                    sql.Fd("fiot_ii_valor_aduaneiro", 0, SQLEdit.eSQLEdit_DataType.Decimal);
+                    sql.Fd("fiot_spcei_id", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                    sql.Fd("fiot_iss_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_pis_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_pis_aliq_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_cofins_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_cofins_aliq_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_csll_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_csll_aliq_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_ii_valor_base_calculo", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_ii_valor_desp_aduaneiras", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_ii_valor_iof", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_ii_valor", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                    sql.Fd("fiot_ii_valor_aduaneiro", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                     sql.Fd("fiot_cust_invo", string.Empty);
 
                     sql.Fd("fiot_num_item_pc", "0");
@@ -644,7 +646,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                         Double dUnitario = item.Unitario;
 
                         clsKardex_Origem objKardex_Origem = new Objetos.Complexos.clsKardex_Origem(GlobalUtil.Sessao.Sessao_Atual, objConexao);
-                        objKardex_Origem.Nota_Fiscal_Propria = new clsNota_Fiscal_Propria() { Pkey = pkey_nf };
+                        objKardex_Origem.Nota_Fiscal_Propria = new clsNota_Fiscal_Propria(mySessao) { Pkey = pkey_nf };
                         clsEstoque objEstoque = new clsEstoque(GlobalUtil.Sessao.Sessao_Atual, objConexao);
                         // Books the item out of its own warehouse with the invoice's movement
                         // type, using the invoice as the origin. The ledger entry created comes
@@ -659,17 +661,17 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                     // can be stored on it. The ID is written as an expression, which means it goes
                     // into the SQL unquoted.
                     if (objKardex != null)
-                        sql.Fd("fiot_kard_fkey", objKardex.ID, SQLEdit.eSQLEdit_DataType.Expressao);
+                        sql.Fd("fiot_kard_fkey", objKardex.ID, SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     else
-                        sql.Fd("fiot_kard_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
+                        sql.Fd("fiot_kard_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     #endregion
 
-                    sql.Fd("fiot_osit_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
+                    sql.Fd("fiot_osit_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
 
                     // Links this return line to the original shipment line it returns.
                     sql.Fd("fiot_retorno_remessa_fiot_fkey", item.Fiot_Pkey);
-                    sql.Fd("fiot_entra_total_nf", true, SQLEdit.eSQLEdit_DataType.Booleano);
-                    sql.Fd("fiot_oser_fkey", "NULL", SQLEdit.eSQLEdit_DataType.Expressao);
+                    sql.Fd("fiot_entra_total_nf", true, SQLEdit.eSQLEdit_DataType.sqlEdit_Boolean);
+                    sql.Fd("fiot_oser_fkey", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     sql.Fd("fiot_motDesICMS", string.Empty);
 
                     sql.CreateSQL();
@@ -689,7 +691,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                 var tDataServidor = objConexao.Pegar_Data_Servidor();
 
                 clsKardex_Origem objOrigemdeDados = new Objetos.Complexos.clsKardex_Origem(GlobalUtil.Sessao.Sessao_Atual, objConexao);
-                objOrigemdeDados.Nota_Fiscal_Propria = new clsNota_Fiscal_Propria() { Pkey = pkey_nf };
+                objOrigemdeDados.Nota_Fiscal_Propria = new clsNota_Fiscal_Propria(mySessao) { Pkey = pkey_nf };
 
                 // Reads back the items just inserted for this invoice, inside the same
                 // transaction. kard_custo comes from the ledger entry linked above, and is 0 when
@@ -720,7 +722,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                     sql = new SQLEdit();
                     // Updates the stock row for this product at the destination warehouse. If no
                     // such row exists, no stock quantity changes.
-                    sql.Edit("Stock", string.Format("WHERE stoc_prod_fkey = '{0}' AND stoc_almx_fkey = '{1}'", row["Col_Prod_Pkey"], tAlmx_pkey_destino), SQLEdit.eType.Update);
+                    sql.Edit("Stock", string.Format("WHERE stoc_prod_fkey = '{0}' AND stoc_almx_fkey = '{1}'", row["Col_Prod_Pkey"], tAlmx_pkey_destino), SQLEdit.eType.Sql_Server);
 
                     // The effect on destination stock is the opposite of the movement type. Type E
                     // subtracts the quantity and records the origin as S. Type S adds the quantity
@@ -730,12 +732,12 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                     {
                         // The quantity is written into the SQL expression formatted with two
                         // decimals.
-                        sql.Fd("stoc_actu_qty", String.Concat("stoc_actu_qty - ", Funcoes.Numeros.Formatar_Numero_SQL(Convert.ToDouble(row["Col_Qtde"]), 2)), SQLEdit.eSQLEdit_DataType.Expressao);
+                        sql.Fd("stoc_actu_qty", String.Concat("stoc_actu_qty - ", Funcoes.Numeros.Formatar_Numero_SQL(Convert.ToDouble(row["Col_Qtde"]), 2)), SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                         tOrigem_Dados = "S";
                     }
                     else if (row["moty_tipo"].ToString() == "S")
                     {
-                        sql.Fd("stoc_actu_qty", String.Concat("stoc_actu_qty + ", Funcoes.Numeros.Formatar_Numero_SQL(Convert.ToDouble(row["Col_Qtde"]), 2)), SQLEdit.eSQLEdit_DataType.Expressao);
+                        sql.Fd("stoc_actu_qty", String.Concat("stoc_actu_qty + ", Funcoes.Numeros.Formatar_Numero_SQL(Convert.ToDouble(row["Col_Qtde"]), 2)), SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                         tOrigem_Dados = "E";
                     }
 
@@ -764,7 +766,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                     // Records the destination warehouse and the new ledger entry on the invoice
                     // item, so the return can be traced to where the goods were entered.
                     sql = new SQLEdit();
-                    sql.Edit("Fiscal_Document_Out_Item", String.Format("WHERE fiot_pkey = '{0}'", row["Fiot_Pkey"]), SQLEdit.eType.Update);
+                    sql.Edit("Fiscal_Document_Out_Item", String.Format("WHERE fiot_pkey = '{0}'", row["Fiot_Pkey"]), SQLEdit.eType.Sql_Server);
 
                     sql.Fd("fiot_remessa_almx_fkey", tAlmx_pkey_destino);
                     sql.Fd("fiot_remessa_kard_fkey", objKardex.ID);

@@ -1,4 +1,6 @@
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
+using Stored_Procedure = CALTARIX.Stored_Procedure;
 using CALTARIX.Exceptions;
 using CALTARIX.IO;
 using CALTARIX.Std.Extensions;

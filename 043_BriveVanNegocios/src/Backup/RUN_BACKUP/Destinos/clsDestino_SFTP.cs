@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using Chilkat;
 using BriveVan.Objetos.Backup;
 
 namespace BriveVan.Negocios.Backup.RUN_BACKUP.Destinos
@@ -31,7 +30,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP.Destinos
 
                 return string.Format("SFTP {0}:{1}{2}{3}",
                                      myParametros.Host,
-                                     myParametros.Porta_Efetiva(clsBackup_Destino.eTipo.Sftp),
+                                     myParametros.Porta_Efetiva(clsBackup_Destino.eTipo.SFTP),
                                      lsPasta.StartsWith("/") ? string.Empty : "/",
                                      lsPasta);
             }
@@ -97,7 +96,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP.Destinos
         /// <summary>Conecta no servidor, confere quem ele é pela impressão digital da chave SSH e entra no SFTP com a senha.</summary>
         private void _Abrir_Sessao()
         {
-            if(mySftp.Connect(myParametros.Host.Trim(), myParametros.Porta_Efetiva(clsBackup_Destino.eTipo.Sftp)) == false)
+            if(mySftp.Connect(myParametros.Host.Trim(), myParametros.Porta_Efetiva(clsBackup_Destino.eTipo.SFTP)) == false)
             {
                 throw new IOException("não foi possível conectar ao servidor (" + _Erro() + ")");
             }

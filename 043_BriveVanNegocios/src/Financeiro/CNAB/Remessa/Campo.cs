@@ -57,7 +57,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
             return Math.Round(dValor * 100, 0, MidpointRounding.AwayFromZero).ToString("0", CultureInfo.InvariantCulture);
         }
 
-        public static decimal Arredondar(decimal dValor, bool bBanqueiro)
+        public static decimal Arredondar(decimal dValor, bool bBanqueiro = false)
         {
             return Math.Round(dValor, 2, bBanqueiro ? MidpointRounding.ToEven : MidpointRounding.AwayFromZero);
         }

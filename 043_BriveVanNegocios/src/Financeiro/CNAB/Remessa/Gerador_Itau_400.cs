@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using BriveVan.Objetos.Financeiro.Remessa;
-using BriveVan.Objetos.Mensagens;
-using BriveVan.Objetos.Recebimento;
 
 namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
 {

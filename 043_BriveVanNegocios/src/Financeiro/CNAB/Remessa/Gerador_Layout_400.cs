@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using CALTARIX.Exceptions;
-using BriveVan.Objetos.Financeiro.Remessa;
 
 namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
 {

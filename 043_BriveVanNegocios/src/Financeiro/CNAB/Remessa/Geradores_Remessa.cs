@@ -12,6 +12,7 @@ using BriveVan.Objetos.CNAB.SOFISA.C444;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using clsParametro = BriveVan.Objetos.CNAB.clsParametro;
 
 namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
 {

@@ -1068,7 +1068,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                     }
                     else
                     {
-                        if (objConta.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Apenas_Cheques)
+                        if (objConta.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Apenas_Cheque)
                         {
                             listProblemas.Add("A conta de crédito aceita apenas cheque. Escolha outra conta de crédito.");
                         }
@@ -1178,7 +1178,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                 // A settlement type must settle the receivable, create a bank movement and reduce
                 // the net amount.
                 if (!objTipo.Movimento_Quitacao || !objTipo.Movimento_Gera_Banco
-                    || objTipo.Flag_Valor_Liquido != clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag.Reducao)
+                    || objTipo.Flag_Valor_Liquido != clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag.Subtrai)
                 {
                     listProblemas.Add("O movimento " + objTipo.Nome + ", escolhido para liquidação, precisa quitar, gerar movimento bancário e reduzir o valor líquido.");
                 }
@@ -1191,8 +1191,8 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                 // Validar, so renaming a label changes which flag is demanded.
                 bool bAumenta = sNome == "juros" || sNome == "multa";
                 clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag eEfeito = bAumenta
-                    ? clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag.Acrescimo
-                    : clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag.Reducao;
+                    ? clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag.Soma
+                    : clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag.Subtrai;
                 // Extra types must only change the net amount. They must not settle or create a
                 // bank movement.
                 if (objTipo.Movimento_Gera_Banco || objTipo.Movimento_Quitacao

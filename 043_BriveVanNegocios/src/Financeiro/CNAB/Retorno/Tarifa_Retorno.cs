@@ -269,7 +269,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Retorno
                 {
                     listProblemas.Add("O plano de contas do título de tarifa (" + objPlano.Nome + ") está inativo.");
                 }
-                else if (objPlano.Natureza == clsConta_Fluxo_Caixa.eNatureza.Entrada)
+                else if (objPlano.Natureza == clsConta_Fluxo_Caixa.eNatureza.Ingresso)
                 {
                     listProblemas.Add("O plano de contas do título de tarifa (" + objPlano.Nome + ") é de entrada. Escolha um de saída.");
                 }

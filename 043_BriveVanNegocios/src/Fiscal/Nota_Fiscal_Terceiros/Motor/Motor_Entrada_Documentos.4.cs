@@ -327,7 +327,7 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
                 System.Exception objErro = Validar(objEntrada, out listRestricoes, out listOrigem_F028, out objContexto, objConexao);
                 if (objErro != null) return objErro;
 
-                List<clsRestricoes_Item> listInconsistencias = listRestricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Inconsistencia).ToList();
+                List<clsRestricoes_Item> listInconsistencias = listRestricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido).ToList();
                 if (listInconsistencias.Count > 0)
                 {
                     return new MensagemInformativa_Exception("A nota não pode ser gravada:" + Environment.NewLine + Environment.NewLine +
@@ -339,8 +339,8 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
                 // with the same Diretiva marked Resolvida. A null list counts as empty, so every
                 // resolvable restriction then blocks.
                 List<clsRestricoes_Item> listBarradas = listRestricoes
-                    .Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Resolvivel)
-                    .Where(r => !listResolvidas.Any(a => a.Diretiva == r.Diretiva && a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Resolvida))
+                    .Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao)
+                    .Where(r => !listResolvidas.Any(a => a.Diretiva == r.Diretiva && a.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado))
                     .ToList();
                 if (listBarradas.Count > 0)
                 {

@@ -17,14 +17,6 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
     /// </summary>
     public static partial class Motor_Entrada_Documentos
     {
-        #region Constantes
-
-        private const string cntERP_SP_INTERCEPTACAO_FLUXO_FIIN_APOS = "ERP_SP_INTERCEPTACAO_FLUXO_FIIN_APOS";
-
-        private const string cntFIIN_LOTE_AUTO = "FIIN_LOTE_AUTO";
-        private const string cntFIIN_LOTE_AUTO_SIGLA = "FIIN_LOTE_AUTO_SIGLA";
-
-        #endregion
 
         #region Funções Privadas
 

@@ -357,7 +357,7 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
             if ( objEntrada == null )
             {
                 // A null document is reported as a restriction, not as an exception.
-                Restricao( listRestricoes, null, "Nenhuma nota foi informada.", BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Retorno_Resultado_Falha_Operacao );
+                Restricao( listRestricoes, null, "Nenhuma nota foi informada.", BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido );
                 return null;
             }
 
@@ -384,7 +384,7 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
                     // Only blocking criticisms become restrictions. Every other level is returned
                     // as a warning text.
                     if ( objCritica.Nivel == Entrada_Documento_Critica.eNivel.Bloqueio )
-                        Restricao( listRestricoes, objCritica.Item_Sequencia, objCritica.Mensagem, BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Retorno_Resultado_Falha_Operacao );
+                        Restricao( listRestricoes, objCritica.Item_Sequencia, objCritica.Mensagem, BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido );
                     else
                         listAvisos.Add( Texto_Item( objCritica.Item_Sequencia, objCritica.Mensagem ) );
                 }
@@ -450,23 +450,23 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
             if ( objEntrada.Emitente_Tipo != Entrada_Documento.eEmitente.Cliente || listDuplicatas.Count == 0 ) return;
 
             if ( String.IsNullOrWhiteSpace( objEntrada.Conta_Fluxo_Caixa_ID ) )
-                Restricao( listRestricoes, null, "Informe o plano de contas dos títulos a pagar na aba Cobrança da pré-nota.", BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Retorno_Resultado_Falha_Operacao );
+                Restricao( listRestricoes, null, "Informe o plano de contas dos títulos a pagar na aba Cobrança da pré-nota.", BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido );
 
             List<BriveVan.Objetos.clsCentro_Custo_Receita_Rateio> listCentros = objEntrada.Centros_Custo_Rateio ?? new List<BriveVan.Objetos.clsCentro_Custo_Receita_Rateio>();
             if ( listCentros.Count == 0 )
-                Restricao( listRestricoes, null, "Informe ao menos um centro de custo dos títulos a pagar na aba Cobrança da pré-nota.", BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Retorno_Resultado_Falha_Operacao );
+                Restricao( listRestricoes, null, "Informe ao menos um centro de custo dos títulos a pagar na aba Cobrança da pré-nota.", BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido );
             else if ( Math.Round( listCentros.Sum( c => c.Percentual_Rateio ), 2 ) != 100M )
-                Restricao( listRestricoes, null, String.Format( "O rateio dos centros de custo da pré-nota soma {0:N2}%, e precisa fechar 100%.", listCentros.Sum( c => c.Percentual_Rateio ) ), BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Retorno_Resultado_Falha_Operacao );
+                Restricao( listRestricoes, null, String.Format( "O rateio dos centros de custo da pré-nota soma {0:N2}%, e precisa fechar 100%.", listCentros.Sum( c => c.Percentual_Rateio ) ), BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido );
 
             // Checks accumulate without stopping, so one instalment can add both a date and a
             // value restriction.
             foreach ( Entrada_Documento_Duplicata objDuplicata in listDuplicatas )
             {
                 if ( objDuplicata.Vencimento == DateTime.MinValue )
-                    Restricao( listRestricoes, null, String.Format( "A parcela {0} da cobrança está sem vencimento.", objDuplicata.Parcela ), BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Retorno_Resultado_Falha_Operacao );
+                    Restricao( listRestricoes, null, String.Format( "A parcela {0} da cobrança está sem vencimento.", objDuplicata.Parcela ), BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido );
 
                 if ( objDuplicata.Valor <= 0M )
-                    Restricao( listRestricoes, null, String.Format( "A parcela {0} da cobrança está com valor zero.", objDuplicata.Parcela ), BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Retorno_Resultado_Falha_Operacao );
+                    Restricao( listRestricoes, null, String.Format( "A parcela {0} da cobrança está com valor zero.", objDuplicata.Parcela ), BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido );
             }
         }
     }

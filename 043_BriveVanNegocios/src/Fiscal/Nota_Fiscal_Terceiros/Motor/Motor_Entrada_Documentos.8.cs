@@ -135,7 +135,7 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
                 Restricao(listRestricoes
                     , Item_Sequencia: null
                     , sMensagem: $"O ID de arquivo {objEntrada.ID_Arquivo.Trim()} já está em uso na nota {dsConsulta.Tables[1].Rows[0]["fiin_code"]}."
-                    , Situacao: clsRestricoes_Item.eRestricoes_Item_Tipo.AVISO
+                    , Situacao: clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao
                     , sDiretiva: cntDRTV_FIIN_LIBERAR_ID_ARQUIVO_REPETIDO);
             }
 
@@ -267,7 +267,7 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
                     Restricao(listRestricoes
                         , Item_Sequencia: null
                         , sMensagem: $"A nota tem {lstItensManuais.Count} item(ns) sem pedido de compra, o que exige autorização."
-                        , Situacao: clsRestricoes_Item.eRestricoes_Item_Tipo.AVISO
+                        , Situacao: clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao
                         , sDiretiva: cntDRTV_FIIN_LIBERAR_ITEM_SEM_PEDIDO);
                 }
             }
@@ -445,7 +445,7 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
         private static void Restricao(List<clsRestricoes_Item> listRestricoes
             , int? Item_Sequencia
             , string sMensagem
-            , clsRestricoes_Item.eRestricoes_Item_Tipo Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.ERRO
+            , clsRestricoes_Item.eRestricoes_Item_Tipo Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido
             , string sDiretiva = "")
         {
             // Defaults to an error with no directive unless the caller passes one.

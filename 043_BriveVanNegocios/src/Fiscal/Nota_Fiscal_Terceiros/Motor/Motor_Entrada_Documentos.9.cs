@@ -16,9 +16,8 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
     using BriveVan.Negocios.Estoque;
     using BriveVan.Negocios.Financeiro;
     using BriveVan.Objetos;
-    using Nota_Fiscal_Terceiros;
+    using static Nota_Fiscal_Terceiros;
     using BriveVan.Objetos.Pre_DFe.NFe;
-    using ChilkatDnCore;
 
     #endregion
 

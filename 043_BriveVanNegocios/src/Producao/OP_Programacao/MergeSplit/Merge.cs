@@ -34,7 +34,7 @@ namespace BriveVan.Negocios.Producao.OP_Programacao.MergeSplit
 
 
                 //Somente Programações Por Saldo podem ser unidas
-                if (oProgramacao.Tipo_Programacao != clsOrdem_Producao_Programacao.eTipo.Por_Saldo)
+                if (oProgramacao.Tipo_Programacao != clsOrdem_Producao_Programacao.eTipo.Programacao_por_Saldo)
                     throw new MensagemInformativa_Exception("Somente programações do tipo [POR SALDO] podem ser unidas");
 
                 //Carrega os apontamentos

@@ -10553,7 +10553,7 @@ namespace CALTARIX.NFe.Schemas.Std.PL_009c_V4_00_NT_2020_006_v1_20 {
                 base.Columns.Add(this.columnfone);
                 this.columnidCSRT = new DataColumn("idCSRT", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnidCSRT);
-                this.columnhashCSRT = new DataColumn("hashCSRT", typeof(string), null, MappingType.Element);
+                this.columnhashCSRT = new DataColumn("hashCSRT", typeof(byte[]), null, MappingType.Element);
                 base.Columns.Add(this.columnhashCSRT);
                 this.columninfNFe_Id = new DataColumn("infNFe_Id", typeof(int), null, MappingType.Hidden);
                 base.Columns.Add(this.columninfNFe_Id);
@@ -10593,8 +10593,8 @@ namespace CALTARIX.NFe.Schemas.Std.PL_009c_V4_00_NT_2020_006_v1_20 {
             }
             public bool IsidCSRTNull() => this.IsNull(this.tableinfRespTec.idCSRTColumn);
             public void SetidCSRTNull() => this[this.tableinfRespTec.idCSRTColumn] = Convert.DBNull;
-            public string hashCSRT {
-                get { try { return (string)this[this.tableinfRespTec.hashCSRTColumn]; } catch (InvalidCastException e) { throw new StrongTypingException("The value for column 'hashCSRT' in table 'infRespTec' is DBNull.", e); } }
+            public byte[] hashCSRT {
+                get { try { return (byte[])this[this.tableinfRespTec.hashCSRTColumn]; } catch (InvalidCastException e) { throw new StrongTypingException("The value for column 'hashCSRT' in table 'infRespTec' is DBNull.", e); } }
                 set { this[this.tableinfRespTec.hashCSRTColumn] = value; }
             }
             public bool IshashCSRTNull() => this.IsNull(this.tableinfRespTec.hashCSRTColumn);
