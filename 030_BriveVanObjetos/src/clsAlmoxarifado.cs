@@ -87,6 +87,7 @@ namespace BriveVan.Objetos
         #endregion
 
         #region Construtores
+        public clsAlmoxarifado() : base((clsSessao)null) { }
         public clsAlmoxarifado(clsSessao objSessao) : base(objSessao)
         {
 

@@ -17,6 +17,7 @@ namespace BriveVan.Objetos
 		private bool myFaturamento = false;
 
 		#region Construtores
+		public clsCFOP() : base((clsSessao)null) { }
 		public clsCFOP(clsSessao objSessao) : base(objSessao)
 		{
 		}

@@ -22,6 +22,7 @@ namespace BriveVan.Objetos
         public string Descricao { get => myDescricao; set => myDescricao = value; }
         public string ID { get => myID; set => myID = value; }
 
+        public clsCST_COFINS() : base((clsSessao)null) { }
         public clsCST_COFINS(clsSessao objSessao) : base(objSessao)
         {
         }

@@ -15,6 +15,7 @@ namespace BriveVan.Objetos
         public string Descricao { get => myDescricao; set => myDescricao = value; }
         public string ID { get => myID; set => myID = value; }
 
+        public clsCST_ICMS() : base((clsSessao)null) { }
         public clsCST_ICMS(clsSessao objSessao) : base(objSessao)
         {
         }

@@ -47,6 +47,7 @@ namespace BriveVan.Objetos
         private bool   myCST_de_Entrada;
         private bool   myCST_de_Saida;
 
+        public clsCST_IPI() : base((clsSessao)null) { }
         public clsCST_IPI(clsSessao objSessao) : base(objSessao)
         {
 

@@ -48,6 +48,7 @@ namespace BriveVan.Objetos
         private bool   myCST_de_Entrada;
         private bool   myCST_de_Saida;
 
+        public clsCST_PIS() : base((clsSessao)null) { }
         public clsCST_PIS(clsSessao objSessao) : base(objSessao)
         {
 

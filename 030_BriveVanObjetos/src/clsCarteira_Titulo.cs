@@ -37,6 +37,7 @@ namespace BriveVan.Objetos
         #endregion
 
         #region "Construtores"
+        public clsCarteira_Titulo() : base((clsSessao)null) { }
         public clsCarteira_Titulo(clsSessao objSessao) :
             base(objSessao)
         {

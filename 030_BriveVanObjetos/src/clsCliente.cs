@@ -711,6 +711,7 @@ namespace BriveVan.Objetos {
         /// Addresses start as empty objects so Salvar and _Carregar_Campos can set their fields
         /// without null checks.
         /// </summary>
+        public clsCliente() : base((clsSessao)null) { }
         public clsCliente(clsSessao objSessao) : base(objSessao) {
             Endereco_Comercial = new clsEndereco(objSessao);
             Endereco_Entrega = new clsEndereco(objSessao);

@@ -138,6 +138,7 @@ namespace BriveVan.Objetos
 
         #region MÉTODOS
 
+        public clsCondicao_Pagamento() : base((clsSessao)null) { }
         public clsCondicao_Pagamento(clsSessao objSessao) : base(objSessao) { }
         public clsCondicao_Pagamento(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao) { }
         public clsCondicao_Pagamento(clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }

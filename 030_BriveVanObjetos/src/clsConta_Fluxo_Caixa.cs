@@ -118,6 +118,7 @@ namespace BriveVan.Objetos
 
         #region Construtor
 
+        public clsConta_Fluxo_Caixa() : base((clsSessao)null) { }
         public clsConta_Fluxo_Caixa(clsSessao objSessao) : base(objSessao)
         {
             

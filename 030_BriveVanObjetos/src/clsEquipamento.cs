@@ -294,6 +294,7 @@ namespace BriveVan.Objetos
         #endregion
 
         #region CONTRUTORES
+        public clsEquipamento() : base((clsSessao)null) { }
         public clsEquipamento(clsSessao objSessao) : base(objSessao)
         {
         }

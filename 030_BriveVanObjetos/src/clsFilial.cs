@@ -276,6 +276,7 @@ namespace BriveVan.Objetos
         ///     objeto de conexao na sua instanciacao.
         /// </summary>
         /// <param name="objSessao"></param>
+        public clsFilial() : base((clsSessao)null) { }
         public clsFilial(clsSessao objSessao) : base(objSessao) { }
         #endregion
 

@@ -601,6 +601,7 @@ namespace BriveVan.Objetos
         /// The commercial address is always created, so the load and save code can access it
         /// without null checks.
         /// </summary>
+        public clsFornecedor() : base((clsSessao)null) { }
         public clsFornecedor(clsSessao objSessao) : base(objSessao)
         {
             myEndereco_Comercial = new clsEndereco(objSessao);

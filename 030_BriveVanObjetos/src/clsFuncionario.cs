@@ -673,6 +673,7 @@ namespace BriveVan.Objetos
 
         #endregion
 
+        public clsFuncionario() : base((clsSessao)null) { }
         public clsFuncionario(clsSessao objSessao) : base(objSessao)
         {
         }

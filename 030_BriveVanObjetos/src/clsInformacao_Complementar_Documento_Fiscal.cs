@@ -38,6 +38,7 @@ namespace BriveVan.Objetos
 
         #region [ CONSTRUTORES ]
 
+        public clsInformacao_Complementar_Documento_Fiscal() : base((clsSessao)null) { }
         public clsInformacao_Complementar_Documento_Fiscal(clsSessao objSessao)
             : base(objSessao)
         { }

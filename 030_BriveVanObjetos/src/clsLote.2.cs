@@ -127,6 +127,7 @@ namespace BriveVan.Objetos
             }
         }
 
+        public clsLote() : base((clsSessao)null) { }
         public clsLote(clsSessao objSessao) : base(objSessao)
         {
         }

@@ -34,6 +34,7 @@ namespace BriveVan.Objetos
 
 
       #region Construtores
+      public clsModelo_Fiscal() : base((clsSessao)null) { }
       public clsModelo_Fiscal(clsSessao objSessao)
          : base(objSessao)
       { }

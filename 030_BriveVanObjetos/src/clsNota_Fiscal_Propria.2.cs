@@ -232,6 +232,7 @@ namespace BriveVan.Objetos
 
         public bool Carregar_Colecoes { get; set; } = true;
 
+        public clsNota_Fiscal_Propria() : base((clsSessao)null) { }
         public clsNota_Fiscal_Propria(clsSessao objSessao)
             : base(objSessao)
         {

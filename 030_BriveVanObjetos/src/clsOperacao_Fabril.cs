@@ -11,6 +11,7 @@ namespace BriveVan.Objetos
     /// </summary>
     public class clsOperacao_Fabril : ClasseBase
     {
+        public clsOperacao_Fabril() : base((clsSessao)null) { }
         public clsOperacao_Fabril(clsSessao objSessao) : base(objSessao)
         { }
 

@@ -23,6 +23,7 @@ namespace BriveVan.Objetos
         /// Preparar_Revisao and Salvar(clsOrcamento) build instances with a null session that only
         /// carry a Pkey.
         /// </summary>
+        public clsOrcamento() : base((clsSessao)null) { }
         public clsOrcamento(clsSessao objSessao) : base(objSessao) { }
         public clsOrcamento(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao) { }
         public clsOrcamento(clsSessao objSessao, ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }

@@ -603,6 +603,7 @@ namespace BriveVan.Objetos
 
 		#region Construtores
 
+		public clsOrdem_Producao() : base((clsSessao)null) { }
 		public clsOrdem_Producao(clsSessao objSessao) : base(objSessao)
 		{
 		}

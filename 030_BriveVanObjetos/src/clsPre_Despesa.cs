@@ -617,8 +617,8 @@ namespace BriveVan.Objetos
 
             clsTitulo_Pagar cntTopa = new clsTitulo_Pagar(mySessao, myConexao);
             cntTopa.Auditado = false;
-            cntTopa.Conta_Fluxo_Caixa = new clsConta_Fluxo_Caixa(mySessao, myConexao) { ID = myCafl_fkey };
-            cntTopa.Criado_Por_Funcionario = new clsFuncionario(mySessao, myConexao) { ID = myEmpl_fkey };
+            cntTopa.Conta_Fluxo_Caixa = new clsConta_Fluxo_Caixa { ID = myCafl_fkey };
+            cntTopa.Criado_Por_Funcionario = new clsFuncionario { ID = myEmpl_fkey };
             cntTopa.Data_Emissao = Emissao;
             cntTopa.Data_Entrada_Carteira = new DateTime();
             cntTopa.Data_Exportacao_Registro = new DateTime();
@@ -641,7 +641,7 @@ namespace BriveVan.Objetos
                 cntTopa.Centros_Custo_Rateio.Add(cntCCRR);
             }
 
-            cntTopa.Fornecedor = new clsFornecedor(mySessao, myConexao) { ID = myDist_fkey };
+            cntTopa.Fornecedor = new clsFornecedor { ID = myDist_fkey };
             cntTopa.Numero_Parcela = 1;
 
             if (myPedido_Venda != null)

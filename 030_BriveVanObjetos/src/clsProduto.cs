@@ -1230,6 +1230,7 @@ namespace BriveVan.Objetos
 
 		#region Metodos Publicos
 		
+		public clsProduto() : base((clsSessao)null) { }
 		public clsProduto(clsSessao objSessao) : base(objSessao) { }
 		public clsProduto(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao) { }
 		public clsProduto(clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }

@@ -14,6 +14,7 @@ namespace BriveVan.Objetos
 		/// <summary>
 		/// Construtor principal para 'clsTipo_Movimento'
 		/// </summary>
+        public clsTipo_Movimento() : base((clsSessao)null) { }
         public clsTipo_Movimento(clsSessao objSessao)
             : base(objSessao)
         {

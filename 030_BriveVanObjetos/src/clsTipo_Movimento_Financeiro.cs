@@ -56,6 +56,7 @@ namespace BriveVan.Objetos
 
         #region Constructor
 
+        public clsTipo_Movimento_Financeiro() : base((clsSessao)null) { }
         public clsTipo_Movimento_Financeiro(clsSessao objSessao) : base(objSessao)
         {
         }

@@ -78,6 +78,7 @@ namespace BriveVan.Objetos
         public String Observacoes_04 { get; set; } = string.Empty;
         #endregion
 
+        public clsTipo_Movimento_Sufixo() : base((clsSessao)null) { }
         public clsTipo_Movimento_Sufixo(clsSessao objSessao) : base(objSessao) { }
         public clsTipo_Movimento_Sufixo(clsSessao objSessao, String sString_Conexao) : base(objSessao, sString_Conexao) { }
         public clsTipo_Movimento_Sufixo(clsSessao objSessao, ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }

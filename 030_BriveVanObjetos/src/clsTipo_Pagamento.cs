@@ -127,6 +127,7 @@ namespace BriveVan.Objetos
         #endregion
 
 
+        public clsTipo_Pagamento() : base((clsSessao)null) { }
         public clsTipo_Pagamento(clsSessao objSessao) : base(objSessao)
         {
         }

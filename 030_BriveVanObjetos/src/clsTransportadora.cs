@@ -45,6 +45,7 @@ namespace BriveVan.Objetos
         /// Construtor da classe clsTransportadora.
         /// </summary>
         /// <param name="objSessao"></param>
+        public clsTransportadora() : base((clsSessao)null) { }
         public clsTransportadora(clsSessao objSessao)
           : base(objSessao)
         {

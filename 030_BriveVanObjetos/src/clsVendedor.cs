@@ -111,6 +111,7 @@ namespace BriveVan.Objetos
         /// Construtor da classe.
         /// </summary>
         /// <param name="objSessao">Instância da classe de Sessão.</param>
+        public clsVendedor() : base((clsSessao)null) { }
         public clsVendedor(clsSessao objSessao) : base(objSessao) { }
 
 

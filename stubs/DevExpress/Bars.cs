@@ -34,6 +34,7 @@ namespace DevExpress.XtraBars
     {
         public Image LargeImage { get; set; }
         public int LargeImageIndex { get; set; } = -1;
+        public string LargeImageKey { get; set; }
         public DefaultBoolean AllowGlyphSkinning { get; set; }
     }
 

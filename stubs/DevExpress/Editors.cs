@@ -988,6 +988,7 @@ namespace DevExpress.XtraEditors
         public string InitialDirectory { get { return myDialog.InitialDirectory; } set { myDialog.InitialDirectory = value; } }
         public bool Multiselect { get { return myDialog.Multiselect; } set { myDialog.Multiselect = value; } }
         public bool CheckFileExists { get { return myDialog.CheckFileExists; } set { myDialog.CheckFileExists = value; } }
+        public bool CheckPathExists { get { return myDialog.CheckPathExists; } set { myDialog.CheckPathExists = value; } }
         public bool RestoreDirectory { get { return myDialog.RestoreDirectory; } set { myDialog.RestoreDirectory = value; } }
         public string DefaultExt { get { return myDialog.DefaultExt; } set { myDialog.DefaultExt = value; } }
         public DialogResult ShowDialog() { return myDialog.ShowDialog(); }

@@ -203,6 +203,7 @@ namespace DevExpress.XtraBars.Navigation
         public IEnumerable<AccordionControlElement> GetElements() { var l = new List<AccordionControlElement>(); foreach (AccordionControlElement e in Elements) Collect(e, l); return l; }
         void Collect(AccordionControlElement e, List<AccordionControlElement> l) { l.Add(e); foreach (AccordionControlElement c in e.Elements) Collect(c, l); }
         public void ExpandAll() { foreach (var e in GetElements()) e.Expanded = true; Rebuild(); }
+        public void SelectElement(AccordionControlElement element) { SelectedElement = element; }
         /// <summary>Runs the action on every element, groups and their items, in order.</summary>
         public void ForEachElement(Action<AccordionControlElement> action) { foreach (var e in GetElements()) action(e); }
         /// <summary>Adds a new group element and returns it.</summary>
@@ -280,6 +281,8 @@ namespace DevExpress.XtraBars.Docking
         public DockManager(IContainer container) { container?.Add(this); }
         public ContainerControl Form { get; set; }
         public List<DockPanel> RootPanels { get; } = new List<DockPanel>();
+        /// <summary>Every panel of the manager (the root panels).</summary>
+        public List<DockPanel> Panels { get { return RootPanels; } }
         public List<AutoHideContainer> AutoHideContainers { get; } = new List<AutoHideContainer>();
         public List<string> TopZIndexControls { get; } = new List<string>();
         public object MenuManager { get; set; }

@@ -201,7 +201,10 @@ namespace DevExpress.XtraGrid.Views.Tile
     {
         public DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
         public string Text { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public DevExpress.XtraEditors.TileItemAppearances Appearance { get; } = new DevExpress.XtraEditors.TileItemAppearances();
+        public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
+        public int ColumnIndex { get; set; }
+        public int RowIndex { get; set; }
         public DevExpress.XtraEditors.TileItemContentAlignment TextAlignment { get; set; }
         public Point TextLocation { get; set; }
         public Image Image { get; set; }
@@ -236,7 +239,19 @@ namespace DevExpress.XtraGrid.Views.Tile
 namespace DevExpress.XtraEditors
 {
     public enum TileItemContentAlignment { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight, Manual }
-    public class TileItem : Component { public string Text { get; set; } public string Name { get; set; } public object Tag { get; set; } public event EventHandler ItemClick; }
+    public enum TileItemSize { Default, Small, Medium, Wide, Large }
+    public class TileItemAppearances { public AppearanceObject Normal { get; } = new AppearanceObject(); public AppearanceObject Hovered { get; } = new AppearanceObject(); public AppearanceObject Pressed { get; } = new AppearanceObject(); public AppearanceObject Selected { get; } = new AppearanceObject(); }
+    public class TileItem : Component
+    {
+        public string Text { get; set; }
+        public string Name { get; set; }
+        public object Tag { get; set; }
+        public TileItemSize ItemSize { get; set; }
+        public Image BackgroundImage { get; set; }
+        public TileItemAppearances AppearanceItem { get; } = new TileItemAppearances();
+        public List<object> Frames { get; } = new List<object>();
+        public event EventHandler ItemClick;
+    }
     public class TileControl : Panel, ISupportInitialize { public List<object> Groups { get; } = new List<object>(); public void BeginInit() { } public void EndInit() { } }
 }
 

@@ -49,6 +49,8 @@ namespace DevExpress.XtraGrid
         public BaseView DefaultView { get { return myMainView; } }
         public BaseView FocusedView { get { return myMainView; } set { } }
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
+        public ViewRepositoryCollection Views { get { return ViewCollection; } }
+        public void ShowRibbonPrintPreview() { }
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public object MenuManager { get; set; }

@@ -188,6 +188,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DevExpress.XtraGrid.Views.Base.OptionsMenu OptionsMenu { get; } = new DevExpress.XtraGrid.Views.Base.OptionsMenu();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridViewAppearances PaintAppearance { get { return Appearance; } }
+        public void BeginSelection() { }
+        public void EndSelection() { }
         /// <summary>Detail views are not kept (no master-detail), so there is none.</summary>
         public BaseView GetVisibleDetailView(int rowHandle) { return null; }
         public DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get; } = new DevExpress.XtraGrid.GridGroupSummaryItemCollection();

@@ -343,6 +343,11 @@ namespace DevExpress.XtraGrid.Views.Base
         public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
         public OptionsLayoutGrid OptionsLayout { get; } = new OptionsLayoutGrid();
         public ColumnViewOptionsImageLoad OptionsImageLoad { get; } = new ColumnViewOptionsImageLoad();
+        public DevExpress.Data.Filtering.CriteriaOperator ActiveFilterCriteria
+        {
+            get { return string.IsNullOrEmpty(myFilter) ? null : DevExpress.Data.Filtering.CriteriaOperator.Parse(myFilter); }
+            set { ActiveFilterString = value == null ? "" : value.ToString(); }
+        }
         public string ActiveFilterString { get { return myFilter; } set { myFilter = value ?? ""; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); } }
         public string FindFilterText { get; private set; } = "";
         public object ActiveEditor { get { return null; } }
@@ -665,4 +670,13 @@ namespace DevExpress.XtraEditors.Controls
 namespace DevExpress.Data.Filtering
 {
     public enum FilterCondition { Default, Contains, StartsWith, Like, Equals }
+    /// <summary>A filter condition kept as its text.</summary>
+    public class CriteriaOperator
+    {
+        readonly string myText;
+        protected CriteriaOperator(string text) { myText = text ?? ""; }
+        public static CriteriaOperator Parse(string text) { return new CriteriaOperator(text); }
+        public static string ToString(CriteriaOperator criteria) { return criteria?.ToString() ?? ""; }
+        public override string ToString() { return myText; }
+    }
 }

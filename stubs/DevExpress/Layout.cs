@@ -31,7 +31,7 @@ namespace DevExpress.XtraLayout
     using DevExpress.XtraLayout.Utils;
 
     public enum SizeConstraintsType { Default, SupportHorzAlignment, Custom, Minimum }
-    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize, AlignInGroups, AlignInLayoutControl, AlignWithControl, AlignLocal }
+    public enum TextAlignModeItem { UseParentOptions, AutoSize, CustomSize, AlignInGroups, AlignInLayoutControl, AlignWithControl, AlignLocal, AlignInChildWithoutTextControl }
     public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AutoSize, CustomSize, AlignWithChildren }
     public enum TextAlignMode { AlignInLayoutControl, AlignInGroups, AutoSize, CustomSize, AlignInGroupsRecursive }
 
@@ -222,6 +222,10 @@ namespace DevExpress.XtraLayout
         public ImageCollectionImageOptions BackgroundImageOptions { get; } = new ImageCollectionImageOptions();
         public ImageCollectionImageOptions ContentImageOptions { get; } = new ImageCollectionImageOptions();
         public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
+        public GroupStyle GroupStyle { get; set; }
+        bool myEnabled = true;
+        /// <summary>Enables or disables the controls of the group's items.</summary>
+        public bool Enabled { get { return myEnabled; } set { myEnabled = value; foreach (var i in AllItems()) if (i is LayoutControlItem c && c.Control != null) c.Control.Enabled = value; } }
         public OptionsTableLayoutGroup OptionsTableLayoutGroup { get; } = new OptionsTableLayoutGroup();
         public new TextAlignModeGroup TextAlignMode { get; set; }
         public AppearanceGroupSet AppearanceGroup { get; } = new AppearanceGroupSet();
@@ -373,6 +377,7 @@ namespace DevExpress.XtraTab
     /// <summary>A page of an XtraTabControl (WinForms TabPage); PageVisible shows or hides its tab.</summary>
     public class XtraTabPage : TabPage
     {
+        public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         bool myVisible = true;
         TabControl myHost;
         public PageAppearance Appearance { get; } = new PageAppearance();

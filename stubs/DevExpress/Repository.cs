@@ -389,6 +389,8 @@ namespace DevExpress.XtraEditors.Repository
         public DateTime MaxValue { get; set; } = DateTime.MaxValue;
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public RepositoryItemTimeEdit VistaTimeProperties { get; } = new RepositoryItemTimeEdit();
+        public DateTime MaxDate { get { return MaxValue; } set { MaxValue = value; } }
+        public DateTime MinDate { get { return MinValue; } set { MinValue = value; } }
         public DevExpress.XtraEditors.Repository.CalendarView CalendarView { get; set; }
         public DevExpress.XtraEditors.Controls.VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
         public bool ShowClear { get; set; } = true;
@@ -598,6 +600,7 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowTitle { get; set; }
         public bool PercentView { get; set; } = true;
         public int MarqueeAnimationSpeed { get; set; } = 100;
+        public bool Stopped { get; set; }
         public override BaseEdit CreateEditor() { return new ProgressBarControl(); }
     }
 
@@ -630,6 +633,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemTokenEdit : RepositoryItem
     {
+        public List<string> Separators { get; } = new List<string>();
         public List<DevExpress.XtraEditors.TokenEditToken> Tokens { get; } = new List<DevExpress.XtraEditors.TokenEditToken>();
         public override BaseEdit CreateEditor() { return new TokenEdit(); }
     }

@@ -204,6 +204,8 @@ namespace DevExpress.XtraTreeList
     }
     public class TreeListOptionsPrint { public bool UsePrintStyles { get; set; } = true; public bool PrintTree { get; set; } = true; public bool PrintAllNodes { get; set; } public bool AutoWidth { get; set; } = true; }
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
+    public enum DragNodesMode { None, Single, Multiple }
+    public class TreeListOptionsDragAndDrop { public DragNodesMode DragNodesMode { get; set; } public bool AcceptOuterNodes { get; set; } }
     public class TreeListOptionsSelection
     {
         public bool MultiSelect { get; set; }
@@ -341,6 +343,13 @@ namespace DevExpress.XtraTreeList
                 if (old != myFocused) FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, myFocused));
             }
         }
+        public List<TreeListColumn> VisibleColumns { get { var l = new List<TreeListColumn>(); foreach (TreeListColumn c in Columns) if (c.Visible && c.VisibleIndex >= 0) l.Add(c); l.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex)); return l; } }
+        public void ExpandToLevel(int level) { foreach (var n in AllNodes()) if (n.Level < level) n.Expanded = true; }
+        public void CollapseToLevel(int level) { foreach (var n in AllNodes()) if (n.Level >= level) n.Expanded = false; }
+        public void MakeNodeVisible(TreeListNode node) { for (var p = node?.ParentNode; p != null; p = p.ParentNode) p.Expanded = true; }
+        public void UncheckAll() { foreach (var n in AllNodes()) n.Checked = false; }
+        public void ShowCustomizationForm() { }
+        public TreeListOptionsDragAndDrop OptionsDragAndDrop { get; } = new TreeListOptionsDragAndDrop();
         public void ClearNodes() { myNodes.Clear(); myRecords.Clear(); FocusedNode = null; }
         public void DeleteNode(TreeListNode node) { if (node == null) return; (node.ParentNode == null ? myNodes : node.ParentNode.Nodes).Remove(node); if (myFocused == node) FocusedNode = myNodes.FirstNode; }
         public void SetNodeIndex(TreeListNode node, int index) { }

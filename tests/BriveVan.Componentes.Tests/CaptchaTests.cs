@@ -27,15 +27,20 @@ namespace BriveVan.Componentes.Tests
                 Assert.Equal(9, sMostrado.Length);   // five characters separated by spaces
                 Control objDigitado = Achar(objCaptcha, "textEdit_Codigo");
 
-                objDigitado.Text = sMostrado.ToLowerInvariant();
-                Assert.True(objCaptcha.CALTARIX_Conferir());
-
                 string sAviso = null;
                 EventHandler<GlobalUtil.Mensagem.Exibir_Mensagem_EventArgs> objHost = (s, e) => sAviso = e.Mensagem;
                 GlobalUtil.Mensagem.Executar_Exibir_Aviso += objHost;
                 try
                 {
-                    objDigitado.Text = "00000";   // 0 is never drawn
+                    // Typed one character at a time, as the editor refuses a paste of more than one.
+                    foreach (char c in sMostrado.Replace(" ", string.Empty).ToLowerInvariant())
+                        objDigitado.Text += c;
+                    Assert.True(objCaptcha.CALTARIX_Conferir());
+                    Assert.Null(sAviso);
+
+                    objCaptcha.CALTARIX_Limpar();
+                    foreach (char c in "00000")   // 0 is never drawn
+                        objDigitado.Text += c;
                     Assert.False(objCaptcha.CALTARIX_Conferir());
                 }
                 finally

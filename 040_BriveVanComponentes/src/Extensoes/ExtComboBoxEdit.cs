@@ -9,7 +9,7 @@ using BriveVan.Objetos.Fiscal;
 using BriveVan.Objetos.Pre_DFe.NFe;
 using BriveVan.Objetos.Repositorio;
 using BriveVan.Objetos.SPED;
-using CALTARIXEndereco_Completo;
+using static BriveVan.Componentes.CALTARIXEndereco_Completo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -526,7 +526,7 @@ namespace BriveVan.Componentes.Extensoes
             _Carregar_ComboBoxEdit(objConexao, comboBoxEdit, bCarregar_Vazio, sTextoVazio, dsQry, "pdtag_id", "pdtag_id", "pdtag_nome", "{2}");
         }
 
-        public static void CALTARIX_Carregar_Moeda(this ComboBoxEdit comboBoxEdit, ConexaoSqlClient objConexao, bool bCarregar_Vazio = false, string sTextoVazio = ExtComboBoxEdit.cntComboBoxEdit_textoVazio, clsMoeda.eCarregarTodosOpt opt = clsMoeda.eCarregarTodosOpt.Selecao_Externa_Sistema, bool bExibir_Codigo = false)
+        public static void CALTARIX_Carregar_Moeda(this ComboBoxEdit comboBoxEdit, ConexaoSqlClient objConexao, bool bCarregar_Vazio = false, string sTextoVazio = ExtComboBoxEdit.cntComboBoxEdit_textoVazio, clsMoeda.eCarregarTodosOpt opt = clsMoeda.eCarregarTodosOpt.Todos, bool bExibir_Codigo = false)
         {
             DataSet dsQry = clsMoeda.Carregar_Todos(objConexao, opt);
 
@@ -1077,10 +1077,10 @@ namespace BriveVan.Componentes.Extensoes
                 comboBoxEdit.SelectedIndex = 0;
             }
 
-            comboBoxEdit.CALTARIX_Adicionar_Item(Convert.ToInt32(Objetos.Componentes.Entidades.clsCliente.eClientStatus.Descredited).ToString(), "Ativo");
-            comboBoxEdit.CALTARIX_Adicionar_Item(Convert.ToInt32(Objetos.Componentes.Entidades.clsCliente.eClientStatus.Inactive).ToString(), "Inativo");
-            comboBoxEdit.CALTARIX_Adicionar_Item(Convert.ToInt32(Objetos.Componentes.Entidades.clsCliente.eClientStatus.InactiveProtestAvailable).ToString(), "Inativo em Protesto");
-            comboBoxEdit.CALTARIX_Adicionar_Item(Convert.ToInt32(Objetos.Componentes.Entidades.clsCliente.eClientStatus.InactiveInDebit).ToString(), "Inativo em Débito");
+            comboBoxEdit.CALTARIX_Adicionar_Item(Convert.ToInt32(clsCliente.eSituacao.Ativo).ToString(), "Ativo");
+            comboBoxEdit.CALTARIX_Adicionar_Item(Convert.ToInt32(clsCliente.eSituacao.Inativo).ToString(), "Inativo");
+            comboBoxEdit.CALTARIX_Adicionar_Item(Convert.ToInt32(clsCliente.eSituacao.Inativo_Em_Protesto).ToString(), "Inativo em Protesto");
+            comboBoxEdit.CALTARIX_Adicionar_Item(Convert.ToInt32(clsCliente.eSituacao.Inativo_Em_Debito).ToString(), "Inativo em Débito");
 
             comboBoxEdit.Properties.EndUpdate();
         }

@@ -278,8 +278,8 @@ namespace BriveVan.Negocios.Vendas
 
                     // calcula os impostos
                     objCalculo.Calcular(
-                        bCalcula_PIS_COFINS: true, 
-                        bCalcula_IPI: true, 
+                        bReajustar_ICMS: true, 
+                        bReajustar_PIS_COFINS: true, 
                         filial: objFilial, 
                         tipo_movimento: objTipo_Movimento, 
                         cliente: objCliente);

@@ -131,6 +131,7 @@ namespace BriveVan.Objetos.Pre_DFe.NFe
         #endregion
 
         #region Construtor(es)
+        public clsPre_DFe_NFe_Cobr_Dup_Efetivo() : base((clsSessao)null) { }
         public clsPre_DFe_NFe_Cobr_Dup_Efetivo(clsSessao objSessao) : base(objSessao) { }
         public clsPre_DFe_NFe_Cobr_Dup_Efetivo(clsSessao objSessao, String sString_Conexao) : base(objSessao, sString_Conexao) { }
         public clsPre_DFe_NFe_Cobr_Dup_Efetivo(clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }

@@ -2,6 +2,7 @@ using CALTARIX.Exceptions;
 using BriveVan.Objetos;
 using System;
 using System.Data;
+using CALTARIX;
 
 namespace BriveVan.Negocios.Faturamento.Caixa
 {

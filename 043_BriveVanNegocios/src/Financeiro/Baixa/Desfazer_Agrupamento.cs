@@ -281,7 +281,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
 						{
 							var objMovimento = new clsTitulo_Receber_Movimento(mySessao, myConexao);
 							objMovimento.ID = _Item.Movimento_Pkey;
-							objMovimento.Excluir(ref _Erro, ref _Data);
+							objMovimento.Excluir(out _Erro, out _Data);
 						}
 						else
 						{

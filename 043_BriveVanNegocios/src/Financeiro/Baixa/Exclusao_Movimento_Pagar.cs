@@ -389,7 +389,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
 
                             clsTitulo_Receber_Movimento objMovimentoFilho = new clsTitulo_Receber_Movimento(mySessao, myConexao);
                             objMovimentoFilho.ID = objMovimento.Movimento_Pkey;
-                            objMovimentoFilho.Excluir(ref sUltimaContaBancaria, ref dtUltimaData);
+                            objMovimentoFilho.Excluir(out sUltimaContaBancaria, out dtUltimaData);
                         }
                         else
                         {

@@ -2,6 +2,7 @@ using CALTARIX;
 using BriveVan.Objetos.CNAB;
 using System;
 using CALTARIX.Extensions;
+using CALTARIX.Exceptions;
 
 namespace BriveVan.Negocios.Financeiro.Boleto
 {

@@ -430,7 +430,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB
 
                         // The write happens only if the stored value still equals Valor_Lido, or
                         // if the row is still absent when Existia is false.
-                        bool bOk = clsParametro.Gravar_Se_Inalterado(myConexao, Conta_Pkey, objParametro.ID, objParametro.Existia, objParametro.Valor_Lido, sValor_Gravar, ref sValor_Atual);
+                        bool bOk = clsParametro.Gravar_Se_Inalterado(myConexao, Conta_Pkey, objParametro.ID, objParametro.Existia, objParametro.Valor_Lido, sValor_Gravar, out sValor_Atual);
 
                         if (!bOk)
                         {

@@ -132,7 +132,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB
                 // The write is conditioned on the value just reread, not the one shown in the
                 // question. A change made after the reread makes it fail instead of being
                 // overwritten.
-                bool bGravou = clsParametro.Gravar_Se_Inalterado(objConexao, objAtual.Conta_Pkey, objAtual.Parametro_Novo, objAtual.Novo_Existe, objAtual.Valor_Novo, objAtual.Valor_Anterior, ref sAtual);
+                bool bGravou = clsParametro.Gravar_Se_Inalterado(objConexao, objAtual.Conta_Pkey, objAtual.Parametro_Novo, objAtual.Novo_Existe, objAtual.Valor_Novo, objAtual.Valor_Anterior, out sAtual);
 
                 if (!bGravou)
                 {

@@ -19,6 +19,14 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
             Entrada_Manual,
             Pre_Nota
         }
+        /// <summary>
+        /// Lot numbering mode sent to sp_Negocios_Motor_Entrada_Documentos_Lote_Ultimo_Numero as @Modo; Estoque is the
+        /// one-lot-per-unit numbering (sequence + branch), whose sequence starts at 10000000.
+        /// </summary>
+        public enum eSistema
+        {
+            Estoque = 3
+        }
         public enum eEmitente
         {
             Fornecedor,

@@ -349,7 +349,7 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
                 }
 
                 // 2) Data de entrada registrada no backend pela trava de usabilidade.
-                if (objEntrada.Origem == Entrada_Documento.eOrigem.Digitacao && Parametro_Ligado(objConexao, cntSTOCK_LOCK_RETR))
+                if (objEntrada.Origem == Entrada_Documento.eOrigem.Entrada_Manual && Parametro_Ligado(objConexao, cntSTOCK_LOCK_RETR))
                 {
                     // Only typed entries take the server date, and only when the parameter is on.
                     // This value also becomes the @Data for the last-entry cost in step 9.

@@ -383,7 +383,7 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
                 {
                     // Only blocking criticisms become restrictions. Every other level is returned
                     // as a warning text.
-                    if ( objCritica.Nivel == Entrada_Documento_Critica.eNivel.Bloqueio )
+                    if ( objCritica.Nivel == Entrada_Documento_Critica.eNivel.Erro )
                         Restricao( listRestricoes, objCritica.Item_Sequencia, objCritica.Mensagem, BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido );
                     else
                         listAvisos.Add( Texto_Item( objCritica.Item_Sequencia, objCritica.Mensagem ) );
@@ -391,7 +391,7 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
 
                 // Save rules run only for invoices and the billing check only for pre-invoices.
                 // Other origins get neither.
-                if ( objEntrada.Origem == Entrada_Documento.eOrigem.Nota_Fiscal )
+                if ( objEntrada.Origem == Entrada_Documento.eOrigem.Entrada_Manual )
                 {
                     objException = Validar_Regras_Salvar( objEntrada, objContexto, listRestricoes, listAvisos, objConexao );
                     if ( objException != null ) return objException;

@@ -1,5 +1,6 @@
 // The typed tables and rows of this NF-e DataSet (the part of the generated DataSet that the tree lacks), written from
 // the tables and relations the DataSet declares and the columns the callers read and write. Data columns are text, as in the layout.
+// This part declares only its tables; the relations are those of the next version of the layout (PL_010b), which holds all of them.
 namespace CALTARIX.NFe.Schemas.Std.PL_009k_NT2023_001_v120 {
     using System;
     using System.Data;
