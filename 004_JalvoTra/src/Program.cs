@@ -5,7 +5,7 @@ using System.Linq;
 
 using JalvoTra.Objetos;
 using BriveVan.Global;
-using EVRANO;
+using CALTARIX;
 using JalvoTra.Idiomas;
 
 namespace JalvoTra

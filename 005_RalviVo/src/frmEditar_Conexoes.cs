@@ -11,7 +11,6 @@ using DevExpress.XtraGrid;
 using CALTARIX;
 using CALTARIX.IO;
 using BriveVan.Global;
-using Util;
 
 namespace RalviVo
 {

@@ -541,6 +541,8 @@ namespace BriveVan.Objetos
         {
             Centro_de_Receita = 0,
             Centro_de_Custo = 1,
+            // Names the callers in 040 use for these values.
+            Receita = Centro_de_Receita
         }
     }
 }

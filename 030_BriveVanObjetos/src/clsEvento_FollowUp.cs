@@ -218,6 +218,8 @@ namespace BriveVan.Objetos
             Prioridade_Alta = 1,
             /// <summary>Prioridade = B</summary>
             Prioridade_Baixa = 2,
+            // Names the callers in 043/053 Vendas/Pedidos use for these values.
+            Alta = Prioridade_Alta, Normal = Prioridade_Normal
         }
         /// <summary>Campo Evento_FollowUp.crmf_pessoal, int32 [Sim - Não]<para>Identifica se o evento é pessoal.</para></summary>
         public Boolean Evento_Pessoal { get; set; }

@@ -56,7 +56,9 @@ namespace BriveVan.Objetos
             /// e aguardado a data da execução para finalização. O Supervisor de estoque pode abortar a contagem rotativa a tempo que ela ocorrer, embora
             /// a integração do sistema avisará se ela deve ser abortada ou não.
             /// </summary>
-            Contagem_Rotativa=2
+            Contagem_Rotativa=2,
+            // Names the callers in 043 Estoque/Transacao_Estoque use for these values.
+            Rotativo = Contagem_Rotativa, Inventario_Rotativo = Contagem_Rotativa, Transferencia = Transferencia_Entre_Almoxarifados
         }
 
         /// <summary>

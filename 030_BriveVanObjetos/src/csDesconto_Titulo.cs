@@ -264,7 +264,9 @@ namespace BriveVan.Objetos
         /// These numbers are stored in dscti_situacao as a tinyint. Renumbering them changes the
         /// meaning of saved rows.
         /// </summary>
-        public enum eSituacao { Pendente_Financeira = 1, Pago_Pelo_Cliente = 2, Recomprado = 3, Mantido_Financeira = 4 }
+        public enum eSituacao { Pendente_Financeira = 1, Pago_Pelo_Cliente = 2, Recomprado = 3, Mantido_Financeira = 4,
+            // Names the callers in 043 Financeiro/Desconto_Titulo use for these values.
+            Pendente = Pendente_Financeira, PENDENTE = Pendente_Financeira, Pago = Pago_Pelo_Cliente, Mantido = Mantido_Financeira }
 
         /// <summary>
         /// int.MinValue marks an unset value. Inserir requires Processo_ID and Titulo_Receber_ID to

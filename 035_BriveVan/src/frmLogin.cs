@@ -8,7 +8,6 @@ using BriveVan.Global;
 using CALTARIX.Winforms;
 using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.Gerenciadores;
 using BriveVan.Objetos;
 using BriveVan.Componentes.Util;
 using System.Globalization;

@@ -1386,6 +1386,8 @@ namespace BriveVan
         /// This is the first link in the access group but starts hidden with Visibility Never.
         /// </summary>
         private DevExpress.XtraBars.BarSubItem barSubItem_Favoritos;
+        private DevExpress.XtraBars.BarButtonItem barButtonItem_Favoritos_Gerenciar;
+        private DevExpress.XtraBars.BarHeaderItem barHeaderItem_Favoritos;
         private DevExpress.XtraBars.BarSubItem barSubItem_Faturamento;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_Cadastros_Clientes;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_Cadastros_Produtos;

@@ -1,6 +1,6 @@
 using BriveVan.Componentes.Util;
 using BriveVan.Global;
-using BriveVan.Util;
+using static BriveVan.Util;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Ribbon;

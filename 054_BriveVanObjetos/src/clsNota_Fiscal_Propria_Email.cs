@@ -30,7 +30,9 @@ namespace BriveVan.Objetos
             Desconhecido = -1,
             Distribuicao_XML = 0,
             Distribuicao_Anexos_Qualidade = 1,
-            Gerado_Via_Disparador = 2
+            Gerado_Via_Disparador = 2,
+            // Names the callers in 053 CaltaTo/clsDFE_SENDMAIL use for these values.
+            Qualidade = Distribuicao_Anexos_Qualidade
         }
 
         #endregion

@@ -113,6 +113,7 @@ namespace DevExpress.XtraBars
     {
         public BarItemLink(BarItem item) { Item = item; }
         public BarItem Item { get; }
+        internal BarItemLinkCollection Owner;
         public bool BeginGroup { get; set; }
         public string Caption { get { return Item.Caption; } set { Item.Caption = value; } }
         public bool Visible { get; set; } = true;
@@ -127,11 +128,11 @@ namespace DevExpress.XtraBars
     public class BarItemLinkCollection : CollectionBase
     {
         public BarItemLink this[int index] { get { return (BarItemLink)List[index]; } }
-        public BarItemLink Add(BarItem item) { var l = new BarItemLink(item); item.Links.Add(l); List.Add(l); return l; }
+        public BarItemLink Add(BarItem item) { var l = new BarItemLink(item) { Owner = this }; item.Links.Add(l); List.Add(l); return l; }
         public BarItemLink Add(BarItem item, bool beginGroup) { var l = Add(item); l.BeginGroup = beginGroup; return l; }
         public BarItemLink Add(BarItem item, bool beginGroup, string keyTip) { var l = Add(item, beginGroup); l.KeyTip = keyTip; return l; }
         public BarItemLink Add(BarItem item, string keyTip) { var l = Add(item); l.KeyTip = keyTip; return l; }
-        public BarItemLink Insert(int index, BarItem item) { var l = new BarItemLink(item); item.Links.Add(l); List.Insert(Math.Min(index, Count), l); return l; }
+        public BarItemLink Insert(int index, BarItem item) { var l = new BarItemLink(item) { Owner = this }; item.Links.Add(l); List.Insert(Math.Min(index, Count), l); return l; }
         public BarItemLink Insert(BarItemLink before, BarItem item) { return Insert(List.IndexOf(before), item); }
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
         public void Remove(BarItemLink link) { link.Item.Links.Remove(link); List.Remove(link); }
@@ -259,7 +260,8 @@ namespace DevExpress.XtraBars
         public BarItem this[string name] { get { foreach (BarItem i in List) if (i.Name == name) return i; return null; } }
         public int Add(BarItem item) { if (List.Contains(item)) return List.IndexOf(item); if (item.Manager == null) item.Manager = Manager; if (item.Id == 0) item.Id = Count + 1; return List.Add(item); }
         public void AddRange(BarItem[] items) { foreach (var i in items) Add(i); }
-        public void Remove(BarItem item) { List.Remove(item); }
+        /// <summary>Removes the item, and with it every link to it (in groups, menus and bars).</summary>
+        public void Remove(BarItem item) { List.Remove(item); foreach (var l in item.Links.ToArray()) l.Owner?.Remove(l); }
         public bool Contains(BarItem item) { return List.Contains(item); }
         public int IndexOf(BarItem item) { return List.IndexOf(item); }
         public BarButtonItem CreateButton(string caption) { var b = new BarButtonItem { Caption = caption }; Add(b); return b; }
@@ -450,7 +452,8 @@ namespace DevExpress.XtraBars.Ribbon
     using DevExpress.XtraBars;
 
     [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
-    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, OfficeUniversal, Office2019, TabletOffice, TabletOfficeUniversal }
+    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, OfficeUniversal, Office2019, TabletOffice, TabletOfficeUniversal, TabletOfficeSkinText }
+    public enum RibbonMdiMergeStyle { Default, Always, OnlyWhenMaximized, Never }
     public enum RibbonPageGroupAlignment { Default, Near, Far }
     public class RibbonOptionsStubGlyphs { public System.Windows.Forms.Padding Padding { get; set; } }
     public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages, ShowOnlyInEditor, ShowForPinnedPageOnly }
@@ -472,6 +475,8 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageGroup GetGroupByName(string name) { foreach (RibbonPageGroup g in List) if (g.Name == name) return g; return null; }
     }
 
+    public class RibbonPageGroupItemLinkCollection : BarItemLinkCollection { }
+
     public class RibbonPageGroup : Component
     {
         public RibbonPageGroup() { }
@@ -491,7 +496,7 @@ namespace DevExpress.XtraBars.Ribbon
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public RibbonPage Page { get; internal set; }
         public RibbonControl Ribbon { get { return Page?.Ribbon; } }
-        public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
+        public RibbonPageGroupItemLinkCollection ItemLinks { get; } = new RibbonPageGroupItemLinkCollection();
         public override string ToString() { return Text; }
     }
 
@@ -621,8 +626,8 @@ namespace DevExpress.XtraBars.Ribbon
         public Image ApplicationIcon { get; set; }
         public ImageCollectionImageOptions ApplicationButtonImageOptions { get; } = new ImageCollectionImageOptions();
         public RibbonStatusBar StatusBar { get; set; }
-        public object QuickToolbarItemLinks { get; set; }
-        public object MdiMergeStyle { get; set; }
+        public BarItemLinkCollection QuickToolbarItemLinks { get { return Toolbar.ItemLinks; } }
+        public RibbonMdiMergeStyle MdiMergeStyle { get; set; }
         public RibbonControl MergedRibbon { get; private set; }
         public RibbonControl MergeOwner { get; private set; }
         public List<RibbonPage> MergedPages { get; } = new List<RibbonPage>();

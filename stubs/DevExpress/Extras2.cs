@@ -264,7 +264,18 @@ namespace DevExpress.XtraBars.Docking
         public DockPanelOptions Options { get; } = new DockPanelOptions();
         public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
         public string Hint { get; set; }
-        public DockVisibility Visibility { get { return myVisibility; } set { myVisibility = value; Visible = value != DockVisibility.Hidden; } }
+        internal DockManager Manager;
+        public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
+        /// <summary>Shows or hides the panel; a change is reported by its manager's VisibilityChanged.</summary>
+        public DockVisibility Visibility
+        {
+            get { return myVisibility; }
+            set
+            {
+                var old = myVisibility; myVisibility = value; Visible = value != DockVisibility.Hidden;
+                if (old != value) Manager?.RaiseVisibilityChanged(this, old);
+            }
+        }
         public void Show() { Visibility = DockVisibility.Visible; }
         public new void Hide() { Visibility = DockVisibility.Hidden; }
         public void HideImmediately() { Hide(); }
@@ -277,12 +288,16 @@ namespace DevExpress.XtraBars.Docking
     }
     public class DockManager : Component, ISupportInitialize
     {
-        public DockManager() { }
-        public DockManager(IContainer container) { container?.Add(this); }
         public ContainerControl Form { get; set; }
-        public List<DockPanel> RootPanels { get; } = new List<DockPanel>();
+        public DockManager() { RootPanels = new DockPanelCollection(this); }
+        public DockManager(IContainer container) : this() { container?.Add(this); }
+        public DockPanelCollection RootPanels { get; }
+        public event VisibilityChangedEventHandler VisibilityChanged;
+        internal void RaiseVisibilityChanged(DockPanel panel, DockVisibility old) { VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(panel, old)); }
+        public void BeginUpdate() { }
+        public void EndUpdate() { }
         /// <summary>Every panel of the manager (the root panels).</summary>
-        public List<DockPanel> Panels { get { return RootPanels; } }
+        public DockPanelCollection Panels { get { return RootPanels; } }
         public List<AutoHideContainer> AutoHideContainers { get; } = new List<AutoHideContainer>();
         public List<string> TopZIndexControls { get; } = new List<string>();
         public object MenuManager { get; set; }
@@ -293,6 +308,23 @@ namespace DevExpress.XtraBars.Docking
         public void SaveLayoutToXml(string path) { }
         public void RestoreLayoutFromXml(string path) { }
     }
+    /// <summary>The panels of a manager: a panel added here reports its visibility changes to it.</summary>
+    public class DockPanelCollection : System.Collections.ObjectModel.Collection<DockPanel>
+    {
+        readonly DockManager myManager;
+        internal DockPanelCollection(DockManager manager) { myManager = manager; }
+        protected override void InsertItem(int index, DockPanel item) { if (item != null) item.Manager = myManager; base.InsertItem(index, item); }
+        public void AddRange(DockPanel[] panels) { foreach (var p in panels) Add(p); }
+        public DockPanel this[string name] { get { foreach (var p in this) if (p.Name == name) return p; return null; } }
+    }
+    public class VisibilityChangedEventArgs : EventArgs
+    {
+        public VisibilityChangedEventArgs(DockPanel panel, DockVisibility oldVisibility) { Panel = panel; OldVisibility = oldVisibility; }
+        public DockPanel Panel { get; }
+        public DockVisibility Visibility { get { return Panel.Visibility; } }
+        public DockVisibility OldVisibility { get; }
+    }
+    public delegate void VisibilityChangedEventHandler(object sender, VisibilityChangedEventArgs e);
     public class DockingOptions
     {
         public bool ShowCloseButton { get; set; } = true;
@@ -329,7 +361,6 @@ namespace DevExpress.XtraBars.FluentDesignSystem
     {
         public FluentDesignFormControl FluentDesignFormControl { get; set; }
         public FluentDesignFormContainer ControlContainer { get; set; }
-        public AccordionControlNavigation NavigationControl { get; set; }
+        public DevExpress.XtraBars.Navigation.AccordionControl NavigationControl { get; set; }
     }
-    public class AccordionControlNavigation { }
 }

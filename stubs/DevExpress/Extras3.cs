@@ -41,7 +41,8 @@ namespace DevExpress.XtraCharts
     }
     public class SeriesPointCollection : List<SeriesPoint> { }
     public enum ResolveOverlappingMode { None, Default, HideOverlapped, JustifyAroundPoint, JustifyAllAroundPoint }
-    public class SeriesLabel { public string TextPattern { get; set; } public bool Visible { get; set; } public ResolveOverlappingMode ResolveOverlappingMode { get; set; } }
+    public class PointOptions { public string Pattern { get; set; } }
+    public class SeriesLabel { public string TextPattern { get; set; } public bool Visible { get; set; } public ResolveOverlappingMode ResolveOverlappingMode { get; set; } public PointOptions PointOptions { get; } = new PointOptions(); }
     public class AxisLabel { public string TextPattern { get; set; } public int Angle { get; set; } }
     public class TopNOptions { public bool Enabled { get; set; } public int Count { get; set; } = 5; public bool ShowOthers { get; set; } }
     /// <summary>A series of a chart: its name, kind and points (or the fields read from its DataSource).</summary>
@@ -65,6 +66,7 @@ namespace DevExpress.XtraCharts
         public bool Visible { get; set; } = true;
         public TopNOptions TopNOptions { get; } = new TopNOptions();
         public string CrosshairLabelPattern { get; set; }
+        public PointOptions LegendPointOptions { get; } = new PointOptions();
         public SeriesLabel Label { get; } = new SeriesLabel();
         public void ChangeView(ViewType viewType) { ViewType = viewType; }
         public object Tag { get; set; }
@@ -100,7 +102,7 @@ namespace DevExpress.XtraCharts
         public AxisLabel Label { get; } = new AxisLabel();
         public bool Visible { get; set; } = true;
     }
-    public class AxisTitle { public string Text { get; set; } public DefaultBoolean Visibility { get; set; } }
+    public class AxisTitle { public string Text { get; set; } public DefaultBoolean Visibility { get; set; } public Font Font { get; set; } = System.Windows.Forms.Control.DefaultFont; }
     public class Diagram : ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
     public class XYDiagram2D : Diagram { }
     public class XYDiagram : XYDiagram2D
@@ -110,7 +112,9 @@ namespace DevExpress.XtraCharts
         public bool Rotated { get; set; }
     }
     public class GanttDiagram : XYDiagram { }
-    public class ConstantLine { public ConstantLine() { } public ConstantLine(string name, object value) { Name = name; AxisValue = value; } public string Name { get; set; } public object AxisValue { get; set; } public Color Color { get; set; } }
+    public enum ConstantLineTitleAlignment { Near, Center, Far }
+    public class ConstantLineTitle { public string Text { get; set; } public Font Font { get; set; } = System.Windows.Forms.Control.DefaultFont; public ConstantLineTitleAlignment Alignment { get; set; } public bool Visible { get; set; } = true; }
+    public class ConstantLine { public ConstantLine() { } public ConstantLine(string name, object value) { Name = name; AxisValue = value; } public string Name { get; set; } public object AxisValue { get; set; } public Color Color { get; set; } public ConstantLineTitle Title { get; } = new ConstantLineTitle(); }
 
     /// <summary>A chart: a plain control that keeps its series, titles, legend and diagram.</summary>
     public class ChartControl : Control, ISupportInitialize
@@ -202,7 +206,7 @@ namespace DevExpress.XtraGrid.Views.Tile
         public DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
         public string Text { get; set; }
         public DevExpress.XtraEditors.TileItemAppearances Appearance { get; } = new DevExpress.XtraEditors.TileItemAppearances();
-        public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
+        public DevExpress.XtraEditors.TileItemElementImageOptions ImageOptions { get; } = new DevExpress.XtraEditors.TileItemElementImageOptions();
         public int ColumnIndex { get; set; }
         public int RowIndex { get; set; }
         public DevExpress.XtraEditors.TileItemContentAlignment TextAlignment { get; set; }
@@ -238,6 +242,12 @@ namespace DevExpress.XtraGrid.Views.Tile
 
 namespace DevExpress.XtraEditors
 {
+    public enum TileItemImageScaleMode { Default, NoScale, Stretch, StretchHorizontal, StretchVertical, ZoomInside, ZoomOutside, Squeeze }
+    public class TileItemElementImageOptions : ImageCollectionImageOptions
+    {
+        public TileItemContentAlignment ImageAlignment { get; set; }
+        public TileItemImageScaleMode ImageScaleMode { get; set; }
+    }
     public enum TileItemContentAlignment { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight, Manual }
     public enum TileItemSize { Default, Small, Medium, Wide, Large }
     public class TileItemAppearances { public AppearanceObject Normal { get; } = new AppearanceObject(); public AppearanceObject Hovered { get; } = new AppearanceObject(); public AppearanceObject Pressed { get; } = new AppearanceObject(); public AppearanceObject Selected { get; } = new AppearanceObject(); }

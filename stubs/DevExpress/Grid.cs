@@ -233,6 +233,7 @@ namespace DevExpress.XtraGrid.Columns
 
     public class OptionsColumnFilter
     {
+        public DefaultBoolean AllowInHeaderSearch { get; set; }
         public bool AllowFilter { get; set; } = true;
         public bool AllowAutoFilter { get; set; } = true;
         public DevExpress.XtraGrid.Columns.AutoFilterCondition AutoFilterCondition { get; set; }
@@ -323,6 +324,7 @@ namespace DevExpress.XtraGrid.Columns
         public GridColumn ColumnByName(string name) { foreach (GridColumn c in List) if (c.Name == name) return c; return null; }
         public int Add(GridColumn column) { column.View = View; column.Summary.SetView(View); if (column.Visible && column.VisibleIndex < 0) column.VisibleIndex = NextVisible(); return List.Add(column); }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
+        public GridColumn Add() { var c = new GridColumn(); Add(c); return c; }
         public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Caption = fieldName, Name = "col" + fieldName }; Add(c); return c; }
         public GridColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.Visible = true; return c; }
         public GridColumn AddVisible(string fieldName, string caption) { var c = AddVisible(fieldName); c.Caption = caption; return c; }

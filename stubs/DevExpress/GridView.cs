@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Base;
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
-    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused, DoubleClick }
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
     public enum GridBestFitMode { Default, Fast, Full }
     public enum GridMultiSelectMode { RowSelect, CellSelect, CheckBoxRowSelect }
@@ -179,12 +178,15 @@ namespace DevExpress.XtraGrid.Views.Grid
         public GridView() { }
         public GridView(GridControl grid) { GridControl = grid; }
         public GridOptionsView OptionsView { get; } = new GridOptionsView();
-        public new GridOptionsBehavior OptionsBehavior { get; } = new GridOptionsBehavior();
-        public new GridOptionsSelection OptionsSelection { get; } = new GridOptionsSelection();
+        protected override ColumnViewOptionsBehavior CreateOptionsBehavior() { return new GridOptionsBehavior(); }
+        protected override ColumnViewOptionsSelection CreateOptionsSelection() { return new GridOptionsSelection(); }
+        public new GridOptionsBehavior OptionsBehavior { get { return (GridOptionsBehavior)base.OptionsBehavior; } }
+        public new GridOptionsSelection OptionsSelection { get { return (GridOptionsSelection)base.OptionsSelection; } }
         public GridOptionsCustomization OptionsCustomization { get; } = new GridOptionsCustomization();
         public GridOptionsDetail OptionsDetail { get; } = new GridOptionsDetail();
         public GridOptionsNavigation OptionsNavigation { get; } = new GridOptionsNavigation();
-        public new GridOptionsPrint OptionsPrint { get; } = new GridOptionsPrint();
+        protected override ViewPrintOptionsBase CreateOptionsPrint() { return new GridOptionsPrint(); }
+        public new GridOptionsPrint OptionsPrint { get { return (GridOptionsPrint)base.OptionsPrint; } }
         public DevExpress.XtraGrid.Views.Base.OptionsMenu OptionsMenu { get; } = new DevExpress.XtraGrid.Views.Base.OptionsMenu();
         public GridViewAppearances Appearance { get; } = new GridViewAppearances();
         public GridViewAppearances PaintAppearance { get { return Appearance; } }

@@ -156,7 +156,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowAddRows { get { return allowAddRows != DefaultBoolean.False; } set { allowAddRows = value ? DefaultBoolean.True : DefaultBoolean.False; } }
         DefaultBoolean allowAddRows;
         public DefaultBoolean AllowDeleteRows { get; set; }
-        public DevExpress.XtraGrid.Views.Grid.EditorShowMode EditorShowMode { get; set; }
+        public DevExpress.Utils.EditorShowMode EditorShowMode { get; set; }
         public bool ImmediateUpdateRowPosition { get; set; } = true;
         public bool AutoExpandAllGroups { get; set; }
         public bool AllowSmoothScrolling { get; set; }
@@ -248,7 +248,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Tag { get; set; }
         public virtual bool IsEditing { get { return false; } }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public ViewPrintOptionsBase OptionsPrint { get; } = new ViewPrintOptionsBase();
+        protected virtual ViewPrintOptionsBase CreateOptionsPrint() { return new ViewPrintOptionsBase(); }
+        ViewPrintOptionsBase myOptionsPrint;
+        public ViewPrintOptionsBase OptionsPrint { get { return myOptionsPrint ?? (myOptionsPrint = CreateOptionsPrint()); } }
         public object DetailHeight { get; set; }
         public event EventHandler Click;
         public event EventHandler DoubleClick;
@@ -337,8 +339,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public GridColumnCollection Columns { get; }
         public GridFormatRuleCollection FormatRules { get; }
         public List<GridColumnSortInfo> SortInfo { get; } = new List<GridColumnSortInfo>();
-        public ColumnViewOptionsBehavior OptionsBehavior { get; } = new ColumnViewOptionsBehavior();
-        public ColumnViewOptionsSelection OptionsSelection { get; } = new ColumnViewOptionsSelection();
+        // one options object per view: a derived view hands its own kind through these factories
+        protected virtual ColumnViewOptionsBehavior CreateOptionsBehavior() { return new ColumnViewOptionsBehavior(); }
+        protected virtual ColumnViewOptionsSelection CreateOptionsSelection() { return new ColumnViewOptionsSelection(); }
+        ColumnViewOptionsBehavior myOptionsBehavior;
+        ColumnViewOptionsSelection myOptionsSelection;
+        public ColumnViewOptionsBehavior OptionsBehavior { get { return myOptionsBehavior ?? (myOptionsBehavior = CreateOptionsBehavior()); } }
+        public ColumnViewOptionsSelection OptionsSelection { get { return myOptionsSelection ?? (myOptionsSelection = CreateOptionsSelection()); } }
         public ColumnViewOptionsFilter OptionsFilter { get; } = new ColumnViewOptionsFilter();
         public ColumnViewOptionsFind OptionsFind { get; } = new ColumnViewOptionsFind();
         public OptionsLayoutGrid OptionsLayout { get; } = new OptionsLayoutGrid();

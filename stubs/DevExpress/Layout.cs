@@ -12,6 +12,7 @@ namespace DevExpress.XtraLayout.Utils
 {
     public enum LayoutVisibility { Always, Never, OnlyInCustomization, OnlyInRuntime }
     public enum LayoutMode { Regular, Flow, Table }
+    public enum InsertType { Left, Right, Top, Bottom }
 
     public struct Padding
     {
@@ -169,7 +170,6 @@ namespace DevExpress.XtraLayout
         public void HideToCustomization() { IsHidden = true; }
         public void Move(BaseLayoutItem baseItem, InsertType type) { }
     }
-    public enum InsertType { Left, Right, Top, Bottom }
     public class BaseLayoutItemAppearance : AppearanceObject { }
     public class BaseLayoutItemOptionsToolTip
     {

@@ -587,8 +587,11 @@ namespace DevExpress.XtraEditors.Repository
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
         public double ZoomPercent { get; set; } = 100;
         public SvgImageColorizationMode SvgImageColorizationMode { get; set; }
+        public PictureEditCaption Caption { get; } = new PictureEditCaption();
         public override BaseEdit CreateEditor() { return new PictureEdit(); }
     }
+
+    public class PictureEditCaption { public string Text { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); }
 
     public class RepositoryItemImageEdit : RepositoryItemPopupBase { }
 

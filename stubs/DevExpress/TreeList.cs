@@ -98,7 +98,19 @@ namespace DevExpress.XtraTreeList.Nodes
         public bool HasChildren { get { return Nodes.Count > 0; } }
         public int Level { get { return ParentNode == null ? 0 : ParentNode.Level + 1; } }
         public object Tag { get; set; }
-        public bool Expanded { get; set; }
+        bool myExpanded;
+        /// <summary>Expanding or collapsing a node raises the tree's Before/After events; a Before handler may refuse it.</summary>
+        public bool Expanded
+        {
+            get { return myExpanded; }
+            set
+            {
+                if (myExpanded == value) return;
+                if (value ? !TreeList.RaiseBeforeExpand(this) : !TreeList.RaiseBeforeCollapse(this)) return;
+                myExpanded = value;
+                if (value) TreeList.RaiseAfterExpand(this); else TreeList.RaiseAfterCollapse(this);
+            }
+        }
         public bool Checked { get { return CheckState == CheckState.Checked; } set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; } }
         public CheckState CheckState { get; set; }
         public bool Visible { get; set; } = true;
@@ -129,7 +141,7 @@ namespace DevExpress.XtraTreeList.Nodes
             int i = Index(column);
             return i >= 0 && i < TreeList.Columns.Count ? TreeList.Columns[i].Format.GetDisplayText(v) : Convert.ToString(v);
         }
-        public void Expand() { Expanded = true; TreeList.RaiseAfterExpand(this); }
+        public void Expand() { Expanded = true; }
         public void Collapse() { Expanded = false; }
         public void ExpandAll() { Expanded = true; foreach (var n in Nodes) n.ExpandAll(); }
         public void CollapseAll() { Expanded = false; foreach (var n in Nodes) n.CollapseAll(); }
@@ -172,6 +184,26 @@ namespace DevExpress.XtraTreeList
         public object Value { get; }
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
+    public class BeforeExpandEventArgs : NodeEventArgs { public BeforeExpandEventArgs(TreeListNode node) : base(node) { } public bool CanExpand { get; set; } = true; }
+    public delegate void BeforeExpandEventHandler(object sender, BeforeExpandEventArgs e);
+    public class BeforeCollapseEventArgs : NodeEventArgs { public BeforeCollapseEventArgs(TreeListNode node) : base(node) { } public bool CanCollapse { get; set; } = true; }
+    public delegate void BeforeCollapseEventHandler(object sender, BeforeCollapseEventArgs e);
+    public class NodeClickEventArgs : NodeEventArgs { public NodeClickEventArgs(TreeListNode node, Point point) : base(node) { Point = point; } public Point Point { get; } }
+    public delegate void NodeClickEventHandler(object sender, NodeClickEventArgs e);
+    /// <summary>Raised for each node when a filter is applied; Handled keeps the node's own Visible.</summary>
+    public class FilterNodeEventArgs : NodeEventArgs { public FilterNodeEventArgs(TreeListNode node) : base(node) { } public bool Handled { get; set; } }
+    public delegate void FilterNodeEventHandler(object sender, FilterNodeEventArgs e);
+    public class CustomDrawNodeCellEventArgs : EventArgs
+    {
+        public CustomDrawNodeCellEventArgs(TreeListNode node, TreeListColumn column) { Node = node; Column = column; }
+        public TreeListNode Node { get; }
+        public TreeListColumn Column { get; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public string CellText { get; set; }
+        public object CellValue { get { return Node?.GetValue(Column); } }
+        public bool Handled { get; set; }
+    }
+    public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
 
     public class TreeListOptionsView
     {
@@ -261,6 +293,15 @@ namespace DevExpress.XtraTreeList
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event NodeEventHandler AfterExpand;
         internal void RaiseAfterExpand(TreeListNode node) { AfterExpand?.Invoke(this, new NodeEventArgs(node)); }
+        internal void RaiseAfterCollapse(TreeListNode node) { AfterCollapse?.Invoke(this, new NodeEventArgs(node)); }
+        internal bool RaiseBeforeExpand(TreeListNode node) { var e = new BeforeExpandEventArgs(node); BeforeExpand?.Invoke(this, e); return e.CanExpand; }
+        internal bool RaiseBeforeCollapse(TreeListNode node) { var e = new BeforeCollapseEventArgs(node); BeforeCollapse?.Invoke(this, e); return e.CanCollapse; }
+        public event BeforeExpandEventHandler BeforeExpand;
+        public event BeforeCollapseEventHandler BeforeCollapse;
+        public event NodeClickEventHandler SelectImageClick;
+        public event NodeClickEventHandler StateImageClick;
+        public event FilterNodeEventHandler FilterNode;
+        public event CustomDrawNodeCellEventHandler CustomDrawNodeCell;
         public event EventHandler DataSourceChanged;
         public event EventHandler ColumnFilterChanged;
         public DevExpress.XtraTreeList.Nodes.Operations.TreeListNodesIterator NodesIterator { get { return new DevExpress.XtraTreeList.Nodes.Operations.TreeListNodesIterator(); } }

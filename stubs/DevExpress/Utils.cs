@@ -18,6 +18,7 @@ namespace DevExpress.Utils
     public enum ToolTipAnchor { Default, Object, Cursor }
     public enum ToolTipType { Default, Standard, SuperTip, Flyout }
     public enum GroupStyle { Default, Title, Card, Light }
+    public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused, DoubleClick }
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
     /// <summary>Mouse event data whose Handled flag stops the control's own handling.</summary>
     public class DXMouseEventArgs : System.Windows.Forms.MouseEventArgs
@@ -101,13 +102,40 @@ namespace DevExpress.Utils
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
         public Size ImageSize { get; set; } = new Size(16, 16);
-        public List<Image> Images { get; } = new List<Image>();
-        public object ImageStream { get; set; }
+        public ImageCollectionImages Images { get; } = new ImageCollectionImages();
+        /// <summary>The images as the designer stores them; setting it loads them into Images.</summary>
+        public ImageCollectionStreamer ImageStream
+        {
+            get { return new ImageCollectionStreamer(this); }
+            set { Images.Clear(); if (value != null) Images.AddRange(value.Images); }
+        }
         public Color TransparentColor { get; set; }
         public void AddImage(Image image) { Images.Add(image); }
-        public void AddImage(Image image, string name) { Images.Add(image); }
+        public void AddImage(Image image, string name) { Images.Add(image); Images.SetKeyName(Images.Count - 1, name); }
+        /// <summary>Puts a gallery image at the index under its name (the path only says where the suite keeps it).</summary>
+        public void InsertGalleryImage(string name, string path, Image image, int index)
+        {
+            Images.Insert(Math.Max(0, Math.Min(index, Images.Count)), image);
+            Images.SetKeyName(Math.Max(0, Math.Min(index, Images.Count - 1)), name);
+        }
         public void BeginInit() { }
         public void EndInit() { }
+    }
+
+    /// <summary>The images of an ImageCollection, each with an optional key name.</summary>
+    public class ImageCollectionImages : List<Image>
+    {
+        readonly Dictionary<int, string> myKeys = new Dictionary<int, string>();
+        public void SetKeyName(int index, string name) { myKeys[index] = name; }
+        public List<string> Keys { get { var l = new List<string>(); for (int i = 0; i < Count; i++) { string k; l.Add(myKeys.TryGetValue(i, out k) ? k : ""); } return l; } }
+        public int IndexOfKey(string key) { foreach (var p in myKeys) if (p.Value == key && p.Key < Count) return p.Key; return -1; }
+        public Image this[string key] { get { int i = IndexOfKey(key); return i >= 0 ? this[i] : null; } }
+    }
+    [Serializable]
+    public class ImageCollectionStreamer
+    {
+        public ImageCollectionStreamer(ImageCollection collection) { if (collection != null) Images.AddRange(collection.Images); }
+        public List<Image> Images { get; } = new List<Image>();
     }
 
     public class SvgImageCollection : Component, ISupportInitialize
@@ -281,5 +309,21 @@ namespace DevExpress.LookAndFeel
         public string ActiveSvgPaletteName { get; set; } = "";
         public event EventHandler StyleChanged;
         public void SetSkinStyle(string skinName) { SkinName = skinName; StyleChanged?.Invoke(this, EventArgs.Empty); }
+    }
+}
+
+namespace DevExpress.Images
+{
+    using System.Drawing;
+    /// <summary>The suite's built-in image library is not shipped: each image asked for is a blank placeholder of the
+    /// size its name gives (..._32x32.png -> 32x32, else 16x16).</summary>
+    public class ImageResourceCache
+    {
+        public static ImageResourceCache Default { get; } = new ImageResourceCache();
+        public Image GetImage(string path)
+        {
+            int size = path != null && path.Contains("32x32") ? 32 : 16;
+            return new Bitmap(size, size);
+        }
     }
 }

@@ -2672,7 +2672,7 @@ namespace BriveVan.Objetos.NFe
             {
                 CALTARIX.NFe.Schemas.Std.PL_010b_NT2025_002_v1_20.NewDataSet.transportaRow objtransportaRow = objDataSet.transporta.NewtransportaRow();
 
-                if (objNota_Fiscal.Transporte.Tipo_Pessoa == CALTARIX.NFe.Objetos.NFe.clsNota_Fiscal_Propria_Transporte.eTipo_Pessoa.Pessoa_Juridica)
+                if (objNota_Fiscal.Transporte.Tipo_Pessoa == clsNota_Fiscal_Propria_Transporte.eTipo_Pessoa.Pessoa_Juridica)
                 {
                     objtransportaRow.CNPJ = objNota_Fiscal.Transporte.CNPJ;
                     objtransportaRow.CPF = string.Empty;
@@ -2690,7 +2690,7 @@ namespace BriveVan.Objetos.NFe
 
                 objtransportaRow.xNome = Pegar_Texto_Acertado(objNota_Fiscal.Transporte.Razao_Social);
 
-                if (objNota_Fiscal.Transporte.Tipo_Pessoa == CALTARIX.NFe.Objetos.NFe.clsNota_Fiscal_Propria_Transporte.eTipo_Pessoa.Pessoa_Juridica)
+                if (objNota_Fiscal.Transporte.Tipo_Pessoa == clsNota_Fiscal_Propria_Transporte.eTipo_Pessoa.Pessoa_Juridica)
                 {
                     objtransportaRow.IE = Funcoes.Texto.Pegar_Numeros(objNota_Fiscal.Transporte.IE);
                 }

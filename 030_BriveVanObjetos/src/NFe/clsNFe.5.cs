@@ -466,7 +466,7 @@ namespace BriveVan.Objetos.NFe
                         else //Pessoa Fisica
                         {
                             // Se não for consumidor final
-                            if (objNota_Fiscal.Nota_Fiscal_Eletronica.Indicador_Consumidor == clsNota_Fiscal_Eletronica.eTipo_Consumidor.Normal)
+                            if (objNota_Fiscal.Nota_Fiscal_Eletronica.Indicador_Consumidor == clsNota_Fiscal_Eletronica.eindFinal.Normal)
                             {
                                 // A private person who is not a final consumer gets "1" when an IE
                                 // is present. If not, the IP field is used, and with neither "9"

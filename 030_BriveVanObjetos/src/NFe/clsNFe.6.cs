@@ -408,7 +408,7 @@ namespace BriveVan.Objetos.NFe
 
                 #region CNPJ, CPF, NOME
                 #region HOMOLOGACAO
-                if (objNota_Fiscal.Nota_Fiscal_Eletronica.Tipo_Ambiente == BriveVan.Objetos.NFe.clsNota_Fiscal_Eletronica.eTipo_Ambiente.Homologacao)
+                if (objNota_Fiscal.Nota_Fiscal_Eletronica.Tipo_Ambiente == clsNota_Fiscal_Eletronica.eTipo_Ambiente.Homologacao)
                 {
                     if (objNota_Fiscal.Destinatario.Endereco.Cidade.UF.Sigla.ToUpper() != "EX")
                     {
@@ -510,7 +510,7 @@ namespace BriveVan.Objetos.NFe
                         #region PESSOA FISICA
                         else
                         {
-                            if (objNota_Fiscal.Nota_Fiscal_Eletronica.Indicador_Consumidor == clsNota_Fiscal_Propria.eNFe_Indicador_Consumidor.Normal)
+                            if (objNota_Fiscal.Nota_Fiscal_Eletronica.Indicador_Consumidor == clsNota_Fiscal_Eletronica.eindFinal.Normal)
                             {
                                 if (string.IsNullOrEmpty(objNota_Fiscal.Destinatario.IE) == false)
                                 {

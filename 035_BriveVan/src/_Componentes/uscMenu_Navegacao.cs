@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using Util.Guidelines;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Componentes
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using Util;
+using static BriveVan.Util;
 using System.Data;
 
 namespace BriveVan._Componentes

@@ -260,7 +260,7 @@ namespace BriveVan.Componentes.CALTARIXCentroCustoReceita
 
         private void Inicializar_Componentes()
         {
-            ExtXtraForm.CALTARIX_Ajustar_Icone(this, Packs._148705_Essential_Collection_SVG._148705_division);
+            ExtXtraForm.CALTARIX_Ajustar_Icone(this, CALTARIX.Resources.Packs._148705_Essential_Collection_SVG._148705_division);
 
             ExtGridView.GridView_Atributos Atributos = new ExtGridView.GridView_Atributos
             {

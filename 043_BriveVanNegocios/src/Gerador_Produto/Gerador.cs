@@ -436,7 +436,7 @@ namespace BriveVan.Negocios.Gerador_Produto
                         // A directive or a release-type restriction means the user may ask for
                         // release. That is only possible by entering the value on the screen,
                         // which the message says.
-                        bool bTem_Diretiva = !oErro.Diretiva_Associada.IsNullOrWhiteSpace() || oErro.Tipo == clsInterceptacao_Fluxo_Eventos.eRestricao.Liberacao;
+                        bool bTem_Diretiva = !oErro.Diretiva_Associada.IsNullOrWhiteSpace() || oErro.Tipo == clsInterceptacao_Fluxo_Eventos.eRestricao.Aguardando_Autorizacao;
                         objAplicacao.Motivo_Parada = "Parou na " + sEtapa + ", valor " + decValor.ToString("N" + iDecimais) + ": " + oErro.Descricao + (bTem_Diretiva ? " Informe o valor nesta etapa para pedir a liberação." : string.Empty);
                         return objAplicacao;
                     }
@@ -1412,9 +1412,8 @@ namespace BriveVan.Negocios.Gerador_Produto
                     {
                         return string.Empty;
                     }
-                    // Ocultar_Descricao_Tecnica values are shown as their literal text, the same
-                    // as Texto.
-                    if (Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Ocultar_Descricao_Tecnica || Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Texto)
+                    // Texto values are shown as their literal text.
+                    if (Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Texto)
                     {
                         return Valor_Atributo.Valor_Literal;
                     }
@@ -1448,7 +1447,7 @@ namespace BriveVan.Negocios.Gerador_Produto
                         {
                             sTexto = Valor_Atributo.Texto_Formacao_Codigo.Trim();
                         }
-                        else if (Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Ocultar_Descricao_Tecnica || Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Texto)
+                        else if (Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Texto)
                         {
                             sTexto = Valor_Atributo.Valor_Literal.Trim();
                         }
@@ -1483,7 +1482,7 @@ namespace BriveVan.Negocios.Gerador_Produto
                         {
                             sTexto = Valor_Atributo.Texto_Formacao_Descricao.Trim();
                         }
-                        else if (Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Ocultar_Descricao_Tecnica || Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Texto)
+                        else if (Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Texto)
                         {
                             sTexto = Valor_Atributo.Valor_Literal.Trim();
                         }

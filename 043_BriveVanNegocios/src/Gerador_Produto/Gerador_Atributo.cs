@@ -8,6 +8,7 @@ using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Gerador;
+using clsPreenchimento = BriveVan.Negocios.Gerador_Produto.Gerador.clsPreenchimento;
 
 namespace BriveVan.Negocios.Gerador_Produto
 {
@@ -850,9 +851,9 @@ namespace BriveVan.Negocios.Gerador_Produto
                         objSQLEdit_Atributos_Valores.Fd("ifgpav_valor_numerico", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
                     }
 
-                    // Text is written only for Literal attributes. For any other type the column
+                    // Text is written only for Texto attributes. For any other type the column
                     // is left out of the insert.
-                    if ((infoPreenchimento.Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Literal) && (infoPreenchimento.Valor_Atributo != null))
+                    if ((infoPreenchimento.Atributo.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Texto) && (infoPreenchimento.Valor_Atributo != null))
                     {
                         objSQLEdit_Atributos_Valores.Fd("ifgpav_valor_texto", infoPreenchimento.Valor_Atributo.Valor_Literal);
                     }

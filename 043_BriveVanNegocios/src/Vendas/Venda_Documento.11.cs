@@ -576,7 +576,7 @@ namespace BriveVan.Negocios.Vendas
 
           if (opcoes.Lista == Opcoes_Reprecificacao.eLista.Informada)
             iLista = opcoes.Lista_Informada;
-          else if (opcoes.Lista == Opcoes_Reprecificacao.eLista.Do_Item && int.TryParse(impl.Lista_Preco.Trim(), out int iDoItem))
+          else if (opcoes.Lista == Opcoes_Reprecificacao.eLista.Atual && int.TryParse(impl.Lista_Preco.Trim(), out int iDoItem))
             iLista = iDoItem;
 
           // bSimular is inverted into the apply flag.

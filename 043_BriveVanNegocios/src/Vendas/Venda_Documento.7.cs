@@ -401,7 +401,7 @@ namespace BriveVan.Negocios.Vendas
         private Exception _Pribedex_Compor_Preco(Venda_Formacao_Preco formacao, IVenda_Item i, decimal[] campos, ref Venda_Preco_Formado preco)
         {
             // Only calculated lists get the freight added. Other lists keep the price as it came.
-            if (preco.Lista.Tipo == TipoLista_VendaEnum.Calculado)
+            if (preco.Lista.Tipo == Venda_Lista_Preco.eTipo.Dinamica)
             {
 
                 var exec = formacao.Formar(i.Produto_ID, 1, campos, out var geral);

@@ -336,7 +336,7 @@ namespace BriveVan.Negocios.Vendas
             aplicar = null;
             // Without a defined list, preco stays as it came and aplicar stays null, so the caller
             // writes nothing.
-            if (preco == null || preco.Lista == null || preco.Lista.Tipo == Venda_Lista_Produto_Tipo.Nao_Definida) { return null; }
+            if (preco == null || preco.Lista == null) { return null; }
 
             int iLista = preco.Lista.Numero;
             System.Data.DataRow dados;

@@ -27,7 +27,7 @@ namespace BriveVan.Negocios.Faturamento.Caixa
 		public string Numero_Autorizacao { get; set; } = String.Empty;
 		public List<Recebimento_Caixa.Desdobramento> Desdobramentos { get; internal set; } = new List<Recebimento_Caixa.Desdobramento>();
 		public Manutencao_Cheque Cheque { get; internal set; }
-		public Vale Vale { get; internal set; }
+		public BriveVan.Negocios.Financeiro.Vale_Credito.Vale Vale { get; internal set; }
 
 
 		/// <summary>

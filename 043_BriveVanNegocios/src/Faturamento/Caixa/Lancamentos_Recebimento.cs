@@ -413,7 +413,7 @@ namespace BriveVan.Negocios.Faturamento.Caixa
             return Lancamentos.Where(l => l.Valor > 0M && l.Exige_Vale && (l.Vale == null || l.Valor > l.Vale.Saldo || l.Vale.Uso_Integral && l.Valor != l.Vale.Saldo)).ToList();
         }
 
-        public Exception Informar_Vale(Lancamento_Recebimento objLancamento, Vale objVale)
+        public Exception Informar_Vale(Lancamento_Recebimento objLancamento, BriveVan.Negocios.Financeiro.Vale_Credito.Vale objVale)
         {
             if (objLancamento == null || !objLancamento.Exige_Vale)
             {
