@@ -186,7 +186,9 @@ namespace BriveVan.Objetos
             /// <summary>
             /// Carrega as informações do objeto a partir do código da empresa Codigo.
             /// </summary>
-            Codigo
+            Codigo,
+            // Names the callers in 035/040 use for these values (ID loads by the primary key, Pkey).
+            Pkey = ID, pkey = ID, Chave_Primaria = ID, byCodigo = Codigo, codigo = Codigo, Pela_Chave_Codigo = Codigo
         }
         #endregion
 

@@ -90,6 +90,7 @@ namespace DevExpress.XtraBars
         public bool CausesValidation { get; set; }
         public BarManager Manager { get; set; }
         public List<BarItemLink> Links { get; } = new List<BarItemLink>();
+        public Guid CategoryGuid { get; set; }
         public event ItemClickEventHandler ItemClick;
         public event ItemClickEventHandler ItemPress;
         public event ItemClickEventHandler ItemDoubleClick;
@@ -215,6 +216,7 @@ namespace DevExpress.XtraBars
 
     public class BarSubItem : BarCustomContainerItem
     {
+        public bool ShowMenuCaption { get; set; }
         public BarSubItem() { }
         public BarSubItem(BarManager manager, string caption) { Manager = manager; Caption = caption; manager?.Items.Add(this); }
         public BarSubItem(BarManager manager, string caption, BarItem[] items) : this(manager, caption) { AddItems(items); }
@@ -246,7 +248,7 @@ namespace DevExpress.XtraBars
         public event EventHandler HiddenEditor;
     }
 
-    public class SkinBarSubItem : BarSubItem { }
+    public class SkinBarSubItem : BarSubItem { public DefaultBoolean AllowSerializeChildren { get; set; } }
     public class SkinDropDownButtonItem : BarButtonItem { }
     public class SkinPaletteDropDownButtonItem : BarButtonItem { }
     public class SkinRibbonGalleryBarItem : BarItem { }
@@ -416,6 +418,8 @@ namespace DevExpress.Utils
         public ToolTipType ToolTipType { get; set; }
         public event EventHandler<ToolTipControllerGetActiveObjectInfoEventArgs> GetActiveObjectInfo;
         public void SetToolTip(Control control, string text) { }
+        public void SetAllowHtmlText(Control control, DefaultBoolean value) { }
+        public void SetToolTipIconType(Control control, DevExpress.Utils.ToolTipIconType value) { }
         public void SetTitle(Control control, string title) { }
         public void ShowHint(string text) { }
         public void ShowHint(string text, Point location) { }
@@ -627,6 +631,7 @@ namespace DevExpress.XtraBars.Ribbon
         public ImageCollectionImageOptions ApplicationButtonImageOptions { get; } = new ImageCollectionImageOptions();
         public RibbonStatusBar StatusBar { get; set; }
         public BarItemLinkCollection QuickToolbarItemLinks { get { return Toolbar.ItemLinks; } }
+        public BarItemLinkCollection PageHeaderItemLinks { get; } = new BarItemLinkCollection();
         public RibbonMdiMergeStyle MdiMergeStyle { get; set; }
         public RibbonControl MergedRibbon { get; private set; }
         public RibbonControl MergeOwner { get; private set; }
@@ -732,6 +737,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
         public RadialMenu() { }
         public RadialMenu(IContainer container) : base(container) { }
+        public Image Glyph { get; set; }
     }
 
 }

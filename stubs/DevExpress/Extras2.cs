@@ -237,6 +237,7 @@ namespace DevExpress.XtraBars.Docking
 {
     public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
     public enum DockVisibility { Visible, Hidden, AutoHide }
+    public enum AutoHiddenPanelShowMode { Default, MouseHover, MouseClick }
     public class DockPanelOptions
     {
         public bool ShowCloseButton { get; set; } = true;
@@ -265,6 +266,9 @@ namespace DevExpress.XtraBars.Docking
         public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
         public string Hint { get; set; }
         internal DockManager Manager;
+        Form myFloatForm;
+        /// <summary>The form a floating panel stands in (kept, not shown: panels do not float here).</summary>
+        public Form FloatForm { get { return myFloatForm ?? (myFloatForm = new Form { Text = Text }); } }
         public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         /// <summary>Shows or hides the panel; a change is reported by its manager's VisibilityChanged.</summary>
         public DockVisibility Visibility
@@ -296,6 +300,8 @@ namespace DevExpress.XtraBars.Docking
         internal void RaiseVisibilityChanged(DockPanel panel, DockVisibility old) { VisibilityChanged?.Invoke(this, new VisibilityChangedEventArgs(panel, old)); }
         public void BeginUpdate() { }
         public void EndUpdate() { }
+        public void ForceInitialize() { }
+        public AutoHiddenPanelShowMode AutoHiddenPanelShowMode { get; set; }
         /// <summary>Every panel of the manager (the root panels).</summary>
         public DockPanelCollection Panels { get { return RootPanels; } }
         public List<AutoHideContainer> AutoHideContainers { get; } = new List<AutoHideContainer>();
@@ -362,5 +368,44 @@ namespace DevExpress.XtraBars.FluentDesignSystem
         public FluentDesignFormControl FluentDesignFormControl { get; set; }
         public FluentDesignFormContainer ControlContainer { get; set; }
         public DevExpress.XtraBars.Navigation.AccordionControl NavigationControl { get; set; }
+    }
+}
+
+namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
+{
+    /// <summary>A button of a flyout message: its text and the result it closes the message with.</summary>
+    public class FlyoutCommand
+    {
+        public string Text { get; set; }
+        public DialogResult Result { get; set; }
+        public static FlyoutCommand OK { get { return new FlyoutCommand { Text = "OK", Result = DialogResult.OK }; } }
+        public static FlyoutCommand Cancel { get { return new FlyoutCommand { Text = "Cancel", Result = DialogResult.Cancel }; } }
+        public static FlyoutCommand Yes { get { return new FlyoutCommand { Text = "Yes", Result = DialogResult.Yes }; } }
+        public static FlyoutCommand No { get { return new FlyoutCommand { Text = "No", Result = DialogResult.No }; } }
+    }
+    public class FlyoutAction
+    {
+        public string Caption { get; set; }
+        public string Description { get; set; }
+        public Image Image { get; set; }
+        public List<FlyoutCommand> Commands { get; } = new List<FlyoutCommand>();
+    }
+}
+
+namespace DevExpress.XtraBars.Docking2010.Customization
+{
+    using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
+    /// <summary>The flyout message is shown as a plain message box with the buttons its commands ask for.</summary>
+    public static class FlyoutDialog
+    {
+        public static DialogResult Show(Form owner, FlyoutAction action)
+        {
+            var results = action.Commands.ConvertAll(c => c.Result);
+            MessageBoxButtons buttons =
+                results.Contains(DialogResult.Yes) && results.Contains(DialogResult.No) ? (results.Contains(DialogResult.Cancel) ? MessageBoxButtons.YesNoCancel : MessageBoxButtons.YesNo)
+                : results.Contains(DialogResult.OK) && results.Contains(DialogResult.Cancel) ? MessageBoxButtons.OKCancel
+                : MessageBoxButtons.OK;
+            return owner == null ? MessageBox.Show(action.Description, action.Caption, buttons) : MessageBox.Show(owner, action.Description, action.Caption, buttons);
+        }
     }
 }

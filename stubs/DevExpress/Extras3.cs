@@ -287,6 +287,10 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
     {
         public WinExplorerViewColumns ColumnSet { get; } = new WinExplorerViewColumns();
         public WinExplorerViewOptionsView OptionsView { get; } = new WinExplorerViewOptionsView();
+        public object SmallImages { get; set; }
+        public object MediumImages { get; set; }
+        public object LargeImages { get; set; }
+        public object ExtraLargeImages { get; set; }
         public int GroupCount { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
     }
@@ -315,6 +319,7 @@ namespace DevExpress.XtraSplashScreen
         public SplashScreenManager(Form parent, Type splashFormType, bool useFadeIn, bool useFadeOut) { }
         public static SplashScreenManager Default { get; private set; }
         public bool IsSplashFormVisible { get; private set; }
+        public int ClosingDelay { get; set; } = 500;
         public static void ShowWaitForm() { }
         public static void CloseWaitForm() { }
         public static void ShowForm(Type type) { }
@@ -337,6 +342,8 @@ namespace DevExpress.XtraTabbedMdi
         public Form MdiParent { get; set; }
         public object MenuManager { get; set; }
         public DevExpress.XtraTab.ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+        public DevExpress.Utils.DefaultBoolean UseDocumentSelector { get; set; }
+        public event MouseEventHandler MouseDown;
     }
 }
 

@@ -354,3 +354,13 @@ namespace DevExpress.XtraGrid
 {
     public enum ColumnSortMode { Default, Value, DisplayText, Custom }
 }
+
+namespace DevExpress.XtraGrid.Repository
+{
+    /// <summary>The views a grid owns (035 names this namespace in a using line; nothing else of it is called).</summary>
+    public class ViewRepository
+    {
+        public ViewRepository(GridControl grid) { Views = grid.ViewCollection; }
+        public ViewRepositoryCollection Views { get; }
+    }
+}

@@ -49,6 +49,8 @@ namespace DevExpress.XtraEditors.Controls
         public EditorButton(ButtonPredefines kind, string caption) { Kind = kind; Caption = caption; }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, ImageLocation imageLocation, Image image, KeyShortcut shortcut, SerializableAppearanceObject appearance, string toolTip, object tag, DevExpress.Utils.SuperToolTip superTip, bool enableImageTransparency)
         { Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; ToolTip = toolTip; Tag = tag; }
+        public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft, EditorButtonImageOptions imageOptions, KeyShortcut shortcut, SerializableAppearanceObject appearance, SerializableAppearanceObject appearanceHovered, SerializableAppearanceObject appearancePressed, SerializableAppearanceObject appearanceDisabled, string toolTip, object tag, DevExpress.Utils.SuperToolTip superTip, DevExpress.Utils.ToolTipAnchor toolTipAnchor)
+        { Kind = kind; Caption = caption; Width = width; Enabled = enabled; Visible = visible; IsLeft = isLeft; ToolTip = toolTip; Tag = tag; }
         public ButtonPredefines Kind { get; set; } = ButtonPredefines.Ellipsis;
         public string Caption { get; set; } = "";
         public int Width { get; set; } = -1;
@@ -604,6 +606,9 @@ namespace DevExpress.XtraEditors.Repository
         public bool PercentView { get; set; } = true;
         public int MarqueeAnimationSpeed { get; set; } = 100;
         public bool Stopped { get; set; }
+        public Color StartColor { get; set; }
+        public Color EndColor { get; set; }
+        public ProgressViewStyle ProgressViewStyle { get; set; }
         public override BaseEdit CreateEditor() { return new ProgressBarControl(); }
     }
 
@@ -702,4 +707,9 @@ namespace DevExpress.XtraEditors
             if (pd != null && !pd.IsReadOnly) pd.SetValue(row, value == null || pd.PropertyType.IsInstanceOfType(value) ? value : Convert.ChangeType(value, Nullable.GetUnderlyingType(pd.PropertyType) ?? pd.PropertyType));
         }
     }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum ProgressViewStyle { Broken, Solid }
 }

@@ -54,6 +54,7 @@ namespace DevExpress.XtraTreeList.Columns
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
         public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
+        public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
         public void BestFit() { }
     }
     public class TreeListColumnCollection : CollectionBase
@@ -77,7 +78,10 @@ namespace DevExpress.XtraTreeList.Nodes
     {
         readonly List<TreeListNode> myList = new List<TreeListNode>();
         internal TreeListNode Owner;
+        internal TreeList Tree;
         public int Count { get { return myList.Count; } }
+        /// <summary>Adds a node with these column values under the node that owns this collection.</summary>
+        public TreeListNode Add(params object[] nodeData) { return (Tree ?? Owner.TreeList).AppendNode(nodeData, Owner); }
         public TreeListNode this[int index] { get { return myList[index]; } }
         public TreeListNode FirstNode { get { return myList.Count > 0 ? myList[0] : null; } }
         internal void Add(TreeListNode n) { myList.Add(n); }
@@ -90,7 +94,7 @@ namespace DevExpress.XtraTreeList.Nodes
     public class TreeListNode
     {
         internal readonly Dictionary<int, object> Values = new Dictionary<int, object>();
-        internal TreeListNode(TreeList tree, int id, TreeListNode parent) { TreeList = tree; Id = id; ParentNode = parent; Nodes = new TreeListNodes { Owner = this }; }
+        internal TreeListNode(TreeList tree, int id, TreeListNode parent) { TreeList = tree; Id = id; ParentNode = parent; Nodes = new TreeListNodes { Owner = this, Tree = tree }; }
         public TreeList TreeList { get; }
         public int Id { get; }
         public TreeListNode ParentNode { get; }
@@ -142,6 +146,8 @@ namespace DevExpress.XtraTreeList.Nodes
             return i >= 0 && i < TreeList.Columns.Count ? TreeList.Columns[i].Format.GetDisplayText(v) : Convert.ToString(v);
         }
         public void Expand() { Expanded = true; }
+        /// <summary>Expands the node, and with expandChildren its whole branch.</summary>
+        public void Expand(bool expandChildren) { if (expandChildren) ExpandAll(); else Expanded = true; }
         public void Collapse() { Expanded = false; }
         public void ExpandAll() { Expanded = true; foreach (var n in Nodes) n.ExpandAll(); }
         public void CollapseAll() { Expanded = false; foreach (var n in Nodes) n.CollapseAll(); }
@@ -246,7 +252,7 @@ namespace DevExpress.XtraTreeList
         public bool InvertSelection { get; set; }
     }
     public class TreeListOptionsFilter { public FilterMode FilterMode { get; set; } public bool AllowFilterEditor { get; set; } = true; }
-    public class TreeListOptionsFind { public bool AlwaysVisible { get; set; } public bool AllowFindPanel { get; set; } = true; public FindMode FindMode { get; set; } public bool ExpandNodesOnIncrementalSearch { get; set; } public bool AllowIncrementalSearch { get; set; } }
+    public class TreeListOptionsFind { public int FindDelay { get; set; } = 1000; public bool ShowClearButton { get; set; } = true; public bool ShowCloseButton { get; set; } = true; public bool AlwaysVisible { get; set; } public bool AllowFindPanel { get; set; } = true; public FindMode FindMode { get; set; } public bool ExpandNodesOnIncrementalSearch { get; set; } public bool AllowIncrementalSearch { get; set; } }
     public class TreeListOptionsCustomization { public bool AllowFilter { get; set; } = true; public bool AllowSort { get; set; } = true; public bool AllowColumnMoving { get; set; } = true; }
     public class TreeListAppearanceCollection
     {
@@ -263,12 +269,12 @@ namespace DevExpress.XtraTreeList
     /// <summary>A tree of rows with columns; a node is focused at a time.</summary>
     public class TreeList : Control, ISupportInitialize
     {
-        readonly TreeListNodes myNodes = new TreeListNodes();
+        readonly TreeListNodes myNodes;
         readonly Dictionary<TreeListNode, object> myRecords = new Dictionary<TreeListNode, object>();
         TreeListNode myFocused;
         object myDataSource;
         int myNextId;
-        public TreeList() { Size = new Size(300, 200); }
+        public TreeList() { myNodes = new TreeListNodes { Tree = this }; Size = new Size(300, 200); }
         public TreeListColumnCollection Columns { get; } = new TreeListColumnCollection();
         public TreeListNodes Nodes { get { return myNodes; } }
         public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
@@ -290,6 +296,8 @@ namespace DevExpress.XtraTreeList
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public int TreeLevelWidth { get; set; } = 18;
         public string Caption { get; set; } = "";
+        public HtmlTemplate NodeHtmlTemplate { get; } = new HtmlTemplate();
+        public HtmlTemplate EmptyTreeHtmlTemplate { get; } = new HtmlTemplate();
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
         public event NodeEventHandler AfterExpand;
         internal void RaiseAfterExpand(TreeListNode node) { AfterExpand?.Invoke(this, new NodeEventArgs(node)); }

@@ -161,8 +161,17 @@ namespace DevExpress.Utils
         /// <summary>The image at the index as a bitmap of the size asked: SVG is not drawn here, so it is blank.</summary>
         public Image GetImage(int index, Size size) { return index >= 0 && index < myItems.Count ? new Bitmap(Math.Max(1, size.Width), Math.Max(1, size.Height)) : null; }
         public Image GetImage(int index) { return GetImage(index, ImageSize); }
+        public Image GetImage(string key) { return GetImage(myItems.FindIndex(p => p.Key == key), ImageSize); }
         public void BeginInit() { }
         public void EndInit() { }
+    }
+
+    /// <summary>An HTML/CSS template the suite renders items with: kept as text, not rendered here.</summary>
+    public class HtmlTemplate
+    {
+        public string Template { get; set; } = "";
+        public string Styles { get; set; } = "";
+        public void Set(string template, string styles) { Template = template; Styles = styles; }
     }
 
     public class ImageCollectionImageOptions

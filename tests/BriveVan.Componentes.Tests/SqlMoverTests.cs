@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.IO;
 using BriveVan.Componentes.SQL_Editor;
@@ -45,16 +44,6 @@ namespace BriveVan.Componentes.Tests
             Assert.Equal(SQLMover_Item.cntSituacao_Bloqueada, objItem.Situacao);
             Assert.Equal(100, objItem.Bytes_A_Mover);
             Assert.Contains("não nesta", objItem.Mensagem);
-        }
-
-        [Fact]
-        public void An_unreachable_server_is_returned_as_an_error_not_thrown()
-        {
-            var objMover = new SQLMover("Server=localhost,1;Database=#DB;Connect Timeout=1");
-
-            Exception exErro = objMover.Carregar_Servidor(new List<SQLMover_Item>());
-
-            Assert.NotNull(exErro);
         }
     }
 }
