@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using CALTARIX;
+using Funcoes = CALTARIX.Funcoes;
 using BriveVan.Global;
 using BriveVan.Objetos;
 using DevExpress.Utils;

@@ -11,6 +11,7 @@ using DevExpress.XtraGrid;
 using CALTARIX;
 using CALTARIX.IO;
 using BriveVan.Global;
+using static RalviVo.Util;
 
 namespace RalviVo
 {

@@ -87,7 +87,7 @@ namespace CALTARIX.IO
         public static string Validar_Nome(string sNome)
         {
             if (sNome.IsNullOrWhiteSpace()) return "Informe o nome da pasta.";
-            if (Util._Contem_Caracter_Proibido(sNome, Constantes.gscrCaracteres_Proibidos_NomeArquivo))
+            if (Util._Contem_Caracter_Proibido(sNome, Util.cntCaracteres_Proibidos))
                 return string.Format("O nome da pasta não pode ter nenhum destes caracteres: {0}",
                     string.Join(" ", "\\/:*?\"<>|".ToCharArray()));
 
@@ -124,7 +124,7 @@ namespace CALTARIX.IO
                     return new CaminhoNaoVazio_Exception(sCaminho_Completo);
 
 
-                string[] Conjunto_Caminho_Logico_e_Unidade = Util._Separar_Unidade_do_Caminho(sCaminho_Completo);
+                string[] Conjunto_Caminho_Logico_e_Unidade = Util._Separar_Unidade_do_Caminho(sCaminho_Completo).ToArray();
 
                 string sCaminho_Logico = Conjunto_Caminho_Logico_e_Unidade[1];
 
@@ -211,7 +211,7 @@ namespace CALTARIX.IO
             // A malformed path yields an empty list rather than an exception.
             if (!Possui_Formato_Valido(sCaminho_Completo)) return new List<string>();
 
-            string[] Conjunto_Caminho_Logico_e_Unidade = Util._Separar_Unidade_do_Caminho(sCaminho_Completo);
+            string[] Conjunto_Caminho_Logico_e_Unidade = Util._Separar_Unidade_do_Caminho(sCaminho_Completo).ToArray();
 
             return Util._Pegar_Pastas(Conjunto_Caminho_Logico_e_Unidade[1]);
         }

@@ -1111,7 +1111,7 @@ namespace CALTARIX.IO
 
                 // Index 1 holds the path after the unit, and the file name is appended to it for
                 // the lookup.
-                string[] arPartes = Util._Separar_Unidade_do_Caminho(dr.Entrada_Caminho_Completo);
+                string[] arPartes = Util._Separar_Unidade_do_Caminho(dr.Entrada_Caminho_Completo).ToArray();
                 string sCaminho_Destino = arPartes[1];
 
                 // Built with a null session; this path only reads.

@@ -251,8 +251,15 @@ namespace DevExpress.XtraBars
     public class SkinBarSubItem : BarSubItem { public DefaultBoolean AllowSerializeChildren { get; set; } }
     public class SkinDropDownButtonItem : BarButtonItem { }
     public class SkinPaletteDropDownButtonItem : BarButtonItem { }
-    public class SkinRibbonGalleryBarItem : BarItem { }
-    public class SkinPaletteRibbonGalleryBarItem : BarItem { }
+    public class RibbonGallery
+    {
+        public int ColumnCount { get; set; }
+        public Size ItemSize { get; set; }
+        public int MaxItemWidth { get; set; }
+        public bool ShowItemText { get; set; }
+    }
+    public class SkinRibbonGalleryBarItem : BarItem { public RibbonGallery Gallery { get; } = new RibbonGallery(); }
+    public class SkinPaletteRibbonGalleryBarItem : BarItem { public RibbonGallery Gallery { get; } = new RibbonGallery(); }
 
     public class BarItems : CollectionBase, IEnumerable<BarItem>
     {

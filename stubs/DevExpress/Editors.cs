@@ -711,6 +711,7 @@ namespace DevExpress.XtraEditors
         public int Position { get { return myEditValue == null ? 0 : Convert.ToInt32(myEditValue); } set { EditValue = Math.Max(Properties.Minimum, Math.Min(Properties.Maximum, value)); } }
         public void PerformStep() { Position += Properties.Step; }
         public void Increment(int value) { Position += value; }
+        public void Decrement(int value) { Position -= value; }
         protected override void ShowValueCore() { Bar.Minimum = Properties.Minimum; Bar.Maximum = Properties.Maximum; Bar.Value = Math.Max(Bar.Minimum, Math.Min(Bar.Maximum, Position)); }
     }
 
@@ -922,6 +923,8 @@ namespace DevExpress.XtraEditors
         public FormBorderEffect FormBorderEffect { get; set; }
         public bool AllowMdiBar { get; set; }
         public object HtmlText { get; set; }
+        /// <summary>Whether the title bar offers to close the form (plain WinForms: its control box).</summary>
+        public bool CloseBox { get { return ControlBox; } set { ControlBox = value; } }
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -139,7 +139,9 @@ namespace DevExpress.XtraCharts
         }
         public void ShowRibbonPrintPreview() { }
         public void ShowPrintPreview() { }
-        public void ExportToImage(string path, System.Drawing.Imaging.ImageFormat format) { }
+        /// <summary>The chart is not drawn here: the picture is blank, of the chart's size.</summary>
+        public void ExportToImage(string path, System.Drawing.Imaging.ImageFormat format) { using (var b = new Bitmap(Math.Max(1, Width), Math.Max(1, Height))) b.Save(path, format); }
+        public void ExportToImage(System.IO.Stream stream, DevExpress.Drawing.DXImageFormat format) { using (var b = new Bitmap(Math.Max(1, Width), Math.Max(1, Height))) b.Save(stream, format.ToImageFormat()); }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -394,6 +396,10 @@ namespace DevExpress.XtraPrinting
     }
     public class ImageExportOptions : ExportOptionsBase { public DevExpress.Drawing.DXImageFormat Format { get; set; } }
     public enum TextExportMode { Value, Text }
+    public class CsvExportOptions : ExportOptionsBase { public System.Text.Encoding Encoding { get; set; } = System.Text.Encoding.UTF8; public string Separator { get; set; } = ","; }
+    public class TextExportOptions : ExportOptionsBase { public System.Text.Encoding Encoding { get; set; } = System.Text.Encoding.UTF8; public string Separator { get; set; } = "\t"; }
+    public class HtmlExportOptions : ExportOptionsBase { public string CharacterSet { get; set; } = "UTF-8"; public bool RemoveSecondarySymbols { get; set; } }
+    public class MhtExportOptions : HtmlExportOptions { }
 }
 
 namespace DevExpress.XtraPrinting.BarCode
@@ -425,7 +431,11 @@ namespace DevExpress.Drawing
     public class DXImageFormat
     {
         DXImageFormat(string name) { Name = name; }
-        public static explicit operator DXImageFormat(System.Drawing.Imaging.ImageFormat format)
+        internal System.Drawing.Imaging.ImageFormat ToImageFormat()
+        {
+            return Name == "Jpeg" ? System.Drawing.Imaging.ImageFormat.Jpeg : Name == "Bmp" ? System.Drawing.Imaging.ImageFormat.Bmp : Name == "Gif" ? System.Drawing.Imaging.ImageFormat.Gif : System.Drawing.Imaging.ImageFormat.Png;
+        }
+        public static implicit operator DXImageFormat(System.Drawing.Imaging.ImageFormat format)
         {
             if (format == null) return null;
             if (format.Guid == System.Drawing.Imaging.ImageFormat.Jpeg.Guid) return Jpeg;

@@ -41,6 +41,16 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AutoCalcPreviewLineCount { get; set; }
         public DevExpress.XtraEditors.Controls.FilterButtonShowMode HeaderFilterButtonShowMode { get; set; }
     }
+    /// <summary>A footer cell about to be drawn (not raised here: nothing is drawn).</summary>
+    public class FooterCellCustomDrawEventArgs : EventArgs
+    {
+        public FooterCellCustomDrawEventArgs(DevExpress.XtraGrid.Columns.GridColumn column) { Column = column; }
+        public DevExpress.XtraGrid.Columns.GridColumn Column { get; }
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+        public bool Handled { get; set; }
+    }
+    public delegate void FooterCellCustomDrawEventHandler(object sender, FooterCellCustomDrawEventArgs e);
+    [Flags] public enum ScrollStyleFlags { None = 0, LiveVertScroll = 1, LiveHorzScroll = 2 }
     public enum GridGroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
     public enum GroupDrawMode { Default, Standard, Office2003, Office }
 
@@ -203,7 +213,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int IndicatorWidth { get; set; } = -1;
         public ScrollVisibility HorzScrollVisibility { get; set; }
         public int TopRowIndex { get; set; }
-        public bool ScrollStyle { get; set; }
+        public ScrollStyleFlags ScrollStyle { get; set; } = ScrollStyleFlags.LiveHorzScroll | ScrollStyleFlags.LiveVertScroll;
         public DrawFocusRectStyle FocusRectStyle { get; set; }
         int myGroupCount;
         /// <summary>How many columns group the rows: those with a GroupIndex, else the count set.</summary>
@@ -222,7 +232,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event ColumnEventHandler ColumnWidthChanged;
         public event EventHandler CustomColumnSort;
-        public event EventHandler CustomDrawFooterCell;
+        public event FooterCellCustomDrawEventHandler CustomDrawFooterCell;
         public event EventHandler CustomRowFilter;
         public event EventHandler ShowCustomizationForm;
         public event EventHandler HideCustomizationForm;

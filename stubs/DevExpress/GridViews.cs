@@ -153,8 +153,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowIncrementalSearch { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
         public bool AutoSelectAllInEditor { get; set; } = true;
-        public bool AllowAddRows { get { return allowAddRows != DefaultBoolean.False; } set { allowAddRows = value ? DefaultBoolean.True : DefaultBoolean.False; } }
-        DefaultBoolean allowAddRows;
+        public DefaultBoolean AllowAddRows { get; set; }
         public DefaultBoolean AllowDeleteRows { get; set; }
         public DevExpress.Utils.EditorShowMode EditorShowMode { get; set; }
         public bool ImmediateUpdateRowPosition { get; set; } = true;
@@ -304,6 +303,13 @@ namespace DevExpress.XtraGrid.Views.Base
         public void ExportToRtf(string path) { throw NoExport("RTF"); }
         public void ExportToMht(string path) { throw NoExport("MHT"); }
         public void ExportToDocx(string path) { throw NoExport("DOCX"); }
+        /// <summary>The text encoding CSV/TXT/HTML exports are written in (options given to an export set it).</summary>
+        protected System.Text.Encoding ExportEncoding = System.Text.Encoding.UTF8;
+        void WithEncoding(System.Text.Encoding encoding, Action export) { var old = ExportEncoding; ExportEncoding = encoding ?? old; try { export(); } finally { ExportEncoding = old; } }
+        public void ExportToCsv(string path, DevExpress.XtraPrinting.CsvExportOptions options) { WithEncoding(options?.Encoding, () => ExportToCsv(path)); }
+        public void ExportToText(string path, DevExpress.XtraPrinting.TextExportOptions options) { WithEncoding(options?.Encoding, () => ExportToText(path)); }
+        public void ExportToHtml(string path, DevExpress.XtraPrinting.HtmlExportOptions options) { WithEncoding(options == null ? null : System.Text.Encoding.GetEncoding(options.CharacterSet), () => ExportToHtml(path)); }
+        public void ExportToMht(string path, DevExpress.XtraPrinting.MhtExportOptions options) { throw NoExport("MHT"); }
         public virtual void ExportToCsv(string path) { throw NoExport("CSV"); }
         public virtual void ExportToHtml(string path) { throw NoExport("HTML"); }
         public virtual void ExportToText(string path) { throw NoExport("TXT"); }
@@ -574,8 +580,8 @@ namespace DevExpress.XtraGrid.Views.Base
             for (int r = 0; r < DataRowCount; r++) sb.AppendLine(string.Join(sep, cols.ConvertAll(c => q(GetRowCellDisplayText(r, c)))));
             return sb.ToString();
         }
-        public override void ExportToCsv(string path) { System.IO.File.WriteAllText(path, Delimited(",", true), System.Text.Encoding.UTF8); }
-        public override void ExportToText(string path) { System.IO.File.WriteAllText(path, Delimited("\t", false), System.Text.Encoding.UTF8); }
+        public override void ExportToCsv(string path) { System.IO.File.WriteAllText(path, Delimited(",", true), ExportEncoding); }
+        public override void ExportToText(string path) { System.IO.File.WriteAllText(path, Delimited("\t", false), ExportEncoding); }
         public override void ExportToHtml(string path)
         {
             var cols = VisibleColumns;
@@ -584,7 +590,7 @@ namespace DevExpress.XtraGrid.Views.Base
             foreach (var c in cols) sb.Append("<th>").Append(h(c.GetCaption())).Append("</th>");
             sb.Append("</tr>");
             for (int r = 0; r < DataRowCount; r++) { sb.Append("<tr>"); foreach (var c in cols) sb.Append("<td>").Append(h(GetRowCellDisplayText(r, c))).Append("</td>"); sb.Append("</tr>"); }
-            System.IO.File.WriteAllText(path, sb.Append("</table></body></html>").ToString(), System.Text.Encoding.UTF8);
+            System.IO.File.WriteAllText(path, sb.Append("</table></body></html>").ToString(), ExportEncoding);
         }
         /// <summary>Adds a row to an IBindingList or DataView source and focuses it, raising InitNewRow.</summary>
         public void AddNewRow()

@@ -326,6 +326,12 @@ namespace DevExpress.XtraTreeList
         public void ExportToMht(string path) { throw NoExport("MHT"); }
         public void ExportToRtf(string path) { throw NoExport("RTF"); }
         public void ExportToText(string path) { throw NoExport("TXT"); }
+        public void ExportToCsv(string path, DevExpress.XtraPrinting.CsvExportOptions options) { throw NoExport("CSV"); }
+        public void ExportToText(string path, DevExpress.XtraPrinting.TextExportOptions options) { throw NoExport("TXT"); }
+        public void ExportToHtml(string path, DevExpress.XtraPrinting.HtmlExportOptions options) { throw NoExport("HTML"); }
+        public void ExportToMht(string path, DevExpress.XtraPrinting.MhtExportOptions options) { throw NoExport("MHT"); }
+        public void ExportToPdf(string path, DevExpress.XtraPrinting.PdfExportOptions options) { throw NoExport("PDF"); }
+        public void ExportToXlsx(string path, DevExpress.XtraPrinting.XlsxExportOptions options) { throw NoExport("XLSX"); }
         public event NodeEventHandler AfterCollapse;
         public event GetCustomNodeCellStyleEventHandler NodeCellStyle;
         public event PopupMenuShowingEventHandler PopupMenuShowing;

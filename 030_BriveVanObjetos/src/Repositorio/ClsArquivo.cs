@@ -17,7 +17,10 @@ namespace BriveVan.Objetos.Repositorio
         {
             Gerar_Revisao,
             Sobrescrever,
-            Cancelar_e_Disparar_Exception
+            Cancelar_e_Disparar_Exception,
+            // Names CALTARIX.IO Repositorio.cs uses for these values: its default Nenhuma adds a new revision to the
+            // existing file, Deletar replaces it, Cancelar cancels the upload with an exception.
+            Nenhuma = Gerar_Revisao, Deletar = Sobrescrever, Cancelar = Cancelar_e_Disparar_Exception
         }
         #region Campos
         private clsDiretorio myDiretorio;
@@ -80,19 +83,19 @@ namespace BriveVan.Objetos.Repositorio
         #region Construtores
 
 
-        public clsArquivo ( clsSessao objSessao ) :base ( objSessao )
+        public clsArquivo ( BriveVan.Objetos.clsSessao objSessao ) :base ( objSessao )
         {
 
 
         }
 
-        public clsArquivo ( clsSessao objSessao , String sString_Conexao ) :base (objSessao, sString_Conexao )
+        public clsArquivo ( BriveVan.Objetos.clsSessao objSessao , String sString_Conexao ) :base (objSessao, sString_Conexao )
         {
 
 
         }
 
-        public clsArquivo(clsSessao objSessao, ConexaoSqlClient objConexao) : base (objSessao, objConexao )
+        public clsArquivo(BriveVan.Objetos.clsSessao objSessao, ConexaoSqlClient objConexao) : base (objSessao, objConexao )
         {
 
 

@@ -117,17 +117,17 @@ namespace BriveVan.Objetos.Repositorio
         /// <summary>
         /// Construtor.
         /// </summary>
-        public clsArquivo_Etiqueta(clsSessao objSessao) : base(objSessao)
+        public clsArquivo_Etiqueta(BriveVan.Objetos.clsSessao objSessao) : base(objSessao)
         { }
         /// <summary>
         /// Construtor.
         /// </summary>
-        public clsArquivo_Etiqueta(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
+        public clsArquivo_Etiqueta(BriveVan.Objetos.clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
         { }
         /// <summary>
         /// Construtor.
         /// </summary>
-        public clsArquivo_Etiqueta(clsSessao objSessao, ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }
+        public clsArquivo_Etiqueta(BriveVan.Objetos.clsSessao objSessao, ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }
 
         
         private void Salvar()

@@ -127,17 +127,17 @@ namespace BriveVan.Objetos.Repositorio
         /// <summary>
         /// Construtor.
         /// </summary>
-        public clsArquivo_Log(clsSessao objSessao) : base(objSessao)
+        public clsArquivo_Log(BriveVan.Objetos.clsSessao objSessao) : base(objSessao)
         { }
         /// <summary>
         /// Construtor.
         /// </summary>
-        public clsArquivo_Log(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
+        public clsArquivo_Log(BriveVan.Objetos.clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
         { }
         /// <summary>
         /// Construtor.
         /// </summary>
-        public clsArquivo_Log(clsSessao objSessao, ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }
+        public clsArquivo_Log(BriveVan.Objetos.clsSessao objSessao, ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }
         
         private void Salvar()
         { }

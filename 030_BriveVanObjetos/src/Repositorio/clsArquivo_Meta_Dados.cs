@@ -20,7 +20,9 @@ namespace BriveVan.Objetos.Repositorio
             Base64          = 0,
             Image           = 1,
             HTML            = 2,
-            XML             = 3
+            XML             = 3,
+            // Names CALTARIX.IO Repositorio.cs uses: the binary content it uploads travels as base64 text.
+            SerializacaoBinaria = Base64, Imagem = Image
         }
 
         /// <summary>
@@ -30,7 +32,9 @@ namespace BriveVan.Objetos.Repositorio
         {
             Completo                    = 0,
             Sem_Dados                   = 1,
-            Sem_Dados_Com_Thumbnail     = 2
+            Sem_Dados_Com_Thumbnail     = 2,
+            // Name CALTARIX.IO Repositorio.cs uses for loading the metadata only.
+            Somente_Meta_Dados = Sem_Dados
         }
         #endregion
 

@@ -89,15 +89,15 @@ namespace BriveVan.Objetos.Repositorio
 
         #region Construtores
 
-        public clsEtiqueta(clsSessao objSessao) : base(objSessao)
+        public clsEtiqueta(BriveVan.Objetos.clsSessao objSessao) : base(objSessao)
         {
         }
 
-        public clsEtiqueta(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
+        public clsEtiqueta(BriveVan.Objetos.clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
         {
         }
 
-        public clsEtiqueta(clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao)
+        public clsEtiqueta(BriveVan.Objetos.clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao)
         {
         }
 

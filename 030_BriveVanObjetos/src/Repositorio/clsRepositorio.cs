@@ -63,15 +63,15 @@ namespace BriveVan.Objetos.Repositorio
 
         #region Construtores
 
-        public clsRepositorio(clsSessao objSessao) : base(objSessao)
+        public clsRepositorio(BriveVan.Objetos.clsSessao objSessao) : base(objSessao)
         {
         }
 
-        public clsRepositorio(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
+        public clsRepositorio(BriveVan.Objetos.clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
         {
         }
 
-        public clsRepositorio(clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao)
+        public clsRepositorio(BriveVan.Objetos.clsSessao objSessao, CALTARIX.ConexaoSqlClient objConexao) : base(objSessao, objConexao)
         {
         }
 

@@ -1,6 +1,4 @@
 using CALTARIX.Exceptions;
-using CALTARIX.Global;
-using BriveVan.Global._ToolTip;
 using BriveVan.Objetos;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;

@@ -1,6 +1,5 @@
 using CALTARIX;
 using CALTARIX.Exceptions;
-using CALTARIX.Global;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using BriveVan.Objetos.SPED;
@@ -71,7 +70,7 @@ namespace BriveVan._Componentes
             /// </summary>
             /// <param name="objConexao"></param>
             /// <param name="comboBoxEdit"></param>
-            public static void Carregar_Email_Template(CALTARIX.ConexaoSqlClient objConexao, DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit, clsEmail_Template.eCarregar_Todos_Filtro Filtro = clsEmail_Template.eCarregar_Todos_Filtro.Exibir_Todos)
+            public static void Carregar_Email_Template(CALTARIX.ConexaoSqlClient objConexao, DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit, clsEmail_Template.eCarregar_Todos_Filtro Filtro = clsEmail_Template.eCarregar_Todos_Filtro.Todos)
             {
                 // The filter is passed straight to the template query; the default lists all
                 // templates.

@@ -1,7 +1,4 @@
 using CALTARIX.Exceptions;
-using CALTARIX.Global;
-using CALTARIX.Global._Dicionario;
-using BriveVan.Global._ToolTip;
 using BriveVan.Objetos;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

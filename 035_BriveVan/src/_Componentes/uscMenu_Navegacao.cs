@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using Util.Guidelines;
 using static BriveVan.Util;
 
 namespace BriveVan._Componentes

@@ -595,7 +595,7 @@ namespace BriveVan.Negocios.DFe
 
                         clsNFe objNFe = new clsNFe(mySessao, objConexao);
                         string sFilename = null;
-                        objNFe.Gerar_XML_Consulta_Situacao_v310(objNota_Fiscal, path, ref sFilename);
+                        objNFe.Gerar_XML_Consulta_Situacao_v310(objNota_Fiscal, path, out sFilename);
 
                         // File.Move cannot overwrite, so an earlier request file left in Envio is
                         // deleted first.

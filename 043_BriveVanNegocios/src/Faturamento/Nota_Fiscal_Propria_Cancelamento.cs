@@ -345,7 +345,7 @@ namespace BriveVan.Negocios.Faturamento
                     objResultado.Vales_Estornados.Add($"{objEstornado.Identificador} ({objEstornado.Valor:N2})");
 
                 var objMovimento = new clsTitulo_Receber_Movimento(mySessao, myConexao) { ID = dr["remo_pkey"].ToString() };
-                objMovimento.Excluir(ref sConta_Pkey, ref dData_Caixa);
+                objMovimento.Excluir(out sConta_Pkey, out dData_Caixa);
 
                 if (!string.IsNullOrWhiteSpace(sConta_Pkey))
                 {

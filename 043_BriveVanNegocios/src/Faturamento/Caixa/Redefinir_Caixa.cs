@@ -424,7 +424,7 @@ namespace BriveVan.Negocios.Faturamento.Caixa
                     ID = dr["remo_pkey"].ToString()
                 };
 
-                objMovimento.Excluir(ref sBanc_Pkey, ref dtData);
+                objMovimento.Excluir(out sBanc_Pkey, out dtData);
 
                 if (!string.IsNullOrWhiteSpace(sBanc_Pkey))
                 {

@@ -36,9 +36,9 @@ namespace BriveVan.Negocios.Faturamento.Faturar
 
             // GetHashCode on an enum returns its underlying integer, so the three allowed emission
             // types are compared by value.
-            if (iTipo_Emissao != Nota_Fiscal_Propria.eTipo_Emissao.Emissao.GetHashCode() &&
-                iTipo_Emissao != Nota_Fiscal_Propria.eTipo_Emissao.Svc_Autorizador_Nacional.GetHashCode() &&
-                iTipo_Emissao != Nota_Fiscal_Propria.eTipo_Emissao.Svc_Rio_Grande_Do_Sul.GetHashCode())
+            if (iTipo_Emissao != clsNota_Fiscal_Eletronica.eTipo_Emissao.Normal.GetHashCode() &&
+                iTipo_Emissao != clsNota_Fiscal_Eletronica.eTipo_Emissao.Contingencia_SVC_AN.GetHashCode() &&
+                iTipo_Emissao != clsNota_Fiscal_Eletronica.eTipo_Emissao.Contingencia_SVC_RS.GetHashCode())
                 return new MensagemInformativa_Exception(
                     "O tipo de emissão informado não é válido. Use emissão normal, SVC-AN ou SVC-RS.");
 

@@ -474,7 +474,7 @@ namespace BriveVan.Negocios.Financeiro.Cheques
                     GridCol_Situacao = cntOrigem_Novo,
                     GridCol_Novo = true,
                     Banco_ID = Conta_Banco_ID,
-                    Tipo_Emitente = clsCheque.eTipo_Emitente.Proprio
+                    Tipo_Emitente = clsCheque.eTipo_Emitente.Juridica
                 };
                 Cheques.Add(objNovo);
                 mySelecionados.Add(objNovo.GridCol_Chave);

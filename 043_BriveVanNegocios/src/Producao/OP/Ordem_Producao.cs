@@ -329,7 +329,7 @@ namespace BriveVan.Negocios.Producao.OP
                 // requested by bEmpenhar_Estrutura.
                 objConexao.Transacao_Begin();
 
-                myCabecalho.Ordem_Producao.Salvar(bEmpenharSaldo: bEmpenhar_Estrutura);
+                myCabecalho.Ordem_Producao.Salvar(bEmpenhar_Estrutura: bEmpenhar_Estrutura);
 
                 objConexao.Transacao_Commit();
 

@@ -310,7 +310,7 @@ namespace BriveVan.Negocios.Vendas.Frente_Loja
                 }
 
                 var objProduto = new clsProduto(GlobalUtil.Sessao.Sessao_Atual, objConexao) { Pkey = sProduto_ID.Trim() };
-                objProduto.Pegar_Imagens(ref foto, ref imagem_Secundaria);
+                objProduto.Pegar_Imagens(out foto, out imagem_Secundaria);
                 // An empty image becomes null, so callers only need to test for null. The
                 // secondary image is read but not returned.
                 if (foto != null && foto.Length == 0)

@@ -1814,7 +1814,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
             _Conferir_Inativos(objConexao, restricoes, alertas);
             // Engine failures are thrown, not collected. Salvar and Validar turn them into their
             // returned error.
-            Exception erroMotor = _Montar_Motor(objConexao, Orcamento_Pedido_Validacoes.eTipoDoc.Orcamento).Validar(ref restricoes, ref alertas, objConexao);
+            Exception erroMotor = _Montar_Motor(objConexao, Orcamento_Pedido_Validacoes.eTipoDoc.Orcamento, bInclusao).Validar(ref restricoes, ref alertas, objConexao);
             if (erroMotor != null) throw erroMotor;
             // The origin key is passed only for a revision and is null otherwise.
             _Conferir_Regras_Configuraveis(objConexao, true, restricoes, alertas, myRevisao_Origem?.Pkey);
@@ -1826,7 +1826,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
             // Restrictions added later by the before-save interceptor are not part of that
             // comparison.
             _Conferir_Pendencias_Pedido(objConexao, objOrcamento, restricoes);
-            _Interceptar(objConexao, cntERP_SP_INTERCEPTACAO_ANTES, restricoes, alertas);
+            _Interceptar(objConexao, cntERP_SP_INTERCEPTACAO_ANTES, restricoes, alertas, false);
         }
 
         // Obrigatoriedade da previsão de fechamento, pelo parâmetro ERP_VENDAS_ORC_PREVISAO_OBRG.

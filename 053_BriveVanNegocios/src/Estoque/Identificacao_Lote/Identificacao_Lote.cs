@@ -163,7 +163,7 @@ namespace BriveVan.Negocios.Estoque.Identificacao_Lote
                                 GridCol_Codigo = dr["Codigo"].ToString(),
                                 GridCol_Descricao = dr["Produto"].ToString(),
                                 GridCol_UN = dr["prod_unit"].ToString(),
-                                GridCol_Quantidade = Convert.ToDouble(dr["Qtde"]),
+                                GridCol_Quantidade = Convert.ToDecimal(dr["Qtde"]),
 
                                 GridCol_Prod_Pkey = dr["prod_pkey"].ToString(),
                                 GridCol_Kard_Pkey = dr["kard_pkey"].ToString(),

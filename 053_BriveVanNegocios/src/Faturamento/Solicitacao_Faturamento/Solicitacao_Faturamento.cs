@@ -32,7 +32,7 @@ namespace BriveVan.Negocios.Faturamento.Solicitacao_Faturamento
         /// sales-order line whose remaining unallocated quantity covers the full amount. The amount
         /// is never split across lines.
         /// </summary>
-        public Exception Adicionar_Item(clsPedido_Venda_Solicitacao_Liberacao Solicitacao, string sCodigo_Produto, double dQuantidade)
+        public Exception Adicionar_Item(clsPedido_Venda_Solicitacao_Liberacao Solicitacao, string sCodigo_Produto, decimal dQuantidade)
         {
             Exception Retorno = null;
 
@@ -61,7 +61,7 @@ namespace BriveVan.Negocios.Faturamento.Solicitacao_Faturamento
                 foreach(DataRow drItem in oSP.Retorno_DataSet.Tables[0].Rows)
                 {
                     // Example: pending rows of 2 and 5, with 3 requested, selects the row with 5.
-                    if (Convert.ToDouble(drItem["Qtde_Pendente_Alocacao"]) >= dQuantidade)
+                    if (Convert.ToDecimal(drItem["Qtde_Pendente_Alocacao"]) >= dQuantidade)
                     {
                         sSeliPkeyParaAdicionarQuantidade = drItem["seli_pkey"].ToString();
                         break;
@@ -103,7 +103,7 @@ namespace BriveVan.Negocios.Faturamento.Solicitacao_Faturamento
         /// Removes dQuantidade from the first item whose product code or GTIN matches, ignoring
         /// case, and whose quantity covers the full amount.
         /// </summary>
-        public Exception Remover_Item(clsPedido_Venda_Solicitacao_Liberacao Solicitacao, string sCodigo_Produto, double dQuantidade)
+        public Exception Remover_Item(clsPedido_Venda_Solicitacao_Liberacao Solicitacao, string sCodigo_Produto, decimal dQuantidade)
         {
             Exception Retorno = null;
             try
@@ -157,12 +157,12 @@ namespace BriveVan.Negocios.Faturamento.Solicitacao_Faturamento
             return Retorno;
         }
 
-        public Exception Conferencia_Adicionar(clsPedido_Venda_Solicitacao_Liberacao Solicitacao, string sCodigo_Produto, double dQuantidade)
+        public Exception Conferencia_Adicionar(clsPedido_Venda_Solicitacao_Liberacao Solicitacao, string sCodigo_Produto, decimal dQuantidade)
         {
             return _Conferir(Solicitacao, sCodigo_Produto, dQuantidade);
         }
 
-        public Exception Conferencia_Remover(clsPedido_Venda_Solicitacao_Liberacao Solicitacao, string sCodigo_Produto, double dQuantidade)
+        public Exception Conferencia_Remover(clsPedido_Venda_Solicitacao_Liberacao Solicitacao, string sCodigo_Produto, decimal dQuantidade)
         {
             // A removal is sent as a negative quantity. _Conferir uses the sign to choose which
             // balance it checks.
@@ -174,7 +174,7 @@ namespace BriveVan.Negocios.Faturamento.Solicitacao_Faturamento
 		/// needs enough already-checked quantity to give back. Zero matches no row and returns the
 		/// give-back message.
 		/// </summary>
-		private Exception _Conferir(clsPedido_Venda_Solicitacao_Liberacao Solicitacao, string sCodigo_Produto, double dQuantidade)
+		private Exception _Conferir(clsPedido_Venda_Solicitacao_Liberacao Solicitacao, string sCodigo_Produto, decimal dQuantidade)
         {
             Exception Retorno = null;
             try
@@ -201,7 +201,7 @@ namespace BriveVan.Negocios.Faturamento.Solicitacao_Faturamento
                 {
                     if (dQuantidade > 0)
                     {
-                        if (Convert.ToDouble(drItem["Qtde_Pendente_Conferencia"]) >= dQuantidade)
+                        if (Convert.ToDecimal(drItem["Qtde_Pendente_Conferencia"]) >= dQuantidade)
                         {
                             sSolbiParaConferir = drItem["solbi_id"].ToString();
                             break;
@@ -210,7 +210,7 @@ namespace BriveVan.Negocios.Faturamento.Solicitacao_Faturamento
                     {
                         // Example: 4 checked with -3 requested gives 1, which is not below zero,
                         // so the row is accepted.
-                        if (Convert.ToDouble(drItem["Qtde_Conferida"]) + dQuantidade >= 0)
+                        if (Convert.ToDecimal(drItem["Qtde_Conferida"]) + dQuantidade >= 0)
                         {
                             sSolbiParaConferir = drItem["solbi_id"].ToString();
                             break;

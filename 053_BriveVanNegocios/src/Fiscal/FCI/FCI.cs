@@ -197,11 +197,11 @@ namespace BriveVan.Negocios.Fiscal.FCI
                     foreach (CALTARIX.FCI.Bloco_5.clsReg_5020 objReg5020 in c_FCI.Registros_5020)
                     {
                         // The match needs product code, both values and the description to be
-                        // equal. Doubles are compared exactly, so any rounding difference between
+                        // equal. The file's doubles are compared exactly, as decimals, so any rounding difference between
                         // the file and the database breaks the match.
                         if (objReg5020.CODIGO_MERCADORIA == objFCI.Codigo_Produto &&
-                            objReg5020.VALOR_PARCELA_IMPORTADA_EXTERIOR == objFCI.Valor_Parcela_Importada &&
-                            objReg5020.VALOR_SAIDA_MERCADORIA_INTERESTADUAL == objFCI.Valor_Saida_Interestadual &&
+                            (decimal)objReg5020.VALOR_PARCELA_IMPORTADA_EXTERIOR == objFCI.Valor_Parcela_Importada &&
+                            (decimal)objReg5020.VALOR_SAIDA_MERCADORIA_INTERESTADUAL == objFCI.Valor_Saida_Interestadual &&
                             objReg5020.NOME_MERCADORIA == objFCI.Descricao_Produto)
                         {
                             // Guid.Parse throws on a malformed code. That exception reaches the

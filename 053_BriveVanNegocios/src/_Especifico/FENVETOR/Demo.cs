@@ -652,7 +652,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                         // type, using the invoice as the origin. The ledger entry created comes
                         // back through objKardex.
                         objEstoque.Movimentar(tDate, clsTipo_Movimento_Saida, objAlmoxarifado, objProduto, null,
-                                                objKardex_Origem, "", item.Quantidade_Retornada, dUnitario, string.Empty, null, null, ref objKardex);
+                                                objKardex_Origem, "", item.Quantidade_Retornada, dUnitario, string.Empty, null, null, out objKardex);
                     }
                     #endregion
 
