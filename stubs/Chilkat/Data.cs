@@ -337,6 +337,31 @@ namespace Chilkat
         public Cert GetCert(int index) { return index >= 0 && index < Certs.Count ? Certs[index] : null; }
     }
 
+    /// <summary>A PKCS#12 (PFX) package: the certificates it holds, read with its password.</summary>
+    public class Pfx : ChilkatObject
+    {
+        readonly List<Cert> myCerts = new List<Cert>();
+        public bool LoadPfxBytes(byte[] pfxData, string password)
+        {
+            myCerts.Clear();
+            try
+            {
+                var col = new X509Certificate2Collection();
+                col.Import(pfxData, password, X509KeyStorageFlags.Exportable);
+                foreach (var c in col) myCerts.Add(new Cert { Certificate = c });
+                return Ok();
+            }
+            catch (Exception ex) { return Fail(ex); }
+        }
+        public bool LoadPfxFile(string path, string password)
+        {
+            try { return LoadPfxBytes(File.ReadAllBytes(path), password); }
+            catch (Exception ex) { return Fail(ex); }
+        }
+        public int NumCerts { get { return myCerts.Count; } }
+        public Cert GetCert(int index) { return index >= 0 && index < myCerts.Count ? myCerts[index] : null; }
+    }
+
     /// <summary>An X.509 certificate (from a PFX file).</summary>
     public class Cert : ChilkatObject
     {

@@ -1058,6 +1058,8 @@ namespace DevExpress.XtraEditors
         public object StyleController { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public new CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
+        public int ItemCount { get { return Items.Count; } }
+        public object GetItemValue(int index) { return Items[index].Value; }
         public void BeginInit() { }
         public void EndInit() { }
     }

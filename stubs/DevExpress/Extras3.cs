@@ -230,6 +230,19 @@ namespace DevExpress.XtraGrid.Views.Tile
         public System.Windows.Forms.Padding GroupTextPadding { get; set; }
     }
     public class TileViewOptionsHtmlTemplate { public bool ItemAutoHeight { get; set; } }
+    public class TileViewHtmlElementMouseEventArgs : EventArgs
+    {
+        public TileViewHtmlElementMouseEventArgs(int rowHandle, object row, string elementId, System.Windows.Forms.MouseEventArgs mouseArgs, IEnumerable<string> parentIds)
+        { RowHandle = rowHandle; Row = row; ElementId = elementId; MouseArgs = mouseArgs; myParentIds = new List<string>(parentIds ?? new string[0]); }
+        readonly List<string> myParentIds;
+        public int RowHandle { get; }
+        public object Row { get; }
+        public string ElementId { get; }
+        public System.Windows.Forms.MouseEventArgs MouseArgs { get; }
+        /// <summary>Whether an element enclosing the one clicked has this id.</summary>
+        public bool ParentHasId(string id) { return myParentIds.Contains(id); }
+    }
+    public delegate void TileViewHtmlElementMouseEventHandler(object sender, TileViewHtmlElementMouseEventArgs e);
     public class TileView : DevExpress.XtraGrid.Views.Base.ColumnView
     {
         public List<TileViewItemElement> TileTemplate { get; } = new List<TileViewItemElement>();
@@ -238,6 +251,10 @@ namespace DevExpress.XtraGrid.Views.Tile
         public List<DevExpress.XtraEditors.TableLayout.TableRowDefinition> TileRows { get; } = new List<DevExpress.XtraEditors.TableLayout.TableRowDefinition>();
         public List<DevExpress.XtraEditors.TableLayout.TableSpan> TileSpans { get; } = new List<DevExpress.XtraEditors.TableLayout.TableSpan>();
         public TileViewOptionsHtmlTemplate OptionsHtmlTemplate { get; } = new TileViewOptionsHtmlTemplate();
+        public DevExpress.Utils.HtmlTemplate TileHtmlTemplate { get; } = new DevExpress.Utils.HtmlTemplate();
+        /// <summary>A click on an element of a tile's HTML template (not raised here: templates are not rendered).</summary>
+        public event TileViewHtmlElementMouseEventHandler HtmlElementMouseClick;
+        public void MakeRowVisible(int rowHandle) { }
         public DevExpress.XtraGrid.Views.Grid.GridViewAppearances Appearance { get; } = new DevExpress.XtraGrid.Views.Grid.GridViewAppearances();
     }
 }
@@ -285,10 +302,19 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
     }
     public enum IconItemSelectionMode { Default, Click, Press, Ctrl }
     public class WinExplorerViewOptionsView { public WinExplorerViewStyle Style { get; set; } public bool ShowCheckBoxes { get; set; } public bool ShowExpandCollapseButtons { get; set; } public bool ShowViewCaption { get; set; } public DevExpress.Utils.Drawing.ImageLayoutMode ImageLayoutMode { get; set; } }
+    public class WinExplorerViewAppearances
+    {
+        public AppearanceObject ItemNormal { get; } = new AppearanceObject();
+        public AppearanceObject ItemHovered { get; } = new AppearanceObject();
+        public AppearanceObject ItemPressed { get; } = new AppearanceObject();
+        public AppearanceObject ItemDescriptionNormal { get; } = new AppearanceObject();
+        public AppearanceObject GroupNormal { get; } = new AppearanceObject();
+    }
     public class WinExplorerView : DevExpress.XtraGrid.Views.Base.ColumnView
     {
         public WinExplorerViewColumns ColumnSet { get; } = new WinExplorerViewColumns();
         public WinExplorerViewOptionsView OptionsView { get; } = new WinExplorerViewOptionsView();
+        public WinExplorerViewAppearances Appearance { get; } = new WinExplorerViewAppearances();
         public object SmallImages { get; set; }
         public object MediumImages { get; set; }
         public object LargeImages { get; set; }

@@ -18,7 +18,7 @@ namespace DevExpress.XtraScheduler
         public AppearanceObject DayCellSelected { get; } = new AppearanceObject();
     }
     /// <summary>A month calendar whose DateTime/EditValue is the chosen day; DateTimeChanged is raised when it changes.</summary>
-    public class DateNavigator : MonthCalendar
+    public class DateNavigator : MonthCalendar, ISupportInitialize
     {
         DateTime myDate = DateTime.Today;
         DayOfWeek myFirstDay = DayOfWeek.Sunday;
@@ -36,6 +36,8 @@ namespace DevExpress.XtraScheduler
         public RepositoryItemTimeEdit CalendarTimeProperties { get; } = new RepositoryItemTimeEdit();
         public DateNavigatorCalendarAppearance CalendarAppearance { get; } = new DateNavigatorCalendarAppearance();
         public event EventHandler DateTimeChanged;
+        public void BeginInit() { }
+        public void EndInit() { }
     }
 }
 

@@ -50,6 +50,13 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Handled { get; set; }
     }
     public delegate void FooterCellCustomDrawEventHandler(object sender, FooterCellCustomDrawEventArgs e);
+    public class RowHeightEventArgs : EventArgs
+    {
+        public RowHeightEventArgs(int rowHandle, int rowHeight) { RowHandle = rowHandle; RowHeight = rowHeight; }
+        public int RowHandle { get; }
+        public int RowHeight { get; set; }
+    }
+    public delegate void RowHeightEventHandler(object sender, RowHeightEventArgs e);
     [Flags] public enum ScrollStyleFlags { None = 0, LiveVertScroll = 1, LiveHorzScroll = 2 }
     public enum GridGroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
     public enum GroupDrawMode { Default, Standard, Office2003, Office }
@@ -207,6 +214,9 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DevExpress.XtraGrid.GridGroupSummaryItemCollection GroupSummary { get; } = new DevExpress.XtraGrid.GridGroupSummaryItemCollection();
         public string GroupFormat { get; set; } = "{0}: [#image]{1} {2}";
         public string PreviewFieldName { get; set; } = "";
+        /// <summary>The text of the row's preview band: its PreviewFieldName value.</summary>
+        public string GetRowPreviewDisplayText(int rowHandle) { return string.IsNullOrEmpty(PreviewFieldName) ? "" : Convert.ToString(GetRowCellValue(rowHandle, PreviewFieldName)); }
+        public event RowHeightEventHandler MeasurePreviewHeight;
         public int PreviewLineCount { get; set; } = -1;
         public int RowHeight { get; set; } = -1;
         public int ColumnPanelRowHeight { get; set; } = -1;
@@ -325,6 +335,8 @@ namespace DevExpress.Utils.Menu
     {
         public DXMenuItem() { }
         public DXMenuItem(string caption) { Caption = caption; }
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+        public DevExpress.Utils.AppearanceObject AppearanceHovered { get; } = new DevExpress.Utils.AppearanceObject();
         public DXMenuItem(string caption, EventHandler click) { Caption = caption; Click += click; }
         public DXMenuItem(string caption, EventHandler click, Image image) : this(caption, click) { Image = image; }
         public string Caption { get; set; }

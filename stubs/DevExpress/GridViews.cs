@@ -246,6 +246,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual int RowCount { get { return 0; } }
         public object Tag { get; set; }
         public virtual bool IsEditing { get { return false; } }
+        /// <summary>The in-place editor open in a cell: none here (cells are edited through the data source).</summary>
+        public object ActiveEditor { get { return null; } }
+        public void PostEditor() { }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         protected virtual ViewPrintOptionsBase CreateOptionsPrint() { return new ViewPrintOptionsBase(); }
         ViewPrintOptionsBase myOptionsPrint;
@@ -363,7 +366,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public string ActiveFilterString { get { return myFilter; } set { myFilter = value ?? ""; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); } }
         public string FindFilterText { get; private set; } = "";
-        public object ActiveEditor { get { return null; } }
         public object EditingValue { get; set; }
         public object Images { get; set; }
 
@@ -555,7 +557,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public void RefreshData() { OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1)); }
         public void RefreshRow(int rowHandle) { }
         public void UpdateCurrentRow() { }
-        public void PostEditor() { }
         public void CloseEditor() { }
         public void ShowEditor() { }
         public void HideEditor() { }

@@ -493,6 +493,7 @@ namespace DevExpress.XtraEditors.Repository
             return null;
         }
         internal static object Field(object row, string member) { return string.IsNullOrEmpty(member) ? row : DataListHelper.GetValue(row, member); }
+        public string GetDisplayTextByKeyValue(object keyValue) { return GetDisplayText(keyValue); }
         public override string GetDisplayText(object editValue)
         {
             var row = GetRowByKeyValue(editValue);
@@ -525,6 +526,7 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase
     {
         public bool ShowClearButton { get; set; } = true;
+        public KeyShortcut CloseUpKey { get; set; }
         public override BaseEdit CreateEditor() { return new SearchLookUpEdit(); }
     }
 
@@ -539,6 +541,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCheckEdit : RepositoryItem
     {
+        public StyleIndeterminate NullStyle { get; set; }
         string myCaption = "Check";
         public string Caption { get { return myCaption; } set { myCaption = value; OwnerEdit?.OnPropertiesChanged(); } }
         public object ValueChecked { get; set; } = true;
@@ -584,6 +587,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemPictureEdit : RepositoryItem
     {
+        public double ZoomAccelerationFactor { get; set; } = 1;
         public PictureSizeMode SizeMode { get; set; }
         public bool ShowMenu { get; set; } = true;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
@@ -712,4 +716,9 @@ namespace DevExpress.XtraEditors
 namespace DevExpress.XtraEditors.Controls
 {
     public enum ProgressViewStyle { Broken, Solid }
+}
+
+namespace DevExpress.XtraEditors.Controls
+{
+    public enum StyleIndeterminate { Unchecked, Grayed, Inactive }
 }

@@ -68,6 +68,7 @@ namespace DevExpress.XtraTreeList.Columns
         public TreeListColumn AddField(string fieldName) { var c = new TreeListColumn { FieldName = fieldName, Caption = fieldName }; Add(c); return c; }
         public TreeListColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.VisibleIndex = Count - 1; return c; }
         public void AddRange(TreeListColumn[] columns) { foreach (var c in columns) Add(c); }
+        public void Remove(TreeListColumn column) { List.Remove(column); for (int i = 0; i < Count; i++) this[i].AbsoluteIndex = i; }
         public int IndexOf(TreeListColumn column) { return List.IndexOf(column); }
     }
 }

@@ -201,9 +201,13 @@ namespace DevExpress.Utils
     }
     public class ToolTipTitleItem : ToolTipItem { }
     public class ToolTipSeparatorItem : ToolTipItem { }
+    public class ToolTipItemCollection : List<ToolTipItem>
+    {
+        public ToolTipSeparatorItem AddSeparator() { var s = new ToolTipSeparatorItem(); Add(s); return s; }
+    }
     public class SuperToolTip
     {
-        public List<ToolTipItem> Items { get; } = new List<ToolTipItem>();
+        public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
         public void Setup(SuperToolTipSetupArgs args)
         {
             Items.Clear();
@@ -234,6 +238,7 @@ namespace DevExpress.Utils.Colors
     {
         /// <summary>The colour as the active skin shows it: with no skins, the colour itself.</summary>
         public static Color GetDXSkinColor(Color color) { return color; }
+        public static Color GetDXSkinColor(Color color, DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel) { return color; }
     }
 }
 
@@ -287,6 +292,12 @@ namespace DevExpress.Utils.Drawing
 
 namespace DevExpress.LookAndFeel
 {
+    /// <summary>System colours as a skin paints them: with no skins here, the system colour itself.</summary>
+    public static class LookAndFeelHelper
+    {
+        public static Color GetSystemColor(UserLookAndFeel lookAndFeel, Color systemColor) { return systemColor; }
+    }
+
     /// <summary>The skin's named colours: with no skins here, each is a fixed plain colour.</summary>
     public static class DXSkinColors
     {

@@ -208,7 +208,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
                 }
 
                 Concluido_Com_Avisos = myAvisos.Count > 0;
-                objExecucao.Registrar_Conclusao(Concluido_Com_Avisos ? clsBackup_Execucao.eSituacao.ConcluidoComAvisos : clsBackup_Execucao.eSituacao.Ok, String.Empty, sInfoAdicional.ToString());
+                objExecucao.Registrar_Conclusao(Concluido_Com_Avisos ? clsBackup_Execucao.eSituacao.Concluida_Com_Aviso : clsBackup_Execucao.eSituacao.Ok, String.Empty, sInfoAdicional.ToString());
                 return null;
             }
             catch (Exception ex)
@@ -1244,7 +1244,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
             // The status is worked out again from the lists, since the run is not recorded as
             // finished yet. Any error means Erro, even if there are also warnings.
             var objSituacao = myErros.Count > 0 ? clsBackup_Execucao.eSituacao.Erro
-                : myAvisos.Count > 0 ? clsBackup_Execucao.eSituacao.ConcluidoComAvisos
+                : myAvisos.Count > 0 ? clsBackup_Execucao.eSituacao.Concluida_Com_Aviso
                 : clsBackup_Execucao.eSituacao.Ok;
             Boolean bEnviar;
             switch (objPerfil.Email_Quando)
@@ -1291,7 +1291,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
                 }
 
                 var sSituacao = objSituacao == clsBackup_Execucao.eSituacao.Erro ? "ERRO"
-                    : objSituacao == clsBackup_Execucao.eSituacao.ConcluidoComAvisos ? "Com aviso"
+                    : objSituacao == clsBackup_Execucao.eSituacao.Concluida_Com_Aviso ? "Com aviso"
                     : "Ok";
                 var lstLinhas = new List<String>();
                 // Every piece of text is HTML-encoded, because messages carry paths and server
