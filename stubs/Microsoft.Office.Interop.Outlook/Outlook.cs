@@ -8,6 +8,7 @@ using System.Runtime.InteropServices;
 namespace Microsoft.Office.Interop.Outlook
 {
     public enum OlItemType { olMailItem = 0, olAppointmentItem = 1, olContactItem = 2, olTaskItem = 3 }
+    public enum OlAttachmentType { olByValue = 1, olByReference = 4, olEmbeddeditem = 5, olOLE = 6 }
     public enum OlBodyFormat { olFormatUnspecified = 0, olFormatPlain = 1, olFormatHTML = 2, olFormatRichText = 3 }
 
     public interface Inspector { }
@@ -30,7 +31,7 @@ namespace Microsoft.Office.Interop.Outlook
         object RTFBody { get; set; }
         OlBodyFormat BodyFormat { get; set; }
         Attachments Attachments { get; }
-        void Display(object modal);
+        void Display(object modal = null);
     }
     public interface MailItem : _MailItem { }
 

@@ -7,7 +7,7 @@ using CALTARIX.Resources;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Global;
 using BriveVan.Objetos;
-using ValroZa.Util;
+using Util;
 
 namespace ValroZa.Sessao
 {

@@ -64,10 +64,10 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
                 if (Somente_Consulta) return false;
 
                 clsNota_Fiscal_Propria objNota_Fiscal = myCabecalho.Nota_Fiscal;
-                if (objNota_Fiscal.Situacao == clsNota_Fiscal_Propria.eNota_Propria_Situacao.Gerada)
+                if (objNota_Fiscal.Situacao == clsNota_Fiscal_Propria.eNota_Propria_Situacao.Aguardando_Impressao)
                     return true;
 
-                if (objNota_Fiscal.Situacao == clsNota_Fiscal_Propria.eNota_Propria_Situacao.NFe_Rejeitada &&
+                if (objNota_Fiscal.Situacao == clsNota_Fiscal_Propria.eNota_Propria_Situacao.Aguardando_Impressao &&
                     (objNota_Fiscal.Nota_Fiscal_Eletronica == null || string.IsNullOrWhiteSpace(objNota_Fiscal.Nota_Fiscal_Eletronica.Numero_Protocolo_Autorizacao)))
                     return true;
                 return false;

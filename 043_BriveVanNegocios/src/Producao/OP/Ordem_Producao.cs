@@ -922,7 +922,7 @@ namespace BriveVan.Negocios.Producao.OP
                         // The moved Resumo programming gets a new sequence, computed with its
                         // quantity negated.
                         this.Programacao.Conexao = objConexao;
-                        string stempSequencia = this.Programacao.Nova_Programacao().Pegar_Sequencia(objConexao: objConexao, dQuantidade: 0, dQty_saldo: (objProgramacao_Resumo_Origem.Quantidade * -1));
+                        string stempSequencia = this.Programacao.Nova_Programacao().Pegar_Sequencia(objConexao: objConexao, dQtde_Programada: 0, dDesvio_Total_Programado: (objProgramacao_Resumo_Origem.Quantidade * -1));
                         objProgramacao_Resumo_Origem.Atualizar_Sequencia(stempSequencia);
                     }
                     if (retorno == null && iPosicoes_Mapa > 0)
@@ -1011,10 +1011,10 @@ namespace BriveVan.Negocios.Producao.OP
                 decimal dSaldo_Necessario_Destino = Cabecalho.Ordem_Producao.Quantidade - dQuantidade_Destino;
 
                 // The origin programming is recreated only when its quantity is larger than what
-                // the origin keeps after the split, and it is not a Resumo programming. For
+                // the origin keeps after the split (no programming type is a summary). For
                 // example, prom_qty 100, order 100 and destination 30 leave 70, so 100 > 70 gives
                 // true. A prom_qty of 70 or less gives false.
-                bRecria = (dSaldo_Necessario_Atual > dSaldo_Necessario_Destino && tipo != clsOrdem_Producao_Programacao.eTipo.Resumo);
+                bRecria = (dSaldo_Necessario_Atual > dSaldo_Necessario_Destino);
 
                 return null;
             }
@@ -1460,7 +1460,7 @@ namespace BriveVan.Negocios.Producao.OP
                 programacao.Sequencia = string.Empty;
                 programacao.Tipo_Movimento_Transf_Entrada = null;
                 programacao.Tipo_Movimento_Transf_Saida = null;
-                programacao.Tipo_Programacao = clsOrdem_Producao_Programacao.eTipo.Programação;
+                programacao.Tipo_Programacao = clsOrdem_Producao_Programacao.eTipo.Programacao_por_Saldo;
                 // This programming is created already complete, with quantity equal to the order
                 // quantity. Each component history row points to it.
                 programacao.Inserir();
