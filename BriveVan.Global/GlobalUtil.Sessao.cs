@@ -119,6 +119,14 @@ namespace BriveVan.Global
 
                 clsCALTARIX_Evento.Registrar_Evento(Sessao.Sessao_Atual, objConexao, Evento, objParams, Restricoes_Item);
             }
+
+            /// <summary>
+            /// Records an audit event of the current session with the parameters the caller built.
+            /// </summary>
+            public static void Registrar_Evento(CALTARIX.ConexaoSqlClient objConexao, eEventos Evento, clsCALTARIX_Evento_Params_Full objParams, List<clsRestricoes_Item> Restricoes_Item = null)
+            {
+                clsCALTARIX_Evento.Registrar_Evento(Sessao.Sessao_Atual, objConexao, Evento, objParams, Restricoes_Item);
+            }
         }
     }
 }

@@ -16,6 +16,10 @@ using CALTARIX.Resources.Idiomas;
 using CALTARIX.Winforms.Componentes;
 using BriveVan.Componentes;
 using BriveVan.Componentes.CALTARIXErro;
+using frmBuscar_Cliente = BriveVan.Componentes.CALTARIXFormularios.Busca.frmBuscar_Cliente;
+using frmBuscar_Inventario = BriveVan.Componentes.CALTARIXFormularios.Busca.frmBuscar_Inventario;
+using frmBuscar_Produto = BriveVan.Componentes.CALTARIXFormularios.Busca.Produtos.frmBuscar_Produto;
+using frmBuscar_Usuario_Grupo = BriveVan.Componentes.CALTARIXFormularios.Busca.Usuarios_Grupos.frmBuscar_Usuario_Grupo;
 using BriveVan.Componentes.CALTARIXPivotTable;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Estoque.Kardex;
@@ -71,7 +75,7 @@ namespace BriveVan
 		/// not allowed, an open child whose Name equals sNome_Formulario_Filho, ignoring case, is
 		/// activated instead.
 		/// </summary>
-		public static void Abrir_Formulario_Filho(Form objMdiForm_Pai, string sNamespace_Formulario_Filho, string sNome_Formulario_Filho, bool bPermitir_Varias_Intancias)
+		public static void Abrir_Formulario_Filho(Form objMdiForm_Pai, string sNamespace_Formulario_Filho, string sNome_Formulario_Filho, bool bPermitir_Varias_Intancias = false)
 		{
 			int upperBound = objMdiForm_Pai.MdiChildren.GetUpperBound(0);
 			bool flag = true;
@@ -1026,9 +1030,9 @@ namespace BriveVan
 				else
 				{
 					BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente.frmCad_Cliente _frmCadCliente = new BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente.frmCad_Cliente();
-					if (!sCust_Pkey.IsNullOrEmpty<char>())
+					if (!string.IsNullOrEmpty(sCust_Pkey))
 					{
-						_frmCadCliente.Carregar(sCust_Pkey, BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao.none);
+						_frmCadCliente.Carregar(sCust_Pkey, BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao.Nenhum);
 					}
 					else
 					{
@@ -1046,7 +1050,7 @@ namespace BriveVan
 			/// </summary>
 			public static void Abrir_Cadastro_Cliente_Do_Documento(string sCust_Pkey)
 			{
-				if (sCust_Pkey.IsNullOrEmpty<char>())
+				if (string.IsNullOrEmpty(sCust_Pkey))
 				{
 					return;
 				}
@@ -1063,7 +1067,7 @@ namespace BriveVan
 				{
 					Somente_Este_Cliente = true
 				};
-				_frmCadCliente.Carregar(sCust_Pkey, BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao.none);
+				_frmCadCliente.Carregar(sCust_Pkey, BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao.Nenhum);
 				Util.Trabalho.Descansar();
 				_frmCadCliente.ShowDialog();
 			}
@@ -1083,9 +1087,9 @@ namespace BriveVan
 				else
 				{
 					BriveVan.Cadastros.Compras.Manutencao_Fornecedores.frmCad_Fornecedor _frmCadFornecedor = new BriveVan.Cadastros.Compras.Manutencao_Fornecedores.frmCad_Fornecedor();
-					if (!sDist_Pkey.IsNullOrEmpty<char>())
+					if (!string.IsNullOrEmpty(sDist_Pkey))
 					{
-						_frmCadFornecedor.Carregar(sDist_Pkey, BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao.none);
+						_frmCadFornecedor.Carregar(sDist_Pkey, BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao.Nenhum);
 					}
 					else
 					{
@@ -1099,7 +1103,7 @@ namespace BriveVan
 			public static void Abrir_Fornecedor_Do_Cliente(clsCliente cliente)
 			{
 				// Individuals (Fisica) are looked up by CPF, everyone else by CNPJ.
-				bool tipoPessoa = cliente.Tipo_Pessoa == BriveVan.Objetos.clsCliente.eTipo_Pessoa.Fisica;
+				bool tipoPessoa = cliente.Tipo_Pessoa == BriveVan.Objetos.clsCliente.eTipo_Pessoa.Pessoa_Fisica;
 				string str = (tipoPessoa ? cliente.CPF : cliente.CNPJ) ?? string.Empty;
 				string str1 = CALTARIX.Funcoes.Texto.Pegar_Numeros(str);
 				// A document made only of zeros counts as missing. Example: "000.000.000-00" gives
@@ -1114,7 +1118,7 @@ namespace BriveVan
 				// error was already shown; nothing is created then.
 				if (Util.Navegacao_Rapida._Escolher_Cadastro_Por_Documento("Distributor", "dist", str1, "fornecedor", out str2))
 				{
-					if (!str2.IsNullOrEmpty<char>())
+					if (!string.IsNullOrEmpty(str2))
 					{
 						Util.Navegacao_Rapida.Abrir_Cadastro_Fornecedor(str2);
 					}
@@ -1133,7 +1137,7 @@ namespace BriveVan
 
 			public static void Abrir_Cliente_Do_Fornecedor(clsFornecedor fornecedor)
 			{
-				bool tipoPessoa = fornecedor.Tipo_Pessoa == BriveVan.Objetos.clsFornecedor.eTipo_Pessoa.Fisica;
+				bool tipoPessoa = fornecedor.Tipo_Pessoa == BriveVan.Objetos.clsFornecedor.eTipo_Pessoa.Pessoa_Fisica;
 				string str = (tipoPessoa ? fornecedor.CPF : fornecedor.CNPJ) ?? string.Empty;
 				string str1 = CALTARIX.Funcoes.Texto.Pegar_Numeros(str);
 				if (str1.Trim(new char[] { '0' }) == string.Empty)
@@ -1143,7 +1147,7 @@ namespace BriveVan
 				string str2 = null;
 				if (Util.Navegacao_Rapida._Escolher_Cadastro_Por_Documento("Customer", "cust", str1, "cliente", out str2))
 				{
-					if (!str2.IsNullOrEmpty<char>())
+					if (!string.IsNullOrEmpty(str2))
 					{
 						Util.Navegacao_Rapida.Abrir_Cadastro_Cliente(str2);
 					}
@@ -1168,7 +1172,7 @@ namespace BriveVan
 				sID = string.Empty;
 				// An empty or all-zero document returns false without any query, the same as "not
 				// found".
-				if (sDocumento.IsNullOrEmpty<char>() || sDocumento.Trim(new char[] { '0' }) == string.Empty)
+				if (string.IsNullOrEmpty(sDocumento) || sDocumento.Trim(new char[] { '0' }) == string.Empty)
 				{
 					flag = false;
 				}
@@ -1316,9 +1320,9 @@ namespace BriveVan
 				else
 				{
 					BriveVan.Cadastros.Produto.frmCad_Produto _frmCadProduto = new BriveVan.Cadastros.Produto.frmCad_Produto();
-					if (!sProd_Pkey.IsNullOrEmpty<char>())
+					if (!string.IsNullOrEmpty(sProd_Pkey))
 					{
-						_frmCadProduto.Carregar(sProd_Pkey, BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao.none);
+						_frmCadProduto.Carregar(sProd_Pkey, BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao.Nenhum);
 					}
 					else
 					{
@@ -2195,7 +2199,7 @@ namespace BriveVan
 			}
 
 			/// <summary>
-			/// An empty list lets the flow go on (null). A single Impedir event shows its text and
+			/// An empty list lets the flow go on (null). A single Nao_Permitido event shows its text and
 			/// cancels without the restrictions dialog. Any other mix goes through clsRestricoes,
 			/// which decides. A cancel is returned as OperationCanceledException, which
 			/// Erros.Processar_Erro ignores.
@@ -2204,7 +2208,7 @@ namespace BriveVan
 			{
 				if (Eventos.Count > 0)
 				{
-					if (Eventos.Count == 1 && Eventos[0].Tipo == clsInterceptacao_Fluxo_Eventos.eRestricao.Impedir)
+					if (Eventos.Count == 1 && Eventos[0].Tipo == clsInterceptacao_Fluxo_Eventos.eRestricao.Nao_Permitido)
 					{
 						Util.Mensagem.Exibir_Aviso(Eventos[0].Descricao);
 						return new OperationCanceledException();
@@ -2315,7 +2319,7 @@ namespace BriveVan
 					{
 						// The local copy keeps the file name part of the repository path and sits
 						// in the temp folder.
-						string str = Arquivo.Pegar_Parte(sArquivo_Repositorio, Arquivo.eParte.ComponenteNomeArquivo);
+						string str = Arquivo.Pegar_Parte(sArquivo_Repositorio, Arquivo.eParte.Arquivo);
 						str = string.Concat(tempPath, str);
 						exception1 = Util.Uninfe.Imprimir_DANFE_Terceiros_From_XML(str);
 						exception = exception1;
@@ -3332,11 +3336,12 @@ namespace BriveVan
 				}
 			}
 
-			public static void Processar_Erro(Exception ex, string sMensagem)
+			// Generic over the text so that the callers' Processar_Erro(ex, null) (no parent) resolves to the overload above.
+			public static void Processar_Erro<T>(Exception ex, T sMensagem) where T : IConvertible
 			{
 				// Goes straight to the error screen with the translated exception and the caller's
 				// text. The wait cursor is left as it is.
-				CALTARIX.Winforms.Util.Mensagem.Erros.Exibir_Tela_Erro(CALTARIX.Exceptions.Erros.Traduzir_Erro(ex), sMensagem);
+				CALTARIX.Winforms.Util.Mensagem.Erros.Exibir_Tela_Erro(CALTARIX.Exceptions.Erros.Traduzir_Erro(ex), sMensagem.ToString());
 			}
 		}
 

@@ -131,7 +131,7 @@ namespace BriveVan
                 }
                 else if (sID.ToUpper() == "WIZ")
                 {
-                    Producao.Codigo_Inteligente.Wizard.frmAssistente frmAssistente = new Producao.Codigo_Inteligente.Wizard.frmAssistente();
+                    _Especifico.Alrera.Codigo_Inteligente.Gerador.frmAssistente frmAssistente = new _Especifico.Alrera.Codigo_Inteligente.Gerador.frmAssistente();
                     frmAssistente.ShowDialog();
                 }
                 else if (sID.ToUpper() == "PENTA")
@@ -235,7 +235,7 @@ namespace BriveVan
                 else if (sID.ToUpper() == "INFO_PV")
                 {
                     Consultas.Central_Informacoes.Pedido_Venda.frmInfo_PV frmInfo_PV = new Consultas.Central_Informacoes.Pedido_Venda.frmInfo_PV();
-                    frmInfo_PV.Carregar(new clsPedido_Venda { Pkey = "34964A03-B070-443C-B674-ED10A3E6A0E3" });
+                    frmInfo_PV.Carregar(new clsPedido_Venda(Util.Sessao.Sessao_Atual) { Pkey = "34964A03-B070-443C-B674-ED10A3E6A0E3" });
                     frmInfo_PV.ShowDialog();
                 }
                 else if (sID.ToUpper() == "INCLUSAO")

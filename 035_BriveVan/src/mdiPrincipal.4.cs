@@ -1322,7 +1322,7 @@ namespace BriveVan
         private DevExpress.XtraBars.BarButtonItem iAbout;
         private System.Windows.Forms.ImageList navbarImageListLarge;
         private System.Windows.Forms.ImageList navbarImageList;
-        private DevExpress.XtraBars.BarStaticItem barStaticItem_Filial;
+        internal DevExpress.XtraBars.BarStaticItem barStaticItem_Filial;
         private DevExpress.XtraBars.BarMdiChildrenListItem barMdiChildrenListItem_Filhos;
         /// <summary>
         /// The same item is linked in the settings group and in radialMenu_Opcoes, so a change to
@@ -1334,15 +1334,15 @@ namespace BriveVan
     /// MdiMergeStyle Always merges each child form's ribbon into this one. New items draw their Id
     /// from MaxItemId, which is 105 here.
     /// </summary>
-    private DevExpress.XtraBars.Ribbon.RibbonControl ribbonPrincipal;
+    internal DevExpress.XtraBars.Ribbon.RibbonControl ribbonPrincipal;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_Usuarios_Grupos;
         /// <summary>
         /// This item is linked in the advanced submenu and in radialMenu_Opcoes.
         /// </summary>
         private DevExpress.XtraBars.BarButtonItem barButtonItem_Alterar_Senha;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_Visualizar_PDF;
-        private DevExpress.XtraBars.BarStaticItem barStaticItem_Usuario;
-        private DevExpress.XtraBars.BarStaticItem barStaticItem_Diagnostico_Pool;
+        internal DevExpress.XtraBars.BarStaticItem barStaticItem_Usuario;
+        internal DevExpress.XtraBars.BarStaticItem barStaticItem_Diagnostico_Pool;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_BI_Dashboards;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_Alterar_Filial;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_BI_Pivot;
@@ -1352,14 +1352,14 @@ namespace BriveVan
     /// code shows it. Its start and end colours are both LightCoral, so the bar is one flat colour
     /// with its value drawn as the title.
     /// </summary>
-    private DevExpress.XtraBars.BarEditItem barEditItem_Trabalho_Progresso;
-    private DevExpress.XtraEditors.Repository.RepositoryItemProgressBar repositoryItemProgressBar_Trabalho_Progresso;
+    protected internal DevExpress.XtraBars.BarEditItem barEditItem_Trabalho_Progresso;
+    protected internal DevExpress.XtraEditors.Repository.RepositoryItemProgressBar repositoryItemProgressBar_Trabalho_Progresso;
     private DevExpress.Utils.ToolTipController toolTipController1;
         /// <summary>
         /// AutoSize Spring makes this caption take whatever status bar width the other items leave
         /// free.
         /// </summary>
-        private DevExpress.XtraBars.BarStaticItem barStaticItem_Trabalho_Titulo;
+        protected internal DevExpress.XtraBars.BarStaticItem barStaticItem_Trabalho_Titulo;
     private DevExpress.XtraBars.BarButtonItem barButtonItem_Projetos;
     private DevExpress.XtraBars.BarButtonItem barButtonItem_Email;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_Contatos_Ramais;
@@ -1425,7 +1425,7 @@ namespace BriveVan
         private DevExpress.XtraBars.BarHeaderItem barHeaderItem7;
         private DevExpress.XtraBars.BarHeaderItem barHeaderItem8;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_Lock;
-        private DevExpress.XtraBars.BarButtonItem barButtonItem_Servidor;
+        internal DevExpress.XtraBars.BarButtonItem barButtonItem_Servidor;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_Logoff;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_Servidor2;
         private DevExpress.XtraBars.SkinRibbonGalleryBarItem skinRibbonGalleryBarItem4;
@@ -1449,7 +1449,7 @@ namespace BriveVan
         private DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup1;
         private DevExpress.XtraEditors.Repository.RepositoryItemPictureEdit repositoryItemPictureEdit1;
         private DevExpress.XtraEditors.Repository.RepositoryItemTextEdit repositoryItemTextEdit1;
-        private System.ComponentModel.BackgroundWorker backgroundWorker_Menu;
+        internal System.ComponentModel.BackgroundWorker backgroundWorker_Menu;
         /// <summary>
         /// A link added with true starts a new group with a separator before it.
         /// </summary>
@@ -1457,12 +1457,12 @@ namespace BriveVan
         private DevExpress.Utils.ImageCollection ribbonImageCollection;
         private DevExpress.XtraBars.Docking.ControlContainer controlContainer1;
     private DevExpress.XtraBars.Docking.ControlContainer controlContainer_Lembretes;
-        private BriveVan.CRM.Lembretes.uscCRM_Lembretes_Painel uscCRM_Lembretes_Painel;
+        internal BriveVan.CRM.Lembretes.uscCRM_Lembretes_Painel uscCRM_Lembretes_Painel;
         /// <summary>
         /// The tree is read only. Incremental search waits 500 ms after typing and expands nodes to
         /// show matches.
         /// </summary>
-        private DevExpress.XtraTreeList.TreeList treeList_Menu;
+        internal DevExpress.XtraTreeList.TreeList treeList_Menu;
         /// <summary>
         /// The menu data must supply columns named exactly "Função", "Namespace" and "ID", matching
         /// the FieldName values, accent included.
@@ -1480,34 +1480,34 @@ namespace BriveVan
         /// layout. The panel auto-hides on the left, opens on a click, can't dock top, bottom or
         /// fill, and has no close button.
         /// </summary>
-        private DevExpress.XtraBars.Docking.DockPanel dockPanel_Menu;
-        private DevExpress.XtraBars.Docking.DockPanel dockPanel_Lembretes;
+        internal DevExpress.XtraBars.Docking.DockPanel dockPanel_Menu;
+        internal DevExpress.XtraBars.Docking.DockPanel dockPanel_Lembretes;
         /// <summary>
         /// This panel also hides its auto-hide button, so it can't be pinned open.
         /// </summary>
-        private DevExpress.XtraBars.Docking.DockPanel dockPanel_Chat;
+        internal DevExpress.XtraBars.Docking.DockPanel dockPanel_Chat;
         private DevExpress.XtraBars.Docking.ControlContainer controlContainer_Chat;
-        private BriveVan.Chat.uscChat_Painel uscChat_Painel;
-        private DevExpress.XtraBars.Docking.DockManager dockManager;
+        internal BriveVan.Chat.uscChat_Painel uscChat_Painel;
+        internal DevExpress.XtraBars.Docking.DockManager dockManager;
         private DevExpress.XtraBars.Docking.AutoHideContainer hideContainerLeft;
         /// <summary>
         /// This ticks every 1500 ms once enabled. Enabled is not set, so it starts stopped.
         /// </summary>
-        private System.Windows.Forms.Timer timerDiagnostico_Pool;
-        private DevExpress.XtraBars.Ribbon.RadialMenu radialMenu_Opcoes;
+        internal System.Windows.Forms.Timer timerDiagnostico_Pool;
+        internal DevExpress.XtraBars.Ribbon.RadialMenu radialMenu_Opcoes;
         /// <summary>
         /// Child forms open as tabs, each with its own close button.
         /// </summary>
         private DevExpress.XtraTabbedMdi.XtraTabbedMdiManager xtraTabbedMdiManager_TabManager;
-        private System.ComponentModel.BackgroundWorker backgroundWorker_Sessao;
+        internal System.ComponentModel.BackgroundWorker backgroundWorker_Sessao;
         private DevExpress.XtraEditors.PanelControl panelControl_Menu_Opcoes;
         private DevExpress.XtraEditors.SimpleButton simpleButton_Menu_Atualizar;
         private DevExpress.XtraEditors.SimpleButton simpleButton_Menu_Fechar;
         private DevExpress.XtraEditors.CheckButton checkButton_Menu_Buscar;
         private DevExpress.XtraEditors.SimpleButton simpleButton_Menu_Expandir;
         private DevExpress.XtraEditors.SimpleButton simpleButton_Menu_Recolher;
-    private DevExpress.XtraWaitForm.ProgressPanel progressPanel_Menu;
-    private DevExpress.XtraSplashScreen.SplashScreenManager splashScreenManager_Principal;
+    internal DevExpress.XtraWaitForm.ProgressPanel progressPanel_Menu;
+    internal DevExpress.XtraSplashScreen.SplashScreenManager splashScreenManager_Principal;
         private BriveVan.Componentes.CALTARIXFormularios.CALTARIXFormularios caltarixFormularios;
         /// <summary>
         /// Images are looked up by the keys "open" and "actions_folderclose".

@@ -10,7 +10,7 @@ namespace BriveVan
 
         internal static void BarButtonItem_Portal_ItemClick(mdiPrincipal mdiPrincipal)
         {
-            Util.Trabalho.Iniciar(parar_usuario: true);
+            Util.Trabalho.Iniciar(true);
             
             Util.Abrir_Formulario_Filho(mdiPrincipal, "_Painel_Controle.Area_Cliente", "frmArea_Cliente", false);
 
@@ -25,7 +25,7 @@ namespace BriveVan
         {
             Util.Mensagem.Exibir_Informacao(string.Format(Idiomas.Mensagens_Telas.mdiPrincipal___Acesso_Remoto_Info, Environment.NewLine));
 
-            Util.Trabalho.Iniciar(parar_usuario: true);
+            Util.Trabalho.Iniciar(true);
             
             Process oExeRemoto = new Process();
 

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using BriveVan.Negocios.Comum;
 using DevExpress.XtraBars;
-using BriveVan.Negocios.Basico;
-using CALTARIXConsTexto;
 using DevExpress.XtraGrid.Columns;
 namespace BriveVan
 {

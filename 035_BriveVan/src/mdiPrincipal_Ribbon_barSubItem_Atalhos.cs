@@ -1,5 +1,4 @@
 using CALTARIX;
-using CALTARIX.Negocios;
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraBars;

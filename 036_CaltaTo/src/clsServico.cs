@@ -88,7 +88,7 @@ namespace CaltaTo
         private int myGR_VENDAS_MES_FINAL = 0;
         private bool myGR_VENDAS_INCLUIR_MES_CORRENTE = false;
         private List<int> myGR_VENDAS_METAS = new List<int>();
-        private BriveVan.Negocios.Analitico.Base_Analitica.Modo_Carga myANALITICO_MODO = BriveVan.Negocios.Analitico.Base_Analitica.Modo_Carga.COMPLETA;
+        private BriveVan.Negocios.Analitico.Base_Analitica.Modo_Carga myANALITICO_MODO = BriveVan.Negocios.Analitico.Base_Analitica.Modo_Carga.Completa;
         private string myANALITICO_MODO_TEXTO = string.Empty;
         private const string cntANALITICO_MODO_COMPLETA = "COMPLETA";
         private const string cntANALITICO_MODO_RAPIDA = "RAPIDA";
@@ -362,13 +362,13 @@ namespace CaltaTo
             // it. Length 0 therefore means the option was absent or blank.
             if (O10_sModoNormalizado.Length == 0 || O10_sModoNormalizado == cntANALITICO_MODO_COMPLETA)
             {
-                myANALITICO_MODO = BriveVan.Negocios.Analitico.Base_Analitica.Modo_Carga.COMPLETA;
+                myANALITICO_MODO = BriveVan.Negocios.Analitico.Base_Analitica.Modo_Carga.Completa;
                 return true;
             }
 
             if (O10_sModoNormalizado == cntANALITICO_MODO_RAPIDA)
             {
-                myANALITICO_MODO = BriveVan.Negocios.Analitico.Base_Analitica.Modo_Carga.RAPIDA;
+                myANALITICO_MODO = BriveVan.Negocios.Analitico.Base_Analitica.Modo_Carga.Rapida;
                 return true;
             }
 
@@ -984,7 +984,7 @@ namespace CaltaTo
 
             sInfoAdicional = new StringBuilder();
 
-            if (myDFe_Tipo_Email == clsNota_Fiscal_Propria_Email.eTipo_Email.Distribuicao)
+            if (myDFe_Tipo_Email == clsNota_Fiscal_Propria_Email.eTipo_Email.Qualidade)
             {
                 int iQtde_Emails_Criados = 0;
 
@@ -2130,7 +2130,7 @@ namespace CaltaTo
             if (myServico == eParametros_SERVICE.DFE_SENDMAIL)
             {
                 if (myDFe_Tipo_Email != clsNota_Fiscal_Propria_Email.eTipo_Email.Distribuicao_XML &&
-                    myDFe_Tipo_Email != clsNota_Fiscal_Propria_Email.eTipo_Email.Distribuicao)
+                    myDFe_Tipo_Email != clsNota_Fiscal_Propria_Email.eTipo_Email.Qualidade)
                 {
                     myErro = Idiomas.Mensagens.Msg_Erro_DFE_SENDMAIL_Tipo_Invalido;
                     return false;
@@ -2679,8 +2679,8 @@ namespace CaltaTo
             if (O10_objEmail_Conta.Carregar())
             {
                 // Confirma que o tipo e suportado (SMTP = Chilkat, Maildocker = servico com API)
-                if (O10_objEmail_Conta.Tipo != clsEmail_Conta.eEmail_Conta_Tipo.SMTP &&
-                    O10_objEmail_Conta.Tipo != clsEmail_Conta.eEmail_Conta_Tipo.Maildocker)
+                if (O10_objEmail_Conta.Tipo != clsEmail_Conta.eEmail_Conta_Tipo.Email &&
+                    O10_objEmail_Conta.Tipo != clsEmail_Conta.eEmail_Conta_Tipo.Email_API_Maildocker)
                 {
                     myErro = string.Format(Idiomas.Mensagens.Msg_Erro_SENDMAIL_Tipo_Conta_Nao_Suportado,
                         myID_CONTA, O10_objEmail_Conta.Nome_Amigavel, O10_objEmail_Conta.From, O10_objEmail_Conta.Tipo);
@@ -2754,7 +2754,7 @@ namespace CaltaTo
                             try
                             {
                                 //Instanciar objeto para envio dos emails
-                                if (O10_objEmail_Conta.Tipo == clsEmail_Conta.eEmail_Conta_Tipo.SMTP)
+                                if (O10_objEmail_Conta.Tipo == clsEmail_Conta.eEmail_Conta_Tipo.Email)
                                 {
                                     // One MailMan is used for the whole batch, so consecutive
                                     // e-mails can reuse the SMTP session. It is closed after the
@@ -2787,7 +2787,7 @@ namespace CaltaTo
                                     }
                                     O10_objMailman.CloseSmtpConnection();
                                 }
-                                else if (O10_objEmail_Conta.Tipo == clsEmail_Conta.eEmail_Conta_Tipo.Maildocker)
+                                else if (O10_objEmail_Conta.Tipo == clsEmail_Conta.eEmail_Conta_Tipo.Email_API_Maildocker)
                                 {
                                     foreach (clsEmail O10_objCaixaSaida_clsEmail in O10_lstEmails)
                                     {

@@ -3,8 +3,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Global.Base;
-using BriveVan.Global.Mensagens;
 using System;
 using System.ComponentModel;
 using System.ComponentModel.Design;

@@ -141,9 +141,9 @@ namespace BriveVan.Componentes
 			objControleValidacao.ID_Diretiva = string.Empty;
 
 			if (!string.IsNullOrWhiteSpace(sNome_do_Campo))
-				objControleValidacao.Mensagem_Erro_Validacao = Idiomas.Compartilhado.RES_LBL_00037 + ": " + sNome_do_Campo.ToUpper();
+				objControleValidacao.Mensagem_Erro_Validacao = CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00037 + ": " + sNome_do_Campo.ToUpper();
 			else
-				objControleValidacao.Mensagem_Erro_Validacao = Idiomas.Compartilhado.RES_LBL_00037 ;
+				objControleValidacao.Mensagem_Erro_Validacao = CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00037 ;
 
 			// Kept unchanged so that subscribers can restore the default text after replacing it.
 			objControleValidacao.Mensagem_Erro_Validacao_Original = objControleValidacao.Mensagem_Erro_Validacao;
@@ -178,9 +178,9 @@ namespace BriveVan.Componentes
 			objControleValidacao.ID_Diretiva = string.Empty;
 
 			if (!string.IsNullOrWhiteSpace(sNome_do_Campo))
-				objControleValidacao.Mensagem_Erro_Validacao = Idiomas.Compartilhado.RES_LBL_00037 + ": " + sNome_do_Campo.ToUpper();
+				objControleValidacao.Mensagem_Erro_Validacao = CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00037 + ": " + sNome_do_Campo.ToUpper();
 			else
-				objControleValidacao.Mensagem_Erro_Validacao = Idiomas.Compartilhado.RES_LBL_00037;
+				objControleValidacao.Mensagem_Erro_Validacao = CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00037;
 
 			objControleValidacao.Mensagem_Erro_Validacao_Original = objControleValidacao.Mensagem_Erro_Validacao;
 
@@ -204,7 +204,7 @@ namespace BriveVan.Componentes
 		/// </summary>
 		public bool CALTARIX_Executar_Validacao()
 		{
-			return _Executar_Validar(true, Idiomas.Compartilhado.RES_LBL_00036);
+			return _Executar_Validar(true, CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00036);
 		}
 		/// <summary>
 		/// Same as the overload above, with the warning made optional. Automatic triggers pass
@@ -212,7 +212,7 @@ namespace BriveVan.Componentes
 		/// </summary>
 		public bool CALTARIX_Executar_Validacao(bool bExibir_Mensagem_Aviso)
 		{
-			return _Executar_Validar(bExibir_Mensagem_Aviso, Idiomas.Compartilhado.RES_LBL_00036);
+			return _Executar_Validar(bExibir_Mensagem_Aviso, CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00036);
 		}
 		public bool CALTARIX_Executar_Validacao(bool bExibir_Mensagem_Aviso, string sMensagem_Aviso)
 		{
@@ -470,7 +470,7 @@ namespace BriveVan.Componentes
 			if (string.IsNullOrWhiteSpace(objArgumentos.Mensagem_de_Erro))
 			{
 				//Coloco isso para que ele ao menos tenha uma mensagem de padrão de erro.
-				objArgumentos.Mensagem_de_Erro = Idiomas.Compartilhado.RES_LBL_00037;
+				objArgumentos.Mensagem_de_Erro = CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00037;
 			}
 
 			CALTARIX_Setar_Mensagem_Erro(sender as Control, objArgumentos.Mensagem_de_Erro);

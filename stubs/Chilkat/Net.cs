@@ -496,6 +496,14 @@ namespace Chilkat
             catch (Exception ex) { return Fail(ex); }
         }
         public ZipEntry EntryAt(int index) { return index >= 0 && index < myEntries.Count ? myEntries[index] : null; }
+        /// <summary>Fills the given entry with the entry at index; false when there is none.</summary>
+        public bool EntryAt(int index, ZipEntry entry)
+        {
+            var e = EntryAt(index);
+            if (e == null) return Fail("No entry at index " + index);
+            entry.FileName = e.FileName; entry.UncompressedLength64 = e.UncompressedLength64; entry.CompressedLength64 = e.CompressedLength64; entry.IsDirectory = e.IsDirectory;
+            return Ok();
+        }
         /// <summary>Adds a file, or a folder with everything under it (kept under the folder's name).</summary>
         public bool AppendOneFileOrDir(string path, bool saveExtraPath)
         {

@@ -53,6 +53,8 @@ namespace DevExpress.XtraBars
         public AppearanceObject Hovered { get; } = new AppearanceObject();
         public AppearanceObject Pressed { get; } = new AppearanceObject();
         public AppearanceObject Disabled { get; } = new AppearanceObject();
+        /// <summary>One font for the item in every state.</summary>
+        public void SetFont(Font font) { Font = Normal.Font = Hovered.Font = Pressed.Font = Disabled.Font = font; }
     }
 
     /// <summary>A command of a bar or ribbon: caption, images and state; ItemClick is raised by a click or PerformClick.</summary>
@@ -75,6 +77,7 @@ namespace DevExpress.XtraBars
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public BarItemAppearance ItemAppearance { get; } = new BarItemAppearance();
         public AppearanceObject Appearance { get { return ItemAppearance; } }
+        public Font Font { get { return ItemAppearance.Font; } }
         public BarItemAppearance ItemInMenuAppearance { get; } = new BarItemAppearance();
         public DevExpress.XtraBars.Ribbon.RibbonItemStyles RibbonStyle { get; set; } = DevExpress.XtraBars.Ribbon.RibbonItemStyles.All;
         public BarItemPaintStyle PaintStyle { get; set; }
@@ -590,6 +593,8 @@ namespace DevExpress.XtraBars.Ribbon
     /// whose buttons raise the items' ItemClick.</summary>
     public class RibbonControl : Control, ISupportInitialize
     {
+        /// <summary>Nothing is laid out here: the ToolStrip shows the items as they are.</summary>
+        public void UpdateViewInfo() { }
         readonly ToolStrip myStrip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden };
         RibbonPage mySelectedPage;
         public RibbonControl()

@@ -31,6 +31,13 @@ namespace DevExpress.Data
         public int ControllerRow { get; }
     }
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
+    public class SelectionChangingEventArgs : CancelEventArgs
+    {
+        public SelectionChangingEventArgs(CollectionChangeAction action, int controllerRow) { Action = action; ControllerRow = controllerRow; }
+        public CollectionChangeAction Action { get; }
+        public int ControllerRow { get; }
+    }
+    public delegate void SelectionChangingEventHandler(object sender, SelectionChangingEventArgs e);
     public class CustomSummaryEventArgs : EventArgs
     {
         public object TotalValue { get; set; }
@@ -296,8 +303,10 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class PopupBaseEdit : ButtonEdit
+    public class PopupBaseEdit : ButtonEdit, DevExpress.Utils.Win.IPopupControl
     {
+        /// <summary>No popup window of its own here: the inner control shows the list.</summary>
+        Control DevExpress.Utils.Win.IPopupControl.PopupWindow { get { return null; } }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPopupBase(); }
         public new RepositoryItemPopupBase Properties { get { return (RepositoryItemPopupBase)base.Properties; } }
         public bool IsPopupOpen { get; protected set; }
@@ -658,6 +667,9 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPictureEdit(); }
         protected override Control CreateInnerControl() { return new PictureBox { SizeMode = PictureBoxSizeMode.Zoom }; }
         public new RepositoryItemPictureEdit Properties { get { return (RepositoryItemPictureEdit)base.Properties; } }
+        /// <summary>Raised when the picture (the EditValue) changes.</summary>
+        public event EventHandler ImageChanged;
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); ImageChanged?.Invoke(this, EventArgs.Empty); }
         public Image Image
         {
             get
@@ -681,7 +693,7 @@ namespace DevExpress.XtraEditors
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTokenEdit(); }
         protected override Control CreateInnerControl() { return new TextBox(); }
         public new RepositoryItemTokenEdit Properties { get { return (RepositoryItemTokenEdit)base.Properties; } }
-        readonly List<TokenEditToken> mySelected = new List<TokenEditToken>();
+        List<TokenEditToken> mySelected { get { return Properties.SelectedItems; } }
         /// <summary>The tokens chosen; EditValue lists their values joined by commas.</summary>
         public List<TokenEditToken> SelectedItems { get { return mySelected; } }
         public void SelectItem(object value)
@@ -693,6 +705,7 @@ namespace DevExpress.XtraEditors
         }
         protected override void ShowValueCore() { InnerControl.Text = string.Join(", ", mySelected.ConvertAll(x => x.Description)); }
     }
+    public enum TokenEditMode { Default, Manual }
     public class TokenEditToken
     {
         public TokenEditToken() { }
@@ -830,13 +843,20 @@ namespace DevExpress.XtraEditors
     }
 
     public enum DropDownArrowStyle { Default, SplitButton, Show, Hide }
+    public class ShowDropDownControlEventArgs : EventArgs { public ShowDropDownControlEventArgs(object control) { DropDownControl = control; } public object DropDownControl { get; set; } public bool Allow { get; set; } = true; }
     public class DropDownButton : SimpleButton
     {
         public object DropDownControl { get; set; }
         public DropDownArrowStyle DropDownArrowStyle { get; set; }
         public bool ActAsDropDown { get; set; }
         public object MenuManager { get; set; }
-        public void ShowDropDown() { (DropDownControl as DevExpress.XtraBars.PopupMenu)?.ShowPopup(PointToScreen(new Point(0, Height))); }
+        /// <summary>Raised before the drop-down shows; Allow = false keeps it closed.</summary>
+        public event EventHandler<ShowDropDownControlEventArgs> ShowDropDownControl;
+        public void ShowDropDown()
+        {
+            var a = new ShowDropDownControlEventArgs(DropDownControl); ShowDropDownControl?.Invoke(this, a);
+            if (a.Allow) (a.DropDownControl as DevExpress.XtraBars.PopupMenu)?.ShowPopup(PointToScreen(new Point(0, Height)));
+        }
     }
 
     /// <summary>A panel (WinForms Panel) with the suite's border kind and appearance.</summary>
@@ -976,6 +996,7 @@ namespace DevExpress.XtraEditors
     public static class XtraInputBox
     {
         public static string Show(string prompt, string title, string defaultResponse) { return defaultResponse; }
+        public static string Show(IWin32Window owner, string prompt, string title, string defaultResponse) { return Show(prompt, title, defaultResponse); }
     }
 
     public class XtraOpenFileDialog : Component
@@ -985,7 +1006,9 @@ namespace DevExpress.XtraEditors
         public XtraOpenFileDialog(IContainer container) { container?.Add(this); }
         public string FileName { get { return myDialog.FileName; } set { myDialog.FileName = value; } }
         public string[] FileNames { get { return myDialog.FileNames; } }
-        public string Filter { get { return myDialog.Filter; } set { myDialog.Filter = value; } }
+        string myFilter = "";
+        /// <summary>Kept as given; it reaches the dialog (which checks it) when the dialog is shown.</summary>
+        public string Filter { get { return myFilter; } set { myFilter = value ?? ""; } }
         public int FilterIndex { get { return myDialog.FilterIndex; } set { myDialog.FilterIndex = value; } }
         public string Title { get { return myDialog.Title; } set { myDialog.Title = value; } }
         public string InitialDirectory { get { return myDialog.InitialDirectory; } set { myDialog.InitialDirectory = value; } }
@@ -994,8 +1017,8 @@ namespace DevExpress.XtraEditors
         public bool CheckPathExists { get { return myDialog.CheckPathExists; } set { myDialog.CheckPathExists = value; } }
         public bool RestoreDirectory { get { return myDialog.RestoreDirectory; } set { myDialog.RestoreDirectory = value; } }
         public string DefaultExt { get { return myDialog.DefaultExt; } set { myDialog.DefaultExt = value; } }
-        public DialogResult ShowDialog() { return myDialog.ShowDialog(); }
-        public DialogResult ShowDialog(IWin32Window owner) { return myDialog.ShowDialog(owner); }
+        public DialogResult ShowDialog() { myDialog.Filter = myFilter; return myDialog.ShowDialog(); }
+        public DialogResult ShowDialog(IWin32Window owner) { myDialog.Filter = myFilter; return myDialog.ShowDialog(owner); }
     }
 
     public class XtraSaveFileDialog : Component
@@ -1060,6 +1083,8 @@ namespace DevExpress.XtraEditors
         public new CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public int ItemCount { get { return Items.Count; } }
         public object GetItemValue(int index) { return Items[index].Value; }
+        public void CheckAll() { for (int i = 0; i < Items.Count; i++) Items[i].CheckState = CheckState.Checked; }
+        public void UnCheckAll() { for (int i = 0; i < Items.Count; i++) Items[i].CheckState = CheckState.Unchecked; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -1109,6 +1134,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         }
         public void SetIconAlignment(Control control, ErrorIconAlignment alignment) { myProvider.SetIconAlignment(control, alignment); }
         public void ClearErrors() { foreach (var c in new System.Collections.Generic.List<Control>(myErrors.Keys)) SetError(c, ""); }
-        public Control[] GetControlsWithError() { return new System.Collections.Generic.List<Control>(myErrors.Keys).ToArray(); }
+        public System.Collections.Generic.IList<Control> GetControlsWithError() { return new System.Collections.Generic.List<Control>(myErrors.Keys); }
     }
 }

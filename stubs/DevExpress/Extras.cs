@@ -79,8 +79,15 @@ namespace DevExpress.XtraEditors
     {
         public string Caption { get; set; }
         public string Description { get; set; }
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public StepProgressBarItemAppearance Appearance { get; } = new StepProgressBarItemAppearance();
         public StepProgressBarIndicatorOptions Indicator { get; } = new StepProgressBarIndicatorOptions();
+    }
+    public class StepProgressBarItemAppearance : AppearanceObject
+    {
+        public AppearanceObject DescriptionActive { get; } = new AppearanceObject();
+        public AppearanceObject Caption { get; } = new AppearanceObject();
+        public AppearanceObject CaptionActive { get; } = new AppearanceObject();
+        public AppearanceObject CaptionInactive { get; } = new AppearanceObject();
     }
     public class StepProgressBarIndicatorOptions
     {
@@ -97,6 +104,7 @@ namespace DevExpress.XtraEditors
         public ContentAlignment ContentAlignment { get; set; }
         public StepProgressBarItemOptions ItemOptions { get; } = new StepProgressBarItemOptions();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
+        public object StyleController { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -131,7 +139,9 @@ namespace DevExpress.XtraEditors.TableLayout
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public class EditorButtonImageOptions : ImageCollectionImageOptions { }
+    public class EditorButtonImageOptions : ImageCollectionImageOptions { public bool EnableTransparency { get; set; } = true; }
+    public class BeforeShowMenuEventArgs : EventArgs { public BeforeShowMenuEventArgs(DevExpress.Utils.Menu.DXPopupMenu menu) { Menu = menu; } public DevExpress.Utils.Menu.DXPopupMenu Menu { get; } }
+    public delegate void BeforeShowMenuEventHandler(object sender, BeforeShowMenuEventArgs e);
 
     /// <summary>Shows a list of images one at a time (a PictureBox on the current one).</summary>
     public class ImageSlider : PictureBox, ISupportInitialize

@@ -144,6 +144,7 @@ namespace DevExpress.XtraBars.Navigation
     public class AccordionOptionsMinimizing { public bool AllowMinimizeMode { get; set; } public AccordionControlState State { get; set; } }
 
     /// <summary>A navigation menu shown as a TreeView: a click on an item raises ElementClick.</summary>
+    public enum AccordionControlResizeMode { Default, InnerResizeZone }
     public class AccordionControl : Control, ISupportInitialize
     {
         readonly TreeView myTree = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
@@ -157,6 +158,7 @@ namespace DevExpress.XtraBars.Navigation
         }
         public AccordionControlElementCollection Elements { get; }
         public AccordionControlViewType ViewType { get; set; }
+        public AccordionControlResizeMode ResizeMode { get; set; }
         public ScrollBarMode ScrollBarMode { get; set; }
         public ShowFilterControl ShowFilterControl { get; set; }
         public ExpandElementMode ExpandElementMode { get; set; }
@@ -222,10 +224,28 @@ namespace DevExpress.XtraBars.Navigation
         public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
     }
     public class TabNavigationPage : NavigationPageBase { }
+    public class SelectedPageChangedEventArgs : EventArgs
+    {
+        public SelectedPageChangedEventArgs(NavigationPageBase oldPage, NavigationPageBase page) { OldPage = oldPage; Page = page; }
+        public NavigationPageBase OldPage { get; }
+        public NavigationPageBase Page { get; }
+    }
+    public delegate void SelectedPageChangedEventHandler(object sender, SelectedPageChangedEventArgs e);
+    public class TransitionAnimationProperties { public int FrameInterval { get; set; } public int FrameCount { get; set; } }
     public class TabPane : Panel, ISupportInitialize
     {
+        NavigationPageBase mySelected;
         public List<NavigationPageBase> Pages { get; } = new List<NavigationPageBase>();
-        public NavigationPageBase SelectedPage { get; set; }
+        /// <summary>Selecting a page raises SelectedPageChanged.</summary>
+        public NavigationPageBase SelectedPage
+        {
+            get { return mySelected; }
+            set { if (mySelected == value) return; var old = mySelected; mySelected = value; SelectedPageChanged?.Invoke(this, new SelectedPageChangedEventArgs(old, value)); }
+        }
+        public event SelectedPageChangedEventHandler SelectedPageChanged;
+        public DevExpress.Utils.DefaultBoolean AllowTransitionAnimation { get; set; }
+        public TransitionAnimationProperties TransitionAnimationProperties { get; } = new TransitionAnimationProperties();
+        public Size RegularSize { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -134,8 +134,21 @@ namespace DevExpress.XtraCharts
         public void SaveToStream(System.IO.Stream stream)
         {
             var x = new System.Xml.Linq.XElement("Chart");
-            foreach (var s in Series) { var e = new System.Xml.Linq.XElement("Series", new System.Xml.Linq.XAttribute("Name", s.Name ?? ""), new System.Xml.Linq.XAttribute("ViewType", s.ViewType)); foreach (var p in s.Points) e.Add(new System.Xml.Linq.XElement("Point", new System.Xml.Linq.XAttribute("Argument", p.Argument ?? ""), string.Join(";", p.Values))); x.Add(e); }
+            foreach (var s in Series) { var e = new System.Xml.Linq.XElement("Series", new System.Xml.Linq.XAttribute("Name", s.Name ?? ""), new System.Xml.Linq.XAttribute("ViewType", s.ViewType)); foreach (var p in s.Points) e.Add(new System.Xml.Linq.XElement("Point", new System.Xml.Linq.XAttribute("Argument", p.Argument ?? ""), string.Join(";", Array.ConvertAll(p.Values, v => v.ToString("R", System.Globalization.CultureInfo.InvariantCulture))))); x.Add(e); }
             x.Save(stream);
+        }
+        /// <summary>Takes back the series and points that SaveToStream wrote.</summary>
+        public void LoadFromStream(System.IO.Stream stream)
+        {
+            var x = System.Xml.Linq.XElement.Load(stream);
+            Series.Clear();
+            foreach (var e in x.Elements("Series"))
+            {
+                var s = new Series((string)e.Attribute("Name"), (ViewType)Enum.Parse(typeof(ViewType), (string)e.Attribute("ViewType")));
+                foreach (var p in e.Elements("Point"))
+                    s.Points.Add(new SeriesPoint((string)p.Attribute("Argument"), Array.ConvertAll(p.Value.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries), v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture))));
+                Series.Add(s);
+            }
         }
         public void ShowRibbonPrintPreview() { }
         public void ShowPrintPreview() { }
@@ -279,9 +292,25 @@ namespace DevExpress.XtraEditors
         public Image BackgroundImage { get; set; }
         public TileItemAppearances AppearanceItem { get; } = new TileItemAppearances();
         public List<object> Frames { get; } = new List<object>();
+        public TileItemContentAlignment BackgroundImageAlignment { get; set; }
+        public TileItemImageScaleMode BackgroundImageScaleMode { get; set; }
+        public TileItemContentShowMode TextShowMode { get; set; }
         public event EventHandler ItemClick;
+        /// <summary>Not raised: the tiles are not drawn, so none is clicked.</summary>
+        public event TileItemClickEventHandler ItemDoubleClick;
     }
-    public class TileControl : Panel, ISupportInitialize { public List<object> Groups { get; } = new List<object>(); public void BeginInit() { } public void EndInit() { } }
+    public enum TileItemContentShowMode { Default, Always, Hover }
+    public enum TileControlScrollMode { Default, ScrollBar, ScrollButtons, None }
+    public class TileItemEventArgs : EventArgs { public TileItemEventArgs(TileItem item) { Item = item; } public TileItem Item { get; } }
+    public delegate void TileItemClickEventHandler(object sender, TileItemEventArgs e);
+    public class TileControl : Panel, ISupportInitialize
+    {
+        public List<object> Groups { get; } = new List<object>();
+        public Orientation Orientation { get; set; }
+        public TileControlScrollMode ScrollMode { get; set; }
+        public void BeginInit() { }
+        public void EndInit() { }
+    }
 }
 
 namespace DevExpress.XtraGrid.Views.WinExplorer
@@ -321,6 +350,40 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
         public object ExtraLargeImages { get; set; }
         public int GroupCount { get; set; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
+        /// <summary>The buttons added to the find panel (kept; the panel is not drawn).</summary>
+        public FindPanelItemCollection FindPanelItems { get; } = new FindPanelItemCollection();
+        /// <summary>A double click on the grid opens the focused item.</summary>
+        public event WinExplorerViewItemDoubleClickEventHandler ItemDoubleClick;
+        internal override void RaiseDoubleClick(EventArgs e)
+        {
+            base.RaiseDoubleClick(e);
+            if (FocusedRowHandle < 0 || ItemDoubleClick == null) return;
+            var text = ColumnSet.TextColumn == null ? null : Convert.ToString(GetRowCellValue(FocusedRowHandle, ColumnSet.TextColumn));
+            ItemDoubleClick(this, new WinExplorerViewItemDoubleClickEventArgs(new WinExplorerItemViewInfo(FocusedRowHandle, text), e as MouseEventArgs));
+        }
+    }
+    public class WinExplorerItemViewInfo
+    {
+        internal WinExplorerItemViewInfo(int rowHandle, string text) { RowHandle = rowHandle; Text = text; }
+        public int RowHandle { get; }
+        public string Text { get; }
+    }
+    public class WinExplorerViewItemDoubleClickEventArgs : EventArgs
+    {
+        public WinExplorerViewItemDoubleClickEventArgs(WinExplorerItemViewInfo itemInfo, MouseEventArgs mouseInfo) { ItemInfo = itemInfo; MouseInfo = mouseInfo; }
+        public WinExplorerItemViewInfo ItemInfo { get; }
+        public MouseEventArgs MouseInfo { get; }
+    }
+    public delegate void WinExplorerViewItemDoubleClickEventHandler(object sender, WinExplorerViewItemDoubleClickEventArgs e);
+    public class FindPanelItemCollection : List<Control>
+    {
+        /// <summary>Adds a check button; the handler runs when it is checked or unchecked.</summary>
+        public DevExpress.XtraEditors.CheckButton AddCheckButton(string name, string text, bool isChecked, EventHandler checkedChanged)
+        {
+            var b = new DevExpress.XtraEditors.CheckButton { Name = name, Text = text, Checked = isChecked };
+            if (checkedChanged != null) b.CheckedChanged += checkedChanged;
+            Add(b); return b;
+        }
     }
 }
 
@@ -329,6 +392,7 @@ namespace DevExpress.XtraGrid.Views.Card
     public class CardView : DevExpress.XtraGrid.Views.Base.ColumnView
     {
         public int CardWidth { get; set; } = 200;
+        public int FocusedCardTopFieldIndex { get; set; }
     }
 }
 
@@ -339,32 +403,49 @@ namespace DevExpress.XtraGrid.Views.Layout
 namespace DevExpress.XtraSplashScreen
 {
     public interface IOverlaySplashScreenHandle : IDisposable { void Close(); }
-    /// <summary>Wait forms and overlays: nothing is shown; the calls keep whether one is open.</summary>
+    /// <summary>The wait form given to the constructor is shown over its parent (on the caller's thread, not animated);
+    /// splash and overlay forms are not shown.</summary>
     public class SplashScreenManager : Component
     {
         class Handle : IOverlaySplashScreenHandle { public void Close() { } public void Dispose() { } }
+        readonly Form myParent;
+        readonly Type myWaitFormType;
+        Form myWaitForm;
         public SplashScreenManager() { }
-        public SplashScreenManager(Form parent, Type splashFormType, bool useFadeIn, bool useFadeOut) { }
+        public SplashScreenManager(Form parent, Type splashFormType, bool useFadeIn, bool useFadeOut) { myParent = parent; myWaitFormType = splashFormType; }
         public static SplashScreenManager Default { get; private set; }
-        public bool IsSplashFormVisible { get; private set; }
+        public bool IsSplashFormVisible { get { return myWaitForm != null; } }
         public int ClosingDelay { get; set; } = 500;
-        public static void ShowWaitForm() { }
-        public static void CloseWaitForm() { }
+        public void ShowWaitForm()
+        {
+            if (myWaitForm != null || myWaitFormType == null) return;
+            myWaitForm = (Form)Activator.CreateInstance(myWaitFormType);
+            myWaitForm.Show(myParent);
+            Default = this;
+        }
+        public void CloseWaitForm()
+        {
+            if (myWaitForm == null) return;
+            myWaitForm.Close(); myWaitForm.Dispose(); myWaitForm = null;
+            if (Default == this) Default = null;
+        }
         public static void ShowForm(Type type) { }
         public static void ShowForm(Form parent, Type type, bool useFadeIn, bool useFadeOut, bool throwExceptionIfAlreadyOpened) { }
         public static void CloseForm() { }
         public static void CloseForm(bool throwExceptionIfAlreadyClosed) { }
         public static IOverlaySplashScreenHandle ShowOverlayForm(Control owner) { return new Handle(); }
         public static void CloseOverlayForm(IOverlaySplashScreenHandle handle) { }
-        public void SetWaitFormDescription(string description) { }
+        public void SetWaitFormDescription(string description) { (myWaitForm as DevExpress.XtraWaitForm.WaitForm)?.SetDescription(description); }
     }
 }
 
 namespace DevExpress.XtraTabbedMdi
 {
     /// <summary>Shows an MDI parent's children as tabs: the pages follow the children.</summary>
-    public class XtraTabbedMdiManager : Component
+    public class XtraTabbedMdiManager : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         public XtraTabbedMdiManager() { }
         public XtraTabbedMdiManager(IContainer container) { container?.Add(this); }
         public Form MdiParent { get; set; }

@@ -291,8 +291,12 @@ namespace DevExpress.XtraGrid.Columns
         public int VisibleIndex
         {
             get { return myVisible ? myVisibleIndex : -1; }
-            set { myVisibleIndex = value; myVisible = value >= 0; }
+            set { bool moved = myVisibleIndex != value; myVisibleIndex = value; myVisible = value >= 0; if (moved) (View as DevExpress.XtraGrid.Views.Grid.GridView)?.OnColumnPositionChanged(this); }
         }
+        public DevExpress.XtraGrid.ColumnFilterMode FilterMode { get; set; }
+        public DevExpress.XtraGrid.ColumnGroupInterval GroupInterval { get; set; }
+        public DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
+        public void UnGroup() { GroupIndex = -1; }
         public void BestFit() { }
         public string GetCaption() { return string.IsNullOrEmpty(Caption) ? FieldName : Caption; }
         /// <summary>The width the column needs for its caption (no cells are measured).</summary>
@@ -353,6 +357,8 @@ namespace DevExpress.XtraGrid.Columns
 namespace DevExpress.XtraGrid
 {
     public enum ColumnSortMode { Default, Value, DisplayText, Custom }
+    public enum ColumnFilterMode { Value, DisplayText }
+    public enum ColumnGroupInterval { Default, Value, Date, DateMonth, DateYear, DateRange, Alphabetical, DisplayText }
 }
 
 namespace DevExpress.XtraGrid.Repository

@@ -33,7 +33,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AllowCellMerge { get; set; }
         public DefaultBoolean ShowPreviewRowLines { get; set; }
         public NewItemRowPosition NewItemRowPosition { get; set; }
-        public GridGroupFooterShowMode GroupFooterShowMode { get; set; }
+        public GroupFooterShowMode GroupFooterShowMode { get; set; }
         public GroupDrawMode GroupDrawMode { get; set; }
         public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
         public int BestFitMaxRowCount { get; set; } = -1;
@@ -46,6 +46,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     {
         public FooterCellCustomDrawEventArgs(DevExpress.XtraGrid.Columns.GridColumn column) { Column = column; }
         public DevExpress.XtraGrid.Columns.GridColumn Column { get; }
+        public int RowHandle { get; set; }
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
         public bool Handled { get; set; }
     }
@@ -58,8 +59,10 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void RowHeightEventHandler(object sender, RowHeightEventArgs e);
     [Flags] public enum ScrollStyleFlags { None = 0, LiveVertScroll = 1, LiveHorzScroll = 2 }
-    public enum GridGroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
+    public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
     public enum GroupDrawMode { Default, Standard, Office2003, Office }
+    /// <summary>The view's filter: clearing it clears ActiveFilterString.</summary>
+    public class ViewFilter { readonly ColumnView myView; internal ViewFilter(ColumnView view) { myView = view; } public void Clear() { myView.ActiveFilterString = ""; } }
 
 
     public class GridOptionsBehavior : ColumnViewOptionsBehavior
@@ -143,7 +146,14 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int ImageIndex { get; set; }
     }
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
-    public delegate void CustomRowCellEditEventHandler(object sender, DevExpress.XtraGrid.Views.Base.CustomRowCellEditEventArgs e);
+    public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
+    public class CustomRowCellEditEventArgs : EventArgs
+    {
+        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) { RowHandle = rowHandle; Column = column; RepositoryItem = item; }
+        public int RowHandle { get; }
+        public GridColumn Column { get; }
+        public RepositoryItem RepositoryItem { get; set; }
+    }
     public class RowClickEventArgs : MouseEventArgs
     {
         public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
@@ -243,10 +253,19 @@ namespace DevExpress.XtraGrid.Views.Grid
         public event ColumnEventHandler ColumnWidthChanged;
         public event EventHandler CustomColumnSort;
         public event FooterCellCustomDrawEventHandler CustomDrawFooterCell;
+        public event FooterCellCustomDrawEventHandler CustomDrawRowFooterCell;
+        /// <summary>Raised when a column's VisibleIndex changes.</summary>
+        public event EventHandler ColumnPositionChanged;
+        internal void OnColumnPositionChanged(GridColumn column) { ColumnPositionChanged?.Invoke(column, EventArgs.Empty); }
+        /// <summary>The rows are read from the DataSource when asked: nothing is pending.</summary>
+        public void CheckLoaded() { }
+        /// <summary>The loading panel is not drawn: the grid shows the wait cursor while it is up.</summary>
+        public void ShowLoadingPanel() { if (GridControl != null) GridControl.UseWaitCursor = true; }
+        public void HideLoadingPanel() { if (GridControl != null) GridControl.UseWaitCursor = false; }
+        public ViewFilter ActiveFilter { get { return new ViewFilter(this); } }
         public event EventHandler CustomRowFilter;
         public event EventHandler ShowCustomizationForm;
         public event EventHandler HideCustomizationForm;
-        public event EventHandler BeforeLeaveRow;
         public event EventHandler EndGrouping;
 
         public void ExpandAllGroups() { }

@@ -121,14 +121,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public int RowHandle { get; }
     }
     public delegate void RowEventHandler(object sender, RowEventArgs e);
-
-    public class CustomRowCellEditEventArgs : EventArgs
+    public class RowAllowEventArgs : RowEventArgs
     {
-        public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) { RowHandle = rowHandle; Column = column; RepositoryItem = item; }
-        public int RowHandle { get; }
-        public GridColumn Column { get; }
-        public RepositoryItem RepositoryItem { get; set; }
+        public RowAllowEventArgs(int rowHandle) : base(rowHandle) { }
+        public bool Allow { get; set; } = true;
     }
+    public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
 
     public class ExceptionEventArgs : EventArgs
     {
@@ -145,9 +143,16 @@ namespace DevExpress.XtraGrid.Views.Base
         public object Row { get; }
     }
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
+    public class InvalidValueExceptionEventArgs : ExceptionEventArgs
+    {
+        public InvalidValueExceptionEventArgs(string errorText, Exception exception, object value) : base(errorText, exception) { Value = value; }
+        public object Value { get; }
+    }
+    public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
 
     public class ColumnViewOptionsBehavior
     {
+        public bool FieldAutoHeight { get; set; }
         public bool Editable { get; set; } = true;
         public bool ReadOnly { get; set; }
         public bool AllowIncrementalSearch { get; set; }
@@ -239,6 +244,11 @@ namespace DevExpress.XtraGrid.Views.Base
         GridControl myGrid;
         public BaseView() { }
         public GridControl GridControl { get { return myGrid; } set { SetGridControl(value); } }
+        public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
+        /// <summary>Cells are written straight into the rows (no in-place editor holds a pending value), so the row is saved.</summary>
+        public bool UpdateCurrentRow() { return true; }
+        /// <summary>A value its validation refused (not raised: there is no in-place editor here).</summary>
+        public event InvalidValueExceptionEventHandler InvalidValueException;
         internal void SetGridControl(GridControl grid) { myGrid = grid; }
         public string Name { get; set; } = "";
         public string ViewCaption { get; set; } = "";
@@ -266,7 +276,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public event EventHandler DataSourceChanged;
         public event EventHandler Layout;
         internal void RaiseClick(EventArgs e) { Click?.Invoke(this, e); }
-        internal void RaiseDoubleClick(EventArgs e) { DoubleClick?.Invoke(this, e); }
+        internal virtual void RaiseDoubleClick(EventArgs e) { DoubleClick?.Invoke(this, e); }
         internal void RaiseKeyDown(KeyEventArgs e) { KeyDown?.Invoke(this, e); }
         internal void RaiseKeyPress(KeyPressEventArgs e) { KeyPress?.Invoke(this, e); }
         internal void RaiseMouseDown(MouseEventArgs e) { MouseDown?.Invoke(this, e); }
@@ -385,9 +395,10 @@ namespace DevExpress.XtraGrid.Views.Base
         public event RowObjectEventHandler RowUpdated;
         public event RowObjectEventHandler RowDeleted;
         public event CustomSummaryEventHandler CustomSummaryCalculate;
-        public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
         public event ColumnEventHandler ColumnChanged;
         public event EventHandler RowCountChanged;
+        /// <summary>Raised before the focus leaves a data row; Allow = false keeps it there.</summary>
+        public event RowAllowEventHandler BeforeLeaveRow;
 
         IList Rows() { return GridControl?.Rows() ?? new object[0]; }
         PropertyDescriptorCollection ItemProperties() { return GridControl?.ItemProperties(); }
@@ -509,6 +520,12 @@ namespace DevExpress.XtraGrid.Views.Base
                 if (v < 0 && v != NewItemRowHandle && v != AutoFilterRowHandle) v = DataRowCount > 0 && value >= 0 ? 0 : InvalidRowHandle;
                 if (v == myFocusedRowHandle) return;
                 int prev = myFocusedRowHandle;
+                if (prev >= 0 && BeforeLeaveRow != null)
+                {
+                    var a = new RowAllowEventArgs(prev);
+                    BeforeLeaveRow(this, a);
+                    if (!a.Allow) return;
+                }
                 myFocusedRowHandle = v;
                 if (!OptionsSelection.MultiSelect) { mySelected.Clear(); }
                 RaiseFocusedRowChanged(prev, v);
@@ -547,8 +564,15 @@ namespace DevExpress.XtraGrid.Views.Base
         }
         public int SelectedRowsCount { get { return GetSelectedRows().Length; } }
         public bool IsRowSelected(int rowHandle) { return Array.IndexOf(GetSelectedRows(), rowHandle) >= 0; }
-        public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && mySelected.Add(rowHandle)) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Add, rowHandle)); }
-        public void UnselectRow(int rowHandle) { if (mySelected.Remove(rowHandle)) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Remove, rowHandle)); }
+        /// <summary>Raised before a row is selected or unselected; Cancel keeps the selection as it is.</summary>
+        public event SelectionChangingEventHandler SelectionChanging;
+        bool AllowSelectionChange(CollectionChangeAction action, int rowHandle)
+        {
+            if (SelectionChanging == null) return true;
+            var a = new SelectionChangingEventArgs(action, rowHandle); SelectionChanging(this, a); return !a.Cancel;
+        }
+        public void SelectRow(int rowHandle) { if (IsValidRowHandle(rowHandle) && !mySelected.Contains(rowHandle) && AllowSelectionChange(CollectionChangeAction.Add, rowHandle) && mySelected.Add(rowHandle)) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Add, rowHandle)); }
+        public void UnselectRow(int rowHandle) { if (mySelected.Contains(rowHandle) && AllowSelectionChange(CollectionChangeAction.Remove, rowHandle) && mySelected.Remove(rowHandle)) SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Remove, rowHandle)); }
         public void SelectRange(int start, int end) { for (int i = Math.Min(start, end); i <= Math.Max(start, end); i++) mySelected.Add(i); SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, -1)); }
         public void SelectAll() { SelectRange(0, DataRowCount - 1); }
         public void ClearSelection() { mySelected.Clear(); SelectionChanged?.Invoke(this, new SelectionChangedEventArgs(CollectionChangeAction.Refresh, -1)); }
@@ -556,7 +580,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void RefreshData() { OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1)); }
         public void RefreshRow(int rowHandle) { }
-        public void UpdateCurrentRow() { }
         public void CloseEditor() { }
         public void ShowEditor() { }
         public void HideEditor() { }

@@ -183,6 +183,7 @@ namespace DevExpress.XtraLayout
     /// <summary>An item that holds one control; hiding the item hides its control.</summary>
     public class LayoutControlItem : BaseLayoutItem
     {
+        public DevExpress.Utils.VertAlignment ContentVertAlignment { get; set; }
         Control myControl;
         public LayoutControlItem() { }
         public LayoutControlItem(LayoutControl layout, Control control) { Control = control; Owner = layout; }
@@ -396,5 +397,14 @@ namespace DevExpress.XtraTab
                 else if (value && myHost != null) myHost.TabPages.Add(this);
             }
         }
+    }
+}
+
+namespace DevExpress.XtraLayout.Custom
+{
+    /// <summary>A grid's find panel; the stand-in grid shows none, so none is created.</summary>
+    public class FindControlCore : Control
+    {
+        public DevExpress.XtraEditors.TextEdit FindEdit { get; } = new DevExpress.XtraEditors.TextEdit();
     }
 }

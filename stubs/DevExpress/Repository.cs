@@ -386,6 +386,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
+        public bool HighlightHolidays { get; set; } = true;
         public RepositoryItemDateEdit() { DisplayFormat.FormatType = FormatType.DateTime; DisplayFormat.FormatString = "d"; EditFormat.FormatType = FormatType.DateTime; EditFormat.FormatString = "d"; }
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MaxValue;
@@ -415,6 +416,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemSpinEdit : RepositoryItemBaseSpinEdit
     {
+        public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; } }
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
         public decimal Increment { get; set; } = 1;
@@ -424,6 +426,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCalcEdit : RepositoryItemPopupBase
     {
+        public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; } }
         public int Precision { get; set; } = 6;
         public override BaseEdit CreateEditor() { return new CalcEdit(); }
     }
@@ -445,6 +448,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemImageComboBox : RepositoryItemComboBox
     {
+        public DevExpress.Utils.DefaultBoolean InplaceModeImmediatePostChanges { get; set; }
         protected override ComboBoxItemCollection CreateItems() { return new ImageComboBoxItemCollection(); }
         public new ImageComboBoxItemCollection Items { get { return (ImageComboBoxItemCollection)base.Items; } }
         public object SmallImages { get; set; }
@@ -460,6 +464,7 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
     {
+        public string SelectAllItemCaption { get; set; } = "(Select All)";
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
         public char SeparatorChar { get; set; } = ',';
         public bool IncrementalSearch { get; set; }
@@ -532,6 +537,8 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
+        /// <summary>Raised before the editor's context menu shows (not raised: the text box shows its own menu).</summary>
+        public event DevExpress.XtraEditors.Controls.BeforeShowMenuEventHandler BeforeShowMenu;
         public ScrollBars ScrollBars { get; set; } = ScrollBars.Vertical;
         public bool WordWrap { get; set; } = true;
         public bool AcceptsReturn { get; set; } = true;
@@ -647,6 +654,9 @@ namespace DevExpress.XtraEditors.Repository
     {
         public List<string> Separators { get; } = new List<string>();
         public List<DevExpress.XtraEditors.TokenEditToken> Tokens { get; } = new List<DevExpress.XtraEditors.TokenEditToken>();
+        /// <summary>The tokens chosen in the editor.</summary>
+        public List<DevExpress.XtraEditors.TokenEditToken> SelectedItems { get; } = new List<DevExpress.XtraEditors.TokenEditToken>();
+        public DevExpress.XtraEditors.TokenEditMode EditMode { get; set; }
         public override BaseEdit CreateEditor() { return new TokenEdit(); }
     }
 

@@ -44,6 +44,7 @@ namespace DevExpress.XtraRichEdit
         readonly Dictionary<Type, object> myServices = new Dictionary<Type, object>();
         public RichEditControl() { Document = new DevExpress.XtraRichEdit.API.Native.Document(this); }
         public DevExpress.XtraRichEdit.API.Native.Document Document { get; }
+        public object MenuManager { get; set; }
         public RichEditViewType ActiveViewType { get; set; }
         public DocumentLayoutUnit LayoutUnit { get; set; }
         public RichEditControlOptions Options { get; } = new RichEditControlOptions();
@@ -72,6 +73,7 @@ namespace DevExpress.XtraRichEdit
     {
         readonly RichEditControl myEditor = new RichEditControl();
         public DevExpress.XtraRichEdit.API.Native.Document Document { get { return myEditor.Document; } }
+        public DevExpress.XtraRichEdit.API.Layout.DocumentLayout DocumentLayout { get; } = new DevExpress.XtraRichEdit.API.Layout.DocumentLayout();
         public string Text { get { return myEditor.Text; } set { myEditor.Text = value; } }
         public string HtmlText { get { return myEditor.HtmlText; } set { myEditor.HtmlText = value; } }
         public string RtfText { get { return myEditor.RtfText; } set { myEditor.RtfText = value; } }
@@ -95,7 +97,6 @@ namespace DevExpress.XtraRichEdit.Services
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
-    public enum DocumentUnit { Document, Inch, Millimeter, Centimeter, Point }
     public class CharacterProperties
     {
         public virtual string FontName { get; set; }
@@ -108,10 +109,37 @@ namespace DevExpress.XtraRichEdit.API.Native
     {
         readonly RichTextBox myBox;
         internal Document(RichTextBox box) { myBox = box; DefaultCharacterProperties = new DefaultCharacters(box); }
-        public DocumentUnit Unit { get; set; }
+        public DevExpress.Office.DocumentUnit Unit { get; set; }
         public CharacterProperties DefaultCharacterProperties { get; }
         public string Text { get { return myBox.Text; } set { myBox.Text = value; } }
         public string HtmlText { get { return myBox is RichEditControl r ? r.HtmlText : myBox.Text; } }
+        /// <summary>One paragraph per line of the text.</summary>
+        public IList<Paragraph> Paragraphs
+        {
+            get
+            {
+                var l = new List<Paragraph>(); int start = 0; var text = myBox.Text;
+                foreach (var line in text.Split('\n')) { l.Add(new Paragraph(new DocumentRange(start, line.Length))); start += line.Length + 1; }
+                return l;
+            }
+        }
+        /// <summary>The text box holds no tables: the HTML's tables arrive as text.</summary>
+        public IList<Table> Tables { get; } = new List<Table>();
+        public IList<Section> Sections { get; } = new List<Section> { new Section() };
+        public string GetText(DocumentRange range) { var t = myBox.Text; int s = Math.Min(range.Start.ToInt(), t.Length); return t.Substring(s, Math.Min(range.Length, t.Length - s)); }
+        public CharacterProperties BeginUpdateCharacters(DocumentRange range) { return new RangeCharacters(range); }
+        /// <summary>Applies the font name, size and weight set to the range's text.</summary>
+        public void EndUpdateCharacters(CharacterProperties properties)
+        {
+            if (!(properties is RangeCharacters r)) return;
+            myBox.Select(r.Range.Start.ToInt(), r.Range.Length);
+            var f = myBox.SelectionFont ?? myBox.Font;
+            myBox.SelectionFont = new System.Drawing.Font(r.FontName ?? f.Name, r.FontSize ?? f.Size, r.Bold == null ? f.Style : r.Bold.Value ? System.Drawing.FontStyle.Bold : System.Drawing.FontStyle.Regular);
+        }
+        /// <summary>Paragraph spacing is kept on the properties only: a text box lays out no paragraphs.</summary>
+        public ParagraphProperties BeginUpdateParagraphs(DocumentRange range) { return new ParagraphProperties(); }
+        public void EndUpdateParagraphs(ParagraphProperties properties) { }
+        class RangeCharacters : CharacterProperties { public RangeCharacters(DocumentRange range) { Range = range; } public readonly DocumentRange Range; }
         class DefaultCharacters : CharacterProperties
         {
             readonly RichTextBox myBox;
@@ -120,4 +148,60 @@ namespace DevExpress.XtraRichEdit.API.Native
             public override float? FontSize { get { return myBox.Font.Size; } set { if (value > 0) myBox.Font = new System.Drawing.Font(myBox.Font.FontFamily, value.Value); } }
         }
     }
+}
+
+namespace DevExpress.XtraRichEdit.API.Native
+{
+    public class DocumentPosition { readonly int myPosition; internal DocumentPosition(int position) { myPosition = position; } public int ToInt() { return myPosition; } }
+    public class DocumentRange
+    {
+        internal DocumentRange(int start, int length) { Start = new DocumentPosition(start); End = new DocumentPosition(start + length); Length = length; }
+        public DocumentPosition Start { get; }
+        public DocumentPosition End { get; }
+        public int Length { get; }
+    }
+    public class Paragraph { internal Paragraph(DocumentRange range) { Range = range; } public DocumentRange Range { get; } }
+    public enum ParagraphLineSpacing { Single, Sesquialteral, Double, Multiple, Exactly, AtLeast }
+    public class ParagraphProperties
+    {
+        public float? SpacingBefore { get; set; }
+        public float? SpacingAfter { get; set; }
+        public float? LineSpacing { get; set; }
+        public ParagraphLineSpacing? LineSpacingType { get; set; }
+    }
+    public enum HeightType { Auto, AtLeast, Exact }
+    public class TableRow { public HeightType HeightType { get; set; } public float Height { get; set; } }
+    public class Table { public int NestingLevel { get; set; } public DocumentRange Range { get; set; } public TableRow FirstRow { get; } = new TableRow(); }
+    public class SectionPage { public DevExpress.Drawing.Printing.DXPaperKind PaperKind { get; set; } public bool Landscape { get; set; } }
+    public class SectionMargins { public float Left { get; set; } public float Right { get; set; } public float Top { get; set; } public float Bottom { get; set; } }
+    public class Section { public SectionPage Page { get; } = new SectionPage(); public SectionMargins Margins { get; } = new SectionMargins(); }
+}
+
+namespace DevExpress.XtraRichEdit.API.Layout
+{
+    /// <summary>Pages, tables and their places as laid out: there is no layout engine here, so every question throws.</summary>
+    public class DocumentLayout
+    {
+        static NotSupportedException None() { return new NotSupportedException("No document layout engine is available."); }
+        public int GetPageCount() { throw None(); }
+        public LayoutPage GetPage(int pageIndex) { throw None(); }
+        public T GetElement<T>(DevExpress.XtraRichEdit.API.Native.DocumentPosition position) where T : LayoutElement { throw None(); }
+    }
+    public abstract class LayoutElement { public System.Drawing.Rectangle Bounds { get; protected set; } }
+    public class FixedRange { public int Start { get; set; } public int Length { get; set; } }
+    public class LayoutPageArea : LayoutElement { }
+    public class LayoutPage : LayoutElement { public IList<LayoutPageArea> PageAreas { get; } = new List<LayoutPageArea>(); }
+    public class LayoutTableCell : LayoutElement { public IList<LayoutTable> NestedTables { get; } = new List<LayoutTable>(); }
+    public class LayoutTableRow : LayoutElement { public IList<LayoutTableCell> TableCells { get; } = new List<LayoutTableCell>(); }
+    public class LayoutTable : LayoutElement { public IList<LayoutTableRow> TableRows { get; } = new List<LayoutTableRow>(); public FixedRange Range { get; } = new FixedRange(); }
+}
+
+namespace DevExpress.Drawing.Printing
+{
+    public enum DXPaperKind { Custom, Letter, A4 }
+}
+
+namespace DevExpress.Office
+{
+    public enum DocumentUnit { Document, Inch, Millimeter, Centimeter, Point }
 }

@@ -118,6 +118,9 @@ namespace DevExpress.XtraTreeList.Nodes
         }
         public bool Checked { get { return CheckState == CheckState.Checked; } set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; } }
         public CheckState CheckState { get; set; }
+        /// <summary>Checks (or unchecks) this node and every node under it.</summary>
+        public void CheckAll() { Checked = true; foreach (var n in Nodes) n.CheckAll(); }
+        public void UncheckAll() { Checked = false; foreach (var n in Nodes) n.UncheckAll(); }
         public bool Visible { get; set; } = true;
         public bool Selected { get; set; }
         public int ImageIndex { get; set; } = -1;
@@ -167,6 +170,14 @@ namespace DevExpress.XtraTreeList
         public TreeListNode Node { get; }
     }
     public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
+    public class BeforeFocusNodeEventArgs : EventArgs
+    {
+        public BeforeFocusNodeEventArgs(TreeListNode oldNode, TreeListNode node) { OldNode = oldNode; Node = node; }
+        public TreeListNode OldNode { get; }
+        public TreeListNode Node { get; }
+        public bool CanFocus { get; set; } = true;
+    }
+    public delegate void BeforeFocusNodeEventHandler(object sender, BeforeFocusNodeEventArgs e);
     public class NodeEventArgs : EventArgs { public NodeEventArgs(TreeListNode node) { Node = node; } public TreeListNode Node { get; } }
     public delegate void NodeEventHandler(object sender, NodeEventArgs e);
     public class GetCustomNodeCellStyleEventArgs : EventArgs
@@ -244,7 +255,32 @@ namespace DevExpress.XtraTreeList
     public class TreeListOptionsPrint { public bool UsePrintStyles { get; set; } = true; public bool PrintTree { get; set; } = true; public bool PrintAllNodes { get; set; } public bool AutoWidth { get; set; } = true; }
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
     public enum DragNodesMode { None, Single, Multiple }
-    public class TreeListOptionsDragAndDrop { public DragNodesMode DragNodesMode { get; set; } public bool AcceptOuterNodes { get; set; } }
+    public enum DropNodesMode { Default, Standard, Advanced }
+    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
+    /// <summary>A node about to be checked by a click on its check box (not raised: no check boxes are shown).</summary>
+    public class CheckNodeEventArgs : NodeEventArgs
+    {
+        public CheckNodeEventArgs(TreeListNode node, CheckState prevState, CheckState state) : base(node) { PrevState = prevState; State = state; }
+        public CheckState PrevState { get; }
+        public CheckState State { get; set; }
+        public bool CanCheck { get; set; } = true;
+    }
+    public delegate void CheckNodeEventHandler(object sender, CheckNodeEventArgs e);
+    /// <summary>Dragging and dropping nodes (not raised: the tree takes no drag).</summary>
+    public class BeforeDragNodeEventArgs : EventArgs { public List<TreeListNode> Nodes { get; } = new List<TreeListNode>(); public bool CanDrag { get; set; } = true; }
+    public class BeforeDropNodeEventArgs : CancelEventArgs { public TreeListNode SourceNode { get; set; } public TreeListNode DestinationNode { get; set; } }
+    public class GetStateImageEventArgs : NodeEventArgs { public GetStateImageEventArgs(TreeListNode node) : base(node) { NodeImageIndex = node.StateImageIndex; } public int NodeImageIndex { get; set; } }
+    public class CustomColumnDisplayTextEventArgs : EventArgs
+    {
+        public CustomColumnDisplayTextEventArgs(TreeListNode node, DevExpress.XtraTreeList.Columns.TreeListColumn column, object value, string text) { Node = node; Column = column; Value = value; DisplayText = text; }
+        public TreeListNode Node { get; }
+        public DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; }
+        public object Value { get; }
+        public string DisplayText { get; set; }
+    }
+    /// <summary>Where a point falls: nothing is drawn here, so on no node.</summary>
+    public class TreeListHitInfo { public TreeListNode Node { get; internal set; } public DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; internal set; } public bool InRowCell { get { return Node != null && Column != null; } } }
+    public class TreeListOptionsDragAndDrop { public DragNodesMode DragNodesMode { get; set; } public bool AcceptOuterNodes { get; set; } public DropNodesMode DropNodesMode { get; set; } public bool ExpandNodeOnDrag { get; set; } }
     public class TreeListOptionsSelection
     {
         public bool MultiSelect { get; set; }
@@ -294,12 +330,15 @@ namespace DevExpress.XtraTreeList
         public string DataMember { get; set; } = "";
         public object MenuManager { get; set; }
         public string ActiveFilterString { get; set; } = "";
+        public void ClearColumnsFilter() { ActiveFilterString = ""; }
         public DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
         public int TreeLevelWidth { get; set; } = 18;
         public string Caption { get; set; } = "";
         public HtmlTemplate NodeHtmlTemplate { get; } = new HtmlTemplate();
         public HtmlTemplate EmptyTreeHtmlTemplate { get; } = new HtmlTemplate();
         public event FocusedNodeChangedEventHandler FocusedNodeChanged;
+        /// <summary>Raised before another node is focused; CanFocus = false keeps the focus where it is.</summary>
+        public event BeforeFocusNodeEventHandler BeforeFocusNode;
         public event NodeEventHandler AfterExpand;
         internal void RaiseAfterExpand(TreeListNode node) { AfterExpand?.Invoke(this, new NodeEventArgs(node)); }
         internal void RaiseAfterCollapse(TreeListNode node) { AfterCollapse?.Invoke(this, new NodeEventArgs(node)); }
@@ -362,7 +401,11 @@ namespace DevExpress.XtraTreeList
         public TreeListNode FocusedNode
         {
             get { return myFocused; }
-            set { if (myFocused == value) return; var old = myFocused; myFocused = value; FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value)); }
+            set
+            {
+                if (myFocused == value) return;
+                if (BeforeFocusNode != null) { var a = new BeforeFocusNodeEventArgs(myFocused, value); BeforeFocusNode(this, a); if (!a.CanFocus) return; }
+                var old = myFocused; myFocused = value; FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, value)); }
         }
         public TreeListColumn FocusedColumn { get; set; }
         public object GetDataRecordByNode(TreeListNode node) { object r; return node != null && myRecords.TryGetValue(node, out r) ? r : null; }
@@ -404,6 +447,20 @@ namespace DevExpress.XtraTreeList
         public void CollapseToLevel(int level) { foreach (var n in AllNodes()) if (n.Level >= level) n.Expanded = false; }
         public void MakeNodeVisible(TreeListNode node) { for (var p = node?.ParentNode; p != null; p = p.ParentNode) p.Expanded = true; }
         public void UncheckAll() { foreach (var n in AllNodes()) n.Checked = false; }
+        public void CheckAll() { foreach (var n in AllNodes()) n.Checked = true; }
+        public List<TreeListNode> GetNodeList() { return new List<TreeListNode>(AllNodes()); }
+        public void DeleteNodes(IEnumerable<TreeListNode> nodes) { foreach (var n in new List<TreeListNode>(nodes)) DeleteNode(n); }
+        /// <summary>Nodes are not drawn here, so no node is at any point.</summary>
+        public TreeListNode GetNodeAt(Point point) { return null; }
+        public TreeListNode GetNodeAt(int x, int y) { return null; }
+        public TreeListHitInfo CalcHitInfo(Point point) { return new TreeListHitInfo(); }
+        public ShowButtonModeEnum ShowButtonMode { get; set; }
+        public event CheckNodeEventHandler BeforeCheckNode;
+        public event EventHandler<BeforeDragNodeEventArgs> BeforeDragNode;
+        public event EventHandler<BeforeDropNodeEventArgs> BeforeDropNode;
+        public event EventHandler<GetStateImageEventArgs> GetStateImage;
+        public event EventHandler<CustomColumnDisplayTextEventArgs> CustomColumnDisplayText;
+        public event CancelEventHandler ShowingEditor;
         public void ShowCustomizationForm() { }
         public TreeListOptionsDragAndDrop OptionsDragAndDrop { get; } = new TreeListOptionsDragAndDrop();
         public void ClearNodes() { myNodes.Clear(); myRecords.Clear(); FocusedNode = null; }

@@ -177,6 +177,7 @@ namespace DevExpress.Utils
 
     public class ImageCollectionImageOptions
     {
+        public bool Visible { get; set; } = true;
         public Image Image { get; set; }
         public int ImageIndex { get; set; } = -1;
         public object Images { get; set; }
@@ -195,7 +196,9 @@ namespace DevExpress.Utils
     {
         public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
         public string Text { get; set; }
-        public Font Font { get; set; }
+        Font myFont;
+        /// <summary>The item's font: the one set, else its appearance's.</summary>
+        public Font Font { get { return myFont ?? Appearance.Font; } set { myFont = value; } }
         public Image Image { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
@@ -239,7 +242,13 @@ namespace DevExpress.Utils.Colors
         /// <summary>The colour as the active skin shows it: with no skins, the colour itself.</summary>
         public static Color GetDXSkinColor(Color color) { return color; }
         public static Color GetDXSkinColor(Color color, DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel) { return color; }
+        public static Color GetDXSkinColor(Color color, string skinName, string paletteName) { return color; }
     }
+}
+
+namespace DevExpress.Utils.Win
+{
+    public interface IPopupControl { System.Windows.Forms.Control PopupWindow { get; } }
 }
 
 namespace DevExpress.Utils.CommonDialogs

@@ -12,6 +12,15 @@ namespace DevExpress.Utils.Animation
 
 namespace DevExpress.XtraWaitForm
 {
+    /// <summary>A form a SplashScreenManager shows while work goes on; it keeps the caption and description set.</summary>
+    public class WaitForm : DevExpress.XtraEditors.XtraForm
+    {
+        public string Caption { get; private set; } = "";
+        public string Description { get; private set; } = "";
+        public virtual void SetCaption(string caption) { Caption = caption ?? ""; }
+        public virtual void SetDescription(string description) { Description = description ?? ""; }
+    }
+
     public class ProgressPanel : Panel, ISupportInitialize
     {
         readonly Label myLabel = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };

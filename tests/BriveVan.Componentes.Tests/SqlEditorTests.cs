@@ -1,5 +1,9 @@
 using System;
 using System.Linq;
+using System.Windows.Forms;
+using BriveVan.Componentes.Extensoes;
+using BriveVan.Global;
+using DevExpress.XtraEditors;
 using Microsoft.Data.SqlClient;
 using BriveVan.Componentes.SQL_Editor;
 using Xunit;
@@ -79,6 +83,43 @@ namespace BriveVan.Componentes.Tests
             Assert.True(objRun.Cancelado);
             Assert.Empty(objRun.Resultado_Erros);
             Assert.Empty(objRun.Resultado_Log_Execucao);
+        }
+
+        [Fact]
+        public void The_login_builds_the_editors_connection_template_and_refuses_a_missing_server_or_user()
+        {
+            using (var frm = new frmSQL_Editor_Login())
+            {
+                frm.Show();
+                Control Campo(string sNome) => frm.Controls.Find(sNome, true)[0];
+                SimpleButton objConectar = ExtXtraForm.CALTARIX_Pegar_Botao_Confirmacao(frm);
+                string sAviso = null;
+                EventHandler<GlobalUtil.Mensagem.Exibir_Mensagem_EventArgs> objHost = (s, e) => sAviso = e.Mensagem;
+                GlobalUtil.Mensagem.Executar_Exibir_Aviso += objHost;
+                try
+                {
+                    Campo("textEdit_Servidor").Text = "localhost";
+                    objConectar.PerformClick();   // SQL Server authentication without a user
+                    Assert.NotNull(sAviso);
+                    Assert.Equal(DialogResult.None, frm.DialogResult);
+
+                    Campo("textEdit_Usuario").Text = "sa";
+                    Campo("textEdit_Senha").Text = "s;e'nha";
+                    Campo("textEdit_Banco_Dados").Text = "BriveVan";
+                    objConectar.PerformClick();
+                }
+                finally
+                {
+                    GlobalUtil.Mensagem.Executar_Exibir_Aviso -= objHost;
+                }
+                Assert.Equal(DialogResult.OK, frm.DialogResult);
+                Assert.Equal("BriveVan", frm.Banco_Dados);
+                var objConexao = new SqlConnectionStringBuilder(frm.StringConexao.Replace("#DB", "BriveVan"));
+                Assert.Equal("localhost", objConexao.DataSource);
+                Assert.Equal("BriveVan", objConexao.InitialCatalog);
+                Assert.Equal("s;e'nha", objConexao.Password);
+                Assert.False(objConexao.IntegratedSecurity);
+            }
         }
     }
 }

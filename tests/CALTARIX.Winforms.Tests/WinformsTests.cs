@@ -126,5 +126,42 @@ namespace CALTARIX.Winforms.Tests
             Assert.Equal("Fechar", pagina.Groups[1].ItemLinks[0].Item.Caption);
             Assert.Throws<Exception>(() => Util.Montar_RibbonControl(null));
         }
+
+        [Fact]
+        public void Persistencia_Combo_keeps_each_record_once_gives_quoted_keys_and_adds_what_a_search_finds()
+        {
+            using (var form = new Form())
+            {
+                var combo = new CALTARIXPersistencia_Combo();
+                form.Controls.Add(combo);
+                form.Show();
+
+                combo.Adicionar_Valor("K1", "001", "Acme");
+                combo.Adicionar_Valor("O'B", "002", "O'Brien");
+                combo.Adicionar_Valor("K1", "001", "Acme");   // the same record again
+                Assert.Equal(2, combo.CALTARIX_Count);
+                Assert.Equal("'K1','O''B'", combo.CALTARIX_Chaves_SQL_IN_Com_Aspa);
+
+                // A search by typed code that finds several records adds them all to the list.
+                CALTARIXPesistencia_Combo_ProcurarEventArgs pedido = null;
+                combo.CALTARIX_Procurar += (s, e) =>
+                {
+                    pedido = e;
+                    e.Chaves.Add(new CALTARIXPesistencia_Combo_Chaves { Chave_Primaria = "K3", Codigo = "003", Descricao = "Beta" });
+                    e.Chaves.Add(new CALTARIXPesistencia_Combo_Chaves { Chave_Primaria = "K4", Codigo = "004", Descricao = "Gama" });
+                };
+                var simples = (CALTARIXPersistencia_Simples)combo.Controls.Find("caltarixPersistencia_Simples", true)[0];
+                simples.CALTARIX_Completar_Zeros = false;
+                simples.CALTARIX_Carregar("3");
+
+                Assert.Equal(CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER, pedido.Origem_Solicitacao);
+                Assert.Equal("3", pedido.Codigo_Digitado);
+                Assert.Equal(new[] { "K1", "O'B", "K3", "K4" }, combo.CALTARIX_Chaves);
+
+                combo.Limpar();
+                Assert.Equal(0, combo.CALTARIX_Count);
+                Assert.Equal(string.Empty, combo.CALTARIX_Chaves_SQL_IN_Com_Aspa);
+            }
+        }
     }
 }

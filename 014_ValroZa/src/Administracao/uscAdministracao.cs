@@ -3,7 +3,6 @@ using System.Data.SqlClient;
 
 using CALTARIX;
 
-using BriveVan.Globals ;
 using BriveVan.Objetos ;
 using BriveVan.Negocios ;
 

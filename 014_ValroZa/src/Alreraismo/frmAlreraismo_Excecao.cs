@@ -68,7 +68,7 @@ namespace ValroZa.Alreraismo
             Carregar_Colunas();
             Ajustar_Valor();
 
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.config, Confirmar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Confirmar, false);
         }
 
         #endregion

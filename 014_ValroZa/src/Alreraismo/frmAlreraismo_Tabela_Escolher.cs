@@ -7,7 +7,7 @@ using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using static BriveVan.Componentes.Extensoes.ExtGridView;
 using static BriveVan.Componentes.Extensoes.ExtXtraForm;
-using BriveVan.Negocios.Alreraismo.Alreraismo;
+using static BriveVan.Negocios.Alreraismo.Alreraismo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -107,7 +107,7 @@ namespace ValroZa.Alreraismo
                       BeginInvoke( new Action( ( ) => gridView_Tabelas.ShowFindPanel( ) ) );
                      };
 
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16( eTP_Conf.Ok_Nao, Selecionar, exibir_Tela: true );
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16( eTP_Conf.Selecionar, Selecionar, true );
         }
 
         /// <summary>

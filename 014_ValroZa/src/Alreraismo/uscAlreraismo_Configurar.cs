@@ -162,8 +162,8 @@ namespace ValroZa.Alreraismo
                 sErro = clsAlreraismo_Apoio.Abrir(myBase, out objConexao);
                 if (string.IsNullOrEmpty(sErro))
                 {
-                    objException = Alreraismo.Ler_Modelos(objConexao, ref modelos);
-                    if (objException == null) objException = Alreraismo.Ler_Bases_Destino(objConexao, ref bases);
+                    objException = Alreraismo.Ler_Modelos(objConexao, out modelos);
+                    if (objException == null) objException = Alreraismo.Ler_Bases_Destino(objConexao, out bases);
                 }
             }
             catch (Exception ex) { objException = ex; }
@@ -338,7 +338,7 @@ namespace ValroZa.Alreraismo
                     sErro = clsAlreraismo_Apoio.Abrir(myBase, out objConexao);
                     if (string.IsNullOrEmpty(sErro))
                         objException = Alreraismo.Aplicar_Reconciliacao(objConexao, só_incluir,
-                                clsAlreraismo_Apoio.Tecnico(), ref resultado);
+                                clsAlreraismo_Apoio.Tecnico(), out resultado);
                 }
             }
             catch (Exception ex) { objException = ex; }
@@ -393,7 +393,7 @@ namespace ValroZa.Alreraismo
                 {
                     sErro = clsAlreraismo_Apoio.Abrir(myBase, out objConexao);
                     if (string.IsNullOrEmpty(sErro))
-                        objException = Alreraismo.Recriar_Triggers(objConexao, clsAlreraismo_Apoio.Tecnico(), ref resultado);
+                        objException = Alreraismo.Recriar_Triggers(objConexao, clsAlreraismo_Apoio.Tecnico(), out resultado);
                 }
             }
             catch (Exception ex) { objException = ex; }

@@ -127,7 +127,7 @@ namespace ValroZa.Alreraismo
 
           if (string.IsNullOrEmpty(strAvisoConexao))
           {
-            objErro = BriveVan.Negocios.Alreraismo.Alreraismo.Ler_Diferencas(myConexao, ref objResumos, ref objRegistros);
+            objErro = BriveVan.Negocios.Alreraismo.Alreraismo.Ler_Diferencas(myConexao, out objResumos, out objRegistros);
           }
         }
       }

@@ -6,6 +6,7 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Global;
 using BriveVan.Componentes;
 using BriveVan.Negocios.Alreraismo;
+using clsAlreraismo = BriveVan.Negocios.Alreraismo.Alreraismo;
 
 using DevExpress.XtraEditors;
 

@@ -340,7 +340,7 @@ namespace ValroZa.Alreraismo {
             try {
                 erroConexao = clsAlreraismo_Apoio.Abrir(myBase, out objConexao);
                 if (string.IsNullOrEmpty(erroConexao))
-                    erro = BriveVan.Negocios.Alreraismo.Alreraismo.Ler_Regras(objConexao, iDestino_ID, ref regras);
+                    erro = BriveVan.Negocios.Alreraismo.Alreraismo.Ler_Regras(objConexao, iDestino_ID, out regras);
             } catch (Exception ex) {
                 erro = ex;
             } finally {
@@ -545,7 +545,7 @@ namespace ValroZa.Alreraismo {
             try {
                 erroConexao = clsAlreraismo_Apoio.Abrir(myBase, out objConexao);
                 if (string.IsNullOrEmpty(erroConexao))
-                    erro = BriveVan.Negocios.Alreraismo.Alreraismo.Ler_Tabelas_Disponiveis(objConexao, myRegras.Destino_ID, ref disponiveis);
+                    erro = BriveVan.Negocios.Alreraismo.Alreraismo.Ler_Tabelas_Disponiveis(objConexao, myRegras.Destino_ID, out disponiveis);
             } catch (Exception ex) {
                 erro = ex;
             } finally {
@@ -581,7 +581,7 @@ namespace ValroZa.Alreraismo {
                 erroConexao = clsAlreraismo_Apoio.Abrir(myBase, out objConexao);
                 if (string.IsNullOrEmpty(erroConexao)) {
                     foreach (Tabela_Disponivel tabela in escolhidas) {
-                        erro = BriveVan.Negocios.Alreraismo.Alreraismo.Ler_Colunas_Tabela(objConexao, myRegras.Destino_ID, tabela.Tabela, ref comuns);
+                        erro = BriveVan.Negocios.Alreraismo.Alreraismo.Ler_Colunas_Tabela(objConexao, myRegras.Destino_ID, tabela.Tabela, out comuns);
                         if (erro != null) break;
                         colunasPorTabela[tabela.Tabela] = comuns;
                     }
@@ -727,7 +727,7 @@ namespace ValroZa.Alreraismo {
                 using (ValroZa.Sessao.clsBloqueio_Sessao.Operacao()) {
                     erroConexao = clsAlreraismo_Apoio.Abrir(myBase, out objConexao);
                     if (string.IsNullOrEmpty(erroConexao))
-                        erro = BriveVan.Negocios.Alreraismo.Alreraismo.Salvar_Regras(objConexao, myRegras, clsAlreraismo_Apoio.Tecnico(), ref aplicadas);
+                        erro = BriveVan.Negocios.Alreraismo.Alreraismo.Salvar_Regras(objConexao, myRegras, clsAlreraismo_Apoio.Tecnico(), out aplicadas);
                 }
             } catch (Exception ex) {
                 erro = ex;
@@ -818,7 +818,7 @@ namespace ValroZa.Alreraismo {
             try {
                 erroConexao = clsAlreraismo_Apoio.Abrir(myBase, out objConexao);
                 if (string.IsNullOrEmpty(erroConexao))
-                    erro = BriveVan.Negocios.Alreraismo.Alreraismo.Ler_Diferencas_Tabela(objConexao, myRegras.Destino_ID, tabela.Tabela, ref diferencas);
+                    erro = BriveVan.Negocios.Alreraismo.Alreraismo.Ler_Diferencas_Tabela(objConexao, myRegras.Destino_ID, tabela.Tabela, out diferencas);
             } catch (Exception ex) {
                 erro = ex;
             } finally {
@@ -859,7 +859,7 @@ namespace ValroZa.Alreraismo {
                 using (ValroZa.Sessao.clsBloqueio_Sessao.Operacao()) {
                     erroConexao = clsAlreraismo_Apoio.Abrir(myBase, out objConexao);
                     if (string.IsNullOrEmpty(erroConexao))
-                        erro = BriveVan.Negocios.Alreraismo.Alreraismo.Aplicar_Reconciliacao_Tabela(objConexao, myRegras.Destino_ID, tabela.Tabela, false, clsAlreraismo_Apoio.Tecnico(), ref resultados);
+                        erro = BriveVan.Negocios.Alreraismo.Alreraismo.Aplicar_Reconciliacao_Tabela(objConexao, myRegras.Destino_ID, tabela.Tabela, false, clsAlreraismo_Apoio.Tecnico(), out resultados);
                 }
             } catch (Exception ex) {
                 erro = ex;

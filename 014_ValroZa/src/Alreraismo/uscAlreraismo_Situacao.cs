@@ -243,7 +243,7 @@ namespace ValroZa.Alreraismo
 
 				if(String.IsNullOrEmpty(strMsgAviso))
 				{
-					objFalha = Alreraismo.Ler_Situacao(objCon, ref situacao);
+					objFalha = Alreraismo.Ler_Situacao(objCon, out situacao);
 				}
 			}
 
@@ -517,7 +517,7 @@ namespace ValroZa.Alreraismo
 					if(String.IsNullOrEmpty(strMsgAviso))
 					{
 						objFalha = Alreraismo.Recriar_Triggers(objCon, clsAlreraismo_Apoio.Tecnico(),
-						                                        ref listaResultado);
+						                                        out listaResultado);
 					}
 				}
 			}
@@ -588,7 +588,7 @@ namespace ValroZa.Alreraismo
 
 					if(String.IsNullOrEmpty(strMsgAviso))
 					{
-						objFalha = Alreraismo.Ler_Origens(objCon, ref listaOrigem);
+						objFalha = Alreraismo.Ler_Origens(objCon, out listaOrigem);
 					}
 				}
 			}

@@ -116,7 +116,7 @@ namespace ValroZa.Colaborador
 
             ConexaoSqlClient cnn = GlobalUtil.CALTARIXAdmin.Pegar_Conexao();
             this.CALTARIX_Trabalho_Iniciar();
-            try { ex = Veiculos.Meus_Veiculos(ref meus, cnn, GlobalUtil.Sessao.Sessao_Atual); }
+            try { ex = Veiculos.Meus_Veiculos(out meus, cnn, GlobalUtil.Sessao.Sessao_Atual); }
             catch (Exception er) { ex = er; }
             finally
             {
@@ -274,7 +274,7 @@ namespace ValroZa.Colaborador
             Exception ex = null;
             ConexaoSqlClient cnn = GlobalUtil.CALTARIXAdmin.Pegar_Conexao();
             this.CALTARIX_Trabalho_Iniciar();
-            try { ex = Veiculos.Lancar_Leitura(veiculo.ID, leitura, Origem_Leitura.Painel_Colaborador, cnn, GlobalUtil.Sessao.Sessao_Atual); }
+            try { ex = Veiculos.Lancar_Leitura(veiculo.ID, leitura, Origem_Leitura.CALTARIXTools, cnn, GlobalUtil.Sessao.Sessao_Atual); }
             catch (Exception er) { ex = er; }
             finally
             {

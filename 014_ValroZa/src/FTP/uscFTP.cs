@@ -1,6 +1,5 @@
 using BriveVan.Global;
 using BriveVan.Negocios.Backup;
-using CALTARIXLib.Classes.Sistema;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -421,7 +421,7 @@ namespace ValroZa.Menus
       objMenu.Esquema_ID = myEsquema.Value;
       objMenu.Classificacao = sClassificacao;
       // New menus start as a screen matching the scheme's Web flag, never as a group.
-      objMenu.Tipo = Esquema_Web ? eMenus_Tipo.Tela_Web : eMenus_Tipo.Tela_Vb;
+      objMenu.Tipo = Esquema_Web ? eMenus_Tipo.Rota_Web : eMenus_Tipo.Tela;
 
       // Set before Gerenciar_Ribbon so Excluir is disabled for the unsaved menu.
       myNovo = true;

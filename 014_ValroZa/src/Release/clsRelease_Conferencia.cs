@@ -230,7 +230,7 @@ namespace ValroZa.Release
 
                 // Hub projects look in Bin_Hub. Every other solution looks in Bin_Atmos, e.g.
                 // Bin_Atmos\en\Name.resources.dll.
-                string sPastaBin = (projeto.Solution == clsRelease_Projeto.eSolution.CADEIA_HUB) ? clsRelease_Projetos.Bin_Hub : clsRelease_Projetos.Bin_Atmos;
+                string sPastaBin = (projeto.Solution == eRelease_Solution.Hub) ? clsRelease_Projetos.Bin_Hub : clsRelease_Projetos.Bin_Atmos;
 
                 foreach (string sIdioma in myIdiomas)
                 {

@@ -1,6 +1,3 @@
-using BriveVan.Comum;
-using BriveVan.Comum.Cores;
-using BriveVan.Comum.Excecoes;
 using BriveVan.Componentes.SQL_Editor;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

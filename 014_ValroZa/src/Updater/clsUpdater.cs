@@ -791,7 +791,7 @@ namespace ValroZa.Updater
                 {
                     Registrar("Nada foi aplicado. Resolva o que impediu a elevação da compatibilidade e atualize de novo", eUpdater_Log_Tipo.Erro);
                 }
-                else if (eOperacao == eUpdater_Operacao.Completo)
+                else if (eOperacao == eUpdater_Operacao.Completa)
                 {
                     bApto = Aplicar_Banco(objContexto, objPlano, ref iVersao_Depois);
                     // Repositories run only after every bank package has committed or the bank
@@ -810,7 +810,7 @@ namespace ValroZa.Updater
                 {
                     bApto = Aplicar_Procedures(objContexto, objArquivo);
                 }
-                else if (bApto == false && objArquivo != null && eOperacao == eUpdater_Operacao.Completo)
+                else if (bApto == false && objArquivo != null && eOperacao == eUpdater_Operacao.Completa)
                 {
                     Registrar("O arquivo de procedures não foi aplicado por causa do erro acima", eUpdater_Log_Tipo.Erro);
                 }

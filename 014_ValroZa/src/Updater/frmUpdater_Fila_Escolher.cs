@@ -138,7 +138,7 @@ namespace ValroZa.Updater
 
 			ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(
 				this,
-				ExtXtraForm.eTP_Conf.OK_Cancel,
+				ExtXtraForm.eTP_Conf.Ok,
 				() => Selecionar(),
 				true);
 		}

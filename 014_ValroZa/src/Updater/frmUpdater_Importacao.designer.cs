@@ -1,4 +1,3 @@
-using BriveVan.Componentes.Principal;
 
 namespace ValroZa.Updater
 {

@@ -118,7 +118,7 @@ namespace ValroZa.Updater
             // makes that second call return without asking anything.
             if (myVoltando_Destino) return;
             // Only the value 1 means Repositorio. Null or any other value falls to Banco_Dados.
-            eUpdater_Alvo Destino = (barEditItem_Destino.EditValue != null && Convert.ToInt32(barEditItem_Destino.EditValue) == 1) ? eUpdater_Alvo.Repositorio : eUpdater_Alvo.Banco_Dados;
+            eUpdater_Alvo Destino = (barEditItem_Destino.EditValue != null && Convert.ToInt32(barEditItem_Destino.EditValue) == 1) ? eUpdater_Alvo.Repositorio : eUpdater_Alvo.Banco;
             if (Destino == myPacotes.Destino) return;
 
             if (!uscUpdater_Pacote_Itens1.Confirmar_Saida(false))

@@ -257,7 +257,7 @@ namespace BriveVan.Chat
             // only after the await, which resumes on the UI thread, so the worker never touches
             // controls or form fields.
             Exception objErro = await Task.Run(() =>
-                Chat_Contexto.Transporte.Listar_Participantes(sUsuario_ID, iConversa_ID, ref sNome_Grupo, ref lstParticipantes));
+                Chat_Contexto.Transporte.Listar_Participantes(sUsuario_ID, iConversa_ID, out sNome_Grupo, out lstParticipantes));
 
             // The window may have been closed while the call was running. Returning here keeps a
             // late reply from writing to disposed controls.

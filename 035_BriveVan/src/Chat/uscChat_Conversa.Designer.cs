@@ -86,7 +86,7 @@ namespace BriveVan.Chat
                 var lResposta_ID = myRespondendo == null ? (long?)null : myRespondendo.ID;
                 Negocios.Chat.Chat_Mensagem_Enviada objEnviada = null;
                 var ex = await Task.Run(() =>
-                    Chat_Contexto.Transporte.Enviar_Mensagem(sUsuario_ID, iConversa_ID, sTexto, lstMencoes, lResposta_ID, iSessao_ID, null, ref objEnviada));
+                    Chat_Contexto.Transporte.Enviar_Mensagem(sUsuario_ID, iConversa_ID, sTexto, lstMencoes, lResposta_ID, iSessao_ID, null, out objEnviada));
                 if (ex != null)
                 {
                     Mostrar_Erro(ex);
@@ -257,7 +257,7 @@ namespace BriveVan.Chat
                 return;
             Negocios.Chat.Chat_Anexo_Configuracao objPegar = null;
             var ex = await Task.Run(
-                   () => Negocios.Chat.Chat_Arquivos.Pegar_Configuracao(ref objPegar));
+                   () => Negocios.Chat.Chat_Arquivos.Pegar_Configuracao(out objPegar));
             if (ex != null)
             {
                 lstNovos.ForEach(Chat_Anexos.Apagar_Temporario);
@@ -394,7 +394,7 @@ namespace BriveVan.Chat
             {
                 Negocios.Chat.Chat_Anexo_Configuracao objConfiguracao = null;
                 var ex = await Task.Run(
-                    () => Negocios.Chat.Chat_Arquivos.Pegar_Configuracao(ref objConfiguracao));
+                    () => Negocios.Chat.Chat_Arquivos.Pegar_Configuracao(out objConfiguracao));
                 if (ex != null)
                 {
                     Mostrar_Erro(ex);
@@ -432,7 +432,7 @@ namespace BriveVan.Chat
                     Negocios.Chat.Chat_Mensagem_Enviada objEnviada = null;
                     ex = await Task.Run(
                         () => Chat_Contexto.Transporte.Enviar_Mensagem(sUsuario_ID, iConversa_ID, sTextoOld,
-                            lstMencoes, lResposta_ID, iSessao_ID, objAnexo, ref objEnviada));
+                            lstMencoes, lResposta_ID, iSessao_ID, objAnexo, out objEnviada));
                     if (ex != null)
                     {
                         await Task.Run(() =>
@@ -478,7 +478,7 @@ namespace BriveVan.Chat
                 bImagem = Chat_Anexos.Gerar_Miniatura(objArquivo.Caminho, out lstBytes, out iLargura, out iAltura);
             Guid uPool_Arquivo = new Guid();
             var ex =Negocios.Chat.Chat_Arquivos.Subir(objConfiguracao, iConversa_ID,
-                               objArquivo.Caminho, objArquivo.Nome, ref uPool_Arquivo);
+                               objArquivo.Caminho, objArquivo.Nome, out uPool_Arquivo);
             if (ex != null)
                 return ex;
             objAnexo = new Negocios.Chat.Chat_Anexo_Envio
@@ -502,7 +502,7 @@ namespace BriveVan.Chat
         {
             string sUsuario_ID = Chat_Contexto.Usuario_ID;
             Negocios.Chat.Chat_Anexo_Local objLocal = null;
-            var ex = await Task.Run(() => Negocios.Chat.Chat_Arquivos.Pegar_Local(sUsuario_ID, lMensagem_ID, ref objLocal));
+            var ex = await Task.Run(() => Negocios.Chat.Chat_Arquivos.Pegar_Local(sUsuario_ID, lMensagem_ID, out objLocal));
             if (ex != null)
             {
                 Mostrar_Erro(ex);
@@ -565,7 +565,7 @@ namespace BriveVan.Chat
             List<Negocios.Chat.Chat_Mensagem> lstMensagens = null;
             var ex = await Task.Run(
                 () => Chat_Contexto.Transporte.Listar_Mensagens(sUsuario_ID, iConversa_ID,
-                      lAntes_ID, lDepois_ID, cntPagina, ref lstMensagens));
+                      lAntes_ID, lDepois_ID, cntPagina, out lstMensagens));
             return ex == null ? lstMensagens : null;
         }
 

@@ -201,7 +201,7 @@ namespace BriveVan.Chat
                     int iConversa_ID = 0;
                     var exAbrir = await Task.Run(
                         () => Chat_Contexto.Transporte.Abrir_Conversa_Direta(
-                              sUsuario_ID, objAlvo.Outro_Usuario_ID, iSessao_ID, ref iConversa_ID));
+                              sUsuario_ID, objAlvo.Outro_Usuario_ID, iSessao_ID, out iConversa_ID));
                     if (exAbrir != null)
                     {
                         Mostrar_Erro(exAbrir);
@@ -293,7 +293,7 @@ namespace BriveVan.Chat
             string sUsuario_ID = Chat_Contexto.Usuario_ID, sNome_Grupo = string.Empty;
             List<Negocios.Chat.Chat_Participante> lstParticipantes = null;
             var ex = await Task.Run(() => Chat_Contexto.Transporte.Listar_Participantes(
-                                          sUsuario_ID, objAlvo.Conversa_ID, ref sNome_Grupo, ref lstParticipantes));
+                                          sUsuario_ID, objAlvo.Conversa_ID, out sNome_Grupo, out lstParticipantes));
             // Checked before the error, so a stale reply never changes anything. On error the
             // previous participant list stays.
             if (myAlvo != objAlvo)
@@ -710,7 +710,7 @@ namespace BriveVan.Chat
                     continue;
                 string sUsuario_ID = Chat_Contexto.Usuario_ID;
                 Negocios.Chat.Chat_Mensagem objNova = null;
-                var ex = await Task.Run(() => Chat_Contexto.Transporte.Pegar_Mensagem(sUsuario_ID, lID, ref objNova));
+                var ex = await Task.Run(() => Chat_Contexto.Transporte.Pegar_Mensagem(sUsuario_ID, lID, out objNova));
                 // A failed or empty fetch leaves that row as it was, with no message shown. A
                 // conversation switch during the await drops the result.
                 if (ex != null || objNova == null || myAlvo != objAlvo)
@@ -1123,7 +1123,7 @@ namespace BriveVan.Chat
                 string sUsuario_ID = Chat_Contexto.Usuario_ID;
                 List<Negocios.Chat.Chat_Mensagem_Encontrada> lstEncontradas = null;
                 var ex = await Task.Run(() => Chat_Contexto.Transporte.Procurar_Mensagens(
-                                              sUsuario_ID, (int)objAlvo.Conversa_ID, sTexto, cntBusca_Qtde, ref lstEncontradas));
+                                              sUsuario_ID, (int)objAlvo.Conversa_ID, sTexto, cntBusca_Qtde, out lstEncontradas));
                 // A result for a conversation that is no longer open is dropped. An error leaves
                 // the label empty without a message.
                 if (myAlvo != objAlvo)

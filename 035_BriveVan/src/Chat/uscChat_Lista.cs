@@ -15,7 +15,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Tile;
 using DevExpress.XtraGrid.Views.Tile.ViewInfo;
 using DevExpress.XtraTab;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Chat;
 
@@ -630,7 +630,7 @@ namespace BriveVan.Chat
                 // transport reports failure as a returned exception and fills the list through the
                 // ref parameter. After the await, execution resumes on the UI thread, so the
                 // controls can be updated.
-                Exception ex = await Task.Run(() => Chat_Contexto.Transporte.Procurar_Mensagens(sUsuario_ID, null, sTexto, cntBusca_Qtde, ref lstEncontradas));
+                Exception ex = await Task.Run(() => Chat_Contexto.Transporte.Procurar_Mensagens(sUsuario_ID, null, sTexto, cntBusca_Qtde, out lstEncontradas));
 
                 if (ex != null)
                 {
@@ -818,7 +818,7 @@ namespace BriveVan.Chat
             int iSessao_ID = Chat_Contexto.Sessao_ID;
             int iConversa_ID = 0;
 
-            Exception ex = await Task.Run(() => Chat_Contexto.Transporte.Criar_Grupo(sUsuario_ID, sNome, lstPessoas, iSessao_ID, ref iConversa_ID));
+            Exception ex = await Task.Run(() => Chat_Contexto.Transporte.Criar_Grupo(sUsuario_ID, sNome, lstPessoas, iSessao_ID, out iConversa_ID));
 
             if (ex != null)
             {

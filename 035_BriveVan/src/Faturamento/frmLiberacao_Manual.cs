@@ -220,7 +220,7 @@ namespace BriveVan.Faturamento
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Confirmar, Salvar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Salvar);
             this.CALTARIX_Pegar_Botao_Confirmacao().Text = "Liberar";
             this.gridView_Itens.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
@@ -251,9 +251,9 @@ namespace BriveVan.Faturamento
             gridView_Itens.Columns["Seli_Orde"].OptionsFilter.AllowAutoFilter = false;
             gridView_Itens.OptionsCustomization.AllowSort = false;
 
-            textEdit_Quantidade.CALTARIX_Ajustar_Campo_Numerico(formatar: true, formato: "N0");
-            textEdit_Peso_Liquido.CALTARIX_Ajustar_Campo_Numerico(formatar: true, formato: "#,###,###,##0.00");
-            textEdit_Peso_Bruto.CALTARIX_Ajustar_Campo_Numerico(formatar: true, formato: "#,###,###,##0.00");
+            textEdit_Quantidade.CALTARIX_Ajustar_Campo_Numerico(sEditMask: "N0");
+            textEdit_Peso_Liquido.CALTARIX_Ajustar_Campo_Numerico(sEditMask: "#,###,###,##0.00");
+            textEdit_Peso_Bruto.CALTARIX_Ajustar_Campo_Numerico(sEditMask: "#,###,###,##0.00");
         }
 
         /// <summary>

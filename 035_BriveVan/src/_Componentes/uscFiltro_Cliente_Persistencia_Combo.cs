@@ -85,7 +85,7 @@ namespace BriveVan._Componentes
         void EvranoPersistencia_Combo_Equipamento_Procurar(object sender, CALTARIXPesistencia_Combo_ProcurarEventArgs e)
         {
             // Multi-select dialog: every client chosen becomes one key; cancelling adds nothing.
-            if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.CALTARIXBuscaSimples)
+            if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
             {
                 List<BriveVan.Objetos.clsCliente> Objclientes = new List<BriveVan.Objetos.clsCliente>();
                 if (Util.Formularios.Exibir_Buscar_Cliente(out Objclientes, true))
@@ -98,7 +98,7 @@ namespace BriveVan._Componentes
 
             }
 
-            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Codigo_Digitado)
+            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
             {
                 // A connection is opened just for this typed-code lookup and closed afterwards.
                 CALTARIX.ConexaoSqlClient Con_Local = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
@@ -108,7 +108,7 @@ namespace BriveVan._Componentes
 
                 // A key is added only when loading succeeds, so an unknown code leaves the
                 // selection unchanged.
-                if (Objcliente.Carregar_Para_Persistencia(BriveVan.Objetos.ClasseBase.eCarregar_Persistencia_Por.Combo))
+                if (Objcliente.Carregar_Para_Persistencia(BriveVan.Objetos.ClasseBase.eCarregar_Persistencia_Por.Codigo))
                 {
                     e.Chaves.Add(new CALTARIXPesistencia_Combo_Chaves() { Chave_Primaria = Objcliente.ID, Codigo = Objcliente.Codigo, Descricao = Objcliente.Fantasia });
                 }

@@ -104,7 +104,7 @@ namespace BriveVan._Componentes
         {
             // The handlers are attached on Load, so lookups by typing or by the search button work
             // only after the control has loaded.
-            this.evranoPersistencia_Combo_Equipamento.CALTARIX_Procurar += new EventHandler<CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Combo_ProcurarEventArgs>(EvranoPersistencia_Combo_Equipamento_Procurar);
+            this.evranoPersistencia_Combo_Equipamento.CALTARIX_Procurar += new EventHandler<CALTARIXPesistencia_Combo_ProcurarEventArgs>(EvranoPersistencia_Combo_Equipamento_Procurar);
             this.Resize += new EventHandler(uscFiltro_Equipamento_Persistencia_Combo_Resize);
 
             this.Inicializar_Componentes();
@@ -122,16 +122,16 @@ namespace BriveVan._Componentes
             this.Height = this.evranoPersistencia_Combo_Equipamento.Height;
         }
 
-        private void EvranoPersistencia_Combo_Equipamento_Procurar(object sender, CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Combo_ProcurarEventArgs e)
+        private void EvranoPersistencia_Combo_Equipamento_Procurar(object sender, CALTARIXPesistencia_Combo_ProcurarEventArgs e)
         {
             // A connection is opened for each lookup and shared by the search window and the
             // equipment load.
             CALTARIX.ConexaoSqlClient myConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
-            Objetos.clsEquipamento myEquipamentos = new Objetos.clsEquipamento(Sessao: null, Conexao: myConexao);
+            Objetos.clsEquipamento myEquipamentos = new Objetos.clsEquipamento(null, myConexao);
 
             // Solicitação de lupa.
-            if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Lupa)
+            if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
             {
                 if (evranoBuscaSimples_Equipamento.Buscar(myConexao) == true)
                 {
@@ -140,7 +140,7 @@ namespace BriveVan._Componentes
                     myEquipamentos.ID = evranoBuscaSimples_Equipamento.CALTARIX_Chaves_Localizadas[0];
                 }
             }
-            else if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Edicao_Digitando)
+            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
             {
                 // The typed code is left-padded to 4 digits and prefixed with "01": typing 12
                 // gives 010012. Longer codes are not cut: 12345 gives 0112345.
@@ -157,7 +157,7 @@ namespace BriveVan._Componentes
                     if (myEquipamentos.Carregar() == true)
                     {
                         //Carregar as informações na variável de retorno.
-                        e.Chaves.Add(new CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Combo_Chaves()
+                        e.Chaves.Add(new CALTARIXPesistencia_Combo_Chaves()
                         {
                             Chave_Primaria = myEquipamentos.ID,
                             Codigo = myEquipamentos.Codigo,

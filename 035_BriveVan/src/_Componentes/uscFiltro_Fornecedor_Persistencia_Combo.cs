@@ -85,7 +85,7 @@ namespace BriveVan._Componentes
         void EvranoPersistencia_Combo_Fornecedor_Procurar(object sender, CALTARIXPesistencia_Combo_ProcurarEventArgs e)
         {
             // Multi-select dialog: every supplier chosen becomes one key; cancelling adds nothing.
-            if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.CALTARIXBuscaSimples)
+            if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
             {
                 List<BriveVan.Objetos.clsFornecedor> Objclientes = new List<BriveVan.Objetos.clsFornecedor>();
                 if (Util.Formularios.Exibir_Buscar_Fornecedor(out Objclientes, true))
@@ -98,7 +98,7 @@ namespace BriveVan._Componentes
 
             }
 
-            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Codigo_Digitado)
+            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
             {
                 // A connection is opened just for this typed-code lookup and closed afterwards.
                 CALTARIX.ConexaoSqlClient Con_Local = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
@@ -108,7 +108,7 @@ namespace BriveVan._Componentes
 
                 // A key is added only when loading succeeds, so a code that matches nothing leaves
                 // the selection unchanged.
-                if (Objfornecedor.Carregar_Para_Persistencia(BriveVan.Objetos.ClasseBase.eCarregar_Persistencia_Por.Combo))
+                if (Objfornecedor.Carregar_Para_Persistencia(BriveVan.Objetos.ClasseBase.eCarregar_Persistencia_Por.Codigo))
                 {
                     e.Chaves.Add(new CALTARIXPesistencia_Combo_Chaves() { Chave_Primaria = Objfornecedor.ID, Codigo = Objfornecedor.Codigo, Descricao = Objfornecedor.Fantasia });
                 }

@@ -53,7 +53,7 @@ namespace BriveVan._Componentes {
 			this.evranoBuscaSimples_Servico.CALTARIX_Campo_Ordenacao = "lisv_descricao";
 			this.evranoBuscaSimples_Servico.CALTARIX_Complemento_WHERE = "cust_status = \'2\'";
 			this.evranoBuscaSimples_Servico.CALTARIX_Tabela = "Lista_Servicos";
-			this.evranoBuscaSimples_Servico.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.Custom;
+			this.evranoBuscaSimples_Servico.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.BestFit_Nenhum_Ajuste;
 			this.evranoBuscaSimples_Servico.CALTARIX_Titulo_Cadastro = "Lista de Serviços";
 			// 
 			// uscFiltro_Lista_Servico_Persistencia_Simples

@@ -78,13 +78,13 @@ namespace BriveVan._Componentes {
 
 			Objetos.clsCliente myCliente = new Objetos.clsCliente(null, myConexao);
 
-			if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.BuscaSimples_Texto) {
+			if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3) {
 
 				if (evranoBuscaSimples_Servico.Buscar(myConexao)) {
 					myCliente.ID = evranoBuscaSimples_Servico.CALTARIX_Chaves_Localizadas[0];
 				}
 
-			} else if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.CALTARIX_Codigo) {
+			} else if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER) {
 
 				// The typed code is prefixed with "01" to form the key, e.g. "123" becomes
 				// "01123".

@@ -103,7 +103,7 @@ namespace BriveVan._Componentes
         {
             // The handlers are attached on Load, so lookups work only after the control has
             // loaded.
-            this.evranoPersistencia_Combo_Operador.CALTARIX_Procurar += new EventHandler<CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Combo_ProcurarEventArgs>(EvranoPersistencia_Combo_Operador_Procurar);
+            this.evranoPersistencia_Combo_Operador.CALTARIX_Procurar += new EventHandler<CALTARIXPesistencia_Combo_ProcurarEventArgs>(EvranoPersistencia_Combo_Operador_Procurar);
             this.Resize += new EventHandler(uscFiltro_Operador_Persistencia_Combo_Resize);
 
             this.Inicializar_Componentes();
@@ -121,15 +121,15 @@ namespace BriveVan._Componentes
             this.Height = this.evranoPersistencia_Combo_Operador.Height;
         }
 
-        private void EvranoPersistencia_Combo_Operador_Procurar(object sender, CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Combo_ProcurarEventArgs e)
+        private void EvranoPersistencia_Combo_Operador_Procurar(object sender, CALTARIXPesistencia_Combo_ProcurarEventArgs e)
         {
             // One connection per lookup, shared by the search window and the operator load.
             CALTARIX.ConexaoSqlClient myConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
-            Objetos.clsOperadores myOperadores = new Objetos.clsOperadores(Sessao: null, Conexao: myConexao);
+            Objetos.clsOperadores myOperadores = new Objetos.clsOperadores(null, myConexao);
 
             // Solicitação de lupa.
-            if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Lupa)
+            if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
             {
                 if (evranoBuscaSimples_Operador.Buscar(myConexao) == true)
                 {
@@ -137,7 +137,7 @@ namespace BriveVan._Componentes
                     myOperadores.ID = evranoBuscaSimples_Operador.CALTARIX_Chaves_Localizadas[0];
                 }
             }
-            else if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Edicao_Digitando)
+            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
             {
                 //O código digitado está presente na variável e.Codigo_Digitado
                 myOperadores.ID = string.Format("{0}{1}", "01001", e.Codigo_Digitado.PadLeft(7, '0'));
@@ -156,7 +156,7 @@ namespace BriveVan._Componentes
                     if (myOperadores.Carregar() == true)
                     {
                         //Carregar as informações na variável de retorno.
-                        e.Chaves.Add(new CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Combo_Chaves()
+                        e.Chaves.Add(new CALTARIXPesistencia_Combo_Chaves()
                         {
                             Chave_Primaria = myOperadores.ID,
                             Codigo = myOperadores.Funcionario.Codigo,

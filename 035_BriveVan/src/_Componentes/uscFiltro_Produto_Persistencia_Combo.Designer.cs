@@ -48,7 +48,7 @@ namespace BriveVan._Componentes
             this.evranoBuscaSimples_Produto.CALTARIX_Campo_Ordenacao = "prod_desc";
             this.evranoBuscaSimples_Produto.CALTARIX_Complemento_WHERE = "prod_type = \'2\'";
             this.evranoBuscaSimples_Produto.CALTARIX_Tabela = "Product";
-            this.evranoBuscaSimples_Produto.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.Nenhum;
+            this.evranoBuscaSimples_Produto.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.BestFit_Nenhum_Ajuste;
             this.evranoBuscaSimples_Produto.CALTARIX_Titulo_Cadastro = "Produtos";
             // 
             // uscFiltro_Produto_Persistencia_Combo

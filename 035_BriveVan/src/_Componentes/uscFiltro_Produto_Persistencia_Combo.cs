@@ -69,7 +69,7 @@ namespace BriveVan._Componentes
 
             List <Objetos.clsProduto> oProdutos = new List <Objetos.clsProduto>();
 
-            if( e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Abrir_Lista )
+            if( e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3 )
             {
                 if( Util.Formularios.Exibir_Buscar_Produto( out oProdutos, true ) )
                 {
@@ -108,7 +108,7 @@ namespace BriveVan._Componentes
                     }
                 }
             }
-            else if( e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Codigo_Informado )
+            else if( e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER )
             {
                 // A blank typed code returns before the busy indicator starts and before the
                 // connection is closed.

@@ -86,7 +86,7 @@ namespace BriveVan._Componentes
         {
             // Multi-select dialog: each carrier chosen becomes one key, and a cancelled dialog
             // adds nothing.
-            if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.CALTARIXBuscaSimples)
+            if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
             {
                 List<BriveVan.Objetos.clsTransportadora> clsTransportadora = new List<BriveVan.Objetos.clsTransportadora>();
                 if (Util.Formularios.Exibir_Buscar_Transportadora(out clsTransportadora, true))
@@ -99,7 +99,7 @@ namespace BriveVan._Componentes
 
             }
 
-            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Codigo_Digitado)
+            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
             {
                 // A connection is opened just for this typed-code lookup and closed once the key
                 // is added.

@@ -29,7 +29,7 @@ namespace BriveVan._Componentes
             this.caltarixBuscaSimples_Vendedor.CALTARIX_Campo_Ordenacao = "sell_alia";
             this.caltarixBuscaSimples_Vendedor.CALTARIX_Complemento_WHERE = "sell_inativo = 0";
             this.caltarixBuscaSimples_Vendedor.CALTARIX_Tabela = "Seller";
-            this.caltarixBuscaSimples_Vendedor.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.Nenhum;
+            this.caltarixBuscaSimples_Vendedor.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.BestFit_Nenhum_Ajuste;
             this.caltarixBuscaSimples_Vendedor.CALTARIX_Titulo_Cadastro = "Vendedores Ativos";
             // 
             // evranoPersistencia_Combo_Vendedor

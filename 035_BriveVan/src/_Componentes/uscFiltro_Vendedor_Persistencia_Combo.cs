@@ -88,7 +88,7 @@ namespace BriveVan._Componentes
 
             BriveVan.Objetos.clsVendedor objVendedor = new BriveVan.Objetos.clsVendedor(null, Con_Local);
 
-            if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.CALTARIXBuscaSimples)
+            if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
             {
                 // Only the first located key is used, so at most one seller is added per search.
                 if (caltarixBuscaSimples_Vendedor.Buscar(Con_Local))
@@ -96,7 +96,7 @@ namespace BriveVan._Componentes
                     objVendedor.ID = caltarixBuscaSimples_Vendedor.CALTARIX_Chaves_Localizadas[0];
                 }
             }
-            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Codigo_Digitado)
+            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
             {                
                 // The typed code is left-padded to four digits after the fixed prefix, e.g. "7"
                 // becomes "010007".

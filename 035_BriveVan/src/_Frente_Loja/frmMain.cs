@@ -276,7 +276,7 @@ namespace BriveVan._Frente_Loja
 
                 // The profile is loaded on first use and reused afterwards. A load error stops the
                 // document from being created.
-                Exception erro = myPerfil == null ? Frente_Loja_Perfil.Carregar(ref myPerfil, null) : null;
+                Exception erro = myPerfil == null ? Frente_Loja_Perfil.Carregar(out myPerfil, null) : null;
 
                 BriveVan.Negocios.Vendas.Pedidos.Pedido_Venda oPedido = null;
                 BriveVan.Negocios.Vendas.Orcamento.Orcamento oOrcamento = null;
@@ -358,7 +358,7 @@ namespace BriveVan._Frente_Loja
 
                 Util.Trabalho.Iniciar(true);
 
-                Exception erro = myPerfil == null ? Frente_Loja_Perfil.Carregar(ref myPerfil, null) : null;
+                Exception erro = myPerfil == null ? Frente_Loja_Perfil.Carregar(out myPerfil, null) : null;
 
                 Frente_Loja_Documento.Abertura oAbertura = null;
                 uscFL_Documento oDocumento = null;

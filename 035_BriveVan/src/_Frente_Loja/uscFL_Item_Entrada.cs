@@ -63,16 +63,16 @@ namespace BriveVan._Frente_Loja
         private void Inicializar_Componentes()
         {
             // Quantidade pode ter frações.
-            textEdit_Quantidade.CALTARIX_Ajustar_Campo_Numerico(permitirDecimais: true, formato: "#,###,###,##0.00##");
+            textEdit_Quantidade.CALTARIX_Ajustar_Campo_Numerico(sEditMask: "#,###,###,##0.00##");
 
             // With the standard P2 format a stored 0.1 reads as 10.00 %, so this field holds a
             // fraction.
-            textEdit_Desconto_Percentual.CALTARIX_Ajustar_Campo_Numerico(permitirDecimais: true, formato: "P2");
+            textEdit_Desconto_Percentual.CALTARIX_Ajustar_Campo_Numerico(sEditMask: "P2");
             // Money fields show at least two and at most six decimals.
-            textEdit_Desconto_Valor.CALTARIX_Ajustar_Campo_Numerico(permitirDecimais: true, formato: "#,###,###,##0.00####");
-            textEdit_Unitario.CALTARIX_Ajustar_Campo_Numerico(permitirDecimais: true, formato: "#,###,###,##0.00####");
-            textEdit_Preco_Lista.CALTARIX_Ajustar_Campo_Numerico(permitirDecimais: true, formato: "#,###,###,##0.00####");
-            textEdit_SubTotal.CALTARIX_Ajustar_Campo_Numerico(permitirDecimais: true, formato: "N2");
+            textEdit_Desconto_Valor.CALTARIX_Ajustar_Campo_Numerico(sEditMask: "#,###,###,##0.00####");
+            textEdit_Unitario.CALTARIX_Ajustar_Campo_Numerico(sEditMask: "#,###,###,##0.00####");
+            textEdit_Preco_Lista.CALTARIX_Ajustar_Campo_Numerico(sEditMask: "#,###,###,##0.00####");
+            textEdit_SubTotal.CALTARIX_Ajustar_Campo_Numerico(sEditMask: "N2");
 
             // A lista e apenas escolha: o combo nao aceita digitacao.
             comboBoxEdit_Lista.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;

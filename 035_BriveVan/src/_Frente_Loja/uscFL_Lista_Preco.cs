@@ -13,7 +13,7 @@ using BriveVan.Componentes.Extensoes;
 using static BriveVan.Componentes.Extensoes.ExtGridView;
 using BriveVan.Negocios.Vendas;
 using BriveVan.Negocios.Vendas.Frente_Loja;
-using BriveVan.Util;
+using static BriveVan.Util;
 using U = BriveVan.Componentes.Util;
 
 namespace BriveVan._Frente_Loja

@@ -342,7 +342,7 @@ namespace BriveVan._Frente_Loja
             {
                 // A load failure is reported but does not stop the screen, so myPerfil can stay
                 // null.
-                System.Exception exErro = Frente_Loja_Perfil.Carregar(ref myPerfil);
+                System.Exception exErro = Frente_Loja_Perfil.Carregar(out myPerfil);
 
                 if (exErro != null)
                 {
@@ -846,7 +846,7 @@ namespace BriveVan._Frente_Loja
                 Util.Trabalho.Iniciar();
 
                 // The profile is loaded here if Carregar_Impressao could not load it.
-                Exception exErro = myPerfil != null ? null : Frente_Loja_Perfil.Carregar(ref myPerfil);
+                Exception exErro = myPerfil != null ? null : Frente_Loja_Perfil.Carregar(out myPerfil);
 
                 Frente_Loja_Documento.Conversao objConversao = null;
 

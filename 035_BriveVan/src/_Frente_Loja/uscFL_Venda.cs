@@ -1137,7 +1137,7 @@ namespace BriveVan._Frente_Loja
 
                 // The closing starts only when preparation and the serial check both passed.
                 if (erro == null)
-                    erro = Fechamento_Venda.Iniciar(Util.Sessao.Sessao_Atual, objConexao, dados, ref objFechamento);
+                    erro = Fechamento_Venda.Iniciar(Util.Sessao.Sessao_Atual, objConexao, dados, out objFechamento);
 
                 Util.Trabalho.Descansar();
 

@@ -1,5 +1,4 @@
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.Layouts.Cadastration;
 using DevExpress.Utils;
 using DevExpress.Utils.Extensions;
 using DevExpress.XtraPrinting;

@@ -168,7 +168,7 @@ namespace BriveVan._Painel_Controle
         private void Inicializar_Componentes()
         {
             // Salvar is bound as the OK action. Salvar closes the form itself only on success.
-            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.OkCancel, Salvar, false);
+            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Ok, Salvar, false);
             ExtXtraForm.CALTARIX_Ajustar_Icone(this, CALTARIX.Resources.Icones_48.Email_1);
             ConexaoSqlClient conexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
             // Index 0 of this combo is treated as "no repository": Carregar selects it when the

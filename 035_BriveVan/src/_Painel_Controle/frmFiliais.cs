@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using BriveVan.Componentes;
-using BriveVan.Negocios.Std;
 using BriveVan.Objetos;
 using CALTARIX;
 

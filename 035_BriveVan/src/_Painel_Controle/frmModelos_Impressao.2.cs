@@ -14,7 +14,7 @@ using BriveVan.Objetos;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Painel_Controle
 {

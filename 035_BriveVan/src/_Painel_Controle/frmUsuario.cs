@@ -4,7 +4,7 @@ using CALTARIX;
 using System.Data;
 using DevExpress.XtraEditors;
 using BriveVan.Componentes.Extensoes;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Painel_Controle {
     public partial class frmUsuario : XtraForm {

@@ -56,7 +56,7 @@ namespace BriveVan._Painel_Controle
 
 		private void Inicializar_Componentes()
 		{
-			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.ePadrao_0, Salvar);
+			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok, Salvar);
 			Icon = Icon.FromHandle(Icones_32.Usuario_Grupo.GetHicon());
 
 			checkedListBoxControl1.Items.Clear();

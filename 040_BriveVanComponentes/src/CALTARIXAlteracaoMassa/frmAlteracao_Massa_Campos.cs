@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
+using static BriveVan.Componentes.CALTARIXAlteracaoMassa.CALTARIXAlteracaoMassa;
 
 namespace BriveVan.Componentes.CALTARIXAlteracaoMassa
 {

@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
-using UtilAnalytics;
+using static BriveVan.Componentes.CALTARIXAnalytics.UtilAnalytics;
 
 namespace BriveVan.Componentes.CALTARIXAnalytics
 {

@@ -453,7 +453,7 @@ namespace BriveVan.Componentes.CALTARIXEmail_IMAP
                                                     // Repository uploads run on a separate connection
                                                     // with their own transaction, obtained anew for each
                                                     // message that has attachments.
-                                                    myConexao_Email = Repositorio.Pegar_Conexao_Por_ID(myConexao_Download, this.myEmail_Conta.Repositorio_Anexos.ID);
+                                                    myConexao_Email = CALTARIX.IO.Repositorio.Pegar_Conexao_Por_ID(myConexao_Download, this.myEmail_Conta.Repositorio_Anexos.ID);
                                                     myConexao_Email.Transacao_Begin();
 
                                                     for (int iAttach = 0; iAttach < iNumero_Anexos; iAttach++)
@@ -474,7 +474,7 @@ namespace BriveVan.Componentes.CALTARIXEmail_IMAP
                                                         // separator.
                                                         string sArquivo_Destino = this.myEmail_Conta.Repositorio_Anexos.Unidade_Completa + @"ANEXOS\EMAIL\" + this.myEmail_Conta.ID + @"\" + myCALTARIX_Email.ID + @"\";
                                                         // Grava o arquivo no repositório de anexos
-                                                        var myException = Repositorio.Upload_Arquivo(myConexao_Email, sArquivo_Origem, sArquivo_Destino);
+                                                        var myException = CALTARIX.IO.Repositorio.Upload_Arquivo(myConexao_Email, sArquivo_Origem, sArquivo_Destino);
                                                         if (myException != null)
                                                         {
                                                             throw new Exception("o anexo " + sFileName + " não foi gravado no repositório: " + myException.Message, myException);

@@ -1352,9 +1352,9 @@ namespace BriveVan.Componentes.CALTARIXFormularios
 		/// <param name="almoxarifado">(OUT) O Almoxarifado selecionado. Se id_almoxarifado == Guid.Empty, o usuário optou por não escolher um almoxarifado</param>
 		public void CALTARIX_Exibir_Buscar_Almoxarifado(out BriveVan.Objetos.clsAlmoxarifado almoxarifado)
         {
-            // All six warehouse categories are passed as Nao, so this overload imposes no category
+            // All six warehouse categories are passed as Indiferente, so this overload imposes no category
             // requirement on the search.
-            CALTARIX_Exibir_Buscar_Almoxarifado(out almoxarifado, clsAlmoxarifado.eObr_Almx.Nao, clsAlmoxarifado.eObr_Almx.Nao, clsAlmoxarifado.eObr_Almx.Nao, clsAlmoxarifado.eObr_Almx.Nao, clsAlmoxarifado.eObr_Almx.Nao, clsAlmoxarifado.eObr_Almx.Nao);
+            CALTARIX_Exibir_Buscar_Almoxarifado(out almoxarifado, clsAlmoxarifado.eObr_Almx.Indiferente, clsAlmoxarifado.eObr_Almx.Indiferente, clsAlmoxarifado.eObr_Almx.Indiferente, clsAlmoxarifado.eObr_Almx.Indiferente, clsAlmoxarifado.eObr_Almx.Indiferente, clsAlmoxarifado.eObr_Almx.Indiferente);
         }
 
         /// <summary>

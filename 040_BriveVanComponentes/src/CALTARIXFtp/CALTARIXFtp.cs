@@ -792,7 +792,7 @@ namespace BriveVan.Componentes.CALTARIXFtp
 					// rendered icon.
 					if (!objCache.ContainsKey(item.Extensao.ToUpper()))
 					{
-						objCache.Add(item.Extensao.ToUpper(), svgs.GetImage(indice, new System.Drawing.Size(20, 20)).Converter(System.Drawing.Imaging.ImageFormat.Png));
+						objCache.Add(item.Extensao.ToUpper(), CALTARIX.Funcoes.Imagens.Converter(svgs.GetImage(indice, new System.Drawing.Size(20, 20)), System.Drawing.Imaging.ImageFormat.Png));
 					}
 
 					item.Icone = objCache[item.Extensao.ToUpper()];
@@ -800,7 +800,7 @@ namespace BriveVan.Componentes.CALTARIXFtp
 				else if (item.Tipo_Tipado == FTPItem.eTipo.Diretorio || item.Tipo_Tipado == FTPItem.eTipo.Diretorio_Anterior)
 				{
 					System.Drawing.Image img = CALTARIX.Resources.Icones_16.Pasta_Fechada;
-					item.Icone = img.Converter(System.Drawing.Imaging.ImageFormat.Png);
+					item.Icone = CALTARIX.Funcoes.Imagens.Converter(img, System.Drawing.Imaging.ImageFormat.Png);
 				}
 			}
 		}

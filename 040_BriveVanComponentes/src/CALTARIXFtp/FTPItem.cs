@@ -18,7 +18,7 @@ namespace BriveVan.Componentes.CALTARIXFtp
 			{
 				if (myIcone == null)
 				{
-					return CALTARIX.Resources.Icones_16.Vazio.Converter(System.Drawing.Imaging.ImageFormat.Png);
+					return CALTARIX.Funcoes.Imagens.Converter(CALTARIX.Resources.Icones_16.Vazio, System.Drawing.Imaging.ImageFormat.Png);
 				}
 				return myIcone;
 			}

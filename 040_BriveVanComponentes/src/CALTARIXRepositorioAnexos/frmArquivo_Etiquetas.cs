@@ -25,7 +25,7 @@ namespace BriveVan.Componentes.CALTARIXRepositorioAnexos
     /// </summary>
     public class frmArquivo_Etiquetas : XtraForm
     {
-        private readonly List<Repositorio.Ajustar_Etiquetas_Arquivo> myArquivos;
+        private readonly List<CALTARIX.IO.Repositorio.Ajustar_Etiquetas_Arquivo> myArquivos;
         private readonly bool myArquivo_Unico;
         private System.ComponentModel.IContainer components;
         private LayoutControl layoutControl1;
@@ -44,7 +44,7 @@ namespace BriveVan.Componentes.CALTARIXRepositorioAnexos
         /// </summary>
         private readonly HashSet<string> myEtiquetas_Atuais = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
-        public frmArquivo_Etiquetas(List<Repositorio.Ajustar_Etiquetas_Arquivo> listArquivos)
+        public frmArquivo_Etiquetas(List<CALTARIX.IO.Repositorio.Ajustar_Etiquetas_Arquivo> listArquivos)
         {
             this.InitializeComponent();
             this.myArquivos = listArquivos;
@@ -76,7 +76,7 @@ namespace BriveVan.Componentes.CALTARIXRepositorioAnexos
                 objConexao = new CALTARIX.ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
                 // The connection comes from the first file's path only, so every listed file is
                 // handled through it.
-                conexao = Repositorio.Pegar_Conexao_Por_Caminho_Completo(objConexao, this.myArquivos[0].Caminho_Completo);
+                conexao = CALTARIX.IO.Repositorio.Pegar_Conexao_Por_Caminho_Completo(objConexao, this.myArquivos[0].Caminho_Completo);
                 if (conexao == null)
                 {
                     throw new UnidadeInexistente_Exception(this.myArquivos[0].Caminho_Completo);
@@ -89,7 +89,7 @@ namespace BriveVan.Componentes.CALTARIXRepositorioAnexos
                     // shown nor chosen.
                     Retirar_Etiquetas_Somente_Codigo(this.tokenEdit_Etiquetas);
 
-                    DataSet ds = Repositorio.Pegar_Etiquetas_Do_Arquivo(conexao, this.myArquivos[0].Caminho_Completo, this.myArquivos[0].Arquivo_Completo, "pt");
+                    DataSet ds = CALTARIX.IO.Repositorio.Pegar_Etiquetas_Do_Arquivo(conexao, this.myArquivos[0].Caminho_Completo, this.myArquivos[0].Arquivo_Completo, "pt");
                     if (ds == null)
                     {
                         throw new FileNotFoundException(this.myArquivos[0].Caminho_Completo + this.myArquivos[0].Arquivo_Completo);
@@ -100,7 +100,7 @@ namespace BriveVan.Componentes.CALTARIXRepositorioAnexos
                         string etqCodigo = dr["arqet_etiq_id"].ToString();
                         // Skipped tags never enter myEtiquetas_Atuais, so Salvar can never put
                         // them in the removal list.
-                        if (!Repositorio.Etiqueta_Permite_Ajuste_Manual(etqCodigo))
+                        if (!CALTARIX.IO.Repositorio.Etiqueta_Permite_Ajuste_Manual(etqCodigo))
                         {
                             continue;
                         }
@@ -189,7 +189,7 @@ namespace BriveVan.Componentes.CALTARIXRepositorioAnexos
 
             // Only added tags are checked against printing. Answering No leaves the dialog open
             // with the choices intact.
-            List<string> listFora_Impressao = Repositorio.Pegar_Arquivos_Fora_Da_Impressao(this.myArquivos, listEtiquetas_Adicionar);
+            List<string> listFora_Impressao = CALTARIX.IO.Repositorio.Pegar_Arquivos_Fora_Da_Impressao(this.myArquivos, listEtiquetas_Adicionar);
             if (listFora_Impressao.Count > 0)
             {
                 BriveVan.Global.GlobalUtil.Mensagem.WindowsDialogResult resultado = GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao(string.Format(Idioma.CALTARIXRepositorioAnexos_Etiquetas_Fora_Impressao, string.Join(Environment.NewLine, listFora_Impressao)));
@@ -206,7 +206,7 @@ namespace BriveVan.Componentes.CALTARIXRepositorioAnexos
             try
             {
                 objConexao = new CALTARIX.ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
-                conexao = Repositorio.Pegar_Conexao_Por_Caminho_Completo(objConexao, this.myArquivos[0].Caminho_Completo);
+                conexao = CALTARIX.IO.Repositorio.Pegar_Conexao_Por_Caminho_Completo(objConexao, this.myArquivos[0].Caminho_Completo);
                 if (conexao == null)
                 {
                     throw new UnidadeInexistente_Exception(this.myArquivos[0].Caminho_Completo);
@@ -214,7 +214,7 @@ namespace BriveVan.Componentes.CALTARIXRepositorioAnexos
 
                 // Ajustar_Etiquetas hands back its error instead of throwing. Its count output is
                 // not used here.
-                ex = Repositorio.Ajustar_Etiquetas(conexao, this.myArquivos, listEtiquetas_Adicionar, listEtiquetas_Remover, out int resultadoRepositorio);
+                ex = CALTARIX.IO.Repositorio.Ajustar_Etiquetas(conexao, this.myArquivos, listEtiquetas_Adicionar, listEtiquetas_Remover, out int resultadoRepositorio);
             }
             catch (Exception ex0)
             {
@@ -254,7 +254,7 @@ namespace BriveVan.Componentes.CALTARIXRepositorioAnexos
             for (int i = tokenEdit.Properties.Tokens.Count - 1; i >= 0; i--)
             {
                 string etqCodigo = tokenEdit.Properties.Tokens[i].Value?.ToString();
-                if (!Repositorio.Etiqueta_Permite_Ajuste_Manual(etqCodigo))
+                if (!CALTARIX.IO.Repositorio.Etiqueta_Permite_Ajuste_Manual(etqCodigo))
                 {
                     tokenEdit.Properties.Tokens.RemoveAt(i);
                 }

@@ -6,7 +6,6 @@ using DevExpress.Utils.Menu;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraBars.Ribbon.ViewInfo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
@@ -116,7 +115,7 @@ namespace BriveVan.Componentes.Extensoes
                 RibbonPageGroup objRibbonPageGroup_Favoritos = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonControl.Pages[0], String.Empty, "ribbonPageGroup_Favoritos");
 
                 //Botão
-                BarCheckItem objBarCheckItem_Favoritos = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_BarCheckItem(objRibbonPageGroup_Favoritos, CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00001, "barCheckItem_Favorito", false, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Favorito, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Favorito, null);
+                BarCheckItem objBarCheckItem_Favoritos = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_BarCheckItem(objRibbonPageGroup_Favoritos, CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00001, "barCheckItem_Favorito", false, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Favorito_1, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Favorito_1, null);
                 // The menu ID is kept in Tag so the handler can rebuild the menu from a fresh
                 // connection. Guid.Parse there depends on Tag holding a Guid.
                 objBarCheckItem_Favoritos.Tag = objMenu.ID;

@@ -8,7 +8,6 @@ using CALTARIX.Resources.Idiomas;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Idiomas;
 using BriveVan.Objetos;
-using DevExpress.XtraDialogs;
 
 using CALTARIXFormularios = BriveVan.Componentes.CALTARIXFormularios.CALTARIXFormularios;
 

@@ -7,7 +7,7 @@ namespace BriveVan.Componentes.Filtros
     public class CALTARIXFiltro_Cliente_Persistencia_Single : System.Windows.Forms.UserControl
     {
         CALTARIXFormularios.CALTARIXFormularios caltarixFormularios;
-        BriveVan.Objetos.clsCliente.eSituacao mySituacao = BriveVan.Objetos.clsCliente.eSituacao.eSituacao_Nenhuma;
+        BriveVan.Objetos.clsCliente.eSituacao mySituacao = BriveVan.Objetos.clsCliente.eSituacao.Desconhecido;
 
         private CALTARIXPersistencia.CALTARIXPersistencia_Single CALTARIXPersistencia_Single_Cliente;
 
@@ -29,21 +29,21 @@ namespace BriveVan.Componentes.Filtros
             {
                 mySituacao = value;
 
-                if (mySituacao == BriveVan.Objetos.clsCliente.eSituacao.eSituacao_Nenhuma)
+                if (mySituacao == BriveVan.Objetos.clsCliente.eSituacao.Desconhecido)
                     labelControl_Inativo.Visible = false;
-                else if (mySituacao == BriveVan.Objetos.clsCliente.eSituacao.eSituacao_Ativo)
+                else if (mySituacao == BriveVan.Objetos.clsCliente.eSituacao.Ativo)
                     labelControl_Inativo.Visible = false;
-                else if (mySituacao == BriveVan.Objetos.clsCliente.eSituacao.eSituacao_Encerrado)
+                else if (mySituacao == BriveVan.Objetos.clsCliente.eSituacao.Inativo)
                 {
                     labelControl_Inativo.Text = BriveVan.Componentes.Idiomas.Idioma.CALTARIXFiltro_Cliente_Persistencia_Single__SIT_Em_Inativo;
                     labelControl_Inativo.Visible = true;
                 }
-                else if (mySituacao == BriveVan.Objetos.clsCliente.eSituacao.eSituacao_Debito)
+                else if (mySituacao == BriveVan.Objetos.clsCliente.eSituacao.Inativo_Em_Debito)
                 {
                     labelControl_Inativo.Text = BriveVan.Componentes.Idiomas.Idioma.CALTARIXFiltro_Cliente_Persistencia_Single__SIT_Em_Debito;
                     labelControl_Inativo.Visible = true;
                 }
-                else if (mySituacao == BriveVan.Objetos.clsCliente.eSituacao.eSituacao_Protesto)
+                else if (mySituacao == BriveVan.Objetos.clsCliente.eSituacao.Inativo_Em_Protesto)
                 {
                     labelControl_Inativo.Text = BriveVan.Componentes.Idiomas.Idioma.CALTARIXFiltro_Cliente_Persistencia_Single__SIT_Em_Protesto;
                     labelControl_Inativo.Visible = true;
@@ -88,7 +88,7 @@ namespace BriveVan.Componentes.Filtros
                 {
                     // Clearing all three fields also hides the badge.
                     CALTARIXPersistencia_Single_Cliente.CALTARIX_Carregar(string.Empty, string.Empty, string.Empty);
-                    Situacao = BriveVan.Objetos.clsCliente.eSituacao.eSituacao_Nenhuma;
+                    Situacao = BriveVan.Objetos.clsCliente.eSituacao.Desconhecido;
                 }
                 else
                 {
@@ -112,7 +112,7 @@ namespace BriveVan.Componentes.Filtros
             CALTARIXPersistencia_Single_Cliente.CALTARIX_Procurar += new System.EventHandler<BriveVan.Componentes.CALTARIXPersistencia.CALTARIXPesistencia_Single_ProcurarEventArgs>(CALTARIXPersistencia_Single_Cliente_CALTARIX_Procurar);
             // When the inner control unloads, the badge is hidden so it does not show the previous
             // customer's situation.
-            CALTARIXPersistencia_Single_Cliente.CALTARIX_Descarregou += (s, e) => Situacao = BriveVan.Objetos.clsCliente.eSituacao.eSituacao_Nenhuma;
+            CALTARIXPersistencia_Single_Cliente.CALTARIX_Descarregou += (s, e) => Situacao = BriveVan.Objetos.clsCliente.eSituacao.Desconhecido;
         }
 
         private void CALTARIXPersistencia_Single_Cliente_CALTARIX_Procurar(object sender, BriveVan.Componentes.CALTARIXPersistencia.CALTARIXPesistencia_Single_ProcurarEventArgs e)
@@ -155,7 +155,7 @@ namespace BriveVan.Componentes.Filtros
                 Situacao = ObjCliente.Situacao;
             }
             else
-                Situacao = BriveVan.Objetos.clsCliente.eSituacao.eSituacao_Nenhuma;
+                Situacao = BriveVan.Objetos.clsCliente.eSituacao.Desconhecido;
         }
 
         private void Inicializar_Componentes()
@@ -169,7 +169,7 @@ namespace BriveVan.Componentes.Filtros
         {
             CALTARIXPersistencia_Single_Cliente.CALTARIX_Limpar();
             // The badge is reset together with the fields.
-            Situacao = BriveVan.Objetos.clsCliente.eSituacao.eSituacao_Nenhuma;
+            Situacao = BriveVan.Objetos.clsCliente.eSituacao.Desconhecido;
         }
 
         private System.ComponentModel.IContainer components = null;

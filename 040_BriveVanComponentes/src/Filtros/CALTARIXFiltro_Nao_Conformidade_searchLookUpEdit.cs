@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using CALTARIX;
 using CALTARIX.Extensions;
-using DevExpress.XtraSpreadsheet.Export;
 using BriveVan.Global;
 using BriveVan.Objetos;
 

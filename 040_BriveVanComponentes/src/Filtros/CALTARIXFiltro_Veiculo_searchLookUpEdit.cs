@@ -1,7 +1,5 @@
 using DevExpress.Utils;
-using DevExpress.XtraEditors.ButtonPanel;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid.Columns;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -169,7 +169,7 @@ namespace BriveVan.Componentes.Repositorio
         private void Inicializar_Componentes()
         {
             // ajustar a forma
-            BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Processar, Salvar, fExibir_Icone: false);
+            BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Processar, Salvar);
 
             // icone da janela
             this.IconOptions.SvgImage = CALTARIX.Resources.Packs._968070_File_And_Document_SVG._968070_040_file_10;

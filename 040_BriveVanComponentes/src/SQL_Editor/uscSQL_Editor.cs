@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Global;
 using static BriveVan.Global.GlobalUtil;
-using DevExpress.Office.History;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraCharts;

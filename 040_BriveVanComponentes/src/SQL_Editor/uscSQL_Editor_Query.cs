@@ -1,4 +1,3 @@
-using DevExpress.Data.Helpers;
 using System;
 using System.Data;
 using System.ComponentModel;

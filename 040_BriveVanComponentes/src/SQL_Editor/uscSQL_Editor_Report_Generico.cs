@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Card.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPivotGrid;
 

@@ -187,7 +187,7 @@ namespace BriveVan.Componentes.Util
 
       static Exception _Anexar_Arquivo(ConexaoSqlClient objConexao, clsNota_Fiscal_Propria nota, string sArquivo_Completo, string sRepositorio_Caminho_Completo, string sArquivo_Sem_Extensao, string sExtensao)
       {  //
-         Exception ex = Repositorio.Upload_Arquivo(sArquivo_Completo, sRepositorio_Caminho_Completo);
+         Exception ex = CALTARIX.IO.Repositorio.Upload_Arquivo(sArquivo_Completo, sRepositorio_Caminho_Completo);
          if (ex != null) return new Exception($"Não foi possível subir o arquivo {Path.GetFileName(sArquivo_Completo)} para o repositório. Detalhes: {ex.Message}");
          //
          clsNota_Fiscal_Propria_Anexo anexo = new clsNota_Fiscal_Propria_Anexo(GlobalUtil.Sessao.Sessao_Atual, objConexao);
@@ -252,7 +252,7 @@ namespace BriveVan.Componentes.Util
             Exception ex = Gravar_Xml_Temporario(drNota, "fiou_nfe_xml", sNome_Arquivo_Xml, out sArquivo_Temporario_XML);
             if (ex != null) return new Exception($"Não foi possível salvar o XML da NFS-e em um caminho temporário. Detalhes: {ex.Message}");
             //
-            ex = Repositorio.Upload_Arquivo(sArquivo_Temporario_XML, sRepositorio_Caminho_Completo);
+            ex = CALTARIX.IO.Repositorio.Upload_Arquivo(sArquivo_Temporario_XML, sRepositorio_Caminho_Completo);
             if (ex != null) return new Exception($"Não foi possível subir o XML da NFS-e para o repositório. Detalhes: {ex.Message}");
             //
             clsNota_Fiscal_Propria_Anexo anexoXML = new clsNota_Fiscal_Propria_Anexo(GlobalUtil.Sessao.Sessao_Atual, objConexao);
@@ -284,7 +284,7 @@ namespace BriveVan.Componentes.Util
             Exception ex = Gravar_URL_Temporario(drNota, "fiex_nfse_url", sNome_Arquivo_Pdf, out sArquivo_Temporario_PDF);
             if (ex != null) return new Exception($"Não foi possível salvar o XML da NFS-e em um caminho temporário. Detalhes: {ex.Message}");
             //
-            ex = Repositorio.Upload_Arquivo(sArquivo_Temporario_PDF, sRepositorio_Caminho_Completo);
+            ex = CALTARIX.IO.Repositorio.Upload_Arquivo(sArquivo_Temporario_PDF, sRepositorio_Caminho_Completo);
             if (ex != null) return new Exception($"Não foi possível subir o PDF da NFS-e para o repositório. Detalhes: {ex.Message}");
             //
             clsNota_Fiscal_Propria_Anexo anexoPDF = new clsNota_Fiscal_Propria_Anexo(GlobalUtil.Sessao.Sessao_Atual, objConexao);
@@ -431,7 +431,7 @@ namespace BriveVan.Componentes.Util
                         Exception ex = Gravar_Xml_Temporario(drNota, "fiou_nfe_xml", sNome_Arquivo_Xml, out sArquivo_Temporario_XML);
                         if (ex != null) { Reportar(par.Key, false, $"Não foi possível salvar o XML da NF-e em {sArquivo_Temporario_XML}. Detalhes: {ex.Message}"); continue; }
                         //
-                        ex = Repositorio.Upload_Arquivo(sArquivo_Temporario_XML, sRepositorio_Caminho_Completo);
+                        ex = CALTARIX.IO.Repositorio.Upload_Arquivo(sArquivo_Temporario_XML, sRepositorio_Caminho_Completo);
                         if (ex != null) { Reportar(par.Key, false, $"Não foi possível fazer upload do XML da NF-e para o repositório. Detalhes: {ex.Message}"); continue; }
                         //
                         clsNota_Fiscal_Propria_Anexo anexo = new clsNota_Fiscal_Propria_Anexo(GlobalUtil.Sessao.Sessao_Atual, objConexao);
@@ -456,7 +456,7 @@ namespace BriveVan.Componentes.Util
                      // mistaken for this download.
                      if (File.Exists(sArquivo_Temporario_XML)) File.Delete(sArquivo_Temporario_XML);
                      //
-                     Exception ex = Repositorio.Download_Arquivo(drAnexo["fioux_caminho"].ToString(), sArquivo_XML_Repositorio, sPasta_Temporaria);
+                     Exception ex = CALTARIX.IO.Repositorio.Download_Arquivo(drAnexo["fioux_caminho"].ToString(), sArquivo_XML_Repositorio, sPasta_Temporaria);
                      if (ex is not null) { Reportar(par.Key, false, $"Não foi possível baixar do repositório o XML da NF-e e salvá-lo em {sArquivo_Temporario_XML}. Detalhes: {ex.Message}"); continue; }
                   }  //
                }  //
@@ -956,7 +956,7 @@ namespace BriveVan.Componentes.Util
             {
                // Conexao do repositorio usado na conta de email
                ConexaoSqlClient conexao_anexos_repositorio = null;
-               try { conexao_anexos_repositorio = Repositorio.Pegar_Conexao_Por_ID(objConexao, objEmail_Conta.Repositorio_Anexos.ID); } catch (Exception ex) { return ex; }
+               try { conexao_anexos_repositorio = CALTARIX.IO.Repositorio.Pegar_Conexao_Por_ID(objConexao, objEmail_Conta.Repositorio_Anexos.ID); } catch (Exception ex) { return ex; }
                //
                conexao_anexos_repositorio.Transacao_Begin();
                objConexao.Transacao_Begin();
@@ -966,7 +966,7 @@ namespace BriveVan.Componentes.Util
                   // Slip files go to the e-mail account's repository, one folder per account and
                   // e-mail. Account 7 and e-mail 90 give "<unit>ANEXOS\EMAIL\7\90\".
                   string sCaminho = objEmail_Conta.Repositorio_Anexos.Unidade_Completa + @"ANEXOS\EMAIL\" + objEmail_Conta.ID + "\\" + email.ID + "\\";
-                  ex_anexos = Repositorio.Upload_Arquivo(conexao_anexos_repositorio, sAnexo, sCaminho);
+                  ex_anexos = CALTARIX.IO.Repositorio.Upload_Arquivo(conexao_anexos_repositorio, sAnexo, sCaminho);
                   if (ex_anexos is null) new clsEmail_Anexo(GlobalUtil.Sessao.Sessao_Atual, objConexao)
                   {  //
                      Email = email,

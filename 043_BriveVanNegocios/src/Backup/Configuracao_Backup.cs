@@ -103,7 +103,7 @@ namespace BriveVan.Negocios.Backup
                 }
 
                 // Only the include mode needs a base; in exclude mode an empty list is accepted.
-                if (objPerfil.Selecao_Bases == clsBackup_Perfil.eSelecao_Bases.Incluir && lstBases_Incluir.Count == 0)
+                if (objPerfil.Selecao_Bases == clsBackup_Perfil.eSelecao_Bases.Lista && lstBases_Incluir.Count == 0)
                 {
                     return new MensagemInformativa_Exception("Marque pelo menos uma base para o backup.");
                 }
@@ -175,7 +175,7 @@ namespace BriveVan.Negocios.Backup
                 objPerfil.Salvar();
 
                 // Excluir_Da_Selecao acompanha o modo do perfil, para a mesma base nao valer nos dois modos ao mesmo tempo.
-                bool bIncluir = objPerfil.Selecao_Bases == clsBackup_Perfil.eSelecao_Bases.Incluir;
+                bool bIncluir = objPerfil.Selecao_Bases == clsBackup_Perfil.eSelecao_Bases.Lista;
                 // The case-insensitive set saves a base typed twice with different case, such as
                 // "Vendas" and "VENDAS", only once. The list of the other mode is ignored.
                 System.Collections.Generic.HashSet<string> setBases = new System.Collections.Generic.HashSet<string>(bIncluir ? lstBases_Incluir : lstBases_Excluir, StringComparer.OrdinalIgnoreCase);

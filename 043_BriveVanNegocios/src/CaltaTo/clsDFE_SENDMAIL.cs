@@ -34,7 +34,7 @@ namespace BriveVan.Negocios.CaltaTo
         #region Métodos Públicos
         
         /// <summary>
-        /// Errors come back as the return value; CTe and unknown types are refused without touching
+        /// Errors come back as the return value; Distribuicao_XML (sent elsewhere) and unknown types are refused without touching
         /// the database.
         /// </summary>
         public Exception Processar(clsNota_Fiscal_Propria_Email.eTipo_Email Tipo_Email, int Qtde_Dias)
@@ -43,7 +43,7 @@ namespace BriveVan.Negocios.CaltaTo
             {
                 case clsNota_Fiscal_Propria_Email.eTipo_Email.Qualidade:
                     return this.Processar_Email_Qualidade(Qtde_Dias);
-                case clsNota_Fiscal_Propria_Email.eTipo_Email.CTe:
+                case clsNota_Fiscal_Propria_Email.eTipo_Email.Distribuicao_XML:
                     return new Exception("Tipo de Email não administrado por esta classe (BriveVan.Negocios.CaltaTo.DFE_SENDMAIL)");
                 default:
                     return new Exception("Tipo de Email Desconhecido");

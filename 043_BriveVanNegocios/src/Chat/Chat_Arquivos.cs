@@ -128,7 +128,7 @@ namespace BriveVan.Negocios.Chat {
             , sArquivo
             , sDestino
             , _Nome_No_Pool(sNome)
-            , BriveVan.Objetos.Repositorio.clsArquivo.eAcao_Arquivo_Duplicado.Manter
+            , BriveVan.Objetos.Repositorio.clsArquivo.eAcao_Arquivo_Duplicado.Gerar_Revisao
             , out sNome_No_Pool
         );
         if(objErro_Upload != null) {

@@ -8,6 +8,8 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography.X509Certificates;
+using Chilkat;
+using StringBuilder = System.Text.StringBuilder;
 using System.Text;
 
 namespace BriveVan.Negocios.Geral

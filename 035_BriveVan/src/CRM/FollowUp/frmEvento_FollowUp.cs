@@ -41,7 +41,7 @@ namespace BriveVan.CRM.FollowUp
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(Componentes.Extensoes.ExtXtraForm.eTP_Conf.Normal, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
             this.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Packs._209966_Chat_And_Text_SVG._209966_chat_22);
 
             myUscEvento_FollowUp = new uscEvento_FollowUp() { Dock = DockStyle.Fill };

@@ -12,7 +12,7 @@ namespace BriveVan.CRM.FollowUp
     using System.Collections.Generic;
     using System.Drawing;
     using System.Windows.Forms;
-    using Util;
+    using static BriveVan.Util;
     using static BriveVan.Objetos.clsEvento_FollowUp;
 
     /// <summary>
@@ -124,7 +124,7 @@ namespace BriveVan.CRM.FollowUp
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.btn2_Salvar, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             this.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Packs._209966_Chat_And_Text_SVG._209966_chat_22);
 

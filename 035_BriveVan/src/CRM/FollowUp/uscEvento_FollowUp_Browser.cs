@@ -551,7 +551,7 @@ namespace BriveVan.CRM.FollowUp
 						{
 							myUscEvento_FollowUp.Evento = evento;
 							myUscEvento_FollowUp.Carregar();
-							myUscEvento_FollowUp.CALTARIX_Bloquear_Relacionamento(bLimpar: false);
+							myUscEvento_FollowUp.CALTARIX_Bloquear_Relacionamento(false);
 							barButtonItem_Salvar.Enabled = (myUscEvento_FollowUp.CALTARIX_Editavel || myUscEvento_FollowUp.CALTARIX_Somente_Arquivar);
 							barButtonItem_Excluir.Enabled = myUscEvento_FollowUp.CALTARIX_Editavel;
 							layoutControlItem_Mensagem.Visibility = LayoutVisibility.Never;

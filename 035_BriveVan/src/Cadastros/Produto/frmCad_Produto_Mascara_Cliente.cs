@@ -57,7 +57,7 @@ namespace BriveVan.Cadastros.Produto
         private void Inicializar_Componentes()
         {
             // Salvar is the handler for the OK button.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.OK_NOVO_CANCELAR, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok, Salvar, false);
 
             // Only the customer and the code are registered for validation. The three description
             // fields can be saved empty.

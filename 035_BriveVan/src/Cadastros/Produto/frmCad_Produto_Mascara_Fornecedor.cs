@@ -17,7 +17,7 @@ namespace BriveVan.Cadastros.Produto
 
         private void Inicializar_Componentes()
         {
-            BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.SalvarCancelar, Salvar, false);
+            BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
             // Registers the supplier picker for the check that opens Salvar, so a link cannot be
             // saved without a supplier.
             caltarixValidacao.CALTARIX_Adicionar_Controle(uscFiltro_Fornecedor_Persistencia_Simples_Forn.CALTARIX_Controle_CALTARIXPersistencia_Single, "");

@@ -126,7 +126,7 @@ namespace BriveVan.Cadastros.Produto
 
                 // The byte fields are filled directly. Alterada stays false from Limpar(), so
                 // loaded images are not written back by Gravar().
-                objProduto.Pegar_Imagens(ref myImagem_1.Bytes, ref myImagem_2.Bytes);
+                objProduto.Pegar_Imagens(out myImagem_1.Bytes, out myImagem_2.Bytes);
 
                 Exibir(myImagem_1, pictureEdit_Imagem_1);
                 Exibir(myImagem_2, pictureEdit_Imagem_2);

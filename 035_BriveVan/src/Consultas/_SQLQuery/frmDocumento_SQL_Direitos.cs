@@ -6,7 +6,7 @@ using CALTARIX;
 using DevExpress.XtraEditors;
 using BriveVan.Objetos;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 using System.Text;
 using BriveVan._Util.Seguranca;
 using BriveVan.Componentes;

@@ -298,7 +298,7 @@ namespace BriveVan.Consultas._SQLQuery;
       /// </summary>
       private void Inicializar_Componentes()
       {
-          this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Des.Cancel, Fechar, BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Check, Salvar);
+          this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Des.Cancelar, Fechar, BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok, Salvar);
 
           // Aba Stored Procedures
           var autributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos

@@ -8,7 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Consultas._SQLQuery
 {

@@ -15,7 +15,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Consultas._SQLQuery
 {

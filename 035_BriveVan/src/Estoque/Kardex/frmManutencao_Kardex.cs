@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using CALTARIX.Exceptions;
 using CALTARIX.IO;
 
-using BriveVan.Global.HIstorico_Alteracao;
 using BriveVan.Idiomas;
 using BriveVan.Componentes.Extensoes;
 

@@ -171,8 +171,8 @@ namespace BriveVan.Estoque.Quarentena
       try
       {
         oEx = bPorOP
-          ? BriveVan.Negocios.Estoque.Quarentena.Pegar_Lotes_OP(this.myOP_Pkey, ref lotes)
-          : BriveVan.Negocios.Estoque.Quarentena.Pegar_Lotes_Nota(this.myNota_Pkey, ref lotes);
+          ? BriveVan.Negocios.Estoque.Quarentena.Pegar_Lotes_OP(this.myOP_Pkey, out lotes)
+          : BriveVan.Negocios.Estoque.Quarentena.Pegar_Lotes_Nota(this.myNota_Pkey, out lotes);
       }
       catch (Exception ex) { oEx = ex; }
       finally { BriveVan.Componentes.Extensoes.ExtControl.CALTARIX_Trabalho_Descansar(this); }
@@ -228,11 +228,11 @@ namespace BriveVan.Estoque.Quarentena
       Exception oEx;
       try
       {
-        oEx = BriveVan.Negocios.Estoque.Quarentena.Pegar_Movimentos(oLote, ref oMovimentos);
+        oEx = BriveVan.Negocios.Estoque.Quarentena.Pegar_Movimentos(oLote, out oMovimentos);
         // History is fetched only if movements loaded without error. On any error, both detail
         // grids keep their current data source.
         if (oEx == null)
-          oEx = BriveVan.Negocios.Estoque.Quarentena.Pegar_Historico(oLote, ref oHistorico);
+          oEx = BriveVan.Negocios.Estoque.Quarentena.Pegar_Historico(oLote, out oHistorico);
       }
       catch (Exception ex) { oEx = ex; }
       if (oEx != null)
@@ -396,7 +396,7 @@ namespace BriveVan.Estoque.Quarentena
           };
 
           Exception oExLote = BriveVan.Negocios.Estoque.Quarentena.Liberar(
-            Util.Sessao.Sessao_Atual, oLiberacao, ref gLote_Estoque_Pkey);
+            Util.Sessao.Sessao_Atual, oLiberacao, out gLote_Estoque_Pkey);
 
           // An informative exception only rejects this lot and the loop moves on to the next one.
           // Any other exception stops the loop, and lots already processed in this run are not

@@ -4,11 +4,11 @@ using System.Data;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using CALTARIX.Extensions;
 using BriveVan.Componentes.CALTARIXAnalytics;
 using BriveVan.Componentes.Extensoes;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Faturamento.Manutencao_Notas
 {

@@ -4,7 +4,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 using System.Data;
 
-using BriveVan.Componentes.Localizar;
 using CALTARIX.Exceptions;
 using CALTARIX;
 using CALTARIX.Extensions;

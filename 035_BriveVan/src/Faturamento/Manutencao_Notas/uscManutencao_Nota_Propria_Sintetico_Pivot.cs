@@ -1,5 +1,5 @@
 using CALTARIX.Resources.Idiomas;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes.CALTARIXPivotTable;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.XtraBars;
@@ -7,7 +7,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Views.Grid;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Faturamento.Manutencao_Notas
 {

@@ -28,7 +28,7 @@ namespace BriveVan.Faturamento.Vale
         {
             InitializeComponent();
             // THE CONFIRMATION BUTTON RUNS PROCESSAR.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.CONF_Cancelar, Processar, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Processar, Processar, true);
             myUscItens.Dock = DockStyle.Fill;
             panelControl_Itens.Controls.Add(myUscItens);
         }
@@ -106,7 +106,7 @@ namespace BriveVan.Faturamento.Vale
                 myCancelamento.Conexao = myConexao;
                 // RECEIVES THE FULL GRID LIST, NOT ONLY LISTCANCELAR. THE ITEMS ACTUALLY CANCELLED
                 // COME BACK IN LISTCANCELADOS.
-                myErro = myCancelamento.Cancelar(listItens, sClasse, ref listCancelados);
+                myErro = myCancelamento.Cancelar(listItens, sClasse, out listCancelados);
             }
             catch (Exception ex)
             {

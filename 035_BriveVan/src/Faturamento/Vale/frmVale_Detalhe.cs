@@ -46,7 +46,7 @@ namespace BriveVan.Faturamento.Vale
         {
             // THE CLOSE BUTTON GOES THROUGH FECHAR, SO CLOSING AFTER A CANCELLATION STILL REPORTS
             // OK TO THE CALLER.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.DES_Fechar_Sem_Pergunta, Fechar, ExtXtraForm.eTP_Conf.CONF_Salvar, Salvar, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.Fechar, Fechar, ExtXtraForm.eTP_Conf.Salvar, Salvar, true);
             Adicionar_Bloco(xtraTabPage_Geral, myUscGeral);
             Adicionar_Bloco(xtraTabPage_Itens, myUscItens);
             Adicionar_Bloco(xtraTabPage_Cobranca, myUscCobranca);

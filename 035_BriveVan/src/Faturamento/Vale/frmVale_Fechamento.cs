@@ -41,7 +41,7 @@ namespace BriveVan.Faturamento.Vale
         {
             InitializeComponent();
 
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Faturar_16, Faturar, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Processar, Faturar, true);
 
             // The button may not exist, so every use of it checks for null.
             myBotao_Faturar = this.CALTARIX_Pegar_Botao_Confirmacao();

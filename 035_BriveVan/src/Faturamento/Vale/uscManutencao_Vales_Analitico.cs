@@ -5,7 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CALTARIX.Extensions;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.CALTARIXCustomRPT;
 using BriveVan.Componentes.Extensoes;

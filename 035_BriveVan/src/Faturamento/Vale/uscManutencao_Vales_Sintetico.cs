@@ -1,5 +1,5 @@
 using CALTARIX.Extensions;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Util;

@@ -7,9 +7,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using BriveVan.Objetos.Std;
-using BriveVan.Global.Std;
 using BriveVan.Componentes;
-using BriveVan.Negocios.Std;
 
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;

@@ -1,4 +1,4 @@
-using BriveVan.Util;
+using static BriveVan.Util;
 using BriveVan.Negocios.Faturamento.Vale;
 using DevExpress.XtraBars;
 using System.Windows.Forms;

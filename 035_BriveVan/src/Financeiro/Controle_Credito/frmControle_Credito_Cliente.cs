@@ -3,7 +3,7 @@ using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Objetos;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Financeiro.Controle_Credito {
     public partial class frmControle_Credito_Cliente : DevExpress.XtraBars.Ribbon.RibbonForm {

@@ -9,7 +9,7 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using BriveVan.Negocios.Fiscal.Tipo_Movimento;
 using BriveVan.Negocios.Financeiro.Controle_Credito;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Financeiro.Controle_Credito
 {

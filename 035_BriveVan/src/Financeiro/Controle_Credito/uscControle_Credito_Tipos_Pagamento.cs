@@ -16,7 +16,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Financeiro.Controle_Credito
 {

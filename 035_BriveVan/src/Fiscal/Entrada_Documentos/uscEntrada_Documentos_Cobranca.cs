@@ -18,9 +18,8 @@ namespace BriveVan.Fiscal.Entrada_Documentos
     using DevExpress.XtraGrid.Views.Grid;
     using DevExpress.XtraGrid.Columns;
 
-    using Util;
+    using static BriveVan.Util;
     using BriveVan.Componentes;
-    using CALTARIX.Extensoes;
     using BriveVan.Objetos;
     using BriveVan.Componentes.Extensoes;
 

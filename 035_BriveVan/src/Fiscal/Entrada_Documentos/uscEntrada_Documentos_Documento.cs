@@ -22,7 +22,7 @@ using BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria;
 using BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor;
 using BriveVan.Objetos;
 
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Fiscal.Entrada_Documentos
 {

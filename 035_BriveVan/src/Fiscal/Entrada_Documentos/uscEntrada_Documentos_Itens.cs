@@ -14,7 +14,7 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Util;
+using static BriveVan.Util;
 
 #endregion
 

@@ -7,7 +7,7 @@ using BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
-using Util;
+using static BriveVan.Util;
 
 
 /* Lotes do documento de entrada.

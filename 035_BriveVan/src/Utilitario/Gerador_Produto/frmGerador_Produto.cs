@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using BriveVan;
 
+using BriveVan.Objetos.Interface;
 using CALTARIX;
 using System.Data;
 
@@ -19,8 +20,7 @@ using DevExpress.XtraEditors.DXErrorProvider;
 
 using DevExpress.Data.Filtering;
 
-using BriveVan.Util;
-using BriveVan.Objetos.Interface;
+using static BriveVan.Util;
 
 namespace BriveVan.Utilitario.Gerador_Produto
 {

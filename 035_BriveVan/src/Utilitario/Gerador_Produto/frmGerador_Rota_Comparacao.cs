@@ -34,12 +34,12 @@ namespace BriveVan.Utilitario.Gerador_Produto {
 
                 // View-only gets only a cancel button, so Confirmar cannot run and Decisao keeps
                 // its default value.
-                this.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16(ExtXtraForm.eTP_Des.Botao_Cancelar, true);
+                this.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16(ExtXtraForm.eTP_Des.Cancelar, true);
 
             } else {
 
                 // OK runs Confirmar, which closes with DialogResult.OK only after a valid choice.
-                this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Botao_OK, Confirmar, true);
+                this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Confirmar, true);
             }
 
             Inicializar_Componentes();

@@ -204,7 +204,7 @@ using System.Windows.Forms;
             // evranoCadastro_Validar
             // 
             evranoCadastro_Validar.Chave = "";
-            evranoCadastro_Validar.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Nenhum;
+            evranoCadastro_Validar.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Descarregado;
             evranoCadastro_Validar.Form_Posicao_Zero = true;
             evranoCadastro_Validar.Permitir_Alterar_Codigo = false;
             evranoCadastro_Validar.RibbonControl_Controlado = null;

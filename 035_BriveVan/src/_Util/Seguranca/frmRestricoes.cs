@@ -1,7 +1,6 @@
 using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
-using BriveVan.Validar;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
@@ -201,7 +200,7 @@ namespace BriveVan._Util.Seguranca
                         // Only pending items get the clickable button; approved items and any
                         // other state show the disabled editor, so an item cannot be approved
                         // twice from the row.
-                        if (restricaoItem.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Pendente)
+                        if (restricaoItem.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao)
                             e.RepositoryItem = repositoryItemButtonEdit_Aprovar_Enabled;
                         else
                             e.RepositoryItem = repositoryItemButtonEdit_Aprovar_Disabled;
@@ -287,7 +286,7 @@ namespace BriveVan._Util.Seguranca
             // drawing the Aprovar cells.
             foreach (clsRestricoes_Item objItem in Itens)
             {
-                if (objItem.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Sem_Permissao_Para_Aprovar)
+                if (objItem.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido)
                 {
                     myExiste_Item_Nao_Permitido = true;
                     break;
@@ -357,10 +356,10 @@ namespace BriveVan._Util.Seguranca
                 if (bSucesso)
                 {
                     // Alterando a situação para aprovada
-                    objItem.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Aprovada;
+                    objItem.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado;
 
                     // Gravando a forma que efetuou o aprovação, via dialogo do sistema
-                    objItem.Modo_Autorizacao = clsRestricoes_Item.eRestricoes_Item_Modo_Autorizacao.Via_Dialogo;
+                    objItem.Modo_Autorizacao = clsRestricoes_Item.eRestricoes_Item_Modo_Autorizacao.Local_Usuario_Remoto;
 
                     // Carregando o ID do usuario que realizou a autorização
                     objItem.Usuario_Autorizador_ID = objUsuario.ID;
@@ -395,7 +394,7 @@ namespace BriveVan._Util.Seguranca
             {
                 // Any state other than Aprovada keeps the dialog open; an empty list counts as
                 // fully approved and closes it as OK.
-                if (objItem.Situacao != clsRestricoes_Item.eRestricoes_Item_Tipo.Aprovada)
+                if (objItem.Situacao != clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado)
                 {
                     bAprovar = false;
                     break;

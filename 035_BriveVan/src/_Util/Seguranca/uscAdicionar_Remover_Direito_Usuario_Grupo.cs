@@ -157,7 +157,7 @@ namespace BriveVan._Util.Seguranca
                 Exibir_Checkbox_Selecao = false,
                 Exibir_Foco_Na_Selecao = true,
             };
-            CALTARIX_Ajustar_UI(gridView_Usuario_Grupo, styleGrid);
+            gridView_Usuario_Grupo.CALTARIX_Ajustar_UI(styleGrid);
 
             /* Propriedades INLINE que nao nao se aplicam na funcao para automatização */
             this.Dock = DockStyle.Fill;

@@ -27,22 +27,22 @@ namespace BriveVan.Componentes.CALTARIXFormularios.Busca
         }
 
         /// <summary>
-        /// Loads every kind of stock location by passing Permitir for all six flags.
+        /// Loads every kind of stock location by passing Indiferente for all six flags.
         /// </summary>
         public void CALTARIX_Carregar()
         {
-            CALTARIX_Carregar(BriveVan.Objetos.clsAlmoxarifado.eObr_Almx.Permitir, BriveVan.Objetos.clsAlmoxarifado.eObr_Almx.Permitir, BriveVan.Objetos.clsAlmoxarifado.eObr_Almx.Permitir, BriveVan.Objetos.clsAlmoxarifado.eObr_Almx.Permitir, BriveVan.Objetos.clsAlmoxarifado.eObr_Almx.Permitir, BriveVan.Objetos.clsAlmoxarifado.eObr_Almx.Permitir);
+            CALTARIX_Carregar(BriveVan.Objetos.clsAlmoxarifado.eObr_Almx.Indiferente, BriveVan.Objetos.clsAlmoxarifado.eObr_Almx.Indiferente, BriveVan.Objetos.clsAlmoxarifado.eObr_Almx.Indiferente, BriveVan.Objetos.clsAlmoxarifado.eObr_Almx.Indiferente, BriveVan.Objetos.clsAlmoxarifado.eObr_Almx.Indiferente, BriveVan.Objetos.clsAlmoxarifado.eObr_Almx.Indiferente);
         }
 
         /// <summary>
         /// Each flag is passed through to the lookup to decide whether that kind of stock location
-        /// is allowed, required or ignored; an eighth flag is always Ignorar here.
+        /// is allowed, required or ignored; an eighth flag is always Indiferente here.
         /// </summary>
         public void CALTARIX_Carregar(BriveVan.Objetos.clsAlmoxarifado.eObr_Almx Vendas, BriveVan.Objetos.clsAlmoxarifado.eObr_Almx Recebimento, BriveVan.Objetos.clsAlmoxarifado.eObr_Almx WIP, BriveVan.Objetos.clsAlmoxarifado.eObr_Almx Terceiros, BriveVan.Objetos.clsAlmoxarifado.eObr_Almx Quarentena, BriveVan.Objetos.clsAlmoxarifado.eObr_Almx Consumo)
         {
             var Conexao = new ConexaoSqlClient(BriveVan.Global.GlobalUtil.Logon.String_Conexao);
 
-            caltarixFiltro_Almoxarifado_searchLookUpEdit.CALTARIX_Carregar(Conexao, Vendas, Recebimento, WIP, Terceiros, Quarentena, Consumo, BriveVan.Objetos.clsAlmoxarifado.eObr_Almx.Ignorar, null);
+            caltarixFiltro_Almoxarifado_searchLookUpEdit.CALTARIX_Carregar(Conexao, Vendas, Recebimento, WIP, Terceiros, Quarentena, Consumo, BriveVan.Objetos.clsAlmoxarifado.eObr_Almx.Indiferente, null);
 
             // The connection is closed only if loading does not throw, since there is no
             // try/finally.
@@ -51,7 +51,7 @@ namespace BriveVan.Componentes.CALTARIXFormularios.Busca
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Selecionar, CALTARIX_Botao_2_Click: new Action(Selecionar));
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Selecionar, new Action(Selecionar));
         }
 
         /// <summary>

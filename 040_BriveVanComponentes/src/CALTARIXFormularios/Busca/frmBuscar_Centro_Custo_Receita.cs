@@ -105,13 +105,12 @@ namespace BriveVan.Componentes.CALTARIXFormularios.Busca
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(CALTARIX_Configuracao_Botão_1: ExtXtraForm.eTP_Des.Cancelar, CALTARIX_Botao_1_Click: new Action(Fechar),
-                                                             CALTARIX_Configuracao_Botão_2: ExtXtraForm.eTP_Conf.Selecionar, CALTARIX_Botao_2_Click: new Action(Selecionar),
-                                                             CALTARIX_Desenhar_Borda_LabelControl: false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.Cancelar, new Action(Fechar),
+                                                             ExtXtraForm.eTP_Conf.Selecionar, new Action(Selecionar));
 
             this.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Packs._148705_Essential_Collection_SVG._148705_division);
 
-            treeList_Menu.SelectImageList = Util.Criar_ImageCollection_16();
+            treeList_Menu.SelectImageList = CALTARIX.Winforms.Util.Criar_ImageCollection_16();
 
             treeList_Menu.OptionsBehavior.Editable = false;
 

@@ -24,7 +24,7 @@ namespace BriveVan.Componentes.CALTARIXFormularios.Genericos
 
         private void Inicializar_Componentes()
         {
-            CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, eTP_Conf.Ok, Salvar);
+            Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, eTP_Conf.Ok, Salvar);
         }
 
         public Control CALTARIX_UserControl

@@ -64,7 +64,7 @@ namespace BriveVan.Componentes.CALTARIXFormularios.Genericos
                 labelControl_Instrucoes.Visible = true;
             }
             //Ajustar a UI do grid view
-            CALTARIX_Ajustar_UI(gridView_Itens, gridview_ui);
+            ExtGridView.CALTARIX_Ajustar_UI(gridView_Itens, gridview_ui);
 
             //Focar no campo de pesquisa na inicialização
             Shown += rt;
@@ -81,17 +81,17 @@ namespace BriveVan.Componentes.CALTARIXFormularios.Genericos
             if (myModo_Informativo)
             {
                 //Inicializar tela alreraa com apenas o botão de sair
-                CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16
+                ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16
                     (this, false);
             }
             else
             {
                 //Inicializar tela alreraa com botões de selecionar e cancelar
-                CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16
+                ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16
                     (this, eTP_Conf.Selecionar, Salvar, false);
             }
             //Definir icone pela imagem do SVG                
-            CALTARIX_Ajustar_Icone(this, svgImageCollection["actions_zoom"]);
+            ExtXtraForm.CALTARIX_Ajustar_Icone(this, svgImageCollection["actions_zoom"]);
         }
 
         /// <summary>

@@ -97,7 +97,7 @@ public class frmGenerico_TextEdit : XtraForm
         if (CALTARIX_Exibir_Mensagem_Confirmacao)
         {
             // Answering No still closes the dialog, but without setting OK.
-            if (GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma as informações preenchidas?") == GlobalUtil.Mensagem.WindowsDialogResult.Sim)
+            if (GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma as informações preenchidas?") == GlobalUtil.Mensagem.WindowsDialogResult.Yes)
             {
                 DialogResult = DialogResult.OK;
             }

@@ -337,7 +337,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
 
             // The password is read before any backup, so a failure here stops the run with no .bak
             // produced.
-            if (objPerfil.Zip != clsBackup_Perfil.eZip.Desligado && objPerfil.Zip_Senha_Definida)
+            if (objPerfil.Zip != clsBackup_Perfil.eZip.Sem_Zip && objPerfil.Zip_Senha_Definida)
             {
                 try
                 {
@@ -351,8 +351,8 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
                 }
             }
 
-            bool bCompactar_Por_Base = objPerfil.Zip == clsBackup_Perfil.eZip.Ligado;
-            bool bCompactar_Unico = objPerfil.Zip == clsBackup_Perfil.eZip.Ligado_ZipUnico;
+            bool bCompactar_Por_Base = objPerfil.Zip == clsBackup_Perfil.eZip.Um_Por_Base;
+            bool bCompactar_Unico = objPerfil.Zip == clsBackup_Perfil.eZip.Unico;
 
             // Roots chosen in this run, compared case-insensitively like Windows file names.
             HashSet<string> hsRaizes_Usadas = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
@@ -464,7 +464,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
             myInfo.Insert(0,
                 string.Format("{0} de {1} base(s) copiada(s) para {2} destino(s)", iBases_Copiadas, lstBases.Count, lstDestinos.Count)
                 + (bCompactar_Por_Base ? ", um ZIP por base" : bCompactar_Unico ? ", num ZIP único" : string.Empty)
-                + (objPerfil.Zip != clsBackup_Perfil.eZip.Desligado ? (sSenha.Length > 0 ? " com senha" : " sem senha") : string.Empty) + ".");
+                + (objPerfil.Zip != clsBackup_Perfil.eZip.Sem_Zip ? (sSenha.Length > 0 ? " com senha" : " sem senha") : string.Empty) + ".");
 
             //--------------- retencao, de um destino por vez; so onde a entrega deu certo ---------------//
 
@@ -959,7 +959,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
                     throw new IOException(string.Format("o ZIP gravado tem {0} arquivo(s) e deveria ter {1}", objZip.NumEntries, dctEsperado.Count));
                 }
 
-                ZipEntry objEntry = new ZipEntry();
+                Chilkat.ZipEntry objEntry = new Chilkat.ZipEntry();
 
                 for (int i = 0; i < objZip.NumEntries; i++)
                 {
@@ -1322,7 +1322,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
             // it is 11 + 1 = 12 GB.
             double dNecessario = objEstimativa.Bak * cntMargem_Espaco;
 
-            if (objPerfil.Zip == clsBackup_Perfil.eZip.Ligado)
+            if (objPerfil.Zip == clsBackup_Perfil.eZip.Um_Por_Base)
             {
                 // Zip por base: o .bak e apagado logo depois do zip
                 dNecessario += objEstimativa.Bak * objEstimativa.Razao_Zip * cntMargem_Espaco;
@@ -1370,7 +1370,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
                 return true;
             }
 
-            string sZip = objPerfil.Zip == clsBackup_Perfil.eZip.Ligado ? " e o ZIP em " + Tamanho_Legivel((long)(objEstimativa.Bak * objEstimativa.Razao_Zip)) : string.Empty;
+            string sZip = objPerfil.Zip == clsBackup_Perfil.eZip.Um_Por_Base ? " e o ZIP em " + Tamanho_Legivel((long)(objEstimativa.Bak * objEstimativa.Razao_Zip)) : string.Empty;
 
             // This is an error for this base only: the run fails, but the other bases still go.
             myErros.Add(sBase + ": espaço insuficiente na pasta de trabalho " + objPerfil.Pasta_Trabalho + ": livre " + Tamanho_Legivel(lLivre) + ", necessário cerca de " + Tamanho_Legivel(lNecessario) + " (backup estimado em " + Tamanho_Legivel(objEstimativa.Bak) + " pelo " + objEstimativa.Origem + sZip + ", com margem de 10% e 1 GB de reserva no disco). A base foi pulada para não encher o disco.");
@@ -1458,7 +1458,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
             // For a single ZIP, every .bak plus the ZIP exist at once and the reserve counts once.
             // Otherwise the largest base is used, reserve included. Example: bases of 10 GB and 4
             // GB with ratio 0.6 in a single ZIP need (14 + 8.4) × 1.1 + 1 = 25.64 GB.
-            long lNecessario = objPerfil.Zip == clsBackup_Perfil.eZip.Ligado_ZipUnico ? (long)((dBak + dZip) * cntMargem_Espaco) + cntReserva_Disco : lMaior;
+            long lNecessario = objPerfil.Zip == clsBackup_Perfil.eZip.Unico ? (long)((dBak + dZip) * cntMargem_Espaco) + cntReserva_Disco : lMaior;
 
             // Zero means no base was estimated, so there is nothing to compare.
             if (lNecessario == 0)
@@ -1467,7 +1467,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
             }
 
             long lLivre = Espaco_Livre(objPerfil.Pasta_Trabalho);
-            string sQuem = objPerfil.Zip == clsBackup_Perfil.eZip.Ligado_ZipUnico ? "todos os .bak e o ZIP único juntos" : "a maior base, que sai da pasta antes da próxima";
+            string sQuem = objPerfil.Zip == clsBackup_Perfil.eZip.Unico ? "todos os .bak e o ZIP único juntos" : "a maior base, que sai da pasta antes da próxima";
 
             if (lLivre < 0)
             {
@@ -1560,7 +1560,7 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
                     continue;
                 }
 
-                if (objDestino.Tipo == clsBackup_Destino.eTipo.FTP && clsBackup_Destino_Parametros.Ler(objDestino.Parametros).Tls != clsBackup_Destino_Parametros.eTls.Desligado)
+                if (objDestino.Tipo == clsBackup_Destino.eTipo.FTP && clsBackup_Destino_Parametros.Ler(objDestino.Parametros).Tls != clsBackup_Destino_Parametros.eTls.Nenhum)
                 {
                     //--------------- aviso no teste: o FTPS ainda nao foi usado em servidor real ---------------//
                     myInfo.Add("Destino " + _Descricao(objDestino) + ": FTPS em versão BETA (ainda sem uso em servidor real); acompanhe a primeira execução de verdade e confira os arquivos no servidor.");
@@ -1582,13 +1582,13 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
                 _Aplicar_Retencao_Protegida(objDestino, true);
             }
 
-            if (objPerfil.Zip == clsBackup_Perfil.eZip.Desligado)
+            if (objPerfil.Zip == clsBackup_Perfil.eZip.Sem_Zip)
             {
                 myInfo.Add("ZIP: não compacta; o destino recebe o .bak.");
             }
             else
             {
-                myInfo.Add(string.Format("ZIP: {0}, nível {1}, {2}.", objPerfil.Zip == clsBackup_Perfil.eZip.Ligado ? "um por base" : "único, com todas as bases", objPerfil.Zip_Nivel, objPerfil.Zip_Senha_Definida ? "com senha (AES-256)" : "sem senha"));
+                myInfo.Add(string.Format("ZIP: {0}, nível {1}, {2}.", objPerfil.Zip == clsBackup_Perfil.eZip.Um_Por_Base ? "um por base" : "único, com todas as bases", objPerfil.Zip_Nivel, objPerfil.Zip_Senha_Definida ? "com senha (AES-256)" : "sem senha"));
 
                 if (objPerfil.Compressao_Nativa == clsBackup_Perfil.eCompressao_Nativa.Ligada)
                 {
@@ -1668,8 +1668,8 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
             // reminder, do not change what this e-mail says.
             clsBackup_Execucao.eSituacao eResultado = myErros.Count > 0 ? clsBackup_Execucao.eSituacao.Erro : (myAvisos.Count > 0 ? clsBackup_Execucao.eSituacao.Concluida_Com_Aviso : clsBackup_Execucao.eSituacao.Ok);
 
-            // Nunca matches none of the three conditions, so no e-mail is sent.
-            bool bEnviar = objPerfil.Email_Quando == clsBackup_Perfil.eEmail_Quando.Sempre || (objPerfil.Email_Quando == clsBackup_Perfil.eEmail_Quando.So_Com_Erro && eResultado == clsBackup_Execucao.eSituacao.Erro) || (objPerfil.Email_Quando == clsBackup_Perfil.eEmail_Quando.Com_Erro_Ou_Aviso && eResultado != clsBackup_Execucao.eSituacao.Ok);
+            // Nao_Avisa matches none of the three conditions, so no e-mail is sent.
+            bool bEnviar = objPerfil.Email_Quando == clsBackup_Perfil.eEmail_Quando.Sempre || (objPerfil.Email_Quando == clsBackup_Perfil.eEmail_Quando.So_Erro && eResultado == clsBackup_Execucao.eSituacao.Erro) || (objPerfil.Email_Quando == clsBackup_Perfil.eEmail_Quando.Erro_Ou_Aviso && eResultado != clsBackup_Execucao.eSituacao.Ok);
 
             if (!bEnviar)
             {
@@ -1738,14 +1738,14 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
 
         private void _Conferir_Aviso(clsBackup_Perfil objPerfil)
         {
-            if (objPerfil.Email_Quando == clsBackup_Perfil.eEmail_Quando.Nunca)
+            if (objPerfil.Email_Quando == clsBackup_Perfil.eEmail_Quando.Nao_Avisa)
             {
                 myInfo.Add("Aviso por e-mail: desligado no perfil.");
 
                 return;
             }
 
-            string sQuando = objPerfil.Email_Quando == clsBackup_Perfil.eEmail_Quando.Sempre ? "sempre" : (objPerfil.Email_Quando == clsBackup_Perfil.eEmail_Quando.So_Com_Erro ? "só com erro" : "com erro ou aviso");
+            string sQuando = objPerfil.Email_Quando == clsBackup_Perfil.eEmail_Quando.Sempre ? "sempre" : (objPerfil.Email_Quando == clsBackup_Perfil.eEmail_Quando.So_Erro ? "só com erro" : "com erro ou aviso");
             string sDestinatarios = _Destinatarios(objPerfil);
 
             clsEmail_Conta objConta = objPerfil.Email_Conta;

@@ -44,10 +44,8 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER
             switch (Especializacao)
             {
                 case clsDisparador.eEspecializacao_Email.Sem_Especializacao:
-                case clsDisparador.eEspecializacao_Email.EMAIL_MODE_NFE_TERCEIROS_GERAR_E_ANEXAR_XML:
-                case clsDisparador.eEspecializacao_Email.BI_Executar_Anexar_XLSX:
-                case clsDisparador.eEspecializacao_Email.BI_Executar_Anexar_XLSX_Diario:
-                case clsDisparador.eEspecializacao_Email.BI_Executar_Anexar_XLSX_Mensal:
+                case clsDisparador.eEspecializacao_Email.Nota_Terceiros_Anexar_XML:
+                case clsDisparador.eEspecializacao_Email.BI_Executar_Anexar_Excel:
                     return true;
                 default:
                     return false;
@@ -312,7 +310,7 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER
                 _sBuilder.AppendLine("Disparador com geração de email. Modo de email [Sem Especialização]");
                 _sBuilder.AppendLine("Emails gerados com sucesso: {0}");
             }
-            else if (objDisparador.Especializacao_Email == clsDisparador.eEspecializacao_Email.EMAIL_MODE_NFE_TERCEIROS_GERAR_E_ANEXAR_XML)
+            else if (objDisparador.Especializacao_Email == clsDisparador.eEspecializacao_Email.Nota_Terceiros_Anexar_XML)
             {
                 if (objRepositorio == null)
                 {
@@ -383,7 +381,7 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER
                         myConexao.Transacao_Commit(false);
                     }
                 }
-                else if (objDisparador.Especializacao_Email == clsDisparador.eEspecializacao_Email.EMAIL_MODE_NFE_TERCEIROS_GERAR_E_ANEXAR_XML)
+                else if (objDisparador.Especializacao_Email == clsDisparador.eEspecializacao_Email.Nota_Terceiros_Anexar_XML)
                 {
                     // Throws on a null or missing fiin_id; the exception leaves the loop and fails
                     // the whole run through the outer catch.
@@ -439,7 +437,7 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER
                                 // row.
                                 objFiscal_Invoice_In_Email.Nota_Fiscal_Terceiros = new clsNota_Fiscal_Terceiros(null) { ID = iFiin_ID };
                                 objFiscal_Invoice_In_Email.Email = objEmail;
-                                objFiscal_Invoice_In_Email.Tipo = clsNota_Fiscal_Terceiros_Email.eTipo_Email.ENVIO_XML;
+                                objFiscal_Invoice_In_Email.Tipo = clsNota_Fiscal_Terceiros_Email.eTipo_Email.Gerado_Via_Disparador;
                                 objFiscal_Invoice_In_Email.Inserir();
 
                                 if (objDisparador.Registrar_Chaves)

@@ -699,7 +699,7 @@ namespace BriveVan.Negocios.Financeiro.Controle_Credito
 
             // IsDefined rejects integers cast to the enum that name no member, so only a listed
             // situation reaches the SP.
-            if(Situacao == clsCliente.eSituacao.Nao_Definido ||
+            if(Situacao == clsCliente.eSituacao.Desconhecido ||
                 !Enum.IsDefined(typeof(clsCliente.eSituacao), Situacao)) {
                 return new MensagemInformativa_Exception(
                     "Escolha a nova situação do cliente."
@@ -780,10 +780,10 @@ namespace BriveVan.Negocios.Financeiro.Controle_Credito
                     case ((Int32)clsCliente.eSituacao.Inativo):
                         return "Inativo";
 
-                    case ((Int32)clsCliente.eSituacao.Em_Protesto):
+                    case ((Int32)clsCliente.eSituacao.Inativo_Em_Protesto):
                         return "Inativo em Protesto";
 
-                    case ((Int32)clsCliente.eSituacao.Em_Debito):
+                    case ((Int32)clsCliente.eSituacao.Inativo_Em_Debito):
                         return "Inativo em Débito";
 
                     default:

@@ -17,6 +17,9 @@ namespace BriveVan.Negocios.Producao.OP
         /// quantity, weight or cost.
         /// </summary>
         public int   GridCol_ID_Programacao    { get; set; } = 0;
+        /// <summary>Read only for its name: the procedure's column that marks a cancelled roll (bit) and the count of reports.</summary>
+        public bool  GridCol_Romaneio_Cancelado { get; set; }
+        public int   GridCol_Tem_Apontamento   { get; set; }
         public int   GridCol_ID_OP             { get; set; } = 0;
         public int   GridCol_Tipo_Int          { get; set; } = 0;
         public decimal GridCol_Qtde_Programada { get; set; } = 0;

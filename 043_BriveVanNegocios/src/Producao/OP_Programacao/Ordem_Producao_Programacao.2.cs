@@ -243,7 +243,7 @@ namespace BriveVan.Negocios.Producao.OP_Programacao
                         //
                         // Atualiza o saldo empenhado:
                         // 
-                        bool sucesso = programacao2.Ordem_Producao.Ajustar_Empenho(null);
+                        programacao2.Ordem_Producao.Ajustar_Empenho(null);
 
                         // When a caller passes its own connection, as split and merge do, this
                         // commit happens inside the caller's transaction. How nested begin and
@@ -674,11 +674,11 @@ namespace BriveVan.Negocios.Producao.OP_Programacao
                 {
                     if (parametrosBaixa.OP_poty_habilitar_quarentena)
                     {
-                        clsAlmoxarifado almxPA = new clsAlmoxarifado(Global.GlobalUtil.Sessao.Sessao_Atual, objConexao);
-                        almxPA.Pkey = parametrosBaixa.OP_pror_pa_almx_fkey;
-                        almxPA.Carregar();
+                        clsAlmoxarifado almxPA_Quarentena = new clsAlmoxarifado(Global.GlobalUtil.Sessao.Sessao_Atual, objConexao);
+                        almxPA_Quarentena.Pkey = parametrosBaixa.OP_pror_pa_almx_fkey;
+                        almxPA_Quarentena.Carregar();
 
-                        if (almxPA.Exige_Passagem_Quarentena)
+                        if (almxPA_Quarentena.Exige_Passagem_Quarentena)
                         {
                             var almoxQuarentena = clsAlmoxarifado.Pegar_Almoxarifado_Quarentena(objConexao);
                             // This overwrites the caller's parameters object, so the quarantine
@@ -1123,7 +1123,7 @@ namespace BriveVan.Negocios.Producao.OP_Programacao
                 objConexao.Executar_Stored_Procedure(prc);
 
                 //Atualiza o saldo empenhado:
-                bool sucesso = programacao2.Ordem_Producao.Ajustar_Empenho(null);
+                programacao2.Ordem_Producao.Ajustar_Empenho(null);
 
                 return null;
             }

@@ -87,8 +87,8 @@ namespace BriveVan.Negocios.Vendas.Frente_Loja
                 if (exRetorno != null)
                     return exRetorno;
 
-                // Customer-type lists are kept only when a customer is set.
-                Listas = objFormacao.Listas.Where(l => l.Tipo != Venda_Lista_Preco.eTipo.Cliente || !Cliente_ID.IsNullOrWhiteSpace()).ToList();
+                // Contract lists (the customer's) are kept only when a customer is set.
+                Listas = objFormacao.Listas.Where(l => l.Tipo != Venda_Lista_Preco.eTipo.Contrato || !Cliente_ID.IsNullOrWhiteSpace()).ToList();
                 if (Listas.Count == 0)
                     return new MensagemInformativa_Exception("Nenhuma lista de preço está disponível. Confira as listas ativas no painel de parâmetros.");
 
@@ -104,7 +104,7 @@ namespace BriveVan.Negocios.Vendas.Frente_Loja
                 // Otherwise the first non-customer list is used, or the first list when only one
                 // remains. For example, Lista_Cliente 0 with lists 3 (customer) and 5 (general)
                 // gives 5.
-                Lista_Sugerida = iLista_Cliente > 0 && Listas.Any(l => l.Numero == iLista_Cliente) ? iLista_Cliente : Listas.First(l => l.Tipo != Venda_Lista_Preco.eTipo.Cliente || Listas.Count == 1).Numero;
+                Lista_Sugerida = iLista_Cliente > 0 && Listas.Any(l => l.Numero == iLista_Cliente) ? iLista_Cliente : Listas.First(l => l.Tipo != Venda_Lista_Preco.eTipo.Contrato || Listas.Count == 1).Numero;
 
                 // A parameter counts as on only when its value trims to "1". A null value or any
                 // other text leaves it off.

@@ -23,6 +23,18 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
 {
     public class Pedido_Compra : INotifyPropertyChanged
     {
+        /// <summary>
+        /// A suggested item a new order starts with (Pedido_Compra_Itens.Carregar_Por_Itens_Sugeridos):
+        /// the product's key, its description, quantity and unit price.
+        /// </summary>
+        public class clsNovoItem
+        {
+            public string Prod_Pkey { get; set; } = string.Empty;
+            public string Descricao { get; set; } = string.Empty;
+            public decimal Quantidade { get; set; }
+            public decimal Unitario { get; set; }
+        }
+
         public event PropertyChangedEventHandler PropertyChanged;
 
         private void NotifyPropertyChanged([CallerMemberName] string propertyName = "")

@@ -564,8 +564,10 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
         /// Matches the invoice first. When no invoice is linked, it then links the issuer and items
         /// by order reference. Each step returns the first error it meets. When an invoice is
         /// linked, the issuer and item steps are skipped and the invoice step's result is returned.
+        /// Ignorar_Ja_Associados keeps the items already linked to an order item (the import path);
+        /// false links them again by order reference.
         /// </summary>
-        public Exception Associar_Completo()
+        public Exception Associar_Completo(bool Ignorar_Ja_Associados = false)
         {
             Exception ret = Associar_Nota_Fiscal();
             // This is checked even when Associar_Nota_Fiscal returned an error. In that case ret
@@ -577,7 +579,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                 {
                     // false means items that are already linked are matched again against the
                     // current issuer's orders.
-                    ret = this.Associar_Itens_por_xPed_nItemPed(false);
+                    ret = this.Associar_Itens_por_xPed_nItemPed(Ignorar_Ja_Associados);
                     if (ret != null)
                         return ret;
 
@@ -787,7 +789,8 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                             clsPedido_Compra_Item objPedido_Compra_Item = new clsPedido_Compra_Item(GlobalUtil.Sessao.Sessao_Atual, objConexao);
                             if (objPedido_Compra_Item.Carregar_Por_xPed_nItemPed(
                                 pdii.Pre_DFe_NFe_Det_Prod.xPed,
-                                System.Convert.ToInt32(sNumeros)))
+                                System.Convert.ToInt32(sNumeros),
+                                null))
                             {
 
 
@@ -1398,7 +1401,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                     decimal dRetorno = item.GridCol_vUnCom - item.Pre_DFe_NFe_Det.Pedido_Compra_Item.Unitario;
                     // The allowed difference is ±0.03 per unit. For example, a document price of
                     // 10.04 against an order price of 10.00 gives 0.04, which raises a finding.
-                    if (dRetorno < -0.03 || dRetorno > 0.03)
+                    if (dRetorno < -0.03m || dRetorno > 0.03m)
                     {
                         Pre_DFe_NFe_Validador_Criticas critica = new Pre_DFe_NFe_Validador_Criticas();
                         critica.GridCol_Severidade = Convert.ToInt32(drMsgiD["pdnfe_valid_severidade"]);
@@ -1737,7 +1740,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
 
                     // The difference is in whole days, and the time of day is ignored. The message
                     // shows the absolute value; for example, due dates of 05/03 and 10/03 give 5.
-                    dTotalDias = (efetiva.GridCol_Vencimento.Date - Cobrancas[nEfe].GridCol_dVenc.Date).TotalDays;
+                    dTotalDias = (decimal)(efetiva.GridCol_Vencimento.Date - Cobrancas[nEfe].GridCol_dVenc.Date).TotalDays;
                     if (dTotalDias != 0)
                     {
                         if (dTotalDias < 0)
@@ -2240,7 +2243,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
             }
         }
 
-        public Exception Alterar_TAG_Atencao(clsPre_DFe_NFe_Marcacoes objMarcacao)
+        public Exception Alterar_TAG_Atencao(clsPre_DFe_NFe_Marcacoes objMarcacao, int Nivel)
         {
             if (this.myPre_DFe_NFe == null)
                 return new CALTARIX.Exceptions.CampoNaoPreenchido_Exception("Pre_DFe_NFe");
@@ -2249,7 +2252,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
             {
                 ConexaoSqlClient objConexao = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
                 myPre_DFe_NFe.Conexao = objConexao;
-                myPre_DFe_NFe.Atualizar_TAG_Atencao(objMarcacao);
+                myPre_DFe_NFe.Atualizar_TAG_Atencao(objMarcacao, Nivel);
                 objConexao.Fechar();
 
                 return null;

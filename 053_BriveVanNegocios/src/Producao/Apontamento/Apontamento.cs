@@ -77,7 +77,7 @@ namespace BriveVan.Negocios.Producao.Apontamento
                         null,
                         new KeyValuePair<string, string>("Sequ", this.myApontamento.Sequencia_Rota.ToString()),
                         new KeyValuePair<string, string>("Data", this.myApontamento.Data_Apotamento.ToString()),
-                        new KeyValuePair<string, string>("Atividade", (this.myApontamento.Operacao_Fabril != null ? this.myApontamento.Operacao_Fabril.Descricao : "")),
+                        new KeyValuePair<string, string>("Atividade", (this.myApontamento.Operacao_Fabril != null ? this.myApontamento.Operacao_Fabril.Nome : "")),
                         new KeyValuePair<string, string>("Operador", (this.myApontamento.Operador != null ? this.myApontamento.Operador.Apelido : ""))
                     );
                     this.myApontamento.Excluir();

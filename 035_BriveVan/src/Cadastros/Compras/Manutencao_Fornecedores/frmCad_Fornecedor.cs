@@ -11,7 +11,7 @@ using BriveVan.Objetos;
 using BriveVan.CRM.FollowUp;
 using BriveVan._Painel_Controle.Eventos;
 using BriveVan.Componentes.CALTARIXCadastroCRUD;
-using BriveVan.Componentes.CALTARIXEndereco_Completo;
+using static BriveVan.Componentes.CALTARIXEndereco_Completo;
 using BriveVan.Componentes.CALTARIXEntrada_Obj;
 
 namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores

@@ -14,7 +14,7 @@ using BriveVan.Componentes.CALTARIXPainelMensagem;
 using BriveVan.Objetos;
 using CALTARIX.Extensions;
 using static Util.Mensagem;
-using Util;
+using static BriveVan.Util;
 using CALTARIX.Resources;
 using BriveVan._Util.Seguranca;
 

@@ -2,24 +2,18 @@ using System.Windows.Forms;
 using BriveVan.Componentes;
 using BriveVan.Componentes.CALTARIXCadastroCRUD;
 using BriveVan.Componentes.Extensoes;
-using BriveVan._Resources.Images_16x16;
 using CALTARIX;
 using BriveVan.Objetos.Eventos;
-using BriveVan._Util.Log_Acoes;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using BriveVan._Util;
-using BriveVan.Componentes.CALTARIXLayoutColuna;
-using BriveVan._Util.CALTARIXPesquisa.Cadastros;
-using BriveVan._Resources.Images_64x64;
-using BriveVan._Util.DadosEditor;
 using BriveVan._Util.Seguranca;
 using DevExpress.XtraPrinting;
 using BriveVan.Objetos;
 using BriveVan.Componentes.CALTARIXExtensaoCadastral;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
 {

@@ -7,8 +7,7 @@ using BriveVan.Componentes.Extensoes;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using BriveVan.Objetos;
-using BriveVan.Util;
-using BriveVan.Objetos.Globais;
+using static BriveVan.Util;
 using BriveVan.Componentes;
 
 namespace BriveVan.Consultas.Central_Informacoes.Cliente {

@@ -8,7 +8,7 @@ using BriveVan.Componentes.CALTARIXErro;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Objetos;
-using BriveVan.Util;
+using static BriveVan.Util;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;

@@ -8,7 +8,7 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Consultas._SQLQuery;
 using BriveVan.Idiomas;
 using BriveVan.Objetos;
-using BriveVan.Util;
+using static BriveVan.Util;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 
@@ -53,7 +53,7 @@ public class uscInfo_Cliente : XtraUserControl
 		// A context change is applied to whichever menu item is selected at that moment.
 		uscContexto.CALTARIX_Contexto_Alterado += delegate
 		{
-			uscContexto.CALTARIX_Aplicar_Em(caltarixMenu_Navegacao.CALTARIX_UserControl_Selecionado);
+			uscContexto.CALTARIX_Aplicar_Em(caltarixMenu_Navegacao.CALTARIX_UserControl_Selecionado, true);
 		};
 		caltarixMenu_Navegacao.CALTARIX_Selecionar += CaltarixMenu_Navegacao_CALTARIX_Selecionar;
 		caltarixMenu_Navegacao.CALTARIX_Selecionar_Apos_Renderizar += CaltarixMenu_Navegacao_CALTARIX_Selecionar_Apos_Renderizar;
@@ -131,7 +131,7 @@ public class uscInfo_Cliente : XtraUserControl
 		}
 		else if (e.Controle is IInfo_Contexto)
 		{
-			uscContexto.CALTARIX_Aplicar_Em(e.Controle);
+			uscContexto.CALTARIX_Aplicar_Em(e.Controle, true);
 		}
 	}
 

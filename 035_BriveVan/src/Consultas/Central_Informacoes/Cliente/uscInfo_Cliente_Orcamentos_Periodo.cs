@@ -7,7 +7,6 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Consultas.Central_Informacoes.Cliente;
 using BriveVan.Objetos;
 using CALTARIX.Dominio.Std;
-using CALTARIX.IO.Std;
 using BriveVan.Consultas.Central_Informacoes.Orcamento;
 
 namespace BriveVan.Consultas.Central_Informacoes.Cliente

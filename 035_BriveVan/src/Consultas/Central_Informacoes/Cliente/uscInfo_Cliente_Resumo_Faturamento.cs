@@ -1,5 +1,5 @@
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Negocios.Comum.Cliente.Resumo_Movimentos;
+using static BriveVan.Negocios.Comum.Cliente.Resumo_Movimentos;
 using System;
 using System.ComponentModel;
 using System.Drawing;

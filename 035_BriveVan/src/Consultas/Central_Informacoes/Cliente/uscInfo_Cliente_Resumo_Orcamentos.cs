@@ -1,7 +1,7 @@
 using DevExpress.Data;
 using DevExpress.XtraEditors;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Negocios.Comum.Cliente.Resumo_Movimentos;
+using static BriveVan.Negocios.Comum.Cliente.Resumo_Movimentos;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

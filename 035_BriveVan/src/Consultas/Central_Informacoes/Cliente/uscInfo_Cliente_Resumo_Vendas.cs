@@ -1,4 +1,4 @@
-using BriveVan.Negocios.Comum.Cliente.Resumo_Movimentos;
+using static BriveVan.Negocios.Comum.Cliente.Resumo_Movimentos;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using System;

@@ -7,7 +7,7 @@ using BriveVan.Objetos;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Consultas._SQLQuery;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Consultas.Central_Informacoes.Vendedor
 {    

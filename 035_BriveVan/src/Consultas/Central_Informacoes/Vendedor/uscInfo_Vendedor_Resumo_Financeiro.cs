@@ -17,7 +17,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Consultas.Central_Informacoes.Vendedor
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Negocios.Comum.Vendedor.Resumo_Movimentos;
+using static BriveVan.Negocios.Comum.Vendedor.Resumo_Movimentos;
 
 namespace BriveVan.Consultas.Central_Informacoes.Vendedor
 {

@@ -11,7 +11,7 @@ using BriveVan;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.DFe.Nota_Fiscal_Propria;
 using BriveVan.Objetos;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria {
     //----------------------------------------------------------------------

@@ -9,7 +9,7 @@ using DevExpress.XtraEditors.Controls;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 #endregion
 

@@ -6,7 +6,7 @@ using BriveVan.Objetos;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 {

@@ -3,7 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-using Util;
+using static BriveVan.Util;
 
 using CALTARIX;
 using BriveVan.Objetos;

@@ -28,7 +28,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
                     textEdit_Desconto
                 })
             {
-                t.CALTARIX_Ajustar_Campo_Numerico(sFormato: "#,###,###,##0.00");
+                t.CALTARIX_Ajustar_Campo_Numerico(sEditMask: "#,###,###,##0.00");
 
                 // Declared inside the loop so each editor keeps its own baseline; one shared
                 // variable would compare against whichever field was entered last.

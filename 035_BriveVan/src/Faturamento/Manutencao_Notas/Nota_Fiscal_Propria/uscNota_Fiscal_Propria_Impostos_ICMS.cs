@@ -3,18 +3,14 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using CALTARIX.Resources.Std;
 
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Global.Std.Extensoes;
 
 using BriveVan.Objetos;
-using BriveVan.Objetos.Contratos;
 
-using BriveVan.Negocios.Std.Fatur_Prest_Receita_Despesa;
 
 namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 {

@@ -15,7 +15,7 @@ using BriveVan.Objetos;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria;
 public class uscNota_Fiscal_Propria_Item_Complemento : XtraUserControl {

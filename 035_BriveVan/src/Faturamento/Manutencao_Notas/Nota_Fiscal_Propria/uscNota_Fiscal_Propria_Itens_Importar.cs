@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using CALTARIX;
 using BriveVan.Negocios.DFe.Nota_Fiscal_Propria;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Componentes.Extensoes;
 
 namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria

@@ -5,7 +5,7 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils.Menu;
 using CALTARIX;
 using BriveVan.Objetos;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 {

@@ -78,7 +78,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             // Conferir_XML runs only when the file was read without error. If reading fails, the
             // flag stays false and only the read error reaches Tratar_Retorno.
             if (errNFe == null)
-                errNFe = Nota_Fiscal_Propria_Ajustes.Conferir_XML(myNota_Fiscal_Propria, oXML_Infos, ref bDivergenciaAceita);
+                errNFe = Nota_Fiscal_Propria_Ajustes.Conferir_XML(myNota_Fiscal_Propria, oXML_Infos, out bDivergenciaAceita);
 
             if (!UtilNota_Fiscal_Propria.Tratar_Retorno(errNFe)) return;
 

@@ -6,7 +6,7 @@ using DevExpress.XtraEditors.Repository;
 
 using CALTARIX;
 
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 {

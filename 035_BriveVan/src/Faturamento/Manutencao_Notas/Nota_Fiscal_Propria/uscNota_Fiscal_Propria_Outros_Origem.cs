@@ -16,7 +16,6 @@ using DevExpress.XtraLayout.Utils;
 using CALTARIX;
 
 using BriveVan._Util;
-using BriveVan._Util.Log;
 using BriveVan._Util.Seguranca;
 
 using BriveVan.Objetos;

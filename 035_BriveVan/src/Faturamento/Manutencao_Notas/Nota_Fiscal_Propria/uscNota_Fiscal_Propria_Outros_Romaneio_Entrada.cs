@@ -14,7 +14,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
-using Util;
+using static BriveVan.Util;
 using Nota_Fiscal_Propria_Romaneios = BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Romaneios;
 
 namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria

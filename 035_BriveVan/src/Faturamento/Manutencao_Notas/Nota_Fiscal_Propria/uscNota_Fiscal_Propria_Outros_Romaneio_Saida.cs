@@ -9,7 +9,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Romaneios;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 {

@@ -10,9 +10,6 @@ using DevExpress.XtraEditors;
 
 using CALTARIX;
 using CALTARIX.Dominio;
-using CALTARIX.Dominio.Enums;
-using CALTARIX.Dominio.Util;
-using CALTARIX.Dominio.Util.Datas;
 using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Global;
@@ -23,7 +20,7 @@ using Componentes = BriveVan.Componentes;
 
 using DevExpress.XtraGrid.Columns;
 
-using Util;
+using static BriveVan.Util;
 #endregion
 
 namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria

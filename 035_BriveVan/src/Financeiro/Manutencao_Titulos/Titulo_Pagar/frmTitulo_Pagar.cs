@@ -8,10 +8,9 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 //
-using BriveVan.Util;
-using CALTARIX.Util;
+using static BriveVan.Util;
+using Erros = BriveVan.Util.Erros; // CALTARIX.Exceptions also holds an Erros class
 //
-using CALTARIX.Sessao;
 using CALTARIX.Exceptions;
 using CALTARIX;
 using BriveVan.Negocios.Financeiro.Baixa;

@@ -5,10 +5,8 @@ using System.Text;
 using System.Windows.Forms;
 using CALTARIX;
 using BriveVan.Objetos;
-using BriveVan.Componentes.Filtros.FuncoesEstaticas;
 using BriveVan.Componentes.Extensoes;
 using CALTARIX.IO;
-using BriveVan.Componentes.CALTARIXMensagem;
 
 namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber
 {

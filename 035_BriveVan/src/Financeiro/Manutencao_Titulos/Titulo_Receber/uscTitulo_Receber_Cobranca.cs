@@ -1,5 +1,4 @@
 using CALTARIX.Exceptions.Std;
-using BriveVan.Controllers;
 using System;
 using System.Windows.Forms;
 

@@ -14,7 +14,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 #endregion
 
 namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
@@ -53,7 +53,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
         {
             // Salvar is the save action of the save/cancel buttons, and it decides whether the
             // dialog closes with OK.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar_Cancelar, () => Salvar(), false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, () => Salvar(), false);
 
             myUscOP_Atribuir_Rota.Desabilitar_Opcao(uscOP_Atribuir_Rota.eSelecao.Nao_Atribuir);
             myUscOP_Atribuir_Rota.Desabilitar_Opcao(uscOP_Atribuir_Rota.eSelecao.Custom);

@@ -31,7 +31,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
         {
             // The save-and-close button calls Salvar, which closes the form itself when the split
             // has run.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.eSalvar_Fechar, () => this.Salvar());
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, () => this.Salvar());
             textEdit_Quantidade.CALTARIX_Ajustar_Campo_Numerico(true, "#,###,###,##0.00");
 
             simpleButton_Mapa.Click += (s, e) =>

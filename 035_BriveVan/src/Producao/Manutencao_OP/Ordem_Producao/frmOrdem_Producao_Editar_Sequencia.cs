@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using BriveVan.Componentes;
 using BriveVan.Componentes.CALTARIXErro;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.CALTARIXMensagens;
 using BriveVan.Objetos;
 using CALTARIX;
 
@@ -30,7 +29,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
 
         private void Inicializar_Componentes()
         {
-            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Save, Salvar, false);
+            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             // The new sequence and the reason are both registered with the validator, which Salvar
             // runs before closing.

@@ -6,7 +6,7 @@ using BriveVan;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using BriveVan.Global;
-using Util;
+using static BriveVan.Util;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using BriveVan.Negocios.Producao.OP;
@@ -191,7 +191,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
             // This wires Salvar as the form's save-and-close action.
             ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(
                 this,
-                ExtXtraForm.eTP_Conf.SalvarEFechar,
+                ExtXtraForm.eTP_Conf.Salvar,
                 Salvar,
                 true);
 

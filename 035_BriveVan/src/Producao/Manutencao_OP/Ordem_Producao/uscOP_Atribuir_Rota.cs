@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using BriveVan.Producao.Manutencao_OP.Ficha_Circulante;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
 {

@@ -33,7 +33,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.SALVAR_e_CANCELAR, this.Salvar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, this.Salvar);
             textEdit_Ordem.CALTARIX_Ajustar_Campo_Numerico(true, "N0");
             textEdit_Data_Inativacao.ReadOnly = true;
 

@@ -8,7 +8,6 @@ using CALTARIX.Extensions;
 using BriveVan.Componentes.CALTARIXErro;
 using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Objetos._Support;
 using BriveVan.Objetos.Eventos;
 using BriveVan.Objetos.Gerador;
 using BriveVan._Util.Seguranca;

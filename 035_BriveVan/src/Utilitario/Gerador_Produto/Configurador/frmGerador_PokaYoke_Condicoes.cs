@@ -57,7 +57,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 		// -----------------------------------------------------------
 		private void Inicializar_Componentes()
 		{
-			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Gravar_Cancelar,
+			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar,
 				new Action(Gravar),
 				true);
 			labelControl_Instrucoes.Text = "Marque os valores que fazem esta regra valer. "

@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Global.Std;
 
 
 namespace BriveVan.Utilitario.Gerador_Produto.Configurador

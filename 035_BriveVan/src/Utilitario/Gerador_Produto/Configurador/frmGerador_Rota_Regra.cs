@@ -7,7 +7,6 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Gerador;
 using BriveVan.Objetos.Eventos;
-using BriveVan.Utilitario.Util;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

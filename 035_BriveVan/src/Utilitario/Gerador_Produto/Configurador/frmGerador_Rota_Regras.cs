@@ -112,7 +112,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16(utilizar_simbolos_no_titulo: false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16();
             gridView_Regras.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
             {
                 Editavel = DefaultBoolean.True,

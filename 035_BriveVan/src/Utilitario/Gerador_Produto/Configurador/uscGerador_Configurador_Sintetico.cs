@@ -15,7 +15,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Ribbon.Gallery;
 using DevExpress.XtraGrid.Views.Base;
-using CALTARIX.Exceptions.Extensions;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Gerador;
 using BriveVan.Objetos.Eventos;

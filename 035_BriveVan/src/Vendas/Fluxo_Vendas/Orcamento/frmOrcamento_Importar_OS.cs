@@ -17,7 +17,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
         {
             this.InitializeComponent();
 
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Confirmar__Imagem_16, this.Confirmar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, this.Confirmar, false);
             this.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Icones_SVG.Atmos);
             this.StartPosition = FormStartPosition.CenterParent;
 

@@ -9,7 +9,7 @@ using DevExpress.XtraEditors.Controls;
 using BriveVan.Objetos;
 using BriveVan.Negocios.Vendas.Orcamento;
 using BriveVan.Componentes.Filtros;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
 {

@@ -41,7 +41,6 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
         /// Matches the signature of the three Aplicar methods, so any of them can be passed as one
         /// step that returns an error and its warnings.
         /// </summary>
-        private delegate Exception Acao_Com_Avisos(out List<string> avisos);
         private delegate Exception Acao_Troca(out BriveVan.Negocios.Vendas.Venda_Documento<BriveVan.Negocios.Vendas.Orcamento.Orcamento_Item>.Troca_Cabecalho troca);
     }
 }

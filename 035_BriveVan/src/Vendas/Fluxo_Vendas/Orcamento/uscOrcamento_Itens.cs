@@ -12,7 +12,7 @@ using BriveVan.Negocios.TALBELOR;
 using BriveVan.Negocios.Vendas;
 using BriveVan.Negocios.Vendas.Orcamento;
 using BriveVan.Objetos;
-using Util;
+using static BriveVan.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;

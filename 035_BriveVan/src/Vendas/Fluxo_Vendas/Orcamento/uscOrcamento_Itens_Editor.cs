@@ -8,7 +8,7 @@ using DevExpress.XtraEditors;
 using BriveVan.Negocios.Vendas;
 using BriveVan.Negocios.Vendas.Orcamento;
 using BriveVan.Objetos;
-using BriveVan.Util;
+using static BriveVan.Util;
 using BriveVan.Componentes.Extensoes;
 
 using System.Collections.Generic;

@@ -89,7 +89,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 		{
 			this.CALTARIX_Ajustar_Icone ( CALTARIX.Resources.Icones_SVG.Atmos );
 
-			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16 ( ExtXtraForm.eTP_Conf.Sim,
+			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16 ( ExtXtraForm.eTP_Conf.Ok,
 															  Executar_Troca );
 
 			this.CALTARIX_Pegar_Botao_Confirmacao ().Text = "Alterar";

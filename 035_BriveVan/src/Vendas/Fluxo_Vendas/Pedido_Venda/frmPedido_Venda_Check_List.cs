@@ -27,7 +27,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
         {
             InitializeComponent();
             this.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Icones_SVG.Atmos);
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.btnOK_TextoCustomizado, Gravar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Gravar, false);
             gridView_Itens.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos { Editavel = DefaultBoolean.True, Quebrar_Briridor_Header = DefaultBoolean.True,
                 Exibir_Auto_Filtro = DefaultBoolean.False, Exibir_Indicador_Registro = DefaultBoolean.False, Exibir_Painel_Agrupamento = DefaultBoolean.False });
             gridView_Itens.CALTARIX_Definir_Campos_Editaveis(new[] { "Verificacao", "Observacao" });

@@ -54,7 +54,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             //--
             this.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Icones_SVG.Atmos);
             // Gravar runs as the confirm action of the dialog's button.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Escolher, this.Gravar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Selecionar, this.Gravar, false);
         }
         //****************************************************************************************************//
         ///<summary>

@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using Util;
+using static BriveVan.Util;
+using Erros = BriveVan.Util.Erros; // CALTARIX.Exceptions also holds an Erros class
 using DevExpress.Utils;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using CALTARIX;
-using CALTARIX.Comum;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Vendas;
 using BriveVan.Negocios.Vendas.Pedidos;
@@ -200,7 +200,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
         private void Inicializar_Componentes()
         {
             this.CALTARIX_Ajustar_Icone(Icones_SVG.Atmos);
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.OK, Gerar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Gerar, false);
             this.CALTARIX_Pegar_Botao_Confirmacao().Text = "Gerar";
 
             gridView_Faltas.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos

@@ -3,7 +3,6 @@ using BriveVan.Cadastros.Materiais.Manutencao_Produtos.Produto_Descartavel;
 using BriveVan.Cadastros.Materiais.Manutencao_Produtos.Produto_Grade;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Estoque.Resumo_Saldos;
-using BriveVan.Negocios.Comum.Classificacao_Tributaria;
 using BriveVan.Negocios.Comum.Produto;
 using BriveVan.Negocios.Estoque.Resumo_Saldos;
 using BriveVan.Negocios.Gerador_Produto;

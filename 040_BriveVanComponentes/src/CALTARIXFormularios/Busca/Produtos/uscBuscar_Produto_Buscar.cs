@@ -720,7 +720,7 @@ namespace BriveVan.Componentes.CALTARIXFormularios.Busca.Produtos
 
                     oProduto.Descricao = gridView_Buscar.GetRowCellValue(gridView_Buscar.FocusedRowHandle, "prod_desc").ToString();
 
-                    oProduto.Unidade_Medida = new clsUnidade_Medida { ID = gridView_Buscar.GetRowCellValue(gridView_Buscar.FocusedRowHandle, "prod_unit").ToString().Trim() };
+                    oProduto.Unidade_Medida = new clsUnidade_Medida(GlobalUtil.Sessao.Sessao_Atual) { ID = gridView_Buscar.GetRowCellValue(gridView_Buscar.FocusedRowHandle, "prod_unit").ToString().Trim() };
 
                     myProdutos_Localizados.Add(oProduto);
                 }
@@ -741,7 +741,7 @@ namespace BriveVan.Componentes.CALTARIXFormularios.Busca.Produtos
 
                     oProduto.Descricao = gridView_Buscar.GetRowCellValue(iHandleRow, "prod_desc").ToString();
 
-                    oProduto.Unidade_Medida = new clsUnidade_Medida { ID = gridView_Buscar.GetRowCellValue(iHandleRow, "prod_unit").ToString().Trim() };
+                    oProduto.Unidade_Medida = new clsUnidade_Medida(GlobalUtil.Sessao.Sessao_Atual) { ID = gridView_Buscar.GetRowCellValue(iHandleRow, "prod_unit").ToString().Trim() };
 
                     myProdutos_Localizados.Add(oProduto);
                 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Chilkat;
 using BriveVan.Objetos.Backup;
 
 namespace BriveVan.Negocios.Backup.RUN_BACKUP.Destinos

@@ -341,7 +341,7 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
             {
                 // Only notes issued by third parties take part. Any other note returns an empty
                 // list with no error.
-                if (objEntrada.Emitente_Tipo != eEmitente_Tipo.Emitido_por_Terceiros) { return null; }
+                if (objEntrada.Emitente_Tipo != Entrada_Documento.eEmitente.Fornecedor) { return null; }
 
                 // Items without a product or with zero quantity are ignored. Ordering by sequence
                 // fixes the order of the output list.
@@ -474,7 +474,7 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
         /// </summary>
         private static void Gravar_Liberacoes(Entrada_Documento objEntrada, Dictionary<Entrada_Documento_Item, clsNota_Fiscal_Terceiros_Item> dicItens, ConexaoSqlClient objConexao)
         {
-            if (objEntrada.Emitente_Tipo != eEmitente_Tipo.Emitido_por_Terceiros) { return; }
+            if (objEntrada.Emitente_Tipo != Entrada_Documento.eEmitente.Fornecedor) { return; }
             // Items are processed in sequence order, so an error names the first item that fails.
             foreach (KeyValuePair<Entrada_Documento_Item, clsNota_Fiscal_Terceiros_Item> kvp in dicItens.OrderBy(delegate (KeyValuePair<Entrada_Documento_Item, clsNota_Fiscal_Terceiros_Item> p) { return p.Key.Sequencia; }))
             {

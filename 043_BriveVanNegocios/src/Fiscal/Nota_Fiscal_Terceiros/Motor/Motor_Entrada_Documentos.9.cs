@@ -96,7 +96,7 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
                 }
 
                 var objValidador = new BriveVan.Negocios.DFe.Pre_DFe.Pre_DFe_NFe_Validador();
-                excErro = objValidador.Carregar_Por_ID_Sync(iPre_Nota_ID.ToString());
+                excErro = objValidador.Carregar_Por_ID(iPre_Nota_ID.ToString());
                 if (excErro != null) return excErro;
 
                 // A failed association does not stop the import. Its message is kept and attached

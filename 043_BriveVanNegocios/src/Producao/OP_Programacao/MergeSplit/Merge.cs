@@ -53,7 +53,7 @@ namespace BriveVan.Negocios.Producao.OP_Programacao.MergeSplit
                 {
                     // The results are discarded. Produto, Ordem_Producao_Item and
                     // Ordem_Producao_Programacao are read only so they are accessed up front.
-                    CALTARIXLib.clsFind_Record_Response r;
+                    BriveVan.Objetos.ClasseBase r;
                     r = obj.Produto;
                     r = obj.Ordem_Producao_Item;
                     r = obj.Ordem_Producao_Programacao;

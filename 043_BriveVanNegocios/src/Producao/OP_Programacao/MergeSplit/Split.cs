@@ -46,7 +46,7 @@ namespace BriveVan.Negocios.Producao.OP_Programacao.MergeSplit
             myProgramacao_Original = objProgramacaoOriginal;
 
             //Carrega a OP
-            CALTARIXLib.clsFind_Record_Response response;
+            BriveVan.Objetos.ClasseBase response;
             // The result is discarded. Ordem_Producao is read here because Calcular_Sequencias
             // uses its Quantidade.
             response = myProgramacao_Original.Ordem_Producao;
@@ -65,7 +65,7 @@ namespace BriveVan.Negocios.Producao.OP_Programacao.MergeSplit
             foreach (clsOrdem_Producao_Alocacao obj in myProgramacao_Original.Materias_Primas_Alocadas)
             {
                 // Discarded reads that access Produto and Ordem_Producao_Item of each allocation.
-                CALTARIXLib.clsFind_Record_Response r;
+                BriveVan.Objetos.ClasseBase r;
                 r = obj.Produto;
                 r = obj.Ordem_Producao_Item;
             }

@@ -36,7 +36,7 @@ namespace BriveVan.Negocios.Producao.OP_Programacao.MergeSplit
             Apontamento_Original = apontamento_original;
 
             // The value is discarded. Produto of the original report is only accessed here.
-            CALTARIXLib.clsFind_Record_Response r = Apontamento_Original.Produto;
+            BriveVan.Objetos.ClasseBase r = Apontamento_Original.Produto;
 
         }
     }

@@ -20,7 +20,7 @@ namespace BriveVan.Negocios.Producao.OP_Programacao.MergeSplit
             Alocacao_Original = alocacao_original;
             // The results are discarded. The reads only access the allocation's related records
             // now.
-            CALTARIXLib.clsFind_Record_Response r;
+            BriveVan.Objetos.ClasseBase r;
             r = Alocacao_Original.Produto;
             r = Alocacao_Original.Ordem_Producao_Programacao;
             r = Alocacao_Original.Ordem_Producao_Item;

@@ -1,4 +1,3 @@
-using BriveVan.Componentes.CALTARIXFicheiro;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

@@ -2,8 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using CALTARIX.Resources;
-using BriveVan.Componentes.CALTARIXMensagem;
-using BriveVan.Componentes.CALTARIXTray;
 using BriveVan.Objetos;
 
 namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente

@@ -1,6 +1,5 @@
 using CALTARIX.Extensions;
-using CALTARIX.Winforms.Extensoes;
-using BriveVan._Componentes._Util;
+using static BriveVan._Componentes._Util;
 using BriveVan.Componentes.CALTARIXCadastroCRUD;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes;

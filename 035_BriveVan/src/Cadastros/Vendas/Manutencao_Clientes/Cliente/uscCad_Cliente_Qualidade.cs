@@ -10,7 +10,7 @@ using CALTARIX.Extensions;
 using BriveVan.Componentes.UI;
 using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.CALTARIXCadastroCRUD;
-using BriveVan.Componentes.Extensoes.ExtGridView;
+using static BriveVan.Componentes.Extensoes.ExtGridView;
 using BriveVan.Objetos;
 
 namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente

@@ -1,4 +1,3 @@
-using CALTARIX.Componentes;
 using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.DFe.Nota_Fiscal_Propria;

@@ -8,15 +8,12 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
 
 using CALTARIX;
-using CALTARIX.Atributos;
 
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.CALTARIXFormularios.Genericos;
-using BriveVan.Componentes.CaixasDialogo;
 using BriveVan.Negocios.DFe.Nota_Fiscal_Propria;
 
-using BriveVan.Objetos.Produtos;
 
 namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
 {

@@ -43,7 +43,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento.Posicao
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.SALVAR, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             comboBoxEdit_Posicao.SelectedIndexChanged += (s, e) => { Escolher_Posicao(); };
 

@@ -9,7 +9,6 @@ using BriveVan._Util.Seguranca;
 using CALTARIX.WSUTIL;
 using BriveVan.Componentes.Extensoes;
 using System.Text;
-using CALTARIX.Funcoes.Comandos;
 
 namespace BriveVan._Especifico.Alrera.Codigo_Inteligente.Gerador
 {

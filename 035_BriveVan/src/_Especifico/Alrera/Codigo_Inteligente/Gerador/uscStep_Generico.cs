@@ -6,7 +6,7 @@ using System.Data;
 using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.Alrera.Codigo_Inteligente.Gerador
 {

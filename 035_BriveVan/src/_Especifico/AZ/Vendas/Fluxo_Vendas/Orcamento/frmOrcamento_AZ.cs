@@ -17,7 +17,8 @@ using BriveVan.Objetos;
 
 using DevExpress.XtraEditors;
 
-using Util;
+using static BriveVan.Util;
+using Erros = BriveVan.Util.Erros; // CALTARIX.Exceptions also holds an Erros class
 
 namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
 {

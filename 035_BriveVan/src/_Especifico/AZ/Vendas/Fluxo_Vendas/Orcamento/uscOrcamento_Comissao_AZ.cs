@@ -3,7 +3,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento {
     // CLASS: BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento.uscOrcamento_Comissao_AZ
     //
     using static CALTARIX.Extensions.Extensoes;
-    using CALTARIX.Winforms.Util;
+    using static CALTARIX.Winforms.Util;
     using BriveVan.Componentes.Extensoes;
     using BriveVan.Negocios.Vendas;
     using BriveVan.Objetos;

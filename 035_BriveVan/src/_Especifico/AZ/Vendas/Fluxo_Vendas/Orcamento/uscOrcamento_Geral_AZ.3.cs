@@ -4,10 +4,7 @@ using CALTARIX.IO;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria;
 using BriveVan.Global;
-using BriveVan.Negocios.Fiscal.Situacao_Tributaria;
 using BriveVan.Negocios.Fiscal.Tipo_Movimento;
-using BriveVan.Negocios.Global;
-using BriveVan.Negocios.Rede;
 using BriveVan.Negocios.Vendas;
 using BriveVan.Negocios.Vendas.Orcamento;
 using BriveVan.Objetos;
@@ -19,7 +16,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CALTARIX;
-using CALTARIX.Dados;
 using BriveVan.Global;
 using BriveVan.Negocios;
 using BriveVan.Negocios.Vendas.Orcamento;

@@ -9,8 +9,7 @@ using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Objetos;
-using Util;
-using BriveVan.Componentes.CALTARIXSessaoDetalhe;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
 {

@@ -1,10 +1,8 @@
 using CALTARIX;
-using CALTARIX.Dicionario;
+using static CALTARIX.Dicionario;
 using CALTARIX.Exceptions;
 using CALTARIX.IO;
 using BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria;
-using BriveVan.Global.Enumerados.Produtos;
-using BriveVan.Negocios.Analises.Limite_Credito;
 using BriveVan.Negocios.Fiscal.Tipo_Movimento;
 using BriveVan.Negocios.Vendas;
 using BriveVan.Negocios.Vendas.Pedidos;

@@ -2,24 +2,6 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
 {
     partial class uscPedido_Venda_Geral_AZ
     {
-        /// <summary> 
-        /// Variável de designer necessária.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary> 
-        /// Limpar os recursos que estão sendo usados.
-        /// </summary>
-        /// <param name="disposing">true se for necessário descartar os recursos gerenciados; caso contrário, false.</param>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Código gerado pelo Designer de Componentes
 
         /// <summary> 
