@@ -22,6 +22,13 @@ namespace Util
 
         public static DialogResult Exibir_Pergunta_Sim_Nao(string sMensagem, Control parent = null) => Exibir(sMensagem, parent, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
+        // The same boxes for long texts (lists of bases and results).
+        public static void Exibir_Aviso_Longo(string sMensagem, Control parent = null) => Exibir_Aviso(sMensagem, parent);
+
+        public static void Exibir_Informacao_Longa(string sMensagem, Control parent = null) => Exibir_Informacao(sMensagem, parent);
+
+        public static DialogResult Exibir_Pergunta_Sim_Nao_Longa(string sMensagem, Control parent = null) => Exibir_Pergunta_Sim_Nao(sMensagem, parent);
+
         private static DialogResult Exibir(string sMensagem, Control parent, MessageBoxButtons botoes, MessageBoxIcon icone)
         {
             return XtraMessageBox.Show(parent?.FindForm(), sMensagem, GlobalUtil.Titulo_Sistema, botoes, icone);

@@ -89,6 +89,32 @@ namespace BriveVan.Objetos
             }
         }
 
+        /// <summary>
+        /// Updates the layout saved under ID. Only what is filled is changed: an empty Nome or Layout is sent as NULL and
+        /// keeps the saved value.
+        /// </summary>
+        public void Alterar()
+        {
+            if (String.IsNullOrWhiteSpace(ID))
+            {
+                throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
+            }
+
+            Stored_Procedure objSP = new Stored_Procedure("sp_clsGrid_Layout_Alterar");
+            objSP.Adicionar_Parametro("@grlay_id", SqlDbType.UniqueIdentifier, Guid.Parse(ID), false);
+            objSP.Adicionar_Parametro("@grlay_nome", SqlDbType.VarChar, String.IsNullOrEmpty(Nome) ? (object)DBNull.Value : Nome, false);
+            objSP.Adicionar_Parametro("@grlay_layout", SqlDbType.VarChar, String.IsNullOrEmpty(Layout) ? (object)DBNull.Value : Layout, false);
+
+            try
+            {
+                myConexao.Executar_Stored_Procedure(objSP);
+            }
+            catch (Exception ex)
+            {
+                throw Erros.Traduzir_Erro(ex);
+            }
+        }
+
         public void Excluir()
         {
             if (String.IsNullOrWhiteSpace(ID))

@@ -742,7 +742,12 @@ namespace DevExpress.XtraEditors
         protected override void ShowValueCore() { var t = (TrackBar)InnerControl; t.Minimum = Properties.Minimum; t.Maximum = Math.Max(Properties.Minimum, Properties.Maximum); t.Value = Math.Max(t.Minimum, Math.Min(t.Maximum, Value)); }
     }
 
-    public class ZoomTrackBarControl : TrackBarControl { }
+    public class ZoomTrackBarControl : TrackBarControl
+    {
+        /// <summary>Raised when the value changes.</summary>
+        public event EventHandler ValueChanged;
+        protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
+    }
 
     public class RangeTrackBarControl : BaseEdit
     {
@@ -770,11 +775,10 @@ namespace DevExpress.XtraEditors
         public object StyleController { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public string ToolTip { get; set; }
-        public event EventHandler<HyperlinkClickEventArgs> HyperlinkClick;
+        public event EventHandler<DevExpress.Utils.HyperlinkClickEventArgs> HyperlinkClick;
         public void BeginInit() { }
         public void EndInit() { }
     }
-    public class HyperlinkClickEventArgs : EventArgs { public string Link { get; set; } public string Text { get; set; } }
 
 
     public enum ButtonStyles { Default, Flat, HotFlat, Office2003, Simple, Style3D, UltraFlat, NoBorder }
@@ -843,6 +847,9 @@ namespace DevExpress.XtraEditors
     }
 
     public enum DropDownArrowStyle { Default, SplitButton, Show, Hide }
+    public enum ScrollUIMode { Default, Desktop, Touch, Fluent }
+    /// <summary>Application-wide editor settings, kept.</summary>
+    public static class WindowsFormsSettings { public static ScrollUIMode ScrollUIMode { get; set; } }
     public class ShowDropDownControlEventArgs : EventArgs { public ShowDropDownControlEventArgs(object control) { DropDownControl = control; } public object DropDownControl { get; set; } public bool Allow { get; set; } = true; }
     public class DropDownButton : SimpleButton
     {
@@ -1105,8 +1112,28 @@ namespace DevExpress.XtraEditors
         public bool ShowText { get; set; } = true;
         public double Module { get; set; } = 1;
         public override string Text { get { return base.Text; } set { base.Text = value; } }
-        /// <summary>The bar code as a picture of the control's size; bar codes are not drawn here, so it is blank.</summary>
-        public Image ExportToImage() { return new Bitmap(Math.Max(1, Width), Math.Max(1, Height)); }
+        /// <summary>The bar code of Text in the Symbology's kind, as a picture of the control's size, drawn by ZXing.Net
+        /// (Code 128, QR, Interleaved 2 of 5 / ITF-14); no writer here draws Micro QR.</summary>
+        public Image ExportToImage()
+        {
+            var writer = new ZXing.BarcodeWriter { Options = new ZXing.Common.EncodingOptions { Width = Math.Max(1, Width), Height = Math.Max(1, Height), PureBarcode = !ShowText } };
+            switch (Symbology)
+            {
+                case DevExpress.XtraPrinting.BarCode.QRCodeGenerator qr:
+                    writer.Format = ZXing.BarcodeFormat.QR_CODE;
+                    var o = new ZXing.QrCode.QrCodeEncodingOptions { Width = writer.Options.Width, Height = writer.Options.Height, Margin = qr.IncludeQuietZone ? 4 : 0 };
+                    o.ErrorCorrection = qr.ErrorCorrectionLevel == DevExpress.XtraPrinting.BarCode.QRCodeErrorCorrectionLevel.L ? ZXing.QrCode.Internal.ErrorCorrectionLevel.L
+                        : qr.ErrorCorrectionLevel == DevExpress.XtraPrinting.BarCode.QRCodeErrorCorrectionLevel.Q ? ZXing.QrCode.Internal.ErrorCorrectionLevel.Q
+                        : qr.ErrorCorrectionLevel == DevExpress.XtraPrinting.BarCode.QRCodeErrorCorrectionLevel.H ? ZXing.QrCode.Internal.ErrorCorrectionLevel.H : ZXing.QrCode.Internal.ErrorCorrectionLevel.M;
+                    if (qr.Version != DevExpress.XtraPrinting.BarCode.QRCodeVersion.AutoVersion) o.QrVersion = (int)qr.Version;
+                    writer.Options = o;
+                    break;
+                case DevExpress.XtraPrinting.BarCode.Interleaved2of5Generator _: writer.Format = ZXing.BarcodeFormat.ITF; break;
+                case DevExpress.XtraPrinting.BarCode.MicroQRCodeGenerator _: throw new NotSupportedException("No Micro QR code writer is available.");
+                default: writer.Format = ZXing.BarcodeFormat.CODE_128; break;
+            }
+            return writer.Write(Text ?? "");
+        }
     }
 }
 

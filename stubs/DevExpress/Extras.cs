@@ -39,7 +39,7 @@ namespace DevExpress.Utils.Svg
 
 namespace DevExpress.Utils.Drawing
 {
-    public enum ImageLayoutMode { Default, MiddleCenter, Stretch, Squeeze, ZoomInside, ZoomOutside, FallbackThenCenter }
+    public enum ImageLayoutMode { Default, MiddleCenter, Stretch, Squeeze, ZoomInside, ZoomOutside, FallbackThenCenter, BestFit }
 }
 
 namespace DevExpress.Utils.Animation
@@ -105,6 +105,8 @@ namespace DevExpress.XtraEditors
         public StepProgressBarItemOptions ItemOptions { get; } = new StepProgressBarItemOptions();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public object StyleController { get; set; }
+        /// <summary>The steps are not drawn one by one here: nothing to scroll.</summary>
+        public void ScrollToItem(StepProgressBarItem item) { }
         public void BeginInit() { }
         public void EndInit() { }
     }

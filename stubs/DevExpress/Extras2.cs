@@ -373,8 +373,16 @@ namespace DevExpress.XtraBars.FluentDesignSystem
         public FluentDesignFormControl() { Dock = DockStyle.Top; Height = 31; TitleItemLinks = new BarItemLinkCollection(); }
         public BarItemLinkCollection TitleItemLinks { get; }
         public FluentDesignForm FluentDesignForm { get; set; }
-        public FluentFormDefaultManager Manager { get; set; }
-        public BarItems Items { get { return Manager?.Items; } }
+        FluentFormDefaultManager myManager;
+        readonly BarItems myItems = new BarItems();
+        /// <summary>Setting the manager hands it the items added before (the designer adds them first).</summary>
+        public FluentFormDefaultManager Manager
+        {
+            get { return myManager; }
+            set { myManager = value; if (value != null) foreach (BarItem i in myItems) value.Items.Add(i); }
+        }
+        /// <summary>The manager's items once it is set; until then the items added here.</summary>
+        public BarItems Items { get { return myManager?.Items ?? myItems; } }
         public void BeginInit() { }
         public void EndInit() { }
     }

@@ -27,8 +27,10 @@ namespace DevExpress.XtraCharts
     }
     public class BarSeriesView : SeriesViewBase { public double BarWidth { get; set; } = 0.6; }
     public class SideBySideBarSeriesView : BarSeriesView { }
-    public class LineSeriesView : SeriesViewBase { public DefaultBoolean MarkerVisibility { get; set; } }
-    public class GanttSeriesView : SeriesViewBase { }
+    public class LineStyle { public int Thickness { get; set; } = 1; }
+    public class LineSeriesView : SeriesViewBase { public DefaultBoolean MarkerVisibility { get; set; } public Axis AxisY { get; set; } public LineStyle LineStyle { get; } = new LineStyle(); }
+    public class TaskLinkOptions { public int ArrowHeight { get; set; } public int ArrowWidth { get; set; } }
+    public class GanttSeriesView : SeriesViewBase { public double BarWidth { get; set; } = 0.6; public TaskLinkOptions LinkOptions { get; } = new TaskLinkOptions(); }
     public class SeriesPoint
     {
         public SeriesPoint() { }
@@ -38,16 +40,19 @@ namespace DevExpress.XtraCharts
         public double[] Values { get; set; } = new double[0];
         public Color Color { get; set; }
         public object Tag { get; set; }
+        /// <summary>The points this one depends on (Gantt task links).</summary>
+        public List<SeriesPoint> Relations { get; } = new List<SeriesPoint>();
     }
     public class SeriesPointCollection : List<SeriesPoint> { }
     public enum ResolveOverlappingMode { None, Default, HideOverlapped, JustifyAroundPoint, JustifyAllAroundPoint }
     public class PointOptions { public string Pattern { get; set; } }
     public class SeriesLabel { public string TextPattern { get; set; } public bool Visible { get; set; } public ResolveOverlappingMode ResolveOverlappingMode { get; set; } public PointOptions PointOptions { get; } = new PointOptions(); }
-    public class AxisLabel { public string TextPattern { get; set; } public int Angle { get; set; } }
+    public class AxisLabel { public string TextPattern { get; set; } public int Angle { get; set; } public bool Visible { get; set; } = true; }
     public class TopNOptions { public bool Enabled { get; set; } public int Count { get; set; } = 5; public bool ShowOthers { get; set; } }
     /// <summary>A series of a chart: its name, kind and points (or the fields read from its DataSource).</summary>
     public class Series : ISupportInitialize
     {
+        public string ToolTipPointPattern { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
         public Series() { }
@@ -80,6 +85,8 @@ namespace DevExpress.XtraCharts
     {
         public string Text { get; set; }
         public Font Font { get; set; }
+        /// <summary>Setting it sets Font to the same family and size.</summary>
+        public DevExpress.Drawing.DXFont DXFont { get { return Font == null ? null : new DevExpress.Drawing.DXFont(Font.FontFamily.Name, Font.Size); } set { Font = value == null ? null : new Font(value.Name, value.Size); } }
         public Color TextColor { get; set; }
         public StringAlignment Alignment { get; set; }
         public bool Visible { get; set; } = true;
@@ -92,7 +99,10 @@ namespace DevExpress.XtraCharts
         public LegendAlignmentHorizontal AlignmentHorizontal { get; set; }
         public LegendAlignmentVertical AlignmentVertical { get; set; }
         public bool Visible { get; set; } = true;
+        public LegendDirection Direction { get; set; }
+        public double MaxHorizontalPercentage { get; set; } = 100;
     }
+    public enum LegendDirection { TopToBottom, BottomToTop, LeftToRight, RightToLeft }
     public class Axis
     {
         public bool TitleVisible { get; set; }
@@ -101,14 +111,22 @@ namespace DevExpress.XtraCharts
         public AxisTitle Title { get; } = new AxisTitle();
         public AxisLabel Label { get; } = new AxisLabel();
         public bool Visible { get; set; } = true;
+        public DefaultBoolean Visibility { get; set; }
+        public string VisibleInPanesSerializable { get; set; }
+        public NumericScaleOptions NumericScaleOptions { get; } = new NumericScaleOptions();
+        public WholeAxisRange WholeRange { get; } = new WholeAxisRange();
     }
-    public class AxisTitle { public string Text { get; set; } public DefaultBoolean Visibility { get; set; } public Font Font { get; set; } = System.Windows.Forms.Control.DefaultFont; }
+    public class NumericScaleOptions { public bool AutoGrid { get; set; } = true; }
+    public class WholeAxisRange { public bool AlwaysShowZeroLevel { get; set; } }
+    public class SecondaryAxisY : Axis { public SecondaryAxisY() { } public SecondaryAxisY(string name) { Name = name; } public string Name { get; set; } }
+    public class AxisTitle { public string Text { get; set; } public DefaultBoolean Visibility { get; set; } public Font Font { get; set; } = System.Windows.Forms.Control.DefaultFont; public StringAlignment Alignment { get; set; } public DefaultBoolean EnableAntialiasing { get; set; } }
     public class Diagram : ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
     public class XYDiagram2D : Diagram { }
     public class XYDiagram : XYDiagram2D
     {
         public Axis AxisX { get; } = new Axis();
         public Axis AxisY { get; } = new Axis();
+        public List<SecondaryAxisY> SecondaryAxesY { get; } = new List<SecondaryAxisY>();
         public bool Rotated { get; set; }
     }
     public class GanttDiagram : XYDiagram { }
@@ -117,6 +135,14 @@ namespace DevExpress.XtraCharts
     public class ConstantLine { public ConstantLine() { } public ConstantLine(string name, object value) { Name = name; AxisValue = value; } public string Name { get; set; } public object AxisValue { get; set; } public Color Color { get; set; } public ConstantLineTitle Title { get; } = new ConstantLineTitle(); }
 
     /// <summary>A chart: a plain control that keeps its series, titles, legend and diagram.</summary>
+    public class ChartBorderOptions { public DefaultBoolean Visibility { get; set; } }
+    public class ChartEmptyText { public string Text { get; set; } }
+    public enum ElementSelectionMode { None, Single, Multiple, Extended }
+    public enum SeriesSelectionMode { Series, Point, Argument }
+    public class CustomDrawSeriesPointEventArgs : EventArgs { public CustomDrawSeriesPointEventArgs(SeriesPoint point) { SeriesPoint = point; } public SeriesPoint SeriesPoint { get; } public string LegendText { get; set; } public string LabelText { get; set; } }
+    public delegate void CustomDrawSeriesPointEventHandler(object sender, CustomDrawSeriesPointEventArgs e);
+    public class HotTrackEventArgs : EventArgs { public HotTrackEventArgs(object element) { Object = element; } public object Object { get; } }
+    public delegate void HotTrackEventHandler(object sender, HotTrackEventArgs e);
     public class ChartControl : Control, ISupportInitialize
     {
         public ChartControl() { Size = new Size(300, 200); }
@@ -129,6 +155,16 @@ namespace DevExpress.XtraCharts
         public object DataSource { get; set; }
         public ChartAnimationMode AnimationStartMode { get; set; }
         public Series GetSeriesByName(string name) { return Series[name]; }
+        public ChartBorderOptions BorderOptions { get; } = new ChartBorderOptions();
+        public ChartEmptyText EmptyChartText { get; } = new ChartEmptyText();
+        public ElementSelectionMode SelectionMode { get; set; }
+        public SeriesSelectionMode SeriesSelectionMode { get; set; }
+        /// <summary>The elements selected (by SetObjectSelection: nothing is clicked, the chart is not drawn).</summary>
+        public List<object> SelectedItems { get; } = new List<object>();
+        public void SetObjectSelection(object element) { SelectedItems.Clear(); if (element != null) SelectedItems.Add(element); }
+        /// <summary>Not raised: the chart is not drawn, so no point is drawn or clicked.</summary>
+        public event CustomDrawSeriesPointEventHandler CustomDrawSeriesPoint;
+        public event HotTrackEventHandler ObjectSelected;
         public void RefreshData() { }
         /// <summary>Keeps the chart's settings in the stream: its series with their points, as XML.</summary>
         public void SaveToStream(System.IO.Stream stream)
@@ -258,6 +294,8 @@ namespace DevExpress.XtraGrid.Views.Tile
     public delegate void TileViewHtmlElementMouseEventHandler(object sender, TileViewHtmlElementMouseEventArgs e);
     public class TileView : DevExpress.XtraGrid.Views.Base.ColumnView
     {
+        /// <summary>Tiles are not drawn here: as the grid view does, a point is taken to be on the focused tile.</summary>
+        public DevExpress.XtraGrid.Views.Tile.ViewInfo.TileViewHitInfo CalcHitInfo(Point point) { return new DevExpress.XtraGrid.Views.Tile.ViewInfo.TileViewHitInfo { RowHandle = FocusedRowHandle }; }
         public List<TileViewItemElement> TileTemplate { get; } = new List<TileViewItemElement>();
         public TileViewOptionsTiles OptionsTiles { get; } = new TileViewOptionsTiles();
         public List<DevExpress.XtraEditors.TableLayout.TableColumnDefinition> TileColumns { get; } = new List<DevExpress.XtraEditors.TableLayout.TableColumnDefinition>();
@@ -329,7 +367,7 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
         public DevExpress.XtraGrid.Columns.GridColumn MediumImageIndexColumn { get; set; }
         public DevExpress.XtraGrid.Columns.GridColumn LargeImageIndexColumn { get; set; }
     }
-    public enum IconItemSelectionMode { Default, Click, Press, Ctrl }
+    public enum IconItemSelectionMode { Default, Click, Press, Ctrl, MultiSelect }
     public class WinExplorerViewOptionsView { public WinExplorerViewStyle Style { get; set; } public bool ShowCheckBoxes { get; set; } public bool ShowExpandCollapseButtons { get; set; } public bool ShowViewCaption { get; set; } public DevExpress.Utils.Drawing.ImageLayoutMode ImageLayoutMode { get; set; } }
     public class WinExplorerViewAppearances
     {
@@ -465,11 +503,45 @@ namespace DevExpress.XtraDataLayout
     }
 }
 
+namespace DevExpress.XtraVerticalGrid.Rows
+{
+    public class RowProperties { internal RowProperties(string fieldName, object value) { FieldName = fieldName; Value = value; } public string FieldName { get; } public object Value { get; } }
+    public class BaseRow { internal BaseRow(string fieldName, object value) { Properties = new RowProperties(fieldName, value); } public RowProperties Properties { get; } }
+}
+
+namespace DevExpress.XtraVerticalGrid.Events
+{
+    public class GetCustomRowCellEditEventArgs : EventArgs
+    {
+        public GetCustomRowCellEditEventArgs(DevExpress.XtraVerticalGrid.Rows.BaseRow row) { Row = row; }
+        public DevExpress.XtraVerticalGrid.Rows.BaseRow Row { get; }
+        public DevExpress.XtraEditors.Repository.RepositoryItem RepositoryItem { get; set; }
+    }
+}
+
 namespace DevExpress.XtraVerticalGrid
 {
     /// <summary>A property grid (WinForms PropertyGrid) over SelectedObject.</summary>
     public class PropertyGridControl : PropertyGrid, ISupportInitialize
     {
+        public PropertyGridControl()
+        {
+            SelectedGridItemChanged += (s, e) => FocusedRowChanged?.Invoke(this, EventArgs.Empty);
+            PropertyValueChanged += (s, e) => CellValueChanged?.Invoke(this, EventArgs.Empty);
+        }
+        /// <summary>The row of the grid item selected (its property name in Properties.FieldName).</summary>
+        public DevExpress.XtraVerticalGrid.Rows.BaseRow FocusedRow
+        {
+            get { var g = SelectedGridItem; return g?.PropertyDescriptor == null ? null : new DevExpress.XtraVerticalGrid.Rows.BaseRow(g.PropertyDescriptor.Name, g.Value); }
+        }
+        public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new DevExpress.XtraEditors.Repository.RepositoryItemCollection();
+        public event EventHandler FocusedRowChanged;
+        public event EventHandler CellValueChanged;
+        /// <summary>Not raised: the WinForms property grid chooses its own editors.</summary>
+        public event EventHandler<DevExpress.XtraVerticalGrid.Events.GetCustomRowCellEditEventArgs> CustomRecordCellEdit;
+        /// <summary>The property grid commits each value itself: nothing is pending.</summary>
+        public void CloseEditor() { }
+        public void RefreshAllProperties() { Refresh(); }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -485,10 +557,13 @@ namespace DevExpress.XtraPrinting
     public enum XlsxExportMode { SingleFile, SingleFilePageByPage, DifferentFiles }
     public enum PdfJpegImageQuality { Lowest, Low, Medium, High, Highest }
     public class ExportOptionsBase { }
+    public class XlDocumentOptions { public string Author { get; set; } public string Title { get; set; } public string Application { get; set; } }
     public class XlsxExportOptions : ExportOptionsBase
     {
         public XlsxExportOptions() { }
         public XlsxExportOptions(TextExportMode mode) { TextExportMode = mode; }
+        public bool RawDataMode { get; set; }
+        public XlDocumentOptions DocumentOptions { get; } = new XlDocumentOptions();
         public string SheetName { get; set; }
         public bool ShowGridLines { get; set; }
         public TextExportMode TextExportMode { get; set; }
@@ -521,7 +596,8 @@ namespace DevExpress.XtraPrinting.BarCode
     public enum BarCodeOrientation { Normal, UpsideDown, RotateLeft, RotateRight }
     public class BarCodeGeneratorBase { public bool CalcCheckSum { get; set; } = true; }
     public class Code128Generator : BarCodeGeneratorBase { public Code128Charset CharacterSet { get; set; } public bool AddLeadingZero { get; set; } }
-    public class QRCodeGenerator : BarCodeGeneratorBase { public QRCodeVersion Version { get; set; } public QRCodeErrorCorrectionLevel ErrorCorrectionLevel { get; set; } public QRCodeCompactionMode CompactionMode { get; set; } }
+    public class QRCodeGenerator : BarCodeGeneratorBase { public QRCodeVersion Version { get; set; } public QRCodeErrorCorrectionLevel ErrorCorrectionLevel { get; set; } public QRCodeCompactionMode CompactionMode { get; set; } public bool IncludeQuietZone { get; set; } = true; }
+    public class MicroQRCodeGenerator : BarCodeGeneratorBase { public MicroQRCodeVersion Version { get; set; } public MicroQRCodeErrorCorrectionLevel ErrorCorrectionLevel { get; set; } public MicroQRCodeCompactionMode CompactionMode { get; set; } public bool IncludeQuietZone { get; set; } = true; }
     public class Interleaved2of5Generator : BarCodeGeneratorBase { public float WideNarrowRatio { get; set; } = 3; }
     public class ITF14Generator : Interleaved2of5Generator { }
 }
@@ -534,6 +610,7 @@ namespace DevExpress.XtraGrid.Views.Layout
 
 namespace DevExpress.Drawing
 {
+    public class DXFont { public DXFont(string name, float size) { Name = name; Size = size; } public string Name { get; } public float Size { get; } }
     /// <summary>Picture formats named by export options.</summary>
     public class DXImageFormat
     {
@@ -556,4 +633,9 @@ namespace DevExpress.Drawing
         public static readonly DXImageFormat Bmp = new DXImageFormat("Bmp");
         public static readonly DXImageFormat Gif = new DXImageFormat("Gif");
     }
+}
+
+namespace DevExpress.XtraGrid.Views.Tile.ViewInfo
+{
+    public class TileViewHitInfo { public int RowHandle { get; set; } = DevExpress.XtraGrid.Views.Base.ColumnView.InvalidRowHandle; public bool InItem { get { return RowHandle >= 0; } } }
 }

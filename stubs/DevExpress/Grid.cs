@@ -218,8 +218,7 @@ namespace DevExpress.XtraGrid.Columns
         public bool AllowFocus { get; set; } = true;
         public bool AllowSize { get; set; } = true;
         public bool AllowMove { get; set; } = true;
-        public bool AllowGroup { get { return allowGroup != DefaultBoolean.False; } set { allowGroup = value ? DefaultBoolean.True : DefaultBoolean.False; } }
-        DefaultBoolean allowGroup;
+        public DefaultBoolean AllowGroup { get; set; }
         public DefaultBoolean AllowSort { get; set; }
         public bool FixedWidth { get; set; }
         public bool ShowCaption { get; set; } = true;

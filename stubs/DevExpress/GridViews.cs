@@ -43,9 +43,11 @@ namespace DevExpress.XtraGrid.Views.Base
     public class CellValueChangedEventArgs : EventArgs
     {
         public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value, object oldValue) : this(rowHandle, column, value) { OldValue = oldValue; }
         public int RowHandle { get; }
         public GridColumn Column { get; }
         public object Value { get; }
+        public object OldValue { get; }
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
@@ -499,11 +501,12 @@ namespace DevExpress.XtraGrid.Views.Base
         {
             var row = GetRow(rowHandle);
             if (row == null || column == null) return;
+            var old = GetRowCellValue(rowHandle, column);
             if (column.UnboundType != UnboundColumnType.Bound && CustomUnboundColumnData != null)
                 CustomUnboundColumnData(this, new CustomColumnDataEventArgs { Column = column, ListSourceRowIndex = rowHandle, Row = row, Value = value, IsSetData = true });
             else
                 DataListHelper.SetValue(row, column.FieldName, value);
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value));
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, column, value, old));
         }
         public void SetFocusedRowCellValue(string fieldName, object value) { SetRowCellValue(myFocusedRowHandle, fieldName, value); }
         public void SetFocusedRowCellValue(GridColumn column, object value) { SetRowCellValue(myFocusedRowHandle, column, value); }
@@ -715,5 +718,10 @@ namespace DevExpress.Data.Filtering
         public static CriteriaOperator Parse(string text) { return new CriteriaOperator(text); }
         public static string ToString(CriteriaOperator criteria) { return criteria?.ToString() ?? ""; }
         public override string ToString() { return myText; }
+    }
+    /// <summary>A comparison of a field with a value ([field] = 'value').</summary>
+    public class BinaryOperator : CriteriaOperator
+    {
+        public BinaryOperator(string propertyName, object value) : base("[" + propertyName + "] = " + (value is string s ? "'" + s.Replace("'", "''") + "'" : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture))) { }
     }
 }

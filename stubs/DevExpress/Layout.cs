@@ -210,8 +210,10 @@ namespace DevExpress.XtraLayout
         public bool Contains(BaseLayoutItem item) { return List.Contains(item); }
     }
 
+    /// <summary>A group of layout items (a tab page of a tabbed group is one).</summary>
+    public class LayoutGroup : BaseLayoutItem { public virtual bool Enabled { get; set; } = true; }
     /// <summary>A group of layout items; hiding the group hides the controls of its items.</summary>
-    public class LayoutControlGroup : BaseLayoutItem
+    public class LayoutControlGroup : LayoutGroup
     {
         public LayoutControlGroup() { Items = new LayoutGroupItemCollection { Group = this }; }
         public LayoutGroupItemCollection Items { get; }
@@ -226,12 +228,12 @@ namespace DevExpress.XtraLayout
         public GroupStyle GroupStyle { get; set; }
         bool myEnabled = true;
         /// <summary>Enables or disables the controls of the group's items.</summary>
-        public bool Enabled { get { return myEnabled; } set { myEnabled = value; foreach (var i in AllItems()) if (i is LayoutControlItem c && c.Control != null) c.Control.Enabled = value; } }
+        public override bool Enabled { get { return myEnabled; } set { myEnabled = value; foreach (var i in AllItems()) if (i is LayoutControlItem c && c.Control != null) c.Control.Enabled = value; } }
         public OptionsTableLayoutGroup OptionsTableLayoutGroup { get; } = new OptionsTableLayoutGroup();
         public new TextAlignModeGroup TextAlignMode { get; set; }
         public AppearanceGroupSet AppearanceGroup { get; } = new AppearanceGroupSet();
         public AppearanceGroupSet AppearanceTabPage { get; } = new AppearanceGroupSet();
-        public ImageCollectionImageOptions CaptionImageOptions { get; } = new ImageCollectionImageOptions();
+        public GroupCaptionImageOptions CaptionImageOptions { get; } = new GroupCaptionImageOptions();
         public object CustomHeaderButtons { get; set; }
         public List<BaseLayoutItem> AllItems()
         {
@@ -264,15 +266,15 @@ namespace DevExpress.XtraLayout
     {
         int mySelected;
         public LayoutGroupItemCollection TabPages { get; } = new LayoutGroupItemCollection();
-        public LayoutControlGroup SelectedTabPage
+        public LayoutGroup SelectedTabPage
         {
-            get { return mySelected >= 0 && mySelected < TabPages.Count ? (LayoutControlGroup)TabPages[mySelected] : null; }
+            get { return mySelected >= 0 && mySelected < TabPages.Count ? (LayoutGroup)TabPages[mySelected] : null; }
             set { int i = -1; for (int k = 0; k < TabPages.Count; k++) if (TabPages[k] == value) i = k; SelectedTabPageIndex = i; }
         }
         public int SelectedTabPageIndex
         {
             get { return mySelected; }
-            set { if (mySelected == value) return; var prev = SelectedTabPage; mySelected = value; SelectedPageChanged?.Invoke(this, new DevExpress.XtraLayout.LayoutTabPageChangedEventArgs(prev, SelectedTabPage)); }
+            set { if (mySelected == value) return; var prev = SelectedTabPage; mySelected = value; SelectedPageChanged?.Invoke(this, new DevExpress.XtraLayout.LayoutTabPageChangedEventArgs((LayoutControlGroup)prev, (LayoutControlGroup)SelectedTabPage)); }
         }
         public event LayoutTabPageChangedEventHandler SelectedPageChanged;
         public event LayoutTabPageChangingEventHandler SelectedPageChanging;

@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.Pdf and DevExpress.XtraPdfViewer (not the real suite): PDF files are joined through the
-// PDFsharp package; the viewer is a renderer and is not rebuilt, so it keeps the file it is given and shows its name.
+// PDFsharp package; no text reader is here (NextWord throws); the viewer is a renderer and is not rebuilt, so it keeps
+// the file it is given and shows its name.
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -12,11 +13,19 @@ namespace DevExpress.Pdf
     public class PdfDocumentProcessor : IDisposable
     {
         PdfDocument myDocument;
+        /// <summary>Reads the PDF from the stream (the stream may be closed afterwards).</summary>
+        public void LoadDocument(Stream stream, bool detachStreamAfterLoadComplete) { LoadDocument(stream); }
+        /// <summary>The document loaded: its pages.</summary>
+        public PdfDocumentInfo Document { get { return myDocument == null ? null : new PdfDocumentInfo(myDocument.PageCount); } }
+        /// <summary>Reading the words of a page needs a PDF text reader, which is not here.</summary>
+        public PdfPageWord NextWord() { throw new NotSupportedException("No PDF text reader is available."); }
         public void LoadDocument(string path) { Dispose(); myDocument = new PdfDocument(); Append(path); }
         public void LoadDocument(Stream stream)
         {
+            var copy = new MemoryStream(); stream.CopyTo(copy);
             Dispose(); myDocument = new PdfDocument();
-            using (var input = PdfReader.Open(stream, PdfDocumentOpenMode.Import)) Append(input);
+            copy.Position = 0;
+            using (var input = PdfReader.Open(copy, PdfDocumentOpenMode.Import)) Append(input);
         }
         public void AppendDocument(string path) { if (myDocument == null) LoadDocument(path); else Append(path); }
         void Append(string path) { using (var input = PdfReader.Open(path, PdfDocumentOpenMode.Import)) Append(input); }
@@ -32,6 +41,19 @@ namespace DevExpress.Pdf
     }
 
     public class PdfPrinterSettings { }
+    public class PdfPageInfo { }
+    public class PdfDocumentInfo
+    {
+        internal PdfDocumentInfo(int pages) { for (int i = 0; i < pages; i++) Pages.Add(new PdfPageInfo()); }
+        public System.Collections.Generic.List<PdfPageInfo> Pages { get; } = new System.Collections.Generic.List<PdfPageInfo>();
+    }
+    public class PdfOrientedRectangle { public double Left { get; } public double Top { get; } public double Width { get; } public double Height { get; } }
+    public class PdfPageWord
+    {
+        public string Text { get; }
+        public int PageNumber { get; }
+        public System.Collections.Generic.List<PdfOrientedRectangle> Rectangles { get; } = new System.Collections.Generic.List<PdfOrientedRectangle>();
+    }
 }
 
 namespace DevExpress.XtraPdfViewer

@@ -33,7 +33,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
     public enum ButtonPredefines { Opened, Glyph, Close, Right, Left, Up, Down, Ellipsis, Combo, SpinUp, SpinDown, SpinRight, SpinLeft, Minus, Plus, Redo, Undo, Delete, OK, Search, Clear, Separator, DropDown }
     public enum CheckStyles { Standard, Radio, UserDefined }
-    public enum CameraMenuItemVisibility { Auto, Always, Never }
+    public enum CameraMenuItemVisibility { Auto, Always, Never, Disabled = Never }
     public enum FilterButtonShowMode { Default, Button, SmartTag }
     public enum PaintStyles { Default, Light }
     public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }

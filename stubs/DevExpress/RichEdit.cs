@@ -59,6 +59,16 @@ namespace DevExpress.XtraRichEdit
         public void LoadDocument(string path) { using (var s = File.OpenRead(path)) LoadDocument(s, Path.GetExtension(path).ToLowerInvariant() == ".rtf" ? DocumentFormat.Rtf : Path.GetExtension(path).ToLowerInvariant().StartsWith(".htm") ? DocumentFormat.Html : DocumentFormat.PlainText); }
         public void SaveDocument(Stream stream, DocumentFormat format) { RichText.Save(this, myHtml, stream, format); }
         public void ReplaceService<T>(T service) where T : class { myServices[typeof(T)] = service; }
+        bool myHighlighting;
+        /// <summary>A syntax highlight service put in with ReplaceService colours the text after each change.</summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            var highlighter = GetService<DevExpress.XtraRichEdit.Services.ISyntaxHighlightService>();
+            if (highlighter == null || myHighlighting) return;
+            myHighlighting = true;
+            try { highlighter.Execute(); } finally { myHighlighting = false; }
+        }
         public T GetService<T>() where T : class { object s; return myServices.TryGetValue(typeof(T), out s) ? (T)s : null; }
         public void ExportToPdf(Stream stream) { throw new NotSupportedException("PDF export of rich text is not available in this build."); }
         public void ExportToPdf(string path) { throw new NotSupportedException("PDF export of rich text is not available in this build."); }
@@ -87,7 +97,7 @@ namespace DevExpress.XtraRichEdit
 
 namespace DevExpress.XtraRichEdit.Services
 {
-    /// <summary>Colours the editor's text after it changes; the stand-in calls nothing.</summary>
+    /// <summary>Colours the editor's text; the editor calls Execute after each change of its text.</summary>
     public interface ISyntaxHighlightService
     {
         void ForceExecute();
@@ -138,6 +148,19 @@ namespace DevExpress.XtraRichEdit.API.Native
         }
         /// <summary>Paragraph spacing is kept on the properties only: a text box lays out no paragraphs.</summary>
         public ParagraphProperties BeginUpdateParagraphs(DocumentRange range) { return new ParagraphProperties(); }
+        /// <summary>Colours each token's text (fore and back colour); the caret and selection stay where they were.</summary>
+        public void ApplySyntaxHighlight(List<SyntaxHighlightToken> tokens)
+        {
+            int start = myBox.SelectionStart, length = myBox.SelectionLength, size = myBox.TextLength;
+            foreach (var t in tokens)
+            {
+                if (t.Start < 0 || t.Start >= size) continue;
+                myBox.Select(t.Start, Math.Min(t.Length, size - t.Start));
+                if (t.Properties?.ForeColor != null) myBox.SelectionColor = t.Properties.ForeColor.Value;
+                if (t.Properties?.BackColor != null) myBox.SelectionBackColor = t.Properties.BackColor.Value;
+            }
+            myBox.Select(start, length);
+        }
         public void EndUpdateParagraphs(ParagraphProperties properties) { }
         class RangeCharacters : CharacterProperties { public RangeCharacters(DocumentRange range) { Range = range; } public readonly DocumentRange Range; }
         class DefaultCharacters : CharacterProperties
@@ -161,6 +184,14 @@ namespace DevExpress.XtraRichEdit.API.Native
         public int Length { get; }
     }
     public class Paragraph { internal Paragraph(DocumentRange range) { Range = range; } public DocumentRange Range { get; } }
+    public class SyntaxHighlightProperties { public System.Drawing.Color? ForeColor { get; set; } public System.Drawing.Color? BackColor { get; set; } }
+    public class SyntaxHighlightToken
+    {
+        public SyntaxHighlightToken(int start, int length, SyntaxHighlightProperties properties) { Start = start; Length = length; Properties = properties; }
+        public int Start { get; }
+        public int Length { get; }
+        public SyntaxHighlightProperties Properties { get; }
+    }
     public enum ParagraphLineSpacing { Single, Sesquialteral, Double, Multiple, Exactly, AtLeast }
     public class ParagraphProperties
     {
@@ -204,4 +235,33 @@ namespace DevExpress.Drawing.Printing
 namespace DevExpress.Office
 {
     public enum DocumentUnit { Document, Inch, Millimeter, Centimeter, Point }
+}
+
+namespace DevExpress.XtraRichEdit.UI
+{
+    // The rich edit toolbars: plain bars (their commands are the editor's own: the stand-in keeps the bars only).
+    public class FileInfoBar : DevExpress.XtraBars.Bar { }
+    public class DocumentViewsBar : DevExpress.XtraBars.Bar { }
+    public class TextBar : DevExpress.XtraBars.Bar { }
+    public class PagesBar : DevExpress.XtraBars.Bar { }
+    public class TableOfContentsBar : DevExpress.XtraBars.Bar { }
+    public class PageSetupBar : DevExpress.XtraBars.Bar { }
+    public class HeaderFooterBar : DevExpress.XtraBars.Bar { }
+    public class MailMergeBar : DevExpress.XtraBars.Bar { }
+    public class DocumentCommentBar : DevExpress.XtraBars.Bar { }
+    public class DocumentTrackingBar : DevExpress.XtraBars.Bar { }
+    public class DocumentChangesBar : DevExpress.XtraBars.Bar { }
+    public class DocumentProofingBar : DevExpress.XtraBars.Bar { }
+    public class DocumentProtectionBar : DevExpress.XtraBars.Bar { }
+    public class HeaderFooterToolsDesignNavigationBar : DevExpress.XtraBars.Bar { }
+    public class HeaderFooterToolsDesignCloseBar : DevExpress.XtraBars.Bar { }
+    public class HeaderFooterToolsDesignOptionsBar : DevExpress.XtraBars.Bar { }
+    public class TableStyleOptionsBar : DevExpress.XtraBars.Bar { }
+    public class CaptionsBar : DevExpress.XtraBars.Bar { }
+    public class TableTableBar : DevExpress.XtraBars.Bar { }
+    public class FloatingPictureArrangeBar : DevExpress.XtraBars.Bar { }
+    public class TableStylesBar : DevExpress.XtraBars.Bar { }
+    public class TableCellSizeBar : DevExpress.XtraBars.Bar { }
+    public class TableMergeBar : DevExpress.XtraBars.Bar { }
+    public class PageBackgroundBar : DevExpress.XtraBars.Bar { }
 }

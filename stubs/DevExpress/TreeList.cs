@@ -256,6 +256,7 @@ namespace DevExpress.XtraTreeList
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
     public enum DragNodesMode { None, Single, Multiple }
     public enum DropNodesMode { Default, Standard, Advanced }
+    public enum TreeListViewStyle { Default, TreeList, TreeView }
     public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
     /// <summary>A node about to be checked by a click on its check box (not raised: no check boxes are shown).</summary>
     public class CheckNodeEventArgs : NodeEventArgs
@@ -455,6 +456,7 @@ namespace DevExpress.XtraTreeList
         public TreeListNode GetNodeAt(int x, int y) { return null; }
         public TreeListHitInfo CalcHitInfo(Point point) { return new TreeListHitInfo(); }
         public ShowButtonModeEnum ShowButtonMode { get; set; }
+        public TreeListViewStyle ViewStyle { get; set; }
         public event CheckNodeEventHandler BeforeCheckNode;
         public event EventHandler<BeforeDragNodeEventArgs> BeforeDragNode;
         public event EventHandler<BeforeDropNodeEventArgs> BeforeDropNode;

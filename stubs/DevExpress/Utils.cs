@@ -192,6 +192,9 @@ namespace DevExpress.Utils
         public DevExpress.XtraEditors.SvgImageSizeMode SvgImageSizeMode { get; set; }
     }
 
+    /// <summary>The image of a group's caption: where it stands beside the text.</summary>
+    public class GroupCaptionImageOptions : ImageCollectionImageOptions { public new GroupElementLocation Location { get; set; } }
+
     public class ToolTipItem
     {
         public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
@@ -243,6 +246,26 @@ namespace DevExpress.Utils.Colors
         public static Color GetDXSkinColor(Color color) { return color; }
         public static Color GetDXSkinColor(Color color, DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel) { return color; }
         public static Color GetDXSkinColor(Color color, string skinName, string paletteName) { return color; }
+    }
+}
+
+namespace DevExpress.Utils
+{
+    public class HyperlinkClickEventArgs : EventArgs { public string Link { get; set; } public string Text { get; set; } }
+    public enum GroupElementLocation { Default, BeforeText, AfterText }
+}
+
+namespace DevExpress.Utils.Menu
+{
+    /// <summary>Shows a menu over a control: the DXPopupMenu as a context menu strip.</summary>
+    public static class MenuManagerHelper
+    {
+        public static void ShowMenu(DXPopupMenu menu, DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel, object menuManager, System.Windows.Forms.Control control, Point position)
+        {
+            var strip = new System.Windows.Forms.ContextMenuStrip();
+            foreach (var item in menu.Items) { var i = item; var t = new System.Windows.Forms.ToolStripMenuItem(i.Caption) { Enabled = i.Enabled, Visible = i.Visible }; t.Click += (s, e) => i.PerformClick(); strip.Items.Add(t); }
+            strip.Show(control, position);
+        }
     }
 }
 

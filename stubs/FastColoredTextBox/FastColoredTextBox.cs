@@ -94,6 +94,8 @@ namespace FastColoredTextBoxNS
         public int LinesCount { get { return Math.Max(1, Lines.Length); } }
         public void Navigate(int iLine) { SelectPlaces(new Place(0, iLine), new Place(0, iLine)); ScrollToCaret(); }
         public void DoCaretVisible() { ScrollToCaret(); }
+        /// <summary>Puts the text in place of the selection (at the caret).</summary>
+        public void InsertText(string text, bool jumpToCaret) { SelectedText = text ?? ""; if (jumpToCaret) ScrollToCaret(); }
         public void UpdateScrollbars() { }
         public void OnSyntaxHighlight(TextChangedEventArgs args) { }
         public void ClearStylesBuffer() { }

@@ -121,5 +121,19 @@ namespace BriveVan.Componentes.Tests
                 Assert.False(objConexao.IntegratedSecurity);
             }
         }
+
+        [Fact]
+        public void The_procedure_editor_saves_the_text_as_ALTER_split_at_GO_leaving_comments_and_strings_alone()
+        {
+            var objSP = new BriveVan.Componentes.CALTARIXStoredProcedure.uscSP();
+            var objTSQL = (uscSQL_Editor_Query_TSQL)objSP.Controls.Find("uscSQL_Editor_Query_TSQL_SP", true)[0];
+            objTSQL.TSQL = "-- create procedure is written below\r\ncreate   PROC dbo.sp_x AS\r\nSELECT 'CREATE PROCEDURE'\r\nGO\r\nGRANT EXEC ON dbo.sp_x TO app\r\nGO";
+
+            var lLotes = objSP.Pegar_TSQL_Criacao_Procedure();
+
+            Assert.Equal(2, lLotes.Count);
+            Assert.Equal("-- create procedure is written below\r\nALTER   PROC dbo.sp_x AS\r\nSELECT 'CREATE PROCEDURE'", lLotes[0].ToString());
+            Assert.Equal("GRANT EXEC ON dbo.sp_x TO app", lLotes[1].ToString());
+        }
     }
 }

@@ -1,5 +1,8 @@
 using System.IO;
 using BriveVan.Negocios.DFe;
+using BriveVan.Negocios.DFe.Pre_DFe;
+using BriveVan.Objetos;
+using BriveVan.Objetos.Pre_DFe.NFe;
 using CALTARIX.NFe.Schemas.Std.PL_010f_v1_04;
 using Xunit;
 
@@ -98,6 +101,25 @@ namespace BriveVan.Negocios.Tests
 
                 Assert.IsType<FileNotFoundException>(Desserializador.Desserializar(sArquivo + ".nao_existe", out objNFeProc));
                 Assert.Null(objNFeProc);
+            }
+            finally { File.Delete(sArquivo); }
+        }
+
+        [Fact]
+        public void Import_skips_a_note_not_addressed_to_the_branch()
+        {
+            string sArquivo = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(sArquivo, cntNFeProc);
+                Assert.Null(Desserializador.Desserializar(sArquivo, out TNfeProc objNFeProc));
+                var objImportador = new Pre_DFe_NFe_Importador((clsSessao)null);
+
+                // Neither the recipient (00000000000272) nor, on an outgoing note, the issuer: skipped
+                // before the database is asked anything.
+                var objOutra_Filial = new clsFilial((clsSessao)null) { CNPJ = "11111111000191" };
+                Assert.Null(objImportador.Importar_NFe(objNFeProc, objOutra_Filial, out clsPre_DFe_NFe objPre_NFe));
+                Assert.Null(objPre_NFe);
             }
             finally { File.Delete(sArquivo); }
         }

@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using Util;
 using static BriveVan.Componentes.Extensoes.ExtGridView;
 using static BriveVan.Global.GlobalUtil;
+using Mensagem = Util.Mensagem;
 
 namespace ValroZa.Administracao
 {

@@ -67,8 +67,8 @@ namespace ValroZa.FTP
             clsBackup_Destino_Parametros objP = Parametros(row);
             switch (objP.Tls)
             {
-                case clsBackup_Destino_Parametros.eTls.FTSE: return "FTPS (explícito)";
-                case clsBackup_Destino_Parametros.eTls.FTPS: return "FTPS (implícito)";
+                case clsBackup_Destino_Parametros.eTls.Explicito: return "FTPS (explícito)";
+                case clsBackup_Destino_Parametros.eTls.Implicito: return "FTPS (implícito)";
                 default:                                      return "FTP";
             }
         }
@@ -135,7 +135,7 @@ namespace ValroZa.FTP
             clsBackup_Destino_Parametros objP = Parametros(row);
             caltarixFtp.Porta = objP.Porta_Efetiva(clsBackup_Destino.eTipo.FTP);
             caltarixFtp.Passivo = objP.Passivo;
-            caltarixFtp.Tls = objP.Tls;
+            caltarixFtp.Tls = (CALTARIXFtp.eTls)objP.Tls;
             caltarixFtp.Aceitar_Certificado = objP.Aceitar_Certificado;
         }
 
@@ -406,8 +406,8 @@ namespace ValroZa.FTP
             objFtp.Passive = objParametros.Passivo;
             // FTSE maps to AuthTls (explicit TLS on the same connection), FTPS to Ssl (implicit
             // TLS from the first byte). For Nenhum both stay false.
-            objFtp.AuthTls = objParametros.Tls == clsBackup_Destino_Parametros.eTls.FTSE;
-            objFtp.Ssl = objParametros.Tls == clsBackup_Destino_Parametros.eTls.FTPS;
+            objFtp.AuthTls = objParametros.Tls == clsBackup_Destino_Parametros.eTls.Explicito;
+            objFtp.Ssl = objParametros.Tls == clsBackup_Destino_Parametros.eTls.Implicito;
             /// Com TLS o certificado do servidor e conferido, a menos que o
             /// host esteja marcado para aceitar qualquer certificado.
             objFtp.RequireSslCertVerify = objParametros.Tls != clsBackup_Destino_Parametros.eTls.Nenhum

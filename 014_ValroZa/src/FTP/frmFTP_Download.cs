@@ -204,10 +204,10 @@ namespace ValroZa.FTP
             // A cancel request outranks failure, so any exception after Cancel is pressed is
             // logged as cancelled. A null exception is always logged as success.
             clsUpload_Log.eSituacao enSituacao = exUpload == null
-                ? clsUpload_Log.eSituacao.Sucesso
+                ? clsUpload_Log.eSituacao.Concluido
                 : (myCancelar || exUpload is OperationCanceledException)
                     ? clsUpload_Log.eSituacao.Cancelado
-                    : clsUpload_Log.eSituacao.Falha;
+                    : clsUpload_Log.eSituacao.Erro;
 
             // The size is left null when the local file no longer exists.
             long? lTamanho = File.Exists(sArquivo_Local) ? (long?)new FileInfo(sArquivo_Local).Length : null;

@@ -32,6 +32,9 @@ namespace ValroZa.FTP
         public string User { get => caltarixFtp.User; set => caltarixFtp.User = value; }
         public string Pass { get => caltarixFtp.Pass; set => caltarixFtp.Pass = value; }
 
+        /// <summary>Connects the panel's FTP to a storage host of the admin base (cahost_* row).</summary>
+        public void Definir_Host(System.Data.DataRow row) => clsHost_Storage.Configurar_FTP(caltarixFtp, row);
+
         #endregion
 
         #region Construtor e inicialização
@@ -128,7 +131,7 @@ namespace ValroZa.FTP
 
             foreach (string k in aKeyTipos)
             {
-                if (Convert.ToInt32(k) != (int)FTPItem.eTipo.arquivo)
+                if (Convert.ToInt32(k) != (int)FTPItem.eTipo.Arquivo)
                 {
                     bSoArquivos = false;
                     break;
@@ -215,7 +218,7 @@ namespace ValroZa.FTP
                 // read back as FTPItem.eTipo. Double-clicking a plain file does nothing.
                 FTPItem.eTipo eTipoTipado = (FTPItem.eTipo)Convert.ToInt32(gridView_Arquivos.GetRowCellValue(hitInfo.RowHandle, "Tipo_Tipado_Int"));
 
-                if (eTipoTipado == FTPItem.eTipo.pasta_voltar)
+                if (eTipoTipado == FTPItem.eTipo.Diretorio_Anterior)
                 {
                     this.CALTARIX_Trabalho_Iniciar();
 
@@ -223,7 +226,7 @@ namespace ValroZa.FTP
 
                     this.CALTARIX_Trabalho_Descansar();
                 }
-                else if (eTipoTipado == FTPItem.eTipo.pasta)
+                else if (eTipoTipado == FTPItem.eTipo.Diretorio)
                 {
                     this.CALTARIX_Trabalho_Iniciar();
 
@@ -287,7 +290,7 @@ namespace ValroZa.FTP
                     bool bSoArquivos = true;
                     foreach (string k in aKeyTipos)
                     {
-                        if (Convert.ToInt32(k) != (int)FTPItem.eTipo.arquivo)
+                        if (Convert.ToInt32(k) != (int)FTPItem.eTipo.Arquivo)
                         {
                             bSoArquivos = false;
                             break;

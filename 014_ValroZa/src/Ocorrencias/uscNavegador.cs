@@ -1,5 +1,4 @@
 using BriveVan.Objetos;
-using BriveVan.Objetos.CALTARIX;
 using BriveVan.Objetos.CALTARIXAdmin;
 using DevExpress.XtraTab;
 using System;

@@ -18,6 +18,7 @@ using System.Security.Principal;
 using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
+using Task = System.Threading.Tasks.Task;
 using FileSystemRights = System.Security.AccessControl.FileSystemRights;
 using InheritanceFlags = System.Security.AccessControl.InheritanceFlags;
 
@@ -687,7 +688,7 @@ namespace ValroZa.UploadBackup
                 // Erro.
                 clsUpload_Log.Gravar(
                     clsUpload_Log.eTipo.Upload_Backup,
-                    objResultado.OK ? clsUpload_Log.eSituacao.Sucesso : objResultado.Cancelado ? clsUpload_Log.eSituacao.Cancelado : clsUpload_Log.eSituacao.Erro,
+                    objResultado.OK ? clsUpload_Log.eSituacao.Concluido : objResultado.Cancelado ? clsUpload_Log.eSituacao.Cancelado : clsUpload_Log.eSituacao.Erro,
                     Convert.ToInt32(rowHost["cahost_id"]),
                     rowHost["cahost_nome"].ToString(),
                     objBase.Pasta_Destino,

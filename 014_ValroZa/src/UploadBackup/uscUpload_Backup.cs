@@ -61,8 +61,8 @@ namespace ValroZa.UploadBackup
 
             ExtGridView.CALTARIX_Ajustar_UI(gridView_Bases, objAtributos);
             ExtLabelControl.CALTARIX_Estilo_Informativo(labelControl_Situacao,
-                                                   ExtLabelControl.eTipo_Informativo.WindowsDefault,
-                                                   ExtLabelControl.eEstilo_Informativo.Normal);
+                                                   ExtLabelControl.eTipo_Informativo.Informacao,
+                                                   ExtLabelControl.eEstilo_Informativo.Texto_Destacado);
 
             // Enviar uses the marked rows, so the ribbon is recalculated when the focus or the
             // marks change.

@@ -282,9 +282,9 @@ namespace BriveVan._Frente_Loja
                 BriveVan.Negocios.Vendas.Orcamento.Orcamento oOrcamento = null;
                 List<string> aAvisos = new List<string>();
                 if (erro == null && bOrcamento == true)
-                    erro = Frente_Loja_Documento.Novo_Orcamento(myPerfil, ref oOrcamento, ref aAvisos, null);
+                    erro = Frente_Loja_Documento.Novo_Orcamento(myPerfil, out oOrcamento, out aAvisos, null);
                 else if (erro == null)
-                    erro = Frente_Loja_Documento.Novo_Pedido(myPerfil, ref oPedido, ref aAvisos, null);
+                    erro = Frente_Loja_Documento.Novo_Pedido(myPerfil, out oPedido, out aAvisos, null);
 
                 // The busy indicator is ended before any message box is shown, on both the error
                 // path and the success path.
@@ -365,7 +365,7 @@ namespace BriveVan._Frente_Loja
                 if (erro == null && e.Orcamento == true)
                 {
                     BriveVan.Negocios.Vendas.Orcamento.Orcamento oOrcamento = null;
-                    erro = Frente_Loja_Documento.Abrir_Orcamento(myPerfil, e.ID, ref oOrcamento, ref oAbertura);
+                    erro = Frente_Loja_Documento.Abrir_Orcamento(myPerfil, e.ID, out oOrcamento, out oAbertura);
                     if (erro == null)
                     {
                         oDocumento = Criar_Documento();
@@ -375,7 +375,7 @@ namespace BriveVan._Frente_Loja
                 else if (erro == null)
                 {
                     BriveVan.Negocios.Vendas.Pedidos.Pedido_Venda oPedido = null;
-                    erro = Frente_Loja_Documento.Abrir_Pedido(myPerfil, e.ID, ref oPedido, ref oAbertura, null);
+                    erro = Frente_Loja_Documento.Abrir_Pedido(myPerfil, e.ID, out oPedido, out oAbertura, null);
                     if (erro == null)
                     {
                         oDocumento = Criar_Documento();

@@ -437,7 +437,7 @@ namespace BriveVan._Frente_Loja
         // The photo is only fetched when the row flags Possui_Foto. A null flag counts as false.
         if (Convert.ToBoolean(gridView_Produtos.GetFocusedRowCellValue("Possui_Foto") ?? false))
         {
-          erro = myLista.Carregar_Foto(sProduto, ref foto);
+          erro = myLista.Carregar_Foto(sProduto, out foto);
           if (erro != null)
           {
             Erros.Processar_Erro(erro);

@@ -854,7 +854,7 @@ namespace BriveVan._Frente_Loja
                 {
                     // The busy indicator is paused while the authorization dialog is open, then
                     // restarted because the conversion continues afterwards.
-                    exErro = Frente_Loja_Documento.Converter_Orcamento(myPerfil, objBriridor.ID, (restricoes, sTitulo) => { Util.Trabalho.Descansar(); bool bOk = Autorizar(restricoes, sTitulo, objBriridor, sFonte, out List<Objetos.clsRestricoes_Item> _); Util.Trabalho.Iniciar(); return bOk; }, ref objConversao);
+                    exErro = Frente_Loja_Documento.Converter_Orcamento(myPerfil, objBriridor.ID, (restricoes, sTitulo) => { Util.Trabalho.Descansar(); bool bOk = Autorizar(restricoes, sTitulo, objBriridor, sFonte, out List<Objetos.clsRestricoes_Item> _); Util.Trabalho.Iniciar(); return bOk; }, out objConversao);
                 }
 
                 Util.Trabalho.Descansar();

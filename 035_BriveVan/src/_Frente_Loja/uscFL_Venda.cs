@@ -1175,7 +1175,7 @@ namespace BriveVan._Frente_Loja
                 objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
                 List<string> lstAvisos = null;
-                Exception erro = Frente_Loja_Fechamento.Aplicar(pedido, objFechamento, ref lstAvisos, objConexao);
+                Exception erro = Frente_Loja_Fechamento.Aplicar(pedido, objFechamento, out lstAvisos, objConexao);
 
                 Util.Trabalho.Descansar();
 

@@ -291,7 +291,7 @@ namespace BriveVan._Painel_Controle
                 if (comboBoxEdit_Anexos.SelectedIndex > 0)
                 {
                     // Only the ID of the chosen item is carried.
-                    contaEmail.Repositorio_Anexos = new clsRepositorio_Local((clsSessao)null)
+                    contaEmail.Repositorio_Anexos = new clsRepositorio_Local((BriveVan.Objetos.clsSessao)null)
                     {
                         ID = ExtComboBoxEdit.CALTARIX_Pegar_Item(comboBoxEdit_Anexos).Chave
                     };

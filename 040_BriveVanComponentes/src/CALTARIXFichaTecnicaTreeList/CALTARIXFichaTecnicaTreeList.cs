@@ -24,7 +24,7 @@ namespace BriveVan.Componentes.CALTARIXFichaTecnicaTreeList
 
         public event EventHandler<CALTARIX_AddNode_EventArgs> CALTARIX_Adicionar_Node;
 
-        public eModo_FT CALTARIX_Modo_Ficha_Tecnica { get; set; } = eModo_FT.PRODUTO;
+        public eModo_FT CALTARIX_Modo_Ficha_Tecnica { get; set; } = eModo_FT.Modo_Indefinido;
 
         public CALTARIXFichaTecnicaTreeList()
         {

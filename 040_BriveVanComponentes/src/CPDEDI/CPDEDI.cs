@@ -212,13 +212,13 @@ namespace BriveVan.Componentes.CPDEDI
 
                         // The key column must be among the selected fields; otherwise this throws
                         // and the export rolls back.
-                        objEDI_Transacao.Registrar_Sucesso(clsEDI_Transacao.eEDI_Transacao_Tipo.Inserir, objRow[sCampo_ID].ToString(), String.Empty);
+                        objEDI_Transacao.Registrar_Sucesso(clsEDI_Transacao.eEDI_Transacao_Tipo.Criacao, objRow[sCampo_ID].ToString(), String.Empty);
 
                         iRow++;
                     }
                     objWorkbook.EndUpdate();
 
-                    objWorkbook.SaveDocument(sCaminho + sNome_Arquivo, DocumentFormat.OpenXml);
+                    objWorkbook.SaveDocument(sCaminho + sNome_Arquivo, DevExpress.Spreadsheet.DocumentFormat.OpenXml);
 
                     objConexao.Transacao_Commit(false);
                 }

@@ -172,7 +172,7 @@ namespace BriveVan.Componentes.Repositorio
             BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Processar, Salvar);
 
             // icone da janela
-            this.IconOptions.SvgImage = CALTARIX.Resources.Packs._968070_File_And_Document_SVG._968070_040_file_10;
+            this.IconOptions.SvgImage = CALTARIX.Resources.Packs.FileAndDocumentSvg._968070_040_file_10;
 
             this.caltarixPainelInfo1.CALTARIX_Mensagem = BriveVan.Componentes.Idiomas.Idioma.frmGerenciador_Upload_Aviso_Revisao;
 

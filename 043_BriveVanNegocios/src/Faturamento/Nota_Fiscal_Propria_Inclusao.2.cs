@@ -635,7 +635,7 @@ namespace BriveVan.Negocios.Faturamento
             // installment, Vista_Faturamento only Dias > 0, and Vista_Emissao only Dias == 0. Any
             // other usage, an iTipo_Uso outside the enum, or an empty ID clears the type.
             var bGuarda = sTipo != string.Empty &&
-                          (depoisAVista == clsTipo_Pagamento.eTipo_Uso.Antecipadamente ||
+                          (depoisAVista == clsTipo_Pagamento.eTipo_Uso.Qualquer_Parcela ||
                            (depoisAVista == clsTipo_Pagamento.eTipo_Uso.A_Vista && objParcela.Dias > 0) ||
                            (depoisAVista == clsTipo_Pagamento.eTipo_Uso.A_Vista && objParcela.Dias == 0));
 

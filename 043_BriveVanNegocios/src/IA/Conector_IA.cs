@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Text.RegularExpressions;
 using CALTARIX.Extensions;
+using Chilkat;
 
 namespace BriveVan.Negocios.IA
 {

@@ -192,7 +192,7 @@ namespace BriveVan.CRM.FollowUp
             dateEdit_Inicio.DateTime = DateTime.Now;
             dateEdit_Termino.DateTime = DateTime.Now.AddDays(1);
             
-            CALTARIX.ConexaoSqlClient con = new ConexaoSqlClient(BriveVan.Global.Util.Logon.String_Conexao);
+            CALTARIX.ConexaoSqlClient con = new ConexaoSqlClient(BriveVan.Global.GlobalUtil.Logon.String_Conexao);
             comboBoxEdit_Categoria.CALTARIX_Carregar_Evento_FollowUp_Categoria(con, clsEvento_FollowUp_Categoria.eBool.Sim, clsEvento_FollowUp_Categoria.eBool.Sim, true, "<NÃO CATEGORIZADO>");
 
             caltarixFiltro_Funcionario_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
@@ -208,7 +208,7 @@ namespace BriveVan.CRM.FollowUp
             myUscParticipantes.Dock = DockStyle.Fill;
             xtraUserControl_Participantes.Controls.Add(myUscParticipantes);
 
-            textEdit_Proprietario.Text = BriveVan.Global.Util.Logon.Usuario_Logado.Nome;
+            textEdit_Proprietario.Text = BriveVan.Global.GlobalUtil.Logon.Usuario_Logado.Nome;
 
             checkEdit_Evento_FullTime.Checked = true;
             Ajustar_FullTime();
@@ -390,7 +390,7 @@ namespace BriveVan.CRM.FollowUp
             myUscParticipantes.Evento = myEvento;
             myUscParticipantes.CALTARIX_Carregar();
 
-            CALTARIX.ConexaoSqlClient con = new ConexaoSqlClient(BriveVan.Global.Util.Logon.String_Conexao);
+            CALTARIX.ConexaoSqlClient con = new ConexaoSqlClient(BriveVan.Global.GlobalUtil.Logon.String_Conexao);
 
             // The reminder is only read for a saved event (non-empty Pkey) whose owner has an
             // employee record; otherwise the combo keeps its current item. Pkey must parse as a
@@ -441,7 +441,7 @@ namespace BriveVan.CRM.FollowUp
                 // event editable.
                 if(myEvento.Evento_Particular)
                 {
-                    if(myEvento.Proprietario != null && myEvento.Proprietario.ID != BriveVan.Global.Util.Logon.Usuario_Logado.ID)
+                    if(myEvento.Proprietario != null && myEvento.Proprietario.ID != BriveVan.Global.GlobalUtil.Logon.Usuario_Logado.ID)
                     {
                         Bloquear(true);
                         caltarixPainelMensagem.CALTARIX_Mensagem = "ATENÇÃO! Somente o proprietário [" + textEdit_Proprietario.Text + "] pode alterar este evento.";
@@ -452,7 +452,7 @@ namespace BriveVan.CRM.FollowUp
                         Bloquear(false);
                     }
                 }
-                else if(myEvento.Proprietario != null && myEvento.Proprietario.ID != BriveVan.Global.Util.Logon.Usuario_Logado.ID && myEvento.Evento_Particular)
+                else if(myEvento.Proprietario != null && myEvento.Proprietario.ID != BriveVan.Global.GlobalUtil.Logon.Usuario_Logado.ID && myEvento.Evento_Particular)
                 {
                     Bloquear(true);
                     caltarixPainelMensagem.CALTARIX_Mensagem = "ATENÇÃO! Somente o proprietário [" + textEdit_Proprietario.Text + "] pode alterar este evento.";
@@ -592,7 +592,7 @@ namespace BriveVan.CRM.FollowUp
             try
             {
                 Util.Trabalho.Iniciar(true);
-                con = new CALTARIX.ConexaoSqlClient(BriveVan.Global.Util.Logon.String_Conexao);
+                con = new CALTARIX.ConexaoSqlClient(BriveVan.Global.GlobalUtil.Logon.String_Conexao);
 
                 myAnexos = new uscEvento_FollowUp_Anexos();
                 myAnexos.Dock = DockStyle.Fill;

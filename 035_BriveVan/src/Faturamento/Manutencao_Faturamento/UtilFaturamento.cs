@@ -314,7 +314,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                         continue;
                     }
 
-                    erro = BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Emissao_Interna.Emitir(objX, iFiou_ID, sFonte, ref sNumero);
+                    erro = BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Emissao_Interna.Emitir(objX, iFiou_ID, sFonte, out sNumero);
 
                     // An informative result from Emitir is listed and the loop continues. Any
                     // other error stops the rest of the list.

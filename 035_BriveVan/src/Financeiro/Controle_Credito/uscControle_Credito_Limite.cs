@@ -171,7 +171,7 @@ namespace BriveVan.Financeiro.Controle_Credito
 
                         if (!lPadrao)
                         {
-                            Exception exPosicao = BriveVan.Negocios.Financeiro.Controle_Credito.Controle_Credito_Cliente.Carregar_Posicao(sCliente_ID, ref dsPosicao, objConexao);
+                            Exception exPosicao = BriveVan.Negocios.Financeiro.Controle_Credito.Controle_Credito_Cliente.Carregar_Posicao(sCliente_ID, out dsPosicao, objConexao);
                             if (exPosicao != null) return exPosicao;
                         }
 

@@ -130,7 +130,7 @@ namespace BriveVan.Financeiro.Controle_Credito
                         //
                         if (!bPadrao)
                         {
-                            Exception objErroConsulta = Controle_Credito_Cliente.Carregar_Situacao(sCliente_ID, ref sSituacao, objConexao);
+                            Exception objErroConsulta = Controle_Credito_Cliente.Carregar_Situacao(sCliente_ID, out sSituacao, objConexao);
                             // If the status query fails, the rule is not loaded and no field is
                             // changed.
                             if (objErroConsulta != null) { return objErroConsulta; }

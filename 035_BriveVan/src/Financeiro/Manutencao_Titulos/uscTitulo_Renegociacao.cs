@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using BriveVan.Negocios.Financeiro;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Financeiro.Manutencao_Titulos
 {

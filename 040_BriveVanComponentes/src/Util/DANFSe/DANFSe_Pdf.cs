@@ -124,7 +124,7 @@ namespace BriveVan.Componentes.Util.DANFSe
             {
                 using (MemoryStream objMemoriaHtml = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(objHtmlCorrigido)))
                 {
-                    objEditor.LoadDocument(objMemoriaHtml, DocumentFormat.Html);
+                    objEditor.LoadDocument(objMemoriaHtml, DevExpress.XtraRichEdit.DocumentFormat.Html);
                 }
 
                 // The unit must be set before the margins and before Esticar_Ate_O_Pe, because the

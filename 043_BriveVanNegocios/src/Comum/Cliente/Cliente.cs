@@ -69,7 +69,7 @@ namespace BriveVan.Negocios.Comum.Cliente
                 // passed in.
                 clsCliente cliente_excluir = new clsCliente(mySessao, objConexao);
                 cliente_excluir.ID = cliente.ID;
-                cliente_excluir.Carregar_Para_Persistencia();
+                cliente_excluir.Carregar_Para_Persistencia(ClasseBase.eCarregar_Persistencia_Por.ID);
                 cliente_excluir.Excluir();
 
                 GlobalUtil

@@ -78,7 +78,7 @@ namespace BriveVan.Negocios.Estoque.Inventario
         {
             CALTARIX.Stored_Procedure oStored_Procedure = null;
 
-            if (objParametros.Custo_Utilizado == eInventario_Proprio_Custo_Referencia.CustoMedio)
+            if (objParametros.Custo_Utilizado == Inventario_Proprio_Parametros.eCusto.Medio)
             {
                 //Apurar o custo médio.
                 oStored_Procedure = new CALTARIX.Stored_Procedure("sp_Negocios_Inventario_Apurar_Proprio_Custo_Medio");
@@ -181,7 +181,7 @@ namespace BriveVan.Negocios.Estoque.Inventario
                 // be derived from the inventory's Custo_Sugerido setting.
                 if (_custo < 0)
                 {
-                    if (myInventario.Custo_Sugerido == eInventario_Custo_Sugerido.CustoMedioApurado_CustoReferencia)
+                    if (myInventario.Custo_Sugerido == eInventario_Custo_Sugerido.Custo_Medio)
                     {
                         var almox = new BriveVan.Objetos.clsAlmoxarifado(mySessao, myConexao);
                         almox.ID = myInventario.Almoxarifado.ID;
@@ -198,7 +198,7 @@ namespace BriveVan.Negocios.Estoque.Inventario
                             _custo = almox.Pegar_Custo_Medio(produto);
                         }
                     }
-                    else if (myInventario.Custo_Sugerido == eInventario_Custo_Sugerido.Referencia)
+                    else if (myInventario.Custo_Sugerido == eInventario_Custo_Sugerido.Custo_Reposicao)
                     {
                         myProd.Carregar_Atributo(myProd, "Custo_Reposicao");
                         _custo = myProd.Custo_Reposicao;

@@ -441,9 +441,9 @@ namespace BriveVan.Negocios.Faturamento.Faturar
                 // instalments with days > 0, and "without title" types only instalments with 0
                 // days. Any other case, including an unlisted usage value, clears the type.
                 bool aceita = tipo != string.Empty
-                    && (uso == clsTipo_Pagamento.eTipo_Uso.Tipos_Pagamento
-                        || uso == clsTipo_Pagamento.eTipo_Uso.Duplicatas_Com_Titulo && parcela.Dias > 0
-                        || uso == clsTipo_Pagamento.eTipo_Uso.Duplicatas_Sem_Titulo && parcela.Dias == 0);
+                    && (uso == clsTipo_Pagamento.eTipo_Uso.Qualquer_Parcela
+                        || uso == clsTipo_Pagamento.eTipo_Uso.A_Prazo && parcela.Dias > 0
+                        || uso == clsTipo_Pagamento.eTipo_Uso.A_Vista && parcela.Dias == 0);
                 parcela.Tipo_ID = aceita ? tipo : string.Empty;
             }
             return null;

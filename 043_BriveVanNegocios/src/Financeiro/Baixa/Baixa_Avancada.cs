@@ -1068,7 +1068,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
             }
             else
             {
-                objAlvo.Pagar.Movimentar(objMovimento, Data, dValor, sObservacoes, null, DateTime.MinValue, null, string.Empty, string.Empty, objAlvo.Tipo_Pagamento, false, false, null, iLote, string.Empty);
+                objAlvo.Pagar.Movimentar(objMovimento, Data, dValor, sObservacoes, null, DateTime.MinValue, null, string.Empty, string.Empty, objAlvo.Tipo_Pagamento, false, false, null, iLote, string.Empty, null);
             }
         }
 
@@ -1085,7 +1085,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
             }
             else
             {
-                objAlvo.Pagar.Movimentar(objMovimento, Data, dValor, sObservacoes, objConta, Data, objHistorico_Bancario, sHistorico, sDocumento_Extrato, objAlvo.Tipo_Pagamento, bCompensado, false, null, iLote, sObservacoes_Cheque ?? string.Empty);
+                objAlvo.Pagar.Movimentar(objMovimento, Data, dValor, sObservacoes, objConta, Data, objHistorico_Bancario, sHistorico, sDocumento_Extrato, objAlvo.Tipo_Pagamento, bCompensado, false, null, iLote, sObservacoes_Cheque ?? string.Empty, null);
                 objAlvo.Movimento_Bancario_ID = objAlvo.Pagar.Movimento_Bancario_ID;
             }
         }

@@ -461,7 +461,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
 
                 // Both checks must pass before the type is accepted; _Validar runs the same two
                 // again.
-                Exception wException = this._Validar_Tipo_Movimento(wTipo);
+                Exception wException = _Validar_Tipo_Movimento(wTipo);
                 if (wException == null)
                 {
                     wException = this._Validar_Movimento_Titulo_Novo(wTipo);
@@ -897,7 +897,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                 this._Validar_Cheques_Agora();
 
                 wTitulo.Movimentar(this.Tipo_Movimento, this.Data_Movimento, this.Valor_Movimentado, this.Observacoes, objConta_Bancaria, this.Data_Extrato, objHistorico_Bancario,
-                    this._Montar_Historico_Extrato(), this.Documento, objTipo_Pagamento, this.Compensado, true, null, 0, this._Texto_Observacoes_Cheque());
+                    this._Montar_Historico_Extrato(), this.Documento, objTipo_Pagamento, this.Compensado, true, null, 0, this._Texto_Observacoes_Cheque(), null);
 
                 //Cheque da custódia só é gravado depois que a proc criou o movimento (origem = chave do movimento).
                 if (this.Com_Cheques)
@@ -910,7 +910,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                 // Without banking, no account, statement date, bank history or cheque text is
                 // passed, and the movement is not cleared.
                 wTitulo.Movimentar(this.Tipo_Movimento, this.Data_Movimento, this.Valor_Movimentado, this.Observacoes, null, DateTime.MinValue, null,
-                    string.Empty, string.Empty, objTipo_Pagamento, false, false, null, 0, string.Empty);
+                    string.Empty, string.Empty, objTipo_Pagamento, false, false, null, 0, string.Empty, null);
             }
         }
 
@@ -991,7 +991,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                 return new MensagemInformativa_Exception("Informe o movimento financeiro.");
             }
 
-            Exception wException_Tipo = this._Validar_Tipo_Movimento(this.Tipo_Movimento);
+            Exception wException_Tipo = _Validar_Tipo_Movimento(this.Tipo_Movimento);
             if (wException_Tipo == null)
             {
                 wException_Tipo = this._Validar_Movimento_Titulo_Novo(this.Tipo_Movimento);

@@ -200,7 +200,7 @@ namespace BriveVan.Negocios.Financeiro.Cheques
                     {
                         Cheques.Conexao = myConexao;
 
-                        objErro_Validacao = Cheques.Validar_Disponibilidade();
+                        objErro_Validacao = Cheques.Validar_Disponibilidade(null);
                     }
 
                     if (objErro_Validacao != null)

@@ -536,7 +536,7 @@ namespace BriveVan.Negocios.Financeiro.Cheques
                     return new MensagemInformativa_Exception("A conta de cheques do estorno não foi localizada.");
                 }
 
-                if (objConta_Estorno.Restricao_Cheque != clsConta_Bancaria.eRestrCheque.Recebimento_Pagamento_Depuracao)
+                if (objConta_Estorno.Restricao_Cheque != clsConta_Bancaria.eRestrCheque.Apenas_Cheque)
                 {
                     return new MensagemInformativa_Exception("A conta do estorno precisa ser uma conta só de cheques (custódia), como a de cheques pré-datados ou a de cheques devolvidos.");
                 }

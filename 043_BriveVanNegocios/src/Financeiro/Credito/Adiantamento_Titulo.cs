@@ -554,7 +554,7 @@ namespace BriveVan.Negocios.Financeiro.Credito
                     if (Vem_Do_Extrato)
                     {
                         objImportacao = new clsMovimento_Bancario_Importacao(this.mySessao, this.myConexao);
-                        objImportacao.Acao_Importacao = global::BriveVan.Objetos.clsMovimento_Bancario_Importacao.eAcao_Importacao.Adiantamento_Titulo;
+                        objImportacao.Acao_Importacao = global::BriveVan.Objetos.clsMovimento_Bancario_Importacao.eAcao_Importacao.Gerar_Vincular_Concessao_Credito;
                         objImportacao.Conta_Bancaria = objConta_Bancaria;
                         objImportacao.Data_Extrato = myExtrato_Data;
                         objImportacao.Documento = myExtrato_Documento;

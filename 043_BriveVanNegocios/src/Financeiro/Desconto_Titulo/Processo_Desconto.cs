@@ -498,7 +498,7 @@ public class Processo_Desconto : ClasseBaseConexao
         {
             return new MensagemInformativa_Exception($"O movimento financeiro {sPapel} ({objTipo.Nome}) está inativo.");
         }
-        if (!objTipo.Movimento_Quitacao || !objTipo.Movimento_Gera_Banco || objTipo.Flag_Valor_Liquido != clsMovimento_Financeiro.eValorLiquido.SUBTRAINDO || objTipo.Movimento_Estorno || objTipo.Movimento_Credito || objTipo.Movimento_Emissao)
+        if (!objTipo.Movimento_Quitacao || !objTipo.Movimento_Gera_Banco || objTipo.Flag_Valor_Liquido != clsTipo_Movimento_Financeiro.eMovimento_Financeiro_Flag.Subtrai || objTipo.Movimento_Estorno || objTipo.Movimento_Credito || objTipo.Movimento_Emissao)
         {
             return new MensagemInformativa_Exception($"O movimento financeiro {sPapel} ({objTipo.Nome}) precisa ser de quitação, gerar movimento bancário e tirar do valor líquido.");
         }

@@ -1,6 +1,8 @@
 using CALTARIX;
 using CALTARIX.Bancario.Std;
+using CALTARIX.Bancario.OFX.Std;
 using CALTARIX.Bancario.Std.Contabil;
+using clsLancamento_Contabil = CALTARIX.Bancario.Std.Contabil.clsLancamento_Contabil;
 using CALTARIX.Exceptions;
 using BriveVan.Global;
 using BriveVan.Negocios.Financeiro.Baixa;
@@ -344,7 +346,7 @@ namespace BriveVan.Negocios.Financeiro.Extrato_Bancario
                         objParametro.Tipo = "S";
                         objParametro.Descricao = "Exportação contábil: " + aParametro[1];
                         objParametro.Valor = aParametro[3];
-                        _ = objParametro.Salvar();
+                        objParametro.Salvar();
 
                         List<KeyValuePair<string, string>> aComplemento = new List<KeyValuePair<string, string>>()
                         {
@@ -353,7 +355,7 @@ namespace BriveVan.Negocios.Financeiro.Extrato_Bancario
                             new KeyValuePair<string, string>("Antes", aParametro[2]),
                             new KeyValuePair<string, string>("Depois", aParametro[3])
                         };
-                        _ = GlobalUtil.Seguranca.Registrar_Evento(myConexao, eEventos.Seguranca_Parametro_Alterado, sFonte,
+                        GlobalUtil.Seguranca.Registrar_Evento(myConexao, eEventos.Seguranca_Parametro_Alterado, sFonte,
                                                                   aParametro[0], aParametro[0],
                                                                   "Integração contábil alterada: " + aParametro[1],
                                                                   null, aComplemento.ToArray());
@@ -933,7 +935,7 @@ namespace BriveVan.Negocios.Financeiro.Extrato_Bancario
 
                     // The event is keyed by file name and by the period written as
                     // yyyyMMdd-yyyyMMdd.
-                    _ = GlobalUtil.Seguranca.Registrar_Evento(myConexao, eEventos.Financeiro_Exportacao_Contabil_Gerada, sFonte,
+                    GlobalUtil.Seguranca.Registrar_Evento(myConexao, eEventos.Financeiro_Exportacao_Contabil_Gerada, sFonte,
                                                               Path.GetFileName(sArquivo),
                                                               $"{Data_Inicial:yyyyMMdd}-{Data_Final:yyyyMMdd}",
                                                               "Exportação contábil gerada: " + sLeiaute,
@@ -1072,7 +1074,7 @@ namespace BriveVan.Negocios.Financeiro.Extrato_Bancario
                         new KeyValuePair<string, string>("Arquivos", string.Join(" ; ", Arquivos_Gerados))
                     };
 
-                    _ = GlobalUtil.Seguranca.Registrar_Evento(myConexao, eEventos.Financeiro_Exportacao_Contabil_Gerada, sFonte,
+                    GlobalUtil.Seguranca.Registrar_Evento(myConexao, eEventos.Financeiro_Exportacao_Contabil_Gerada, sFonte,
                                                               $"{Arquivos_Gerados.Count} arquivo(s) OFX",
                                                               $"{dData_Inicial:yyyyMMdd}-{dData_Final:yyyyMMdd}",
                                                               "Exportação contábil gerada: " + Nome_Leiaute(eLeiaute.OFX),
@@ -1138,7 +1140,7 @@ namespace BriveVan.Negocios.Financeiro.Extrato_Bancario
             {
                 objParametro.Filial = objFilial;
             }
-            _ = objParametro.Salvar();
+            objParametro.Salvar();
         }
 
         /// <summary>

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
+using static BriveVan.Negocios.Integracao.Folha_Pagamento.Folha_Pagamento_Importacao;
 
 namespace BriveVan.Negocios.Integracao.Folha_Pagamento
 {

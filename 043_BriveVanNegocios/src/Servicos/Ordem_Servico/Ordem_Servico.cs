@@ -360,7 +360,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
                 // Example: number " 0000000012 " becomes "OS_0000000012", then forbidden file-name
                 // characters are removed.
                 nome = "OS_" + objOrdem_Servico.Numero.Trim();
-                nome = CALTARIX.IO.Util.Remover_Caracter_Proibido(nome);
+                nome = CALTARIX.IO.Util.Remover_Caracter_Proibido(nome, '_');
                 return nome;
             }
 

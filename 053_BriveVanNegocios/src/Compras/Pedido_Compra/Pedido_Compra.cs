@@ -570,7 +570,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 /// A value needs approval when the procedure returns at least one approver row for
                 /// it.
                 /// </summary>
-                public static bool Requer_Aprovacao(ConexaoSqlClient objConexao, double valor)
+                public static bool Requer_Aprovacao(ConexaoSqlClient objConexao, decimal valor)
                 {
                     System.Data.DataTable aprovaders = _Pegar_Aprovacao(objConexao, valor);
                     return aprovaders.Rows.Count > 0;
@@ -581,7 +581,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 /// the result is false with 0 percent if the employee has no approval row for this
                 /// value.
                 /// </summary>
-                public static bool Pode_Aprovar(ConexaoSqlClient objConexao, double valor, clsFuncionario funcionario, out double percentual)
+                public static bool Pode_Aprovar(ConexaoSqlClient objConexao, decimal valor, clsFuncionario funcionario, out double percentual)
                 {
                     if (Requer_Aprovacao(objConexao, valor))
                     {
@@ -604,7 +604,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 /// A null approver sends DBNull, so the procedure's result is not narrowed to one
                 /// employee.
                 /// </summary>
-                private static System.Data.DataTable _Pegar_Aprovacao(ConexaoSqlClient objConexao, double valor, clsFuncionario aprovador = null)
+                private static System.Data.DataTable _Pegar_Aprovacao(ConexaoSqlClient objConexao, decimal valor, clsFuncionario aprovador = null)
                 {
                     Stored_Procedure sp = new Stored_Procedure("sp_Negocios_Pedido_Compra__Pegar_Aprovacao");
                     sp.Adicionar_Parametro("@valor", System.Data.SqlDbType.Money, valor);

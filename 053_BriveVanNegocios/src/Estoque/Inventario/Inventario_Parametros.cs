@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using BriveVan.Objetos;
+using BriveVan.Objetos.Inventario;
 
 namespace BriveVan.Negocios.Estoque.Inventario
 {

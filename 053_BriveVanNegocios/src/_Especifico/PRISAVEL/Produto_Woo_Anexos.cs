@@ -54,7 +54,7 @@ namespace BriveVan.Negocios._Especifico.PRISAVEL
             try
             {
                 Stored_Procedure SP = new Stored_Procedure("sp_Produto_Woo_Anexos_Carregar");
-                SP.Adicionar_Parametro("@prod_pkey", SqlDbType.VarChar, objProduto.ID);
+                SP.Adicionar_Parametro("@prod_pkey", SqlDbType.VarChar, objProduto.Pkey);
 
                 myConexao.Carregar_Stored_Procedure(SP);
 

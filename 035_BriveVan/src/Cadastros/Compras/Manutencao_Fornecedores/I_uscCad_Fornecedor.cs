@@ -8,7 +8,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
     {
         BriveVan.Objetos.clsFornecedor Fornecedor { set; }
 
-        BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD caltarixCadastroCRUD_Fornecedor { get; set; }
+        BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD caltarixCadastroCRUD_Fornecedor { set; }
 
         void Carregar();
 

@@ -100,7 +100,7 @@ namespace BriveVan.Consultas.Central_Informacoes.Produtos
         private void Inicializar_Componentes()
         {
             //aviso inicial
-            labelControl_Toast.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Laranja, ExtLabelControl.eEstilo_Informativo.Forte);
+            labelControl_Toast.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Alerta, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
             memoEdit_Descricao_Tecnica.Font = new System.Drawing.Font("Consolas", 10F, System.Drawing.FontStyle.Regular);
             //mesmo padrão de grids da central de informações, sem checkbox de seleção
             gridView_Itens.CALTARIX_Ajustar_UI(Pegar_Atributos_Grid(true));

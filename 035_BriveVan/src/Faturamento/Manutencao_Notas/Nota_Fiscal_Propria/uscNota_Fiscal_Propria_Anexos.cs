@@ -44,7 +44,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
                 clsNota_Fiscal_Propria_Anexo objAnexo = new clsNota_Fiscal_Propria_Anexo(Util.Sessao.Sessao_Atual, objConexao);
                 // Only the ID is needed to find the record, so a bare invoice object without a
                 // session is enough here.
-                objAnexo.Nota_Fiscal_Propria = new clsNota_Fiscal_Propria((clsSessao)null) { ID = myNota_Fiscal_Propria.ID };
+                objAnexo.Nota_Fiscal_Propria = new clsNota_Fiscal_Propria((BriveVan.Objetos.clsSessao)null) { ID = myNota_Fiscal_Propria.ID };
                 objAnexo.Arquivo = e.Arquivo.Nome;
                 objAnexo.Caminho = e.Arquivo.Local;
                 objAnexo.Extensao = e.Arquivo.Extensao;

@@ -257,49 +257,4 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 			ResumeLayout(false);
 		}
 	}
-
-	internal static class UtilNota_Fiscal_Propria
-	{
-		public static string Formatar_Documento(string sDocumento_Gravado, bool bEstrangeiro)
-		{
-			if (string.IsNullOrWhiteSpace(sDocumento_Gravado)) return string.Empty;
-			// Foreign documents skip the Brazilian length check and keep their stored form.
-			if (bEstrangeiro) return sDocumento_Gravado;
-			string sDocumento = CALTARIX.Funcoes.Texto.Pegar_Alfanumericos(sDocumento_Gravado);
-			// Only 14 or 11 alphanumeric characters are formatted; any other length is returned
-			// exactly as stored. The length check runs on the stripped text, but the formatter
-			// gets the stored text.
-			if (sDocumento.Length == 14 || sDocumento.Length == 11)
-				return sDocumento_Gravado.CALTARIX_Formatar_CNPJ_CPF();
-			return sDocumento_Gravado;
-		}
-
-		public static void Exibir_Valor(TextEdit objCampo, decimal dValor)
-		{
-			objCampo.EditValue = dValor;
-			// Only amounts above zero are highlighted. Zero and negative amounts get regular
-			// weight and the default colour.
-			bool bDestacar = dValor > 0;
-			FontStyle styExibir = bDestacar ? FontStyle.Bold : FontStyle.Regular;
-			// The colour is always assigned, but UseForeColor decides whether it applies. The
-			// normal and read-only appearances are set the same way, so the field looks alike in
-			// both states.
-			objCampo.Properties.Appearance.ForeColor = DevExpress.LookAndFeel.DXSkinColors.ForeColors.Information;
-			objCampo.Properties.Appearance.Options.UseForeColor = bDestacar;
-			objCampo.Properties.Appearance.FontStyleDelta = styExibir;
-			objCampo.Properties.AppearanceReadOnly.ForeColor = DevExpress.LookAndFeel.DXSkinColors.ForeColors.Information;
-			objCampo.Properties.AppearanceReadOnly.Options.UseForeColor = bDestacar;
-			objCampo.Properties.AppearanceReadOnly.FontStyleDelta = styExibir;
-		}
-
-		public static bool Eh_Estrangeiro(string sUF, string sPais)
-		{
-			// A UF of "EX" marks the party as foreign, whatever the country says.
-			if ((sUF ?? string.Empty).Trim().ToUpper() == "EX") return true;
-			string sCodigoPais = (sPais ?? string.Empty).Trim().ToUpper();
-			// A blank or null country counts as domestic. Any other name is foreign unless it is
-			// "BRASIL", compared after trimming and upper-casing.
-			return sCodigoPais != string.Empty && sCodigoPais != "BRASIL";
-		}
-	}
 }

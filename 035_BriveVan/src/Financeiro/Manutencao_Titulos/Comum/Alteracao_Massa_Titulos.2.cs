@@ -9,7 +9,7 @@ using BriveVan.Componentes.CALTARIXAlteracaoMassa;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Objetos;
-using BriveVan.Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Financeiro.Manutencao_Titulos.Comum
 {

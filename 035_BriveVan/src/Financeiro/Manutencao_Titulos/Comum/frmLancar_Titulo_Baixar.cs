@@ -6,7 +6,7 @@ using BriveVan.Financeiro.Baixa;
 using BriveVan.Negocios.Financeiro;
 using BriveVan.Negocios.Financeiro.Baixa;
 using BriveVan.Objetos;
-using Util;
+using static BriveVan.Util;
 using DevExpress.XtraEditors;
 
 namespace BriveVan.Financeiro.Manutencao_Titulos.Comum

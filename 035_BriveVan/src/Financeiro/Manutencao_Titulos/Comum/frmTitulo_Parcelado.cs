@@ -8,7 +8,7 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios;
 using BriveVan.Negocios.Financeiro;
 using BriveVan.Negocios.Financeiro.Titulo_Parcelado;
-using Util;
+using static BriveVan.Util;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 

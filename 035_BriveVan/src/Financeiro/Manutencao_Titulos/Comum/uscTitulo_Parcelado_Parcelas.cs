@@ -20,7 +20,7 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Negocios.Financeiro.Titulo_Parcelado;
 using BriveVan.Negocios.Financeiro.Titulo_Repeticao;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Financeiro.Manutencao_Titulos.Comum {
 

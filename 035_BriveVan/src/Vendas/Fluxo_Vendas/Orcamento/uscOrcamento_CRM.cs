@@ -113,7 +113,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
                 simpleButton_Editar_Historico.Enabled = myOrcamento_Pkey != string.Empty;
 
                 // Carregar no grid a lista de histórico do orçamento
-                Exception? ex = orcamento.Grade_Historico(ref myHistorico);
+                Exception? ex = orcamento.Grade_Historico(out myHistorico);
                 // On failure the grid keeps its previous DataSource, so the old rows and details
                 // stay on screen.
                 if (ex != null) return ex;

@@ -339,7 +339,7 @@ decimal dTotal_Moeda = 0.0M;
 // Total_Moeda fails or the currency is missing.
 if (myOrcamento.Moeda_Ligada && (myOrcamento.Cotacao > 0.0M)) {
 System.Exception ex;
-ex = myOrcamento.Total_Moeda(ref dTotal_Moeda, objConexao);
+ex = myOrcamento.Total_Moeda(out dTotal_Moeda, objConexao);
 BriveVan.Objetos.clsMoeda objMoeda = myOrcamento.Cabecalho.Orcamento.Moeda_Estrangeira;
 if ((ex == null) && (objMoeda != null)) {
 labelControl_Total_Moeda.Text = "Total em " + objMoeda.Descricao.Trim() + ":";

@@ -90,7 +90,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                     String sTipo_ID = String.Empty;
                     if (pedidos.Count == 1)
                     {
-                        Exception oErro = Pedido_Venda_Classificacao.Tipo_Atual(pedidos[0], ref sTipo_ID, oConexao);
+                        Exception oErro = Pedido_Venda_Classificacao.Tipo_Atual(pedidos[0], out sTipo_ID, oConexao);
                         //--
                         if (oErro != null)
                         {

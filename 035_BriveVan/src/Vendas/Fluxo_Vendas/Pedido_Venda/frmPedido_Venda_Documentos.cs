@@ -265,7 +265,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             // reported, and the remaining orders are still processed.
             foreach (KeyValuePair<int, Dictionary<int, decimal>> Entrada in faltas_por_pedido.Where(p => p.Value != null && p.Value.Count > 0))
             {
-                Exception eErro = Pedido_Venda_Documentos.Faltas_Da_Gravacao(Entrada.Key, Entrada.Value, ref Faltas_Pedido);
+                Exception eErro = Pedido_Venda_Documentos.Faltas_Da_Gravacao(Entrada.Key, Entrada.Value, out Faltas_Pedido);
                 if (eErro != null)
                 {
                     Trabalho.Descansar();

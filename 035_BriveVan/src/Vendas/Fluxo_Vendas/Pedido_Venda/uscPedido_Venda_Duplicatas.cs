@@ -117,7 +117,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 
                 this.caltarixValidacao.CALTARIX_Executar_Validacao(false);
 
-                System.Exception excecao = myPedido.Titulos(ref myTitulos, null);
+                System.Exception excecao = myPedido.Titulos(out myTitulos, null);
                 if (excecao != null)
                 {
                     // On failure the grid keeps its previous data source.

@@ -421,7 +421,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             // stays hidden if the calculation fails or the currency is missing.
             if (myPedido.Moeda_Ligada && myPedido.Cotacao > decimal.Zero)
             {
-                var exc = myPedido.Total_Moeda(ref moeda, objConexao);
+                var exc = myPedido.Total_Moeda(out moeda, objConexao);
                 var orcamentoMoeda = ((IVenda_Cabecalho)myPedido.Cabecalho.Pedido).Moeda_Estrangeira;
                 if (exc == null && orcamentoMoeda != null)
                 {

@@ -8,7 +8,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
     {
         BriveVan.Objetos.clsCliente Cliente { set; }
 
-        BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD caltarixCadastroCRUD_Cliente { get; set; }
+        BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD caltarixCadastroCRUD_Cliente { set; }
 
         void Carregar();
 

@@ -62,7 +62,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento.Posicao
             Util.Trabalho.Iniciar(true);
             try
             {
-                exAbrir = Orcamento_Posicao.Abrir(sSebu_Pkey, ref objDados, null);
+                exAbrir = Orcamento_Posicao.Abrir(sSebu_Pkey, out objDados, null);
             }
             catch (Exception ex)
             {
@@ -96,7 +96,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento.Posicao
             Util.Trabalho.Iniciar(true);
             try
             {
-                exAbrir = Orcamento_Posicao.Abrir_Registro(sSebu_Pkey, sSbpo_Pkey, ref objDados, ref objRegistro, null);
+                exAbrir = Orcamento_Posicao.Abrir_Registro(sSebu_Pkey, sSbpo_Pkey, out objDados, out objRegistro, null);
             }
             catch (Exception ex)
             {
@@ -255,7 +255,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento.Posicao
             Exception exEscolha;
             try
             {
-                exEscolha = Orcamento_Posicao.Escolher(myDados, Posicao_Escolhida_ID(), ref objRegras, null);
+                exEscolha = Orcamento_Posicao.Escolher(myDados, Posicao_Escolhida_ID(), out objRegras, null);
             }
             catch (Exception ex)
             {
@@ -307,7 +307,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento.Posicao
             Util.Trabalho.Iniciar(true);
             try
             {
-                exIncluir = Orcamento_Posicao.Incluir_Concorrente(textEdit_Novo_Concorrente.Text, ref objConcorrente, null);
+                exIncluir = Orcamento_Posicao.Incluir_Concorrente(textEdit_Novo_Concorrente.Text, out objConcorrente, null);
             }
             catch (Exception ex)
             {

@@ -997,7 +997,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
 
                 string strNumero_Destino;
                 // destino is passed by ref and may be replaced. Its Nome is read afterwards.
-                Exception exErro = Negocios.Vendas.Orcamento.Orcamento_AZ_Transferencia.Transferir(myOrcamento, ref destino, out strNumero_Destino);
+                Exception exErro = Negocios.Vendas.Orcamento.Orcamento_AZ_Transferencia.Transferir(myOrcamento, out destino, out strNumero_Destino);
 
                 Trabalho.Descansar();
 

@@ -17,6 +17,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using static BriveVan.Util;
+using Erros = BriveVan.Util.Erros;
 
 namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
 {
@@ -71,7 +72,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
             // positive. In every other case, the label and field are hidden below.
             if (myOrcamento.Moeda_Ligada && myOrcamento.Cotacao > 0)
             {
-                Exception exMoeda = myOrcamento.Total_Moeda(ref dTotalMoeda, objConexao);
+                Exception exMoeda = myOrcamento.Total_Moeda(out dTotalMoeda, objConexao);
                 clsMoeda moedaEstrangeira = myOrcamento.Cabecalho.Orcamento.Moeda_Estrangeira;
 
                 // If Total_Moeda returns an error or no foreign currency is set, the total stays

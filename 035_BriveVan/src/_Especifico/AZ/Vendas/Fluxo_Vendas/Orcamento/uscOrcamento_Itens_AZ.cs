@@ -737,7 +737,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
                 myOrcamento = orcamento;
                 
                 // Para trabalhar mais rápido com a grade, utilizaremos uma coleção específica para os itens do grid
-                Exception erro = orcamento.Grade_Itens(ref myLinhas);
+                Exception erro = orcamento.Grade_Itens(out myLinhas);
                 if(erro != null)
                 {
                     return erro;

@@ -71,7 +71,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
             // the label and the field are both hidden.
             if (this.myPedido.Moeda_Ligada && this.myPedido.Cotacao > decimal.Zero)
             {
-                Exception exErro = this.myPedido.Total_Moeda(ref dTotal_Moeda, objConexao);
+                Exception exErro = this.myPedido.Total_Moeda(out dTotal_Moeda, objConexao);
                 clsMoeda objMoeda = this.myPedido.Cabecalho.Pedido.Moeda_Estrangeira;
                 if (exErro == null && objMoeda != null)
                 {

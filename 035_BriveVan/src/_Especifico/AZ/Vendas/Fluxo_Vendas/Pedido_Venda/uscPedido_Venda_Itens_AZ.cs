@@ -539,7 +539,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
                 // The order is kept even if loading fails, so later actions work on it.
                 this.myPedido = pedido;
 
-                Exception _erro = pedido.Grade_Itens(ref this.myLinhas);
+                Exception _erro = pedido.Grade_Itens(out this.myLinhas);
                 if (_erro != null)
                 {
                     return _erro;
