@@ -15,7 +15,7 @@ namespace CALTARIX
             // Names the callers give these values.
             ADOBoolean = sqlEdit_Boolean, ADONumeric = sqlEdit_Number, ADOType = sqlEdit_NoChanges, AsBoolean = sqlEdit_Boolean, AsInvariant = sqlEdit_NoChanges,
             AsPK = sqlEdit_String, AsSQLDateTime = sqlEdit_Datetime, AsString = sqlEdit_String, AutoInc = sqlEdit_NoChanges, BIT = sqlEdit_Boolean,
-            BigINT = sqlEdit_Number, Bit = sqlEdit_Boolean, Blt = sqlEdit_Boolean, Boleano = sqlEdit_Boolean, Bool = sqlEdit_Boolean,
+            BigINT = sqlEdit_Number, Bit = sqlEdit_Boolean, Blt = sqlEdit_Boolean, Boleano = sqlEdit_Boolean, Bool = sqlEdit_Boolean, @bool = sqlEdit_Boolean,
             Boolean = sqlEdit_Boolean, Booleano = sqlEdit_Boolean, CALTARIXType_Boolean = sqlEdit_Boolean, CALTARIXType_Integer = sqlEdit_Number, CALTARIX_SQL = sqlEdit_NoChanges,
             CALTARIX_Sem_Espaco = sqlEdit_NoChanges, CHAR = sqlEdit_String, Calculated_Field = sqlEdit_NoChanges, Caractere = sqlEdit_String, Char = sqlEdit_String,
             CharorEnum = sqlEdit_String, Chave = sqlEdit_String, Currency = sqlEdit_Number, DATA = sqlEdit_Datetime, DATE = sqlEdit_Datetime,

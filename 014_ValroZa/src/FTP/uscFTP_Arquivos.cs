@@ -10,7 +10,6 @@ using DevExpress.Utils;
 using DevExpress.Utils.CommonDialogs;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.Base;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;

@@ -1,7 +1,6 @@
 using CALTARIX.Extensions;
 using CrystalDecisions.Shared;
 using DevExpress.Pdf;
-using DevExpress.XtraDialogs;
 using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;

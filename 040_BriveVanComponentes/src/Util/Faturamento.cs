@@ -643,7 +643,7 @@ namespace BriveVan.Componentes.Util
          }  //
          catch (Exception ex)
          {  //
-            return ex.Traduzir_Erro();
+            return Erros.Traduzir_Erro(ex);
          }  //
          finally
          {  //
@@ -947,7 +947,7 @@ namespace BriveVan.Componentes.Util
                }.Inserir();  //
             //
             clsNota_Fiscal_Propria_Email docEmail = new clsNota_Fiscal_Propria_Email(GlobalUtil.Sessao.Sessao_Atual, objConexao);
-            docEmail.Tipo                       = clsNota_Fiscal_Propria_Email.eTipo_Email.Enviar_Xml;
+            docEmail.Tipo                       = clsNota_Fiscal_Propria_Email.eTipo_Email.Distribuicao_XML;
             docEmail.Email                      = email;
             docEmail.Nota_Fiscal_Propria        = new clsNota_Fiscal_Propria() { ID = Convert.ToInt32(drNota["fiou_id"]) };
             docEmail.Inserir();
@@ -1275,7 +1275,7 @@ namespace BriveVan.Componentes.Util
                   retorno = objCALTARIXCrystalPool.CALTARIX_Renderizar_e_Adicionar(objCrystalReport, sNomeRPT, string.Empty, sIdentificacao);
                   // The handler's result reads inverted here: true means return the error now,
                   // false means skip this note and render the rest.
-                  if (retorno is not null) { if (!Tratar_Falha_Renderizacao(retorno, dr["fiou_id"].ToString(), sNumeroDocu, iAtual)) continue; else return retorno.Traduzir_Erro(); }
+                  if (retorno is not null) { if (!Tratar_Falha_Renderizacao(retorno, dr["fiou_id"].ToString(), sNumeroDocu, iAtual)) continue; else return Erros.Traduzir_Erro(retorno); }
                   //
                   dictIdentificacao_Documento[sIdentificacao] = sNumeroDocu;
                   dictIdentificacao_Fiou_Id[sIdentificacao]   = dr["fiou_id"].ToString();
@@ -1286,7 +1286,7 @@ namespace BriveVan.Componentes.Util
                   if (!Directory.Exists(sPasta)) Directory.CreateDirectory(sPasta);
                   string sIdentificacao = $"{dr["fiou_nfe_chave_acesso"]}-procNFe";
                   retorno = objCALTARIXCrystalPool.CALTARIX_Renderizar_e_Adicionar(objCrystalReport, sNomeRPT, sIdentificacao, "");
-                  if (retorno is not null) { if (!Tratar_Falha_Renderizacao(retorno, dr["fiou_id"].ToString(), sNumeroDocu, iAtual)) continue; else return retorno.Traduzir_Erro(); }
+                  if (retorno is not null) { if (!Tratar_Falha_Renderizacao(retorno, dr["fiou_id"].ToString(), sNumeroDocu, iAtual)) continue; else return Erros.Traduzir_Erro(retorno); }
                   //
                   dictIdentificacao_Documento[sIdentificacao] = sNumeroDocu;
                   dictIdentificacao_Fiou_Id[sIdentificacao] = dr["fiou_id"].ToString();
@@ -1296,7 +1296,7 @@ namespace BriveVan.Componentes.Util
             }  //
             //
             // Se o número de notas com falha for igual ao número total de notas, retorna Exception porque não teve sucesso em nenhum
-            if (hashFiou_Id_Com_Falha.Count > 0 && hashFiou_Id_Com_Falha.Count == iTotal_Notas) return ex_Ultima_Falha.Traduzir_Erro();
+            if (hashFiou_Id_Com_Falha.Count > 0 && hashFiou_Id_Com_Falha.Count == iTotal_Notas) return Erros.Traduzir_Erro(ex_Ultima_Falha);
             //
             // 2. Processar a fila, que retorna o final
             //
@@ -1323,11 +1323,11 @@ namespace BriveVan.Componentes.Util
                   }  //
                }  //
             }  //
-            return retorno.Traduzir_Erro();
+            return Erros.Traduzir_Erro(retorno);
          }  //
          catch (Exception ex)
          {  //
-            return ex.Traduzir_Erro();
+            return Erros.Traduzir_Erro(ex);
          }  //
          finally
          {  //
@@ -1442,14 +1442,14 @@ namespace BriveVan.Componentes.Util
             //
             CALTARIXCrystalPool objCALTARIXCrystalPool = new CALTARIXCrystalPool();
             Exception retorno1 = objCALTARIXCrystalPool.CALTARIX_Renderizar_e_Adicionar(objCrystalReport, "atmos_cce.rpt", $"{drRow["fiou_nfe_chave_acesso"]}-cce", "CC-e " + drRow["fiou_docu_numb"].ToString().Trim());
-            if (retorno1 is not null) return retorno1.Traduzir_Erro();
+            if (retorno1 is not null) return Erros.Traduzir_Erro(retorno1);
             //
             Exception retorno = objCALTARIXCrystalPool.CALTARIX_Processar_Fila(opcoes, out List<string> listExportados);
-            return retorno.Traduzir_Erro();
+            return Erros.Traduzir_Erro(retorno);
          }  //
          catch (Exception ex)
          {  //
-            return ex.Traduzir_Erro();
+            return Erros.Traduzir_Erro(ex);
          }  //
          finally
          {  //
@@ -1612,7 +1612,7 @@ namespace BriveVan.Componentes.Util
          }  //
          catch (Exception ex)
          {  //
-            return ex.Traduzir_Erro();
+            return Erros.Traduzir_Erro(ex);
          }  //
          finally
          {  //
@@ -1629,7 +1629,7 @@ namespace BriveVan.Componentes.Util
          // Merges the files into one PDF in the caller's export folder. Deve_Exibir false only
          // exports; any other case, including null opcoes, also displays it.
          CALTARIXCrystalPool.Modo modoUnificado = new CALTARIXCrystalPool.Modo();
-         modoUnificado.Modo_Renderizacao  = (opcoes is not null && !opcoes.Deve_Exibir) ? CALTARIXCrystalPool.Modo.eModo.Exportar_Modo_PDF_Unificado : CALTARIXCrystalPool.Modo.eModo.Exportar_e_Exibir_Modo_PDF_Unificado;
+         modoUnificado.Modo_Renderizacao  = (opcoes is not null && !opcoes.Deve_Exibir) ? CALTARIXCrystalPool.Modo.eModo.Exportar_Modo_PDF_Unificado : CALTARIXCrystalPool.Modo.eModo.Exibir_Visualizador_PDF_Unificado;
          if (opcoes is not null) modoUnificado.Exportacao_Caminho = opcoes.Exportacao_Caminho;
          modoUnificado.Exportacao_Nome_Sem_Extensao = sNome_Sem_Extensao;
          //
@@ -1766,7 +1766,7 @@ namespace BriveVan.Componentes.Util
          }  //
          catch (Exception ex)
          {  //
-            return ex.Traduzir_Erro();
+            return Erros.Traduzir_Erro(ex);
          }  //
       }  //
 

@@ -301,7 +301,7 @@ namespace BriveVan.CRM.FollowUp
                 checkEdit_Prioridade_Alta.Checked = true;
                 checkEdit_Prioridade_Baixa.Checked = false;
             }
-            else if(myEvento.Prioridade == clsEvento_FollowUp.ePrioridade.Baixa)
+            else if(myEvento.Prioridade == clsEvento_FollowUp.ePrioridade.Prioridade_Baixa)
             {
                 checkEdit_Prioridade_Alta.Checked = false;
                 checkEdit_Prioridade_Baixa.Checked = true;
@@ -633,11 +633,11 @@ namespace BriveVan.CRM.FollowUp
             }
             else if(checkEdit_Prioridade_Baixa.Checked)
             {
-                myEvento.Prioridade = clsEvento_FollowUp.ePrioridade.Baixa;
+                myEvento.Prioridade = clsEvento_FollowUp.ePrioridade.Prioridade_Baixa;
             }
             else
             {
-                myEvento.Prioridade = clsEvento_FollowUp.ePrioridade.Sem_Prioridade;
+                myEvento.Prioridade = clsEvento_FollowUp.ePrioridade.Prioridade_Normal;
             }
 
             myEvento.Valor = caltarixTextEditNumero_Valor.Valor;
