@@ -53,6 +53,7 @@ namespace Util
         public static bool Acesso_Colaborador { get; set; }
         public static bool Acesso_Alreraismo { get; set; }
         public static bool Acesso_Alreraismo_Configurar { get; set; }
+        public static bool Acesso_Versoes_Liberado { get; set; }
         public static bool Maquina_Segura { get; set; }
         public static int? Pedido_Emergencia_ID { get; set; }
 

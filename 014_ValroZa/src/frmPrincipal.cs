@@ -113,6 +113,7 @@ namespace ValroZa
 				Logon.Acesso_Colaborador = e.Acesso_Colaborador;
 				Logon.Acesso_Alreraismo = e.Acesso_Alreraismo;
 				Logon.Acesso_Alreraismo_Configurar = e.Acesso_Alreraismo_Configurar;
+				Logon.Acesso_Versoes_Liberado = e.Acesso_Versoes_Liberado;
 				Logon.Maquina_Segura = e.Maquina_Segura;
 				// The pending emergency request is looked up only on a machine that is not secure
 				// and only for users with secure-machine access. In every other case it stays

@@ -9,6 +9,7 @@ using DevExpress.Skins;
 using DevExpress.LookAndFeel;
 
 using CALTARIX;
+using Funcoes = CALTARIX.Funcoes;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Interop;
 using CALTARIX.GALNONOR.Std;
@@ -20,6 +21,7 @@ using CALTARIX.Runtime;
 using BriveVan.Producao.Codigo_Inteligente;
 using CALTARIX.IO;
 using BriveVan.Objetos.Repositorio;
+using clsSessao = BriveVan.Objetos.clsSessao;
 
 
 namespace RenmeVik
@@ -246,7 +248,7 @@ namespace RenmeVik
             _objSessao.ID = "0";
 
             clsInterop_Mensagem _Mensagem = new clsInterop_Mensagem(_objSessao, _CALTARIXCon);
-            if (_Mensagem.Carregar_Por_Mensagem(dSrv_Vinculacao_Msg_ID, clsInterop_Mensagem.eInterop_Mensagem_Tipo.Solicitacao))
+            if (_Mensagem.Carregar_Por_Mensagem(dSrv_Vinculacao_Msg_ID, clsInterop_Mensagem.eInterop_Mensagem_Tipo.Requisicao))
             {
                 BriveVan.Objetos.Interop.clsInterop dInterop = new clsInterop(_objSessao, _CALTARIXCon);
 

@@ -285,6 +285,12 @@ namespace RenmeVik
             }
 
             #endregion
+
+            /// <summary>The error window of CALTARIX.Winforms (the full text of the error).</summary>
+            internal static class Erros
+            {
+                public static void Exibir_Tela_Erro(Exception ex) => CALTARIX.Winforms.Util.Mensagem.Erros.Exibir_Tela_Erro(ex);
+            }
         }
 
         #endregion

@@ -2205,6 +2205,7 @@ namespace BriveVan.Objetos
                     myVendedor = _Carregar_Vendedor(myFiou_sell_fkey);
                 return myVendedor;
             }
+            set { myVendedor = value; myFiou_sell_fkey = value == null ? string.Empty : value.ID; }
         }
 
         public clsVendedor Vendedor_2
@@ -2215,6 +2216,7 @@ namespace BriveVan.Objetos
                     myVendedor_2 = _Carregar_Vendedor(myFiou_sell2_fkey);
                 return myVendedor_2;
             }
+            set { myVendedor_2 = value; myFiou_sell2_fkey = value == null ? string.Empty : value.ID; }
         }
 
         public clsVendedor Vendedor_Efetivo

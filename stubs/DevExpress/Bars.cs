@@ -217,7 +217,7 @@ namespace DevExpress.XtraBars
     }
     public enum MenuDrawMode { Default, LargeImagesText, SmallImagesText, LargeImagesTextDescription }
 
-    public class BarSubItem : BarCustomContainerItem
+    public class BarSubItem : BarLinkContainerItem
     {
         public bool ShowMenuCaption { get; set; }
         public BarSubItem() { }

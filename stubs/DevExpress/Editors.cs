@@ -682,6 +682,7 @@ namespace DevExpress.XtraEditors
         }
         protected override void ShowValueCore() { ((PictureBox)InnerControl).Image = Image; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
+        public Size SvgImageSize { get; set; }
         public void LoadImage() { }
     }
 

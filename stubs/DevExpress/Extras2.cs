@@ -71,6 +71,14 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public BandedGridView() { }
         public BandedGridView(GridControl grid) : base(grid) { }
         public GridBandCollection Bands { get; } = new GridBandCollection();
+        public new BandedViewColumnCollection Columns { get { return (BandedViewColumnCollection)base.Columns; } }
+        protected override GridColumnCollection CreateColumnCollection() { return new BandedViewColumnCollection(); }
+    }
+    /// <summary>The columns of a banded view: the columns it adds are banded columns.</summary>
+    public class BandedViewColumnCollection : GridColumnCollection
+    {
+        public new BandedGridColumn AddField(string fieldName) { return (BandedGridColumn)base.AddField(fieldName); }
+        protected override GridColumn CreateColumn() { return new BandedGridColumn(); }
     }
 }
 

@@ -18,19 +18,26 @@ namespace DevExpress.XtraCharts
     public enum LegendAlignmentVertical { Top, TopOutside, Center, Bottom, BottomOutside }
     public enum ScaleType { Auto, Qualitative, Numerical, DateTime, TimeSpan }
     public class FillStyle { public FillMode FillMode { get; set; } }
+    public class FillStyle2D : FillStyle { }
     public class SeriesViewBase : ISupportInitialize
     {
         public void BeginInit() { }
         public void EndInit() { }
         public Color Color { get; set; }
-        public FillStyle FillStyle { get; } = new FillStyle();
+        public FillStyle FillStyle { get; } = new FillStyle2D();
     }
     public class BarSeriesView : SeriesViewBase { public double BarWidth { get; set; } = 0.6; }
     public class SideBySideBarSeriesView : BarSeriesView { }
     public class LineStyle { public int Thickness { get; set; } = 1; }
     public class LineSeriesView : SeriesViewBase { public DefaultBoolean MarkerVisibility { get; set; } public Axis AxisY { get; set; } public LineStyle LineStyle { get; } = new LineStyle(); }
     public class TaskLinkOptions { public int ArrowHeight { get; set; } public int ArrowWidth { get; set; } }
-    public class GanttSeriesView : SeriesViewBase { public double BarWidth { get; set; } = 0.6; public TaskLinkOptions LinkOptions { get; } = new TaskLinkOptions(); }
+    public class GanttSeriesView : BarSeriesView { public TaskLinkOptions LinkOptions { get; } = new TaskLinkOptions(); }
+    public class StackedBarSeriesView : BarSeriesView { }
+    public class SeriesBorder { public DefaultBoolean Visibility { get; set; } public Color Color { get; set; } public int Thickness { get; set; } = 1; }
+    public class AreaSeriesView : SeriesViewBase { public byte Transparency { get; set; } public SeriesBorder Border { get; } = new SeriesBorder(); }
+    public class StackedAreaSeriesView : AreaSeriesView { }
+    public class PieSeriesView : SeriesViewBase { }
+    public class DoughnutSeriesView : PieSeriesView { public int HoleRadiusPercent { get; set; } = 60; }
     public class SeriesPoint
     {
         public SeriesPoint() { }
@@ -47,7 +54,13 @@ namespace DevExpress.XtraCharts
     public enum ResolveOverlappingMode { None, Default, HideOverlapped, JustifyAroundPoint, JustifyAllAroundPoint }
     public class PointOptions { public string Pattern { get; set; } }
     public class SeriesLabel { public string TextPattern { get; set; } public bool Visible { get; set; } public ResolveOverlappingMode ResolveOverlappingMode { get; set; } public PointOptions PointOptions { get; } = new PointOptions(); }
-    public class AxisLabel { public string TextPattern { get; set; } public int Angle { get; set; } public bool Visible { get; set; } = true; }
+    public enum BarSeriesLabelPosition { Auto, Center, Top, TopInside, BottomInside }
+    public class BarSeriesLabel : SeriesLabel { public BarSeriesLabelPosition Position { get; set; } }
+    public class StackedBarSeriesLabel : BarSeriesLabel { }
+    public enum PieSeriesLabelPosition { Inside, Outside, TwoColumns, Radial, Tangential }
+    public class PieSeriesLabel : SeriesLabel { public PieSeriesLabelPosition Position { get; set; } }
+    public class ResolveOverlappingOptions { public bool AllowHide { get; set; } = true; public bool AllowRotate { get; set; } = true; public bool AllowStagger { get; set; } = true; }
+    public class AxisLabel { public string TextPattern { get; set; } public int Angle { get; set; } public bool Visible { get; set; } = true; public Font Font { get; set; } = System.Windows.Forms.Control.DefaultFont; public ResolveOverlappingOptions ResolveOverlappingOptions { get; } = new ResolveOverlappingOptions(); }
     public class TopNOptions { public bool Enabled { get; set; } public int Count { get; set; } = 5; public bool ShowOthers { get; set; } }
     /// <summary>A series of a chart: its name, kind and points (or the fields read from its DataSource).</summary>
     public class Series : ISupportInitialize
@@ -55,10 +68,31 @@ namespace DevExpress.XtraCharts
         public string ToolTipPointPattern { get; set; }
         public void BeginInit() { }
         public void EndInit() { }
-        public Series() { }
+        public Series() { ViewType = ViewType.Bar; }
         public Series(string name, ViewType viewType) { Name = name; ViewType = viewType; }
         public string Name { get; set; }
-        public ViewType ViewType { get; set; }
+        ViewType myViewType;
+        /// <summary>Setting it gives the series a view and a label of that kind (the label keeps its pattern and visibility).</summary>
+        public ViewType ViewType
+        {
+            get { return myViewType; }
+            set
+            {
+                myViewType = value;
+                switch (value)
+                {
+                    case ViewType.Bar: View = new SideBySideBarSeriesView(); Label = new BarSeriesLabel(); break;
+                    case ViewType.StackedBar: case ViewType.FullStackedBar: case ViewType.SideBySideStackedBar: View = new StackedBarSeriesView(); Label = new StackedBarSeriesLabel(); break;
+                    case ViewType.Line: case ViewType.StepLine: case ViewType.Spline: View = new LineSeriesView(); Label = new SeriesLabel(); break;
+                    case ViewType.Area: View = new AreaSeriesView(); Label = new SeriesLabel(); break;
+                    case ViewType.StackedArea: View = new StackedAreaSeriesView(); Label = new SeriesLabel(); break;
+                    case ViewType.Pie: case ViewType.Pie3D: View = new PieSeriesView(); Label = new PieSeriesLabel(); break;
+                    case ViewType.Doughnut: case ViewType.Doughnut3D: View = new DoughnutSeriesView(); Label = new PieSeriesLabel(); break;
+                    case ViewType.Gantt: case ViewType.SideBySideGantt: case ViewType.RangeBar: View = new GanttSeriesView(); Label = new BarSeriesLabel(); break;
+                    default: View = new SeriesViewBase(); Label = new SeriesLabel(); break;
+                }
+            }
+        }
         public SeriesViewBase View { get; set; }
         public SeriesPointCollection Points { get; } = new SeriesPointCollection();
         public object DataSource { get; set; }
@@ -72,7 +106,12 @@ namespace DevExpress.XtraCharts
         public TopNOptions TopNOptions { get; } = new TopNOptions();
         public string CrosshairLabelPattern { get; set; }
         public PointOptions LegendPointOptions { get; } = new PointOptions();
-        public SeriesLabel Label { get; } = new SeriesLabel();
+        SeriesLabel myLabel;
+        public SeriesLabel Label
+        {
+            get { return myLabel; }
+            private set { if (myLabel != null) { value.TextPattern = myLabel.TextPattern; value.Visible = myLabel.Visible; value.ResolveOverlappingMode = myLabel.ResolveOverlappingMode; } myLabel = value; }
+        }
         public void ChangeView(ViewType viewType) { ViewType = viewType; }
         public object Tag { get; set; }
     }
@@ -103,21 +142,33 @@ namespace DevExpress.XtraCharts
         public double MaxHorizontalPercentage { get; set; } = 100;
     }
     public enum LegendDirection { TopToBottom, BottomToTop, LeftToRight, RightToLeft }
-    public class Axis
+    public enum DateTimeGridAlignment { Millisecond, Second, Minute, Hour, Day, Week, Month, Quarter, Year }
+    public class ScaleGridOptionsBase { public double GridSpacing { get; set; } = 1; }
+    public class DateTimeScaleOptions : ScaleGridOptionsBase { public DateTimeGridAlignment GridAlignment { get; set; } = DateTimeGridAlignment.Day; }
+    public class AxisBase
+    {
+        public bool Interlaced { get; set; }
+        public DateTimeScaleOptions DateTimeScaleOptions { get; } = new DateTimeScaleOptions();
+    }
+    public class Axis2D : AxisBase
+    {
+        public AxisTitle Title { get; } = new AxisTitle();
+        public AxisLabel Label { get; } = new AxisLabel();
+    }
+    public class Axis : Axis2D
     {
         public bool TitleVisible { get; set; }
         public bool ShowGridLines { get; set; }
         public bool AlwaysShowZeroLevel { get; set; }
-        public AxisTitle Title { get; } = new AxisTitle();
-        public AxisLabel Label { get; } = new AxisLabel();
         public bool Visible { get; set; } = true;
         public DefaultBoolean Visibility { get; set; }
         public string VisibleInPanesSerializable { get; set; }
         public NumericScaleOptions NumericScaleOptions { get; } = new NumericScaleOptions();
         public WholeAxisRange WholeRange { get; } = new WholeAxisRange();
+        public List<ConstantLine> ConstantLines { get; } = new List<ConstantLine>();
     }
     public class NumericScaleOptions { public bool AutoGrid { get; set; } = true; }
-    public class WholeAxisRange { public bool AlwaysShowZeroLevel { get; set; } }
+    public class WholeAxisRange { public bool AlwaysShowZeroLevel { get; set; } public double SideMarginsValue { get; set; } }
     public class SecondaryAxisY : Axis { public SecondaryAxisY() { } public SecondaryAxisY(string name) { Name = name; } public string Name { get; set; } }
     public class AxisTitle { public string Text { get; set; } public DefaultBoolean Visibility { get; set; } public Font Font { get; set; } = System.Windows.Forms.Control.DefaultFont; public StringAlignment Alignment { get; set; } public DefaultBoolean EnableAntialiasing { get; set; } }
     public class Diagram : ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
@@ -128,6 +179,10 @@ namespace DevExpress.XtraCharts
         public Axis AxisY { get; } = new Axis();
         public List<SecondaryAxisY> SecondaryAxesY { get; } = new List<SecondaryAxisY>();
         public bool Rotated { get; set; }
+        public bool EnableAxisXScrolling { get; set; }
+        public bool EnableAxisYScrolling { get; set; }
+        public bool EnableAxisXZooming { get; set; }
+        public bool EnableAxisYZooming { get; set; }
     }
     public class GanttDiagram : XYDiagram { }
     public enum ConstantLineTitleAlignment { Near, Center, Far }
@@ -143,8 +198,10 @@ namespace DevExpress.XtraCharts
     public delegate void CustomDrawSeriesPointEventHandler(object sender, CustomDrawSeriesPointEventArgs e);
     public class HotTrackEventArgs : EventArgs { public HotTrackEventArgs(object element) { Object = element; } public object Object { get; } }
     public delegate void HotTrackEventHandler(object sender, HotTrackEventArgs e);
+    public class ChartOptionsPrint { public DevExpress.XtraCharts.Printing.PrintSizeMode SizeMode { get; set; } }
     public class ChartControl : Control, ISupportInitialize
     {
+        public ChartOptionsPrint OptionsPrint { get; } = new ChartOptionsPrint();
         public ChartControl() { Size = new Size(300, 200); }
         public SeriesCollection Series { get; } = new SeriesCollection();
         public Series[] SeriesSerializable { get { return Series.ToArray(); } set { Series.Clear(); if (value != null) Series.AddRange(value); } }
@@ -330,6 +387,7 @@ namespace DevExpress.XtraEditors
         public Image BackgroundImage { get; set; }
         public TileItemAppearances AppearanceItem { get; } = new TileItemAppearances();
         public List<object> Frames { get; } = new List<object>();
+        public List<TileItemElement> Elements { get; } = new List<TileItemElement>();
         public TileItemContentAlignment BackgroundImageAlignment { get; set; }
         public TileItemImageScaleMode BackgroundImageScaleMode { get; set; }
         public TileItemContentShowMode TextShowMode { get; set; }
@@ -338,6 +396,35 @@ namespace DevExpress.XtraEditors
         public event TileItemClickEventHandler ItemDoubleClick;
     }
     public enum TileItemContentShowMode { Default, Always, Hover }
+    public enum TileControlImageToTextAlignment { None, Left, Top, Right, Bottom }
+    public enum TileItemContentAnimationType { Default, Fade, SegmentedFade, RandomSegmentedFade, ScrollTop, ScrollDown, ScrollLeft, ScrollRight }
+    /// <summary>A text or picture shown on a tile, at an alignment or a location.</summary>
+    public class TileItemElement
+    {
+        public string Text { get; set; }
+        public TileItemContentAlignment TextAlignment { get; set; }
+        public Point TextLocation { get; set; }
+        public Image Image { get; set; }
+        public TileItemContentAlignment ImageAlignment { get; set; }
+        public TileControlImageToTextAlignment ImageToTextAlignment { get; set; }
+        public bool AnimateImage { get; set; }
+        public TileItemAppearances Appearance { get; } = new TileItemAppearances();
+    }
+    /// <summary>One of the faces a tile shows in turn, every Interval milliseconds.</summary>
+    public class TileItemFrame
+    {
+        public List<TileItemElement> Elements { get; } = new List<TileItemElement>();
+        public TileItemContentAnimationType Animation { get; set; }
+        public int Interval { get; set; }
+        public Image Image { get; set; }
+        public bool AnimateImage { get; set; }
+    }
+    public class TileGroup : Component
+    {
+        public string Text { get; set; }
+        public string Name { get; set; }
+        public List<TileItem> Items { get; } = new List<TileItem>();
+    }
     public enum TileControlScrollMode { Default, ScrollBar, ScrollButtons, None }
     public class TileItemEventArgs : EventArgs { public TileItemEventArgs(TileItem item) { Item = item; } public TileItem Item { get; } }
     public delegate void TileItemClickEventHandler(object sender, TileItemEventArgs e);
@@ -346,6 +433,10 @@ namespace DevExpress.XtraEditors
         public List<object> Groups { get; } = new List<object>();
         public Orientation Orientation { get; set; }
         public TileControlScrollMode ScrollMode { get; set; }
+        public bool ShowGroupText { get; set; } = true;
+        public bool AnimateArrival { get; set; } = true;
+        public void BeginUpdate() { SuspendLayout(); }
+        public void EndUpdate() { ResumeLayout(); }
         public void BeginInit() { }
         public void EndInit() { }
     }
@@ -392,6 +483,8 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
         public FindPanelItemCollection FindPanelItems { get; } = new FindPanelItemCollection();
         /// <summary>A double click on the grid opens the focused item.</summary>
         public event WinExplorerViewItemDoubleClickEventHandler ItemDoubleClick;
+        /// <summary>Asks for a row's picture when the item is drawn (not raised: nothing is drawn).</summary>
+        public event DevExpress.Utils.ThumbnailImageEventHandler GetThumbnailImage;
         internal override void RaiseDoubleClick(EventArgs e)
         {
             base.RaiseDoubleClick(e);

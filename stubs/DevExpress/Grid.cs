@@ -19,7 +19,7 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace DevExpress.XtraGrid
 {
     /// <summary>The grid: a control that holds a DataSource and shows it through its MainView.</summary>
-    public class GridControl : Control, ISupportInitialize
+    public class GridControl : DevExpress.XtraEditors.Container.EditorContainer, ISupportInitialize
     {
         object myDataSource;
         string myDataMember = "";
@@ -51,7 +51,6 @@ namespace DevExpress.XtraGrid
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
         public ViewRepositoryCollection Views { get { return ViewCollection; } }
         public void ShowRibbonPrintPreview() { }
-        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public GridLevelNode LevelTree { get; } = new GridLevelNode();
         public object MenuManager { get; set; }
         public ControlNavigator EmbeddedNavigator { get; } = new ControlNavigator();
@@ -68,7 +67,7 @@ namespace DevExpress.XtraGrid
         internal PropertyDescriptorCollection ItemProperties() { return DataListHelper.Properties(myDataSource, myDataMember); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); myMainView?.RaiseClick(e); }
         protected override void OnDoubleClick(EventArgs e) { base.OnDoubleClick(e); myMainView?.RaiseDoubleClick(e); }
-        protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); myMainView?.RaiseKeyDown(e); }
+        protected override void OnKeyDown(KeyEventArgs e) { base.OnKeyDown(e); if (myMainView != null && myMainView.IsEditing) OnEditorKeyDown(e); myMainView?.RaiseKeyDown(e); }
         protected override void OnKeyPress(KeyPressEventArgs e) { base.OnKeyPress(e); myMainView?.RaiseKeyPress(e); }
         protected override void OnMouseDown(MouseEventArgs e) { base.OnMouseDown(e); myMainView?.RaiseMouseDown(e); }
         protected override void OnMouseUp(MouseEventArgs e) { base.OnMouseUp(e); myMainView?.RaiseMouseUp(e); }
@@ -328,7 +327,8 @@ namespace DevExpress.XtraGrid.Columns
         public int Add(GridColumn column) { column.View = View; column.Summary.SetView(View); if (column.Visible && column.VisibleIndex < 0) column.VisibleIndex = NextVisible(); return List.Add(column); }
         public void AddRange(GridColumn[] columns) { foreach (var c in columns) Add(c); }
         public GridColumn Add() { var c = new GridColumn(); Add(c); return c; }
-        public GridColumn AddField(string fieldName) { var c = new GridColumn { FieldName = fieldName, Caption = fieldName, Name = "col" + fieldName }; Add(c); return c; }
+        public GridColumn AddField(string fieldName) { var c = CreateColumn(); c.FieldName = fieldName; c.Caption = fieldName; c.Name = "col" + fieldName; Add(c); return c; }
+        protected virtual GridColumn CreateColumn() { return new GridColumn(); }
         public GridColumn AddVisible(string fieldName) { var c = AddField(fieldName); c.Visible = true; return c; }
         public GridColumn AddVisible(string fieldName, string caption) { var c = AddVisible(fieldName); c.Caption = caption; return c; }
         public void Remove(GridColumn column) { List.Remove(column); }

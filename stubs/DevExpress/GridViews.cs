@@ -258,9 +258,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual int RowCount { get { return 0; } }
         public object Tag { get; set; }
         public virtual bool IsEditing { get { return false; } }
+        /// <summary>No in-place editor is open here (cells are written straight into the rows): nothing to close.</summary>
+        public void CloseEditor() { }
         /// <summary>The in-place editor open in a cell: none here (cells are edited through the data source).</summary>
         public object ActiveEditor { get { return null; } }
-        public void PostEditor() { }
+        /// <summary>No in-place editor is open here (cells are written straight into the rows): nothing is refused.</summary>
+        public bool PostEditor() { return true; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         protected virtual ViewPrintOptionsBase CreateOptionsPrint() { return new ViewPrintOptionsBase(); }
         ViewPrintOptionsBase myOptionsPrint;
@@ -354,10 +357,12 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public ColumnView()
         {
-            Columns = new GridColumnCollection { View = this };
+            Columns = CreateColumnCollection();
+            Columns.View = this;
             FormatRules = new GridFormatRuleCollection();
         }
         public GridColumnCollection Columns { get; }
+        protected virtual GridColumnCollection CreateColumnCollection() { return new GridColumnCollection(); }
         public GridFormatRuleCollection FormatRules { get; }
         public List<GridColumnSortInfo> SortInfo { get; } = new List<GridColumnSortInfo>();
         // one options object per view: a derived view hands its own kind through these factories
@@ -583,7 +588,6 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void RefreshData() { OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1)); }
         public void RefreshRow(int rowHandle) { }
-        public void CloseEditor() { }
         public void ShowEditor() { }
         public void HideEditor() { }
         public void ClearColumnsFilter() { myFilter = ""; foreach (GridColumn c in Columns) c.FilterInfo = null; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }

@@ -208,6 +208,8 @@ namespace DevExpress.XtraLayout
         public void AddRange(BaseLayoutItem[] items) { foreach (var i in items) Add(i); }
         public void Remove(BaseLayoutItem item) { List.Remove(item); }
         public bool Contains(BaseLayoutItem item) { return List.Contains(item); }
+        public int IndexOf(BaseLayoutItem item) { return List.IndexOf(item); }
+        public void Insert(int index, BaseLayoutItem item) { item.Parent = Group; List.Insert(index, item); }
     }
 
     /// <summary>A group of layout items (a tab page of a tabbed group is one).</summary>
@@ -251,6 +253,29 @@ namespace DevExpress.XtraLayout
         public LayoutControlItem AddItem(string text) { var i = AddItem(); i.Text = text; return i; }
         public LayoutControlItem AddItem(string text, Control control) { var i = AddItem(text); i.Control = control; return i; }
         public BaseLayoutItem AddItem(BaseLayoutItem item) { Items.Add(item); return item; }
+        /// <summary>A new item holding the control, placed beside baseItem (before it in Items for Left and Top, after it
+        /// for Right and Bottom); the control joins the base item's control's parent, next to it on that side.</summary>
+        public LayoutControlItem AddItem(string text, Control control, BaseLayoutItem baseItem, InsertType insertType)
+        {
+            var item = new LayoutControlItem { Text = text, Owner = baseItem?.Owner ?? Owner };
+            int at = baseItem == null ? -1 : Items.IndexOf(baseItem);
+            if (at < 0) Items.Add(item); else Items.Insert(insertType == InsertType.Left || insertType == InsertType.Top ? at : at + 1, item);
+            item.Control = control;
+            var anchor = (baseItem as LayoutControlItem)?.Control;
+            if (control != null && anchor?.Parent != null)
+            {
+                if (control.Parent == null) anchor.Parent.Controls.Add(control);
+                const int gap = 4;
+                switch (insertType)
+                {
+                    case InsertType.Left: control.Location = new Point(anchor.Left - control.Width - gap, anchor.Top); break;
+                    case InsertType.Right: control.Location = new Point(anchor.Right + gap, anchor.Top); break;
+                    case InsertType.Top: control.Location = new Point(anchor.Left, anchor.Top - control.Height - gap); break;
+                    default: control.Location = new Point(anchor.Left, anchor.Bottom + gap); break;
+                }
+            }
+            return item;
+        }
         public void Clear() { Items.Clear(); }
         public void BeginUpdate() { }
         public void EndUpdate() { }
@@ -340,7 +365,44 @@ namespace DevExpress.XtraTab
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public TabHeaderLocation HeaderLocation { get; set; }
         public DefaultBoolean ShowTabHeader { get; set; }
-        public ClosePageButtonShowMode ClosePageButtonShowMode { get; set; }
+        ClosePageButtonShowMode myCloseMode;
+        /// <summary>In the page-header modes the tab headers are drawn with a close mark; a click on it raises CloseButtonClick.</summary>
+        public ClosePageButtonShowMode ClosePageButtonShowMode
+        {
+            get { return myCloseMode; }
+            set
+            {
+                myCloseMode = value;
+                bool marks = value != ClosePageButtonShowMode.Default && value != ClosePageButtonShowMode.InTabControlHeader;
+                DrawMode = marks ? TabDrawMode.OwnerDrawFixed : TabDrawMode.Normal;
+                if (marks) Padding = new Point(18, 3);
+                Invalidate();
+            }
+        }
+        bool HasCloseMark(int index)
+        {
+            if (DrawMode != TabDrawMode.OwnerDrawFixed || index < 0 || index >= TabCount) return false;
+            bool activeOnly = myCloseMode == ClosePageButtonShowMode.InActiveTabPageHeader || myCloseMode == ClosePageButtonShowMode.InActiveTabPageAndTabControlHeader || myCloseMode == ClosePageButtonShowMode.InActiveTabPageHeaderAndOnMouseHover;
+            return !activeOnly || index == SelectedIndex;
+        }
+        Rectangle CloseMark(int index) { var r = GetTabRect(index); return new Rectangle(r.Right - 14, r.Top + (r.Height - 8) / 2, 8, 8); }
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            base.OnDrawItem(e);
+            if (e.Index < 0 || e.Index >= TabCount) return;
+            var r = GetTabRect(e.Index);
+            TextRenderer.DrawText(e.Graphics, base.TabPages[e.Index].Text, Font, new Rectangle(r.X + 4, r.Y, r.Width - 20, r.Height), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            if (!HasCloseMark(e.Index)) return;
+            var m = CloseMark(e.Index);
+            using (var pen = new Pen(ForeColor)) { e.Graphics.DrawLine(pen, m.Left, m.Top, m.Right, m.Bottom); e.Graphics.DrawLine(pen, m.Right, m.Top, m.Left, m.Bottom); }
+        }
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            base.OnMouseDown(e);
+            if (e.Button != MouseButtons.Left) return;
+            for (int i = 0; i < TabCount; i++)
+                if (HasCloseMark(i) && CloseMark(i).Contains(e.Location)) { CloseButtonClick?.Invoke(this, new DevExpress.XtraTab.ViewInfo.ClosePageButtonEventArgs(base.TabPages[i])); return; }
+        }
         public object Images { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public TabTransition Transition { get; } = new TabTransition();

@@ -397,6 +397,8 @@ namespace DevExpress.XtraEditors.Repository
         public DevExpress.XtraEditors.Repository.CalendarView CalendarView { get; set; }
         public DevExpress.XtraEditors.Controls.VistaCalendarViewStyle VistaCalendarViewStyle { get; set; }
         public bool ShowClear { get; set; } = true;
+        /// <summary>Styles the calendar's day cells (kept: the stand-in's calendar, a DateTimePicker, draws no cells to ask it about).</summary>
+        public DevExpress.XtraEditors.Calendar.ICalendarCellStyleProvider CellStyleProvider { get; set; }
         public override BaseEdit CreateEditor() { return new DateEdit(); }
     }
     public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
@@ -731,4 +733,21 @@ namespace DevExpress.XtraEditors.Controls
 namespace DevExpress.XtraEditors.Controls
 {
     public enum StyleIndeterminate { Unchecked, Grayed, Inactive }
+}
+
+namespace DevExpress.XtraEditors.Calendar
+{
+    /// <summary>The look of one day cell of a calendar, for a provider to change.</summary>
+    public class CalendarCellStyle
+    {
+        public CalendarCellStyle(DateTime date) { Date = date; }
+        public DateTime Date { get; }
+        public bool IsHoliday { get; set; }
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
+    }
+    /// <summary>Gives the calendar's day cells their look (holidays, for instance).</summary>
+    public interface ICalendarCellStyleProvider
+    {
+        void UpdateStyle(CalendarCellStyle cell);
+    }
 }

@@ -137,12 +137,20 @@ namespace DevExpress.XtraTreeList.Nodes
         public object GetValue(object column)
         {
             object v;
-            if (Values.TryGetValue(Index(column), out v)) return v;
+            int index = Index(column);
+            if (index >= 0 && Values.TryGetValue(index, out v)) return v;
             var row = TreeList.GetDataRecordByNode(this);
             string field = column is TreeListColumn c ? c.FieldName : column is int i && i >= 0 && i < TreeList.Columns.Count ? TreeList.Columns[i].FieldName : Convert.ToString(column);
             return row == null ? null : DataListHelper.GetValue(row, field);
         }
-        public void SetValue(object column, object value) { Values[Index(column)] = value; }
+        /// <summary>Keeps the value of a column of the tree; a field that is no column of it is written into the node's data row.</summary>
+        public void SetValue(object column, object value)
+        {
+            int index = Index(column);
+            if (index >= 0) { Values[index] = value; return; }
+            var row = TreeList.GetDataRecordByNode(this);
+            if (row != null) DataListHelper.SetValue(row, Convert.ToString(column), value); else Values[index] = value;
+        }
         public string GetDisplayText(object column)
         {
             var v = GetValue(column);
@@ -302,28 +310,38 @@ namespace DevExpress.XtraTreeList
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
         public AppearanceObject OddRow { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
+        public AppearanceObject Caption { get; } = new AppearanceObject();
     }
 
     /// <summary>A tree of rows with columns; a node is focused at a time.</summary>
-    public class TreeList : Control, ISupportInitialize
+    public class TreeList : DevExpress.XtraEditors.Container.EditorContainer, ISupportInitialize
     {
         readonly TreeListNodes myNodes;
         readonly Dictionary<TreeListNode, object> myRecords = new Dictionary<TreeListNode, object>();
         TreeListNode myFocused;
         object myDataSource;
         int myNextId;
-        public TreeList() { myNodes = new TreeListNodes { Tree = this }; Size = new Size(300, 200); }
+        public TreeList()
+        {
+            myNodes = new TreeListNodes { Tree = this }; Size = new Size(300, 200);
+            OptionsView = CreateOptionsView(); OptionsBehavior = CreateOptionsBehavior(); OptionsCustomization = CreateOptionsCustomization(); Appearance = CreateAppearance();
+        }
+        // a derived tree (the Gantt control) hands its own kinds of options and nodes through these factories
+        protected virtual TreeListOptionsView CreateOptionsView() { return new TreeListOptionsView(); }
+        protected virtual TreeListOptionsBehavior CreateOptionsBehavior() { return new TreeListOptionsBehavior(); }
+        protected virtual TreeListOptionsCustomization CreateOptionsCustomization() { return new TreeListOptionsCustomization(); }
+        protected virtual TreeListAppearanceCollection CreateAppearance() { return new TreeListAppearanceCollection(); }
+        protected virtual TreeListNode CreateNode(int id, TreeListNode parent) { return new TreeListNode(this, id, parent); }
         public TreeListColumnCollection Columns { get; } = new TreeListColumnCollection();
         public TreeListNodes Nodes { get { return myNodes; } }
-        public TreeListOptionsView OptionsView { get; } = new TreeListOptionsView();
-        public TreeListOptionsBehavior OptionsBehavior { get; } = new TreeListOptionsBehavior();
+        public TreeListOptionsView OptionsView { get; }
+        public TreeListOptionsBehavior OptionsBehavior { get; }
         public TreeListOptionsSelection OptionsSelection { get; } = new TreeListOptionsSelection();
         public TreeListOptionsFilter OptionsFilter { get; } = new TreeListOptionsFilter();
         public TreeListOptionsFind OptionsFind { get; } = new TreeListOptionsFind();
-        public TreeListOptionsCustomization OptionsCustomization { get; } = new TreeListOptionsCustomization();
-        public TreeListAppearanceCollection Appearance { get; } = new TreeListAppearanceCollection();
+        public TreeListOptionsCustomization OptionsCustomization { get; }
+        public TreeListAppearanceCollection Appearance { get; }
         public List<DevExpress.XtraTreeList.StyleFormatConditions.TreeListFormatRule> FormatRules { get; } = new List<DevExpress.XtraTreeList.StyleFormatConditions.TreeListFormatRule>();
-        public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         public object SelectImageList { get; set; }
         public object StateImageList { get; set; }
         public string KeyFieldName { get; set; } = "ID";
@@ -377,13 +395,23 @@ namespace DevExpress.XtraTreeList
         public event GetCustomNodeCellStyleEventHandler NodeCellStyle;
         public event PopupMenuShowingEventHandler PopupMenuShowing;
         public event CellValueChangedEventHandler CellValueChanged;
+        /// <summary>An edited value before it is kept (not raised: there is no in-place editor here).</summary>
+        public event DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventHandler ValidatingEditor;
+        /// <summary>Writes the node's cell (column object, field name or index) and raises CellValueChanged.</summary>
+        public void SetRowCellValue(TreeListNode node, object column, object value)
+        {
+            if (node == null) return;
+            node.SetValue(column, value);
+            var c = column as TreeListColumn ?? (column is int i && i >= 0 && i < Columns.Count ? Columns[i] : Columns.ColumnByFieldName(Convert.ToString(column)));
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(c, node, value));
+        }
 
         /// <summary>Adds a node with these column values under the parent (a node, its Id, or null for the root).</summary>
         public TreeListNode AppendNode(object nodeData, object parentNode) { return AppendNode(nodeData, parentNode, null); }
         public TreeListNode AppendNode(object nodeData, object parentNode, object tag)
         {
             TreeListNode parent = parentNode as TreeListNode ?? (parentNode is int id && id >= 0 ? FindNodeByID(id) : null);
-            var n = new TreeListNode(this, myNextId++, parent) { Tag = tag };
+            var n = CreateNode(myNextId++, parent); n.Tag = tag;
             if (nodeData is object[] values) for (int i = 0; i < values.Length; i++) n.Values[i] = values[i];
             else if (nodeData is System.Data.DataRow row) for (int i = 0; i < Columns.Count; i++) n.Values[i] = row.Table.Columns.Contains(Columns[i].FieldName) ? row[Columns[i].FieldName] : null;
             (parent == null ? myNodes : parent.Nodes).Add(n);
@@ -431,7 +459,7 @@ namespace DevExpress.XtraTreeList
                         var parentKey = Convert.ToString(DataListHelper.GetValue(r, ParentFieldName));
                         TreeListNode parent = null;
                         if (!byKey.TryGetValue(parentKey ?? "", out parent) && byKey.Count > 0 && pending.Exists(p => Convert.ToString(DataListHelper.GetValue(p, KeyFieldName)) == parentKey)) continue;
-                        var n = new TreeListNode(this, myNextId++, parent);
+                        var n = CreateNode(myNextId++, parent);
                         (parent == null ? myNodes : parent.Nodes).Add(n);
                         myRecords[n] = r;
                         byKey[Convert.ToString(DataListHelper.GetValue(r, KeyFieldName)) ?? ""] = n;
@@ -483,6 +511,24 @@ namespace DevExpress.XtraTreeList
         public void PopulateColumns() { Columns.Clear(); foreach (PropertyDescriptor pd in DataListHelper.Properties(myDataSource, DataMember)) Columns.AddVisible(pd.Name); }
         public void ForceInitialize() { }
         public void PostEditor() { }
+        /// <summary>No in-place editor is shown here: nothing to open.</summary>
+        public void ShowEditor() { }
+        /// <summary>Nodes are not drawn here: nothing to repaint.</summary>
+        public void RefreshNode(TreeListNode node) { }
+        /// <summary>The node's place among the nodes shown (those whose parents are all expanded), or -1.</summary>
+        public int GetVisibleIndexByNode(TreeListNode node)
+        {
+            int i = 0;
+            foreach (var n in AllNodes())
+            {
+                bool shown = true;
+                for (var p = n.ParentNode; p != null; p = p.ParentNode) if (!p.Expanded) { shown = false; break; }
+                if (!shown || !n.Visible) continue;
+                if (n == node) return i;
+                i++;
+            }
+            return -1;
+        }
         public void CloseEditor() { }
         public void ShowPrintPreview() { }
         public void ExportToXlsx(string path) { throw NoExport("XLSX"); }

@@ -359,6 +359,8 @@ namespace DevExpress.LookAndFeel
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public string ActiveSkinName { get { return SkinName; } }
+        /// <summary>The look and feel in force: this one (no parent look and feel here).</summary>
+        public UserLookAndFeel ActiveLookAndFeel { get { return this; } }
         public string ActiveSvgPaletteName { get; set; } = "";
         public event EventHandler StyleChanged;
         public void SetSkinStyle(string skinName) { SkinName = skinName; StyleChanged?.Invoke(this, EventArgs.Empty); }

@@ -3,6 +3,7 @@ using System.Xml;
 using BriveVan.Objetos.NFe;
 using Xunit;
 using NFe400 = CALTARIX.NFe.Schemas.Std.PL_009c_V4_00_NT_2020_006_v1_20;
+using NFe010e = CALTARIX.NFe.Schemas.Std.PL_010e_v1_02;
 
 namespace BriveVan.Objetos.Tests
 {
@@ -47,6 +48,40 @@ namespace BriveVan.Objetos.Tests
                 Assert.Equal("PARAFUSO", xml.SelectSingleNode("//n:det[@nItem='1']/n:prod/n:xProd", ns).InnerText);
                 Assert.Equal("1.80", xml.SelectSingleNode("//n:det/n:imposto/n:ICMS/n:ICMS00/n:vICMS", ns).InnerText);
                 Assert.Equal("10.00", xml.SelectSingleNode("//n:total/n:ICMSTot/n:vNF", ns).InnerText);
+            }
+            finally { File.Delete(sArquivo); }
+        }
+
+        [Fact]
+        public void Gerar_XML_010e_escreve_os_totais_de_IBS_e_CBS_da_reforma()
+        {
+            var objDados = new NFe010e.NewDataSet();
+            objDados.ReadXml(new StringReader(NFe_Preenchida.Replace("</ICMSTot></total>",
+                "</ICMSTot><IBSCBSTot><vBCIBSCBS>10.00</vBCIBSCBS><gIBS><vIBS>0.10</vIBS><vCredPres>0.00</vCredPres><vCredPresCondSus>0.00</vCredPresCondSus></gIBS></IBSCBSTot></total>")));
+            foreach (System.Data.DataTable objTabela in objDados.Tables)
+                foreach (System.Data.DataRow objLinha in objTabela.Rows)
+                    foreach (System.Data.DataColumn objColuna in objTabela.Columns)
+                        if (objColuna.DataType == typeof(string) && objLinha.IsNull(objColuna)) objLinha[objColuna] = string.Empty;
+            // Gerar_Dataset puts the UF, municipal and CBS totals beside the gIBS row.
+            NFe010e.NewDataSet.gIBSRow objgIBS = objDados.gIBS[0];
+            objgIBS.IBS_CBS_Schema_Complemento.IBSCBSTot.gIBS.gIBSUF.vIBSUF = "0.09";
+            objgIBS.IBS_CBS_Schema_Complemento.IBSCBSTot.gIBS.gIBSMun.vIBSMun = "0.01";
+            objgIBS.IBS_CBS_Schema_Complemento.IBSCBSTot.gCBS.vCBS = "0.90";
+            string sArquivo = Path.GetTempFileName();
+            try
+            {
+                var objNFe = new clsNFe(null, ChaveAcessoTests.Conexao);
+                Assert.True(objNFe.Gerar_XML_v400_pl_010e_v1_02_XML(ref objDados, sArquivo));
+
+                var xml = new XmlDocument();
+                xml.Load(sArquivo);
+                var ns = new XmlNamespaceManager(xml.NameTable);
+                ns.AddNamespace("n", Ns);
+                Assert.Equal("1234", xml.SelectSingleNode("//n:ide/n:nNF", ns).InnerText);
+                Assert.Equal("0.09", xml.SelectSingleNode("//n:IBSCBSTot/n:gIBS/n:gIBSUF/n:vIBSUF", ns).InnerText);
+                Assert.Equal("0.01", xml.SelectSingleNode("//n:IBSCBSTot/n:gIBS/n:gIBSMun/n:vIBSMun", ns).InnerText);
+                Assert.Equal("0.10", xml.SelectSingleNode("//n:IBSCBSTot/n:gIBS/n:vIBS", ns).InnerText);
+                Assert.Equal("0.90", xml.SelectSingleNode("//n:IBSCBSTot/n:gCBS/n:vCBS", ns).InnerText);
             }
             finally { File.Delete(sArquivo); }
         }

@@ -24,6 +24,7 @@ namespace ValroZa.Login
         public bool Acesso_Colaborador { get; set; }
         public bool Acesso_Alreraismo { get; set; }
         public bool Acesso_Alreraismo_Configurar { get; set; }
+        public bool Acesso_Versoes_Liberado { get; set; }
         public bool Maquina_Segura { get; set; }
     }
 }

@@ -135,6 +135,15 @@ namespace ValroZa.Ocorrencias
         }
 
 
+        // The fixed Ocorrencias page hides its close button in the designer, so only pages added
+        // by Nova_Aba are closed here.
+        private void This_CloseButtonClick(object sender, EventArgs e)
+        {
+            if (e is DevExpress.XtraTab.ViewInfo.ClosePageButtonEventArgs args && args.Page is XtraTabPage page)
+                Destruir_TabPage(page);
+        }
+
+
         // FORM
 
         private void Inicializar_Componentes()

@@ -6,7 +6,7 @@ namespace BriveVan.Objetos.NFe
     public partial class clsNFe : ClasseBase
     {
         #region " Variáveis Locais"
-        private static Decimal Pegar_Decimal_Invariante(String sValor)
+        private Decimal Pegar_Decimal_Invariante(String sValor)
         {
             Decimal vlrRetorno;
             // Dot is the decimal mark and comma groups thousands, so "1,234.5" gives 1234.5.

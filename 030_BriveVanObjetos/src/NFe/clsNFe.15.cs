@@ -9,6 +9,7 @@ using System.Xml.Schema;
 
 using CALTARIX.Bancario.Std;
 using CALTARIX.NFe.Schemas.Std;
+using PL_010e_v1_02 = CALTARIX.NFe.Schemas.Std.PL_010e_v1_02;
 using CALTARIX.FCI.Std;
 using System.Globalization;
 using CALTARIX.SPED.Std;
@@ -1848,11 +1849,9 @@ namespace BriveVan.Objetos.NFe
                             foreach (PL_010e_v1_02.NewDataSet.gAjusteCompetRow objgAjusteCompet in objIBSCBS.GetgAjusteCompetRows())
                             {
                                 objFile_XMLNF.WriteStartElement("gAjusteCompet");
-                                // competApur is a date column formatted with the invariant culture
-                                // as a four-digit year, a hyphen and a two-digit month, so the
-                                // output does not depend on the server locale; the day and the
-                                // time are dropped.
-                                objFile_XMLNF.WriteElementString("competApur", objgAjusteCompet.competApur.ToString("yyyy-MM", CultureInfo.InvariantCulture));
+                                // competApur is a text column of the data set holding the period
+                                // as the layout writes it (AAAA-MM), so it goes out as it is.
+                                objFile_XMLNF.WriteElementString("competApur", objgAjusteCompet.competApur);
                                 objFile_XMLNF.WriteElementString("vIBS", objgAjusteCompet.vIBS);
                                 objFile_XMLNF.WriteElementString("vCBS", objgAjusteCompet.vCBS);
                                 objFile_XMLNF.WriteEndElement();
@@ -1918,8 +1917,8 @@ namespace BriveVan.Objetos.NFe
                             {
                                 objFile_XMLNF.WriteStartElement("gCredPresIBSZFM");
 
-                                // Same yyyy-MM invariant formatting as the adjustment group.
-                                objFile_XMLNF.WriteElementString("competApur", objgCredPresIBSZFMRow.competApur.ToString("yyyy-MM", CultureInfo.InvariantCulture));
+                                // The period goes out as the data set holds it, as in the adjustment group.
+                                objFile_XMLNF.WriteElementString("competApur", objgCredPresIBSZFMRow.competApur);
                                 objFile_XMLNF.WriteElementString("tpCredPresIBSZFM", objgCredPresIBSZFMRow.tpCredPresIBSZFM);
                                 objFile_XMLNF.WriteElementString("vCredPresIBSZFM", objgCredPresIBSZFMRow.vCredPresIBSZFM);
 

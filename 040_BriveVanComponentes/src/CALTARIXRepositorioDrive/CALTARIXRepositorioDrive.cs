@@ -819,7 +819,7 @@ namespace BriveVan.Componentes.CALTARIXRepositorioDrive
         {
             //collection image
             this.svgImageCollection.ImageSize = new System.Drawing.Size(20, 20);
-            this.svgImageCollection.Add("Root", (DevExpress.Utils.Svg.SvgImage)CALTARIX.Resources.Packs._861609_Technology_And_Hardware_SVG._861609_022_cloud_computing);
+            this.svgImageCollection.Add("Root", (DevExpress.Utils.Svg.SvgImage)CALTARIX.Resources.Packs.TechnologyAndHardwareSvgIcons._861609_022_cloud_computing);
 
             //Tree List
             this.treeList_Pastas.SelectImageList = this.svgImageCollection;
@@ -866,7 +866,7 @@ namespace BriveVan.Componentes.CALTARIXRepositorioDrive
 
                 // The unit is taken as text and later passed to Convert.ToInt32, so it must be
                 // numeric. For unit "2", dc becomes "#2:\".
-                string sUnidade = CALTARIX.IO.Diretorio.Pegar_Unidade(this.myCaminho_Base_Completo, CALTARIX.IO.Diretorio.ePegar_Unidade_Formato.SemAlterar);
+                string sUnidade = CALTARIX.IO.Diretorio.Pegar_Unidade(this.myCaminho_Base_Completo, CALTARIX.IO.Diretorio.ePegar_Unidade_Formato.Apenas_Numero);
                 string dc = "#" + sUnidade + ":\\";
 
                 Objetos.Repositorio.clsRepositorio_Local clsRepLocal = new Objetos.Repositorio.clsRepositorio_Local(Global.GlobalUtil.Sessao.Sessao_Atual, MyConexao_Leitura);

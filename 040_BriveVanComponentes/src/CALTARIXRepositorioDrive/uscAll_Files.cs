@@ -125,6 +125,18 @@ namespace BriveVan.Componentes.CALTARIXRepositorioDrive
             finally { if (con != null && con.Estado_Conexao == ConnectionState.Open) con.Fechar(); }
         }
 
+        /// <summary>
+        /// The "all files" node of a drive rooted at a folder: only the files under that folder (sCaminho_Sem_Unidade,
+        /// in the form diret_caminho_logico holds) stay in the grid; an empty path keeps the whole unit.
+        /// </summary>
+        public void Carregar(string sRpool_ID, string sUnidade, string sCaminho_Sem_Unidade)
+        {
+            Carregar(sRpool_ID, sUnidade);
+            if (string.IsNullOrEmpty(sCaminho_Sem_Unidade) || !(gridControl_Arquivos.DataSource is DataTable dtb)) return;
+            foreach (DataRow dr in dtb.Select())
+                if (!dr["diret_caminho_logico"].ToString().StartsWith(sCaminho_Sem_Unidade, StringComparison.OrdinalIgnoreCase)) dtb.Rows.Remove(dr);
+        }
+
         private void Abrir_Arquivo_Grid()
         {
             // A negative handle means no data row is focused, so it returns before the busy state

@@ -5,6 +5,7 @@ using System.Linq;
 using CALTARIX;
 using CALTARIX.Bancario;
 using CALTARIX.Exceptions;
+using CALTARIX.Extensions;
 using BriveVan.Objetos;
 
 namespace BriveVan.Negocios.Faturamento
@@ -177,10 +178,10 @@ namespace BriveVan.Negocios.Faturamento
                objCabecalho.UF_Destino = objContexto.Destinatario_UF;
                objCabecalho.Pais_Destino = objContexto.Destinatario_Pais;
                objCabecalho.Consumidor_Final =
-                  objCabecalho.Destinatario_Tipo == clsDestinatario.eTipo.CPF && objContexto.Destinatario_Consumidor_Final;
+                  objContexto.Destinatario_Documento_1.CALTARIX_Pegar_Numeros().Length == 11 && objContexto.Destinatario_Consumidor_Final;
                objCabecalho.Simples_Nacional = objContexto.Destinatario_Simples_Nacional;
                objCabecalho.Retem_ISSQN =
-                  objCabecalho.Destinatario_Tipo == clsDestinatario.eTipo.CPF && objContexto.Destinatario_Retem_ISSQN;
+                  objContexto.Destinatario_Documento_1.CALTARIX_Pegar_Numeros().Length == 11 && objContexto.Destinatario_Retem_ISSQN;
                objCabecalho.SUFRAMA = objContexto.Destinatario_SUFRAMA;
             }
 

@@ -287,7 +287,7 @@ namespace BriveVan.Negocios.Faturamento
             _ = cmd.Adicionar_Parametro("@fiou_docu_numb", SqlDbType.VarChar, myCabecalho.Situacao == "4" ? (object)(myCabecalho.Numero ?? string.Empty).Trim() : DBNull.Value, false);
             // The payment condition is sent only when billing applies, the mode is payment
             // condition and a condition code is filled in.
-            _ = cmd.Adicionar_Parametro("@fiou_tall_fkey", SqlDbType.Char, Cobranca_Aplicavel && myCobranca.Modo == Cobranca_Nota.eModo.Condicao_Pagamento && myCobranca.Condicao != string.Empty ? (object)myCobranca.Condicao : DBNull.Value, false);
+            _ = cmd.Adicionar_Parametro("@fiou_tall_fkey", SqlDbType.Char, Cobranca_Aplicavel && myCobranca.Modo == eCobranca_Modo.Condicao && myCobranca.Condicao != string.Empty ? (object)myCobranca.Condicao : DBNull.Value, false);
             _ = cmd.Adicionar_Parametro("@Devolucao_Venda_ID", SqlDbType.Int, Devolucao_Venda_ID.HasValue ? (object)Devolucao_Venda_ID.Value : DBNull.Value, false);
             myConexao.Carregar_Stored_Procedure(cmd, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
             DataRow r = cmd.Retorno_DataSet.Tables[0].Rows[0];

@@ -237,7 +237,7 @@ namespace BriveVan.Negocios.Faturamento
                 spRef.Adicionar_Parametro("@fiou_id", SqlDbType.Int, objResultado.Nota_ID, false);
                 // Only the note group maps to "NFREF"; any other group is saved as
                 // "GPAGANTECIPADO".
-                spRef.Adicionar_Parametro("@Tipo", SqlDbType.VarChar, referencia.Grupo == eReferencia_Grupo.Nota ? "NFREF" : "GPAGANTECIPADO", false);
+                spRef.Adicionar_Parametro("@Tipo", SqlDbType.VarChar, referencia.Grupo == DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Referencias.eGrupo.NFref ? "NFREF" : "GPAGANTECIPADO", false);
                 spRef.Adicionar_Parametro("@ref_fiou_id", SqlDbType.Int, referencia.Nota_Propria_ID.HasValue ? referencia.Nota_Propria_ID.Value : (object)DBNull.Value, false);
                 spRef.Adicionar_Parametro("@ref_fiin_id", SqlDbType.Int, referencia.Nota_Terceiros_ID.HasValue ? referencia.Nota_Terceiros_ID.Value : (object)DBNull.Value, false);
                 // The access key is sent, digits only, only when the reference has neither an

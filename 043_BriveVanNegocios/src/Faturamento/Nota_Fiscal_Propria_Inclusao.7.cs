@@ -386,7 +386,7 @@ namespace BriveVan.Negocios.Faturamento
         {
             formacao = null;
             // Quem não é cliente não tem condição para comissão/conta a receber.
-            string sCliente = myCabecalho.Destinatario_Tipo == eNota_Fiscal_Propria_Destinatario_Tipo.Cliente ? (myCabecalho.Destinatario ?? string.Empty).Trim() : string.Empty;
+            string sCliente = myCabecalho.Destinatario_Tipo == eDestinatario_Tipo.Cliente ? (myCabecalho.Destinatario ?? string.Empty).Trim() : string.Empty;
             string sChave = (myCabecalho.Filial ?? string.Empty).Trim() + "|" + sCliente;
             // The formation is cached per filial and client pair. For example, filial F1 with a
             // non-client recipient gives the key "F1|", so every non-client note of that filial
@@ -591,7 +591,7 @@ namespace BriveVan.Negocios.Faturamento
         /// </summary>
         public bool Devolucao_Destinatario_Inativo_Aceito =>
             Devolucao_Venda_ID.HasValue
-            && myCabecalho.Destinatario_Tipo == eNota_Fiscal_Propria_Destinatario_Tipo.Cliente
+            && myCabecalho.Destinatario_Tipo == eDestinatario_Tipo.Cliente
             && !string.IsNullOrWhiteSpace(Devolucao_Venda_Cliente)
             && string.Equals((myCabecalho.Destinatario ?? string.Empty).Trim(), Devolucao_Venda_Cliente.Trim(), StringComparison.OrdinalIgnoreCase);
     }

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using CALTARIX.Winforms.Componentes;
 using BriveVan.Objetos;
-using CALTARIX.Winforms.Util;
 
 namespace BriveVan.Consultas.Filtros
 {

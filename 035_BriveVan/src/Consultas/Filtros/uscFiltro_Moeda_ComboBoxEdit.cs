@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using CALTARIX;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;

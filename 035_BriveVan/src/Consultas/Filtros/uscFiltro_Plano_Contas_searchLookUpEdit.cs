@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using CALTARIX.Winforms.Util;
 using DevExpress.XtraEditors;
 using BriveVan.Objetos;
 using System.ComponentModel;

@@ -7,7 +7,6 @@ using BriveVan.Componentes.CALTARIXPivotTable;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Consultas;
-using BriveVan.Consultas._Dependencias;
 using BriveVan.Global;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Disparador;

@@ -77,10 +77,10 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             // The delivery field's name comes from the caller. A null name throws
             // ArgumentNullException. A name that matches one of the keys below is overwritten by
             // that key's field.
-            myCampos[sCampo_Entrega] = Venda_Documento<TItem>.eCampo_Grade.Dt_Entrega;
+            myCampos[sCampo_Entrega] = Venda_Documento<TItem>.eCampo_Grade.Entrega;
             myCampos["Pedido_Cliente"] = Venda_Documento<TItem>.eCampo_Grade.Pedido_Cliente;
             myCampos["Numero_Item_Pedido_Cliente"] = Venda_Documento<TItem>.eCampo_Grade.Numero_Item_Pedido_Cliente;
-            myCampos["Preco_Moeda_Estrangeira"] = Venda_Documento<TItem>.eCampo_Grade.Preco_Moeda_Estrangeira;
+            myCampos["Preco_Moeda_Estrangeira"] = Venda_Documento<TItem>.eCampo_Grade.Preco_Moeda;
             myCampos["Observacoes"] = Venda_Documento<TItem>.eCampo_Grade.Observacoes;
             myCampos["Observacoes_Embalagem"] = Venda_Documento<TItem>.eCampo_Grade.Observacoes_Embalagem;
             myCampos["Descricao_Tecnica"] = Venda_Documento<TItem>.eCampo_Grade.Descricao_Tecnica;
@@ -124,7 +124,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
                 if (colunas.Desconto_Percentual) { myCampos["Desconto_Percentual"] = Venda_Documento<TItem>.eCampo_Grade.Desconto_Percentual; }
                 if (colunas.Unitario) { myCampos["Unitario"] = Venda_Documento<TItem>.eCampo_Grade.Unitario; }
                 if (colunas.Preco_Lista) { myCampos["Preco_Lista"] = Venda_Documento<TItem>.eCampo_Grade.Preco_Lista; }
-                if (colunas.Descricao_Produto) { myCampos["Descricao"] = Venda_Documento<TItem>.eCampo_Grade.Descricao; }
+                if (colunas.Descricao_Produto) { myCampos["Descricao"] = Venda_Documento<TItem>.eCampo_Grade.Descricao_Produto; }
                 // Must run after the optional columns are added, since it reads colunas.Unitario
                 // and may remove "Unitario".
                 _Ligar_Colunas_AZ3b(documento, colunas);
@@ -241,8 +241,8 @@ namespace BriveVan.Vendas.Fluxo_Vendas
                 }
                 if (documento.Lista_Moeda_Propria(oConexao))
                 {
-                    myCampos["Preco_Moeda_Lista"] = Venda_Documento<TItem>.eCampo_Grade.Preco_Moeda_Lista;
-                    myCampos["Desconto_Moeda_Percentual"] = Venda_Documento<TItem>.eCampo_Grade.Desconto_Moeda_Percentual;
+                    myCampos["Preco_Moeda_Lista"] = Venda_Documento<TItem>.eCampo_Grade.Lista_Moeda;
+                    myCampos["Desconto_Moeda_Percentual"] = Venda_Documento<TItem>.eCampo_Grade.Desconto_Moeda;
                 }
             }
             finally
@@ -257,7 +257,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             if (Venda_Documento<TItem>.Especifico_AZ)
             {
                 myCampos["Pre_Preco"] = Venda_Documento<TItem>.eCampo_Grade.Pre_Preco;
-                myCampos["Ajuste_Percentual"] = Venda_Documento<TItem>.eCampo_Grade.Ajuste_Percentual;
+                myCampos["Ajuste_Percentual"] = Venda_Documento<TItem>.eCampo_Grade.Ajuste;
             }
         }
 
@@ -295,6 +295,30 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             // Cancelling the search leaves the item unchanged.
             if (!oFormularios.CALTARIX_Exibir_Buscar_Projeto(out clsProjeto oProjeto, true)) { return; }
             _Aplicar_Fora_Da_Celula(oDocumento, oBriridor, Venda_Documento<TItem>.eCampo_Grade.Projeto, oProjeto);
+        }
+
+        /// <summary>
+        /// Os campos de texto longo, editados numa janela de texto e não na célula
+        /// </summary>
+        private static bool _Campo_Memo(Venda_Documento<TItem>.eCampo_Grade campo)
+        {
+            return campo == Venda_Documento<TItem>.eCampo_Grade.Observacoes || campo == Venda_Documento<TItem>.eCampo_Grade.Descricao_Tecnica;
+        }
+
+        /// <summary>
+        /// A janela de texto da aplicação para um campo longo, aplicada sobre o item focado
+        /// </summary>
+        private void _Editar_Texto(Venda_Documento<TItem>.eCampo_Grade campo)
+        {
+            Venda_Documento<TItem> oDocumento = myDocumento();
+            Venda_Grade_Item oBriridor = myView.GetFocusedRow() as Venda_Grade_Item;
+            GridColumn oColuna = ((ColumnView)myView).FocusedColumn;
+            if (oDocumento == null || oBriridor == null || oColuna == null) { return; }
+            string sTexto = Convert.ToString(myView.GetFocusedRowCellValue(oColuna)) ?? string.Empty;
+            CALTARIXFormularios oFormularios = new CALTARIXFormularios();
+            // Cancelling the window leaves the item unchanged.
+            if (!oFormularios.CALTARIX_Exibir_Janela_MemoEdit(oColuna.GetCaption(), string.Empty, false, ref sTexto)) { return; }
+            _Aplicar_Fora_Da_Celula(oDocumento, oBriridor, campo, sTexto);
         }
 
         /// <summary>

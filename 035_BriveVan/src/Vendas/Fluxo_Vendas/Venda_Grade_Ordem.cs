@@ -8,7 +8,7 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Vendas;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Vendas.Fluxo_Vendas
 {
@@ -111,7 +111,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
                         Mensagem.Exibir_Aviso_Longo(objErro.Message);
                         break;
                     default:
-                        Erros.Processar_Erro(objErro);
+                        Util.Erros.Processar_Erro(objErro);
                         break;
                 }
 

@@ -49,8 +49,8 @@ namespace BriveVan.Vendas.Fluxo_Vendas
                     Util.Trabalho.Progresso.Iniciar("Aplicando as alterações da planilha...", iTotal, true);
                     List<Edicao_Planilha_Erro> erros = null;
                     List<string> lAlertas = null;
-                    Exception erro = documento.Aplicar_Planilha(resultado, ref erros,
-                        ref lAlertas, (iFeitas, iMaximo) =>
+                    Exception erro = documento.Aplicar_Planilha(resultado, out erros,
+                        out lAlertas, (iFeitas, iMaximo) =>
                         {
                             // iFeitas counts from zero. With iFeitas 0 and iMaximo 10, the text
                             // reads "Aplicando 1 de 10...".

@@ -10,7 +10,7 @@ using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Vendas.Fluxo_Vendas
 {

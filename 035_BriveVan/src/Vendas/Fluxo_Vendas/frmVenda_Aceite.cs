@@ -1,7 +1,7 @@
 using System;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.XtraEditors;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Vendas.Fluxo_Vendas
 {
@@ -28,7 +28,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
         {
             this.InitializeComponent();
             this.CALTARIX_Ajustar_Icone( CALTARIX.Resources.Icones_SVG.Atmos );
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16( Componentes.Extensoes.ExtXtraForm.eTP_Conf.SalvarFechar, Gravar );
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16( Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, Gravar );
 
             // Clearing the date also clears and disables the note, so a removed acceptance is
             // saved with an empty note.

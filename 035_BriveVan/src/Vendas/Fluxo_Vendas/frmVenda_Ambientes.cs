@@ -240,7 +240,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             {
                 // Editable mode gets a confirm button wired to Confirmar. Read-only mode gets a
                 // single button and can never return OK through Confirmar.
-                Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, Componentes.Extensoes.ExtXtraForm.eTP_Conf.eTP_Conf_Confirmar, Confirmar, false);
+                Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok, Confirmar, false);
             }
             else
             {
@@ -440,12 +440,12 @@ namespace BriveVan.Vendas.Fluxo_Vendas
                     // Only restrictions in state Nova are passed to Salvar. Each becomes a new
                     // item marked Liberada that carries just Descricao and Diretiva. For example,
                     // three restrictions with two of them Nova give two Liberada entries.
-                    vLiberar = vRestricoes.Where(r => r.Situacao == BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.eRestricoes_Item_Tipo_Nova)
+                    vLiberar = vRestricoes.Where(r => r.Situacao == BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao)
                                             .Select(r => new BriveVan.Objetos.clsRestricoes_Item()
                                             {
                                                 Descricao = r.Descricao,
                                                 Diretiva = r.Diretiva,
-                                                Situacao = BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.eRestricoes_Item_Tipo_Liberada
+                                                Situacao = BriveVan.Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado
                                             })
                                             .ToList();
 

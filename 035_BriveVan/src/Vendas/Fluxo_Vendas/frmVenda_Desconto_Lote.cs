@@ -53,7 +53,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas {
             InitializeComponent();
 
             this.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Icones_SVG.Atmos);
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.PermiteAlterarTitulo, Aplicar, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Processar, Aplicar, true);
 
             radioGroup_Tipo.EditValueChanged += (s, e) => Simular();
             textEdit_Valor.EditValueChanged += (s, e) => Simular();

@@ -10,7 +10,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Vendas.Fluxo_Vendas
 {
@@ -41,7 +41,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16( Componentes.Extensoes.ExtXtraForm.eTP_Conf.SelectionarFechar, Selecionar );
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16( Componentes.Extensoes.ExtXtraForm.eTP_Conf.Selecionar, Selecionar );
 
             BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI( this.gridView_Enderecos, new ExtGridView.GridView_Atributos()
             {

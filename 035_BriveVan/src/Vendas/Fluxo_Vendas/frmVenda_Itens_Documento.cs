@@ -3,6 +3,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using System;
+using BriveVan.Componentes.Extensoes;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -24,7 +25,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas {
 
     private void Inicializar_Componentes() {
       Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Icone(this, CALTARIX.Resources.Icones_SVG.Importar_1);
-      Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, Componentes.Extensoes.ExtXtraForm.eTP_Conf.Icone, Incluir, true);
+      Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok, Incluir, true);
       Montar_Grade();
       simpleButton_Marcar.Click += (s, e) => Marcar(true);
       simpleButton_Desmarcar.Click += (s, e) => Marcar(false);

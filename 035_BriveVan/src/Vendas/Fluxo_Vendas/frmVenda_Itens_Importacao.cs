@@ -73,7 +73,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
         {
             this.CALTARIX_Ajustar_Icone(Icones_SVG.Importar_1);
 
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.e_Cancelar__Incluir_Registro__Logar__Ok, this.Incluir, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, this.Incluir, true);
 
             // This connection is used only to fill the layout list, and it is closed right after.
             CALTARIX.ConexaoSqlClient myConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);

@@ -4,6 +4,7 @@ using BriveVan.Negocios.Vendas.Pedidos;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors;
 using System;
+using BriveVan.Componentes.Extensoes;
 using System.Windows.Forms;
 
 namespace BriveVan.Vendas.Fluxo_Vendas
@@ -21,7 +22,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             this.panelControl_Resumo.Controls.Add(myResumo);
         }
 
-        public static void Exibir(Orcamento orcamento)
+        public static void Exibir(Negocios.Vendas.Orcamento.Orcamento orcamento)
         {
             Util.Trabalho.Iniciar(true);
             Exception erro = orcamento.Resumo_Tributos(out Venda_Resumo_Tributos resumo);
@@ -52,7 +53,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             }
         }
 
-        public static void Exibir(Pedido_Venda pedido)
+        public static void Exibir(Negocios.Vendas.Pedidos.Pedido_Venda pedido)
         {
             Util.Trabalho.Iniciar(true);
             Exception erro = pedido.Resumo_Tributos(out Venda_Resumo_Tributos resumo);

@@ -192,7 +192,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             {
                 conexao = new ConexaoSqlClient( Util.Logon.String_Conexao );
                 caltarixFiltro_Condicao_Pagto.CALTARIX_Permitir_Opcao_Todos = false;
-                caltarixFiltro_Condicao_Pagto.CALTARIX_Carregar( conexao, CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Normais, true );
+                caltarixFiltro_Condicao_Pagto.CALTARIX_Carregar( conexao, CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Apenas_Vendas, true );
                 // The server date replaces the local DateTime.Today only if this call succeeds.
                 // Otherwise, days and due dates are counted from the workstation's date.
                 myHoje = conexao.Pegar_Data_Servidor().Date;

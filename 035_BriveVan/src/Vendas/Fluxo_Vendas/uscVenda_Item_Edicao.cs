@@ -483,7 +483,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas {
             // the sale.
             caltarixFiltro_Almoxarifado.CALTARIX_Permitir_Opcao_Todos = false; // a venda exige ter algo escolhido
             caltarixFiltro_Almoxarifado.CALTARIX_Carregar(objConexao,
-                new Componentes.Filtros.CALTARIXFiltro_Almoxarifado_searchLookUpEdit.Filtros() { Vendas = clsAlmoxarifado.eObr_Almx.Todos });
+                new Componentes.Filtros.CALTARIXFiltro_Almoxarifado_searchLookUpEdit.Filtros() { Vendas = clsAlmoxarifado.eObr_Almx.Indiferente });
             // Reset before loading, so an empty table or a branch with no allowed warehouse leaves
             // no default from a previous load.
             myAlmoxarifado_Inicial = string.Empty;
@@ -580,7 +580,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas {
                             Codigo = valores.Produto_Codigo,
                             Descricao = valores.Produto_Descricao,
                             Ativo = true,
-                            Unidade_Medida = new clsUnidade_Medida() {
+                            Unidade_Medida = new clsUnidade_Medida((clsSessao)null) {
                                 ID = valores.Produto_Unidade,
                                 Nome = string.Empty
                             }

@@ -1,4 +1,5 @@
 using System;
+using BriveVan.Componentes.Extensoes;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
@@ -105,8 +106,8 @@ namespace BriveVan.Vendas.Fluxo_Vendas
 			// The style is set on every call in both directions. A panel reloaded with stored
 			// values therefore drops an earlier warning look.
 			labelControl_Aviso.CALTARIX_Estilo_Informativo(lExibir_Aviso
-				? Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Aviso
-				: Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Nenhum);
+				? Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Alerta
+				: Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Informacao);
 		}
 
 		protected override void Dispose(bool disposing)

@@ -291,7 +291,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                     sugestao = new Pedido_Compra_Item_Sugestao.Valores();
                 else
                 {
-                    oErro = Pedido_Compra_Item_Sugestao.Pegar_Historico(contexto.Consulta_Padrao_ID, briridor.Produto_ID, contexto.Fornecedor_ID ?? string.Empty, descricao_montar: false, out DataSet oHistorico, objConexao);
+                    oErro = Pedido_Compra_Item_Sugestao.Pegar_Historico(contexto.Consulta_Padrao_ID, briridor.Produto_ID, contexto.Fornecedor_ID ?? string.Empty, bImportado: false, out DataSet oHistorico, objConexao);
                     if (oErro == null)
                         oErro = Pedido_Compra_Item_Sugestao.Sugerir_Do_Historico(oHistorico, out sugestao);
                 }
@@ -398,7 +398,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
             Pedido_Compra_Item_Sugestao.Calcular(oItem, 0);
 
             // 1 = Ficha
-            oItem.Observacoes_Tipo = clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo.Ficha;
+            oItem.Observacoes_Tipo = clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo.Estoque;
 
             oItem.Data_Entrega = briridor.Entrega;
             oItem.Data_Entrega_Fornecedor = briridor.Entrega_Fornecedor;

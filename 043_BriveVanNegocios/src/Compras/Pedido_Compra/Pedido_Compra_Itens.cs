@@ -116,7 +116,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
         {
             // The parameter value is parsed as an integer, and any non-zero value turns copying of
             // the requisition notes on. The default is "0", off.
-            bool bCopiar_Observacao = Convert.ToBoolean(Convert.ToInt32(clsParametro.Pegar(myConexao, clsParametro.ePar.ERP_REQU_PC_COPIAR_OBS.ToString(), "0").Valor));
+            bool bCopiar_Observacao = Convert.ToBoolean(Convert.ToInt32(clsParametro.Pegar(myConexao, clsParametro.cntERP_REQU_PC_COPIAR_OBS, "0").Valor));
 
             myItens = new List<Pedido_Compra_Item>();
             Int32 iSequencia = 0;
@@ -195,7 +195,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 else
                     objNovoItem.Observacoes = objRequisicao.Observacoes;
 
-                objNovoItem.Observacoes_Tipo = clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo.Apartir_Pedido_Requisicao;
+                objNovoItem.Observacoes_Tipo = clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo.Estoque;
                 objNovoItem.Part_Number = string.Empty;
                 objNovoItem.Peso_Liquido_Unitario = 0;
                 objNovoItem.Quantidade = objRequisicao.Quantidade;
@@ -256,7 +256,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 objNovoItem.IPI_Aliquota = 0;
                 objNovoItem.IPI_Valor = 0;
                 objNovoItem.Observacoes = string.Empty;
-                objNovoItem.Observacoes_Tipo = clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo.Apartir_Pedido_Requisicao;
+                objNovoItem.Observacoes_Tipo = clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo.Estoque;
                 objNovoItem.Part_Number = string.Empty;
                 objNovoItem.Peso_Liquido_Unitario = 0;
                 objNovoItem.Quantidade = objRow.Quantidade;
@@ -373,7 +373,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 objNovoItem.IPI_Aliquota = dIPI_Percentual;
                 objNovoItem.IPI_Valor = 0;
                 objNovoItem.Observacoes = string.Empty;
-                objNovoItem.Observacoes_Tipo = clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo.Apartir_Pedido_Requisicao;
+                objNovoItem.Observacoes_Tipo = clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo.Estoque;
                 objNovoItem.Part_Number = string.Empty;
                 objNovoItem.Peso_Liquido_Unitario = dPesoLiq;
                 objNovoItem.Quantidade = dQuantidade;
@@ -737,7 +737,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
 
                             if (objRequi != null)
                             {
-                                string sParametr_Situacao_PC = clsParametro.Pegar(myConexao, clsParametro.ePar.ERP_REQU_FLUXO_SITUACAO_REQ_COMPRA_GEROU_PC.ToString(), "-1").Valor;
+                                string sParametr_Situacao_PC = clsParametro.Pegar(myConexao, clsParametro.cntERP_REQU_FLUXO_SITUACAO_REQ_COMPRA_GEROU_PC, "-1").Valor;
                                 // The parameter defaults to "-1", which means the requisition
                                 // keeps its current situation. Any other value is used as the ID
                                 // of the situation to move to.

@@ -283,7 +283,7 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 											decimal dQuantidade,
 											decimal dUnitario,
 											string sCEST,
-											string sTipo_Movimento)
+											string sTipo_Movimento = null)
 		{
 			Stored_Procedure objSp = new Stored_Procedure("sp_Negocios_Nota_Fiscal_Propria_Item_Incluir");
 			objSp.Adicionar_Parametro("@fiou_pkey", SqlDbType.Char, sFiou_Pkey, false);

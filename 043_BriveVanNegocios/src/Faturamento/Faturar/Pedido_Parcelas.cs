@@ -202,7 +202,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
           else
           {
             dSugerida = Venda_Parcelamento.Vencimento(objNovo.Hoje, iDias,
-              Convert.ToInt32(briridorParcela["seto_type_days"]) == (int)Venda_Parcelamento.eTipo_Prazo.Dias_Corridos, sDesvio, dDatasAte);
+              Convert.ToInt32(briridorParcela["seto_type_days"]) == 2, sDesvio, dDatasAte);
           }
 
           string sAviso = string.Empty;

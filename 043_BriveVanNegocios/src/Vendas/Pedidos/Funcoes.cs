@@ -266,8 +266,8 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                     string status = primeiro["cust_status"].ToString().Trim();
 
                     // A restriction is added for every customer whose status is not numeric or
-                    // differs from Cadastro_Bloqueado; customers with that status are skipped.
-                    if (!int.TryParse(status, out int status_val) || status_val != (int)Customer_Controle_Credito_Situacao.Cadastro_Bloqueado)
+                    // differs from Ativo; active customers are skipped.
+                    if (!int.TryParse(status, out int status_val) || status_val != (int)clsCliente.eSituacao.Ativo)
                     {
                         // Agrupar documentos por tipo (pedido / solicitação)
                         List<string> orig = new List<string>();

@@ -6,7 +6,6 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using CALTARIX;
-using CALTARIX.Collections.Generic;
 using CALTARIX.Funcoes;
 using BriveVan.Global;
 using BriveVan.Objetos;

@@ -12,7 +12,6 @@ using BriveVan.CRM.FollowUp;
 using BriveVan._Painel_Controle.Eventos;
 using BriveVan.Componentes.CALTARIXCadastroCRUD;
 using static BriveVan.Componentes.CALTARIXEndereco_Completo;
-using BriveVan.Componentes.CALTARIXEntrada_Obj;
 
 namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
 {
@@ -746,7 +745,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
             groupControl_Main.Controls.Add(objControle);
         }
 
-        public void Carregar(string sID, CALTARIXCadastroCRUD.eBotao AcaoOnShow = CALTARIXCadastroCRUD.eBotao.Vazio)
+        public void Carregar(string sID, CALTARIXCadastroCRUD.eBotao AcaoOnShow = CALTARIXCadastroCRUD.eBotao.Nenhum)
         {
             // The record is loaded before the form is shown. This connection only serves this
             // read, and the load handler opens its own connection.
@@ -760,7 +759,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
                 // This fills the sections through the same load path as a search.
                 caltarixCadastroCRUD_Fornecedor.CALTARIX_Executar_Evento_CALTARIX_Carregar_Tela();
 
-                if (AcaoOnShow != CALTARIXCadastroCRUD.eBotao.Vazio)
+                if (AcaoOnShow != CALTARIXCadastroCRUD.eBotao.Nenhum)
                 {
                     // The requested button click is deferred until Shown and is scheduled only if
                     // the load succeeded.

@@ -10,7 +10,6 @@ namespace BriveVan.Consultas.Central_Informacoes.Cliente
     using BriveVan.Negocios.Vendas;
     using BriveVan.Objetos;
     using DevExpress.Utils;
-    using global::Util;
 
     /// <summary>
     /// Info panel screen listing the customer's own-issued invoices for the chosen period and

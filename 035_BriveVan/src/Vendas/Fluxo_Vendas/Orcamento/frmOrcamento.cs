@@ -5,15 +5,12 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CALTARIX.Extensions;
-using BriveVan._Anexos;
-using BriveVan._Anexos.Tela;
 using BriveVan._Painel_Controle.Eventos;
 using BriveVan._Util.Seguranca;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Vendas;
 using BriveVan.Negocios.Vendas.Orcamento;
 using BriveVan.Objetos;
-using BriveVan.Vendas.Venda_Base;
 
 namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
 {
@@ -905,11 +902,11 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
                     // New items are built, so the list returned by Validar is left unchanged. Only
                     // the Liberavel items are sent, each marked as Liberado. Items in any other
                     // situation are not sent.
-                    lstRestricoes_Liberar = lstRestricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Liberavel).Select(r => new clsRestricoes_Item()
+                    lstRestricoes_Liberar = lstRestricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao).Select(r => new clsRestricoes_Item()
                     {
                         Descricao = r.Descricao,
                         Diretiva = r.Diretiva,
-                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Liberado
+                        Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado
                     }).ToList();
 
                     // Busy state resumes for the save, since it was dropped before the release
@@ -965,7 +962,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
                 strResultado += Environment.NewLine + Environment.NewLine + "Ao virar pedido, este orçamento vai encontrar:";
                 foreach (clsRestricoes_Item objItem in this.myOrcamento.Pendencias_Pedido)
                 {
-                    string strSituacao = objItem.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Liberavel ? "Pedirá liberação" : "Não permitido";
+                    string strSituacao = objItem.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao ? "Pedirá liberação" : "Não permitido";
                     strResultado += Environment.NewLine + "- " + strSituacao + ": " + objItem.Descricao;
                 }
             }

@@ -32,7 +32,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
         public static bool Exibir(Orcamento orcamento, string sCliente, out List<int> os_ids, out Orcamento_Gerar_OS.eOrigem origem)
         {
             os_ids = new List<int>();
-            origem = Orcamento_Gerar_OS.eOrigem.PA;
+            origem = Orcamento_Gerar_OS.eOrigem.Cabecalho_OS;
 
             Util.Trabalho.Iniciar(true);
             // The OS list is loaded before the form is created, so no dialog opens on error or

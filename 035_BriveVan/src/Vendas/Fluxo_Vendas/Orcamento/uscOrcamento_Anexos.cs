@@ -7,7 +7,7 @@ using BriveVan.Componentes;
 using BriveVan.Componentes.CALTARIXPainelMensagem;
 using BriveVan.Componentes.CALTARIXRepositorioAnexos;
 using BriveVan.Componentes.CALTARIXRepositorioDrive;
-using BriveVan.Componentes.CALTARIXRepositorioDrive.Util;
+using static BriveVan.Componentes.CALTARIXRepositorioDrive.Util;
 using BriveVan.Objetos;
 using System.ComponentModel;
 using CALTARIX.Extensions;

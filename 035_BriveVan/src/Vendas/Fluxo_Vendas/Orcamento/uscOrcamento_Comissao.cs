@@ -44,7 +44,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
                 foreach (CALTARIXFiltro_Vendedor_searchLookUpEdit lookup in this.Vendedores())
                 {
                     lookup.CALTARIX_Permitir_Opcao_Todos = false;
-                    lookup.CALTARIX_Carregar(conexao, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Todos_Ativos);
+                    lookup.CALTARIX_Carregar(conexao, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
                 }
             }
             catch (Exception ex)

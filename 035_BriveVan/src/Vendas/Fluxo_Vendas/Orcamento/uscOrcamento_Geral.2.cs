@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using CALTARIX;
 using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;
@@ -11,9 +12,9 @@ caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Controle_SearchLookUpEdi
 clsTipo_Movimento objTipo_Movimento = caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Tipo_Movimento;
 // With no movement selected, an empty key is passed.
 string sMovimento = (objTipo_Movimento == null) ? string.Empty : objTipo_Movimento.Pkey;
-Aplicar_Com_Avisos(() => {
-return myOrcamento.Cliente_Filtrar(sMovimento, null);
-}, executarValidacao: true);
+Aplicar_Com_Avisos((out List<string> avisos) => {
+return myOrcamento.Definir_Tipo_Movimento(sMovimento, out avisos, null);
+}, true);
 };
 comboBoxEdit_Serie.SelectedIndexChanged += (s, e) => {
 string sSerie = Chave(comboBoxEdit_Serie);
@@ -26,7 +27,7 @@ dateEdit_Emissao.EditValueChanged += (s, e) => {
 System.DateTime dEmissao = dateEdit_Emissao.DateTime;
 Aplicar(() => {
 return myOrcamento.Definir_Emissao(dEmissao);
-});
+}, false);
 };
 BriveVan.Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit[] filtros = new BriveVan.Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit[] { caltarixFiltro_Vendedor_searchLookUpEdit_01, caltarixFiltro_Vendedor_searchLookUpEdit_02, caltarixFiltro_Vendedor_searchLookUpEdit_03, caltarixFiltro_Vendedor_searchLookUpEdit_04 };
 for (int i = 0; i < filtros.Length; i++) {
@@ -38,7 +39,7 @@ filtro.CALTARIX_Controle_SearchLookUpEdit.EditValueChanged += (s, e) => {
 string sVendedor = (filtro.CALTARIX_Vendedor == null) ? string.Empty : filtro.CALTARIX_Vendedor.ID.Trim();
 Aplicar(() => {
 return myOrcamento.Definir_Vendedor(iVendedor, sVendedor);
-});
+}, false);
 };
 }
 memoEdit_Contato.Leave += (s, e) => {
@@ -79,17 +80,13 @@ if ((myOrcamento == null) || myOrcamento.Moeda_Ligada) return;
 clsOrcamento o = myOrcamento.Cabecalho.Orcamento;
 // Leaving a field without changing any of the three values does not trigger a recalculation.
 if ((Valor(textEdit_Frete) == o.Valor_Frete) && (Valor(textEdit_Seguro) == o.Valor_Seguro) && (Valor(textEdit_DA) == o.Valor_Despesas_Acessorias)) return;
-Aplicar_Com_Avisos(() => {
-return myOrcamento.Definir_Totais_Separados(Valor(textEdit_Frete), Valor(textEdit_Seguro), Valor(textEdit_DA));
-}, executarValidacao: true);
+Aplicar_Com_Avisos(Aplicar_Valores, true);
 };
 }
 textEdit_Desconto.Leave += (s, e) => {
 // Skipped when the discount equals the stored value.
 if ((myOrcamento == null) || (Valor(textEdit_Desconto) == myOrcamento.Cabecalho.Orcamento.Desconto_Valor)) return;
-Aplicar_Com_Avisos(() => {
-return myOrcamento.Definir_Desconto_Separado(Valor(textEdit_Desconto));
-}, executarValidacao: true);
+Aplicar_Com_Avisos(Aplicar_Desconto, true);
 };
 foreach (DevExpress.XtraEditors.TextEdit item in new DevExpress.XtraEditors.TextEdit[] { textEdit_EX_Frete, textEdit_EX_Seguro, textEdit_EX_DA }) {
 item.Leave += (s, e) => {
@@ -97,9 +94,7 @@ item.Leave += (s, e) => {
 if ((myOrcamento == null) || (!myOrcamento.Moeda_Ligada)) return;
 clsOrcamento o = myOrcamento.Cabecalho.Orcamento;
 if ((Valor(textEdit_EX_Frete) == o.Frete_Valor_Moeda_Estrangeira) && (Valor(textEdit_EX_Seguro) == o.Seguro_Valor_Moeda_Estrangeira) && (Valor(textEdit_EX_DA) == o.Despesa_Acessoria_Valor_Moeda_Estrangeira)) return;
-Aplicar_Com_Avisos(() => {
-return myOrcamento.Definir_Totais_Separados_Moeda_Estrangeira(Valor(textEdit_EX_Frete), Valor(textEdit_EX_Seguro), Valor(textEdit_EX_DA));
-}, executarValidacao: true);
+Aplicar_Com_Avisos(Aplicar_Valores_Moeda, true);
 };
 }
 // Changing the currency and leaving the quote field both go through the same checks.
@@ -122,7 +117,7 @@ if ((sMoeda == string.Empty) || (dCotacao <= 0.0M)) return;
 if (myOrcamento.Moeda_Ligada && (sMoeda == myOrcamento.Cabecalho.Orcamento.Moeda_Estrangeira_ID.Trim()) && (dCotacao == myOrcamento.Cotacao)) return;
 Aplicar(() => {
     return myOrcamento.Definir_Moeda(sMoeda, dCotacao);
-}, executarValidacao: true);
+}, true);
 }
 public void Novo(BriveVan.Negocios.Vendas.Orcamento.Orcamento orcamento) {
 myOrcamento = orcamento;
@@ -330,7 +325,7 @@ finally {
 myCarregando = before;
 }
 // Totals from OLAP_API on a saved, unchanged quote are computed today, so the group title says so.
-string Texto_Impostos = (totais.Origem == BriveVan.Negocios.Vendas.Venda_Totais.eOrigem.OLAP_API) && (myOrcamento.Cabecalho.Orcamento.ID != int.MinValue) && (!myOrcamento.Alterado)
+string Texto_Impostos = (totais.Origem == BriveVan.Negocios.Vendas.Venda_Totais.eOrigem.Gravado) && (myOrcamento.Cabecalho.Orcamento.ID != int.MinValue) && (!myOrcamento.Alterado)
 ? "Impostos e Totais (cálculo de hoje: orçamento gravado sem os impostos)"
 : "Impostos e Totais";
 bool bHide = true;

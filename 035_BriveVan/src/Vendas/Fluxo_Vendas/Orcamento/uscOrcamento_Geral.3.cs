@@ -37,7 +37,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
          try
          {
              cnn = new ConexaoSqlClient(Util.Logon.String_Conexao);
-             caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Tipo = BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Pedido_Venda;
+             caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Tipo = BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Para_Pedido_Venda;
              caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Filial = caltarixFiltro_Filial_searchLookUpEdit.Filial;
              caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Carregar(cnn, false);
          }
@@ -74,7 +74,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
          // A cleared customer is passed as an empty ID.
          string sCliente = caltarixFiltro_Cliente_Persistencia_Single.CALTARIX_Cliente == null ? string.Empty : caltarixFiltro_Cliente_Persistencia_Single.CALTARIX_Cliente.ID.Trim();
 
-         Trocar((out Venda_Documento<Orcamento_Item>.Troca_Cabecalho tm) => myOrcamento.Alterar_Cliente(sCliente, out tm));
+         Trocar((out Venda_Documento<Orcamento_Item>.Troca_Cabecalho tm) => myOrcamento.Definir_Cliente(sCliente, out tm));
      }
      private void Trocar_Filial()
      {        
@@ -85,7 +85,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
 
          string sFilial = caltarixFiltro_Filial_searchLookUpEdit.Filial.ID.Trim();
 
-         Trocar((out Venda_Documento<Orcamento_Item>.Troca_Cabecalho tm) => myOrcamento.Trocar_Filial(sFilial, out tm));
+         Trocar((out Venda_Documento<Orcamento_Item>.Troca_Cabecalho tm) => myOrcamento.Definir_Filial(sFilial, out tm));
      }
      /// <summary>
      /// Runs a customer or branch change. A failure reloads the screen and stops before any

@@ -1,25 +1,14 @@
-using CAT;
 using CALTARIX;
-using CALTARIX.Comercio;
-using CALTARIX.Comunicacao;
 using CALTARIX.Dominio;
 using CALTARIX.IO;
-using CALTARIX.Objetos;
-using CALTARIX.WinForms;
 using BriveVan.Componentes;
-using BriveVan.Componentes.Alerta;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Negocios;
 using BriveVan.Negocios.Vendas;
-using BriveVan.Negocios.Vendas.Document_Viewer_Itens;
 using BriveVan.Negocios.Vendas.Orcamento;
 using BriveVan.Objetos;
-using BriveVan.Objetos.Carta_de_Correcao;
 using BriveVan.Objetos.Fiscal;
-using BriveVan.Objetos.Operacional;
-using BriveVan.Vendas.Document_Viewer_Itens;
-using BriveVan.Vendas.Document_Viewer_Itens.Orcamento;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -35,7 +24,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using static BriveVan.Negocios.Cadastrais.Cliente;
 namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
 {
     public partial class uscOrcamento_Geral : DevExpress.XtraEditors.XtraUserControl
@@ -267,16 +255,16 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
                 // All four salesperson fields load the same way, but only the first is registered
                 // as required below.
                 this.caltarixFiltro_Vendedor_searchLookUpEdit_01.CALTARIX_Permitir_Opcao_Todos = false;
-                this.caltarixFiltro_Vendedor_searchLookUpEdit_01.CALTARIX_Carregar(myCon, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Usuario_Logado);
+                this.caltarixFiltro_Vendedor_searchLookUpEdit_01.CALTARIX_Carregar(myCon, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
 
                 this.caltarixFiltro_Vendedor_searchLookUpEdit_02.CALTARIX_Permitir_Opcao_Todos = false;
-                this.caltarixFiltro_Vendedor_searchLookUpEdit_02.CALTARIX_Carregar(myCon, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Usuario_Logado);
+                this.caltarixFiltro_Vendedor_searchLookUpEdit_02.CALTARIX_Carregar(myCon, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
 
                 this.caltarixFiltro_Vendedor_searchLookUpEdit_03.CALTARIX_Permitir_Opcao_Todos = false;
-                this.caltarixFiltro_Vendedor_searchLookUpEdit_03.CALTARIX_Carregar(myCon, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Usuario_Logado);
+                this.caltarixFiltro_Vendedor_searchLookUpEdit_03.CALTARIX_Carregar(myCon, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
 
                 this.caltarixFiltro_Vendedor_searchLookUpEdit_04.CALTARIX_Permitir_Opcao_Todos = false;
-                this.caltarixFiltro_Vendedor_searchLookUpEdit_04.CALTARIX_Carregar(myCon, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Usuario_Logado);
+                this.caltarixFiltro_Vendedor_searchLookUpEdit_04.CALTARIX_Carregar(myCon, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
 
                 this.comboBoxEdit_Tipo.CALTARIX_Carregar_Tipo_Pedido_Venda(myCon, true, "<NÃO DEFINIDO>");
                 this.comboBoxEdit_Canal.CALTARIX_Carregar_Canal_de_Captacao(myCon, true, "<NÃO DEFINIDO>");
@@ -284,7 +272,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
                 this.comboBoxEdit_Probabilidade.CALTARIX_Carregar_CRM_Previsao_Fechamento_Probabilidade(myCon, true, "<NÃO DEFINIDO>");
 
                 // Unlike the other combos, currency is loaded with false in the second argument.
-                this.comboBoxEdit_Moeda.CALTARIX_Carregar_Moeda(myCon, false, "<NÃO DEFINIDO>", BriveVan.Objetos.clsMoeda.eCarregarTodosOpt.Nenhum, true);
+                this.comboBoxEdit_Moeda.CALTARIX_Carregar_Moeda(myCon, false, "<NÃO DEFINIDO>", BriveVan.Objetos.clsMoeda.eCarregarTodosOpt.Todos, true);
                 // A moeda não é editada à mão.
                 this.comboBoxEdit_Moeda.ReadOnly = true;
 

@@ -67,8 +67,8 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
         /// </summary>
         public eOrigem CALTARIX_Origem
         => (comboBoxEdit_Origem.CALTARIX_Pegar_Item() as Dicionario)?.Chave == cntORIGEM_ITENS
-            ? eOrigem.Itens
-            : eOrigem.Cabecalho;
+            ? eOrigem.Itens_OS
+            : eOrigem.Cabecalho_OS;
 
         /// <summary>Preenche a tela com o cliente e as OS disponíveis.</summary>
         public void Carregar(string sCliente, List<OS_Disponivel> lista)

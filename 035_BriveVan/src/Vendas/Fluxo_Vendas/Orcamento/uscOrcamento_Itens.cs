@@ -8,7 +8,6 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan._Especifico.Renlatra.Formacao_Preco;
 using BriveVan._Especifico.Dalsalin.Grade;
 using BriveVan._Especifico.BRIRETO.Formacao_Preco;
-using BriveVan.Negocios.TALBELOR;
 using BriveVan.Negocios.Vendas;
 using BriveVan.Negocios.Vendas.Orcamento;
 using BriveVan.Objetos;

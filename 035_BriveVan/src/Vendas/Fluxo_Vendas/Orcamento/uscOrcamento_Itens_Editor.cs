@@ -730,7 +730,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
                         {
                             return;
                         }
-                        oErro = myOrcamento.Definir_Desconto_Item(myRascunho, 2, myEdicao.Unitario, objConexao);
+                        oErro = myOrcamento.Definir_Desconto_Item(myRascunho, Negocios.Vendas.Orcamento.Orcamento.eEntrada_Desconto.Unitario, myEdicao.Unitario, objConexao);
                         break;
 
                     case uscVenda_Item_Edicao.eCampo.SubTotal:
@@ -738,7 +738,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
                         {
                             return;
                         }
-                        oErro = myOrcamento.Definir_Desconto_Item(myRascunho, 3, myEdicao.SubTotal, objConexao);
+                        oErro = myOrcamento.Definir_Desconto_Item(myRascunho, Negocios.Vendas.Orcamento.Orcamento.eEntrada_Desconto.Total, myEdicao.SubTotal, objConexao);
                         break;
 
                     case uscVenda_Item_Edicao.eCampo.Preco_Moeda:
@@ -765,7 +765,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
                         {
                             return;
                         }
-                        oErro = myOrcamento.Definir_Desconto_Item(myRascunho, 2, myEdicao.Unitario_Liquido, objConexao);
+                        oErro = myOrcamento.Definir_Desconto_Item(myRascunho, Negocios.Vendas.Orcamento.Orcamento.eEntrada_Desconto.Unitario, myEdicao.Unitario_Liquido, objConexao);
                         break;
                 }
 

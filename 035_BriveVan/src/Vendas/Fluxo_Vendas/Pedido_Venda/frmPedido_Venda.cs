@@ -661,7 +661,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 				else
 				{
 					List<Objetos.clsRestricoes_Item> list3 = (from r in list
-					where r.Situacao == Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Bloqueio
+					where r.Situacao == Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido
 					select r).ToList<Objetos.clsRestricoes_Item>();
 					// Any Bloqueio restriction stops the cancel outright. Permissao restrictions
 					// go to the authorization dialog below.
@@ -674,7 +674,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 					{
 						List<Objetos.clsRestricoes_Item> list4 = new List<Objetos.clsRestricoes_Item>();
 						List<Objetos.clsRestricoes_Item> list5 = (from r in list
-						where r.Situacao == Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Permissao
+						where r.Situacao == Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao
 						select r).ToList<Objetos.clsRestricoes_Item>();
 						if (list5.Count > 0)
 						{
@@ -694,7 +694,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 								{
 									Descricao = r2.Descricao,
 									Diretiva = r2.Diretiva,
-									Situacao = Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Usuario_Autorizou
+									Situacao = Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado
 								});
 							}
 						}
@@ -877,12 +877,12 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 					// Only Permissao restrictions are sent to Salvar, marked as authorized by the
 					// user.
 					list2 = (from r in list
-					where r.Situacao == Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Permissao
+					where r.Situacao == Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao
 					select new Objetos.clsRestricoes_Item
 					{
 						Descricao = r.Descricao,
 						Diretiva = r.Diretiva,
-						Situacao = Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Usuario_Autorizou
+						Situacao = Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado
 					}).ToList<Objetos.clsRestricoes_Item>();
 					// Restarts the busy indicator that was stopped for the approval dialog.
 					Util.Trabalho.Iniciar(true);

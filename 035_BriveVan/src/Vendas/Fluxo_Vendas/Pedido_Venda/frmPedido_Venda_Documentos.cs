@@ -577,7 +577,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             {
                 Descricao = Item.Descricao,
                 Diretiva = Item.Diretiva,
-                Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.SendoConsultado
+                Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado
             });
             return true;
         }
@@ -635,7 +635,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             {
                 Selo_ID = l.Origem.Selo_ID,
                 Seli_ID = l.Origem.Seli_ID,
-                Acao = l.Acao == cntACAO_OP ? Pedido_Venda_Documentos.eAcao.OP : Pedido_Venda_Documentos.eAcao.Requisicao,
+                Acao = l.Acao == cntACAO_OP ? Pedido_Venda_Documentos.eAcao.Ordem_Producao : Pedido_Venda_Documentos.eAcao.Requisicao_Compra,
                 Quantidade = l.Quantidade,
                 Opcoes = l.Acao == cntACAO_OP && myExibir_Opcoes ? l.Para_Opcoes() : null
             }).ToList();
@@ -681,7 +681,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                 System.Text.StringBuilder sbMensagem = new System.Text.StringBuilder();
                 foreach (Pedido_Venda_Documentos.Documento Gerado in Resultado.Gerados)
                     sbMensagem.AppendLine(string.Format("{0} {1} do item {2} (pedido {3}): {4:#,##0.####}.",
-                                                        Gerado.Acao == Pedido_Venda_Documentos.eAcao.OP ? "Ordem de produção" : "Requisição de compra",
+                                                        Gerado.Acao == Pedido_Venda_Documentos.eAcao.Ordem_Producao ? "Ordem de produção" : "Requisição de compra",
                                                         Gerado.Numero, Gerado.Item, Gerado.Pedido_Numero, Gerado.Quantidade));
                 if (Resultado.Avisos.Count > 0)
                     sbMensagem.AppendLine().AppendLine("Não gerados:").AppendLine(string.Join(Environment.NewLine, Resultado.Avisos));

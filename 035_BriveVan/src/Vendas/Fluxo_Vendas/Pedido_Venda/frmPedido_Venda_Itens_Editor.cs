@@ -68,7 +68,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             }
         }
 
-        public static Boolean Exibir(Pedido_Venda pedido, Pedido_Venda_Item item = null, String sProduto_Inicial = null)
+        public static Boolean Exibir(Negocios.Vendas.Pedidos.Pedido_Venda pedido, Pedido_Venda_Item item = null, String sProduto_Inicial = null)
         {
             using (frmPedido_Venda_Itens_Editor objForm = new frmPedido_Venda_Itens_Editor())
             {

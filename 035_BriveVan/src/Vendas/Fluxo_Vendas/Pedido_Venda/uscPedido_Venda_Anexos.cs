@@ -1,7 +1,6 @@
 using CALTARIX;
 using CALTARIX.Extensions;
 using BriveVan.Componentes.CALTARIXRepositorioDrive;
-using BriveVan.Negocios.Std.Util;
 using DevExpress.XtraEditors;
 using System;
 using System.ComponentModel;

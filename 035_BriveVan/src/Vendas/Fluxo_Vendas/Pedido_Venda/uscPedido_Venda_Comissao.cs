@@ -41,7 +41,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                 foreach (Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit control in Vendedores())
                 {
                     control.CALTARIX_Permitir_Opcao_Todos = false;
-                    control.CALTARIX_Carregar(conexao, Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Botao_Search);
+                    control.CALTARIX_Carregar(conexao, Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
                 }
             }
             catch (Exception ex)
@@ -81,7 +81,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
         /// Returns the caught exception instead of throwing, and null on success. A null pedido
         /// also comes back as an exception.
         /// </summary>
-        public Exception Carregar(Pedido_Venda pedido)
+        public Exception Carregar(Negocios.Vendas.Pedidos.Pedido_Venda pedido)
         {
             try
             {

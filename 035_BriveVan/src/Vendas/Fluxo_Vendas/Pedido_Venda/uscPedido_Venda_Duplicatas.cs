@@ -7,9 +7,6 @@ using DevExpress.XtraEditors;
 using CALTARIX;
 using System.Collections.Generic;
 
-using Utilitario = BriveVan.Componentes.Utilitario;
-using Util = BriveVan.Componentes.Utilitario;
-using BriveVan.Objetos.Vendas.Pedido_Venda;
 using BriveVan.Negocios.Vendas.Pedidos;
 
 using BriveVan.Componentes;
@@ -46,7 +43,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                 // Overrides the designer's true so the "all" choice is not offered, because a
                 // single default account must be picked.
                 this.caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
-                this.caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Carregar(cn, BriveVan.Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.So_analiticas);
+                this.caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Carregar(cn, BriveVan.Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Receber);
 
                 // Starts the selector on the account in the CASH_FLOW_DEFAULT parameter, falling
                 // back to "0", until Carregar replaces it with the order's own account.

@@ -38,7 +38,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                 var tipo = caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Tipo_Movimento;
                 // No movement type selected is passed as an empty key.
                 string sMovimento = tipo == null ? string.Empty : tipo.Pkey;
-                Aplicar_Com_Avisos(() => myPedido.Definir_Tipo_Movimento(sMovimento, null), true);
+                Aplicar_Com_Avisos((out List<string> avisos) => myPedido.Definir_Tipo_Movimento(sMovimento, out avisos, null), true);
             };
 
             comboBoxEdit_Serie.SelectedIndexChanged += (s, e) =>
@@ -46,7 +46,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                 string sSerie = Chave(comboBoxEdit_Serie);
                 // An empty key from the combo means no series, so the order gets null rather than
                 // an empty series object.
-                Alterar(p => p.Serie_Fiscal = sSerie != string.Empty ? new clsSerie_Fiscal { ID = sSerie } : null);
+                Alterar(p => p.Serie_Fiscal = sSerie != string.Empty ? new clsSerie_Fiscal((clsSessao)null) { ID = sSerie } : null);
             };
 
             dateEdit_Emissao.EditValueChanged += (s, e) =>
@@ -94,12 +94,12 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             comboBoxEdit_Tipo.SelectedIndexChanged += (s, e) =>
             {
                 var sTipo = Chave(comboBoxEdit_Tipo);
-                Alterar(p => p.Tipo_Pedido_Venda = sTipo != string.Empty ? new clsTipo_Pedido_Venda { ID = sTipo } : null);
+                Alterar(p => p.Tipo_Pedido_Venda = sTipo != string.Empty ? new clsTipo_Pedido_Venda((clsSessao)null) { ID = sTipo } : null);
             };
             comboBoxEdit_Canal.SelectedIndexChanged += (s, e) =>
             {
                 var sCanal = Chave(comboBoxEdit_Canal);
-                Alterar(p => p.CRM_Canal_Relacionamento = sCanal != string.Empty ? new clsCRM_Canal { ID = sCanal } : null);
+                Alterar(p => p.CRM_Canal_Relacionamento = sCanal != string.Empty ? new clsCRM_Canal((clsSessao)null) { ID = sCanal } : null);
             };
 
             foreach (var control in new[] { textEdit_Frete, textEdit_Seguro, textEdit_DA })
@@ -113,7 +113,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                     IVenda_Cabecalho cabecalho = myPedido.Cabecalho.Pedido;
                     if (Valor(textEdit_Frete) == cabecalho.Valor_Frete && Valor(textEdit_Seguro) == cabecalho.Valor_Seguro &&
                         Valor(textEdit_DA) == cabecalho.Valor_Despesas_Acessorias) return;
-                    Aplicar_Com_Avisos(() => myPedido.Atualizar(), true);
+                    Aplicar_Com_Avisos(Aplicar_Valores, true);
                 };
             }
 
@@ -122,7 +122,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                 // The discount applies in either currency mode. It recalculates only when the
                 // value differs from the header.
                 if (myPedido == null || Valor(textEdit_Desconto) == ((IVenda_Cabecalho)myPedido.Cabecalho.Pedido).Desconto_Valor) return;
-                Aplicar_Com_Avisos(() => myPedido.Atualizar(), true);
+                Aplicar_Com_Avisos(Aplicar_Desconto, true);
             };
 
             foreach (var control in new TextEdit[] { textEdit_EX_Frete, textEdit_EX_Seguro, textEdit_EX_DA })
@@ -135,7 +135,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                     if (Valor(textEdit_EX_Frete) == cabecalho.Frete_Valor_Moeda_Estrangeira &&
                         Valor(textEdit_EX_Seguro) == cabecalho.Seguro_Valor_Moeda_Estrangeira &&
                         Valor(textEdit_EX_DA) == cabecalho.Despesa_Acessoria_Valor_Moeda_Estrangeira) return;
-                    Aplicar_Com_Avisos(() => myPedido.Atualizar(), true);
+                    Aplicar_Com_Avisos(Aplicar_Valores_Moeda, true);
                 };
             }
             comboBoxEdit_Moeda.SelectedIndexChanged += (s, e) => Aplicar_Moeda();
@@ -164,7 +164,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
         /// <summary>
         /// Devolve os valores do pedido atual para serem usados em um novo cadastro.
         /// </summary>
-        public void Novo(Pedido_Venda pedido)
+        public void Novo(Negocios.Vendas.Pedidos.Pedido_Venda pedido)
         {
             // The number stays read-only unless parameter BUYO_ALLOW_DOC_EDIT is exactly "1". This
             // connection is closed before `_Carregar`, which opens its own.
@@ -184,7 +184,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
         /// Reports failure by returning the exception instead of throwing. It returns null on
         /// success. If loading fails, `_Carregar`'s finally still clears `myCarregando`.
         /// </summary>
-        public Exception Carregar(Pedido_Venda pedido)
+        public Exception Carregar(Negocios.Vendas.Pedidos.Pedido_Venda pedido)
         {
             try
             {
@@ -412,7 +412,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 
             // The note appears only for a saved, unaltered order whose totals came back as
             // `Sem_Totais`. In that case the taxes shown are computed today, not stored.
-            var sFooterSufixo = totais.Origem == Venda_Totais.eOrigem.Sem_Totais && ((IVenda_Cabecalho)myPedido.Cabecalho.Pedido).ID != int.MinValue && !myPedido.Alterado ?
+            var sFooterSufixo = totais.Origem == Venda_Totais.eOrigem.Gravado && ((IVenda_Cabecalho)myPedido.Cabecalho.Pedido).ID != int.MinValue && !myPedido.Alterado ?
                 " (cálculo de hoje: pedido gravado sem os impostos)" : string.Empty;
             var footer = "Impostos e Totais" + sFooterSufixo;
             bool mostrarMoeda = false;
@@ -504,7 +504,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                 objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
                 var f = caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros;
                 // Only outgoing financial movement types of the current branch are offered.
-                f.Tipo = BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Financeiro_Saida;
+                f.Tipo = BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Saida;
                 f.Filial = caltarixFiltro_Filial_searchLookUpEdit.Filial;
                 caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Carregar(objConexao, false);
             }

@@ -29,7 +29,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 			}
 			// With no customer selected, an empty ID is passed on.
 			string sCliente = this.caltarixFiltro_Cliente_Persistencia_Single.CALTARIX_Cliente == null ? string.Empty : this.caltarixFiltro_Cliente_Persistencia_Single.CALTARIX_Cliente.ID.Trim();
-			this.Trocar((out Venda_Documento<Pedido_Venda_Item>.Troca_Cabecalho troca) => this.myPedido.Trocar_Cliente(sCliente, out troca, null));
+			this.Trocar((out Venda_Documento<Pedido_Venda_Item>.Troca_Cabecalho troca) => this.myPedido.Definir_Cliente(sCliente, out troca, null));
 		}
 
 		private void Trocar_Filial()
@@ -39,7 +39,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 				return;
 			}
 			string sFilial = this.caltarixFiltro_Filial_searchLookUpEdit.Filial.ID.Trim();
-			this.Trocar((out Venda_Documento<Pedido_Venda_Item>.Troca_Cabecalho troca) => this.myPedido.Trocar_Filial(sFilial, out troca, null));
+			this.Trocar((out Venda_Documento<Pedido_Venda_Item>.Troca_Cabecalho troca) => this.myPedido.Definir_Filial(sFilial, out troca, null));
 		}
 
 		private void Trocar(uscPedido_Venda_Geral.Acao_Troca acao)

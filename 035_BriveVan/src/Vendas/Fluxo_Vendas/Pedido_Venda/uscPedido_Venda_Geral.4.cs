@@ -47,6 +47,6 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 		/// </summary>
 		private delegate Exception Acao_Com_Avisos ( out List<string> avisos );
 
-		private delegate Exception Acao_Troca ( out Pedido_Venda.Troca_Cabecalho troca );
+		private delegate Exception Acao_Troca ( out Negocios.Vendas.Pedidos.Pedido_Venda.Troca_Cabecalho troca );
 	}
 }

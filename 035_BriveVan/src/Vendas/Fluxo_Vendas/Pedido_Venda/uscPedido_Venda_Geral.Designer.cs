@@ -1739,8 +1739,8 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
         private TextEdit textEdit_ICMS_BC;
         private SvgImageBox svgImageBox2;
         private SvgImageBox svgImageBox1;
-        private CALTARIXSessaoDetalhe.CALTARIXSessaoDetalhe caltarixSessaoDetalhe_Alteracao;
-        private CALTARIXSessaoDetalhe.CALTARIXSessaoDetalhe caltarixSessaoDetalhe_Criacao;
+        private BriveVan.Componentes.CALTARIXSessaoDetalhe.CALTARIXSessaoDetalhe caltarixSessaoDetalhe_Alteracao;
+        private BriveVan.Componentes.CALTARIXSessaoDetalhe.CALTARIXSessaoDetalhe caltarixSessaoDetalhe_Criacao;
         private LayoutControlItem layoutControlItem20;
         private LayoutControlItem layoutControlItem19;
         private LayoutControlItem layoutControlItem16;

@@ -1,8 +1,7 @@
+using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using CALTARIX.Extensoes;
-using CALTARIX.Forms;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
@@ -10,7 +9,6 @@ using BriveVan.Global;
 using BriveVan.Negocios.Vendas;
 using BriveVan.Negocios.Vendas.Pedidos;
 using BriveVan.Objetos;
-using CALTARIXLib;
 using DevExpress.XtraEditors;
 
 namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda {

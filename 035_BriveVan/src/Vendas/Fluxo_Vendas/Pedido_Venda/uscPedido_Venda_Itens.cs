@@ -17,7 +17,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
     {
         private const string myGrid_Layout_ID = "4F0B7E52-9C3A-4D86-B1E7-2A6D58C9F310";
 
-        private Pedido_Venda myPedido;
+        private Negocios.Vendas.Pedidos.Pedido_Venda myPedido;
 
         private List<Venda_Grade_Item> myLinhas = new List<Venda_Grade_Item>();
 
@@ -469,7 +469,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
         /// Errors are returned rather than thrown. Every caller wraps this in
         /// Trabalho.Iniciar/Descansar and passes a non-null result to Processar_Erro.
         /// </summary>
-        public Exception Carregar(Pedido_Venda pedido)
+        public Exception Carregar(Negocios.Vendas.Pedidos.Pedido_Venda pedido)
         {
             try
             {

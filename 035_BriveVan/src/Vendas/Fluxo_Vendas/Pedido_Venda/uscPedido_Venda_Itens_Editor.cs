@@ -683,12 +683,12 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 
           case uscVenda_Item_Edicao.eCampo.Unitario:
             if (myRascunho == null) { return; }
-            ex = myPedido.Definir_Desconto_Item(myRascunho, 2, myEdicao.Unitario, oConexao);
+            ex = myPedido.Definir_Desconto_Item(myRascunho, Negocios.Vendas.Pedidos.Pedido_Venda.eEntrada_Desconto.Unitario, myEdicao.Unitario, oConexao);
             break;
 
           case uscVenda_Item_Edicao.eCampo.SubTotal:
             if (myRascunho == null) { return; }
-            ex = myPedido.Definir_Desconto_Item(myRascunho, 3, myEdicao.SubTotal, oConexao);
+            ex = myPedido.Definir_Desconto_Item(myRascunho, Negocios.Vendas.Pedidos.Pedido_Venda.eEntrada_Desconto.Total, myEdicao.SubTotal, oConexao);
             break;
 
           case uscVenda_Item_Edicao.eCampo.Preco_Moeda:
@@ -708,7 +708,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             // Unitário líquido, pelo fator de liquidez.
             if (myRascunho == null) { return; }
             // The net unit price goes through the same mode as Unitario.
-            ex = myPedido.Definir_Desconto_Item(myRascunho, 2, myEdicao.Unitario_Liquido, oConexao);
+            ex = myPedido.Definir_Desconto_Item(myRascunho, Negocios.Vendas.Pedidos.Pedido_Venda.eEntrada_Desconto.Unitario, myEdicao.Unitario_Liquido, oConexao);
             break;
         }
 

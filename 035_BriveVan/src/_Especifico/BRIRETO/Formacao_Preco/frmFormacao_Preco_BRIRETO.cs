@@ -14,7 +14,6 @@ using BriveVan._Util.Seguranca;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Vendas;
 
-using Util = BriveVan.Global.Std.Utilidades;
 
 namespace BriveVan._Especifico.BRIRETO.Formacao_Preco
 {
@@ -79,7 +78,7 @@ namespace BriveVan._Especifico.BRIRETO.Formacao_Preco
             if (myConsulta)
                 ((DevExpress.XtraEditors.XtraForm)this).CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16(ExtXtraForm.eTP_Des.Fechar, true);
             else
-                ((DevExpress.XtraEditors.XtraForm)this).CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.OK, Levar_Resultado, true);
+                ((DevExpress.XtraEditors.XtraForm)this).CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Levar_Resultado, true);
         }
 
         #endregion

@@ -1,14 +1,11 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using BriveVan._Visual_Forms.Negocios;
-using BriveVan.Componentes.Campos;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Vendas;
 using BriveVan.Negocios.Vendas.Orcamento;
 using BriveVan.Negocios.Vendas.Pedidos;
 using BriveVan.Objetos;
-using BriveVan.Objetos.Campos;
 using BriveVan._Util.Seguranca;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
@@ -32,7 +29,7 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
         }
 
         private void Inicializar_Componentes() {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar_Fechar, Levar_Resultado);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Levar_Resultado);
 
             // Two to four decimals are shown. For example, 1234.5 shows as 1,234.50 and 1234.56789
             // as 1,234.5679.

@@ -51,7 +51,7 @@ namespace BriveVan._Especifico.Renlatra.Formacao_Preco
             InitializeComponent();
 
             this.CALTARIX_Ajustar_Icone(Icones_SVG.Atmos);
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Prompt, Aplicar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Processar, Aplicar);
 
             myCampos = new List<Tuple<CheckEdit, TextEdit>>
             {

@@ -2,7 +2,7 @@ using DevExpress.XtraEditors;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;

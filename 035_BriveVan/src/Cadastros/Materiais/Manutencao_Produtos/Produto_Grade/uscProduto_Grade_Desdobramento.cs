@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Comum.Produto;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Produto_Grade
 {

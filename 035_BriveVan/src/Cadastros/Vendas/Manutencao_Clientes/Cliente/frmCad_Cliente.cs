@@ -902,7 +902,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
         /// </summary>
         public void Carregar(
             string sID,
-            Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao AcaoOnShow = Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao.Inexistente)
+            Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao AcaoOnShow = Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao.Nenhum)
         {
             CALTARIX.ConexaoSqlClient c = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
@@ -915,7 +915,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
             {
                 caltarixCadastroCRUD_Cliente.CALTARIX_Executar_Evento_CALTARIX_Carregar_Tela();
 
-                if (AcaoOnShow != Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao.Inexistente)
+                if (AcaoOnShow != Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao.Nenhum)
                 {
                     // The button click is deferred to Shown so it acts on a visible form. It runs
                     // after the focus handler added in the constructor.

@@ -1,6 +1,5 @@
 namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
 {
-    [global::System.ComponentModel.ToolboxItem(false)]
     partial class uscCad_Cliente_Fixo
     {
         /// <summary>

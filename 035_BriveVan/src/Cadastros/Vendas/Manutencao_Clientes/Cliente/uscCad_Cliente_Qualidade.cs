@@ -7,7 +7,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using CALTARIX.Extensions;
-using BriveVan.Componentes.UI;
 using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.CALTARIXCadastroCRUD;
 using static BriveVan.Componentes.Extensoes.ExtGridView;

@@ -371,7 +371,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento.Posicao
                 // "BriveVan.Vendas.Fluxo_Vendas.Orcamento.Posicao.frmOrcamento_Posicao.Salvar()".
                 string sMetodo = GetType().FullName + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + "()";
                 if (!restricoes.Validar("Orçamento " + myDados.Numero, myDados.Orcamento_ID.ToString(), sMetodo, "Posição: " + comboBoxEdit_Posicao.Text, null)) return;
-                List<clsRestricoes_Item> itens = objRestricoes.Restricoes.Select(r => new clsRestricoes_Item() { Descricao = r.Descricao, Diretiva = r.Diretiva, Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Desbloquear }).ToList();
+                List<clsRestricoes_Item> itens = objRestricoes.Restricoes.Select(r => new clsRestricoes_Item() { Descricao = r.Descricao, Diretiva = r.Diretiva, Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado }).ToList();
 
                 ex = Gravar(objRegistro, itens);
             }

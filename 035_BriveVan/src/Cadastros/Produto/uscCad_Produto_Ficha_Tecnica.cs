@@ -1,0 +1,78 @@
+using System.Data;
+using System.Windows.Forms;
+using BriveVan.Componentes.CALTARIXCadastroCRUD;
+using BriveVan.Objetos;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace BriveVan.Cadastros.Produto
+{
+    /// <summary>
+    /// "Ficha técnica" consultation of the product register: the items of the product's bill of materials
+    /// (clsProduto.Prod_Prmo_Fkey, read through clsProduto_Ficha_Tecnica). Read only.
+    /// </summary>
+    public class uscCad_Produto_Ficha_Tecnica : DevExpress.XtraEditors.XtraUserControl, I_uscCad_Produto
+    {
+        private clsProduto myProduto;
+        private GridControl gridControl_Itens = new GridControl { Dock = DockStyle.Fill, Name = "gridControl_Itens" };
+        private GridView gridView_Itens;
+
+        public clsProduto Produto { set { myProduto = value; } }
+
+        public CALTARIXCadastroCRUD caltarixCadastroCRUD_Produto { get; set; }
+
+        public uscCad_Produto_Ficha_Tecnica()
+        {
+            Dock = DockStyle.Fill;
+            gridView_Itens = new GridView(gridControl_Itens);
+            gridControl_Itens.MainView = gridView_Itens;
+            Controls.Add(gridControl_Itens);
+        }
+
+        public void Carregar()
+        {
+            DataTable dtItens = new DataTable("Itens");
+            dtItens.Columns.Add("Ordem", typeof(int));
+            dtItens.Columns.Add("Produto", typeof(string));
+            dtItens.Columns.Add("Quantidade", typeof(decimal));
+            dtItens.Columns.Add("Comprimento", typeof(decimal));
+            dtItens.Columns.Add("Largura", typeof(decimal));
+            dtItens.Columns.Add("Observacoes", typeof(string));
+            if (!string.IsNullOrWhiteSpace(myProduto.Prod_Prmo_Fkey))
+            {
+                CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+                try
+                {
+                    clsProduto_Ficha_Tecnica objFicha = new clsProduto_Ficha_Tecnica(Util.Sessao.Sessao_Atual, objConexao) { ID = myProduto.Prod_Prmo_Fkey };
+                    if (objFicha.Carregar())
+                        foreach (clsProduto_Ficha_Tecnica_Item objItem in objFicha.Itens)
+                            dtItens.Rows.Add(objItem.Ordem, objItem.Produto_ID, objItem.Quantidade, objItem.Comprimento, objItem.Largura, objItem.Observacoes);
+                }
+                finally
+                {
+                    objConexao.Fechar();
+                }
+            }
+            gridControl_Itens.DataSource = dtItens;
+        }
+
+        public void Limpar()
+        {
+            gridControl_Itens.DataSource = null;
+        }
+
+        /// <summary>
+        /// Read only: nothing to save.
+        /// </summary>
+        public void Salvar()
+        {
+        }
+
+        /// <summary>
+        /// Read only: nothing to check.
+        /// </summary>
+        public void Validar(_Util.Seguranca.clsRestricoes objRestricoes)
+        {
+        }
+    }
+}
