@@ -2036,7 +2036,7 @@ namespace BriveVan.Objetos
         public clsNota_Fiscal_Propria_Transporte Transporte { get; set; } = null;
 
         public clsNota_Fiscal_Propria_Destinatario_Gravado Destinatario_Gravado { get; private set; } = new clsNota_Fiscal_Propria_Destinatario_Gravado();
-        public string Presenca_Comprador_Gravado { get; private set; } = string.Empty;
+        public string Presenca_Comprador_Gravado { get; set; } = string.Empty;
         public clsNota_Fiscal_Propria_Entrega_Gravado Entrega_Gravado { get; private set; } = new clsNota_Fiscal_Propria_Entrega_Gravado();
         public clsNota_Fiscal_Propria_Transporte_Gravado Transporte_Gravado { get; private set; } = new clsNota_Fiscal_Propria_Transporte_Gravado();
         public clsNota_Fiscal_Propria_NFe_Gravado NFe_Gravado { get; private set; } = new clsNota_Fiscal_Propria_NFe_Gravado();

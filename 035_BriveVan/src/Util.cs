@@ -557,7 +557,7 @@ namespace BriveVan
 						objEVRANOPivotTable.CALTARIX_Carregar_Layouts_PivotTable(Guid.Parse(sPivot_Layout_ID), Util.Logon.Usuario_Logado);
 						if (!string.IsNullOrWhiteSpace(sPivot_Layout_ID))
 						{
-							objEVRANOPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.Consulta);
+							objEVRANOPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Grid);
 						}
 					}
 					Util.Guidelines.Tela_Manutencao.Ajustar_UI_Filtros(objFiltros_Container, dockManager_Geral, actionAtualizar_Grid, actionLimpar_Filtros, bExibir_Botao_Expandir_Filtros);
@@ -636,7 +636,7 @@ namespace BriveVan
 						else if (ambiente.PivotTable != null)
 						{
 							// The Consulta tab is hidden on every pivot, with or without a layout.
-							ambiente.PivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.Consulta);
+							ambiente.PivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Grid);
 							if (!string.IsNullOrWhiteSpace(ambiente.Layout_ID))
 							{
 								ambiente.PivotTable.CALTARIX_Carregar_Layouts_PivotTable(Guid.Parse(ambiente.Layout_ID), Util.Logon.Usuario_Logado);
@@ -2487,7 +2487,7 @@ namespace BriveVan
 			/// <summary>
 			/// Applies the same lock flag to every supported editor type under Controle.
 			/// </summary>
-			internal static void Bloquear_Controles(Control Controle, bool Bloquear)
+			internal static void Bloquear_Controles(Control Controle, bool Bloquear = true)
 			{
 				Util.Diversos.Bloquear_Controles_TextEdit(Controle, Bloquear);
 				Util.Diversos.Bloquear_Controles_MemoEdit(Controle, Bloquear);
@@ -2742,12 +2742,12 @@ namespace BriveVan
 				frmBuscar_Produto _frmBuscarProduto = new frmBuscar_Produto(MultiSelecao);
 				if (!string.IsNullOrWhiteSpace(sComplemento_WHERE))
 				{
-					_frmBuscarProduto.Complemento_WHERE = sComplemento_WHERE;
+					_frmBuscarProduto.CALTARIX_Complemento_WHERE = sComplemento_WHERE;
 				}
 				_frmBuscarProduto.ShowDialog();
 				if (_frmBuscarProduto.DialogResult == DialogResult.OK)
 				{
-					objProdutos = _frmBuscarProduto.Produtos_Localizados;
+					objProdutos = _frmBuscarProduto.CALTARIX_Produtos_Localizados;
 					_frmBuscarProduto = null;
 					flag = true;
 				}
@@ -2972,10 +2972,10 @@ namespace BriveVan
 				{
 					_frmBuscarUsuarioGrupo.CALTARIX_Habilitar_CheckBox_Selecao();
 				}
-				_frmBuscarUsuarioGrupo.Carregar(bExibir_Inativos, TipoBusca);
+				_frmBuscarUsuarioGrupo.Carregar(bExibir_Inativos, (BriveVan.Componentes.CALTARIXFormularios.Busca.Usuarios_Grupos.uscListagem_Usuarios_Grupos_Grid.eTipoBusca)TipoBusca);
 				if (_frmBuscarUsuarioGrupo.ShowDialog() == DialogResult.OK)
 				{
-					Selecionados = _frmBuscarUsuarioGrupo.CALTARIX_Usuarios_Grupos;
+					Selecionados = _frmBuscarUsuarioGrupo.CALTARIX_Usuarios_Grupos.Select(o => o.Usuario != null ? new clsUsrGrpSelecionado_EventArgs(o.Usuario) : new clsUsrGrpSelecionado_EventArgs(o.Grupo)).ToList();
 					flag = true;
 				}
 				else

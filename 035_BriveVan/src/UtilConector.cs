@@ -83,8 +83,8 @@ namespace BriveVan
             {
                 return new Exception("Não foi possível registrar logon no conector.");
             }
-            BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.frmNota_Fiscal_Propria_Despacho frm =
-                new Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.frmNota_Fiscal_Propria_Despacho()
+            BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.frmNota_Fiscal_Propria_Volumes frm =
+                new Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.frmNota_Fiscal_Propria_Volumes()
                 {
                     Nota_Fiscal_Propria = new Objetos.clsNota_Fiscal_Propria(null) { Pkey = sFiou_Pkey }
                 };
@@ -200,7 +200,7 @@ namespace BriveVan
                 // requested on each call.
                 foreach (var sDir in new string[] { "01-Vendas AZ", "02-Compras AZ", "03-Pedido de compras do cliente", "04-Memorial de cálculo", "05-Desenho", "06-Folha de dados", "07-PIT", "08-Prorrogação", "09-Cronograma", "10-Lista de sobressalentes", "11-Outros", "12-Relatórios", "13-KOM" })
                 { CALTARIX.IO.Diretorio.Criar(sDirBase + sDir + "\\"); }
-                BriveVan._Especifico.AZ.Vendas.Drive_Pedidos.frmDrive_Pedidos oFrm = new BriveVan._Especifico.AZ.Vendas.Drive_Pedidos.frmDrive_Pedidos();
+                BriveVan.Utilitario.frmDrive_Documentos oFrm = new BriveVan.Utilitario.frmDrive_Documentos();
                 oFrm.Carregar(sDirBase);
                 oFrm.ShowDialog();
                 return null;

@@ -535,7 +535,7 @@ namespace BriveVan
                 Util.Trabalho.Iniciar(true);
                 // The callback receives the current and total note counts and only updates the
                 // busy message.
-                exErro = Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor.Motor_Entrada_Documentos.Comparar_Pre_Notas(dInicio, dFim, ref lDivergencias, ref iNotas, (iAtual, iTotal) =>
+                exErro = Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor.Motor_Entrada_Documentos.Comparar_Pre_Notas(dInicio, dFim, out lDivergencias, out iNotas, (iAtual, iTotal) =>
                 {
                     Util.Trabalho.Atualizar_Aviso(string.Format("Comparando a nota {0} de {1}...", iAtual, iTotal), true);
                 });

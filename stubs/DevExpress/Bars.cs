@@ -466,7 +466,7 @@ namespace DevExpress.XtraBars.Ribbon
     using DevExpress.XtraBars;
 
     [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
-    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, OfficeUniversal, Office2019, TabletOffice, TabletOfficeUniversal, TabletOfficeSkinText }
+    public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, MacOfficeSlim, OfficeUniversal, Office2019, TabletOffice, TabletOfficeUniversal, TabletOfficeSkinText }
     public enum RibbonMdiMergeStyle { Default, Always, OnlyWhenMaximized, Never }
     public enum RibbonPageGroupAlignment { Default, Near, Far }
     public class RibbonOptionsStubGlyphs { public System.Windows.Forms.Padding Padding { get; set; } }

@@ -187,7 +187,7 @@ namespace DevExpress.XtraCharts
     public class GanttDiagram : XYDiagram { }
     public enum ConstantLineTitleAlignment { Near, Center, Far }
     public class ConstantLineTitle { public string Text { get; set; } public Font Font { get; set; } = System.Windows.Forms.Control.DefaultFont; public ConstantLineTitleAlignment Alignment { get; set; } public bool Visible { get; set; } = true; }
-    public class ConstantLine { public ConstantLine() { } public ConstantLine(string name, object value) { Name = name; AxisValue = value; } public string Name { get; set; } public object AxisValue { get; set; } public Color Color { get; set; } public ConstantLineTitle Title { get; } = new ConstantLineTitle(); }
+    public class ConstantLine { public ConstantLine() { } public ConstantLine(string name) { Name = name; } public ConstantLine(string name, object value) { Name = name; AxisValue = value; } public string Name { get; set; } public object AxisValue { get; set; } public Color Color { get; set; } public ConstantLineTitle Title { get; } = new ConstantLineTitle(); }
 
     /// <summary>A chart: a plain control that keeps its series, titles, legend and diagram.</summary>
     public class ChartBorderOptions { public DefaultBoolean Visibility { get; set; } }

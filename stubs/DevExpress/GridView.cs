@@ -384,5 +384,6 @@ namespace DevExpress.Utils.Menu
     public class DXPopupMenu : DXSubMenuItem
     {
         public DXPopupMenu() { }
+        public DXPopupMenu(System.ComponentModel.IContainer container) { }
     }
 }

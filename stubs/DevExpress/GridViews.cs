@@ -720,6 +720,33 @@ namespace DevExpress.Data.Filtering
         readonly string myText;
         protected CriteriaOperator(string text) { myText = text ?? ""; }
         public static CriteriaOperator Parse(string text) { return new CriteriaOperator(text); }
+        /// <summary>The criteria with each ? outside quotes replaced, in order, by the parameter written as a literal
+        /// ('text' with quotes doubled, numbers invariant, True/False, #yyyy-MM-dd HH:mm:ss#, NULL).</summary>
+        public static CriteriaOperator Parse(string text, params object[] parameters)
+        {
+            var b = new System.Text.StringBuilder();
+            bool quoted = false; int next = 0;
+            foreach (char ch in text ?? "")
+            {
+                if (ch == '\'') quoted = !quoted;
+                if (ch == '?' && !quoted)
+                {
+                    if (parameters == null || next >= parameters.Length) throw new ArgumentException("The criteria has more ? than parameters: " + text);
+                    b.Append(Literal(parameters[next++]));
+                }
+                else b.Append(ch);
+            }
+            return new CriteriaOperator(b.ToString());
+        }
+        static string Literal(object v)
+        {
+            if (v == null || v is DBNull) return "NULL";
+            if (v is string s) return "'" + s.Replace("'", "''") + "'";
+            if (v is bool f) return f ? "True" : "False";
+            if (v is DateTime d) return "#" + d.ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#";
+            if (v is IFormattable n) return n.ToString(null, System.Globalization.CultureInfo.InvariantCulture);
+            return "'" + v.ToString().Replace("'", "''") + "'";
+        }
         public static string ToString(CriteriaOperator criteria) { return criteria?.ToString() ?? ""; }
         public override string ToString() { return myText; }
     }

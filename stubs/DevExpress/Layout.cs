@@ -1,5 +1,6 @@
 // Stand-in for DevExpress.XtraLayout and XtraTab (not the real suite). LayoutControl is a Panel that
-// holds the controls at the places the designer gave them; its items keep their settings only.
+// holds the controls at the places the designer gave them; its items keep their settings only. The tab
+// control is a TabControl; in the page-header close-button modes it draws a close mark on each header.
 using System;
 using System.Collections;
 using System.Collections.Generic;

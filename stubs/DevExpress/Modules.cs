@@ -170,3 +170,4 @@ namespace DevExpress.XtraPrinting.Drawing { static class NamespaceMarker { } }
 namespace DevExpress.XtraPrinting.Native.Lines { static class NamespaceMarker { } }
 namespace DevExpress.XtraSpreadsheet.Model.History { static class NamespaceMarker { } }
 namespace DevExpress.XtraSpreadsheet.Utils.Internal { static class NamespaceMarker { } }
+namespace DevExpress.XtraReports.Parameters { static class NamespaceMarker { } }

@@ -70,6 +70,17 @@ namespace DevExpress.XtraPdfViewer
             Text = Path.GetFileName(path);
             Invalidate();
         }
+        /// <summary>The document read from a stream (its bytes are kept; there is no file).</summary>
+        public byte[] DocumentBytes { get; private set; }
+        public void LoadDocument(Stream stream)
+        {
+            using (var copy = new MemoryStream()) { stream.CopyTo(copy); DocumentBytes = copy.ToArray(); }
+            DocumentFilePath = null;
+            Text = "PDF";
+            Invalidate();
+        }
+        /// <summary>The viewer's commands need a renderer, which is not here: no ribbon is made.</summary>
+        public void CreateRibbon() { }
         protected override void OnPaint(PaintEventArgs e) { base.OnPaint(e); TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor); }
         /// <summary>Nothing can be printed without a renderer, so no settings are asked for.</summary>
         public DevExpress.Pdf.PdfPrinterSettings ShowPrintPageSetupDialog() { return null; }

@@ -199,6 +199,8 @@ namespace DevExpress.XtraEditors.Controls
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
         public RadioGroupItem(object value, string description, bool enabled) { Value = value; Description = description; Enabled = enabled; }
         public RadioGroupItem(object value, string description, bool enabled, object tag) { Value = value; Description = description; Enabled = enabled; Tag = tag; }
+        public RadioGroupItem(object value, string description, bool enabled, object tag, string toolTip) : this(value, description, enabled, tag) { ToolTip = toolTip; }
+        public string ToolTip { get; set; }
         public object Value { get; set; }
         public string Description { get; set; }
         public bool Enabled { get; set; } = true;
@@ -523,6 +525,12 @@ namespace DevExpress.XtraEditors.Repository
         DevExpress.XtraGrid.Views.Grid.GridView myView;
         public DevExpress.XtraGrid.Views.Grid.GridView View { get { return myView ?? (myView = new DevExpress.XtraGrid.Views.Grid.GridView()); } set { myView = value; } }
         public DevExpress.XtraGrid.Views.Grid.GridView PopupView { get { return View; } set { View = value; } }
+        /// <summary>The popup view's columns rebuilt from the fields of DataSource.</summary>
+        public void PopulateViewColumns()
+        {
+            View.Columns.Clear();
+            foreach (PropertyDescriptor pd in DataListHelper.Properties(DataSource)) View.Columns.AddVisible(pd.Name, pd.DisplayName);
+        }
     }
 
     public class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase

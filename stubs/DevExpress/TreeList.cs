@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraTreeList (not the real suite): a tree of nodes holding one value per
-// column, built by AppendNode or from a DataSource with key and parent fields. The focused node is
-// kept and FocusedNodeChanged raised when it changes. Nothing is drawn.
+// column, built by AppendNode or from a DataSource with key and parent fields (a bound node's values are
+// read from and written into its data row). The focused node is kept and FocusedNodeChanged raised when
+// it changes. Nothing is drawn.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -139,17 +140,26 @@ namespace DevExpress.XtraTreeList.Nodes
             object v;
             int index = Index(column);
             if (index >= 0 && Values.TryGetValue(index, out v)) return v;
+            if (index < 0 && myFieldValues.TryGetValue(Convert.ToString(column), out v)) return v;
             var row = TreeList.GetDataRecordByNode(this);
             string field = column is TreeListColumn c ? c.FieldName : column is int i && i >= 0 && i < TreeList.Columns.Count ? TreeList.Columns[i].FieldName : Convert.ToString(column);
             return row == null ? null : DataListHelper.GetValue(row, field);
         }
-        /// <summary>Keeps the value of a column of the tree; a field that is no column of it is written into the node's data row.</summary>
+        readonly Dictionary<string, object> myFieldValues = new Dictionary<string, object>();
+        /// <summary>Writes the value into the node's data row when the row has the field (a bound node); else keeps it
+        /// in the node, under the tree's column or the field's name.</summary>
         public void SetValue(object column, object value)
         {
             int index = Index(column);
-            if (index >= 0) { Values[index] = value; return; }
+            string field = index >= 0 ? TreeList.Columns[index].FieldName : Convert.ToString(column);
             var row = TreeList.GetDataRecordByNode(this);
-            if (row != null) DataListHelper.SetValue(row, Convert.ToString(column), value); else Values[index] = value;
+            bool rowHasField = string.IsNullOrEmpty(field) ? false
+                : row is System.Data.DataRowView drv ? drv.Row.Table.Columns.Contains(field)
+                : row is System.Data.DataRow dr ? dr.Table.Columns.Contains(field)
+                : row != null && TypeDescriptor.GetProperties(row).Find(field, true) != null;
+            if (rowHasField) { DataListHelper.SetValue(row, field, value); Values.Remove(index); }
+            else if (index >= 0) Values[index] = value;
+            else myFieldValues[field] = value;
         }
         public string GetDisplayText(object column)
         {
@@ -379,6 +389,8 @@ namespace DevExpress.XtraTreeList
         public void RestoreLayoutFromStream(System.IO.Stream stream) { }
         public void ShowRibbonPrintPreview() { }
         public void ShowCustomization() { }
+        /// <summary>The column chooser is not drawn here (as ShowCustomization()).</summary>
+        public void ShowCustomization(Point location) { }
         static Exception NoExport(string format) { return new NotSupportedException("Exporting to " + format + " is not available in this build."); }
         public void ExportToCsv(string path) { throw NoExport("CSV"); }
         public void ExportToHtml(string path) { throw NoExport("HTML"); }

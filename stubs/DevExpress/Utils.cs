@@ -155,6 +155,23 @@ namespace DevExpress.Utils
         public void Add(DevExpress.Utils.Svg.SvgImage image) { Add("image" + myItems.Count, image); }
         /// <summary>Adds one of the suite's own images by its address ("image://svgimages/...").</summary>
         public void Add(string key, string imageUri) { Add(key, DevExpress.Utils.Svg.SvgImage.FromUri(imageUri)); }
+        /// <summary>Adds the image that a resource class (one with a static ResourceManager) holds under that name.</summary>
+        public void Add(string key, string resourceName, Type resourceType)
+        {
+            var rm = resourceType?.GetProperty("ResourceManager", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic)?.GetValue(null) as System.Resources.ResourceManager;
+            if (rm == null) throw new ArgumentException("The type holds no ResourceManager: " + resourceType, nameof(resourceType));
+            Add(key, rm.GetObject(resourceName));
+        }
+        /// <summary>Adds an image read from a resource: an SvgImage, its file's bytes, a stream or an address.</summary>
+        public void Add(string key, object image)
+        {
+            if (image is DevExpress.Utils.Svg.SvgImage svg) Add(key, svg);
+            else if (image is byte[] bytes) Add(key, (DevExpress.Utils.Svg.SvgImage)bytes);
+            else if (image is System.IO.Stream stream) Add(key, new DevExpress.Utils.Svg.SvgImage(stream));
+            else if (image is string uri) Add(key, uri);
+            else if (image == null) Add(key, (DevExpress.Utils.Svg.SvgImage)null);
+            else throw new ArgumentException("Not an SVG image: " + image.GetType().Name, nameof(image));
+        }
         public int Count { get { return myItems.Count; } }
         public IList<string> Keys { get { return myItems.ConvertAll(p => p.Key); } }
         public DevExpress.Utils.Svg.SvgImage this[int index] { get { return myItems[index].Value; } }

@@ -14,7 +14,9 @@ namespace CALTARIX.NFSe.Schemas.Std.Americana {
 		isencao = 3,
 		imune = 4,
 		exigibilidade_suspensa_por_decisao_judicial = 5,
-		exigibilidade_suspensa_por_procedimento_administrativo = 6
+		exigibilidade_suspensa_por_procedimento_administrativo = 6,
+		// The name 030 Nfse/clsNFSe_Americana.2.cs uses (054's copy: _1_Tributacao_No_Municipio).
+		TributaacaoNoMunicipio = tributação_no_município
 	}
 
 	public enum eOperacaoUsoConsumoPessoal {
@@ -34,7 +36,9 @@ namespace CALTARIX.NFSe.Schemas.Std.Americana {
 		microempresario_individual_MEI = 5,
 		microempresario_e_empresa_de_pequeno_porte_ME_EPP = 6,
 		// The names 030 Nfse/clsNFSe_Americana.cs uses for the same values.
-		Microempresa_Municipal = microempresa_municipal
+		Microempresa_Municipal = microempresa_municipal,
+		// The name 030 Nfse/clsNFSe_Americana.2.cs uses (054's copy: _6_ME_Ou_EPP_do_Simples_Nacional).
+		SimplesNacional = microempresario_e_empresa_de_pequeno_porte_ME_EPP
 	}
 
 	/// <summary>

@@ -110,6 +110,13 @@ namespace CALTARIX.NFSe.Schemas.Std.Americana
             set => myCodigoCnae = value; 
         }
 
+        // Reforma tributária: NBS and PIS/COFINS rates as Jaguariuna's and the national layout's classes declare them,
+        // and the IBS/CBS group that 030 Nfse/clsNFSe_Americana fills.
+        public string CodigoNbs { get; set; } = string.Empty;
+        public decimal AliquotaPis { get; set; }
+        public decimal AliquotaCofins { get; set; }
+        public clsIBSCBS IBSCBS { get; set; } = new clsIBSCBS();
+
         private decimal myValorServicos = 0;
 		/// <summary>
 		/// ISS withholding defaults to no.

@@ -1,8 +1,6 @@
 using System;
 using CALTARIX;
-using CALTARIXLib.Std;
 using CALTARIX.Funcoes;
-using BriveVan.Objetos.Nfe;
 using CALTARIX.NFSe.Schemas.Std.Americana;
 
 namespace BriveVan.Objetos.Nfse

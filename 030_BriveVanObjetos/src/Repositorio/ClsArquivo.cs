@@ -20,7 +20,10 @@ namespace BriveVan.Objetos.Repositorio
             Cancelar_e_Disparar_Exception,
             // Names CALTARIX.IO Repositorio.cs uses for these values: its default Nenhuma adds a new revision to the
             // existing file, Deletar replaces it, Cancelar cancels the upload with an exception.
-            Nenhuma = Gerar_Revisao, Deletar = Sobrescrever, Cancelar = Cancelar_e_Disparar_Exception
+            Nenhuma = Gerar_Revisao, Deletar = Sobrescrever, Cancelar = Cancelar_e_Disparar_Exception,
+            // Names RenmeVik's duplicate-file listener uses: Substituir replaces the file, Pular_Arquivo_Duplicado skips it
+            // by cancelling the upload with the listener's message.
+            Substituir = Sobrescrever, Pular_Arquivo_Duplicado = Cancelar_e_Disparar_Exception
         }
         #region Campos
         private clsDiretorio myDiretorio;

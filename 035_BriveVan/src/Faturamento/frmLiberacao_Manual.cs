@@ -98,7 +98,7 @@ namespace BriveVan.Faturamento
             {
                 // The first selected ID is used. The button sits in the header, which is hidden
                 // when several orders are shown.
-                clsPedido_Venda pedido = new clsPedido_Venda { ID = Convert.ToInt32(myListSelo_id[0]) };
+                clsPedido_Venda pedido = new clsPedido_Venda((BriveVan.Objetos.clsSessao)null) { ID = Convert.ToInt32(myListSelo_id[0]) };
 
                 Consultas.Central_Informacoes.Pedido_Venda.frmInfo_PV form = new Consultas.Central_Informacoes.Pedido_Venda.frmInfo_PV();
                 form.Carregar(pedido);
@@ -367,12 +367,12 @@ namespace BriveVan.Faturamento
         /// </summary>
         private static List<clsRestricoes_Item> Autorizadas(List<clsRestricoes_Item> restricoes)
         {
-            return restricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Restrição)
+            return restricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao)
                              .Select(r => new clsRestricoes_Item
                              {
                                  Descricao = r.Descricao,
                                  Diretiva = r.Diretiva,
-                                 Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Restrição_Autorizada
+                                 Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado
                              })
                              .ToList();
         }
@@ -501,7 +501,7 @@ namespace BriveVan.Faturamento
                 }
 
                 // Aviso...
-                List<clsRestricoes_Item> avisos = restricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Aviso).ToList();
+                List<clsRestricoes_Item> avisos = restricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido).ToList();
                 // Any warning stops the save before authorization is asked. The user has to adjust
                 // and confirm again.
                 if(avisos.Count > 0)
@@ -512,7 +512,7 @@ namespace BriveVan.Faturamento
 
                 // Trecho para autorizar se houver restrições...
                 List<clsRestricoes_Item> aberturas = new List<clsRestricoes_Item>(myAutorizacoes_Abertura);
-                List<clsRestricoes_Item> bloqueios = restricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Restrição).ToList();
+                List<clsRestricoes_Item> bloqueios = restricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao).ToList();
                 if(bloqueios.Count > 0)
                 {
                     clsRestricoes pesquisador_restricoes = new clsRestricoes();

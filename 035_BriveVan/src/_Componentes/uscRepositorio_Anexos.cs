@@ -107,7 +107,7 @@ namespace BriveVan._Componentes
             // Upload button image, looked up by the "Upload_Arquivo" key.
             DevExpress.Utils.SvgImageCollection svg_image_collection = BriveVan.Componentes.Util.Imagem.Criar_SvgImageCollection_FileTypes(256, 256);
             svg_image_collection.ImageSize = new System.Drawing.Size(256, 256);
-            svg_image_collection.Add("Upload_Arquivo", Packs._332141_Cloud_SVG._332141_cloud_computing_4);
+            svg_image_collection.Add("Upload_Arquivo", CALTARIX.Resources.Packs.CloudSvgResources._332141_cloud_computing_4);
 
             this.winExplorerView.ExtraLargeImages = svg_image_collection;
             this.winExplorerView.Images = svg_image_collection;
@@ -166,10 +166,10 @@ namespace BriveVan._Componentes
 
             myTreeList_ImageCollection = new DevExpress.Utils.SvgImageCollection();
             myTreeList_ImageCollection.ImageSize = new System.Drawing.Size(20, 20);
-            myTreeList_ImageCollection.Add("REPOSITORIO", Packs._861609_Technology_And_Hardware_SVG._861609_019_data_share);
-            myTreeList_ImageCollection.Add("UNIDADE", Packs._861609_Technology_And_Hardware_SVG._861609_022_cloud_computing);
-            myTreeList_ImageCollection.Add("PASTA_CHEIA", Packs._456840_Folders_SVG._037_folder_13);
-            myTreeList_ImageCollection.Add("PASTA_VAZIA", Packs._456840_Folders_SVG._050_folder);
+            myTreeList_ImageCollection.Add("REPOSITORIO", CALTARIX.Resources.Packs.TechnologyAndHardwareSvgIcons._861609_019_data_share);
+            myTreeList_ImageCollection.Add("UNIDADE", CALTARIX.Resources.Packs.TechnologyAndHardwareSvgIcons._861609_022_cloud_computing);
+            myTreeList_ImageCollection.Add("PASTA_CHEIA", CALTARIX.Resources.Packs.FolderSvgPack._037_folder_13);
+            myTreeList_ImageCollection.Add("PASTA_VAZIA", CALTARIX.Resources.Packs.FolderSvgPack._050_folder);
 
             this.treeList_Pastas.SelectImageList = myTreeList_ImageCollection;
             this.treeList_Pastas.OptionsBehavior.Editable = false;
@@ -346,7 +346,7 @@ namespace BriveVan._Componentes
         {
             // myID_Procura remembers the focused node, so focus can be restored after ClearNodes.
             int myImageIndex = (int)eList_TreeListImage.Repositorio, myID_Procura = 0;
-            string myCaminho_Cru = CALTARIX.IO.Diretorio.Pegar_Unidade(myCaminho_Completo);
+            string myCaminho_Cru = CALTARIX.IO.Diretorio.Pegar_Unidade(myCaminho_Completo, CALTARIX.IO.Diretorio.ePegar_Unidade_Formato.Completa);
             string myCaminho_Logico = CALTARIX.IO.Diretorio.Pegar_Caminho(this.myCaminho_Completo);
 
             if (treeList_Pastas.FocusedNode != null)

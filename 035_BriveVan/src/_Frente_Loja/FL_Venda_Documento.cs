@@ -645,7 +645,7 @@ namespace BriveVan._Frente_Loja
                 // Only the exact empty string clears the series. Any other value, whitespace
                 // included, is stored as the ID unchanged.
                 p.Serie_Fiscal = (sSerie_ID != string.Empty)
-                    ? new clsSerie_Fiscal() { ID = sSerie_ID }
+                    ? new clsSerie_Fiscal((BriveVan.Objetos.clsSessao)null) { ID = sSerie_ID }
                     : null;
             });
         }
@@ -755,7 +755,7 @@ namespace BriveVan._Frente_Loja
                 // Same rule as in the pedido: only the exact empty string removes the series. Any
                 // other value becomes the ID as given.
                 o.Serie_Fiscal = (sSerie_ID != string.Empty)
-                    ? new clsSerie_Fiscal() { ID = sSerie_ID }
+                    ? new clsSerie_Fiscal((BriveVan.Objetos.clsSessao)null) { ID = sSerie_ID }
                     : null;
             });
         }

@@ -337,8 +337,8 @@ namespace BriveVan._Frente_Loja
       if (iLista < 0) return;
 
       Frente_Loja_Lista_Preco.eNatureza nat = Frente_Loja_Lista_Preco.eNatureza.Ambos;
-      if (checkButton_Produtos.Checked) nat = Frente_Loja_Lista_Preco.eNatureza.Produto;
-      else if (checkButton_Servicos.Checked) nat = Frente_Loja_Lista_Preco.eNatureza.Servico;
+      if (checkButton_Produtos.Checked) nat = Frente_Loja_Lista_Preco.eNatureza.Produtos;
+      else if (checkButton_Servicos.Checked) nat = Frente_Loja_Lista_Preco.eNatureza.Servicos;
 
       // The focused product is read before the new DataSource is set, because replacing the data
       // resets the focused row.
@@ -464,7 +464,7 @@ namespace BriveVan._Frente_Loja
       if (foto == null || foto.Length == 0) return;
       try
       {
-        pictureEdit_Foto.Image = CALTARIXEditor_Imagem.CALTARIXEditor_Imagem_Operacoes.Carregar_Bytes(foto);
+        pictureEdit_Foto.Image = BriveVan.Componentes.CALTARIXEditor_Imagem.CALTARIXEditor_Imagem_Operacoes.Carregar_Bytes(foto);
       }
       catch (ArgumentException)
       {

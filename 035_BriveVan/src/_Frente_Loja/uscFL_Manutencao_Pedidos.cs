@@ -148,10 +148,10 @@ namespace BriveVan._Frente_Loja
                 Componentes.Extensoes.ExtComboBoxEdit.CALTARIX_Carregar_Serie_Fiscal(comboBoxEdit_Serie, objConexao, true, "<TODAS>");
 
                 caltarixFiltro_Vendedor.CALTARIX_Permitir_Opcao_Todos = true;
-                caltarixFiltro_Vendedor.CALTARIX_Carregar(objConexao, Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.caltarixLoadAtivos);
+                caltarixFiltro_Vendedor.CALTARIX_Carregar(objConexao, Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
 
                 caltarixFiltro_Condicao.CALTARIX_Permitir_Opcao_Todos = true;
-                caltarixFiltro_Condicao.CALTARIX_Carregar(objConexao, Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.caltarixTodas, false);
+                caltarixFiltro_Condicao.CALTARIX_Carregar(objConexao, Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Todos, false);
             }
             catch (Exception ex)
             {
@@ -548,7 +548,7 @@ namespace BriveVan._Frente_Loja
                 }
                 else
                 {
-                    bFaturar = objSituacao.Situacao == Controle_Caixa.eSituacao.caltarixAbertura;
+                    bFaturar = objSituacao.Situacao == Controle_Caixa.eSituacao.Aberto;
                 }
             }
             catch (Exception ex)
@@ -1113,7 +1113,7 @@ namespace BriveVan._Frente_Loja
                     objSelecao.CALTARIX_Permitir_Opcao_Todos = false;
                     // Offers every seller, unlike the filter on the screen, which loads only
                     // active sellers.
-                    objSelecao.CALTARIX_Carregar(objConexao, Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.caltarixLoadTodos);
+                    objSelecao.CALTARIX_Carregar(objConexao, Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Todos);
                 }
                 finally
                 {
@@ -1215,7 +1215,7 @@ namespace BriveVan._Frente_Loja
         {
             objAutorizacoes = new List<Objetos.clsRestricoes_Item>();
 
-            List<Objetos.clsRestricoes_Item> objProibidas = restricoes.Where(r => r.Situacao == Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.caltarixImpedido).ToList();
+            List<Objetos.clsRestricoes_Item> objProibidas = restricoes.Where(r => r.Situacao == Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido).ToList();
 
             if (objProibidas.Count > 0)
             {
@@ -1224,7 +1224,7 @@ namespace BriveVan._Frente_Loja
                 return false;
             }
 
-            List<Objetos.clsRestricoes_Item> objDevendoAutorizar = restricoes.Where(r => r.Situacao == Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.caltarixExige_Autorizacao).ToList();
+            List<Objetos.clsRestricoes_Item> objDevendoAutorizar = restricoes.Where(r => r.Situacao == Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao).ToList();
             if (objDevendoAutorizar.Count == 0) return true;
 
             clsRestricoes objVerificacao = new clsRestricoes();
@@ -1238,7 +1238,7 @@ namespace BriveVan._Frente_Loja
 
             if (!objVerificacao.Validar(sPedido, sLogonID, sFonte, sObs, null)) return false;
 
-            objAutorizacoes = objDevendoAutorizar.Select(r => new Objetos.clsRestricoes_Item() { Descricao = r.Descricao, Diretiva = r.Diretiva, Situacao = Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.caltarixAutorizado }).ToList();
+            objAutorizacoes = objDevendoAutorizar.Select(r => new Objetos.clsRestricoes_Item() { Descricao = r.Descricao, Diretiva = r.Diretiva, Situacao = Objetos.clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado }).ToList();
 
             return true;
         }

@@ -126,10 +126,10 @@ namespace BriveVan._Frente_Loja
                 caltarixFiltro_Filial.CALTARIX_Carregar(objConexao);
 
                 caltarixFiltro_Vendedor.CALTARIX_Permitir_Opcao_Todos = false;
-                caltarixFiltro_Vendedor.CALTARIX_Carregar(objConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Ativos);
+                caltarixFiltro_Vendedor.CALTARIX_Carregar(objConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
 
                 caltarixFiltro_Condicao.CALTARIX_Permitir_Opcao_Todos = false;
-                caltarixFiltro_Condicao.CALTARIX_Carregar(objConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Carregar_Todas, false);
+                caltarixFiltro_Condicao.CALTARIX_Carregar(objConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Todos, false);
 
                 // The customer lookup stays loaded.
                 caltarixFiltro_Cliente.CALTARIX_Manter_Carregado = true;
@@ -348,7 +348,7 @@ namespace BriveVan._Frente_Loja
                                                   .ToList();
 
                     if (lstRestricoes.Count > 0)
-                        Util.Mensagem.Exibir_Mensagem_Longa(string.Join(Environment.NewLine, lstRestricoes));
+                        Util.Mensagem.Exibir_Mensagem_Longa(string.Join(Environment.NewLine, lstRestricoes), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
 
                 Util.Trabalho.Descansar();
@@ -594,7 +594,7 @@ namespace BriveVan._Frente_Loja
                 decimal dFalta = resultado.Valor_Pedido - resultado.Valor_Aplicado;
                 // Example: 10,00 requested and 9,99 applied leaves 0,01 reported as not placed.
                 if (dFalta != decimal.Zero)
-                    Util.Mensagem.Exibir_Mensagem_Longa(string.Format("Pelo arredondamento, {0:N2} do valor informado não couberam nos itens. Rateados: {1:N2} de {2:N2}. Para chegar ao valor, ajuste o unitário de um item ou use o desconto no total.", dFalta, resultado.Valor_Aplicado, resultado.Valor_Pedido));
+                    Util.Mensagem.Exibir_Mensagem_Longa(string.Format("Pelo arredondamento, {0:N2} do valor informado não couberam nos itens. Rateados: {1:N2} de {2:N2}. Para chegar ao valor, ajuste o unitário de um item ou use o desconto no total.", dFalta, resultado.Valor_Aplicado, resultado.Valor_Pedido), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             catch (Exception ex)
             {
@@ -1012,7 +1012,7 @@ namespace BriveVan._Frente_Loja
                 Atualizar_Itens(null);
 
                 if (avisos.Count > 0)
-                    Util.Mensagem.Exibir_Mensagem_Longa(string.Join(Environment.NewLine + Environment.NewLine, avisos));
+                    Util.Mensagem.Exibir_Mensagem_Longa(string.Join(Environment.NewLine + Environment.NewLine, avisos), MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             catch (Exception ex)
             {
@@ -1034,7 +1034,7 @@ namespace BriveVan._Frente_Loja
             Aplicar(() => acao(out avisos));
 
             if (avisos != null && avisos.Count > 0)
-                Util.Mensagem.Exibir_Mensagem_Longa(string.Join(Environment.NewLine, avisos));
+                Util.Mensagem.Exibir_Mensagem_Longa(string.Join(Environment.NewLine, avisos), MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
         private void Aplicar(Func<Exception> acao)
@@ -1128,7 +1128,7 @@ namespace BriveVan._Frente_Loja
                 if (lstFaltam.Count > 0)
                 {
                     Util.Trabalho.Descansar();
-                    Util.Mensagem.Exibir_Mensagem_Longa(string.Format("Não há saldo para {0} {1} do pedido. Ajuste a quantidade ou remova o item:", lstFaltam.Count, lstFaltam.Count == 1 ? "item" : "itens") + Environment.NewLine + Environment.NewLine + string.Join(Environment.NewLine, lstFaltam.Select(f => f.ToString())));
+                    Util.Mensagem.Exibir_Mensagem_Longa(string.Format("Não há saldo para {0} {1} do pedido. Ajuste a quantidade ou remova o item:", lstFaltam.Count, lstFaltam.Count == 1 ? "item" : "itens") + Environment.NewLine + Environment.NewLine + string.Join(Environment.NewLine, lstFaltam.Select(f => f.ToString())), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return false;
                 }
 
@@ -1190,7 +1190,7 @@ namespace BriveVan._Frente_Loja
                 myMexido = true;
 
                 if (lstAvisos.Count > 0)
-                    Util.Mensagem.Exibir_Mensagem_Longa(string.Join(Environment.NewLine, lstAvisos));
+                    Util.Mensagem.Exibir_Mensagem_Longa(string.Join(Environment.NewLine, lstAvisos), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 
                 if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Deseja salvar o pedido?") != DialogResult.Yes)
                     return false;
@@ -1286,8 +1286,8 @@ namespace BriveVan._Frente_Loja
                 // Only restrictions still pending are recorded, each as a new item marked
                 // Approved. The list returned by validation keeps its own items unchanged.
                 lstRestricoes_A_Gravar = lstRestricoes
-                                            .Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Pendente)
-                                            .Select(r => new clsRestricoes_Item { Descricao = r.Descricao, Diretiva = r.Diretiva, Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Aprovada }).ToList();
+                                            .Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao)
+                                            .Select(r => new clsRestricoes_Item { Descricao = r.Descricao, Diretiva = r.Diretiva, Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado }).ToList();
 
                 Util.Trabalho.Iniciar();
             }

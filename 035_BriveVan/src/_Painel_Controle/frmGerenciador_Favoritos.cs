@@ -71,7 +71,7 @@ namespace BriveVan._Painel_Controle
 
         private void Inicializar_Componentes()
         {
-            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.TP_ALRERAA_BOTAO_2, Salvar, true);
+            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Salvar, Salvar, true);
 
             treeList_Opcoes.OptionsView.ShowCheckBoxes = true;
             treeList_Opcoes.OptionsFilter.FilterMode = FilterMode.Extended;

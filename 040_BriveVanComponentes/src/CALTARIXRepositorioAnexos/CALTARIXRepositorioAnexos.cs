@@ -4,8 +4,11 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraBars;
 using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.WinExplorer;
 using BriveVan.Componentes.Repositorio;
 using BriveVan.Global;
 
@@ -54,6 +57,11 @@ namespace BriveVan.Componentes.CALTARIXRepositorioAnexos
         private readonly ToolStripButton toolStripButton_Excluir = new ToolStripButton("Excluir");
         private readonly GridControl gridControl_Arquivos = new GridControl { Dock = DockStyle.Fill, Name = "gridControl_Arquivos" };
         private readonly GridView gridView_Arquivos;
+        private readonly WinExplorerView winExplorerView_Arquivos = new WinExplorerView();
+
+        /// <summary>The extra-large icons choice of the view styles: checked while that style shows.</summary>
+        [Browsable(false)]
+        public BarCheckItem CALTARIX_BarCheckItem_View_Icone_Extra_Grande { get; } = new BarCheckItem { Caption = "Ícones Extra Grandes", Name = "barCheckItem_View_Icone_Extra_Grande" };
 
         [Browsable(false)]
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
@@ -84,6 +92,9 @@ namespace BriveVan.Componentes.CALTARIXRepositorioAnexos
             gridView_Arquivos.Columns.AddVisible("Arquivo", "Arquivo");
             gridView_Arquivos.Columns.AddVisible("Local", "Local");
             gridView_Arquivos.DoubleClick += (s, e) => Baixar();
+            winExplorerView_Arquivos.OptionsSelection.MultiSelect = true;
+            winExplorerView_Arquivos.ColumnSet.TextColumn = winExplorerView_Arquivos.Columns.AddVisible("Arquivo", "Arquivo");
+            winExplorerView_Arquivos.DoubleClick += (s, e) => Baixar();
 
             toolStripButton_Upload.Click += (s, e) => Enviar();
             toolStripButton_Download.Click += (s, e) => Baixar();
@@ -126,9 +137,30 @@ namespace BriveVan.Componentes.CALTARIXRepositorioAnexos
             CALTARIX_Habilitar_Excluir = bHabilitar;
         }
 
+        /// <summary>
+        /// Shows the files as icons in the given style (Content: the detail grid); objItem is the view choice that
+        /// stays checked.
+        /// </summary>
+        public void CALTARIX_Setar_Estilo_Explorer(WinExplorerViewStyle eEstilo, BarCheckItem objItem)
+        {
+            if (eEstilo == WinExplorerViewStyle.Content)
+            {
+                gridControl_Arquivos.MainView = gridView_Arquivos;
+            }
+            else
+            {
+                winExplorerView_Arquivos.OptionsView.Style = eEstilo;
+                gridControl_Arquivos.MainView = winExplorerView_Arquivos;
+            }
+
+            if (objItem != null) { objItem.Checked = true; }
+            if (objItem != CALTARIX_BarCheckItem_View_Icone_Extra_Grande) { CALTARIX_BarCheckItem_View_Icone_Extra_Grande.Checked = false; }
+        }
+
         private List<clsArquivo> Selecionados()
         {
-            return gridView_Arquivos.GetSelectedRows().Select(h => gridView_Arquivos.GetRow(h)).OfType<clsArquivo>().ToList();
+            ColumnView objVista = (ColumnView)gridControl_Arquivos.MainView;
+            return objVista.GetSelectedRows().Select(h => objVista.GetRow(h)).OfType<clsArquivo>().ToList();
         }
 
         private void Enviar()

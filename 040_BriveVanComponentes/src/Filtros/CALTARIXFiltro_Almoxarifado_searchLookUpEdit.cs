@@ -77,6 +77,24 @@ namespace BriveVan.Componentes.Filtros
                               clsAlmoxarifado.eObr_Almx.Indiferente, clsAlmoxarifado.eObr_Almx.Indiferente, clsAlmoxarifado.eObr_Almx.Indiferente, objFilial);
         }
 
+        /// <summary>The kind flags of CALTARIX_Carregar by name; each starts Indiferente.</summary>
+        public class Filtros
+        {
+            public clsAlmoxarifado.eObr_Almx Vendas { get; set; }
+            public clsAlmoxarifado.eObr_Almx Recebimento { get; set; }
+            public clsAlmoxarifado.eObr_Almx WIP { get; set; }
+            public clsAlmoxarifado.eObr_Almx WIP_Picking { get; set; }
+            public clsAlmoxarifado.eObr_Almx Terceiros { get; set; }
+            public clsAlmoxarifado.eObr_Almx Quarentena { get; set; }
+            public clsAlmoxarifado.eObr_Almx Consumo { get; set; }
+        }
+
+        public void CALTARIX_Carregar(ConexaoSqlClient objConexao, Filtros objFiltros, clsFilial objFilial = null)
+        {
+            CALTARIX_Carregar(objConexao, objFiltros.Vendas, objFiltros.Recebimento, objFiltros.WIP, objFiltros.Terceiros, objFiltros.Quarentena,
+                              objFiltros.Consumo, objFiltros.WIP_Picking, objFilial);
+        }
+
         /// <summary>The branch is the one of the connection (the procedure lists the locations of the connection's branch).</summary>
         public void CALTARIX_Carregar(ConexaoSqlClient objConexao, clsAlmoxarifado.eObr_Almx Vendas, clsAlmoxarifado.eObr_Almx Recebimento, clsAlmoxarifado.eObr_Almx WIP,
                                       clsAlmoxarifado.eObr_Almx Terceiros, clsAlmoxarifado.eObr_Almx Quarentena, clsAlmoxarifado.eObr_Almx Consumo,

@@ -103,6 +103,17 @@ namespace BriveVan.Componentes.Filtros
             get { return CALTARIXPersistencia_Single_Cliente.CALTARIX_Carregado; }
         }
 
+        /// <summary>Once a customer is loaded, typing does not unload it (the inner picker's keep mode).</summary>
+        public bool CALTARIX_Manter_Carregado
+        {
+            get { return CALTARIXPersistencia_Single_Cliente.CALTARIX_Manter_Carregado; }
+            set { CALTARIXPersistencia_Single_Cliente.CALTARIX_Manter_Carregado = value; }
+        }
+
+        /// <summary>The WHERE fragment ("AND ...") the F3 customer search gets.</summary>
+        [System.ComponentModel.Browsable(false)]
+        public string CALTARIX_Complemento_WHERE_Busca { get; set; } = string.Empty;
+
         public CALTARIXFiltro_Cliente_Persistencia_Single()
             : base()
         {
@@ -123,7 +134,7 @@ namespace BriveVan.Componentes.Filtros
 
             if (e.Origem_Solicitacao == BriveVan.Componentes.CALTARIXPersistencia.CALTARIXPesistencia_Single_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
             {
-                if (caltarixFormularios.CALTARIX_Exibir_Buscar_Cliente(out ObjCliente))
+                if (caltarixFormularios.CALTARIX_Exibir_Buscar_Cliente(out ObjCliente, CALTARIX_Complemento_WHERE_Busca))
                 {
                     // Each lookup opens its own connection, loads by ID and closes it.
                     CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(BriveVan.Global.GlobalUtil.Logon.String_Conexao);

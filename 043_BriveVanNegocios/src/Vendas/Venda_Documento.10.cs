@@ -678,6 +678,26 @@ namespace BriveVan.Negocios.Vendas
         }
 
         /// <summary>
+        /// Reaplica na lista da grade a ordem atual dos itens do documento (depois de Mover_Itens), numerando as
+        /// linhas como Grade_Itens numera. Linhas de itens que não estão no documento vão para o fim; nada é gravado.
+        /// </summary>
+        public void Ordenar_Linhas_Grade(List<Venda_Grade_Item> linhas)
+        {
+            if (linhas == null) return;
+
+            List<TItem> lista = Lista_Itens_Venda;
+            List<Venda_Grade_Item> ordenadas = linhas.OrderBy(l =>
+            {
+                int iPosicao = l.Origem is TItem objItem ? lista.IndexOf(objItem) : -1;
+                return iPosicao < 0 ? int.MaxValue : iPosicao;
+            }).ToList();
+
+            linhas.Clear();
+            linhas.AddRange(ordenadas);
+            for (int i = 0; i < linhas.Count; i++) linhas[i].Item = i + 1;
+        }
+
+        /// <summary>
         /// Mover para cima/baixo na própria grade: move os itens escolhidos, cada um com os que estão junto na
         /// mesma explosão. Se algum item que mudaria de número não pode mudar, nada muda e volta a mensagem
         /// informativa com os motivos.

@@ -286,7 +286,7 @@ namespace BriveVan.Cadastros.Produto
 
         private void CaltarixCadastroCRUD_Produto_CALTARIX_Procurar(object sender, CALTARIXCad_Busca_EventArgs e)
         {
-            if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Dlg_Busca_Detalhado)
+            if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Tecla_F3)
             {
                 if (Util.Formularios.Exibir_Buscar_Produto(out clsProduto oProduto))
                 {
@@ -307,7 +307,7 @@ namespace BriveVan.Cadastros.Produto
                     Util.Trabalho.Descansar();
                 }
             }
-            else if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Dlg_Secundario)
+            else if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Tecla_ENTER)
             {
                 Util.Trabalho.Iniciar(true);
                 ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
@@ -353,10 +353,10 @@ namespace BriveVan.Cadastros.Produto
             }
             else
             {
-                if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Navegar_Primeiro
-                    || e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Navegar_Ultimo
-                    || e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Navegar_Anterior
-                    || e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Navegar_Proximo)
+                if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Primeiro
+                    || e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Ultimo
+                    || e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Anterior
+                    || e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Proximo)
                 {
                     Util.Trabalho.Iniciar(true);
                     ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
@@ -369,14 +369,14 @@ namespace BriveVan.Cadastros.Produto
                     // The lookup starts from the current product's code, and each button picks the
                     // comparison passed to Carregar_Por_Codigo. The outer condition guarantees one
                     // of the four matches, so eTipo never stays at its default.
-                    if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Navegar_Primeiro)
-                        eTipo = clsProduto.eProd_Carregar_Codigo_Direcional.Menor_Que;
-                    if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Navegar_Ultimo)
-                        eTipo = clsProduto.eProd_Carregar_Codigo_Direcional.Maior_Que;
-                    if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Navegar_Anterior)
-                        eTipo = clsProduto.eProd_Carregar_Codigo_Direcional.Igual_Menor_Que;
-                    if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Navegar_Proximo)
-                        eTipo = clsProduto.eProd_Carregar_Codigo_Direcional.Igual_Maior_Que;
+                    if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Primeiro)
+                        eTipo = clsProduto.eProd_Carregar_Codigo_Direcional.Primeiro;
+                    if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Ultimo)
+                        eTipo = clsProduto.eProd_Carregar_Codigo_Direcional.Ultimo;
+                    if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Anterior)
+                        eTipo = clsProduto.eProd_Carregar_Codigo_Direcional.Anterior;
+                    if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Proximo)
+                        eTipo = clsProduto.eProd_Carregar_Codigo_Direcional.Proximo;
 
                     if (o.Carregar_Por_Codigo(eTipo))
                     {
@@ -590,7 +590,7 @@ namespace BriveVan.Cadastros.Produto
 
                     // Active/inactive propagation runs only for edits. A new product has nothing
                     // to propagate yet.
-                    BriveVan.Negocios.Comum.Produto.Produto.Ativar_ou_Inativar(objConexao, myProduto.Pkey, myProduto.Ativo, this.GetType().FullName + "." + MethodBase.GetCurrentMethod().Name + "()");
+                    BriveVan.Negocios.Comum.Produto.Produto.Ativar_ou_Inativar(objConexao, myProduto.Pkey, myProduto.Ativo, this.GetType().FullName + "." + MethodBase.GetCurrentMethod().Name + "()", string.Empty);
                 }
 
                 //Salvar preço por custo.
@@ -1003,7 +1003,7 @@ namespace BriveVan.Cadastros.Produto
         {
             try
             {
-                clsAuditoria_Cadastro oAuditoria = clsAuditoria_Cadastro.Carregar(objConexao, clsAuditoria_Cadastro.eCadastro.Produto_Fixo, myProduto.Pkey);
+                clsAuditoria_Cadastro oAuditoria = clsAuditoria_Cadastro.Carregar(objConexao, clsAuditoria_Cadastro.eCadastro.Produto, myProduto.Pkey);
                 labelControl_Auditoria.Text = oAuditoria.Texto();
             }
             catch

@@ -253,7 +253,7 @@ namespace BriveVan.Cadastros.Produto
             else if (myCALTARIXCadastroCRUD_Produto is null)
                 return true;
             else
-                return myCALTARIXCadastroCRUD_Produto.CALTARIX_Estado_Atual == Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.Selecionado;
+                return myCALTARIXCadastroCRUD_Produto.CALTARIX_Estado_Atual == Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.Carregado;
         }
 
         public void Salvar()

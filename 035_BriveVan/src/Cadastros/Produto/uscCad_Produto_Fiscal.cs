@@ -244,7 +244,7 @@ namespace BriveVan.Cadastros.Produto
         {
             myProduto.NCM = textEdit_NCM.Text;
             // Index -1 means nothing is selected and the reference is saved as null.
-            if (comboBoxEdit_Tipo_SPED.SelectedIndex != -1) myProduto.SPED_Tipo_Item = new BriveVan.Objetos.SPED.clsSPED_Tipo_Item { ID = BriveVan.Componentes.Extensoes.ExtComboBoxEdit.CALTARIX_Pegar_Item(comboBoxEdit_Tipo_SPED).Chave };
+            if (comboBoxEdit_Tipo_SPED.SelectedIndex != -1) myProduto.SPED_Tipo_Item = new BriveVan.Objetos.SPED.clsSPED_Tipo_Item((BriveVan.Objetos.clsSessao)null) { ID = BriveVan.Componentes.Extensoes.ExtComboBoxEdit.CALTARIX_Pegar_Item(comboBoxEdit_Tipo_SPED).Chave };
             else myProduto.SPED_Tipo_Item = null;
             myProduto.Diferenciador_Fiscal = textEdit_Diferenciador_Fiscal.Text;
             myProduto.ICMS_Aliquota = evranoTextEditNumero_ICMS.Valor;
@@ -268,9 +268,9 @@ namespace BriveVan.Cadastros.Produto
             // As with CST IPI, index 0 is the "<NÃO PARTICIPA DO SIMPLES NACIONAL>" entry added at
             // load, so it saves as a null CSOSN. The other CST combos use -1 for "none" because
             // their loaders were called with false.
-            if (comboBoxEdit_CSOSN.SelectedIndex != 0) myProduto.CSOSN = new BriveVan.Objetos.clsCSOSN { ID = BriveVan.Componentes.Extensoes.ExtComboBoxEdit.CALTARIX_Pegar_Item(comboBoxEdit_CSOSN).Chave };
+            if (comboBoxEdit_CSOSN.SelectedIndex != 0) myProduto.CSOSN = new BriveVan.Objetos.clsCSOSN((BriveVan.Objetos.clsSessao)null) { ID = BriveVan.Componentes.Extensoes.ExtComboBoxEdit.CALTARIX_Pegar_Item(comboBoxEdit_CSOSN).Chave };
             else myProduto.CSOSN = null;
-            if (comboBoxEdit_Cod_Enqu_IPI.SelectedIndex != -1) myProduto.SPED_Codigo_Enquadramento_IPI = new BriveVan.Objetos.SPED.clsSPED_Codigo_Enquadramento_IPI { ID = BriveVan.Componentes.Extensoes.ExtComboBoxEdit.CALTARIX_Pegar_Item(comboBoxEdit_Cod_Enqu_IPI).Chave };
+            if (comboBoxEdit_Cod_Enqu_IPI.SelectedIndex != -1) myProduto.SPED_Codigo_Enquadramento_IPI = new BriveVan.Objetos.SPED.clsSPED_Codigo_Enquadramento_IPI((BriveVan.Objetos.clsSessao)null) { ID = BriveVan.Componentes.Extensoes.ExtComboBoxEdit.CALTARIX_Pegar_Item(comboBoxEdit_Cod_Enqu_IPI).Chave };
             else myProduto.SPED_Codigo_Enquadramento_IPI = null;
             myProduto.IVA = evranoTextEditNumero_IVA.Valor;
             myProduto.Codigo_CEST = textEdit_CEST.Text;
@@ -287,7 +287,7 @@ namespace BriveVan.Cadastros.Produto
             // The ANP code is saved as a new object whose ID is the lookup's EditValue converted
             // to text. A null EditValue clears the code.
             if (searchLookUpEdit_ANP.EditValue == null) myProduto.Codigo_ANP = null;
-            else myProduto.Codigo_ANP = new BriveVan.Objetos.clsCodigo_ANP { ID = searchLookUpEdit_ANP.EditValue.ToString() };
+            else myProduto.Codigo_ANP = new BriveVan.Objetos.clsCodigo_ANP((BriveVan.Objetos.clsSessao)null) { ID = searchLookUpEdit_ANP.EditValue.ToString() };
         }
 
         /// <summary>

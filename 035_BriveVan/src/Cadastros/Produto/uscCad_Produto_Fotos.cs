@@ -272,8 +272,8 @@ namespace BriveVan.Cadastros.Produto
             // Edição e remoção são permitidas na inclusão e alteração
             bool bProdutoEmEdicao
                 = myCALTARIXCadastroCRUD_Produto != null
-                    && (myCALTARIXCadastroCRUD_Produto.CALTARIX_Estado_Atual == BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.ET_Inclusao
-                        || myCALTARIXCadastroCRUD_Produto.CALTARIX_Estado_Atual == BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.ET_Alteracao);
+                    && (myCALTARIXCadastroCRUD_Produto.CALTARIX_Estado_Atual == BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.Novo
+                        || myCALTARIXCadastroCRUD_Produto.CALTARIX_Estado_Atual == BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.Editando);
 
             simpleButton_Editar_1.Enabled = bProdutoEmEdicao;
             simpleButton_Editar_2.Enabled = bProdutoEmEdicao;

@@ -44,8 +44,9 @@ namespace BriveVan.Cadastros.Produto
 
         public void Salvar()
         {
-            myProduto.CST_IBS_CBS_ID = textEdit_CST_IBS_CBS_ID.Text;
-            myProduto.IBS_CBS_cClassTrib_ID = textEdit_IBS_CBS_cClassTrib_ID.Text;
+            // The IDs are set through the objects (clsProduto keeps their IDs); a blank field clears them.
+            myProduto.CST_IBS_CBS = string.IsNullOrWhiteSpace(textEdit_CST_IBS_CBS_ID.Text) ? null : new BriveVan.Objetos.SPED.clsSPED_NFe_CST_IBS_CBS(Util.Sessao.Sessao_Atual) { ID = textEdit_CST_IBS_CBS_ID.Text.Trim() };
+            myProduto.IBS_CBS_cClassTrib = string.IsNullOrWhiteSpace(textEdit_IBS_CBS_cClassTrib_ID.Text) ? null : new BriveVan.Objetos.SPED.clsSPED_NFe_cClassTrib_IBS_CBS(Util.Sessao.Sessao_Atual) { ID = textEdit_IBS_CBS_cClassTrib_ID.Text.Trim() };
         }
 
         /// <summary>

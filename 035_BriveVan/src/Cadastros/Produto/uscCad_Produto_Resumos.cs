@@ -50,7 +50,7 @@ namespace BriveVan.Cadastros.Produto
             // The grid is read-only, with a footer, zebra rows and no filter, grouping or search
             // panels. Every query shares these settings because the columns change but the view
             // stays the same.
-            CALTARIX_Ajustar_UI(gridView_Consulta, oGridView_Atributos);
+            BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(gridView_Consulta, oGridView_Atributos);
 
             // This keeps the clicked menu item highlighted, so the user can see which summary the
             // grid shows.

@@ -127,7 +127,7 @@ namespace BriveVan.Consultas.Central_Informacoes
             myCALTARIXPivotTable = new BriveVan.Componentes.CALTARIXPivotTable.CALTARIXPivotTable();
             // Only the pivot view stays visible, since the grid tab and its option buttons are
             // hidden.
-            myCALTARIXPivotTable.CALTARIX_Esconder_Tab(BriveVan.Componentes.CALTARIXPivotTable.CALTARIXPivotTable.eTAB_Selecionado.Grid);
+            myCALTARIXPivotTable.CALTARIX_Esconder_Tab(BriveVan.Componentes.CALTARIXPivotTable.CALTARIXPivotTable.eTAB_Selecionado.TAB_Grid);
             myCALTARIXPivotTable.CALTARIX_Esconder_Botoes_Opcoes_Grid();
             myCALTARIXPivotTable.Dock = DockStyle.Fill;
 

@@ -56,7 +56,7 @@ namespace BriveVan.Consultas.Filtros
             this.evranoBuscaSimples_Banco.CALTARIX_Campo_Ordenacao = "bank_desc";
             this.evranoBuscaSimples_Banco.CALTARIX_Complemento_WHERE = "";
             this.evranoBuscaSimples_Banco.CALTARIX_Tabela = "Bank";
-            this.evranoBuscaSimples_Banco.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.BestFit;
+            this.evranoBuscaSimples_Banco.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.BestFit_Todos_Campos;
             this.evranoBuscaSimples_Banco.CALTARIX_Titulo_Cadastro = "Instituições Bancárias";
             // 
             // uscFiltro_Banco_Persistencia_Simples

@@ -81,7 +81,7 @@ namespace BriveVan.Consultas.Filtros
 
             // A search from the window takes the first selected key; a code typed in the control
             // is used as the key itself.
-            if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Janela)
+            if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
             {
                 if (this.evranoBuscaSimples_Banco.Buscar(myBanco_BD))
                 {
@@ -89,7 +89,7 @@ namespace BriveVan.Consultas.Filtros
                     myBanco.ID = this.evranoBuscaSimples_Banco.CALTARIX_Chaves_Localizadas[0];
                 }
             }
-            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Controle)
+            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
             {
                 myBanco.ID = string.Format("{0}", e.Codigo);
             }

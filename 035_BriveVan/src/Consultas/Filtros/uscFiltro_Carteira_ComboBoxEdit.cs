@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
+using static BriveVan.Util;
 
 namespace BriveVan.Consultas.Filtros
 {

@@ -87,12 +87,12 @@ namespace BriveVan.Consultas.Filtros
 
             switch (e.Origem_Solicitacao)
             {
-                case CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Botao:
+                case CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3:
                     // Only the first key found by the search dialog is used.
                     if (evranoBuscaSimples_Condicao_Pagto.Buscar(objConexao))
                         objCondicao_Pagamento.ID = evranoBuscaSimples_Condicao_Pagto.CALTARIX_Chaves_Localizadas[0];
                     break;
-                case CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.PreenchimentoCampo:
+                case CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER:
                     // Typed codes are turned into a key by prefixing "01"; the designer pads codes
                     // with zeros up to four characters, so code "7" becomes "0007" and the key
                     // "010007", if the padding runs before this event.

@@ -56,7 +56,7 @@ namespace BriveVan.Consultas.Filtros
             this.evranoBuscaSimples_Fornecedor.CALTARIX_Campo_Ordenacao = "dist_alia";
             this.evranoBuscaSimples_Fornecedor.CALTARIX_Complemento_WHERE = "dist_status = \'2\'";
             this.evranoBuscaSimples_Fornecedor.CALTARIX_Tabela = "Distributor";
-            this.evranoBuscaSimples_Fornecedor.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.Configuracao_Desktop;
+            this.evranoBuscaSimples_Fornecedor.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.BestFit_Nenhum_Ajuste;
             this.evranoBuscaSimples_Fornecedor.CALTARIX_Titulo_Cadastro = "Fornecedores";
             // 
             // uscFiltro_Fornecedor_Persistencia_Simples

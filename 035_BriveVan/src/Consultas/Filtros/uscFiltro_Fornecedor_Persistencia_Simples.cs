@@ -95,7 +95,7 @@ namespace BriveVan.Consultas.Filtros
             CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
             clsFornecedor objFornecedor = new clsFornecedor(null, objConexao);
 
-            if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.pesquisa)
+            if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
             {
                 // abrir a tela de consulta de forncecdores
                 if (evranoBuscaSimples_Fornecedor.Buscar(objConexao))
@@ -104,7 +104,7 @@ namespace BriveVan.Consultas.Filtros
                     objFornecedor.ID = evranoBuscaSimples_Fornecedor.CALTARIX_Chaves_Localizadas[0];
                 }
             }
-            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.atualizacao)
+            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
             {
                 // procura o fornecedor
                 objFornecedor.ID = string.Format("{0}{1}", "01", e.Codigo);

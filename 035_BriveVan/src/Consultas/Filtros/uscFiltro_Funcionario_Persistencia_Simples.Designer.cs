@@ -56,7 +56,7 @@ namespace BriveVan.Consultas.Filtros
             this.evranoBuscaSimples_Funcionario.CALTARIX_Campo_Ordenacao = "empl_desc";
             this.evranoBuscaSimples_Funcionario.CALTARIX_Complemento_WHERE = "empl_inativo = 0";
             this.evranoBuscaSimples_Funcionario.CALTARIX_Tabela = "Employee";
-            this.evranoBuscaSimples_Funcionario.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.BestFit;
+            this.evranoBuscaSimples_Funcionario.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.BestFit_Todos_Campos;
             this.evranoBuscaSimples_Funcionario.CALTARIX_Titulo_Cadastro = "Funcionários e Colaboradores";
             // 
             // uscFiltro_Funcionario_Persistencia_Simples

@@ -83,14 +83,14 @@ namespace BriveVan.Consultas.Filtros
 
             // From the search window the first selected key is used as is; a typed code gets a
             // prefix added first.
-            if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Janela)
+            if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
             {
                 if (this.evranoBuscaSimples_Funcionario.Buscar(myBanco))
                 {
                     myFuncionario.ID = this.evranoBuscaSimples_Funcionario.CALTARIX_Chaves_Localizadas[0];
                 }
             }
-            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Controle)
+            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
             {
                 // The typed code is prefixed with "01001" to build the key, e.g. code 0000123
                 // gives key "010010000123".

@@ -221,7 +221,7 @@ namespace BriveVan.Consultas.Filtros
         /// </summary>
         private void Inicializar_Componentes()
         {
-            simpleButton_Procurar.Image = Resources.Icones_16.Buscar;
+            simpleButton_Procurar.Image = CALTARIX.Resources.Icones_16.Buscar;
         }
 
         protected override void Dispose(bool disposing)

@@ -135,7 +135,7 @@ namespace BriveVan.Consultas.Filtros
             CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
             clsProduto objProduto = new clsProduto(null, objConexao);
 
-            if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.pesquisa)
+            if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
             {
                 List<clsProduto> objListaProduto = new List<clsProduto>();
 
@@ -168,7 +168,7 @@ namespace BriveVan.Consultas.Filtros
                     }
                 }
             }
-            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.atualizacao)
+            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
             {
                 objProduto.Codigo = e.Codigo;
 

@@ -83,7 +83,7 @@ namespace BriveVan.Consultas.Filtros
 			// handler.
 			BriveVan.Objetos.clsTransportadora objTransportadora = new BriveVan.Objetos.clsTransportadora((BriveVan.Objetos.clsSessao)null, objConexao);
 
-            if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Busca_Componente)
+            if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
             {
                 if (evranoBuscaSimples_Transportadora.Buscar(objConexao))
                 {
@@ -91,7 +91,7 @@ namespace BriveVan.Consultas.Filtros
                     objTransportadora.ID = evranoBuscaSimples_Transportadora.CALTARIX_Chaves_Localizadas[0];
                 }
             }
-            else if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Alteracao_Codigo)
+            else if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
             {
                 // A typed code becomes a key by prefixing "01"; for example code "0012" gives ID
                 // "010012".
@@ -180,7 +180,7 @@ namespace BriveVan.Consultas.Filtros
             this.evranoBuscaSimples_Transportadora.CALTARIX_Campo_Ordenacao = "carr_desc";
             this.evranoBuscaSimples_Transportadora.CALTARIX_Complemento_WHERE = "";
             this.evranoBuscaSimples_Transportadora.CALTARIX_Tabela = "Carrier";
-            this.evranoBuscaSimples_Transportadora.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.Primeiras_Ocorrencias;
+            this.evranoBuscaSimples_Transportadora.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.BestFit_Primeiro_Campo;
             this.evranoBuscaSimples_Transportadora.CALTARIX_Titulo_Cadastro = "Transportadora";
             // 
             // uscFiltro_Transportadora_Persistencia_Simples

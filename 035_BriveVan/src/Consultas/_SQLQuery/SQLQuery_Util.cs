@@ -1189,7 +1189,7 @@ namespace BriveVan.Consultas._SQLQuery
                     bRetorno = true;
                 }
             }
-            else if (Tipo == clsConsulta_SQL_Parametro.eConsulta_SQL_Parametro_Tipo_Dados.DataHora)
+            else if (Tipo == clsConsulta_SQL_Parametro.eConsulta_SQL_Parametro_Tipo_Dados.Data_Hora)
             {
                 DateTime dtValorPadrao;
                 if (!DateTime.TryParse(sValor_Padrao, out dtValorPadrao))
@@ -1202,7 +1202,7 @@ namespace BriveVan.Consultas._SQLQuery
                     bRetorno = true;
                 }
             }
-            else if (Tipo == clsConsulta_SQL_Parametro.eConsulta_SQL_Parametro_Tipo_Dados.Filial)
+            else if (Tipo == clsConsulta_SQL_Parametro.eConsulta_SQL_Parametro_Tipo_Dados.CALTARIX_Filial)
             {
                 XtraForm frForm = new XtraForm();
                 frForm.Shown += new EventHandler(delegate (object s, EventArgs ee)
@@ -1264,7 +1264,7 @@ namespace BriveVan.Consultas._SQLQuery
         {
             string sRetorno = string.Empty;
             //Abrir form
-            if (Tipo == clsConsulta_SQL_Parametro.eConsulta_SQL_Parametro_Tipo_Dados.Data || Tipo == clsConsulta_SQL_Parametro.eConsulta_SQL_Parametro_Tipo_Dados.DataHora)
+            if (Tipo == clsConsulta_SQL_Parametro.eConsulta_SQL_Parametro_Tipo_Dados.Data || Tipo == clsConsulta_SQL_Parametro.eConsulta_SQL_Parametro_Tipo_Dados.Data_Hora)
             {
                 frmFormula_DateTime frmForm = new frmFormula_DateTime();
                 if (frmForm.ShowDialog() == DialogResult.OK)//Se funcionou
@@ -1345,7 +1345,7 @@ namespace BriveVan.Consultas._SQLQuery
 
                             string sNomeArquivo = string.Empty;
                             string sArquivoCompleto = string.Empty;
-                            if (objDisparador.Especializacao_Email == clsDisparador.eTipo_Anexo_Email.EXCEL_XML)
+                            if (objDisparador.Especializacao_Email == clsDisparador.eEspecializacao_Email.BI_Executar_Anexar_Excel)
                             {
                                 XlsxExportOptions objOpcoesExportacao = new XlsxExportOptions();
                                 objOpcoesExportacao.ExportMode = XlsxExportMode.SingleFile;
@@ -1357,7 +1357,7 @@ namespace BriveVan.Consultas._SQLQuery
                                 sArquivoCompleto = sBI_Path + sNomeArquivo;
                                 objGridView.ExportToXlsx(sArquivoCompleto, objOpcoesExportacao);
                             }
-                            else if (objDisparador.Especializacao_Email == clsDisparador.eTipo_Anexo_Email.PDF)
+                            else if (objDisparador.Especializacao_Email == clsDisparador.eEspecializacao_Email.BI_Executar_Anexar_PDF)
                             {
                                 sNomeArquivo = DateTime.Now.Ticks.ToString() + ".pdf";
                                 sArquivoCompleto = sBI_Path + sNomeArquivo;
@@ -1368,7 +1368,7 @@ namespace BriveVan.Consultas._SQLQuery
 
                                 objGridView.ExportToPdf(sArquivoCompleto, objOpcoesPDF);
                             }
-                            else if (objDisparador.Especializacao_Email == clsDisparador.eTipo_Anexo_Email.WORD)
+                            else if (objDisparador.Especializacao_Email == clsDisparador.eEspecializacao_Email.BI_Executar_Anexar_Word)
                             {
                                 sNomeArquivo = DateTime.Now.Ticks.ToString() + ".docx";
                                 sArquivoCompleto = sBI_Path + sNomeArquivo;

@@ -81,7 +81,7 @@ namespace BriveVan.Consultas._SQLQuery {
             // their key cannot be parsed as an integer; both are handled here with
             // Tipo_Fixo_String before the generic conversion below.
             if (regTmp.Chave == "5.1" || regTmp.Chave == "5.2") {
-                if (SQLQuery_Util.Pegar_Parametro("Informe o Valor Padrão", string.Empty, Objetos.clsConsulta_SQL_Parametro.eConsulta_SQL_Parametro_Tipo_Dados.Tipo_Fixo_String, out strReturn))                     this.textEdit_Valor_Padrao.Text = strReturn;
+                if (SQLQuery_Util.Pegar_Parametro("Informe o Valor Padrão", string.Empty, Objetos.clsConsulta_SQL_Parametro.eConsulta_SQL_Parametro_Tipo_Dados.Texto, out strReturn))                     this.textEdit_Valor_Padrao.Text = strReturn;
                 
                 return;
             }
@@ -213,7 +213,7 @@ namespace BriveVan.Consultas._SQLQuery {
                 // the lookup key, so loading and saving treat Formula as the parameter name.
                 this.textEdit_Nome_Parametro.Text = objParametro.Formula;
                 this.textEdit_Descricao.Text = objParametro.Descricao;
-                if (objParametro.Tipo == Objetos.clsConsulta_SQL_Parametro.eConsulta_SQL_Parametro_Tipo_Dados.Tipo_Fixo_String) {
+                if (objParametro.Tipo == Objetos.clsConsulta_SQL_Parametro.eConsulta_SQL_Parametro_Tipo_Dados.Texto) {
                     // A stored Tipo_Fixo_String with Tamanho 0 maps back to "5.2" and any other
                     // size to "5.1", which mirrors how Salvar collapses both keys into one enum
                     // value.
@@ -254,7 +254,7 @@ namespace BriveVan.Consultas._SQLQuery {
                     // only by Tamanho, which the "5.2" case leaves at 0 because the type handler
                     // zeroes it.
                     if (regTmp.Chave == "5.1" || regTmp.Chave == "5.2") {
-                        objParametro.Tipo = Objetos.clsConsulta_SQL_Parametro.eConsulta_SQL_Parametro_Tipo_Dados.Tipo_Fixo_String;
+                        objParametro.Tipo = Objetos.clsConsulta_SQL_Parametro.eConsulta_SQL_Parametro_Tipo_Dados.Texto;
                     }
                     else {
                         objParametro.Tipo = (Objetos.clsConsulta_SQL_Parametro.eConsulta_SQL_Parametro_Tipo_Dados )Convert.ToInt16(regTmp.Chave);
@@ -415,7 +415,7 @@ namespace BriveVan.Consultas._SQLQuery {
             // evranoCadastro_Validar
             // 
             this.evranoCadastro_Validar.Chave = "";
-            this.evranoCadastro_Validar.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Inicio;
+            this.evranoCadastro_Validar.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Descarregado;
             // 
             // layoutControl_Principal
             // 

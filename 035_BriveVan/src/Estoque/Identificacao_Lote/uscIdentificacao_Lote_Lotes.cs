@@ -43,12 +43,12 @@ namespace BriveVan.Estoque.Identificacao_Lote
                 // were, hidden from Inicializar_Componentes.
                 if (myIdentificacao_Lote is null == false)
                 {
-                    if(myIdentificacao_Lote.Tipo == Negocios.Estoque.Identificacao_Lote.Identificacao_Lote.TipoMovimento.Estoque_De_Entrada)
+                    if(myIdentificacao_Lote.Tipo == Negocios.Estoque.Identificacao_Lote.Identificacao_Lote.TipoMovimento.Entrada)
                     {
                         layoutControlGroup_Entrada.Visibility = LayoutVisibility.Always;
                         layoutControlGroup_Saida.Visibility = LayoutVisibility.Never;
                     }
-                    else if(myIdentificacao_Lote.Tipo == Negocios.Estoque.Identificacao_Lote.Identificacao_Lote.TipoMovimento.Estoque_De_Saida)
+                    else if(myIdentificacao_Lote.Tipo == Negocios.Estoque.Identificacao_Lote.Identificacao_Lote.TipoMovimento.Saida)
                     {
                         layoutControlGroup_Entrada.Visibility = LayoutVisibility.Never;
                         layoutControlGroup_Saida.Visibility = LayoutVisibility.Always;
@@ -61,7 +61,7 @@ namespace BriveVan.Estoque.Identificacao_Lote
         {
             // False when no identification is set or its type is exit, so Adicionar then reads the
             // exit fields.
-            get { return myIdentificacao_Lote is null == false && myIdentificacao_Lote.Tipo == Negocios.Estoque.Identificacao_Lote.Identificacao_Lote.TipoMovimento.Estoque_De_Entrada; }
+            get { return myIdentificacao_Lote is null == false && myIdentificacao_Lote.Tipo == Negocios.Estoque.Identificacao_Lote.Identificacao_Lote.TipoMovimento.Entrada; }
         }
 
         public uscIdentificacao_Lote_Lotes()

@@ -19,8 +19,12 @@ namespace BriveVan.Estoque.Kardex
         /// <summary>The warehouse whose balance is read; none: every warehouse.</summary>
         public clsAlmoxarifado Almoxarifado { get; set; }
 
-        public uscManutencao_Kardex_Ficha_Empenhos()
+        /// <summary>The form that hosts the stock card.</summary>
+        private Form myOwner;
+
+        public uscManutencao_Kardex_Ficha_Empenhos(Form objOwner)
         {
+            myOwner = objOwner;
             gridView_Empenhos = new GridView(gridControl_Empenhos);
             gridControl_Empenhos.MainView = gridView_Empenhos;
             Controls.Add(gridControl_Empenhos);

@@ -156,7 +156,7 @@ namespace BriveVan.Faturamento.Devolucao
         {
             // The confirm button is obtained only after this call, and every use of it checks for
             // null.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Generico, Gerar, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Processar, Gerar, true);
 
             SimpleButton objBtnConfirmar = this.CALTARIX_Pegar_Botao_Confirmacao();
 
@@ -165,7 +165,7 @@ namespace BriveVan.Faturamento.Devolucao
                 objBtnConfirmar.Text = "Gerar";
             }
 
-            labelControl_Avisos.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Laranja);
+            labelControl_Avisos.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Alerta);
 
             gridView_Itens.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
@@ -259,7 +259,7 @@ namespace BriveVan.Faturamento.Devolucao
                     Mov_de_Estorno           = Objetos.clsTipo_Movimento_Financeiro.FT.eTp.Nao,
                     Mov_de_Emissao           = Objetos.clsTipo_Movimento_Financeiro.FT.eTp.Nao,
                     Mov_de_Credito           = Objetos.clsTipo_Movimento_Financeiro.FT.eTp.Nao,
-                    Valor_Liquido            = Objetos.clsTipo_Movimento_Financeiro.FT.eSm.Nao
+                    Valor_Liquido            = Objetos.clsTipo_Movimento_Financeiro.FT.eSm.Neutro
                 }, true, "<NÃO DEFINIDO>");
 
                 /* Lembra o último movimento escolhido; se não houver registro, fica como carregou. */
@@ -283,7 +283,7 @@ namespace BriveVan.Faturamento.Devolucao
                 }
 
                 caltarixFiltro_Plano_Contas.CALTARIX_Permitir_Opcao_Todos = false;
-                caltarixFiltro_Plano_Contas.CALTARIX_Carregar(myConexao, Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Analitica);
+                caltarixFiltro_Plano_Contas.CALTARIX_Carregar(myConexao, Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Pagar_e_Receber);
 
                 /* A conta segue a última salva; sem registro, o filtro fica limpo. */
                 {
@@ -472,7 +472,7 @@ namespace BriveVan.Faturamento.Devolucao
 
             Objetos.clsFornecedor objEspelho = new Objetos.clsFornecedor(null) { Conexao = myConexao, ID = v.Espelho_Sugerido };
 
-            if (objEspelho.Carregar_Para_Persistencia())
+            if (objEspelho.Carregar_Para_Persistencia(Objetos.ClasseBase.eCarregar_Persistencia_Por.ID))
             {
                 uscFornecedor_Espelho.CALTARIX_Fornecedor = objEspelho;
             }
@@ -519,7 +519,7 @@ namespace BriveVan.Faturamento.Devolucao
             {
                 Objetos.clsCliente objCliente = new Objetos.clsCliente(null) { Conexao = myConexao, ID = v.Cliente };
 
-                if (objCliente.Carregar_Para_Persistencia())
+                if (objCliente.Carregar_Para_Persistencia(Objetos.ClasseBase.eCarregar_Persistencia_Por.ID))
                 {
                     uscCliente_Devolucao.CALTARIX_Cliente = objCliente;
                 }
@@ -832,9 +832,9 @@ namespace BriveVan.Faturamento.Devolucao
             // confirmation.
             int iQtd_Itens = myDevolucao.Itens.Count(i => i.Quantidade_Devolver > 0);
 
-            string tLado = objParametros.Destino == Negocios.Faturamento.Devolucao_Venda.eDestino_Valor.Titulo_Acerto
+            string tLado = objParametros.Destino == Negocios.Faturamento.Devolucao_Venda.eDestino_Valor.Acerto
                 ? "com título de acerto ao cliente"
-                : objParametros.Destino == Negocios.Faturamento.Devolucao_Venda.eDestino_Valor.Abater_Duplicata
+                : objParametros.Destino == Negocios.Faturamento.Devolucao_Venda.eDestino_Valor.Abatimento
                     ? "abatendo das duplicatas em aberto da venda"
                     : objParametros.Destino == Negocios.Faturamento.Devolucao_Venda.eDestino_Valor.Vale_Credito
                         ? "com vale crédito ao cliente" + _Texto_Validade_Vale(objParametros)
@@ -863,7 +863,7 @@ namespace BriveVan.Faturamento.Devolucao
 
                 // The wait indicator is released in both the success path and the catch, so an
                 // exception from Gerar never leaves it running.
-                objErro = myDevolucao.Gerar(objParametros, this.GetType().FullName + ".Gerar()", ref objResultado);
+                objErro = myDevolucao.Gerar(objParametros, this.GetType().FullName + ".Gerar()", out objResultado);
                 
                 Util.Trabalho.Descansar();
             }
@@ -1025,7 +1025,7 @@ namespace BriveVan.Faturamento.Devolucao
                         item.Quantidade_Devolver = objEscolhido == null ? 0 : objEscolhido.Quantidade_Devolver;
                     }
 
-                    objErro = objMontagem.Montar(objParametros, ref objInclusao);
+                    objErro = objMontagem.Montar(objParametros, out objInclusao);
                 }
 
                 Util.Trabalho.Descansar();
@@ -1293,7 +1293,7 @@ namespace BriveVan.Faturamento.Devolucao
             // 
             // caltarixFiltro_Movimento
             // 
-            caltarixFiltro_Movimento.CALTARIX_Opcao_Selecionada = CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Nenhuma;
+            caltarixFiltro_Movimento.CALTARIX_Opcao_Selecionada = CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Nao_Selecionado;
             caltarixFiltro_Movimento.CALTARIX_Permitir_Opcao_Buscar = true;
             caltarixFiltro_Movimento.CALTARIX_Permitir_Opcao_Todos = true;
             caltarixFiltro_Movimento.CALTARIX_ReadOnly = false;

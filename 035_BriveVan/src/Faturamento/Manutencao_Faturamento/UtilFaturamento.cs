@@ -97,7 +97,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                     // requests.
                     if (!bSolic && listSelo_id.Count == 1)
                     {
-                        bool gera = false; e = faturamento.Pegar_Vale(listSelo_id, ref gera);
+                        bool gera = false; e = faturamento.Pegar_Vale(listSelo_id, out gera);
                         if (e != null) return e;
                         if (gera && bLote) return new BriveVan.Negocios.Faturamento.Faturar.Faturamento_Pedido.Requer_Sistema_Anterior_Exception("O tipo de movimento do pedido gera vale.");
                         // The connection is closed here because _Gerar_Vale opens its own. The
@@ -107,7 +107,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                     }
 
                     BriveVan.Negocios.Faturamento.Faturar.Faturamento_Pedido.Simulacao s = default;
-                    e = faturamento.Simular(entradas, ref s);
+                    e = faturamento.Simular(entradas, out s);
                     // A Requer_Sistema_Anterior_Exception from the simulation is not treated as an
                     // error. bSeguir stays true, its message becomes the reason, and the order
                     // falls through to the legacy screen after the try.
@@ -122,7 +122,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                             return _Receber_Sinal(owner, faturamento, s, entradas, objX, iTipo_Emissao, sFonte);
                         }
 
-                        string sMotivo2 = null; e = faturamento.Pegar_Pendencia_Porte(entradas, s, ref sMotivo2);
+                        string sMotivo2 = null; e = faturamento.Pegar_Pendencia_Porte(entradas, s, out sMotivo2);
                         if (e != null) return e;
                         // Only an empty string from Pegar_Pendencia_Porte lets this flow bill the
                         // order. Any other value, including a null left unchanged, sends the order
@@ -140,7 +140,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                         if (bSolic)
                         {
                             List<BriveVan.Objetos.clsRestricoes_Item> itensSaldo = null;
-                            e = BriveVan.Negocios.Faturamento.Faturar.Faturamento_Pedido.Validar_Saldo_Solicitacoes(listSolbp_id, ref itensSaldo, objX);
+                            e = BriveVan.Negocios.Faturamento.Faturar.Faturamento_Pedido.Validar_Saldo_Solicitacoes(listSolbp_id, out itensSaldo, objX);
                             if (e != null) return e;
                             if (itensSaldo.Count > 0)
                             {
@@ -257,7 +257,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                 // When automatic printing is off for this note, nothing is printed and no message
                 // is shown.
                 if (!objAval.Imprime_Automatico) return;
-                if (objAval.Modo == Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Emissao_Interna.eModo.Externo)
+                if (objAval.Modo == Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Emissao_Interna.eModo.Recusa)
                 {
                     Util.Trabalho.Descansar();
                     Util.Mensagem.Exibir_Aviso("A nota foi gerada, mas não foi impressa automaticamente.\n\n" + objAval.Motivo);
@@ -294,13 +294,13 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                     // printed, but their lines in resultado are lost.
                     if (erro != null) return erro;
 
-                    if (objAval.Modo == Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Emissao_Interna.eModo.Externo)
+                    if (objAval.Modo == Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Emissao_Interna.eModo.Recusa)
                     {
                         resultado.Add("Nota ID " + iFiou_ID + ": " + objAval.Motivo);
                         continue;
                     }
 
-                    if (objAval.Modo == Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Emissao_Interna.eModo.Fiscal)
+                    if (objAval.Modo == Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Emissao_Interna.eModo.Sistema_Anterior)
                     {
                         // The busy indicator is off while the legacy screen runs and turned back
                         // on afterwards. Its errors are collected, and the loop continues.
@@ -357,7 +357,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             {
                 objX = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
                 erro = new BriveVan.Negocios.Faturamento.Faturar.Faturamento_Pedido(
-                    Util.Sessao.Sessao_Atual, objX).Gerar_Vale(iSelo_ID, sNome, sFonte, ref objVale);
+                    Util.Sessao.Sessao_Atual, objX).Gerar_Vale(iSelo_ID, sNome, sFonte, out objVale);
             }
             finally { if (objX != null && objX.Estado_Conexao == System.Data.ConnectionState.Open) objX.Fechar(); }
 
@@ -726,7 +726,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                     if (bAplicar_Vias && Componentes.Util.Faturamento.Pegar_Vias_Impressao(objX, iFiou_ID) > 1)
                         setVarias_Vias.Add(iFiou_ID);
 
-                    Exception erroBoletos2 = Componentes.Util.Faturamento.Pegar_Opcoes_Boletos(objX, iFiou_ID, ref rbBoleto_NFe, ref rbEmail_NFe);
+                    Exception erroBoletos2 = Componentes.Util.Faturamento.Pegar_Opcoes_Boletos(objX, iFiou_ID, out rbBoleto_NFe, out rbEmail_NFe);
                     if (erroBoletos2 != null) return erroBoletos2;
 
                     var fmtImprimir = _Formato_Boletos_Impressao(rbBoleto_NFe, bForcar_Boletos, true);
@@ -737,7 +737,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                     // Notes whose slips will be printed have them generated for printing. A note
                     // that prints no slips but whose e-mail option asks for them has them
                     // generated for e-mail instead.
-                    if (fmtImprimir != Componentes.Util.Faturamento.eBoletos_Impressao.Nenhum)
+                    if (fmtImprimir != Componentes.Util.Faturamento.eBoletos_Impressao.Somente_Documento)
                         varias_vias.Add(iFiou_ID);
                     else if (_Email_Pede_Boleto(rbEmail_NFe))
                         varias_vias_email.Add(iFiou_ID);
@@ -754,24 +754,24 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                 erroGiro1 = erroGiro1 ?? erroGiro2;
 
                 BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo objModo = new BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo();
-                objModo.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Visualizar;
+                objModo.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Exibir_Visualizador_Crystal;
 
                 List<int> grupo;
                 // Groups print in a fixed order: Normal, then Extendido, then notes without slips.
                 // An error in one group stops the groups after it.
-                if (dictImprimir.TryGetValue(Componentes.Util.Faturamento.eBoletos_Impressao.Normal, out grupo))
+                if (dictImprimir.TryGetValue(Componentes.Util.Faturamento.eBoletos_Impressao.Tudo_Junto, out grupo))
                 {
                     Exception erro = Componentes.Util.Faturamento.DFe_NFe_Imprimir_DANFE_Com_Boletos(grupo, objModo, out _, false, exportar_origem, bAplicar_Vias);
                     if (erro != null) return erro;
                 }
 
-                if (dictImprimir.TryGetValue(Componentes.Util.Faturamento.eBoletos_Impressao.Extendido, out grupo))
+                if (dictImprimir.TryGetValue(Componentes.Util.Faturamento.eBoletos_Impressao.Separados, out grupo))
                 {
                     Exception erro = Componentes.Util.Faturamento.DFe_NFe_Imprimir_DANFE_Com_Boletos(grupo, objModo, out _, true, exportar_origem, bAplicar_Vias);
                     if (erro != null) return erro;
                 }
 
-                if (dictImprimir.TryGetValue(Componentes.Util.Faturamento.eBoletos_Impressao.Nenhum, out grupo))
+                if (dictImprimir.TryGetValue(Componentes.Util.Faturamento.eBoletos_Impressao.Somente_Documento, out grupo))
                 {
                     var grupo_varias = grupo.Where(x => setVarias_Vias.Contains(x)).ToList();
                     var grupo_comum = grupo.Where(x => !setVarias_Vias.Contains(x)).ToList();
@@ -787,7 +787,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                     if (grupo_comum.Count > 0)
                     {
                         BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo objModeComum = new BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo();
-                        objModeComum.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Imprimir_Legado;
+                        objModeComum.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Exibir_Visualizador_Crystal;
 
                         Exception erro = Componentes.Util.Faturamento.DFe_NFe_Imprimir_DANFE(grupo_comum, objModeComum, out _);
                         if (erro != null) return erro;
@@ -811,17 +811,17 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             // Nenhum and Indefinido. For example, (Nenhum, true, false) gives Normal.
             if (bForcar_Boletos)
             {
-                if (objSerie != Componentes.Util.Faturamento.eBoletos_Impressao.Extendido)
-                    return Componentes.Util.Faturamento.eBoletos_Impressao.Normal;
+                if (objSerie != Componentes.Util.Faturamento.eBoletos_Impressao.Separados)
+                    return Componentes.Util.Faturamento.eBoletos_Impressao.Tudo_Junto;
                 else
-                    return Componentes.Util.Faturamento.eBoletos_Impressao.Extendido;
+                    return Componentes.Util.Faturamento.eBoletos_Impressao.Separados;
             }
 
             // Only Indefinido gets a default: Normal for NF-e and Nenhum otherwise. For example,
             // (Indefinido, false, false) gives Nenhum, and any other series value is returned
             // unchanged.
-            if (objSerie == Componentes.Util.Faturamento.eBoletos_Impressao.Indefinido)
-                return bNFe ? Componentes.Util.Faturamento.eBoletos_Impressao.Normal : Componentes.Util.Faturamento.eBoletos_Impressao.Nenhum;
+            if (objSerie == Componentes.Util.Faturamento.eBoletos_Impressao.Nao_Definido)
+                return bNFe ? Componentes.Util.Faturamento.eBoletos_Impressao.Tudo_Junto : Componentes.Util.Faturamento.eBoletos_Impressao.Somente_Documento;
             else
                 return objSerie;
         }
@@ -831,9 +831,9 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
         {
             // Only the variants that include Normal ask for slips. Nenhum and any value not listed
             // give false.
-            return objEmail == Componentes.Util.Faturamento.eBoletos_Email.Normal
-                || objEmail == Componentes.Util.Faturamento.eBoletos_Email.Normal_e_Convencional
-                || objEmail == Componentes.Util.Faturamento.eBoletos_Email.Normal_e_Convencional_e_Extendido;
+            return objEmail == Componentes.Util.Faturamento.eBoletos_Email.Tudo_Junto
+                || objEmail == Componentes.Util.Faturamento.eBoletos_Email.Boletos_A_Parte
+                || objEmail == Componentes.Util.Faturamento.eBoletos_Email.Cada_Boleto;
         }
 
         /// <summary>Lista as séries ativas de NF-e (55) e de NFS-e nacional com seri_print_boleto
@@ -885,7 +885,7 @@ ORDER BY seri_pkey";
 
                 string sPadrao = objX.Pegar_Campo($"SELECT ISNULL(seri_padrao_nfse, '') FROM Fiscal_Document_Out LEFT JOIN Fiscal_Series ON fiou_seri = seri_pkey WHERE fiou_id = {iFiou_ID}").ToString().Trim().ToUpper();
 
-                Exception erroBoletos = Componentes.Util.Faturamento.Pegar_Opcoes_Boletos(objX, iFiou_ID, ref rbBoleto_NFe, ref rbEmail_NFe);
+                Exception erroBoletos = Componentes.Util.Faturamento.Pegar_Opcoes_Boletos(objX, iFiou_ID, out rbBoleto_NFe, out rbEmail_NFe);
                 objX.Fechar();
                 // The options are read before closing, but their error is checked after closing,
                 // so the connection is released on both paths.
@@ -896,10 +896,10 @@ ORDER BY seri_pkey";
 
                 // Because printing is forced, the series' Extendido is kept and any other value
                 // prints normal slips.
-                bool bExtendido = _Formato_Boletos_Impressao(rbBoleto_NFe, true, false) == Componentes.Util.Faturamento.eBoletos_Impressao.Extendido;
+                bool bExtendido = _Formato_Boletos_Impressao(rbBoleto_NFe, true, false) == Componentes.Util.Faturamento.eBoletos_Impressao.Separados;
                 Exception erroGiro = Financeiro.Manutencao_Titulos.Util_Financeiro_Boleto.Gerar_Boleto_Notas(new List<int>() { iFiou_ID }, true);
                 BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo objModo = new BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo();
-                objModo.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Visualizar;
+                objModo.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Exibir_Visualizador_Crystal;
                 Exception erroNFS = Componentes.Util.Faturamento.DFe_NFSe_Imprimir_DANFSe_Com_Boletos(iFiou_ID, objModo, out _, bExtendido, exportar_origem, false, false);
                 if (erroNFS != null) return erroNFS;
                 // A slip generation failure is reported only after the DANFSe printed, and a print
@@ -1321,7 +1321,7 @@ ORDER BY seri_pkey";
 
                 List<string> listAnexo = new List<string>();
                 Componentes.Util.Faturamento.eBoletos_Impressao rbBoleto_NFe = default; Componentes.Util.Faturamento.eBoletos_Email rbEmail_NFe = default;
-                Exception erroBoletos = Componentes.Util.Faturamento.Pegar_Opcoes_Boletos(objX, iFiou_ID, ref rbBoleto_NFe, ref rbEmail_NFe);
+                Exception erroBoletos = Componentes.Util.Faturamento.Pegar_Opcoes_Boletos(objX, iFiou_ID, out rbBoleto_NFe, out rbEmail_NFe);
                 if (erroBoletos != null)
                     return erroBoletos;
                 Exception erroGiro;
@@ -1337,10 +1337,10 @@ ORDER BY seri_pkey";
                 if (objRow["seri_modelo"].ToString() == "55") // NFe
                 {
                     BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo objModo = new BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo();
-                    objModo.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Exportar_DFe;
+                    objModo.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Exportar_Modo_PDF_Unitario;
                     objModo.Exportacao_Caminho = string.Empty;
 
-                    Exception erro = Componentes.Util.Faturamento.DFe_NFe_Imprimir_DANFE($@"fiou_id = {iFiou_ID}", objModo, ref listAnexo);
+                    Exception erro = Componentes.Util.Faturamento.DFe_NFe_Imprimir_DANFE($@"fiou_id = {iFiou_ID}", objModo, out listAnexo);
                     if (erro != null)
                         return erro;
 
@@ -1385,7 +1385,7 @@ ORDER BY seri_pkey";
                 List<string> listBoletos;
                 bool bDocumentos_Boleto;
                 // When the e-mail option does not ask for slips, Nenhum is passed.
-                Exception erroDoc = Componentes.Util.Faturamento.DFe_Exportar_Boletos_Email(objX, iFiou_ID, _Email_Pede_Boleto(rbEmail_NFe) ? rbEmail_NFe : Componentes.Util.Faturamento.eBoletos_Email.Nenhum, sDANFE_Temp, out listBoletos, out bDocumentos_Boleto);
+                Exception erroDoc = Componentes.Util.Faturamento.DFe_Exportar_Boletos_Email(objX, iFiou_ID, _Email_Pede_Boleto(rbEmail_NFe) ? rbEmail_NFe : Componentes.Util.Faturamento.eBoletos_Email.Sem_Boletos, sDANFE_Temp, out listBoletos, out bDocumentos_Boleto);
                 if (erroDoc != null) return erroDoc;
                 // With no DANFE, sDANFE_Temp is empty and Remove finds nothing.
                 if (bDocumentos_Boleto)
@@ -1509,12 +1509,12 @@ ORDER BY seri_pkey";
                 {
                     // Without bSeguir_Serie this stays Nenhum. The plain PDF path below then runs,
                     // and no slips are generated.
-                    Componentes.Util.Faturamento.eBoletos_Impressao fmtImprimir = Componentes.Util.Faturamento.eBoletos_Impressao.Nenhum;
+                    Componentes.Util.Faturamento.eBoletos_Impressao fmtImprimir = Componentes.Util.Faturamento.eBoletos_Impressao.Somente_Documento;
                     bool bEnviarBoletoPosterior = false;
                     if (bSeguir_Serie)
                     {
                         Componentes.Util.Faturamento.eBoletos_Impressao rbBoleto_NFe2 = default; Componentes.Util.Faturamento.eBoletos_Email rbEmail_NFe2 = default;
-                        Exception erroBoletos2 = Componentes.Util.Faturamento.Pegar_Opcoes_Boletos(objX, iFiou_ID, ref rbBoleto_NFe2, ref rbEmail_NFe2);
+                        Exception erroBoletos2 = Componentes.Util.Faturamento.Pegar_Opcoes_Boletos(objX, iFiou_ID, out rbBoleto_NFe2, out rbEmail_NFe2);
                         if (erroBoletos2 != null) return erroBoletos2;
 
                         // This call is not forced and not NF-e, so a series with Indefinido prints
@@ -1523,18 +1523,18 @@ ORDER BY seri_pkey";
 
                         // Slips are generated for e-mail only when none will be printed and the
                         // series' e-mail option asks for them.
-                        bEnviarBoletoPosterior = (fmtImprimir == Componentes.Util.Faturamento.eBoletos_Impressao.Nenhum && _Email_Pede_Boleto(rbEmail_NFe2));
+                        bEnviarBoletoPosterior = (fmtImprimir == Componentes.Util.Faturamento.eBoletos_Impressao.Somente_Documento && _Email_Pede_Boleto(rbEmail_NFe2));
                     }
 
-                    if (fmtImprimir != Componentes.Util.Faturamento.eBoletos_Impressao.Nenhum)
+                    if (fmtImprimir != Componentes.Util.Faturamento.eBoletos_Impressao.Somente_Documento)
                     {
                         erroGiro = Financeiro.Manutencao_Titulos.Util_Financeiro_Boleto.Gerar_Boleto_Notas(new List<int>() { iFiou_ID }, true);
 
                         BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo objModo = new BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo();
-                        objModo.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Visualizar;
+                        objModo.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Exibir_Visualizador_Crystal;
 
                         Util.Trabalho.Descansar();
-                        Exception erroNFS = Componentes.Util.Faturamento.DFe_NFSe_Imprimir_DANFSe_Com_Boletos(iFiou_ID, objModo, out _, fmtImprimir == Componentes.Util.Faturamento.eBoletos_Impressao.Extendido, null, bSeguir_Serie);
+                        Exception erroNFS = Componentes.Util.Faturamento.DFe_NFSe_Imprimir_DANFSe_Com_Boletos(iFiou_ID, objModo, out _, fmtImprimir == Componentes.Util.Faturamento.eBoletos_Impressao.Separados, null, bSeguir_Serie);
                         if (erroNFS != null) return erroNFS;
                     }
                     else
@@ -1545,7 +1545,7 @@ ORDER BY seri_pkey";
                         if (bSeguir_Serie && Componentes.Util.Faturamento.Pegar_Vias_Impressao(objX, iFiou_ID) > 1)
                         {
                             BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo objModoVias = new BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo();
-                            objModoVias.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Visualizar;
+                            objModoVias.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Exibir_Visualizador_Crystal;
 
                             Util.Trabalho.Descansar();
                             Exception erroVias = Componentes.Util.Faturamento.DFe_NFSe_Imprimir_DANFSe_Com_Boletos(iFiou_ID, objModoVias, out _, false, null, true, true);

@@ -5,7 +5,7 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Faturamento.Manutencao_Faturamento
 {
@@ -154,9 +154,9 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                     myNota.ID = iFiou_ID;
                     myNota.Carregar();
 
-                    // Only invoices in the Normal situation may change series. Returning false
-                    // tells the caller not to show the dialog.
-                    if (myNota.Situacao != clsNota_Fiscal_Propria.eNota_Propria_Situacao.Normal)
+                    // Only invoices not yet printed (Aguardando_Impressao) may change series.
+                    // Returning false tells the caller not to show the dialog.
+                    if (myNota.Situacao != clsNota_Fiscal_Propria.eNota_Propria_Situacao.Aguardando_Impressao)
                     {
                         // Stops the wait indicator before the warning is shown.
                         Trabalho.Descansar();

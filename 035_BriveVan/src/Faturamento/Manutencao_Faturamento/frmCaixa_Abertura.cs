@@ -56,7 +56,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
         private void Inicializar_Componentes()
         {
             //Botões da tela
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.CANCELAR_CONFIRMAR, () => Abrir(), false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok, () => Abrir(), false);
             this.CALTARIX_Pegar_Botao_Confirmacao().Text = "Abrir Caixa";
 
             //Preenche os campos informativos (somente leitura)

@@ -35,7 +35,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Imagem_Fechar_Fechar, Fechar, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Processar, Fechar, true);
 
             textEdit_Operador.Text = myFechamento.Abertura_Operador;
             textEdit_Abertura.Text = myFechamento.Abertura_Inicio.ToString("dd/MM/yyyy HH:mm");
@@ -97,7 +97,9 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             {
                 myConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
                 caltarixFiltro_Conta_Destino.CALTARIX_Permitir_Opcao_Todos = false;
-                caltarixFiltro_Conta_Destino.CALTARIX_Carregar(myConexao, Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Contas_Tipo_Criterio, null);
+                // Corrente: the unrestricted list of current accounts, the only list the user-restriction
+                // argument (null here) applies to.
+                caltarixFiltro_Conta_Destino.CALTARIX_Carregar(myConexao, Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente, null);
             }
             catch (Exception ex)
             {

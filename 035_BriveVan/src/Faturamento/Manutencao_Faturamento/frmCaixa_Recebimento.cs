@@ -29,8 +29,8 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
 
             // Desenha o Ok/Cancelar e liga o Ok ao Confirmar.
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(
-                ExtXtraForm.eTP_Des.bt_Cancela_Ico_Cancela,
-                ExtXtraForm.eTP_Conf.bt_Ok_Ico_Ok, Confirmar, false);
+                ExtXtraForm.eTP_Des.Cancelar,
+                ExtXtraForm.eTP_Conf.Ok, Confirmar, false);
 
             uscCaixa_Recebimento_Cartao1.Inicializar(myLancamentos);
             uscCaixa_Recebimento_Vale1.Inicializar(myLancamentos);

@@ -38,7 +38,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento {
         private bool Eh_Sangria => myLancamento.Tipo == BriveVan.Negocios.Faturamento.Caixa.Sangria_Suprimento.eTipo.Sangria;
 
         private void Inicializar_Componentes() {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Aplicar_Modo_Claro, () => Lancar());
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, () => Lancar());
 
             this.Text = this.Eh_Sangria ? "Sangria de Caixa" : "Suprimento de Caixa";
             layoutControlItem_Valor.Text = this.Eh_Sangria ? "Valor da Sangria:" : "Valor do Suprimento:";
@@ -79,7 +79,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento {
             try {
                 objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
-                comboBoxEdit_Tipo_Pagamento.CALTARIX_Carregar_Tipo_Pagamento(objConexao, BriveVan.Objetos.clsTipo_Pagamento.eCarregar_Uso.Desconsiderar, true, cntTexto_Vazio, false);
+                comboBoxEdit_Tipo_Pagamento.CALTARIX_Carregar_Tipo_Pagamento(objConexao, BriveVan.Objetos.clsTipo_Pagamento.eCarregar_Uso.Tudo, true, cntTexto_Vazio, false);
             } catch (Exception erro) {
                 Util.Erros.Processar_Erro(erro);
             } finally {

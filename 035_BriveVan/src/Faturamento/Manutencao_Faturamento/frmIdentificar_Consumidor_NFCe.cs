@@ -1,5 +1,5 @@
 using System;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Faturamento.Manutencao_Faturamento
 {

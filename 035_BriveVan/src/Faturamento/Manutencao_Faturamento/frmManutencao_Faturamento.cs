@@ -10,7 +10,6 @@ using BriveVan.Componentes.Extensoes;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraBars.Ribbon;
 using BriveVan.Negocios.Faturamento.Caixa;
-using UtilFaturamento = BriveVan.Negocios.Core.Faturamento.UtilFaturamento;
 
 namespace BriveVan.Faturamento.Manutencao_Faturamento {
     public class frmManutencao_Faturamento : DevExpress.XtraBars.Ribbon.RibbonForm {
@@ -244,17 +243,17 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento {
                 Fechar_Caixa();
             };
 
-            objSangria = objGrupo.CALTARIX_Criar_Botao("Sangria", "barButtonItem_Caixa_Sangria", objImagens["sangria"], permanecerAberto: false);
+            objSangria = objGrupo.CALTARIX_Criar_Botao("Sangria", "barButtonItem_Caixa_Sangria", objImagens["sangria"]);
             objSangria.ItemClick += (s, e) => {
                 Lancar_Sangria_Suprimento(Sangria_Suprimento.eTipo.Sangria);
             };
 
-            objSuprimento = objGrupo.CALTARIX_Criar_Botao("Suprimento", "barButtonItem_Caixa_Suprimento", objImagens["suprimento"], permanecerAberto: false);
+            objSuprimento = objGrupo.CALTARIX_Criar_Botao("Suprimento", "barButtonItem_Caixa_Suprimento", objImagens["suprimento"]);
             objSuprimento.ItemClick += (s, e) => {
                 Lancar_Sangria_Suprimento(Sangria_Suprimento.eTipo.Suprimento);
             };
 
-            objMovimentos = objGrupo.CALTARIX_Criar_Botao("Movimentos", "barButtonItem_Caixa_Movimentos", CALTARIX.Resources.Icones_16.Vazio, CALTARIX.Resources.Icones_32.Vazio, permanecerAberto: false);
+            objMovimentos = objGrupo.CALTARIX_Criar_Botao("Movimentos", "barButtonItem_Caixa_Movimentos", CALTARIX.Resources.Icones_16.Vazio, CALTARIX.Resources.Icones_32.Vazio);
             objMovimentos.ItemClick += (s, e) => {
                 using (BriveVan.Faturamento.Caixa.Movimentos.frmMovimentos_Caixa objForm = new BriveVan.Faturamento.Caixa.Movimentos.frmMovimentos_Caixa()) {
                     objForm.ShowDialog();
@@ -398,17 +397,17 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento {
             myUscManutencao_Faturamento_Notas?.Exibir_Situacao_Caixa(mySituacao_Caixa);
             myUscManutencao_Faturamento_Solicitacoes?.Exibir_Situacao_Caixa(mySituacao_Caixa);
 
-            DevExpress.XtraBars.BarButtonItem objAbrir = ExtRibbonControl.CALTARIX_FindBarButtonItemByName(ribbon, "barButtonItem_Caixa_Abrir", procurarNoRibbon: false);
+            DevExpress.XtraBars.BarButtonItem objAbrir = ExtRibbonControl.CALTARIX_FindBarButtonItemByName(ribbon, "barButtonItem_Caixa_Abrir");
             if (objAbrir != null) {
-                // Opening is enabled in any state other than Liberado. Closing, withdrawals and
-                // top-ups are enabled only in Liberado. The null checks cover screens where the
+                // Opening is enabled in any state other than Aberto. Closing, withdrawals and
+                // top-ups are enabled only in Aberto. The null checks cover screens where the
                 // cash group was never created.
-                objAbrir.Enabled = mySituacao_Caixa.Possui_Controle && mySituacao_Caixa.Situacao != Controle_Caixa.eSituacao.Liberado;
+                objAbrir.Enabled = mySituacao_Caixa.Possui_Controle && mySituacao_Caixa.Situacao != Controle_Caixa.eSituacao.Aberto;
             }
             foreach (string psBotao in new string[] { "barButtonItem_Caixa_Fechar", "barButtonItem_Caixa_Sangria", "barButtonItem_Caixa_Suprimento" }) {
-                DevExpress.XtraBars.BarButtonItem objBotao = ExtRibbonControl.CALTARIX_FindBarButtonItemByName(ribbon, psBotao, procurarNoRibbon: false);
+                DevExpress.XtraBars.BarButtonItem objBotao = ExtRibbonControl.CALTARIX_FindBarButtonItemByName(ribbon, psBotao);
                 if (objBotao != null) {
-                    objBotao.Enabled = mySituacao_Caixa.Situacao == Controle_Caixa.eSituacao.Liberado;
+                    objBotao.Enabled = mySituacao_Caixa.Situacao == Controle_Caixa.eSituacao.Aberto;
                 }
             }
         }

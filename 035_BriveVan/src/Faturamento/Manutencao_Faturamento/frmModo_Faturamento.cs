@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.XtraEditors;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Faturamento.Manutencao_Faturamento
 {

@@ -12,7 +12,6 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Faturamento.Faturar;
 using static BriveVan.Negocios.Faturamento.Faturar.Pedido_Parcelas;
 using BriveVan.Negocios.Faturamento.Caixa;
-using Util = BriveVan.Global.Atmos;
 
 namespace BriveVan.Faturamento.Manutencao_Faturamento
 {
@@ -47,7 +46,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.NLIMP, Salvar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar);
 
             textEdit_Pedido.TabStop = false;
             textEdit_Valor.TabStop  = false;
@@ -267,7 +266,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
 
                 // myCartao is passed by ref and may be replaced or reused. On any error it is
                 // cleared, so the panel is hidden.
-                Exception errPagamentos = objPedido_Parcelas.Preparar_Cartao(myPedido, myParcela, Convert.ToString(lookUpEdit_Tipo.EditValue ?? string.Empty), dateEdit_Vencimento.DateTime, ref myCartao);
+                Exception errPagamentos = objPedido_Parcelas.Preparar_Cartao(myPedido, myParcela, Convert.ToString(lookUpEdit_Tipo.EditValue ?? string.Empty), dateEdit_Vencimento.DateTime, out myCartao);
                 if (errPagamentos != null)
                 {
                     throw errPagamentos;

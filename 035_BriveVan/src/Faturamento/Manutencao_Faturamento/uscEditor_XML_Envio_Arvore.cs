@@ -9,7 +9,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using BriveVan.Negocios.DFe;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Faturamento.Manutencao_Faturamento
 {

@@ -510,7 +510,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             Util.Trabalho.Iniciar(true);
 
             BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo objModo = new BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo();
-            objModo.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Exibir_Tela;
+            objModo.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Exibir_Visualizador_Crystal;
 
             List<string> aChaves_Impressas;
             Exception objErro = BriveVan.Componentes.Util.Faturamento.DFe_NFe_Imprimir_DANFE(selecao.Chaves, objModo, out aChaves_Impressas);
@@ -538,7 +538,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             frmAlterar_Serie info = new frmAlterar_Serie();
             if (selecao.TemSelecionadoPedido)
             {
-                clsPedido_Venda objPedido = new clsPedido_Venda();
+                clsPedido_Venda objPedido = new clsPedido_Venda((clsSessao)null);
                 objPedido.ID = selecao.Selecionados[0].GridCol_ID;
                 bCarregou = info.Carregar(objPedido);
             }
@@ -779,7 +779,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
 
             Util.Trabalho.Iniciar(true);
 
-            clsPedido_Venda objPedido = new clsPedido_Venda();
+            clsPedido_Venda objPedido = new clsPedido_Venda((clsSessao)null);
             objPedido.ID = selecao.Selecionados[0].GridCol_ID;
 
             frmInfo_PV frm = new frmInfo_PV();
@@ -998,7 +998,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             try
             {
                 objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
-                objErro = new Pedido_Redefinir_Condicao(Util.Sessao.Sessao_Atual, objConexao).Preparar(selecao.Selecionados[0].GridCol_ID, ref objPedido, ref objFechamento);
+                objErro = new Pedido_Redefinir_Condicao(Util.Sessao.Sessao_Atual, objConexao).Preparar(selecao.Selecionados[0].GridCol_ID, out objPedido, out objFechamento);
             }
             catch (Exception ex)
             {
@@ -1371,7 +1371,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                         if (this.radioGroup_Tipo_Data.EditValue.ToString() == "EMISSAO")
                             objFiltro.Tipo_Data = Monitor.Monitor.Filtro.eTipoData.Emissao;
                         else
-                            objFiltro.Tipo_Data = Monitor.Monitor.Filtro.eTipoData.Programado_Faturamento;
+                            objFiltro.Tipo_Data = Monitor.Monitor.Filtro.eTipoData.Faturamento_Programado;
                     }
                     else
                     {
@@ -1977,7 +1977,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             {
                 objConexao_SQL = new ConexaoSqlClient(Util.Logon.String_Conexao);
                 Faturamento_Pedido objFaturamento = new Faturamento_Pedido(Util.Sessao.Sessao_Atual, objConexao_SQL);
-                objErro = objFaturamento.Simular(new Faturamento_Pedido.Entradas { Pedidos = selecao.Chaves }, ref objSimulacao);
+                objErro = objFaturamento.Simular(new Faturamento_Pedido.Entradas { Pedidos = selecao.Chaves }, out objSimulacao);
             }
             catch (Exception ex)
             {

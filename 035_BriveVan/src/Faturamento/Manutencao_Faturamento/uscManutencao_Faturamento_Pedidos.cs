@@ -16,7 +16,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 using static BriveVan.Componentes.Extensoes.ExtRibbonPage;
 using static BriveVan.Componentes.Extensoes.ExtRibbonPageGroup;
 

@@ -9,7 +9,6 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento {
     using BriveVan.Negocios.Faturamento.Caixa;
     using BriveVan.Negocios.Vendas.Pedidos;
     using BriveVan.Objetos;
-    using BriveVan.Qualidade;
     using DevExpress.Data;
     using DevExpress.LookAndFeel;
     using DevExpress.Utils;

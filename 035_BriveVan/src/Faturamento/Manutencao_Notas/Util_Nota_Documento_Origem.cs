@@ -1,7 +1,6 @@
 using CALTARIX;
 using BriveVan.Componentes.CALTARIXCrystalReports;
 using BriveVan.Componentes.CALTARIXFormularios;
-using BriveVan.Servicos.Manutencao_Ordem_Servico;
 using BriveVan.Vendas.Fluxo_Vendas;
 using System;
 using System.Collections.Generic;
@@ -24,12 +23,14 @@ namespace BriveVan.Faturamento.Manutencao_Notas
         /// </summary>
         private static string Classe_Pedido
         {
-            get { return typeof(uscFluxo_Vendas_Pedido_Sintetico).FullName; }
+            // The sales order panel is not in this build: its full name, as typeof(...).FullName gives it.
+            get { return "BriveVan.Vendas.Fluxo_Vendas.uscFluxo_Vendas_Pedido_Sintetico"; }
         }
 
         private static string Classe_OS
         {
-            get { return typeof(uscManutencao_Ordem_Servico_Sintetico).FullName; }
+            // The OS maintenance panel is not in this build: its full name, as typeof(...).FullName gives it.
+            get { return "BriveVan.Servicos.Manutencao_Ordem_Servico.uscManutencao_Ordem_Servico_Sintetico"; }
         }
 
         /// <summary>

@@ -34,7 +34,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
             {
                 if (value)
                 {
-                    Componentes.Extensoes.ExtControl.CALTARIX_Trabalho_Iniciar_ProgressPanel(evranoPivotTable_Consulta_Pivot, Componentes.Extensoes.ExtControl.eTransparencia.Normal);
+                    Componentes.Extensoes.ExtControl.CALTARIX_Trabalho_Iniciar_ProgressPanel(evranoPivotTable_Consulta_Pivot, Componentes.Extensoes.ExtControl.eTransparencia.Transparente_50);
                 }
                 else
                 {
@@ -55,7 +55,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
 
             #region PivotTable
             evranoPivotTable_Consulta_Pivot.CALTARIX_Carregar_Layouts_PivotTable(Guid.Parse(myPivot_Layout_ID), Util.Logon.Usuario_Logado);
-            evranoPivotTable_Consulta_Pivot.CALTARIX_Esconder_Tab(Componentes.CALTARIXPivotTable.CALTARIXPivotTable.eTAB_Selecionado.Grafico);
+            evranoPivotTable_Consulta_Pivot.CALTARIX_Esconder_Tab(Componentes.CALTARIXPivotTable.CALTARIXPivotTable.eTAB_Selecionado.TAB_Chart);
             #endregion PivotTable
         }
 

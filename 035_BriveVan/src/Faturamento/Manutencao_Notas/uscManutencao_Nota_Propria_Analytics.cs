@@ -48,7 +48,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
             {
                 if (value)
                 {
-                    xtraUserControl_Consulta.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Opaco);
+                    xtraUserControl_Consulta.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Transparente_0);
                 }
                 else
                 {
@@ -467,7 +467,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
                         }
                         objSP.Adicionar_Parametro("@Nota_Sell_Pkey_IN", SqlDbType.VarChar, DBNull.Value, false);
                         break;
-                    case uscManutencao_Nota_Propria_Filtro.eOrigem_Vendedor.Nota:
+                    case uscManutencao_Nota_Propria_Filtro.eOrigem_Vendedor.Nota_Fiscal:
 
                         if (!myUscManutencao_Nota_Propria_Filtro.CALTARIX_Vendedor_SQL_IN.IsNullOrWhiteSpace())
                         {

@@ -164,13 +164,13 @@ namespace BriveVan.Faturamento.Manutencao_Notas
             {
                 switch (uscFiltro_Tipo_Movimento_ComboBoxEdit_Movimento.CALTARIX_Opcao_Selecionada)
                 {
-                    case Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Venda:
+                    case Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Movimentos_Venda:
                         return eTipo_Movimento_Opcao.Venda;
-                    case Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Devolucao_Venda:
+                    case Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Movimentos_Devolucao_Venda:
                         return eTipo_Movimento_Opcao.Devolucao_Venda;
-                    case Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Venda_e_Devolucao:
+                    case Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Movimentos_Venda_e_Devolucao:
                         return eTipo_Movimento_Opcao.Venda_e_Devolucao;
-                    case Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Especifico:
+                    case Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Nao_Selecionado:
                         return eTipo_Movimento_Opcao.Especifico;
                     default:
                         return eTipo_Movimento_Opcao.Todos;
@@ -357,7 +357,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
             // renamed, that branch silently stops adding keys.
             if (radioGroup_Destinatario.EditValue.ToString() == "CLIENTE")
             {
-                if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Localizar)
+                if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
                 {
                     List<clsCliente> clientes = new List<clsCliente>();
 
@@ -376,7 +376,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
                         }
                     }
                 }
-                else if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Enter)
+                else if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
                 {
                     // Each Enter lookup opens its own connection and closes it after the load.
                     ConexaoSqlClient conexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
@@ -385,7 +385,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
                     // The typed code is loaded into the object; only a successful load adds a key.
                     cliente.Codigo = e.Codigo_Digitado;
 
-                    if (cliente.Carregar_Para_Persistencia())
+                    if (cliente.Carregar_Para_Persistencia(ClasseBase.eCarregar_Persistencia_Por.Codigo))
                     {
                         e.Chaves.Add(new CALTARIXPesistencia_Combo_Chaves()
                         {
@@ -401,7 +401,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
             }
             else if (radioGroup_Destinatario.EditValue.ToString() == "Fornecedor")
             {
-                if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Localizar)
+                if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
                 {
                     List<clsFornecedor> fornecedores = new List<clsFornecedor>();
 
@@ -419,14 +419,14 @@ namespace BriveVan.Faturamento.Manutencao_Notas
                         }
                     }
                 }
-                else if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Enter)
+                else if (e.Origem_Solicitacao == CALTARIXPesistencia_Combo_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
                 {
                     ConexaoSqlClient conexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
                     clsFornecedor fornecedor = new clsFornecedor(null, conexao);
                     fornecedor.Codigo = e.Codigo_Digitado;
 
-                    if (fornecedor.Carregar_Para_Persistencia())
+                    if (fornecedor.Carregar_Para_Persistencia(ClasseBase.eCarregar_Persistencia_Por.Codigo))
                     {
                         e.Chaves.Add(new CALTARIXPesistencia_Combo_Chaves()
                         {
@@ -468,8 +468,8 @@ namespace BriveVan.Faturamento.Manutencao_Notas
             uscFiltro_Filial_searchLookUpEdit_Filial.CALTARIX_Carregar(conexao);
 
             // Carregar Combo Tipo de Movimento
-            uscFiltro_Tipo_Movimento_ComboBoxEdit_Movimento.CALTARIX_Filtros.Gera_Nota = Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Boolean.Ambos;
-            uscFiltro_Tipo_Movimento_ComboBoxEdit_Movimento.CALTARIX_Filtros.Tipo = Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Ambos;
+            uscFiltro_Tipo_Movimento_ComboBoxEdit_Movimento.CALTARIX_Filtros.Gera_Nota = Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Boolean.Todos;
+            uscFiltro_Tipo_Movimento_ComboBoxEdit_Movimento.CALTARIX_Filtros.Tipo = Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Todos;
 
             uscFiltro_Tipo_Movimento_ComboBoxEdit_Movimento.CALTARIX_Filtros.Permitir_Opcao_Movimentos_Venda = true;
             uscFiltro_Tipo_Movimento_ComboBoxEdit_Movimento.CALTARIX_Filtros.Permitir_Opcao_Movimentos_Devolucao_Venda = true;

@@ -299,10 +299,10 @@ namespace BriveVan.Faturamento.Manutencao_Notas {
         }
 
         public void Criar_Ribbon(RibbonPage objRibbonPage) {
-            RibbonPageGroup objGrupo_Fechar = objRibbonPage.Criar_Grupo("Fechar", "ribbonPageGroup_Fechar");
+            RibbonPageGroup objGrupo_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objGrupo_Fechar.Tag = "##";  //Node: Para o componente nao criar a Tab padrão "Operações"
             // Closes the whole form hosting this control, not just the control.
-            objGrupo_Fechar.Criar_Botao("Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar, null, true, false).ItemClick += (e, s) => { this.ParentForm.Close(); };
+            Funcoes_RibbonControl.Criar_Botao(objGrupo_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar, null, true, false).ItemClick += (e, s) => { this.ParentForm.Close(); };
         }
 
         #endregion

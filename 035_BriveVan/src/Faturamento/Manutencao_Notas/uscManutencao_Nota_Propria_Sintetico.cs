@@ -7,8 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 
 
-using CALTARIXLib;
-using CALTARIXLib.Controles;
 using CALTARIX.Resources.Idiomas;
 
 using Util = BriveVan.Componentes.Util;
@@ -76,7 +74,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
             {
                 if (value)
                 {
-                    gridControl_Consulta.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Opaco);
+                    gridControl_Consulta.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Transparente_0);
                 }
                 else
                 {
@@ -405,7 +403,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
             objRibbonPage_Group5.Tag = "##";
 
             // Closes the whole hosting form, not only this control.
-            CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objRibbonPage_Group5, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Sair, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Sair).ItemClick += (e, s) => base.ParentForm.Close();
+            CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objRibbonPage_Group5, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar).ItemClick += (e, s) => base.ParentForm.Close();
             #endregion
         }
         #endregion
@@ -490,8 +488,8 @@ namespace BriveVan.Faturamento.Manutencao_Notas
                     {
                         // Each callback adds one batch line, white when bSucesso is true and red
                         // otherwise.
-                        Util.Trabalho.Lote.Incrementar(bSucesso ? BriveVan._Util.frmBatch_Work.eSit.Branco
-                                                                : BriveVan._Util.frmBatch_Work.eSit.Vermelho, sMensagem, true);
+                        Util.Trabalho.Lote.Incrementar(bSucesso ? BriveVan._Util.frmBatch_Work.eSit.OK
+                                                                : BriveVan._Util.frmBatch_Work.eSit.Erro, sMensagem, true);
                     });
                     // The batch window is closed before the error check, so it also closes when
                     // the call returns an error.
@@ -567,7 +565,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
             // Validar se selecionou unificar
             if (formulario.Unificar)
             {
-                objSetup.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.ExportarUnificadoPdf;
+                objSetup.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Exportar_Modo_PDF_Unificado;
 
                 // Verifica se a nota é da mesma pessoa
                 string sAuxCliente = string.Empty;
@@ -594,7 +592,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
             else
             {
                 // Normal exporta um unico documento
-                objSetup.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.ExportarPdf;
+                objSetup.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Exportar_Modo_PDF_Unitario;
             }
 
             // Several notes get a batch window. The last argument is true only for failures and
@@ -604,9 +602,9 @@ namespace BriveVan.Faturamento.Manutencao_Notas
                 Util.Trabalho.Lote.Iniciar(this.FindForm(), iAuto_Incremento_NFes.Count, "Gerando DANFE(s) em PDF, aguarde...");
                 Exception objException = BriveVan.Componentes.Util.Faturamento.DFe_NFe_Imprimir_DANFE(iAuto_Incremento_NFes, objSetup, out _, (etapa, bSucesso, sDocumento, sMensagem, iAtual, iTotal) =>
                 {
-                    Util.Trabalho.Lote.Incrementar(bSucesso ? BriveVan._Util.frmBatch_Work.eSit.Branco
-                                                                : BriveVan._Util.frmBatch_Work.eSit.Vermelho, sMensagem,
-                                                                !bSucesso || etapa == BriveVan.Componentes.Util.Faturamento.eEtapa_DANFE.CriarArquivo);
+                    Util.Trabalho.Lote.Incrementar(bSucesso ? BriveVan._Util.frmBatch_Work.eSit.OK
+                                                                : BriveVan._Util.frmBatch_Work.eSit.Erro, sMensagem,
+                                                                !bSucesso || etapa == BriveVan.Componentes.Util.Faturamento.eEtapa_DANFE.Exportando);
 
                 }, true);
                 Util.Trabalho.Lote.Descansar("Geração de PDF concluída");
@@ -631,7 +629,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
                 }
                 else
                 {
-                    this.CALTARIX_Exibir_Toast("Geração de PDF concluída.", Componentes.CALTARIXPopupForms.CALTARIX_PopupToast.ToastType.Success);
+                    this.CALTARIX_Exibir_Toast("Geração de PDF concluída.");
                 }
             }
 
@@ -663,11 +661,11 @@ namespace BriveVan.Faturamento.Manutencao_Notas
             BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo objSetup = new BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo();
             if (iAuto_Incremento_NFes.Count > 1)
             {
-                objSetup.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Imprimir;
+                objSetup.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Exibir_Visualizador_Crystal;
             }
             else
             {
-                objSetup.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Previa;
+                objSetup.Modo_Renderizacao = BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalPool.Modo.eModo.Exibir_Visualizador_Crystal;
             }
             Exception objException = BriveVan.Componentes.Util.Faturamento.DFe_NFe_Imprimir_DANFE(iAuto_Incremento_NFes, objSetup, out _, null, false);
 
@@ -1089,7 +1087,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
             objCls.Pkey = gridView_Consulta.GetFocusedRowCellValue("GridCol_fiou_pkey").ToString();
 
             // Carregar informações de Despacho
-            var objForm = new BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.frmNota_Fiscal_Propria_Despacho()
+            var objForm = new BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.frmNota_Fiscal_Propria_Volumes()
             {
                 Nota_Fiscal_Propria = objCls
             };

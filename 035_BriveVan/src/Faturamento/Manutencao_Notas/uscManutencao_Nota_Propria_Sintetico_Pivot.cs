@@ -52,7 +52,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
     {
       Inicializado = true;
       evranoPivotTable_Consulta_Pivot.CALTARIX_Carregar_Layouts_PivotTable(System.Guid.Parse(myPivot_Layout_ID), Util.Logon.Usuario_Logado);
-      evranoPivotTable_Consulta_Pivot.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_SEGUNDO);
+      evranoPivotTable_Consulta_Pivot.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Chart);
     }
 
     public void Carregar_Filtro()
@@ -90,7 +90,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
           // Only the first table of the returned data set feeds the pivot, shaped by the model
           // grid view.
           evranoPivotTable_Consulta_Pivot.Carregar_Campos(EVRANOPivotTable_Util.Converter_DataTable_GridView(
-            vSP.Retorno_DataSet.Tables[0], myGridView_Modelo), 0);
+            vSP.Retorno_DataSet.Tables[0], myGridView_Modelo, true), 0);
           return;
         }
         Util.Erros.Processar_Erro(vErro);
@@ -112,7 +112,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
       var vGrupo_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
       vGrupo_Fechar.Tag = "##";
       var vBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(vGrupo_Fechar, "Fechar", "barButtonItem_Fechar",
-        eIcones_ImageIndex_16_32.Mensagem_Cancelar32x32, eIcones_ImageIndex_16_32.Mensagem_Cancelar32x32);
+        eIcones_ImageIndex_16_32.Cancelar, eIcones_ImageIndex_16_32.Cancelar);
       vBotao_Fechar.ItemClick += delegate
       {
         // This needs the control to be hosted on a form when the button is clicked.

@@ -771,7 +771,7 @@ namespace BriveVan.Faturamento.Vale
                 }
 
                 // Blocked mode tells the user why the note was not printed.
-                if (objAvaliacao.Modo == Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Emissao_Interna.eModo.Bloqueado)
+                if (objAvaliacao.Modo == Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Emissao_Interna.eModo.Recusa)
                 {
                     Util.Mensagem.Exibir_Aviso("A nota foi gerada, mas não foi impressa automaticamente.\n\n" + objAvaliacao.Motivo);
                     return;

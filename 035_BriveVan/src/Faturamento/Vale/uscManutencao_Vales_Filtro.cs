@@ -63,7 +63,7 @@ namespace BriveVan.Faturamento.Vale
 
                 // Carrega os vendedores com exceção dos que a operação não pode acessar.
                 this.caltarixFiltro_Vendedor_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = true;
-                this.caltarixFiltro_Vendedor_searchLookUpEdit.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Operacao_Nao_Restritos);
+                this.caltarixFiltro_Vendedor_searchLookUpEdit.CALTARIX_Carregar(objConexao);
             }
             catch (Exception objErro)
             {

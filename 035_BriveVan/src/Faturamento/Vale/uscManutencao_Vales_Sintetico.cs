@@ -3,8 +3,6 @@ using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Util;
-using BriveVan.Faturamento.Nota;
-using BriveVan.Faturamento.Util;
 using BriveVan.Negocios.Faturamento.Vale;
 using DevExpress.Utils;
 using DevExpress.Utils.Svg;
@@ -14,7 +12,6 @@ using System;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using static BriveVan.Faturamento.Util.clsConstantes_Faturamento;
 
 namespace BriveVan.Faturamento.Vale
 {

@@ -13,7 +13,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Negocios.Faturamento.Faturar.Faturamento_Pedido;
+using static BriveVan.Negocios.Faturamento.Faturar.Faturamento_Pedido;
 
 namespace BriveVan.Faturamento.Vale
 {

@@ -1,6 +1,5 @@
 using CALTARIX;
 using CALTARIX.Exceptions;
-using CALTARIX.Winforms.Extensoes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar;
@@ -144,7 +143,7 @@ namespace BriveVan.Financeiro.Cheques
                 // detaches it, and it is closed only if it is still open.
                 myCheque.Conexao = objConexao;
 
-                objErro = myCheque.Carregar_Titulos(ref objTabela);
+                objErro = myCheque.Carregar_Titulos(out objTabela);
             }
             catch (Exception objExcecao)
             {
@@ -324,7 +323,7 @@ namespace BriveVan.Financeiro.Cheques
                 objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
                 myCheque.Conexao = objConexao;
 
-                objErro = myCheque.Ler_CMC7(sCMC7, ref sBanco_ID, ref sAgencia, ref sConta, ref sNumero);
+                objErro = myCheque.Ler_CMC7(sCMC7, out sBanco_ID, out sAgencia, out sConta, out sNumero);
             }
             catch (Exception objExcecao)
             {
@@ -511,7 +510,7 @@ namespace BriveVan.Financeiro.Cheques
         private void Inicializar_Componentes()
         {
             // Both modes call Salvar. Only the button label changes, OK or Salvar e Sair.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(mySomente_Preencher ? ExtXtraForm.eTP_Conf.OK : ExtXtraForm.eTP_Conf.Salvar_e_Sair, Salvar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(mySomente_Preencher ? ExtXtraForm.eTP_Conf.Ok : ExtXtraForm.eTP_Conf.Salvar, Salvar);
             textEdit_Valor.CALTARIX_Ajustar_Campo_Numerico();
             // The value starts at zero until Carregar fills it.
             textEdit_Valor.EditValue = 0M;

@@ -20,8 +20,8 @@ namespace BriveVan.Financeiro.Controle_Credito
 		{
 			InitializeComponent();
 
-			ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Ajuste_Inicial, Salvar, false);
-			ExtLabelControl.CALTARIX_Estilo_Informativo(labelControl_Informativo, ExtLabelControl.eTipo_Informativo.Normal, ExtLabelControl.eEstilo_Informativo.Destacado);
+			ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
+			ExtLabelControl.CALTARIX_Estilo_Informativo(labelControl_Informativo, ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
 			ExtTextEdit.CALTARIX_Ajustar_Campo_Numerico(textEdit_Valor, true, "#,###,###,##0.00");
 
 			textEdit_Valor.EditValueChanged += (object s, EventArgs e) =>

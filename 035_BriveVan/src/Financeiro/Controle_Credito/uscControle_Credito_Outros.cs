@@ -65,7 +65,7 @@ namespace BriveVan.Financeiro.Controle_Credito
             // the warning, so a valid status can restore it later.
             myTexto_Situacao = this.labelControl_Situacao_Informativo.Text;
 
-            this.labelControl_Atraso_Informativo.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Observacao, ExtLabelControl.eEstilo_Informativo.Verde);
+            this.labelControl_Atraso_Informativo.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
 
             this.comboBoxEdit_Situacao.CALTARIX_Carregar_Situacao_Cliente(false, "<NÃO DEFINIDO>");
             this.textEdit_Dias_Atraso.CALTARIX_Ajustar_Campo_Numerico(true, "###0");
@@ -179,14 +179,14 @@ namespace BriveVan.Financeiro.Controle_Credito
                 // The combo items are keyed by the numeric value as text, for example "2".
                 this.comboBoxEdit_Situacao.CALTARIX_Posicionar_Item(((int)objSituacao.Value).ToString());
                 this.labelControl_Situacao_Informativo.Text = myTexto_Situacao;
-                this.labelControl_Situacao_Informativo.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Observacao, ExtLabelControl.eEstilo_Informativo.Verde);
+                this.labelControl_Situacao_Informativo.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
             }
             else
             {
                 this.textEdit_Situacao_Atual.Text = String.IsNullOrWhiteSpace(mySituacao_Atual) ? "Sem situação" : ("Código " + mySituacao_Atual + ", fora das situações do ATMOS");
                 this.comboBoxEdit_Situacao.SelectedIndex = -1;
                 this.labelControl_Situacao_Informativo.Text = "A situação gravada não é nenhuma das quatro do ATMOS. Escolha Ativo, Inativo, Inativo em Protesto ou Inativo em Débito e clique em Alterar Situação para corrigir.";
-                this.labelControl_Situacao_Informativo.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Aviso, ExtLabelControl.eEstilo_Informativo.Verde);
+                this.labelControl_Situacao_Informativo.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Alerta, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
             }
         }
 

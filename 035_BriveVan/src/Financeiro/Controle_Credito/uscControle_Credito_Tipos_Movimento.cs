@@ -54,7 +54,7 @@ namespace BriveVan.Financeiro.Controle_Credito
         private void Inicializar_Componentes()
         {
             labelControl_Informativo.CALTARIX_Estilo_Informativo(
-                ExtLabelControl.eTipo_Informativo.TEXTO, ExtLabelControl.eEstilo_Informativo.PADRAO);
+                ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
             // Keeps the designer text so Atualizar can rebuild the label from it each time.
             // Appending to the current text would repeat the default-list note on every refresh.
             myTexto_Informativo = labelControl_Informativo.Text;
@@ -86,7 +86,7 @@ namespace BriveVan.Financeiro.Controle_Credito
                 caltarixFiltro_Tipo_Movimento.CALTARIX_Permitir_Opcao_Buscar = true;
                 caltarixFiltro_Tipo_Movimento.CALTARIX_Permitir_Opcao_Todos = false;
                 caltarixFiltro_Tipo_Movimento.CALTARIX_Filtros.Movimento_Venda =
-                    Manutencao_Tipos_Movimento_Filtro.eMV_Boolean.SIM;
+                    Manutencao_Tipos_Movimento_Filtro.eMV_Boolean.Sim;
                 caltarixFiltro_Tipo_Movimento.CALTARIX_Carregar(objConexao, false);
             }
             catch (Exception ex)

@@ -76,7 +76,7 @@ namespace BriveVan.Financeiro.Controle_Credito
                 objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
                 this.comboBoxEdit_Tipo_Pagamento.CALTARIX_Carregar_Tipo_Pagamento(objConexao,
-                    clsTipo_Pagamento.eCarregar_Uso.PDV, false, "<NÃO DEFINIDO>", false);
+                    clsTipo_Pagamento.eCarregar_Uso.Receber, false, "<NÃO DEFINIDO>", false);
             }
             catch (Exception ex)
             {

@@ -128,7 +128,7 @@ namespace BriveVan.Financeiro.DDA
 
         private void Inicializar_Componentes()
         {
-            this.labelControl_Resumo.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Normal);
+            this.labelControl_Resumo.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
 
             this.gridView_Boletos.CALTARIX_Ajustar_UI(this.Atributos(true));
             this.gridView_Candidatos.CALTARIX_Ajustar_UI(this.Atributos(false));
@@ -336,8 +336,8 @@ namespace BriveVan.Financeiro.DDA
                 // Canais runs only when Classificar returns null. On any error the lists are left
                 // unassigned and the method returns before touching the fields, so the previous
                 // data stays on screen.
-                exErro = DDA_Boletos.Classificar(this.Filial_ID(), this.dateEdit_Inicio.DateTime.Date, this.dateEdit_Fim.DateTime.Date, ref listBoletos, ref listCandidatos)
-                         ?? DDA_Busca.Canais(this.Filial_ID(), ref listCanais);
+                exErro = DDA_Boletos.Classificar(this.Filial_ID(), this.dateEdit_Inicio.DateTime.Date, this.dateEdit_Fim.DateTime.Date, out listBoletos, out listCandidatos)
+                         ?? DDA_Busca.Canais(this.Filial_ID(), out listCanais);
             }
             catch (Exception ex)
             {
@@ -397,7 +397,7 @@ namespace BriveVan.Financeiro.DDA
             string strCanal = Descrever_Canais(this.myCanais);
 
             // The warning style shows when the filial has no active DDA channel.
-            this.labelControl_Resumo.CALTARIX_Estilo_Informativo(this.myCanais.Count == 0 ? ExtLabelControl.eTipo_Informativo.Aviso : ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Normal);
+            this.labelControl_Resumo.CALTARIX_Estilo_Informativo(this.myCanais.Count == 0 ? ExtLabelControl.eTipo_Informativo.Alerta : ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
 
             if (this.myBoletos.Count == 0)
             {
@@ -530,7 +530,7 @@ namespace BriveVan.Financeiro.DDA
             {
                 Util.Trabalho.Iniciar(true);
 
-                exErro = DDA_Busca.Canais(sFilial_ID, ref listCanais);
+                exErro = DDA_Busca.Canais(sFilial_ID, out listCanais);
             }
             catch (Exception ex)
             {
@@ -605,7 +605,7 @@ namespace BriveVan.Financeiro.DDA
             {
                 Util.Trabalho.Iniciar(true);
 
-                exErro = DDA_Busca.Buscar(objCanal, this.Filial_ID(), this.dateEdit_Inicio.DateTime.Date, this.dateEdit_Fim.DateTime.Date, ref objResultado);
+                exErro = DDA_Busca.Buscar(objCanal, this.Filial_ID(), this.dateEdit_Inicio.DateTime.Date, this.dateEdit_Fim.DateTime.Date, out objResultado);
             }
             catch (Exception ex)
             {
@@ -702,7 +702,7 @@ namespace BriveVan.Financeiro.DDA
             {
                 Util.Trabalho.Iniciar(true);
 
-                exErro = DDA_Boletos.Vincular_Sugeridos(listPodem.Select(x => x.Boleto_ID).ToList(), cntFonte, ref objResultado);
+                exErro = DDA_Boletos.Vincular_Sugeridos(listPodem.Select(x => x.Boleto_ID).ToList(), cntFonte, out objResultado);
             }
             catch (Exception ex)
             {
@@ -983,7 +983,7 @@ namespace BriveVan.Financeiro.DDA
 
                 frmTitulo_Pagar frmTitulo = new frmTitulo_Pagar(false);
 
-                frmTitulo.Carregar(new clsTitulo_Pagar() { ID = intID, Pkey = strPkey });
+                frmTitulo.Carregar(new clsTitulo_Pagar(null) { ID = intID, Pkey = strPkey });
 
                 // The wait indicator is stopped before the modal title form opens, so it does not
                 // stay over the dialog.

@@ -8,7 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Financeiro.DDA
 {
@@ -26,9 +26,9 @@ namespace BriveVan.Financeiro.DDA
             InitializeComponent();
             myBoleto = objBoleto;
             myFonte = sFonte;
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Img_16_Sim_com_Nao, Vincular, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Vincular, true);
 
-            labelControl_Boleto.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Info, ExtLabelControl.eEstilo_Informativo.Normal);
+            labelControl_Boleto.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
             // The final beneficiary is shown only when it has a name and a document different from
             // the beneficiary's.
             string sEnderecoFinal = objBoleto.Beneficiario_Final_Nome.Length > 0 &&
@@ -99,7 +99,7 @@ namespace BriveVan.Financeiro.DDA
                 this.CALTARIX_Trabalho_Iniciar();
                 // Errors can come back as a return value or be thrown. Both reach the same flyout,
                 // and finally always ends the busy indicator.
-                objErro = DDA_Boletos.Titulos_Para_Vincular(myBoleto.Boleto_ID, checkEdit_Todos_Fornecedores.Checked, ref objTitulos, null);
+                objErro = DDA_Boletos.Titulos_Para_Vincular(myBoleto.Boleto_ID, checkEdit_Todos_Fornecedores.Checked, out objTitulos, null);
             }
             catch (Exception ex)
             {
@@ -160,7 +160,7 @@ namespace BriveVan.Financeiro.DDA
             try
             {
                 Trabalho.Iniciar(true);
-                objErro = DDA_Boletos.Conferir_Vinculo(objBoleto.Boleto_ID, sTitulo_Pkey, ref objConferencia, null);
+                objErro = DDA_Boletos.Conferir_Vinculo(objBoleto.Boleto_ID, sTitulo_Pkey, out objConferencia, null);
             }
             catch (Exception ex)
             {

@@ -11,8 +11,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
     using System.Data;
     using System.Linq;
     using System.Text;
-    using Util;
-    using Util.Sessao;
+    using static BriveVan.Util;
+    using static BriveVan.Util.Sessao;
 
     /// <summary>
     /// Static helpers for issuing bank slips. Every public entry point returns the failure as an

@@ -1,5 +1,4 @@
 using CALTARIX;
-using CALTARIX.Global;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Financeiro;
 using BriveVan.Objetos;
@@ -30,7 +29,7 @@ namespace BriveVan.Financeiro.Vale_Credito
 
             labelControl_Resumo.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
             labelControl_Resumo.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao,
-                                                       ExtLabelControl.eEstilo_Informativo.Informativo_1);
+                                                       ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
             textEdit_Valor.CALTARIX_Ajustar_Campo_Numerico(true, "#,###,###,##0.00");
 
             gridView_Extrato.CALTARIX_Ajustar_UI(new GridView_Atributos()
@@ -67,7 +66,7 @@ namespace BriveVan.Financeiro.Vale_Credito
         public void Preparar_Emissao()
         {
             Text = "Emitir Vale Crédito";
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(eTP_Conf.OK_Cancelar, Emitir, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(eTP_Conf.Ok, Emitir, false);
 
             layoutControlItem_Extrato.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
             // The statement grid is hidden when issuing, so the form is shortened to 230. The
@@ -266,9 +265,9 @@ namespace BriveVan.Financeiro.Vale_Credito
             var strOrigem = objVale.Origem_Descricao;
             // The note or source-voucher suffix is added only when the identifier is non-empty, so
             // an empty reference never shows as "(NF )".
-            if (objVale.Origem == eOrigem.Nota_Saida && objVale.Nota_Origem_Numero != string.Empty)
+            if (objVale.Origem == eOrigem.Devolucao && objVale.Nota_Origem_Numero != string.Empty)
                 strOrigem += " (NF " + objVale.Nota_Origem_Numero + ")";
-            else if (objVale.Origem == eOrigem.Transferido && objVale.Vale_Origem_Identificador != string.Empty)
+            else if (objVale.Origem == eOrigem.Transferencia && objVale.Vale_Origem_Identificador != string.Empty)
                 strOrigem += " (do vale " + objVale.Vale_Origem_Identificador + ")";
 
             labelControl_Resumo.Text = string.Format("Vale {0}: {1}. Saldo {2:C2} de {3:C2}, emitido em {4:dd/MM/yyyy HH:mm}",
@@ -335,18 +334,18 @@ namespace BriveVan.Financeiro.Vale_Credito
                     // Issue rows describe where the voucher came from, not the movement itself. A
                     // transfer names the source voucher, a manual issue has a fixed text, and
                     // other origins use their description plus the note when one exists.
-                    if (v.Origem == eOrigem.Transferido) return "Transferido do vale " + v.Vale_Origem_Identificador;
+                    if (v.Origem == eOrigem.Transferencia) return "Transferido do vale " + v.Vale_Origem_Identificador;
                     if (v.Origem == eOrigem.Manual) return "Emissão manual";
                     return strNota == string.Empty ? v.Origem_Descricao : v.Origem_Descricao + ", " + strNota;
 
-                case eTipo_Movimento.Baixa:
+                case eTipo_Movimento.Uso:
                     // Without a note, the write-off is shown by its Baixa_ID, for example "Baixa
                     // de título (57)".
                     return strNota == string.Empty
                            ? string.Format("Baixa de título ({0})", m.Baixa_ID)
                            : "Pagamento da " + strNota;
 
-                case eTipo_Movimento.Estorno_Baixa:
+                case eTipo_Movimento.Estorno_Uso:
                     return strNota == string.Empty
                            ? string.Format("Voltou pelo estorno da baixa ({0})", m.Baixa_ID)
                            : "Voltou pelo estorno da " + strNota;

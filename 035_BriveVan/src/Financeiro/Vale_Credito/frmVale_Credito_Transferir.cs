@@ -26,9 +26,9 @@ namespace BriveVan.Financeiro.Vale_Credito {
 
       labelControl_Vale.Text = $"Vale {sNumero} de {sCliente_Nome}, saldo de {dSaldo:C2}. O saldo inteiro passa para o cliente escolhido abaixo, num vale novo.";
       labelControl_Vale.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
-      labelControl_Vale.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informativo);
+      labelControl_Vale.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao);
 
-      this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Confirmar_Cancelar, Transferir);
+      this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Transferir);
 
       this.Shown += (s, e) => caltarixFiltro_Cliente_Destino.Focus();
     }

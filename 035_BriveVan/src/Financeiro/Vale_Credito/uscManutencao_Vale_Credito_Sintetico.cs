@@ -1,16 +1,11 @@
 using CALTARIX;
-using CALTARIX.ComponentesAntigos;
-using CALTARIX.Extensoes;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Componentes.CALTARIXCustomRPT;
 using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Negocios.Financeiro;
-using BriveVan.Objetos.Documentos;
 using BriveVan.Objetos.Fiscal;
-using BriveVan.Objetos.Financeiro;
-using BriveVan.Objetos.Gerais;
 using DevExpress.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -18,7 +13,7 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
-using Util;
+using static BriveVan.Util;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -220,7 +215,7 @@ namespace BriveVan.Financeiro.Vale_Credito
                     {
                         objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
                         return new BriveVan.Negocios.Financeiro.Vale_Credito(Util.Sessao.Sessao_Atual, objConexao)
-                            .Listar(dInicio, dFim, string.Empty, bDisponiveis, sFilial, ref dtLista);
+                            .Listar(dInicio, dFim, string.Empty, bDisponiveis, sFilial, out dtLista);
                     }
                     catch (Exception ex)
                     {
@@ -346,7 +341,7 @@ namespace BriveVan.Financeiro.Vale_Credito
             // still created.
             Exception objErro_Impressao = myCustomRPT.Criar_Botoes(group_Impressao, clsVale_Credito_Impressao.Classe_Local);
             if (objErro_Impressao != null)
-                objErro_Impressao.Processar_Erro();
+                Util.Erros.Processar_Erro(objErro_Impressao);
             // The group is hidden when no print button was created.
             group_Impressao.Visible = group_Impressao.ItemLinks.Count > 0;
 
@@ -375,7 +370,7 @@ namespace BriveVan.Financeiro.Vale_Credito
             catch (Exception ex)
             {
                 Util.Trabalho.Descansar();
-                ex.Processar_Erro();
+                Util.Erros.Processar_Erro(ex);
                 return;
             }
             finally
@@ -416,7 +411,7 @@ namespace BriveVan.Financeiro.Vale_Credito
             // A load error also reloads the grid, so the list shows the current data.
             if (objErro != null)
             {
-                objErro.Processar_Erro();
+                Util.Erros.Processar_Erro(objErro);
                 Atualizar_Grid();
                 return;
             }
@@ -503,7 +498,7 @@ namespace BriveVan.Financeiro.Vale_Credito
 
             // The grid is reloaded even after an error, so the row shows its current situation.
             if (objErro != null)
-                objErro.Processar_Erro();
+                Util.Erros.Processar_Erro(objErro);
 
             Atualizar_Grid(iVale); // Recarrega mantendo o vale focado.
         }

@@ -1,6 +1,5 @@
 using CALTARIX;
 using CALTARIX.IO;
-using BriveVan.Formularios;
 using BriveVan.Negocios;
 using BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor;
 using BriveVan.Properties;

@@ -71,7 +71,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
         {
             InitializeComponent();
 
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Fim_Alreraa, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
             this.CALTARIX_Pegar_Botao_Confirmacao().Visible = false;
 
             myUscCabecalho.Dock = DockStyle.Fill;
@@ -305,7 +305,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
         {
             var objEntrada = new Entrada_Documento
             {
-                Origem = Entrada_Documento.eOrigem.Digitada
+                Origem = Entrada_Documento.eOrigem.Entrada_Manual
             };
 
             myUscCabecalho.Descarregar(objEntrada);
@@ -414,12 +414,12 @@ namespace BriveVan.Fiscal.Entrada_Documentos
                     // Only restrictions still Pendente after the Validar dialog are passed on.
                     // They are copied as Liberada_Com_Senha, so Gravar receives them as released.
                     objRestricoes_Pendentes = objRestricoes
-                        .Where(objItem => objItem.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Pendente)
+                        .Where(objItem => objItem.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao)
                         .Select(objItem => new clsRestricoes_Item
                         {
                             Descricao = objItem.Descricao,
                             Diretiva = objItem.Diretiva,
-                            Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Liberada_Com_Senha
+                            Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado
                         })
                         .ToList();
                 }

@@ -72,7 +72,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 
 			// so tipos de movimento de compra valem na entrada de documento
 			caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
-			caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Tipo = Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Compra;
+			caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Tipo = Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Entrada;
 
 			// quantidade ou unitario mudaram: o total recalcula
 			textEdit_Quantidade.EditValueChanged += (s, e) => Atualizar_Total();

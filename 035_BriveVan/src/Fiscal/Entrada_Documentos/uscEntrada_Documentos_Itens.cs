@@ -225,9 +225,9 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 
         private Tuple<string, Entrada_Documento.eEmitente, string> Filial_Emitente()
         {
-            // With no provider set, this falls back to blank strings and Nacional. Adicionar will
+            // With no provider set, this falls back to blank strings and Fornecedor. Adicionar will
             // then refuse to add items.
-            return Pegar_Filial_Emitente?.Invoke() ?? new Tuple<string, Entrada_Documento.eEmitente, string>(string.Empty, Entrada_Documento.eEmitente.Nacional, string.Empty);
+            return Pegar_Filial_Emitente?.Invoke() ?? new Tuple<string, Entrada_Documento.eEmitente, string>(string.Empty, Entrada_Documento.eEmitente.Fornecedor, string.Empty);
         }
 
         private void Adicionar()

@@ -75,7 +75,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
       myLote_Automatico = objLote_Automatico;
 
       // Mostra o último lote automático, para que ninguém tenha de decorá-lo.
-      if (myLote_Automatico == null || myLote_Automatico.Modo == BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor.Entrada_Documento_Lote_Automatico.eModo.Nao_Habilitado)
+      if (myLote_Automatico == null || myLote_Automatico.Modo == BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor.Entrada_Documento_Lote_Automatico.eModo.Desligado)
       {
         labelControl_Ultimo_Lote.Text = "Lote automático: não habilitado nas configurações do sistema.";
       }
@@ -143,7 +143,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 
     private void Gerar_Automaticos()
     {
-      if (myLote_Automatico == null || myLote_Automatico.Modo == BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor.Entrada_Documento_Lote_Automatico.eModo.Nao_Habilitado)
+      if (myLote_Automatico == null || myLote_Automatico.Modo == BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor.Entrada_Documento_Lote_Automatico.eModo.Desligado)
       {
         Trabalho.Descansar();
         Mensagem.Exibir_Aviso("A geração automática de lotes não está habilitada nas configurações do sistema.");

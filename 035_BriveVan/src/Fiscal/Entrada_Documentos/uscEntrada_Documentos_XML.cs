@@ -199,7 +199,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
             BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro objFiltro =
                 new BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro();
 
-            objFiltro.Tipo = BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Compra_ou_Devolucao;
+            objFiltro.Tipo = BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Entrada;
             objFiltro.Gera_Nota = BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Boolean.Sim;
 
             BriveVan.Componentes.CALTARIXFormularios.CALTARIXFormularios objForm = new BriveVan.Componentes.CALTARIXFormularios.CALTARIXFormularios();

@@ -2,7 +2,6 @@ using CALTARIX.Exceptions.SQL_Server;
 using CALTARIX.Extensions;
 using CALTARIX.IO;
 using BriveVan.Componentes.CALTARIXRepositorioAnexos;
-using BriveVan.Componentes.CALTARIXRepositorioPesquisa;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Repositorio;
 using BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros;
@@ -69,7 +68,7 @@ namespace BriveVan.Fiscal.Manutencao_Nota_Terceiros
                 var objAnexo = new BriveVan.Objetos.clsNota_Fiscal_Terceiros_Anexo(Util.Sessao.Sessao_Atual, objConexao);
                 // Only the ID is copied into a new invoice object. The lookup below works from the
                 // invoice ID and the file's name, folder and extension.
-                objAnexo.Nota_Fiscal_Terceiros = new clsNota_Fiscal_Terceiros() { ID = myNota_Fiscal_Terceiros.ID };
+                objAnexo.Nota_Fiscal_Terceiros = new clsNota_Fiscal_Terceiros(null) { ID = myNota_Fiscal_Terceiros.ID };
                 objAnexo.Arquivo = e.Arquivo.Nome;
                 objAnexo.Caminho = e.Arquivo.Local;
                 objAnexo.Extensao = e.Arquivo.Extensao;

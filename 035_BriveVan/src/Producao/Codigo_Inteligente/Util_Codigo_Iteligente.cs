@@ -11,7 +11,7 @@ using BriveVan.Global;
 using BriveVan.Objetos;
 using BriveVan.Producao;
 using BriveVan.Producao.Codigo_Inteligente;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Producao.Codigo_Inteligente
 {
@@ -840,7 +840,7 @@ namespace BriveVan.Producao.Codigo_Inteligente
 
                     // The clipboard is read only when no TAG was suggested, and only its digits
                     // are kept.
-                    if (sTAG_Sugerida.IsNullOrEmpty())
+                    if (string.IsNullOrEmpty(sTAG_Sugerida))
                     {
                         // Clipboard access can throw, for instance when the clipboard is busy or
                         // the thread is not STA. Any failure just leaves sTAG empty.

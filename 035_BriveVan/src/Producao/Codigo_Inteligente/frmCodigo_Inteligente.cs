@@ -5,20 +5,12 @@ using System.Reflection.Emit;
 using System.Text;
 using System.Windows.Forms;
 using CALTARIX;
-using CALTARIX.Dominio.Cores;
 using CALTARIX.Extensions;
-using CALTARIX.Winforms.ObjetosVisuais;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Global.Objetos;
 using BriveVan.Objetos;
 using BriveVan.Objetos.SPED;
-using BriveVan.Objetos._SZO;
-using BriveVan.Objetos.Cliente;
-using BriveVan.Objetos.Fornecedor;
-using Util;
-using WooCommerceNET;
-using WooCommerceNET.WooCommerce.v3;
+using static BriveVan.Util;
 using BriveVan._Util.Seguranca;
 using BriveVan.Objetos.Eventos;
 using BriveVan.Global;
@@ -301,7 +293,7 @@ namespace BriveVan.Producao.Codigo_Inteligente
 
                 // The dialog's own confirm button sets OK, and only OK copies the dialog's data
                 // into the main attributes.
-                objForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.OK, () =>
+                objForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, () =>
                 {
                     objForm.DialogResult = DialogResult.OK;
                     objForm.Close();

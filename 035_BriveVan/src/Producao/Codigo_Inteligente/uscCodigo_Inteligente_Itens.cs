@@ -359,20 +359,20 @@ namespace BriveVan.Producao.Codigo_Inteligente
                 ribbonControl_Composicao.Images = CALTARIX.Winforms.Util.Criar_ImageCollection_16();
                 ribbonControl_Composicao.LargeImages = CALTARIX.Winforms.Util.Criar_ImageCollection_32();
 
-                barButtonItem_Gerar_Grade.ImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32._126;
-                barButtonItem_Gerar_Grade.LargeImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32._126;
-                barButtonItem_Limpar.ImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32._003;
-                barButtonItem_Limpar.LargeImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32._003;
-                barButtonItem_Excluir_Item.ImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32._007;
-                barButtonItem_Excluir_Item.LargeImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32._007;
-                barButtonItem_Adicionar_Avulso.ImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32._016;
-                barButtonItem_Adicionar_Avulso.LargeImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32._016;
-                barButtonItem_Detalhar_Produto.ImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32._012;
-                barButtonItem_Detalhar_Produto.LargeImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32._012;
+                barButtonItem_Gerar_Grade.ImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Processar_4;
+                barButtonItem_Gerar_Grade.LargeImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Processar_4;
+                barButtonItem_Limpar.ImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Novo;
+                barButtonItem_Limpar.LargeImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Novo;
+                barButtonItem_Excluir_Item.ImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Excluir;
+                barButtonItem_Excluir_Item.LargeImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Excluir;
+                barButtonItem_Adicionar_Avulso.ImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Adicionar;
+                barButtonItem_Adicionar_Avulso.LargeImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Adicionar;
+                barButtonItem_Detalhar_Produto.ImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Detalhar;
+                barButtonItem_Detalhar_Produto.LargeImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Detalhar;
                 barButtonItem_Atualizar_Custo.ImageOptions.SvgImage = CALTARIX.Resources.Packs._148705_Essential_Collection_SVG._148705_checked;
                 barButtonItem_Atualizar_Preco.ImageOptions.SvgImage = CALTARIX.Resources.Packs._148705_Essential_Collection_SVG._148705_checked_1;
-                barButtonItem_Memo.ImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32._001;
-                barButtonItem_Memo.LargeImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32._001;
+                barButtonItem_Memo.ImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Editar;
+                barButtonItem_Memo.LargeImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Editar;
 
                 //Criar os BarItem baseados nos grupos da tabela de parametros
                 Criar_BarItem_Grupos();
@@ -453,12 +453,12 @@ namespace BriveVan.Producao.Codigo_Inteligente
                 {
                     // The group description becomes the caption, and the group key goes into Tag,
                     // which ObjItem_ItemClick reads to clear and rebuild only that group.
-                    DevExpress.XtraBars.BarButtonItem obrItem = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Gerar_Grade, "Grupo: " + kvp.Value, "barButtonItem_Gerar_Grupo_" + index.ToString(), CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Nenhum, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Nenhum, kvp.Key, false, false);
+                    DevExpress.XtraBars.BarButtonItem obrItem = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Gerar_Grade, "Grupo: " + kvp.Value, "barButtonItem_Gerar_Grupo_" + index.ToString(), CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM, kvp.Key, false, false);
                     obrItem.ItemClick += ObjItem_ItemClick;
                     objItens[index] = obrItem;
                     index++;
                 }
-                CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_BarSubItem(ribbonPageGroup_Gerar_Grade, "Gerar Grade Parcial", "barSubItem_Gerar_Grade_Parcial", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Gerar_Grade, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Gerar_Grade, objItens);
+                CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_BarSubItem(ribbonPageGroup_Gerar_Grade, "Gerar Grade Parcial", "barSubItem_Gerar_Grade_Parcial", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Processar_4, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Processar_4, objItens);
             }
             objConexao.Fechar();
             objConexao = null;

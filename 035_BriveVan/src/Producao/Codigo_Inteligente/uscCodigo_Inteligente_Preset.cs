@@ -1,5 +1,4 @@
 using CALTARIX;
-using CALTARIX.Exceptions.Extensions;
 using CALTARIX.Extensions;
 using CALTARIX.Resources;
 using BriveVan.Componentes.Extensoes;
@@ -8,7 +7,7 @@ using DevExpress.XtraLayout;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 using static BriveVan.Componentes.Extensoes.ExtControl;
 using static BriveVan.Componentes.Extensoes.ExtGridView;
 using static BriveVan.Componentes.Extensoes.ExtSimpleButton;

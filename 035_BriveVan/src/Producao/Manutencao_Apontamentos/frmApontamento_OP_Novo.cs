@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using BriveVan.Componentes.Extensoes;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Producao.Manutencao_Apontamentos
 {
@@ -36,7 +36,7 @@ namespace BriveVan.Producao.Manutencao_Apontamentos
 
         void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Confirmar_Cancelar, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Salvar, false);
 
             myUscApontamento_OP_Novo.Dock = DockStyle.Fill;
             Controls.Add(myUscApontamento_OP_Novo);

@@ -1,6 +1,4 @@
 using CALTARIX;
-using CALTARIX.Exceptions.Std.General;
-using CALTARIX.Trabalho.WinForms.Class;
 using BriveVan.Componentes.CALTARIXErro;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
@@ -10,7 +8,7 @@ using DevExpress.XtraTab;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Producao.Manutencao_OP
 {

@@ -15,7 +15,7 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using BriveVan.Producao.Manutencao_Apontamentos;
 using CALTARIX;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Producao.Manutencao_OP
 {

@@ -91,8 +91,8 @@ namespace BriveVan.Producao.Manutencao_OP
 
             caltarixValidacao.CALTARIX_Adicionar_Controle(caltarixFiltro_Operador_Fabril_searchLookUpEdit.CALTARIX_Controle_SearchLookUpEdit);
             caltarixValidacao.CALTARIX_Adicionar_Controle(dateEdit_Data);
-            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Tempo_Producao, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.CALTARIX_NUMERICO_NAO_NEGATIVO);
-            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Tempo_Setup, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.CALTARIX_NUMERICO_NAO_NEGATIVO);
+            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Tempo_Producao, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Igual_Zero);
+            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Tempo_Setup, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Igual_Zero);
 
             caltarixValidacao.CALTARIX_Executar_Validacao(false); 
 

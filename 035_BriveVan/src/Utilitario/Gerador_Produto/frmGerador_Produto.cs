@@ -1,5 +1,4 @@
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Config;
 using BriveVan.Negocios;
 using BriveVan.Negocios.Gerador_Produto;
 using BriveVan.Objetos;
@@ -10,7 +9,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using BriveVan;
 
-using BriveVan.Objetos.Interface;
 using CALTARIX;
 using System.Data;
 

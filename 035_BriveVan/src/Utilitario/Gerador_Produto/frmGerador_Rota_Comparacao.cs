@@ -55,7 +55,7 @@ namespace BriveVan.Utilitario.Gerador_Produto {
             // Replaces the designer title with the current route name.
             Text = "Comparar Rota com a Matriz - " + myRota.Rota_Atual_Nome;
 
-            labelControl_Instrucoes.Text = myRota.Situacao == eSituacao.Fora_Com_Matriz_Mudada
+            labelControl_Instrucoes.Text = myRota.Situacao == eSituacao.Ajustada_Matriz_Mudou
                                            ? "A rota " + myRota.Rota_Atual_Nome + " foi ajustada à mão, e a matriz " + myRota.Matriz_Nome + " também mudou desde a última geração. Compare as etapas e escolha o que fazer ao gerar."
                                            : "A rota " + myRota.Rota_Atual_Nome + " foi ajustada à mão depois da última geração. A matriz " + myRota.Matriz_Nome + " não mudou. Compare as etapas e, se quiser desfazer o ajuste, reaplique a matriz.";
 
@@ -104,7 +104,7 @@ namespace BriveVan.Utilitario.Gerador_Produto {
             //Decisao ja tomada em outro momento do assistente aparece marcada.
             switch (myRota.Decisao) {
 
-                case eDecisao.Reaplicar:
+                case eDecisao.Reaplicar_Matriz:
                 comboBoxEdit_Decisao.SelectedIndex = 0;
                 break;
 
@@ -112,7 +112,7 @@ namespace BriveVan.Utilitario.Gerador_Produto {
                 comboBoxEdit_Decisao.SelectedIndex = 1;
                 break;
 
-                case eDecisao.Manter_Duas:
+                case eDecisao.Manter_As_Duas:
                 comboBoxEdit_Decisao.SelectedIndex = 2;
                 break;
 
@@ -215,7 +215,7 @@ namespace BriveVan.Utilitario.Gerador_Produto {
             switch (comboBoxEdit_Decisao.Text) {
 
                 case cntReaplicar:
-                Decisao = eDecisao.Reaplicar;
+                Decisao = eDecisao.Reaplicar_Matriz;
                 break;
 
                 case cntManter_Atual:
@@ -223,7 +223,7 @@ namespace BriveVan.Utilitario.Gerador_Produto {
                 break;
 
                 case cntManter_Duas:
-                Decisao = eDecisao.Manter_Duas;
+                Decisao = eDecisao.Manter_As_Duas;
                 break;
 
                 // With no choice it warns and keeps the form open without setting DialogResult.

@@ -96,7 +96,7 @@ namespace BriveVan.Utilitario.Gerador_Produto
                     xtraUserControl_Main.Controls.Add(_Numerico);
                     _Numerico.TextNumero.Focus();
                 }
-                else if (myGerador.Atributo_Atual.Item.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Listagem)
+                else if (myGerador.Atributo_Atual.Item.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Lista_Valores)
                 {
                     var _Listagem = new uscGerador_Produto_Atributo_Listagem(myGerador);
                     _Listagem.Dock = DockStyle.Fill;
@@ -107,7 +107,7 @@ namespace BriveVan.Utilitario.Gerador_Produto
 
                     xtraUserControl_Main.Controls.Add(_Listagem);
                 }
-                else if (myGerador.Atributo_Atual.Item.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Produto)
+                else if (myGerador.Atributo_Atual.Item.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Produto_Relacionado)
                 {
                     var _Produto = new uscGerador_Produto_Atributo_Produto(myGerador);
                     _Produto.Dock = DockStyle.Fill;
@@ -198,7 +198,7 @@ namespace BriveVan.Utilitario.Gerador_Produto
                         bOk = true;
                     }
                 }
-                else if (myGerador.Atributo_Atual.Item.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Listagem)
+                else if (myGerador.Atributo_Atual.Item.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Lista_Valores)
                 {
                     var _Listagem = xtraUserControl_Main.Controls[0] as uscGerador_Produto_Atributo_Listagem;
 
@@ -213,7 +213,7 @@ namespace BriveVan.Utilitario.Gerador_Produto
                         bOk = true;
                     }
                 }
-                else if (myGerador.Atributo_Atual.Item.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Produto)
+                else if (myGerador.Atributo_Atual.Item.Tipo_Valor == clsGerador_Produto_Atributo.eTipoValor.Produto_Relacionado)
                 {
                     var _Produto = xtraUserControl_Main.Controls[0] as uscGerador_Produto_Atributo_Produto;
 
@@ -233,8 +233,8 @@ namespace BriveVan.Utilitario.Gerador_Produto
             // The busy indicator ends here, before any warning or interception dialog is shown.
             this.CALTARIX_Trabalho_Descansar();
 
-            // The events are handled only when there is exactly one. ApenasInformar shows its
-            // description and proceeds. ExporLegado with no directive blocks and shows its
+            // The events are handled only when there is exactly one. Exibir_Alerta shows its
+            // description and proceeds. Nao_Permitido with no directive blocks and shows its
             // description. Any other single event goes to Util.Seguranca.
             if (eEventos.Count > 0)
             {
@@ -242,12 +242,12 @@ namespace BriveVan.Utilitario.Gerador_Produto
 
                 if (eEventos.Count == 1)
                 {
-                    if (eEventos[0].Tipo == clsInterceptacao_Fluxo_Eventos.eRestricao.ApenasInformar)
+                    if (eEventos[0].Tipo == clsInterceptacao_Fluxo_Eventos.eRestricao.Exibir_Alerta)
                     {
                         sMotivo = eEventos[0].Descricao;
                         bOk = true;
                     }
-                    else if (eEventos[0].Tipo == clsInterceptacao_Fluxo_Eventos.eRestricao.ExporLegado && eEventos[0].Diretiva_Associada.IsNullOrWhiteSpace())
+                    else if (eEventos[0].Tipo == clsInterceptacao_Fluxo_Eventos.eRestricao.Nao_Permitido && eEventos[0].Diretiva_Associada.IsNullOrWhiteSpace())
                     {
                         sMotivo = eEventos[0].Descricao;
                         bOk = false;

@@ -134,8 +134,8 @@ namespace BriveVan.Utilitario.Gerador_Produto
             emptySpaceItem_Rota_Comparar.Visibility = visibilidade_comparar;
 
             // The steps grid is shown only for a found route whose situation is neither
-            // PersonalizadaSemRota nor MatrizOcultaInvalida.
-            bool etapas_na_mao = escolha.Encontrada && escolha.Situacao != Negocios.Gerador_Produto.Gerador_Rota.eSituacao.PersonalizadaSemRota && escolha.Situacao != Negocios.Gerador_Produto.Gerador_Rota.eSituacao.MatrizOcultaInvalida;
+            // Sem_Rota nor Desconhecida.
+            bool etapas_na_mao = escolha.Encontrada && escolha.Situacao != Negocios.Gerador_Produto.Gerador_Rota.eSituacao.Sem_Rota && escolha.Situacao != Negocios.Gerador_Produto.Gerador_Rota.eSituacao.Desconhecida;
 
             if (!escolha.Encontrada)
             {

@@ -53,7 +53,7 @@ namespace BriveVan.Utilitario.Gerador_Produto
                         passo_ativo = i;
                         // Literal attributes show only the value; others prefix it with their TAG,
                         // joined by " | ".
-                        if (pre.Atributo.Tipo_Valor == Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.Literal) item.ContentBlock2.Description = pre.Valor_Literal;
+                        if (pre.Atributo.Tipo_Valor == Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.Texto) item.ContentBlock2.Description = pre.Valor_Literal;
                         else item.ContentBlock2.Description = pre.TAG + " | " + pre.Valor_Literal;
                     }
                 }

@@ -30,18 +30,23 @@ namespace BriveVan.Utilitario.Repositorio
         }
 
         /// <summary>
-        /// When myArquivos is null the form keeps its own Arquivos. Atualizar_Grid runs only after
-        /// every property is set, so the grid reflects them.
+        /// The upload manager is BriveVan.Componentes' (frmGerenciador_Upload, through its UtilRepositorio.Upload): the
+        /// files are handed over in its own file type, and each file's Sucesso and Resultado are copied back afterwards.
+        /// When myArquivos is null the manager starts with no files.
         /// </summary>
         public static void Upload(string sCaminho, List<UtilGerenciador.clsArquivo> myArquivos = null, bool bModo_Rapido = false)
         {
-            var frm = new frmGerenciador_Upload();
-            frm.Caminho = sCaminho;
-            if (myArquivos != null)
-                frm.Arquivos = myArquivos;
-            frm.Modo_Rapido = bModo_Rapido;
-            frm.Atualizar_Grid();
-            frm.ShowDialog();
+            var listArquivos = new List<Componentes.Repositorio.UtilRepositorio.clsArquivo>();
+            foreach (UtilGerenciador.clsArquivo objArquivo in myArquivos ?? new List<UtilGerenciador.clsArquivo>())
+                listArquivos.Add(new Componentes.Repositorio.UtilRepositorio.clsArquivo { Arquivo = objArquivo.Arquivo, Arquivo_Completo = objArquivo.Arquivo_Completo, Icone = objArquivo.Icone });
+
+            Componentes.Repositorio.UtilRepositorio.Upload(sCaminho, listArquivos, bModo_Rapido);
+
+            for (int i = 0; myArquivos != null && i < myArquivos.Count; i++)
+            {
+                myArquivos[i].Sucesso = listArquivos[i].Sucesso;
+                myArquivos[i].Resultado = listArquivos[i].Resultado;
+            }
         }
     }
 }

@@ -1,5 +1,4 @@
 using CALTARIX;
-using CALTARIX.Extensoes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Negocios.Vendas.Fechamento;
@@ -76,7 +75,7 @@ public partial class frmFechamento_Venda : XtraForm
 
         #region "Base dos controles"
 
-        this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.Escondido, ExtXtraForm.eTP_Conf.Simples, Confirmar, false);
+        this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.Cancelar, ExtXtraForm.eTP_Conf.Ok, Confirmar, false);
 
         textEdit_Cliente.Text = sCliente ?? string.Empty;
         textEdit_Vendedor.Text = sVendedor ?? string.Empty;
@@ -93,7 +92,7 @@ public partial class frmFechamento_Venda : XtraForm
             oConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
             caltarixFiltro_Condicao_Pagto.CALTARIX_Permitir_Opcao_Todos = false;
-            caltarixFiltro_Condicao_Pagto.CALTARIX_Carregar(oConexao, eModo.Somente_Condicao_Pagamento, true);
+            caltarixFiltro_Condicao_Pagto.CALTARIX_Carregar(oConexao, eModo.Apenas_Vendas, true);
         }
         catch (Exception ex)
         {
@@ -216,7 +215,7 @@ public partial class frmFechamento_Venda : XtraForm
         {
             oConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
-            oErro = myFechamento.Aplicar_Condicao(sID, oConexao, ref oAlertas);
+            oErro = myFechamento.Aplicar_Condicao(sID, oConexao, out oAlertas);
             // The rebate is calculated only when applying the condition returned no error.
             oErro ??= myFechamento.Calcular_Rebate(oConexao);
         }

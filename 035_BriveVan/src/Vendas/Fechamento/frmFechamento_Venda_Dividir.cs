@@ -3,7 +3,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using CALTARIX;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Componentes.Extensoes;
 
 namespace BriveVan.Vendas.Fechamento
@@ -26,7 +26,7 @@ namespace BriveVan.Vendas.Fechamento
             myFechamento = objFechamento;
 
             // ajustes de formulario
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Confirmar, Confirmar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Confirmar, false);
 
             // campo valor
             textEdit_Valor.CALTARIX_Ajustar_Campo_Numerico(true, "#,###,###,##0.00");

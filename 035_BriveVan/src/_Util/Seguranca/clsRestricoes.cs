@@ -30,6 +30,9 @@ namespace BriveVan._Util.Seguranca
 
         private readonly List<clsRestricoes_Item> myItens = new List<clsRestricoes_Item>();
 
+        /// <summary>Quantos itens a fila tem.</summary>
+        public int Count => myItens.Count;
+
         /// <summary>
         /// Uma permissão pela diretiva: fica pendente até o usuário logado (ou outro, no diálogo) ter a diretiva.
         /// </summary>

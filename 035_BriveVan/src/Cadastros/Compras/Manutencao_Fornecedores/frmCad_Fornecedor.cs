@@ -233,7 +233,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
 
             // If the user closes the search dialog without choosing a supplier, nothing is loaded
             // and Carregado_Com_Sucesso stays false.
-            if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Escolher)
+            if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Tecla_F3)
             {
                 if (Util.Formularios.Exibir_Buscar_Fornecedor(out objTemp))
                 {
@@ -256,7 +256,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
                     Util.Trabalho.Descansar();
                 }
             }
-            else if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Por_Botao)
+            else if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Tecla_ENTER)
             {
                 Util.Trabalho.Iniciar(true);
 
@@ -276,7 +276,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
 
                 Util.Trabalho.Descansar();
             }
-            else if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Por_Codigo_Direcional_Anterior || e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Por_Codigo_Direcional_Proximo || e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Por_Codigo_Direcional_Primeiro || e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Por_Codigo_Direcional_Ultimo)
+            else if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Anterior || e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Proximo || e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Primeiro || e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Ultimo)
             {
                 Util.Trabalho.Iniciar(true);
 
@@ -298,19 +298,19 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
                 // new directional mode reaches this block.
                 clsFornecedor.eFOR_Carregar_Codigo_Direcional objDirecional = clsFornecedor.eFOR_Carregar_Codigo_Direcional.Anterior;
 
-                if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Por_Codigo_Direcional_Anterior)
+                if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Anterior)
                 {
                     objDirecional = clsFornecedor.eFOR_Carregar_Codigo_Direcional.Anterior;
                 }
-                else if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Por_Codigo_Direcional_Proximo)
+                else if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Proximo)
                 {
                     objDirecional = clsFornecedor.eFOR_Carregar_Codigo_Direcional.Proximo;
                 }
-                else if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Por_Codigo_Direcional_Primeiro)
+                else if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Primeiro)
                 {
                     objDirecional = clsFornecedor.eFOR_Carregar_Codigo_Direcional.Primeiro;
                 }
-                else if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Por_Codigo_Direcional_Ultimo)
+                else if (e.Origem_Solicitacao == CALTARIXCad_Busca_EventArgs.eModo_Busca.Ultimo)
                 {
                     objDirecional = clsFornecedor.eFOR_Carregar_Codigo_Direcional.Ultimo;
                 }

@@ -31,7 +31,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
             {
                 CALTARIXCad_Busca_EventArgs myEventArgs = new CALTARIXCad_Busca_EventArgs();
 
-                myEventArgs.Origem_Solicitacao = CALTARIXCad_Busca_EventArgs.eModo_Busca.ProcurarUsuario;
+                myEventArgs.Origem_Solicitacao = CALTARIXCad_Busca_EventArgs.eModo_Busca.Tecla_F3;
                 CALTARIX_Procurar?.Invoke(this, myEventArgs);
             };
             textEdit_Codigo.KeyDown += new KeyEventHandler(delegate (object s, KeyEventArgs e)
@@ -42,7 +42,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
                     {
                         CALTARIXCad_Busca_EventArgs myEventArgs = new CALTARIXCad_Busca_EventArgs();
 
-                        myEventArgs.Origem_Solicitacao = CALTARIXCad_Busca_EventArgs.eModo_Busca.ProcurarPorCodigo1;
+                        myEventArgs.Origem_Solicitacao = CALTARIXCad_Busca_EventArgs.eModo_Busca.Tecla_ENTER;
                         // Pads the typed code with leading zeros to the editor's MaxLength (6), so
                         // "42" is searched as "000042".
                         myEventArgs.Codigo_1 = textEdit_Codigo.Text.Trim().PadLeft(textEdit_Codigo.Properties.MaxLength, '0');
@@ -243,7 +243,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
                     {
                         if (!textEdit_CNPJ.Text.CALTARIX_Eh_CPF_Valido())
                         {
-                            e.Tipo_Validacao = CALTARIXValidacao.CALTARIXValidacao_ValidandoCampoEventArgs.eTipo_Validacao.Erro;
+                            e.Tipo_Validacao = CALTARIXValidacao.CALTARIXValidacao_ValidandoCampoEventArgs.eTipo_Validacao.Validar_e_Exibir_Mensagem;
                             e.Mensagem_de_Erro = idiomasCompartilhado.RES_LBL_00042;
                         }
                     }
@@ -251,7 +251,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
                     {
                         if (!textEdit_CNPJ.Text.CALTARIX_Eh_CNPJ_Valido())
                         {
-                            e.Tipo_Validacao = CALTARIXValidacao.CALTARIXValidacao_ValidandoCampoEventArgs.eTipo_Validacao.Erro;
+                            e.Tipo_Validacao = CALTARIXValidacao.CALTARIXValidacao_ValidandoCampoEventArgs.eTipo_Validacao.Validar_e_Exibir_Mensagem;
                             e.Mensagem_de_Erro = idiomasCompartilhado.RES_LBL_00041;
                         }
                     }
@@ -277,7 +277,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
         /// </summary>
         private void myCALTARIXCadastroCRUD_Fornecedor_CALTARIX_Estado_Mudou_Depois(object sender, CALTARIXCad_Estado_Depois_EventArgs e)
         {
-            if (e.Status_Cadastro == CALTARIXCadastroCRUD.eStatus_Cadastro.Alterando)
+            if (e.Status_Cadastro == CALTARIXCadastroCRUD.eStatus_Cadastro.Editando)
             {
                 textEdit_Codigo.Properties.ReadOnly = false;
                 textEdit_Codigo.Focus();
@@ -298,7 +298,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
                 simpleButton_F3.Enabled = false;
                 simpleButton_CNPJ.Enabled = true;
             }
-            else if (e.Status_Cadastro == CALTARIXCadastroCRUD.eStatus_Cadastro.Navegando)
+            else if (e.Status_Cadastro == CALTARIXCadastroCRUD.eStatus_Cadastro.Carregado)
             {
                 textEdit_Codigo.Properties.ReadOnly = true;
                 // Only Navegando locks the coding choice. No other state shown here unlocks it
@@ -307,7 +307,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
                 simpleButton_F3.Enabled = false;
                 simpleButton_CNPJ.Enabled = true;
             }
-            else if (e.Status_Cadastro == CALTARIXCadastroCRUD.eStatus_Cadastro.Incluindo)
+            else if (e.Status_Cadastro == CALTARIXCadastroCRUD.eStatus_Cadastro.Novo)
             {
                 textEdit_Codigo.Properties.ReadOnly = false;
                 textEdit_Codigo.Focus();
@@ -405,7 +405,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
 
             // The person type is set before the tax ID so the matching mask is in place when the
             // text arrives.
-            if (myFornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.PessoaFisica)
+            if (myFornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Pessoa_Fisica)
             {
                 radioGroup_Pessoa.EditValue = "FISICA";
                 textEdit_CNPJ.Text = myFornecedor.CPF;
@@ -438,18 +438,34 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
             caltarixValidacao.CALTARIX_Executar_Validacao(false);
         }
 
+        /// <summary>
+        /// A new supplier made from a customer (frmCad_Fornecedor): person type, tax ID, names, IE, IM and SUFRAMA
+        /// come from the customer.
+        /// </summary>
+        public void Preencher_Do_Cliente(clsCliente cliente)
+        {
+            bool bFisica = cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Fisica;
+            radioGroup_Pessoa.EditValue = bFisica ? "FISICA" : "JURIDICA";
+            textEdit_CNPJ.Text = bFisica ? cliente.CPF : cliente.CNPJ;
+            textEdit_Nome.Text = cliente.Razao_Social;
+            textEdit_Fantasia.Text = cliente.Fantasia;
+            textEdit_IE.Text = cliente.IE_RG;
+            textEdit_IM.Text = cliente.IM;
+            textEdit_SUFRAMA.Text = cliente.SUFRAMA;
+        }
+
         public void Salvar()
         {
             // The one tax ID field is saved as CPF or CNPJ depending on the person type. The other
             // property is not touched.
             if (radioGroup_Pessoa.EditValue.ToString() == "FISICA")
             {
-                myFornecedor.Tipo_Pessoa = clsFornecedor.eTipo_Pessoa.PessoaFisica;
+                myFornecedor.Tipo_Pessoa = clsFornecedor.eTipo_Pessoa.Pessoa_Fisica;
                 myFornecedor.CPF = textEdit_CNPJ.Text;
             }
             else
             {
-                myFornecedor.Tipo_Pessoa = clsFornecedor.eTipo_Pessoa.PessoaJuridica;
+                myFornecedor.Tipo_Pessoa = clsFornecedor.eTipo_Pessoa.Pessoa_Juridica;
                 myFornecedor.CNPJ = textEdit_CNPJ.Text;
             }
 
@@ -460,12 +476,12 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
 
             // A selected situation is needed here. Inicializar_Componentes registers this combo as
             // a required field.
-            myFornecedor.Situacao = (clsFornecedor.eSituacao)System.Convert.ToInt16(comboBoxEdit_Situacao.SelectedItem.Pegar_Chave());
+            myFornecedor.Situacao = (clsFornecedor.eSituacao)System.Convert.ToInt16(CALTARIX.Dicionario.Pegar_Chave(comboBoxEdit_Situacao.SelectedItem));
 
             // Index 0 is saved as NaoInformado. Any other index is saved as its numeric key cast
             // to the enum.
             if (comboBoxEdit_CRT.SelectedIndex == 0)
-                myFornecedor.SPED_CRT = clsFornecedor.eSPED_CRT.NaoInformado;
+                myFornecedor.SPED_CRT = clsFornecedor.eSPED_CRT.Desconhecido;
             else
                 myFornecedor.SPED_CRT = (clsFornecedor.eSPED_CRT)System.Convert.ToInt16(comboBoxEdit_CRT.CALTARIX_Pegar_Item().Chave);
 

@@ -200,6 +200,35 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
             caltarixValidacao.CALTARIX_Executar_Validacao(false);
         }
 
+        /// <summary>
+        /// A new supplier made from a customer (frmCad_Fornecedor): the business address and contacts come from the
+        /// customer (as uscCad_Cliente_Geral.Preencher_Do_Fornecedor does the other way round).
+        /// </summary>
+        public void Preencher_Do_Cliente(clsCliente cliente)
+        {
+            clsEndereco endereco = cliente.Endereco_Comercial;
+            if (endereco != null)
+            {
+                myEndereco_Comercial.Logradouro = endereco.Logradouro;
+                myEndereco_Comercial.Numero = endereco.Numero;
+                myEndereco_Comercial.Bairro = endereco.Bairro;
+                myEndereco_Comercial.Complemento = endereco.Complemento;
+                myEndereco_Comercial.CEP = endereco.CEP;
+                myEndereco_Comercial.Cidade = endereco.Cidade?.Nome ?? string.Empty;
+                myEndereco_Comercial.UF = endereco.Cidade?.UF?.Sigla ?? string.Empty;
+                myEndereco_Comercial.Pais = endereco.Cidade?.Pais?.Nome ?? string.Empty;
+                myEndereco_Comercial.Ponto_de_Referencia = endereco.Ponto_de_Referencia;
+                myEndereco_Comercial.Latitude = endereco.Latitude;
+                myEndereco_Comercial.Longitude = endereco.Longitude;
+            }
+
+            textEdit_Telefone_1.Text = cliente.Telefone_01;
+            textEdit_FAX.Text = cliente.FAX;
+            textEdit_Celular.Text = cliente.Celular;
+            textEdit_Email_Comercial.Text = cliente.Email_Comercial;
+            textEdit_Site.Text = cliente.Site;
+        }
+
         public void Salvar()
         {
             myFornecedor.Endereco_Comercial.Logradouro = myEndereco_Comercial.Logradouro;
@@ -224,9 +253,9 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
             if (comboBoxEdit_Criticidade.SelectedIndex <= 0)
                 myFornecedor.Criticidade = clsFornecedor.eCriticidade.Nenhum;
             else if (comboBoxEdit_Criticidade.SelectedIndex == 0)
-                myFornecedor.Criticidade = clsFornecedor.eCriticidade.Normal;
+                myFornecedor.Criticidade = clsFornecedor.eCriticidade.Produdo_Servico_1;
             else
-                myFornecedor.Criticidade = clsFornecedor.eCriticidade.Critico;
+                myFornecedor.Criticidade = clsFornecedor.eCriticidade.Produdo_Servico_2;
             // Index 0 is the placeholder, so only a real selection produces a sector object. That
             // object carries just the item key as its ID.
             if (comboBoxEdit_Ramo.SelectedIndex > 0)

@@ -5,14 +5,13 @@ using BriveVan.Objetos;
 namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
 {
     /// <summary>
-    /// "Outros dados" section of the supplier register: site, business group, marketing class and the note printed
-    /// on every purchase order (clsFornecedor.Site, Grupo_Empresarial, Mkt_Classe, Observacao_Fixa_Pedido_Compra).
+    /// "Outros dados" section of the supplier register: marketing class and the note printed on every purchase order
+    /// (clsFornecedor.Mkt_Classe, Observacao_Fixa_Pedido_Compra; site and business group stand in the Geral and Fixo
+    /// sections).
     /// </summary>
     public class uscCad_Fornecedor_Outros_Dados : DevExpress.XtraEditors.XtraUserControl, I_uscCad_Fornecedor
     {
         private clsFornecedor myFornecedor;
-        private DevExpress.XtraEditors.TextEdit textEdit_Site = new DevExpress.XtraEditors.TextEdit { Dock = DockStyle.Top, Name = "textEdit_Site" };
-        private DevExpress.XtraEditors.TextEdit textEdit_Grupo_Empresarial = new DevExpress.XtraEditors.TextEdit { Dock = DockStyle.Top, Name = "textEdit_Grupo_Empresarial" };
         private DevExpress.XtraEditors.TextEdit textEdit_Mkt_Classe = new DevExpress.XtraEditors.TextEdit { Dock = DockStyle.Top, Name = "textEdit_Mkt_Classe" };
         private DevExpress.XtraEditors.MemoEdit memoEdit_Observacao_Pedido_Compra = new DevExpress.XtraEditors.MemoEdit { Dock = DockStyle.Fill, Name = "memoEdit_Observacao_Pedido_Compra" };
 
@@ -28,29 +27,21 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
             Controls.Add(new Label { Text = "Observação fixa do pedido de compra", Dock = DockStyle.Top });
             Controls.Add(textEdit_Mkt_Classe);
             Controls.Add(new Label { Text = "Classe de marketing", Dock = DockStyle.Top });
-            Controls.Add(textEdit_Grupo_Empresarial);
-            Controls.Add(new Label { Text = "Grupo empresarial", Dock = DockStyle.Top });
-            Controls.Add(textEdit_Site);
-            Controls.Add(new Label { Text = "Site", Dock = DockStyle.Top });
         }
 
         public void Carregar()
         {
-            textEdit_Site.Text = myFornecedor.Site;
-            textEdit_Grupo_Empresarial.Text = myFornecedor.Grupo_Empresarial;
             textEdit_Mkt_Classe.Text = myFornecedor.Mkt_Classe;
             memoEdit_Observacao_Pedido_Compra.Text = myFornecedor.Observacao_Fixa_Pedido_Compra;
         }
 
         public void Limpar()
         {
-            textEdit_Site.Text = textEdit_Grupo_Empresarial.Text = textEdit_Mkt_Classe.Text = memoEdit_Observacao_Pedido_Compra.Text = string.Empty;
+            textEdit_Mkt_Classe.Text = memoEdit_Observacao_Pedido_Compra.Text = string.Empty;
         }
 
         public void Salvar()
         {
-            myFornecedor.Site = textEdit_Site.Text;
-            myFornecedor.Grupo_Empresarial = textEdit_Grupo_Empresarial.Text;
             myFornecedor.Mkt_Classe = textEdit_Mkt_Classe.Text;
             myFornecedor.Observacao_Fixa_Pedido_Compra = memoEdit_Observacao_Pedido_Compra.Text;
         }

@@ -9,6 +9,7 @@ namespace BriveVan.Consultas.Central_Informacoes.Cliente
     using BriveVan.Componentes.Extensoes;
     using BriveVan.Negocios.Vendas;
     using BriveVan.Objetos;
+    using static BriveVan.Util;
     using DevExpress.Utils;
 
     /// <summary>
@@ -194,7 +195,7 @@ namespace BriveVan.Consultas.Central_Informacoes.Cliente
                 sp.Adicionar_Parametro("@site", System.Data.SqlDbType.Char, (this.myFilial == null ? DBNull.Value : (Object)this.myFilial.ID), false);
 
                 // Retorna a lista de vendedores se o usuario tiver restricao
-                String lista_vendedor = BriveVan.Negocios.Vendas.Restricao_Vendedor.Vendedor_Documentos_Restrito(Restricao_Vendedor.eDocumento.Nota_Propria);
+                String lista_vendedor = BriveVan.Negocios.Vendas.Restricao_Vendedor.Vendedor_Documentos_Restrito(Restricao_Vendedor.eDocumento.Nota);
 
                 // Without restriction the parameter is left out entirely, so the procedure
                 // receives no value for it.

@@ -104,7 +104,7 @@ namespace BriveVan.Consultas.Central_Informacoes.Cliente {
                 // With no branch chosen the parameter is still sent, as DBNull.
                 spCarrega.Adicionar_Parametro("@site", SqlDbType.Int, (myFilial == null) ? (object)DBNull.Value : myFilial.ID, false);
 
-                string bTipoDoc = Negocios.Vendas.Restricao_Vendedor.Vendedor_Documentos_Restrito(Negocios.Vendas.Restricao_Vendedor.eDocumento.Pedido_Venda);
+                string bTipoDoc = Negocios.Vendas.Restricao_Vendedor.Vendedor_Documentos_Restrito(Negocios.Vendas.Restricao_Vendedor.eDocumento.Pedido);
                 // An empty string means no seller restriction, and the procedure is then called
                 // without @vendedor_documento.
                 if (bTipoDoc != string.Empty) {

@@ -47,7 +47,7 @@ namespace BriveVan.Consultas.Central_Informacoes.Vendedor
                 objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
                 this.caltarixFiltro_Vendedor_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
-                this.caltarixFiltro_Vendedor_searchLookUpEdit.CALTARIX_Carregar(objConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Carregar_Sob_Demanda);
+                this.caltarixFiltro_Vendedor_searchLookUpEdit.CALTARIX_Carregar(objConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
                 // This assignment may raise EditValueChanged, which would run Carregar_Vendedor
                 // once more with its own connection before the explicit call below.
                 this.caltarixFiltro_Vendedor_searchLookUpEdit.CALTARIX_Vendedor = this.myVendedor;

@@ -60,9 +60,9 @@ namespace BriveVan.Consultas.Central_Informacoes.Vendedor
                 // Any value other than the "ATENDIDOS" key, including null before a value is set,
                 // is treated as the registered portfolio.
                 if (radioGroup_Universo.EditValue != null && radioGroup_Universo.EditValue.ToString() == cntUniverso_Atendidos)
-                    return Resumo_Movimentos.eUniverso_Carteira.Atendidos;
+                    return Resumo_Movimentos.eUniverso_Carteira.Clientes_Atendidos;
                 else
-                    return Resumo_Movimentos.eUniverso_Carteira.Carteira;
+                    return Resumo_Movimentos.eUniverso_Carteira.Carteira_Cadastro;
             }
         }
         #endregion
@@ -100,7 +100,7 @@ namespace BriveVan.Consultas.Central_Informacoes.Vendedor
                 // Reads the key from the hidden cust_pkey column, so that field must stay in the
                 // data source.
                 string myChavePrimaria = bandedGridView_Consulta.GetFocusedRowCellValue( "cust_pkey" ).ToString();
-                Util.Navegacao_Rapida.Abrir_Central_Informacoes_Cliente( myChavePrimaria );
+                Util.Navegacao_Rapida.Abrir_Central_Informacoes_Cliente( myChavePrimaria, false );
             };
         }
         #endregion
@@ -160,7 +160,7 @@ namespace BriveVan.Consultas.Central_Informacoes.Vendedor
         private void Exibir_Explicacao_Universo()
         {
             string myTexto;
-            if ( CALTARIX_Universo == Resumo_Movimentos.eUniverso_Carteira.Atendidos )
+            if ( CALTARIX_Universo == Resumo_Movimentos.eUniverso_Carteira.Clientes_Atendidos )
                 myTexto = "Clientes atendidos: quem já recebeu nota de venda deste vendedor. Só vale a nota de venda emitida por ele.";
             else
                 myTexto = "Carteira do cadastro: clientes ativos com este vendedor no cadastro. Vale a nota de venda emitida por qualquer vendedor.";
@@ -199,7 +199,8 @@ namespace BriveVan.Consultas.Central_Informacoes.Vendedor
                     myData_Inicial,
                     myData_Final,
                     myFilial,
-                    CALTARIX_Universo );
+                    CALTARIX_Universo,
+                    0 );
 
                 // The load reports failure through its return value instead of throwing, so both
                 // paths stop the busy state and send the error to the same handler.

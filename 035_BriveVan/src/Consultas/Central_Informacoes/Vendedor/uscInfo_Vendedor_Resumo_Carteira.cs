@@ -92,8 +92,8 @@ namespace BriveVan.Consultas.Central_Informacoes.Vendedor
             get
             {
                 if (radioGroup_Universo.EditValue != null && radioGroup_Universo.EditValue.ToString() == cntUniverso_Atendidos)
-                    return eUniverso_Carteira.Atendidos;
-                return eUniverso_Carteira.Carteira;
+                    return eUniverso_Carteira.Clientes_Atendidos;
+                return eUniverso_Carteira.Carteira_Cadastro;
             }
         }
         private RepositoryItemButtonEdit myBotao_Nenhum = new RepositoryItemButtonEdit{ TextEditStyle = TextEditStyles.DisableTextEditor };
@@ -175,7 +175,7 @@ namespace BriveVan.Consultas.Central_Informacoes.Vendedor
                 this.CALTARIX_Trabalho_Descansar();
             }
 
-            string sUniverso = CALTARIX_Universo == eUniverso_Carteira.Atendidos
+            string sUniverso = CALTARIX_Universo == eUniverso_Carteira.Clientes_Atendidos
                 ? "clientes atendidos" : "carteira do cadastro";
             // Band 7 gets the "never invoiced" wording instead of the last-invoice wording. The
             // description text is tied to that numeric Col_Ordem value.
@@ -213,7 +213,7 @@ namespace BriveVan.Consultas.Central_Informacoes.Vendedor
 
         private void Exibir_Explicacao_Universo()
         {
-            if (CALTARIX_Universo == eUniverso_Carteira.Atendidos)
+            if (CALTARIX_Universo == eUniverso_Carteira.Clientes_Atendidos)
             {
                 labelControl_Info.Text = "Clientes atendidos: quem já recebeu nota de venda deste vendedor, tenha ou não "
                     + "o vendedor no cadastro. Só vale a nota de venda emitida por ele. "
@@ -398,7 +398,7 @@ namespace BriveVan.Consultas.Central_Informacoes.Vendedor
             // In the Atendidos universe every customer has already been invoiced. For that reason
             // both positivation rates and the never-invoiced count show "Não se aplica" instead of
             // a number.
-            bool bCarteira = dado.Col_Universo == eUniverso_Carteira.Carteira;
+            bool bCarteira = dado.Col_Universo == eUniverso_Carteira.Carteira_Cadastro;
 
             // The label above the universe count is rewritten on every load, so it matches the
             // universe the data was computed for, not just the radio state.

@@ -122,8 +122,8 @@ namespace BriveVan.Faturamento.Caixa.Movimentos
                 // Checked at most once per form. After a granted check the flag skips it for the
                 // rest of the form's life. A denial cancels the change and the user stays on the
                 // Conta Caixa tab.
-                Util.Seguranca.clsRestricoes myRestricoes = new Util.Seguranca.clsRestricoes();
-                myRestricoes.Adicionar(Util.Seguranca.clsRestricoes.eTipo_Informativo.Permissao_Acesso_Generico, cntDRTV_Aba_Faturamento);
+                _Util.Seguranca.clsRestricoes myRestricoes = new _Util.Seguranca.clsRestricoes();
+                myRestricoes.Adicionar(_Util.Seguranca.clsRestricoes.eTipo_Informativo.Permissao_Acesso_Generico, cntDRTV_Aba_Faturamento);
 
                 if (!myRestricoes.Validar(string.Empty, string.Empty, GetType().FullName + ".SelectedPageChanging()", ""))
                 {

@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Negocios.Faturamento.Caixa.Movimentos_Caixa;
+using static BriveVan.Negocios.Faturamento.Caixa.Movimentos_Caixa;
 
 namespace BriveVan.Faturamento.Caixa.Movimentos
 {

@@ -117,7 +117,7 @@ namespace BriveVan.Faturamento.Caixa.Movimentos
                 // Gerar reports failure through its return value and also through exceptions, so
                 // both paths end up in objErro. The group Guid it fills in is used by the
                 // selection formula below.
-                objErro = Relatorio_Vendas_Rebate.Gerar(myFiltro_Inicial, myFiltro_Final, sFiltro_Filial, false, ref objGerar_Grupo);
+                objErro = Relatorio_Vendas_Rebate.Gerar(myFiltro_Inicial, myFiltro_Final, sFiltro_Filial, false, out objGerar_Grupo);
             }
             catch (Exception ex)
             {
@@ -222,7 +222,7 @@ namespace BriveVan.Faturamento.Caixa.Movimentos
             {
                 objConn = new ConexaoSqlClient(Util.Logon.String_Conexao);
                 // Details are loaded by GridCol_Pkey. Navigation uses GridCol_ID instead.
-                objErro = new Movimentos_Caixa(Util.Sessao.Sessao_Atual, objConn).Carregar_Nota_Detalhe(drNota["GridCol_Pkey"].ToString().Trim(), ref objDetalhe);
+                objErro = new Movimentos_Caixa(Util.Sessao.Sessao_Atual, objConn).Carregar_Nota_Detalhe(drNota["GridCol_Pkey"].ToString().Trim(), out objDetalhe);
             }
             catch (Exception ex)
             {

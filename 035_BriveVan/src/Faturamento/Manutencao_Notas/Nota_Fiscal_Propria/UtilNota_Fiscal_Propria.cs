@@ -11,7 +11,7 @@ using CALTARIX.Funcoes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.CALTARIXFormularios;
 using NFP_Negocios = BriveVan.Negocios.DFe.Nota_Fiscal_Propria;
-using BriveVan.Negocios.Faturamento.Nota_Fiscal_Propria_Recalculo;
+using static BriveVan.Negocios.Faturamento.Nota_Fiscal_Propria_Recalculo;
 using CALTARIX.Exceptions;
 using BriveVan._Util.Seguranca;
 using BriveVan.Objetos;
@@ -302,7 +302,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             }
             else
             {
-                objParametros.IPI_Devolucao = eIPI_Devolucao.Automatico;
+                objParametros.IPI_Devolucao = eIPI_Devolucao.Como_Esta;
             }
 
             // Asked last, after every step that can cancel. Answering No keeps the current
@@ -353,11 +353,11 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
         private static bool Escolher_IPI_Devolucao(string sIPI_Padrao, out eIPI_Devolucao eModo)
         {
             // Itens is the result for every choice except the Despesas key.
-            eModo = eIPI_Devolucao.Itens;
+            eModo = eIPI_Devolucao.Tag_ImpostoDevol;
             // Keys are the enum values as text, so the chosen key maps straight back to
             // eIPI_Devolucao.
-            string sChaveItens = ((int)eIPI_Devolucao.Itens).ToString();
-            string sChaveDespesas = ((int)eIPI_Devolucao.Despesas).ToString();
+            string sChaveItens = ((int)eIPI_Devolucao.Tag_ImpostoDevol).ToString();
+            string sChaveDespesas = ((int)eIPI_Devolucao.Despesas_Acessorias).ToString();
             const string cTexto_Itens = "IPI devolvido no item (tag impostoDevol da NF-e)";
             const string cTexto_Despesas = "IPI nas despesas acessórias (Art. 254 do RIPI/2010)";
 
@@ -389,7 +389,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
             if (objOpcao.Chave == sChaveDespesas)
             {
-                eModo = eIPI_Devolucao.Despesas;
+                eModo = eIPI_Devolucao.Despesas_Acessorias;
             }
 
             return true;

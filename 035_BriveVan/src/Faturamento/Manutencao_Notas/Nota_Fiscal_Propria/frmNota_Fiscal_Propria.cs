@@ -335,10 +335,9 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria {
         //----------------------------------------------------------------------
         private bool Permite_Recalcular () {
             clsNota_Fiscal_Propria.eNota_Propria_Situacao oSituacao = myNota_Fiscal_Propria.Cabecalho.Nota_Fiscal.Situacao;
-            // Only Digitacao_Nota_Propria and Erro_Nota_Propria allow recalculation. Every other
-            // status disables it.
-            return oSituacao == clsNota_Fiscal_Propria.eNota_Propria_Situacao.Digitacao_Nota_Propria
-                || oSituacao == clsNota_Fiscal_Propria.eNota_Propria_Situacao.Erro_Nota_Propria;
+            // Only a note still being typed allows recalculation: its status code (fiou_stat) is
+            // Aguardando_Impressao until it is printed. Every other status disables it.
+            return oSituacao == clsNota_Fiscal_Propria.eNota_Propria_Situacao.Aguardando_Impressao;
         } // Permite_Recalcular
         //----------------------------------------------------------------------
         // Recarrega a nota apos alguma alteracao local ja gravada no banco

@@ -20,7 +20,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
     public partial class frmNota_Fiscal_Propria_Item : XtraForm
     {
         //Nota em edição (referência viva para as abas de DI e Exportação)
-        private Nota_Fiscal_Propria myNota_Fiscal;
+        private Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria myNota_Fiscal;
 
         //Propriedades
         public bool Alterou { get; private set; }
@@ -57,7 +57,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
         }
 
         //Carregar item e preparar os botões
-        public bool Carregar(Nota_Fiscal_Propria objNota_Fiscal, string sItem_Pkey)
+        public bool Carregar(Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota_Fiscal, string sItem_Pkey)
         {
             ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 

@@ -525,9 +525,9 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
                     new Objetos.clsNota_Fiscal_Propria_Volume_Item(Util.Sessao.Sessao_Atual, objConexao)
                     {
                         Nota_Fiscal_Propria_Volume = this.myNota_Fiscal_Propria_Volume,
-                        Nota_Fiscal_Propria_Item = new Objetos.clsNota_Fiscal_Propria_Item() { Pkey = this.gridView_Itens.GetRowCellValue(i, "fiot_pkey").ToString() },
-                        Ordem_Producao_Alocacao = new Objetos.clsOrdem_Producao_Alocacao() { ID = this.gridView_Itens.GetRowCellValue(i, "prhy_id").ToString() },
-                        Pedido_Venda_Solicitacao_Liberacao_Item = new BriveVan.Objetos.clsPedido_Venda_Solicitacao_Liberacao_Item() { ID = this.gridView_Itens.GetRowCellValue(i, "solbi_id").ToString() },
+                        Nota_Fiscal_Propria_Item = new Objetos.clsNota_Fiscal_Propria_Item((BriveVan.Objetos.clsSessao)null) { Pkey = this.gridView_Itens.GetRowCellValue(i, "fiot_pkey").ToString() },
+                        Ordem_Producao_Alocacao = new Objetos.clsOrdem_Producao_Alocacao((BriveVan.Objetos.clsSessao)null) { ID = this.gridView_Itens.GetRowCellValue(i, "prhy_id").ToString() },
+                        Pedido_Venda_Solicitacao_Liberacao_Item = new BriveVan.Objetos.clsPedido_Venda_Solicitacao_Liberacao_Item((BriveVan.Objetos.clsSessao)null) { ID = this.gridView_Itens.GetRowCellValue(i, "solbi_id").ToString() },
                         Quantidade = Convert.ToDecimal(this.gridView_Itens.GetRowCellValue(i, "Qtde_Volume")),
                         Observacoes = string.Empty,
                         Produto_Descricao = this.gridView_Itens.GetRowCellValue(i, "fiot_prod_desc").ToString(),

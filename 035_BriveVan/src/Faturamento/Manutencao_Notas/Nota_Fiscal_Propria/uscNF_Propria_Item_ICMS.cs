@@ -58,6 +58,9 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             // The reason can only be picked from the list; free text cannot be typed.
             comboBoxEdit_motDesICMS.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
 
+            // The "Auxílio Cálculo ICMS-ST" button only asks the host to open the ST helper.
+            simpleButton1.Click += (s, e) => Auxilio_ST_Solicitado?.Invoke(this, EventArgs.Empty);
+
             // BeginUpdate/EndUpdate batch the item additions into one refresh. Keep the two calls
             // paired.
             comboBoxEdit_motDesICMS.Properties.BeginUpdate();
@@ -140,6 +143,64 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             textEdit_vBCFCPST.EditValue = objItem.ICMS_vBCFCPST;
             textEdit_pFCPST.EditValue = objItem.ICMS_pFCPST;
             textEdit_vFCPST.EditValue = objItem.ICMS_vFCPST;
+        }
+
+        /// <summary>
+        /// Raised by the "Auxílio Cálculo ICMS-ST" button.
+        /// </summary>
+        public event EventHandler Auxilio_ST_Solicitado;
+
+        /// <summary>MVA (IVA) as typed, for the ST helper.</summary>
+        public decimal IVA_Atual => UtilNota_Fiscal_Propria.Valor_Campo(textEdit_pMVAST);
+
+        public void Habilitar_Auxilio_ST(bool bHabilitar)
+        {
+            this.simpleButton1.Enabled = bHabilitar;
+        }
+
+        /// <summary>Takes the MVA, ST base and ST value worked out in the ST helper.</summary>
+        public void Aplicar_Auxilio_ST(decimal dIVA, decimal dBase_ICMS_ST, decimal dValor_ICMS_ST)
+        {
+            textEdit_pMVAST.EditValue = dIVA;
+            textEdit_vBCST.EditValue = dBase_ICMS_ST;
+            textEdit_vICMSST.EditValue = dValor_ICMS_ST;
+        }
+
+        /// <summary>The tax values are calculated: read only.</summary>
+        public void Travar_Calculados()
+        {
+            foreach (TextEdit objCampo in new[] { textEdit_vICMS, textEdit_vICMSST, textEdit_vFCP, textEdit_vFCPST })
+            {
+                objCampo.Properties.ReadOnly = true;
+                objCampo.TabStop = false;
+            }
+        }
+
+        /// <summary>
+        /// Passes the ICMS fields back to the item's save data: the same fields Carregar fills.
+        /// </summary>
+        public void Atualizar_Dados(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Item_Gravacao.Dados objDados)
+        {
+            objDados.CST_ICMS_Origem = comboBoxEdit_Origem.SelectedIndex >= 0 ? comboBoxEdit_Origem.CALTARIX_Pegar_Item().Chave : string.Empty;
+            objDados.CST_ICMS = comboBoxEdit_CST_ICMS.SelectedIndex >= 0 ? comboBoxEdit_CST_ICMS.CALTARIX_Pegar_Item().Chave : string.Empty;
+            objDados.CSOSN = comboBoxEdit_CSOSN.SelectedIndex >= 0 ? comboBoxEdit_CSOSN.CALTARIX_Pegar_Item().Chave : string.Empty;
+            objDados.ICMS_BC_Valor = UtilNota_Fiscal_Propria.Valor_Campo(textEdit_vBC);
+            objDados.ICMS_Valor = UtilNota_Fiscal_Propria.Valor_Campo(textEdit_vICMS);
+            objDados.ICMS_Motivo_Desoneracao = comboBoxEdit_motDesICMS.SelectedIndex >= 0 ? comboBoxEdit_motDesICMS.CALTARIX_Pegar_Item().Chave : "9";
+            objDados.ICMS_Valor_Desoneracao = UtilNota_Fiscal_Propria.Valor_Campo(textEdit_vICMSDeson);
+            objDados.IVA = UtilNota_Fiscal_Propria.Valor_Campo(textEdit_pMVAST);
+            objDados.ICMS_ST_BC_Valor = UtilNota_Fiscal_Propria.Valor_Campo(textEdit_vBCST);
+            objDados.ICMS_ST_Valor = UtilNota_Fiscal_Propria.Valor_Campo(textEdit_vICMSST);
+            objDados.ICMS_pICMSST = UtilNota_Fiscal_Propria.Valor_Campo(textEdit_pICMSST);
+            objDados.ICMS_vBCSTRet = UtilNota_Fiscal_Propria.Valor_Campo(textEdit_vBCSTRet);
+            objDados.ICMS_pST = UtilNota_Fiscal_Propria.Valor_Campo(textEdit_pST);
+            objDados.ICMS_vICMSSTRet = UtilNota_Fiscal_Propria.Valor_Campo(textEdit_vICMSSTRet);
+            objDados.ICMS_vBCFCP = UtilNota_Fiscal_Propria.Valor_Campo(textEdit_vBCFCP);
+            objDados.ICMS_pFCP = UtilNota_Fiscal_Propria.Valor_Campo(textEdit_pFCP);
+            objDados.ICMS_vFCP = UtilNota_Fiscal_Propria.Valor_Campo(textEdit_vFCP);
+            objDados.ICMS_vBCFCPST = UtilNota_Fiscal_Propria.Valor_Campo(textEdit_vBCFCPST);
+            objDados.ICMS_pFCPST = UtilNota_Fiscal_Propria.Valor_Campo(textEdit_pFCPST);
+            objDados.ICMS_vFCPST = UtilNota_Fiscal_Propria.Valor_Campo(textEdit_vFCPST);
         }
 
         /// <summary>

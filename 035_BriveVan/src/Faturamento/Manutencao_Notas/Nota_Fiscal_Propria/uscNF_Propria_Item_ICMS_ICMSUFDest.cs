@@ -32,6 +32,35 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria {
         public void Carregar(BriveVan.Negocios.Fiscal.Impostos.ResultadoCalculo resultado) {
         }
 
+        public void Carregar(BriveVan.Objetos.clsNota_Fiscal_Propria_Item objItem) {
+            textEdit_vBCUFDest.EditValue = objItem.ICMS_DIFAL_vBCUFDest;
+            textEdit_pFCPUFDest.EditValue = objItem.ICMS_DIFAL_pFCPUFDest;
+            textEdit_pICMSUFDest.EditValue = objItem.ICMS_DIFAL_pICMSUFDest;
+            textEdit_pICMSInter.EditValue = objItem.ICMS_DIFAL_pICMSInter;
+            textEdit_pICMSInterPart.EditValue = objItem.ICMS_DIFAL_pICMSInterPart;
+            textEdit_vICMSUFRemet.EditValue = objItem.ICMS_DIFAL_vICMSUFRemet;
+            textEdit_vFCPUFDest.EditValue = objItem.ICMS_DIFAL_vFCPUFDest;
+            textEdit_vICMSUFDest.EditValue = objItem.ICMS_DIFAL_vICMSUFDest;
+        }
+
+        public void Bloquear(bool bBloquear) {
+            foreach (DevExpress.XtraEditors.TextEdit objCampo in new[] { textEdit_vBCUFDest, textEdit_pFCPUFDest, textEdit_pICMSUFDest, textEdit_pICMSInter, textEdit_pICMSInterPart, textEdit_vICMSUFRemet, textEdit_vFCPUFDest, textEdit_vICMSUFDest }) {
+                objCampo.Properties.ReadOnly = bBloquear;
+                objCampo.TabStop = !bBloquear;
+            }
+        }
+
+        /// <summary>
+        /// Passes the group's values that the item's save takes (the rates are not saved from here).
+        /// </summary>
+        public void Atualizar_Dados(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Item_Gravacao.Dados objDados) {
+            objDados.DIFAL_vBCUFDest = System.Convert.ToDecimal(textEdit_vBCUFDest.EditValue ?? 0);
+            objDados.DIFAL_pFCPUFDest = System.Convert.ToDecimal(textEdit_pFCPUFDest.EditValue ?? 0);
+            objDados.DIFAL_vFCPUFDest = System.Convert.ToDecimal(textEdit_vFCPUFDest.EditValue ?? 0);
+            objDados.DIFAL_vICMSUFDest = System.Convert.ToDecimal(textEdit_vICMSUFDest.EditValue ?? 0);
+            objDados.DIFAL_vICMSUFRemet = System.Convert.ToDecimal(textEdit_vICMSUFRemet.EditValue ?? 0);
+        }
+
         /// <summary> 
         /// Limpar os recursos que estão sendo usados.
         /// </summary>

@@ -60,6 +60,9 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             Adicionar_Bloco(panelControl_Duplicatas, myUscDuplicatas);
             Adicionar_Bloco(panelControl_Arrecadacao, myUscArrecadacao);
             Adicionar_Bloco(panelControl_Endereco, myUscEndereco);
+
+            // Installment changes are written by the block itself; the form reloads the invoice.
+            myUscDuplicatas.Duplicatas_Alteradas += (s, e) => Nota_Alterada?.Invoke(this, System.EventArgs.Empty);
         }
 
         private void Adicionar_Bloco(Control objPainel, Control objBloco)
@@ -70,14 +73,29 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             objPainel.Controls.Add(objBloco);
         }
 
+        /// <summary>
+        /// Raised when a block saved a change of its own, so the form reloads the invoice.
+        /// </summary>
+        public event System.EventHandler Nota_Alterada;
+
+        public void Bloquear(bool bBloquear)
+        {
+            myUscDuplicatas.Bloquear(bBloquear);
+        }
+
+        public void Atualizar_Objeto(clsNota_Fiscal_Propria objNota_Fiscal_Propria)
+        {
+            myUscDuplicatas.Atualizar_Objeto(objNota_Fiscal_Propria);
+        }
+
         public void Carregar(Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota_Fiscal)
         {
-            // Only the invoice record under Cabecalho reaches the three blocks, so each block
-            // reads everything it shows from that one record; a null objNota_Fiscal or Cabecalho
-            // throws before any block is refreshed.
+            // The installments block takes the invoice (its actions save through it); the other
+            // two read the record under Cabecalho. A null objNota_Fiscal or Cabecalho throws
+            // before any block is refreshed.
             clsNota_Fiscal_Propria rec_Nota = objNota_Fiscal.Cabecalho.Nota_Fiscal;
 
-            myUscDuplicatas.Carregar(rec_Nota);
+            myUscDuplicatas.Carregar(objNota_Fiscal);
             myUscArrecadacao.Carregar(rec_Nota);
             myUscEndereco.Carregar(rec_Nota);
         }

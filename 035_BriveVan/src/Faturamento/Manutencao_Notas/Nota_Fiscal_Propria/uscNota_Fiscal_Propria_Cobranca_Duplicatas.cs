@@ -75,7 +75,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
 			Util.Trabalho.Iniciar(true);
 			frmTitulo_Receber objfrmTitulo_Receber = new frmTitulo_Receber(false) { Permitir_Detalhar_Nota = false };
-			objfrmTitulo_Receber.Carregar(new clsTitulo_Receber() { Pkey = sTore_Pkey.Trim() });
+			objfrmTitulo_Receber.Carregar(new clsTitulo_Receber((BriveVan.Objetos.clsSessao)null) { Pkey = sTore_Pkey.Trim() });
 			// The work state ends before ShowDialog, so it is not held while the modal form is
 			// open.
 			Util.Trabalho.Descansar();
@@ -249,8 +249,8 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
 			if(objException == null)
 			{
-				CALTARIXCrystalPool.Modo objModo = new CALTARIXCrystalPool.Modo { Modo_Renderizacao = CALTARIXCrystalPool.Modo.eModo.Preview };
-				objException = Util.Financeiro.Imprimir_Boleto(sWhere, objModo, out List<String> objBoletos);
+				CALTARIXCrystalPool.Modo objModo = new CALTARIXCrystalPool.Modo { Modo_Renderizacao = CALTARIXCrystalPool.Modo.eModo.Exibir_Visualizador_Crystal };
+				objException = BriveVan.Componentes.Util.Financeiro.Imprimir_Boleto(sWhere, objModo, out List<String> objBoletos);
 			}
 
 			UtilNota_Fiscal_Propria.Tratar_Retorno(objException);
@@ -305,7 +305,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 				if(!Confirmar_Redefinicao(objRedefinicao)) { return; }
 
 				Util.Trabalho.Iniciar(true);
-				objException = Nota_Fiscal_Propria_Duplicatas.Redefinir(myNota_Fiscal, objRedefinicao, out iDuplicatas_Gravadas, sOrigem);
+				objException = Nota_Fiscal_Propria_Duplicatas.Redefinir(myNota_Fiscal, objRedefinicao, sOrigem, out iDuplicatas_Gravadas);
 
 				if(UtilNota_Fiscal_Propria.Tratar_Retorno(objException))
 				{

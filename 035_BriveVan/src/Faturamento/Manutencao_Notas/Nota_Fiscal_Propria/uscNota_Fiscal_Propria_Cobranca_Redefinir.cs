@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using CALTARIX;
 using BriveVan.Objetos;
-using BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Duplicatas;
+using static BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Duplicatas;
 using BriveVan.Financeiro.Manutencao_Titulos.Comum;
 
 namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria

@@ -1,4 +1,4 @@
-using BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Duplicatas;
+using static BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Duplicatas;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

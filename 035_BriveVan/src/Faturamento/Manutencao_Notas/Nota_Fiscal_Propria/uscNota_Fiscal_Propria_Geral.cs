@@ -50,12 +50,36 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 			Adicionar_Bloco(panelControl_Destinatario, myUscDestinatario);
 			Adicionar_Bloco(panelControl_Entrega, myUscEntrega);
 			Adicionar_Bloco(panelControl_Vendedores, myUscVendedores);
+
+			// A number change is saved by the section itself and promises a reload.
+			myUscIdentificacao.Numero_Alterado += (s, e) => Nota_Alterada?.Invoke(this, EventArgs.Empty);
 		}
 
 		private void Adicionar_Bloco(Control objPainel, Control objBloco)
 		{
 			objBloco.Dock = DockStyle.Fill;
 			objPainel.Controls.Add(objBloco);
+		}
+
+		/// <summary>
+		/// Raised when a section saved a change of its own, so the form reloads the invoice.
+		/// </summary>
+		public event EventHandler Nota_Alterada;
+
+		public void Bloquear(bool bBloquear)
+		{
+			myUscIdentificacao.Bloquear(bBloquear);
+			myUscDestinatario.Bloquear(bBloquear);
+			myUscEntrega.Bloquear(bBloquear);
+			myUscVendedores.Bloquear(bBloquear);
+		}
+
+		public void Atualizar_Objeto(clsNota_Fiscal_Propria objNota_Fiscal_Propria)
+		{
+			myUscIdentificacao.Atualizar_Objeto(objNota_Fiscal_Propria);
+			myUscDestinatario.Atualizar_Objeto(objNota_Fiscal_Propria);
+			myUscEntrega.Atualizar_Objeto(objNota_Fiscal_Propria);
+			myUscVendedores.Atualizar_Objeto(objNota_Fiscal_Propria);
 		}
 
 		public void Carregar(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota_Fiscal)

@@ -383,8 +383,8 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             objGravado.Telefone = textEdit_Fone.Text;
             objGravado.Pais = textEdit_Pais.Text;
             objNota_Fiscal_Propria.Nota_Fiscal_Eletronica.Indicador_Consumidor = checkEdit_Consumidor_Final.Checked 
-                ? clsNota_Fiscal_Eletronica.eindFinal.indFinal_SIM 
-                : clsNota_Fiscal_Eletronica.eindFinal.indFinal_NAO;
+                ? clsNota_Fiscal_Eletronica.eindFinal.Consumidor_Final 
+                : clsNota_Fiscal_Eletronica.eindFinal.Normal;
             // No presence selected is stored as an empty string.
             objNota_Fiscal_Propria.Presenca_Comprador_Gravado = comboBoxEdit_Presenca.SelectedIndex >= 0 ? comboBoxEdit_Presenca.CALTARIX_Pegar_Item().Chave : string.Empty;
         }
@@ -436,18 +436,18 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             caltarixFiltro_Fornecedor_Persistencia_Single.CALTARIX_Fornecedor = bFornecedor ? objDestinatario.Fornecedor : null;
 
             textEdit_Razao_Social.Text = objGravado.Razao_Social;
-            checkEdit_Consumidor_Final.Checked = objNota_Fiscal_Propria.Nota_Fiscal_Eletronica.Indicador_Consumidor == clsNota_Fiscal_Eletronica.eindFinal.indFinal_SIM;
+            checkEdit_Consumidor_Final.Checked = objNota_Fiscal_Propria.Nota_Fiscal_Eletronica.Indicador_Consumidor == clsNota_Fiscal_Eletronica.eindFinal.Consumidor_Final;
             // An empty stored code is positioned with empty text. An unknown code is added with
             // the invalid-code text, for example "7" becomes "7 - código inválido".
             UtilNota_Fiscal_Propria.Posicionar_Ou_Incluir(comboBoxEdit_Presenca, objNota_Fiscal_Propria.Presenca_Comprador_Gravado, Pegar_Texto_Presenca(objNota_Fiscal_Propria.Presenca_Comprador_Gravado));
             // Only Juridica and Fisica get a CNPJ/CPF label and formatting. Any other type shows
             // the stored document as it is.
-            if (objDestinatario.Tipo_Pessoa == clsNota_Fiscal_Propria_Destinatario.eTipo_Pessoa.Juridica)
+            if (objDestinatario.Tipo_Pessoa == clsNota_Fiscal_Propria_Destinatario.eTipo_Pessoa.Pessoa_Juridica)
             {
                 layoutControlItem_Documento_1.Text = "CNPJ:";
                 textEdit_Documento_1.Text = objGravado.Documento_1.CALTARIX_Formatar_CNPJ_CPF();
             }
-            else if (objDestinatario.Tipo_Pessoa == clsNota_Fiscal_Propria_Destinatario.eTipo_Pessoa.Fisica)
+            else if (objDestinatario.Tipo_Pessoa == clsNota_Fiscal_Propria_Destinatario.eTipo_Pessoa.Pessoa_Fisica)
             {
                 layoutControlItem_Documento_1.Text = "CPF:";
                 textEdit_Documento_1.Text = objGravado.Documento_1.CALTARIX_Formatar_CNPJ_CPF();

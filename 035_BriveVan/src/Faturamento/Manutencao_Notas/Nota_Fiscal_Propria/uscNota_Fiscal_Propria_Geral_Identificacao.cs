@@ -132,7 +132,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
                 case clsNota_Fiscal_Propria.eNota_Propria_Situacao.Cancelada:
                     return "Cancelada";
-                case clsNota_Fiscal_Propria.eNota_Propria_Situacao.Devolvida_com_NF_do_Cliente:
+                case clsNota_Fiscal_Propria.eNota_Propria_Situacao.Devolvida_Com_NF_Cliente:
                     return "Devolvida com NF do Cliente";
 
                 default: return "Desconhecido";

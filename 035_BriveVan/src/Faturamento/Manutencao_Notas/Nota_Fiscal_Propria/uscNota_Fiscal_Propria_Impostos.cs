@@ -140,8 +140,8 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria {
 
             // Blocos compostos.
             myUscOperacao.Atualizar_Objeto(objNota_Fiscal_Propria);
-            // Only these four blocks write back. Federais and IBSCBS are loaded but never written
-            // back from here.
+            // Only these four blocks are asked (ICMS and Retencoes are read-only and write nothing).
+            // Federais and IBSCBS are loaded but never written back from here.
             myUscICMS.Atualizar_Objeto(objNota_Fiscal_Propria);
             myUscDespesas.Atualizar_Objeto(objNota_Fiscal_Propria);
             myUscRetencoes.Atualizar_Objeto(objNota_Fiscal_Propria);
@@ -257,7 +257,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria {
                 // Failures can come back as a returned exception or as a thrown one. Both end up
                 // in objErro, so the busy state at 689 always ends.
                 objErro = new Negocios.Faturamento.Nota_Fiscal_Propria_Recalculo(Util.Sessao.Sessao_Atual, objConex)
-                    .Recalcular(iId, objParametros, GetType().FullName + ".Recalcular_E_Salvar()", ref objResultado);
+                    .Recalcular(iId, objParametros, GetType().FullName + ".Recalcular_E_Salvar()", out objResultado);
             }
             catch (System.Exception ex) {
 

@@ -60,6 +60,21 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
         }
 
         /// <summary>
+        /// The panel is read-only: its totals come from the recalculation, so the tab's lock
+        /// leaves it as it is.
+        /// </summary>
+        public void Bloquear(bool bBloquear)
+        {
+        }
+
+        /// <summary>
+        /// Nothing to write back: the panel only shows the totals Carregar read.
+        /// </summary>
+        public void Atualizar_Objeto(clsNota_Fiscal_Propria objNota_Fiscal_Propria)
+        {
+        }
+
+        /// <summary>
         /// This overwrites all thirteen fields on each call, so calling it again refreshes the
         /// panel. The invoice object is not null-checked, so passing null throws on the first
         /// property read. Each call is independent of the others, so their order does not matter.

@@ -61,6 +61,21 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
         }
 
         /// <summary>
+        /// The panel is read-only: its totals come from the recalculation, so the tab's lock
+        /// leaves it as it is.
+        /// </summary>
+        public void Bloquear(bool bBloquear)
+        {
+        }
+
+        /// <summary>
+        /// Nothing to write back: the panel only shows the totals Carregar read.
+        /// </summary>
+        public void Atualizar_Objeto(clsNota_Fiscal_Propria objNota_Fiscal_Propria)
+        {
+        }
+
+        /// <summary>
         /// Fills the panel from the given invoice; the argument must not be null, since every line
         /// reads a member of it. Each field shows its value as stored, except ISSQN.
         /// </summary>

@@ -8,6 +8,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
         uscNota_Fiscal_Propria_Item_Identificacao myUscIdentificacao    = new uscNota_Fiscal_Propria_Item_Identificacao();
         uscNota_Fiscal_Propria_Item_Complemento   myUscComplemento      = new uscNota_Fiscal_Propria_Item_Complemento();
         uscNF_Propria_Item_ICMS                   myUscICMS             = new uscNF_Propria_Item_ICMS();
+        clsNota_Fiscal_Propria_Item               myItem;
 
         public uscNota_Fiscal_Propria_Item_Detalhe()
         {
@@ -34,10 +35,37 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
         }
 
         /// <summary>
+        /// Locks the supplementary block; the identification block is read-only and the ICMS
+        /// block stays locked.
+        /// </summary>
+        public void Bloquear(bool bBloquear)
+        {
+            myUscComplemento.Bloquear(bBloquear);
+        }
+
+        /// <summary>
+        /// Every block writes its fields into the same save data. No block shows the DIFAL group,
+        /// so it goes back as loaded.
+        /// </summary>
+        public void Atualizar_Dados(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Item_Gravacao.Dados objDados)
+        {
+            objDados.DIFAL_vBCUFDest = myItem.ICMS_DIFAL_vBCUFDest;
+            objDados.DIFAL_pFCPUFDest = myItem.ICMS_DIFAL_pFCPUFDest;
+            objDados.DIFAL_vFCPUFDest = myItem.ICMS_DIFAL_vFCPUFDest;
+            objDados.DIFAL_vICMSUFDest = myItem.ICMS_DIFAL_vICMSUFDest;
+            objDados.DIFAL_vICMSUFRemet = myItem.ICMS_DIFAL_vICMSUFRemet;
+
+            myUscIdentificacao.Atualizar_Dados(objDados);
+            myUscComplemento.Atualizar_Dados(objDados);
+            myUscICMS.Atualizar_Dados(objDados);
+        }
+
+        /// <summary>
         /// Fills each hosted block from the same item; tabs without a block show nothing.
         /// </summary>
         public void Carregar(clsNota_Fiscal_Propria_Item objItem)
         {
+            myItem = objItem;
             myUscIdentificacao.Carregar(objItem);
             myUscComplemento.Carregar(objItem);
             myUscICMS.Carregar(objItem);

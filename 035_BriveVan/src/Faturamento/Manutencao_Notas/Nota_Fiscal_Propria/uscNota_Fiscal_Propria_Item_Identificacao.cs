@@ -105,6 +105,24 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             this.textEdit_Total.EditValue = objItem.Total_Produto_Servico;
         }
 
+        /// <summary>
+        /// The panel is read-only, so the item's own values, as Carregar showed them, go back to
+        /// the save data unchanged.
+        /// </summary>
+        public void Atualizar_Dados(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Item_Gravacao.Dados objDados)
+        {
+            objDados.Unidade = this.textEdit_Unidade.Text;
+            objDados.Descricao_Tecnica = this.memoEdit_Descricao_Tecnica.Text;
+            objDados.InfAdProd_Usuario = this.memoEdit_InfAdProd_Usuario.Text;
+            objDados.CFOP = this.textEdit_CFOP.Text;
+            objDados.ICMS_Aliquota = System.Convert.ToDecimal(this.textEdit_ICMS_Aliquota.EditValue ?? 0);
+            objDados.ICMS_Base_Percentual = System.Convert.ToDecimal(this.textEdit_ICMS_Base.EditValue ?? 0);
+            objDados.IPI_Aliquota = System.Convert.ToDecimal(this.textEdit_IPI_Aliquota.EditValue ?? 0);
+            objDados.ISS_Aliquota = System.Convert.ToDecimal(this.textEdit_ISS_Aliquota.EditValue ?? 0);
+            objDados.PIS_Aliquota = System.Convert.ToDecimal(this.textEdit_PIS_Aliquota.EditValue ?? 0);
+            objDados.COFINS_Aliquota = System.Convert.ToDecimal(this.textEdit_COFINS_Aliquota.EditValue ?? 0);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null)) this.components.Dispose();

@@ -401,7 +401,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 			}
 
 			BriveVan.Util.Trabalho.Iniciar(true);
-			Exception objErro = Edicao_Grid.Gravar_Campo(myNota_Fiscal, sItem_Pkey, objColuna_Focada.FieldName, sValor_Novo, dValor_Novo, ref sValor_Retornado);
+			Exception objErro = Edicao_Grid.Gravar_Campo(myNota_Fiscal, sItem_Pkey, objColuna_Focada.FieldName, sValor_Novo, dValor_Novo, out sValor_Retornado);
 			BriveVan.Util.Trabalho.Descansar();
 
 			if (objErro != null)
@@ -516,7 +516,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 				myCusto_Importacao_No_Menu = true;
 			}
 
-			myMenuItem_Custo_Importacao.Enabled = !myNota_Fiscal.Somente_Consulta && (myNota_Fiscal.Cabecalho.Nota_Fiscal.Situacao != BriveVan.Objetos.clsNota_Fiscal_Propria.eNota_Propria_Situacao.Finalizada);
+			myMenuItem_Custo_Importacao.Enabled = !myNota_Fiscal.Somente_Consulta && (myNota_Fiscal.Cabecalho.Nota_Fiscal.Situacao != BriveVan.Objetos.clsNota_Fiscal_Propria.eNota_Propria_Situacao.Impressa);
 
 			//-- Foco depois de incluir/importar itens ou de alterar qtde/preço
 			if (myFocar_Item_Pkey != string.Empty)

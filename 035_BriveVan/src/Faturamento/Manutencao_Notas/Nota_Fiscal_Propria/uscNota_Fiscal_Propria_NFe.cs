@@ -58,6 +58,10 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             Adicionar_Bloco(panelControl_gPagAntecipado, myUscgPagAntecipado);
             Adicionar_Bloco(panelControl_Links, myUscLinks);
             Adicionar_Bloco(panelControl_Acesso_XML, myUscAcesso_XML);
+
+            // Events and an attached XML are saved by their blocks and promise a reload.
+            myUscEventos.Nota_Alterada += (s, e) => Nota_Alterada?.Invoke(this, System.EventArgs.Empty);
+            myUscIdentificacao.XML_Anexado += (s, e) => Nota_Alterada?.Invoke(this, System.EventArgs.Empty);
         }
         private void Adicionar_Bloco(Control objPainel, Control objBloco)
         {
@@ -66,8 +70,27 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             objPainel.Controls.Add(objBloco);
         }
         /// <summary>
+        /// Raised when a block saved a change of its own, so the form reloads the invoice.
+        /// </summary>
+        public event System.EventHandler Nota_Alterada;
+
+        public void Bloquear(bool bBloquear)
+        {
+            myUscIdentificacao.Bloquear(bBloquear);
+            myUscNFref.Bloquear(bBloquear);
+            myUscgPagAntecipado.Bloquear(bBloquear);
+            myUscAcesso_XML.Bloquear(bBloquear);
+        }
+
+        public void Atualizar_Objeto(Objetos.clsNota_Fiscal_Propria objNota_Fiscal_Propria)
+        {
+            myUscIdentificacao.Atualizar_Objeto(objNota_Fiscal_Propria);
+        }
+
+        /// <summary>
         /// Reads Cabecalho.Nota_Fiscal directly, so a null invoice or header throws before any
-        /// section is filled. Every section gets the same object, and calling this again reloads
+        /// section is filled. The reference and XML-access blocks take the invoice itself (their
+        /// actions save through it), the others its header record; calling this again reloads
         /// all six.
         /// </summary>
         public void Carregar(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota_Fiscal)
@@ -75,10 +98,10 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             Objetos.clsNota_Fiscal_Propria objNF = objNota_Fiscal.Cabecalho.Nota_Fiscal;
             myUscIdentificacao.Carregar(objNF);
             myUscEventos.Carregar(objNF);
-            myUscNFref.Carregar(objNF);
-            myUscgPagAntecipado.Carregar(objNF);
+            myUscNFref.Carregar(objNota_Fiscal);
+            myUscgPagAntecipado.Carregar(objNota_Fiscal);
             myUscLinks.Carregar(objNF);
-            myUscAcesso_XML.Carregar(objNF);
+            myUscAcesso_XML.Carregar(objNota_Fiscal);
         }
 
         protected override void Dispose(bool disposing)

@@ -2,7 +2,7 @@ using CALTARIX.Funcoes;
 using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.DFe.Nota_Fiscal_Propria;
-using BriveVan.Negocios.Faturamento.Nota_Fiscal_Propria_Inclusao;
+using static BriveVan.Negocios.Faturamento.Nota_Fiscal_Propria_Inclusao;
 using DevExpress.XtraGrid.Views.Grid;
 using System;
 using System.ComponentModel;
@@ -15,7 +15,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
     public class uscNota_Fiscal_Propria_NFe_Acesso_XML : DevExpress.XtraEditors.XtraUserControl
     {
         #region "Variáveis/Objetos"
-        private Nota_Fiscal_Propria myNota_Fiscal;
+        private BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria myNota_Fiscal;
 
         private System.Collections.Generic.List<Acesso_XML> myMemoria;
 
@@ -233,7 +233,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
         }
 
         /// <summary>Carrega o grid de acessos ao XML de uma NF-e.</summary>
-        public void Carregar(Nota_Fiscal_Propria objNota_Fiscal)
+        public void Carregar(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota_Fiscal)
         {
             // Clearing the list switches the Add and Remove buttons back to database mode.
             myMemoria = null;

@@ -256,7 +256,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             Util.Trabalho.Iniciar(true);
 
             CALTARIXCrystalPool.Modo objEnvioPadrao = new CALTARIXCrystalPool.Modo();
-            objEnvioPadrao.Modo_Renderizacao = CALTARIXCrystalPool.Modo.eModo.Renderizar_DOWNLOADI;
+            objEnvioPadrao.Modo_Renderizacao = CALTARIXCrystalPool.Modo.eModo.Exportar_Modo_PDF_Unitario;
 
             UtilNota_Fiscal_Propria.Tratar_Retorno(BriveVan.Componentes.Util.Faturamento.DFe_NFe_Imprimir_CCe(myNota_Fiscal_Propria.ID, uuidEvento, objEnvioPadrao));
         }

@@ -240,7 +240,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
             try
             {
-                comboBoxEdit_Tipo_Emissao.CALTARIX_Carregar_SPED_NFe_tpEmis(oConexaoMsSql, ExtComboBoxEdit.SPED_NFe_tpEmis_Modelo.NFe, true, cntTexto_Nao_Se_Aplica);
+                comboBoxEdit_Tipo_Emissao.CALTARIX_Carregar_SPED_NFe_tpEmis(oConexaoMsSql, ExtComboBoxEdit.SPED_NFe_tpEmis_Modelo.NFe_55, true, cntTexto_Nao_Se_Aplica);
                 comboBoxEdit_Finalidade.CALTARIX_Carregar_SPED_NFe_finNFe(oConexaoMsSql, false, "<NÃO DEFINIDO>");
                 comboBoxEdit_tpNFDebito.CALTARIX_Carregar_SPED_NFe_tpNFDebito(oConexaoMsSql, true, cntTexto_Nao_Se_Aplica);
                 comboBoxEdit_tpNFCredito.CALTARIX_Carregar_SPED_NFe_tpNFCredito(oConexaoMsSql, true, cntTexto_Nao_Se_Aplica);

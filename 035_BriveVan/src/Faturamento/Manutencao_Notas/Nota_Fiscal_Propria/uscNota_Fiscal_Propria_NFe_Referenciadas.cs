@@ -1,7 +1,7 @@
 using CALTARIX;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.DFe.Nota_Fiscal_Propria;
-using BriveVan.Negocios.Faturamento.Nota_Fiscal_Propria_Inclusao;
+using static BriveVan.Negocios.Faturamento.Nota_Fiscal_Propria_Inclusao;
 using BriveVan.Objetos;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -142,8 +142,8 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
             Util.Trabalho.Iniciar(true);
 
-            // The grid is reloaded only when Tratar_Retorno accepts the returned code.
-            int iRetorno = Nota_Fiscal_Propria_Referencias.Referenciadas_Limpar(myNota_Fiscal, Grupo_Negocio());
+            // The grid is reloaded only when Tratar_Retorno accepts the result.
+            Exception iRetorno = Nota_Fiscal_Propria_Referencias.Referenciadas_Limpar(myNota_Fiscal, Grupo_Negocio());
             if (UtilNota_Fiscal_Propria.Tratar_Retorno(iRetorno))
             {
                 Recarregar();

@@ -70,12 +70,38 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
         /// </summary>
         public void Carregar(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota_Fiscal)
         {
-            BriveVan.Objetos.clsNota_Fiscal_Propria objNota_Fiscal_Propria = objNota_Fiscal.Cabecalho.Nota_Fiscal;
+            Carregar_Memoria(objNota_Fiscal.Cabecalho.Nota_Fiscal);
+        }
+
+        /// <summary>
+        /// Loads the blocks from a header record held in memory (a note being included).
+        /// </summary>
+        public void Carregar_Memoria(BriveVan.Objetos.clsNota_Fiscal_Propria objNota_Fiscal_Propria)
+        {
             myUscContribuinte.Carregar(objNota_Fiscal_Propria.Observacoes);
             myUscFisco.Carregar(objNota_Fiscal_Propria.Observacoes_infAdFisco);
             myUscAutomaticas.Carregar(objNota_Fiscal_Propria);
             myUscSegunda.Carregar(objNota_Fiscal_Propria.Observacoes_2);
             myUscInterna.Carregar(objNota_Fiscal_Propria.Observacoes_Internas);
+        }
+
+        public void Bloquear(bool bBloquear)
+        {
+            myUscContribuinte.Bloquear(bBloquear);
+            myUscFisco.Bloquear(bBloquear);
+            myUscSegunda.Bloquear(bBloquear);
+            myUscInterna.Bloquear(bBloquear);
+        }
+
+        /// <summary>
+        /// Writes back the four texts that Carregar shows; the automatic block is display only.
+        /// </summary>
+        public void Atualizar_Objeto(BriveVan.Objetos.clsNota_Fiscal_Propria objNota_Fiscal_Propria)
+        {
+            objNota_Fiscal_Propria.Observacoes = myUscContribuinte.CALTARIX_Texto;
+            objNota_Fiscal_Propria.Observacoes_infAdFisco = myUscFisco.CALTARIX_Texto;
+            objNota_Fiscal_Propria.Observacoes_2 = myUscSegunda.CALTARIX_Texto;
+            objNota_Fiscal_Propria.Observacoes_Internas = myUscInterna.CALTARIX_Texto;
         }
 
         /// <summary>

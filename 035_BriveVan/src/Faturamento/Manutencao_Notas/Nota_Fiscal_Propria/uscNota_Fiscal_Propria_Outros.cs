@@ -24,6 +24,11 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
          Adicionar_Bloco(panelControl_Origem, myUscOrigem);
          Adicionar_Bloco(panelControl_Diversos, myUscDiversos);
          Adicionar_Bloco(panelControl_Romaneios, myUscRomaneios);
+
+         // Each block saves its own actions; the form reloads the invoice after any of them.
+         myUscOrigem.Nota_Alterada += (s, e) => Nota_Alterada?.Invoke(this, System.EventArgs.Empty);
+         myUscDiversos.Nota_Alterada += (s, e) => Nota_Alterada?.Invoke(this, System.EventArgs.Empty);
+         myUscRomaneios.Nota_Alterada += (s, e) => Nota_Alterada?.Invoke(this, System.EventArgs.Empty);
       } //Fim Inicializar_Componentes()
 
       /// <summary>
@@ -37,15 +42,29 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
       } //Fim Adicionar_Bloco()
 
       /// <summary>
-      /// Only the invoice header's Nota_Fiscal is passed on; each block reads from that same
-      /// object, so a null Cabecalho or Nota_Fiscal throws here before any block loads.
+      /// Raised when a block saved a change of its own, so the form reloads the invoice.
+      /// </summary>
+      public event System.EventHandler Nota_Alterada;
+
+      public void Bloquear(bool bBloquear)
+      {
+         myUscDiversos.Bloquear(bBloquear);
+      } //Fim Bloquear()
+
+      public void Atualizar_Objeto(BriveVan.Objetos.clsNota_Fiscal_Propria objNota_Fiscal_Propria)
+      {
+         myUscDiversos.Atualizar_Objeto(objNota_Fiscal_Propria);
+      } //Fim Atualizar_Objeto()
+
+      /// <summary>
+      /// Every block gets the same invoice, so a null Cabecalho or Nota_Fiscal throws in the
+      /// first block before the others load.
       /// </summary>
       public void Carregar(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota_Fiscal)
       {
-         BriveVan.Objetos.clsNota_Fiscal_Propria objNota = objNota_Fiscal.Cabecalho.Nota_Fiscal;
-         myUscOrigem.Carregar(objNota);
-         myUscDiversos.Carregar(objNota);
-         myUscRomaneios.Carregar(objNota);
+         myUscOrigem.Carregar(objNota_Fiscal);
+         myUscDiversos.Carregar(objNota_Fiscal);
+         myUscRomaneios.Carregar(objNota_Fiscal);
       } //Fim Carregar()
    } //Fim uscNota_Fiscal_Propria_Outros
 }

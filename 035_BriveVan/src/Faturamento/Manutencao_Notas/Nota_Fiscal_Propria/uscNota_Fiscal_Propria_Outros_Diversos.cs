@@ -95,10 +95,11 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
         {
             clsNota_Fiscal_Propria.eNota_Propria_Situacao eNota_Fiscal_Situacao = myNota_Fiscal.Cabecalho.Nota_Fiscal.Situacao;
 
-            bool bSituacao_Valida = eNota_Fiscal_Situacao == clsNota_Fiscal_Propria.eNota_Propria_Situacao.Emitida || eNota_Fiscal_Situacao == clsNota_Fiscal_Propria.eNota_Propria_Situacao.Encerrada;
+            bool bSituacao_Valida = eNota_Fiscal_Situacao == clsNota_Fiscal_Propria.eNota_Propria_Situacao.Aguardando_Impressao || eNota_Fiscal_Situacao == clsNota_Fiscal_Propria.eNota_Propria_Situacao.Impressa;
 
             Nota_Fiscal_Propria_Forcar_Estoque.Previa obPrevia = null;
-            // Preparar runs only for an issued or closed note that is editable. Otherwise the
+            // Preparar runs only for a note awaiting printing or printed that is editable (the states
+            // Nota_Fiscal_Propria_Forcar_Estoque accepts). Otherwise the
             // preview stays null and the button stays disabled.
             if (bSituacao_Valida && !myNota_Fiscal.Somente_Consulta)
             {

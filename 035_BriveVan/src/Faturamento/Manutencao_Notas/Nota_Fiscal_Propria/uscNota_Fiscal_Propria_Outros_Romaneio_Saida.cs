@@ -8,7 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Romaneios;
+using static BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Romaneios;
 using static BriveVan.Util;
 
 namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria

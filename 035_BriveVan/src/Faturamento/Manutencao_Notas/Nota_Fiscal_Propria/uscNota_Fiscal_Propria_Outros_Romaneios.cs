@@ -143,7 +143,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             // Linking is allowed only while the note is Digitada or Aprovada_Ajustada. With no
             // note loaded, the status falls to 0 and somente_consulta is true, so every write
             // action stays off.
-            barButtonItem_Vincular.Enabled = !somente_consulta && (objStatus == clsNota_Fiscal_Propria.eNota_Propria_Situacao.Digitada || objStatus == clsNota_Fiscal_Propria.eNota_Propria_Situacao.Aprovada_Ajustada);
+            barButtonItem_Vincular.Enabled = !somente_consulta && (objStatus == clsNota_Fiscal_Propria.eNota_Propria_Situacao.Aguardando_Impressao || objStatus == clsNota_Fiscal_Propria.eNota_Propria_Situacao.Impressa);
             // Reversal has no status check, only a focused row and a note that is not read-only.
             barButtonItem_Estornar.Enabled = objBriridor != null && !somente_consulta;
             // Printing only works in OP mode, because the report reads production order movements

@@ -258,10 +258,10 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
         {
             // Modo seleção: localiza a nota de origem dos itens sem inserir referência;
             // o resultado é devolvido ao chamador pelo evento Referenciou.
-            Carregar(objNota_Fiscal, Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Referencias.eGrupo.DevolucaoVenda);
+            Carregar(objNota_Fiscal, Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria_Referencias.eGrupo.NFref);
 
-            // Set after Carregar, which does not reset it. The group is fixed to DevolucaoVenda in
-            // this mode.
+            // Set after Carregar, which does not reset it. The group is fixed to NFref (the return's
+            // reference to its source note) in this mode; nothing is inserted, so it is not read.
             mySelecao = true;
 
             simpleButton_Referenciar.Text = "Selecionar";

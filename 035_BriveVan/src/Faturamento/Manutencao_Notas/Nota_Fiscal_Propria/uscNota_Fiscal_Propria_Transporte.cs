@@ -28,11 +28,33 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             objPainel.Controls.Add(objBloco);
         }
 
+        public void Bloquear(bool bBloquear)
+        {
+            myUscTransportadora.Bloquear(bBloquear);
+            myUscVolumes.Bloquear(bBloquear);
+            myUscComplemento.Bloquear(bBloquear);
+        }
+
+        public void Atualizar_Objeto(BriveVan.Objetos.clsNota_Fiscal_Propria objNota_Fiscal_Propria)
+        {
+            myUscTransportadora.Atualizar_Objeto(objNota_Fiscal_Propria);
+            myUscVolumes.Atualizar_Objeto(objNota_Fiscal_Propria);
+            myUscComplemento.Atualizar_Objeto(objNota_Fiscal_Propria);
+        }
+
         public void Carregar(BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria objNota_Fiscal)
         {
             // Every section receives the same header object, not the whole invoice.
-            var objNota = objNota_Fiscal.Cabecalho.Nota_Fiscal;
+            Carregar_Memoria(objNota_Fiscal.Cabecalho.Nota_Fiscal, null);
+        }
 
+        /// <summary>
+        /// Loads the sections from a header record held in memory (a note being included); the
+        /// volumes section then takes its weights from fPesos (gross, net) instead of the database.
+        /// </summary>
+        public void Carregar_Memoria(BriveVan.Objetos.clsNota_Fiscal_Propria objNota, System.Func<System.Tuple<decimal, decimal>> fPesos)
+        {
+            myUscVolumes.Pesos_Memoria = fPesos;
             myUscTransportadora.Carregar(objNota);
             myUscVolumes.Carregar(objNota);
             myUscComplemento.Carregar(objNota);

@@ -51,7 +51,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum
 
     private void Inicializar_Componentes()
     {
-      this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.Fechar, Cancelar, ExtXtraForm.eTP_Conf.Confirmar, Gerar, false);
+      this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.Fechar, Cancelar, ExtXtraForm.eTP_Conf.Ok, Gerar, false);
 
       uscOpcoes.Opcoes_Alteradas += (s, e) => Montar_Previa();
       uscPrevia.Vencimento_Alterado += (s, e) => Conferir_Existentes();

@@ -133,11 +133,11 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum {
             imageComboBoxEdit_Unidade.Properties.Items.Add(new ImageComboBoxItem("Ano", (int)Datas_Repeticao.eUnidade.Ano));
             // Defaults to a monthly interval.
             imageComboBoxEdit_Unidade.EditValue = (int)Datas_Repeticao.eUnidade.Mes;
-            imageComboBoxEdit_Dia_Util.Properties.Items.Add(new ImageComboBoxItem("Manter a data", (int)Datas_Repeticao.eDia_Util.Manter_Data));
+            imageComboBoxEdit_Dia_Util.Properties.Items.Add(new ImageComboBoxItem("Manter a data", (int)Datas_Repeticao.eDia_Util.Manter));
             imageComboBoxEdit_Dia_Util.Properties.Items.Add(new ImageComboBoxItem("Antecipar para o dia útil anterior", (int)Datas_Repeticao.eDia_Util.Antecipar));
             imageComboBoxEdit_Dia_Util.Properties.Items.Add(new ImageComboBoxItem("Prorrogar para o próximo dia útil", (int)Datas_Repeticao.eDia_Util.Prorrogar));
             // Defaults to keeping the date on non-working days.
-            imageComboBoxEdit_Dia_Util.EditValue = (int)Datas_Repeticao.eDia_Util.Manter_Data;
+            imageComboBoxEdit_Dia_Util.EditValue = (int)Datas_Repeticao.eDia_Util.Manter;
 
             // emissão acompanha os vencimentos (competência)?
             imageComboBoxEdit_Emissao.Properties.Items.Add(new ImageComboBoxItem("A mesma em todas as parcelas", 0));
@@ -222,7 +222,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum {
             try {
                 objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
                 caltarixFiltro_Condicao_Pagto.CALTARIX_Permitir_Opcao_Todos = false;
-                caltarixFiltro_Condicao_Pagto.CALTARIX_Carregar(objConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Todas_Condicoes_Venda, false);
+                caltarixFiltro_Condicao_Pagto.CALTARIX_Carregar(objConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Apenas_Vendas, false);
                 return null;
             } catch(Exception ex) {
                 return ex;

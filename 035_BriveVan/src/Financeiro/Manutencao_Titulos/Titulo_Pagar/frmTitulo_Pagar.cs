@@ -246,7 +246,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
             {
                 // The calling method's full name is passed to the dialog. Movimentou is set only
                 // when the dialog reports success.
-                if (frmRepetir_Titulo.Abrir(this, Titulo_Pagar_Pkey, Negocios.Financeiro.eNatureza_Titulo.A_Pagar,
+                if (frmRepetir_Titulo.Abrir(this, Titulo_Pagar_Pkey, Negocios.Financeiro.eNatureza_Titulo.Pagar,
                                             GetType().FullName + "." + MethodBase.GetCurrentMethod().Name + "()"))
                     Movimentou = true;
             }
@@ -281,7 +281,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
             Exception Erro = null;
             try
             {
-                if (!Diretiva_Titulo_Novo.Permitir(Negocios.Financeiro.eNatureza_Titulo.A_Pagar, GetType().FullName + "." + MethodBase.GetCurrentMethod().Name + "()"))
+                if (!Diretiva_Titulo_Novo.Permitir(Negocios.Financeiro.eNatureza_Titulo.Pagar, GetType().FullName + "." + MethodBase.GetCurrentMethod().Name + "()"))
                     return false;
 
 
@@ -367,7 +367,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
             {
                 cnn = new ConexaoSqlClient(Logon.String_Conexao);
                 renegociacao = new Negocios.Financeiro.Titulo_Renegociacao(Sessao.Sessao_Atual, cnn);
-                Erro = renegociacao.Carregar(Titulo_Pagar_Pkey, Negocios.Financeiro.eNatureza_Titulo.A_Pagar);
+                Erro = renegociacao.Carregar(Titulo_Pagar_Pkey, Negocios.Financeiro.eNatureza_Titulo.Pagar);
             }
             catch (Exception ex)
             {
@@ -420,7 +420,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
             var desfazer = new Negocios.Financeiro.Baixa.Desfazer_Agrupamento(Sessao.Sessao_Atual);
 
             // 1) Carrega e valida a elegibilidade, antes de qualquer coisa.
-            if (!_Executar_Desfazer(desfazer, delegate { return desfazer.Carregar(Titulo_Pagar_Pkey, Negocios.Financeiro.eNatureza_Titulo.A_Pagar)
+            if (!_Executar_Desfazer(desfazer, delegate { return desfazer.Carregar(Titulo_Pagar_Pkey, Negocios.Financeiro.eNatureza_Titulo.Pagar)
                                                                ?? desfazer.Validar(); }))
                 return;
 
@@ -499,7 +499,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
             // Mesma regra de edição: se este título for aberto como somente-leitura, o vinculado
             // também é; e vice-versa.
             frmTitulo_Pagar frm = new frmTitulo_Pagar(myEditavel);
-            frm.Carregar(new clsTitulo_Pagar() { ID = iID, Pkey = sPkey });
+            frm.Carregar(new clsTitulo_Pagar(Sessao.Sessao_Atual) { ID = iID, Pkey = sPkey });
 
             // Busy state ends before ShowDialog so the indicator does not stay on while the second
             // window is open.
@@ -527,7 +527,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
             // Loads a fresh copy by ID and Pkey instead of reloading myTitulo, so unsaved edits on
             // the other tabs are not overwritten. Only the General tab's values are refreshed.
             var titulo = new Negocios.Financeiro.Titulo_Pagar.Titulo_Pagar(Sessao.Sessao_Atual.ID, Logon.String_Conexao,
-                                                                           new clsTitulo_Pagar() { ID = myTitulo.Cabecalho.Titulo.ID, Pkey = myTitulo.Cabecalho.Titulo.Pkey });
+                                                                           new clsTitulo_Pagar(Sessao.Sessao_Atual) { ID = myTitulo.Cabecalho.Titulo.ID, Pkey = myTitulo.Cabecalho.Titulo.Pkey });
             var Erro = titulo.Carregar();
             if (Erro != null)
             {

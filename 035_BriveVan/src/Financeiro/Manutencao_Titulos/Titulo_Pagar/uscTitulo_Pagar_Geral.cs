@@ -155,7 +155,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 
                 var emissao = new Objetos.clsTipo_Movimento_Financeiro.FT()
                 {
-                    Mov_de_Emissao = Objetos.clsTipo_Movimento_Financeiro.FT.eTp.Pagar
+                    Mov_de_Emissao = Objetos.clsTipo_Movimento_Financeiro.FT.eTp.Sim
                 };
 
                 // The "<NÃO DEFINIDO>" entry gives the list a no-choice option. For the portfolio
@@ -173,11 +173,11 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
                 caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
                 // Only analytic accounts are offered, so a bill cannot be posted to a grouping
                 // account.
-                caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Carregar(conexao, Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Analitica);
+                caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Carregar(conexao, Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Pagar);
 
                 comboBoxEdit_Carteira.CALTARIX_Carregar_Carteira_Titulo(conexao, true, "<NÃO DEFINIDO>");
 
-                comboBoxEdit_Tipo_Pagto.CALTARIX_Carregar_Tipo_Pagamento(conexao, true, "<NÃO DEFINIDO>");
+                comboBoxEdit_Tipo_Pagto.CALTARIX_Carregar_Tipo_Pagamento(conexao, Objetos.clsTipo_Pagamento.eCarregar_Uso.Pagar, true, "<NÃO DEFINIDO>");
 
                 textEdit_Vencimento_Original.ReadOnly = true;
                 checkEdit_Conferido.ForeColor = Color.Red;
@@ -230,7 +230,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
                 caltarixValidacao.CALTARIX_Adicionar_Controle(dateEdit_Vencimento, layoutControlItem_Data_Vencimento.Text);
                 // The issue value must be strictly greater than zero, so the 0 that Novo puts in
                 // is flagged until the user enters an amount.
-                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Valor_Emissao, Componentes.CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Maior_Que_Zero, layoutControlItem_Valor_Emissao.Text);
+                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Valor_Emissao, Componentes.CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Zero, layoutControlItem_Valor_Emissao.Text);
 
                 // This runs once here so that empty required fields are marked as soon as the
                 // panel opens.

@@ -14,15 +14,9 @@ using BriveVan._Util;
 using BriveVan._Util.Seguranca;
 using BriveVan.Objetos;
 using DevExpress.XtraGrid.Views.Grid;
-using BriveVan.Comercial.Cadastros.Clientes;
 using DevExpress.XtraGrid.Views.Layout;
-using BriveVan.Comercial.Cadastros.Formas_Pagamento_Vendas;
-using BriveVan.Comercial.Comissao;
 using CALTARIX;
-using BriveVan.Comercial.Pedido_Venda;
-using BriveVan.Global.ConfigBriveVan.XML;
 using BriveVan.Componentes.CALTARIXErro;
-using BriveVan.Financeiro.Contas_Receber;
 using CALTARIX.Extensions;
 
 namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar

@@ -74,8 +74,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 			myEditavel = bEditavel;
 			InitializeComponent();
 
-			labelControl_Instrucao.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Dica, ExtLabelControl.eEstilo_Informativo.Normal);
-			labelControl_Avisos.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Aviso, ExtLabelControl.eEstilo_Informativo.Normal);
+			labelControl_Instrucao.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
+			labelControl_Avisos.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Alerta, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
 
 			// Replaces the designer text, which mentions only the slip.
 			labelControl_Instrucao.Text = "Forma do pagamento pelo banco. Boleto: digite a briridor digitável ou leia o código de barras e clique em Gravar. Pix: use a "
@@ -196,11 +196,11 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 		{
 			if (mySituacao != null && mySituacao.Pix_Destino != null)
 			{
-				labelControl_Pix_Destino.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Dica, ExtLabelControl.eEstilo_Informativo.Normal);
+				labelControl_Pix_Destino.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
 				labelControl_Pix_Destino.Text = string.Format("O Pix vai para {0} ({1}).", mySituacao.Pix_Destino, mySituacao.Pix_Destino.Origem.ToLower());
 				return;
 			}
-			labelControl_Pix_Destino.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Aviso, ExtLabelControl.eEstilo_Informativo.Normal);
+			labelControl_Pix_Destino.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Alerta, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
 			labelControl_Pix_Destino.Text = mySituacao != null ? mySituacao.Pix_Sem_Destino : string.Empty;
 		}
 
@@ -381,7 +381,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
 				}
 				catch { sAviso = string.Empty; }
 			}
-			labelControl_DDA.CALTARIX_Estilo_Informativo(bAtencao ? ExtLabelControl.eTipo_Informativo.Aviso : ExtLabelControl.eTipo_Informativo.Dica, ExtLabelControl.eEstilo_Informativo.Normal);
+			labelControl_DDA.CALTARIX_Estilo_Informativo(bAtencao ? ExtLabelControl.eTipo_Informativo.Alerta : ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
 			labelControl_DDA.Text = sAviso;
 			layoutControlItem_DDA.Visibility = sAviso.Length > 0 ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 		}

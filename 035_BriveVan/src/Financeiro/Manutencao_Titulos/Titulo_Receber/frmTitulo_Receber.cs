@@ -457,7 +457,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber
             Util.Trabalho.Iniciar();
             // The linked title opens with the same editability as this form.
             frmTitulo_Receber frmTitulo_Receber = new frmTitulo_Receber(myEditavel);
-            frmTitulo_Receber.Carregar(new clsTitulo_Receber() { ID = iID, Pkey = sPkey });
+            frmTitulo_Receber.Carregar(new clsTitulo_Receber(Util.Sessao.Sessao_Atual) { ID = iID, Pkey = sPkey });
             Util.Trabalho.Descansar();
 
             // Movimentou is checked as well because the linked form can change data and still
@@ -475,7 +475,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber
             this.Movimentou = true;
             // Reads a separate copy from the database by ID and Pkey, so only the Geral values
             // refresh and unsaved edits in myTitulo are kept.
-            Negocios.Financeiro.Titulo_Receber.Titulo_Receber objTitulo = new Negocios.Financeiro.Titulo_Receber.Titulo_Receber(Util.Sessao.Sessao_Atual.ID, Util.Logon.String_Conexao, new clsTitulo_Receber() { ID = myTitulo.Cabecalho.Titulo.ID, Pkey = myTitulo.Cabecalho.Titulo.Pkey });
+            Negocios.Financeiro.Titulo_Receber.Titulo_Receber objTitulo = new Negocios.Financeiro.Titulo_Receber.Titulo_Receber(Util.Sessao.Sessao_Atual.ID, Util.Logon.String_Conexao, new clsTitulo_Receber(Util.Sessao.Sessao_Atual) { ID = myTitulo.Cabecalho.Titulo.ID, Pkey = myTitulo.Cabecalho.Titulo.Pkey });
             Exception exception = objTitulo.Carregar();
             if (exception != null)
             {

@@ -155,7 +155,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber
             if (exErro == null)
             {
                 CALTARIXCrystalPool.Modo objModo = new CALTARIXCrystalPool.Modo();
-                objModo.Modo_Renderizacao = CALTARIXCrystalPool.Modo.eModo.Preview;
+                objModo.Modo_Renderizacao = CALTARIXCrystalPool.Modo.eModo.Exibir_Visualizador_Crystal;
                 List<string> lstNumero_Nota_Fiscal;
                 exErro = BriveVan.Componentes.Util.Financeiro.Imprimir_Boleto(myTore_ID, objModo, out lstNumero_Nota_Fiscal);
             }

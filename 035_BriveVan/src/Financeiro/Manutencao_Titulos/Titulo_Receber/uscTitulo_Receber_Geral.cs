@@ -87,7 +87,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber
 
 
                 BriveVan.Objetos.clsTipo_Movimento_Financeiro.FT ftConsultaTipo_CO = new BriveVan.Objetos.clsTipo_Movimento_Financeiro.FT();
-                ftConsultaTipo_CO.Mov_de_Emissao = BriveVan.Objetos.clsTipo_Movimento_Financeiro.FT.eTp.CO;
+                ftConsultaTipo_CO.Mov_de_Emissao = BriveVan.Objetos.clsTipo_Movimento_Financeiro.FT.eTp.Sim;
 
                 // Carregar os Códigos de Emissão
                 this.comboBoxEdit_Cod_Emissao.CALTARIX_Carregar_Movimento_Financeiro(conexao, ftConsultaTipo_CO, false, "<NÃO DEFINIDO>");
@@ -112,7 +112,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber
                 this.caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
                 // Only accounts without sub-structure are offered, so a title cannot be posted to
                 // a grouping account.
-                this.caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Carregar(conexao, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Apenas_Contas_sem_Estrutura);
+                this.caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Carregar(conexao, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Receber);
 
 
 
@@ -120,7 +120,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber
                 this.comboBoxEdit_Carteira.CALTARIX_Carregar_Carteira_Titulo(conexao, true, "<NÃO DEFINIDO>");
 
                 // Tipo de Pagamento
-                this.comboBoxEdit_Tipo_Pagto.CALTARIX_Carregar_Tipo_Pagamento(conexao, true, "<NÃO DEFINIDO>");
+                this.comboBoxEdit_Tipo_Pagto.CALTARIX_Carregar_Tipo_Pagamento(conexao, BriveVan.Objetos.clsTipo_Pagamento.eCarregar_Uso.Receber, true, "<NÃO DEFINIDO>");
 
 
 
@@ -177,7 +177,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber
                 this.caltarixValidacao.CALTARIX_Adicionar_Controle(this.caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Controle_SearchLookUpEdit, this.layoutControlItem_Plano_Contas.Text);
                 this.caltarixValidacao.CALTARIX_Adicionar_Controle(this.dateEdit_Emissao, this.layoutControlItem_Data_Emissao.Text);
                 this.caltarixValidacao.CALTARIX_Adicionar_Controle(this.dateEdit_Vencimento, this.layoutControlItem_Data_Vencimento.Text);
-                this.caltarixValidacao.CALTARIX_Adicionar_Controle(this.textEdit_Valor_Emissao, clsControle_Validado.eTextEdit_Numerico.Maior_que_Zero, this.layoutControlItem_Valor_Emissao.Text);
+                this.caltarixValidacao.CALTARIX_Adicionar_Controle(this.textEdit_Valor_Emissao, clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Zero, this.layoutControlItem_Valor_Emissao.Text);
 
 
                 // Runs once at start so required fields are marked before the user types anything.

@@ -22,6 +22,19 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber
         private uscTitulo_Receber_Cartao myUsc_Cartao;
         private uscTitulo_Receber_Rebate myUsc_Rebate;
         private bool myCarregando = false, myEditavel = false;
+
+        /// <summary>
+        /// Raised when the invoice tab unlinked the title from its invoice, so that the form reloads the title.
+        /// </summary>
+        public event EventHandler Nota_Desatrelada;
+
+        /// <summary>
+        /// Whether the invoice tab may open the invoice (false when the title was opened from the invoice screen).
+        /// </summary>
+        public bool Permitir_Detalhar_Nota
+        {
+            set { myUsc_Nota_Fiscal.Permitir_Detalhar = value; }
+        }
         public uscTitulo_Receber_MaisInfo(bool bEditavel)
         {
             myEditavel = bEditavel;
@@ -33,6 +46,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber
             // together; the rebate panel takes none and is built the same either way.
             myUsc_Nota_Fiscal = new uscTitulo_Receber_Nota_Fiscal(myEditavel) { Dock = DockStyle.Fill };
             panelControl_Nota_Fiscal.Controls.Add(myUsc_Nota_Fiscal);
+            myUsc_Nota_Fiscal.Desatrelado += (s, e) => Nota_Desatrelada?.Invoke(this, EventArgs.Empty);
 
             myUsc_Pedido_Venda = new uscTitulo_Pedido_Venda(myEditavel) { Dock = DockStyle.Fill };
             panelControl_Pedido_Venda.Controls.Add(myUsc_Pedido_Venda);

@@ -15,7 +15,6 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid;
-using _Base;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 

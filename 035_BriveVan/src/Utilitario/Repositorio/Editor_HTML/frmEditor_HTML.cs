@@ -7,7 +7,7 @@ using DevExpress.XtraEditors;
 
 using BriveVan.Componentes.CALTARIXEditor_RTF_HTML;
 using BriveVan.Objetos.Repositorio;
-using BriveVan.Util;
+using static BriveVan.Util;
 
 using DevExpress.Utils;
 using DevExpress.Utils.Gesture;
@@ -44,15 +44,15 @@ namespace BriveVan.Utilitario.Repositorio.Editor_HTML
 			this.InitializeComponent();
 			// Salvar and Salvar e Fechar both overwrite the file and all its revisions. Only
 			// Salvar como Revisão keeps the history, and it asks for confirmation first.
-			this.barButtonItem_Salvar.ItemClick += (s, e) => this.Salvar(BriveVan.Objetos.Repositorio.clsArquivo.eAcao_Arquivo_Duplicado.Substitui_Arquivo_e_Todas_Revisoes);
-			this.barButtonItem_Salvar_Fechar.ItemClick += (s, e) => { this.Salvar(BriveVan.Objetos.Repositorio.clsArquivo.eAcao_Arquivo_Duplicado.Substitui_Arquivo_e_Todas_Revisoes); this.Close(); };
+			this.barButtonItem_Salvar.ItemClick += (s, e) => this.Salvar(BriveVan.Objetos.Repositorio.clsArquivo.eAcao_Arquivo_Duplicado.Sobrescrever);
+			this.barButtonItem_Salvar_Fechar.ItemClick += (s, e) => { this.Salvar(BriveVan.Objetos.Repositorio.clsArquivo.eAcao_Arquivo_Duplicado.Sobrescrever); this.Close(); };
 			this.barButtonItem_Salvar_Revisao.ItemClick += (s, e) => 
 			{
 				if(Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma alteração gerando uma nova revisão deste documento?") == System.Windows.Forms.DialogResult.No)
 				{
 					return;
 				}
-				this.Salvar(BriveVan.Objetos.Repositorio.clsArquivo.eAcao_Arquivo_Duplicado.Nova_Revisao);
+				this.Salvar(BriveVan.Objetos.Repositorio.clsArquivo.eAcao_Arquivo_Duplicado.Gerar_Revisao);
 			};
 			this.barButtonItem_Fechar.ItemClick += (s, e) => 
 			{
@@ -70,7 +70,7 @@ namespace BriveVan.Utilitario.Repositorio.Editor_HTML
 					else
 					{
 						// Salva e depois fecha
-						this.Salvar(BriveVan.Objetos.Repositorio.clsArquivo.eAcao_Arquivo_Duplicado.Substitui_Arquivo_e_Todas_Revisoes);
+						this.Salvar(BriveVan.Objetos.Repositorio.clsArquivo.eAcao_Arquivo_Duplicado.Sobrescrever);
 						this.Close();
 						return;
 					}

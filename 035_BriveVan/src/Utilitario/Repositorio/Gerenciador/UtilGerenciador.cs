@@ -10,7 +10,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 using static BriveVan.Utilitario.Repositorio.Gerenciador.UtilGerenciador;
 
 namespace BriveVan.Utilitario.Repositorio.Gerenciador

@@ -59,9 +59,9 @@ namespace BriveVan.Utilitario.Repositorio.Gerenciador
         void Inicializar_Componentes()
         {
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(
-                ExtXtraForm.eTP_Conf.btnSalvar_Cancelar,
+                ExtXtraForm.eTP_Conf.Salvar,
                 new Action(Salvar));
-            this.IconOptions.SvgImage = CALTARIX.Resources.Packs._456840_Folders_SVG._050_folder;
+            this.IconOptions.SvgImage = CALTARIX.Resources.Packs.FolderSvgPack._050_folder;
         }
 
         /// <summary>

@@ -25,7 +25,6 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTreeList.Nodes;
 using BriveVan.Objetos;
 using CALTARIX.Resources;
-using CALTARIX.Winforms.Util;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Repository;
@@ -244,10 +243,10 @@ namespace BriveVan.Utilitario.Repositorio.Gerenciador
             // calls changes which icon an index shows.
             SvgImageCollection mySvgImageCollection_TreeList = new SvgImageCollection();
             mySvgImageCollection_TreeList.ImageSize = new Size(20, 20);
-            mySvgImageCollection_TreeList.Add(CALTARIX.Resources.Packs._861609_Technology_And_Hardware_SVG._861609_019_data_share);
-            mySvgImageCollection_TreeList.Add(CALTARIX.Resources.Packs._861609_Technology_And_Hardware_SVG._861609_022_cloud_computing);
-            mySvgImageCollection_TreeList.Add(CALTARIX.Resources.Packs._456840_Folders_SVG._037_folder_13);
-            mySvgImageCollection_TreeList.Add(CALTARIX.Resources.Packs._456840_Folders_SVG._050_folder);
+            mySvgImageCollection_TreeList.Add(CALTARIX.Resources.Packs.TechnologyAndHardwareSvgIcons._861609_019_data_share);
+            mySvgImageCollection_TreeList.Add(CALTARIX.Resources.Packs.TechnologyAndHardwareSvgIcons._861609_022_cloud_computing);
+            mySvgImageCollection_TreeList.Add(CALTARIX.Resources.Packs.FolderSvgPack._037_folder_13);
+            mySvgImageCollection_TreeList.Add(CALTARIX.Resources.Packs.FolderSvgPack._050_folder);
 
             treeList_Pastas.SelectImageList = mySvgImageCollection_TreeList;
             treeList_Pastas.OptionsBehavior.Editable = false;
@@ -436,17 +435,17 @@ namespace BriveVan.Utilitario.Repositorio.Gerenciador
             RibbonPageGroup objGrupo_Pastas = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Pastas", "ribbonPageGroup_Pastas");
             objGrupo_Pastas.Tag = "##";
 
-            BarButtonItem objBotao_Nova_Pasta = objGrupo_Pastas.CALTARIX_Criar_Botao("Nova Pasta", "barButtonItem_Nova_Pasta", CALTARIX.Resources.Packs._456840_Folders_SVG._042_folder_8);
+            BarButtonItem objBotao_Nova_Pasta = objGrupo_Pastas.CALTARIX_Criar_Botao("Nova Pasta", "barButtonItem_Nova_Pasta", CALTARIX.Resources.Packs.FolderSvgPack._042_folder_8);
             objBotao_Nova_Pasta.ItemClick += ObjBotao_Nova_Pasta_ItemClick;
 
-            BarButtonItem objBotao_Excluir_Pasta = objGrupo_Pastas.CALTARIX_Criar_Botao("Excluir Pasta", "barButtonItem_Excluir_Pasta", CALTARIX.Resources.Packs._456840_Folders_SVG._034_folder_16);
+            BarButtonItem objBotao_Excluir_Pasta = objGrupo_Pastas.CALTARIX_Criar_Botao("Excluir Pasta", "barButtonItem_Excluir_Pasta", CALTARIX.Resources.Packs.FolderSvgPack._034_folder_16);
             objBotao_Excluir_Pasta.ItemClick += ObjBotao_Excluir_Pasta_ItemClick;
 
             //Ribbon : "Arquivos"
             RibbonPageGroup objGrupo_Arquivos = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Arquivos", "ribbonPageGroup_Arquivos");
             objGrupo_Arquivos.Tag = "##";
 
-            BarButtonItem objBotao_Upload = objGrupo_Arquivos.CALTARIX_Criar_Botao("Efetuar Upload", "barButtonItem_Upload", CALTARIX.Resources.Packs._332141_Cloud_SVG._332141_cloud_computing_4);
+            BarButtonItem objBotao_Upload = objGrupo_Arquivos.CALTARIX_Criar_Botao("Efetuar Upload", "barButtonItem_Upload", CALTARIX.Resources.Packs.CloudSvgResources._332141_cloud_computing_4);
             objBotao_Upload.ItemClick += ObjBotao_Upload_ItemClick;
 
             BarButtonItem objBotao_Novo_HTML = objGrupo_Arquivos.CALTARIX_Criar_Botao("Formato Interno Nativo - HTML", "barButtonItem_Novo_HTML", Icones_Svg_FileTypes.HTM, null, false);
@@ -459,7 +458,7 @@ namespace BriveVan.Utilitario.Repositorio.Gerenciador
             RibbonPageGroup objGrupo_View = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Visualização", "ribbonPageGroup_View");
             objGrupo_View.Tag = "##";
 
-            myBarCheckItem_View_Blocos = objGrupo_View.CALTARIX_Criar_BarCheckItem("Blocos", "barCheckItem_View_Blocos", false, Icones_ExplorerView_16.Tiles);
+            myBarCheckItem_View_Blocos = objGrupo_View.CALTARIX_Criar_BarCheckItem("Blocos", "barCheckItem_View_Blocos", false, Icones_ExplorerView_16.Tiles, null);
             // Only the switch to checked acts. Setar_Estilo_Explorer unchecks the other items,
             // which raises their CheckedChanged with Checked false; ignoring that case keeps the
             // handlers from calling each other. Unchecking the active item by hand leaves no item
@@ -472,7 +471,7 @@ namespace BriveVan.Utilitario.Repositorio.Gerenciador
                 }
             };
 
-            myBarCheckItem_View_Lista = objGrupo_View.CALTARIX_Criar_BarCheckItem("Lista", "barCheckItem_View_Lista", false, Icones_ExplorerView_16.List);
+            myBarCheckItem_View_Lista = objGrupo_View.CALTARIX_Criar_BarCheckItem("Lista", "barCheckItem_View_Lista", false, Icones_ExplorerView_16.List, null);
             myBarCheckItem_View_Lista.CheckedChanged += (s, e) =>
             {
                 if (((BarCheckItem)s).Checked)
@@ -481,7 +480,7 @@ namespace BriveVan.Utilitario.Repositorio.Gerenciador
                 }
             };
 
-            myBarCheckItem_View_Icone_Pequeno = objGrupo_View.CALTARIX_Criar_BarCheckItem("Ícones Pequenos", "barCheckItem_View_Icone_Pequeno", false, Icones_ExplorerView_16.Small);
+            myBarCheckItem_View_Icone_Pequeno = objGrupo_View.CALTARIX_Criar_BarCheckItem("Ícones Pequenos", "barCheckItem_View_Icone_Pequeno", false, Icones_ExplorerView_16.Small, null);
             myBarCheckItem_View_Icone_Pequeno.CheckedChanged += (s, e) =>
             {
                 if (((BarCheckItem)s).Checked)
@@ -490,7 +489,7 @@ namespace BriveVan.Utilitario.Repositorio.Gerenciador
                 }
             };
 
-            myBarCheckItem_View_Icone_Medio = objGrupo_View.CALTARIX_Criar_BarCheckItem("Ícones Médios", "barCheckItem_View_Icone_Medio", false, Icones_ExplorerView_16.Medium);
+            myBarCheckItem_View_Icone_Medio = objGrupo_View.CALTARIX_Criar_BarCheckItem("Ícones Médios", "barCheckItem_View_Icone_Medio", false, Icones_ExplorerView_16.Medium, null);
             myBarCheckItem_View_Icone_Medio.CheckedChanged += (s, e) =>
             {
                 if (((BarCheckItem)s).Checked)
@@ -499,7 +498,7 @@ namespace BriveVan.Utilitario.Repositorio.Gerenciador
                 }
             };
 
-            myBarCheckItem_View_Icone_Grande = objGrupo_View.CALTARIX_Criar_BarCheckItem("Ícones Grandes", "barCheckItem_View_Icone_Grande", false, Icones_ExplorerView_16.Large);
+            myBarCheckItem_View_Icone_Grande = objGrupo_View.CALTARIX_Criar_BarCheckItem("Ícones Grandes", "barCheckItem_View_Icone_Grande", false, Icones_ExplorerView_16.Large, null);
             myBarCheckItem_View_Icone_Grande.CheckedChanged += (s, e) =>
             {
                 if (((BarCheckItem)s).Checked)
@@ -508,7 +507,7 @@ namespace BriveVan.Utilitario.Repositorio.Gerenciador
                 }
             };
 
-            myBarCheckItem_View_Icone_Extra_Grande = objGrupo_View.CALTARIX_Criar_BarCheckItem("Ícones Extra Grandes", "barCheckItem_View_Icone_Extra_Grande", false, Icones_ExplorerView_16.ExtraLarge);
+            myBarCheckItem_View_Icone_Extra_Grande = objGrupo_View.CALTARIX_Criar_BarCheckItem("Ícones Extra Grandes", "barCheckItem_View_Icone_Extra_Grande", false, Icones_ExplorerView_16.ExtraLarge, null);
             myBarCheckItem_View_Icone_Extra_Grande.CheckedChanged += (s, e) =>
             {
                 if (((BarCheckItem)s).Checked)
@@ -517,7 +516,7 @@ namespace BriveVan.Utilitario.Repositorio.Gerenciador
                 }
             };
 
-            myBarCheckItem_View_Icone_Detalhes = objGrupo_View.CALTARIX_Criar_BarCheckItem("Detalhes", "barCheckItem_View_Detalhes", false, Icones_ExplorerView_16.Content);
+            myBarCheckItem_View_Icone_Detalhes = objGrupo_View.CALTARIX_Criar_BarCheckItem("Detalhes", "barCheckItem_View_Detalhes", false, Icones_ExplorerView_16.Content, null);
             // Checked is set before the handler is attached, so this does not call
             // Setar_Estilo_Explorer; the visible layout stays as Inicializar_Componentes left it.
             myBarCheckItem_View_Icone_Detalhes.Checked = true;
@@ -533,7 +532,7 @@ namespace BriveVan.Utilitario.Repositorio.Gerenciador
             RibbonPageGroup objGrupo_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objGrupo_Fechar.Tag = "##";
 
-            BarButtonItem objBotao_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objGrupo_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar);
+            BarButtonItem objBotao_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objGrupo_Fechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar);
             objBotao_Fechar.ItemClick += (e, s) =>
             {
                 this.ParentForm.Close();
@@ -683,13 +682,13 @@ namespace BriveVan.Utilitario.Repositorio.Gerenciador
                 return;
             }
 
-            clsRepositorio_Local objRepositorio = new clsRepositorio_Local((clsSessao)null);
+            clsRepositorio_Local objRepositorio = new clsRepositorio_Local((BriveVan.Objetos.clsSessao)null);
             objRepositorio.ID = this.treeList_Pastas.FocusedNode["ID_Repositorio"].ToString();
 
             clsDiretorio objDiretorio_Atual = null;
             if (this.treeList_Pastas.FocusedNode["Tipo"].ToString() == "DIRETORIO")
             {
-                objDiretorio_Atual = new clsDiretorio((clsSessao)null);
+                objDiretorio_Atual = new clsDiretorio((BriveVan.Objetos.clsSessao)null);
                 objDiretorio_Atual.ID = this.treeList_Pastas.FocusedNode["ID"].ToString();
             }
             else

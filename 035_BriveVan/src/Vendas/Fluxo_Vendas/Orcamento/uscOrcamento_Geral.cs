@@ -255,16 +255,16 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
                 // All four salesperson fields load the same way, but only the first is registered
                 // as required below.
                 this.caltarixFiltro_Vendedor_searchLookUpEdit_01.CALTARIX_Permitir_Opcao_Todos = false;
-                this.caltarixFiltro_Vendedor_searchLookUpEdit_01.CALTARIX_Carregar(myCon, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
+                this.caltarixFiltro_Vendedor_searchLookUpEdit_01.CALTARIX_Carregar(myCon);
 
                 this.caltarixFiltro_Vendedor_searchLookUpEdit_02.CALTARIX_Permitir_Opcao_Todos = false;
-                this.caltarixFiltro_Vendedor_searchLookUpEdit_02.CALTARIX_Carregar(myCon, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
+                this.caltarixFiltro_Vendedor_searchLookUpEdit_02.CALTARIX_Carregar(myCon);
 
                 this.caltarixFiltro_Vendedor_searchLookUpEdit_03.CALTARIX_Permitir_Opcao_Todos = false;
-                this.caltarixFiltro_Vendedor_searchLookUpEdit_03.CALTARIX_Carregar(myCon, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
+                this.caltarixFiltro_Vendedor_searchLookUpEdit_03.CALTARIX_Carregar(myCon);
 
                 this.caltarixFiltro_Vendedor_searchLookUpEdit_04.CALTARIX_Permitir_Opcao_Todos = false;
-                this.caltarixFiltro_Vendedor_searchLookUpEdit_04.CALTARIX_Carregar(myCon, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
+                this.caltarixFiltro_Vendedor_searchLookUpEdit_04.CALTARIX_Carregar(myCon);
 
                 this.comboBoxEdit_Tipo.CALTARIX_Carregar_Tipo_Pedido_Venda(myCon, true, "<NÃO DEFINIDO>");
                 this.comboBoxEdit_Canal.CALTARIX_Carregar_Canal_de_Captacao(myCon, true, "<NÃO DEFINIDO>");

@@ -41,7 +41,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                 foreach (Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit control in Vendedores())
                 {
                     control.CALTARIX_Permitir_Opcao_Todos = false;
-                    control.CALTARIX_Carregar(conexao, Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
+                    control.CALTARIX_Carregar(conexao);
                 }
             }
             catch (Exception ex)

@@ -43,7 +43,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
                 // Overrides the designer's true so the "all" choice is not offered, because a
                 // single default account must be picked.
                 this.caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
-                this.caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Carregar(cn, BriveVan.Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Receber);
+                this.caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Carregar(cn, BriveVan.Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Pagar_e_Receber);
 
                 // Starts the selector on the account in the CASH_FLOW_DEFAULT parameter, falling
                 // back to "0", until Carregar replaces it with the order's own account.

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using CALTARIX;
 using BriveVan.Global;
 using BriveVan.Objetos;
-using BriveVan.Util;
+using static BriveVan.Util;
 
 
 namespace BriveVan._Especifico.AZ.PV_Servicos_Vinculados

@@ -25,7 +25,7 @@ namespace BriveVan._Especifico.Pribedex.Formacao_Preco
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.OK_Cancelar, Levar_Resultado, cbTopMost: false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Levar_Resultado, false);
 
             textEdit_Frete.CALTARIX_Ajustar_Campo_Numerico(true, "#,###,###,##0.00##");
 
@@ -82,7 +82,7 @@ namespace BriveVan._Especifico.Pribedex.Formacao_Preco
         {
             Exception exc = null;
 
-            Util.Trabalho.Iniciar(cbPodeCancelar: true);
+            Util.Trabalho.Iniciar(true);
 
             try
             {

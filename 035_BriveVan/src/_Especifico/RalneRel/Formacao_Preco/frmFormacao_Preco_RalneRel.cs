@@ -38,9 +38,9 @@ namespace BriveVan._Especifico.RalneRel.Formacao_Preco
         {
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16
             (
-                ExtXtraForm.eTP_Conf.eNovo_Cancelar,
+                ExtXtraForm.eTP_Conf.Ok,
                 Levar_Resultado,
-                bAdicionar_Botao_Imprimir: false
+                false
             );
 
             // Cost shows at least 2 and at most 4 decimals: 12.5 displays as 12.50 and 12.34567 as

@@ -4,7 +4,6 @@ using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
 using BriveVan.Componentes.CALTARIXImportador;
 using System.Globalization;
-using BriveVan.Objetos.Std.Entidades.PV.Itens;
 using System.Diagnostics;
 
 namespace BriveVan._Especifico.RalneRel.Importacao_PV

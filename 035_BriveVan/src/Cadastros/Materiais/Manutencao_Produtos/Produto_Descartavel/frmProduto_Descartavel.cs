@@ -28,6 +28,12 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Produto_Descartavel
         }
         private clsProduto myProduto;
 
+        /// <summary>
+        /// Set by Exibir_Alteracao: the stored disposable being altered. Salvar then rewrites this product (same code,
+        /// no new supplier quote or reference) instead of creating one.
+        /// </summary>
+        private clsProduto myProduto_Alteracao;
+
 
         public frmProduto_Descartavel()
         {
@@ -52,7 +58,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Produto_Descartavel
                     if (textEdit_Familia.Tag.ToString().IsNullOrWhiteSpace())
                     {
                         e.Mensagem_de_Erro = "Família padrão não parametrizada.";
-                        e.Tipo_Validacao = CALTARIXValidacao.CALTARIXValidacao_ValidandoCampoEventArgs.eTipo_Validacao.Erro;
+                        e.Tipo_Validacao = CALTARIXValidacao.CALTARIXValidacao_ValidandoCampoEventArgs.eTipo_Validacao.Validar_e_Exibir_Mensagem;
                         return;
                     }
 
@@ -76,7 +82,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Produto_Descartavel
 
                 // The code field was just added to or removed from validation, so the status is
                 // recomputed right away instead of keeping the state from before the change.
-                caltarixValidacao.CALTARIX_Executar_Validacao(soRapidaMente: false);
+                caltarixValidacao.CALTARIX_Executar_Validacao(false);
             };
         }
 
@@ -89,7 +95,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Produto_Descartavel
         {
             //RESPONSÁVEL POR AJUSTAR TODA A TELA...
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(
-                BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.CADASTRO, Salvar, false);
+                BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             layoutControlItem_Codigo.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 
@@ -152,7 +158,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Produto_Descartavel
                     {
                         // The lookup receives a new object that carries only the ID, and only
                         // after the load confirmed that the manufacturer exists.
-                        caltarixFiltro_Fabricante_searchLookUpEdit.Fabricante = new clsFabricante()
+                        caltarixFiltro_Fabricante_searchLookUpEdit.Fabricante = new clsFabricante((BriveVan.Objetos.clsSessao)null)
                         {
                             ID = strFabric_Default
                         };
@@ -246,8 +252,8 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Produto_Descartavel
             caltarixValidacao.CALTARIX_Adicionar_Controle(comboBoxEdit_CST_PIS, "CST PIS");
             caltarixValidacao.CALTARIX_Adicionar_Controle(comboBoxEdit_CST_COFINS, "CST COFINS");
             caltarixValidacao.CALTARIX_Adicionar_Controle(comboBoxEdit_CSOSN, "CSOSN Simples Nacional");
-            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Preco, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Valor, "Preço de Venda");
-            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Custo, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Valor, "Custo de Reposição");
+            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Preco, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Qualquer_Numero, "Preço de Venda");
+            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Custo, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Qualquer_Numero, "Custo de Reposição");
             caltarixValidacao.CALTARIX_Executar_Validacao(false);
         }
 
@@ -371,23 +377,24 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Produto_Descartavel
             {
                 objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
-                myProduto = new clsProduto(Util.Sessao.Sessao_Atual, objConexao);
+                myProduto = myProduto_Alteracao ?? new clsProduto(Util.Sessao.Sessao_Atual, objConexao);
+                myProduto.Conexao = objConexao;
 
                 // Apelido and Descricao both take the same trimmed description.
                 myProduto.Apelido = textEdit_Descricao.Text.Trim();
                 myProduto.Descricao = textEdit_Descricao.Text.Trim();
                 myProduto.Fabricante = caltarixFiltro_Fabricante_searchLookUpEdit.Fabricante;
-                myProduto.Familia_Nivel_3 = new clsFamilia_Nivel_3() { ID = textEdit_Familia.Tag.ToString() };
+                myProduto.Familia_Nivel_3 = new clsFamilia_Nivel_3((BriveVan.Objetos.clsSessao)null) { ID = textEdit_Familia.Tag.ToString() };
                 myProduto.Descricao_Tecnica_PT = memoEdit_Descricao_Tecnica.Text.Trim();
                 // The string "Servico" must match the value of the radio item defined in the
                 // designer.
                 myProduto.Eh_Servico = radioGroup_Natureza.EditValue.ToString() == "Servico";
-                myProduto.Unidade_Medida = new clsUnidade_Medida() { ID = comboBoxEdit_Unidade_Medida.CALTARIX_Pegar_Item().Chave };
+                myProduto.Unidade_Medida = new clsUnidade_Medida((BriveVan.Objetos.clsSessao)null) { ID = comboBoxEdit_Unidade_Medida.CALTARIX_Pegar_Item().Chave };
                 myProduto.NCM = textEdit_NCM.Text;
 
                 // An index of -1 means nothing is selected, so the reference is stored as null.
                 if (comboBoxEdit_Tipo_SPED.SelectedIndex != -1)
-                    myProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item() { ID = comboBoxEdit_Tipo_SPED.CALTARIX_Pegar_Item().Chave };
+                    myProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item((BriveVan.Objetos.clsSessao)null) { ID = comboBoxEdit_Tipo_SPED.CALTARIX_Pegar_Item().Chave };
                 else
                     myProduto.SPED_Tipo_Item = null;
 
@@ -429,13 +436,17 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Produto_Descartavel
                 // Same rule as CST IPI. Index 0 is the "<NÃO PARTICIPA DO SIMPLES NACIONAL>" entry
                 // added at load, so choosing it stores a null CSOSN.
                 if (comboBoxEdit_CSOSN.SelectedIndex != 0)
-                    myProduto.CSOSN = new clsCSOSN() { ID = comboBoxEdit_CSOSN.CALTARIX_Pegar_Item().Chave };
+                    myProduto.CSOSN = new clsCSOSN((BriveVan.Objetos.clsSessao)null) { ID = comboBoxEdit_CSOSN.CALTARIX_Pegar_Item().Chave };
                 else
                     myProduto.CSOSN = null;
 
                 // Index 0 is always the "<DIGITADO MANUALMENTE>" item (key "-1"). Any other index
                 // is a row from Product_Code_Schema whose key is a schema ID.
-                if (comboBoxEdit_Padrao_Codigo.SelectedIndex == 0)
+                if (myProduto_Alteracao != null)
+                {
+                    // An altered disposable keeps its code.
+                }
+                else if (comboBoxEdit_Padrao_Codigo.SelectedIndex == 0)
                 {
                     // The duplicate check and the schema's next code both run on the open
                     // connection before the transaction starts, so they are not part of the
@@ -468,7 +479,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Produto_Descartavel
                 myProduto.Salvar();
 
 
-                if (caltarixFiltro_Fornecedor_Persistencia_Single.CALTARIX_Fornecedor != null)
+                if (myProduto_Alteracao == null && caltarixFiltro_Fornecedor_Persistencia_Single.CALTARIX_Fornecedor != null)
                 {
                     // The quote only marks the supplier as preferred. Its price, taxes, lead time
                     // and discount are all written as zero.
@@ -549,6 +560,72 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Produto_Descartavel
 
                 Util.Trabalho.Descansar();
             }
+        }
+
+        /// <summary>
+        /// Whether the product is a disposable made by this form (clsProduto.Eh_Produto_Descartavel).
+        /// </summary>
+        public static bool Eh_Descartavel(string sProduto_ID)
+        {
+            if (string.IsNullOrWhiteSpace(sProduto_ID)) return false;
+            CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+            try
+            {
+                return new clsProduto(Util.Sessao.Sessao_Atual, objConexao) { Pkey = sProduto_ID }.Eh_Produto_Descartavel;
+            }
+            finally
+            {
+                objConexao.Fechar();
+            }
+        }
+
+        /// <summary>
+        /// Reopens the form over the stored disposable; OK rewrites it and gives it back, Cancel returns false.
+        /// </summary>
+        public static bool Exibir_Alteracao(string sProduto_ID, out clsProduto produto)
+        {
+            produto = null;
+            CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+            clsProduto objProduto = new clsProduto(Util.Sessao.Sessao_Atual, objConexao) { Pkey = sProduto_ID };
+            try
+            {
+                if (!objProduto.Carregar()) return false;
+            }
+            finally
+            {
+                objConexao.Fechar();
+            }
+            using (frmProduto_Descartavel frm = new frmProduto_Descartavel())
+            {
+                frm.myProduto_Alteracao = objProduto;
+                frm.textEdit_Descricao.Text = objProduto.Descricao;
+                frm.memoEdit_Descricao_Tecnica.Text = objProduto.Descricao_Tecnica_PT;
+                frm.textEdit_NCM.Text = objProduto.NCM;
+                frm.textEdit_ICMS.EditValue = objProduto.ICMS_Aliquota;
+                frm.textEdit_ICMS_BC.EditValue = objProduto.ICMS_Base_Calculo;
+                frm.textEdit_IPI.EditValue = objProduto.IPI_Aliquota;
+                frm.textEdit_PIS.EditValue = objProduto.PIS_Aliquota;
+                frm.textEdit_COFINS.EditValue = objProduto.COFINS_Aliquota;
+                frm.textEdit_ISS.EditValue = objProduto.ISSQN_Aliquota;
+                if (frm.ShowDialog() != DialogResult.OK || frm.Produto == null) return false;
+                produto = frm.Produto;
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// Copies the disposable's data into an order or quote item: description, nickname, code, technical
+        /// description and tax rates.
+        /// </summary>
+        public static void Copiar_Para_Item(clsProduto produto, IVenda_Item item)
+        {
+            item.Descricao_Produto = produto.Descricao;
+            item.Apelido_Produto = produto.Apelido;
+            item.Produto_Codigo = produto.Codigo;
+            item.Descricao_Tecnica = produto.Descricao_Tecnica_PT;
+            item.IPI_Aliquota = produto.IPI_Aliquota;
+            item.ICMS_Aliquota = produto.ICMS_Aliquota;
+            item.ICMS_Base_Calculo_Percentual = produto.ICMS_Base_Calculo;
         }
     }
 }

@@ -20,7 +20,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Produto_Grade
         public frmProduto_Grade_Desdobramento()
         {
             InitializeComponent();
-            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.I_Confirmar, Confirmar, false);
+            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Ok, Confirmar, false);
             ExtXtraForm.CALTARIX_Ajustar_Icone(this, CALTARIX.Resources.Icones_SVG.Atmos);
             StartPosition = FormStartPosition.CenterParent;
 

@@ -344,7 +344,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
             // In every search mode, myCliente is replaced only when the load succeeds. Otherwise
             // the previous client stays on screen and Carregado_Com_Sucesso stays false.
             if (e.Origem_Solicitacao ==
-                Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Caixa_Busca)
+                Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Tecla_F3)
             {
                 if (Util.Formularios.Exibir_Buscar_Cliente(out objCliente))
                 {
@@ -368,7 +368,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
                 }
             }
             else if (e.Origem_Solicitacao ==
-                     Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Codigo_Busca_1)
+                     Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Tecla_ENTER)
             {
                 Util.Trabalho.Iniciar();
 
@@ -388,10 +388,10 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
                 Util.Trabalho.Descansar();
             }
             else
-                if ((e.Origem_Solicitacao == Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Codigo_Busca_Como_Direcional) ||
-                (e.Origem_Solicitacao == Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Codigo_Busca_Como_Aprova) ||
-                (e.Origem_Solicitacao == Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Codigo_Busca_Como_Direcional_Ate) ||
-                (e.Origem_Solicitacao == Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Codigo_Busca_Como_Aprova_Ate)
+                if ((e.Origem_Solicitacao == Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Primeiro) ||
+                (e.Origem_Solicitacao == Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Ultimo) ||
+                (e.Origem_Solicitacao == Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Anterior) ||
+                (e.Origem_Solicitacao == Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Proximo)
                 )
             {
                 Util.Trabalho.Iniciar();
@@ -406,16 +406,16 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
 
                 Objetos.clsCliente.eCli_Carregar_Codigo_Direcional objTag_Oque;
 
-                if (e.Origem_Solicitacao == Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Codigo_Busca_Como_Direcional)
-                    objTag_Oque = Objetos.clsCliente.eCli_Carregar_Codigo_Direcional.Codigo_Utilizado_Como_Direcional;
+                if (e.Origem_Solicitacao == Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Primeiro)
+                    objTag_Oque = Objetos.clsCliente.eCli_Carregar_Codigo_Direcional.Primeiro;
 
-                else if (e.Origem_Solicitacao == Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Codigo_Busca_Como_Direcional_Ate)
-                    objTag_Oque = Objetos.clsCliente.eCli_Carregar_Codigo_Direcional.Codigo_Ate_Utilizado_Como_Direcional;
+                else if (e.Origem_Solicitacao == Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Anterior)
+                    objTag_Oque = Objetos.clsCliente.eCli_Carregar_Codigo_Direcional.Anterior;
 
-                else if (e.Origem_Solicitacao == Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Codigo_Busca_Como_Aprova)
-                    objTag_Oque = Objetos.clsCliente.eCli_Carregar_Codigo_Direcional.Codigo_Utilizado_Como_Aprova;
+                else if (e.Origem_Solicitacao == Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Ultimo)
+                    objTag_Oque = Objetos.clsCliente.eCli_Carregar_Codigo_Direcional.Ultimo;
 
-                else objTag_Oque = Objetos.clsCliente.eCli_Carregar_Codigo_Direcional.Codigo_Ate_Utilizado_Como_Aprova;
+                else objTag_Oque = Objetos.clsCliente.eCli_Carregar_Codigo_Direcional.Proximo;
 
                 if (objCliente.Carregar_Por_Codigo(objTag_Oque))
                 {
@@ -537,7 +537,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
                 myCad_Cliente_Anexos.Salvar();
 
                 if (caltarixCadastroCRUD_Cliente.CALTARIX_Estado_Atual ==
-                    Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.Criando)
+                    Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.Novo)
                 {
                     //Se estivermos criando, ou seja, inserindo um registro novo, salvará o registro do cliente primeiro
                     //para, no caso de erro, o mesmo possa ser removido automaticamente
@@ -951,7 +951,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
                 // refused. The fields are filled in only when the component really entered
                 // Criando.
                 if (this.caltarixCadastroCRUD_Cliente.CALTARIX_Estado_Atual !=
-                      Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.Criando)
+                      Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.Novo)
                     return;
 
                 // The fornecedor argument must not be null, because its Email_NFe is read below.

@@ -279,7 +279,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
             if (this.myCALTARIXCadastroCRUD_Cliente is null) return true;
 
             //Decide como proceder
-            return (myCALTARIXCadastroCRUD_Cliente.CALTARIX_Estado_Atual == Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.EDICAO);
+            return (myCALTARIXCadastroCRUD_Cliente.CALTARIX_Estado_Atual == Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.Editando);
         }
 
         /// <summary>

@@ -64,7 +64,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
             simpleButton_F3.Click += delegate
             {
                 CALTARIXCad_Busca_EventArgs myArgs = new CALTARIXCad_Busca_EventArgs();
-                myArgs.Origem_Solicitacao = Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.BuscaView;
+                myArgs.Origem_Solicitacao = Componentes.CALTARIXCadastroCRUD.CALTARIXCad_Busca_EventArgs.eModo_Busca.Tecla_F3;
                 if (CALTARIX_Procurar != null)
                     CALTARIX_Procurar(this, myArgs);
             };
@@ -79,13 +79,13 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
                     // Enter only searches when there is no CRUD, or when the CRUD is in Novo or
                     // Indefinido. A record being viewed or edited is never replaced from here.
                     if (myCALTARIXCadastroCRUD_Cliente != null && myCALTARIXCadastroCRUD_Cliente.CALTARIX_Estado_Atual != CALTARIXCadastroCRUD.eStatus_Cadastro.Novo
-                                                            && myCALTARIXCadastroCRUD_Cliente.CALTARIX_Estado_Atual != CALTARIXCadastroCRUD.eStatus_Cadastro.Indefinido)
+                                                            && myCALTARIXCadastroCRUD_Cliente.CALTARIX_Estado_Atual != CALTARIXCadastroCRUD.eStatus_Cadastro.Descarregado)
                         return;
 
                     if (!string.IsNullOrWhiteSpace(textEdit_Codigo.Text))
                     {
                         CALTARIXCad_Busca_EventArgs myArgs = new CALTARIXCad_Busca_EventArgs();
-                        myArgs.Origem_Solicitacao = CALTARIXCad_Busca_EventArgs.eModo_Busca.BuscaExataChave1;
+                        myArgs.Origem_Solicitacao = CALTARIXCad_Busca_EventArgs.eModo_Busca.Tecla_ENTER;
                         // The key is zero-padded to the editor's MaxLength, which the designer
                         // sets to 6. For example, "42" becomes "000042". Changing MaxLength
                         // changes every search key.
@@ -121,7 +121,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
                 // While viewing or editing, switching person type forces the ICMS non-contributor
                 // flag: FISICA checks it and JURIDICA clears it. In Novo and Indefinido the flag
                 // is left to the user.
-                if (myCALTARIXCadastroCRUD_Cliente.CALTARIX_Estado_Atual == Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.Visualizando ||
+                if (myCALTARIXCadastroCRUD_Cliente.CALTARIX_Estado_Atual == Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.Carregado ||
                     myCALTARIXCadastroCRUD_Cliente.CALTARIX_Estado_Atual == Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.Editando)
                 {
                     if (radioGroup_Pessoa.EditValue.ToString() == "FISICA")
@@ -302,7 +302,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
                     {
                         if (!textEdit_CNPJ.Text.CALTARIX_Eh_CPF_Valido())
                         {
-                            e.Tipo_Validacao = Componentes.CALTARIXValidacao.CALTARIXValidacao_ValidandoCampoEventArgs.eTipo_Validacao.Invalido;
+                            e.Tipo_Validacao = Componentes.CALTARIXValidacao.CALTARIXValidacao_ValidandoCampoEventArgs.eTipo_Validacao.Validar_e_Exibir_Mensagem;
                             e.Mensagem_de_Erro = Compartilhado.RES_LBL_00042;
                         }
                     }
@@ -310,7 +310,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
                     {
                         if (!textEdit_CNPJ.Text.CALTARIX_Eh_CNPJ_Valido())
                         {
-                            e.Tipo_Validacao = Componentes.CALTARIXValidacao.CALTARIXValidacao_ValidandoCampoEventArgs.eTipo_Validacao.Invalido;
+                            e.Tipo_Validacao = Componentes.CALTARIXValidacao.CALTARIXValidacao_ValidandoCampoEventArgs.eTipo_Validacao.Validar_e_Exibir_Mensagem;
                             e.Mensagem_de_Erro = Compartilhado.RES_LBL_00041;
                         }
                     }
@@ -360,14 +360,14 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
                 simpleButton_F3.Enabled = false;
                 simpleButton_CNPJ.Enabled = true;
             }
-            else if (e.Status_Cadastro == Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.Visualizando)
+            else if (e.Status_Cadastro == Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.Carregado)
             {
                 textEdit_Codigo.Properties.ReadOnly = true;
                 radioGroup_Codificacao.Properties.ReadOnly = true;
                 simpleButton_F3.Enabled = false;
                 simpleButton_CNPJ.Enabled = true;
             }
-            else if (e.Status_Cadastro == Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.Indefinido)
+            else if (e.Status_Cadastro == Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eStatus_Cadastro.Descarregado)
             {
                 textEdit_Codigo.Properties.ReadOnly = false;
                 radioGroup_Codificacao.Properties.ReadOnly = false;
@@ -537,7 +537,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
         public void Carregar()
         {
             textEdit_Codigo.Text = myCliente.Codigo;
-            if (myCliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Fisica)
+            if (myCliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Fisica)
             {
                 radioGroup_Pessoa.EditValue = "FISICA";
                 textEdit_CNPJ.Text = myCliente.CPF;
@@ -597,16 +597,32 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
         /// Only the CPF or the CNPJ is written, depending on person type. The other field on
         /// myCliente keeps its previous value.
         /// </summary>
+        /// <summary>
+        /// A new customer made from a supplier (frmCad_Cliente): person type, tax ID, names, IE, IM and SUFRAMA come
+        /// from the supplier.
+        /// </summary>
+        public void Preencher_Do_Fornecedor(clsFornecedor fornecedor)
+        {
+            bool bFisica = fornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Pessoa_Fisica;
+            radioGroup_Pessoa.EditValue = bFisica ? "FISICA" : "JURIDICA";
+            textEdit_CNPJ.Text = bFisica ? fornecedor.CPF : fornecedor.CNPJ;
+            textEdit_Nome.Text = fornecedor.Razao_Social;
+            textEdit_Fantasia.Text = fornecedor.Fantasia;
+            textEdit_IE_RG.Text = fornecedor.IE_RG;
+            textEdit_IM.Text = fornecedor.IM;
+            textEdit_SUFRAMA.Text = fornecedor.SUFRAMA;
+        }
+
         public void Salvar()
         {
             if (radioGroup_Pessoa.EditValue.ToString() == "FISICA")
             {
-                myCliente.Tipo_Pessoa = clsCliente.eTipo_Pessoa.Fisica;
+                myCliente.Tipo_Pessoa = clsCliente.eTipo_Pessoa.Pessoa_Fisica;
                 myCliente.CPF = textEdit_CNPJ.Text;
             }
             else
             {
-                myCliente.Tipo_Pessoa = clsCliente.eTipo_Pessoa.Juridica;
+                myCliente.Tipo_Pessoa = clsCliente.eTipo_Pessoa.Pessoa_Juridica;
                 myCliente.CNPJ = textEdit_CNPJ.Text;
             }
 

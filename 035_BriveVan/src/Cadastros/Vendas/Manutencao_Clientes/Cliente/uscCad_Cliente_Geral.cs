@@ -252,7 +252,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
             myCliente.Endereco_Comercial.CEP = myEndereco_Comercial.CEP;
             // A new city, state and country is built from the typed names only, with no IDs. Any
             // other data on the client's previous city object is not carried over.
-            myCliente.Endereco_Comercial.Cidade = new clsCidade() { Nome = myEndereco_Comercial.Cidade, UF = new clsUF() { Sigla = myEndereco_Comercial.UF }, Pais = new clsPais() { Nome = myEndereco_Comercial.Pais } };
+            myCliente.Endereco_Comercial.Cidade = new clsCidade((BriveVan.Objetos.clsSessao)null) { Nome = myEndereco_Comercial.Cidade, UF = new clsUF((BriveVan.Objetos.clsSessao)null) { Sigla = myEndereco_Comercial.UF }, Pais = new clsPais((BriveVan.Objetos.clsSessao)null) { Nome = myEndereco_Comercial.Pais } };
             myCliente.Endereco_Comercial.Ponto_de_Referencia = myEndereco_Comercial.Ponto_de_Referencia;
             myCliente.Endereco_Comercial.Latitude = myEndereco_Comercial.Latitude;
             myCliente.Endereco_Comercial.Longitude = myEndereco_Comercial.Longitude;
@@ -277,12 +277,12 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
             // Index 0 is the "<NÃO DEFINIDO>" entry added at load. Only a real entry becomes a
             // region, holding just its key as ID, and the placeholder saves as null.
             if (comboBoxEdit_Regiao.SelectedIndex > 0)
-                myCliente.Regiao = new clsRegiao() { ID = comboBoxEdit_Regiao.CALTARIX_Pegar_Item().Chave };
+                myCliente.Regiao = new clsRegiao((BriveVan.Objetos.clsSessao)null) { ID = comboBoxEdit_Regiao.CALTARIX_Pegar_Item().Chave };
             else
                 myCliente.Regiao = null;
 
             if (comboBoxEdit_Ramo.SelectedIndex > 0)
-                myCliente.Ramo_Atividade = new clsRamo_Atividade() { ID = comboBoxEdit_Ramo.CALTARIX_Pegar_Item().Chave };
+                myCliente.Ramo_Atividade = new clsRamo_Atividade((BriveVan.Objetos.clsSessao)null) { ID = comboBoxEdit_Ramo.CALTARIX_Pegar_Item().Chave };
             else
                 myCliente.Ramo_Atividade = null;
 

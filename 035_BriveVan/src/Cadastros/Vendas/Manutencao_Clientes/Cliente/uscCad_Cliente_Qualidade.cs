@@ -9,6 +9,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using CALTARIX.Extensions;
 using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.CALTARIXCadastroCRUD;
+using BriveVan.Componentes.Extensoes;
 using static BriveVan.Componentes.Extensoes.ExtGridView;
 using BriveVan.Objetos;
 

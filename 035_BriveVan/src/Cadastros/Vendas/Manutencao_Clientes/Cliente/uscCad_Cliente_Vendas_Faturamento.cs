@@ -6,8 +6,8 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
 {
     /// <summary>
     /// "Vendas / Faturamento" section of the customer register: invoice and billing e-mails, default price list,
-    /// financial discount, best billing days, the taxes withheld at source, ICMS non-contributor and the
-    /// certificate the customer requires.
+    /// financial discount and best billing days (the withholdings stand in uscCad_Cliente_Fixo, the certificate in
+    /// uscCad_Cliente_Qualidade).
     /// </summary>
     public class uscCad_Cliente_Vendas_Faturamento : DevExpress.XtraEditors.XtraUserControl, I_uscCad_Cliente
     {
@@ -18,15 +18,6 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
         private DevExpress.XtraEditors.SpinEdit spinEdit_Desconto_Financeiro_Percentual = new DevExpress.XtraEditors.SpinEdit { Dock = DockStyle.Top, Name = "spinEdit_Desconto_Financeiro_Percentual" };
         private DevExpress.XtraEditors.SpinEdit spinEdit_Melhor_Dia_Faturamento_Inicio = new DevExpress.XtraEditors.SpinEdit { Dock = DockStyle.Top, Name = "spinEdit_Melhor_Dia_Faturamento_Inicio" };
         private DevExpress.XtraEditors.SpinEdit spinEdit_Melhor_Dia_Faturamento_Fim = new DevExpress.XtraEditors.SpinEdit { Dock = DockStyle.Top, Name = "spinEdit_Melhor_Dia_Faturamento_Fim" };
-        private DevExpress.XtraEditors.CheckEdit checkEdit_Nao_Contribuinte_ICMS = new DevExpress.XtraEditors.CheckEdit { Dock = DockStyle.Top, Name = "checkEdit_Nao_Contribuinte_ICMS", Text = "Não contribuinte do ICMS" };
-        private DevExpress.XtraEditors.CheckEdit checkEdit_ISSQN_Retido_Fonte = new DevExpress.XtraEditors.CheckEdit { Dock = DockStyle.Top, Name = "checkEdit_ISSQN_Retido_Fonte", Text = "ISSQN retido na fonte" };
-        private DevExpress.XtraEditors.CheckEdit checkEdit_INSS_Retido_Fonte = new DevExpress.XtraEditors.CheckEdit { Dock = DockStyle.Top, Name = "checkEdit_INSS_Retido_Fonte", Text = "INSS retido na fonte" };
-        private DevExpress.XtraEditors.CheckEdit checkEdit_IRRF_Retido_Fonte = new DevExpress.XtraEditors.CheckEdit { Dock = DockStyle.Top, Name = "checkEdit_IRRF_Retido_Fonte", Text = "IRRF retido na fonte" };
-        private DevExpress.XtraEditors.CheckEdit checkEdit_PIS_Retido_Fonte = new DevExpress.XtraEditors.CheckEdit { Dock = DockStyle.Top, Name = "checkEdit_PIS_Retido_Fonte", Text = "PIS retido na fonte" };
-        private DevExpress.XtraEditors.CheckEdit checkEdit_COFINS_Retido_Fonte = new DevExpress.XtraEditors.CheckEdit { Dock = DockStyle.Top, Name = "checkEdit_COFINS_Retido_Fonte", Text = "COFINS retido na fonte" };
-        private DevExpress.XtraEditors.CheckEdit checkEdit_CSLL_Retido_Fonte = new DevExpress.XtraEditors.CheckEdit { Dock = DockStyle.Top, Name = "checkEdit_CSLL_Retido_Fonte", Text = "CSLL retido na fonte" };
-        private DevExpress.XtraEditors.CheckEdit checkEdit_Cliente_Exige_Certificado = new DevExpress.XtraEditors.CheckEdit { Dock = DockStyle.Top, Name = "checkEdit_Cliente_Exige_Certificado", Text = "Exige certificado" };
-        private DevExpress.XtraEditors.TextEdit textEdit_Email_Certificado = new DevExpress.XtraEditors.TextEdit { Dock = DockStyle.Top, Name = "textEdit_Email_Certificado" };
 
         public clsCliente Cliente { set { myCliente = value; } }
 
@@ -36,16 +27,6 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
         {
             Dock = DockStyle.Fill;
             // Docked controls are laid out from the last added, so the fields are added bottom first.
-            Controls.Add(textEdit_Email_Certificado);
-            Controls.Add(new Label { Text = "E-mail do certificado", Dock = DockStyle.Top });
-            Controls.Add(checkEdit_Cliente_Exige_Certificado);
-            Controls.Add(checkEdit_CSLL_Retido_Fonte);
-            Controls.Add(checkEdit_COFINS_Retido_Fonte);
-            Controls.Add(checkEdit_PIS_Retido_Fonte);
-            Controls.Add(checkEdit_IRRF_Retido_Fonte);
-            Controls.Add(checkEdit_INSS_Retido_Fonte);
-            Controls.Add(checkEdit_ISSQN_Retido_Fonte);
-            Controls.Add(checkEdit_Nao_Contribuinte_ICMS);
             Controls.Add(spinEdit_Melhor_Dia_Faturamento_Fim);
             Controls.Add(new Label { Text = "Melhor dia de faturamento: fim", Dock = DockStyle.Top });
             Controls.Add(spinEdit_Melhor_Dia_Faturamento_Inicio);
@@ -74,15 +55,6 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
             spinEdit_Desconto_Financeiro_Percentual.Value = myCliente.Desconto_Financeiro_Percentual;
             spinEdit_Melhor_Dia_Faturamento_Inicio.Value = myCliente.Melhor_Dia_Faturamento_Inicio;
             spinEdit_Melhor_Dia_Faturamento_Fim.Value = myCliente.Melhor_Dia_Faturamento_Fim;
-            checkEdit_Nao_Contribuinte_ICMS.Checked = myCliente.Nao_Contribuinte_ICMS;
-            checkEdit_ISSQN_Retido_Fonte.Checked = myCliente.ISSQN_Retido_Fonte;
-            checkEdit_INSS_Retido_Fonte.Checked = myCliente.INSS_Retido_Fonte;
-            checkEdit_IRRF_Retido_Fonte.Checked = myCliente.IRRF_Retido_Fonte;
-            checkEdit_PIS_Retido_Fonte.Checked = myCliente.PIS_Retido_Fonte;
-            checkEdit_COFINS_Retido_Fonte.Checked = myCliente.COFINS_Retido_Fonte;
-            checkEdit_CSLL_Retido_Fonte.Checked = myCliente.CSLL_Retido_Fonte;
-            checkEdit_Cliente_Exige_Certificado.Checked = myCliente.Cliente_Exige_Certificado;
-            textEdit_Email_Certificado.Text = myCliente.Email_Certificado;
         }
 
         public void Limpar()
@@ -93,15 +65,6 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
             spinEdit_Desconto_Financeiro_Percentual.Value = 0;
             spinEdit_Melhor_Dia_Faturamento_Inicio.Value = 0;
             spinEdit_Melhor_Dia_Faturamento_Fim.Value = 0;
-            checkEdit_Nao_Contribuinte_ICMS.Checked = false;
-            checkEdit_ISSQN_Retido_Fonte.Checked = false;
-            checkEdit_INSS_Retido_Fonte.Checked = false;
-            checkEdit_IRRF_Retido_Fonte.Checked = false;
-            checkEdit_PIS_Retido_Fonte.Checked = false;
-            checkEdit_COFINS_Retido_Fonte.Checked = false;
-            checkEdit_CSLL_Retido_Fonte.Checked = false;
-            checkEdit_Cliente_Exige_Certificado.Checked = false;
-            textEdit_Email_Certificado.Text = string.Empty;
         }
 
         public void Salvar()
@@ -112,15 +75,6 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
             myCliente.Desconto_Financeiro_Percentual = spinEdit_Desconto_Financeiro_Percentual.Value;
             myCliente.Melhor_Dia_Faturamento_Inicio = (int)spinEdit_Melhor_Dia_Faturamento_Inicio.Value;
             myCliente.Melhor_Dia_Faturamento_Fim = (int)spinEdit_Melhor_Dia_Faturamento_Fim.Value;
-            myCliente.Nao_Contribuinte_ICMS = checkEdit_Nao_Contribuinte_ICMS.Checked;
-            myCliente.ISSQN_Retido_Fonte = checkEdit_ISSQN_Retido_Fonte.Checked;
-            myCliente.INSS_Retido_Fonte = checkEdit_INSS_Retido_Fonte.Checked;
-            myCliente.IRRF_Retido_Fonte = checkEdit_IRRF_Retido_Fonte.Checked;
-            myCliente.PIS_Retido_Fonte = checkEdit_PIS_Retido_Fonte.Checked;
-            myCliente.COFINS_Retido_Fonte = checkEdit_COFINS_Retido_Fonte.Checked;
-            myCliente.CSLL_Retido_Fonte = checkEdit_CSLL_Retido_Fonte.Checked;
-            myCliente.Cliente_Exige_Certificado = checkEdit_Cliente_Exige_Certificado.Checked;
-            myCliente.Email_Certificado = textEdit_Email_Certificado.Text;
         }
 
         /// <summary>

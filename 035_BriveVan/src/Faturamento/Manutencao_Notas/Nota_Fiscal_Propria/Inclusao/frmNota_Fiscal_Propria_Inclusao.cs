@@ -80,7 +80,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
 		public frmNota_Fiscal_Propria_Inclusao()
 		{
 			InitializeComponent();
-			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Back, Salvar);
+			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar);
 			Adicionar_Bloco(panelControl_Cabecalho, myUscCabecalho);
 			Adicionar_Bloco(panelControl_Geral, myUscGeral);
 			Adicionar_Bloco(panelControl_Impostos, myUscImpostos);
@@ -323,7 +323,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
 				c.Indicador_Consumidor_Final = null;
 			});
 			if (objErro != null) { Mostrar_Erro(objErro); }
-			myNota.Dados.Nota_Fiscal_Eletronica.Indicador_Consumidor = myNota.Cabecalho.Consumidor_Final ? clsNota_Fiscal_Eletronica.eindFinal.cfConsumFinal : clsNota_Fiscal_Eletronica.eindFinal.cfNormal;
+			myNota.Dados.Nota_Fiscal_Eletronica.Indicador_Consumidor = myNota.Cabecalho.Consumidor_Final ? clsNota_Fiscal_Eletronica.eindFinal.Consumidor_Final : clsNota_Fiscal_Eletronica.eindFinal.Normal;
 			myUscGeral.Carregar(myNota.Dados);
 			myUscCabecalho.Carregar(myNota.Cabecalho, myNota.Contexto, myNota.Dados.Data_Saida);
 			Recarregar_Cobranca_Acerto();
@@ -412,7 +412,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
 				clsNota_Fiscal_Propria objDados = Dados_Da_Tela();
 				Exception objErro = myNota.Alterar_Cabecalho(c =>
 				{
-					c.Indicador_Consumidor_Final = objDados.Nota_Fiscal_Eletronica.Indicador_Consumidor == clsNota_Fiscal_Eletronica.eindFinal.cfConsumFinal;
+					c.Indicador_Consumidor_Final = objDados.Nota_Fiscal_Eletronica.Indicador_Consumidor == clsNota_Fiscal_Eletronica.eindFinal.Consumidor_Final;
 					c.Vendedor = objDados.Vendedor?.ID ?? string.Empty;
 				});
 				if (objErro != null) { Mostrar_Erro(objErro); return; }
@@ -425,11 +425,12 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
 				}
 				objErro = myNota.Validar(out List<clsRestricoes_Item> listaRestricoes, out List<string> avisosScreen);
 				if (objErro != null) { Mostrar_Erro(objErro); return; }
-				// Any restriction other than CALTARIXAlert blocks the save; alerts alone do not.
-				if (listaRestricoes.Any(r => r.Situacao != clsRestricoes_Item.eRestricoes_Item_Tipo.CALTARIXAlert))
+				// Any restriction other than Requer_Autorizacao (an alert) blocks the save, as in
+				// Nota_Fiscal_Propria_Inclusao.Salvar; alerts alone do not.
+				if (listaRestricoes.Any(r => r.Situacao != clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao))
 				{
 					Util.Trabalho.Descansar();
-					Util.Mensagem.Exibir_Aviso("A nota fiscal não pode ser incluída:" + Environment.NewLine + Environment.NewLine + "- " + string.Join($"{Environment.NewLine}- ", listaRestricoes.Where(r => r.Situacao != clsRestricoes_Item.eRestricoes_Item_Tipo.CALTARIXAlert).Select(r => r.Descricao)));
+					Util.Mensagem.Exibir_Aviso("A nota fiscal não pode ser incluída:" + Environment.NewLine + Environment.NewLine + "- " + string.Join($"{Environment.NewLine}- ", listaRestricoes.Where(r => r.Situacao != clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao).Select(r => r.Descricao)));
 					return;
 				}
 				// The "já emitida" warning is dropped from this yes/no list because a note with

@@ -240,9 +240,9 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
                 uscDI.Carregar_Memoria(objItem.Declaracoes_Importacao);
 
                 new CALTARIXFormularios().CALTARIX_Exibir_Janela_UserControl(
-                    Title: "Declarações de Importação do Item",
-                    Description: "Declarações de importação (DI, DSI ou DA) do item, grupo DI da NF-e. Ficam no item e são gravadas com a nota, no Salvar.",
-                    control: uscDI, tamanho_janela: new Size(820, 480), padding: new DevExpress.XtraLayout.Utils.Padding(10, 10, 10, 10));
+                    "Declarações de Importação do Item",
+                    "Declarações de importação (DI, DSI ou DA) do item, grupo DI da NF-e. Ficam no item e são gravadas com a nota, no Salvar.",
+                    uscDI, new Size(820, 480), new DevExpress.XtraLayout.Utils.Padding(10, 10, 10, 10));
 
                 // Declarations are edited in memory on the item without a recalculation. The
                 // change is only flagged so the caller knows the invoice changed.
@@ -261,9 +261,9 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
                 uscExportacao.Carregar_Memoria(objItem.Exportacoes);
 
                 new CALTARIXFormularios().CALTARIX_Exibir_Janela_UserControl(
-                    Title: "Exportação do Item",
-                    Description: "Informações de exportação do item (drawback e exportação indireta), grupo detExport da NF-e. Ficam no item e são gravadas com a nota, no Salvar.",
-                    control: uscExportacao, tamanho_janela: new Size(820, 440), padding: new DevExpress.XtraLayout.Utils.Padding(10, 10, 10, 10));
+                    "Exportação do Item",
+                    "Informações de exportação do item (drawback e exportação indireta), grupo detExport da NF-e. Ficam no item e são gravadas com a nota, no Salvar.",
+                    uscExportacao, new Size(820, 440), new DevExpress.XtraLayout.Utils.Padding(10, 10, 10, 10));
 
                 if (uscExportacao.Alterou_Memoria)
                     Alterou = true;

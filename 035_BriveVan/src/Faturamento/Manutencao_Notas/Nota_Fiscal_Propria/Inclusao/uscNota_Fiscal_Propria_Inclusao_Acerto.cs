@@ -98,7 +98,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
                 this.caltarixFiltro_Plano_Contas.CALTARIX_Permitir_Opcao_Todos = false;
                 // Payable entries list outgoing accounts and receivable entries list incoming
                 // ones.
-                this.caltarixFiltro_Plano_Contas.CALTARIX_Carregar(objConexao, objAcerto.A_Pagar ? BriveVan.Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Saidas : BriveVan.Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Entradas);
+                this.caltarixFiltro_Plano_Contas.CALTARIX_Carregar(objConexao, objAcerto.A_Pagar ? BriveVan.Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Pagar : BriveVan.Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Receber);
                 if (string.IsNullOrWhiteSpace(objAcerto.Plano_Contas) == false)
                 {
                     this.caltarixFiltro_Plano_Contas.Conta_Fluxo_Caixa = new clsConta_Fluxo_Caixa(null) { ID = objAcerto.Plano_Contas.Trim() };

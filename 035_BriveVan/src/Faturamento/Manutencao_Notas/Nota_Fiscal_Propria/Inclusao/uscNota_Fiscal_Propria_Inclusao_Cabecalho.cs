@@ -3,7 +3,7 @@ using System.Data;
 using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
-using BriveVan.Negocios.Faturamento.Nota_Fiscal_Propria_Inclusao;
+using static BriveVan.Negocios.Faturamento.Nota_Fiscal_Propria_Inclusao;
 using BriveVan.Objetos;
 
 namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao {
@@ -104,13 +104,13 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao {
             try {
                 caltarixFiltro_Filial_searchLookUpEdit.CALTARIX_Carregar(objConexao);
                 caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Carregar(objConexao, false);
-                caltarixFiltro_Almoxarifado_searchLookUpEdit.CALTARIX_Carregar(objConexao, new CALTARIXFiltro_Almoxarifado_searchLookUpEdit.Filtros() { Terceiros = clsAlmoxarifado.eObr_Almx.Todos }, null);
+                caltarixFiltro_Almoxarifado_searchLookUpEdit.CALTARIX_Carregar(objConexao, new CALTARIXFiltro_Almoxarifado_searchLookUpEdit.Filtros() { Terceiros = clsAlmoxarifado.eObr_Almx.Indiferente }, null);
                 caltarixFiltro_Almoxarifado_Remessa_searchLookUpEdit.CALTARIX_Carregar(objConexao, new CALTARIXFiltro_Almoxarifado_searchLookUpEdit.Filtros() {
-                    Terceiros = clsAlmoxarifado.eObr_Almx.Terceiros,
-                    Vendas = clsAlmoxarifado.eObr_Almx.Todos,
-                    Recebimento = clsAlmoxarifado.eObr_Almx.Todos,
-                    WIP = clsAlmoxarifado.eObr_Almx.Todos,
-                    Quarentena = clsAlmoxarifado.eObr_Almx.Todos
+                    Terceiros = clsAlmoxarifado.eObr_Almx.Obrigatorio,
+                    Vendas = clsAlmoxarifado.eObr_Almx.Indiferente,
+                    Recebimento = clsAlmoxarifado.eObr_Almx.Indiferente,
+                    WIP = clsAlmoxarifado.eObr_Almx.Indiferente,
+                    Quarentena = clsAlmoxarifado.eObr_Almx.Indiferente
                 }, null);
 
                 // The exit date and time are locked only when this parameter reads exactly "1"; a

@@ -63,7 +63,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
                 myNota = objNota;
 
                 caltarixFiltro_Plano_Contas.CALTARIX_Permitir_Opcao_Todos = false;
-                caltarixFiltro_Plano_Contas.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Todos_Nivel_Final_Sem_Resumidas_E_Calculadas);
+                caltarixFiltro_Plano_Contas.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Pagar_e_Receber);
 
                 string iStr_Plano = (objNota.Cobranca.Plano_Contas ?? string.Empty).Trim();
                 if (!string.IsNullOrWhiteSpace(iStr_Plano))

@@ -43,7 +43,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao {
         }
 
         /// <summary>Refaz a grade a partir dos itens da nota em memória e dos totais da barra.</summary>
-        public void Recarregar(int iFocar_Sequencia) {
+        public void Recarregar(int iFocar_Sequencia = 0) {
             if (myNota == null) {
                 return;
             }

@@ -1136,12 +1136,12 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
                     // Descricao and Diretiva, so the save records that the user released them.
                     // Restrictions of other kinds are not passed.
                     arrLiberar = arrRestricoes
-                        .Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Pedido_Liberar)
+                        .Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao)
                         .Select(r => new clsRestricoes_Item
                         {
                             Descricao = r.Descricao,
                             Diretiva = r.Diretiva,
-                            Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Liberada
+                            Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado
                         })
                         .ToList();
 
@@ -1203,7 +1203,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
                 foreach (clsRestricoes_Item objItem in myOrcamento.Pendencias_Pedido)
                 {
                     // Any state other than Pedido_Liberar is shown as not allowed.
-                    string strEstado = objItem.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Pedido_Liberar
+                    string strEstado = objItem.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao
                         ? "Pedirá liberação"
                         : "Não permitido";
 

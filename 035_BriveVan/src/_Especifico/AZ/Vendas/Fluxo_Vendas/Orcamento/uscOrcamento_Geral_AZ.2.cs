@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using CALTARIX;
@@ -33,7 +34,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
                 // No selected movement becomes an empty key.
                 string sMovimento = caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Tipo_Movimento?.Pkey ?? string.Empty;
 
-                Aplicar_Com_Avisos(() => myOrcamento.Definir_Movimento(sMovimento), true);
+                Aplicar_Com_Avisos((out List<string> avisos) => AlterarTipoMovimento(sMovimento, out avisos), true);
             };
 
             // Número da série fiscal.
@@ -44,7 +45,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
 
                 // An empty key clears the series instead of storing one with an empty ID. The
                 // combos below follow the same pattern.
-                Alterar(o => o.Serie_Fiscal = sSerie == string.Empty ? null : new clsSerie_Fiscal { ID = sSerie });
+                Alterar(o => o.Serie_Fiscal = sSerie == string.Empty ? null : new clsSerie_Fiscal((clsSessao)null) { ID = sSerie });
             };
 
             // Data de emissão do orçamento
@@ -89,7 +90,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
             {
                 string sTipo = Chave(comboBoxEdit_Tipo);
 
-                Alterar(o => o.Tipo_Pedido_Venda = sTipo == string.Empty ? null : new clsTipo_Pedido_Venda { ID = sTipo });
+                Alterar(o => o.Tipo_Pedido_Venda = sTipo == string.Empty ? null : new clsTipo_Pedido_Venda((clsSessao)null) { ID = sTipo });
             };
 
             // Canal
@@ -97,7 +98,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
             {
                 string sCanal = Chave(comboBoxEdit_Canal);
 
-                Alterar(o => o.CRM_Canal_Relacionamento = sCanal == string.Empty ? null : new clsCRM_Canal { ID = sCanal });
+                Alterar(o => o.CRM_Canal_Relacionamento = sCanal == string.Empty ? null : new clsCRM_Canal((clsSessao)null) { ID = sCanal });
             };
 
             // Previsão de fechamento e probabilidade
@@ -105,13 +106,13 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
             {
                 string sPrevisao = Chave(comboBoxEdit_Previsao);
 
-                Alterar(o => o.CRM_Previsao_Fechamento_Prazo = sPrevisao == string.Empty ? null : new clsCRM_Previsao_Fechamento_Prazo { ID = sPrevisao });
+                Alterar(o => o.CRM_Previsao_Fechamento_Prazo = sPrevisao == string.Empty ? null : new clsCRM_Previsao_Fechamento_Prazo((clsSessao)null) { ID = sPrevisao });
             };
             comboBoxEdit_Probabilidade.SelectedIndexChanged += delegate
             {
                 string sProbabilidade = Chave(comboBoxEdit_Probabilidade);
 
-                Alterar(o => o.CRM_Previsao_Fechamento_Probabilidade = sProbabilidade == string.Empty ? null : new clsCRM_Previsao_Fechamento_Probabilidade { ID = sProbabilidade });
+                Alterar(o => o.CRM_Previsao_Fechamento_Probabilidade = sProbabilidade == string.Empty ? null : new clsCRM_Previsao_Fechamento_Probabilidade((clsSessao)null) { ID = sProbabilidade });
             };
 
             // Frete / Seguro / D.A — só recalcula se o valor for diferente do que já está no cabeçalho
@@ -129,7 +130,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
                         && Valor(textEdit_Seguro) == oc.Valor_Seguro
                         && Valor(textEdit_DA) == oc.Valor_Despesas_Acessorias) return;
 
-                    Aplicar_Com_Avisos(() => myOrcamento.Definir_Vendedor_Antes_Geral(), true);
+                    Aplicar_Com_Avisos(AtualizarValoresDocumento, true);
                 };
 
             // Desconto em valor — só recalcula se o desconto for diferente do que está no cabeçalho
@@ -138,7 +139,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
                 // This recalculates only when the typed discount differs from the header.
                 if (myOrcamento == null || Valor(textEdit_Desconto) == myOrcamento.Cabecalho.Orcamento.Desconto_Valor) return;
 
-                Aplicar_Com_Avisos(() => myOrcamento.Definir_Valor_Desconto(), true);
+                Aplicar_Com_Avisos(AtualizarDesconto, true);
             };
 
             // Frete / Seguro / D.A em moeda estrangeira — só recalcula se o valor for diferente do que já está no cabeçalho
@@ -155,7 +156,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
                         && Valor(textEdit_EX_Seguro) == oc.Seguro_Valor_Moeda_Estrangeira
                         && Valor(textEdit_EX_DA) == oc.Despesa_Acessoria_Valor_Moeda_Estrangeira) return;
 
-                    Aplicar_Com_Avisos(() => myOrcamento.Definir_Valor_Moeda_Frete_Seguro_DA(), true);
+                    Aplicar_Com_Avisos(AtualizarValoresDocumentoMoeda, true);
                 };
 
             // Moeda e cotação da exportação

@@ -59,7 +59,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
             // An ID other than int.MinValue marks a saved quote. If an unchanged saved quote shows
             // totals from CalculoTotaisVenda, the title warns that the taxes were recalculated
             // today rather than read from the saved quote.
-            string sTitulo = totais.Origem == Negocios.Vendas.Venda_Totais.eOrigem.CalculoTotaisVenda
+            string sTitulo = totais.Origem == Negocios.Vendas.Venda_Totais.eOrigem.Calculo
                 && myOrcamento.Cabecalho.Orcamento.ID != int.MinValue
                 && !myOrcamento.Alterado
                     ? "Impostos e Totais (cálculo de hoje: orçamento gravado sem os impostos)"
@@ -175,7 +175,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
             {
                 objConexao = new CALTARIX.ConexaoSqlClient(Logon.String_Conexao);
 
-                caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Tipo = Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Destino;
+                caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Tipo = Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Para_Orcamento;
                 caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Filial = caltarixFiltro_Filial_searchLookUpEdit.Filial;
                 caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Carregar(objConexao, false);
             }
@@ -213,7 +213,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
 
             Trocar(delegate(out Venda_Documento<Orcamento_Item>.Troca_Cabecalho resultado)
             {
-                return myOrcamento.Trocar_Cliente(sCliente, out resultado);
+                return AlterarCliente(sCliente, out resultado);
             });
         }
 
@@ -226,7 +226,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
 
             Trocar(delegate(out Venda_Documento<Orcamento_Item>.Troca_Cabecalho resultado)
             {
-                return myOrcamento.Trocar_Filial(sFilial, out resultado);
+                return AlterarFilial(sFilial, out resultado);
             });
         }
 

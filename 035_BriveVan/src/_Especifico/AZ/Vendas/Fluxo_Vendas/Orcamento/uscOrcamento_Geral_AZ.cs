@@ -188,8 +188,8 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
           this.Aplicar(() => this.myOrcamento.Recarregar_Cliente(), false);
       };
 
-      this.simpleButton_Central.Click += (s, e) => { Util.Navegacao_Rapida.Abrir_Central_Informacoes_Cliente(this.caltarixFiltro_Cliente_Persistencia_Single.CALTARIX_Cliente.ID); };
-      this.simpleButton_Limite.Click += (s, e) => { Util.Navegacao_Rapida.Abrir_Controle_Credito(this.caltarixFiltro_Cliente_Persistencia_Single.CALTARIX_Cliente.ID); };
+      this.simpleButton_Central.Click += (s, e) => { Util.Navegacao_Rapida.Abrir_Central_Informacoes_Cliente(this.caltarixFiltro_Cliente_Persistencia_Single.CALTARIX_Cliente.ID, true, true); };
+      this.simpleButton_Limite.Click += (s, e) => { Util.Navegacao_Rapida.Abrir_Controle_Credito(this.caltarixFiltro_Cliente_Persistencia_Single.CALTARIX_Cliente.ID, true); };
 
       this.checkEdit_Exportacao.CheckedChanged += (s, e) =>
       {
@@ -198,7 +198,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
         //Ao Desmarcar campo Exportação em orçamento com Moeda Estrangeira, Retorna ele ao estado inicial (Moeda Nacional)
         if(!myCarregando && myEditavel && !this.checkEdit_Exportacao.Checked)
           if(myOrcamento is not null && myOrcamento.Moeda_Ligada)
-            Aplicar(() => myOrcamento.Definir_Moeda(string.Empty), true);
+            Aplicar(() => myOrcamento.Definir_Moeda(string.Empty, 0, null), true);
       };
 
       // Edit-mode bindings are attached only when the panel was built as editable. In view-only
@@ -241,13 +241,13 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
         this.caltarixFiltro_Vendedor_searchLookUpEdit_01.CALTARIX_Permitir_Opcao_Todos = false;
         // All four seller lookups load the same list. None of them offers an "all" entry, because
         // each one must hold a single seller.
-        this.caltarixFiltro_Vendedor_searchLookUpEdit_01.CALTARIX_Carregar(aoCon, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.comFuncao);
+        this.caltarixFiltro_Vendedor_searchLookUpEdit_01.CALTARIX_Carregar(aoCon);
         this.caltarixFiltro_Vendedor_searchLookUpEdit_02.CALTARIX_Permitir_Opcao_Todos = false;
-        this.caltarixFiltro_Vendedor_searchLookUpEdit_02.CALTARIX_Carregar(aoCon, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.comFuncao);
+        this.caltarixFiltro_Vendedor_searchLookUpEdit_02.CALTARIX_Carregar(aoCon);
         this.caltarixFiltro_Vendedor_searchLookUpEdit_03.CALTARIX_Permitir_Opcao_Todos = false;
-        this.caltarixFiltro_Vendedor_searchLookUpEdit_03.CALTARIX_Carregar(aoCon, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.comFuncao);
+        this.caltarixFiltro_Vendedor_searchLookUpEdit_03.CALTARIX_Carregar(aoCon);
         this.caltarixFiltro_Vendedor_searchLookUpEdit_Emitente.CALTARIX_Permitir_Opcao_Todos = false;
-        this.caltarixFiltro_Vendedor_searchLookUpEdit_Emitente.CALTARIX_Carregar(aoCon, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.comFuncao);
+        this.caltarixFiltro_Vendedor_searchLookUpEdit_Emitente.CALTARIX_Carregar(aoCon);
 
         // These combos get a "<NÃO DEFINIDO>" entry for no choice.
         this.comboBoxEdit_Tipo.CALTARIX_Carregar_Tipo_Pedido_Venda(aoCon, true, "<NÃO DEFINIDO>");

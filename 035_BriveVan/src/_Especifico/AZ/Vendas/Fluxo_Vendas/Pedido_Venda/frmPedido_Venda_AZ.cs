@@ -239,13 +239,13 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
 
 			//////////
 
-			simpleButton_Fechar.Text = Idiomas.Compartilhado.RES_LBL_00012;
+			simpleButton_Fechar.Text = CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00012;
 			simpleButton_Fechar.CALTARIX_Ajustar_Icone(Icones_32.Fechar, ImageLocation.TopCenter, ImageAlignToText.LeftCenter);
 
-			simpleButton_Salvar_Manter.Text = Idiomas.Compartilhado.RES_LBL_00065;
+			simpleButton_Salvar_Manter.Text = CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00065;
 			simpleButton_Salvar_Manter.CALTARIX_Ajustar_Icone(Icones_32.Salvar, ImageLocation.TopCenter, ImageAlignToText.LeftCenter);
 
-			simpleButton_Salvar_Fechar.Text = Idiomas.Compartilhado.RES_LBL_00066;
+			simpleButton_Salvar_Fechar.Text = CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00066;
 			simpleButton_Salvar_Fechar.CALTARIX_Ajustar_Icone(Icones_32.Salvar_e_Fechar, ImageLocation.TopCenter, ImageAlignToText.LeftCenter);
 
 			simpleButton_Duplicar.CALTARIX_Ajustar_Icone(Icones_32.Copiar, ImageLocation.TopCenter, ImageAlignToText.LeftCenter);
@@ -873,7 +873,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
 				// Critical restrictions block the cancellation outright. Special ones must pass
 				// clsRestricoes.Validar and are then sent back as Ignorar so the cancellation goes
 				// through them.
-				var oCriticas = oRestricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Critica).ToList();
+				var oCriticas = oRestricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Nao_Permitido).ToList();
 
 				if (oCriticas.Count > 0)
 				{
@@ -884,7 +884,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
 
 				var oForcadas = new List<clsRestricoes_Item>();
 
-				var oEspeciais = oRestricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Especial).ToList();
+				var oEspeciais = oRestricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao).ToList();
 
 				if (oEspeciais.Count > 0)
 				{
@@ -899,7 +899,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
 
 					foreach (var oRestricao in oEspeciais)
 					{
-						oForcadas.Add(new clsRestricoes_Item { Descricao = oRestricao.Descricao, Diretiva = oRestricao.Diretiva, Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Ignorar });
+						oForcadas.Add(new clsRestricoes_Item { Descricao = oRestricao.Descricao, Diretiva = oRestricao.Diretiva, Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado });
 					}
 				}
 
@@ -1106,8 +1106,8 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
 
 					// Only the special restrictions that passed Validar are sent to Salvar, marked
 					// Ignorar.
-					oRestricoes_Forcar = oRestricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Especial)
-															.Select(r => new clsRestricoes_Item { Descricao = r.Descricao, Diretiva = r.Diretiva, Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Ignorar })
+					oRestricoes_Forcar = oRestricoes.Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao)
+															.Select(r => new clsRestricoes_Item { Descricao = r.Descricao, Diretiva = r.Diretiva, Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado })
 															.ToList();
 
 					Util.Trabalho.Iniciar(true);

@@ -9,6 +9,7 @@ using BriveVan.Negocios.Vendas.Pedidos;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors;
 using System;
+using System.Collections.Generic;
 using System.Data;
 
 namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda;
@@ -24,7 +25,7 @@ public partial class uscPedido_Venda_Geral_AZ : XtraUserControl
             .EditValueChanged += (_, _) =>
             {
                 var sMovimento = caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Tipo_Movimento?.Pkey ?? string.Empty;
-                Aplicar_Com_Avisos(() => myPedido.Definir_Tipo_Movimento(sMovimento), true);
+                Aplicar_Com_Avisos((out List<string> avisos) => myPedido.Definir_Tipo_Movimento(sMovimento, out avisos, null), true);
             };
 
         comboBoxEdit_Serie
@@ -39,7 +40,7 @@ public partial class uscPedido_Venda_Geral_AZ : XtraUserControl
             .EditValueChanged += (_, _) =>
             {
                 var dEmissao = dateEdit_Emissao.DateTime;
-                Aplicar(() => myPedido.Definir_Emissao(dEmissao));
+                Aplicar(() => myPedido.Definir_Emissao(dEmissao), false);
             };
 
         dateEdit_Faturamento_Programado
@@ -64,7 +65,7 @@ public partial class uscPedido_Venda_Geral_AZ : XtraUserControl
                 {
                     // A cleared selector sends an empty ID, and set IDs are trimmed.
                     var sVendedor = filtro.CALTARIX_Vendedor == null ? string.Empty : filtro.CALTARIX_Vendedor.ID.Trim();
-                    Aplicar(() => myPedido.Definir_Vendedor(iVendedor, sVendedor));
+                    Aplicar(() => myPedido.Definir_Vendedor(iVendedor, sVendedor), false);
                 };
         }
 
@@ -106,7 +107,7 @@ public partial class uscPedido_Venda_Geral_AZ : XtraUserControl
                     if (Valor(textEdit_Frete) == iPedido.Valor_Frete &&
                         Valor(textEdit_Seguro) == iPedido.Valor_Seguro &&
                         Valor(textEdit_DA) == iPedido.Valor_Despesas_Acessorias) return;
-                    Aplicar_Com_Avisos(() => myPedido.Definir_Valores(Valor(textEdit_Frete), Valor(textEdit_Seguro), Valor(textEdit_DA)), true);
+                    Aplicar_Com_Avisos(dtx, true);
                 };
         }
 
@@ -114,7 +115,7 @@ public partial class uscPedido_Venda_Geral_AZ : XtraUserControl
             .Leave += (_, _) =>
             {
                 if (myPedido == null || Valor(textEdit_Desconto) == ((IVenda_Cabecalho)myPedido.Cabecalho.Pedido).Desconto_Valor) return;
-                Aplicar_Com_Avisos(() => myPedido.Definir_Desconto_Valor(Valor(textEdit_Desconto)), true);
+                Aplicar_Com_Avisos(dtz, true);
             };
 
         foreach (var edtValorME in new[]
@@ -132,7 +133,7 @@ public partial class uscPedido_Venda_Geral_AZ : XtraUserControl
                     if (Valor(textEdit_EX_Frete) == iPedido.Frete_Valor_Moeda_Estrangeira &&
                         Valor(textEdit_EX_Seguro) == iPedido.Seguro_Valor_Moeda_Estrangeira &&
                         Valor(textEdit_EX_DA) == iPedido.Despesa_Acessoria_Valor_Moeda_Estrangeira) return;
-                    Aplicar_Com_Avisos(() => myPedido.Definir_Valores_Moeda_Estrangeira(Valor(textEdit_EX_Frete), Valor(textEdit_EX_Seguro), Valor(textEdit_EX_DA)), true);
+                    Aplicar_Com_Avisos(dub, true);
                 };
         }
 
@@ -285,7 +286,7 @@ public partial class uscPedido_Venda_Geral_AZ : XtraUserControl
 
     #region | Objetos no Pedido |
 
-    public void Novo(Pedido_Venda pedido)
+    public void Novo(Negocios.Vendas.Pedidos.Pedido_Venda pedido)
     {
         myPedido = pedido;
 
@@ -306,7 +307,7 @@ public partial class uscPedido_Venda_Geral_AZ : XtraUserControl
     /// Errors are returned, not thrown; null means success. _Carregar's finally clears myCarregando
     /// even when this path is left by the catch.
     /// </summary>
-    public Exception Carregar(Pedido_Venda pedido)
+    public Exception Carregar(Negocios.Vendas.Pedidos.Pedido_Venda pedido)
     {
         try
         {

@@ -7,6 +7,7 @@ using BriveVan.Negocios.Fiscal.Tipo_Movimento;
 using BriveVan.Negocios.Vendas;
 using BriveVan.Negocios.Vendas.Pedidos;
 using BriveVan.Objetos;
+using BriveVan.Componentes.Extensoes;
 using BriveVan.Vendas.Fluxo_Vendas;
 using System;
 using System.Collections.Generic;
@@ -60,7 +61,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
             // The longer title appears only for a saved order (ID other than int.MinValue) that
             // has no pending changes and whose totals were calculated from the document. It tells
             // the user the taxes were worked out today because the order was stored without them.
-            string cTitulo = (totais.Origem == Venda_Totais.eOrigem.Calculado_Documento && this.myPedido.Cabecalho.Pedido.ID != int.MinValue && !this.myPedido.Alterado ?
+            string cTitulo = (totais.Origem == Venda_Totais.eOrigem.Calculo && this.myPedido.Cabecalho.Pedido.ID != int.MinValue && !this.myPedido.Alterado ?
                              "Impostos e Totais (cálculo de hoje: pedido gravado sem os impostos)" :
                              "Impostos e Totais");
 
@@ -161,7 +162,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
             {
                 objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
                 // Only outgoing-invoice movement types of the selected branch are offered.
-                this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Tipo = Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.NF_Saida;
+                this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Tipo = Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Saida;
                 this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Filial = this.caltarixFiltro_Filial_searchLookUpEdit.Filial;
                 this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Carregar(objConexao);
             }
@@ -198,7 +199,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
             string cCliente = (this.caltarixFiltro_Cliente_Persistencia_Single.CALTARIX_Cliente == null ? string.Empty : this.caltarixFiltro_Cliente_Persistencia_Single.CALTARIX_Cliente.ID.Trim());
             this.Trocar(delegate (out Venda_Documento<Pedido_Venda_Item>.Troca_Cabecalho falhas)
             {
-                return this.myPedido.Confirmar_Troca(cCliente, true, out falhas);
+                return this.myPedido.Definir_Cliente(cCliente, out falhas, null);
             });
         }
 
@@ -212,7 +213,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
             string cFilial = this.caltarixFiltro_Filial_searchLookUpEdit.Filial.ID.Trim();
             this.Trocar(delegate (out Venda_Documento<Pedido_Venda_Item>.Troca_Cabecalho falhas)
             {
-                return this.myPedido.Confirmar_Troca_Filial(cFilial, out falhas);
+                return this.myPedido.Definir_Filial(cFilial, out falhas, null);
             });
         }
 

@@ -3,13 +3,9 @@ using CALTARIX.Winforms;
 using BriveVan.Objetos;
 using System;
 using System.Collections.Generic;
-using static clsSis_Extensions;
-using static BriveVan._Compartilhados.clsVendas;
-using static BriveVan.Ajudantes.clsSis_Acesso;
 using BriveVan.Negocios.Vendas.Pedidos;
 using BriveVan.Componentes;
 using DevExpress.XtraEditors;
-using static CALTARIX.Elementos.clsMoeda;
 using BriveVan.Negocios.Vendas;
 
 namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda

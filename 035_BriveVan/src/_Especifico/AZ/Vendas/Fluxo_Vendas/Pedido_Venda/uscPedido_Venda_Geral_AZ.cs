@@ -74,7 +74,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
             caltarixFiltro_Cliente_Persistencia_Single.CALTARIX_Manter_Carregado = myEditavel;
             // Customer search gets the WHERE complement from Busca_Cliente_Complemento_WHERE,
             // called with eDocumento.Nenhum.
-            caltarixFiltro_Cliente_Persistencia_Single.CALTARIX_Complemento_WHERE_Busca = BriveVan.Negocios.Vendas.Venda_Documento<BriveVan.Negocios.Vendas.Pedidos.Pedido_Venda_Item>.Busca_Cliente_Complemento_WHERE(BriveVan.Negocios.Vendas.Restricao_Vendedor.eDocumento.Nenhum);
+            caltarixFiltro_Cliente_Persistencia_Single.CALTARIX_Complemento_WHERE_Busca = BriveVan.Negocios.Vendas.Venda_Documento<BriveVan.Negocios.Vendas.Pedidos.Pedido_Venda_Item>.Busca_Cliente_Complemento_WHERE(BriveVan.Negocios.Vendas.Restricao_Vendedor.eDocumento.Pedido);
 
             // Atalhos Cliente
             simpleButton_Cliente_Novo.Click += (s, e) =>
@@ -164,16 +164,16 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
                 // The four seller lookups load only active sellers and offer no "all" entry, each
                 // set before its load call.
                 caltarixFiltro_Vendedor_searchLookUpEdit_01.CALTARIX_Permitir_Opcao_Todos = false;
-                caltarixFiltro_Vendedor_searchLookUpEdit_01.CALTARIX_Carregar(myCx, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Ativos);
+                caltarixFiltro_Vendedor_searchLookUpEdit_01.CALTARIX_Carregar(myCx, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
 
                 caltarixFiltro_Vendedor_searchLookUpEdit_02.CALTARIX_Permitir_Opcao_Todos = false;
-                caltarixFiltro_Vendedor_searchLookUpEdit_02.CALTARIX_Carregar(myCx, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Ativos);
+                caltarixFiltro_Vendedor_searchLookUpEdit_02.CALTARIX_Carregar(myCx, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
 
                 caltarixFiltro_Vendedor_searchLookUpEdit_03.CALTARIX_Permitir_Opcao_Todos = false;
-                caltarixFiltro_Vendedor_searchLookUpEdit_03.CALTARIX_Carregar(myCx, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Ativos);
+                caltarixFiltro_Vendedor_searchLookUpEdit_03.CALTARIX_Carregar(myCx, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
 
                 caltarixFiltro_Vendedor_searchLookUpEdit_Emitente.CALTARIX_Permitir_Opcao_Todos = false;
-                caltarixFiltro_Vendedor_searchLookUpEdit_Emitente.CALTARIX_Carregar(myCx, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Ativos);
+                caltarixFiltro_Vendedor_searchLookUpEdit_Emitente.CALTARIX_Carregar(myCx, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
 
                 caltarixFiltro_Funcionario_Administrador.CALTARIX_Permitir_Opcao_Todos = false;
                 caltarixFiltro_Funcionario_Administrador.CALTARIX_Carregar_Ativos(myCx);
@@ -182,7 +182,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
                 comboBoxEdit_Tipo.CALTARIX_Carregar_Tipo_Pedido_Venda(myCx, true, "<NÃO DEFINIDO>");
                 comboBoxEdit_Canal.CALTARIX_Carregar_Canal_de_Captacao(myCx, true, "<NÃO DEFINIDO>");
 
-                comboBoxEdit_Moeda.CALTARIX_Carregar_Moeda(myCx, false, "<NÃO DEFINIDO>", BriveVan.Objetos.clsMoeda.eCarregarTodosOpt.Nenhum, true);
+                comboBoxEdit_Moeda.CALTARIX_Carregar_Moeda(myCx, false, "<NÃO DEFINIDO>", BriveVan.Objetos.clsMoeda.eCarregarTodosOpt.Todos, true);
                 // The currency combo is not user-editable here, so it changes only through code.
                 comboBoxEdit_Moeda.Properties.ReadOnly = true;
 
