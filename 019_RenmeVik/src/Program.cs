@@ -17,7 +17,6 @@ using Chilkat;
 using BriveVan.Global;
 using CALTARIX.Winforms;
 using CALTARIX.Exceptions;
-using CALTARIX.Runtime;
 using BriveVan.Producao.Codigo_Inteligente;
 using CALTARIX.IO;
 using BriveVan.Objetos.Repositorio;

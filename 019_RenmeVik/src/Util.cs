@@ -85,12 +85,12 @@ namespace RenmeVik
         {
             #region Propriedades (private)
 
-            private static String mySQL_Servidor;
-            private static String mySQL_Usuario;
-            private static String mySQL_Senha;
-            private static String mySQL_Banco_Dados;
+            private static String mySQL_Servidor = String.Empty;
+            private static String mySQL_Usuario = String.Empty;
+            private static String mySQL_Senha = String.Empty;
+            private static String mySQL_Banco_Dados = String.Empty;
 
-            private static String myUsuario;
+            private static String myUsuario = String.Empty;
 
             #endregion
 
@@ -110,7 +110,7 @@ namespace RenmeVik
 
             /// <summary>
             /// The setters call Trim, so assigning null throws NullReferenceException; until first
-            /// set, each getter returns null and String_Conexao shows empty values.
+            /// set, each getter returns an empty string (the start tells a missing argument by it).
             /// </summary>
             public static String SQL_Servidor { get => mySQL_Servidor; set => mySQL_Servidor = value.Trim(); }
             public static String SQL_Usuario { get => mySQL_Usuario; set => mySQL_Usuario = value.Trim(); }

@@ -17,7 +17,9 @@ namespace BriveVan.Componentes.Repositorio
 		/// reports Revisar.
 		/// </summary>
 		public eRetorno CALTARIX_Retorno { get; private set; } = eRetorno.Revisar;
-		public enum eRetorno : int { Pular, Revisar }
+		// Cancelar and Substituir: the names RenmeVik's duplicate-file listener reads for the same two answers (skip the file;
+		// send it anyway, its default too).
+		public enum eRetorno : int { Pular, Revisar, Cancelar = Pular, Substituir = Revisar }
 
 		public frmArquivo_Duplicado(CALTARIX_Arquivo_Duplicado_EventArgs dados_arquivo)
 		{

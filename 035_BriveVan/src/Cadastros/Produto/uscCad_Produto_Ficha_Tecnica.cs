@@ -1,9 +1,5 @@
 using System.Data;
-using System.Windows.Forms;
-using BriveVan.Componentes.CALTARIXCadastroCRUD;
 using BriveVan.Objetos;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
 
 namespace BriveVan.Cadastros.Produto
 {
@@ -11,25 +7,9 @@ namespace BriveVan.Cadastros.Produto
     /// "Ficha técnica" consultation of the product register: the items of the product's bill of materials
     /// (clsProduto.Prod_Prmo_Fkey, read through clsProduto_Ficha_Tecnica). Read only.
     /// </summary>
-    public class uscCad_Produto_Ficha_Tecnica : DevExpress.XtraEditors.XtraUserControl, I_uscCad_Produto
+    public class uscCad_Produto_Ficha_Tecnica : uscCad_Produto_Lista
     {
-        private clsProduto myProduto;
-        private GridControl gridControl_Itens = new GridControl { Dock = DockStyle.Fill, Name = "gridControl_Itens" };
-        private GridView gridView_Itens;
-
-        public clsProduto Produto { set { myProduto = value; } }
-
-        public CALTARIXCadastroCRUD caltarixCadastroCRUD_Produto { get; set; }
-
-        public uscCad_Produto_Ficha_Tecnica()
-        {
-            Dock = DockStyle.Fill;
-            gridView_Itens = new GridView(gridControl_Itens);
-            gridControl_Itens.MainView = gridView_Itens;
-            Controls.Add(gridControl_Itens);
-        }
-
-        public void Carregar()
+        public override void Carregar()
         {
             DataTable dtItens = new DataTable("Itens");
             dtItens.Columns.Add("Ordem", typeof(int));
@@ -53,26 +33,7 @@ namespace BriveVan.Cadastros.Produto
                     objConexao.Fechar();
                 }
             }
-            gridControl_Itens.DataSource = dtItens;
-        }
-
-        public void Limpar()
-        {
-            gridControl_Itens.DataSource = null;
-        }
-
-        /// <summary>
-        /// Read only: nothing to save.
-        /// </summary>
-        public void Salvar()
-        {
-        }
-
-        /// <summary>
-        /// Read only: nothing to check.
-        /// </summary>
-        public void Validar(_Util.Seguranca.clsRestricoes objRestricoes)
-        {
+            gridControl_Lista.DataSource = dtItens;
         }
     }
 }

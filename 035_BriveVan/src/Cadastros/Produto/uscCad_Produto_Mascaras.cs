@@ -1,10 +1,3 @@
-using System;
-using System.Windows.Forms;
-using BriveVan.Componentes.CALTARIXCadastroCRUD;
-using BriveVan.Objetos;
-using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.Views.Grid;
-
 namespace BriveVan.Cadastros.Produto
 {
     /// <summary>
@@ -12,46 +5,7 @@ namespace BriveVan.Cadastros.Produto
     /// No stored procedure or business class of the program lists them for a product (the Objetos classes load one
     /// record by ID), so the grid stays empty.
     /// </summary>
-    public class uscCad_Produto_Mascaras : DevExpress.XtraEditors.XtraUserControl, I_uscCad_Produto
+    public class uscCad_Produto_Mascaras : uscCad_Produto_Lista
     {
-        private clsProduto myProduto;
-        private GridControl gridControl_Lista = new GridControl { Dock = DockStyle.Fill, Name = "gridControl_Lista" };
-        private GridView gridView_Lista;
-
-        public clsProduto Produto { set { myProduto = value; } }
-
-        public CALTARIXCadastroCRUD caltarixCadastroCRUD_Produto { get; set; }
-
-        public uscCad_Produto_Mascaras()
-        {
-            Dock = DockStyle.Fill;
-            gridView_Lista = new GridView(gridControl_Lista);
-            gridControl_Lista.MainView = gridView_Lista;
-            Controls.Add(gridControl_Lista);
-        }
-
-        public void Carregar()
-        {
-            gridControl_Lista.RefreshDataSource();
-        }
-
-        public void Limpar()
-        {
-            gridControl_Lista.DataSource = null;
-        }
-
-        /// <summary>
-        /// Each record is saved by its own class: nothing to save with the product.
-        /// </summary>
-        public void Salvar()
-        {
-        }
-
-        /// <summary>
-        /// Nothing to check with the product.
-        /// </summary>
-        public void Validar(_Util.Seguranca.clsRestricoes objRestricoes)
-        {
-        }
     }
 }

@@ -1,7 +1,6 @@
 using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
-using BriveVan.SaldoProduto.Componentes;
 using System;
 using System.Windows.Forms;
 

@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors;
@@ -11,7 +10,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
     /// Loaded with Carregar, written back with Atualizar_Dados, locked with Bloquear (as the sibling blocks of
     /// uscNota_Fiscal_Propria_Inclusao_Item_Detalhe).
     /// </summary>
-    public class uscNF_Propria_Item_COFINS : XtraUserControl
+    public class uscNF_Propria_Item_COFINS : uscNF_Propria_Item_Bloco
     {
         private TextEdit textEdit_CST = new TextEdit { Dock = DockStyle.Top, Name = "textEdit_CST" };
         private TextEdit textEdit_BC = new TextEdit { Dock = DockStyle.Top, Name = "textEdit_BC" };
@@ -20,28 +19,11 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
 
         public uscNF_Propria_Item_COFINS()
         {
-            AutoScroll = true;
-            // Docked controls are laid out from the last added, so the fields are added bottom first.
-            Controls.Add(textEdit_Valor);
-            Controls.Add(new Label { Text = "Valor do COFINS", Dock = DockStyle.Top });
-            Controls.Add(textEdit_Aliquota);
-            Controls.Add(new Label { Text = "Alíquota", Dock = DockStyle.Top });
-            Controls.Add(textEdit_BC);
-            Controls.Add(new Label { Text = "Base de cálculo", Dock = DockStyle.Top });
-            Controls.Add(textEdit_CST);
-            Controls.Add(new Label { Text = "CST COFINS", Dock = DockStyle.Top });
-        }
-
-        /// <summary>A value the item does not hold (decimal.MinValue) shows blank.</summary>
-        private static object Valor(decimal dValor)
-        {
-            return dValor == decimal.MinValue ? (object)null : dValor;
-        }
-
-        /// <summary>A blank field is zero.</summary>
-        private static decimal Numero(TextEdit objCampo)
-        {
-            return decimal.TryParse(Convert.ToString(objCampo.EditValue), out decimal dValor) ? dValor : 0m;
+            Montar(
+                ("CST COFINS", textEdit_CST),
+                ("Base de cálculo", textEdit_BC),
+                ("Alíquota", textEdit_Aliquota),
+                ("Valor do COFINS", textEdit_Valor));
         }
 
         public void Carregar(clsNota_Fiscal_Propria_Item objItem)
@@ -62,11 +44,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
 
         public void Bloquear(bool bBloquear)
         {
-            foreach (TextEdit objCampo in new[] { textEdit_CST, textEdit_BC, textEdit_Aliquota, textEdit_Valor })
-            {
-                objCampo.Properties.ReadOnly = bBloquear;
-                objCampo.TabStop = !bBloquear;
-            }
+            Travar(bBloquear, textEdit_CST, textEdit_BC, textEdit_Aliquota, textEdit_Valor);
         }
     }
 }

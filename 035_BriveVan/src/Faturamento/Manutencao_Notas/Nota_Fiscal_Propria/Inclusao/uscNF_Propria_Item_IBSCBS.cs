@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors;
@@ -11,7 +10,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
     /// Loaded with Carregar, written back with Atualizar_Dados, locked with Bloquear (as the sibling blocks of
     /// uscNota_Fiscal_Propria_Inclusao_Item_Detalhe).
     /// </summary>
-    public class uscNF_Propria_Item_IBSCBS : XtraUserControl
+    public class uscNF_Propria_Item_IBSCBS : uscNF_Propria_Item_Bloco
     {
         private TextEdit textEdit_CST = new TextEdit { Dock = DockStyle.Top, Name = "textEdit_CST" };
         private TextEdit textEdit_cClassTrib = new TextEdit { Dock = DockStyle.Top, Name = "textEdit_cClassTrib" };
@@ -40,68 +39,31 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
 
         public uscNF_Propria_Item_IBSCBS()
         {
-            AutoScroll = true;
-            // Docked controls are laid out from the last added, so the fields are added bottom first.
-            Controls.Add(textEdit_CBS_Valor);
-            Controls.Add(new Label { Text = "CBS: valor", Dock = DockStyle.Top });
-            Controls.Add(textEdit_CBS_vDevTrib);
-            Controls.Add(new Label { Text = "CBS: tributo devolvido", Dock = DockStyle.Top });
-            Controls.Add(textEdit_CBS_vDif);
-            Controls.Add(new Label { Text = "CBS: valor diferido", Dock = DockStyle.Top });
-            Controls.Add(textEdit_CBS_pDif);
-            Controls.Add(new Label { Text = "CBS: diferimento", Dock = DockStyle.Top });
-            Controls.Add(textEdit_CBS_pAliqEfet);
-            Controls.Add(new Label { Text = "CBS: alíquota efetiva", Dock = DockStyle.Top });
-            Controls.Add(textEdit_CBS_pRedAliq);
-            Controls.Add(new Label { Text = "CBS: redução da alíquota", Dock = DockStyle.Top });
-            Controls.Add(textEdit_CBS_Aliquota);
-            Controls.Add(new Label { Text = "CBS: alíquota", Dock = DockStyle.Top });
-            Controls.Add(textEdit_IBSMun_Valor);
-            Controls.Add(new Label { Text = "IBS Município: valor", Dock = DockStyle.Top });
-            Controls.Add(textEdit_IBSMun_vDevTrib);
-            Controls.Add(new Label { Text = "IBS Município: tributo devolvido", Dock = DockStyle.Top });
-            Controls.Add(textEdit_IBSMun_vDif);
-            Controls.Add(new Label { Text = "IBS Município: valor diferido", Dock = DockStyle.Top });
-            Controls.Add(textEdit_IBSMun_pDif);
-            Controls.Add(new Label { Text = "IBS Município: diferimento", Dock = DockStyle.Top });
-            Controls.Add(textEdit_IBSMun_pAliqEfet);
-            Controls.Add(new Label { Text = "IBS Município: alíquota efetiva", Dock = DockStyle.Top });
-            Controls.Add(textEdit_IBSMun_pRedAliq);
-            Controls.Add(new Label { Text = "IBS Município: redução da alíquota", Dock = DockStyle.Top });
-            Controls.Add(textEdit_IBSMun_Aliquota);
-            Controls.Add(new Label { Text = "IBS Município: alíquota", Dock = DockStyle.Top });
-            Controls.Add(textEdit_IBSUF_Valor);
-            Controls.Add(new Label { Text = "IBS UF: valor", Dock = DockStyle.Top });
-            Controls.Add(textEdit_IBSUF_vDevTrib);
-            Controls.Add(new Label { Text = "IBS UF: tributo devolvido", Dock = DockStyle.Top });
-            Controls.Add(textEdit_IBSUF_vDif);
-            Controls.Add(new Label { Text = "IBS UF: valor diferido", Dock = DockStyle.Top });
-            Controls.Add(textEdit_IBSUF_pDif);
-            Controls.Add(new Label { Text = "IBS UF: diferimento", Dock = DockStyle.Top });
-            Controls.Add(textEdit_IBSUF_pAliqEfet);
-            Controls.Add(new Label { Text = "IBS UF: alíquota efetiva", Dock = DockStyle.Top });
-            Controls.Add(textEdit_IBSUF_pRedAliq);
-            Controls.Add(new Label { Text = "IBS UF: redução da alíquota", Dock = DockStyle.Top });
-            Controls.Add(textEdit_IBSUF_Aliquota);
-            Controls.Add(new Label { Text = "IBS UF: alíquota", Dock = DockStyle.Top });
-            Controls.Add(textEdit_vBC);
-            Controls.Add(new Label { Text = "Base de cálculo", Dock = DockStyle.Top });
-            Controls.Add(textEdit_cClassTrib);
-            Controls.Add(new Label { Text = "Classificação tributária (cClassTrib)", Dock = DockStyle.Top });
-            Controls.Add(textEdit_CST);
-            Controls.Add(new Label { Text = "CST IBS/CBS", Dock = DockStyle.Top });
-        }
-
-        /// <summary>A value the item does not hold (decimal.MinValue) shows blank.</summary>
-        private static object Valor(decimal dValor)
-        {
-            return dValor == decimal.MinValue ? (object)null : dValor;
-        }
-
-        /// <summary>A blank field is zero.</summary>
-        private static decimal Numero(TextEdit objCampo)
-        {
-            return decimal.TryParse(Convert.ToString(objCampo.EditValue), out decimal dValor) ? dValor : 0m;
+            Montar(
+                ("CST IBS/CBS", textEdit_CST),
+                ("Classificação tributária (cClassTrib)", textEdit_cClassTrib),
+                ("Base de cálculo", textEdit_vBC),
+                ("IBS UF: alíquota", textEdit_IBSUF_Aliquota),
+                ("IBS UF: redução da alíquota", textEdit_IBSUF_pRedAliq),
+                ("IBS UF: alíquota efetiva", textEdit_IBSUF_pAliqEfet),
+                ("IBS UF: diferimento", textEdit_IBSUF_pDif),
+                ("IBS UF: valor diferido", textEdit_IBSUF_vDif),
+                ("IBS UF: tributo devolvido", textEdit_IBSUF_vDevTrib),
+                ("IBS UF: valor", textEdit_IBSUF_Valor),
+                ("IBS Município: alíquota", textEdit_IBSMun_Aliquota),
+                ("IBS Município: redução da alíquota", textEdit_IBSMun_pRedAliq),
+                ("IBS Município: alíquota efetiva", textEdit_IBSMun_pAliqEfet),
+                ("IBS Município: diferimento", textEdit_IBSMun_pDif),
+                ("IBS Município: valor diferido", textEdit_IBSMun_vDif),
+                ("IBS Município: tributo devolvido", textEdit_IBSMun_vDevTrib),
+                ("IBS Município: valor", textEdit_IBSMun_Valor),
+                ("CBS: alíquota", textEdit_CBS_Aliquota),
+                ("CBS: redução da alíquota", textEdit_CBS_pRedAliq),
+                ("CBS: alíquota efetiva", textEdit_CBS_pAliqEfet),
+                ("CBS: diferimento", textEdit_CBS_pDif),
+                ("CBS: valor diferido", textEdit_CBS_vDif),
+                ("CBS: tributo devolvido", textEdit_CBS_vDevTrib),
+                ("CBS: valor", textEdit_CBS_Valor));
         }
 
         public void Carregar(clsNota_Fiscal_Propria_Item objItem)
@@ -159,31 +121,19 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
 
         public void Bloquear(bool bBloquear)
         {
-            foreach (TextEdit objCampo in new[] { textEdit_CST, textEdit_cClassTrib, textEdit_vBC, textEdit_IBSUF_Aliquota, textEdit_IBSUF_pRedAliq, textEdit_IBSUF_pAliqEfet, textEdit_IBSUF_pDif, textEdit_IBSUF_vDif, textEdit_IBSUF_vDevTrib, textEdit_IBSUF_Valor, textEdit_IBSMun_Aliquota, textEdit_IBSMun_pRedAliq, textEdit_IBSMun_pAliqEfet, textEdit_IBSMun_pDif, textEdit_IBSMun_vDif, textEdit_IBSMun_vDevTrib, textEdit_IBSMun_Valor, textEdit_CBS_Aliquota, textEdit_CBS_pRedAliq, textEdit_CBS_pAliqEfet, textEdit_CBS_pDif, textEdit_CBS_vDif, textEdit_CBS_vDevTrib, textEdit_CBS_Valor })
-            {
-                objCampo.Properties.ReadOnly = bBloquear;
-                objCampo.TabStop = !bBloquear;
-            }
+            Travar(bBloquear, textEdit_CST, textEdit_cClassTrib, textEdit_vBC, textEdit_IBSUF_Aliquota, textEdit_IBSUF_pRedAliq, textEdit_IBSUF_pAliqEfet, textEdit_IBSUF_pDif, textEdit_IBSUF_vDif, textEdit_IBSUF_vDevTrib, textEdit_IBSUF_Valor, textEdit_IBSMun_Aliquota, textEdit_IBSMun_pRedAliq, textEdit_IBSMun_pAliqEfet, textEdit_IBSMun_pDif, textEdit_IBSMun_vDif, textEdit_IBSMun_vDevTrib, textEdit_IBSMun_Valor, textEdit_CBS_Aliquota, textEdit_CBS_pRedAliq, textEdit_CBS_pAliqEfet, textEdit_CBS_pDif, textEdit_CBS_vDif, textEdit_CBS_vDevTrib, textEdit_CBS_Valor);
         }
 
         /// <summary>Effective rates, deferred values and tax values are calculated: read only.</summary>
         public void Travar_Calculados()
         {
-            foreach (TextEdit objCampo in new[] { textEdit_IBSUF_pAliqEfet, textEdit_IBSUF_vDif, textEdit_IBSUF_Valor, textEdit_IBSMun_pAliqEfet, textEdit_IBSMun_vDif, textEdit_IBSMun_Valor, textEdit_CBS_pAliqEfet, textEdit_CBS_vDif, textEdit_CBS_Valor })
-            {
-                objCampo.Properties.ReadOnly = true;
-                objCampo.TabStop = false;
-            }
+            Travar(true, textEdit_IBSUF_pAliqEfet, textEdit_IBSUF_vDif, textEdit_IBSUF_Valor, textEdit_IBSMun_pAliqEfet, textEdit_IBSMun_vDif, textEdit_IBSMun_Valor, textEdit_CBS_pAliqEfet, textEdit_CBS_vDif, textEdit_CBS_Valor);
         }
 
         /// <summary>The returned tax (DevTrib) is shown only; the item does not record it here: read only.</summary>
         public void Travar_Nao_Gravados()
         {
-            foreach (TextEdit objCampo in new[] { textEdit_IBSUF_vDevTrib, textEdit_IBSMun_vDevTrib, textEdit_CBS_vDevTrib })
-            {
-                objCampo.Properties.ReadOnly = true;
-                objCampo.TabStop = false;
-            }
+            Travar(true, textEdit_IBSUF_vDevTrib, textEdit_IBSMun_vDevTrib, textEdit_CBS_vDevTrib);
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors;
@@ -11,7 +10,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
     /// Loaded with Carregar, written back with Atualizar_Dados, locked with Bloquear (as the sibling blocks of
     /// uscNota_Fiscal_Propria_Inclusao_Item_Detalhe).
     /// </summary>
-    public class uscNF_Propria_Item_II : XtraUserControl
+    public class uscNF_Propria_Item_II : uscNF_Propria_Item_Bloco
     {
         private TextEdit textEdit_Valor_Aduaneiro = new TextEdit { Dock = DockStyle.Top, Name = "textEdit_Valor_Aduaneiro" };
         private TextEdit textEdit_BC = new TextEdit { Dock = DockStyle.Top, Name = "textEdit_BC" };
@@ -21,30 +20,12 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
 
         public uscNF_Propria_Item_II()
         {
-            AutoScroll = true;
-            // Docked controls are laid out from the last added, so the fields are added bottom first.
-            Controls.Add(textEdit_Valor);
-            Controls.Add(new Label { Text = "Valor do II", Dock = DockStyle.Top });
-            Controls.Add(textEdit_IOF);
-            Controls.Add(new Label { Text = "IOF", Dock = DockStyle.Top });
-            Controls.Add(textEdit_Despesas);
-            Controls.Add(new Label { Text = "Despesas aduaneiras", Dock = DockStyle.Top });
-            Controls.Add(textEdit_BC);
-            Controls.Add(new Label { Text = "Base de cálculo", Dock = DockStyle.Top });
-            Controls.Add(textEdit_Valor_Aduaneiro);
-            Controls.Add(new Label { Text = "Valor aduaneiro", Dock = DockStyle.Top });
-        }
-
-        /// <summary>A value the item does not hold (decimal.MinValue) shows blank.</summary>
-        private static object Valor(decimal dValor)
-        {
-            return dValor == decimal.MinValue ? (object)null : dValor;
-        }
-
-        /// <summary>A blank field is zero.</summary>
-        private static decimal Numero(TextEdit objCampo)
-        {
-            return decimal.TryParse(Convert.ToString(objCampo.EditValue), out decimal dValor) ? dValor : 0m;
+            Montar(
+                ("Valor aduaneiro", textEdit_Valor_Aduaneiro),
+                ("Base de cálculo", textEdit_BC),
+                ("Despesas aduaneiras", textEdit_Despesas),
+                ("IOF", textEdit_IOF),
+                ("Valor do II", textEdit_Valor));
         }
 
         public void Carregar(clsNota_Fiscal_Propria_Item objItem)
@@ -67,11 +48,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
 
         public void Bloquear(bool bBloquear)
         {
-            foreach (TextEdit objCampo in new[] { textEdit_Valor_Aduaneiro, textEdit_BC, textEdit_Despesas, textEdit_IOF, textEdit_Valor })
-            {
-                objCampo.Properties.ReadOnly = bBloquear;
-                objCampo.TabStop = !bBloquear;
-            }
+            Travar(bBloquear, textEdit_Valor_Aduaneiro, textEdit_BC, textEdit_Despesas, textEdit_IOF, textEdit_Valor);
         }
     }
 }

@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors;
@@ -11,7 +10,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
     /// Loaded with Carregar, written back with Atualizar_Dados, locked with Bloquear (as the sibling blocks of
     /// uscNota_Fiscal_Propria_Inclusao_Item_Detalhe).
     /// </summary>
-    public class uscNF_Propria_Item_IPI : XtraUserControl
+    public class uscNF_Propria_Item_IPI : uscNF_Propria_Item_Bloco
     {
         private TextEdit textEdit_CST = new TextEdit { Dock = DockStyle.Top, Name = "textEdit_CST" };
         private TextEdit textEdit_Aliquota = new TextEdit { Dock = DockStyle.Top, Name = "textEdit_Aliquota" };
@@ -21,30 +20,12 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
 
         public uscNF_Propria_Item_IPI()
         {
-            AutoScroll = true;
-            // Docked controls are laid out from the last added, so the fields are added bottom first.
-            Controls.Add(textEdit_Valor);
-            Controls.Add(new Label { Text = "Valor do IPI", Dock = DockStyle.Top });
-            Controls.Add(textEdit_vUnid);
-            Controls.Add(new Label { Text = "Valor por unidade (vUnid)", Dock = DockStyle.Top });
-            Controls.Add(textEdit_qUnid);
-            Controls.Add(new Label { Text = "Quantidade na unidade (qUnid)", Dock = DockStyle.Top });
-            Controls.Add(textEdit_Aliquota);
-            Controls.Add(new Label { Text = "Alíquota", Dock = DockStyle.Top });
-            Controls.Add(textEdit_CST);
-            Controls.Add(new Label { Text = "CST IPI", Dock = DockStyle.Top });
-        }
-
-        /// <summary>A value the item does not hold (decimal.MinValue) shows blank.</summary>
-        private static object Valor(decimal dValor)
-        {
-            return dValor == decimal.MinValue ? (object)null : dValor;
-        }
-
-        /// <summary>A blank field is zero.</summary>
-        private static decimal Numero(TextEdit objCampo)
-        {
-            return decimal.TryParse(Convert.ToString(objCampo.EditValue), out decimal dValor) ? dValor : 0m;
+            Montar(
+                ("CST IPI", textEdit_CST),
+                ("Alíquota", textEdit_Aliquota),
+                ("Quantidade na unidade (qUnid)", textEdit_qUnid),
+                ("Valor por unidade (vUnid)", textEdit_vUnid),
+                ("Valor do IPI", textEdit_Valor));
         }
 
         public void Carregar(clsNota_Fiscal_Propria_Item objItem)
@@ -67,21 +48,13 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
 
         public void Bloquear(bool bBloquear)
         {
-            foreach (TextEdit objCampo in new[] { textEdit_CST, textEdit_Aliquota, textEdit_qUnid, textEdit_vUnid, textEdit_Valor })
-            {
-                objCampo.Properties.ReadOnly = bBloquear;
-                objCampo.TabStop = !bBloquear;
-            }
+            Travar(bBloquear, textEdit_CST, textEdit_Aliquota, textEdit_qUnid, textEdit_vUnid, textEdit_Valor);
         }
 
         /// <summary>The IPI value is calculated: read only.</summary>
         public void Travar_Calculados()
         {
-            foreach (TextEdit objCampo in new[] { textEdit_Valor })
-            {
-                objCampo.Properties.ReadOnly = true;
-                objCampo.TabStop = false;
-            }
+            Travar(true, textEdit_Valor);
         }
     }
 }
