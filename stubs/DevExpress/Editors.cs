@@ -16,6 +16,27 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors.Controls
 {
     public enum VistaCalendarViewStyle { Default = 0, MonthView = 1, YearView = 2, YearsGroupView = 4, CenturyView = 8, QuarterView = 16, All = 31 }
+
+    /// <summary>The texts the editors show; only the ids the project asks for.</summary>
+    public enum StringId { ImageFilterAllImages }
+
+    /// <summary>The editors' texts: Active answers them (a program may put its own localizer there).</summary>
+    public class Localizer
+    {
+        private static Localizer myActive;
+        public static Localizer Active { get { return myActive ?? (myActive = new EditResLocalizer()); } set { myActive = value; } }
+        public virtual string GetLocalizedString(StringId id)
+        {
+            switch (id)
+            {
+                case StringId.ImageFilterAllImages: return "Imagens|*.bmp;*.jpg;*.jpeg;*.png;*.gif;*.tif;*.tiff";
+                default: return id.ToString();
+            }
+        }
+    }
+
+    /// <summary>The editors' default texts.</summary>
+    public class EditResLocalizer : Localizer { }
 }
 
 namespace DevExpress.Data
@@ -316,6 +337,8 @@ namespace DevExpress.XtraEditors
         public event EventHandler Closed;
         public override void ShowPopup() { IsPopupOpen = true; Popup?.Invoke(this, EventArgs.Empty); }
         public override void ClosePopup() { if (!IsPopupOpen) return; IsPopupOpen = false; CloseUp?.Invoke(this, new CloseUpEventArgs(true) { Value = EditValue }); Closed?.Invoke(this, EventArgs.Empty); }
+        /// <summary>The editor's popup window: none here (the inner control shows the list), so null.</summary>
+        protected Control GetPopupForm() { return ((DevExpress.Utils.Win.IPopupControl)this).PopupWindow; }
     }
 
     /// <summary>A date editor shown as a DateTimePicker; an empty value shows blank.</summary>
@@ -683,7 +706,15 @@ namespace DevExpress.XtraEditors
         protected override void ShowValueCore() { ((PictureBox)InnerControl).Image = Image; }
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public Size SvgImageSize { get; set; }
-        public void LoadImage() { }
+        /// <summary>Asks for a picture file (filter from Localizer.Active) and shows it.</summary>
+        public void LoadImage()
+        {
+            using (OpenFileDialog dlg = new OpenFileDialog { Filter = Localizer.Active.GetLocalizedString(StringId.ImageFilterAllImages) })
+            {
+                if (dlg.ShowDialog() != DialogResult.OK) return;
+                Image = Image.FromStream(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(dlg.FileName)));
+            }
+        }
     }
 
     public class ColorEdit : PopupBaseEdit { public Color Color { get { return myEditValue is Color c ? c : Color.Empty; } set { EditValue = value; } } }

@@ -391,7 +391,7 @@ namespace DevExpress.XtraEditors
         public TileItemContentAlignment BackgroundImageAlignment { get; set; }
         public TileItemImageScaleMode BackgroundImageScaleMode { get; set; }
         public TileItemContentShowMode TextShowMode { get; set; }
-        public event EventHandler ItemClick;
+        public event TileItemClickEventHandler ItemClick;
         /// <summary>Not raised: the tiles are not drawn, so none is clicked.</summary>
         public event TileItemClickEventHandler ItemDoubleClick;
     }

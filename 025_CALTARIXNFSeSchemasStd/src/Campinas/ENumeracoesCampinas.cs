@@ -6,7 +6,10 @@ namespace CALTARIX.NFSe.Schemas.Std.Campinas {
 		A_Receber = 1,
 		Retido_Na_Fonte = 2,
 		// The names 030 Nfse/clsNfse_Campinas_V203.2.cs uses for the same values.
-		A_RECOLHER = A_Receber
+		A_RECOLHER = A_Receber,
+		// The names 030 Nfse/clsNfse_Campinas.2.cs uses for the same values.
+		A_Recolher = A_Receber,
+		Retido = Retido_Na_Fonte
 	}
 
 	/// <summary>
@@ -15,12 +18,17 @@ namespace CALTARIX.NFSe.Schemas.Std.Campinas {
 	/// </summary>
 	public enum eTipDeRecolhimento_INSS {
 		A_Receber = 1,
-		Retido_Na_Fonte = 2
+		Retido_Na_Fonte = 2,
+		// The names 030 Nfse/clsNfse_Campinas.2.cs uses for the same values.
+		A_Recolher = A_Receber,
+		Retido = Retido_Na_Fonte
 	}
 
 	public enum eTipo_Consulta {
 		Nota_Consulta = 1,
-		RPS_Consulta = 2
+		RPS_Consulta = 2,
+		// The name 030 Nfse/clsNfse_Campinas.2.cs uses for the same value.
+		Por_NFSe = Nota_Consulta
 	}
 
 	/// <summary>
@@ -35,7 +43,11 @@ namespace CALTARIX.NFSe.Schemas.Std.Campinas {
 		Tributavel = 6,
 		Tributavel_Fixo = 7,
 		Tributavel_S_N = 8,
-		Micro_Empreendedor_Individual_MEI = 9
+		Micro_Empreendedor_Individual_MEI = 9,
+		// The names 030 Nfse/clsNfse_Campinas.2.cs uses: taxed in the municipality under the Simples Nacional (H) or
+		// under another regime (T).
+		Tributa_no_Municipio___SN_Simplificada = Tributavel_S_N,
+		Tributa_no_Municipio___Lucro_Presumido = Tributavel
 	}
 
 	public enum eDeducao_Por {
@@ -48,6 +60,8 @@ namespace CALTARIX.NFSe.Schemas.Std.Campinas {
 		Com_Deducao = 2,
 		Imune_Isenta_de_ISSQN = 3,
 		Devolucao_Simples_Remessa = 4,
-		Intermediacao = 5
+		Intermediacao = 5,
+		// The name 030 Nfse/clsNfse_Campinas.2.cs uses for an operation with no deduction (A).
+		Nenhuma = Sem_Deducao
 	}
 }

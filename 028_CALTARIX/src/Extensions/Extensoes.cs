@@ -24,6 +24,14 @@ namespace CALTARIX.Extensions
             return string.IsNullOrWhiteSpace(sTexto);
         }
 
+        /// <summary>
+        /// Like IsNullOrWhiteSpace: null and empty text return true (035's callers use both forms).
+        /// </summary>
+        public static bool IsNullOrEmpty(this string sTexto)
+        {
+            return string.IsNullOrEmpty(sTexto);
+        }
+
         #region Texto
         /// <summary>
         /// Deixar somente 1 espaço entre as palavras de uma frase.

@@ -17,23 +17,35 @@ namespace BriveVan.Objetos.NFe
         /// <summary>Uma via do cupom da NFC-e autorizada.</summary>
         public static Exception Imprimir(clsSessao objSessao, ConexaoSqlClient objConexao, int iFiou_ID)
         {
-            return _Imprimir(objSessao, objConexao, iFiou_ID, false);
+            return _Imprimir(objSessao, objConexao, n => n.ID = iFiou_ID, iFiou_ID.ToString(), false);
+        }
+
+        /// <summary>Uma via do cupom da NFC-e de chave primária sFiou_Pkey (o comando IMPRIMIR_NFCE do Interop).</summary>
+        public static Exception Imprimir(clsSessao objSessao, ConexaoSqlClient objConexao, string sFiou_Pkey)
+        {
+            return _Imprimir(objSessao, objConexao, n => n.Pkey = sFiou_Pkey, sFiou_Pkey, false);
         }
 
         /// <summary>O cupom de cancelamento da NFC-e cancelada.</summary>
         public static Exception Imprimir_Cancelamento(clsSessao objSessao, ConexaoSqlClient objConexao, int iFiou_ID)
         {
-            return _Imprimir(objSessao, objConexao, iFiou_ID, true);
+            return _Imprimir(objSessao, objConexao, n => n.ID = iFiou_ID, iFiou_ID.ToString(), true);
         }
 
-        private static Exception _Imprimir(clsSessao objSessao, ConexaoSqlClient objConexao, int iFiou_ID, bool bCancelamento)
+        /// <summary>O cupom de cancelamento da NFC-e de chave primária sFiou_Pkey (IMPRIMIR_CANCELAMENTO_NFCE do Interop).</summary>
+        public static Exception Imprimir_Cancelamento(clsSessao objSessao, ConexaoSqlClient objConexao, string sFiou_Pkey)
+        {
+            return _Imprimir(objSessao, objConexao, n => n.Pkey = sFiou_Pkey, sFiou_Pkey, true);
+        }
+
+        private static Exception _Imprimir(clsSessao objSessao, ConexaoSqlClient objConexao, Action<clsNota_Fiscal_Propria> Atribuir_Chave, string sNota, bool bCancelamento)
         {
             try
             {
                 clsNota_Fiscal_Propria objNota_Fiscal = new clsNota_Fiscal_Propria(objSessao, objConexao);
-                objNota_Fiscal.ID = iFiou_ID;
+                Atribuir_Chave(objNota_Fiscal);
                 if (!objNota_Fiscal.Carregar())
-                    return new MensagemInformativa_Exception("A nota " + iFiou_ID + " não foi localizada.");
+                    return new MensagemInformativa_Exception("A nota " + sNota + " não foi localizada.");
 
                 // Sem o XML autorizado não há o que imprimir.
                 if (!objNota_Fiscal.Pegar_XML_NFe_Autorizado(out string sXML_Autorizado))

@@ -550,7 +550,7 @@ namespace BriveVan.Objetos.NFe
                             // A natural person gets indIEDest 1 only with the Normal consumer
                             // indicator and an IE or, failing that, an IP. The IP digits are then
                             // sent as IE.
-                            if (objNota_Fiscal.Nota_Fiscal_Eletronica.Indicador_Consumidor == clsNota_Fiscal_Eletronica.eIndicador_Consumidor.Normal)
+                            if (objNota_Fiscal.Nota_Fiscal_Eletronica.Indicador_Consumidor == clsNota_Fiscal_Eletronica.eindFinal.Normal)
                             {
                                 if (!string.IsNullOrEmpty(objNota_Fiscal.Destinatario.IE))
                                 {

@@ -1,8 +1,4 @@
 using CALTARIX;
-using CALTARIX._WsNfe.Util;
-using BriveVan.Negocios.Entidades.Compra;
-using BriveVan.Negocios.Entidades.Convencional;
-using BriveVan.Negocios.Entidades.Entidades;
 using System;
 using System.Data;
 using System.ServiceModel;

@@ -4,7 +4,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Drawing;
 
-using Util;
+using static BriveVan.Util;
 using System.IO;
 using CALTARIX.Resources;
 using System.Collections.Generic;

@@ -61,11 +61,11 @@ namespace BriveVan._Especifico.FENVETOR.Navegador_Imagens
                 Util.Guidelines.eTamanho_Imagem_Botao.Imagem_16,
                 Util.Guidelines.eTipo_Acao_Confirmacao.Selecionar,
                 Util.Guidelines.eTipo_Acao_Desistencia.Fechar,
-                acao_confirmacao: () =>
+                actionConfirmacao: () =>
                 {
                     this.DialogResult = DialogResult.OK;
                 },
-                acao_desistencia: () =>
+                actionDesistencia: () =>
                 {
                     this.DialogResult = DialogResult.Cancel;
                     this.Close();

@@ -1,9 +1,8 @@
 using CALTARIX;
-using BriveVan.Util;
+using static BriveVan.Util;
 using System;
 using System.Data;
 using CALTARIX.Extensions;
-using BriveVan.Componentes.General;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Drawing.Imaging;

@@ -10,7 +10,6 @@ using CALTARIX;
 
 using BriveVan.Objetos;
 
-using BriveVan._Util.Account;
 
 using BriveVan.Componentes;
 using BriveVan.Objetos.SPED;
@@ -77,7 +76,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
                 {
                     if (clsProduto.Existe_Codigo(objConexao, this.textEdit_Codigo.Text))
                     {
-                        BriveVan._Util.Account.Util.Mensagem.Exibir_Aviso("Já existe um produto com o código informado: " + this.textEdit_Codigo.Text);
+                        Util.Mensagem.Exibir_Aviso("Já existe um produto com o código informado: " + this.textEdit_Codigo.Text);
                         return;
                     }
                 }
@@ -573,7 +572,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
         public bool Carregar(string sProd_Pkey)
         {
             //cria conexão
-            CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(BriveVan._Util.Account.Util.Logon.String_Conexao);
+            CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
             //Cria o produto
             myProduto = new clsProduto(Util.Sessao.Sessao_Atual, objConexao);

@@ -13,10 +13,7 @@ using BriveVan.Componentes;
 using BriveVan.Objetos;
 using BriveVan.Consultas.Filtros;
 
-using static CALTARIX.Resources.Recursos_Textos;
-using static Config;
-using static Util;
-using CALTARIX.D4Sign.Objetos;
+using static BriveVan.Util;
 using BriveVan._Especifico.FENVETOR.Produto_Encomenda;
 
 namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda

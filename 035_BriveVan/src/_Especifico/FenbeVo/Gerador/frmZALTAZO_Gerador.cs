@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using CALTARIX;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.XtraEditors;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.FenbeVo.Gerador
 {

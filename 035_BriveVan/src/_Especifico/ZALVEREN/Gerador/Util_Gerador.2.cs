@@ -1069,10 +1069,10 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 				objProduto.Descricao = sProduto_Descricao;
 				objProduto.Descricao_Tecnica_PT = def.Pegar_Descricao_Tecnica(objConexao);
 				objProduto.Apelido = sProduto_Descricao;
-				objProduto.Unidade_Medida = new clsUnidade_Medida { ID = "PC" };
+				objProduto.Unidade_Medida = new clsUnidade_Medida(null) { ID = "PC" };
 				objProduto.Familia_Nivel_3 = def.Materias_Prima[0].Produto.Familia_Nivel_3;
-				objProduto.Fabricante = new clsFabricante { ID = "010003" };
-				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item { ID = "04" }; //Produto acabado.
+				objProduto.Fabricante = new clsFabricante(null) { ID = "010003" };
+				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item(null) { ID = "04" }; //Produto acabado.
 				objProduto.Eh_Servico = false;
 				objProduto.Ativo = true;
 				objProduto.NCM = def.Materias_Prima[0].Produto.NCM;
@@ -1099,10 +1099,10 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 				objProduto.Descricao = sProduto_Descricao;
 				objProduto.Descricao_Tecnica_PT = def.Pegar_Descricao_Tecnica(objConexao);
 				objProduto.Apelido = sProduto_Descricao;
-				objProduto.Unidade_Medida = new clsUnidade_Medida { ID = "PC" };
+				objProduto.Unidade_Medida = new clsUnidade_Medida(null) { ID = "PC" };
 				objProduto.Familia_Nivel_3 = def.Materias_Prima[0].Produto.Familia_Nivel_3;
-				objProduto.Fabricante = new clsFabricante { ID = "010003" };
-				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item { ID = "04" }; //Produto acabado
+				objProduto.Fabricante = new clsFabricante(null) { ID = "010003" };
+				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item(null) { ID = "04" }; //Produto acabado
 				objProduto.Eh_Servico = false;
 				objProduto.Ativo = true;
 				objProduto.NCM = def.Materias_Prima[0].Produto.NCM;
@@ -1588,10 +1588,10 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 				objProduto.Descricao = sProduto_Descricao;
 				objProduto.Descricao_Tecnica_PT = sProduto_Descricao;
 				objProduto.Apelido = sProduto_Descricao;
-				objProduto.Unidade_Medida = new BriveVan.Objetos.clsUnidade_Medida { ID = "PC" };
+				objProduto.Unidade_Medida = new BriveVan.Objetos.clsUnidade_Medida(null) { ID = "PC" };
 				objProduto.Familia_Nivel_3 = def.Materia_Prima.Produto.Familia_Nivel_3;
-				objProduto.Fabricante = new clsFabricante { ID = "010003" };
-				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item { ID = "04" }; //Produto acabado.
+				objProduto.Fabricante = new clsFabricante(null) { ID = "010003" };
+				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item(null) { ID = "04" }; //Produto acabado.
 				objProduto.Eh_Servico = false;
 				objProduto.Ativo = true;
 				objProduto.NCM = def.Materia_Prima.Produto.NCM;
@@ -1615,10 +1615,10 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 				objProduto.Descricao = sProduto_Descricao;
 				objProduto.Descricao_Tecnica_PT = sProduto_Descricao;
 				objProduto.Apelido = sProduto_Descricao;
-				objProduto.Unidade_Medida = new BriveVan.Objetos.clsUnidade_Medida { ID = "PC" };
+				objProduto.Unidade_Medida = new BriveVan.Objetos.clsUnidade_Medida(null) { ID = "PC" };
 				objProduto.Familia_Nivel_3 = def.Materia_Prima.Produto.Familia_Nivel_3;
-				objProduto.Fabricante = new clsFabricante { ID = "010003" };
-				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item { ID = "04" }; //Produto acabado.
+				objProduto.Fabricante = new clsFabricante(null) { ID = "010003" };
+				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item(null) { ID = "04" }; //Produto acabado.
 				objProduto.Eh_Servico = false;
 				objProduto.Ativo = true;
 				objProduto.NCM = def.Materia_Prima.Produto.NCM;
@@ -1773,10 +1773,10 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 				objProduto.Descricao = sProduto_Descricao;
 				objProduto.Descricao_Tecnica_PT = sProduto_Descricao;
 				objProduto.Apelido = sProduto_Descricao;
-				objProduto.Unidade_Medida = new clsUnidade_Medida { ID = "PC" };
+				objProduto.Unidade_Medida = new clsUnidade_Medida(null) { ID = "PC" };
 				objProduto.Familia_Nivel_3 = def.Materia_Prima.Produto.Familia_Nivel_3;
-				objProduto.Fabricante = new clsFabricante { ID = "010003" };
-				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item { ID = "04" }; //Produto acabado.
+				objProduto.Fabricante = new clsFabricante(null) { ID = "010003" };
+				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item(null) { ID = "04" }; //Produto acabado.
 				objProduto.Eh_Servico = false;
 				objProduto.Ativo = true;
 				objProduto.NCM = def.Materia_Prima.Produto.NCM;
@@ -1800,10 +1800,10 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 				objProduto.Descricao = sProduto_Descricao;
 				objProduto.Descricao_Tecnica_PT = sProduto_Descricao;
 				objProduto.Apelido = sProduto_Descricao;
-				objProduto.Unidade_Medida = new clsUnidade_Medida { ID = "PC" };
+				objProduto.Unidade_Medida = new clsUnidade_Medida(null) { ID = "PC" };
 				objProduto.Familia_Nivel_3 = def.Materia_Prima.Produto.Familia_Nivel_3;
-				objProduto.Fabricante = new clsFabricante { ID = "010003" };
-				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item { ID = "04" }; //Produto acabado.
+				objProduto.Fabricante = new clsFabricante(null) { ID = "010003" };
+				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item(null) { ID = "04" }; //Produto acabado.
 				objProduto.Eh_Servico = false;
 				objProduto.Ativo = true;
 				objProduto.NCM = def.Materia_Prima.Produto.NCM;
@@ -1944,10 +1944,10 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 				objProduto.Descricao = sProduto_Descricao;
 				objProduto.Descricao_Tecnica_PT = sProduto_Descricao;
 				objProduto.Apelido = sProduto_Descricao;
-				objProduto.Unidade_Medida = new BriveVan.Objetos.clsUnidade_Medida { ID = def.UN };
+				objProduto.Unidade_Medida = new BriveVan.Objetos.clsUnidade_Medida(null) { ID = def.UN };
 				objProduto.Familia_Nivel_3 = def.Materia_Prima.Produto.Familia_Nivel_3;
-				objProduto.Fabricante = new clsFabricante { ID = "010003" };
-				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item { ID = "04" }; //Produto acabado.
+				objProduto.Fabricante = new clsFabricante(null) { ID = "010003" };
+				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item(null) { ID = "04" }; //Produto acabado.
 				objProduto.Eh_Servico = false;
 				objProduto.Ativo = true;
 				objProduto.NCM = def.Materia_Prima.Produto.NCM;
@@ -1971,10 +1971,10 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 				objProduto.Descricao = sProduto_Descricao;
 				objProduto.Descricao_Tecnica_PT = sProduto_Descricao;
 				objProduto.Apelido = sProduto_Descricao;
-				objProduto.Unidade_Medida = new clsUnidade_Medida { ID = def.UN };
+				objProduto.Unidade_Medida = new clsUnidade_Medida(null) { ID = def.UN };
 				objProduto.Familia_Nivel_3 = def.Materia_Prima.Produto.Familia_Nivel_3;
-				objProduto.Fabricante = new clsFabricante { ID = "010003" };
-				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item { ID = "04" }; //Produto acabado.
+				objProduto.Fabricante = new clsFabricante(null) { ID = "010003" };
+				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item(null) { ID = "04" }; //Produto acabado.
 				objProduto.Eh_Servico = false;
 				objProduto.Ativo = true;
 				objProduto.NCM = def.Materia_Prima.Produto.NCM;
@@ -2125,10 +2125,10 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 				objProduto.Descricao = sProduto_Descricao;
 				objProduto.Descricao_Tecnica_PT = def.Pegar_Descricao_Tecnica(objConexao, sProduto_Descricao);
 				objProduto.Apelido = sProduto_Descricao;
-				objProduto.Unidade_Medida = new BriveVan.Objetos.clsUnidade_Medida { ID = "PC" };
+				objProduto.Unidade_Medida = new BriveVan.Objetos.clsUnidade_Medida(null) { ID = "PC" };
 				objProduto.Familia_Nivel_3 = def.Materia_Prima.Produto.Familia_Nivel_3;
-				objProduto.Fabricante = new clsFabricante { ID = "010003" };
-				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item { ID = "04" }; //Produto acabado.
+				objProduto.Fabricante = new clsFabricante(null) { ID = "010003" };
+				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item(null) { ID = "04" }; //Produto acabado.
 				objProduto.Eh_Servico = false;
 				objProduto.Ativo = true;
 				objProduto.NCM = def.Materia_Prima.Produto.NCM;
@@ -2152,10 +2152,10 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 				objProduto.Descricao = sProduto_Descricao;
 				objProduto.Descricao_Tecnica_PT = def.Pegar_Descricao_Tecnica(objConexao, sProduto_Descricao);
 				objProduto.Apelido = sProduto_Descricao;
-				objProduto.Unidade_Medida = new BriveVan.Objetos.clsUnidade_Medida { ID = "PC" };
+				objProduto.Unidade_Medida = new BriveVan.Objetos.clsUnidade_Medida(null) { ID = "PC" };
 				objProduto.Familia_Nivel_3 = def.Materia_Prima.Produto.Familia_Nivel_3;
-				objProduto.Fabricante = new clsFabricante { ID = "010003" };
-				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item { ID = "04" }; //Produto acabado.
+				objProduto.Fabricante = new clsFabricante(null) { ID = "010003" };
+				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item(null) { ID = "04" }; //Produto acabado.
 				objProduto.Eh_Servico = false;
 				objProduto.Ativo = true;
 				objProduto.NCM = def.Materia_Prima.Produto.NCM;
@@ -2330,10 +2330,10 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 				objProduto.Descricao = sProduto_Descricao;
 				objProduto.Descricao_Tecnica_PT = def.Pegar_Descricao_Tecnica(objConexao, sProduto_Descricao);
 				objProduto.Apelido = sProduto_Descricao;
-				objProduto.Unidade_Medida = new BriveVan.Objetos.clsUnidade_Medida { ID = "PC" };
+				objProduto.Unidade_Medida = new BriveVan.Objetos.clsUnidade_Medida(null) { ID = "PC" };
 				objProduto.Familia_Nivel_3 = def.Materia_Prima.Produto.Familia_Nivel_3;
-				objProduto.Fabricante = new clsFabricante { ID = "010003" };
-				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item { ID = "04" }; //Produto acabado.
+				objProduto.Fabricante = new clsFabricante(null) { ID = "010003" };
+				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item(null) { ID = "04" }; //Produto acabado.
 				objProduto.Eh_Servico = false;
 				objProduto.Ativo = true;
 				objProduto.NCM = def.Materia_Prima.Produto.NCM;
@@ -2357,10 +2357,10 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 				objProduto.Descricao = sProduto_Descricao;
 				objProduto.Descricao_Tecnica_PT = def.Pegar_Descricao_Tecnica(objConexao, sProduto_Descricao);
 				objProduto.Apelido = sProduto_Descricao;
-				objProduto.Unidade_Medida = new BriveVan.Objetos.clsUnidade_Medida { ID = "PC" };
+				objProduto.Unidade_Medida = new BriveVan.Objetos.clsUnidade_Medida(null) { ID = "PC" };
 				objProduto.Familia_Nivel_3 = def.Materia_Prima.Produto.Familia_Nivel_3;
-				objProduto.Fabricante = new clsFabricante { ID = "010003" };
-				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item { ID = "04" }; //Produto acabado.
+				objProduto.Fabricante = new clsFabricante(null) { ID = "010003" };
+				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item(null) { ID = "04" }; //Produto acabado.
 				objProduto.Eh_Servico = false;
 				objProduto.Ativo = true;
 				objProduto.NCM = def.Materia_Prima.Produto.NCM;
@@ -2643,10 +2643,10 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 				objProduto.Descricao = sProduto_Descricao;
 				objProduto.Descricao_Tecnica_PT = def.Pegar_Descricao_Tecnica(objConexao);
 				objProduto.Apelido = sProduto_Descricao;
-				objProduto.Unidade_Medida = new clsUnidade_Medida { ID = "PC" };
+				objProduto.Unidade_Medida = new clsUnidade_Medida(null) { ID = "PC" };
 				objProduto.Familia_Nivel_3 = def.Materias_Prima[0].Produto.Familia_Nivel_3;
-				objProduto.Fabricante = new clsFabricante { ID = "010003" };
-				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item { ID = "04" }; //Produto acabado.
+				objProduto.Fabricante = new clsFabricante(null) { ID = "010003" };
+				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item(null) { ID = "04" }; //Produto acabado.
 				objProduto.Eh_Servico = false;
 				objProduto.Ativo = true;
 				objProduto.NCM = def.Materias_Prima[0].Produto.NCM;
@@ -2670,10 +2670,10 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 				objProduto.Descricao = sProduto_Descricao;
 				objProduto.Descricao_Tecnica_PT = def.Pegar_Descricao_Tecnica(objConexao);
 				objProduto.Apelido = sProduto_Descricao;
-				objProduto.Unidade_Medida = new clsUnidade_Medida { ID = "PC" };
+				objProduto.Unidade_Medida = new clsUnidade_Medida(null) { ID = "PC" };
 				objProduto.Familia_Nivel_3 = def.Materias_Prima[0].Produto.Familia_Nivel_3;
-				objProduto.Fabricante = new clsFabricante { ID = "010003" };
-				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item { ID = "04" }; //Produto acabado.
+				objProduto.Fabricante = new clsFabricante(null) { ID = "010003" };
+				objProduto.SPED_Tipo_Item = new clsSPED_Tipo_Item(null) { ID = "04" }; //Produto acabado.
 				objProduto.Eh_Servico = false;
 				objProduto.Ativo = true;
 				objProduto.NCM = def.Materias_Prima[0].Produto.NCM;

@@ -314,7 +314,7 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
             // caltarixTextEditNumero_Comprimento
             // 
             this.caltarixTextEditNumero_Comprimento.Location = new Point(103, 114);
-            this.caltarixTextEditNumero_Comprimento.Margin = new Padding(2);
+            this.caltarixTextEditNumero_Comprimento.Margin = new System.Windows.Forms.Padding(2);
             this.caltarixTextEditNumero_Comprimento.Mascara = "#,###,###,##0";
             this.caltarixTextEditNumero_Comprimento.Name = "caltarixTextEditNumero_Comprimento";
             this.caltarixTextEditNumero_Comprimento.Size = new Size(67, 20);
@@ -391,7 +391,7 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
             // caltarixTextEditNumero_Largura
             // 
             this.caltarixTextEditNumero_Largura.Location = new Point(220, 114);
-            this.caltarixTextEditNumero_Largura.Margin = new Padding(2);
+            this.caltarixTextEditNumero_Largura.Margin = new System.Windows.Forms.Padding(2);
             this.caltarixTextEditNumero_Largura.Mascara = "#,###,###,##0";
             this.caltarixTextEditNumero_Largura.Name = "caltarixTextEditNumero_Largura";
             this.caltarixTextEditNumero_Largura.Size = new Size(70, 20);

@@ -1,0 +1,23 @@
+// Written from its caller frmGerador_ZALVEREN (first page of the rubber conveyor belt); see uscGerador_ZALVEREN_MP_01.
+using System.Windows.Forms;
+using BriveVan.Objetos;
+
+namespace BriveVan._Especifico.ZALVEREN.Gerador
+{
+    public class uscGerador_ZALVEREN_Transporte_Borracha_01 : uscGerador_ZALVEREN_MP_01
+    {
+        public uscGerador_ZALVEREN_Transporte_Borracha_01() : base("Transp_Borracha") { }
+
+        protected override UserControl Criar_Proximo(clsProduto objMP_Produto, string sPadrao_Codigo, string sPadrao_Descricao)
+        {
+            Util_Gerador.Definicao_Transporte_Borracha def = new Util_Gerador.Definicao_Transporte_Borracha();
+            def.Codigo = sPadrao_Codigo;
+            def.Descricao = sPadrao_Descricao;
+            def.Materias_Prima.Add(new Util_Gerador.Util_MP_Item { Produto = objMP_Produto });
+
+            uscGerador_ZALVEREN_Transporte_Borracha_02 myProximo = new uscGerador_ZALVEREN_Transporte_Borracha_02(this);
+            myProximo.Def_Transporte_Borracha = def;
+            return myProximo;
+        }
+    }
+}
