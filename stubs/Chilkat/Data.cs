@@ -14,7 +14,7 @@ using Newtonsoft.Json.Linq;
 namespace Chilkat
 {
     /// <summary>Base of the stand-in's classes: the last error and whether the last call worked.</summary>
-    public abstract class ChilkatObject : IDisposable
+    public abstract partial class ChilkatObject : IDisposable
     {
         public string LastErrorText { get; protected set; } = "";
         public bool LastMethodSuccess { get; protected set; }
@@ -26,7 +26,7 @@ namespace Chilkat
     }
 
     /// <summary>The library's licence: the stand-in holds no licence, so unlocking always refuses.</summary>
-    public class Global : ChilkatObject
+    public partial class Global : ChilkatObject
     {
         public int UnlockStatus { get; private set; }
         public bool UnlockBundle(string unlockCode)
@@ -36,7 +36,7 @@ namespace Chilkat
         }
     }
 
-    internal static class Encodings
+    internal static partial class Encodings
     {
         public static byte[] Decode(string data, string encoding)
         {
@@ -66,7 +66,7 @@ namespace Chilkat
     }
 
     /// <summary>A byte buffer.</summary>
-    public class BinData : ChilkatObject
+    public partial class BinData : ChilkatObject
     {
         internal byte[] Data = new byte[0];
         public bool LoadFile(string path) { try { Data = File.ReadAllBytes(path); return Ok(); } catch (Exception ex) { return Fail(ex); } }
@@ -77,7 +77,7 @@ namespace Chilkat
     }
 
     /// <summary>Deflate, zlib and gzip compression of a BinData in place.</summary>
-    public class Compression : ChilkatObject
+    public partial class Compression : ChilkatObject
     {
         public string Algorithm { get; set; } = "deflate";
         public bool CompressBd(BinData bd)
@@ -121,7 +121,7 @@ namespace Chilkat
     }
 
     /// <summary>A text buffer.</summary>
-    public class StringBuilder : ChilkatObject
+    public partial class StringBuilder : ChilkatObject
     {
         readonly System.Text.StringBuilder mySb = new System.Text.StringBuilder();
         public int Length { get { return mySb.Length; } }
@@ -134,7 +134,7 @@ namespace Chilkat
         public override string ToString() { return mySb.ToString(); }
     }
 
-    public class StringTable : ChilkatObject
+    public partial class StringTable : ChilkatObject
     {
         internal readonly List<string> Items = new List<string>();
         public int Count { get { return Items.Count; } }
@@ -142,14 +142,14 @@ namespace Chilkat
         public bool Append(string value) { Items.Add(value); return Ok(); }
     }
 
-    public class CkDateTime : ChilkatObject
+    public partial class CkDateTime : ChilkatObject
     {
         internal DateTime Value;
         public long GetAsDateTimeTicks(bool bLocal) { return (bLocal ? Value.ToLocalTime() : Value.ToUniversalTime()).Ticks; }
     }
 
     /// <summary>A JSON object; paths are dotted names with [i] array indexes ("a.b[0].c").</summary>
-    public class JsonObject : ChilkatObject
+    public partial class JsonObject : ChilkatObject
     {
         internal JObject Obj = new JObject();
         public bool EmitCompact { get; set; } = true;
@@ -201,7 +201,7 @@ namespace Chilkat
         }
     }
 
-    public class JsonArray : ChilkatObject
+    public partial class JsonArray : ChilkatObject
     {
         internal JArray Arr = new JArray();
         public bool EmitCompact { get; set; } = true;
@@ -214,7 +214,7 @@ namespace Chilkat
     }
 
     /// <summary>JSON Web Token: reads the payload part of a token.</summary>
-    public class Jwt : ChilkatObject
+    public partial class Jwt : ChilkatObject
     {
         public string GetPayload(string token)
         {
@@ -229,7 +229,7 @@ namespace Chilkat
     }
 
     /// <summary>An XML element and its children.</summary>
-    public class Xml : ChilkatObject
+    public partial class Xml : ChilkatObject
     {
         System.Xml.XmlElement myElement;
         public Xml() { var d = new System.Xml.XmlDocument(); myElement = d.CreateElement("root"); d.AppendChild(myElement); }
@@ -254,7 +254,7 @@ namespace Chilkat
     }
 
     /// <summary>Symmetric encryption (AES, 3DES), random bytes and signing, with .NET cryptography.</summary>
-    public class Crypt2 : ChilkatObject
+    public partial class Crypt2 : ChilkatObject
     {
         byte[] myKey = new byte[0], myIv = new byte[16];
         X509Certificate2 mySigningCert;
@@ -330,7 +330,7 @@ namespace Chilkat
         }
     }
 
-    public class CertChain : ChilkatObject
+    public partial class CertChain : ChilkatObject
     {
         internal readonly List<Cert> Certs = new List<Cert>();
         public int NumCerts { get { return Certs.Count; } }
@@ -338,7 +338,7 @@ namespace Chilkat
     }
 
     /// <summary>A PKCS#12 (PFX) package: the certificates it holds, read with its password.</summary>
-    public class Pfx : ChilkatObject
+    public partial class Pfx : ChilkatObject
     {
         readonly List<Cert> myCerts = new List<Cert>();
         public bool LoadPfxBytes(byte[] pfxData, string password)
@@ -363,7 +363,7 @@ namespace Chilkat
     }
 
     /// <summary>An X.509 certificate (from a PFX file).</summary>
-    public class Cert : ChilkatObject
+    public partial class Cert : ChilkatObject
     {
         internal X509Certificate2 Certificate;
         public bool LoadPfxFile(string path, string password)

@@ -12,14 +12,14 @@ using System.Text;
 
 namespace Chilkat
 {
-    public class HttpResponse : ChilkatObject
+    public partial class HttpResponse : ChilkatObject
     {
         public int StatusCode { get; internal set; }
         public string BodyStr { get; internal set; } = "";
         public string Header { get; internal set; } = "";
     }
 
-    public class HttpRequest : ChilkatObject
+    public partial class HttpRequest : ChilkatObject
     {
         internal readonly List<KeyValuePair<string, string>> Params = new List<KeyValuePair<string, string>>();
         public void AddParam(string name, string value) { Params.Add(new KeyValuePair<string, string>(name, value)); }
@@ -28,7 +28,7 @@ namespace Chilkat
     }
 
     /// <summary>A background call started by an ...Async method.</summary>
-    public class Task : ChilkatObject
+    public partial class Task : ChilkatObject
     {
         System.Threading.Tasks.Task<bool> myTask;
         readonly Func<bool> myWork;
@@ -51,7 +51,7 @@ namespace Chilkat
     }
 
     /// <summary>HTTP requests through WebClient.</summary>
-    public class Http : ChilkatObject
+    public partial class Http : ChilkatObject
     {
         readonly Dictionary<string, string> myUrlVars = new Dictionary<string, string>();
         public int LastStatus { get; private set; }
@@ -120,7 +120,7 @@ namespace Chilkat
         public string S3_ListBucketObjects(string bucketPath) { Fail(NoS3); return null; }
     }
 
-    public class AuthAws : ChilkatObject
+    public partial class AuthAws : ChilkatObject
     {
         public string AccessKey { get; set; }
         public string SecretKey { get; set; }
@@ -129,7 +129,7 @@ namespace Chilkat
     }
 
     /// <summary>A file, or a part of one, sent as a request body.</summary>
-    public class Stream : ChilkatObject
+    public partial class Stream : ChilkatObject
     {
         public string SourceFile { get; set; }
         public int SourceFilePart { get; set; }
@@ -137,7 +137,7 @@ namespace Chilkat
     }
 
     /// <summary>REST calls to one host through HttpWebRequest; AWS-signed calls fail (no signing here).</summary>
-    public class Rest : ChilkatObject
+    public partial class Rest : ChilkatObject
     {
         string myBase;
         bool myAws;
@@ -194,7 +194,7 @@ namespace Chilkat
     }
 
     /// <summary>FTP through FtpWebRequest; the remote folder is kept as ChangeRemoteDir sets it.</summary>
-    public class Ftp2 : ChilkatObject
+    public partial class Ftp2 : ChilkatObject
     {
         public delegate void PercentDone(int pctDone, out bool abort);
         public delegate void AbortCheck(out bool abort);
@@ -313,7 +313,7 @@ namespace Chilkat
     }
 
     /// <summary>SFTP needs an SSH client, which this build does not have: every call fails.</summary>
-    public class SFtp : ChilkatObject
+    public partial class SFtp : ChilkatObject
     {
         const string NoSsh = "SFTP needs an SSH client, which this build does not have.";
         public bool IsConnected { get { return false; } }
@@ -333,7 +333,7 @@ namespace Chilkat
     }
 
     /// <summary>An e-mail message: addresses, subject, text or HTML body and attached files.</summary>
-    public class Email : ChilkatObject
+    public partial class Email : ChilkatObject
     {
         internal readonly List<System.Net.Mail.MailAddress> To = new List<System.Net.Mail.MailAddress>(), Cc = new List<System.Net.Mail.MailAddress>(), Bcc = new List<System.Net.Mail.MailAddress>();
         internal readonly List<string> Files = new List<string>();
@@ -385,7 +385,7 @@ namespace Chilkat
     }
 
     /// <summary>Sends mail through SmtpClient.</summary>
-    public class MailMan : ChilkatObject
+    public partial class MailMan : ChilkatObject
     {
         public string SmtpHost { get; set; }
         public int SmtpPort { get; set; } = 25;
@@ -420,7 +420,7 @@ namespace Chilkat
     }
 
     /// <summary>IMAP needs a client this build does not have: every call fails.</summary>
-    public class Imap : ChilkatObject
+    public partial class Imap : ChilkatObject
     {
         const string NoImap = "IMAP needs a client, which this build does not have.";
         public bool Ssl { get; set; }
@@ -438,7 +438,7 @@ namespace Chilkat
     }
 
     /// <summary>Chat with an AI provider: no provider is reachable from this build, so Ask fails.</summary>
-    public class Ai : ChilkatObject
+    public partial class Ai : ChilkatObject
     {
         const string NoAi = "No AI provider is reachable from this build.";
         public string Provider { get; set; }
@@ -454,7 +454,7 @@ namespace Chilkat
         public bool GetModels(StringTable st) { return Fail(NoAi); }
     }
 
-    public class ZipEntry : ChilkatObject
+    public partial class ZipEntry : ChilkatObject
     {
         public string FileName { get; internal set; }
         public long UncompressedLength64 { get; internal set; }
@@ -463,7 +463,7 @@ namespace Chilkat
     }
 
     /// <summary>Zip files through System.IO.Compression; password encryption is not available.</summary>
-    public class Zip : ChilkatObject
+    public partial class Zip : ChilkatObject
     {
         public delegate void PercentDone(int pctDone, out bool abort);
         public delegate void AbortCheck(out bool abort);

@@ -15,12 +15,12 @@ namespace CrystalDecisions.Shared
     public enum ExportDestinationType { NoDestination, DiskFile, ExchangeFolder, MicrosoftMail }
     public enum ExportFormatType { NoFormat, CrystalReport, RichText, WordForWindows, Excel, PortableDocFormat, HTML32, HTML40, ExcelRecord, EditableRTF, Text, CharacterSeparatedValues, TabSeperatedText, ExcelWorkbook, RPTR, Xml, HTML = HTML40 }
     public enum ConnectionInfoType { Unknown, SQL, CRQE, MetaData, Query }
-    public struct PageMargins
+    public partial struct PageMargins
     {
         public PageMargins(int leftMargin, int topMargin, int rightMargin, int bottomMargin) { this.leftMargin = leftMargin; this.topMargin = topMargin; this.rightMargin = rightMargin; this.bottomMargin = bottomMargin; }
         public int leftMargin, topMargin, rightMargin, bottomMargin;
     }
-    public class ConnectionInfo
+    public partial class ConnectionInfo
     {
         public string ServerName { get; set; }
         public string DatabaseName { get; set; }
@@ -29,32 +29,32 @@ namespace CrystalDecisions.Shared
         public bool IntegratedSecurity { get; set; }
         public ConnectionInfoType Type { get; set; }
     }
-    public class TableLogOnInfo
+    public partial class TableLogOnInfo
     {
         public ConnectionInfo ConnectionInfo { get; set; } = new ConnectionInfo();
         public string TableName { get; set; }
     }
-    public class ExportDestinationOptions { }
-    public class DiskFileDestinationOptions : ExportDestinationOptions { public string DiskFileName { get; set; } }
-    public class ExportOptions
+    public partial class ExportDestinationOptions { }
+    public partial class DiskFileDestinationOptions : ExportDestinationOptions { public string DiskFileName { get; set; } }
+    public partial class ExportOptions
     {
         public ExportDestinationType ExportDestinationType { get; set; }
         public ExportFormatType ExportFormatType { get; set; }
         public object DestinationOptions { get; set; }
     }
-    public class ParameterValue { }
-    public class ParameterDiscreteValue : ParameterValue { public object Value { get; set; } }
-    public class ParameterValues : List<ParameterValue>
+    public partial class ParameterValue { }
+    public partial class ParameterDiscreteValue : ParameterValue { public object Value { get; set; } }
+    public partial class ParameterValues : List<ParameterValue>
     {
         public void AddValue(object value) { Add(new ParameterDiscreteValue { Value = value }); }
     }
-    public class ParameterField
+    public partial class ParameterField
     {
         public string Name { get; set; }
         public ParameterValues CurrentValues { get; } = new ParameterValues();
     }
     /// <summary>The report's parameters by name; a name not yet seen is added when first read.</summary>
-    public class ParameterFields : List<ParameterField>
+    public partial class ParameterFields : List<ParameterField>
     {
         public ParameterField this[string name]
         {
@@ -73,36 +73,36 @@ namespace CrystalDecisions.CrystalReports.Engine
     using CrystalDecisions.Shared;
 
     /// <summary>Raised by what needs the report engine: export, print and rendering.</summary>
-    public class ReportEngineUnavailableException : Exception
+    public partial class ReportEngineUnavailableException : Exception
     {
         public ReportEngineUnavailableException() : base("The Crystal Reports engine is not available on this machine.") { }
     }
-    public class LoadSaveReportException : Exception { public LoadSaveReportException(string message) : base(message) { } }
+    public partial class LoadSaveReportException : Exception { public LoadSaveReportException(string message) : base(message) { } }
 
-    public class Table
+    public partial class Table
     {
         public string Name { get; set; }
         public string Location { get; set; }
         public TableLogOnInfo LogOnInfo { get; private set; } = new TableLogOnInfo();
         public void ApplyLogOnInfo(TableLogOnInfo logOnInfo) { LogOnInfo = logOnInfo; }
     }
-    public class Tables : List<Table> { }
-    public class Database { public Tables Tables { get; } = new Tables(); }
-    public class FormulaFieldDefinition
+    public partial class Tables : List<Table> { }
+    public partial class Database { public Tables Tables { get; } = new Tables(); }
+    public partial class FormulaFieldDefinition
     {
         public string Name { get; set; }
         public string Text { get; set; }
     }
-    public class FormulaFieldDefinitions : List<FormulaFieldDefinition>
+    public partial class FormulaFieldDefinitions : List<FormulaFieldDefinition>
     {
         public FormulaFieldDefinition this[string name] { get { return Find(f => f.Name == name); } }
     }
-    public class DataDefinition
+    public partial class DataDefinition
     {
         public string RecordSelectionFormula { get; set; } = "";
         public FormulaFieldDefinitions FormulaFields { get; } = new FormulaFieldDefinitions();
     }
-    public class PrintOptions
+    public partial class PrintOptions
     {
         PageMargins myMargins;
         public string PrinterName { get; set; } = "";
@@ -114,13 +114,13 @@ namespace CrystalDecisions.CrystalReports.Engine
         public void CopyTo(PrinterSettings printer, PageSettings page) { if (printer != null && !string.IsNullOrEmpty(PrinterName)) printer.PrinterName = PrinterName; }
     }
     public enum PaperOrientation { DefaultPaperOrientation, Portrait, Landscape }
-    public class Subreports : List<ReportDocument>
+    public partial class Subreports : List<ReportDocument>
     {
         public ReportDocument this[string name] { get { return Find(r => r.Name == name); } }
     }
 
     /// <summary>A report file: loading checks the file is there; the engine that renders it is not.</summary>
-    public class ReportDocument : IDisposable
+    public partial class ReportDocument : IDisposable
     {
         public string FileName { get; private set; }
         public string Name { get; set; } = "";
@@ -158,7 +158,7 @@ namespace CrystalDecisions.Windows.Forms
     public enum ToolPanelViewType { None, GroupTree, ParameterPanel }
 
     /// <summary>The report viewer: a plain control that keeps its report; it renders nothing.</summary>
-    public class CrystalReportViewer : UserControl, System.ComponentModel.ISupportInitialize
+    public partial class CrystalReportViewer : UserControl, System.ComponentModel.ISupportInitialize
     {
         object mySource;
         public object ReportSource { get { return mySource; } set { mySource = value; } }

@@ -2,7 +2,7 @@
 // reached from this machine, so every call answers that the device was not found.
 namespace DarumaFramework_SAT
 {
-    public static class Declaracoes
+    public static partial class Declaracoes
     {
         /// <summary>The answer of a call that reached the device and worked.</summary>
         public const int Sucesso = 1;

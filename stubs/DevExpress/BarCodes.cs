@@ -13,16 +13,16 @@ namespace DevExpress.BarCodes
     public enum QRCodeCompactionMode { AlphaNumeric, Numeric, Binary }
     public enum QRCodeErrorLevel { Low, Medium, Quartile, High }
 
-    public class QRCodeOptions
+    public partial class QRCodeOptions
     {
         public QRCodeCompactionMode CompactionMode { get; set; } = QRCodeCompactionMode.AlphaNumeric;
         public QRCodeErrorLevel ErrorLevel { get; set; } = QRCodeErrorLevel.Medium;
         public bool ShowCodeText { get; set; }
     }
 
-    public class BarCodeOptions { public QRCodeOptions QRCode { get; } = new QRCodeOptions(); }
+    public partial class BarCodeOptions { public QRCodeOptions QRCode { get; } = new QRCodeOptions(); }
 
-    public class BarCode : IDisposable
+    public partial class BarCode : IDisposable
     {
         public Symbology Symbology { get; set; } = Symbology.QRCode;
         public string CodeText { get; set; }

@@ -22,7 +22,7 @@ namespace DevExpress.XtraBars
     public enum BarLinkUserDefines { None = 0, Caption = 1, Glyph = 2, Width = 4, PaintStyle = 8 }
     public enum CheckBoxVisibility { None, BeforeText, AfterText }
 
-    public class ItemClickEventArgs : EventArgs
+    public partial class ItemClickEventArgs : EventArgs
     {
         public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
         public BarItem Item { get; }
@@ -30,7 +30,7 @@ namespace DevExpress.XtraBars
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
-    public class BarItemImageOptions : ImageCollectionImageOptions
+    public partial class BarItemImageOptions : ImageCollectionImageOptions
     {
         public Image LargeImage { get; set; }
         public int LargeImageIndex { get; set; } = -1;
@@ -38,7 +38,7 @@ namespace DevExpress.XtraBars
         public DefaultBoolean AllowGlyphSkinning { get; set; }
     }
 
-    public class BarShortcut
+    public partial class BarShortcut
     {
         public BarShortcut() { }
         public BarShortcut(Keys key) { Key = key; }
@@ -47,7 +47,7 @@ namespace DevExpress.XtraBars
         public static readonly BarShortcut Empty = new BarShortcut();
     }
 
-    public class BarItemAppearance : AppearanceObject
+    public partial class BarItemAppearance : AppearanceObject
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
         public AppearanceObject Hovered { get; } = new AppearanceObject();
@@ -58,7 +58,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A command of a bar or ribbon: caption, images and state; ItemClick is raised by a click or PerformClick.</summary>
-    public class BarItem : Component
+    public partial class BarItem : Component
     {
         string myCaption = "";
         public BarItem() { }
@@ -113,7 +113,7 @@ namespace DevExpress.XtraBars
     }
     public enum BarItemLinkAlignment { Default, Left, Right, Near, Far }
 
-    public class BarItemLink
+    public partial class BarItemLink
     {
         public BarItemLink(BarItem item) { Item = item; }
         public BarItem Item { get; }
@@ -129,7 +129,7 @@ namespace DevExpress.XtraBars
         public void Focus() { }
     }
 
-    public class BarItemLinkCollection : CollectionBase
+    public partial class BarItemLinkCollection : CollectionBase
     {
         public BarItemLink this[int index] { get { return (BarItemLink)List[index]; } }
         public BarItemLink Add(BarItem item) { var l = new BarItemLink(item) { Owner = this }; item.Links.Add(l); List.Add(l); return l; }
@@ -145,7 +145,7 @@ namespace DevExpress.XtraBars
         public bool Contains(BarItem item) { foreach (BarItemLink l in List) if (l.Item == item) return true; return false; }
     }
 
-    public class LinkPersistInfo
+    public partial class LinkPersistInfo
     {
         public LinkPersistInfo(BarItem item) { Item = item; }
         public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
@@ -160,7 +160,7 @@ namespace DevExpress.XtraBars
         public BarLinkUserDefines UserDefine { get; set; }
     }
 
-    public class LinksInfo : CollectionBase
+    public partial class LinksInfo : CollectionBase
     {
         internal BarItemLinkCollection Target;
         public LinkPersistInfo this[int index] { get { return (LinkPersistInfo)List[index]; } }
@@ -168,7 +168,7 @@ namespace DevExpress.XtraBars
         public void AddRange(LinkPersistInfo[] infos) { foreach (var i in infos) Add(i); }
     }
 
-    public class BarBaseButtonItem : BarItem
+    public partial class BarBaseButtonItem : BarItem
     {
         bool myDown;
         public int GroupIndex { get; set; }
@@ -177,7 +177,7 @@ namespace DevExpress.XtraBars
         public event ItemClickEventHandler DownChanged;
     }
 
-    public class BarButtonItem : BarBaseButtonItem
+    public partial class BarButtonItem : BarBaseButtonItem
     {
         public BarButtonItem() { }
         public BarButtonItem(BarManager manager, string caption) { Manager = manager; Caption = caption; manager?.Items.Add(this); }
@@ -189,7 +189,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A check item: each click turns Checked over and raises CheckedChanged.</summary>
-    public class BarCheckItem : BarBaseButtonItem
+    public partial class BarCheckItem : BarBaseButtonItem
     {
         public BarCheckItem() { }
         public BarCheckItem(BarManager manager) { Manager = manager; manager?.Items.Add(this); }
@@ -203,7 +203,7 @@ namespace DevExpress.XtraBars
         protected override void OnClick(BarItemLink link) { if (GroupIndex == 0 || !Checked) Checked = !Checked; }
     }
 
-    public class BarCustomContainerItem : BarItem
+    public partial class BarCustomContainerItem : BarItem
     {
         public BarCustomContainerItem() { LinksPersistInfo = new LinksInfo { Target = ItemLinks }; }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
@@ -217,7 +217,7 @@ namespace DevExpress.XtraBars
     }
     public enum MenuDrawMode { Default, LargeImagesText, SmallImagesText, LargeImagesTextDescription }
 
-    public class BarSubItem : BarLinkContainerItem
+    public partial class BarSubItem : BarLinkContainerItem
     {
         public bool ShowMenuCaption { get; set; }
         public BarSubItem() { }
@@ -225,21 +225,21 @@ namespace DevExpress.XtraBars
         public BarSubItem(BarManager manager, string caption, BarItem[] items) : this(manager, caption) { AddItems(items); }
     }
 
-    public class BarLinkContainerItem : BarCustomContainerItem { }
-    public class BarButtonGroup : BarLinkContainerItem { public object ButtonGroupsLayout { get; set; } }
-    public class BarMdiChildrenListItem : BarLinkContainerItem { public bool ShowNumbers { get; set; } }
+    public partial class BarLinkContainerItem : BarCustomContainerItem { }
+    public partial class BarButtonGroup : BarLinkContainerItem { public object ButtonGroupsLayout { get; set; } }
+    public partial class BarMdiChildrenListItem : BarLinkContainerItem { public bool ShowNumbers { get; set; } }
     public delegate void ListItemClickEventHandler(object sender, ListItemClickEventArgs e);
-    public class ListItemClickEventArgs : EventArgs { public int Index { get; set; } }
+    public partial class ListItemClickEventArgs : EventArgs { public int Index { get; set; } }
 
-    public class BarStaticItem : BarItem
+    public partial class BarStaticItem : BarItem
     {
         public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
         public StringAlignment TextAlignment { get; set; }
     }
-    public class BarHeaderItem : BarItem { public DefaultBoolean MultiColumn { get; set; } }
+    public partial class BarHeaderItem : BarItem { public DefaultBoolean MultiColumn { get; set; } }
 
     /// <summary>An editor placed on a bar; EditValue is kept and EditValueChanged raised when it changes.</summary>
-    public class BarEditItem : BarItem
+    public partial class BarEditItem : BarItem
     {
         object myValue;
         public BarEditItem() { }
@@ -251,20 +251,20 @@ namespace DevExpress.XtraBars
         public event EventHandler HiddenEditor;
     }
 
-    public class SkinBarSubItem : BarSubItem { public DefaultBoolean AllowSerializeChildren { get; set; } }
-    public class SkinDropDownButtonItem : BarButtonItem { }
-    public class SkinPaletteDropDownButtonItem : BarButtonItem { }
-    public class RibbonGallery
+    public partial class SkinBarSubItem : BarSubItem { public DefaultBoolean AllowSerializeChildren { get; set; } }
+    public partial class SkinDropDownButtonItem : BarButtonItem { }
+    public partial class SkinPaletteDropDownButtonItem : BarButtonItem { }
+    public partial class RibbonGallery
     {
         public int ColumnCount { get; set; }
         public Size ItemSize { get; set; }
         public int MaxItemWidth { get; set; }
         public bool ShowItemText { get; set; }
     }
-    public class SkinRibbonGalleryBarItem : BarItem { public RibbonGallery Gallery { get; } = new RibbonGallery(); }
-    public class SkinPaletteRibbonGalleryBarItem : BarItem { public RibbonGallery Gallery { get; } = new RibbonGallery(); }
+    public partial class SkinRibbonGalleryBarItem : BarItem { public RibbonGallery Gallery { get; } = new RibbonGallery(); }
+    public partial class SkinPaletteRibbonGalleryBarItem : BarItem { public RibbonGallery Gallery { get; } = new RibbonGallery(); }
 
-    public class BarItems : CollectionBase, IEnumerable<BarItem>
+    public partial class BarItems : CollectionBase, IEnumerable<BarItem>
     {
         IEnumerator<BarItem> IEnumerable<BarItem>.GetEnumerator() { foreach (BarItem i in List) yield return i; }
         internal BarManager Manager;
@@ -281,7 +281,7 @@ namespace DevExpress.XtraBars
         public BarSubItem CreateMenu(string caption, params BarItem[] items) { var b = new BarSubItem { Caption = caption }; b.AddItems(items); Add(b); return b; }
     }
 
-    public class Bar : Component
+    public partial class Bar : Component
     {
         public Bar() { LinksPersistInfo = new LinksInfo { Target = ItemLinks }; }
         public Bar(BarManager manager, string name) : this() { Manager = manager; BarName = name; manager?.Bars.Add(this); }
@@ -297,7 +297,7 @@ namespace DevExpress.XtraBars
         public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         public void ClearLinks() { ItemLinks.Clear(); }
     }
-    public class Bars : CollectionBase
+    public partial class Bars : CollectionBase
     {
         public Bar this[int index] { get { return (Bar)List[index]; } }
         public int Add(Bar bar) { return List.Add(bar); }
@@ -305,7 +305,7 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>Holds the bar items of a form; its ItemClick is raised for every item's click.</summary>
-    public class BarManager : Component, ISupportInitialize
+    public partial class BarManager : Component, ISupportInitialize
     {
         public BarManager() { Items = new BarItems { Manager = this }; }
         public BarManager(IContainer container) : this() { container?.Add(this); }
@@ -339,20 +339,20 @@ namespace DevExpress.XtraBars
         public void ForceInitialize() { }
     }
 
-    public class BarAndDockingController : Component
+    public partial class BarAndDockingController : Component
     {
         public BarAndDockingController() { }
         public BarAndDockingController(IContainer container) { container?.Add(this); }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
     }
 
-    public class BarDockControl : Control
+    public partial class BarDockControl : Control
     {
         public BarManager Manager { get; set; }
     }
 
     /// <summary>A context menu: the WinForms ContextMenuStrip built from its item links.</summary>
-    public class PopupMenu : Component, ISupportInitialize
+    public partial class PopupMenu : Component, ISupportInitialize
     {
         public void BeginInit() { }
         public void EndInit() { }
@@ -398,7 +398,7 @@ namespace DevExpress.XtraBars
         public void HidePopup() { }
     }
 
-    public class PopupControlContainer : Panel, ISupportInitialize
+    public partial class PopupControlContainer : Panel, ISupportInitialize
     {
         public PopupControlContainer() { }
         public PopupControlContainer(IContainer container) { container?.Add(this); }
@@ -418,7 +418,7 @@ namespace DevExpress.XtraBars
 
 namespace DevExpress.Utils
 {
-    public class ToolTipController : Component
+    public partial class ToolTipController : Component
     {
         public ToolTipController() { }
         public ToolTipController(IContainer container) { container?.Add(this); }
@@ -434,13 +434,13 @@ namespace DevExpress.Utils
         public void ShowHint(string text) { }
         public void ShowHint(string text, Point location) { }
     }
-    public class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
+    public partial class ToolTipControllerGetActiveObjectInfoEventArgs : EventArgs
     {
         public Point ControlMousePosition { get; set; }
         public object SelectedControl { get; set; }
         public ToolTipControlInfo Info { get; set; }
     }
-    public class ToolTipControlInfo
+    public partial class ToolTipControlInfo
     {
         public ToolTipControlInfo() { }
         public ToolTipControlInfo(object obj, string text) { Object = obj; Text = text; }
@@ -454,7 +454,7 @@ namespace DevExpress.Utils
 
 namespace DevExpress.XtraBars.Docking2010
 {
-    public class BaseButtonEventArgs : EventArgs
+    public partial class BaseButtonEventArgs : EventArgs
     {
         public BaseButtonEventArgs(object button) { Button = button; }
         public object Button { get; }
@@ -469,12 +469,12 @@ namespace DevExpress.XtraBars.Ribbon
     public enum RibbonControlStyle { Default, Office2007, Office2010, Office2013, MacOffice, MacOfficeSlim, OfficeUniversal, Office2019, TabletOffice, TabletOfficeUniversal, TabletOfficeSkinText }
     public enum RibbonMdiMergeStyle { Default, Always, OnlyWhenMaximized, Never }
     public enum RibbonPageGroupAlignment { Default, Near, Far }
-    public class RibbonOptionsStubGlyphs { public System.Windows.Forms.Padding Padding { get; set; } }
+    public partial class RibbonOptionsStubGlyphs { public System.Windows.Forms.Padding Padding { get; set; } }
     public enum ShowPageHeadersMode { Default, Show, Hide, ShowOnMultiplePages, ShowOnlyInEditor, ShowForPinnedPageOnly }
     public enum RibbonQuickAccessToolbarLocation { Default, Above, Below, Hidden }
     public enum RibbonPageGroupItemsLayout { Default, OneRow, TwoRows, ThreeRows }
 
-    public class RibbonPageGroupCollection : CollectionBase
+    public partial class RibbonPageGroupCollection : CollectionBase
     {
         internal RibbonPage Page;
         public RibbonPageGroup this[int index] { get { return (RibbonPageGroup)List[index]; } }
@@ -489,9 +489,9 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPageGroup GetGroupByName(string name) { foreach (RibbonPageGroup g in List) if (g.Name == name) return g; return null; }
     }
 
-    public class RibbonPageGroupItemLinkCollection : BarItemLinkCollection { }
+    public partial class RibbonPageGroupItemLinkCollection : BarItemLinkCollection { }
 
-    public class RibbonPageGroup : Component
+    public partial class RibbonPageGroup : Component
     {
         public RibbonPageGroup() { }
         public RibbonPageGroup(string text) { Text = text; }
@@ -514,7 +514,7 @@ namespace DevExpress.XtraBars.Ribbon
         public override string ToString() { return Text; }
     }
 
-    public class RibbonPage : Component
+    public partial class RibbonPage : Component
     {
         public RibbonPage() { Groups = new RibbonPageGroupCollection { Page = this }; }
         public RibbonPage(string text) : this() { Text = text; }
@@ -535,7 +535,7 @@ namespace DevExpress.XtraBars.Ribbon
         public override string ToString() { return Text; }
     }
 
-    public class RibbonPageCollection : CollectionBase
+    public partial class RibbonPageCollection : CollectionBase
     {
         internal RibbonControl Ribbon;
         internal RibbonPageCategory Category;
@@ -551,7 +551,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonPage GetPageByName(string name) { foreach (RibbonPage p in List) if (p.Name == name) return p; return null; }
     }
 
-    public class RibbonPageCategory : Component
+    public partial class RibbonPageCategory : Component
     {
         public RibbonPageCategory() { Pages = new RibbonPageCollection { Category = this }; }
         public RibbonPageCategory(string text, Color color) : this() { Text = text; Color = color; }
@@ -563,25 +563,25 @@ namespace DevExpress.XtraBars.Ribbon
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
-    public class RibbonBarItems : BarItems
+    public partial class RibbonBarItems : BarItems
     {
         public RibbonBarItems(RibbonControl ribbon) { Ribbon = ribbon; }
         public RibbonControl Ribbon { get; }
     }
 
-    public class RibbonQuickAccessToolbar
+    public partial class RibbonQuickAccessToolbar
     {
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public bool ShowCustomizeItem { get; set; } = true;
     }
 
-    public class RibbonPageChangingEventArgs : CancelEventArgs
+    public partial class RibbonPageChangingEventArgs : CancelEventArgs
     {
         public RibbonPageChangingEventArgs(RibbonPage page) { Page = page; }
         public RibbonPage Page { get; }
     }
     public delegate void RibbonPageChangingEventHandler(object sender, RibbonPageChangingEventArgs e);
-    public class RibbonMergeEventArgs : EventArgs
+    public partial class RibbonMergeEventArgs : EventArgs
     {
         public RibbonMergeEventArgs(RibbonControl mergedChild, RibbonControl mergeOwner) { MergedChild = mergedChild; MergeOwner = mergeOwner; }
         public RibbonControl MergedChild { get; }
@@ -591,7 +591,7 @@ namespace DevExpress.XtraBars.Ribbon
 
     /// <summary>The ribbon: pages of groups of item links. It shows the selected page's items as a ToolStrip
     /// whose buttons raise the items' ItemClick.</summary>
-    public class RibbonControl : Control, ISupportInitialize
+    public partial class RibbonControl : Control, ISupportInitialize
     {
         /// <summary>Nothing is laid out here: the ToolStrip shows the items as they are.</summary>
         public void UpdateViewInfo() { }
@@ -720,7 +720,7 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     /// <summary>A status bar below a form: a ToolStrip whose items are the bar's item links.</summary>
-    public class RibbonStatusBar : Control
+    public partial class RibbonStatusBar : Control
     {
         public RibbonStatusBar() { Dock = DockStyle.Bottom; Height = 24; }
         public RibbonControl Ribbon { get; set; }
@@ -730,7 +730,7 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     /// <summary>A form with a ribbon (a plain Form; the ribbon is a control docked at its top).</summary>
-    public class RibbonForm : DevExpress.XtraEditors.XtraForm
+    public partial class RibbonForm : DevExpress.XtraEditors.XtraForm
     {
         public RibbonControl Ribbon { get; set; }
         public RibbonStatusBar StatusBar { get; set; }
@@ -738,14 +738,14 @@ namespace DevExpress.XtraBars.Ribbon
     }
     public enum RibbonVisibility { Auto, Visible, Hidden }
 
-    public class ApplicationMenu : PopupMenu
+    public partial class ApplicationMenu : PopupMenu
     {
         public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) : base(container) { }
     }
 
 
-    public class RadialMenu : PopupMenu
+    public partial class RadialMenu : PopupMenu
     {
         public RadialMenu() { }
         public RadialMenu(IContainer container) : base(container) { }

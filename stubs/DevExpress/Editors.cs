@@ -21,7 +21,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum StringId { ImageFilterAllImages }
 
     /// <summary>The editors' texts: Active answers them (a program may put its own localizer there).</summary>
-    public class Localizer
+    public partial class Localizer
     {
         private static Localizer myActive;
         public static Localizer Active { get { return myActive ?? (myActive = new EditResLocalizer()); } set { myActive = value; } }
@@ -36,7 +36,7 @@ namespace DevExpress.XtraEditors.Controls
     }
 
     /// <summary>The editors' default texts.</summary>
-    public class EditResLocalizer : Localizer { }
+    public partial class EditResLocalizer : Localizer { }
 }
 
 namespace DevExpress.Data
@@ -44,7 +44,7 @@ namespace DevExpress.Data
     public enum ColumnSortOrder { None, Ascending, Descending }
     public enum UnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
-    public class SelectionChangedEventArgs : EventArgs
+    public partial class SelectionChangedEventArgs : EventArgs
     {
         public SelectionChangedEventArgs() { }
         public SelectionChangedEventArgs(CollectionChangeAction action, int controllerRow) { Action = action; ControllerRow = controllerRow; }
@@ -52,14 +52,14 @@ namespace DevExpress.Data
         public int ControllerRow { get; }
     }
     public delegate void SelectionChangedEventHandler(object sender, SelectionChangedEventArgs e);
-    public class SelectionChangingEventArgs : CancelEventArgs
+    public partial class SelectionChangingEventArgs : CancelEventArgs
     {
         public SelectionChangingEventArgs(CollectionChangeAction action, int controllerRow) { Action = action; ControllerRow = controllerRow; }
         public CollectionChangeAction Action { get; }
         public int ControllerRow { get; }
     }
     public delegate void SelectionChangingEventHandler(object sender, SelectionChangingEventArgs e);
-    public class CustomSummaryEventArgs : EventArgs
+    public partial class CustomSummaryEventArgs : EventArgs
     {
         public object TotalValue { get; set; }
         public object FieldValue { get; set; }
@@ -85,12 +85,12 @@ namespace DevExpress.XtraEditors
     public enum FindPanelBehavior { Default, Search, Filter }
     public enum NavigatorButtonsTextLocation { None, Begin, Center, End }
     /// <summary>Something that keeps shared editor appearance (a StyleController or a LayoutControl).</summary>
-    public interface IStyleController { }
+    public partial interface IStyleController { }
     public enum FormatCondition { None, Equal, NotEqual, Between, NotBetween, Less, Greater, GreaterOrEqual, LessOrEqual, Expression }
     public enum StepProgressBarItemState { Inactive, Active }
 
     /// <summary>Base of the suite's controls: a WinForms control that keeps an appearance and takes ISupportInitialize.</summary>
-    public class BaseControl : Control, ISupportInitialize
+    public partial class BaseControl : Control, ISupportInitialize
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
@@ -105,7 +105,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>An editor: keeps EditValue and its Properties, shows them in an inner WinForms control.</summary>
-    public class BaseEdit : BaseControl
+    public partial class BaseEdit : BaseControl
     {
         readonly RepositoryItem myProperties;
         protected internal Control InnerControl;
@@ -222,7 +222,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A text editor shown as a TextBox; the typed text is its EditValue.</summary>
-    public class TextEdit : BaseEdit
+    public partial class TextEdit : BaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTextEdit(); }
         protected override Control CreateInnerControl()
@@ -293,7 +293,7 @@ namespace DevExpress.XtraEditors
         public event SpinEventHandler Spin;
     }
 
-    public class TextBoxMaskBox
+    public partial class TextBoxMaskBox
     {
         readonly TextBox myBox;
         internal TextBoxMaskBox(TextBox box) { myBox = box; }
@@ -302,7 +302,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A text box with its editor buttons beside it; a click on one raises ButtonClick.</summary>
-    public class ButtonEdit : TextEdit
+    public partial class ButtonEdit : TextEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemButtonEdit(); }
         public new RepositoryItemButtonEdit Properties { get { return (RepositoryItemButtonEdit)base.Properties; } }
@@ -324,7 +324,7 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class PopupBaseEdit : ButtonEdit, DevExpress.Utils.Win.IPopupControl
+    public partial class PopupBaseEdit : ButtonEdit, DevExpress.Utils.Win.IPopupControl
     {
         /// <summary>No popup window of its own here: the inner control shows the list.</summary>
         Control DevExpress.Utils.Win.IPopupControl.PopupWindow { get { return null; } }
@@ -342,7 +342,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A date editor shown as a DateTimePicker; an empty value shows blank.</summary>
-    public class DateEdit : PopupBaseEdit
+    public partial class DateEdit : PopupBaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemDateEdit(); }
         protected override Control CreateInnerControl()
@@ -386,14 +386,14 @@ namespace DevExpress.XtraEditors
         internal protected override void OnPropertiesChanged() { Picker.Enabled = !Properties.ReadOnly; ShowValue(); }
     }
 
-    public class BaseSpinEdit : ButtonEdit
+    public partial class BaseSpinEdit : ButtonEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemBaseSpinEdit(); }
         public new RepositoryItemBaseSpinEdit Properties { get { return (RepositoryItemBaseSpinEdit)base.Properties; } }
     }
 
     /// <summary>A time editor: a text box showing the DateTime held with its format.</summary>
-    public class TimeEdit : BaseSpinEdit
+    public partial class TimeEdit : BaseSpinEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTimeEdit(); }
         public new RepositoryItemTimeEdit Properties { get { return (RepositoryItemTimeEdit)base.Properties; } }
@@ -402,13 +402,13 @@ namespace DevExpress.XtraEditors
         protected override object ParseText(string text) { DateTime d; return DateTime.TryParse(text, out d) ? (object)d : text; }
     }
 
-    public class TimeSpanEdit : TimeEdit
+    public partial class TimeSpanEdit : TimeEdit
     {
         public new TimeSpan TimeSpan { get { return myEditValue is TimeSpan t ? t : Time.TimeOfDay; } set { EditValue = value; } }
     }
 
     /// <summary>A numeric editor: a text box whose value is a decimal.</summary>
-    public class SpinEdit : BaseSpinEdit
+    public partial class SpinEdit : BaseSpinEdit
     {
         public SpinEdit() { myEditValue = 0m; ShowValue(); }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSpinEdit(); }
@@ -426,7 +426,7 @@ namespace DevExpress.XtraEditors
         protected override object ParseText(string text) { decimal d; return decimal.TryParse(text, NumberStyles.Any, CultureInfo.CurrentCulture, out d) ? (object)Clamp(d) : text; }
     }
 
-    public class CalcEdit : PopupBaseEdit
+    public partial class CalcEdit : PopupBaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCalcEdit(); }
         public new RepositoryItemCalcEdit Properties { get { return (RepositoryItemCalcEdit)base.Properties; } }
@@ -435,7 +435,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A combo editor shown as a ComboBox that lists Properties.Items.</summary>
-    public class ComboBoxEdit : PopupBaseEdit
+    public partial class ComboBoxEdit : PopupBaseEdit
     {
         public ComboBoxEdit()
         {
@@ -511,7 +511,7 @@ namespace DevExpress.XtraEditors
 
 
     /// <summary>A combo whose items pair a description with a value; EditValue is the value.</summary>
-    public class ImageComboBoxEdit : ComboBoxEdit
+    public partial class ImageComboBoxEdit : ComboBoxEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemImageComboBox(); }
         public new RepositoryItemImageComboBox Properties { get { return (RepositoryItemImageComboBox)base.Properties; } }
@@ -520,7 +520,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A combo of check items; EditValue is the checked values joined by the separator.</summary>
-    public class CheckedComboBoxEdit : PopupBaseEdit
+    public partial class CheckedComboBoxEdit : PopupBaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCheckedComboBoxEdit(); }
         public new RepositoryItemCheckedComboBoxEdit Properties { get { return (RepositoryItemCheckedComboBoxEdit)base.Properties; } }
@@ -536,7 +536,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A look-up editor: EditValue is a key of Properties.DataSource and the text shows its DisplayMember.</summary>
-    public class LookUpEditBase : PopupBaseEdit
+    public partial class LookUpEditBase : PopupBaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemLookUpEditBase(); }
         public new RepositoryItemLookUpEditBase Properties { get { return (RepositoryItemLookUpEditBase)base.Properties; } }
@@ -556,32 +556,32 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class LookUpEdit : LookUpEditBase
+    public partial class LookUpEdit : LookUpEditBase
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemLookUpEdit(); }
         public new RepositoryItemLookUpEdit Properties { get { return (RepositoryItemLookUpEdit)base.Properties; } }
     }
 
-    public class GridLookUpEditBase : LookUpEditBase
+    public partial class GridLookUpEditBase : LookUpEditBase
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemGridLookUpEditBase(); }
         public new RepositoryItemGridLookUpEditBase Properties { get { return (RepositoryItemGridLookUpEditBase)base.Properties; } }
     }
 
-    public class GridLookUpEdit : GridLookUpEditBase
+    public partial class GridLookUpEdit : GridLookUpEditBase
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemGridLookUpEdit(); }
         public new RepositoryItemGridLookUpEdit Properties { get { return (RepositoryItemGridLookUpEdit)base.Properties; } }
     }
 
-    public class SearchLookUpEdit : GridLookUpEditBase
+    public partial class SearchLookUpEdit : GridLookUpEditBase
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemSearchLookUpEdit(); }
         public new RepositoryItemSearchLookUpEdit Properties { get { return (RepositoryItemSearchLookUpEdit)base.Properties; } }
     }
 
     /// <summary>A multi-line text editor (a multi-line TextBox).</summary>
-    public class MemoEdit : TextEdit
+    public partial class MemoEdit : TextEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(); }
         protected override Control CreateInnerControl()
@@ -600,7 +600,7 @@ namespace DevExpress.XtraEditors
 
 
     /// <summary>A check editor shown as a CheckBox; EditValue is ValueChecked or ValueUnchecked.</summary>
-    public class CheckEdit : BaseEdit
+    public partial class CheckEdit : BaseEdit
     {
         public CheckEdit() { myEditValue = false; ShowValue(); }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemCheckEdit(); }
@@ -638,7 +638,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>An on/off switch shown as a CheckBox; IsOn is its value.</summary>
-    public class ToggleSwitch : CheckEdit
+    public partial class ToggleSwitch : CheckEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemToggleSwitch(); }
         public new RepositoryItemToggleSwitch Properties { get { return (RepositoryItemToggleSwitch)base.Properties; } }
@@ -648,7 +648,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A radio group: one RadioButton for each item; EditValue is the chosen item's value.</summary>
-    public class RadioGroup : BaseEdit
+    public partial class RadioGroup : BaseEdit
     {
         public RadioGroup() { Properties.Items.Changed += (s, e) => ShowValue(); }
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemRadioGroup(); }
@@ -685,7 +685,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A picture editor shown as a PictureBox; EditValue is the image (or its bytes).</summary>
-    public class PictureEdit : BaseEdit
+    public partial class PictureEdit : BaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemPictureEdit(); }
         protected override Control CreateInnerControl() { return new PictureBox { SizeMode = PictureBoxSizeMode.Zoom }; }
@@ -717,10 +717,10 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ColorEdit : PopupBaseEdit { public Color Color { get { return myEditValue is Color c ? c : Color.Empty; } set { EditValue = value; } } }
-    public class ColorPickEdit : ColorEdit { }
+    public partial class ColorEdit : PopupBaseEdit { public Color Color { get { return myEditValue is Color c ? c : Color.Empty; } set { EditValue = value; } } }
+    public partial class ColorPickEdit : ColorEdit { }
     /// <summary>A text box holding tokens (Properties.Tokens); EditValue is the chosen values joined by commas.</summary>
-    public class TokenEdit : BaseEdit
+    public partial class TokenEdit : BaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTokenEdit(); }
         protected override Control CreateInnerControl() { return new TextBox(); }
@@ -738,7 +738,7 @@ namespace DevExpress.XtraEditors
         protected override void ShowValueCore() { InnerControl.Text = string.Join(", ", mySelected.ConvertAll(x => x.Description)); }
     }
     public enum TokenEditMode { Default, Manual }
-    public class TokenEditToken
+    public partial class TokenEditToken
     {
         public TokenEditToken() { }
         public TokenEditToken(string description, object value) { Description = description; Value = value; }
@@ -747,7 +747,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A progress bar (WinForms ProgressBar); Position is its value.</summary>
-    public class ProgressBarControl : BaseEdit
+    public partial class ProgressBarControl : BaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemProgressBar(); }
         protected override Control CreateInnerControl() { return new ProgressBar(); }
@@ -760,12 +760,12 @@ namespace DevExpress.XtraEditors
         protected override void ShowValueCore() { Bar.Minimum = Properties.Minimum; Bar.Maximum = Properties.Maximum; Bar.Value = Math.Max(Bar.Minimum, Math.Min(Bar.Maximum, Position)); }
     }
 
-    public class MarqueeProgressBarControl : ProgressBarControl
+    public partial class MarqueeProgressBarControl : ProgressBarControl
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMarqueeProgressBar(); }
     }
 
-    public class TrackBarControl : BaseEdit
+    public partial class TrackBarControl : BaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemTrackBar(); }
         protected override Control CreateInnerControl() { var t = new TrackBar(); t.ValueChanged += (s, e) => { if (!myUpdating) SetEditValue(t.Value, false); }; return t; }
@@ -774,14 +774,14 @@ namespace DevExpress.XtraEditors
         protected override void ShowValueCore() { var t = (TrackBar)InnerControl; t.Minimum = Properties.Minimum; t.Maximum = Math.Max(Properties.Minimum, Properties.Maximum); t.Value = Math.Max(t.Minimum, Math.Min(t.Maximum, Value)); }
     }
 
-    public class ZoomTrackBarControl : TrackBarControl
+    public partial class ZoomTrackBarControl : TrackBarControl
     {
         /// <summary>Raised when the value changes.</summary>
         public event EventHandler ValueChanged;
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
     }
 
-    public class RangeTrackBarControl : BaseEdit
+    public partial class RangeTrackBarControl : BaseEdit
     {
         protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemRangeTrackBar(); }
         public new RepositoryItemRangeTrackBar Properties { get { return (RepositoryItemRangeTrackBar)base.Properties; } }
@@ -791,7 +791,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A caption (WinForms Label).</summary>
-    public class LabelControl : Label, ISupportInitialize
+    public partial class LabelControl : Label, ISupportInitialize
     {
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -816,7 +816,7 @@ namespace DevExpress.XtraEditors
     public enum ButtonStyles { Default, Flat, HotFlat, Office2003, Simple, Style3D, UltraFlat, NoBorder }
 
     /// <summary>A push button (WinForms Button).</summary>
-    public class SimpleButton : BaseControl, IButtonControl
+    public partial class SimpleButton : BaseControl, IButtonControl
     {
         readonly Button myButton = new Button { Dock = DockStyle.Fill, UseVisualStyleBackColor = true };
         public SimpleButton()
@@ -857,14 +857,14 @@ namespace DevExpress.XtraEditors
         public Size CalcBestSize() { var s = TextRenderer.MeasureText(Text ?? "", Font); return new Size(s.Width + 16, Math.Max(s.Height + 8, 23)); }
     }
 
-    public class SimpleButtonImageOptions : ImageCollectionImageOptions
+    public partial class SimpleButtonImageOptions : ImageCollectionImageOptions
     {
         public DefaultBoolean AllowGlyphSkinning { get; set; }
         public ImageLocation ImageLocation { get { return Location; } set { Location = value; } }
     }
 
     /// <summary>A button that stays down (Checked) until pressed again.</summary>
-    public class CheckButton : SimpleButton
+    public partial class CheckButton : SimpleButton
     {
         bool myChecked;
         public int GroupIndex { get; set; } = -1;
@@ -881,9 +881,9 @@ namespace DevExpress.XtraEditors
     public enum DropDownArrowStyle { Default, SplitButton, Show, Hide }
     public enum ScrollUIMode { Default, Desktop, Touch, Fluent }
     /// <summary>Application-wide editor settings, kept.</summary>
-    public static class WindowsFormsSettings { public static ScrollUIMode ScrollUIMode { get; set; } }
-    public class ShowDropDownControlEventArgs : EventArgs { public ShowDropDownControlEventArgs(object control) { DropDownControl = control; } public object DropDownControl { get; set; } public bool Allow { get; set; } = true; }
-    public class DropDownButton : SimpleButton
+    public static partial class WindowsFormsSettings { public static ScrollUIMode ScrollUIMode { get; set; } }
+    public partial class ShowDropDownControlEventArgs : EventArgs { public ShowDropDownControlEventArgs(object control) { DropDownControl = control; } public object DropDownControl { get; set; } public bool Allow { get; set; } = true; }
+    public partial class DropDownButton : SimpleButton
     {
         public object DropDownControl { get; set; }
         public DropDownArrowStyle DropDownArrowStyle { get; set; }
@@ -899,7 +899,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A panel (WinForms Panel) with the suite's border kind and appearance.</summary>
-    public class PanelControl : Panel, ISupportInitialize
+    public partial class PanelControl : Panel, ISupportInitialize
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
@@ -912,7 +912,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A panel with a caption; the caption is its Text.</summary>
-    public class GroupControl : PanelControl
+    public partial class GroupControl : PanelControl
     {
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
         public bool ShowCaption { get; set; } = true;
@@ -922,12 +922,12 @@ namespace DevExpress.XtraEditors
         [Browsable(true), EditorBrowsable(EditorBrowsableState.Always)]
         public override string Text { get { return base.Text; } set { base.Text = value; } }
     }
-    public class GroupControlCustomButtonCollection : CollectionBase
+    public partial class GroupControlCustomButtonCollection : CollectionBase
     {
         public void AddRange(object[] buttons) { foreach (var b in buttons) List.Add(b); }
     }
 
-    public class SplitGroupPanel : PanelControl
+    public partial class SplitGroupPanel : PanelControl
     {
         public bool ShowCaption { get; set; }
         public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
@@ -937,7 +937,7 @@ namespace DevExpress.XtraEditors
     public enum SplitCollapsePanel { None, Panel1, Panel2 }
 
     /// <summary>Two panels split side by side (or one above the other when Horizontal is false).</summary>
-    public class SplitContainerControl : BaseControl
+    public partial class SplitContainerControl : BaseControl
     {
         readonly Splitter mySplitter = new Splitter();
         bool myHorizontal = true;
@@ -962,7 +962,7 @@ namespace DevExpress.XtraEditors
         public SplitContainerControl Panels { get { return this; } }
     }
 
-    public class XtraScrollableControl : ScrollableControl, ISupportInitialize
+    public partial class XtraScrollableControl : ScrollableControl, ISupportInitialize
     {
         public XtraScrollableControl() { AutoScroll = true; }
         public int ScrollBarSmallChange { get; set; } = 5;
@@ -971,10 +971,10 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    public class SplitterControl : Splitter { }
+    public partial class SplitterControl : Splitter { }
 
     /// <summary>A form (WinForms Form) with the suite's appearance settings.</summary>
-    public class XtraForm : Form, ISupportInitialize
+    public partial class XtraForm : Form, ISupportInitialize
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
@@ -988,7 +988,7 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
     public enum FormBorderEffect { Default, None, Shadow, Glow }
-    public class FormIconOptions
+    public partial class FormIconOptions
     {
         public Icon Icon { get; set; }
         public Image Image { get; set; }
@@ -997,7 +997,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A user control (WinForms UserControl).</summary>
-    public class XtraUserControl : UserControl, ISupportInitialize
+    public partial class XtraUserControl : UserControl, ISupportInitialize
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
@@ -1006,7 +1006,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Message boxes: the WinForms MessageBox.</summary>
-    public static class XtraMessageBox
+    public static partial class XtraMessageBox
     {
         public static bool AllowHtmlText { get; set; }
         public static DialogResult Show(string text) { return MessageBox.Show(text); }
@@ -1022,7 +1022,7 @@ namespace DevExpress.XtraEditors
         public static DialogResult Show(DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) { return MessageBox.Show(text, caption, buttons, icon); }
         public static DialogResult Show(XtraMessageBoxArgs args) { return MessageBox.Show(args.Owner, args.Text, args.Caption, args.Buttons == null ? MessageBoxButtons.OK : (MessageBoxButtons)0); }
     }
-    public class XtraMessageBoxArgs
+    public partial class XtraMessageBoxArgs
     {
         public IWin32Window Owner { get; set; }
         public string Text { get; set; }
@@ -1032,13 +1032,13 @@ namespace DevExpress.XtraEditors
         public bool AllowHtmlText { get; set; }
     }
 
-    public static class XtraInputBox
+    public static partial class XtraInputBox
     {
         public static string Show(string prompt, string title, string defaultResponse) { return defaultResponse; }
         public static string Show(IWin32Window owner, string prompt, string title, string defaultResponse) { return Show(prompt, title, defaultResponse); }
     }
 
-    public class XtraOpenFileDialog : Component
+    public partial class XtraOpenFileDialog : Component
     {
         readonly OpenFileDialog myDialog = new OpenFileDialog();
         public XtraOpenFileDialog() { }
@@ -1060,7 +1060,7 @@ namespace DevExpress.XtraEditors
         public DialogResult ShowDialog(IWin32Window owner) { myDialog.Filter = myFilter; return myDialog.ShowDialog(owner); }
     }
 
-    public class XtraSaveFileDialog : Component
+    public partial class XtraSaveFileDialog : Component
     {
         readonly SaveFileDialog myDialog = new SaveFileDialog();
         public XtraSaveFileDialog() { }
@@ -1078,7 +1078,7 @@ namespace DevExpress.XtraEditors
         public DialogResult ShowDialog(IWin32Window owner) { return myDialog.ShowDialog(owner); }
     }
 
-    public class XtraFolderBrowserDialog : Component
+    public partial class XtraFolderBrowserDialog : Component
     {
         readonly FolderBrowserDialog myDialog = new FolderBrowserDialog();
         public XtraFolderBrowserDialog() { }
@@ -1093,7 +1093,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Keeps shared editor appearance; editors name it as their StyleController.</summary>
-    public class StyleController : Component, ISupportInitialize, IStyleController
+    public partial class StyleController : Component, ISupportInitialize, IStyleController
     {
         public StyleController() { }
         public StyleController(IContainer container) { container?.Add(this); }
@@ -1106,7 +1106,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A list box (WinForms ListBox) holding Items or a DataSource.</summary>
-    public class ListBoxControl : ListBox, ISupportInitialize
+    public partial class ListBoxControl : ListBox, ISupportInitialize
     {
         public object StyleController { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -1115,7 +1115,7 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
+    public partial class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
         public object StyleController { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -1129,7 +1129,7 @@ namespace DevExpress.XtraEditors
     }
 
 
-    public class SvgImageBox : PictureBox, ISupportInitialize
+    public partial class SvgImageBox : PictureBox, ISupportInitialize
     {
         public DevExpress.Utils.Svg.SvgImage SvgImage { get; set; }
         public new SvgImageSizeMode SizeMode { get; set; }
@@ -1137,7 +1137,7 @@ namespace DevExpress.XtraEditors
         public void EndInit() { }
     }
 
-    public class BarCodeControl : BaseControl
+    public partial class BarCodeControl : BaseControl
     {
         public object Symbology { get; set; }
         public bool AutoModule { get; set; }
@@ -1174,7 +1174,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
     public enum ErrorType { None, Default, Information, Warning, Critical, User1, User2 }
 
     /// <summary>Error marks on controls: the WinForms ErrorProvider.</summary>
-    public class DXErrorProvider : Component, ISupportInitialize
+    public partial class DXErrorProvider : Component, ISupportInitialize
     {
         public void BeginInit() { }
         public void EndInit() { }

@@ -17,13 +17,13 @@ namespace DevExpress.Data
 
 namespace DevExpress.Data.Mask
 {
-    public class TimeOnlyMaskManager { }
+    public partial class TimeOnlyMaskManager { }
 }
 
 namespace DevExpress.Utils.Svg
 {
     /// <summary>An SVG picture: kept as given, not drawn.</summary>
-    public class SvgImage
+    public partial class SvgImage
     {
         public SvgImage() { }
         public SvgImage(System.IO.Stream stream) { using (var r = new System.IO.StreamReader(stream)) Source = r.ReadToEnd(); }
@@ -44,20 +44,20 @@ namespace DevExpress.Utils.Drawing
 
 namespace DevExpress.Utils.Animation
 {
-    public class SlideFadeTransition { public object Parameters { get; set; } }
+    public partial class SlideFadeTransition { public object Parameters { get; set; } }
 }
 
 namespace DevExpress.XtraEditors
 {
     /// <summary>A format rule that applies an appearance when an expression holds.</summary>
-    public class FormatConditionRuleExpression
+    public partial class FormatConditionRuleExpression
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public string Expression { get; set; } = "";
         public string PredefinedName { get; set; }
     }
     /// <summary>A format rule that applies an appearance when a value meets a condition.</summary>
-    public class FormatConditionRuleValue
+    public partial class FormatConditionRuleValue
     {
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public FormatCondition Condition { get; set; }
@@ -66,7 +66,7 @@ namespace DevExpress.XtraEditors
         public string PredefinedName { get; set; }
     }
 
-    public class StepProgressBarItem : Component
+    public partial class StepProgressBarItem : Component
     {
         public StepProgressBarItem() { }
         public StepProgressBarItemState State { get; set; }
@@ -75,28 +75,28 @@ namespace DevExpress.XtraEditors
         public string Name { get; set; }
         public int Progress { get; set; }
     }
-    public class StepProgressBarItemOptions
+    public partial class StepProgressBarItemOptions
     {
         public string Caption { get; set; }
         public string Description { get; set; }
         public StepProgressBarItemAppearance Appearance { get; } = new StepProgressBarItemAppearance();
         public StepProgressBarIndicatorOptions Indicator { get; } = new StepProgressBarIndicatorOptions();
     }
-    public class StepProgressBarItemAppearance : AppearanceObject
+    public partial class StepProgressBarItemAppearance : AppearanceObject
     {
         public AppearanceObject DescriptionActive { get; } = new AppearanceObject();
         public AppearanceObject Caption { get; } = new AppearanceObject();
         public AppearanceObject CaptionActive { get; } = new AppearanceObject();
         public AppearanceObject CaptionInactive { get; } = new AppearanceObject();
     }
-    public class StepProgressBarIndicatorOptions
+    public partial class StepProgressBarIndicatorOptions
     {
         public ImageCollectionImageOptions ActiveStateImageOptions { get; } = new ImageCollectionImageOptions();
         public ImageCollectionImageOptions InactiveStateImageOptions { get; } = new ImageCollectionImageOptions();
         public int Width { get; set; }
     }
     /// <summary>Steps of a process; SelectedItemIndex marks the step reached.</summary>
-    public class StepProgressBar : Panel, ISupportInitialize
+    public partial class StepProgressBar : Panel, ISupportInitialize
     {
         public List<StepProgressBarItem> Items { get; } = new List<StepProgressBarItem>();
         public int SelectedItemIndex { get; set; } = -1;
@@ -114,23 +114,23 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.TableLayout
 {
-    public class TableColumnDefinition
+    public partial class TableColumnDefinition
     {
         public TableColumnDefinition() { }
         public TableDefinitionLength Length { get; } = new TableDefinitionLength();
     }
-    public class TableRowDefinition
+    public partial class TableRowDefinition
     {
         public TableRowDefinition() { }
         public TableDefinitionLength Length { get; } = new TableDefinitionLength();
     }
-    public class TableDefinitionLength
+    public partial class TableDefinitionLength
     {
         public double Value { get; set; }
         public TableDefinitionLengthType Type { get; set; }
     }
     public enum TableDefinitionLengthType { Pixel, Star, Auto }
-    public class TableSpan
+    public partial class TableSpan
     {
         public int RowIndex { get; set; }
         public int ColumnIndex { get; set; }
@@ -141,12 +141,12 @@ namespace DevExpress.XtraEditors.TableLayout
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public class EditorButtonImageOptions : ImageCollectionImageOptions { public bool EnableTransparency { get; set; } = true; }
-    public class BeforeShowMenuEventArgs : EventArgs { public BeforeShowMenuEventArgs(DevExpress.Utils.Menu.DXPopupMenu menu) { Menu = menu; } public DevExpress.Utils.Menu.DXPopupMenu Menu { get; } }
+    public partial class EditorButtonImageOptions : ImageCollectionImageOptions { public bool EnableTransparency { get; set; } = true; }
+    public partial class BeforeShowMenuEventArgs : EventArgs { public BeforeShowMenuEventArgs(DevExpress.Utils.Menu.DXPopupMenu menu) { Menu = menu; } public DevExpress.Utils.Menu.DXPopupMenu Menu { get; } }
     public delegate void BeforeShowMenuEventHandler(object sender, BeforeShowMenuEventArgs e);
 
     /// <summary>Shows a list of images one at a time (a PictureBox on the current one).</summary>
-    public class ImageSlider : PictureBox, ISupportInitialize
+    public partial class ImageSlider : PictureBox, ISupportInitialize
     {
         int myIndex = -1;
         public List<Image> Images { get; } = new List<Image>();

@@ -15,13 +15,13 @@ using DevExpress.XtraGrid;
 
 namespace DevExpress.XtraGrid.Views.BandedGrid
 {
-    public class BandedGridColumn : GridColumn
+    public partial class BandedGridColumn : GridColumn
     {
         public GridBand OwnerBand { get; set; }
         public int RowIndex { get; set; }
         public int RowCount { get; set; } = 1;
     }
-    public class OptionsBand
+    public partial class OptionsBand
     {
         public bool AllowMove { get; set; } = true;
         public bool AllowSize { get; set; } = true;
@@ -30,7 +30,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public bool ShowInCustomizationForm { get; set; } = true;
         public bool FixedWidth { get; set; }
     }
-    public class BandedGridColumnCollection : CollectionBase
+    public partial class BandedGridColumnCollection : CollectionBase
     {
         internal GridBand Band;
         public BandedGridColumn this[int index] { get { return (BandedGridColumn)List[index]; } }
@@ -38,7 +38,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public void AddRange(BandedGridColumn[] columns) { foreach (var c in columns) Add(c); }
         public void Remove(BandedGridColumn column) { List.Remove(column); }
     }
-    public class GridBandCollection : CollectionBase
+    public partial class GridBandCollection : CollectionBase
     {
         public GridBand this[int index] { get { return (GridBand)List[index]; } }
         public GridBand this[string name] { get { foreach (GridBand b in List) if (b.Name == name) return b; return null; } }
@@ -47,7 +47,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public void AddRange(GridBand[] bands) { foreach (var b in bands) Add(b); }
     }
     /// <summary>A band: a captioned group of columns over the banded view.</summary>
-    public class GridBand : Component
+    public partial class GridBand : Component
     {
         public GridBand() { Columns = new BandedGridColumnCollection { Band = this }; }
         public string Caption { get; set; } = "";
@@ -66,7 +66,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         public AppearanceObject AppearanceHeader { get; } = new AppearanceObject();
         public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
     }
-    public class BandedGridView : DevExpress.XtraGrid.Views.Grid.GridView
+    public partial class BandedGridView : DevExpress.XtraGrid.Views.Grid.GridView
     {
         public BandedGridView() { }
         public BandedGridView(GridControl grid) : base(grid) { }
@@ -75,7 +75,7 @@ namespace DevExpress.XtraGrid.Views.BandedGrid
         protected override GridColumnCollection CreateColumnCollection() { return new BandedViewColumnCollection(); }
     }
     /// <summary>The columns of a banded view: the columns it adds are banded columns.</summary>
-    public class BandedViewColumnCollection : GridColumnCollection
+    public partial class BandedViewColumnCollection : GridColumnCollection
     {
         public new BandedGridColumn AddField(string fieldName) { return (BandedGridColumn)base.AddField(fieldName); }
         protected override GridColumn CreateColumn() { return new BandedGridColumn(); }
@@ -90,7 +90,7 @@ namespace DevExpress.XtraBars.Navigation
     public enum ShowFilterControl { Auto, Always, Never }
     public enum ExpandElementMode { Single, Multiple }
 
-    public class AccordionControlElementCollection : CollectionBase
+    public partial class AccordionControlElementCollection : CollectionBase
     {
         internal AccordionControl Owner;
         public AccordionControlElement this[int index] { get { return (AccordionControlElement)List[index]; } }
@@ -103,7 +103,7 @@ namespace DevExpress.XtraBars.Navigation
     }
 
     /// <summary>An element of the accordion: a group that holds elements, or an item to click.</summary>
-    public class AccordionControlElement : Component
+    public partial class AccordionControlElement : Component
     {
         public AccordionControlElement() { Elements = new AccordionControlElementCollection(); }
         public AccordionControlElement(ElementStyle style) : this() { Style = style; }
@@ -125,8 +125,8 @@ namespace DevExpress.XtraBars.Navigation
         public event EventHandler Click;
         internal void RaiseClick() { Click?.Invoke(this, EventArgs.Empty); }
     }
-    public class AccordionControlSeparator : AccordionControlElement { }
-    public class AccordionElementAppearances
+    public partial class AccordionControlSeparator : AccordionControlElement { }
+    public partial class AccordionElementAppearances
     {
         public AppearanceObject Default { get; } = new AppearanceObject();
         public AppearanceObject Normal { get; } = new AppearanceObject();
@@ -136,24 +136,24 @@ namespace DevExpress.XtraBars.Navigation
     }
     public enum AccordionControlState { Normal, Minimized }
 
-    public class ElementClickEventArgs : EventArgs
+    public partial class ElementClickEventArgs : EventArgs
     {
         public ElementClickEventArgs(AccordionControlElement element) { Element = element; }
         public AccordionControlElement Element { get; }
         public bool Handled { get; set; }
     }
     public delegate void ElementClickEventHandler(object sender, ElementClickEventArgs e);
-    public class SelectedElementChangedEventArgs : EventArgs
+    public partial class SelectedElementChangedEventArgs : EventArgs
     {
         public SelectedElementChangedEventArgs(AccordionControlElement element) { Element = element; }
         public AccordionControlElement Element { get; }
     }
     public delegate void SelectedElementChangedEventHandler(object sender, SelectedElementChangedEventArgs e);
-    public class AccordionOptionsMinimizing { public bool AllowMinimizeMode { get; set; } public AccordionControlState State { get; set; } }
+    public partial class AccordionOptionsMinimizing { public bool AllowMinimizeMode { get; set; } public AccordionControlState State { get; set; } }
 
     /// <summary>A navigation menu shown as a TreeView: a click on an item raises ElementClick.</summary>
     public enum AccordionControlResizeMode { Default, InnerResizeZone }
-    public class AccordionControl : Control, ISupportInitialize
+    public partial class AccordionControl : Control, ISupportInitialize
     {
         readonly TreeView myTree = new TreeView { Dock = DockStyle.Fill, HideSelection = false };
         AccordionControlElement mySelected;
@@ -226,21 +226,21 @@ namespace DevExpress.XtraBars.Navigation
         public void EndInit() { Rebuild(); }
     }
 
-    public class NavigationPageBase : Panel
+    public partial class NavigationPageBase : Panel
     {
         public string Caption { get; set; }
         public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
     }
-    public class TabNavigationPage : NavigationPageBase { }
-    public class SelectedPageChangedEventArgs : EventArgs
+    public partial class TabNavigationPage : NavigationPageBase { }
+    public partial class SelectedPageChangedEventArgs : EventArgs
     {
         public SelectedPageChangedEventArgs(NavigationPageBase oldPage, NavigationPageBase page) { OldPage = oldPage; Page = page; }
         public NavigationPageBase OldPage { get; }
         public NavigationPageBase Page { get; }
     }
     public delegate void SelectedPageChangedEventHandler(object sender, SelectedPageChangedEventArgs e);
-    public class TransitionAnimationProperties { public int FrameInterval { get; set; } public int FrameCount { get; set; } }
-    public class TabPane : Panel, ISupportInitialize
+    public partial class TransitionAnimationProperties { public int FrameInterval { get; set; } public int FrameCount { get; set; } }
+    public partial class TabPane : Panel, ISupportInitialize
     {
         NavigationPageBase mySelected;
         public List<NavigationPageBase> Pages { get; } = new List<NavigationPageBase>();
@@ -257,8 +257,8 @@ namespace DevExpress.XtraBars.Navigation
         public void BeginInit() { }
         public void EndInit() { }
     }
-    public class TileNavPane : Control { }
-    public class OfficeNavigationBar : Control, ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
+    public partial class TileNavPane : Control { }
+    public partial class OfficeNavigationBar : Control, ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
 }
 
 namespace DevExpress.XtraBars.Docking
@@ -266,7 +266,7 @@ namespace DevExpress.XtraBars.Docking
     public enum DockingStyle { Float, Top, Bottom, Left, Right, Fill }
     public enum DockVisibility { Visible, Hidden, AutoHide }
     public enum AutoHiddenPanelShowMode { Default, MouseHover, MouseClick }
-    public class DockPanelOptions
+    public partial class DockPanelOptions
     {
         public bool ShowCloseButton { get; set; } = true;
         public bool ShowAutoHideButton { get; set; } = true;
@@ -276,9 +276,9 @@ namespace DevExpress.XtraBars.Docking
         public bool AllowDockBottom { get; set; } = true;
         public bool FloatOnDblClick { get; set; } = true;
     }
-    public class ControlContainer : Panel { }
+    public partial class ControlContainer : Panel { }
     /// <summary>A panel docked at a side of its form; Visibility shows or hides it.</summary>
-    public class DockPanel : Panel
+    public partial class DockPanel : Panel
     {
         DockingStyle myDock;
         DockVisibility myVisibility;
@@ -313,12 +313,12 @@ namespace DevExpress.XtraBars.Docking
         public void HideImmediately() { Hide(); }
         public void HideSliding() { Hide(); }
     }
-    public class AutoHideContainer : Panel
+    public partial class AutoHideContainer : Panel
     {
         public DockPanel[] Panels { get; private set; } = new DockPanel[0];
         public void AddRange(DockPanel[] panels) { Panels = panels; }
     }
-    public class DockManager : Component, ISupportInitialize
+    public partial class DockManager : Component, ISupportInitialize
     {
         public ContainerControl Form { get; set; }
         public DockManager() { RootPanels = new DockPanelCollection(this); }
@@ -343,7 +343,7 @@ namespace DevExpress.XtraBars.Docking
         public void RestoreLayoutFromXml(string path) { }
     }
     /// <summary>The panels of a manager: a panel added here reports its visibility changes to it.</summary>
-    public class DockPanelCollection : System.Collections.ObjectModel.Collection<DockPanel>
+    public partial class DockPanelCollection : System.Collections.ObjectModel.Collection<DockPanel>
     {
         readonly DockManager myManager;
         internal DockPanelCollection(DockManager manager) { myManager = manager; }
@@ -351,7 +351,7 @@ namespace DevExpress.XtraBars.Docking
         public void AddRange(DockPanel[] panels) { foreach (var p in panels) Add(p); }
         public DockPanel this[string name] { get { foreach (var p in this) if (p.Name == name) return p; return null; } }
     }
-    public class VisibilityChangedEventArgs : EventArgs
+    public partial class VisibilityChangedEventArgs : EventArgs
     {
         public VisibilityChangedEventArgs(DockPanel panel, DockVisibility oldVisibility) { Panel = panel; OldVisibility = oldVisibility; }
         public DockPanel Panel { get; }
@@ -359,7 +359,7 @@ namespace DevExpress.XtraBars.Docking
         public DockVisibility OldVisibility { get; }
     }
     public delegate void VisibilityChangedEventHandler(object sender, VisibilityChangedEventArgs e);
-    public class DockingOptions
+    public partial class DockingOptions
     {
         public bool ShowCloseButton { get; set; } = true;
         public bool ShowAutoHideButton { get; set; } = true;
@@ -375,8 +375,8 @@ namespace DevExpress.XtraBars.Docking.Helpers
 
 namespace DevExpress.XtraBars.FluentDesignSystem
 {
-    public class FluentDesignFormContainer : Panel { }
-    public class FluentDesignFormControl : Control, ISupportInitialize
+    public partial class FluentDesignFormContainer : Panel { }
+    public partial class FluentDesignFormControl : Control, ISupportInitialize
     {
         public FluentDesignFormControl() { Dock = DockStyle.Top; Height = 31; TitleItemLinks = new BarItemLinkCollection(); }
         public BarItemLinkCollection TitleItemLinks { get; }
@@ -394,12 +394,12 @@ namespace DevExpress.XtraBars.FluentDesignSystem
         public void BeginInit() { }
         public void EndInit() { }
     }
-    public class FluentFormDefaultManager : BarManager
+    public partial class FluentFormDefaultManager : BarManager
     {
         public FluentFormDefaultManager() { }
         public FluentFormDefaultManager(IContainer container) : base(container) { }
     }
-    public class FluentDesignForm : DevExpress.XtraEditors.XtraForm
+    public partial class FluentDesignForm : DevExpress.XtraEditors.XtraForm
     {
         public FluentDesignFormControl FluentDesignFormControl { get; set; }
         public FluentDesignFormContainer ControlContainer { get; set; }
@@ -410,7 +410,7 @@ namespace DevExpress.XtraBars.FluentDesignSystem
 namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
 {
     /// <summary>A button of a flyout message: its text and the result it closes the message with.</summary>
-    public class FlyoutCommand
+    public partial class FlyoutCommand
     {
         public string Text { get; set; }
         public DialogResult Result { get; set; }
@@ -419,7 +419,7 @@ namespace DevExpress.XtraBars.Docking2010.Views.WindowsUI
         public static FlyoutCommand Yes { get { return new FlyoutCommand { Text = "Yes", Result = DialogResult.Yes }; } }
         public static FlyoutCommand No { get { return new FlyoutCommand { Text = "No", Result = DialogResult.No }; } }
     }
-    public class FlyoutAction
+    public partial class FlyoutAction
     {
         public string Caption { get; set; }
         public string Description { get; set; }
@@ -432,7 +432,7 @@ namespace DevExpress.XtraBars.Docking2010.Customization
 {
     using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
     /// <summary>The flyout message is shown as a plain message box with the buttons its commands ask for.</summary>
-    public static class FlyoutDialog
+    public static partial class FlyoutDialog
     {
         public static DialogResult Show(Form owner, FlyoutAction action)
         {

@@ -17,28 +17,28 @@ namespace DevExpress.XtraCharts
     public enum LegendAlignmentHorizontal { Left, LeftOutside, Center, Right, RightOutside }
     public enum LegendAlignmentVertical { Top, TopOutside, Center, Bottom, BottomOutside }
     public enum ScaleType { Auto, Qualitative, Numerical, DateTime, TimeSpan }
-    public class FillStyle { public FillMode FillMode { get; set; } }
-    public class FillStyle2D : FillStyle { }
-    public class SeriesViewBase : ISupportInitialize
+    public partial class FillStyle { public FillMode FillMode { get; set; } }
+    public partial class FillStyle2D : FillStyle { }
+    public partial class SeriesViewBase : ISupportInitialize
     {
         public void BeginInit() { }
         public void EndInit() { }
         public Color Color { get; set; }
         public FillStyle FillStyle { get; } = new FillStyle2D();
     }
-    public class BarSeriesView : SeriesViewBase { public double BarWidth { get; set; } = 0.6; }
-    public class SideBySideBarSeriesView : BarSeriesView { }
-    public class LineStyle { public int Thickness { get; set; } = 1; }
-    public class LineSeriesView : SeriesViewBase { public DefaultBoolean MarkerVisibility { get; set; } public Axis AxisY { get; set; } public LineStyle LineStyle { get; } = new LineStyle(); }
-    public class TaskLinkOptions { public int ArrowHeight { get; set; } public int ArrowWidth { get; set; } }
-    public class GanttSeriesView : BarSeriesView { public TaskLinkOptions LinkOptions { get; } = new TaskLinkOptions(); }
-    public class StackedBarSeriesView : BarSeriesView { }
-    public class SeriesBorder { public DefaultBoolean Visibility { get; set; } public Color Color { get; set; } public int Thickness { get; set; } = 1; }
-    public class AreaSeriesView : SeriesViewBase { public byte Transparency { get; set; } public SeriesBorder Border { get; } = new SeriesBorder(); }
-    public class StackedAreaSeriesView : AreaSeriesView { }
-    public class PieSeriesView : SeriesViewBase { }
-    public class DoughnutSeriesView : PieSeriesView { public int HoleRadiusPercent { get; set; } = 60; }
-    public class SeriesPoint
+    public partial class BarSeriesView : SeriesViewBase { public double BarWidth { get; set; } = 0.6; }
+    public partial class SideBySideBarSeriesView : BarSeriesView { }
+    public partial class LineStyle { public int Thickness { get; set; } = 1; }
+    public partial class LineSeriesView : SeriesViewBase { public DefaultBoolean MarkerVisibility { get; set; } public Axis AxisY { get; set; } public LineStyle LineStyle { get; } = new LineStyle(); }
+    public partial class TaskLinkOptions { public int ArrowHeight { get; set; } public int ArrowWidth { get; set; } }
+    public partial class GanttSeriesView : BarSeriesView { public TaskLinkOptions LinkOptions { get; } = new TaskLinkOptions(); }
+    public partial class StackedBarSeriesView : BarSeriesView { }
+    public partial class SeriesBorder { public DefaultBoolean Visibility { get; set; } public Color Color { get; set; } public int Thickness { get; set; } = 1; }
+    public partial class AreaSeriesView : SeriesViewBase { public byte Transparency { get; set; } public SeriesBorder Border { get; } = new SeriesBorder(); }
+    public partial class StackedAreaSeriesView : AreaSeriesView { }
+    public partial class PieSeriesView : SeriesViewBase { }
+    public partial class DoughnutSeriesView : PieSeriesView { public int HoleRadiusPercent { get; set; } = 60; }
+    public partial class SeriesPoint
     {
         public SeriesPoint() { }
         public SeriesPoint(object argument, params double[] values) { Argument = Convert.ToString(argument); Values = values; }
@@ -50,20 +50,20 @@ namespace DevExpress.XtraCharts
         /// <summary>The points this one depends on (Gantt task links).</summary>
         public List<SeriesPoint> Relations { get; } = new List<SeriesPoint>();
     }
-    public class SeriesPointCollection : List<SeriesPoint> { }
+    public partial class SeriesPointCollection : List<SeriesPoint> { }
     public enum ResolveOverlappingMode { None, Default, HideOverlapped, JustifyAroundPoint, JustifyAllAroundPoint }
-    public class PointOptions { public string Pattern { get; set; } }
-    public class SeriesLabel { public string TextPattern { get; set; } public bool Visible { get; set; } public ResolveOverlappingMode ResolveOverlappingMode { get; set; } public PointOptions PointOptions { get; } = new PointOptions(); }
+    public partial class PointOptions { public string Pattern { get; set; } }
+    public partial class SeriesLabel { public string TextPattern { get; set; } public bool Visible { get; set; } public ResolveOverlappingMode ResolveOverlappingMode { get; set; } public PointOptions PointOptions { get; } = new PointOptions(); }
     public enum BarSeriesLabelPosition { Auto, Center, Top, TopInside, BottomInside }
-    public class BarSeriesLabel : SeriesLabel { public BarSeriesLabelPosition Position { get; set; } }
-    public class StackedBarSeriesLabel : BarSeriesLabel { }
+    public partial class BarSeriesLabel : SeriesLabel { public BarSeriesLabelPosition Position { get; set; } }
+    public partial class StackedBarSeriesLabel : BarSeriesLabel { }
     public enum PieSeriesLabelPosition { Inside, Outside, TwoColumns, Radial, Tangential }
-    public class PieSeriesLabel : SeriesLabel { public PieSeriesLabelPosition Position { get; set; } }
-    public class ResolveOverlappingOptions { public bool AllowHide { get; set; } = true; public bool AllowRotate { get; set; } = true; public bool AllowStagger { get; set; } = true; }
-    public class AxisLabel { public string TextPattern { get; set; } public int Angle { get; set; } public bool Visible { get; set; } = true; public Font Font { get; set; } = System.Windows.Forms.Control.DefaultFont; public ResolveOverlappingOptions ResolveOverlappingOptions { get; } = new ResolveOverlappingOptions(); }
-    public class TopNOptions { public bool Enabled { get; set; } public int Count { get; set; } = 5; public bool ShowOthers { get; set; } }
+    public partial class PieSeriesLabel : SeriesLabel { public PieSeriesLabelPosition Position { get; set; } }
+    public partial class ResolveOverlappingOptions { public bool AllowHide { get; set; } = true; public bool AllowRotate { get; set; } = true; public bool AllowStagger { get; set; } = true; }
+    public partial class AxisLabel { public string TextPattern { get; set; } public int Angle { get; set; } public bool Visible { get; set; } = true; public Font Font { get; set; } = System.Windows.Forms.Control.DefaultFont; public ResolveOverlappingOptions ResolveOverlappingOptions { get; } = new ResolveOverlappingOptions(); }
+    public partial class TopNOptions { public bool Enabled { get; set; } public int Count { get; set; } = 5; public bool ShowOthers { get; set; } }
     /// <summary>A series of a chart: its name, kind and points (or the fields read from its DataSource).</summary>
-    public class Series : ISupportInitialize
+    public partial class Series : ISupportInitialize
     {
         public string ToolTipPointPattern { get; set; }
         public void BeginInit() { }
@@ -115,12 +115,12 @@ namespace DevExpress.XtraCharts
         public void ChangeView(ViewType viewType) { ViewType = viewType; }
         public object Tag { get; set; }
     }
-    public class SeriesCollection : List<Series>
+    public partial class SeriesCollection : List<Series>
     {
         public Series this[string name] { get { return Find(s => s.Name == name); } }
         public Series Add(string name, ViewType viewType) { var s = new Series(name, viewType); Add(s); return s; }
     }
-    public class ChartTitle
+    public partial class ChartTitle
     {
         public string Text { get; set; }
         public Font Font { get; set; }
@@ -130,8 +130,8 @@ namespace DevExpress.XtraCharts
         public StringAlignment Alignment { get; set; }
         public bool Visible { get; set; } = true;
     }
-    public class ChartTitleCollection : List<ChartTitle> { }
-    public class Legend
+    public partial class ChartTitleCollection : List<ChartTitle> { }
+    public partial class Legend
     {
         public string Name { get; set; }
         public DefaultBoolean Visibility { get; set; }
@@ -143,19 +143,19 @@ namespace DevExpress.XtraCharts
     }
     public enum LegendDirection { TopToBottom, BottomToTop, LeftToRight, RightToLeft }
     public enum DateTimeGridAlignment { Millisecond, Second, Minute, Hour, Day, Week, Month, Quarter, Year }
-    public class ScaleGridOptionsBase { public double GridSpacing { get; set; } = 1; }
-    public class DateTimeScaleOptions : ScaleGridOptionsBase { public DateTimeGridAlignment GridAlignment { get; set; } = DateTimeGridAlignment.Day; }
-    public class AxisBase
+    public partial class ScaleGridOptionsBase { public double GridSpacing { get; set; } = 1; }
+    public partial class DateTimeScaleOptions : ScaleGridOptionsBase { public DateTimeGridAlignment GridAlignment { get; set; } = DateTimeGridAlignment.Day; }
+    public partial class AxisBase
     {
         public bool Interlaced { get; set; }
         public DateTimeScaleOptions DateTimeScaleOptions { get; } = new DateTimeScaleOptions();
     }
-    public class Axis2D : AxisBase
+    public partial class Axis2D : AxisBase
     {
         public AxisTitle Title { get; } = new AxisTitle();
         public AxisLabel Label { get; } = new AxisLabel();
     }
-    public class Axis : Axis2D
+    public partial class Axis : Axis2D
     {
         public bool TitleVisible { get; set; }
         public bool ShowGridLines { get; set; }
@@ -167,13 +167,13 @@ namespace DevExpress.XtraCharts
         public WholeAxisRange WholeRange { get; } = new WholeAxisRange();
         public List<ConstantLine> ConstantLines { get; } = new List<ConstantLine>();
     }
-    public class NumericScaleOptions { public bool AutoGrid { get; set; } = true; }
-    public class WholeAxisRange { public bool AlwaysShowZeroLevel { get; set; } public double SideMarginsValue { get; set; } }
-    public class SecondaryAxisY : Axis { public SecondaryAxisY() { } public SecondaryAxisY(string name) { Name = name; } public string Name { get; set; } }
-    public class AxisTitle { public string Text { get; set; } public DefaultBoolean Visibility { get; set; } public Font Font { get; set; } = System.Windows.Forms.Control.DefaultFont; public StringAlignment Alignment { get; set; } public DefaultBoolean EnableAntialiasing { get; set; } }
-    public class Diagram : ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
-    public class XYDiagram2D : Diagram { }
-    public class XYDiagram : XYDiagram2D
+    public partial class NumericScaleOptions { public bool AutoGrid { get; set; } = true; }
+    public partial class WholeAxisRange { public bool AlwaysShowZeroLevel { get; set; } public double SideMarginsValue { get; set; } }
+    public partial class SecondaryAxisY : Axis { public SecondaryAxisY() { } public SecondaryAxisY(string name) { Name = name; } public string Name { get; set; } }
+    public partial class AxisTitle { public string Text { get; set; } public DefaultBoolean Visibility { get; set; } public Font Font { get; set; } = System.Windows.Forms.Control.DefaultFont; public StringAlignment Alignment { get; set; } public DefaultBoolean EnableAntialiasing { get; set; } }
+    public partial class Diagram : ISupportInitialize { public void BeginInit() { } public void EndInit() { } }
+    public partial class XYDiagram2D : Diagram { }
+    public partial class XYDiagram : XYDiagram2D
     {
         public Axis AxisX { get; } = new Axis();
         public Axis AxisY { get; } = new Axis();
@@ -184,22 +184,22 @@ namespace DevExpress.XtraCharts
         public bool EnableAxisXZooming { get; set; }
         public bool EnableAxisYZooming { get; set; }
     }
-    public class GanttDiagram : XYDiagram { }
+    public partial class GanttDiagram : XYDiagram { }
     public enum ConstantLineTitleAlignment { Near, Center, Far }
-    public class ConstantLineTitle { public string Text { get; set; } public Font Font { get; set; } = System.Windows.Forms.Control.DefaultFont; public ConstantLineTitleAlignment Alignment { get; set; } public bool Visible { get; set; } = true; }
-    public class ConstantLine { public ConstantLine() { } public ConstantLine(string name) { Name = name; } public ConstantLine(string name, object value) { Name = name; AxisValue = value; } public string Name { get; set; } public object AxisValue { get; set; } public Color Color { get; set; } public ConstantLineTitle Title { get; } = new ConstantLineTitle(); }
+    public partial class ConstantLineTitle { public string Text { get; set; } public Font Font { get; set; } = System.Windows.Forms.Control.DefaultFont; public ConstantLineTitleAlignment Alignment { get; set; } public bool Visible { get; set; } = true; }
+    public partial class ConstantLine { public ConstantLine() { } public ConstantLine(string name) { Name = name; } public ConstantLine(string name, object value) { Name = name; AxisValue = value; } public string Name { get; set; } public object AxisValue { get; set; } public Color Color { get; set; } public ConstantLineTitle Title { get; } = new ConstantLineTitle(); }
 
     /// <summary>A chart: a plain control that keeps its series, titles, legend and diagram.</summary>
-    public class ChartBorderOptions { public DefaultBoolean Visibility { get; set; } }
-    public class ChartEmptyText { public string Text { get; set; } }
+    public partial class ChartBorderOptions { public DefaultBoolean Visibility { get; set; } }
+    public partial class ChartEmptyText { public string Text { get; set; } }
     public enum ElementSelectionMode { None, Single, Multiple, Extended }
     public enum SeriesSelectionMode { Series, Point, Argument }
-    public class CustomDrawSeriesPointEventArgs : EventArgs { public CustomDrawSeriesPointEventArgs(SeriesPoint point) { SeriesPoint = point; } public SeriesPoint SeriesPoint { get; } public string LegendText { get; set; } public string LabelText { get; set; } }
+    public partial class CustomDrawSeriesPointEventArgs : EventArgs { public CustomDrawSeriesPointEventArgs(SeriesPoint point) { SeriesPoint = point; } public SeriesPoint SeriesPoint { get; } public string LegendText { get; set; } public string LabelText { get; set; } }
     public delegate void CustomDrawSeriesPointEventHandler(object sender, CustomDrawSeriesPointEventArgs e);
-    public class HotTrackEventArgs : EventArgs { public HotTrackEventArgs(object element) { Object = element; } public object Object { get; } }
+    public partial class HotTrackEventArgs : EventArgs { public HotTrackEventArgs(object element) { Object = element; } public object Object { get; } }
     public delegate void HotTrackEventHandler(object sender, HotTrackEventArgs e);
-    public class ChartOptionsPrint { public DevExpress.XtraCharts.Printing.PrintSizeMode SizeMode { get; set; } }
-    public class ChartControl : Control, ISupportInitialize
+    public partial class ChartOptionsPrint { public DevExpress.XtraCharts.Printing.PrintSizeMode SizeMode { get; set; } }
+    public partial class ChartControl : Control, ISupportInitialize
     {
         public ChartOptionsPrint OptionsPrint { get; } = new ChartOptionsPrint();
         public ChartControl() { Size = new Size(300, 200); }
@@ -256,10 +256,10 @@ namespace DevExpress.XtraCharts
 namespace DevExpress.XtraNavBar
 {
     public enum NavBarGroupStyle { Default, LargeIconsText, SmallIconsText, ControlContainer }
-    public class NavBarItemLink { public NavBarItemLink(NavBarItem item) { Item = item; } public NavBarItem Item { get; } }
-    public class NavBarLinkEventArgs : EventArgs { public NavBarLinkEventArgs(NavBarItemLink link) { Link = link; } public NavBarItemLink Link { get; } }
+    public partial class NavBarItemLink { public NavBarItemLink(NavBarItem item) { Item = item; } public NavBarItem Item { get; } }
+    public partial class NavBarLinkEventArgs : EventArgs { public NavBarLinkEventArgs(NavBarItemLink link) { Link = link; } public NavBarItemLink Link { get; } }
     public delegate void NavBarLinkEventHandler(object sender, NavBarLinkEventArgs e);
-    public class NavBarItem : Component
+    public partial class NavBarItem : Component
     {
         public NavBarItem() { }
         public NavBarItem(string caption) { Caption = caption; }
@@ -272,12 +272,12 @@ namespace DevExpress.XtraNavBar
         public event NavBarLinkEventHandler LinkClicked;
         internal void RaiseLinkClicked(NavBarItemLink link) { LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link)); }
     }
-    public class NavBarItemLinkCollection : List<NavBarItemLink>
+    public partial class NavBarItemLinkCollection : List<NavBarItemLink>
     {
         public NavBarItemLink Add(NavBarItem item) { var l = new NavBarItemLink(item); Add(l); return l; }
     }
-    public class NavBarGroupControlContainer : Panel { }
-    public class NavBarGroup : Component
+    public partial class NavBarGroupControlContainer : Panel { }
+    public partial class NavBarGroup : Component
     {
         public NavBarGroup() { }
         public NavBarGroup(string caption) { Caption = caption; }
@@ -292,7 +292,7 @@ namespace DevExpress.XtraNavBar
         public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
     }
     /// <summary>The nav bar: groups of items; LinkClicked is raised by a click on an item link.</summary>
-    public class NavBarControl : Panel, ISupportInitialize
+    public partial class NavBarControl : Panel, ISupportInitialize
     {
         public List<NavBarGroup> Groups { get; } = new List<NavBarGroup>();
         public List<NavBarItem> Items { get; } = new List<NavBarItem>();
@@ -309,7 +309,7 @@ namespace DevExpress.XtraGrid.Views.Tile
 {
     public enum HighlightFocusedTileStyle { Default, None, Border, RectangularBorder, Content }
     public enum TileViewLayoutMode { Default, List, Kanban }
-    public class TileViewItemElement
+    public partial class TileViewItemElement
     {
         public DevExpress.XtraGrid.Columns.GridColumn Column { get; set; }
         public string Text { get; set; }
@@ -321,7 +321,7 @@ namespace DevExpress.XtraGrid.Views.Tile
         public Point TextLocation { get; set; }
         public Image Image { get; set; }
     }
-    public class TileViewOptionsTiles
+    public partial class TileViewOptionsTiles
     {
         public Size ItemSize { get; set; }
         public TileViewLayoutMode LayoutMode { get; set; }
@@ -335,8 +335,8 @@ namespace DevExpress.XtraGrid.Views.Tile
         public int IndentBetweenGroups { get; set; }
         public System.Windows.Forms.Padding GroupTextPadding { get; set; }
     }
-    public class TileViewOptionsHtmlTemplate { public bool ItemAutoHeight { get; set; } }
-    public class TileViewHtmlElementMouseEventArgs : EventArgs
+    public partial class TileViewOptionsHtmlTemplate { public bool ItemAutoHeight { get; set; } }
+    public partial class TileViewHtmlElementMouseEventArgs : EventArgs
     {
         public TileViewHtmlElementMouseEventArgs(int rowHandle, object row, string elementId, System.Windows.Forms.MouseEventArgs mouseArgs, IEnumerable<string> parentIds)
         { RowHandle = rowHandle; Row = row; ElementId = elementId; MouseArgs = mouseArgs; myParentIds = new List<string>(parentIds ?? new string[0]); }
@@ -349,7 +349,7 @@ namespace DevExpress.XtraGrid.Views.Tile
         public bool ParentHasId(string id) { return myParentIds.Contains(id); }
     }
     public delegate void TileViewHtmlElementMouseEventHandler(object sender, TileViewHtmlElementMouseEventArgs e);
-    public class TileView : DevExpress.XtraGrid.Views.Base.ColumnView
+    public partial class TileView : DevExpress.XtraGrid.Views.Base.ColumnView
     {
         /// <summary>Tiles are not drawn here: as the grid view does, a point is taken to be on the focused tile.</summary>
         public DevExpress.XtraGrid.Views.Tile.ViewInfo.TileViewHitInfo CalcHitInfo(Point point) { return new DevExpress.XtraGrid.Views.Tile.ViewInfo.TileViewHitInfo { RowHandle = FocusedRowHandle }; }
@@ -370,15 +370,15 @@ namespace DevExpress.XtraGrid.Views.Tile
 namespace DevExpress.XtraEditors
 {
     public enum TileItemImageScaleMode { Default, NoScale, Stretch, StretchHorizontal, StretchVertical, ZoomInside, ZoomOutside, Squeeze }
-    public class TileItemElementImageOptions : ImageCollectionImageOptions
+    public partial class TileItemElementImageOptions : ImageCollectionImageOptions
     {
         public TileItemContentAlignment ImageAlignment { get; set; }
         public TileItemImageScaleMode ImageScaleMode { get; set; }
     }
     public enum TileItemContentAlignment { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight, Manual }
     public enum TileItemSize { Default, Small, Medium, Wide, Large }
-    public class TileItemAppearances { public AppearanceObject Normal { get; } = new AppearanceObject(); public AppearanceObject Hovered { get; } = new AppearanceObject(); public AppearanceObject Pressed { get; } = new AppearanceObject(); public AppearanceObject Selected { get; } = new AppearanceObject(); }
-    public class TileItem : Component
+    public partial class TileItemAppearances { public AppearanceObject Normal { get; } = new AppearanceObject(); public AppearanceObject Hovered { get; } = new AppearanceObject(); public AppearanceObject Pressed { get; } = new AppearanceObject(); public AppearanceObject Selected { get; } = new AppearanceObject(); }
+    public partial class TileItem : Component
     {
         public string Text { get; set; }
         public string Name { get; set; }
@@ -399,7 +399,7 @@ namespace DevExpress.XtraEditors
     public enum TileControlImageToTextAlignment { None, Left, Top, Right, Bottom }
     public enum TileItemContentAnimationType { Default, Fade, SegmentedFade, RandomSegmentedFade, ScrollTop, ScrollDown, ScrollLeft, ScrollRight }
     /// <summary>A text or picture shown on a tile, at an alignment or a location.</summary>
-    public class TileItemElement
+    public partial class TileItemElement
     {
         public string Text { get; set; }
         public TileItemContentAlignment TextAlignment { get; set; }
@@ -411,7 +411,7 @@ namespace DevExpress.XtraEditors
         public TileItemAppearances Appearance { get; } = new TileItemAppearances();
     }
     /// <summary>One of the faces a tile shows in turn, every Interval milliseconds.</summary>
-    public class TileItemFrame
+    public partial class TileItemFrame
     {
         public List<TileItemElement> Elements { get; } = new List<TileItemElement>();
         public TileItemContentAnimationType Animation { get; set; }
@@ -419,16 +419,16 @@ namespace DevExpress.XtraEditors
         public Image Image { get; set; }
         public bool AnimateImage { get; set; }
     }
-    public class TileGroup : Component
+    public partial class TileGroup : Component
     {
         public string Text { get; set; }
         public string Name { get; set; }
         public List<TileItem> Items { get; } = new List<TileItem>();
     }
     public enum TileControlScrollMode { Default, ScrollBar, ScrollButtons, None }
-    public class TileItemEventArgs : EventArgs { public TileItemEventArgs(TileItem item) { Item = item; } public TileItem Item { get; } }
+    public partial class TileItemEventArgs : EventArgs { public TileItemEventArgs(TileItem item) { Item = item; } public TileItem Item { get; } }
     public delegate void TileItemClickEventHandler(object sender, TileItemEventArgs e);
-    public class TileControl : Panel, ISupportInitialize
+    public partial class TileControl : Panel, ISupportInitialize
     {
         public List<object> Groups { get; } = new List<object>();
         public Orientation Orientation { get; set; }
@@ -445,7 +445,7 @@ namespace DevExpress.XtraEditors
 namespace DevExpress.XtraGrid.Views.WinExplorer
 {
     public enum WinExplorerViewStyle { Default, ExtraLarge, Large, Medium, Small, List, Tiles, Content }
-    public class WinExplorerViewColumns
+    public partial class WinExplorerViewColumns
     {
         public DevExpress.XtraGrid.Columns.GridColumn TextColumn { get; set; }
         public DevExpress.XtraGrid.Columns.GridColumn DescriptionColumn { get; set; }
@@ -459,8 +459,8 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
         public DevExpress.XtraGrid.Columns.GridColumn LargeImageIndexColumn { get; set; }
     }
     public enum IconItemSelectionMode { Default, Click, Press, Ctrl, MultiSelect }
-    public class WinExplorerViewOptionsView { public WinExplorerViewStyle Style { get; set; } public bool ShowCheckBoxes { get; set; } public bool ShowExpandCollapseButtons { get; set; } public bool ShowViewCaption { get; set; } public DevExpress.Utils.Drawing.ImageLayoutMode ImageLayoutMode { get; set; } }
-    public class WinExplorerViewAppearances
+    public partial class WinExplorerViewOptionsView { public WinExplorerViewStyle Style { get; set; } public bool ShowCheckBoxes { get; set; } public bool ShowExpandCollapseButtons { get; set; } public bool ShowViewCaption { get; set; } public DevExpress.Utils.Drawing.ImageLayoutMode ImageLayoutMode { get; set; } }
+    public partial class WinExplorerViewAppearances
     {
         public AppearanceObject ItemNormal { get; } = new AppearanceObject();
         public AppearanceObject ItemHovered { get; } = new AppearanceObject();
@@ -468,7 +468,7 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
         public AppearanceObject ItemDescriptionNormal { get; } = new AppearanceObject();
         public AppearanceObject GroupNormal { get; } = new AppearanceObject();
     }
-    public class WinExplorerView : DevExpress.XtraGrid.Views.Base.ColumnView
+    public partial class WinExplorerView : DevExpress.XtraGrid.Views.Base.ColumnView
     {
         public WinExplorerViewColumns ColumnSet { get; } = new WinExplorerViewColumns();
         public WinExplorerViewOptionsView OptionsView { get; } = new WinExplorerViewOptionsView();
@@ -493,20 +493,20 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
             ItemDoubleClick(this, new WinExplorerViewItemDoubleClickEventArgs(new WinExplorerItemViewInfo(FocusedRowHandle, text), e as MouseEventArgs));
         }
     }
-    public class WinExplorerItemViewInfo
+    public partial class WinExplorerItemViewInfo
     {
         internal WinExplorerItemViewInfo(int rowHandle, string text) { RowHandle = rowHandle; Text = text; }
         public int RowHandle { get; }
         public string Text { get; }
     }
-    public class WinExplorerViewItemDoubleClickEventArgs : EventArgs
+    public partial class WinExplorerViewItemDoubleClickEventArgs : EventArgs
     {
         public WinExplorerViewItemDoubleClickEventArgs(WinExplorerItemViewInfo itemInfo, MouseEventArgs mouseInfo) { ItemInfo = itemInfo; MouseInfo = mouseInfo; }
         public WinExplorerItemViewInfo ItemInfo { get; }
         public MouseEventArgs MouseInfo { get; }
     }
     public delegate void WinExplorerViewItemDoubleClickEventHandler(object sender, WinExplorerViewItemDoubleClickEventArgs e);
-    public class FindPanelItemCollection : List<Control>
+    public partial class FindPanelItemCollection : List<Control>
     {
         /// <summary>Adds a check button; the handler runs when it is checked or unchecked.</summary>
         public DevExpress.XtraEditors.CheckButton AddCheckButton(string name, string text, bool isChecked, EventHandler checkedChanged)
@@ -520,7 +520,7 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
 
 namespace DevExpress.XtraGrid.Views.Card
 {
-    public class CardView : DevExpress.XtraGrid.Views.Base.ColumnView
+    public partial class CardView : DevExpress.XtraGrid.Views.Base.ColumnView
     {
         public int CardWidth { get; set; } = 200;
         public int FocusedCardTopFieldIndex { get; set; }
@@ -533,10 +533,10 @@ namespace DevExpress.XtraGrid.Views.Layout
 
 namespace DevExpress.XtraSplashScreen
 {
-    public interface IOverlaySplashScreenHandle : IDisposable { void Close(); }
+    public partial interface IOverlaySplashScreenHandle : IDisposable { void Close(); }
     /// <summary>The wait form given to the constructor is shown over its parent (on the caller's thread, not animated);
     /// splash and overlay forms are not shown.</summary>
-    public class SplashScreenManager : Component
+    public partial class SplashScreenManager : Component
     {
         class Handle : IOverlaySplashScreenHandle { public void Close() { } public void Dispose() { } }
         readonly Form myParent;
@@ -573,7 +573,7 @@ namespace DevExpress.XtraSplashScreen
 namespace DevExpress.XtraTabbedMdi
 {
     /// <summary>Shows an MDI parent's children as tabs: the pages follow the children.</summary>
-    public class XtraTabbedMdiManager : Component, ISupportInitialize
+    public partial class XtraTabbedMdiManager : Component, ISupportInitialize
     {
         public void BeginInit() { }
         public void EndInit() { }
@@ -589,7 +589,7 @@ namespace DevExpress.XtraTabbedMdi
 
 namespace DevExpress.XtraDataLayout
 {
-    public class DataLayoutControl : DevExpress.XtraLayout.LayoutControl
+    public partial class DataLayoutControl : DevExpress.XtraLayout.LayoutControl
     {
         public object DataSource { get; set; }
         public void RetrieveFields() { }
@@ -598,13 +598,13 @@ namespace DevExpress.XtraDataLayout
 
 namespace DevExpress.XtraVerticalGrid.Rows
 {
-    public class RowProperties { internal RowProperties(string fieldName, object value) { FieldName = fieldName; Value = value; } public string FieldName { get; } public object Value { get; } }
-    public class BaseRow { internal BaseRow(string fieldName, object value) { Properties = new RowProperties(fieldName, value); } public RowProperties Properties { get; } }
+    public partial class RowProperties { internal RowProperties(string fieldName, object value) { FieldName = fieldName; Value = value; } public string FieldName { get; } public object Value { get; } }
+    public partial class BaseRow { internal BaseRow(string fieldName, object value) { Properties = new RowProperties(fieldName, value); } public RowProperties Properties { get; } }
 }
 
 namespace DevExpress.XtraVerticalGrid.Events
 {
-    public class GetCustomRowCellEditEventArgs : EventArgs
+    public partial class GetCustomRowCellEditEventArgs : EventArgs
     {
         public GetCustomRowCellEditEventArgs(DevExpress.XtraVerticalGrid.Rows.BaseRow row) { Row = row; }
         public DevExpress.XtraVerticalGrid.Rows.BaseRow Row { get; }
@@ -615,7 +615,7 @@ namespace DevExpress.XtraVerticalGrid.Events
 namespace DevExpress.XtraVerticalGrid
 {
     /// <summary>A property grid (WinForms PropertyGrid) over SelectedObject.</summary>
-    public class PropertyGridControl : PropertyGrid, ISupportInitialize
+    public partial class PropertyGridControl : PropertyGrid, ISupportInitialize
     {
         public PropertyGridControl()
         {
@@ -638,7 +638,7 @@ namespace DevExpress.XtraVerticalGrid
         public void BeginInit() { }
         public void EndInit() { }
     }
-    public class PropertyDescriptionControl : Label
+    public partial class PropertyDescriptionControl : Label
     {
         public PropertyGridControl PropertyGrid { get; set; }
     }
@@ -649,9 +649,9 @@ namespace DevExpress.XtraPrinting
     public enum ExportTarget { Xls, Xlsx, Pdf, Html, Mht, Rtf, Text, Csv, Image, Docx }
     public enum XlsxExportMode { SingleFile, SingleFilePageByPage, DifferentFiles }
     public enum PdfJpegImageQuality { Lowest, Low, Medium, High, Highest }
-    public class ExportOptionsBase { }
-    public class XlDocumentOptions { public string Author { get; set; } public string Title { get; set; } public string Application { get; set; } }
-    public class XlsxExportOptions : ExportOptionsBase
+    public partial class ExportOptionsBase { }
+    public partial class XlDocumentOptions { public string Author { get; set; } public string Title { get; set; } public string Application { get; set; } }
+    public partial class XlsxExportOptions : ExportOptionsBase
     {
         public XlsxExportOptions() { }
         public XlsxExportOptions(TextExportMode mode) { TextExportMode = mode; }
@@ -662,19 +662,19 @@ namespace DevExpress.XtraPrinting
         public TextExportMode TextExportMode { get; set; }
         public XlsxExportMode ExportMode { get; set; }
     }
-    public class PdfDocumentOptions { public string Author { get; set; } public string Title { get; set; } public string Subject { get; set; } }
-    public class PdfExportOptions : ExportOptionsBase
+    public partial class PdfDocumentOptions { public string Author { get; set; } public string Title { get; set; } public string Subject { get; set; } }
+    public partial class PdfExportOptions : ExportOptionsBase
     {
         public bool Compressed { get; set; }
         public PdfJpegImageQuality ImageQuality { get; set; }
         public PdfDocumentOptions DocumentOptions { get; } = new PdfDocumentOptions();
     }
-    public class ImageExportOptions : ExportOptionsBase { public DevExpress.Drawing.DXImageFormat Format { get; set; } }
+    public partial class ImageExportOptions : ExportOptionsBase { public DevExpress.Drawing.DXImageFormat Format { get; set; } }
     public enum TextExportMode { Value, Text }
-    public class CsvExportOptions : ExportOptionsBase { public System.Text.Encoding Encoding { get; set; } = System.Text.Encoding.UTF8; public string Separator { get; set; } = ","; }
-    public class TextExportOptions : ExportOptionsBase { public System.Text.Encoding Encoding { get; set; } = System.Text.Encoding.UTF8; public string Separator { get; set; } = "\t"; }
-    public class HtmlExportOptions : ExportOptionsBase { public string CharacterSet { get; set; } = "UTF-8"; public bool RemoveSecondarySymbols { get; set; } }
-    public class MhtExportOptions : HtmlExportOptions { }
+    public partial class CsvExportOptions : ExportOptionsBase { public System.Text.Encoding Encoding { get; set; } = System.Text.Encoding.UTF8; public string Separator { get; set; } = ","; }
+    public partial class TextExportOptions : ExportOptionsBase { public System.Text.Encoding Encoding { get; set; } = System.Text.Encoding.UTF8; public string Separator { get; set; } = "\t"; }
+    public partial class HtmlExportOptions : ExportOptionsBase { public string CharacterSet { get; set; } = "UTF-8"; public bool RemoveSecondarySymbols { get; set; } }
+    public partial class MhtExportOptions : HtmlExportOptions { }
 }
 
 namespace DevExpress.XtraPrinting.BarCode
@@ -687,25 +687,25 @@ namespace DevExpress.XtraPrinting.BarCode
     public enum MicroQRCodeCompactionMode { Numeric, AlphaNumeric, Byte }
     public enum MicroQRCodeErrorCorrectionLevel { Auto, Detection, L, M, Q, D = Detection }
     public enum BarCodeOrientation { Normal, UpsideDown, RotateLeft, RotateRight }
-    public class BarCodeGeneratorBase { public bool CalcCheckSum { get; set; } = true; }
-    public class Code128Generator : BarCodeGeneratorBase { public Code128Charset CharacterSet { get; set; } public bool AddLeadingZero { get; set; } }
-    public class QRCodeGenerator : BarCodeGeneratorBase { public QRCodeVersion Version { get; set; } public QRCodeErrorCorrectionLevel ErrorCorrectionLevel { get; set; } public QRCodeCompactionMode CompactionMode { get; set; } public bool IncludeQuietZone { get; set; } = true; }
-    public class MicroQRCodeGenerator : BarCodeGeneratorBase { public MicroQRCodeVersion Version { get; set; } public MicroQRCodeErrorCorrectionLevel ErrorCorrectionLevel { get; set; } public MicroQRCodeCompactionMode CompactionMode { get; set; } public bool IncludeQuietZone { get; set; } = true; }
-    public class Interleaved2of5Generator : BarCodeGeneratorBase { public float WideNarrowRatio { get; set; } = 3; }
-    public class ITF14Generator : Interleaved2of5Generator { }
+    public partial class BarCodeGeneratorBase { public bool CalcCheckSum { get; set; } = true; }
+    public partial class Code128Generator : BarCodeGeneratorBase { public Code128Charset CharacterSet { get; set; } public bool AddLeadingZero { get; set; } }
+    public partial class QRCodeGenerator : BarCodeGeneratorBase { public QRCodeVersion Version { get; set; } public QRCodeErrorCorrectionLevel ErrorCorrectionLevel { get; set; } public QRCodeCompactionMode CompactionMode { get; set; } public bool IncludeQuietZone { get; set; } = true; }
+    public partial class MicroQRCodeGenerator : BarCodeGeneratorBase { public MicroQRCodeVersion Version { get; set; } public MicroQRCodeErrorCorrectionLevel ErrorCorrectionLevel { get; set; } public MicroQRCodeCompactionMode CompactionMode { get; set; } public bool IncludeQuietZone { get; set; } = true; }
+    public partial class Interleaved2of5Generator : BarCodeGeneratorBase { public float WideNarrowRatio { get; set; } = 3; }
+    public partial class ITF14Generator : Interleaved2of5Generator { }
 }
 
 namespace DevExpress.XtraGrid.Views.Layout
 {
     /// <summary>The card-layout view; screens import its namespace.</summary>
-    public class LayoutView : DevExpress.XtraGrid.Views.Base.ColumnView { }
+    public partial class LayoutView : DevExpress.XtraGrid.Views.Base.ColumnView { }
 }
 
 namespace DevExpress.Drawing
 {
-    public class DXFont { public DXFont(string name, float size) { Name = name; Size = size; } public string Name { get; } public float Size { get; } }
+    public partial class DXFont { public DXFont(string name, float size) { Name = name; Size = size; } public string Name { get; } public float Size { get; } }
     /// <summary>Picture formats named by export options.</summary>
-    public class DXImageFormat
+    public partial class DXImageFormat
     {
         DXImageFormat(string name) { Name = name; }
         internal System.Drawing.Imaging.ImageFormat ToImageFormat()
@@ -730,5 +730,5 @@ namespace DevExpress.Drawing
 
 namespace DevExpress.XtraGrid.Views.Tile.ViewInfo
 {
-    public class TileViewHitInfo { public int RowHandle { get; set; } = DevExpress.XtraGrid.Views.Base.ColumnView.InvalidRowHandle; public bool InItem { get { return RowHandle >= 0; } } }
+    public partial class TileViewHitInfo { public int RowHandle { get; set; } = DevExpress.XtraGrid.Views.Base.ColumnView.InvalidRowHandle; public bool InItem { get { return RowHandle >= 0; } } }
 }

@@ -11,14 +11,14 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraScheduler
 {
-    public class DateNavigatorCalendarAppearance
+    public partial class DateNavigatorCalendarAppearance
     {
         public AppearanceObject DayCellSpecial { get; } = new AppearanceObject();
         public AppearanceObject DayCell { get; } = new AppearanceObject();
         public AppearanceObject DayCellSelected { get; } = new AppearanceObject();
     }
     /// <summary>A month calendar whose DateTime/EditValue is the chosen day; DateTimeChanged is raised when it changes.</summary>
-    public class DateNavigator : MonthCalendar, ISupportInitialize
+    public partial class DateNavigator : MonthCalendar, ISupportInitialize
     {
         DateTime myDate = DateTime.Today;
         DayOfWeek myFirstDay = DayOfWeek.Sunday;
@@ -43,14 +43,14 @@ namespace DevExpress.XtraScheduler
 
 namespace DevExpress.Data.Camera
 {
-    public class CameraDeviceInfo
+    public partial class CameraDeviceInfo
     {
         public CameraDeviceInfo(string monikerString, string name) { MonikerString = monikerString; Name = name; }
         public string MonikerString { get; }
         public string Name { get; }
         public override string ToString() { return Name; }
     }
-    public class CameraDevice : IDisposable
+    public partial class CameraDevice : IDisposable
     {
         public CameraDevice(CameraDeviceInfo info) { DeviceInfo = info; }
         public CameraDeviceInfo DeviceInfo { get; }
@@ -65,7 +65,7 @@ namespace DevExpress.XtraEditors.Camera
     using DevExpress.Data.Camera;
     /// <summary>Shows a camera's picture. No video device is reachable in this build: GetDevices lists none,
     /// Start throws, and a snapshot is null.</summary>
-    public class CameraControl : Control
+    public partial class CameraControl : Control
     {
         public bool AutoStartDefaultDevice { get; set; } = true;
         public CameraDevice Device { get; private set; }

@@ -19,7 +19,7 @@ using DevExpress.XtraGrid.Views.Grid;
 namespace DevExpress.XtraGrid
 {
     /// <summary>The grid: a control that holds a DataSource and shows it through its MainView.</summary>
-    public class GridControl : DevExpress.XtraEditors.Container.EditorContainer, ISupportInitialize
+    public partial class GridControl : DevExpress.XtraEditors.Container.EditorContainer, ISupportInitialize
     {
         object myDataSource;
         string myDataMember = "";
@@ -83,7 +83,7 @@ namespace DevExpress.XtraGrid
     }
 
     /// <summary>The grid's record navigator; kept as a plain control that is not shown.</summary>
-    public class ControlNavigator : Control
+    public partial class ControlNavigator : Control
     {
         public DefaultBoolean AllowHtmlTextInToolTip { get; set; }
         public DevExpress.XtraEditors.NavigatorButtonsTextLocation TextLocation { get; set; }
@@ -93,7 +93,7 @@ namespace DevExpress.XtraGrid
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
-    public class ViewRepositoryCollection : CollectionBase
+    public partial class ViewRepositoryCollection : CollectionBase
     {
         public BaseView this[int index] { get { return (BaseView)List[index]; } }
         public int Add(BaseView view) { return List.Add(view); }
@@ -101,14 +101,14 @@ namespace DevExpress.XtraGrid
         public bool Contains(BaseView view) { return List.Contains(view); }
     }
 
-    public class GridLevelNode
+    public partial class GridLevelNode
     {
         public string RelationName { get; set; }
         public List<GridLevelNode> Nodes { get; } = new List<GridLevelNode>();
     }
 
     /// <summary>A summary over a column's values: Sum, Count, Min, Max or Average of the view's rows.</summary>
-    public class GridSummaryItem
+    public partial class GridSummaryItem
     {
         public GridSummaryItem() { }
         public GridSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat) { SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat; }
@@ -143,7 +143,7 @@ namespace DevExpress.XtraGrid
         }
     }
 
-    public class GridColumnSummaryItem : GridSummaryItem
+    public partial class GridColumnSummaryItem : GridSummaryItem
     {
         public GridColumnSummaryItem() { }
         public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat) : base(summaryType, fieldName, displayFormat) { }
@@ -152,14 +152,14 @@ namespace DevExpress.XtraGrid
         public GridColumnSummaryItem(SummaryItemType summaryType, SummaryMode mode, string fieldName, string displayFormat) : base(summaryType, fieldName, displayFormat) { Mode = mode; }
     }
 
-    public class GridGroupSummaryItem : GridSummaryItem
+    public partial class GridGroupSummaryItem : GridSummaryItem
     {
         public GridGroupSummaryItem() { }
         public GridGroupSummaryItem(SummaryItemType summaryType, string fieldName, GridColumn showInGroupColumnFooter, string displayFormat) : base(summaryType, fieldName, displayFormat) { ShowInGroupColumnFooter = showInGroupColumnFooter; }
         public GridColumn ShowInGroupColumnFooter { get; set; }
     }
 
-    public class GridSummaryItemCollection : CollectionBase
+    public partial class GridSummaryItemCollection : CollectionBase
     {
         internal ColumnView View;
         internal GridColumn Column;
@@ -173,15 +173,15 @@ namespace DevExpress.XtraGrid
         internal void SetView(ColumnView view) { View = view; foreach (GridSummaryItem i in List) i.View = view; }
     }
 
-    public class GridColumnSummaryItemCollection : GridSummaryItemCollection
+    public partial class GridColumnSummaryItemCollection : GridSummaryItemCollection
     {
         public new GridColumnSummaryItem this[int index] { get { return (GridColumnSummaryItem)List[index]; } }
         public GridColumnSummaryItem Add(SummaryItemType type) { var i = new GridColumnSummaryItem(type, Column?.FieldName ?? "", ""); Add(i); return i; }
     }
 
-    public class GridGroupSummaryItemCollection : GridSummaryItemCollection { }
+    public partial class GridGroupSummaryItemCollection : GridSummaryItemCollection { }
 
-    public class GridFormatRule
+    public partial class GridFormatRule
     {
         public GridColumn Column { get; set; }
         public GridColumn ColumnApplyTo { get; set; }
@@ -190,14 +190,14 @@ namespace DevExpress.XtraGrid
         public object Rule { get; set; }
         public bool Enabled { get; set; } = true;
     }
-    public class GridFormatRuleCollection : CollectionBase
+    public partial class GridFormatRuleCollection : CollectionBase
     {
         public GridFormatRule this[int index] { get { return (GridFormatRule)List[index]; } }
         public int Add(GridFormatRule rule) { return List.Add(rule); }
         public void AddRange(GridFormatRule[] rules) { foreach (var r in rules) List.Add(r); }
     }
 
-    public class StyleFormatCondition
+    public partial class StyleFormatCondition
     {
         public StyleFormatCondition() { }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
@@ -210,7 +210,7 @@ namespace DevExpress.XtraGrid
 
 namespace DevExpress.XtraGrid.Columns
 {
-    public class OptionsColumn
+    public partial class OptionsColumn
     {
         public bool AllowEdit { get; set; } = true;
         public bool ReadOnly { get; set; }
@@ -229,7 +229,7 @@ namespace DevExpress.XtraGrid.Columns
         public DefaultBoolean AllowMerge { get; set; }
     }
 
-    public class OptionsColumnFilter
+    public partial class OptionsColumnFilter
     {
         public DefaultBoolean AllowInHeaderSearch { get; set; }
         public bool AllowFilter { get; set; } = true;
@@ -242,7 +242,7 @@ namespace DevExpress.XtraGrid.Columns
     public enum FixedStyle { None, Left, Right }
 
     /// <summary>A column of a view: the field it shows, its caption, editor, format and summaries.</summary>
-    public class GridColumn : Component
+    public partial class GridColumn : Component
     {
         bool myVisible = true;
         int myVisibleIndex = -1;
@@ -316,7 +316,7 @@ namespace DevExpress.XtraGrid.Columns
         public override string ToString() { return GetCaption(); }
     }
 
-    public class GridColumnCollection : CollectionBase, IEnumerable<GridColumn>
+    public partial class GridColumnCollection : CollectionBase, IEnumerable<GridColumn>
     {
         internal ColumnView View;
         public GridColumn this[int index] { get { return (GridColumn)List[index]; } }
@@ -338,13 +338,13 @@ namespace DevExpress.XtraGrid.Columns
         IEnumerator<GridColumn> IEnumerable<GridColumn>.GetEnumerator() { foreach (GridColumn c in List) yield return c; }
     }
 
-    public class GridColumnImageOptions : ImageCollectionImageOptions
+    public partial class GridColumnImageOptions : ImageCollectionImageOptions
     {
         public new StringAlignment Alignment { get; set; }
     }
 
-    public class TileViewColumn : GridColumn { }
-    public class GridColumnSortInfo
+    public partial class TileViewColumn : GridColumn { }
+    public partial class GridColumnSortInfo
     {
         public GridColumnSortInfo() { }
         public GridColumnSortInfo(GridColumn column, ColumnSortOrder sortOrder) { Column = column; SortOrder = sortOrder; }
@@ -363,7 +363,7 @@ namespace DevExpress.XtraGrid
 namespace DevExpress.XtraGrid.Repository
 {
     /// <summary>The views a grid owns (035 names this namespace in a using line; nothing else of it is called).</summary>
-    public class ViewRepository
+    public partial class ViewRepository
     {
         public ViewRepository(GridControl grid) { Views = grid.ViewCollection; }
         public ViewRepositoryCollection Views { get; }

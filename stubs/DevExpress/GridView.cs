@@ -18,7 +18,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public enum InHeaderSearchMode { Default, Disabled, TextFilter, TextSearch }
     public enum NewItemRowPosition { None, Top, Bottom }
 
-    public class GridOptionsView : ColumnViewOptionsView
+    public partial class GridOptionsView : ColumnViewOptionsView
     {
         public bool ShowGroupPanel { get; set; } = true;
         public bool ShowFooter { get; set; }
@@ -42,7 +42,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DevExpress.XtraEditors.Controls.FilterButtonShowMode HeaderFilterButtonShowMode { get; set; }
     }
     /// <summary>A footer cell about to be drawn (not raised here: nothing is drawn).</summary>
-    public class FooterCellCustomDrawEventArgs : EventArgs
+    public partial class FooterCellCustomDrawEventArgs : EventArgs
     {
         public FooterCellCustomDrawEventArgs(DevExpress.XtraGrid.Columns.GridColumn column) { Column = column; }
         public DevExpress.XtraGrid.Columns.GridColumn Column { get; }
@@ -51,7 +51,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Handled { get; set; }
     }
     public delegate void FooterCellCustomDrawEventHandler(object sender, FooterCellCustomDrawEventArgs e);
-    public class RowHeightEventArgs : EventArgs
+    public partial class RowHeightEventArgs : EventArgs
     {
         public RowHeightEventArgs(int rowHandle, int rowHeight) { RowHandle = rowHandle; RowHeight = rowHeight; }
         public int RowHandle { get; }
@@ -62,19 +62,19 @@ namespace DevExpress.XtraGrid.Views.Grid
     public enum GroupFooterShowMode { Hidden, VisibleIfExpanded, VisibleAlways }
     public enum GroupDrawMode { Default, Standard, Office2003, Office }
     /// <summary>The view's filter: clearing it clears ActiveFilterString.</summary>
-    public class ViewFilter { readonly ColumnView myView; internal ViewFilter(ColumnView view) { myView = view; } public void Clear() { myView.ActiveFilterString = ""; } }
+    public partial class ViewFilter { readonly ColumnView myView; internal ViewFilter(ColumnView view) { myView = view; } public void Clear() { myView.ActiveFilterString = ""; } }
 
 
-    public class GridOptionsBehavior : ColumnViewOptionsBehavior
+    public partial class GridOptionsBehavior : ColumnViewOptionsBehavior
     {
         public bool AllowCellMerge { get; set; }
     }
-    public class GridOptionsSelection : ColumnViewOptionsSelection
+    public partial class GridOptionsSelection : ColumnViewOptionsSelection
     {
         public bool InvertSelection { get; set; }
         public DefaultBoolean ShowCheckBoxSelectorInPrintExport { get; set; }
     }
-    public class GridOptionsCustomization
+    public partial class GridOptionsCustomization
     {
         public bool AllowColumnMoving { get; set; } = true;
         public bool AllowColumnResizing { get; set; } = true;
@@ -85,21 +85,21 @@ namespace DevExpress.XtraGrid.Views.Grid
         public CustomizationFormSearchBoxVisibility CustomizationFormSearchBoxVisibility { get; set; }
     }
     public enum CustomizationFormSearchBoxVisibility { Default, Visible, Hidden }
-    public class GridOptionsDetail
+    public partial class GridOptionsDetail
     {
         public bool EnableMasterViewMode { get; set; } = true;
         public bool AllowExpandEmptyDetails { get; set; }
         public DetailMode DetailMode { get; set; }
     }
     public enum DetailMode { Default, Classic, Embedded }
-    public class GridOptionsNavigation
+    public partial class GridOptionsNavigation
     {
         public bool AutoFocusNewRow { get; set; }
     }
-    public class GridOptionsPrint : ViewPrintOptionsBase { }
+    public partial class GridOptionsPrint : ViewPrintOptionsBase { }
     public enum BindingMode { Default, Direct, Cached }
 
-    public class GridViewAppearances : ViewAppearances
+    public partial class GridViewAppearances : ViewAppearances
     {
         public AppearanceObject EvenRow { get; } = new AppearanceObject();
         public AppearanceObject OddRow { get; } = new AppearanceObject();
@@ -114,7 +114,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject BandPanel { get; } = new AppearanceObject();
     }
 
-    public class RowCellStyleEventArgs : EventArgs
+    public partial class RowCellStyleEventArgs : EventArgs
     {
         public RowCellStyleEventArgs(int rowHandle, GridColumn column, AppearanceObject appearance) { RowHandle = rowHandle; Column = column; Appearance = appearance; }
         public int RowHandle { get; }
@@ -123,7 +123,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public object CellValue { get; set; }
     }
     public delegate void RowCellStyleEventHandler(object sender, RowCellStyleEventArgs e);
-    public class RowStyleEventArgs : EventArgs
+    public partial class RowStyleEventArgs : EventArgs
     {
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; }
@@ -131,7 +131,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool HighPriority { get; set; }
     }
     public delegate void RowStyleEventHandler(object sender, RowStyleEventArgs e);
-    public class RowIndicatorCustomDrawEventArgs : EventArgs
+    public partial class RowIndicatorCustomDrawEventArgs : EventArgs
     {
         public int RowHandle { get; set; }
         public IndicatorObjectInfoArgs Info { get; } = new IndicatorObjectInfoArgs();
@@ -140,21 +140,21 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public bool Handled { get; set; }
     }
-    public class IndicatorObjectInfoArgs : DevExpress.Utils.Drawing.ObjectInfoArgs
+    public partial class IndicatorObjectInfoArgs : DevExpress.Utils.Drawing.ObjectInfoArgs
     {
         public string DisplayText { get; set; }
         public int ImageIndex { get; set; }
     }
     public delegate void RowIndicatorCustomDrawEventHandler(object sender, RowIndicatorCustomDrawEventArgs e);
     public delegate void CustomRowCellEditEventHandler(object sender, CustomRowCellEditEventArgs e);
-    public class CustomRowCellEditEventArgs : EventArgs
+    public partial class CustomRowCellEditEventArgs : EventArgs
     {
         public CustomRowCellEditEventArgs(int rowHandle, GridColumn column, RepositoryItem item) { RowHandle = rowHandle; Column = column; RepositoryItem = item; }
         public int RowHandle { get; }
         public GridColumn Column { get; }
         public RepositoryItem RepositoryItem { get; set; }
     }
-    public class RowClickEventArgs : MouseEventArgs
+    public partial class RowClickEventArgs : MouseEventArgs
     {
         public RowClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
         public int RowHandle { get; }
@@ -162,7 +162,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DevExpress.XtraGrid.Views.Grid.ViewInfo.GridHitInfo HitInfo { get; set; }
     }
     public delegate void RowClickEventHandler(object sender, RowClickEventArgs e);
-    public class PopupMenuShowingEventArgs : EventArgs
+    public partial class PopupMenuShowingEventArgs : EventArgs
     {
         public GridMenuType MenuType { get; set; }
         public DevExpress.XtraGrid.Menu.GridViewMenu Menu { get; set; }
@@ -172,7 +172,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
     public enum GridMenuType { User, Summary, Column, Group, Row, AutoFilter }
-    public class RowCellClickEventArgs : MouseEventArgs
+    public partial class RowCellClickEventArgs : MouseEventArgs
     {
         public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column, object cellValue) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
         public int RowHandle { get; }
@@ -181,17 +181,17 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool Handled { get; set; }
     }
     public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
-    public class CalcRowHeightEventArgs : EventArgs { public int RowHandle { get; set; } public int RowHeight { get; set; } }
+    public partial class CalcRowHeightEventArgs : EventArgs { public int RowHandle { get; set; } public int RowHeight { get; set; } }
     public delegate void CalcRowHeightEventHandler(object sender, CalcRowHeightEventArgs e);
-    public class MasterRowEmptyEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationIndex { get; set; } public bool IsEmpty { get; set; } }
+    public partial class MasterRowEmptyEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationIndex { get; set; } public bool IsEmpty { get; set; } }
     public delegate void MasterRowEmptyEventHandler(object sender, MasterRowEmptyEventArgs e);
-    public class MasterRowGetChildListEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationIndex { get; set; } public IList ChildList { get; set; } }
+    public partial class MasterRowGetChildListEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationIndex { get; set; } public IList ChildList { get; set; } }
     public delegate void MasterRowGetChildListEventHandler(object sender, MasterRowGetChildListEventArgs e);
-    public class MasterRowGetRelationNameEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationIndex { get; set; } public string RelationName { get; set; } }
+    public partial class MasterRowGetRelationNameEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationIndex { get; set; } public string RelationName { get; set; } }
     public delegate void MasterRowGetRelationNameEventHandler(object sender, MasterRowGetRelationNameEventArgs e);
-    public class MasterRowGetRelationCountEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationCount { get; set; } }
+    public partial class MasterRowGetRelationCountEventArgs : EventArgs { public int RowHandle { get; set; } public int RelationCount { get; set; } }
     public delegate void MasterRowGetRelationCountEventHandler(object sender, MasterRowGetRelationCountEventArgs e);
-    public class CustomMasterRowEventArgs : EventArgs
+    public partial class CustomMasterRowEventArgs : EventArgs
     {
         public CustomMasterRowEventArgs(int rowHandle, int relationIndex) { RowHandle = rowHandle; RelationIndex = relationIndex; }
         public int RowHandle { get; }
@@ -200,7 +200,7 @@ namespace DevExpress.XtraGrid.Views.Grid
     public delegate void CustomMasterRowEventHandler(object sender, CustomMasterRowEventArgs e);
 
     /// <summary>The table view. Groups, drawing and printing are not kept.</summary>
-    public class GridView : ColumnView
+    public partial class GridView : ColumnView
     {
         public GridView() { }
         public GridView(GridControl grid) { GridControl = grid; }
@@ -294,7 +294,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public enum ScrollVisibility { Auto, Never, Always }
 
-    public class GridCell
+    public partial class GridCell
     {
         public GridCell(int rowHandle, GridColumn column) { RowHandle = rowHandle; Column = column; }
         public int RowHandle { get; }
@@ -305,7 +305,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 {
     public enum GridHitTest { None, Row, RowCell, Column, ColumnButton, RowIndicator, GroupPanel, Footer, RowFooter, EmptyRow, ColumnFilterButton, ColumnEdge, RowDetail, RowPreview, RowGroupButton, FilterPanel }
-    public class GridHitInfo
+    public partial class GridHitInfo
     {
         public int RowHandle { get; set; } = DevExpress.XtraGrid.Views.Base.ColumnView.InvalidRowHandle;
         public GridColumn Column { get; set; }
@@ -314,7 +314,7 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public bool InRowCell { get { return RowHandle >= 0 && Column != null; } }
     }
     /// <summary>Layout information for custom drawing; the stand-in draws nothing, so it is empty.</summary>
-    public class GridViewInfo
+    public partial class GridViewInfo
     {
         public GridViewInfo(GridView view) { View = view; }
         public GridView View { get; }
@@ -323,24 +323,24 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
         public GridColumnsInfo ColumnsInfo { get; } = new GridColumnsInfo();
         public GridPainter Painter { get; } = new GridPainter();
     }
-    public class GridColumnsInfo
+    public partial class GridColumnsInfo
     {
         readonly Dictionary<GridColumn, GridColumnInfoArgs> myInfo = new Dictionary<GridColumn, GridColumnInfoArgs>();
         public GridColumnInfoArgs this[GridColumn column] { get { GridColumnInfoArgs i; return column != null && myInfo.TryGetValue(column, out i) ? i : null; } }
         public int Count { get { return myInfo.Count; } }
     }
-    public class GridColumnInfoArgs : DevExpress.Utils.Drawing.HeaderObjectInfoArgs
+    public partial class GridColumnInfoArgs : DevExpress.Utils.Drawing.HeaderObjectInfoArgs
     {
         public GridColumn Column { get; set; }
         public DevExpress.Utils.Drawing.DrawElementInfoCollection InnerElements { get; } = new DevExpress.Utils.Drawing.DrawElementInfoCollection();
     }
-    public class GridPainter { public GridElementsPainter ElementsPainter { get; } = new GridElementsPainter(); }
-    public class GridElementsPainter { public DevExpress.Utils.Drawing.HeaderObjectPainter Column { get; } = new DevExpress.Utils.Drawing.HeaderObjectPainter(); }
+    public partial class GridPainter { public GridElementsPainter ElementsPainter { get; } = new GridElementsPainter(); }
+    public partial class GridElementsPainter { public DevExpress.Utils.Drawing.HeaderObjectPainter Column { get; } = new DevExpress.Utils.Drawing.HeaderObjectPainter(); }
 }
 
 namespace DevExpress.XtraGrid.Menu
 {
-    public class GridViewMenu : DevExpress.Utils.Menu.DXPopupMenu
+    public partial class GridViewMenu : DevExpress.Utils.Menu.DXPopupMenu
     {
         public GridViewMenu() { }
         public GridViewMenu(DevExpress.XtraGrid.Views.Grid.GridView view) { View = view; }
@@ -350,7 +350,7 @@ namespace DevExpress.XtraGrid.Menu
 
 namespace DevExpress.Utils.Menu
 {
-    public class DXMenuItem
+    public partial class DXMenuItem
     {
         public DXMenuItem() { }
         public DXMenuItem(string caption) { Caption = caption; }
@@ -368,20 +368,20 @@ namespace DevExpress.Utils.Menu
         public event EventHandler Click;
         public void PerformClick() { Click?.Invoke(this, EventArgs.Empty); }
     }
-    public class DXMenuCheckItem : DXMenuItem
+    public partial class DXMenuCheckItem : DXMenuItem
     {
         public DXMenuCheckItem() { }
         public DXMenuCheckItem(string caption, bool isChecked) { Caption = caption; Checked = isChecked; }
         public bool Checked { get; set; }
         public event EventHandler CheckedChanged;
     }
-    public class DXSubMenuItem : DXMenuItem
+    public partial class DXSubMenuItem : DXMenuItem
     {
         public DXSubMenuItem() { }
         public DXSubMenuItem(string caption) { Caption = caption; }
         public List<DXMenuItem> Items { get; } = new List<DXMenuItem>();
     }
-    public class DXPopupMenu : DXSubMenuItem
+    public partial class DXPopupMenu : DXSubMenuItem
     {
         public DXPopupMenu() { }
         public DXPopupMenu(System.ComponentModel.IContainer container) { }

@@ -16,7 +16,7 @@ using DevExpress.XtraGrid.Columns;
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public class FocusedRowChangedEventArgs : EventArgs
+    public partial class FocusedRowChangedEventArgs : EventArgs
     {
         public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle) { PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle; }
         public int PrevFocusedRowHandle { get; }
@@ -24,7 +24,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
-    public class FocusedRowObjectChangedEventArgs : EventArgs
+    public partial class FocusedRowObjectChangedEventArgs : EventArgs
     {
         public FocusedRowObjectChangedEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
         public int RowHandle { get; }
@@ -32,7 +32,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void FocusedRowObjectChangedEventHandler(object sender, FocusedRowObjectChangedEventArgs e);
 
-    public class FocusedColumnChangedEventArgs : EventArgs
+    public partial class FocusedColumnChangedEventArgs : EventArgs
     {
         public FocusedColumnChangedEventArgs(GridColumn prevFocusedColumn, GridColumn focusedColumn) { PrevFocusedColumn = prevFocusedColumn; FocusedColumn = focusedColumn; }
         public GridColumn PrevFocusedColumn { get; }
@@ -40,7 +40,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void FocusedColumnChangedEventHandler(object sender, FocusedColumnChangedEventArgs e);
 
-    public class CellValueChangedEventArgs : EventArgs
+    public partial class CellValueChangedEventArgs : EventArgs
     {
         public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
         public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value, object oldValue) : this(rowHandle, column, value) { OldValue = oldValue; }
@@ -51,7 +51,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 
-    public class RowCellCustomDrawEventArgs : EventArgs
+    public partial class RowCellCustomDrawEventArgs : EventArgs
     {
         public int RowHandle { get; set; }
         public GridColumn Column { get; set; }
@@ -65,7 +65,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void RowCellCustomDrawEventHandler(object sender, RowCellCustomDrawEventArgs e);
 
-    public class CustomColumnDisplayTextEventArgs : EventArgs
+    public partial class CustomColumnDisplayTextEventArgs : EventArgs
     {
         public GridColumn Column { get; set; }
         public object Value { get; set; }
@@ -74,7 +74,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void CustomColumnDisplayTextEventHandler(object sender, CustomColumnDisplayTextEventArgs e);
 
-    public class CustomColumnDataEventArgs : EventArgs
+    public partial class CustomColumnDataEventArgs : EventArgs
     {
         public GridColumn Column { get; set; }
         public int ListSourceRowIndex { get; set; }
@@ -85,21 +85,21 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void CustomColumnDataEventHandler(object sender, CustomColumnDataEventArgs e);
 
-    public class ColumnEventArgs : EventArgs
+    public partial class ColumnEventArgs : EventArgs
     {
         public ColumnEventArgs(GridColumn column) { Column = column; }
         public GridColumn Column { get; }
     }
     public delegate void ColumnEventHandler(object sender, ColumnEventArgs e);
 
-    public class InitNewRowEventArgs : EventArgs
+    public partial class InitNewRowEventArgs : EventArgs
     {
         public InitNewRowEventArgs(int rowHandle) { RowHandle = rowHandle; }
         public int RowHandle { get; }
     }
     public delegate void InitNewRowEventHandler(object sender, InitNewRowEventArgs e);
 
-    public class ValidateRowEventArgs : EventArgs
+    public partial class ValidateRowEventArgs : EventArgs
     {
         public ValidateRowEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
         public int RowHandle { get; }
@@ -109,7 +109,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void ValidateRowEventHandler(object sender, ValidateRowEventArgs e);
 
-    public class RowObjectEventArgs : EventArgs
+    public partial class RowObjectEventArgs : EventArgs
     {
         public RowObjectEventArgs(int rowHandle, object row) { RowHandle = rowHandle; Row = row; }
         public int RowHandle { get; }
@@ -117,20 +117,20 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public delegate void RowObjectEventHandler(object sender, RowObjectEventArgs e);
 
-    public class RowEventArgs : EventArgs
+    public partial class RowEventArgs : EventArgs
     {
         public RowEventArgs(int rowHandle) { RowHandle = rowHandle; }
         public int RowHandle { get; }
     }
     public delegate void RowEventHandler(object sender, RowEventArgs e);
-    public class RowAllowEventArgs : RowEventArgs
+    public partial class RowAllowEventArgs : RowEventArgs
     {
         public RowAllowEventArgs(int rowHandle) : base(rowHandle) { }
         public bool Allow { get; set; } = true;
     }
     public delegate void RowAllowEventHandler(object sender, RowAllowEventArgs e);
 
-    public class ExceptionEventArgs : EventArgs
+    public partial class ExceptionEventArgs : EventArgs
     {
         public ExceptionEventArgs(string errorText, Exception exception) { ErrorText = errorText; Exception = exception; }
         public string ErrorText { get; set; }
@@ -138,21 +138,21 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool DisplayError { get; set; } = true;
         public DevExpress.XtraEditors.Controls.ExceptionMode ExceptionMode { get; set; }
     }
-    public class InvalidRowExceptionEventArgs : ExceptionEventArgs
+    public partial class InvalidRowExceptionEventArgs : ExceptionEventArgs
     {
         public InvalidRowExceptionEventArgs(string errorText, Exception exception, int rowHandle, object row) : base(errorText, exception) { RowHandle = rowHandle; Row = row; }
         public int RowHandle { get; }
         public object Row { get; }
     }
     public delegate void InvalidRowExceptionEventHandler(object sender, InvalidRowExceptionEventArgs e);
-    public class InvalidValueExceptionEventArgs : ExceptionEventArgs
+    public partial class InvalidValueExceptionEventArgs : ExceptionEventArgs
     {
         public InvalidValueExceptionEventArgs(string errorText, Exception exception, object value) : base(errorText, exception) { Value = value; }
         public object Value { get; }
     }
     public delegate void InvalidValueExceptionEventHandler(object sender, InvalidValueExceptionEventArgs e);
 
-    public class ColumnViewOptionsBehavior
+    public partial class ColumnViewOptionsBehavior
     {
         public bool FieldAutoHeight { get; set; }
         public bool Editable { get; set; } = true;
@@ -167,7 +167,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AutoExpandAllGroups { get; set; }
         public bool AllowSmoothScrolling { get; set; }
     }
-    public class ColumnViewOptionsSelection
+    public partial class ColumnViewOptionsSelection
     {
         public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
@@ -182,12 +182,12 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool AllowMarqueeSelection { get; set; }
         public DevExpress.XtraGrid.Views.WinExplorer.IconItemSelectionMode ItemSelectionMode { get; set; }
     }
-    public class ColumnViewOptionsFilter
+    public partial class ColumnViewOptionsFilter
     {
         public bool AllowFilterEditor { get; set; } = true;
         public DevExpress.XtraGrid.Views.Grid.InHeaderSearchMode InHeaderSearchMode { get; set; }
     }
-    public class ColumnViewOptionsView
+    public partial class ColumnViewOptionsView
     {
         public bool ShowViewCaption { get; set; }
         public DevExpress.XtraGrid.Views.Base.ShowButtonModeEnum ShowButtonMode { get; set; }
@@ -197,7 +197,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
     public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
     public enum ShowFilterPanelMode { Default, ShowAlways, Never, ActiveFilterString }
-    public class ColumnViewOptionsFind
+    public partial class ColumnViewOptionsFind
     {
         public bool AlwaysVisible { get; set; }
         public bool AllowFindPanel { get; set; } = true;
@@ -211,7 +211,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool SearchInPreview { get; set; }
         public DevExpress.XtraEditors.FindPanelBehavior Behavior { get; set; }
     }
-    public class ViewPrintOptionsBase
+    public partial class ViewPrintOptionsBase
     {
         public bool AutoWidth { get; set; } = true;
         public bool EnableAppearanceEvenRow { get; set; }
@@ -221,7 +221,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool PrintSelectedRowsOnly { get; set; }
         public bool ExpandAllGroups { get; set; } = true;
     }
-    public class OptionsLayoutGrid
+    public partial class OptionsLayoutGrid
     {
         public bool StoreAllOptions { get; set; }
         public bool StoreAppearance { get; set; }
@@ -230,18 +230,18 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool StoreFormatRules { get; set; }
         public OptionsColumnLayout Columns { get; } = new OptionsColumnLayout();
     }
-    public class OptionsColumnLayout
+    public partial class OptionsColumnLayout
     {
         public bool StoreAllOptions { get; set; }
         public bool StoreAppearance { get; set; }
     }
-    public class OptionsMenu
+    public partial class OptionsMenu
     {
     }
-    public class ColumnViewOptionsImageLoad { public bool AnimationType { get; set; } public bool AsyncLoad { get; set; } }
+    public partial class ColumnViewOptionsImageLoad { public bool AnimationType { get; set; } public bool AsyncLoad { get; set; } }
 
     /// <summary>Base of the views: belongs to a grid, keeps a caption and raises the grid's input events.</summary>
-    public class BaseView : Component, ISupportInitialize
+    public partial class BaseView : Component, ISupportInitialize
     {
         GridControl myGrid;
         public BaseView() { }
@@ -345,7 +345,7 @@ namespace DevExpress.XtraGrid.Views.Base
     }
 
     /// <summary>A view with columns over the grid's rows. Row handles are positions in the DataSource list.</summary>
-    public class ColumnView : BaseView
+    public partial class ColumnView : BaseView
     {
         public const int InvalidRowHandle = -2147483648;
         public const int NewItemRowHandle = -2147483647;
@@ -681,13 +681,13 @@ namespace DevExpress.XtraGrid.Views.Base
         }
     }
 
-    public class ViewDataController
+    public partial class ViewDataController
     {
         internal ViewDataController(IList list) { ListSource = list; }
         public IList ListSource { get; }
     }
 
-    public class ViewAppearances
+    public partial class ViewAppearances
     {
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
@@ -715,7 +715,7 @@ namespace DevExpress.Data.Filtering
 {
     public enum FilterCondition { Default, Contains, StartsWith, Like, Equals }
     /// <summary>A filter condition kept as its text.</summary>
-    public class CriteriaOperator
+    public partial class CriteriaOperator
     {
         readonly string myText;
         protected CriteriaOperator(string text) { myText = text ?? ""; }
@@ -751,7 +751,7 @@ namespace DevExpress.Data.Filtering
         public override string ToString() { return myText; }
     }
     /// <summary>A comparison of a field with a value ([field] = 'value').</summary>
-    public class BinaryOperator : CriteriaOperator
+    public partial class BinaryOperator : CriteriaOperator
     {
         public BinaryOperator(string propertyName, object value) : base("[" + propertyName + "] = " + (value is string s ? "'" + s.Replace("'", "''") + "'" : Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture))) { }
     }

@@ -15,7 +15,7 @@ namespace DevExpress.XtraLayout.Utils
     public enum LayoutMode { Regular, Flow, Table }
     public enum InsertType { Left, Right, Top, Bottom }
 
-    public struct Padding
+    public partial struct Padding
     {
         public Padding(int all) { Left = Right = Top = Bottom = all; }
         public Padding(int left, int right, int top, int bottom) { Left = left; Right = right; Top = top; Bottom = bottom; }
@@ -37,46 +37,46 @@ namespace DevExpress.XtraLayout
     public enum TextAlignModeGroup { UseParentOptions, AlignLocal, AutoSize, CustomSize, AlignWithChildren }
     public enum TextAlignMode { AlignInLayoutControl, AlignInGroups, AutoSize, CustomSize, AlignInGroupsRecursive }
 
-    public class OptionsCustomizationForm
+    public partial class OptionsCustomizationForm
     {
         public Rectangle? DesignTimeCustomizationFormPositionAndSize { get; set; }
     }
-    public class OptionsView
+    public partial class OptionsView
     {
         public bool AllowHotTrack { get; set; }
         public DefaultBoolean IsReadOnly { get; set; }
     }
-    public class OptionsFocus
+    public partial class OptionsFocus
     {
         public MoveFocusDirection MoveFocusDirection { get; set; }
     }
     public enum MoveFocusDirection { AcrossThenDown, DownThenAcross }
-    public class OptionsItemText
+    public partial class OptionsItemText
     {
         public int TextToControlDistance { get; set; } = 5;
         public TextAlignMode TextAlignMode { get; set; }
         public bool AllowHtmlString { get; set; }
     }
-    public class OptionsPrintBase { public bool AllowPrintGroupCaptions { get; set; } = true; }
-    public class OptionsTableLayoutGroup
+    public partial class OptionsPrintBase { public bool AllowPrintGroupCaptions { get; set; } = true; }
+    public partial class OptionsTableLayoutGroup
     {
         public List<object> ColumnDefinitions { get; } = new List<object>();
     }
-    public class OptionsTableLayoutItem
+    public partial class OptionsTableLayoutItem
     {
         public int ColumnIndex { get; set; }
         public int RowIndex { get; set; }
         public int ColumnSpan { get; set; } = 1;
         public int RowSpan { get; set; } = 1;
     }
-    public class ColumnDefinition
+    public partial class ColumnDefinition
     {
         public ColumnDefinition() { }
         public ColumnDefinition(double width, SizeType sizeType) { Width = width; SizeType = sizeType; }
         public double Width { get; set; }
         public SizeType SizeType { get; set; }
     }
-    public class RowDefinition
+    public partial class RowDefinition
     {
         public RowDefinition() { }
         public RowDefinition(double height, SizeType sizeType) { Height = height; SizeType = sizeType; }
@@ -84,13 +84,13 @@ namespace DevExpress.XtraLayout
         public SizeType SizeType { get; set; }
     }
 
-    public class LayoutAppearance
+    public partial class LayoutAppearance
     {
         public AppearanceObject Control { get; } = new AppearanceObject();
     }
 
     /// <summary>A panel that holds the form's controls where the designer placed them.</summary>
-    public class LayoutControl : Panel, ISupportInitialize, DevExpress.XtraEditors.IStyleController
+    public partial class LayoutControl : Panel, ISupportInitialize, DevExpress.XtraEditors.IStyleController
     {
         LayoutControlGroup myRoot;
         public LayoutControl() { Root = new LayoutControlGroup { Name = "Root" }; }
@@ -128,7 +128,7 @@ namespace DevExpress.XtraLayout
 
 
     /// <summary>An item of a layout: its caption and sizes are kept; its Visibility shows or hides its control.</summary>
-    public class BaseLayoutItem : Component, ISupportInitialize
+    public partial class BaseLayoutItem : Component, ISupportInitialize
     {
         LayoutVisibility myVisibility;
         public string Name { get; set; } = "";
@@ -171,8 +171,8 @@ namespace DevExpress.XtraLayout
         public void HideToCustomization() { IsHidden = true; }
         public void Move(BaseLayoutItem baseItem, InsertType type) { }
     }
-    public class BaseLayoutItemAppearance : AppearanceObject { }
-    public class BaseLayoutItemOptionsToolTip
+    public partial class BaseLayoutItemAppearance : AppearanceObject { }
+    public partial class BaseLayoutItemOptionsToolTip
     {
         public string ToolTip { get; set; }
         public string ToolTipTitle { get; set; }
@@ -182,7 +182,7 @@ namespace DevExpress.XtraLayout
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
 
     /// <summary>An item that holds one control; hiding the item hides its control.</summary>
-    public class LayoutControlItem : BaseLayoutItem
+    public partial class LayoutControlItem : BaseLayoutItem
     {
         public DevExpress.Utils.VertAlignment ContentVertAlignment { get; set; }
         Control myControl;
@@ -196,12 +196,12 @@ namespace DevExpress.XtraLayout
         protected override void OnVisibilityChanged() { if (myControl != null) myControl.Visible = Visible; }
     }
 
-    public class EmptySpaceItem : BaseLayoutItem { }
-    public class SimpleLabelItem : BaseLayoutItem { }
-    public class SimpleSeparator : BaseLayoutItem { }
-    public class SplitterItem : BaseLayoutItem { public DefaultBoolean IsCollapsible { get; set; } public bool IsCollapsed { get; set; } public bool Inverted { get; set; } }
+    public partial class EmptySpaceItem : BaseLayoutItem { }
+    public partial class SimpleLabelItem : BaseLayoutItem { }
+    public partial class SimpleSeparator : BaseLayoutItem { }
+    public partial class SplitterItem : BaseLayoutItem { public DefaultBoolean IsCollapsible { get; set; } public bool IsCollapsed { get; set; } public bool Inverted { get; set; } }
 
-    public class LayoutGroupItemCollection : CollectionBase
+    public partial class LayoutGroupItemCollection : CollectionBase
     {
         internal LayoutControlGroup Group;
         public BaseLayoutItem this[int index] { get { return (BaseLayoutItem)List[index]; } }
@@ -214,9 +214,9 @@ namespace DevExpress.XtraLayout
     }
 
     /// <summary>A group of layout items (a tab page of a tabbed group is one).</summary>
-    public class LayoutGroup : BaseLayoutItem { public virtual bool Enabled { get; set; } = true; }
+    public partial class LayoutGroup : BaseLayoutItem { public virtual bool Enabled { get; set; } = true; }
     /// <summary>A group of layout items; hiding the group hides the controls of its items.</summary>
-    public class LayoutControlGroup : LayoutGroup
+    public partial class LayoutControlGroup : LayoutGroup
     {
         public LayoutControlGroup() { Items = new LayoutGroupItemCollection { Group = this }; }
         public LayoutGroupItemCollection Items { get; }
@@ -281,14 +281,14 @@ namespace DevExpress.XtraLayout
         public void BeginUpdate() { }
         public void EndUpdate() { }
     }
-    public class AppearanceGroupSet : AppearanceObject
+    public partial class AppearanceGroupSet : AppearanceObject
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
         public AppearanceObject HeaderActive { get; } = new AppearanceObject();
         public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 
-    public class TabbedControlGroup : BaseLayoutItem
+    public partial class TabbedControlGroup : BaseLayoutItem
     {
         int mySelected;
         public LayoutGroupItemCollection TabPages { get; } = new LayoutGroupItemCollection();
@@ -310,14 +310,14 @@ namespace DevExpress.XtraLayout
         public LayoutControlGroup AddTabPage(string text) { var g = AddTabPage(); g.Text = text; return g; }
         public object CustomHeaderButtons { get; set; }
     }
-    public class LayoutTabPageChangedEventArgs : EventArgs
+    public partial class LayoutTabPageChangedEventArgs : EventArgs
     {
         public LayoutTabPageChangedEventArgs(LayoutControlGroup prevPage, LayoutControlGroup page) { PrevPage = prevPage; Page = page; }
         public LayoutControlGroup PrevPage { get; }
         public LayoutControlGroup Page { get; }
     }
     public delegate void LayoutTabPageChangedEventHandler(object sender, LayoutTabPageChangedEventArgs e);
-    public class LayoutTabPageChangingEventArgs : CancelEventArgs
+    public partial class LayoutTabPageChangingEventArgs : CancelEventArgs
     {
         public LayoutControlGroup PrevPage { get; set; }
         public LayoutControlGroup Page { get; set; }
@@ -327,14 +327,14 @@ namespace DevExpress.XtraLayout
 
 namespace DevExpress.XtraTab
 {
-    public class TabPageChangedEventArgs : EventArgs
+    public partial class TabPageChangedEventArgs : EventArgs
     {
         public TabPageChangedEventArgs(XtraTabPage prevPage, XtraTabPage page) { PrevPage = prevPage; Page = page; }
         public XtraTabPage PrevPage { get; }
         public XtraTabPage Page { get; }
     }
     public delegate void TabPageChangedEventHandler(object sender, TabPageChangedEventArgs e);
-    public class TabPageChangingEventArgs : TabPageChangedEventArgs
+    public partial class TabPageChangingEventArgs : TabPageChangedEventArgs
     {
         public TabPageChangingEventArgs(XtraTabPage prevPage, XtraTabPage page) : base(prevPage, page) { }
         public bool Cancel { get; set; }
@@ -343,7 +343,7 @@ namespace DevExpress.XtraTab
     public enum TabHeaderLocation { Top, Bottom, Left, Right }
     public enum ClosePageButtonShowMode { Default, InActiveTabPageHeader, InAllTabPageHeaders, InTabControlHeader, InAllTabPagesAndTabControlHeader, InActiveTabPageAndTabControlHeader, InActiveTabPageHeaderAndOnMouseHover }
 
-    public class XtraTabPageCollection : CollectionBase
+    public partial class XtraTabPageCollection : CollectionBase
     {
         internal XtraTabControl Owner;
         public XtraTabPage this[int index] { get { return (XtraTabPage)List[index]; } }
@@ -359,7 +359,7 @@ namespace DevExpress.XtraTab
     }
 
     /// <summary>A tab control (WinForms TabControl) whose pages are XtraTabPage.</summary>
-    public class XtraTabControl : TabControl, ISupportInitialize
+    public partial class XtraTabControl : TabControl, ISupportInitialize
     {
         public XtraTabControl() { TabPages = new XtraTabPageCollection { Owner = this }; }
         public new XtraTabPageCollection TabPages { get; }
@@ -432,8 +432,8 @@ namespace DevExpress.XtraTab
         public void BeginInit() { }
         public void EndInit() { }
     }
-    public class TabTransition { public object TransitionType { get; set; } public DefaultBoolean AllowTransition { get; set; } }
-    public class PageAppearance
+    public partial class TabTransition { public object TransitionType { get; set; } public DefaultBoolean AllowTransition { get; set; } }
+    public partial class PageAppearance
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
         public AppearanceObject HeaderActive { get; } = new AppearanceObject();
@@ -441,7 +441,7 @@ namespace DevExpress.XtraTab
     }
 
     /// <summary>A page of an XtraTabControl (WinForms TabPage); PageVisible shows or hides its tab.</summary>
-    public class XtraTabPage : TabPage
+    public partial class XtraTabPage : TabPage
     {
         public Image Image { get { return ImageOptions.Image; } set { ImageOptions.Image = value; } }
         bool myVisible = true;
@@ -468,7 +468,7 @@ namespace DevExpress.XtraTab
 namespace DevExpress.XtraLayout.Custom
 {
     /// <summary>A grid's find panel; the stand-in grid shows none, so none is created.</summary>
-    public class FindControlCore : Control
+    public partial class FindControlCore : Control
     {
         public DevExpress.XtraEditors.TextEdit FindEdit { get; } = new DevExpress.XtraEditors.TextEdit();
     }

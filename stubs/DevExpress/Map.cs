@@ -8,41 +8,41 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraMap
 {
-    public struct GeoPoint
+    public partial struct GeoPoint
     {
         public GeoPoint(double latitude, double longitude) { Latitude = latitude; Longitude = longitude; }
         public double Latitude { get; set; }
         public double Longitude { get; set; }
     }
 
-    public abstract class LayerBase { }
-    public class LayerCollection : List<LayerBase> { }
-    public interface IMapDataAdapter { }
-    public abstract class MapDataProviderBase { }
+    public abstract partial class LayerBase { }
+    public partial class LayerCollection : List<LayerBase> { }
+    public partial interface IMapDataAdapter { }
+    public abstract partial class MapDataProviderBase { }
     /// <summary>Tiles of the Azure map service: kept, never requested here.</summary>
-    public class AzureMapDataProvider : MapDataProviderBase { public string AzureKey { get; set; } }
+    public partial class AzureMapDataProvider : MapDataProviderBase { public string AzureKey { get; set; } }
 
-    public class VectorItemsLayer : LayerBase
+    public partial class VectorItemsLayer : LayerBase
     {
         public IMapDataAdapter Data { get; set; }
         public string ToolTipPattern { get; set; }
         public int ItemImageIndex { get; set; } = -1;
     }
-    public class MiniMapImageTilesLayer : LayerBase { public MapDataProviderBase DataProvider { get; set; } }
-    public class MiniMapVectorItemsLayer : LayerBase { public IMapDataAdapter Data { get; set; } }
+    public partial class MiniMapImageTilesLayer : LayerBase { public MapDataProviderBase DataProvider { get; set; } }
+    public partial class MiniMapVectorItemsLayer : LayerBase { public IMapDataAdapter Data { get; set; } }
     public enum MiniMapAlignment { TopLeft, TopRight, BottomLeft, BottomRight }
-    public class MiniMap { public MiniMapAlignment Alignment { get; set; } public LayerCollection Layers { get; } = new LayerCollection(); }
+    public partial class MiniMap { public MiniMapAlignment Alignment { get; set; } public LayerCollection Layers { get; } = new LayerCollection(); }
 
     public enum MapItemType { Unknown, Dot, Pushpin, Custom }
-    public class MappingInfo { public string Latitude { get; set; } public string Longitude { get; set; } }
-    public class MapItemAttributeMapping { public string Member { get; set; } public string Name { get; set; } }
-    public abstract class MapItemPropertyMappingBase { public object DefaultValue { get; set; } }
-    public class MapItemFillMapping : MapItemPropertyMappingBase { }
-    public class MapItemStrokeMapping : MapItemPropertyMappingBase { }
-    public class MapItemStrokeWidthMapping : MapItemPropertyMappingBase { }
-    public class MapDotSizeMapping : MapItemPropertyMappingBase { }
+    public partial class MappingInfo { public string Latitude { get; set; } public string Longitude { get; set; } }
+    public partial class MapItemAttributeMapping { public string Member { get; set; } public string Name { get; set; } }
+    public abstract partial class MapItemPropertyMappingBase { public object DefaultValue { get; set; } }
+    public partial class MapItemFillMapping : MapItemPropertyMappingBase { }
+    public partial class MapItemStrokeMapping : MapItemPropertyMappingBase { }
+    public partial class MapItemStrokeWidthMapping : MapItemPropertyMappingBase { }
+    public partial class MapDotSizeMapping : MapItemPropertyMappingBase { }
     /// <summary>Items read from a list: each row's fields named in the mappings.</summary>
-    public class ListSourceDataAdapter : IMapDataAdapter
+    public partial class ListSourceDataAdapter : IMapDataAdapter
     {
         public object DataSource { get; set; }
         public MappingInfo Mappings { get; } = new MappingInfo();
@@ -51,17 +51,17 @@ namespace DevExpress.XtraMap
         public MapItemType DefaultMapItemType { get; set; }
     }
 
-    public class MapItemAttribute { public string Name { get; set; } public object Value { get; set; } }
-    public class MapItemAttributeCollection : List<MapItemAttribute>
+    public partial class MapItemAttribute { public string Name { get; set; } public object Value { get; set; } }
+    public partial class MapItemAttributeCollection : List<MapItemAttribute>
     {
         public MapItemAttribute this[string name] { get { return Find(a => a.Name == name); } }
     }
-    public class MapItem { public MapItemAttributeCollection Attributes { get; } = new MapItemAttributeCollection(); }
-    public class MapItemClickEventArgs : EventArgs { public MapItemClickEventArgs(MapItem item) { Item = item; } public MapItem Item { get; } }
+    public partial class MapItem { public MapItemAttributeCollection Attributes { get; } = new MapItemAttributeCollection(); }
+    public partial class MapItemClickEventArgs : EventArgs { public MapItemClickEventArgs(MapItem item) { Item = item; } public MapItem Item { get; } }
     public delegate void MapItemClickEventHandler(object sender, MapItemClickEventArgs e);
 
     /// <summary>Keeps its layers, centre and zoom; draws no map, so no item is clicked (MapItemClick is not raised).</summary>
-    public class MapControl : Control
+    public partial class MapControl : Control
     {
         public LayerCollection Layers { get; } = new LayerCollection();
         public object ImageList { get; set; }

@@ -11,7 +11,7 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraEditors.Container
 {
     /// <summary>A control that edits its cells in place: keeps the editors (RepositoryItems) its cells use.</summary>
-    public class EditorContainer : Control
+    public partial class EditorContainer : Control
     {
         public RepositoryItemCollection RepositoryItems { get; } = new RepositoryItemCollection();
         /// <summary>A key pressed while a cell is being edited.</summary>
@@ -23,11 +23,11 @@ namespace DevExpress.XtraEditors.Container
 namespace DevExpress.Skins
 {
     /// <summary>The parts of a skin, by name; with no skins here each part answers the WinForms system colours.</summary>
-    public class Skin
+    public partial class Skin
     {
         public SkinElement this[string elementName] { get { return new SkinElement(elementName); } }
     }
-    public class SkinElement
+    public partial class SkinElement
     {
         internal SkinElement(string name)
         {
@@ -37,18 +37,18 @@ namespace DevExpress.Skins
         public string Name { get; }
         public SkinElementColor Color { get; }
     }
-    public class SkinElementColor
+    public partial class SkinElementColor
     {
         public Color BackColor { get; set; }
         public Color ForeColor { get; set; }
     }
     /// <summary>No skins here: form skins stay the plain WinForms look.</summary>
-    public static class SkinManager
+    public static partial class SkinManager
     {
         public static void EnableFormSkins() { }
     }
     /// <summary>The grid's skin and the names of its parts.</summary>
-    public static class GridSkins
+    public static partial class GridSkins
     {
         public const string SkinGridEvenRow = "GridEvenRow";
         public const string SkinGridOddRow = "GridOddRow";
@@ -59,7 +59,7 @@ namespace DevExpress.Skins
 namespace DevExpress.Utils
 {
     /// <summary>Asks for the picture of a row (by its index in the data source).</summary>
-    public class ThumbnailImageEventArgs : EventArgs
+    public partial class ThumbnailImageEventArgs : EventArgs
     {
         public ThumbnailImageEventArgs(int dataSourceIndex) { DataSourceIndex = dataSourceIndex; }
         public int DataSourceIndex { get; }
@@ -71,7 +71,7 @@ namespace DevExpress.Utils
 namespace DevExpress.XtraTab.ViewInfo
 {
     /// <summary>Which page's close button was clicked.</summary>
-    public class ClosePageButtonEventArgs : EventArgs
+    public partial class ClosePageButtonEventArgs : EventArgs
     {
         public ClosePageButtonEventArgs(object page) { Page = page; }
         public object Page { get; }

@@ -10,7 +10,7 @@ using PdfSharp.Pdf.IO;
 namespace DevExpress.Pdf
 {
     /// <summary>Joins PDF files: LoadDocument starts from one file, AppendDocument adds the pages of another.</summary>
-    public class PdfDocumentProcessor : IDisposable
+    public partial class PdfDocumentProcessor : IDisposable
     {
         PdfDocument myDocument;
         /// <summary>Reads the PDF from the stream (the stream may be closed afterwards).</summary>
@@ -40,15 +40,15 @@ namespace DevExpress.Pdf
         public void Dispose() { myDocument?.Dispose(); myDocument = null; }
     }
 
-    public class PdfPrinterSettings { }
-    public class PdfPageInfo { }
-    public class PdfDocumentInfo
+    public partial class PdfPrinterSettings { }
+    public partial class PdfPageInfo { }
+    public partial class PdfDocumentInfo
     {
         internal PdfDocumentInfo(int pages) { for (int i = 0; i < pages; i++) Pages.Add(new PdfPageInfo()); }
         public System.Collections.Generic.List<PdfPageInfo> Pages { get; } = new System.Collections.Generic.List<PdfPageInfo>();
     }
-    public class PdfOrientedRectangle { public double Left { get; } public double Top { get; } public double Width { get; } public double Height { get; } }
-    public class PdfPageWord
+    public partial class PdfOrientedRectangle { public double Left { get; } public double Top { get; } public double Width { get; } public double Height { get; } }
+    public partial class PdfPageWord
     {
         public string Text { get; }
         public int PageNumber { get; }
@@ -59,7 +59,7 @@ namespace DevExpress.Pdf
 namespace DevExpress.XtraPdfViewer
 {
     /// <summary>No PDF renderer here: the viewer keeps the file it loads and shows its name; it cannot print.</summary>
-    public class PdfViewer : Control
+    public partial class PdfViewer : Control
     {
         public object MenuManager { get; set; }
         public string DocumentFilePath { get; private set; }

@@ -25,7 +25,7 @@ namespace DevExpress.XtraPivotGrid
 
     public enum PivotArea { RowArea, ColumnArea, FilterArea, DataArea }
 
-    public class PivotGridField : Component
+    public partial class PivotGridField : Component
     {
         public PivotGridField() { }
         public PivotGridField(string fieldName, PivotArea area) { FieldName = fieldName; Area = area; }
@@ -49,7 +49,7 @@ namespace DevExpress.XtraPivotGrid
         public override string ToString() { return string.IsNullOrEmpty(Caption) ? FieldName : Caption; }
     }
 
-    public class PivotGridFieldCollection : CollectionBase, IEnumerable<PivotGridField>
+    public partial class PivotGridFieldCollection : CollectionBase, IEnumerable<PivotGridField>
     {
         IEnumerator<PivotGridField> IEnumerable<PivotGridField>.GetEnumerator() { foreach (PivotGridField f in List) yield return f; }
         public PivotGridField this[int index] { get { return (PivotGridField)List[index]; } }
@@ -70,7 +70,7 @@ namespace DevExpress.XtraPivotGrid
         public int IndexOf(PivotGridField field) { return List.IndexOf(field); }
     }
 
-    public class PivotGridOptionsView
+    public partial class PivotGridOptionsView
     {
         public bool ShowColumnTotals { get; set; } = true;
         public bool ShowColumnGrandTotals { get; set; } = true;
@@ -81,16 +81,16 @@ namespace DevExpress.XtraPivotGrid
         public bool ShowColumnHeaders { get; set; } = true;
         public bool ShowRowHeaders { get; set; } = true;
     }
-    public class PivotGridOptionsChartDataSource
+    public partial class PivotGridOptionsChartDataSource
     {
         public bool SelectionOnly { get; set; } = true;
         public bool ProvideColumnGrandTotals { get; set; }
         public bool ProvideRowGrandTotals { get; set; }
         public bool ProvideDataByColumns { get; set; } = true;
     }
-    public class PivotGridOptionsPrint { public bool UsePrintAppearance { get; set; } }
+    public partial class PivotGridOptionsPrint { public bool UsePrintAppearance { get; set; } }
 
-    public class PivotGridControl : Control, ISupportInitialize
+    public partial class PivotGridControl : Control, ISupportInitialize
     {
         object myDataSource;
         public PivotGridControl() { Size = new Size(400, 300); }
@@ -141,7 +141,7 @@ namespace DevExpress.XtraPivotGrid
 namespace DevExpress.XtraPivotGrid.Data
 {
     /// <summary>The data a pivot grid works on (named by a using line of 040).</summary>
-    public class PivotGridData
+    public partial class PivotGridData
     {
         public PivotGridData(PivotGridControl owner) { Owner = owner; }
         public PivotGridControl Owner { get; }

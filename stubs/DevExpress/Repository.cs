@@ -14,8 +14,8 @@ namespace DevExpress.XtraEditors.Mask
 {
     public enum MaskType { None, DateTime, DateTimeAdvancingCaret, Numeric, RegEx, Regular, Simple, Custom, TimeSpan, DateOnly, TimeOnly }
     public enum AutoCompleteType { Default, None, Strong, Optimistic }
-    public static class MaskSettings { }
-    public class MaskProperties
+    public static partial class MaskSettings { }
+    public partial class MaskProperties
     {
         public MaskType MaskType { get; set; }
         public string EditMask { get; set; } = "";
@@ -42,7 +42,7 @@ namespace DevExpress.XtraEditors.Controls
     public enum SearchMode { OnlyInPopup, AutoComplete, AutoFilter, AutoSearch }
     public enum PopupFilterMode { Default, StartsWith, Contains }
 
-    public class EditorButton
+    public partial class EditorButton
     {
         public EditorButton() { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
@@ -64,7 +64,7 @@ namespace DevExpress.XtraEditors.Controls
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
-    public class EditorButtonCollection : CollectionBase
+    public partial class EditorButtonCollection : CollectionBase
     {
         public EditorButton this[int index] { get { return (EditorButton)List[index]; } }
         public int Add(EditorButton button) { button.Index = Count; return List.Add(button); }
@@ -75,14 +75,14 @@ namespace DevExpress.XtraEditors.Controls
         void Renumber() { for (int i = 0; i < Count; i++) this[i].Index = i; }
     }
 
-    public class ButtonPressedEventArgs : EventArgs
+    public partial class ButtonPressedEventArgs : EventArgs
     {
         public ButtonPressedEventArgs(EditorButton button) { Button = button; }
         public EditorButton Button { get; }
     }
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 
-    public class ChangingEventArgs : CancelEventArgs
+    public partial class ChangingEventArgs : CancelEventArgs
     {
         public ChangingEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
         public object OldValue { get; }
@@ -90,14 +90,14 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void ChangingEventHandler(object sender, ChangingEventArgs e);
 
-    public class ConvertEditValueEventArgs : EventArgs
+    public partial class ConvertEditValueEventArgs : EventArgs
     {
         public object Value { get; set; }
         public bool Handled { get; set; }
     }
     public delegate void ConvertEditValueEventHandler(object sender, ConvertEditValueEventArgs e);
 
-    public class CustomDisplayTextEventArgs : EventArgs
+    public partial class CustomDisplayTextEventArgs : EventArgs
     {
         public CustomDisplayTextEventArgs(object value, string displayText) { Value = value; DisplayText = displayText; }
         public object Value { get; }
@@ -105,7 +105,7 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void CustomDisplayTextEventHandler(object sender, CustomDisplayTextEventArgs e);
 
-    public class BaseContainerValidateEditorEventArgs : EventArgs
+    public partial class BaseContainerValidateEditorEventArgs : EventArgs
     {
         public BaseContainerValidateEditorEventArgs(object value) { Value = value; }
         public object Value { get; set; }
@@ -114,7 +114,7 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void BaseContainerValidateEditorEventHandler(object sender, BaseContainerValidateEditorEventArgs e);
 
-    public class CloseUpEventArgs : EventArgs
+    public partial class CloseUpEventArgs : EventArgs
     {
         public CloseUpEventArgs(bool accept) { AcceptValue = accept; }
         public object Value { get; set; }
@@ -122,7 +122,7 @@ namespace DevExpress.XtraEditors.Controls
     }
     public delegate void CloseUpEventHandler(object sender, CloseUpEventArgs e);
 
-    public class ProcessNewValueEventArgs : EventArgs
+    public partial class ProcessNewValueEventArgs : EventArgs
     {
         public ProcessNewValueEventArgs(object value) { DisplayValue = value; }
         public object DisplayValue { get; set; }
@@ -131,7 +131,7 @@ namespace DevExpress.XtraEditors.Controls
     public delegate void ProcessNewValueEventHandler(object sender, ProcessNewValueEventArgs e);
 
     /// <summary>An item list that tells its owner when it changes, so the shown control follows.</summary>
-    public class NotifyingList : CollectionBase
+    public partial class NotifyingList : CollectionBase
     {
         int myUpdates;
         internal event EventHandler Changed;
@@ -148,7 +148,7 @@ namespace DevExpress.XtraEditors.Controls
         public void Insert(int index, object item) { List.Insert(index, item); }
     }
 
-    public class ComboBoxItemCollection : NotifyingList
+    public partial class ComboBoxItemCollection : NotifyingList
     {
         public ComboBoxItemCollection() { }
         public ComboBoxItemCollection(object owner) { }
@@ -158,7 +158,7 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(ICollection items) { BeginUpdate(); try { foreach (var i in items) List.Add(i); } finally { EndUpdate(); } }
     }
 
-    public class ComboBoxItem
+    public partial class ComboBoxItem
     {
         public ComboBoxItem() { }
         public ComboBoxItem(object value) { Value = value; }
@@ -166,7 +166,7 @@ namespace DevExpress.XtraEditors.Controls
         public override string ToString() { return Convert.ToString(Value); }
     }
 
-    public class ImageComboBoxItem : ComboBoxItem
+    public partial class ImageComboBoxItem : ComboBoxItem
     {
         public ImageComboBoxItem() { }
         public ImageComboBoxItem(object value) : base(value) { Description = Convert.ToString(value); }
@@ -178,7 +178,7 @@ namespace DevExpress.XtraEditors.Controls
         public override string ToString() { return Description ?? ""; }
     }
 
-    public class ImageComboBoxItemCollection : ComboBoxItemCollection
+    public partial class ImageComboBoxItemCollection : ComboBoxItemCollection
     {
         public ImageComboBoxItemCollection() { }
         public ImageComboBoxItemCollection(object owner) { }
@@ -193,7 +193,7 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
-    public class RadioGroupItem
+    public partial class RadioGroupItem
     {
         public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
@@ -208,7 +208,7 @@ namespace DevExpress.XtraEditors.Controls
         public override string ToString() { return Description ?? ""; }
     }
 
-    public class RadioGroupItemCollection : NotifyingList
+    public partial class RadioGroupItemCollection : NotifyingList
     {
         public RadioGroupItem this[int index] { get { return (RadioGroupItem)List[index]; } set { List[index] = value; } }
         public int Add(RadioGroupItem item) { return List.Add(item); }
@@ -220,7 +220,7 @@ namespace DevExpress.XtraEditors.Controls
         }
     }
 
-    public class LookUpColumnInfo
+    public partial class LookUpColumnInfo
     {
         public LookUpColumnInfo() { }
         public LookUpColumnInfo(string fieldName) { FieldName = fieldName; }
@@ -243,7 +243,7 @@ namespace DevExpress.XtraEditors.Controls
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
     }
 
-    public class LookUpColumnInfoCollection : CollectionBase
+    public partial class LookUpColumnInfoCollection : CollectionBase
     {
         public LookUpColumnInfo this[int index] { get { return (LookUpColumnInfo)List[index]; } }
         public LookUpColumnInfo this[string fieldName] { get { foreach (LookUpColumnInfo c in List) if (c.FieldName == fieldName) return c; return null; } }
@@ -251,7 +251,7 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(LookUpColumnInfo[] columns) { foreach (var c in columns) List.Add(c); }
     }
 
-    public class CheckedListBoxItem
+    public partial class CheckedListBoxItem
     {
         public CheckedListBoxItem() { }
         public CheckedListBoxItem(object value) { Value = value; }
@@ -265,7 +265,7 @@ namespace DevExpress.XtraEditors.Controls
         public override string ToString() { return Description ?? Convert.ToString(Value); }
     }
 
-    public class CheckedListBoxItemCollection : NotifyingList
+    public partial class CheckedListBoxItemCollection : NotifyingList
     {
         public CheckedListBoxItem this[int index] { get { return (CheckedListBoxItem)List[index]; } }
         public int Add(object value) { return List.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value)); }
@@ -281,7 +281,7 @@ namespace DevExpress.XtraEditors.Controls
 namespace DevExpress.XtraEditors.Repository
 {
     /// <summary>The settings an editor keeps; the editor reads them when it shows its value.</summary>
-    public class RepositoryItem : Component, ISupportInitialize
+    public partial class RepositoryItem : Component, ISupportInitialize
     {
         internal BaseEdit OwnerEdit;
         bool myReadOnly;
@@ -342,7 +342,7 @@ namespace DevExpress.XtraEditors.Repository
         public void EndInit() { }
     }
 
-    public class RepositoryItemTextEdit : RepositoryItem
+    public partial class RepositoryItemTextEdit : RepositoryItem
     {
         public MaskProperties Mask { get; } = new MaskProperties();
         public MaskProperties MaskSettings { get { return Mask; } }
@@ -361,7 +361,7 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { return new TextEdit(); }
     }
 
-    public class RepositoryItemButtonEdit : RepositoryItemTextEdit
+    public partial class RepositoryItemButtonEdit : RepositoryItemTextEdit
     {
         public RepositoryItemButtonEdit() { Buttons.Add(new EditorButton()); }
         public EditorButtonCollection Buttons { get; } = new EditorButtonCollection();
@@ -372,7 +372,7 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { return new ButtonEdit(); }
     }
 
-    public class RepositoryItemPopupBase : RepositoryItemButtonEdit
+    public partial class RepositoryItemPopupBase : RepositoryItemButtonEdit
     {
         public RepositoryItemPopupBase() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.Combo)); }
         public ShowDropDown ShowDropDown { get; set; }
@@ -386,7 +386,7 @@ namespace DevExpress.XtraEditors.Repository
         public event EventHandler Closed;
     }
 
-    public class RepositoryItemDateEdit : RepositoryItemPopupBase
+    public partial class RepositoryItemDateEdit : RepositoryItemPopupBase
     {
         public bool HighlightHolidays { get; set; } = true;
         public RepositoryItemDateEdit() { DisplayFormat.FormatType = FormatType.DateTime; DisplayFormat.FormatString = "d"; EditFormat.FormatType = FormatType.DateTime; EditFormat.FormatString = "d"; }
@@ -405,12 +405,12 @@ namespace DevExpress.XtraEditors.Repository
     }
     public enum CalendarView { Default, Classic, Vista, TouchUI, Fluent }
 
-    public class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit
+    public partial class RepositoryItemBaseSpinEdit : RepositoryItemButtonEdit
     {
         public RepositoryItemBaseSpinEdit() { Buttons.Clear(); Buttons.Add(new EditorButton(ButtonPredefines.SpinUp)); }
     }
 
-    public class RepositoryItemTimeEdit : RepositoryItemBaseSpinEdit
+    public partial class RepositoryItemTimeEdit : RepositoryItemBaseSpinEdit
     {
         public RepositoryItemTimeEdit() { DisplayFormat.FormatType = FormatType.DateTime; DisplayFormat.FormatString = "t"; EditFormat.FormatType = FormatType.DateTime; EditFormat.FormatString = "t"; }
         public DevExpress.XtraEditors.Repository.TimeEditStyle TimeEditStyle { get; set; }
@@ -418,7 +418,7 @@ namespace DevExpress.XtraEditors.Repository
     }
     public enum TimeEditStyle { SpinButtons, TouchUI }
 
-    public class RepositoryItemSpinEdit : RepositoryItemBaseSpinEdit
+    public partial class RepositoryItemSpinEdit : RepositoryItemBaseSpinEdit
     {
         public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; } }
         public decimal MinValue { get; set; }
@@ -428,14 +428,14 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { return new SpinEdit(); }
     }
 
-    public class RepositoryItemCalcEdit : RepositoryItemPopupBase
+    public partial class RepositoryItemCalcEdit : RepositoryItemPopupBase
     {
         public string EditMask { get { return Mask.EditMask; } set { Mask.EditMask = value; } }
         public int Precision { get; set; } = 6;
         public override BaseEdit CreateEditor() { return new CalcEdit(); }
     }
 
-    public class RepositoryItemComboBox : RepositoryItemPopupBase
+    public partial class RepositoryItemComboBox : RepositoryItemPopupBase
     {
         public RepositoryItemComboBox() { Items = CreateItems(); }
         protected virtual ComboBoxItemCollection CreateItems() { return new ComboBoxItemCollection(); }
@@ -450,7 +450,7 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { return new ComboBoxEdit(); }
     }
 
-    public class RepositoryItemImageComboBox : RepositoryItemComboBox
+    public partial class RepositoryItemImageComboBox : RepositoryItemComboBox
     {
         public DevExpress.Utils.DefaultBoolean InplaceModeImmediatePostChanges { get; set; }
         protected override ComboBoxItemCollection CreateItems() { return new ImageComboBoxItemCollection(); }
@@ -466,7 +466,7 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { return new ImageComboBoxEdit(); }
     }
 
-    public class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
+    public partial class RepositoryItemCheckedComboBoxEdit : RepositoryItemPopupBase
     {
         public string SelectAllItemCaption { get; set; } = "(Select All)";
         public CheckedListBoxItemCollection Items { get; } = new CheckedListBoxItemCollection();
@@ -479,7 +479,7 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { return new CheckedComboBoxEdit(); }
     }
 
-    public class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
+    public partial class RepositoryItemLookUpEditBase : RepositoryItemPopupBase
     {
         object myDataSource;
         public object DataSource { get { return myDataSource; } set { myDataSource = value; OwnerEdit?.OnPropertiesChanged(); } }
@@ -511,7 +511,7 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
+    public partial class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
         public bool AutoSearchColumnIndex { get; set; }
@@ -520,7 +520,7 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { return new LookUpEdit(); }
     }
 
-    public class RepositoryItemGridLookUpEditBase : RepositoryItemLookUpEditBase
+    public partial class RepositoryItemGridLookUpEditBase : RepositoryItemLookUpEditBase
     {
         DevExpress.XtraGrid.Views.Grid.GridView myView;
         public DevExpress.XtraGrid.Views.Grid.GridView View { get { return myView ?? (myView = new DevExpress.XtraGrid.Views.Grid.GridView()); } set { myView = value; } }
@@ -533,19 +533,19 @@ namespace DevExpress.XtraEditors.Repository
         }
     }
 
-    public class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase
+    public partial class RepositoryItemGridLookUpEdit : RepositoryItemGridLookUpEditBase
     {
         public override BaseEdit CreateEditor() { return new GridLookUpEdit(); }
     }
 
-    public class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase
+    public partial class RepositoryItemSearchLookUpEdit : RepositoryItemGridLookUpEditBase
     {
         public bool ShowClearButton { get; set; } = true;
         public KeyShortcut CloseUpKey { get; set; }
         public override BaseEdit CreateEditor() { return new SearchLookUpEdit(); }
     }
 
-    public class RepositoryItemMemoEdit : RepositoryItemTextEdit
+    public partial class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
         /// <summary>Raised before the editor's context menu shows (not raised: the text box shows its own menu).</summary>
         public event DevExpress.XtraEditors.Controls.BeforeShowMenuEventHandler BeforeShowMenu;
@@ -556,7 +556,7 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { return new MemoEdit(); }
     }
 
-    public class RepositoryItemCheckEdit : RepositoryItem
+    public partial class RepositoryItemCheckEdit : RepositoryItem
     {
         public StyleIndeterminate NullStyle { get; set; }
         string myCaption = "Check";
@@ -580,7 +580,7 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { return new CheckEdit(); }
     }
 
-    public class RepositoryItemToggleSwitch : RepositoryItemCheckEdit
+    public partial class RepositoryItemToggleSwitch : RepositoryItemCheckEdit
     {
         public string OnText { get; set; } = "On";
         public string OffText { get; set; } = "Off";
@@ -588,7 +588,7 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { return new ToggleSwitch(); }
     }
 
-    public class RepositoryItemRadioGroup : RepositoryItem
+    public partial class RepositoryItemRadioGroup : RepositoryItem
     {
         public RadioGroupItemCollection Items { get; } = new RadioGroupItemCollection();
         public int Columns { get; set; }
@@ -602,7 +602,7 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { return new RadioGroup(); }
     }
 
-    public class RepositoryItemPictureEdit : RepositoryItem
+    public partial class RepositoryItemPictureEdit : RepositoryItem
     {
         public double ZoomAccelerationFactor { get; set; } = 1;
         public PictureSizeMode SizeMode { get; set; }
@@ -614,11 +614,11 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { return new PictureEdit(); }
     }
 
-    public class PictureEditCaption { public string Text { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); }
+    public partial class PictureEditCaption { public string Text { get; set; } public AppearanceObject Appearance { get; } = new AppearanceObject(); }
 
-    public class RepositoryItemImageEdit : RepositoryItemPopupBase { }
+    public partial class RepositoryItemImageEdit : RepositoryItemPopupBase { }
 
-    public class RepositoryItemProgressBar : RepositoryItem
+    public partial class RepositoryItemProgressBar : RepositoryItem
     {
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
@@ -633,9 +633,9 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { return new ProgressBarControl(); }
     }
 
-    public class RepositoryItemMarqueeProgressBar : RepositoryItemProgressBar { }
+    public partial class RepositoryItemMarqueeProgressBar : RepositoryItemProgressBar { }
 
-    public class RepositoryItemTrackBar : RepositoryItem
+    public partial class RepositoryItemTrackBar : RepositoryItem
     {
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 10;
@@ -644,13 +644,13 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowValueToolTip { get; set; }
     }
 
-    public class RepositoryItemRangeTrackBar : RepositoryItemTrackBar
+    public partial class RepositoryItemRangeTrackBar : RepositoryItemTrackBar
     {
         public bool ShowLabels { get; set; }
         public AppearanceObject LabelAppearance { get; } = new AppearanceObject();
     }
 
-    public class TrackBarRange
+    public partial class TrackBarRange
     {
         public TrackBarRange() { }
         public TrackBarRange(int minimum, int maximum) { Minimum = minimum; Maximum = maximum; }
@@ -658,9 +658,9 @@ namespace DevExpress.XtraEditors.Repository
         public int Maximum { get; set; }
     }
 
-    public class RepositoryItemBreadCrumbEdit : RepositoryItemPopupBase { }
+    public partial class RepositoryItemBreadCrumbEdit : RepositoryItemPopupBase { }
 
-    public class RepositoryItemTokenEdit : RepositoryItem
+    public partial class RepositoryItemTokenEdit : RepositoryItem
     {
         public List<string> Separators { get; } = new List<string>();
         public List<DevExpress.XtraEditors.TokenEditToken> Tokens { get; } = new List<DevExpress.XtraEditors.TokenEditToken>();
@@ -670,7 +670,7 @@ namespace DevExpress.XtraEditors.Repository
         public override BaseEdit CreateEditor() { return new TokenEdit(); }
     }
 
-    public class RepositoryItemCollection : CollectionBase
+    public partial class RepositoryItemCollection : CollectionBase
     {
         public RepositoryItem this[int index] { get { return (RepositoryItem)List[index]; } }
         public int Add(RepositoryItem item) { return List.Add(item); }
@@ -685,7 +685,7 @@ namespace DevExpress.XtraEditors.Repository
         public void AddRange(RepositoryItem[] items) { foreach (var i in items) List.Add(i); }
     }
 
-    public class PersistentRepository : Component
+    public partial class PersistentRepository : Component
     {
         public PersistentRepository() { }
         public PersistentRepository(IContainer container) { container?.Add(this); }
@@ -696,7 +696,7 @@ namespace DevExpress.XtraEditors.Repository
 namespace DevExpress.XtraEditors
 {
     /// <summary>Reads rows and fields of whatever a DataSource holds (DataTable, DataView, list, BindingSource).</summary>
-    public static class DataListHelper
+    public static partial class DataListHelper
     {
         public static IList Rows(object dataSource, string dataMember = "")
         {
@@ -746,7 +746,7 @@ namespace DevExpress.XtraEditors.Controls
 namespace DevExpress.XtraEditors.Calendar
 {
     /// <summary>The look of one day cell of a calendar, for a provider to change.</summary>
-    public class CalendarCellStyle
+    public partial class CalendarCellStyle
     {
         public CalendarCellStyle(DateTime date) { Date = date; }
         public DateTime Date { get; }
@@ -754,7 +754,7 @@ namespace DevExpress.XtraEditors.Calendar
         public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
     }
     /// <summary>Gives the calendar's day cells their look (holidays, for instance).</summary>
-    public interface ICalendarCellStyleProvider
+    public partial interface ICalendarCellStyleProvider
     {
         void UpdateStyle(CalendarCellStyle cell);
     }

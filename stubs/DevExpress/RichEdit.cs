@@ -16,11 +16,11 @@ namespace DevExpress.XtraRichEdit
     public enum PrintPreviewFormKind { Auto, Normal, Ribbon, Dialog }
     public enum DocumentFormat { Undefined, PlainText, Rtf, Html, OpenXml, Mht, WordML, OpenDocument, Doc }
 
-    public class RichEditPrintingOptions { public PrintPreviewFormKind PrintPreviewFormKind { get; set; } }
-    public class RichEditControlOptions { public RichEditPrintingOptions Printing { get; } = new RichEditPrintingOptions(); }
+    public partial class RichEditPrintingOptions { public PrintPreviewFormKind PrintPreviewFormKind { get; set; } }
+    public partial class RichEditControlOptions { public RichEditPrintingOptions Printing { get; } = new RichEditPrintingOptions(); }
 
     /// <summary>Reads and writes the text of a RichTextBox in the formats the editors load and save.</summary>
-    static class RichText
+    static partial class RichText
     {
         public static void Load(RichTextBox box, ref string html, Stream stream, DocumentFormat format)
         {
@@ -38,7 +38,7 @@ namespace DevExpress.XtraRichEdit
     }
 
     /// <summary>The rich text editor (a RichTextBox).</summary>
-    public class RichEditControl : RichTextBox, ISupportInitialize
+    public partial class RichEditControl : RichTextBox, ISupportInitialize
     {
         string myHtml;
         readonly Dictionary<Type, object> myServices = new Dictionary<Type, object>();
@@ -79,7 +79,7 @@ namespace DevExpress.XtraRichEdit
     }
 
     /// <summary>A rich text document without a window: the same text, RTF and HTML as the editor.</summary>
-    public class RichEditDocumentServer : IDisposable
+    public partial class RichEditDocumentServer : IDisposable
     {
         readonly RichEditControl myEditor = new RichEditControl();
         public DevExpress.XtraRichEdit.API.Native.Document Document { get { return myEditor.Document; } }
@@ -98,7 +98,7 @@ namespace DevExpress.XtraRichEdit
 namespace DevExpress.XtraRichEdit.Services
 {
     /// <summary>Colours the editor's text; the editor calls Execute after each change of its text.</summary>
-    public interface ISyntaxHighlightService
+    public partial interface ISyntaxHighlightService
     {
         void ForceExecute();
         void Execute();
@@ -107,7 +107,7 @@ namespace DevExpress.XtraRichEdit.Services
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
-    public class CharacterProperties
+    public partial class CharacterProperties
     {
         public virtual string FontName { get; set; }
         public virtual float? FontSize { get; set; }
@@ -115,7 +115,7 @@ namespace DevExpress.XtraRichEdit.API.Native
         public System.Drawing.Color? ForeColor { get; set; }
     }
     /// <summary>The document of an editor: unit and default character settings (which set the editor's font).</summary>
-    public class Document
+    public partial class Document
     {
         readonly RichTextBox myBox;
         internal Document(RichTextBox box) { myBox = box; DefaultCharacterProperties = new DefaultCharacters(box); }
@@ -175,17 +175,17 @@ namespace DevExpress.XtraRichEdit.API.Native
 
 namespace DevExpress.XtraRichEdit.API.Native
 {
-    public class DocumentPosition { readonly int myPosition; internal DocumentPosition(int position) { myPosition = position; } public int ToInt() { return myPosition; } }
-    public class DocumentRange
+    public partial class DocumentPosition { readonly int myPosition; internal DocumentPosition(int position) { myPosition = position; } public int ToInt() { return myPosition; } }
+    public partial class DocumentRange
     {
         internal DocumentRange(int start, int length) { Start = new DocumentPosition(start); End = new DocumentPosition(start + length); Length = length; }
         public DocumentPosition Start { get; }
         public DocumentPosition End { get; }
         public int Length { get; }
     }
-    public class Paragraph { internal Paragraph(DocumentRange range) { Range = range; } public DocumentRange Range { get; } }
-    public class SyntaxHighlightProperties { public System.Drawing.Color? ForeColor { get; set; } public System.Drawing.Color? BackColor { get; set; } }
-    public class SyntaxHighlightToken
+    public partial class Paragraph { internal Paragraph(DocumentRange range) { Range = range; } public DocumentRange Range { get; } }
+    public partial class SyntaxHighlightProperties { public System.Drawing.Color? ForeColor { get; set; } public System.Drawing.Color? BackColor { get; set; } }
+    public partial class SyntaxHighlightToken
     {
         public SyntaxHighlightToken(int start, int length, SyntaxHighlightProperties properties) { Start = start; Length = length; Properties = properties; }
         public int Start { get; }
@@ -193,7 +193,7 @@ namespace DevExpress.XtraRichEdit.API.Native
         public SyntaxHighlightProperties Properties { get; }
     }
     public enum ParagraphLineSpacing { Single, Sesquialteral, Double, Multiple, Exactly, AtLeast }
-    public class ParagraphProperties
+    public partial class ParagraphProperties
     {
         public float? SpacingBefore { get; set; }
         public float? SpacingAfter { get; set; }
@@ -201,30 +201,30 @@ namespace DevExpress.XtraRichEdit.API.Native
         public ParagraphLineSpacing? LineSpacingType { get; set; }
     }
     public enum HeightType { Auto, AtLeast, Exact }
-    public class TableRow { public HeightType HeightType { get; set; } public float Height { get; set; } }
-    public class Table { public int NestingLevel { get; set; } public DocumentRange Range { get; set; } public TableRow FirstRow { get; } = new TableRow(); }
-    public class SectionPage { public DevExpress.Drawing.Printing.DXPaperKind PaperKind { get; set; } public bool Landscape { get; set; } }
-    public class SectionMargins { public float Left { get; set; } public float Right { get; set; } public float Top { get; set; } public float Bottom { get; set; } }
-    public class Section { public SectionPage Page { get; } = new SectionPage(); public SectionMargins Margins { get; } = new SectionMargins(); }
+    public partial class TableRow { public HeightType HeightType { get; set; } public float Height { get; set; } }
+    public partial class Table { public int NestingLevel { get; set; } public DocumentRange Range { get; set; } public TableRow FirstRow { get; } = new TableRow(); }
+    public partial class SectionPage { public DevExpress.Drawing.Printing.DXPaperKind PaperKind { get; set; } public bool Landscape { get; set; } }
+    public partial class SectionMargins { public float Left { get; set; } public float Right { get; set; } public float Top { get; set; } public float Bottom { get; set; } }
+    public partial class Section { public SectionPage Page { get; } = new SectionPage(); public SectionMargins Margins { get; } = new SectionMargins(); }
 }
 
 namespace DevExpress.XtraRichEdit.API.Layout
 {
     /// <summary>Pages, tables and their places as laid out: there is no layout engine here, so every question throws.</summary>
-    public class DocumentLayout
+    public partial class DocumentLayout
     {
         static NotSupportedException None() { return new NotSupportedException("No document layout engine is available."); }
         public int GetPageCount() { throw None(); }
         public LayoutPage GetPage(int pageIndex) { throw None(); }
         public T GetElement<T>(DevExpress.XtraRichEdit.API.Native.DocumentPosition position) where T : LayoutElement { throw None(); }
     }
-    public abstract class LayoutElement { public System.Drawing.Rectangle Bounds { get; protected set; } }
-    public class FixedRange { public int Start { get; set; } public int Length { get; set; } }
-    public class LayoutPageArea : LayoutElement { }
-    public class LayoutPage : LayoutElement { public IList<LayoutPageArea> PageAreas { get; } = new List<LayoutPageArea>(); }
-    public class LayoutTableCell : LayoutElement { public IList<LayoutTable> NestedTables { get; } = new List<LayoutTable>(); }
-    public class LayoutTableRow : LayoutElement { public IList<LayoutTableCell> TableCells { get; } = new List<LayoutTableCell>(); }
-    public class LayoutTable : LayoutElement { public IList<LayoutTableRow> TableRows { get; } = new List<LayoutTableRow>(); public FixedRange Range { get; } = new FixedRange(); }
+    public abstract partial class LayoutElement { public System.Drawing.Rectangle Bounds { get; protected set; } }
+    public partial class FixedRange { public int Start { get; set; } public int Length { get; set; } }
+    public partial class LayoutPageArea : LayoutElement { }
+    public partial class LayoutPage : LayoutElement { public IList<LayoutPageArea> PageAreas { get; } = new List<LayoutPageArea>(); }
+    public partial class LayoutTableCell : LayoutElement { public IList<LayoutTable> NestedTables { get; } = new List<LayoutTable>(); }
+    public partial class LayoutTableRow : LayoutElement { public IList<LayoutTableCell> TableCells { get; } = new List<LayoutTableCell>(); }
+    public partial class LayoutTable : LayoutElement { public IList<LayoutTableRow> TableRows { get; } = new List<LayoutTableRow>(); public FixedRange Range { get; } = new FixedRange(); }
 }
 
 namespace DevExpress.Drawing.Printing
@@ -240,28 +240,28 @@ namespace DevExpress.Office
 namespace DevExpress.XtraRichEdit.UI
 {
     // The rich edit toolbars: plain bars (their commands are the editor's own: the stand-in keeps the bars only).
-    public class FileInfoBar : DevExpress.XtraBars.Bar { }
-    public class DocumentViewsBar : DevExpress.XtraBars.Bar { }
-    public class TextBar : DevExpress.XtraBars.Bar { }
-    public class PagesBar : DevExpress.XtraBars.Bar { }
-    public class TableOfContentsBar : DevExpress.XtraBars.Bar { }
-    public class PageSetupBar : DevExpress.XtraBars.Bar { }
-    public class HeaderFooterBar : DevExpress.XtraBars.Bar { }
-    public class MailMergeBar : DevExpress.XtraBars.Bar { }
-    public class DocumentCommentBar : DevExpress.XtraBars.Bar { }
-    public class DocumentTrackingBar : DevExpress.XtraBars.Bar { }
-    public class DocumentChangesBar : DevExpress.XtraBars.Bar { }
-    public class DocumentProofingBar : DevExpress.XtraBars.Bar { }
-    public class DocumentProtectionBar : DevExpress.XtraBars.Bar { }
-    public class HeaderFooterToolsDesignNavigationBar : DevExpress.XtraBars.Bar { }
-    public class HeaderFooterToolsDesignCloseBar : DevExpress.XtraBars.Bar { }
-    public class HeaderFooterToolsDesignOptionsBar : DevExpress.XtraBars.Bar { }
-    public class TableStyleOptionsBar : DevExpress.XtraBars.Bar { }
-    public class CaptionsBar : DevExpress.XtraBars.Bar { }
-    public class TableTableBar : DevExpress.XtraBars.Bar { }
-    public class FloatingPictureArrangeBar : DevExpress.XtraBars.Bar { }
-    public class TableStylesBar : DevExpress.XtraBars.Bar { }
-    public class TableCellSizeBar : DevExpress.XtraBars.Bar { }
-    public class TableMergeBar : DevExpress.XtraBars.Bar { }
-    public class PageBackgroundBar : DevExpress.XtraBars.Bar { }
+    public partial class FileInfoBar : DevExpress.XtraBars.Bar { }
+    public partial class DocumentViewsBar : DevExpress.XtraBars.Bar { }
+    public partial class TextBar : DevExpress.XtraBars.Bar { }
+    public partial class PagesBar : DevExpress.XtraBars.Bar { }
+    public partial class TableOfContentsBar : DevExpress.XtraBars.Bar { }
+    public partial class PageSetupBar : DevExpress.XtraBars.Bar { }
+    public partial class HeaderFooterBar : DevExpress.XtraBars.Bar { }
+    public partial class MailMergeBar : DevExpress.XtraBars.Bar { }
+    public partial class DocumentCommentBar : DevExpress.XtraBars.Bar { }
+    public partial class DocumentTrackingBar : DevExpress.XtraBars.Bar { }
+    public partial class DocumentChangesBar : DevExpress.XtraBars.Bar { }
+    public partial class DocumentProofingBar : DevExpress.XtraBars.Bar { }
+    public partial class DocumentProtectionBar : DevExpress.XtraBars.Bar { }
+    public partial class HeaderFooterToolsDesignNavigationBar : DevExpress.XtraBars.Bar { }
+    public partial class HeaderFooterToolsDesignCloseBar : DevExpress.XtraBars.Bar { }
+    public partial class HeaderFooterToolsDesignOptionsBar : DevExpress.XtraBars.Bar { }
+    public partial class TableStyleOptionsBar : DevExpress.XtraBars.Bar { }
+    public partial class CaptionsBar : DevExpress.XtraBars.Bar { }
+    public partial class TableTableBar : DevExpress.XtraBars.Bar { }
+    public partial class FloatingPictureArrangeBar : DevExpress.XtraBars.Bar { }
+    public partial class TableStylesBar : DevExpress.XtraBars.Bar { }
+    public partial class TableCellSizeBar : DevExpress.XtraBars.Bar { }
+    public partial class TableMergeBar : DevExpress.XtraBars.Bar { }
+    public partial class PageBackgroundBar : DevExpress.XtraBars.Bar { }
 }

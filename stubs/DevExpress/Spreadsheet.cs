@@ -19,7 +19,7 @@ namespace DevExpress.Spreadsheet
     [Flags] public enum PasteSpecial { All = 0, Values = 1, Formulas = 2, Formats = 4 }
 
     /// <summary>A cell's value: empty, a number, text, a logical value or a date.</summary>
-    public class CellValue
+    public partial class CellValue
     {
         readonly object myValue;
         CellValue(object value) { myValue = value; }
@@ -70,15 +70,15 @@ namespace DevExpress.Spreadsheet
         }
     }
 
-    internal class CellData { public CellValue Value = CellValue.Empty; public string Comment; public bool Locked = true; public string Formula; public string NumberFormat = ""; public bool WrapText; public SpreadsheetFontStyle FontStyle; }
+    internal partial class CellData { public CellValue Value = CellValue.Empty; public string Comment; public bool Locked = true; public string Formula; public string NumberFormat = ""; public bool WrapText; public SpreadsheetFontStyle FontStyle; }
 
     /// <summary>Settings of a range: reading gives the top left cell's, setting writes every cell of the range.</summary>
-    public class RangeProtection { readonly CellRange myRange; internal RangeProtection(CellRange range) { myRange = range; } public bool Locked { get { return myRange.First(false)?.Locked ?? true; } set { myRange.Each(d => d.Locked = value); } } }
-    public class Alignment { readonly CellRange myRange; internal Alignment(CellRange range) { myRange = range; } public bool WrapText { get { return myRange.First(false)?.WrapText ?? false; } set { myRange.Each(d => d.WrapText = value); } } }
-    public class SpreadsheetFont { readonly CellRange myRange; internal SpreadsheetFont(CellRange range) { myRange = range; } public SpreadsheetFontStyle FontStyle { get { return myRange.First(false)?.FontStyle ?? SpreadsheetFontStyle.Regular; } set { myRange.Each(d => d.FontStyle = value); } } }
+    public partial class RangeProtection { readonly CellRange myRange; internal RangeProtection(CellRange range) { myRange = range; } public bool Locked { get { return myRange.First(false)?.Locked ?? true; } set { myRange.Each(d => d.Locked = value); } } }
+    public partial class Alignment { readonly CellRange myRange; internal Alignment(CellRange range) { myRange = range; } public bool WrapText { get { return myRange.First(false)?.WrapText ?? false; } set { myRange.Each(d => d.WrapText = value); } } }
+    public partial class SpreadsheetFont { readonly CellRange myRange; internal SpreadsheetFont(CellRange range) { myRange = range; } public SpreadsheetFontStyle FontStyle { get { return myRange.First(false)?.FontStyle ?? SpreadsheetFontStyle.Regular; } set { myRange.Each(d => d.FontStyle = value); } } }
 
     /// <summary>A block of cells of one sheet, from (top, left) to (bottom, right), zero-based.</summary>
-    public class CellRange : IEnumerable<Cell>
+    public partial class CellRange : IEnumerable<Cell>
     {
         internal CellRange(Worksheet sheet, int top, int left, int bottom, int right) { Worksheet = sheet; TopRowIndex = top; LeftColumnIndex = left; BottomRowIndex = bottom; RightColumnIndex = right; }
         public Worksheet Worksheet { get; }
@@ -117,7 +117,7 @@ namespace DevExpress.Spreadsheet
     }
 
     /// <summary>One cell: reading and writing it reads and writes the sheet.</summary>
-    public class Cell : CellRange
+    public partial class Cell : CellRange
     {
         internal Cell(Worksheet sheet, int row, int column) : base(sheet, row, column, row, column) { }
         public int RowIndex { get { return TopRowIndex; } }
@@ -134,7 +134,7 @@ namespace DevExpress.Spreadsheet
         public void SetValue(object value) { Value = CellValue.FromObject(value); }
     }
 
-    public class CellCollection
+    public partial class CellCollection
     {
         readonly Worksheet mySheet;
         internal CellCollection(Worksheet sheet) { mySheet = sheet; }
@@ -144,7 +144,7 @@ namespace DevExpress.Spreadsheet
     }
 
     /// <summary>A whole row of a sheet (all its columns).</summary>
-    public class Row : CellRange
+    public partial class Row : CellRange
     {
         internal const int MaxColumns = 16384;
         internal Row(Worksheet sheet, int index) : base(sheet, index, 0, index, MaxColumns - 1) { }
@@ -153,20 +153,20 @@ namespace DevExpress.Spreadsheet
         /// <summary>The cell of the column named by its letters ("A", "AB").</summary>
         public Cell this[string column] { get { return Worksheet.Cells[column + (Index + 1)]; } }
     }
-    public class RowCollection
+    public partial class RowCollection
     {
         readonly Worksheet mySheet;
         internal RowCollection(Worksheet sheet) { mySheet = sheet; }
         public Row this[int index] { get { return new Row(mySheet, index); } }
     }
 
-    public class Column { public double WidthInCharacters { get; set; } = 8.43; }
-    public class ColumnCollection
+    public partial class Column { public double WidthInCharacters { get; set; } = 8.43; }
+    public partial class ColumnCollection
     {
         readonly Dictionary<int, Column> myColumns = new Dictionary<int, Column>();
         public Column this[int index] { get { Column c; if (!myColumns.TryGetValue(index, out c)) myColumns[index] = c = new Column(); return c; } }
     }
-    public class RangeProvider
+    public partial class RangeProvider
     {
         readonly Worksheet mySheet;
         internal RangeProvider(Worksheet sheet) { mySheet = sheet; }
@@ -183,9 +183,9 @@ namespace DevExpress.Spreadsheet
         }
     }
     /// <summary>No undo steps are kept here.</summary>
-    public class DocumentHistory { public void Clear() { } }
+    public partial class DocumentHistory { public void Clear() { } }
 
-    public class CommentCollection
+    public partial class CommentCollection
     {
         readonly Worksheet mySheet;
         internal CommentCollection(Worksheet sheet) { mySheet = sheet; }
@@ -193,7 +193,7 @@ namespace DevExpress.Spreadsheet
     }
 
     /// <summary>A sheet: its cells (only those written are kept), comments and name.</summary>
-    public class Worksheet
+    public partial class Worksheet
     {
         internal readonly SortedDictionary<long, CellData> myCells = new SortedDictionary<long, CellData>();
         internal Worksheet(Workbook workbook, string name) { Workbook = workbook; Name = name; Cells = new CellCollection(this); Rows = new RowCollection(this); Comments = new CommentCollection(this); Range = new RangeProvider(this); }
@@ -243,7 +243,7 @@ namespace DevExpress.Spreadsheet
         }
     }
 
-    public class WorksheetCollection : IEnumerable<Worksheet>
+    public partial class WorksheetCollection : IEnumerable<Worksheet>
     {
         readonly List<Worksheet> myList = new List<Worksheet>();
         readonly Workbook myWorkbook;
@@ -262,7 +262,7 @@ namespace DevExpress.Spreadsheet
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
     }
 
-    public interface IWorkbook : IDisposable
+    public partial interface IWorkbook : IDisposable
     {
         WorksheetCollection Worksheets { get; }
         DevExpress.Office.DocumentUnit Unit { get; set; }
@@ -278,7 +278,7 @@ namespace DevExpress.Spreadsheet
     }
 
     /// <summary>A workbook with one empty sheet; xlsx/xlsm through ClosedXML, csv/txt as delimited text.</summary>
-    public class Workbook : IWorkbook
+    public partial class Workbook : IWorkbook
     {
         int myUpdates;
         public Workbook() { Worksheets = new WorksheetCollection(this); Worksheets.Add(); }
@@ -404,8 +404,8 @@ namespace DevExpress.XtraSpreadsheet
     public enum SpreadsheetElementVisibility { Default, Visible, Hidden }
     public enum DocumentCapability { Default, Disabled, Enabled, Hidden }
     public enum CellEditorEnterValueMode { Default, ActiveCell, SelectedCells }
-    public class SpreadsheetTabSelectorOptions { public SpreadsheetElementVisibility Visibility { get; set; } }
-    public class SpreadsheetStructureBehaviorOptions
+    public partial class SpreadsheetTabSelectorOptions { public SpreadsheetElementVisibility Visibility { get; set; } }
+    public partial class SpreadsheetStructureBehaviorOptions
     {
         public DocumentCapability Insert { get; set; }
         public DocumentCapability Delete { get; set; }
@@ -414,8 +414,8 @@ namespace DevExpress.XtraSpreadsheet
         public DocumentCapability Unhide { get; set; }
         public DocumentCapability TabColor { get; set; }
     }
-    public class SpreadsheetFillHandleOptions { public bool Enabled { get; set; } = true; }
-    public class SpreadsheetBehaviorOptions
+    public partial class SpreadsheetFillHandleOptions { public bool Enabled { get; set; } = true; }
+    public partial class SpreadsheetBehaviorOptions
     {
         public SpreadsheetStructureBehaviorOptions Worksheet { get; } = new SpreadsheetStructureBehaviorOptions();
         public SpreadsheetStructureBehaviorOptions Row { get; } = new SpreadsheetStructureBehaviorOptions();
@@ -435,17 +435,17 @@ namespace DevExpress.XtraSpreadsheet
         public SpreadsheetFillHandleOptions FillHandle { get; } = new SpreadsheetFillHandleOptions();
         public bool UseSkinColors { get; set; }
     }
-    public class SpreadsheetControlOptions
+    public partial class SpreadsheetControlOptions
     {
         public CultureInfo Culture { get; set; } = CultureInfo.CurrentCulture;
         public SpreadsheetTabSelectorOptions TabSelector { get; } = new SpreadsheetTabSelectorOptions();
         public SpreadsheetBehaviorOptions Behavior { get; } = new SpreadsheetBehaviorOptions();
     }
 
-    public class ClipboardDataObtainedEventArgs : EventArgs { public PasteSpecial Flags { get; set; } }
-    public class CopiedRangePastingEventArgs : CancelEventArgs { public PasteSpecial PasteSpecialFlags { get; set; } public bool IsCut { get; set; } }
+    public partial class ClipboardDataObtainedEventArgs : EventArgs { public PasteSpecial Flags { get; set; } }
+    public partial class CopiedRangePastingEventArgs : CancelEventArgs { public PasteSpecial PasteSpecialFlags { get; set; } public bool IsCut { get; set; } }
     /// <summary>A cell the user changed.</summary>
-    public class SpreadsheetCellEventArgs : EventArgs
+    public partial class SpreadsheetCellEventArgs : EventArgs
     {
         public SpreadsheetCellEventArgs(Cell cell, string action) { Cell = cell; Action = action; }
         public Cell Cell { get; }
@@ -453,7 +453,7 @@ namespace DevExpress.XtraSpreadsheet
         public int ColumnIndex { get { return Cell.ColumnIndex; } }
         public string Action { get; }
     }
-    public class CustomDrawCellBackgroundEventArgs : EventArgs
+    public partial class CustomDrawCellBackgroundEventArgs : EventArgs
     {
         public CustomDrawCellBackgroundEventArgs(Cell cell) { Cell = cell; }
         public Cell Cell { get; }
@@ -463,7 +463,7 @@ namespace DevExpress.XtraSpreadsheet
     /// <summary>Shows the active sheet of its workbook in a DataGridView: typing writes the cell (a number or date read in
     /// Options.Culture, else text) and raises CellValueChanged; a locked cell of a protected sheet takes no typing and raises
     /// ProtectionWarning. Paste and fill are the grid's own, so their events are not raised.</summary>
-    public class SpreadsheetControl : Control, ISupportInitialize
+    public partial class SpreadsheetControl : Control, ISupportInitialize
     {
         readonly DataGridView myGrid = new DataGridView { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersWidth = 50 };
         Workbook myDocument;

@@ -18,7 +18,7 @@ namespace DevExpress.XtraTreeList.Columns
 {
     public enum FixedStyle { None, Left, Right }
     public enum AutoFilterCondition { Default, Like, Equals, Contains, BeginsWith }
-    public class TreeListOptionsColumn
+    public partial class TreeListOptionsColumn
     {
         public bool AllowEdit { get; set; } = true;
         public bool AllowFocus { get; set; } = true;
@@ -29,13 +29,13 @@ namespace DevExpress.XtraTreeList.Columns
         public bool FixedWidth { get; set; }
         public bool ShowInCustomizationForm { get; set; } = true;
     }
-    public class TreeListOptionsColumnFilter
+    public partial class TreeListOptionsColumnFilter
     {
         public bool AllowFilter { get; set; } = true;
         public AutoFilterCondition AutoFilterCondition { get; set; }
     }
     /// <summary>A column of the tree list: the field it shows, caption and format.</summary>
-    public class TreeListColumn : Component
+    public partial class TreeListColumn : Component
     {
         public string FieldName { get; set; } = "";
         public string Caption { get; set; } = "";
@@ -58,7 +58,7 @@ namespace DevExpress.XtraTreeList.Columns
         public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
         public void BestFit() { }
     }
-    public class TreeListColumnCollection : CollectionBase
+    public partial class TreeListColumnCollection : CollectionBase
     {
         public TreeListColumn this[int index] { get { return (TreeListColumn)List[index]; } }
         public TreeListColumn this[string fieldName] { get { return ColumnByFieldName(fieldName); } }
@@ -76,7 +76,7 @@ namespace DevExpress.XtraTreeList.Columns
 
 namespace DevExpress.XtraTreeList.Nodes
 {
-    public class TreeListNodes : IEnumerable<TreeListNode>
+    public partial class TreeListNodes : IEnumerable<TreeListNode>
     {
         readonly List<TreeListNode> myList = new List<TreeListNode>();
         internal TreeListNode Owner;
@@ -93,7 +93,7 @@ namespace DevExpress.XtraTreeList.Nodes
         IEnumerator IEnumerable.GetEnumerator() { return myList.GetEnumerator(); }
     }
     /// <summary>A node: one value per column, its children and its parent.</summary>
-    public class TreeListNode
+    public partial class TreeListNode
     {
         internal readonly Dictionary<int, object> Values = new Dictionary<int, object>();
         internal TreeListNode(TreeList tree, int id, TreeListNode parent) { TreeList = tree; Id = id; ParentNode = parent; Nodes = new TreeListNodes { Owner = this, Tree = tree }; }
@@ -181,14 +181,14 @@ namespace DevExpress.XtraTreeList
     public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
     public enum FindMode { Default, Always, FindClick }
     public enum FilterMode { Default, Standard, Smart, Extended, ParentBranch, EntireBranch, Matches, ParentsMatch }
-    public class FocusedNodeChangedEventArgs : EventArgs
+    public partial class FocusedNodeChangedEventArgs : EventArgs
     {
         public FocusedNodeChangedEventArgs(TreeListNode oldNode, TreeListNode node) { OldNode = oldNode; Node = node; }
         public TreeListNode OldNode { get; }
         public TreeListNode Node { get; }
     }
     public delegate void FocusedNodeChangedEventHandler(object sender, FocusedNodeChangedEventArgs e);
-    public class BeforeFocusNodeEventArgs : EventArgs
+    public partial class BeforeFocusNodeEventArgs : EventArgs
     {
         public BeforeFocusNodeEventArgs(TreeListNode oldNode, TreeListNode node) { OldNode = oldNode; Node = node; }
         public TreeListNode OldNode { get; }
@@ -196,23 +196,23 @@ namespace DevExpress.XtraTreeList
         public bool CanFocus { get; set; } = true;
     }
     public delegate void BeforeFocusNodeEventHandler(object sender, BeforeFocusNodeEventArgs e);
-    public class NodeEventArgs : EventArgs { public NodeEventArgs(TreeListNode node) { Node = node; } public TreeListNode Node { get; } }
+    public partial class NodeEventArgs : EventArgs { public NodeEventArgs(TreeListNode node) { Node = node; } public TreeListNode Node { get; } }
     public delegate void NodeEventHandler(object sender, NodeEventArgs e);
-    public class GetCustomNodeCellStyleEventArgs : EventArgs
+    public partial class GetCustomNodeCellStyleEventArgs : EventArgs
     {
         public TreeListNode Node { get; set; }
         public TreeListColumn Column { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
     public delegate void GetCustomNodeCellStyleEventHandler(object sender, GetCustomNodeCellStyleEventArgs e);
-    public class PopupMenuShowingEventArgs : EventArgs
+    public partial class PopupMenuShowingEventArgs : EventArgs
     {
         public DevExpress.Utils.Menu.DXPopupMenu Menu { get; set; }
         public Point Point { get; set; }
         public bool Allow { get; set; } = true;
     }
     public delegate void PopupMenuShowingEventHandler(object sender, PopupMenuShowingEventArgs e);
-    public class CellValueChangedEventArgs : EventArgs
+    public partial class CellValueChangedEventArgs : EventArgs
     {
         public CellValueChangedEventArgs(TreeListColumn column, TreeListNode node, object value) { Column = column; Node = node; Value = value; }
         public TreeListColumn Column { get; }
@@ -220,16 +220,16 @@ namespace DevExpress.XtraTreeList
         public object Value { get; }
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
-    public class BeforeExpandEventArgs : NodeEventArgs { public BeforeExpandEventArgs(TreeListNode node) : base(node) { } public bool CanExpand { get; set; } = true; }
+    public partial class BeforeExpandEventArgs : NodeEventArgs { public BeforeExpandEventArgs(TreeListNode node) : base(node) { } public bool CanExpand { get; set; } = true; }
     public delegate void BeforeExpandEventHandler(object sender, BeforeExpandEventArgs e);
-    public class BeforeCollapseEventArgs : NodeEventArgs { public BeforeCollapseEventArgs(TreeListNode node) : base(node) { } public bool CanCollapse { get; set; } = true; }
+    public partial class BeforeCollapseEventArgs : NodeEventArgs { public BeforeCollapseEventArgs(TreeListNode node) : base(node) { } public bool CanCollapse { get; set; } = true; }
     public delegate void BeforeCollapseEventHandler(object sender, BeforeCollapseEventArgs e);
-    public class NodeClickEventArgs : NodeEventArgs { public NodeClickEventArgs(TreeListNode node, Point point) : base(node) { Point = point; } public Point Point { get; } }
+    public partial class NodeClickEventArgs : NodeEventArgs { public NodeClickEventArgs(TreeListNode node, Point point) : base(node) { Point = point; } public Point Point { get; } }
     public delegate void NodeClickEventHandler(object sender, NodeClickEventArgs e);
     /// <summary>Raised for each node when a filter is applied; Handled keeps the node's own Visible.</summary>
-    public class FilterNodeEventArgs : NodeEventArgs { public FilterNodeEventArgs(TreeListNode node) : base(node) { } public bool Handled { get; set; } }
+    public partial class FilterNodeEventArgs : NodeEventArgs { public FilterNodeEventArgs(TreeListNode node) : base(node) { } public bool Handled { get; set; } }
     public delegate void FilterNodeEventHandler(object sender, FilterNodeEventArgs e);
-    public class CustomDrawNodeCellEventArgs : EventArgs
+    public partial class CustomDrawNodeCellEventArgs : EventArgs
     {
         public CustomDrawNodeCellEventArgs(TreeListNode node, TreeListColumn column) { Node = node; Column = column; }
         public TreeListNode Node { get; }
@@ -241,7 +241,7 @@ namespace DevExpress.XtraTreeList
     }
     public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);
 
-    public class TreeListOptionsView
+    public partial class TreeListOptionsView
     {
         public bool ShowColumns { get; set; } = true;
         public bool ShowIndicator { get; set; } = true;
@@ -259,7 +259,7 @@ namespace DevExpress.XtraTreeList
         public bool ShowCaption { get; set; }
         public DefaultBoolean ColumnHeaderAutoHeight { get; set; }
     }
-    public class TreeListOptionsBehavior
+    public partial class TreeListOptionsBehavior
     {
         public bool Editable { get; set; } = true;
         public bool EnableFiltering { get; set; }
@@ -270,14 +270,14 @@ namespace DevExpress.XtraTreeList
         public bool ExpandNodesOnIncrementalSearch { get; set; }
         public bool AllowExpandOnDblClick { get; set; } = true;
     }
-    public class TreeListOptionsPrint { public bool UsePrintStyles { get; set; } = true; public bool PrintTree { get; set; } = true; public bool PrintAllNodes { get; set; } public bool AutoWidth { get; set; } = true; }
+    public partial class TreeListOptionsPrint { public bool UsePrintStyles { get; set; } = true; public bool PrintTree { get; set; } = true; public bool PrintAllNodes { get; set; } public bool AutoWidth { get; set; } = true; }
     public enum SummaryItemType { Sum, Min, Max, Count, Average, Custom, None }
     public enum DragNodesMode { None, Single, Multiple }
     public enum DropNodesMode { Default, Standard, Advanced }
     public enum TreeListViewStyle { Default, TreeList, TreeView }
     public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedRow, ShowForFocusedCell, ShowOnlyInEditor }
     /// <summary>A node about to be checked by a click on its check box (not raised: no check boxes are shown).</summary>
-    public class CheckNodeEventArgs : NodeEventArgs
+    public partial class CheckNodeEventArgs : NodeEventArgs
     {
         public CheckNodeEventArgs(TreeListNode node, CheckState prevState, CheckState state) : base(node) { PrevState = prevState; State = state; }
         public CheckState PrevState { get; }
@@ -286,10 +286,10 @@ namespace DevExpress.XtraTreeList
     }
     public delegate void CheckNodeEventHandler(object sender, CheckNodeEventArgs e);
     /// <summary>Dragging and dropping nodes (not raised: the tree takes no drag).</summary>
-    public class BeforeDragNodeEventArgs : EventArgs { public List<TreeListNode> Nodes { get; } = new List<TreeListNode>(); public bool CanDrag { get; set; } = true; }
-    public class BeforeDropNodeEventArgs : CancelEventArgs { public TreeListNode SourceNode { get; set; } public TreeListNode DestinationNode { get; set; } }
-    public class GetStateImageEventArgs : NodeEventArgs { public GetStateImageEventArgs(TreeListNode node) : base(node) { NodeImageIndex = node.StateImageIndex; } public int NodeImageIndex { get; set; } }
-    public class CustomColumnDisplayTextEventArgs : EventArgs
+    public partial class BeforeDragNodeEventArgs : EventArgs { public List<TreeListNode> Nodes { get; } = new List<TreeListNode>(); public bool CanDrag { get; set; } = true; }
+    public partial class BeforeDropNodeEventArgs : CancelEventArgs { public TreeListNode SourceNode { get; set; } public TreeListNode DestinationNode { get; set; } }
+    public partial class GetStateImageEventArgs : NodeEventArgs { public GetStateImageEventArgs(TreeListNode node) : base(node) { NodeImageIndex = node.StateImageIndex; } public int NodeImageIndex { get; set; } }
+    public partial class CustomColumnDisplayTextEventArgs : EventArgs
     {
         public CustomColumnDisplayTextEventArgs(TreeListNode node, DevExpress.XtraTreeList.Columns.TreeListColumn column, object value, string text) { Node = node; Column = column; Value = value; DisplayText = text; }
         public TreeListNode Node { get; }
@@ -298,19 +298,19 @@ namespace DevExpress.XtraTreeList
         public string DisplayText { get; set; }
     }
     /// <summary>Where a point falls: nothing is drawn here, so on no node.</summary>
-    public class TreeListHitInfo { public TreeListNode Node { get; internal set; } public DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; internal set; } public bool InRowCell { get { return Node != null && Column != null; } } }
-    public class TreeListOptionsDragAndDrop { public DragNodesMode DragNodesMode { get; set; } public bool AcceptOuterNodes { get; set; } public DropNodesMode DropNodesMode { get; set; } public bool ExpandNodeOnDrag { get; set; } }
-    public class TreeListOptionsSelection
+    public partial class TreeListHitInfo { public TreeListNode Node { get; internal set; } public DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; internal set; } public bool InRowCell { get { return Node != null && Column != null; } } }
+    public partial class TreeListOptionsDragAndDrop { public DragNodesMode DragNodesMode { get; set; } public bool AcceptOuterNodes { get; set; } public DropNodesMode DropNodesMode { get; set; } public bool ExpandNodeOnDrag { get; set; } }
+    public partial class TreeListOptionsSelection
     {
         public bool MultiSelect { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
         public bool InvertSelection { get; set; }
     }
-    public class TreeListOptionsFilter { public FilterMode FilterMode { get; set; } public bool AllowFilterEditor { get; set; } = true; }
-    public class TreeListOptionsFind { public int FindDelay { get; set; } = 1000; public bool ShowClearButton { get; set; } = true; public bool ShowCloseButton { get; set; } = true; public bool AlwaysVisible { get; set; } public bool AllowFindPanel { get; set; } = true; public FindMode FindMode { get; set; } public bool ExpandNodesOnIncrementalSearch { get; set; } public bool AllowIncrementalSearch { get; set; } }
-    public class TreeListOptionsCustomization { public bool AllowFilter { get; set; } = true; public bool AllowSort { get; set; } = true; public bool AllowColumnMoving { get; set; } = true; }
-    public class TreeListAppearanceCollection
+    public partial class TreeListOptionsFilter { public FilterMode FilterMode { get; set; } public bool AllowFilterEditor { get; set; } = true; }
+    public partial class TreeListOptionsFind { public int FindDelay { get; set; } = 1000; public bool ShowClearButton { get; set; } = true; public bool ShowCloseButton { get; set; } = true; public bool AlwaysVisible { get; set; } public bool AllowFindPanel { get; set; } = true; public FindMode FindMode { get; set; } public bool ExpandNodesOnIncrementalSearch { get; set; } public bool AllowIncrementalSearch { get; set; } }
+    public partial class TreeListOptionsCustomization { public bool AllowFilter { get; set; } = true; public bool AllowSort { get; set; } = true; public bool AllowColumnMoving { get; set; } = true; }
+    public partial class TreeListAppearanceCollection
     {
         public AppearanceObject Row { get; } = new AppearanceObject();
         public AppearanceObject FocusedRow { get; } = new AppearanceObject();
@@ -324,7 +324,7 @@ namespace DevExpress.XtraTreeList
     }
 
     /// <summary>A tree of rows with columns; a node is focused at a time.</summary>
-    public class TreeList : DevExpress.XtraEditors.Container.EditorContainer, ISupportInitialize
+    public partial class TreeList : DevExpress.XtraEditors.Container.EditorContainer, ISupportInitialize
     {
         readonly TreeListNodes myNodes;
         readonly Dictionary<TreeListNode, object> myRecords = new Dictionary<TreeListNode, object>();
@@ -552,7 +552,7 @@ namespace DevExpress.XtraTreeList
 
 namespace DevExpress.XtraTreeList.StyleFormatConditions
 {
-    public class TreeListFormatRule
+    public partial class TreeListFormatRule
     {
         public DevExpress.XtraTreeList.Columns.TreeListColumn Column { get; set; }
         public DevExpress.XtraTreeList.Columns.TreeListColumn ColumnApplyTo { get; set; }
@@ -570,7 +570,7 @@ namespace DevExpress.XtraTreeList.Menu
 namespace DevExpress.XtraTreeList.Menu
 {
     /// <summary>The context menu of a node, handed to PopupMenuShowing.</summary>
-    public class TreeListNodeMenu : DevExpress.Utils.Menu.DXPopupMenu
+    public partial class TreeListNodeMenu : DevExpress.Utils.Menu.DXPopupMenu
     {
         public TreeListNodeMenu(TreeList treeList) { TreeList = treeList; }
         public TreeList TreeList { get; }
@@ -581,12 +581,12 @@ namespace DevExpress.XtraTreeList.Menu
 namespace DevExpress.XtraTreeList.Nodes.Operations
 {
     /// <summary>Something done to each node a TreeListNodesIterator visits.</summary>
-    public abstract class TreeListOperation
+    public abstract partial class TreeListOperation
     {
         public abstract void Execute(TreeListNode node);
         public virtual bool NeedsVisitChildren(TreeListNode node) { return true; }
     }
-    public class TreeListNodesIterator
+    public partial class TreeListNodesIterator
     {
         /// <summary>Runs the operation on the nodes and, where it asks, on their children.</summary>
         public void DoLocalOperation(TreeListOperation operation, TreeListNodes nodes)
@@ -596,7 +596,7 @@ namespace DevExpress.XtraTreeList.Nodes.Operations
         public void DoOperation(TreeListOperation operation, TreeList treeList) { DoLocalOperation(operation, treeList.Nodes); }
     }
     /// <summary>A total of a column over the nodes visited (their children too when recursive).</summary>
-    public class TreeListOperationCalcSummarySum : TreeListOperation
+    public partial class TreeListOperationCalcSummarySum : TreeListOperation
     {
         readonly DevExpress.XtraTreeList.Columns.TreeListColumn myColumn;
         readonly SummaryItemType myType;

@@ -21,14 +21,14 @@ namespace DevExpress.Utils
     public enum EditorShowMode { Default, MouseDown, MouseUp, Click, MouseDownFocused, DoubleClick }
     public enum ToolTipIconType { None, Application, Asterisk, Error, Exclamation, Hand, Information, Question, Warning, WindLogo }
     /// <summary>Mouse event data whose Handled flag stops the control's own handling.</summary>
-    public class DXMouseEventArgs : System.Windows.Forms.MouseEventArgs
+    public partial class DXMouseEventArgs : System.Windows.Forms.MouseEventArgs
     {
         public DXMouseEventArgs(System.Windows.Forms.MouseButtons buttons, int clicks, int x, int y, int delta) : base(buttons, clicks, x, y, delta) { }
         public bool Handled { get; set; }
     }
     public enum SvgImageColorizationMode { Default, None, Full, CommonPalette }
 
-    public class TextOptions
+    public partial class TextOptions
     {
         public HorzAlignment HAlignment { get; set; }
         public VertAlignment VAlignment { get; set; }
@@ -36,7 +36,7 @@ namespace DevExpress.Utils
         public Trimming Trimming { get; set; }
     }
 
-    public class AppearanceOptions
+    public partial class AppearanceOptions
     {
         public bool UseFont { get; set; }
         public bool UseForeColor { get; set; }
@@ -47,7 +47,7 @@ namespace DevExpress.Utils
     }
 
     /// <summary>Colours, font and text options that a screen sets on a control, a column or a grid part.</summary>
-    public class AppearanceObject : ICloneable
+    public partial class AppearanceObject : ICloneable
     {
         public static Font DefaultFont { get { return System.Windows.Forms.Control.DefaultFont; } }
         Font myFont;
@@ -79,10 +79,10 @@ namespace DevExpress.Utils
         public object Clone() { var a = new AppearanceObject(); a.Assign(this); return a; }
     }
 
-    public class SerializableAppearanceObject : AppearanceObject { }
+    public partial class SerializableAppearanceObject : AppearanceObject { }
 
     /// <summary>How a value is shown as text: a .NET format string applied by kind.</summary>
-    public class FormatInfo
+    public partial class FormatInfo
     {
         public FormatType FormatType { get; set; }
         public string FormatString { get; set; } = "";
@@ -98,7 +98,7 @@ namespace DevExpress.Utils
     }
 
     /// <summary>A list of images picked by index; it holds what it is given.</summary>
-    public class ImageCollection : Component, ISupportInitialize
+    public partial class ImageCollection : Component, ISupportInitialize
     {
         public ImageCollection() { }
         public ImageCollection(IContainer container) { container?.Add(this); }
@@ -124,7 +124,7 @@ namespace DevExpress.Utils
     }
 
     /// <summary>The images of an ImageCollection, each with an optional key name.</summary>
-    public class ImageCollectionImages : List<Image>
+    public partial class ImageCollectionImages : List<Image>
     {
         readonly Dictionary<int, string> myKeys = new Dictionary<int, string>();
         public void SetKeyName(int index, string name) { myKeys[index] = name; }
@@ -133,13 +133,13 @@ namespace DevExpress.Utils
         public Image this[string key] { get { int i = IndexOfKey(key); return i >= 0 ? this[i] : null; } }
     }
     [Serializable]
-    public class ImageCollectionStreamer
+    public partial class ImageCollectionStreamer
     {
         public ImageCollectionStreamer(ImageCollection collection) { if (collection != null) Images.AddRange(collection.Images); }
         public List<Image> Images { get; } = new List<Image>();
     }
 
-    public class SvgImageCollection : Component, ISupportInitialize
+    public partial class SvgImageCollection : Component, ISupportInitialize
     {
         public SvgImageCollection() { }
         public SvgImageCollection(IContainer container) { container?.Add(this); }
@@ -185,14 +185,14 @@ namespace DevExpress.Utils
     }
 
     /// <summary>An HTML/CSS template the suite renders items with: kept as text, not rendered here.</summary>
-    public class HtmlTemplate
+    public partial class HtmlTemplate
     {
         public string Template { get; set; } = "";
         public string Styles { get; set; } = "";
         public void Set(string template, string styles) { Template = template; Styles = styles; }
     }
 
-    public class ImageCollectionImageOptions
+    public partial class ImageCollectionImageOptions
     {
         public bool Visible { get; set; } = true;
         public Image Image { get; set; }
@@ -210,9 +210,9 @@ namespace DevExpress.Utils
     }
 
     /// <summary>The image of a group's caption: where it stands beside the text.</summary>
-    public class GroupCaptionImageOptions : ImageCollectionImageOptions { public new GroupElementLocation Location { get; set; } }
+    public partial class GroupCaptionImageOptions : ImageCollectionImageOptions { public new GroupElementLocation Location { get; set; } }
 
-    public class ToolTipItem
+    public partial class ToolTipItem
     {
         public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
         public string Text { get; set; }
@@ -222,13 +222,13 @@ namespace DevExpress.Utils
         public Image Image { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
-    public class ToolTipTitleItem : ToolTipItem { }
-    public class ToolTipSeparatorItem : ToolTipItem { }
-    public class ToolTipItemCollection : List<ToolTipItem>
+    public partial class ToolTipTitleItem : ToolTipItem { }
+    public partial class ToolTipSeparatorItem : ToolTipItem { }
+    public partial class ToolTipItemCollection : List<ToolTipItem>
     {
         public ToolTipSeparatorItem AddSeparator() { var s = new ToolTipSeparatorItem(); Add(s); return s; }
     }
-    public class SuperToolTip
+    public partial class SuperToolTip
     {
         public ToolTipItemCollection Items { get; } = new ToolTipItemCollection();
         public void Setup(SuperToolTipSetupArgs args)
@@ -238,13 +238,13 @@ namespace DevExpress.Utils
             if (!string.IsNullOrEmpty(args.Contents.Text)) Items.Add(new ToolTipItem { Text = args.Contents.Text });
         }
     }
-    public class SuperToolTipSetupArgs
+    public partial class SuperToolTipSetupArgs
     {
         public ToolTipItem Title { get; } = new ToolTipItem();
         public ToolTipItem Contents { get; } = new ToolTipItem();
     }
 
-    public class KeyShortcut
+    public partial class KeyShortcut
     {
         public KeyShortcut() { }
         public KeyShortcut(System.Windows.Forms.Keys key) { Key = key; }
@@ -252,12 +252,12 @@ namespace DevExpress.Utils
         public static readonly KeyShortcut Empty = new KeyShortcut();
     }
 
-    public class WaitCursor : IDisposable { public void Dispose() { } }
+    public partial class WaitCursor : IDisposable { public void Dispose() { } }
 }
 
 namespace DevExpress.Utils.Colors
 {
-    public static class DXSkinColorHelper
+    public static partial class DXSkinColorHelper
     {
         /// <summary>The colour as the active skin shows it: with no skins, the colour itself.</summary>
         public static Color GetDXSkinColor(Color color) { return color; }
@@ -268,14 +268,14 @@ namespace DevExpress.Utils.Colors
 
 namespace DevExpress.Utils
 {
-    public class HyperlinkClickEventArgs : EventArgs { public string Link { get; set; } public string Text { get; set; } }
+    public partial class HyperlinkClickEventArgs : EventArgs { public string Link { get; set; } public string Text { get; set; } }
     public enum GroupElementLocation { Default, BeforeText, AfterText }
 }
 
 namespace DevExpress.Utils.Menu
 {
     /// <summary>Shows a menu over a control: the DXPopupMenu as a context menu strip.</summary>
-    public static class MenuManagerHelper
+    public static partial class MenuManagerHelper
     {
         public static void ShowMenu(DXPopupMenu menu, DevExpress.LookAndFeel.UserLookAndFeel lookAndFeel, object menuManager, System.Windows.Forms.Control control, Point position)
         {
@@ -288,7 +288,7 @@ namespace DevExpress.Utils.Menu
 
 namespace DevExpress.Utils.Win
 {
-    public interface IPopupControl { System.Windows.Forms.Control PopupWindow { get; } }
+    public partial interface IPopupControl { System.Windows.Forms.Control PopupWindow { get; } }
 }
 
 namespace DevExpress.Utils.CommonDialogs
@@ -299,25 +299,25 @@ namespace DevExpress.Utils.CommonDialogs
 namespace DevExpress.Utils.Drawing
 {
     /// <summary>Drawing context handed to custom-draw handlers; nothing in the stand-in raises them.</summary>
-    public class GraphicsCache : IDisposable
+    public partial class GraphicsCache : IDisposable
     {
         public GraphicsCache(Graphics g) { Graphics = g; }
         public Graphics Graphics { get; }
         public void Dispose() { }
     }
-    public class ObjectInfoArgs
+    public partial class ObjectInfoArgs
     {
         public Rectangle Bounds { get; set; }
         public GraphicsCache Cache { get; set; }
     }
-    public class HeaderObjectInfoArgs : ObjectInfoArgs
+    public partial class HeaderObjectInfoArgs : ObjectInfoArgs
     {
         public string Caption { get; set; }
         public Rectangle CaptionRect { get; set; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
     /// <summary>Borrows a Graphics for measuring text.</summary>
-    public class GraphicsInfo
+    public partial class GraphicsInfo
     {
         Bitmap myBitmap;
         public Graphics Graphics { get; private set; }
@@ -329,11 +329,11 @@ namespace DevExpress.Utils.Drawing
         }
         public void ReleaseGraphics() { if (myBitmap != null) { Graphics.Dispose(); myBitmap.Dispose(); myBitmap = null; } Graphics = null; Cache = null; }
     }
-    public class DrawElementInfoCollection
+    public partial class DrawElementInfoCollection
     {
         public Size CalcMinSize(Graphics g, ref bool finalFixed) { return Size.Empty; }
     }
-    public class HeaderObjectPainter
+    public partial class HeaderObjectPainter
     {
         public Rectangle CalcBoundsByClientRectangle(ObjectInfoArgs e, Rectangle client) { return client; }
     }
@@ -342,15 +342,15 @@ namespace DevExpress.Utils.Drawing
 namespace DevExpress.LookAndFeel
 {
     /// <summary>System colours as a skin paints them: with no skins here, the system colour itself.</summary>
-    public static class LookAndFeelHelper
+    public static partial class LookAndFeelHelper
     {
         public static Color GetSystemColor(UserLookAndFeel lookAndFeel, Color systemColor) { return systemColor; }
     }
 
     /// <summary>The skin's named colours: with no skins here, each is a fixed plain colour.</summary>
-    public static class DXSkinColors
+    public static partial class DXSkinColors
     {
-        public static class FillColors
+        public static partial class FillColors
         {
             public static Color Primary { get { return Color.FromArgb(0, 120, 215); } }
             public static Color Success { get { return Color.FromArgb(16, 124, 16); } }
@@ -358,7 +358,7 @@ namespace DevExpress.LookAndFeel
             public static Color Danger { get { return Color.FromArgb(232, 17, 35); } }
             public static Color Question { get { return Color.FromArgb(0, 99, 177); } }
         }
-        public static class ForeColors
+        public static partial class ForeColors
         {
             public static Color Critical { get { return Color.FromArgb(232, 17, 35); } }
             public static Color Warning { get { return Color.FromArgb(202, 80, 16); } }
@@ -369,7 +369,7 @@ namespace DevExpress.LookAndFeel
         }
     }
     public enum LookAndFeelStyle { Flat, UltraFlat, Style3D, Office2003, WindowsXP, Skin }
-    public class UserLookAndFeel
+    public partial class UserLookAndFeel
     {
         public static UserLookAndFeel Default { get; } = new UserLookAndFeel();
         public string SkinName { get; set; } = "";
@@ -389,7 +389,7 @@ namespace DevExpress.Images
     using System.Drawing;
     /// <summary>The suite's built-in image library is not shipped: each image asked for is a blank placeholder of the
     /// size its name gives (..._32x32.png -> 32x32, else 16x16).</summary>
-    public class ImageResourceCache
+    public partial class ImageResourceCache
     {
         public static ImageResourceCache Default { get; } = new ImageResourceCache();
         public Image GetImage(string path)

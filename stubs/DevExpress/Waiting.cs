@@ -13,7 +13,7 @@ namespace DevExpress.Utils.Animation
 namespace DevExpress.XtraWaitForm
 {
     /// <summary>A form a SplashScreenManager shows while work goes on; it keeps the caption and description set.</summary>
-    public class WaitForm : DevExpress.XtraEditors.XtraForm
+    public partial class WaitForm : DevExpress.XtraEditors.XtraForm
     {
         public string Caption { get; private set; } = "";
         public string Description { get; private set; } = "";
@@ -21,7 +21,7 @@ namespace DevExpress.XtraWaitForm
         public virtual void SetDescription(string description) { Description = description ?? ""; }
     }
 
-    public class ProgressPanel : Panel, ISupportInitialize
+    public partial class ProgressPanel : Panel, ISupportInitialize
     {
         readonly Label myLabel = new Label { Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleCenter };
         string myCaption = "", myDescription = "";
@@ -44,7 +44,7 @@ namespace DevExpress.XtraWaitForm
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public class SpinEventArgs : HandledEventArgs
+    public partial class SpinEventArgs : HandledEventArgs
     {
         public SpinEventArgs(bool isSpinUp) { IsSpinUp = isSpinUp; }
         public bool IsSpinUp { get; set; }

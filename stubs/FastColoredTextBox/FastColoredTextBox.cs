@@ -13,20 +13,20 @@ namespace FastColoredTextBoxNS
     [Flags] public enum StyleIndex : ushort { None = 0, Style0 = 1, Style1 = 2, Style2 = 4, Style3 = 8, All = 0xffff }
 
     /// <summary>A position in the text: a character in a line (both zero-based).</summary>
-    public struct Place
+    public partial struct Place
     {
         public Place(int iChar, int iLine) { this.iChar = iChar; this.iLine = iLine; }
         public int iChar;
         public int iLine;
     }
 
-    public class Style { }
-    public class MarkerStyle : Style
+    public partial class Style { }
+    public partial class MarkerStyle : Style
     {
         public MarkerStyle(Brush backgroundBrush) { BackgroundBrush = backgroundBrush; }
         public Brush BackgroundBrush { get; set; }
     }
-    public class TextStyle : Style
+    public partial class TextStyle : Style
     {
         public TextStyle(Brush foreBrush, Brush backgroundBrush, FontStyle fontStyle) { ForeBrush = foreBrush; BackgroundBrush = backgroundBrush; FontStyle = fontStyle; }
         public Brush ForeBrush { get; set; }
@@ -35,7 +35,7 @@ namespace FastColoredTextBoxNS
     }
 
     /// <summary>A stretch of the box's text between two places.</summary>
-    public class Range
+    public partial class Range
     {
         readonly FastColoredTextBox myBox;
         public Range(FastColoredTextBox tb) { myBox = tb; }
@@ -52,7 +52,7 @@ namespace FastColoredTextBoxNS
         public void SetStyle(Style style, string regexPattern) { }
     }
 
-    public class TextChangedEventArgs : EventArgs
+    public partial class TextChangedEventArgs : EventArgs
     {
         public TextChangedEventArgs(Range changedRange) { ChangedRange = changedRange; }
         public Range ChangedRange { get; set; }
@@ -60,12 +60,12 @@ namespace FastColoredTextBoxNS
 
     [TypeConverter(typeof(ExpandableObjectConverter))]
     [Serializable]
-    public class ServiceColors
+    public partial class ServiceColors
     {
     }
 
     /// <summary>The code editor: a multi-line TextBox; TextChanged carries the changed range.</summary>
-    public class FastColoredTextBox : TextBox, ISupportInitialize
+    public partial class FastColoredTextBox : TextBox, ISupportInitialize
     {
         public FastColoredTextBox()
         {
@@ -128,7 +128,7 @@ namespace FastColoredTextBoxNS
     }
 
     /// <summary>The overview of the editor's text; it keeps its Target only.</summary>
-    public class DocumentMap : Control
+    public partial class DocumentMap : Control
     {
         public FastColoredTextBox Target { get; set; }
         public float Scale { get; set; } = 0.3f;

@@ -11,16 +11,16 @@ namespace Microsoft.Office.Interop.Outlook
     public enum OlAttachmentType { olByValue = 1, olByReference = 4, olEmbeddeditem = 5, olOLE = 6 }
     public enum OlBodyFormat { olFormatUnspecified = 0, olFormatPlain = 1, olFormatHTML = 2, olFormatRichText = 3 }
 
-    public interface Inspector { }
+    public partial interface Inspector { }
 
-    public class Attachments
+    public partial class Attachments
     {
         readonly List<object> myFiles = new List<object>();
         public int Count { get { return myFiles.Count; } }
         public object Add(object source, object type, object position, object displayName) { myFiles.Add(source); return source; }
     }
 
-    public interface _MailItem
+    public partial interface _MailItem
     {
         Inspector GetInspector { get; }
         string Subject { get; set; }
@@ -33,15 +33,15 @@ namespace Microsoft.Office.Interop.Outlook
         Attachments Attachments { get; }
         void Display(object modal = null);
     }
-    public interface MailItem : _MailItem { }
+    public partial interface MailItem : _MailItem { }
 
-    public interface Application
+    public partial interface Application
     {
         object CreateItem(OlItemType itemType);
     }
 
     /// <summary>Outlook itself: not installed here, so creating it throws the COM error of a class that is not registered.</summary>
-    public class ApplicationClass : Application
+    public partial class ApplicationClass : Application
     {
         const int REGDB_E_CLASSNOTREG = unchecked((int)0x80040154);
         public ApplicationClass() { throw new COMException("Outlook is not installed on this machine (class not registered).", REGDB_E_CLASSNOTREG); }

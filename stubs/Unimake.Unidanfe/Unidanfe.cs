@@ -7,7 +7,7 @@ using Unimake.Unidanfe.Configurations;
 namespace Unimake.Unidanfe.Configurations
 {
     /// <summary>What to do with one fiscal-document XML: preview, print, e-mail, or write a PDF.</summary>
-    public class UnidanfeConfiguration
+    public partial class UnidanfeConfiguration
     {
         public string Arquivo { get; set; }
         public bool? Visualizar { get; set; }
@@ -20,9 +20,9 @@ namespace Unimake.Unidanfe.Configurations
 
 namespace Unimake.Unidanfe
 {
-    public class UnidanfeException : Exception { public UnidanfeException(string message) : base(message) { } }
+    public partial class UnidanfeException : Exception { public UnidanfeException(string message) : base(message) { } }
 
-    public static class UnidanfeServices
+    public static partial class UnidanfeServices
     {
         /// <summary>A missing XML is reported as such; otherwise the renderer, which this build does not have, is reported missing.</summary>
         public static void Execute(UnidanfeConfiguration configuration)

@@ -10,7 +10,7 @@ using Newtonsoft.Json;
 
 namespace WooCommerceNET
 {
-    public class RestAPI
+    public partial class RestAPI
     {
         readonly HttpClient myClient = new HttpClient();
         public RestAPI(string url, string key, string secret, bool authorizedHeader = true)
@@ -50,20 +50,20 @@ namespace WooCommerceNET
 
 namespace WooCommerceNET.WooCommerce.v3
 {
-    public class ProductDimension
+    public partial class ProductDimension
     {
         public decimal? length { get; set; }
         public decimal? width { get; set; }
         public decimal? height { get; set; }
     }
-    public class ProductImage
+    public partial class ProductImage
     {
         public ulong? id { get; set; }
         public string src { get; set; }
         public string name { get; set; }
         public string alt { get; set; }
     }
-    public class Product
+    public partial class Product
     {
         public ulong? id { get; set; }
         public string name { get; set; }
@@ -84,7 +84,7 @@ namespace WooCommerceNET.WooCommerce.v3
     }
 
     /// <summary>The products endpoint of the shop.</summary>
-    public class WCItem<T>
+    public partial class WCItem<T>
     {
         readonly RestAPI myApi;
         readonly string myEndpoint;
@@ -108,7 +108,7 @@ namespace WooCommerceNET.WooCommerce.v3
         public async Task<T> Delete(ulong id, bool force = false) { return JsonConvert.DeserializeObject<T>(await myApi.SendHttpClientRequest(myEndpoint + "/" + id, HttpMethod.Delete, null, force ? "force=true" : null).ConfigureAwait(false), RestAPI.Settings); }
     }
 
-    public class WCObject
+    public partial class WCObject
     {
         public WCObject(RestAPI api) { API = api; Product = new WCItem<Product>(api, "products"); }
         public RestAPI API { get; }
