@@ -42,5 +42,21 @@ namespace ValroZa.Tests
                 Assert.Equal(new[] { "Explorer", "JalvoTra", "Atalhos", "Dicionário" }, Textos(menu.Elements[5].Elements));
             }
         }
+
+        [Fact]
+        public void Painel_Alreraismo_Abre_Com_Seu_Historico()
+        {
+            // frmPrincipal creates the panel on the menu element's click (`myAlreraismo ??= new uscAlreraismo()`)
+            // and docks it in its container.
+            using (Form form = new Form())
+            {
+                Alreraismo.uscAlreraismo painel = new Alreraismo.uscAlreraismo { Dock = DockStyle.Fill };
+                form.Controls.Add(painel);
+                form.Show();
+                Application.DoEvents();
+
+                Assert.Single(Todos(painel).OfType<Alreraismo.uscAlreraismo_Historico>());
+            }
+        }
     }
 }
