@@ -33,7 +33,7 @@ namespace BriveVan.Tests
             public void Dispose() { if (Caminho != null) System.IO.File.Delete(Caminho); }
         }
 
-        static IDisposable Arquivo_Bancos_Na_Pasta_Do_Programa()
+        internal static IDisposable Arquivo_Bancos_Na_Pasta_Do_Programa()
         {
             string sDestino = System.IO.Path.Combine(Application.StartupPath, "databases.xml");
             if (System.IO.File.Exists(sDestino))

@@ -1,0 +1,128 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Windows.Forms;
+using BriveVan.Global;
+using Xunit;
+
+namespace BriveVan.Tests
+{
+    /// <summary>
+    /// The walk through every screen of BriveVan.exe, as the program opens them: a form by its namespace and name through
+    /// Util.Abrir_Formulario_Filho, as an MDI child of the main window (a menu record names them so); a panel (UserControl)
+    /// created by name from the program's assembly and docked in a window, as the screens that hold it do. With no SQL
+    /// Server here a screen may end in the connection error, or read a part of the logon this walk does not fill: that
+    /// counts as opened. A screen that throws for a missing resource, member, class or assembly fails the walk.
+    /// </summary>
+    public class WalkTests
+    {
+        static readonly Type[] Faltas =
+        {
+            typeof(MissingManifestResourceException), typeof(TypeLoadException), typeof(MissingMemberException),
+            typeof(FileNotFoundException), typeof(FileLoadException), typeof(BadImageFormatException), typeof(NotImplementedException),
+        };
+
+        static Exception Causa(Exception e)
+        {
+            while ((e is TargetInvocationException || e is TypeInitializationException) && e.InnerException != null)
+                e = e.InnerException;
+            return e;
+        }
+
+        [Fact]
+        public void Cada_tela_abre_pelo_nome_como_o_programa_abre()
+        {
+            Assembly programa = typeof(mdiPrincipal).Assembly;
+            List<Type> telas = programa.GetTypes()
+                .Where(t => !t.IsAbstract && !t.ContainsGenericParameters && t.GetConstructor(Type.EmptyTypes) != null)
+                .Where(t => typeof(Form).IsAssignableFrom(t) || typeof(UserControl).IsAssignableFrom(t))
+                .Where(t => t != typeof(mdiPrincipal) && t != typeof(frmLogin))
+                .OrderBy(t => t.FullName).ToList();
+            Assert.NotEmpty(telas);
+
+            BriveVan.Objetos.clsUsuario usuario = new BriveVan.Objetos.clsUsuario { ID = "U1", Nome = "Usuário Teste", Nome_Login = "teste" };
+            GlobalUtil.Logon.Usuario_Logado = usuario;
+            GlobalUtil.Logon.Filial_Atual = new BriveVan.Objetos.clsFilial { ID = "F1", Fantasia = "Matriz" };
+            GlobalUtil.Logon.Filiais = new List<BriveVan.Objetos.clsFilial> { GlobalUtil.Logon.Filial_Atual };
+            GlobalUtil.Sessao.Sessao_Atual = new BriveVan.Objetos.clsSessao(usuario) { ID = "42" };
+
+            List<string> falhas = new List<string>();
+            Form atual = null;
+            // Message boxes and windows a screen opens on its own are answered (closed) as they appear.
+            Timer fechar = new Timer { Interval = 200 };
+            try
+            {
+                // The screens that list the databases read the settings file beside the program, as the login does.
+                using (StartTests.Arquivo_Bancos_Na_Pasta_Do_Programa())
+                using (mdiPrincipal principal = new mdiPrincipal())
+                {
+                    fechar.Tick += (s, e) =>
+                    {
+                        foreach (Form aberto in Application.OpenForms.Cast<Form>().ToList())
+                            if (aberto != principal && aberto != atual && aberto.MdiParent != principal)
+                                try { aberto.Close(); } catch { }
+                    };
+                    principal.Show();
+                    fechar.Start();
+                    foreach (Type tela in telas)
+                    {
+                        try
+                        {
+                            if (typeof(Form).IsAssignableFrom(tela) && tela.Namespace != null && tela.Namespace.StartsWith("BriveVan"))
+                            {
+                                string sNamespace = tela.Namespace == "BriveVan" ? string.Empty : tela.Namespace.Substring("BriveVan.".Length);
+                                Form[] antes = principal.MdiChildren;
+                                Util.Abrir_Formulario_Filho(principal, sNamespace, tela.Name, true);
+                                foreach (Form filho in principal.MdiChildren.Except(antes))
+                                {
+                                    Application.DoEvents();
+                                    filho.Close();
+                                    filho.Dispose();
+                                }
+                            }
+                            else
+                            {
+                                object objeto = programa.CreateInstance(tela.FullName);
+                                atual = objeto as Form ?? new Form();
+                                if (!(objeto is Form))
+                                {
+                                    ((Control)objeto).Dock = DockStyle.Fill;
+                                    atual.Controls.Add((Control)objeto);
+                                }
+                                atual.Show();
+                                Application.DoEvents();
+                                atual.Close();
+                                atual.Dispose();
+                            }
+                        }
+                        catch (Exception e)
+                        {
+                            Exception causa = Causa(e);
+                            if (Faltas.Any(f => f.IsInstanceOfType(causa)))
+                                falhas.Add(tela.FullName + ": " + causa.GetType().Name + ": " + causa.Message);
+                        }
+                        finally
+                        {
+                            atual = null;
+                            foreach (Form filho in principal.MdiChildren)
+                                try { filho.Close(); filho.Dispose(); } catch { }
+                        }
+                    }
+                    fechar.Stop();
+                }
+            }
+            finally
+            {
+                fechar.Dispose();
+                GlobalUtil.Logon.Usuario_Logado = null;
+                GlobalUtil.Logon.Filial_Atual = null;
+                GlobalUtil.Logon.Filiais = null;
+                GlobalUtil.Sessao.Sessao_Atual = null;
+            }
+            Assert.True(falhas.Count == 0, string.Join(Environment.NewLine, falhas));
+        }
+    }
+}
