@@ -5,6 +5,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using System.Runtime.CompilerServices;
+
+[assembly: InternalsVisibleTo("DevExpress.AIIntegration.Docs")]
 
 namespace DevExpress.Utils {
     [AttributeUsage(AttributeTargets.All)]
@@ -59,5 +62,241 @@ namespace DevExpress.XtraPrinting {
     public partial class Document {
         public Document(PrintingSystemBase printingSystem) { PrintingSystem = printingSystem; }
         public PrintingSystemBase PrintingSystem { get; }
+    }
+}
+
+namespace DevExpress.XtraRichEdit {
+    /// <summary>The server's document model, over the text of its document.</summary>
+    public partial class RichEditDocumentServer {
+        public RichEditDocumentServerModel Model => new RichEditDocumentServerModel(Document.Model);
+    }
+    public partial class RichEditDocumentServerModel {
+        internal RichEditDocumentServerModel(DevExpress.XtraRichEdit.Model.DocumentModel documentModel) { DocumentModel = documentModel; }
+        public DevExpress.XtraRichEdit.Model.DocumentModel DocumentModel { get; }
+    }
+}
+
+namespace DevExpress.XtraRichEdit.API.Native {
+    public partial class Document {
+        DevExpress.XtraRichEdit.Model.DocumentModel model;
+        internal DevExpress.XtraRichEdit.Model.DocumentModel Model => model ??= new DevExpress.XtraRichEdit.Model.DocumentModel(() => Text, value => Text = value);
+        public DocumentRange CreateRange(int start, int length) => new Implementation.NativeDocumentRange(this, start, length);
+        public DocumentRange Range => CreateRange(0, Text.Length);
+    }
+    public partial class DocumentPosition {
+        internal DevExpress.XtraRichEdit.Model.PieceTable PieceTable;
+        public DevExpress.XtraRichEdit.Model.DocumentModelPosition ModelPosition
+            => DevExpress.XtraRichEdit.Utils.PositionConverter.ToDocumentModelPosition(PieceTable, new DevExpress.XtraRichEdit.Model.DocumentLogPosition(ToInt()));
+    }
+}
+
+namespace DevExpress.XtraRichEdit.API.Native.Implementation {
+    /// <summary>A range of a document that knows its document and main piece table.</summary>
+    public partial class NativeDocumentRange : DocumentRange {
+        internal NativeDocumentRange(Document document, int start, int length) : base(start, length) {
+            MainDocument = document;
+            Start.PieceTable = End.PieceTable = PieceTable = document.Model.MainPieceTable;
+        }
+        public Document MainDocument { get; }
+        public DevExpress.XtraRichEdit.Model.PieceTable PieceTable { get; }
+    }
+}
+
+namespace DevExpress.XtraRichEdit.Model {
+    public enum RunType { TextRun, ParagraphRun, FieldCodeStartRun, FieldCodeEndRun, FieldResultEndRun, InlinePictureRun }
+    public partial struct RunIndex : IComparable<RunIndex> {
+        public static readonly RunIndex Zero = new RunIndex(0);
+        readonly int value;
+        public RunIndex(int value) { this.value = value; }
+        public int CompareTo(RunIndex other) => value.CompareTo(other.value);
+        public static RunIndex operator ++(RunIndex i) => new RunIndex(i.value + 1);
+        public static RunIndex operator +(RunIndex i, int n) => new RunIndex(i.value + n);
+        public static RunIndex operator -(RunIndex i, int n) => new RunIndex(i.value - n);
+        public static bool operator <(RunIndex a, RunIndex b) => a.value < b.value;
+        public static bool operator >(RunIndex a, RunIndex b) => a.value > b.value;
+        public static bool operator <=(RunIndex a, RunIndex b) => a.value <= b.value;
+        public static bool operator >=(RunIndex a, RunIndex b) => a.value >= b.value;
+        public static explicit operator int(RunIndex i) => i.value;
+        public override string ToString() => value.ToString();
+    }
+    public partial struct DocumentLogPosition {
+        readonly int value;
+        public DocumentLogPosition(int value) { this.value = value; }
+        public static explicit operator int(DocumentLogPosition p) => p.value;
+    }
+    public partial class DocumentModelPosition {
+        internal DocumentModelPosition(RunIndex runIndex, int offset) { RunIndex = runIndex; RunOffset = offset; }
+        public RunIndex RunIndex { get; }
+        public int RunOffset { get; }
+    }
+    /// <summary>A run: a paragraph's text, or the paragraph mark that ends it.</summary>
+    public partial class TextRunBase {
+        internal TextRunBase(RunType type, string text) { Type = type; Text = text; }
+        internal readonly string Text;
+        public RunType Type { get; }
+        public int Length => Text.Length;
+        public string GetText() => Text;
+        public void Export(DocumentModelExporter exporter) {
+            if(!exporter.ShouldExportRun(this)) return;
+            if(this is DocumentModelExporter.TextRun textRun) exporter.ExportTextRun(textRun);
+        }
+    }
+    public partial class RunCollection {
+        readonly List<TextRunBase> runs;
+        internal RunCollection(List<TextRunBase> runs) { this.runs = runs; }
+        public int Count => runs.Count;
+        public TextRunBase this[RunIndex index] => runs[(int)index];
+    }
+    /// <summary>The runs of a text: one text run per non-empty paragraph, each paragraph ended by a paragraph run
+    /// ("\n"); built again from the text after each change.</summary>
+    public partial class PieceTable {
+        readonly Func<string> getText;
+        readonly Action<string> setText;
+        List<TextRunBase> runs;
+        string builtFrom;
+        internal PieceTable(DocumentModel documentModel, Func<string> getText, Action<string> setText) { DocumentModel = documentModel; this.getText = getText; this.setText = setText; }
+        public DocumentModel DocumentModel { get; }
+        internal string Text => getText() ?? string.Empty;
+        List<TextRunBase> Build() {
+            string text = Text;
+            if(runs != null && ReferenceEquals(text, builtFrom)) return runs;
+            var list = new List<TextRunBase>();
+            int start = 0;
+            for(int i = 0; i <= text.Length; i++) {
+                if(i < text.Length && text[i] != '\n') continue;
+                if(i > start) list.Add(new DocumentModelExporter.TextRun(text.Substring(start, i - start)));
+                if(i < text.Length) list.Add(new TextRunBase(RunType.ParagraphRun, "\n"));
+                start = i + 1;
+            }
+            builtFrom = text;
+            return runs = list;
+        }
+        public RunCollection Runs => new RunCollection(Build());
+        public DocumentLogPosition DocumentStartLogPosition => new DocumentLogPosition(0);
+        public DocumentLogPosition DocumentEndLogPosition => new DocumentLogPosition(Text.Length);
+        public DocumentLogPosition GetRunLogPosition(RunIndex index) {
+            var list = Build(); int position = 0;
+            for(int i = 0; i < (int)index; i++) position += list[i].Length;
+            return new DocumentLogPosition(position);
+        }
+        public void ReplaceText(DocumentLogPosition position, int length, string text) {
+            string current = Text;
+            setText(current.Substring(0, (int)position) + text + current.Substring((int)position + length));
+        }
+        public string GetTextFromRuns(DocumentModelPosition start, DocumentModelPosition end) {
+            var list = Build();
+            var sb = new StringBuilder();
+            for(int i = (int)start.RunIndex; i <= (int)end.RunIndex && i < list.Count; i++) {
+                string text = list[i].Text;
+                int from = i == (int)start.RunIndex ? start.RunOffset : 0;
+                int to = i == (int)end.RunIndex ? Math.Min(end.RunOffset, text.Length) : text.Length;
+                if(to > from) sb.Append(text, from, to - from);
+            }
+            return sb.ToString();
+        }
+    }
+    /// <summary>The main piece table only: headers, footers and text boxes are not kept here.</summary>
+    public partial class DocumentModel {
+        internal DocumentModel(Func<string> getText, Action<string> setText) { MainPieceTable = new PieceTable(this, getText, setText); }
+        public PieceTable MainPieceTable { get; }
+        public IEnumerable<PieceTable> GetPieceTables(bool includeHidden = false) { yield return MainPieceTable; }
+    }
+    /// <summary>Walks runs: text runs go to ExportTextRun unless ShouldExportRun refuses them.</summary>
+    public abstract partial class DocumentModelExporter {
+        /// <summary>Nested here so that a file importing both the document model and the presentation API still
+        /// finds the presentation's TextRun by its name.</summary>
+        public partial class TextRun : TextRunBase { internal TextRun(string text) : base(RunType.TextRun, text) { } }
+        protected DocumentModelExporter(DocumentModel documentModel) { DocumentModel = documentModel; }
+        public DocumentModel DocumentModel { get; }
+        protected int FieldLevel { get; set; }
+        public abstract void Export();
+        protected internal virtual bool ShouldExportRun(TextRunBase run) => true;
+        protected internal virtual void ExportTextRun(TextRun run) { }
+    }
+}
+
+namespace DevExpress.XtraRichEdit.Utils {
+    public static partial class PositionConverter {
+        public static DevExpress.XtraRichEdit.Model.DocumentModelPosition ToDocumentModelPosition(DevExpress.XtraRichEdit.Model.PieceTable pieceTable, DevExpress.XtraRichEdit.Model.DocumentLogPosition position) {
+            var runs = pieceTable.Runs; int start = 0, target = (int)position;
+            for(var i = DevExpress.XtraRichEdit.Model.RunIndex.Zero; (int)i < runs.Count; i++) {
+                if(target < start + runs[i].Length) return new DevExpress.XtraRichEdit.Model.DocumentModelPosition(i, target - start);
+                start += runs[i].Length;
+            }
+            return new DevExpress.XtraRichEdit.Model.DocumentModelPosition(new DevExpress.XtraRichEdit.Model.RunIndex(Math.Max(runs.Count - 1, 0)), runs.Count == 0 ? 0 : runs[new DevExpress.XtraRichEdit.Model.RunIndex(runs.Count - 1)].Length);
+        }
+    }
+}
+
+namespace DevExpress.XtraRichEdit.API.Layout {
+    public partial class LayoutPage { public FixedRange MainContentRange { get; } = new FixedRange();
+        public LayoutFloatingObjectCollection FloatingObjects { get; } = new LayoutFloatingObjectCollection();
+        public LayoutFloatingObjectCollection BackgroundFloatingObjects { get; } = new LayoutFloatingObjectCollection();
+        public LayoutFloatingObjectCollection ForegroundFloatingObjects { get; } = new LayoutFloatingObjectCollection(); }
+    public partial class LayoutFloatingObjectCollection : List<LayoutFloatingObject> { }
+    public partial class LayoutFloatingObject : LayoutElement { public DevExpress.XtraRichEdit.API.Native.Shape GetDocumentShape() => Shape; internal DevExpress.XtraRichEdit.API.Native.Shape Shape; }
+}
+
+namespace DevExpress.XtraRichEdit.API.Native {
+    public partial class Shape { public ShapeFormat ShapeFormat { get; set; } }
+    public partial class ShapeFormat { public ShapeTextBox TextBox { get; set; } }
+    public partial class ShapeTextBox { public Document Document { get; set; } }
+}
+
+namespace DevExpress.Docs.Office {
+    public abstract partial class OfficeTextRun { }
+}
+
+namespace DevExpress.Docs.Presentation {
+    using DevExpress.Docs.Office;
+    public partial class TextRun : OfficeTextRun { public TextRun() { } public TextRun(string text) { Text = text; } public string Text { get; set; } }
+    public partial class TextField : OfficeTextRun { public string Text { get; set; } }
+    public partial class TextLineBreak : OfficeTextRun { }
+    /// <summary>A slide's text runs, in reading order.</summary>
+    public partial class Slide {
+        public List<OfficeTextRun> TextRuns { get; } = new List<OfficeTextRun>();
+        public IEnumerable<OfficeTextRun> EnumerateTextRuns() => TextRuns;
+    }
+    public partial class Presentation {
+        public List<Slide> Slides { get; } = new List<Slide>();
+        public IEnumerable<OfficeTextRun> EnumerateTextRuns() => Slides.SelectMany(s => s.EnumerateTextRuns());
+    }
+}
+
+namespace DevExpress.Pdf {
+    using PdfSharp.Pdf.Content;
+    using PdfSharp.Pdf.Content.Objects;
+    /// <summary>A page (1-based); no layout is read here, so an area or a position narrows the text to its page.</summary>
+    public partial class PdfDocumentArea { public PdfDocumentArea(int pageNumber) { PageNumber = pageNumber; } public int PageNumber { get; } }
+    public partial class PdfDocumentPosition { public PdfDocumentPosition(int pageNumber) { PageNumber = pageNumber; } public int PageNumber { get; } }
+    /// <summary>Text of the pages: the literal strings of the text operators (Tj, TJ, ', "), a line break at each
+    /// new line (T*, Td, TD, ', "); text in fonts with their own glyph encodings is read as its bytes.</summary>
+    public partial class PdfDocumentProcessor {
+        public string GetPageText(int pageNumber) {
+            if(myDocument == null) throw new InvalidOperationException("No PDF document is loaded.");
+            var sb = new StringBuilder();
+            Read(ContentReader.ReadContent(myDocument.Pages[pageNumber - 1]), sb);
+            return sb.ToString();
+        }
+        static void Read(CObject content, StringBuilder sb) {
+            switch(content) {
+                case CString s: sb.Append(s.Value); break;
+                case CArray a: foreach(CObject o in a) if(o is CString) Read(o, sb); break;
+                case COperator op:
+                    string name = op.OpCode.Name;
+                    if(name == "T*" || name == "Td" || name == "TD" || name == "'" || name == "\"") sb.Append('\n');
+                    if(name == "Tj" || name == "TJ" || name == "'" || name == "\"") foreach(CObject o in op.Operands) Read(o, sb);
+                    break;
+                case CSequence seq: foreach(CObject o in seq) Read(o, sb); break;
+            }
+        }
+        string GetText(int firstPage, int lastPage) {
+            var sb = new StringBuilder();
+            for(int i = firstPage; i <= lastPage; i++) sb.AppendLine(GetPageText(i));
+            return sb.ToString();
+        }
+        public string GetText() => GetText(1, myDocument?.PageCount ?? 0);
+        public string GetText(PdfDocumentArea area) => GetPageText(area.PageNumber);
+        public string GetText(PdfDocumentPosition start, PdfDocumentPosition end) => GetText(start.PageNumber, end.PageNumber);
     }
 }
