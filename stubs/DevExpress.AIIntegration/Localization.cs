@@ -6,7 +6,7 @@ namespace DevExpress.AIIntegration.Localization {
     public enum AIIntegrationStringId {
         AntiPromptInjection, AntiPromptInjectionDocsQA, AnswerInLanguage,
         TranslateRequestSystemPrompt, AbstractiveSummaryRequestSystemPrompt, ExtractiveSummaryRequestSystemPrompt,
-        TranslationRequestWithLanguage, ProofreadRequestWithLanguage, DocumentsQuestionAnsweringSystemPrompt, SummarizeRequestSystemPromptAugmentation,
+        TranslationRequestWithLanguage, ProofreadRequestWithLanguage, GenerateImageDescriptionSystemPrompt, Document, Page, Selection, DocumentsQuestionAnsweringSystemPrompt, SummarizeRequestSystemPromptAugmentation,
     }
 
     public static partial class AIIntegrationLocalizer {
@@ -21,6 +21,7 @@ namespace DevExpress.AIIntegration.Localization {
             { AIIntegrationStringId.ProofreadRequestWithLanguage, "The user's text is a JSON array of items with Original and Proofread, in {0}. Put the corrected spelling and grammar of each Original into its Proofread, and answer with the JSON array only, the items in the same order." },
             { AIIntegrationStringId.DocumentsQuestionAnsweringSystemPrompt, "Answer the question from the document text the user sends, and from nothing else. Question: {0}" },
             { AIIntegrationStringId.SummarizeRequestSystemPromptAugmentation, "Be brief." },
+            { AIIntegrationStringId.GenerateImageDescriptionSystemPrompt, "Describe the image in one or two sentences, as alternative text." },
         };
         public static string GetString(AIIntegrationStringId id) {
             string value;

@@ -10,6 +10,7 @@ using DevExpress.AIIntegration.Extensions.Chunks;
 using DevExpress.AIIntegration.Localization;
 using DevExpress.AIIntegration.Services.Chat;
 using Microsoft.Extensions.AI;
+using DevExpress.AIIntegration.Extensions;
 
 namespace DevExpress.AIIntegration {
     /// <summary>Default is abstractive.</summary>
@@ -195,5 +196,60 @@ namespace DevExpress.AIIntegration.Services.Chat {
     public partial class ChatMessageRequest {
         public IList<ChatMessage> Messages { get; } = new List<ChatMessage>();
         public ChatOptions Options { get; } = new ChatOptions();
+    }
+}
+
+namespace DevExpress.AIIntegration.Extensions {
+    public partial record TextResponse {
+        public static implicit operator string(TextResponse response) => response?.Response;
+    }
+    /// <summary>An image, as base64 text, to describe.</summary>
+    public partial class GenerateImageDescriptionRequest : TextRequest {
+        public GenerateImageDescriptionRequest(string imageBase64) : base(imageBase64) { }
+    }
+    /// <summary>Sends the image itself (as image content) with the description prompt.</summary>
+    sealed class ImageDescriptionExtension : IAIExtension<GenerateImageDescriptionRequest, TextResponse> {
+        readonly IServiceProvider serviceProvider;
+        public ImageDescriptionExtension(IServiceProvider serviceProvider) { this.serviceProvider = serviceProvider; }
+        public async Task<TextResponse> ExecuteAsync(GenerateImageDescriptionRequest request, CancellationToken cancellationToken) {
+            var chatClient = serviceProvider?.GetService(typeof(IChatClient)) as IChatClient
+                ?? throw new InvalidOperationException("No IChatClient is registered in the AIExtensionsContainer.");
+            string system = AIIntegrationLocalizer.GetString(AIIntegrationStringId.GenerateImageDescriptionSystemPrompt);
+            if(!string.IsNullOrEmpty(request.Options.PromptAugmentation))
+                system += "\n" + request.Options.PromptAugmentation;
+            var messages = new List<ChatMessage> {
+                new ChatMessage(ChatRole.System, system),
+                new ChatMessage(ChatRole.User, new List<AIContent> { new DataContent(Convert.FromBase64String(request.Text), "image/png") })
+            };
+            var response = await chatClient.GetResponseAsync(messages, new ChatOptions { Temperature = request.Options.Temperature }, cancellationToken).ConfigureAwait(false);
+            return new TextResponse(response);
+        }
+    }
+    static partial class BuiltInExtensions {
+        static partial void RegisterMore(AIExtensionsContainer container) {
+            container.MapRequest<GenerateImageDescriptionRequest>().ToFactory(p => new ImageDescriptionExtension(p));
+            RegisterText(container);
+        }
+        static partial void RegisterText(AIExtensionsContainer container);
+    }
+}
+
+namespace DevExpress.AIIntegration {
+    public static partial class AIIntegration {
+        public static IAIExtension<GenerateImageDescriptionRequest, TextResponse> CreateGenerateImageDescriptionExtension(IAIExtensionsContainer container, string name = null)
+            => ExtensionByRequestOrAIExtensionType<GenerateImageDescriptionRequest>(container, name);
+    }
+}
+
+namespace DevExpress.AIIntegration.Tools {
+    /// <summary>Instructions and tools that requests of a container may use.</summary>
+    public partial class AIToolsContext {
+        public string Instructions { get; set; }
+        public IList<AITool> Tools { get; } = new List<AITool>();
+    }
+    public partial class AIToolsContextContainer {
+        readonly List<AIToolsContext> contexts = new List<AIToolsContext>();
+        public void Add(AIToolsContext context) { lock(contexts) contexts.Add(context); }
+        public IReadOnlyList<AIToolsContext> Contexts { get { lock(contexts) return contexts.ToArray(); } }
     }
 }

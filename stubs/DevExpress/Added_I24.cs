@@ -50,15 +50,30 @@ namespace DevExpress.XtraPrinting {
         public PrintingSystemBase() { Document = new Document(this); }
         public List<Page> Pages { get; } = new List<Page>();
         public Document Document { get; }
+        public int PageCount => Pages.Count;
+        /// <summary>The text bricks of the pages in the options' page range (1-based, as "2", "1-3" or "1,3"; all when empty).</summary>
         public void ExportToText(Stream stream, TextExportOptions options) {
             var writer = new StreamWriter(stream, options?.Encoding ?? Encoding.UTF8);
-            foreach(Page page in Pages)
-                foreach(TextBrick brick in page.Bricks.OfType<TextBrick>())
-                    writer.WriteLine(brick.Text);
+            var pages = new HashSet<int>();
+            foreach(string part in (options?.PageRange ?? string.Empty).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries)) {
+                string[] ends = part.Split('-');
+                int first = int.Parse(ends[0].Trim()), last = int.Parse(ends[ends.Length - 1].Trim());
+                for(int i = first; i <= last; i++) pages.Add(i);
+            }
+            for(int i = 0; i < Pages.Count; i++)
+                if(pages.Count == 0 || pages.Contains(i + 1))
+                    foreach(TextBrick brick in Pages[i].Bricks.OfType<TextBrick>())
+                        writer.WriteLine(brick.Text);
             writer.Flush();
         }
     }
     public partial class PrintingSystem : PrintingSystemBase { }
+    public enum ExportModeBase { SingleFile, SingleFilePageByPage, DifferentFiles }
+    public partial class TextExportOptions {
+        public TextExportMode TextExportMode { get; set; }
+        public string PageRange { get; set; }
+        public ExportModeBase ExportMode { get; set; }
+    }
     public partial class Document {
         public Document(PrintingSystemBase printingSystem) { PrintingSystem = printingSystem; }
         public PrintingSystemBase PrintingSystem { get; }
@@ -298,5 +313,82 @@ namespace DevExpress.Pdf {
         public string GetText() => GetText(1, myDocument?.PageCount ?? 0);
         public string GetText(PdfDocumentArea area) => GetPageText(area.PageNumber);
         public string GetText(PdfDocumentPosition start, PdfDocumentPosition end) => GetText(start.PageNumber, end.PageNumber);
+    }
+}
+
+namespace DevExpress.Utils {
+    /// <summary>A value object whose properties are not edited through a property grid.</summary>
+    public abstract partial class ImmutableObject { }
+}
+
+namespace DevExpress.Utils.Svg {
+    public partial class SvgImage {
+        /// <summary>The image from an embedded resource of the assembly; null when the assembly holds no such resource.</summary>
+        public static SvgImage FromResources(string resourceName, System.Reflection.Assembly assembly) {
+            using(var stream = assembly.GetManifestResourceStream(resourceName))
+                return stream == null ? null : new SvgImage(stream);
+        }
+    }
+}
+
+namespace DevExpress.Utils.Localization.Internal {
+    /// <summary>The localizers' shared base: a localized string by its id, else the id's name.</summary>
+    public abstract partial class XtraLocalizer<T> where T : struct {
+        public virtual string GetLocalizedString(T id) => id.ToString();
+    }
+}
+
+namespace DevExpress.Office.Utils {
+    public enum OfficeImageFormat { None, Png, Jpeg, Bmp, Gif, Tiff, Emf, Wmf }
+    /// <summary>An image of an office document: its bytes in the format they were loaded in.</summary>
+    public partial class OfficeImage {
+        readonly byte[] bytes;
+        public OfficeImage(byte[] bytes, OfficeImageFormat rawFormat) { this.bytes = bytes; RawFormat = rawFormat; }
+        public OfficeImageFormat RawFormat { get; }
+        /// <summary>The bytes in the format asked for; there is no image converter here, so another format gives null.</summary>
+        public byte[] GetImageBytes(OfficeImageFormat format) => format == RawFormat ? bytes : null;
+    }
+}
+
+namespace DevExpress.Office.Services {
+    public partial class DescriptionResult {
+        public DescriptionResult(string description, string error) { Description = description; Error = error; }
+        public string Description { get; }
+        public string Error { get; }
+    }
+    public partial interface IImageDescriptionService {
+        System.Threading.Tasks.Task<DescriptionResult> Describe(DevExpress.Office.Utils.OfficeImage image);
+    }
+}
+
+namespace DevExpress.Spreadsheet {
+    using DevExpress.Office.Utils;
+    public enum SheetType { Worksheet, ChartSheet }
+    public enum ShapeType { Shape, Picture, Chart, Group }
+    public partial class Shape {
+        internal OfficeImage Image;
+        public ShapeType ShapeType { get; set; }
+        public OfficeImage ExportToImage() => Image;
+    }
+    public partial class Chart { internal OfficeImage Image; public OfficeImage GetImage() => Image; }
+    public partial class ChartSheet { public Chart Chart { get; } = new Chart(); }
+    public partial interface ISheet { SheetType SheetType { get; } }
+    public partial class CellValue {
+        public bool IsCellImage => myValue is OfficeImage;
+        public OfficeImage ImageValue => myValue as OfficeImage;
+    }
+    public partial class CellRange { public bool HasFormula => !string.IsNullOrEmpty(First(false)?.Formula); }
+    public partial class Worksheet { public Shape SelectedShape { get; set; } }
+}
+
+namespace DevExpress.XtraSpreadsheet {
+    using DevExpress.Spreadsheet;
+    public partial interface ISpreadsheetControl {
+        ChartSheet ActiveChartSheet { get; }
+        IList<Shape> GetSelectedShapes();
+        CellRange Selection { get; }
+        Cell SelectedCell { get; }
+        Worksheet ActiveWorksheet { get; }
+        ISheet ActiveSheet { get; }
     }
 }
