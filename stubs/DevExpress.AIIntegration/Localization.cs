@@ -6,7 +6,8 @@ namespace DevExpress.AIIntegration.Localization {
     public enum AIIntegrationStringId {
         AntiPromptInjection, AntiPromptInjectionDocsQA, AnswerInLanguage,
         TranslateRequestSystemPrompt, AbstractiveSummaryRequestSystemPrompt, ExtractiveSummaryRequestSystemPrompt,
-        TranslationRequestWithLanguage, ProofreadRequestWithLanguage, GenerateImageDescriptionSystemPrompt, Document, Page, Selection, DocumentsQuestionAnsweringSystemPrompt, SummarizeRequestSystemPromptAugmentation,
+        TranslationRequestWithLanguage, ProofreadRequestWithLanguage, GenerateImageDescriptionSystemPrompt, Document, Page, Selection,
+        LocalizeRequestSystemPrompt, PromptToExpressionSystemPrompt, PromptToFilterSystemPrompt, TestDataSystemPrompt, PromptToReportSystemPrompt, DocumentsQuestionAnsweringSystemPrompt, SummarizeRequestSystemPromptAugmentation,
     }
 
     public static partial class AIIntegrationLocalizer {
@@ -21,6 +22,11 @@ namespace DevExpress.AIIntegration.Localization {
             { AIIntegrationStringId.ProofreadRequestWithLanguage, "The user's text is a JSON array of items with Original and Proofread, in {0}. Put the corrected spelling and grammar of each Original into its Proofread, and answer with the JSON array only, the items in the same order." },
             { AIIntegrationStringId.DocumentsQuestionAnsweringSystemPrompt, "Answer the question from the document text the user sends, and from nothing else. Question: {0}" },
             { AIIntegrationStringId.SummarizeRequestSystemPromptAugmentation, "Be brief." },
+            { AIIntegrationStringId.LocalizeRequestSystemPrompt, "The user's text is a JSON array of strings. Translate each into {0} and answer with the JSON array of the translations only, in the same order." },
+            { AIIntegrationStringId.PromptToExpressionSystemPrompt, "Write a report expression that does what the user asks. The current expression is: {0}. Answer with the expression only." },
+            { AIIntegrationStringId.PromptToFilterSystemPrompt, "Write a report filter criteria string that does what the user asks. The current filter is: {0}. Answer with the filter only." },
+            { AIIntegrationStringId.TestDataSystemPrompt, "The user's text is the schema of a data source. Answer with a JSON array of {0} objects of plausible test data that follow it, and nothing else." },
+            { AIIntegrationStringId.PromptToReportSystemPrompt, "Design a report layout for the user's request and data schema. Answer with the layout as JSON only." },
             { AIIntegrationStringId.GenerateImageDescriptionSystemPrompt, "Describe the image in one or two sentences, as alternative text." },
         };
         public static string GetString(AIIntegrationStringId id) {

@@ -42,13 +42,20 @@ namespace DevExpress.Utils {
 
 namespace DevExpress.XtraPrinting {
     /// <summary>A brick that shows a text; a renderer is not rebuilt: bricks keep what is set, nothing is drawn.</summary>
-    public partial class Brick { }
-    public partial class TextBrick : Brick { public TextBrick() { } public TextBrick(string text) { Text = text; } public string Text { get; set; } }
-    public partial class Page { public List<Brick> Bricks { get; } = new List<Brick>(); }
+    public partial class Brick { public List<Brick> InnerBricks { get; } = new List<Brick>(); }
+    public partial class VisualBrick : Brick { public virtual string Text { get; set; } }
+    public partial class TextBrick : VisualBrick { public TextBrick() { } public TextBrick(string text) { Text = text; } }
+    public enum PageInfo { None, Number, NumberOfTotal, Numeral, RomLowNumber, RomHiNumber, DateTime, UserName, Total, NumberOfFirstTextInPage, NumberOfLastTextInPage, DateTimeData }
+    public partial class PageInfoTextBrick : TextBrick { public string Format { get; set; } public PageInfo PageInfo { get; set; } }
+    public partial class BarCodeBrick : VisualBrick { }
+    public partial class ZipCodeBrick : VisualBrick { }
+    public partial class CharacterCombBrick : TextBrick { }
+    public partial class TableOfContentsLineBrick : VisualBrick { public TextBrick CaptionBrick { get; } = new TextBrick(); }
+    public partial class Page { public List<Brick> Bricks { get; } = new List<Brick>(); public int Index { get; internal set; } }
     /// <summary>The pages of a built document, as bricks; text export writes the text bricks, one a line.</summary>
     public partial class PrintingSystemBase {
         public PrintingSystemBase() { Document = new Document(this); }
-        public List<Page> Pages { get; } = new List<Page>();
+        public PageList Pages { get; } = new PageList();
         public Document Document { get; }
         public int PageCount => Pages.Count;
         /// <summary>The text bricks of the pages in the options' page range (1-based, as "2", "1-3" or "1,3"; all when empty).</summary>
@@ -74,10 +81,51 @@ namespace DevExpress.XtraPrinting {
         public string PageRange { get; set; }
         public ExportModeBase ExportMode { get; set; }
     }
+    /// <summary>Pages of a document; a page added learns its index.</summary>
+    public partial class PageList : System.Collections.ObjectModel.Collection<Page> {
+        protected override void InsertItem(int index, Page item) { base.InsertItem(index, item); for(int i = 0; i < Count; i++) this[i].Index = i; }
+    }
     public partial class Document {
         public Document(PrintingSystemBase printingSystem) { PrintingSystem = printingSystem; }
         public PrintingSystemBase PrintingSystem { get; }
+        public PageList Pages => PrintingSystem.Pages;
     }
+}
+
+namespace DevExpress.XtraPrinting.Native {
+    public static partial class BrickPagePairHelper {
+        /// <summary>The brick at an index path: the first index among the page's bricks, each next among the inner bricks of the one before; null when a step is out of range.</summary>
+        public static Brick GetBrickByIndices(Page page, int[] indices) {
+            IList<Brick> level = page?.Bricks; Brick brick = null;
+            foreach(int i in indices ?? new int[0]) {
+                if(level == null || i < 0 || i >= level.Count) return null;
+                brick = level[i]; level = brick.InnerBricks;
+            }
+            return brick;
+        }
+    }
+}
+
+namespace DevExpress.XtraPrinting.Native.Extensions {
+    public static partial class TaskExtensions {
+        /// <summary>Waits for the task and gives its result, throwing its own exception rather than an AggregateException.</summary>
+        public static T Await<T>(this System.Threading.Tasks.Task<T> task) => task.GetAwaiter().GetResult();
+        public static void Await(this System.Threading.Tasks.Task task) => task.GetAwaiter().GetResult();
+    }
+}
+
+namespace DevExpress.Data.Utils {
+    /// <summary>Random numbers for ids, not for secrets.</summary>
+    public partial class NonCryptographicRandom {
+        readonly Random random;
+        public NonCryptographicRandom(int seed) { random = new Random(seed); }
+        public int Next() => random.Next();
+    }
+}
+
+namespace DevExpress.Data.Export { static class NamespaceHolder { } }
+
+namespace DevExpress.XtraPrinting {
 }
 
 namespace DevExpress.XtraRichEdit {
