@@ -42,7 +42,7 @@ namespace DevExpress.Utils {
 
 namespace DevExpress.XtraPrinting {
     /// <summary>A brick that shows a text; a renderer is not rebuilt: bricks keep what is set, nothing is drawn.</summary>
-    public partial class Brick { public List<Brick> InnerBricks { get; } = new List<Brick>(); }
+    public partial class Brick : IDisposable { public List<Brick> InnerBricks { get; } = new List<Brick>(); public void Dispose() { } }
     public partial class VisualBrick : Brick { public virtual string Text { get; set; } }
     public partial class TextBrick : VisualBrick { public TextBrick() { } public TextBrick(string text) { Text = text; } }
     public enum PageInfo { None, Number, NumberOfTotal, Numeral, RomLowNumber, RomHiNumber, DateTime, UserName, Total, NumberOfFirstTextInPage, NumberOfLastTextInPage, DateTimeData }
@@ -53,8 +53,11 @@ namespace DevExpress.XtraPrinting {
     public partial class TableOfContentsLineBrick : VisualBrick { public TextBrick CaptionBrick { get; } = new TextBrick(); }
     public partial class Page { public List<Brick> Bricks { get; } = new List<Brick>(); public int Index { get; internal set; } }
     /// <summary>The pages of a built document, as bricks; text export writes the text bricks, one a line.</summary>
-    public partial class PrintingSystemBase {
+    public partial class PrintingSystemBase : IDisposable {
         public PrintingSystemBase() { Document = new Document(this); }
+        public XtraPageSettingsBase PageSettings { get; } = new XtraPageSettingsBase();
+        public PrintingSystemGraph Graph { get; } = new PrintingSystemGraph();
+        public void Dispose() { }
         public PageList Pages { get; } = new PageList();
         public Document Document { get; }
         public int PageCount => Pages.Count;
@@ -439,4 +442,20 @@ namespace DevExpress.XtraSpreadsheet {
         Worksheet ActiveWorksheet { get; }
         ISheet ActiveSheet { get; }
     }
+}
+
+namespace DevExpress.XtraPrinting {
+    public partial class PrinterSettingsUsing { public PrinterSettingsUsing(bool usePaperKind, bool useMargins) { } }
+    public partial class XtraPageSettingsData { public byte[] Bytes { get; set; } }
+    /// <summary>Page settings kept as the bytes they were restored from.</summary>
+    public partial class XtraPageSettingsBase {
+        public XtraPageSettingsData Data { get; set; } = new XtraPageSettingsData();
+        public void RestoreFromStream(Stream stream) { var copy = new MemoryStream(); stream.CopyTo(copy); Data = new XtraPageSettingsData { Bytes = copy.ToArray() }; }
+    }
+    public partial class PrintingSystemGraph { public DevExpress.Drawing.DXGraphicsUnit PageUnit { get; set; } }
+}
+
+
+namespace DevExpress.Drawing {
+    public enum DXGraphicsUnit { World, Display, Pixel, Point, Inch, Document, Millimeter }
 }

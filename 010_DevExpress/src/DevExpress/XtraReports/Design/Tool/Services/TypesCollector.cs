@@ -44,6 +44,7 @@ namespace DevExpress.XtraReports.Design.Tool.Services
             }
         }
 
+        public ISolutionTypesProvider GetSolutionTypesProvider() => GetSolutionTypesProvider(new string[0]);
         public ISolutionTypesProvider GetSolutionTypesProvider(string[] solutionTypeNames) {
             log.Info("On GetSolutionTypesProvider");
             var solutionTypeNameTypes = ResolveTypes(solutionTypeNames);
