@@ -47,12 +47,12 @@ namespace CALTARIX.Bancario.Std
         /// <summary>
         /// Agência da Conta Corrente para a carga do mesmo.
         /// </summary>
-        public string Agencia { get { return myAgencia_Conta; } }
+        public string Agencia { get { return myAgencia; } }
 
         /// <summary>
         /// Conta da Conta Corrente para a carga do mesmo.
         /// </summary>
-        public string Conta { get { return myAgencia_Conta; } }
+        public string Conta { get { return myConta; } }
 
         /// <summary>
         /// Lançamentos do arquivo.
@@ -67,7 +67,7 @@ namespace CALTARIX.Bancario.Std
         /// <summary>
         /// Lançamentos do arquivo carregado no Origem_BBT.
         /// </summary>
-        public CALTARIX.Bancario.OFX.clsOFX Origem_BBT { get { return myOrigem_OFX; } }
+        public BB.clsBBT Origem_BBT { get { return myOrigem_BBT; } }
 
         /// <summary>
         /// Carregar o arquivo OFX ou BBT.

@@ -21,8 +21,8 @@ namespace CALTARIX.IO
             string Caminho_Com_Unid = sArquivo_Com_Caminho_Completo.Substring(0, sArquivo_Com_Caminho_Completo.Length - Arquivo.Length);
             // Pegar_Unidade returns empty for an invalid format, so Unidade can be empty here.
             string Unidade         = Diretorio.Pegar_Unidade(Caminho_Com_Unid, Diretorio.ePegar_Unidade_Formato.Completa);
-            // Replace removes every occurrence of the drive text, not just the leading one.
-            string Caminho         = Caminho_Com_Unid.Replace(Unidade, string.Empty);
+            // The unit is the leading part of the path; without one the path stays whole.
+            string Caminho         = Caminho_Com_Unid.Substring(Unidade.Length);
 
             if      (Parte == eParte.Unidade)             return Unidade;
             else if (Parte == eParte.Caminho_Sem_Unidade) return Caminho;

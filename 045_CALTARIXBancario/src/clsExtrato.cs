@@ -23,13 +23,13 @@ namespace CALTARIX.Bancario
         private string myAgencia = string.Empty;
         public string Agencia
         {
-            get { return myAgencia_Conta; }
+            get { return myAgencia; }
         }
 
         private string myConta = string.Empty;
         public string Conta
         {
-            get { return myAgencia_Conta; }
+            get { return myConta; }
         }
 
         private List<clsExtrato_Lancamento> myLancamentos = new List<clsExtrato_Lancamento>();
@@ -43,9 +43,9 @@ namespace CALTARIX.Bancario
             get { return myOrigem_OFX; }
         }
 
-        public OFX.clsOFX Origem_BBT
+        public BB.clsBBT Origem_BBT
         {
-            get { return myOrigem_OFX; }
+            get { return myOrigem_BBT; }
         }
 
         public enum eTipo_Arquivo

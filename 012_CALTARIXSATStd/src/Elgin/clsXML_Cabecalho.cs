@@ -90,6 +90,7 @@ namespace CALTARIX.SAT.Std.Elgin {
             // Only the street decides whether the delivery block is written. The other delivery
             // fields go out as empty tags when unset.
             if (this.myEntregaxLgr != "") {
+                if (xml == "") xml = "<dest>";
                 xml += "<entrega>";
                 xml += String.Format("<xLgr>{0}</xLgr>", this.myEntregaxLgr);
                 xml += String.Format("<nro>{0}</nro>", this.myEntreganro);

@@ -194,24 +194,24 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
             lstrBriridor += mvarDT_DOC + "|";
             lstrBriridor += mvarDT_E_S + "|";
             // Every amount goes out with two decimal places through Formatar_Numero.
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_DOC, 2) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_DOC, 2, false) + "|";
             lstrBriridor += Convert.ToInt16(mvarIND_PGTO).ToString("0") + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_DESC, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ABAT_NT, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_MERC, 2) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_DESC, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ABAT_NT, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_MERC, 2, false) + "|";
             lstrBriridor += Convert.ToInt16(mvarIND_FRT).ToString("0") + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_FRT, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_SEG, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_OUT_DA, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_ICMS, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ICMS, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_ICMS_ST, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ICMS_ST, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_IPI, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_PIS, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_COFINS, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_PIS_ST, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_COFINS_ST, 2) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_FRT, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_SEG, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_OUT_DA, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_ICMS, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ICMS, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_ICMS_ST, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ICMS_ST, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_IPI, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_PIS, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_COFINS, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_PIS_ST, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_COFINS_ST, 2, false) + "|";
 
             return lstrBriridor;
         }

@@ -76,7 +76,7 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
             lstrTexto += myUF + "|";
             lstrTexto += myNUM_DA + "|";
             lstrTexto += myCOD_AUT + "|";
-            lstrTexto += Funcoes.Numeros.Formatar_Numero(myVL_DA, 2) + "|";
+            lstrTexto += Funcoes.Numeros.Formatar_Numero(myVL_DA, 2, false) + "|";
             lstrTexto += myDT_VCTO + "|";
             lstrTexto += myDT_PGTO + "|";
 

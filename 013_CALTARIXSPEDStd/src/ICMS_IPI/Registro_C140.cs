@@ -97,7 +97,7 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
             // Convert.ToInt16 rounds half to even (2.5 gives 2, 3.5 gives 4) and throws
             // OverflowException above 32767.
             lstrTexto += Convert.ToInt16(myQTD_PARC).ToString("0") + "|";
-            lstrTexto += Funcoes.Numeros.Formatar_Numero(myVL_TIT, 2) + "|";
+            lstrTexto += Funcoes.Numeros.Formatar_Numero(myVL_TIT, 2, false) + "|";
 
             return Funcoes.Texto.Remover_Acentos(lstrTexto);
         }

@@ -43,7 +43,7 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
             // therefore be a whole number in that range.
             lstrTexto += Convert.ToInt16(myNUM_PARC).ToString("0") + "|";
             lstrTexto += myDT_VCTO + "|";
-            lstrTexto += Funcoes.Numeros.Formatar_Numero(myVL_PARC, 2) + "|";
+            lstrTexto += Funcoes.Numeros.Formatar_Numero(myVL_PARC, 2, false) + "|";
 
 
             return Funcoes.Texto.Remover_Acentos(lstrTexto);

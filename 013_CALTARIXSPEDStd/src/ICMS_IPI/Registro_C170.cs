@@ -209,26 +209,26 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
             lstrBriridor += mvarCOD_ITEM + "|";
             lstrBriridor += mvarDESCR_COMPL + "|";
             // Quantity uses five decimal places; amounts use two.
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarQTD, 5) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarQTD, 5, false) + "|";
             lstrBriridor += mvarUNID + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ITEM, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_DESC, 2) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ITEM, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_DESC, 2, false) + "|";
             lstrBriridor += Convert.ToInt16(mvarIND_MOV).ToString("0") + "|";
             lstrBriridor += mvarCST_ICMS + "|";
             lstrBriridor += mvarCFOP + "|";
             lstrBriridor += mvarCOD_NAT + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_ICMS, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_ICMS, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ICMS, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_ICMS_ST, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_ST, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ICMS_ST, 2) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_ICMS, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_ICMS, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ICMS, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_ICMS_ST, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_ST, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ICMS_ST, 2, false) + "|";
             lstrBriridor += Convert.ToInt16(mvarIND_APUR).ToString("0") + "|";
             lstrBriridor += mvarCST_IPI + "|";
             lstrBriridor += mvarCOD_ENQ + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_IPI, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_IPI, 2) + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_IPI, 2) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_IPI, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_IPI, 2, false) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_IPI, 2, false) + "|";
             lstrBriridor += mvarCST_PIS + "|";
 
             // Quantity-based PIS is used only when both the quantity base and the per-unit rate
@@ -241,20 +241,20 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
             {
                 lstrBriridor += "|"; //VL_BC_PIS
                 lstrBriridor += "|"; //ALIQ_PIS
-                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarQUANT_BC_PIS, 2) + "|";
-                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_PIS_QUANT, 2) + "|";
+                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarQUANT_BC_PIS, 2, false) + "|";
+                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_PIS_QUANT, 2, false) + "|";
             }
             else
             {
-                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_PIS, 2) + "|";
+                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_PIS, 2, false) + "|";
                 // The percentage rate uses four decimal places, while the per-unit rate in the
                 // other branch uses only two.
-                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_PIS, 4) + "|";
+                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_PIS, 4, false) + "|";
                 lstrBriridor += "|"; //QUANT_BC_PIS
                 lstrBriridor += "|"; //ALIQ_PIS_QUANT
             }
 
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_PIS, 2) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_PIS, 2, false) + "|";
             lstrBriridor += mvarCST_COFINS + "|";
 
             // Same choice and field count as for PIS. Both COFINS quantity fields must be above
@@ -263,20 +263,20 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
             {
                 lstrBriridor += "|"; //VL_BC_COFINS
                 lstrBriridor += "|"; //ALIQ_COFINS
-                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarQUANT_BC_COFINS, 2) + "|";
-                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_COFINS_QUANT, 2) + "|";
+                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarQUANT_BC_COFINS, 2, false) + "|";
+                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_COFINS_QUANT, 2, false) + "|";
             }
             else
             {
-                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_COFINS, 2) + "|";
-                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_COFINS, 4) + "|";
+                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_BC_COFINS, 2, false) + "|";
+                lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarALIQ_COFINS, 4, false) + "|";
                 lstrBriridor += "|"; //QUANT_BC_COFINS
                 lstrBriridor += "|"; //ALIQ_COFINS_QUANT
             }
 
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_COFINS, 2) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_COFINS, 2, false) + "|";
             lstrBriridor += mvarCOD_CTA + "|";
-            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ABAT_NT, 2) + "|";
+            lstrBriridor += Funcoes.Numeros.Formatar_Numero(mvarVL_ABAT_NT, 2, false) + "|";
 
             // Accents are removed from the whole line, including descriptions and codes.
             return Funcoes.Texto.Remover_Acentos(lstrBriridor);

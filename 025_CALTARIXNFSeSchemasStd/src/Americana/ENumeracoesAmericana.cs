@@ -103,13 +103,9 @@ namespace CALTARIX.NFSe.Schemas.Std.Americana {
 		Outras_Operacoes = 99
 	}
 
-	/// <summary>
-	/// Both members are 1; Enum.GetName and ToString on either can return the same name, and a
-	/// switch cannot have both as case labels.
-	/// </summary>
 	public enum eStatusRps {
 		normal = 1,
-		cancelado = 1,
+		cancelado = 2,
 		// The names 030 Nfse/clsNFSe_Americana.cs uses for the same values.
 		Normal = normal
 	}

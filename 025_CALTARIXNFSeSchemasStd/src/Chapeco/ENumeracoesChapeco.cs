@@ -46,12 +46,9 @@ namespace CALTARIX.NFSe.Schemas.Std.Chapeco {
 		processado_com_sucesso = 4
 	}
 
-	/// <summary>
-	/// normal and cancelado are both 1 here too, so cancelado is indistinguishable from normal.
-	/// </summary>
 	public enum eStatusRps {
 		normal = 1,
-		cancelado = 1,
+		cancelado = 2,
 		// The name 030 Nfse/clsNFSe_Chapeco.cs uses for the same value.
 		Normal = normal
 	}

@@ -47,12 +47,9 @@ namespace CALTARIX.NFSe.Schemas.Std.Jundiai {
 		processado_com_sucesso = 4
 	}
 
-	/// <summary>
-	/// Both members share 1, so a cancelado status is stored as the same value as normal.
-	/// </summary>
 	public enum eTsStatusRps {
 		normal = 1,
-		cancelado = 1,
+		cancelado = 2,
 		// The names 030 Nfse/clsNFSe_Jundiai.cs uses for the same values.
 		Normal = normal
 	}

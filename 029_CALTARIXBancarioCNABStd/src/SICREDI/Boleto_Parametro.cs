@@ -68,14 +68,14 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI
             set { myValorBoleto = value; }
         }
 
-        private string myCodigoModalidade = "01";
+        private string myCodigoModalidade = "1";
         public string CodigoModalidade
         {
             get { return myCodigoModalidade; }
             set { myCodigoModalidade = value; }
         }
 
-        private string myCodigoBeneficiarioCliente = "0269964";
+        private string myCodigoBeneficiarioCliente = "26996";
         public string CodigoBeneficiarioCliente
         {
             get { return myCodigoBeneficiarioCliente; }
@@ -104,7 +104,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI
         /// Joins the year and Bite_Geracao ahead of its check digit in NossoNumeroCalculado. It
         /// must be digits only.
         /// </summary>
-        private string myNossoNumero = "0000000";
+        private string myNossoNumero = "00000";
         public string NossoNumero
         {
             get { return myNossoNumero; }

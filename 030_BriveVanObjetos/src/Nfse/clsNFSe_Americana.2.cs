@@ -70,6 +70,8 @@ namespace BriveVan.Objetos.Nfse
             obsNota = "PED.CLIENTE: " + objNota_Fiscal.Pedido_Cliente + " - ";
 
             clsServico objServicoRps = new clsServico();
+            /// Tag: Valores
+            objServicoRps.ValorServicos = objNota_Fiscal.Total_Produtos_Servicos;
 
             // A single service object is reused across all items. Fields set inside the loop keep
             // only the last item's value, while obsNota collects text from every item.
@@ -79,7 +81,7 @@ namespace BriveVan.Objetos.Nfse
                 objServicoRps.CodigoCnae = Texto.Pegar_Numeros(objNota_Fiscal.Filial.CNAE);
                 objServicoRps.CodigoMunicipio = objNota_Fiscal.Filial.Endereco.Cidade.Codigo_IBGE;
                 objServicoRps.IssRetido = eSimNao.Nao;
-                objServicoRps.BaseCalculo += objServicoRps.ValorServicos;
+                objServicoRps.BaseCalculo = objServicoRps.ValorServicos;
                 objServicoRps.Aliquota = objItem.ISS_Aliquota;
                 objServicoRps.AliquotaPis = 0.65m;
                 objServicoRps.AliquotaCofins = 3.00m;
@@ -105,8 +107,6 @@ namespace BriveVan.Objetos.Nfse
                 objServicoRps.ValorLiquidoNfse = objNota_Fiscal.Total_Servicos;
             }
 
-            /// Tag: Valores
-            objServicoRps.ValorServicos = objNota_Fiscal.Total_Produtos_Servicos;
             // The description joins the customer order, the item texts, the invoice notes and the
             // due-date summary, in that order. It is appended to any text already in
             // Discriminacao.

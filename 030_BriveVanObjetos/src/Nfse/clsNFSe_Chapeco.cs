@@ -123,15 +123,15 @@ namespace BriveVan.Objetos.Nfse
                 }
                 else if (objNota_Fiscal.Filial.Regime_Tributario == clsFilial.eCodigo_Regime_Tributario.Simples_Nacional_Excesso_Receita)
                 {
-                    // ISS is the running sum times Aliquota with no division, so the rate is used
-                    // exactly as it comes from the item.
-                    xServico.ValorIss = xServico.ValorServicos * xServico.Aliquota;
+                    // Aliquota holds the item's rate as a percent (the lot writes it so), hence
+                    // the division by 100.
+                    xServico.ValorIss = xServico.ValorServicos * xServico.Aliquota / 100;
                     xServico.ValorLiquidoNfse = objNota_Fiscal.Total_Servicos;
                     xServico.ValorDeducoes = objNota_Fiscal.Total_Desconto;
                 }
                 else
                 {
-                    xServico.ValorIss = xServico.ValorServicos * xServico.Aliquota;
+                    xServico.ValorIss = xServico.ValorServicos * xServico.Aliquota / 100;
                     xServico.ValorLiquidoNfse = objNota_Fiscal.Total_Servicos;
                     xServico.ValorDeducoes = objNota_Fiscal.Total_Desconto;
                 }

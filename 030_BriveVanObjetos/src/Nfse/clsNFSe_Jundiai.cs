@@ -82,8 +82,7 @@ namespace BriveVan.Objetos.Nfse
                 }
 
                 objServico.CodigoMunicipio = objNota_Fiscal.Filial.Endereco.Cidade.Codigo_IBGE;
-                // Each service entry carries the whole Total_Nota, not the item's own amount, so
-                // an invoice with two items sends the total twice.
+                // The one service entry carries the whole Total_Nota.
                 objServico.ValorServicos = objNota_Fiscal.Total_Nota;
                 objServico.IssRetido = CALTARIX.NFSe.Schemas.Std.Jundiai.eTsSimNao.Nao;
                 objServico.BaseCalculo = objNota_Fiscal.Total_Nota;
@@ -143,8 +142,8 @@ namespace BriveVan.Objetos.Nfse
                 objServico.IbsCLocalidadeIncid = "";
                 objServico.IbsPRedutor = "0";
                 objServico.CodigoNbs = "1.2002.90.00";
-                objLote.Servico.Add(objServico);
             }
+            objLote.Servico.Add(objServico);
 
             objLote.Prestador.Cnpj = objNota_Fiscal.Filial.CNPJ;
             objLote.Prestador.InscricaoMunicipal = CALTARIX.Funcoes.Texto.Pegar_Esquerda(objNota_Fiscal.Filial.IM, objNota_Fiscal.Filial.IM.Length - 1);
@@ -215,9 +214,10 @@ namespace BriveVan.Objetos.Nfse
             objLote.Tipo = CALTARIX.NFSe.Schemas.Std.Jundiai.eTsTipoRps.RPS;
             objLote.RazaoSocial = CALTARIX.Funcoes.Texto.Remover_Acentos(objNota_Fiscal.Destinatario.Razao_Social);
 
+            CALTARIX.NFSe.Schemas.Std.Jundiai.clsServico objServico = new CALTARIX.NFSe.Schemas.Std.Jundiai.clsServico();
             foreach (clsNota_Fiscal_Propria_Item objItem in objNota_Fiscal.Itens)
             {
-                CALTARIX.NFSe.Schemas.Std.Jundiai.clsServico objServico = new CALTARIX.NFSe.Schemas.Std.Jundiai.clsServico();
+                objServico = new CALTARIX.NFSe.Schemas.Std.Jundiai.clsServico();
                 objServico.ItemListaServico = objItem.Produto.Lista_Servico.ID;
                 objServico.CodigoTributacaoMunicipio = objItem.Produto.Lista_Servico.Codigo_Tributacao_Municipio;
 
@@ -248,8 +248,8 @@ namespace BriveVan.Objetos.Nfse
                 objServico.OutrasRetencoes = 0m;
                 objServico.ValorIbs = 0m;
                 objServico.ValorCbs = 0m;
-                objLote.Servico.Add(objServico);
             }
+            objLote.Servico.Add(objServico);
 
             objLote.Prestador.Cnpj = objNota_Fiscal.Filial.CNPJ;
             objLote.Prestador.InscricaoMunicipal = CALTARIX.Funcoes.Texto.Pegar_Esquerda(objNota_Fiscal.Filial.IM, objNota_Fiscal.Filial.IM.Length - 1);

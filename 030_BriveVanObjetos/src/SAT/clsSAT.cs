@@ -205,8 +205,8 @@ namespace BriveVan.Objetos.SAT
 
 
             // Totals are copied from the invoice header, not summed from the items. The Elgin path
-            // sums the transparency-law total itself.
-            objXML_Totais.TotaisvBC = objNota_Fiscal.ICMS_Valor_Base;
+            // sums the transparency-law total itself. TotaisvBC is the ISSQN base, which the
+            // header does not hold, so it stays unset.
             objXML_Totais.TotaisvCFe = objNota_Fiscal.Total_Nota;
             objXML_Totais.TotaisvCOFINS = objNota_Fiscal.COFINS_Valor;
             objXML_Totais.TotaisvDesc = objNota_Fiscal.Total_Desconto;

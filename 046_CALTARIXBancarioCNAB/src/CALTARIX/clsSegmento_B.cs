@@ -284,7 +284,7 @@ namespace CALTARIX
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Registro, 1, ' ', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
                                 // The number of this record within the batch, right-aligned with
                                 // zeros. For example, 12 is written as "00012".
-                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Servico_Segmento, 1, ' ', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(CNAB, 3, ' ');
                                 // The enum is written by its integer value, so the enum members
@@ -293,18 +293,18 @@ namespace CALTARIX
                                 // ToString is called on the string itself, so a null registration
                                 // number throws before padding. The property starts as an empty
                                 // string, so it only fails if it is set to null.
-                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Dados_Complementares_Favorecido_Inscricao_Numero.ToString(), 14, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Dados_Complementares_Favorecido_Inscricao_Numero.ToString(), 14, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Dados_Complementares_Favorecido_Logradouro, 30, ' ');
                                 // The address number is padded with zeros, not spaces, so an empty
                                 // value is written as "00000".
-                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Dados_Complementares_Favorecido_Numero.ToString(), 5, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Dados_Complementares_Favorecido_Numero.ToString(), 5, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Dados_Complementares_Favorecido_Complemento, 15, ' ');
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Dados_Complementares_Favorecido_Bairro, 15, ' ');
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Dados_Complementares_Favorecido_Cidade, 20, ' ');
                                 // CEP takes 5 positions and its complement takes the next 3,
                                 // making up the full 8-digit postal code.
-                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Dados_Complementares_Favorecido_CEP.ToString(), 5, '0');
-                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Dados_Complementares_Favorecido_Complemento_CEP, 3, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Dados_Complementares_Favorecido_CEP.ToString(), 5, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Dados_Complementares_Favorecido_Complemento_CEP, 3, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Dados_Complementares_Favorecido_UF, 2, ' ');
                                 // If the due date is never set, DateTime.MinValue is formatted as
                                 // "01010001" rather than zeros.
@@ -320,7 +320,7 @@ namespace CALTARIX
                                 // This adds exactly one character because Aviso is the constant 0.
                                 // A multi-digit value would lengthen the record past 240.
                                 strRetorno += Aviso.ToString();
-                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Codigo_UG_Centralizadora.ToString(), 6, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Codigo_UG_Centralizadora.ToString(), 6, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Identificacao_Banco_ISPB.ToString(), 8, ' ', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
 
                                 // Accents are removed from the whole record last, so every field,

@@ -266,13 +266,13 @@ namespace CALTARIX
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Codigo_BB, 3);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
-                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myServico_Segmento, 1);
                                 // The movement type is written as a single digit from its enum's
                                 // integer value. The instruction code on the next line is
                                 // zero-padded to 2 digits, so 5 becomes "05".
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Movimento_Tipo).ToString(), 1);
-                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Movimento_Codigo).ToString(), 2, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Movimento_Codigo).ToString(), 2, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 // The barcode takes 44 positions. A shorter value is padded with
                                 // '0'.
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myPagamento_Codigo_Barras, 44, '0');
@@ -293,7 +293,7 @@ namespace CALTARIX
                                 strRetorno += Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myPagamento_Quantidade_Moeda, 5, 15);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myPagamento_Referencia_Pagador, 20, ' ', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myNosso_Numero, 20, ' ', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCodigo_Moeda.ToString(), 2, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCodigo_Moeda.ToString(), 2, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCNAB, 6, ' ', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myOcorrencias, 10);
 

@@ -217,24 +217,24 @@ namespace CALTARIX
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Codigo_BB, 3);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
-                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Servico_Segmento, 1);
                                 // One reserved position, filled with spaces when Servico_CNAB is
                                 // empty.
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myServico_CNAB, 1, ' ');
-                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Codigo_Movimento).ToString(), 2, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Codigo_Movimento).ToString(), 2, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCodigo_Registro_Operacinal.ToString(), 2);
                                 // Each party's registration type is one digit from its enum value,
                                 // followed by a 15-digit zero-padded number. For example, an
                                 // 11-digit CPF gets four leading zeros.
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myDados_Pagador_Inscricao_Tipo).ToString(), 1);
-                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Pagador_Inscricao_Numero.ToString(), 15, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Pagador_Inscricao_Numero.ToString(), 15, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Pagador_Nome, 40, ' ', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myDados_Beneficiario_Inscricao_Tipo).ToString(), 1);
-                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Beneficiario_Inscricao_Numero.ToString(), 15, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Beneficiario_Inscricao_Numero.ToString(), 15, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Beneficiario_Nome, 40, ' ', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myDados_Pagador_Avalista_Inscricao_Tipo).ToString(), 1);
-                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Pagador_Avalista_Inscricao_Numero.ToString(), 15, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Pagador_Avalista_Inscricao_Numero.ToString(), 15, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Pagador_Avalista_Nome, 40, ' ', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 // The reserved tail fills the record up to column 240. A value
                                 // such as "INVALIDA" is left-aligned and followed by spaces.

@@ -154,12 +154,12 @@ namespace CALTARIX
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Codigo_BB, 3);
                                 strRetorno += Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
-                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 // The movement type is written as a single digit with no decimals.
                                 // The instruction code on the next line is zero-padded to 2
                                 // digits.
                                 strRetorno += Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa((int)myServico_Tipo_Movimento, 0, 1);
-                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Codigo_Movimento).ToString(), 2, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+                                strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Codigo_Movimento).ToString(), 2, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
                                 // Your number and our number each take 20 positions, using the
                                 // helper's default padding.
                                 strRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myPagto_Seu_Numero, 20);

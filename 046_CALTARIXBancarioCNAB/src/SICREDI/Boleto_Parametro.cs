@@ -32,10 +32,10 @@ namespace CALTARIX.Bancario.CNAB.SICREDI
         /// Exactly 10 digits, with no separator, placed right after the 4-digit factor.
         /// </summary>
         private string myValorBoleto = "0000100050";
-        private string myCodigoModalidade = "01";
-        private string myCodigoBeneficiarioCliente = "0269964";
+        private string myCodigoModalidade = "1";
+        private string myCodigoBeneficiarioCliente = "26996";
         private string myDigitoBeneficiarioCliente = "4";
-        private string myNossoNumero = "0000000";
+        private string myNossoNumero = "00000";
         private string myNumeroParcela = "000";
         private string myPostoCooperativaCredito = "02";
         private string myComposicaoCampoLivreCodigoBarra = string.Empty; // 25 posicoes -> Código de Barras

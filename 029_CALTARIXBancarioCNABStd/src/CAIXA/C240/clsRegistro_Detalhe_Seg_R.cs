@@ -386,19 +386,19 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
             Arquivo += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_1, 20);
 
             //Código para Emissão de Aviso de Débito
-            Arquivo += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Correncia_Pagador, 8, '0');
+            Arquivo += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Correncia_Pagador, 8, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             //Banco para Débito
-            Arquivo += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Banco, 3, '0');
+            Arquivo += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Banco, 3, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             //Agência para Débito
-            Arquivo += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Agencia, 5, '0');
+            Arquivo += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Agencia, 5, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             //Agência para Débito DV
             Arquivo += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Agencia_DV, 1);
 
             //Conta para Débito
-            Arquivo += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Conta_Corrente, 12, '0');
+            Arquivo += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Conta_Corrente, 12, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             //Conta para Débito DV
             Arquivo += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Conta_Corrente_DV, 1);

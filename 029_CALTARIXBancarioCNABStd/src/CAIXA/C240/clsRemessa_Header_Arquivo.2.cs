@@ -279,11 +279,11 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
             //Convênio Lock-Box (Slide Nº76)
             mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Empresa_Convenio, 20, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
             //Agencia Mantedura da Conta
-            mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros(Empresa_CC_Agencia_Codigo), 5, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros(Empresa_CC_Agencia_Codigo), 5, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //Agencia - Digito Verificador
             mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Empresa_CC_Agencia_DV, 1);
             //Código do Cedente (Codigo fornecido pela CAIXA)
-            mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros(Empresa_Codigo_Beneficiario), 6, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros(Empresa_Codigo_Beneficiario), 6, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //Digito Verificador do Codigo do Cedente
             mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Empresa_Codigo_Beneficiario_Digito, 1, '0');
             //Uso Exclusivo CAIXA

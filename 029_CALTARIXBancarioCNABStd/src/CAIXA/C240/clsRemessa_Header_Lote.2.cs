@@ -255,19 +255,19 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
             //Tipo de Inscrição da Empresa
             mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString(), 1);
             //Número de Inscriçao da Empresa
-            mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 15, '0',Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 15, '0',Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //Codigo do Beneficiario - Codigo fornecido pela Empresa
-            mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Codigo_Beneficiario, 6, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Codigo_Beneficiario, 6, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //Digito Verificador do Benficiario - Codigo fornecido pela Empresa
             mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Codigo_Beneficiario_Digito, 1, '0');
             //Uso Exclusivo CAIX
             mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Uso_Exclusivo_01, 13, '0');
             //Agencia CC
-            mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_Codigo, 5, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_Codigo, 5, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //Digito Verificador da Agencia
             mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_DV, 1);
             //Código de Boleto Personalizado
-            mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros(myEmpresa_Boleto_Pers), 6, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros(myEmpresa_Boleto_Pers), 6, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //Uso Exclusivo CAIXA
             mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Uso_Exclusivo_02, 7, '0');
             //Digito Verificador da Conta

@@ -357,7 +357,7 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL.C400
             myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.myCodigo_Banco, 3, ' ');
             // The padded value is also stored back into the field. After ToString,
             // Agencia_Cobradora returns the 4-character, zero-filled form.
-            myBriridor += (this.myAgencia_Cobradora = Texto.Pegar_Texto_Largura_Fixa(this.myAgencia_Cobradora, 4, '0'));
+            myBriridor += (this.myAgencia_Cobradora = Texto.Pegar_Texto_Largura_Fixa(this.myAgencia_Cobradora, 4, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda));
             myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.myDac_da_Agencia_Cobradora, 1, '0');
             // Especie is written as its enum number in two digits, for example Itau_Outros = 99
             // gives "99".
@@ -388,14 +388,14 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL.C400
             myBriridor += Texto.Pegar_Texto_Largura_Fixa(((int)this.mySacado_Tipo_Inscricao).ToString("00"), 2);
             // The payer's document number is zero-filled, while the company's number above is
             // space-filled.
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Numero_Inscricao, 14, '0');
+            myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Numero_Inscricao, 14, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Nome, 30, ' ');
             myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.myBrancos_4, 10, ' ');
             myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Logradouro, 40, ' ');
             myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Bairro, 12, ' ');
             // The CEP goes through Texto.Pegar_Numeros before being fitted to 8 positions with
             // '0'.
-            myBriridor += Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(this.mySacado_Cep), 8, '0');
+            myBriridor += Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(this.mySacado_Cep), 8, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Cidade, 15, ' ');
             myBriridor += Texto.Pegar_Texto_Largura_Fixa(this.mySacado_Estado, 2, ' ');
             // Sacador_Avalista is padded on the Direita side to 30 positions.

@@ -462,7 +462,7 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER.C400
             // Unlike the discount limit date below, an unset date is not replaced with zeros and
             // prints as 010101.
             sRetorno += myData_Multa.ToString("ddMMyy");
-            sRetorno += Texto.Pegar_Texto_Largura_Fixa(myNosso_Numero, 11, '0');
+            sRetorno += Texto.Pegar_Texto_Largura_Fixa(myNosso_Numero, 11, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(myBrancos_2, 8, ' ');
             // The occurrence code is written as two digits. For example, Remessa = 1 becomes "01".
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(((int)myCodigo_Ocorrencia).ToString("00"), 2);
@@ -496,7 +496,7 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER.C400
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(((int)mySacado_Tipo_Inscricao).ToString("00"), 2);
             // The payer document goes into 14 positions. The field expects digits only, with no
             // dots or dashes.
-            sRetorno += Texto.Pegar_Texto_Largura_Fixa(mySacado_Numero_Inscricao, 14, '0');
+            sRetorno += Texto.Pegar_Texto_Largura_Fixa(mySacado_Numero_Inscricao, 14, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(mySacado_Nome, 40, ' ');
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(mySacado_Endereco_Completo, 40, ' ');
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(mySacado_Cep_Prefixo, 5, ' ');
@@ -528,6 +528,11 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER.C400
         }
 
         private int myQtd_Boletos = 0;
+        public int Qtd_Boletos
+        {
+            set { myQtd_Boletos = value; }
+            get { return myQtd_Boletos; }
+        }
 
         private string myBrancos = string.Empty;
         public string Brancos
@@ -549,9 +554,8 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER.C400
             string sRetorno = "";
 
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(myCodigo_Registro, 1, ' ');
-            // The boleto count is padded with zeros to 6 positions. It comes from a private field
-            // that nothing in this class assigns, so it prints as 000000.
-            sRetorno += Texto.Pegar_Texto_Largura_Fixa(myQtd_Boletos.ToString(), 6, '0');
+            // The boleto count is padded with zeros to 6 positions.
+            sRetorno += Texto.Pegar_Texto_Largura_Fixa(myQtd_Boletos.ToString(), 6, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(myBrancos, 387, ' ');
 
@@ -637,13 +641,13 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER.C400
             string sRetorno = "";
 
             sRetorno += myCodigo_Registro;
-            sRetorno += Texto.Pegar_Texto_Largura_Fixa(myNumero_Nfe, 15, '0');
+            sRetorno += Texto.Pegar_Texto_Largura_Fixa(myNumero_Nfe, 15, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             sRetorno += Texto.Pegar_Numero_Largura_Fixa(myValor_Nota, 2, 13); // Decimal
             sRetorno += myData_Emissao.ToString("ddMMyy");
             sRetorno += Texto.Pegar_Numero_Largura_Fixa(myValor_Titulo, 2, 13);
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(myChave_Acesso_Nfe, 44, ' ');
 
-            sRetorno += Texto.Pegar_Texto_Largura_Fixa(myBrancos_1, 313, ' ');
+            sRetorno += Texto.Pegar_Texto_Largura_Fixa(myBrancos_1, 302, ' ');
 
             sRetorno += Texto.Pegar_Numero_Largura_Fixa((decimal)myNumero_Sequencial, 0, 6);
 

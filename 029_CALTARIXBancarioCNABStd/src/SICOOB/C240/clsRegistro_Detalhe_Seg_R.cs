@@ -318,11 +318,11 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
             vTexto += Texto.Pegar_Texto_Largura_Fixa(myCNAB_1, 20);
             // The occurrence code and the debit bank, branch and account numbers use '0' as fill.
             // The other text fields use the helper's default fill.
-            vTexto += Texto.Pegar_Texto_Largura_Fixa(myCodigo_Correncia_Pagador, 8,'0');
-            vTexto += Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Banco, 3, '0');
-            vTexto += Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Agencia, 5, '0');
+            vTexto += Texto.Pegar_Texto_Largura_Fixa(myCodigo_Correncia_Pagador, 8,'0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            vTexto += Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Banco, 3, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            vTexto += Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Agencia, 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             vTexto += Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Agencia_DV, 1);
-            vTexto += Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Conta_Corrente, 12, '0');
+            vTexto += Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Conta_Corrente, 12, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             vTexto += Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Conta_Corrente_DV, 1);
             vTexto += Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_DV, 1);
             vTexto += Texto.Pegar_Texto_Largura_Fixa(myAviso_Debito_Automatico, 1);

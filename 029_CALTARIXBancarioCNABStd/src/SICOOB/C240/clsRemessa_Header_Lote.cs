@@ -137,13 +137,13 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
             txt = txt + Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 1);
             txt = txt + Texto.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString(), 1);
             // 15 positions padded with '0', one more than the same number in the file header.
-            txt = txt + Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 15, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            txt = txt + Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 15, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             txt = txt + Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio, 20, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
             // Unlike the account number below and the file header, the agency code is not passed
             // through Texto.Pegar_Numeros here.
-            txt = txt + Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_Codigo, 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            txt = txt + Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_Codigo, 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             txt = txt + Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_DV, 1);
-            txt = txt + Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(myEmpresa_CC_Conta_Numero), 12, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            txt = txt + Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(myEmpresa_CC_Conta_Numero), 12, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             txt = txt + Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Conta_DV, 1);
             txt = txt + Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_DV, 1);
             txt = txt + Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Nome, 30, ' ');

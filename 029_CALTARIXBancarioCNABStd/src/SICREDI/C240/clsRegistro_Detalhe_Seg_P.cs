@@ -329,9 +329,9 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(((int)myServico.Cod_Mov_Remessa).ToString("00"), 2);
 
             // Only the digits of branch and account are kept, zero-filled to 5 and 12 columns.
-            sRetorno += Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(myCC_Agencia_Codigo), 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            sRetorno += Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(myCC_Agencia_Codigo), 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(myCC_Agencia_DV, 1);
-            sRetorno += Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(myCC_Conta_Numero), 12, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            sRetorno += Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(myCC_Conta_Numero), 12, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(myCC_Conta_DV, 1);
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(myCC_DV, 1);

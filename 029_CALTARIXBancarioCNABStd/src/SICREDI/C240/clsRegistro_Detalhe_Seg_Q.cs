@@ -156,8 +156,8 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(((int)myServico.Cod_Mov_Remessa).ToString("00"), 2);
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(((int)myPagador_Tipo_Inscricao).ToString(), 1);
             // The number is written as given, without stripping punctuation the way segment P does
-            // for account numbers. It is zero-filled on the Direita side to 15 columns.
-            sRetorno += Texto.Pegar_Texto_Largura_Fixa(myPagador_Numero_Inscricao, 15, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            // for account numbers. It is zero-filled on the left to 15 columns.
+            sRetorno += Texto.Pegar_Texto_Largura_Fixa(myPagador_Numero_Inscricao, 15, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(myPagador_Nome, 40, ' ');
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(myPagador_Endereco, 40, ' ');
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(myPagador_Bairro, 15, ' ');

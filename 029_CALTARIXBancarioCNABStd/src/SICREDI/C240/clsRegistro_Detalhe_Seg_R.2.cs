@@ -110,11 +110,11 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
             mySaída += Texto.Pegar_Texto_Largura_Fixa(myInformacao_4, 40);
             mySaída += Texto.Pegar_Texto_Largura_Fixa(myCNAB_1, 20);
             // Numeric text fields are padded with '0' so blanks never appear in numeric columns.
-            mySaída += Texto.Pegar_Texto_Largura_Fixa(myCodigo_Correncia_Pagador, 8, '0');
-            mySaída += Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Banco, 3, '0');
-            mySaída += Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Agencia, 5, '0');
+            mySaída += Texto.Pegar_Texto_Largura_Fixa(myCodigo_Correncia_Pagador, 8, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            mySaída += Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Banco, 3, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            mySaída += Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Agencia, 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             mySaída += Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Agencia_DV, 1);
-            mySaída += Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Conta_Corrente, 12, '0');
+            mySaída += Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Conta_Corrente, 12, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             mySaída += Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Conta_Corrente_DV, 1);
             mySaída += Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_DV, 1);
             mySaída += Texto.Pegar_Texto_Largura_Fixa(myAviso_Debito_Automatico, 1);

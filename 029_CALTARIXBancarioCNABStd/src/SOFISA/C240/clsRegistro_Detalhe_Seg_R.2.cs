@@ -303,7 +303,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240
             u += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myInformacao_3, 40);
             u += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myInformacao_4, 40);
             u += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_1, 20);
-            u += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Correncia_Pagador, 8, '0');
+            u += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Correncia_Pagador, 8, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // The bank, branch and account fields are space-filled at widths 3, 5 and 12. Each
             // check digit gets one column.
             u += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myDados_Debito_Banco, 3, ' ');

@@ -660,7 +660,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C444
 
             xResultado += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myBanco_Codigo, 3, '0');
 
-            xResultado += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myAgencia_Cobradora, 4, '0');
+            xResultado += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myAgencia_Cobradora, 4, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             xResultado += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myAgencia_Cobradora_DAC, 1, '0');
 

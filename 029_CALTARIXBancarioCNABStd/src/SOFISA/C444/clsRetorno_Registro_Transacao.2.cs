@@ -126,19 +126,19 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C444
             // zeros on the left side, so a formatted CNPJ like "12.345.678/0001-90" becomes
             // "12345678000190".
             sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(CALTARIX.Funcoes.Texto.Pegar_Numeros(myInscricao_Numero),
-                                                                    14, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);     //004
+                                                                    14, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);     //004
             sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Codigo, 20, ' ', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);     //018
             sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myUso_Empresa, 25, ' ');     //038
             // Non-digits are stripped and the value is zero-filled to 11 columns, the same way as
             // the registration number.
             sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(CALTARIX.Funcoes.Texto.Pegar_Numeros(myNosso_Numero),
-                                                                    11, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);     //063
+                                                                    11, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);     //063
             sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 9, ' ');     //074
             // The enum value itself is the code written, as three digits, so Cobranca_Simples
             // becomes "001".
             sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myCarteira).ToString("000"), 3);     //083
             sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 9, ' ');     //086
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myNosso_Numero_Correspondente, 13, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);    //095
+            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myNosso_Numero_Correspondente, 13, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);    //095
             sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCarteira_Codigo, 1);     //108
             sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myCodigo_Ocorrencia).ToString("00"), 2);     //109
             // No MinValue guard here, unlike the credit date below: an unset date writes "010101"
@@ -151,7 +151,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C444
             // digits 123456 right-aligned and zero-filled.
             sBriridor += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myValor_Titulo, 2, 13);     //153
             sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myBanco_Codigo, 3, '0');     //166
-            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myAgencia_Cobradora, 4, '0');     //169
+            sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myAgencia_Cobradora, 4, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);     //169
             sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myAgencia_Cobradora_DAC, 1, '0');     //173
             sBriridor += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myEspecie_Titulo).ToString("00"), 2);     //174
             sBriridor += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myTarifa_Cobranca, 2, 13);      //176

@@ -263,17 +263,17 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
             // The payer occurrence code and the bank, agency and account fields are padded with
             // '0' to 8, 3, 5 and 12 columns.
             aRetorno += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(
-                myCodigo_Correncia_Pagador, 8, '0');
+                myCodigo_Correncia_Pagador, 8, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             aRetorno +=
                 CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_Banco, 3,
-                    '0');
+                    '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             aRetorno += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(
-                myDados_Debito_Agencia, 5, '0');
+                myDados_Debito_Agencia, 5, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             aRetorno +=
                 CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_Agencia_DV,
                     1);
             aRetorno += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(
-                myDados_Debito_Conta_Corrente, 12, '0');
+                myDados_Debito_Conta_Corrente, 12, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             aRetorno += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(
                 myDados_Debito_Conta_Corrente_DV, 1);
             aRetorno +=

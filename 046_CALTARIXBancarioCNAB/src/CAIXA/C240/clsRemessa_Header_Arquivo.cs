@@ -298,9 +298,9 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
             t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)this.myEmpresa_Inscricao_Tipo).ToString(), 1);
             t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(this.myEmpresa_Inscricao_Numero, 14);
             t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(this.myEmpresa_Convenio, 20, ' ', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
-            t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Std.Funcoes.Textos.Pegar_Numeros(this.myEmpresa_CC_Agencia_Codigo), 5, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Std.Funcoes.Textos.Pegar_Numeros(this.myEmpresa_CC_Agencia_Codigo), 5, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(this.myEmpresa_CC_Agencia_DV, 1);
-            t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Std.Funcoes.Textos.Pegar_Numeros(this.myEmpresa_Codigo_Beneficiario), 6, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Std.Funcoes.Textos.Pegar_Numeros(this.myEmpresa_Codigo_Beneficiario), 6, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // A missing check digit is written as '0'.
             t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(this.myEmpresa_Codigo_Beneficiario_Digito, 1, '0');
             t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(this.myEmpresa_Uso_Exclusivo, 7, '0');

@@ -315,18 +315,18 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
 
             //-- 2
             t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)this.myEmpresa_Inscricao_Tipo).ToString(), 1);
-            t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(this.myEmpresa_Inscricao_Numero, 15, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(this.myEmpresa_Inscricao_Numero, 15, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             //-- 3
-            t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(this.myEmpresa_Codigo_Beneficiario, 6, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(this.myEmpresa_Codigo_Beneficiario, 6, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(this.myEmpresa_Codigo_Beneficiario_Digito, 1, '0');
             t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(this.myEmpresa_Uso_Exclusivo_01, 13, '0');
 
             //-- 4
-            t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(this.myEmpresa_CC_Agencia_Codigo, 5, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(this.myEmpresa_CC_Agencia_Codigo, 5, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(this.myEmpresa_CC_Agencia_DV, 1);
 
-            t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Std.Funcoes.Textos.Pegar_Numeros(this.myEmpresa_Boleto_Pers), 6, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(Std.Funcoes.Textos.Pegar_Numeros(this.myEmpresa_Boleto_Pers), 6, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(this.myEmpresa_Uso_Exclusivo_02, 7, '0');
 
             t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(this.myEmpresa_CC_DV, 1, '0');

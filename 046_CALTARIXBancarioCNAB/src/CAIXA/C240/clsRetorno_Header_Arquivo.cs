@@ -149,9 +149,9 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
 			myTexto += Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio, 20, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
 			// Only the digits of the agency code are kept, so any punctuation in the input is
 			// dropped before zero-filling to 5.
-			myTexto += Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(myEmpresa_CC_Agencia_Codigo), 5, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+			myTexto += Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(myEmpresa_CC_Agencia_Codigo), 5, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 			myTexto += Textos.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_DV, 1);
-			myTexto += Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(myEmpresa_CC_Conta_Numero), 12, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+			myTexto += Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(myEmpresa_CC_Conta_Numero), 12, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 			myTexto += Textos.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Conta_DV, 1);
 			myTexto += Textos.Pegar_Texto_Largura_Fixa(myEmpresa_CC_DV, 1, '0');
 			myTexto += Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Nome, 30, ' ');

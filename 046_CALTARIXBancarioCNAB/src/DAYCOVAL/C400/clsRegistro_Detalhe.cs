@@ -618,7 +618,7 @@ namespace CALTARIX.Bancario.CNAB.DAYCOVAL.C400
 
             // pos 143-146 - Códido Cedente
             winsBriridor = winsBriridor + 
-              (myAgencia_Cobradora = Textos.Pegar_Texto_Largura_Fixa(myAgencia_Cobradora, 4, '0'));
+              (myAgencia_Cobradora = Textos.Pegar_Texto_Largura_Fixa(myAgencia_Cobradora, 4, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda));
 
             // 147 grava dv codigo cedente
             winsBriridor = winsBriridor +
@@ -662,7 +662,7 @@ namespace CALTARIX.Bancario.CNAB.DAYCOVAL.C400
             winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(((int)mySacado_Tipo_Inscricao).ToString("00"), 2);
 
             //pos221-234 - CPF ou CNPJ do Pagador
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(mySacado_Numero_Inscricao, 14,'0');
+            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(mySacado_Numero_Inscricao, 14,'0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             //pos235-264 - Nome do Pagador
             winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(mySacado_Nome, 30, ' ');
@@ -677,7 +677,7 @@ namespace CALTARIX.Bancario.CNAB.DAYCOVAL.C400
             winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(mySacado_Bairro, 12, ' ');
 
             //pos327-334 - CEP do Pagador
-            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(mySacado_Cep), 8, '0');
+            winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(mySacado_Cep), 8, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             //pos335-349 - Cidade do Pagador
             winsBriridor = winsBriridor + Textos.Pegar_Texto_Largura_Fixa(mySacado_Cidade, 15, ' ');

@@ -123,7 +123,7 @@ namespace CALTARIX.Bancario.CNAB.INTER.C400
             // A date left at DateTime.MinValue is written as "010101"; only the discount limit
             // date below is written as zeros instead.
             sRetorno += myData_Multa.ToString("ddMMyy");
-            sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myNosso_Numero, 11 , '0');
+            sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myNosso_Numero, 11 , '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myBrancos_2, 8, ' ');
             sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myCodigo_Ocorrencia).ToString("00"), 2);
             sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(mySeu_Numero, 10, ' ');
@@ -149,7 +149,7 @@ namespace CALTARIX.Bancario.CNAB.INTER.C400
             else sRetorno += myData_Limite_do_Desconto.ToString("ddMMyy");
             sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myZeros_1, 13, '0');
             sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)mySacado_Tipo_Inscricao).ToString("00"), 2);
-            sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(mySacado_Numero_Inscricao, 14, '0');
+            sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(mySacado_Numero_Inscricao, 14, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(mySacado_Nome, 40, ' ');
             sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(mySacado_Endereco_Completo, 40, ' ');
             sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(mySacado_Cep_Prefixo, 5, ' ');

@@ -46,13 +46,13 @@ namespace CALTARIX.Bancario.CNAB.INTER.C400
             string sRetorno = "";
             sRetorno += myCodigo_Registro;
             // The invoice number is zero-padded to 15 characters.
-            sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myNumero_Nfe, 15, '0');
+            sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myNumero_Nfe, 15, '0', Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             sRetorno += Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myValor_Nota, 2, 13);
             sRetorno += myData_Emissao.ToString("ddMMyy");
             sRetorno += Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myValor_Titulo, 2, 13);
             sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myChave_Acesso_Nfe, 44, ' ');
-            // Filler of 313 blanks before the 6-digit sequence that closes the line.
-            sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myBrancos_1, 313, ' ');
+            // Filler of 302 blanks before the 6-digit sequence that closes the line.
+            sRetorno += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myBrancos_1, 302, ' ');
             sRetorno += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myNumero_Sequencial, 0, 6);
             return CALTARIX.Std.Funcoes.Textos.Remover_Acentos(sRetorno);
         }

@@ -24,6 +24,7 @@ namespace CALTARIX.Bancario.CNAB.INTER.C400
         }
 
         public string Codigo_Registro { get => myCodigo_Registro; set => myCodigo_Registro = value; }
+        public int Qtd_Boletos { get => myQtd_Boletos; set => myQtd_Boletos = value; }
         public string Brancos { get => myBrancos; set => myBrancos = value; }
         public int Numero_Sequencial { get => myNumero_Sequencial; set => myNumero_Sequencial = value; }
 
@@ -34,9 +35,8 @@ namespace CALTARIX.Bancario.CNAB.INTER.C400
         {
             string sRetorno = "";
             sRetorno += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCodigo_Registro, 1, ' ');
-            // The slip count is zero-padded to 6 characters, but it has no public setter, so it is
-            // always written as its initial 0.
-            sRetorno +=CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myQtd_Boletos.ToString(), 6, '0');
+            // The slip count is zero-padded to 6 characters.
+            sRetorno +=CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myQtd_Boletos.ToString(), 6, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // Filler of 387 blanks ahead of the 6-digit sequence number.
             sRetorno += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myBrancos, 387, ' ');
             sRetorno += Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myNumero_Sequencial, 0, 6);

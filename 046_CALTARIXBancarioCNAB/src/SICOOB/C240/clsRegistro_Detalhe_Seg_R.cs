@@ -399,12 +399,12 @@ namespace CALTARIX.Bancario.CNAB.SICOOB.C240
             t += Textos.Pegar_Texto_Largura_Fixa(myInformacao_4, 40);
             t += Textos.Pegar_Texto_Largura_Fixa(myCNAB_1, 20);
             // Pad character '0' keeps the payer occurrence field numeric when empty.
-            t += Textos.Pegar_Texto_Largura_Fixa(myCodigo_Correncia_Pagador, 8, '0');
+            t += Textos.Pegar_Texto_Largura_Fixa(myCodigo_Correncia_Pagador, 8, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
-            t += Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_Banco, 3, '0');
-            t += Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_Agencia, 5, '0');
+            t += Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_Banco, 3, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            t += Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_Agencia, 5, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             t += Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_Agencia_DV, 1);
-            t += Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_Conta_Corrente, 12, '0');
+            t += Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_Conta_Corrente, 12, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             t += Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_Conta_Corrente_DV, 1);
             t += Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_DV, 1);
             t += Textos.Pegar_Texto_Largura_Fixa(myAviso_Debito_Automatico, 1);

@@ -214,14 +214,14 @@ namespace CALTARIX.Bancario.CNAB.SICREDI.C240
 
             lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCNAB_1, 20);
             // The occurrence code is filled with '0' to 8 positions.
-            lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCodigo_Correncia_Pagador, 8, '0');
+            lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCodigo_Correncia_Pagador, 8, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             // The debit bank, agency and account use '0' as the fill character at widths 3, 5 and
             // 12. The check digits and the notice flag take one position each.
-            lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_Banco, 3, '0');
-            lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_Agencia, 5, '0');
+            lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_Banco, 3, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_Agencia, 5, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_Agencia_DV, 1);
-            lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_Conta_Corrente, 12, '0');
+            lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_Conta_Corrente, 12, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_Conta_Corrente_DV, 1);
             lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myDados_Debito_DV, 1);
             lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myAviso_Debito_Automatico, 1);

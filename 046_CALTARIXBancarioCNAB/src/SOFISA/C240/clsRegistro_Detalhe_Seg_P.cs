@@ -314,7 +314,7 @@ namespace CALTARIX.Bancario.CNAB.SOFISA.C240
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(myModalidade_Cobranca_Correspontente, 3);
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(myUso_Exclusivo_AutBank, 2, '0');
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(myModalidade_Cobranca_Cedente, 3, '0');
-            sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(myNosso_Numero), 11, '0');
+            sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(Textos.Pegar_Numeros(myNosso_Numero), 11, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(myCaracteristica_Cobranca_Carteira, 1);
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(myCaracteristica_Cobranca_Cadastramento, 1);
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(myCaracteristica_Cobranca_Documento, 1);

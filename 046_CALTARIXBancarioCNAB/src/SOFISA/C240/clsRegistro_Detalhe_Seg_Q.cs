@@ -152,9 +152,9 @@ namespace CALTARIX.Bancario.CNAB.SOFISA.C240
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(myServico.CNAB, 1);
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(((int)myServico.Cod_Mov_Remessa).ToString("00"), 2);
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(((int)myPagador_Tipo_Inscricao).ToString(), 1);
-            // Payer registration is padded with zeros on the side named Direita, unlike the
+            // Payer registration is padded with zeros on the left, unlike the
             // guarantor's, which pads with spaces.
-            sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(myPagador_Numero_Inscricao, 15,'0',Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(myPagador_Numero_Inscricao, 15,'0',Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(myPagador_Nome, 40,' ');
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(myPagador_Endereco, 40, ' ');
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(myPagador_Bairro, 15, ' ');

@@ -205,14 +205,14 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
             lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
             // The in-lot sequence is written as text, zero filled to 5 positions. It starts at 1,
             // so the caller must set it for each record after the first.
-            lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(Servico_Segmento, 1);
             // The movement type's integer value takes one position, so only a single-digit enum
             // value fits.
             lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int) Servico_Movimento_Tipo).ToString(), 1);
-            // The instruction code's integer value is zero filled on the Direita side to 2
+            // The instruction code's integer value is zero filled on the left to 2
             // positions.
-            lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int) myServico_Movimento_Codigo).ToString(), 2, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int) myServico_Movimento_Codigo).ToString(), 2, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(myPagamento_Codigo_Barras, 44);
             lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(myPagamento_Nome_Concessionaria, 30, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
@@ -390,7 +390,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
             lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(Controle_Codigo_BB, 3);
             lRetorno = lRetorno + Funcoes.Texto.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
             lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
-            lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Segmento, 1);
             // This takes a single position with no fill character given, so only a one-digit value
             // fits.

@@ -791,9 +791,9 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
             // the explicit '0' used for the same field in N5 to N7.
             lRetorno = lRetorno + Texto.Pegar_Numero_Largura_Fixa(myIdentificacao_Contribuinte, 0, 14);
             lRetorno = lRetorno + Texto.Pegar_Texto_Largura_Fixa(myIE_Municipio_Declaracao, 8, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            // Origem is turned into text and filled with '0' on the Direita side to 16 positions,
+            // Origem is turned into text and filled with '0' on the left to 16 positions,
             // instead of going through the numeric helper.
-            lRetorno = lRetorno + Texto.Pegar_Texto_Largura_Fixa(myOrigem.ToString(), 16, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            lRetorno = lRetorno + Texto.Pegar_Texto_Largura_Fixa(myOrigem.ToString(), 16, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // The four amounts follow in this fixed order: principal, monetary update, mora,
             // multa. Each takes 15 positions with 2 decimal places, zero filled.
             lRetorno = lRetorno + Texto.Pegar_Numero_Largura_Fixa(myValor_Principal, 2, 15, '0');

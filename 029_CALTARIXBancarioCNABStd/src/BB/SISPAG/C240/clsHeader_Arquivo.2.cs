@@ -83,7 +83,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
             myRetorno += Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 9, ' ');
             // The registration type is written as the enum's numeric value, in a single character.
             myRetorno += Texto.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString(), 1);
-            myRetorno += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 14, '0');
+            myRetorno += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 14, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // The agreement code is right-aligned and padded with zeros on the left. Padding,
             // truncation and alignment for the other widths are decided by
             // Pegar_Texto_Largura_Fixa.

@@ -104,8 +104,8 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
             myRetorno += Texto.Pegar_Texto_Largura_Fixa(myEndereco_Empresa_Cidade, 20, ' ');
             // The postal code is split into a 5-digit base and a 3-digit suffix, kept in two
             // separate properties.
-            myRetorno += Texto.Pegar_Texto_Largura_Fixa(myEndereco_Empresa_Cep, 5, '0');
-            myRetorno += Texto.Pegar_Texto_Largura_Fixa(myEndereco_Empresa_Complemento_Cep, 3, '0');
+            myRetorno += Texto.Pegar_Texto_Largura_Fixa(myEndereco_Empresa_Cep, 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            myRetorno += Texto.Pegar_Texto_Largura_Fixa(myEndereco_Empresa_Complemento_Cep, 3, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             myRetorno += Texto.Pegar_Texto_Largura_Fixa(myEndereco_Empresa_Estado, 2, ' ');
             myRetorno += Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 8, ' ');
             // Return occurrence codes, 10 characters, blank-filled when empty in a remittance.

@@ -443,14 +443,14 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
 				Texto.Pegar_Texto_Largura_Fixa(Controle_Registro, 1) +
 				Texto.Pegar_Texto_Largura_Fixa(myCNAB_01, 9, ' ') +
 				Texto.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString(), 1) +
-				Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 14, '0') +
-				Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio, 9, '0') +
-				Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio_Codigo, 4, '0') +
+				Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 14, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
+				Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio, 9, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
+				Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio_Codigo, 4, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
 				Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio_Reservado, 5, ' ') +
 				Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio_Arquivo_Teste, 2, ' ') +
-				Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(myEmpresa_CC_Agencia_Codigo), 5, '0') +
+				Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(myEmpresa_CC_Agencia_Codigo), 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
 				Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_DV, 1, '0') +
-				Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(myEmpresa_CC_Conta_Numero), 12, '0') +
+				Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(myEmpresa_CC_Conta_Numero), 12, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
 				Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Conta_DV, 1, '0') +
 				Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_DV, 1, '0') +
 				Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Nome, 30, ' ') +

@@ -162,24 +162,24 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
                 Texto.Pegar_Texto_Largura_Fixa(CNAB, 1) +
 
                 Texto.Pegar_Texto_Largura_Fixa(((int)Empresa_Inscricao_Tipo).ToString(), 1) +
-                Texto.Pegar_Texto_Largura_Fixa(Empresa_Inscricao_Numero.ToString(), 14, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita) +
+                Texto.Pegar_Texto_Largura_Fixa(Empresa_Inscricao_Numero.ToString(), 14, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
 
-                Texto.Pegar_Texto_Largura_Fixa(Empresa_Convenio_Numero_Convenio.ToString(), 9, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita) +
-                Texto.Pegar_Texto_Largura_Fixa(Empresa_Convenio_Codigo.ToString(), 4, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita) +
+                Texto.Pegar_Texto_Largura_Fixa(Empresa_Convenio_Numero_Convenio.ToString(), 9, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
+                Texto.Pegar_Texto_Largura_Fixa(Empresa_Convenio_Codigo.ToString(), 4, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
                 Texto.Pegar_Texto_Largura_Fixa(Empresa_Convenio_Reservado_Banco, 5, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
                 Texto.Pegar_Texto_Largura_Fixa(Empresa_Convenio_Arquivo_Teste, 2, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
-                Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(Empresa_Conta_Corrente_Agencia_Codigo), 5, '0') +
+                Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(Empresa_Conta_Corrente_Agencia_Codigo), 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
                 Texto.Pegar_Texto_Largura_Fixa(Empresa_Conta_Corrente_Agencia_DV, 1, '0') +
-                Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(Empresa_Conta_Corrente_Conta_Numero), 12, '0') +
+                Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(Empresa_Conta_Corrente_Conta_Numero), 12, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
                 Empresa_Conta_Corrente_Conta_DV +
                 Empresa_Conta_Corrente_DV +
                 Texto.Pegar_Texto_Largura_Fixa(Empresa_Nome, 30, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
                 Texto.Pegar_Texto_Largura_Fixa(Informacao_1, 40, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
                 Texto.Pegar_Texto_Largura_Fixa(Endereco_Empresa_Logradouro, 30, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
-                Texto.Pegar_Texto_Largura_Fixa(Endereco_Empresa_Numero.ToString(), 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita) +
+                Texto.Pegar_Texto_Largura_Fixa(Endereco_Empresa_Numero.ToString(), 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
                 Texto.Pegar_Texto_Largura_Fixa(Endereco_Empresa_Complemento, 15, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
                 Texto.Pegar_Texto_Largura_Fixa(Endereco_Empresa_Cidade, 20, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
-                Texto.Pegar_Texto_Largura_Fixa(Endereco_Empresa_CEP.ToString(), 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita) +
+                Texto.Pegar_Texto_Largura_Fixa(Endereco_Empresa_CEP.ToString(), 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
                 Texto.Pegar_Texto_Largura_Fixa(Endereco_Empresa_Complemento_CEP, 3, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
                 Texto.Pegar_Texto_Largura_Fixa(Endereco_Empresa_UF, 2, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
                 Texto.Pegar_Texto_Largura_Fixa(CNAB_2, 8, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +

@@ -180,7 +180,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240 {
             myResultado += Pegar_Texto_Largura_Fixa(myDados_Complementares_Favorecido_Cidade, 20, ' ');
             // The CEP prefix takes five columns and the suffix on the next line takes three, which
             // together form the eight-digit postal code.
-            myResultado += Pegar_Texto_Largura_Fixa(myDados_Complementares_Favorecido_CEP.ToString(), 5, '0');
+            myResultado += Pegar_Texto_Largura_Fixa(myDados_Complementares_Favorecido_CEP.ToString(), 5, '0', ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             myResultado += Pegar_Texto_Largura_Fixa(myDados_Complementares_Favorecido_Complemento_CEP, 3, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             myResultado += Pegar_Texto_Largura_Fixa(myDados_Complementares_Favorecido_UF, 2, ' ');
             // The date is already eight characters, so the width call only guards the column

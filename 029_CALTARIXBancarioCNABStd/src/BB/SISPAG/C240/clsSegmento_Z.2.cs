@@ -65,7 +65,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
 			str += Texto.Pegar_Texto_Largura_Fixa(Controle_Codigo_BB, 3);
 			str += Texto.Pegar_Numero_Largura_Fixa(Controle_Lote, 0, 4, '0');
 			str += Texto.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
-			str += Texto.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0');
+			str += Texto.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 			str += Texto.Pegar_Texto_Largura_Fixa(Servico_Segmento, 1);
 			// The authentication field is 64 columns wide, followed by a 25-column bank control
 			// field.

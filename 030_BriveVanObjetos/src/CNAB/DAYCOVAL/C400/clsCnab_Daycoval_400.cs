@@ -191,8 +191,10 @@ namespace BriveVan.Objetos.CNAB.DAYCOVAL.C400
             clsRegistro_Retorno objRetorno = new clsRegistro_Retorno();
 
             // Six digits read as day, month and two-digit year. Convert.ToDateTime parses them
-            // with the current culture, so the field order it expects follows that culture.
-            objRetorno.Data_Credito = Convert.ToDateTime(sBriridor_Retorno.Substring(385, 2) + "/" + sBriridor_Retorno.Substring(387, 2) + "/" + sBriridor_Retorno.Substring(389, 2));
+            // with the current culture, so the field order it expects follows that culture. An
+            // empty date ("000000") leaves the property at its default.
+            if (sBriridor_Retorno.Substring(385, 6) != "000000")
+                objRetorno.Data_Credito = Convert.ToDateTime(sBriridor_Retorno.Substring(385, 2) + "/" + sBriridor_Retorno.Substring(387, 2) + "/" + sBriridor_Retorno.Substring(389, 2));
             objRetorno.Documento = sBriridor_Retorno.Substring(116, 10).Trim();
             objRetorno.ID_Titulo = sBriridor_Retorno.Substring(37, 25).Trim();
             // Thirteen digits whose last two are cents: "0000000012345" becomes "00000000123,45",

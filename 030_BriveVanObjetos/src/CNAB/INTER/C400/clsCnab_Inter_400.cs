@@ -107,6 +107,7 @@ namespace BriveVan.Objetos.CNAB.INTER.C400
                 }
             }
             var objRegistro_Trailler = new clsRegistro_Trailler();
+            objRegistro_Trailler.Qtd_Boletos = objTitulos.Count;
             objRegistro_Trailler.Numero_Sequencial = ++iSequencial;
             // Append, not AppendLine, so the text ends at the trailer with no trailing line break.
             sSB.Append(objRegistro_Trailler.ToString());

@@ -428,7 +428,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
             objHeaderArquivo.Controle_Lote = 0;
             objHeaderArquivo.Controle_Registro = "0";
             objHeaderArquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
-            objHeaderArquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(17, 15);
+            objHeaderArquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
             objHeaderArquivo.Empresa_Convenio = "";
             objHeaderArquivo.Empresa_CC_Agencia_Codigo = "";
             objHeaderArquivo.Empresa_CC_Agencia_DV = "";

@@ -211,7 +211,7 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240 {
             strRetorno += Textos.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString(), 1);
             // The registration number is a string here, unlike the int in the batch header. It is
             // padded with '0' to 14 positions.
-            strRetorno += Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 14, '0');
+            strRetorno += Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 14, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             strRetorno += Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio, 9, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             strRetorno += Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio_Codigo, 4, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             strRetorno += Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio_Reservado, 5, ' ');

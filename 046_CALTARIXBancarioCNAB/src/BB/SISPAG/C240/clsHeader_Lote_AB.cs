@@ -110,8 +110,8 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
             vRetorno += Pegar_Texto_Largura_Fixa(myEndereco_Empresa_Cidade, 20, ' ');
             // The postal code is split into a 5-character part and a 3-character complement. Both
             // are padded with '0' using the function's default side.
-            vRetorno += Pegar_Texto_Largura_Fixa(myEndereco_Empresa_Cep, 5, '0');
-            vRetorno += Pegar_Texto_Largura_Fixa(myEndereco_Empresa_Complemento_Cep, 3, '0');
+            vRetorno += Pegar_Texto_Largura_Fixa(myEndereco_Empresa_Cep, 5, '0', ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            vRetorno += Pegar_Texto_Largura_Fixa(myEndereco_Empresa_Complemento_Cep, 3, '0', ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // The state field is two characters, padded with a space.
             vRetorno += Pegar_Texto_Largura_Fixa(myEndereco_Empresa_Estado, 2, ' ');
             vRetorno += Pegar_Texto_Largura_Fixa(myCNAB_02, 8, ' ');

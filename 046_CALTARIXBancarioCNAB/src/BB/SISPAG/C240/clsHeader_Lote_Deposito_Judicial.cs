@@ -83,16 +83,16 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
 			// The enum's numeric value is written as one character, so every member must have a
 			// single-digit value or the field will be trimmed.
 			vRetorno += Pegar_Texto_Largura_Fixa(((int)this.myEmpresa_Inscricao_Tipo).ToString(), 1);
-			vRetorno += Pegar_Texto_Largura_Fixa(this.myEmpresa_Inscricao_Numero, 14, '0');
-			vRetorno += Pegar_Texto_Largura_Fixa(this.myEmpresa_Convenio, 9, '0');
-			vRetorno += Pegar_Texto_Largura_Fixa(this.myEmpresa_Convenio_Codigo, 4, '0');
+			vRetorno += Pegar_Texto_Largura_Fixa(this.myEmpresa_Inscricao_Numero, 14, '0', ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+			vRetorno += Pegar_Texto_Largura_Fixa(this.myEmpresa_Convenio, 9, '0', ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+			vRetorno += Pegar_Texto_Largura_Fixa(this.myEmpresa_Convenio_Codigo, 4, '0', ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 			vRetorno += Pegar_Texto_Largura_Fixa(this.myEmpresa_Convenio_Reservado, 5, ' ');
 			vRetorno += Pegar_Texto_Largura_Fixa(this.myEmpresa_Convenio_Arquivo_Teste, 2, ' ');
 			// Only the digits of the agency and account are kept before padding, so punctuation
 			// such as "1234-5" cannot shift the later fields.
-			vRetorno += Pegar_Texto_Largura_Fixa(Pegar_Numeros(this.myEmpresa_CC_Agencia_Codigo), 5, '0');
+			vRetorno += Pegar_Texto_Largura_Fixa(Pegar_Numeros(this.myEmpresa_CC_Agencia_Codigo), 5, '0', ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 			vRetorno += Pegar_Texto_Largura_Fixa(this.myEmpresa_CC_Agencia_DV, 1, '0');
-			vRetorno += Pegar_Texto_Largura_Fixa(Pegar_Numeros(this.myEmpresa_CC_Conta_Numero), 12, '0');
+			vRetorno += Pegar_Texto_Largura_Fixa(Pegar_Numeros(this.myEmpresa_CC_Conta_Numero), 12, '0', ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 			vRetorno += Pegar_Texto_Largura_Fixa(this.myEmpresa_CC_Conta_DV, 1, '0');
 			vRetorno += Pegar_Texto_Largura_Fixa(this.myEmpresa_CC_DV, 1, '0');
 			// Name fields are padded with spaces to 30 characters. Accents are removed only at the

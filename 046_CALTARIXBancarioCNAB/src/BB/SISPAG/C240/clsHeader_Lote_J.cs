@@ -435,20 +435,20 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
 
             // Company registration: type (1) and number (14, '0' fill), ending at column 32.
             tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int) myEmpresa_Inscricao_Tipo).ToString(), 1);
-            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero.ToString(), 14, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero.ToString(), 14, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             // Agreement block, 20 columns, ending at column 52: number (9), code (4),
             // bank-reserved (5) and test flag (2).
-            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio_Numero_Convenio.ToString(), 9, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
-            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio_Codigo.ToString(), 4, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio_Numero_Convenio.ToString(), 9, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio_Codigo.ToString(), 4, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio_Reservado_Banco, 5, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio_Arquivo_Teste, 2, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             // Account block ending at column 72: agency (5) and its check digit (1), account (12),
             // account check digit and the constant check digit.
-            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(CALTARIX.Std.Funcoes.Textos.Pegar_Numeros(myEmpresa_Conta_Corrente_Agencia_Codigo), 5, '0');
+            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(CALTARIX.Std.Funcoes.Textos.Pegar_Numeros(myEmpresa_Conta_Corrente_Agencia_Codigo), 5, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Conta_Corrente_Agencia_DV, 1, '0');
-            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(CALTARIX.Std.Funcoes.Textos.Pegar_Numeros(myEmpresa_Conta_Corrente_Conta_Numero), 12, '0');
+            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(CALTARIX.Std.Funcoes.Textos.Pegar_Numeros(myEmpresa_Conta_Corrente_Conta_Numero), 12, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // Not passed through the width helper. An empty or longer value shifts every column
             // after it.
             tReturn += myEmpresa_Conta_Corrente_Conta_DV;
@@ -460,10 +460,10 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
             // Address block, 80 columns, ending at column 222: street (30), number (5), complement
             // (15), city (20), CEP (5 + 3) and state (2).
             tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEndereco_Empresa_Logradouro, 30, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEndereco_Empresa_Numero.ToString(), 5, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEndereco_Empresa_Numero.ToString(), 5, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEndereco_Empresa_Complemento, 15, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEndereco_Empresa_Cidade, 20, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEndereco_Empresa_CEP.ToString(), 5, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEndereco_Empresa_CEP.ToString(), 5, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEndereco_Empresa_Complemento_CEP, 3, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEndereco_Empresa_UF, 2, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 

@@ -63,13 +63,13 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
             _Retorno += myData_Vencimento.ToString("ddMMyyyy");
             // The number is converted to text first, then zero-filled to 12 columns. A value of 0
             // still fills the whole field with zeros.
-            _Retorno += Textos.Pegar_Texto_Largura_Fixa(myIE_MUNIC_DECLAR.ToString(), 12, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            _Retorno += Textos.Pegar_Texto_Largura_Fixa(myIE_MUNIC_DECLAR.ToString(), 12, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // Same text-and-zero-fill treatment as the field above, but 13 columns wide.
-            _Retorno += Textos.Pegar_Texto_Largura_Fixa(myDuvida_Ativa_Etiqueta.ToString(), 13, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            _Retorno += Textos.Pegar_Texto_Largura_Fixa(myDuvida_Ativa_Etiqueta.ToString(), 13, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // Month and year only, six digits. The day of this date is ignored.
             _Retorno += myPeriodo_Referencia.ToString("MMyyyy");
             // Zero-filled to 13 columns like the other identifier fields.
-            _Retorno += Textos.Pegar_Texto_Largura_Fixa(myNumero_Parcela_Notificacao.ToString(), 13, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            _Retorno += Textos.Pegar_Texto_Largura_Fixa(myNumero_Parcela_Notificacao.ToString(), 13, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // The three amounts are zero-filled to 15 columns each with 2 decimals. Their order
             // (revenue, interest, fine) differs from the federal slips.
             _Retorno += Textos.Pegar_Numero_Largura_Fixa(myValor_Receita, 2, 15, '0');

@@ -112,7 +112,7 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
             //....., N8, INSCRICAO ESTADUAL MUNICIPIO DECLARACAO, 9(08)
             Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myIE_Municipio_Declaracao, 8, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //....., N8, ORIGEM PAGAMENTO, 9(16)
-            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myOrigem.ToString(), 16, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myOrigem.ToString(), 16, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //....., N8, VALOR PRINCIPAL, 9(13)V9(02)
             Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myValor_Principal, 2, 15, '0');
             //....., N8, VALOR ATUALIZACAO MONETARIA, 9(13)V9(02)

@@ -168,8 +168,8 @@ namespace CALTARIX.NFSe.Schemas.Std.Americana
                                             // The same city code fills both CodigoMunicipio and
                                             // MunicipioIncidencia.
                                             A.WriteElementString("MunicipioIncidencia", S.CodigoMunicipio);                  //Obrigatório. Codigo do IBGE da Cidade de incidencia    
-                                        A.WriteEndElement();
-                                    }
+                                        }
+                                    A.WriteEndElement();
 
                                     A.WriteStartElement("Prestador");                                                      //Obrigatório. Informações do prestador do servico.
                                         A.WriteStartElement("CpfCnpj");
