@@ -15,8 +15,8 @@ namespace CALTARIX.NFSe.Schemas.Std.Tests
         public NFSeJundiaiTests() { Directory.CreateDirectory(mPasta); }
         public void Dispose() { Directory.Delete(mPasta, true); }
 
-        // Objetos' clsNFSe_Jundiai fills the batch (one RPS, one Servico per item) and writes it in
-        // the 2.04 layout.
+        // Objetos' clsNFSe_Jundiai fills the batch (one RPS, one Servico) and writes it in the
+        // 2.04 layout; the lot writes one Servico per entry it holds.
         [Fact]
         public void Batch_v2_04_writes_one_service_per_item_and_the_customer()
         {
