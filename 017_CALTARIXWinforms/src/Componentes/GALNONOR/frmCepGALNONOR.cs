@@ -212,8 +212,8 @@ namespace CALTARIX.Winforms.Componentes.GALNONOR
                     // before.
                     if (objCEP.GeoLocalizacaoLogradouro != null)
                     {
-                        this.myPainel_Conteudo.Latitude = objCEP.GeoLocalizacaoLogradouro.Longitude.ToString();
-                        this.myPainel_Conteudo.Longitude = objCEP.GeoLocalizacaoLogradouro.Latitude.ToString();
+                        this.myPainel_Conteudo.Latitude = objCEP.GeoLocalizacaoLogradouro.Latitude.ToString();
+                        this.myPainel_Conteudo.Longitude = objCEP.GeoLocalizacaoLogradouro.Longitude.ToString();
                     }
                     this.myPainel_Conteudo.IBGE = objCEP.CodigoIBGE;
                     this.myPainel_Conteudo.Endereco_Tipo_Logradouro = objCEP.TipoLogradouro;
