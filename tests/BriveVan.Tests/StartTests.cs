@@ -135,6 +135,7 @@ namespace BriveVan.Tests
                 GlobalUtil.Logon.Filial_Atual = null;
                 GlobalUtil.Logon.Filiais = null;
                 GlobalUtil.Sessao.Sessao_Atual = null;
+                Util.FormularioMDI = null;
             }
         }
     }

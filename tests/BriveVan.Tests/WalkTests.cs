@@ -117,6 +117,7 @@ namespace BriveVan.Tests
             finally
             {
                 fechar.Dispose();
+                Util.FormularioMDI = null;
                 GlobalUtil.Logon.Usuario_Logado = null;
                 GlobalUtil.Logon.Filial_Atual = null;
                 GlobalUtil.Logon.Filiais = null;
