@@ -101,10 +101,10 @@ namespace BriveVan.Objetos.Nfse
 				objRegistro_2.Valor_ISS = 0;
 				objRegistro_2.Base_Calculo_PIS = 0;
 				objRegistro_2.Aliquota_PIS = 0;
-				objRegistro_2.Valor_PIS = objNota_Fiscal.PIS_Valor;
+				objRegistro_2.Valor_PIS = (double)objNota_Fiscal.PIS_Valor;
 				objRegistro_2.Base_Calculo_COFINS = 0;
 				objRegistro_2.Aliquota_COFINS = 0;
-				objRegistro_2.Valor_COFINS = objNota_Fiscal.COFINS_Valor;
+				objRegistro_2.Valor_COFINS = (double)objNota_Fiscal.COFINS_Valor;
 				objRegistro_2.Base_Calculo_CSLL = 0;
 				objRegistro_2.Aliquota_CSLL = 0;
 				objRegistro_2.Valor_CSLL = 0;
@@ -117,13 +117,13 @@ namespace BriveVan.Objetos.Nfse
 						// IRRF is withheld only when 1.5% of the total plus the CSLL, COFINS and
 						// PIS values exceeds 9.999. For example, 1000.00 gives 15.00, so 15.00 is
 						// withheld on a 1000.00 base.
-						double dValor = (((objNota_Fiscal.Total_Nota * objRegistro_2.Aliquota_IRRF) / 100) + (objRegistro_2.Valor_CSLL)
+						double dValor = ((((double)objNota_Fiscal.Total_Nota * objRegistro_2.Aliquota_IRRF) / 100) + (objRegistro_2.Valor_CSLL)
 								+ (objRegistro_2.Valor_COFINS) + (objRegistro_2.Valor_PIS));
 						if (dValor > 9.999)
 						{
-							objRegistro_2.Base_Calculo_IRRF = objNota_Fiscal.Total_Nota;
+							objRegistro_2.Base_Calculo_IRRF = (double)objNota_Fiscal.Total_Nota;
 							objRegistro_2.Aliquota_IRRF = 1.5;
-							objRegistro_2.Valor_IRRF = (objNota_Fiscal.Total_Nota * objRegistro_2.Aliquota_IRRF) / 100;
+							objRegistro_2.Valor_IRRF = ((double)objNota_Fiscal.Total_Nota * objRegistro_2.Aliquota_IRRF) / 100;
 						}
 						else
 						{
@@ -180,7 +180,7 @@ namespace BriveVan.Objetos.Nfse
 					objRegistro_2.Classificacao_Servico = objItem.Produto.Lista_Servico.ID;
 
 					objRegistro_2.Descricao_Servico += "|" + objItem.Descricao;
-					objRegistro_2.Valor_Servico += objItem.Total_Produto_Servico;
+					objRegistro_2.Valor_Servico += (double)objItem.Total_Produto_Servico;
 				}
 				// The description comes out as "|item...|" followed by the installments, then
 				// "|Observações: ...".
@@ -194,7 +194,7 @@ namespace BriveVan.Objetos.Nfse
 				objRegistro_2.Descricao_Servico += "|";
 				objRegistro_2.Descricao_Servico += "Observações: " + objNota_Fiscal.Observacoes;
 
-				objRegistro_2.Valor_Total_NFSe = objNota_Fiscal.Total_Nota;
+				objRegistro_2.Valor_Total_NFSe = (double)objNota_Fiscal.Total_Nota;
 
 				objEnviar_Lote.Registro_2.Add(objRegistro_2);
 			}
