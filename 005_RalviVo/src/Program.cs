@@ -13,6 +13,7 @@ namespace RalviVo
         {
             if (GlobalUtil.LoadKeys(AppDomain.CurrentDomain.BaseDirectory) != null) return;
 
+            GlobalUtil.Data_Compilacao = new DateTime(2026, 9, 28, 18, 0, 0);
             GlobalUtil.Carregar_Assembly_Info(Assembly.GetEntryAssembly());
             GlobalUtil.Titulo_Sistema = GlobalUtil.Assembly_ProductTitle;
 

@@ -270,6 +270,7 @@ namespace DevExpress.XtraEditors
                 t.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
                 t.CharacterCasing = Properties.CharacterCasing;
                 t.PasswordChar = Properties.PasswordChar;
+                t.UseSystemPasswordChar = Properties.UseSystemPasswordChar;
             }
             base.OnPropertiesChanged();
         }
@@ -790,15 +791,31 @@ namespace DevExpress.XtraEditors
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
     }
 
-    /// <summary>A caption (WinForms Label).</summary>
+    /// <summary>A caption (WinForms Label). It sizes itself to its whole text (AutoSizeMode Default or Horizontal;
+    /// Vertical keeps its width and grows in height; None keeps its size) and shows its appearance's colours and font.</summary>
     public partial class LabelControl : Label, ISupportInitialize
     {
+        LabelAutoSizeMode myAutoSizeMode;
+        public LabelControl() { AutoSize = true; }
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get { return myAutoSizeMode; }
+            set { myAutoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; FitHeight(); }
+        }
+        void FitHeight()
+        {
+            if (myAutoSizeMode == LabelAutoSizeMode.Vertical)
+                Height = TextRenderer.MeasureText(Text ?? "", Font, new Size(Math.Max(1, Width - Padding.Horizontal), int.MaxValue), TextFormatFlags.WordBreak).Height + Padding.Vertical;
+        }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); FitHeight(); }
+        public override Color ForeColor { get { return Appearance.ForeColor.IsEmpty ? base.ForeColor : Appearance.ForeColor; } set { base.ForeColor = value; } }
+        public override Color BackColor { get { return Appearance.BackColor.IsEmpty ? base.BackColor : Appearance.BackColor; } set { base.BackColor = value; } }
+        public override Font Font { get { return Appearance.HasFont ? Appearance.Font : base.Font; } set { base.Font = value; } }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public LabelAutoSizeMode AutoSizeMode { get; set; }
         public bool AllowHtmlString { get; set; }
         public System.Drawing.Drawing2D.DashStyle LineStyle { get; set; }
         public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();

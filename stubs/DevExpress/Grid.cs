@@ -1,6 +1,8 @@
 // Stand-in for DevExpress.XtraGrid (not the real suite). GridControl holds its DataSource; its views
 // answer row and cell reads and writes from it, keep the focused row, the selection, the columns and
-// their summaries, and raise their events when those change. Nothing is drawn.
+// their summaries, and raise their events when those change. The grid shows the main view's rows in a plain
+// DataGridView (the view's visible columns, with their captions), where a row is selected and a cell edited as
+// the view and column allow; no skins or custom drawing.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -24,7 +26,8 @@ namespace DevExpress.XtraGrid
         object myDataSource;
         string myDataMember = "";
         BaseView myMainView;
-        public GridControl() { Size = new Size(400, 200); }
+        readonly GridTable myTable;
+        public GridControl() { Size = new Size(400, 200); myTable = new GridTable(this) { Dock = DockStyle.Fill }; Controls.Add(myTable); }
         public event EventHandler DataSourceChanged;
 
         public object DataSource
@@ -36,15 +39,16 @@ namespace DevExpress.XtraGrid
                 myDataSource = value;
                 if (myDataSource is IBindingList newList) newList.ListChanged += OnListChanged;
                 (myMainView as ColumnView)?.OnDataSourceChanged();
+                myTable.Reload();
                 DataSourceChanged?.Invoke(this, EventArgs.Empty);
             }
         }
         void OnListChanged(object sender, ListChangedEventArgs e) { (myMainView as ColumnView)?.OnListChanged(e); }
-        public string DataMember { get { return myDataMember; } set { myDataMember = value ?? ""; (myMainView as ColumnView)?.OnDataSourceChanged(); } }
+        public string DataMember { get { return myDataMember; } set { myDataMember = value ?? ""; (myMainView as ColumnView)?.OnDataSourceChanged(); myTable.Reload(); } }
         public BaseView MainView
         {
             get { return myMainView; }
-            set { myMainView = value; if (value != null) { value.SetGridControl(this); if (!ViewCollection.Contains(value)) ViewCollection.Add(value); (value as ColumnView)?.OnDataSourceChanged(); } }
+            set { myMainView = value; if (value != null) { value.SetGridControl(this); if (!ViewCollection.Contains(value)) ViewCollection.Add(value); (value as ColumnView)?.OnDataSourceChanged(); } myTable.Reload(); }
         }
         public BaseView DefaultView { get { return myMainView; } }
         public BaseView FocusedView { get { return myMainView; } set { } }
@@ -57,12 +61,18 @@ namespace DevExpress.XtraGrid
         public bool ShowOnlyPredefinedDetails { get; set; }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public object ToolTipController { get; set; }
-        public void RefreshDataSource() { (myMainView as ColumnView)?.RefreshData(); }
+        public void RefreshDataSource() { (myMainView as ColumnView)?.RefreshData(); myTable.Reload(); }
         public void ForceInitialize() { }
         public void BeginUpdate() { }
         public void EndUpdate() { }
         public void BeginInit() { }
-        public void EndInit() { }
+        public void EndInit() { myTable.Reload(); }
+        /// <summary>Whether a cell of the grid is being edited.</summary>
+        internal bool IsCellEditing { get { return myTable.IsCurrentCellInEditMode; } }
+        internal void CloseCellEditor() { if (myTable.IsCurrentCellInEditMode) myTable.EndEdit(); }
+        internal bool PostCellEditor() { return !myTable.IsCurrentCellInEditMode || myTable.CommitEdit(DataGridViewDataErrorContexts.Commit); }
+        internal void CancelCellEditor() { if (myTable.IsCurrentCellInEditMode) myTable.CancelEdit(); }
+        internal void BeginCellEdit() { if (myTable.CurrentCell != null) myTable.BeginEdit(true); }
         internal IList Rows() { return DataListHelper.Rows(myDataSource, myDataMember); }
         internal PropertyDescriptorCollection ItemProperties() { return DataListHelper.Properties(myDataSource, myDataMember); }
         protected override void OnClick(EventArgs e) { base.OnClick(e); myMainView?.RaiseClick(e); }
@@ -80,6 +90,161 @@ namespace DevExpress.XtraGrid
         public void ExportToHtml(string path) { RequireView().ExportToHtml(path); }
         public void ExportToText(string path) { RequireView().ExportToText(path); }
         BaseView RequireView() { if (myMainView == null) throw new InvalidOperationException("The grid has no view."); return myMainView; }
+
+        /// <summary>The grid's face: a DataGridView in virtual mode over the main view. Its columns are the view's visible
+        /// columns; each cell shows the view's display text (a check box for a yes/no field). The current cell is the view's
+        /// focused row and column, its selected rows the view's selection; an edit goes through the view's ShowingEditor and
+        /// ValidatingEditor into SetRowCellValue. Mouse and key input reach the view as the grid's own.</summary>
+        sealed class GridTable : DataGridView
+        {
+            readonly GridControl myOwner;
+            ColumnView myView;
+            string myShape;
+            bool mySyncing, myPending;
+
+            internal GridTable(GridControl owner)
+            {
+                myOwner = owner;
+                VirtualMode = true;
+                AllowUserToAddRows = AllowUserToDeleteRows = AllowUserToResizeRows = false;
+                SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+                EditMode = DataGridViewEditMode.EditOnKeystrokeOrF2;
+                BackgroundColor = SystemColors.Window;
+                RowHeadersWidth = 24;
+                DefaultCellStyle.DataSourceNullValue = null;
+                CellValueNeeded += (s, e) => { var c = ColumnAt(e.ColumnIndex); if (c != null) e.Value = Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn ? (object)(myView.GetRowCellValue(e.RowIndex, c) is true) : myView.GetRowCellDisplayText(e.RowIndex, c); };
+                CellValuePushed += (s, e) => { var c = ColumnAt(e.ColumnIndex); if (c != null) myView.PushCellValue(e.RowIndex, c, e.Value, Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn); };
+                CellBeginEdit += (s, e) => { var c = ColumnAt(e.ColumnIndex); e.Cancel = c == null || !myView.AllowCellEdit(c); };
+                EditingControlShowing += (s, e) => myView?.OnEditorShown();
+                CellEndEdit += (s, e) => myView?.OnEditorHidden();
+                CurrentCellChanged += (s, e) => FocusView();
+                SelectionChanged += (s, e) => SelectInView();
+                DataError += (s, e) => e.ThrowException = false;
+                Click += (s, e) => myOwner.OnClick(e);
+                DoubleClick += (s, e) => myOwner.OnDoubleClick(e);
+                KeyDown += (s, e) => myOwner.OnKeyDown(e);
+                KeyPress += (s, e) => myOwner.OnKeyPress(e);
+                MouseDown += (s, e) => myOwner.OnMouseDown(e);
+                MouseUp += (s, e) => myOwner.OnMouseUp(e);
+            }
+
+            GridColumn ColumnAt(int index) { return myView != null && index >= 0 && index < Columns.Count ? Columns[index].Tag as GridColumn : null; }
+
+            /// <summary>The visible columns as shown: field, caption and kind of each.</summary>
+            static string Shape(ColumnView view)
+            {
+                if (view == null) return "";
+                var b = new System.Text.StringBuilder();
+                foreach (var c in view.VisibleColumns) b.Append(c.FieldName).Append('\u0001').Append(c.GetCaption()).Append('\u0001').Append(IsCheck(c)).Append('\u0002');
+                return b.ToString();
+            }
+            static bool IsCheck(GridColumn c) { var t = c.ColumnType; return t == typeof(bool) || t == typeof(bool?); }
+            int ViewRowCount { get { return myView == null || Columns.Count == 0 ? 0 : myView.DataRowCount; } }
+
+            /// <summary>Takes the main view's columns, rows, focus and selection.</summary>
+            internal void Reload()
+            {
+                var view = myOwner.MainView as ColumnView;
+                if (view != myView)
+                {
+                    if (myView != null) { myView.FocusedRowChanged -= OnViewFocusedRowChanged; myView.SelectionChanged -= OnViewSelectionChanged; myView.RowCountChanged -= OnViewRowCountChanged; }
+                    myView = view;
+                    if (view != null) { view.FocusedRowChanged += OnViewFocusedRowChanged; view.SelectionChanged += OnViewSelectionChanged; view.RowCountChanged += OnViewRowCountChanged; }
+                }
+                mySyncing = true;
+                try
+                {
+                    string shape = Shape(view);
+                    if (shape != myShape)
+                    {
+                        myShape = shape;
+                        RowCount = 0;
+                        Columns.Clear();
+                        var gv = view as GridView;
+                        AutoSizeColumnsMode = gv == null || gv.OptionsView.ColumnAutoWidth ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.None;
+                        RowHeadersVisible = gv == null || gv.OptionsView.ShowIndicator;
+                        ColumnHeadersVisible = gv == null || gv.OptionsView.ShowColumnHeaders;
+                        if (view != null)
+                            foreach (var c in view.VisibleColumns)
+                            {
+                                DataGridViewColumn col = IsCheck(c) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn { ValueType = typeof(string) };
+                                col.HeaderText = c.GetCaption();
+                                col.Name = c.Name;
+                                col.Tag = c;
+                                col.SortMode = DataGridViewColumnSortMode.NotSortable;
+                                col.Width = Math.Max(c.Width, col.MinimumWidth);
+                                Columns.Add(col);
+                            }
+                    }
+                    MultiSelect = view != null && view.OptionsSelection.MultiSelect;
+                    if (RowCount != ViewRowCount) RowCount = ViewRowCount;
+                    ShowFocus();
+                    ShowSelection();
+                }
+                finally { mySyncing = false; }
+                Invalidate();
+            }
+
+            void OnViewFocusedRowChanged(object sender, FocusedRowChangedEventArgs e) { if (!mySyncing) Later(); }
+            void OnViewSelectionChanged(object sender, EventArgs e) { if (!mySyncing) { mySyncing = true; try { ShowSelection(); } finally { mySyncing = false; } } }
+            void OnViewRowCountChanged(object sender, EventArgs e) { if (!mySyncing) Later(); }
+            /// <summary>Reloads now, or once the current cell has settled when called from within its change.</summary>
+            void Later()
+            {
+                if (!IsHandleCreated || !myInCellChange) { Reload(); return; }
+                if (myPending) return;
+                myPending = true;
+                BeginInvoke((Action)(() => { myPending = false; if (!IsDisposed) Reload(); }));
+            }
+            bool myInCellChange;
+
+            void ShowFocus()
+            {
+                int h = myView == null ? -1 : myView.FocusedRowHandle;
+                if (h < 0 || h >= RowCount || Columns.Count == 0) return;
+                int col = CurrentCell != null ? CurrentCell.ColumnIndex : 0;
+                for (int i = 0; i < Columns.Count; i++) if (Columns[i].Tag == myView.FocusedColumn && myView.FocusedColumn != null) col = i;
+                if (CurrentCell == null || CurrentCell.RowIndex != h || CurrentCell.ColumnIndex != col) CurrentCell = Rows[h].Cells[col];
+            }
+            void ShowSelection()
+            {
+                if (myView == null || !MultiSelect) return;
+                for (int i = 0; i < RowCount; i++) { bool on = myView.IsRowSelected(i); if (Rows[i].Selected != on) Rows[i].Selected = on; }
+            }
+
+            /// <summary>The user moved the current cell: the view focuses its row and column (or keeps them, and the cell goes back).</summary>
+            void FocusView()
+            {
+                if (mySyncing || myView == null || CurrentCell == null) return;
+                myInCellChange = true;
+                try
+                {
+                    myView.FocusedRowHandle = CurrentCell.RowIndex;
+                    var c = ColumnAt(CurrentCell.ColumnIndex);
+                    if (c != null) myView.FocusedColumn = c;
+                    if (myView.FocusedRowHandle != CurrentCell.RowIndex) Later();
+                }
+                finally { myInCellChange = false; }
+            }
+            void SelectInView()
+            {
+                if (mySyncing || myView == null || !MultiSelect) return;
+                mySyncing = true;
+                try { for (int i = 0; i < RowCount; i++) { bool on = Rows[i].Selected; if (on != myView.IsRowSelected(i)) { if (on) myView.SelectRow(i); else myView.UnselectRow(i); } } }
+                finally { mySyncing = false; }
+            }
+
+            /// <summary>Rows or columns changed behind the view's back (a table filled after binding, a column hidden): shown on the next paint.</summary>
+            protected override void OnPaint(PaintEventArgs e)
+            {
+                if (!mySyncing && !myPending && myView != null && (Shape(myView) != myShape || RowCount != ViewRowCount))
+                {
+                    myPending = true;
+                    BeginInvoke((Action)(() => { myPending = false; if (!IsDisposed) Reload(); }));
+                }
+                base.OnPaint(e);
+            }
+        }
     }
 
     /// <summary>The grid's record navigator; kept as a plain control that is not shown.</summary>

@@ -1,6 +1,7 @@
 // Stand-in for DevExpress.XtraGrid.Views (not the real suite): the views answer row and cell reads
 // and writes from the grid's DataSource, keep the focused row and the selection, and raise their
-// events when those change.
+// events when those change. The grid's cells are edited in its DataGridView (Grid.cs); the views
+// answer their editing flags from it.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -258,12 +259,21 @@ namespace DevExpress.XtraGrid.Views.Base
         public virtual int RowCount { get { return 0; } }
         public object Tag { get; set; }
         public virtual bool IsEditing { get { return false; } }
-        /// <summary>No in-place editor is open here (cells are written straight into the rows): nothing to close.</summary>
-        public void CloseEditor() { }
+        /// <summary>Ends the edit of the grid's cell, writing its value.</summary>
+        public void CloseEditor() { myGrid?.CloseCellEditor(); }
         /// <summary>The in-place editor open in a cell: none here (cells are edited through the data source).</summary>
         public object ActiveEditor { get { return null; } }
-        /// <summary>No in-place editor is open here (cells are written straight into the rows): nothing is refused.</summary>
-        public bool PostEditor() { return true; }
+        /// <summary>Writes the value of the grid's cell being edited; false when it is refused.</summary>
+        public bool PostEditor() { return myGrid?.PostCellEditor() ?? true; }
+        /// <summary>The value typed into a cell, as ValidatingEditor leaves it; false when refused.</summary>
+        internal bool ValidateEditorValue(ref object value)
+        {
+            if (ValidatingEditor == null) return true;
+            var e = new DevExpress.XtraEditors.Controls.BaseContainerValidateEditorEventArgs(value);
+            ValidatingEditor(this, e);
+            value = e.Value;
+            return e.Valid;
+        }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         protected virtual ViewPrintOptionsBase CreateOptionsPrint() { return new ViewPrintOptionsBase(); }
         ViewPrintOptionsBase myOptionsPrint;
@@ -588,8 +598,35 @@ namespace DevExpress.XtraGrid.Views.Base
 
         public void RefreshData() { OnListChanged(new ListChangedEventArgs(ListChangedType.Reset, -1)); }
         public void RefreshRow(int rowHandle) { }
-        public void ShowEditor() { }
-        public void HideEditor() { }
+        public void ShowEditor() { GridControl?.BeginCellEdit(); }
+        public void HideEditor() { GridControl?.CancelCellEditor(); }
+        public override bool IsEditing { get { return GridControl != null && GridControl.IsCellEditing; } }
+        /// <summary>Whether a cell of the column may be edited now: the view and the column allow it and ShowingEditor does not cancel.</summary>
+        internal bool AllowCellEdit(GridColumn column)
+        {
+            if (!OptionsBehavior.Editable || OptionsBehavior.ReadOnly || !column.OptionsColumn.AllowEdit || column.OptionsColumn.ReadOnly) return false;
+            var e = new CancelEventArgs();
+            ShowingEditor?.Invoke(this, e);
+            return !e.Cancel;
+        }
+        internal void OnEditorShown() { ShownEditor?.Invoke(this, EventArgs.Empty); }
+        internal void OnEditorHidden() { HiddenEditor?.Invoke(this, EventArgs.Empty); }
+        /// <summary>A value typed into a cell: text read as the field's type, passed through ValidatingEditor and written with SetRowCellValue.
+        /// Text that is no value of the field's type is not written.</summary>
+        internal void PushCellValue(int rowHandle, GridColumn column, object value, bool isCheck)
+        {
+            if (!isCheck)
+            {
+                string text = value as string ?? "";
+                var t = column.ColumnType;
+                t = Nullable.GetUnderlyingType(t) ?? t;
+                if (t == typeof(string) || t == typeof(object)) value = text;
+                else if (text.Trim().Length == 0) value = null;
+                else try { value = Convert.ChangeType(text, t, CultureInfo.CurrentCulture); } catch (Exception ex) when (ex is FormatException || ex is InvalidCastException || ex is OverflowException) { return; }
+            }
+            if (!ValidateEditorValue(ref value)) return;
+            SetRowCellValue(rowHandle, column, value);
+        }
         public void ClearColumnsFilter() { myFilter = ""; foreach (GridColumn c in Columns) c.FilterInfo = null; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
         public void ClearSorting() { SortInfo.Clear(); foreach (GridColumn c in Columns) c.SortOrder = ColumnSortOrder.None; }
         public void ClearFindFilter() { FindFilterText = ""; }

@@ -352,7 +352,8 @@ namespace DevExpress.XtraEditors.Repository
         public CharacterCasing CharacterCasing { get { return myCasing; } set { myCasing = value; OwnerEdit?.OnPropertiesChanged(); } }
         char myPassword;
         public char PasswordChar { get { return myPassword; } set { myPassword = value; OwnerEdit?.OnPropertiesChanged(); } }
-        public bool UseSystemPasswordChar { get; set; }
+        bool mySystemPassword;
+        public bool UseSystemPasswordChar { get { return mySystemPassword; } set { mySystemPassword = value; OwnerEdit?.OnPropertiesChanged(); } }
         public bool HideSelection { get; set; } = true;
         public TextEditStyles TextEditStyle { get; set; }
         public HorzAlignment HAlignment { get; set; }

@@ -52,6 +52,8 @@ namespace DevExpress.Utils
         public static Font DefaultFont { get { return System.Windows.Forms.Control.DefaultFont; } }
         Font myFont;
         public Font Font { get { return myFont ?? Control_DefaultFont; } set { myFont = value; } }
+        /// <summary>Whether a font was given (else the control's own applies).</summary>
+        internal bool HasFont { get { return myFont != null; } }
         static Font Control_DefaultFont { get { return System.Windows.Forms.Control.DefaultFont; } }
         public Color ForeColor { get; set; }
         public Color BackColor { get; set; }
