@@ -136,6 +136,8 @@ namespace DevExpress.XtraEditors
 
         protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
         protected virtual Control CreateInnerControl() { return null; }
+        /// <summary>A control placed on the editor (a caption on a picture) shows in front of the editor's own inner control.</summary>
+        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control != InnerControl) e.Control.BringToFront(); }
         public RepositoryItem Properties { get { return myProperties; } }
         public virtual string EditorTypeName { get { return myProperties.EditorTypeName; } }
 
@@ -811,6 +813,16 @@ namespace DevExpress.XtraEditors
         public override Color ForeColor { get { return Appearance.ForeColor.IsEmpty ? base.ForeColor : Appearance.ForeColor; } set { base.ForeColor = value; } }
         public override Color BackColor { get { return Appearance.BackColor.IsEmpty ? base.BackColor : Appearance.BackColor; } set { base.BackColor = value; } }
         public override Font Font { get { return Appearance.HasFont ? Appearance.Font : base.Font; } set { base.Font = value; } }
+        /// <summary>The text is aligned as the appearance says, where it says (taken when the label is painted).</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            int a = (int)TextAlign, row = a >= 0x100 ? 0x100 : a >= 0x10 ? 0x10 : 0x1, col = a / row;
+            var t = Appearance.TextOptions;
+            if (t.VAlignment != VertAlignment.Default) row = t.VAlignment == VertAlignment.Top ? 0x1 : t.VAlignment == VertAlignment.Center ? 0x10 : 0x100;
+            if (t.HAlignment != HorzAlignment.Default) col = t.HAlignment == HorzAlignment.Near ? 1 : t.HAlignment == HorzAlignment.Center ? 2 : 4;
+            if ((int)TextAlign != row * col) TextAlign = (ContentAlignment)(row * col);
+            base.OnPaint(e);
+        }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
