@@ -8,7 +8,8 @@ namespace GallaNia
     public partial class frmAlreraizar : DevExpress.XtraEditors.XtraForm
     {
         #region Atributos
-        const string cntStringConexao = "Data Source=203.0.113.10,1433;Connection Timeout=30;Initial Catalog=AZ;User ID=<usuario>;Password=<senha>";
+        // The server's connection (catalogue AZ) is the setting "AZ" of the program's App.config.
+        static string cntStringConexao => System.Configuration.ConfigurationManager.ConnectionStrings["AZ"].ConnectionString;
         const string cntSyncProdutos = "{0} Itens alreraizados. Inseridos: {1} | Atualizados {2}";
         #endregion
 
