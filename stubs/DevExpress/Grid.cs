@@ -226,13 +226,19 @@ namespace DevExpress.XtraGrid
                 }
                 finally { myInCellChange = false; }
             }
+            /// <summary>Rows the user marks with the mouse or keys (not those the table marks with its current cell) join the view's selection.</summary>
             void SelectInView()
             {
-                if (mySyncing || myView == null || !MultiSelect) return;
+                if (mySyncing || myView == null || !MultiSelect || !myUserInput) return;
                 mySyncing = true;
                 try { for (int i = 0; i < RowCount; i++) { bool on = Rows[i].Selected; if (on != myView.IsRowSelected(i)) { if (on) myView.SelectRow(i); else myView.UnselectRow(i); } } }
                 finally { mySyncing = false; }
             }
+
+            bool myUserInput;
+            protected override void OnMouseDown(MouseEventArgs e) { myUserInput = true; try { base.OnMouseDown(e); } finally { myUserInput = false; } }
+            protected override void OnKeyDown(KeyEventArgs e) { myUserInput = true; try { base.OnKeyDown(e); } finally { myUserInput = false; } }
+            protected override bool ProcessDialogKey(Keys keyData) { myUserInput = true; try { return base.ProcessDialogKey(keyData); } finally { myUserInput = false; } }
 
             /// <summary>Rows or columns changed behind the view's back (a table filled after binding, a column hidden): shown on the next paint.</summary>
             protected override void OnPaint(PaintEventArgs e)
