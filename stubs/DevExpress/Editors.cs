@@ -136,6 +136,8 @@ namespace DevExpress.XtraEditors
 
         protected virtual RepositoryItem CreateRepositoryItem() { return new RepositoryItem(); }
         protected virtual Control CreateInnerControl() { return null; }
+        /// <summary>A control placed on the editor (a caption on a picture) shows in front of the editor's own inner control.</summary>
+        protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control != InnerControl) e.Control.BringToFront(); }
         public RepositoryItem Properties { get { return myProperties; } }
         public virtual string EditorTypeName { get { return myProperties.EditorTypeName; } }
 
@@ -270,6 +272,7 @@ namespace DevExpress.XtraEditors
                 t.MaxLength = Properties.MaxLength > 0 ? Properties.MaxLength : 32767;
                 t.CharacterCasing = Properties.CharacterCasing;
                 t.PasswordChar = Properties.PasswordChar;
+                t.UseSystemPasswordChar = Properties.UseSystemPasswordChar;
             }
             base.OnPropertiesChanged();
         }
@@ -790,15 +793,41 @@ namespace DevExpress.XtraEditors
         protected override void OnEditValueChanged() { base.OnEditValueChanged(); ValueChanged?.Invoke(this, EventArgs.Empty); }
     }
 
-    /// <summary>A caption (WinForms Label).</summary>
+    /// <summary>A caption (WinForms Label). It sizes itself to its whole text (AutoSizeMode Default or Horizontal;
+    /// Vertical keeps its width and grows in height; None keeps its size) and shows its appearance's colours and font.</summary>
     public partial class LabelControl : Label, ISupportInitialize
     {
+        LabelAutoSizeMode myAutoSizeMode;
+        public LabelControl() { AutoSize = true; }
+        public LabelAutoSizeMode AutoSizeMode
+        {
+            get { return myAutoSizeMode; }
+            set { myAutoSizeMode = value; AutoSize = value == LabelAutoSizeMode.Default || value == LabelAutoSizeMode.Horizontal; FitHeight(); }
+        }
+        void FitHeight()
+        {
+            if (myAutoSizeMode == LabelAutoSizeMode.Vertical)
+                Height = TextRenderer.MeasureText(Text ?? "", Font, new Size(Math.Max(1, Width - Padding.Horizontal), int.MaxValue), TextFormatFlags.WordBreak).Height + Padding.Vertical;
+        }
+        protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); FitHeight(); }
+        public override Color ForeColor { get { return Appearance.ForeColor.IsEmpty ? base.ForeColor : Appearance.ForeColor; } set { base.ForeColor = value; } }
+        public override Color BackColor { get { return Appearance.BackColor.IsEmpty ? base.BackColor : Appearance.BackColor; } set { base.BackColor = value; } }
+        public override Font Font { get { return Appearance.HasFont ? Appearance.Font : base.Font; } set { base.Font = value; } }
+        /// <summary>The text is aligned as the appearance says, where it says (taken when the label is painted).</summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            int a = (int)TextAlign, row = a >= 0x100 ? 0x100 : a >= 0x10 ? 0x10 : 0x1, col = a / row;
+            var t = Appearance.TextOptions;
+            if (t.VAlignment != VertAlignment.Default) row = t.VAlignment == VertAlignment.Top ? 0x1 : t.VAlignment == VertAlignment.Center ? 0x10 : 0x100;
+            if (t.HAlignment != HorzAlignment.Default) col = t.HAlignment == HorzAlignment.Near ? 1 : t.HAlignment == HorzAlignment.Center ? 2 : 4;
+            if ((int)TextAlign != row * col) TextAlign = (ContentAlignment)(row * col);
+            base.OnPaint(e);
+        }
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
-        public LabelAutoSizeMode AutoSizeMode { get; set; }
         public bool AllowHtmlString { get; set; }
         public System.Drawing.Drawing2D.DashStyle LineStyle { get; set; }
         public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
