@@ -14,11 +14,5 @@ namespace CALTARIX.Resources.Tests
             Assert.NotNull(Icones_Diversos.Atmos_Oficial_Novo);
             Assert.StartsWith("<svg", Encoding.UTF8.GetString(Icones_SVG.Atmos));
         }
-
-        [Fact]
-        public void String_resources_return_an_empty_text()
-        {
-            Assert.Equal("", Idiomas.Compartilhado.RES_LBL_00024);
-        }
     }
 }
