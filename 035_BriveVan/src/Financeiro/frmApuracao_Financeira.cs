@@ -9,14 +9,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraEditors.Drawing;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraGrid.Menu;
 using DevExpress.Utils.Menu;
 using DevExpress.Utils.Win;
-using DevExpress.XtraGrid.Blending;
-using DevExpress.XtraEditors.Registrator;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraBars;
 

@@ -6,8 +6,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using System.ServiceModel.Configuration;
 using System.Collections.Generic;
 using System.Data.SqlTypes;
-using CALTARIX.Winforms.Util;
-using CALTARIX.FuncoesGlobais;
+using static CALTARIX.Winforms.Util;
 
 namespace BriveVan.Financeiro
 {

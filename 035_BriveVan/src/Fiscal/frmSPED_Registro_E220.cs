@@ -1,4 +1,3 @@
-using PelriNor.Outros;
 using CALTARIX;
 using CALTARIX.Winforms.Componentes;
 using BriveVan.Properties;

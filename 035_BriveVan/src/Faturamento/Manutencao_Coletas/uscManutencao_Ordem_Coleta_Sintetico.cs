@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 
 namespace BriveVan.Faturamento.Manutencao_Coletas
 {

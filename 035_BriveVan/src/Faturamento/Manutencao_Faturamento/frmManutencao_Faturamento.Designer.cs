@@ -3,7 +3,7 @@ using System.Drawing;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraTab;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Faturamento.Manutencao_Faturamento
 {

@@ -1,5 +1,4 @@
 using CALTARIX.Winforms;
-using DevExpress.Map;
 using DevExpress.Utils;
 using DevExpress.XtraMap;
 using System.Collections.Generic;

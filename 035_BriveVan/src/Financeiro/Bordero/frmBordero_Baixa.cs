@@ -14,7 +14,6 @@ using BriveVan.Negocios.Financeiro.Baixa;
 using CALTARIX;
 using BriveVan.Objetos;
 using DevExpress.XtraLayout;
-using BriveVan.Libraries;
 
 namespace BriveVan.Financeiro.Bordero
 {

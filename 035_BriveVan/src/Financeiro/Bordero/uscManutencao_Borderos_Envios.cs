@@ -1,7 +1,7 @@
 using CALTARIX;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan;
 using BriveVan._Util;
 using BriveVan._Util.Seguranca;

@@ -10,7 +10,7 @@ using DevExpress.XtraLayout.Utils;
 using CALTARIX;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Financeiro.CNAB.Remessa;
-using BriveVan.Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Financeiro.CNAB
 {

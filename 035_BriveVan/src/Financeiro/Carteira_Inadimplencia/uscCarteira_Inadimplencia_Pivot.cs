@@ -1,7 +1,7 @@
 using System.Data;
 using System.Windows.Forms;
 using CALTARIX;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes.CALTARIXPivotTable;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;

@@ -8,14 +8,7 @@ using CALTARIX.Extensions;
 using CALTARIX.WSUTIL;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Controle.CALTARIXContabil;
 using BriveVan.Objetos;
-using BriveVan.Objetos.CRM;
-using BriveVan.Objetos.DataSet;
-using BriveVan.Objetos.Estoque;
-using BriveVan.Objetos.Financeiro;
-using BriveVan.Objetos.Financeiro_Gestao;
-using BriveVan.Objetos.Outros;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.Utils.Svg;
@@ -25,7 +18,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Financeiro.Carteira_Inadimplencia
 {

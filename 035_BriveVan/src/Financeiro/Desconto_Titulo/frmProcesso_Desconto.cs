@@ -8,7 +8,7 @@ using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Financeiro.Desconto_Titulo;
 using DevExpress.XtraEditors;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Financeiro.Desconto_Titulo
 {

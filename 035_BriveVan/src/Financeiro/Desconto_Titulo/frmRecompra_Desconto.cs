@@ -5,7 +5,7 @@ using BriveVan.Componentes.Filtros;
 using BriveVan.Componentes.Util;
 using BriveVan.Negocios.Financeiro.Desconto_Titulo;
 using BriveVan.Objetos;
-using BriveVan.Util;
+using static BriveVan.Util;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -14,7 +14,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Financeiro.Extrato_Bancario
 {

@@ -1,5 +1,4 @@
 using CALTARIX;
-using CALTARIX.Util;
 using DevExpress.Utils;
 using DevExpress.Utils.Controls;
 using DevExpress.XtraBars.Ribbon;

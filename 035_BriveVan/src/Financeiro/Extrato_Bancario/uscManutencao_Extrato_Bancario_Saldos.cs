@@ -3,7 +3,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraEditors.Filtering;
 using System;
 using System.Data;
 using System.Drawing;

@@ -8,16 +8,12 @@ using DevExpress.XtraEditors;
 
 
 using BriveVan.Componentes;
-using CPDLIB;
 
 
 using ERP = CPDLIB.clsBancoDados;
 
 using Microsoft.Win32;
-using BriveVan.Global.Estruturas;
-using BriveVan.Global.Rotinas;
 using BriveVan.Global;
-using BriveVan.Negocios.Global;
 using CALTARIX.Winforms;
 
 

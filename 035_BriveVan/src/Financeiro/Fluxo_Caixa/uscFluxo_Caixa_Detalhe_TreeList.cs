@@ -11,7 +11,7 @@ using System.Data;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Financeiro.Fluxo_Caixa
 {    public partial class uscFluxo_Caixa_Detalhe_TreeList : UserControl

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using BriveVan.Objetos;
 using CALTARIX;
-using CALTARIX.Dados_DataGrid;
 using CALTARIX.Extensions;
 using DevExpress.Utils;
 using DevExpress.XtraTreeList;

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 
 using DevExpress.XtraBars.Ribbon;
 
-using Util;
+using static BriveVan.Util;
 
 using BriveVan.Componentes.CALTARIXErro;
 using BriveVan.Componentes;
@@ -19,7 +19,6 @@ using BriveVan.Negocios.Financeiro.Titulo_Receber;
 using BriveVan.Negocios.Financeiro.Hibrido;
 
 using BriveVan.Objetos.Std;
-using BriveVan.Objetos.Std.Base.Financeiro.Movimentacao_Financeira;
 
 using CALTARIX;
 using BriveVan.Componentes.Extensoes;

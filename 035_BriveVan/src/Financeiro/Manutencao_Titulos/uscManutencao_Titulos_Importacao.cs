@@ -8,7 +8,7 @@ using CALTARIX.Exceptions;
 using BriveVan.Componentes.CALTARIXImportador;
 using BriveVan.Componentes.Extensoes;
 using CALTARIX.Funcoes;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
 using CALTARIX.Extensions;

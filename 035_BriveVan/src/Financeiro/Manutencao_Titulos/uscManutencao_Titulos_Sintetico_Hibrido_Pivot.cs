@@ -1,6 +1,5 @@
 using System;
 using DevExpress.Data.Filtering;
-using DevExpress.Data.Helpers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using System.Data;

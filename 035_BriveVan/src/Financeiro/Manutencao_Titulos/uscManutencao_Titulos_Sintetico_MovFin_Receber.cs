@@ -1,12 +1,10 @@
 using CALTARIX.Extensions;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber;
-using BriveVan.Global.Util;
 using BriveVan.Negocios.Financeiro.Movimentacao_Financeira;
 using DevExpress.Data;
 using DevExpress.Utils;
-using DevExpress.Utils.MVVM;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Columns;

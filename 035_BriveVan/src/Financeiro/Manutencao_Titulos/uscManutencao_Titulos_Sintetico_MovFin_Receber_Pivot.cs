@@ -10,9 +10,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraPivotGrid;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using CALTARIX.Winforms;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Comercial;
 using DevExpress.XtraPrinting;
 

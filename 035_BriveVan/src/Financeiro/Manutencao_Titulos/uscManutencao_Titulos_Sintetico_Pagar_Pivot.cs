@@ -2,13 +2,13 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.CALTARIXPivotTable;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraEditors;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Financeiro.Manutencao_Titulos
 {

@@ -3,7 +3,7 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using BriveVan.Componentes.CALTARIXExtensaoCadastral;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan._Util.Seguranca;
 

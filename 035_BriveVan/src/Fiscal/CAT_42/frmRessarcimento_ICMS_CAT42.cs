@@ -18,11 +18,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using CALTARIX;
-using CALTARIX.ACBR;
-using CALTARIX.Componentes;
-using CALTARIX.Classes;
 using CALTARIX.Funcoes;
-using CALTARIX.NFe.NFe.Schemas.TNFe;
 using CALTARIX.NFe;
 using CALTARIX.NFe.Schemas;
 

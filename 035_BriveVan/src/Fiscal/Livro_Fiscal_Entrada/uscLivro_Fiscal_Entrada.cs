@@ -12,7 +12,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 #nullable disable
 namespace BriveVan.Fiscal.Livro_Fiscal_Entrada;

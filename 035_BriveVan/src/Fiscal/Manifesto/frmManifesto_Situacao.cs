@@ -4,11 +4,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CALTARIX;
 using BriveVan.Componentes.Extensoes;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Objetos;
 using BriveVan.Objetos.NFe.Manifesto;
 using DevExpress.XtraLayout;
-using static Util.Guidelines;
+using static BriveVan.Util.Guidelines;
 using DevExpress.XtraEditors;
 
 namespace BriveVan.Fiscal.Manifesto

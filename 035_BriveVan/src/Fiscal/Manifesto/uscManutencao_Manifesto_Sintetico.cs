@@ -14,7 +14,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using BriveVan.Objetos.Fiscal.Manifesto_Documentos;
 using DevExpress.XtraEditors.Controls;
-using BriveVan.Componentes.Extensoes.ExtRuntimeType;
 using BriveVan.Componentes.CALTARIXFormularios.Genericos;
 using CALTARIX.Exceptions.DFe;
 

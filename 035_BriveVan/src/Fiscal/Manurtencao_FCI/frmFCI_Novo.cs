@@ -13,7 +13,7 @@ using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Objetos;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Fiscal.Manurtencao_FCI
 {

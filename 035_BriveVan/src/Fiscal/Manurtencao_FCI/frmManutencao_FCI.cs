@@ -11,7 +11,7 @@ using CALTARIX.Extensions;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Fiscal.Manurtencao_FCI
 {

@@ -9,7 +9,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-using static CALTARIX.Global;
 using static CALTARIX.Resources.Icones_16;
 using Manutencao_Nota_Terceiros_Sintetico = BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Manutencao_Nota_Terceiros_Sintetico;
 using Manutencao_Nota_Terceiros_Analitico = BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Manutencao_Nota_Terceiros_Analitico;

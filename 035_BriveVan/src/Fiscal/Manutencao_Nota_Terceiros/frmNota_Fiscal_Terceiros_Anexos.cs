@@ -3,7 +3,6 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors;
-using static CALTARIX.Global;
 
 
 namespace BriveVan.Fiscal.Manutencao_Nota_Terceiros

@@ -2,8 +2,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BriveVan.Componentes.Extensoes;
-using DevExpress.DashboardCommon;
-using DevExpress.DashboardWin;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Ribbon;

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes.CALTARIXPivotTable;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Util;

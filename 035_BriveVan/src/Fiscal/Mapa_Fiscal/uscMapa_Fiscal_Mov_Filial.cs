@@ -1,8 +1,8 @@
 using CALTARIX;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
-using Util;
+using static BriveVan.Util;
 using System;
 using System.Data;
 using System.Windows.Forms;

@@ -14,7 +14,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Fiscal.Repositorio_XML
 {

@@ -17,7 +17,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Fiscal.Solicitacao_Tratativa_Fiscal
 {
@@ -43,7 +43,7 @@ namespace BriveVan.Fiscal.Solicitacao_Tratativa_Fiscal
         private DevExpress.XtraGrid.GridControl gridControl_Sintetico;
         private GridView gridView_Sintetico;
         private GroupControl groupControl1;
-        private CALTARIXPeriodo.CALTARIXPeriodo caltarixPeriodo_Emissao;
+        private BriveVan.Componentes.CALTARIXPeriodo.CALTARIXPeriodo caltarixPeriodo_Emissao;
         private GridColumn gridColumn1;
         private GridColumn gridColumn2;
         private GridColumn gridColumn4;
@@ -393,7 +393,7 @@ namespace BriveVan.Fiscal.Solicitacao_Tratativa_Fiscal
         {
             caltarixMenu_Navegacao_Filtro_Container_Principal = new CALTARIXMenu_Navegacao_Filtro_Container();
             groupControl1 = new GroupControl();
-            caltarixPeriodo_Emissao = new CALTARIXPeriodo.CALTARIXPeriodo();
+            caltarixPeriodo_Emissao = new BriveVan.Componentes.CALTARIXPeriodo.CALTARIXPeriodo();
             panelControl_Opcoes_Grid = new PanelControl();
             caltarixOpcoesGridView_Principal = new CALTARIXOpcoesGridView();
             gridControl_Sintetico = new DevExpress.XtraGrid.GridControl();

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using CALTARIX;
 using BriveVan;
-using BriveVan.Util;
+using static BriveVan.Util;
 using BriveVan.Negocios.Financeiro;
 using BriveVan._Util.Seguranca;
 

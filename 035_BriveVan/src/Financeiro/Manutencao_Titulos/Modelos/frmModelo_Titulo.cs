@@ -1,11 +1,10 @@
 using BriveVan._Util.Seguranca;
-using BriveVan.Componentes.DevExpress;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Financeiro.Manutencao_Titulos.Comum;
 using BriveVan.Negocios.Financeiro;
 using BriveVan.Negocios.Financeiro.Titulo_Modelo;
 using BriveVan.Objetos;
-using BriveVan.Util;
+using static BriveVan.Util;
 using System;
 using System.Windows.Forms;
 

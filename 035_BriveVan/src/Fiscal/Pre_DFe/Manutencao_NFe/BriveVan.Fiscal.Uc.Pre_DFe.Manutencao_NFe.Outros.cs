@@ -2,14 +2,13 @@ using CALTARIX;
 using CALTARIX.Extensions;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Fiscal.Pre_DFe.NFe;
 using BriveVan.Negocios.DFe.Pre_DFe;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Pre_DFe.NFe;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
 {

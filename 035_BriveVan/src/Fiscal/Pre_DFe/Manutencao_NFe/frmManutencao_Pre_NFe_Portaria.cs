@@ -7,7 +7,6 @@ using BriveVan.Componentes;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Navigation;
-using BriveVan.Componentes.Mensagens;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
@@ -20,7 +19,6 @@ using System.Xml.Serialization;
 using CALTARIX;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using CALTARIX.EVRANO;
 
 namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
 {

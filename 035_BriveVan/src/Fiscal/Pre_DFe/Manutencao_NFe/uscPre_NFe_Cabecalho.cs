@@ -12,7 +12,7 @@ using DevExpress.XtraLayout.Utils;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
 {

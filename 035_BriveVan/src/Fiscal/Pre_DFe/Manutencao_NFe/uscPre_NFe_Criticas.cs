@@ -17,7 +17,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
 {

@@ -29,7 +29,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
 {

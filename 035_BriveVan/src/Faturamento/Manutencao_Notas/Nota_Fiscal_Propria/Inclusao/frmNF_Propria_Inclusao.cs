@@ -2,7 +2,6 @@ using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao;
 using DevExpress.XtraEditors;
-using DevExpress.XtraEditors.TextEditController;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraPrinting;
