@@ -110,8 +110,8 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 			// place the branch is needed.
 			if (!objFilialEspecifica.Carregado) objFilialEspecifica.Carregar();
 
-			objSped.Registro_0000.TIPO_ESCRIT	= CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0000.eTIPO_ESCRIT.RAW;
-			objSped.Registro_0000.IND_SIT_ESP = CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0000.eIND_SIT_ESP.INICIAL;
+			objSped.Registro_0000.TIPO_ESCRIT	= CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0000.eTIPO_ESCRIT.Original;
+			objSped.Registro_0000.IND_SIT_ESP = CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0000.eIND_SIT_ESP.Abertura;
 
 			objSped.Registro_0000.NUM_REC_ANTERIOR = "";
 			objSped.Registro_0000.DT_INI		= dData_Inicio;
@@ -123,7 +123,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 			objSped.Registro_0000.COD_MUN		= objFilialEspecifica.Endereco.Cidade.Codigo_IBGE;
 			objSped.Registro_0000.SUFRAMA		= "";
 			
-			objSped.Registro_0000.IND_NAT_PJ = CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0000.eIND_NAT_PJ.Nao_Informado;
+			objSped.Registro_0000.IND_NAT_PJ = CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0000.eIND_NAT_PJ.Sociedade_Empresaria_Em_Geral;
 			objSped.Registro_0000.IND_ATIV = CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0000.eIND_ATIV.Comercio;
 
 			//
@@ -155,9 +155,9 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 			OnMudanca_StatusEvent("Gerando Bloco 0110 - Regimes de Apuração da Contribuição Social e de Apropriação de Crédito", 0, 0);
 			
 			objSped.Registro_0000.Registro_0001.Registro_0110.COD_INC_TRIB = CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0110.eCOD_INC_TRIB.Cumulativo;
-			objSped.Registro_0000.Registro_0001.Registro_0110.IND_APRO_CRED = CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0110.eIND_APRO_CRED.Metodo_Individualizacao;
-			objSped.Registro_0000.Registro_0001.Registro_0110.COD_TIPO_CONT = CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0110.eCOD_TIPO_CONT.Combinada;
-			objSped.Registro_0000.Registro_0001.Registro_0110.IND_REG_CUM = CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0110.eIND_REG_CUM.Incidencia_Regime_Nao_Cumulativo;
+			objSped.Registro_0000.Registro_0001.Registro_0110.IND_APRO_CRED = CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0110.eIND_APRO_CRED.Apropriacao_Direta;
+			objSped.Registro_0000.Registro_0001.Registro_0110.COD_TIPO_CONT = CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0110.eCOD_TIPO_CONT.Exclusivamente_a_Aliquota;
+			objSped.Registro_0000.Registro_0001.Registro_0110.IND_REG_CUM = CALTARIX.SPED.Std.CONTRIBUICOES.Registro_0110.eIND_REG_CUM.Regime_de_Competencia_Consolidado;
 			
 			//
 			//	Registro 0111 - Receita Bruta Mensal para PIS/COFINS
@@ -655,7 +655,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 					objRegistro_A170.COD_CCUS = "";
 					// Every incoming service item is given the same credit nature, whatever its
 					// CST.
-					objRegistro_A170.NAT_BC_CRED = CALTARIX.SPED.Std.Util.eNAT_BC_CRED.Credito_Presumido;
+					objRegistro_A170.NAT_BC_CRED = CALTARIX.SPED.Std.Util.eNAT_BC_CRED.Outras_Operacoes_com_Direito_a_Credito;
 					
 					if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0200(iBriridorItem.Codigo))
 					{
