@@ -474,7 +474,7 @@ namespace DevExpress.XtraEditors
             }
             set
             {
-                if (value < -1 || value >= Properties.Items.Count) throw new ArgumentOutOfRangeException(nameof(value));
+                if (value < -1 || value >= Properties.Items.Count) value = -1; // as documented: an invalid index clears the selection
                 int old = SelectedIndex;
                 EditValue = value == -1 ? null : ItemValue(Properties.Items[value]);
                 if (old != value) OnSelectedIndexChanged();

@@ -234,7 +234,7 @@ namespace BriveVan.Financeiro
             obj_Node[(int)(eColunas.Valor_Filhos)] = 0m;
             obj_Node[(int)(eColunas.Total)] = 0m;
 
-            if (objCentro_Custo_Receita.Tipo_Centro == BriveVan.Objetos.clsCentro_Custo_Receita.eTipo_Centro.Centro_Custo) obj_Node[(int)(eColunas.Tipo)] = "D"; else obj_Node[(int)(eColunas.Tipo)] = "R";
+            if (objCentro_Custo_Receita.Tipo_Centro == BriveVan.Objetos.clsCentro_Custo_Receita.eTipo_Centro.Centro_de_Custo) obj_Node[(int)(eColunas.Tipo)] = "D"; else obj_Node[(int)(eColunas.Tipo)] = "R";
             obj_Node[(int)(eColunas.Acco_Pkey)] = objCentro_Custo_Receita.ID;
             obj_Node[(int)(eColunas.Cafl_Pkey)] = string.Empty;
             obj_Node[(int)(eColunas.Cfgr_Pkey)] = string.Empty;

@@ -134,7 +134,7 @@ namespace BriveVan.Financeiro
             try
             {
                 clsMovimento_Bancario_Importacao tMBI = new clsMovimento_Bancario_Importacao(Util.Sessao.Sessao_Atual, tConexao);
-                tMBI.Acao_Importacao = clsMovimento_Bancario_Importacao.eAcao_Importacao.Transferido;
+                tMBI.Acao_Importacao = clsMovimento_Bancario_Importacao.eAcao_Importacao.Transferir;
                 tMBI.Conta_Bancaria = myConta_Bancaria;
                 tMBI.Data_Extrato = myExtrato_Lancamento.Data_Lancamento;
                 tMBI.Documento = myExtrato_Lancamento.ID;

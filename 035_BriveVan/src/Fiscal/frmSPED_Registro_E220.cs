@@ -83,7 +83,7 @@ namespace BriveVan.Fiscal
 			string chave = string.Empty;
 			string descricao = string.Empty;
 
-			if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Buscar_Janela)
+			if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
 			{
 				if (evranoBuscaSimples_Ajuste.Buscar(con))
 				{
@@ -100,7 +100,7 @@ namespace BriveVan.Fiscal
 					}
 				}
 			}
-			else if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.CodigoLostFocus)
+			else if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
 			{
 				// Same lookup as the search window, but with the code the user typed when the
 				// field loses focus.

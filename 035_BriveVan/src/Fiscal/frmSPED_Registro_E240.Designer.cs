@@ -133,7 +133,7 @@ namespace BriveVan.Fiscal
             // evranoCadastro_Validacao
             // 
             this.evranoCadastro_Validacao.Chave = "";
-            this.evranoCadastro_Validacao.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Nulo;
+            this.evranoCadastro_Validacao.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Descarregado;
             this.evranoCadastro_Validacao.Form_Posicao_Zero = true;
             this.evranoCadastro_Validacao.Permitir_Alterar_Codigo = false;
             this.evranoCadastro_Validacao.RibbonControl_Controlado = null;

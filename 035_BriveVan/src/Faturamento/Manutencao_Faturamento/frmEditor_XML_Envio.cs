@@ -343,8 +343,8 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
 
             foreach (DFe_XML_Comparacao.Mudanca oMudanca in listMudancas.Take(cntMaximo_Linhas_Resumo))
             {
-                string sTipo = oMudanca.Tipo == DFe_XML_Comparacao.eTipo_Mudanca.Incluira ? "Incluída" :
-                               oMudanca.Tipo == DFe_XML_Comparacao.eTipo_Mudanca.Excluira ? "Excluída" : "Alterada";
+                string sTipo = oMudanca.Tipo == DFe_XML_Comparacao.eTipo_Mudanca.Incluida ? "Incluída" :
+                               oMudanca.Tipo == DFe_XML_Comparacao.eTipo_Mudanca.Excluida ? "Excluída" : "Alterada";
 
                 oSB.AppendLine((oMudanca.Sensivel ? "(*) " : string.Empty) + sTipo + ": " + oMudanca.Caminho + ": " + oMudanca.Antes_Depois);
             }

@@ -1,5 +1,6 @@
 using System;
 using static BriveVan.Util;
+using BriveVan.Componentes.Extensoes;
 
 namespace BriveVan.Faturamento.Manutencao_Faturamento
 {
@@ -24,8 +25,8 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             this.InitializeComponent();
 
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(
-                BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Des.Botao_Fechar,
-                BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.BTN_ImgClick,
+                BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Des.Fechar,
+                BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok,
                 () => this.Confirmar(),
                 false);
 

@@ -96,7 +96,7 @@ namespace BriveVan.Financeiro.Baixa
         private void Inicializar_Componentes()
         {
             // Wires the confirm button to Lancar; this is the only path that saves.
-            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16( this, ExtXtraForm.eTP_Conf.Confirmar, Lancar, true );
+            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16( this, ExtXtraForm.eTP_Conf.Ok, Lancar, true );
 
             // Must come after InitializeComponent, which sets this property to null.
             caltarixValidacao.CALTARIX_ParentForm = this;
@@ -133,7 +133,7 @@ namespace BriveVan.Financeiro.Baixa
 
                 objConexao = new ConexaoSqlClient( Util.Logon.String_Conexao );
 
-                bool bCliente = ( myAdiantamento.Natureza == Adiantamento_Titulo.eNatureza.Cliente );
+                bool bCliente = ( myAdiantamento.Natureza == Adiantamento_Titulo.eNatureza.Receber );
                 bool bConcessao = ( myAdiantamento.Operacao == Adiantamento_Titulo.eOperacao.Concessao );
 
                 this.Text = ( bCliente ? "Adiantamento de Cliente" : "Adiantamento ao Fornecedor" ) + " - " + myAdiantamento.Documento;
@@ -171,7 +171,7 @@ namespace BriveVan.Financeiro.Baixa
                 comboBoxEdit_Movimento_Baixa.Properties.ReadOnly = ( bConcessao || myAdiantamento.Movimentos_Baixa.Count == 1 );
                 comboBoxEdit_Movimento_Baixa.TabStop = !comboBoxEdit_Movimento_Baixa.Properties.ReadOnly;
 
-                caltarixFiltro_Conta_Bancaria.CALTARIX_Carregar( objConexao );
+                caltarixFiltro_Conta_Bancaria.CALTARIX_Carregar( objConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente );
                 caltarixFiltro_Historico_Bancario.CALTARIX_Carregar( objConexao );
 
                 // The default date comes from the database server, not the local clock, so the
@@ -283,7 +283,7 @@ namespace BriveVan.Financeiro.Baixa
             var oMensagem = new StringBuilder();
             oMensagem.AppendLine( "Título: " + myAdiantamento.Documento + " - " + myAdiantamento.Parceiro );
 
-            bool bCliente = ( myAdiantamento.Natureza == Adiantamento_Titulo.eNatureza.Cliente );
+            bool bCliente = ( myAdiantamento.Natureza == Adiantamento_Titulo.eNatureza.Receber );
             // Sign rule: supplier concession and client return take money out of the account;
             // client concession and supplier return bring money in. Changing either enum meaning
             // flips every message below.

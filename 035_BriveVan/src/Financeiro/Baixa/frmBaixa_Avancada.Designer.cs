@@ -41,7 +41,7 @@ namespace BriveVan.Financeiro.Baixa
 
         private void Inicializar_Componentes()
         {
-            BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Acao_Solicitada_2, Lancar, true);
+            BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Processar, Lancar, true);
 
             caltarixValidacao.CALTARIX_ParentForm = this;
             caltarixValidacao.CALTARIX_Adicionar_Controle(dateEdit_Data, layoutControlItem_Data.Text);

@@ -78,7 +78,7 @@ namespace BriveVan.Financeiro.Baixa
         #region MÉTODOS
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Confirmar_ou_Cancelar, Lancar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Lancar);
 
             caltarixValidacao.CALTARIX_ParentForm = this;
 
@@ -98,7 +98,7 @@ namespace BriveVan.Financeiro.Baixa
             Inicializar_Grid();
 
             // Para baixa a receber, o participante é o pagador do título
-            if (myBaixa != null && myBaixa.Natureza == eNatureza_Titulo.Recebimento)
+            if (myBaixa != null && myBaixa.Natureza == eNatureza_Titulo.Receber)
                 gridColumn_Beneficiario.Caption = "Pagador";
 
             // Troca do filtro: recarregar o combo do movimento (apenas quitação ↔ todos)
@@ -348,7 +348,7 @@ namespace BriveVan.Financeiro.Baixa
                     Mov_de_Quitacao = clsTipo_Movimento_Financeiro.FT.eTp.Ignorar,
                     Mov_de_Estorno = clsTipo_Movimento_Financeiro.FT.eTp.Ignorar,
                     Mov_de_Credito = clsTipo_Movimento_Financeiro.FT.eTp.Ignorar,
-                    Valor_Liquido = clsTipo_Movimento_Financeiro.FT.eSm.Sim
+                    Valor_Liquido = clsTipo_Movimento_Financeiro.FT.eSm.Soma
                 }, false, "<NÃO DEFINIDO>");
             }
 

@@ -99,7 +99,7 @@ namespace BriveVan.Financeiro.Bordero
         private void Inicializar_Componentes()
         {
             // Binds the OK button to Salvar.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Img_Ok, Salvar, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Salvar, true);
 
             ExtGridView.GridView_Atributos Atributos = new ExtGridView.GridView_Atributos()
             {

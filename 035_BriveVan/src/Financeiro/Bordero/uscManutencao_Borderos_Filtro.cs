@@ -43,7 +43,7 @@ namespace BriveVan.Financeiro.Bordero
                 else if (radioGroup_Situacao.EditValue.ToString() == "VALIDADOS")
                     return Bordero_Filtro.eSituacao.Validados;
                 else if (radioGroup_Situacao.EditValue.ToString() == "NAO_VALIDADOS")
-                    return Bordero_Filtro.eSituacao.NaoValidados;
+                    return Bordero_Filtro.eSituacao.Nao_Validados;
                 else
                     return Bordero_Filtro.eSituacao.Todos;
             }
@@ -51,7 +51,7 @@ namespace BriveVan.Financeiro.Bordero
             {
                 if (value == Bordero_Filtro.eSituacao.Validados)
                     radioGroup_Situacao.EditValue = "VALIDADOS";
-                else if (value == Bordero_Filtro.eSituacao.NaoValidados)
+                else if (value == Bordero_Filtro.eSituacao.Nao_Validados)
                     radioGroup_Situacao.EditValue = "NAO_VALIDADOS";
                 else
                     radioGroup_Situacao.EditValue = "TODOS";
@@ -131,7 +131,7 @@ namespace BriveVan.Financeiro.Bordero
             Tipo_Data = Bordero_Filtro.eTipoData.Emissao;
 
             //Situação
-            Situacao = Bordero_Filtro.eSituacao.NaoValidados;
+            Situacao = Bordero_Filtro.eSituacao.Nao_Validados;
 
             //Período
             caltarixPeriodo.CALTARIX_Data_Preenchida = true;

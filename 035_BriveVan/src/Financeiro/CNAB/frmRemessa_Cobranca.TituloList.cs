@@ -90,15 +90,15 @@ namespace BriveVan.Financeiro.CNAB
 
                 switch (objTitulo.Situacao)
                 {
-                    case Titulo_Remessa.eSituacao.Aceito:
+                    case Titulo_Remessa.eSituacao.Apto:
                         corCor = DevExpress.LookAndFeel.DXSkinColors.FillColors.Success;
                         break;
 
-                    case Titulo_Remessa.eSituacao.Enviado_Anteriormente:
+                    case Titulo_Remessa.eSituacao.Aguardando_Retorno:
                         corCor = DevExpress.LookAndFeel.DXSkinColors.FillColors.Warning;
                         break;
 
-                    case Titulo_Remessa.eSituacao.Enviado_Com_Ocorrencia:
+                    case Titulo_Remessa.eSituacao.Recusado:
                         corCor = DevExpress.LookAndFeel.DXSkinColors.FillColors.Danger;
                         break;
 

@@ -61,7 +61,7 @@ namespace BriveVan.Financeiro.CNAB
         private void Inicializar_Componentes()
         {
             // Processar runs Gerar.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.tp_aceitar, Gerar, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Gerar, true);
 
             this.uscTitulos.Inicializar_Componentes();
 

@@ -30,7 +30,7 @@ namespace BriveVan.Financeiro.CNAB {
             InitializeComponent();
             //
             BriveVan.Componentes.Extensoes.ExtXtraForm
-               .CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.SIM_E_CANCELAR, Processar, true);
+               .CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Ok, Processar, true);
         }
 
         #endregion

@@ -44,7 +44,7 @@ namespace BriveVan.Financeiro.CNAB
 
             //== Deixa a tela alreraa com botao de confirmar e botao de cancelar ==
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.CancelarAlt,
-                                                             ExtXtraForm.eTP_Conf.Confirmar,
+                                                             ExtXtraForm.eTP_Conf.Ok,
                                                              this.Confirmar);
         }
 
@@ -101,7 +101,7 @@ namespace BriveVan.Financeiro.CNAB
                     Gera_Movimento_Bancario = clsTipo_Movimento_Financeiro.FT.eTp.Nao,
                     Mov_de_Estorno = clsTipo_Movimento_Financeiro.FT.eTp.Sim,
                     Mov_de_Credito = clsTipo_Movimento_Financeiro.FT.eTp.Sim,
-                    Valor_Liquido = clsTipo_Movimento_Financeiro.FT.eSm.Nao
+                    Valor_Liquido = clsTipo_Movimento_Financeiro.FT.eSm.Subtrai
                 }, true, "(nenhum)");
 
                 //== Posiciona os campos com os parametros atuais da tarifa (a primeira vez so aparecem em branco/vazios) ==

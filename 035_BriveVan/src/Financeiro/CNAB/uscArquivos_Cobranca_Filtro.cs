@@ -106,7 +106,7 @@ namespace BriveVan.Financeiro.CNAB
                 this.myAjustando_Campos = true;
 
                 _ConexaoSqlClient = new ConexaoSqlClient(Util.Logon.String_Conexao);
-                this.caltarixFiltro_Conta_Corrente.CALTARIX_Carregar(_ConexaoSqlClient, Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Todos, null);
+                this.caltarixFiltro_Conta_Corrente.CALTARIX_Carregar(_ConexaoSqlClient, Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente, null);
             }
             finally
             {

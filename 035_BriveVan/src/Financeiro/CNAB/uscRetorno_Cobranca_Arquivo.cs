@@ -65,7 +65,7 @@ namespace BriveVan.Financeiro.CNAB
         {
             // Turns off the "all" option so the operator must pick one concrete account.
             caltarixFiltro_Conta_Credito.CALTARIX_Permitir_Opcao_Todos = false;
-            caltarixFiltro_Conta_Credito.CALTARIX_Carregar(objConexao);
+            caltarixFiltro_Conta_Credito.CALTARIX_Carregar(objConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente);
 
             simpleButton_Abrir.Click += (s, e) => CALTARIX_Abrir_Arquivo?.Invoke(this, EventArgs.Empty);
             caltarixFiltro_Conta_Credito.CALTARIX_Controle_SearchLookUpEdit.EditValueChanged += (s, e) =>

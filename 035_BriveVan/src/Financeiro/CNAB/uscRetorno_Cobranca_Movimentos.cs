@@ -54,16 +54,16 @@ public partial class uscRetorno_Cobranca_Movimentos : XtraUserControl
 
         // Liquidação: quitação que gera movimento bancário
         comboBoxEdit_Liquidacao.CALTARIX_Carregar_Movimento_Financeiro(objConexao,
-            new clsTipo_Movimento_Financeiro.FT { Mov_de_Quitacao = clsTipo_Movimento_Financeiro.FT.eTp.Sim, Gera_Movimento_Bancario = clsTipo_Movimento_Financeiro.FT.eTp.Sim, Mov_de_Estorno = clsTipo_Movimento_Financeiro.FT.eTp.Nao, Mov_de_Credito = clsTipo_Movimento_Financeiro.FT.eTp.Nao, Valor_Liquido = clsTipo_Movimento_Financeiro.FT.eSm.Nao },
+            new clsTipo_Movimento_Financeiro.FT { Mov_de_Quitacao = clsTipo_Movimento_Financeiro.FT.eTp.Sim, Gera_Movimento_Bancario = clsTipo_Movimento_Financeiro.FT.eTp.Sim, Mov_de_Estorno = clsTipo_Movimento_Financeiro.FT.eTp.Nao, Mov_de_Credito = clsTipo_Movimento_Financeiro.FT.eTp.Nao, Valor_Liquido = clsTipo_Movimento_Financeiro.FT.eSm.Subtrai },
             true, "<NÃO DEFINIDO>");
 
         // Juros e Multa
         foreach (ComboBoxEdit objCombo in new[] { comboBoxEdit_Juros, comboBoxEdit_Multa })
-            objCombo.CALTARIX_Carregar_Movimento_Financeiro(objConexao, _Filtro_Sem_Banco(clsTipo_Movimento_Financeiro.FT.eSm.Sim), true, "<NÃO DEFINIDO>");
+            objCombo.CALTARIX_Carregar_Movimento_Financeiro(objConexao, _Filtro_Sem_Banco(clsTipo_Movimento_Financeiro.FT.eSm.Soma), true, "<NÃO DEFINIDO>");
 
         // Desconto e Abatimento
         foreach (ComboBoxEdit objCombo in new[] { comboBoxEdit_Desconto, comboBoxEdit_Abatimento })
-            objCombo.CALTARIX_Carregar_Movimento_Financeiro(objConexao, _Filtro_Sem_Banco(clsTipo_Movimento_Financeiro.FT.eSm.Nao), true, "<NÃO DEFINIDO>");
+            objCombo.CALTARIX_Carregar_Movimento_Financeiro(objConexao, _Filtro_Sem_Banco(clsTipo_Movimento_Financeiro.FT.eSm.Subtrai), true, "<NÃO DEFINIDO>");
 
         // Quando o usuário confere/altera o movimento, avisa o formulário
         foreach (KeyValuePair<ComboBoxEdit, string> itmParametro in myParametros)

@@ -44,7 +44,7 @@ namespace BriveVan.Financeiro.Carteira_Inadimplencia
             set
             {
                 if (value)
-                    this.gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Nenhuma);
+                    this.gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Transparente_0);
                 else
                     this.gridControl_Sintetico.CALTARIX_Trabalho_Descansar_ProgressPanel();
             }

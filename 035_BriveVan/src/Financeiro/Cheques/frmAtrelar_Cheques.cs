@@ -45,7 +45,7 @@ namespace BriveVan.Financeiro.Cheques
         {
             // Wires the OK button to Atrelar. The form closes with OK only from inside Atrelar,
             // after a successful save.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.OkCancelar, () => Atrelar(), true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, () => Atrelar(), true);
 
             string sSentido = myAtrelar.Receber ? "a receber" : "a pagar";
 
@@ -107,7 +107,7 @@ namespace BriveVan.Financeiro.Cheques
                     ((object)this.radioGroup_Atrelados.EditValue ?? "N").ToString() == "N",
                     this.dateEdit_Cadastro_Inicio.EditValue == null ? DateTime.MinValue : this.dateEdit_Cadastro_Inicio.DateTime.Date,
                     this.dateEdit_Cadastro_Fim.EditValue == null ? DateTime.MinValue : this.dateEdit_Cadastro_Fim.DateTime.Date,
-                    ref dTable);
+                    out dTable);
             }
             catch (Exception e)
             {

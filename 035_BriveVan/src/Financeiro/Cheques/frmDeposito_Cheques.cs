@@ -126,7 +126,7 @@ namespace BriveVan.Financeiro.Cheques
         private void Inicializar_Componentes()
         {
             // Botões de acesso ao form
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.TP_Conf_3, () => this.Depositar(), true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Processar, () => this.Depositar(), true);
 
             // Determina o form para validação
             this.caltarixValidacao.CALTARIX_ParentForm = this;
@@ -207,8 +207,8 @@ namespace BriveVan.Financeiro.Cheques
 
                 cnn = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
-                this.caltarixFiltro_Conta_Origem.CALTARIX_Carregar(cnn, CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Todos, null);
-                this.caltarixFiltro_Conta_Destino.CALTARIX_Carregar(cnn, CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Todos, null);
+                this.caltarixFiltro_Conta_Origem.CALTARIX_Carregar(cnn, CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente, null);
+                this.caltarixFiltro_Conta_Destino.CALTARIX_Carregar(cnn, CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente, null);
                 this.caltarixFiltro_Historico_Bancario.CALTARIX_Carregar(cnn);
 
                 // The date comes from the database server, not the local clock. It is both the

@@ -55,7 +55,7 @@ namespace BriveVan.Financeiro.Cheques
         {
             // Devolver is the action behind the form's confirm button. It is the only path that
             // runs the return.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Confirmar, Devolver, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Devolver, true);
             //O operador escolhe uma conta do estorno ou nenhuma; a opção «Todos» não se aplica.
             caltarixFiltro_Conta_Estorno.CALTARIX_Permitir_Opcao_Todos = false;
             ExtGridView.CALTARIX_Ajustar_UI(gridView_Operacoes, new ExtGridView.GridView_Atributos()
@@ -78,7 +78,7 @@ namespace BriveVan.Financeiro.Cheques
             {
                 Util.Trabalho.Iniciar(true);
                 Conexao_Local = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
-                caltarixFiltro_Conta_Estorno.CALTARIX_Carregar(Conexao_Local, Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Cheque, null);
+                caltarixFiltro_Conta_Estorno.CALTARIX_Carregar(Conexao_Local, Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente, null);
                 myDevolucao.Conexao = Conexao_Local;
                 erro = myDevolucao.Carregar(myPkey);
             }

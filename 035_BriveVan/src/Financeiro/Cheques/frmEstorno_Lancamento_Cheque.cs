@@ -57,7 +57,7 @@ namespace BriveVan.Financeiro.Cheques
     private void Inicializar_Componentes(
     )
     {
-      this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Confirmacao_Cancelar,
+      this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok,
         Estornar, true);
       gridView_Operacoes.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
       {

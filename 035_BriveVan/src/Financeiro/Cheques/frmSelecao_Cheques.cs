@@ -61,7 +61,7 @@ namespace BriveVan.Financeiro.Cheques
         private void Inicializar_Componentes()
         {
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(
-                BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Confimar, Confirmar, true);
+                BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok, Confirmar, true);
 
             caltarixValidacao.CALTARIX_ParentForm = this;
 
@@ -348,7 +348,7 @@ namespace BriveVan.Financeiro.Cheques
                 loConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
                 caltarixFiltro_Banco.CALTARIX_Carregar(loConexao);
 
-                bool fRecebidos = mySelecao.Natureza == eNatureza_Titulo.Recebimento;
+                bool fRecebidos = mySelecao.Natureza == eNatureza_Titulo.Receber;
                 bool fEmitidos = mySelecao.Cheque_Proprio;
 
                 // Title by mode, in this precedence: own cheques, then received, otherwise custody

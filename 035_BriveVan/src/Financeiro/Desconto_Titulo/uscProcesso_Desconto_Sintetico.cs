@@ -45,7 +45,7 @@ namespace BriveVan.Financeiro.Desconto_Titulo
             set
             {
                 if (value)
-                    gridControl_Processos.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Opaca);
+                    gridControl_Processos.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Transparente_0);
                 else
                     gridControl_Processos.CALTARIX_Trabalho_Descansar_ProgressPanel();
             }

@@ -31,7 +31,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.F3_OK_Esc_Cancelar, Confirmar, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Confirmar, true);
 
             checkEdit_Sem_Bloqueio.CheckedChanged += (s, e) =>
             {

@@ -32,7 +32,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, new Action(Confirmar), p_AdicionarPaddingPanelButtons: true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, new Action(Confirmar));
 
             caltarixValidacao.CALTARIX_ParentForm = this;
 

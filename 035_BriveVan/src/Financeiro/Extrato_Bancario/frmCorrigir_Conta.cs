@@ -36,7 +36,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
         private void Inicializar_Componentes()
         {
             BriveVan.Componentes.Extensoes.ExtXtraForm
-                .CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.PEGAR_CONTA_CAIXA_2, Corrigir, true);
+                .CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Selecionar, Corrigir, true);
 
             //A conta de destino tem que ser preenchida
             caltarixValidacao.CALTARIX_ParentForm = this;
@@ -67,7 +67,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
                 Util.Trabalho.Iniciar(true);
                 oConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
-                caltarixFiltro_Conta_Destino.CALTARIX_Carregar(oConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.SomenteContasBancarias, null);
+                caltarixFiltro_Conta_Destino.CALTARIX_Carregar(oConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente_Exceto_Cheque, null);
             }
             catch (Exception erro)
             {

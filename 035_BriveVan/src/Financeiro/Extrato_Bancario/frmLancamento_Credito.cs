@@ -260,7 +260,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
                 caltarixFiltro_Historico_Bancario.CALTARIX_Carregar(objConexao);
                 caltarixFiltro_Historico_Bancario_Caixa.CALTARIX_Carregar(objConexao);
-                caltarixFiltro_Conta_Corrente.CALTARIX_Carregar(objConexao, Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Todas);
+                caltarixFiltro_Conta_Corrente.CALTARIX_Carregar(objConexao, Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente);
 
                 // The date comes from the server with the time part dropped, so the client clock
                 // plays no part.
@@ -477,7 +477,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
                 if(objConta.Carregar())
                     {
-                    myConta_Apenas_Cheque = objConta.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Apenas_Cheques;
+                    myConta_Apenas_Cheque = objConta.Restricao_Cheque == clsConta_Bancaria.eRestrCheque.Apenas_Cheque;
                     }
                 }
             catch(Exception ex)

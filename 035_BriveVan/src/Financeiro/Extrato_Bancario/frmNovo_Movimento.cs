@@ -93,7 +93,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
         {
             //--//
 
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Saindo, Lancar, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Lancar, true);
 
             // The validator needs its parent form before controls are registered.
             caltarixValidacao.CALTARIX_ParentForm = this;

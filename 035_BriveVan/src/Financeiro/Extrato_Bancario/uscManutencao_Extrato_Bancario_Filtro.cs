@@ -36,7 +36,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_Periodo;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup_Natureza;
 
-        private BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta myTipo_Conta =Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Todos;
+        private BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta myTipo_Conta =Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente;
         private bool myAjustando_Campos;
 
         public event EventHandler<EventArgs> CALTARIX_Atualizar_Grid;
@@ -57,7 +57,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
                     layoutControlGroup_Natureza.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                     layoutControlItem_Conta.Text =
                         value ==
-                        BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Recebimento
+                        BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Credito_Cliente
                             ? "Cliente"
                             : "Fornecedor";
                 }
@@ -70,8 +70,8 @@ namespace BriveVan.Financeiro.Extrato_Bancario
         }
 
         public bool Eh_Credito =>
-            myTipo_Conta == BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Recebimento ||
-            myTipo_Conta == BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Pagamento;
+            myTipo_Conta == BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Credito_Cliente ||
+            myTipo_Conta == BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Credito_Fornecedor;
 
         /// <summary>
         /// Null while no account is selected.

@@ -50,7 +50,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             {
                 if (value)
                 {
-                    gridControl_Saldos.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Nenhuma);
+                    gridControl_Saldos.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Transparente_0);
                     return;
                 }
 

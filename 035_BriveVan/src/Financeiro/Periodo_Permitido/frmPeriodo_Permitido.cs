@@ -15,7 +15,7 @@ namespace BriveVan.Financeiro.Periodo_Permitido {
         public frmPeriodo_Permitido() { InitializeComponent(); Inicializar_Componentes(); }
 
         private void Inicializar_Componentes() {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(Extensoes.ExtXtraForm.eTP_Conf.Editar, this.Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, this.Salvar, false);
 
             this.caltarixValidacao.CALTARIX_Adicionar_Controle(this.dateEdit_Data_Inicial, "");
             this.caltarixValidacao.CALTARIX_Adicionar_Controle(this.dateEdit_Data_Final, "");

@@ -77,7 +77,7 @@ namespace BriveVan.Fiscal.Manifesto
 
     private void Inicializar_Componentes()
     {
-      this.Ajustar_UI_Tela_Alreraa(eTamanho_Imagem_Botao.Imagem_16, eTipo_Acao_Confirmacao.Salvar, eTipo_Acao_Desistencia.Fechar, this.Salvar, this.Fechar);
+      this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.Fechar, this.Fechar, ExtXtraForm.eTP_Conf.Salvar, this.Salvar);
 
       // Both the event type and the protocol are checked before any database work in Salvar.
       caltarixValidacao.CALTARIX_Adicionar_Controle(comboBoxEdit_Tipo_Evento, "");

@@ -95,7 +95,7 @@ namespace BriveVan.Fiscal.Manurtencao_FCI
         /// </summary>
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.eBT_Ok, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Salvar, false);
             this.layoutControlItem_NF.Visibility = LayoutVisibility.Never;
             caltarixValidacao.CALTARIX_Adicionar_Controle(this.caltarixFiltro_Produto_Persistencia_Single.CALTARIX_Controle_CALTARIXPersistencia_Single, "");
             caltarixValidacao.CALTARIX_Executar_Validacao(false);

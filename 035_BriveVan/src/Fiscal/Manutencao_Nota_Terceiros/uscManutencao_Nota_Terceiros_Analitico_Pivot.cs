@@ -93,7 +93,7 @@ namespace BriveVan.Fiscal.Manutencao_Nota_Terceiros {
             var grupo = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             grupo.Tag = "##";//Grupo Fixo
 
-            Funcoes_RibbonControl.Criar_Botao(grupo, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.sair, eIcones_ImageIndex_16_32.sair).ItemClick += delegate (object e, DevExpress.XtraBars.ItemClickEventArgs s) {
+            Funcoes_RibbonControl.Criar_Botao(grupo, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar).ItemClick += delegate (object e, DevExpress.XtraBars.ItemClickEventArgs s) {
                 // Throws if the control is not hosted on a form, since ParentForm is then null.
                 this.ParentForm.Close();
             };

@@ -240,8 +240,8 @@ namespace BriveVan.Fiscal.Manutencao_Nota_Terceiros
             // Keys are the enum's numeric values as text, so the Auditoria_SPED getter can convert
             // them back. Keep this order, since Limpar_Filtros and the setter select by position.
             comboBoxEdit_SPED.CALTARIX_Adicionar_Item(Convert.ToInt16(Nota_Terceiros_Filtro.eAuditoria_SPED.Todos).ToString(), "<TODOS>");
-            comboBoxEdit_SPED.CALTARIX_Adicionar_Item(Convert.ToInt16(Nota_Terceiros_Filtro.eAuditoria_SPED.Sim).ToString(), "SIM");
-            comboBoxEdit_SPED.CALTARIX_Adicionar_Item(Convert.ToInt16(Nota_Terceiros_Filtro.eAuditoria_SPED.Nao).ToString(), "NÃO");
+            comboBoxEdit_SPED.CALTARIX_Adicionar_Item(Convert.ToInt16(Nota_Terceiros_Filtro.eAuditoria_SPED.Auditados).ToString(), "SIM");
+            comboBoxEdit_SPED.CALTARIX_Adicionar_Item(Convert.ToInt16(Nota_Terceiros_Filtro.eAuditoria_SPED.Nao_Auditados).ToString(), "NÃO");
 
             // The visibility handler is attached only after this method runs. Resetting to
             // "FORNECEDOR", which the designer already set, may raise no change, so the client

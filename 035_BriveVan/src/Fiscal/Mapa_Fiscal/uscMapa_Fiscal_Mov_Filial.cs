@@ -54,7 +54,7 @@ namespace BriveVan.Fiscal.Mapa_Fiscal
             // Removal asks for confirmation first and does nothing when the user answers No.
             simpleButton_Remover.Click += (s, e) =>
             {
-                if (Mensagem.Exibir_Pergunta_Sim_Nao("Confirma remoção da filial da lista de permissões?") == DialogResult.No)
+                if (BriveVan.Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma remoção da filial da lista de permissões?") == DialogResult.No)
                     return;
 
                 clsTipo_Movimento Tipo_Mov = new clsTipo_Movimento(Sessao.Sessao_Atual, Logon.String_Conexao);
@@ -333,7 +333,7 @@ namespace BriveVan.Fiscal.Mapa_Fiscal
             // 
             // caltarixFiltro_Tipo_Movimento_searchLookUpEdit
             // 
-            this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Opcao_Selecionada = BriveVan.Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Todos;
+            this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Opcao_Selecionada = BriveVan.Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Movimentos_Todos;
             this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Permitir_Opcao_Buscar = true;
             this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = true;
             this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Tipo_Movimento = null;

@@ -114,7 +114,7 @@ namespace BriveVan.Fiscal.Mapa_Fiscal
             caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Permitir_Opcao_Movimentos_Compra_e_Devolucao = false;
             caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Permitir_Opcao_Movimentos_Devolucao_Compra = false;
             caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Permitir_Opcao_Movimentos_Venda_e_Devolucao = false;
-            caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Tipo = Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Saida_Mercadoria;
+            caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Tipo = Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Saida;
             // The connection is used only to fill the filter list and is closed right after.
             caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Carregar(objConexao, false);
             objConexao.Fechar();

@@ -75,7 +75,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Modelos
 
 		private void Inicializar_Componentes()
 		{
-			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Des.Padrao, new System.Action(this.Cancelar), BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Gravar, new System.Action(this.Gerar));
+			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Des.Cancelar, new System.Action(this.Cancelar), BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, new System.Action(this.Gerar));
 			this.spinEdit_Meses.Properties.IsFloatValue = false;
 			this.spinEdit_Meses.Properties.MinValue = 1m;
 			this.spinEdit_Meses.Properties.MaxValue = 60m;

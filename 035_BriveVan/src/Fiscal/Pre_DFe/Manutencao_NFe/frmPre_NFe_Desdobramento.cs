@@ -26,7 +26,7 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
         {
             // Registers Confirmar as the action of the confirmation button that Atualizar_Totais
             // later enables.
-            BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Confirmacao, Confirmar, true);
+            BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok, Confirmar, true);
 
             Componentes.Extensoes.ExtGridView.GridView_Atributos myatt_itens = new Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {
