@@ -39,8 +39,8 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             // alone sets the starting read-only state and zeros.
             Ajustar_Indicadores_Visuais();
             // Rate and amount are required non-zero whatever groups are ticked.
-            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_pIBSMun, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.NaoZero, "");
-            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_vIBSMun, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.NaoZero, "");
+            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_pIBSMun, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Zero, "");
+            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_vIBSMun, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Zero, "");
 
             caltarixValidacao.CALTARIX_Executar_Validacao(false);
         }
@@ -56,8 +56,8 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             textEdit_vDif.ReadOnly = !checkEdit_gDif.Checked;
             if (checkEdit_gDif.Checked)
             {
-                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_pDif, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.NaoZero, "");
-                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_vDif, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.NaoZero, "");
+                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_pDif, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Zero, "");
+                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_vDif, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Zero, "");
             }
             else
             {
@@ -71,7 +71,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             textEdit_vDevTrib.ReadOnly = !checkEdit_gDevTrib.Checked;
             if (checkEdit_gDevTrib.Checked)
             {
-                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_vDevTrib, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.NaoZero, "");
+                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_vDevTrib, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Zero, "");
             }
             else
             {
@@ -85,8 +85,8 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             textEdit_pAliqEfet.ReadOnly = !checkEdit_gRed.Checked;
             if (checkEdit_gRed.Checked)
             {
-                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_pRedAliq, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.NaoZero, "");
-                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_pAliqEfet, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.NaoZero, "");
+                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_pRedAliq, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Zero, "");
+                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_pAliqEfet, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Zero, "");
             }
             else
             {

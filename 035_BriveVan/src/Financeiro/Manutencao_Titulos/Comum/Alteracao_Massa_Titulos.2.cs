@@ -153,7 +153,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum
                 "Tipo de pagamento do título. Use o botão Aplicar Vazio para deixar sem tipo.",
                 BriveVan.Negocios.Financeiro.Alteracao_Massa_Titulo.eCampo.Tipo_Pagamento.ToString(),
                 System.Data.SqlDbType.Char,
-                () => Criar_Combo((objConexao, objCombo) => ExtComboBoxEdit.CALTARIX_Carregar_Tipo_Pagamento(objCombo, objConexao, false)),
+                () => Criar_Combo((objConexao, objCombo) => ExtComboBoxEdit.CALTARIX_Carregar_Tipo_Pagamento(objCombo, objConexao, BriveVan.Objetos.clsTipo_Pagamento.eCarregar_Uso.Tudo, false)),
                 Ler_Combo,
                 true);
 
@@ -162,7 +162,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum
                 Natureza == BriveVan.Negocios.Financeiro.eNatureza_Titulo.Receber
                     ? "Conta do fluxo de caixa (plano de contas de receita)."
                     : "Conta do fluxo de caixa (plano de contas de despesa).",
-                BriveVan.Negocios.Financeiro.Alteracao_Massa_Titulo.eCampo.Conta_Fluxo_Caixa.ToString(),
+                BriveVan.Negocios.Financeiro.Alteracao_Massa_Titulo.eCampo.Fluxo_Caixa.ToString(),
                 System.Data.SqlDbType.Char,
                 () =>
                 {
@@ -176,8 +176,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum
                         // expense accounts for payables.
                         objFiltro.CALTARIX_Carregar(objConexao,
                                                Natureza == BriveVan.Negocios.Financeiro.eNatureza_Titulo.Receber
-                                                   ? CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Receita
-                                                   : CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Despesa);
+                                                   ? CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Receber
+                                                   : CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Pagar);
                         return true;
                     });
 
@@ -217,19 +217,19 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum
             objAlteracao.CALTARIX_Adicionar_Dicionario(
                 "Emissão",
                 "Data de emissão do título. Não pode ficar depois do vencimento.",
-                BriveVan.Negocios.Financeiro.Alteracao_Massa_Titulo.eCampo.Data_Emissao.ToString(),
+                BriveVan.Negocios.Financeiro.Alteracao_Massa_Titulo.eCampo.Emissao.ToString(),
                 System.Data.SqlDbType.Date);
 
             objAlteracao.CALTARIX_Adicionar_Dicionario(
                 "Vencimento",
                 "Vencimento atual do título. Não pode ficar antes da emissão. O vencimento original não muda.",
-                BriveVan.Negocios.Financeiro.Alteracao_Massa_Titulo.eCampo.Data_Vencimento.ToString(),
+                BriveVan.Negocios.Financeiro.Alteracao_Massa_Titulo.eCampo.Vencimento.ToString(),
                 System.Data.SqlDbType.Date);
 
             objAlteracao.CALTARIX_Adicionar_Dicionario(
                 "Entrada na Carteira",
                 "Data de entrada do título na carteira. Use o botão Aplicar Vazio para deixar sem data.",
-                BriveVan.Negocios.Financeiro.Alteracao_Massa_Titulo.eCampo.Data_Entrada.ToString(),
+                BriveVan.Negocios.Financeiro.Alteracao_Massa_Titulo.eCampo.Entrada_Carteira.ToString(),
                 System.Data.SqlDbType.Date,
                 "",
                 default(CALTARIXAlteracaoMassa.eEditorTipado),
@@ -275,7 +275,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum
                 objAlteracao.CALTARIX_Adicionar_Dicionario_Controle(
                     "Centro de Custo",
                     "Rateio por centro de custo. Clique no botão ao lado do campo para montar o rateio, que precisa somar 100%. Substitui o rateio de cada título.",
-                    BriveVan.Negocios.Financeiro.Alteracao_Massa_Titulo.eCampo.Rateio.ToString(),
+                    BriveVan.Negocios.Financeiro.Alteracao_Massa_Titulo.eCampo.Centro_Custo.ToString(),
                     System.Data.SqlDbType.VarChar,
                     () => new BriveVan.Componentes.CALTARIXCentroCustoReceita.CALTARIXCentroCustoReceita(),
                     objControle =>

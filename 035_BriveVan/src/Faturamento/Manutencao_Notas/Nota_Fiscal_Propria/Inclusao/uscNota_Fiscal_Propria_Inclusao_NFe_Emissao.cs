@@ -136,7 +136,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
 			string sInd = Pegar(comboBoxEdit_indIntermed);
 
 			// Any other value, including empty, becomes _undefined.
-			objNFe.Intermediador_Indicador = (sInd == "1") ? clsNota_Fiscal_Eletronica.eindIntermed.inIntermedYes :
+			objNFe.Intermediador_Indicador = (sInd == "1") ? clsNota_Fiscal_Eletronica.eindIntermed.Com_Intermediador :
 				(sInd == "0") ? clsNota_Fiscal_Eletronica.eindIntermed.inIntermedNo : clsNota_Fiscal_Eletronica.eindIntermed._undefined;
 
 			// Stored without formatting. Carregar formats it again for display.
