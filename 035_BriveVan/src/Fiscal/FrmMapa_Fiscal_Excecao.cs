@@ -114,7 +114,7 @@ namespace BriveVan.Fiscal
                 if (textEdit_NCM.Text.Pegar_Numeros().Length != 8 && !checkEdit_Qualquer_NCM.Checked)
                 {
                     e.Mensagem_de_Erro = "NCM Inválido. Digite somente números com 8 posições ou mantenha vazio para regra que atinga QUALQUER NCM.";
-                    e.Tipo_Validacao = EVRANOCadastro_ValidandoCampoEventArgs.eTipo_Validacao.Erro_Campo_NaoPreenchido;
+                    e.Tipo_Validacao = EVRANOCadastro_ValidandoCampoEventArgs.eTipo_Validacao.Validar_e_Exibir_Mensagem;
                 }
             }
 

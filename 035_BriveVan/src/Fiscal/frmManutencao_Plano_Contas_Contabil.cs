@@ -102,7 +102,7 @@ public class frmManutencao_Plano_Contas_Contabil : DevExpress.XtraBars.Ribbon.Ri
 		}
 		// The busy indicator covers only loading the record. It ends before ShowDialog so it does
 		// not stay up while the user works in the modal form.
-		BriveVan.Util.Trabalho.Iniciar(toolTipMessage: true);
+		BriveVan.Util.Trabalho.Iniciar(true);
 		string Id = gridView_Plano_Contas.GetRowCellValue(gridView_Plano_Contas.FocusedRowHandle, "plcta_id").ToString();
 		frmPlano_Conta_Contabil frm = new frmPlano_Conta_Contabil();
 		frm.ID = Id;
@@ -166,7 +166,7 @@ public class frmManutencao_Plano_Contas_Contabil : DevExpress.XtraBars.Ribbon.Ri
 	{
 		if (gridView_Plano_Contas.FocusedRowHandle >= 0)
 		{
-			BriveVan.Util.Trabalho.Iniciar(toolTipMessage: true);
+			BriveVan.Util.Trabalho.Iniciar(true);
 			string Id = gridView_Plano_Contas.GetRowCellValue(gridView_Plano_Contas.FocusedRowHandle, "plcta_id").ToString();
 			frmPlano_Conta_Contabil frm = new frmPlano_Conta_Contabil();
 			frm.ID = Id;

@@ -136,8 +136,8 @@ namespace BriveVan.Fiscal
         // Sempre, Dentro, Fora and EX have no IVA box and pass 0, so their copies always keep the
         // source IVA. If no box is checked, an empty transaction is committed and the dialog still
         // closes with OK.
-        if (this.checkEdit_Dentro.Checked == true) Duplicar(conexao, BriveVan.Objetos.clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Dentro_do_Estado, 0);
-        if (this.checkEdit_Fora.Checked == true) Duplicar(conexao, BriveVan.Objetos.clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Fora_do_Estado, 0);
+        if (this.checkEdit_Dentro.Checked == true) Duplicar(conexao, BriveVan.Objetos.clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Dentro_Estado, 0);
+        if (this.checkEdit_Fora.Checked == true) Duplicar(conexao, BriveVan.Objetos.clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Fora_Estado, 0);
         // Each state passes the value typed in its own box. Adding a destination needs a checkbox,
         // an IVA box and a line here, matching the eUF_Destino member.
         if (this.checkEdit_AC.Checked == true) Duplicar(conexao, BriveVan.Objetos.clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.AC___Acre, evranoTextEditNumero_IVA_AC.Valor);

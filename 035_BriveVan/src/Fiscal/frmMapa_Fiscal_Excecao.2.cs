@@ -225,7 +225,7 @@ namespace BriveVan.Fiscal
             {
                 _Posicionar_Combo_UF("SEMPRE");
             }
-            else if (objeto.UF_Destino == BriveVan.Objetos.clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Dentro_do_Estado)
+            else if (objeto.UF_Destino == BriveVan.Objetos.clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Dentro_Estado)
             {
                 _Posicionar_Combo_UF("DENTRO DO ESTADO");
             }
@@ -381,7 +381,7 @@ namespace BriveVan.Fiscal
             if (comboBoxEdit_UF.Text == @"SEMPRE")
                 objeto.UF_Destino = BriveVan.Objetos.clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Sempre;
             else if (comboBoxEdit_UF.Text == @"DENTRO DO ESTADO")
-                objeto.UF_Destino = BriveVan.Objetos.clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Dentro_do_Estado;
+                objeto.UF_Destino = BriveVan.Objetos.clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Dentro_Estado;
             else if (comboBoxEdit_UF.Text == @"FORA DO ESTADO")
                 objeto.UF_Destino = BriveVan.Objetos.clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Fora_do_estado;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "AC")

@@ -137,7 +137,7 @@ namespace BriveVan.Fiscal
         {
             if (!string.IsNullOrWhiteSpace(this.myID))
             {
-                BriveVan.Objetos.clsExcecao_Fiscal clsExcecao_Fiscal = new BriveVan.Objetos.clsExcecao_Fiscal(Sessao.Sessao_Atual, global::Util.Logon.String_Conexao);
+                BriveVan.Objetos.clsExcecao_Fiscal clsExcecao_Fiscal = new BriveVan.Objetos.clsExcecao_Fiscal(Sessao.Sessao_Atual, BriveVan.Util.Logon.String_Conexao);
                 clsExcecao_Fiscal.ID = this.myID;
                 if (clsExcecao_Fiscal.Carregar())
                 {
@@ -489,7 +489,7 @@ namespace BriveVan.Fiscal
         {
             if (!string.IsNullOrWhiteSpace(this.textEdit_CFOP_Fora.Text))
             {
-                BriveVan.Objetos.clsCFOP clsCFOP = new BriveVan.Objetos.clsCFOP(Sessao.Sessao_Atual, global::Util.Logon.String_Conexao);
+                BriveVan.Objetos.clsCFOP clsCFOP = new BriveVan.Objetos.clsCFOP(Sessao.Sessao_Atual, BriveVan.Util.Logon.String_Conexao);
                 clsCFOP.ID = this.textEdit_CFOP_Fora.Text;
                 if (clsCFOP.Carregar())
                 {
@@ -518,7 +518,7 @@ namespace BriveVan.Fiscal
         {
             if (!string.IsNullOrWhiteSpace(this.textEdit_CFOP_Dentro.Text))
             {
-                BriveVan.Objetos.clsCFOP clsCFOP = new BriveVan.Objetos.clsCFOP(Sessao.Sessao_Atual, global::Util.Logon.String_Conexao);
+                BriveVan.Objetos.clsCFOP clsCFOP = new BriveVan.Objetos.clsCFOP(Sessao.Sessao_Atual, BriveVan.Util.Logon.String_Conexao);
                 clsCFOP.ID = this.textEdit_CFOP_Dentro.Text;
                 if (clsCFOP.Carregar())
                 {
@@ -719,7 +719,7 @@ namespace BriveVan.Fiscal
         /// </summary>
         private void Salvar()
         {
-            BriveVan.Objetos.clsExcecao_Fiscal clsExcecao_Fiscal = new BriveVan.Objetos.clsExcecao_Fiscal(Sessao.Sessao_Atual, global::Util.Logon.String_Conexao);
+            BriveVan.Objetos.clsExcecao_Fiscal clsExcecao_Fiscal = new BriveVan.Objetos.clsExcecao_Fiscal(Sessao.Sessao_Atual, BriveVan.Util.Logon.String_Conexao);
             clsExcecao_Fiscal.ID = this.myID;
 
             if (this.comboBoxEdit_CST_Origem.SelectedIndex > 0)
@@ -974,7 +974,7 @@ namespace BriveVan.Fiscal
         {
             this.simpleButton_Salvar.Image = global::CALTARIX.Resources.Icones_16.Salvar;
             this.simpleButton_Fechar.Image = global::CALTARIX.Resources.Icones_16.Fechar;
-            ConexaoSqlClient clsDB = new ConexaoSqlClient(global::Util.Logon.String_Conexao);
+            ConexaoSqlClient clsDB = new ConexaoSqlClient(BriveVan.Util.Logon.String_Conexao);
             CALTARIX.Stored_Procedure clsSP = new CALTARIX.Stored_Procedure("sp_EVRANO_frmMapa_Fiscal_Excecao_Aplicacao_Carregar_Origem");
             this.comboBoxEdit_CST_Origem.Properties.Items.Add(string.Empty);
             this.comboBoxEdit_CST_Origem.SelectedIndex = 0;

@@ -126,7 +126,7 @@ namespace BriveVan.Faturamento.Manutencao_Coletas
                 DevExpress.XtraBars.BarButtonItem objBotao = Funcoes_RibbonControl.Criar_Botao(objGrupo, "Novo", "barButtonItem_Novo", eIcones_ImageIndex_16_32.Novo, eIcones_ImageIndex_16_32.Novo, null, true, false);
                 objBotao.ItemClick += this.ObjBotao_Novo_ItemClick;
                 
-                DevExpress.XtraBars.BarButtonItem objBotao_Detalhes = Funcoes_RibbonControl.Criar_Botao(objGrupo, "Detalhes", "barButtonItem_Detalhes", eIcones_ImageIndex_16_32.Abrir, eIcones_ImageIndex_16_32.Abrir, null, true, false);
+                DevExpress.XtraBars.BarButtonItem objBotao_Detalhes = Funcoes_RibbonControl.Criar_Botao(objGrupo, "Detalhes", "barButtonItem_Detalhes", eIcones_ImageIndex_16_32.Detalhar, eIcones_ImageIndex_16_32.Detalhar, null, true, false);
                 objBotao_Detalhes.ItemClick += this.ObjBotao_Detalhes_ItemClick;
             }
 

@@ -45,7 +45,7 @@ namespace BriveVan.Faturamento.Manutencao_Romaneio_Embarque
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.BT_Salvar, this.Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, this.Salvar, false);
             this.textEdit_Motorista_CPF.CALTARIX_Mascarar_CPF();
         }
 
@@ -67,9 +67,9 @@ namespace BriveVan.Faturamento.Manutencao_Romaneio_Embarque
                 Romaneio_Embarque.Observacoes = this.memoEdit_Observacoes.Text.Trim();
                 // Item values "SAIDA" and "ENTRADA" set in InitializeComponent must match these
                 // strings exactly; any other value falls back to SAIDA.
-                if (this.radioGroup1.EditValue.ToString() == "SAIDA") Romaneio_Embarque.Tipo = BriveVan.Objetos.clsRomaneio_Embarque.eTipo.SAIDA;
-                else if (this.radioGroup1.EditValue.ToString() == "ENTRADA") Romaneio_Embarque.Tipo = BriveVan.Objetos.clsRomaneio_Embarque.eTipo.ENTRADA;
-                else Romaneio_Embarque.Tipo = BriveVan.Objetos.clsRomaneio_Embarque.eTipo.SAIDA;
+                if (this.radioGroup1.EditValue.ToString() == "SAIDA") Romaneio_Embarque.Tipo = BriveVan.Objetos.clsRomaneio_Embarque.eTipo.Saida;
+                else if (this.radioGroup1.EditValue.ToString() == "ENTRADA") Romaneio_Embarque.Tipo = BriveVan.Objetos.clsRomaneio_Embarque.eTipo.Entrada;
+                else Romaneio_Embarque.Tipo = BriveVan.Objetos.clsRomaneio_Embarque.eTipo.Saida;
                 Romaneio_Embarque.Salvar();
                 cn.Fechar();
                 // Reached only when Salvar did not throw, so OK tells the caller the manifest was

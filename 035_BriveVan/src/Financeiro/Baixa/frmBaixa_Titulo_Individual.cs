@@ -120,7 +120,7 @@ namespace BriveVan.Financeiro.Baixa
                 // reversals, on top of the emission and credit ones.
                 if (myBaixa.Titulo_Novo) { F.Mov_de_Quitacao = clsTipo_Movimento_Financeiro.FT.eTp.Nao; F.Mov_de_Estorno = clsTipo_Movimento_Financeiro.FT.eTp.Sim; }
                 comboBoxEdit_Movimento_Financeiro.CALTARIX_Carregar_Movimento_Financeiro(objConexao, F, false, "<NÃO DEFINIDO>");
-                comboBoxEdit_Tipo_Pagamento.CALTARIX_Carregar_Tipo_Pagamento(objConexao, myBaixa.Natureza == eNatureza_Titulo.Receber ? clsTipo_Pagamento.eCarregar_Uso.clsTitulo_Receber_Idx : clsTipo_Pagamento.eCarregar_Uso.clsTitulo_Pagar_Idx);
+                comboBoxEdit_Tipo_Pagamento.CALTARIX_Carregar_Tipo_Pagamento(objConexao, myBaixa.Natureza == eNatureza_Titulo.Receber ? clsTipo_Pagamento.eCarregar_Uso.Receber : clsTipo_Pagamento.eCarregar_Uso.Pagar);
                 comboBoxEdit_Tipo_Pagamento.CALTARIX_Posicionar_Item(myBaixa.Tipo_Pagamento_ID, 0);
                 Carregar_Lista_Contas(objConexao);
                 caltarixFiltro_Historico_Bancario.CALTARIX_Carregar(objConexao);

@@ -157,7 +157,7 @@ namespace BriveVan.Financeiro.Bordero
                         }
                     }
                     else if (e.Column == gridColumn_Pendencia &&
-                             briridor.Pendencia == Manutencao_Bordero_Envios_GridCol.ePendencia.nenhuma)
+                             briridor.Pendencia == Manutencao_Bordero_Envios_GridCol.ePendencia.Nada_A_Fazer)
                     {
                         e.Appearance.ForeColor = Color.Gray;
                     }

@@ -79,7 +79,7 @@ namespace BriveVan.Financeiro.Bordero
                 // True shows the progress panel over the grid; false hides it.
                 if (value)
                 {
-                    gridControl_Bordero_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Padrao);
+                    gridControl_Bordero_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Transparente_25);
 
                     return;
                 }

@@ -43,7 +43,7 @@ namespace BriveVan.Financeiro.CNAB
             this.myTarifa = objTarifa;
 
             //== Deixa a tela alreraa com botao de confirmar e botao de cancelar ==
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.CancelarAlt,
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.Cancelar,
                                                              ExtXtraForm.eTP_Conf.Ok,
                                                              this.Confirmar);
         }

@@ -89,7 +89,7 @@ namespace BriveVan.Financeiro.Carteira_Inadimplencia
             evranoPivotTable_Consulta_Pivot.Carregar_Campos(Componentes.CALTARIXPivotTable.EVRANOPivotTable_Util.Converter_DataTable_GridView(objStored.Retorno_DataSet.Tables[0], myGridView_Consulta, true), 0);
 
             // Chart tab is selected first, then the AG chart tab is hidden.
-            evranoPivotTable_Consulta_Pivot.CALTARIX_Acionar_Tab(CALTARIXPivotTable.eTAB_Selecionado.eGrafico);
+            evranoPivotTable_Consulta_Pivot.CALTARIX_Acionar_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Chart);
             evranoPivotTable_Consulta_Pivot.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.eGrafico_AG);
 
             objConexao.Fechar();

@@ -199,7 +199,7 @@ namespace BriveVan.Financeiro.Desconto_Titulo
 
                 checkEdit_Compensado.Checked = true;
 
-                caltarixFiltro_Conta_Bancaria.CALTARIX_Carregar(objConexao);
+                caltarixFiltro_Conta_Bancaria.CALTARIX_Carregar(objConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente);
 
                 if (objRetorno.Retorno_DataSet.Tables[0].Rows.Count > 0)
                 {

@@ -78,7 +78,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
         private void Inicializar_Componentes()
         {
             Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this,
-                Extensoes.ExtXtraForm.eTP_Des.Des_16, Extensoes.ExtXtraForm.eTP_Conf.Fixo_3, Gerar_Arquivo, true);
+                Extensoes.ExtXtraForm.eTP_Des.Cancelar, Extensoes.ExtXtraForm.eTP_Conf.Processar, Gerar_Arquivo, true);
             // The confirmation button calls Gerar_Arquivo, which follows the OFX or file path
             // depending on the layout.
             Extensoes.ExtXtraForm.CALTARIX_Pegar_Botao_Confirmacao(this).Text = "Gerar Arquivo";
@@ -182,7 +182,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             // An empty or foreign value in the combo falls back to Dominio_TXT, so the method
             // always returns a valid layout.
             return imageComboBoxEdit_Leiaute.EditValue is AtmosExportacaoContabil.eLeiaute leiaute
-                ? leiaute : AtmosExportacaoContabil.eLeiaute.Dominio_TXT;
+                ? leiaute : AtmosExportacaoContabil.eLeiaute.Dominio_Fixo;
         }
 
         /// <summary>Mostra o grupo de opções do leiaute escolhido (ou um aviso nos que não têm opções).</summary>
@@ -195,8 +195,8 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             IExportacao_Contabil_Opcoes opcoes = null;
             switch (Leiaute)
             {
-                case AtmosExportacaoContabil.eLeiaute.Dominio_TXT:
-                case AtmosExportacaoContabil.eLeiaute.Dominio_CSV:
+                case AtmosExportacaoContabil.eLeiaute.Dominio_Fixo:
+                case AtmosExportacaoContabil.eLeiaute.Dominio_Separador:
                     opcoes = myOpcoes_Dominio;
                     break;
             }
@@ -222,7 +222,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
         private static string Texto_Leiaute_Sem_Opcoes(AtmosExportacaoContabil.eLeiaute Leiaute)
         {
-            if (Leiaute == AtmosExportacaoContabil.eLeiaute.Extrato_OFX)
+            if (Leiaute == AtmosExportacaoContabil.eLeiaute.OFX)
                 return "Um arquivo OFX por conta marcada, com os movimentos compensados do período "
                     + "como o banco mostra, inclusive tarifas e lançamentos avulsos, e o saldo no fim do "
                     + "período. Não leva conta contábil: o contador classifica os lançamentos no sistema dele. "
@@ -284,7 +284,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
             // Foca a conta que apareceu em tela
             int iBriridor = gridView_Contas.LocateByValue(
-                gridColumn_Contas_Conta_ID.FieldName, myConta_ID);
+                gridColumn_Contas_Conta.FieldName, myConta_ID);
             // LocateByValue returns a negative value when the account is not in the list, and then
             // the focus is left as it is.
             if (iBriridor >= 0) gridView_Contas.FocusedRowHandle = iBriridor;
@@ -384,7 +384,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
             // Validation is run for the OFX layout; as the panel text says, account-code
             // pendencies do not stop this file.
-            var listaPendencias = myExportacao.Validar_Geracao(AtmosExportacaoContabil.eLeiaute.Extrato_OFX);
+            var listaPendencias = myExportacao.Validar_Geracao(AtmosExportacaoContabil.eLeiaute.OFX);
             if (listaPendencias.Count > 0)
             {
                 Util.Mensagem.Exibir_Aviso("O arquivo não pode ser gerado:\r\n\r\n"

@@ -179,8 +179,8 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
         private void Inicializar_Componentes()
         {
-            myFiltro_Credito_Cliente.CALTARIX_Tipo_Conta = BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Cliente;
-            myFiltro_Credito_Fornecedor.CALTARIX_Tipo_Conta = BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Fornecedor;
+            myFiltro_Credito_Cliente.CALTARIX_Tipo_Conta = BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Credito_Cliente;
+            myFiltro_Credito_Fornecedor.CALTARIX_Tipo_Conta = BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Credito_Fornecedor;
 
             myExtrato_Credito_Cliente.CALTARIX_Credito = true;
             myExtrato_Credito_Fornecedor.CALTARIX_Credito = true;

@@ -201,8 +201,8 @@ namespace BriveVan.Financeiro.Extrato_Bancario {
 			
 			// Credit filters are limited to inter-customer and inter-supplier accounts, and their
 			// extratos run in credit mode.
-			myFiltro_Credito_Cliente.CALTARIX_Tipo_Conta = CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Inter_Cliente;
-			myFiltro_Credito_Fornecedor.CALTARIX_Tipo_Conta = CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Inter_Fornecedor;
+			myFiltro_Credito_Cliente.CALTARIX_Tipo_Conta = CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Credito_Cliente;
+			myFiltro_Credito_Fornecedor.CALTARIX_Tipo_Conta = CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Credito_Fornecedor;
 
 			myExtrato_Credito_Cliente.CALTARIX_Credito = true;
 			myExtrato_Credito_Fornecedor.CALTARIX_Credito = true;

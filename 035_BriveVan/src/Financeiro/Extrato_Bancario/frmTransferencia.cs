@@ -49,7 +49,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
         {
             // The Lancar method is bound as the confirm action, so the button runs the whole
             // validate, confirm and record sequence.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Adicionar, Lancar, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Lancar, true);
 
             caltarixValidacao.CALTARIX_ParentForm = this;
 
@@ -90,8 +90,8 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
                 objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
-                caltarixFiltro_Conta_Origem.CALTARIX_Carregar(objConexao);
-                caltarixFiltro_Conta_Destino.CALTARIX_Carregar(objConexao);
+                caltarixFiltro_Conta_Origem.CALTARIX_Carregar(objConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente);
+                caltarixFiltro_Conta_Destino.CALTARIX_Carregar(objConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente);
                 caltarixFiltro_Historico_Bancario.CALTARIX_Carregar(objConexao);
 
                 // Origem sugerida...
@@ -103,7 +103,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
                     // Uma conta restrita a cheques não é sugerida como origem.
                     if (objConta.Carregar()
-                        && objConta.Restricao_Cheque != clsConta_Bancaria.eRestrCheque.Usa_Somente_Em_Cheques)
+                        && objConta.Restricao_Cheque != clsConta_Bancaria.eRestrCheque.Apenas_Cheque)
                     {
                         caltarixFiltro_Conta_Origem.Conta_Bancaria = objConta;
                     }

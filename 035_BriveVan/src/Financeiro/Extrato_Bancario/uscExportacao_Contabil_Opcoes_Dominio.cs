@@ -38,7 +38,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             radioGroup_Data.EditValue = objExportacao.Data_Pela_Emissao ? 1 : 0;
             // Only the fixed layout takes the code; Aplicar still writes back whatever the field
             // holds.
-            textEdit_Codigo_Empresa.Enabled = (Leiaute == Exportacao_Contabil.eLeiaute.Fixo);
+            textEdit_Codigo_Empresa.Enabled = (Leiaute == Exportacao_Contabil.eLeiaute.Dominio_Fixo);
         }
 
         public void Aplicar(Exportacao_Contabil objExportacao)

@@ -31,7 +31,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
                 if (Eh_Credito)
                 {
                     layoutControlGroup_Natureza.Visibility = LayoutVisibility.Never;
-                    layoutControlItem_Conta.Text = value == BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Cliente ? "Cliente" : "Fornecedor";
+                    layoutControlItem_Conta.Text = value == BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Credito_Cliente ? "Cliente" : "Fornecedor";
                 }
                 else
                 {
@@ -43,7 +43,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
 
         public bool Eh_Credito
         {
-            get { return myTipo_Conta == BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Cliente || myTipo_Conta == BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Fornecedor; }
+            get { return myTipo_Conta == BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Credito_Cliente || myTipo_Conta == BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Credito_Fornecedor; }
         }
         public int? Conta_Bancaria_ID
         {

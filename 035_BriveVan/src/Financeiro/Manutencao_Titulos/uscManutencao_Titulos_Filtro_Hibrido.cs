@@ -200,7 +200,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             #region Plano de Contas
             // Lookupedit Plano de Contas
             this.caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = true;
-            this.caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Carregar(conexao_aberta, BriveVan.Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.NONE);
+            this.caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Carregar(conexao_aberta, BriveVan.Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Pagar_e_Receber);
             #endregion
 
             #region Tipo Pagamento

@@ -74,7 +74,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             get { return gridControl_Sintetico.CALTARIX_Trabalhando_ProgressPanel(); }
             set
             {
-                if (value) gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(Componentes.Extensoes.ExtControl.eTransparencia.Nao_Transparente);
+                if (value) gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(Componentes.Extensoes.ExtControl.eTransparencia.Transparente_0);
                 else gridControl_Sintetico.CALTARIX_Trabalho_Descansar_ProgressPanel();
             }
         }

@@ -69,7 +69,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
 
             this.caltarixPivotTable.CALTARIX_Carregar_Layouts_PivotTable(Guid.Parse(myPivot_Layout_ID), Util.Logon.Usuario_Logado);
 
-            this.caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.GRAFICO);
+            this.caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Chart);
         }
         /// <summary>
         /// Does nothing if no handler is attached. The handler should fetch the data and call

@@ -67,7 +67,7 @@ namespace BriveVan.Fiscal.Manutencao_Nota_Terceiros {
             //Carrega os Layouts(Dashboard / Grids)
             caltarixPivotTable.CALTARIX_Carregar_Layouts_PivotTable(Guid.Parse(myPivot_Layout_ID), Util.Logon.Usuario_Logado);
             //Esconde abas 
-            caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.Excel);
+            caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Grid);
         }
 
         /// <summary>

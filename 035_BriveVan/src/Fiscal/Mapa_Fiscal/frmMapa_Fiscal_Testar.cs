@@ -62,8 +62,8 @@ namespace BriveVan.Fiscal.Mapa_Fiscal
             caltarixFiltro_Filial_searchLookUpEdit.CALTARIX_Carregar(oCon);
 
             // The filters must be set before CALTARIX_Carregar, which loads the movement list.
-            caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Gera_Nota = BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Boolean.comum_e_dev_compra_venda;        
-            caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Tipo = BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.saidas;
+            caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Gera_Nota = BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Boolean.Sim;        
+            caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Tipo = BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Saida;
             caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Carregar(oCon, false);
 
             textEdit_Quantidade.CALTARIX_Ajustar_Campo_Numerico(true, "#,###,###,##0.00");
@@ -524,12 +524,12 @@ namespace BriveVan.Fiscal.Mapa_Fiscal
             //--
             switch (oCalculo.Lei_Transparencia_Modo)
             {
-                case Calculo_Tributario.eLei_Transparencia_Modo.percentual_unico:
+                case Calculo_Tributario.eLei_Transparencia_Modo.Percentual_Unico:
                     _Briridor("12. Lei da Transparência", "Modo", "Percentual único");
                     _Briridor("12. Lei da Transparência", "Valor aproximado", _Moeda(oItem.Saida_Lei_Transparencia_Valor));
                     break;
 
-                case Calculo_Tributario.eLei_Transparencia_Modo.tabela_ibpt:
+                case Calculo_Tributario.eLei_Transparencia_Modo.Tabela_IBPT:
                     _Briridor("12. Lei da Transparência", "Modo", "Tabela do IBPT");
                     _Briridor("12. Lei da Transparência", "Federal", _Moeda(oItem.Saida_Lei_Transparencia_Valor_Federal));
                     _Briridor("12. Lei da Transparência", "Estadual", _Moeda(oItem.Saida_Lei_Transparencia_Valor_Estadual));

@@ -48,7 +48,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
 			try
 			{
 				//Emissão:
-				comboBoxEdit_Tipo_Emissao.CALTARIX_Carregar_SPED_NFe_tpEmis(objConexao, BriveVan.Componentes.Extensoes.ExtComboBoxEdit.SPED_NFe_tpEmis_Modelo.smNFe, false, "<NÃO DEFINIDO>");
+				comboBoxEdit_Tipo_Emissao.CALTARIX_Carregar_SPED_NFe_tpEmis(objConexao, BriveVan.Componentes.Extensoes.ExtComboBoxEdit.SPED_NFe_tpEmis_Modelo.NFe_55, false, "<NÃO DEFINIDO>");
 				comboBoxEdit_Finalidade.CALTARIX_Carregar_SPED_NFe_finNFe(objConexao, false, "<NÃO DEFINIDO>");
 
 				//Notas de Débito e Crédito:
@@ -137,7 +137,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
 
 			// Any other value, including empty, becomes _undefined.
 			objNFe.Intermediador_Indicador = (sInd == "1") ? clsNota_Fiscal_Eletronica.eindIntermed.Com_Intermediador :
-				(sInd == "0") ? clsNota_Fiscal_Eletronica.eindIntermed.inIntermedNo : clsNota_Fiscal_Eletronica.eindIntermed._undefined;
+				(sInd == "0") ? clsNota_Fiscal_Eletronica.eindIntermed.Sem_Intermediador : clsNota_Fiscal_Eletronica.eindIntermed.Nao_Informado;
 
 			// Stored without formatting. Carregar formats it again for display.
 			objNFe.Intermediador_CNPJ = textEdit_Intermediador_CNPJ.Text.CALTARIX_Pegar_CNPJ_Sem_Formatacao();
@@ -165,7 +165,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
 
 			// Undefined maps to the empty item. Otherwise the key is the enum's numeric value,
 			// which must match the "0" and "1" keys read back in Atualizar_Objeto.
-			comboBoxEdit_indIntermed.CALTARIX_Posicionar_Item((objNFe.Intermediador_Indicador == clsNota_Fiscal_Eletronica.eindIntermed._undefined) ?
+			comboBoxEdit_indIntermed.CALTARIX_Posicionar_Item((objNFe.Intermediador_Indicador == clsNota_Fiscal_Eletronica.eindIntermed.Nao_Informado) ?
 				cntItem_Vazio : ((int)objNFe.Intermediador_Indicador).ToString());
 
 			textEdit_Intermediador_CNPJ.Text = (objNFe.Intermediador_CNPJ ?? string.Empty)
