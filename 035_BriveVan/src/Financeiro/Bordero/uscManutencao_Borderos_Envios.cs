@@ -1,7 +1,7 @@
 using CALTARIX;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan;
 using BriveVan._Util;
 using BriveVan._Util.Seguranca;
@@ -157,7 +157,7 @@ namespace BriveVan.Financeiro.Bordero
                         }
                     }
                     else if (e.Column == gridColumn_Pendencia &&
-                             briridor.Pendencia == Manutencao_Bordero_Envios_GridCol.ePendencia.nenhuma)
+                             briridor.Pendencia == Manutencao_Bordero_Envios_GridCol.ePendencia.Nada_A_Fazer)
                     {
                         e.Appearance.ForeColor = Color.Gray;
                     }

@@ -10,7 +10,7 @@ using DevExpress.XtraLayout.Utils;
 using CALTARIX;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Financeiro.CNAB.Remessa;
-using BriveVan.Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Financeiro.CNAB
 {
@@ -61,7 +61,7 @@ namespace BriveVan.Financeiro.CNAB
         private void Inicializar_Componentes()
         {
             // Processar runs Gerar.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.tp_aceitar, Gerar, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Gerar, true);
 
             this.uscTitulos.Inicializar_Componentes();
 

@@ -1,7 +1,7 @@
 using System.Data;
 using System.Windows.Forms;
 using CALTARIX;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes.CALTARIXPivotTable;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
@@ -89,7 +89,7 @@ namespace BriveVan.Financeiro.Carteira_Inadimplencia
             evranoPivotTable_Consulta_Pivot.Carregar_Campos(Componentes.CALTARIXPivotTable.EVRANOPivotTable_Util.Converter_DataTable_GridView(objStored.Retorno_DataSet.Tables[0], myGridView_Consulta, true), 0);
 
             // Chart tab is selected first, then the AG chart tab is hidden.
-            evranoPivotTable_Consulta_Pivot.CALTARIX_Acionar_Tab(CALTARIXPivotTable.eTAB_Selecionado.eGrafico);
+            evranoPivotTable_Consulta_Pivot.CALTARIX_Acionar_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Chart);
             evranoPivotTable_Consulta_Pivot.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.eGrafico_AG);
 
             objConexao.Fechar();

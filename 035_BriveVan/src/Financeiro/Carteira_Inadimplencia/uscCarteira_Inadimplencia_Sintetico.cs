@@ -8,14 +8,7 @@ using CALTARIX.Extensions;
 using CALTARIX.WSUTIL;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Controle.CALTARIXContabil;
 using BriveVan.Objetos;
-using BriveVan.Objetos.CRM;
-using BriveVan.Objetos.DataSet;
-using BriveVan.Objetos.Estoque;
-using BriveVan.Objetos.Financeiro;
-using BriveVan.Objetos.Financeiro_Gestao;
-using BriveVan.Objetos.Outros;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.Utils.Svg;
@@ -25,7 +18,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Financeiro.Carteira_Inadimplencia
 {
@@ -51,7 +44,7 @@ namespace BriveVan.Financeiro.Carteira_Inadimplencia
             set
             {
                 if (value)
-                    this.gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Nenhuma);
+                    this.gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Transparente_0);
                 else
                     this.gridControl_Sintetico.CALTARIX_Trabalho_Descansar_ProgressPanel();
             }
@@ -125,7 +118,7 @@ namespace BriveVan.Financeiro.Carteira_Inadimplencia
 
             ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
             this.uscFiltro_Filial_searchLookUpEdit_Filial.Carregar(objConexao);
-            _Componentes._Util._ComboBoxEdit.Carregar_Email_Template(objConexao, comboBoxEdit_Template, Objetos.clsEmail_Template.eCarregar_Todos_Filtro.Apenas_Ativo_Cliente);
+            _Componentes._Util._ComboBoxEdit.Carregar_Email_Template(objConexao, comboBoxEdit_Template, Objetos.clsEmail_Template.eCarregar_Todos_Filtro.Apenas_Email);
             // A single template is picked automatically. With several, none is selected and the
             // procedure receives NULL for @emtpl_id.
             if (comboBoxEdit_Template.Properties.Items.Count == 1)

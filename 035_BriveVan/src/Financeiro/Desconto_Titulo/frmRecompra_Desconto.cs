@@ -5,7 +5,7 @@ using BriveVan.Componentes.Filtros;
 using BriveVan.Componentes.Util;
 using BriveVan.Negocios.Financeiro.Desconto_Titulo;
 using BriveVan.Objetos;
-using BriveVan.Util;
+using static BriveVan.Util;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -199,7 +199,7 @@ namespace BriveVan.Financeiro.Desconto_Titulo
 
                 checkEdit_Compensado.Checked = true;
 
-                caltarixFiltro_Conta_Bancaria.CALTARIX_Carregar(objConexao);
+                caltarixFiltro_Conta_Bancaria.CALTARIX_Carregar(objConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente);
 
                 if (objRetorno.Retorno_DataSet.Tables[0].Rows.Count > 0)
                 {

@@ -3,7 +3,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraEditors.Filtering;
 using System;
 using System.Data;
 using System.Drawing;
@@ -51,7 +50,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             {
                 if (value)
                 {
-                    gridControl_Saldos.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Nenhuma);
+                    gridControl_Saldos.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Transparente_0);
                     return;
                 }
 

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes.CALTARIXPivotTable;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Util;
@@ -67,7 +67,7 @@ namespace BriveVan.Fiscal.Manutencao_Nota_Terceiros {
             //Carrega os Layouts(Dashboard / Grids)
             caltarixPivotTable.CALTARIX_Carregar_Layouts_PivotTable(Guid.Parse(myPivot_Layout_ID), Util.Logon.Usuario_Logado);
             //Esconde abas 
-            caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.Excel);
+            caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Grid);
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace BriveVan.Fiscal.Manutencao_Nota_Terceiros {
             var grupo = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             grupo.Tag = "##";//Grupo Fixo
 
-            Funcoes_RibbonControl.Criar_Botao(grupo, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.sair, eIcones_ImageIndex_16_32.sair).ItemClick += delegate (object e, DevExpress.XtraBars.ItemClickEventArgs s) {
+            Funcoes_RibbonControl.Criar_Botao(grupo, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar).ItemClick += delegate (object e, DevExpress.XtraBars.ItemClickEventArgs s) {
                 // Throws if the control is not hosted on a form, since ParentForm is then null.
                 this.ParentForm.Close();
             };
