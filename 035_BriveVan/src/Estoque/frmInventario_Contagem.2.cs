@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-using Util;
+using static BriveVan.Util;
 
 using CALTARIX.Winforms.Componentes;
 

@@ -15,7 +15,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraBars.Ribbon;
-using BriveVan.Util;
+using static BriveVan.Util;
 using System.Data.SqlClient;
 
 namespace BriveVan.Estoque

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using CALTARIX.Winforms;
 using BriveVan.Objetos;
-using BriveVan.Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Estoque
 {

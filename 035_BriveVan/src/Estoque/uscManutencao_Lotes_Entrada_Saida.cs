@@ -9,7 +9,6 @@ using DevExpress.XtraBars;
 using CALTARIX;
 using CALTARIX.Exceptions;
 
-using BriveVan.Componentes.Extensoes.ExtGridView;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Complexos;
 

@@ -4,10 +4,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using CALTARIX;
-using BriveVan.Dominio;
 using BriveVan.Global;
 using BriveVan.Idiomas;
-using BriveVan.Winforms.Caixa_Dialogo;
 using BriveVan.Properties;
 using CALTARIX.Winforms;
 using DevExpress.Utils;
@@ -21,7 +19,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraSpreadsheet.Inplace;
 using DevExpress.XtraTreeList;
-using Util;
+using static BriveVan.Util;
 using Column = DevExpress.XtraGrid.Columns.GridColumn;
 
 #endregion

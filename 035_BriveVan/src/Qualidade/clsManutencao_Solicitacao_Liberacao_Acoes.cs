@@ -3,7 +3,6 @@ using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
 using CALTARIX.Resources;
 using CALTARIX.Resources.Idiomas;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes.CALTARIXCrystalReports;
 using BriveVan.Componentes.CALTARIXCustomRPT;
 using BriveVan.Componentes.CALTARIXFormularios;

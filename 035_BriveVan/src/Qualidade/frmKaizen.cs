@@ -10,7 +10,7 @@ using CALTARIX;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using BriveVan.Idiomas;
-using Util;
+using static BriveVan.Util;
 using CALTARIX.Winforms.Componentes;
 using static CALTARIX.Winforms.Componentes.EVRANOCadastro;
 using System.Drawing;

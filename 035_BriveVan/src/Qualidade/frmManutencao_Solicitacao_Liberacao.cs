@@ -18,8 +18,6 @@ using CALTARIX.Winforms;
 using CALTARIX.SPED;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.Extensoes.XtraGrid;
-using BriveVan.Componentes.Extensoes.XtraRichEdit;
 
 namespace BriveVan.Qualidade
 {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using CALTARIX;
-using CALTARIX.Extensoes;
 using DevExpress.XtraEditors;
 using BriveVan.Objetos;
 using BriveVan.Componentes;

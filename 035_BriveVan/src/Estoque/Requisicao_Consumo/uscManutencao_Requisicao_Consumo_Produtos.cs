@@ -1,5 +1,4 @@
 using CALTARIX;
-using CALTARIX.Winforms.Util;
 using CALTARIX.Resources;
 using BriveVan.Idiomas;
 using BriveVan.Componentes;
@@ -23,7 +22,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Estoque.Requisicao_Consumo
 {

@@ -1,11 +1,6 @@
 using CALTARIX;
-using CALTARIX.Comum;
-using CALTARIX.Constantes.Compartilhado;
-using CALTARIX.WinForms.Comum;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Global.Comum;
-using BriveVan.Global.Comum.Constantes;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Ribbon;

@@ -7,7 +7,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Util;
+using static BriveVan.Util;
 using CALTARIX;
 using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;

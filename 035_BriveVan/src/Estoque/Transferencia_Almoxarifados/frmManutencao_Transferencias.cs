@@ -1,5 +1,3 @@
-using CALTARIX.AccessDao;
-using CALTARIX.Winforms.Util;
 using CALTARIX.Winforms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -9,7 +7,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using CALTARIX;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.Extensoes.ExtGrid;
 using BriveVan.Objetos;
 using DevExpress.XtraGrid.Views.Grid;
 using CALTARIX.Winforms.Util.Funcoes.Funcoes_Gerais;

@@ -4,13 +4,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.Extensoes.ExtGrid;
 using BriveVan.Objetos;
 using CALTARIX;
 using System;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraTreeList;
-using CALTARIX.Winforms.Util;
 using CALTARIX.Resources;
 using DevExpress.XtraGrid.Views.Grid;
 

@@ -6,7 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Producao.Ficha_Tecnica {
     /// <summary>

@@ -17,7 +17,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using ExtGridView = BriveVan.Componentes.Extensoes.ExtGridView;
 using CALTARIX;
 using CALTARIX.Extensions;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Producao.Ficha_Tecnica
 {

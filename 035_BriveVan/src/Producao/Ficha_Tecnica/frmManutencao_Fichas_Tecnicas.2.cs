@@ -2,15 +2,13 @@ using System.Data;
 using System.Windows.Forms;
 using BriveVan.Objetos;
 using BriveVan.Componentes.Extensoes;
-using CALTARIX.Enumeradores;
 using CALTARIX.Extensions;
 using DevExpress.XtraBars;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Ribbon;
 using imgs = CALTARIX.Resources.Icones_24;
 using BriveVan.Idiomas;
-using BriveVan.Producao.Ficha_Tecnica.Importar_Estrutura;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Producao.Ficha_Tecnica
 {

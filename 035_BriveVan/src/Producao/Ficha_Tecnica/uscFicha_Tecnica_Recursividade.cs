@@ -1,5 +1,4 @@
 using CALTARIX.Extensions;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Producao.Estrutura;
 using System;

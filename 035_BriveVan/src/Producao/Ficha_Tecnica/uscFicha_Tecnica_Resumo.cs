@@ -1,5 +1,4 @@
 using CALTARIX;
-using CALTARIX.Components_XtraControls;
 using BriveVan.Cadastros.Produto;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
@@ -19,7 +18,7 @@ using System.Drawing;
 using System.Security;
 using System.Text;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Producao.Ficha_Tecnica
 {

@@ -2,7 +2,6 @@ namespace BriveVan.Producao.Ficha_Tecnica
 {
     using CALTARIX;
     using CALTARIX.Resources;
-    using CALTARIX.Winforms.Util;
     using BriveVan.Cadastros.Produto;
     using BriveVan.Componentes;
     using BriveVan.Componentes.Extensoes;
@@ -23,7 +22,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
     using System.Reflection;
     using System.Threading.Tasks;
     using System.Windows.Forms;
-    using Util;
+    using static BriveVan.Util;
 
 
     [ToolboxItem(false)]

@@ -12,9 +12,6 @@ using BriveVan.Componentes;
 using BriveVan.Componentes.CALTARIXCadastroCRUD;
 using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Entidades.Ficha_Tecnica.Estrutura;
-using BriveVan.Negocios.Almoxarifado;
-using BriveVan.Negocios.Global;
 using BriveVan.Negocios.Producao.Estrutura;
 using BriveVan.Objetos;
 using DevExpress.XtraBars;
@@ -24,7 +21,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.Utils;
 using CALTARIX.Resources;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Producao.Ficha_Tecnica
 {

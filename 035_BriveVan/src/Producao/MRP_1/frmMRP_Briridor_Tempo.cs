@@ -18,7 +18,7 @@ namespace BriveVan.Producao.MRP_1
     using System.Data;
     using System.Linq;
     using System.Windows.Forms;
-    using Util;
+    using static BriveVan.Util;
 
     public partial class frmMRP_Briridor_Tempo : XtraForm
     {

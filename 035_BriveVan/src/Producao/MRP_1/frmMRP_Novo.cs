@@ -1,5 +1,4 @@
 using CALTARIX;
-using BriveVan._Componentes._Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Processamentos.MRP;
@@ -7,7 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Producao.MRP_1
 {

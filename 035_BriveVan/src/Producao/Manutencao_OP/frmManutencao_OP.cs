@@ -8,8 +8,7 @@ using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Util;
 using BriveVan.Negocios.Producao.OP;
-using BriveVan.Producao.Manutencao_OP.UsersControl;
-using BriveVan.Util;
+using static BriveVan.Util;
 using BriveVan._Especifico.AZ.Manutencao_OP;
 using BriveVan.Idiomas;
 

@@ -11,7 +11,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.Extensoes;

@@ -1,7 +1,5 @@
 using CALTARIX.Resources;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.Grid;
 using BriveVan.Componentes.Util;
 using BriveVan.Negocios.Producao.OP;
 using BriveVan.Objetos;

@@ -5,7 +5,7 @@ using CALTARIX.Winforms.Componentes;
 using DevExpress.XtraEditors;
 using System;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 #endregion
 
 namespace BriveVan.Producao.Manutencao_OS_Interna

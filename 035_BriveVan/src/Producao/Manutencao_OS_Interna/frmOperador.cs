@@ -1,6 +1,6 @@
 using CALTARIX;
 using System;
-using Util;
+using static BriveVan.Util;
 using static CALTARIX.Winforms.Componentes.EVRANOCadastro;
 
 namespace BriveVan.Producao.Manutencao_OS_Interna

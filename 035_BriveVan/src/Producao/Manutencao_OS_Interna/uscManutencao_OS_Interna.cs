@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.XtraBars;
 using BriveVan.Objetos;

@@ -1,10 +1,8 @@
-using CALTARIX.Winforms.Extensoes;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.XtraGrid.Columns;

@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors;
 using System;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Producao.Painel_OS_Interna
 {

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using CALTARIX.WinForms;
-using CALTARIX.Windows.Forms;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
@@ -18,23 +16,12 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraLayout;
 
 using CALTARIX;
-using CALTARIX.Data;
-using CALTARIX.Windows;
-using CALTARIX.Windows.Export;
-using CALTARIX.Data.Extensions;
 using CALTARIX.Extensions;
 
 using BriveVan.Global;
 using BriveVan.Objetos;
-using BriveVan.Dominios;
-using BriveVan.Utilidades;
 using BriveVan.Componentes;
-using BriveVan.Global.Grids;
-using BriveVan.Forms.Grids;
-using BriveVan.Arquitetura;
-using BriveVan.Forms.Externo;
 using System.Data.SqlClient;
-using BriveVan.Imagens;
 
 namespace BriveVan.Producao.Picking
 {

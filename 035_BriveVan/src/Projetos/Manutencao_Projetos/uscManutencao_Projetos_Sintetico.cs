@@ -8,17 +8,14 @@ using DevExpress.XtraRichEdit.API.Native;
 using CALTARIX;
 using CALTARIX.Extensions;
 using CALTARIX.Dominio;
-using Util;
-using DXHelpers;
+using static BriveVan.Util;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid;
-using BriveVan.Estoque.Operacao_Estoque;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraBars;
 using BriveVan.Objetos;
-using CALTARIX.Comercial.Objetos;
 
 namespace BriveVan.Projetos.Manutencao_Projetos
 {

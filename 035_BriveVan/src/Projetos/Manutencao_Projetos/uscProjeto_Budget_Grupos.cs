@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraGantt.Model;
-using CALTARIXLib;
 using System.Data;
 
 namespace BriveVan.Projetos.Manutencao_Projetos

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using CALTARIX;
 using BriveVan.Componentes.Extensoes;
 using CALTARIX.Resources.Idiomas;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Projetos.Manutencao_Projetos
 {

@@ -2,12 +2,10 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 {
     using CALTARIX;
     using CALTARIX.Extensions;
-    using CALTARIX.Files;
     using BriveVan.Componentes.CALTARIXFormularios;
     using BriveVan.Componentes.Extensoes;
-    using BriveVan.Globalizacao;
     using BriveVan.Objetos;
-    using BriveVan.Util;
+    using static BriveVan.Util;
     using DevExpress.Utils;
     using DevExpress.XtraCharts;
     using DevExpress.XtraEditors;

@@ -6,9 +6,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using CALTARIX;
-using CALTARIX.Winforms.Extensoes;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.Forms.Modal;
 using BriveVan.Objetos;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
@@ -18,7 +16,7 @@ using DevExpress.XtraGantt;
 using DevExpress.XtraGantt.Exceptions;
 using DevExpress.XtraGantt.Options;
 using DevExpress.XtraGantt.Scheduling;
-using Util;
+using static BriveVan.Util;
 using DevExpress.XtraTreeList.Nodes;
 
 #endregion

@@ -9,9 +9,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Componentes;
-using BriveVan.Componentes.Calendario;
 using BriveVan.Componentes.Extensoes;
 
 namespace BriveVan.Projetos.Manutencao_Projetos

@@ -1,7 +1,5 @@
 using CALTARIX;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
-using BriveVan.Negocios.Std.Entidades;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;

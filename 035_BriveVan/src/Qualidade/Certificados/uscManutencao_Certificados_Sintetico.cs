@@ -8,10 +8,9 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using CALTARIX;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Qualidade.Certificados
 {

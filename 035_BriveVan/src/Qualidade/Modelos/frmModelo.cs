@@ -1,6 +1,6 @@
 using CALTARIX;
 using BriveVan.Objetos;
-using BriveVan.Util;
+using static BriveVan.Util;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -2,7 +2,7 @@
 using BriveVan.Componentes.Extensoes;
 using System;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 #endregion
 
 namespace BriveVan.Qualidade.Registro_Qualidade;

@@ -8,7 +8,6 @@ using DevExpress.Utils;
 using DevExpress.XtraBars.Ribbon;
 
 using BriveVan.Componentes.Extensoes;
-using CALTARIX.Winforms.Util;
 
 namespace BriveVan.Qualidade.Registro_Qualidade {
     /// <summary>

@@ -5,12 +5,11 @@ using System.Linq;
 using System.Windows.Forms;
 
 using CALTARIX.Extensions;
-using BriveVan.App_Code;
 using BriveVan.Componentes.CALTARIXImportador;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Servicos.Contrato;
 using BriveVan.Objetos;
-using BriveVan.Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Servicos.Manutencao_Contratos
 {

@@ -1,13 +1,12 @@
 #region | Namespaces |
 
-using Util;
+using static BriveVan.Util;
 using System;
 using System.Data.SqlClient;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using static CALTARIX.Funcoes;
-using static Util.Variaveis;
 
 #endregion
 

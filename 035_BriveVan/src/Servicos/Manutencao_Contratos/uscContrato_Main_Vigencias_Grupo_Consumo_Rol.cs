@@ -4,7 +4,7 @@ using static BriveVan.Componentes.Extensoes.ExtGridView;
 using BriveVan.Negocios.Servicos.Contrato;
 using BriveVan.Objetos;
 using CALTARIX.Extensions;
-using Util;
+using static BriveVan.Util;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -17,7 +17,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using CALTARIX.Winforms.Util;
 
 namespace BriveVan.Servicos.Manutencao_Contratos
 {

@@ -8,7 +8,6 @@ using CALTARIX;
 using CALTARIX.Extensions;
 using CALTARIX.Funcoes;
 using CALTARIX.Resources;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using DevExpress.Data;

@@ -1,12 +1,9 @@
 namespace BriveVan.Servicos.Manutencao_Ordem_Servico
 {
     using CALTARIX;
-    using CALTARIX.Formularios;
-    using CALTARIX.Formularios.Opcoes_do_Relatorio;
     using BriveVan.Componentes;
     using BriveVan.Componentes.Extensoes;
     using BriveVan.Componentes.Util;
-    using BriveVan.Global.Shared;
     using BriveVan.Objetos;
     using DevExpress.XtraBars.Ribbon;
     using DevExpress.XtraEditors;

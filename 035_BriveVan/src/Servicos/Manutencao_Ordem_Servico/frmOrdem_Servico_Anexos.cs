@@ -1,7 +1,6 @@
 namespace BriveVan.Servicos.Manutencao_Ordem_Servico
 {
     using CALTARIX;
-    using BriveVan.Componentes.CALTARIXAnexo;
     using BriveVan.Componentes.Extensoes;
     using BriveVan.Objetos;
     using DevExpress.XtraEditors;

@@ -1,5 +1,4 @@
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Servicos.Extensoes;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -7,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
-using BriveVan.Global.Std.Extensoes;
 using CALTARIX.Extensions;
 using BriveVan.Objetos;
 using BriveVan.Componentes.Filtros;

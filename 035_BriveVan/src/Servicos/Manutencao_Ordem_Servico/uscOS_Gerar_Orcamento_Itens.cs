@@ -1,5 +1,4 @@
 using CALTARIX;
-using CALTARIX.Winforms.Extensoes;
 
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Vendas.Orcamento;

@@ -1,38 +1,15 @@
 #region USINGS
 
 using CALTARIX;
-using CALTARIX.Dominio.Std.Arquivos;
 using CALTARIX.Exceptions.SQL_Server;
 using CALTARIX.Extensions;
-using CALTARIX.Global.Std.Classes;
-using CALTARIX.Global.Std.Variaveis;
 using CALTARIX.IO;
-using CALTARIX.Misc;
-using CALTARIX.Winforms.Botoes.CALTARIXBotaoCancelarNovo;
-using CALTARIX.Winforms.Botoes.CALTARIXBotaoSalvar;
-using CALTARIX.Winforms.Botoes.CALTARIXBotaoSalvarNovo;
-using CALTARIX.Winforms.CALTARIXAltocentro;
-using CALTARIX.Winforms.CALTARIXEdit;
-using CALTARIX.Winforms.CALTARIXGrid;
-using CALTARIX.Winforms.CALTARIXImage;
-using CALTARIX.Winforms.CALTARIXListDropDown;
-using CALTARIX.Winforms.CALTARIXText;
-using CALTARIX.Winforms.CALTARIXXtraDialog;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.InterfaceGridEdit;
 using BriveVan.Componentes.Repositorio;
-using BriveVan.Global.Classes;
-using BriveVan.Global.Variaveis;
-using BriveVan.Modulos.Financeiro.Contas_Receber_Pagar;
-using BriveVan.Negocios.Financeiro.Conta_Bancaria;
 using BriveVan.Negocios.Servicos.Ordem_Servico;
 using BriveVan.Objetos;
-using BriveVan.Objetos.Financeiro;
 using BriveVan.Objetos.Repositorio;
-using BriveVan.Negocios.Financeiro.Contas_Receber_Pagar;
-using BriveVan.Objetos.Variaveis;
 using BriveVan.Servicos.Manutencao_Ordem_Servico;
-using BriveVan.Utilitarios;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
@@ -45,10 +22,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using CALTARIX.Paginacao.PaginacaoListagem.Tipos;
 using BriveVan.Componentes.CALTARIXRepositorioAnexos;
-using BriveVan.Negocios.Servicos.Ordem_Servico.Manutencao;
-using BriveVan.Objetos.Servicos.Manutencao;
 
 #endregion
 

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using BriveVan.Negocios.Servicos.Ordem_Servico;
 
 using CALTARIX;
-using CALTARIX.Winforms.Extensoes;
 using BriveVan._Util.Seguranca;
 using BriveVan.Componentes.CALTARIXExtensaoCadastral;
 

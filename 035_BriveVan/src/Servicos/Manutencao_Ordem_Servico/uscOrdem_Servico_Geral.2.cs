@@ -4,19 +4,14 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using BriveVan.Objetos;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Servicos.Componentes;
 using BriveVan.Negocios.Servicos;
 using BriveVan.Componentes;
-using BriveVan._Util.Componentes.Seguranca;
 using BriveVan._Util.Seguranca;
 using BriveVan.Negocios.Servicos.Ordem_Servico;
-using CALTARIX.Interface.Componentes.Janelas.Formularios;
 using BriveVan.Negocios.Financeiro;
 using BriveVan._Util;
 using CALTARIX.Winforms;
 using CALTARIX.Extensions;
-using BriveVan._WS;
-using BriveVan.Componentes.Painel;
 
 namespace BriveVan.Servicos.Manutencao_Ordem_Servico
 {

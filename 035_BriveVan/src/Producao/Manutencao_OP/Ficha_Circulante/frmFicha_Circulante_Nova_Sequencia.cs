@@ -3,7 +3,7 @@ using System;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 using CALTARIX;
 using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;

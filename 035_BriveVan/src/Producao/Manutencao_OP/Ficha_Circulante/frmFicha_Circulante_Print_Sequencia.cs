@@ -3,7 +3,7 @@ using System.Data;
 using System.Collections.Generic;
 using System.Text;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 using CALTARIX;
 using BriveVan.Componentes.Extensoes;
 

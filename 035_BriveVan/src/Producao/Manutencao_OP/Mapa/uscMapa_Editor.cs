@@ -15,11 +15,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using static BriveVan.Componentes.Extensoes.ExtCALTARIXLayoutControl;
-using static BriveVan.Componentes.Extensoes.ExtGridControl;
 using static BriveVan.Componentes.Extensoes.ExtGridView;
-using static BriveVan.Componentes.Extensoes.ExtRibbon;
-using static BriveVan.Componentes.Extensoes.ExtTabbedControlGroup;
 using static BriveVan.Componentes.Extensoes.System_Windows_Forms__Control_Toast;
 
 namespace BriveVan.Producao.Manutencao_OP.Mapa

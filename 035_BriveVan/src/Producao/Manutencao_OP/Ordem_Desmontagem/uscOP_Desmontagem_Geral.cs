@@ -1,6 +1,5 @@
 using CALTARIX;
 using CALTARIX.Extensions;
-using CALTARIX.Winforms.Componentes.Extensoes;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;

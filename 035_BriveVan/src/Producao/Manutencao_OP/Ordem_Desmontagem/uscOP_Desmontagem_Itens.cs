@@ -12,7 +12,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 #endregion
 
 namespace BriveVan.Producao.Manutencao_OP.Ordem_Desmontagem

@@ -10,7 +10,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Estoque.Manutencao_Inventario.Contagem.Detalhes
 {
