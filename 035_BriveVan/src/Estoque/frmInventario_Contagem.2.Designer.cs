@@ -234,7 +234,7 @@ namespace BriveVan.Estoque
             // evranoCadastro_Validar
             // 
             evranoCadastro_Validar.Chave = "";
-            evranoCadastro_Validar.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Cadastro_Inserindo;
+            evranoCadastro_Validar.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Novo;
             evranoCadastro_Validar.Form_Posicao_Zero = true;
             evranoCadastro_Validar.Permitir_Alterar_Codigo = false;
             evranoCadastro_Validar.RibbonControl_Controlado = null;

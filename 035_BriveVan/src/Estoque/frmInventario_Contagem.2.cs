@@ -59,7 +59,7 @@ namespace BriveVan.Estoque
             if (e.Controle_Validado.Name == evranoTextEditNumero_Quantidade.Name)
             {
                 if (evranoTextEditNumero_Quantidade.Valor != 0)
-                    e.Tipo_Validacao = EVRANOCadastro_ValidandoCampoEventArgs.eTipo_Validacao.Suspender_Validacao;
+                    e.Tipo_Validacao = EVRANOCadastro_ValidandoCampoEventArgs.eTipo_Validacao.Cancelar_Validacao;
             }
         }
 
@@ -87,7 +87,7 @@ namespace BriveVan.Estoque
             // from it, as the form's notice says.
             myInventario.Registrar_Contagem_Soma(
                 Logon.Usuario_Logado,
-                clsInventario.eInventario_Contagem.Contagem_01,
+                clsInventario.eInventario_Contagem.Contagem_1,
                 uscFiltro_Produto_Persistencia_Simples_Produto_Item.Produto,
                 dateEdit_Data.DateTime,
                 evranoTextEditNumero_Quantidade.Valor,

@@ -100,7 +100,7 @@ namespace BriveVan.Estoque
             clsInventario.Pkey = searchLookUpEdit_Inventario.EditValue.ToString();
             // The not-counted list is always taken for the first count, whichever count is
             // selected in the radio group.
-            datNaoContados = clsInventario.Pegar_Nao_Contados(BriveVan.Objetos.Inventario.clsInventario.eInventario_Contagem.PrimeiraContagem);
+            datNaoContados = clsInventario.Pegar_Nao_Contados(BriveVan.Objetos.Inventario.clsInventario.eInventario_Contagem.Contagem_1);
 
             // Index of the key column in the not-counted result table, passed to the full-screen
             // viewer. It must be kept in step with the column order that Pegar_Nao_Contados
@@ -150,9 +150,9 @@ namespace BriveVan.Estoque
             // Only the first and second counts are handled here. With the third radio item
             // selected, nothing is registered, yet the grid is still refreshed.
             if (radioGroup_Contagem.SelectedIndex == 0)
-                clsInventario.Registrar_Nao_Contados(BriveVan.Objetos.Inventario.clsInventario.eInventario_Contagem.PrimeiraContagem);
+                clsInventario.Registrar_Nao_Contados(BriveVan.Objetos.Inventario.clsInventario.eInventario_Contagem.Contagem_1);
             else if (radioGroup_Contagem.SelectedIndex == 1)
-                clsInventario.Registrar_Nao_Contados(BriveVan.Objetos.Inventario.clsInventario.eInventario_Contagem.SegundaContagem);
+                clsInventario.Registrar_Nao_Contados(BriveVan.Objetos.Inventario.clsInventario.eInventario_Contagem.Contagem_2);
 
             Atualizar_Grid();
 

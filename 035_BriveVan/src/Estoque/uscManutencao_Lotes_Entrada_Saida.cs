@@ -1,3 +1,4 @@
+using static BriveVan.Componentes.Extensoes.ExtGridView;
 using System;
 using System.Data;
 using System.Drawing;

@@ -1,5 +1,6 @@
 #region Namespaces
 
+using static CALTARIX.Winforms.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -219,7 +220,7 @@ public partial class uscManutencao_Lotes_Inventario : UserControl {
         this.uscFiltro_Almoxarifado_searchLookUpEdit_Almoxarifado.CALTARIX_Carregar(objConexao, null);
         this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Saida.CALTARIX_Permitir_Opcao_Todos = false;
         this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Saida.CALTARIX_Filtros.Gera_Nota = Manutencao_Tipos_Movimento_Filtro.eMV_Boolean.Todos;
-        this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Saida.CALTARIX_Filtros.Tipo = Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Saída;
+        this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Saida.CALTARIX_Filtros.Tipo = Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Saida;
         this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Saida.CALTARIX_Carregar(objConexao, true);
         this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Entrada.CALTARIX_Permitir_Opcao_Todos = false;
         this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Entrada.CALTARIX_Filtros.Gera_Nota = Manutencao_Tipos_Movimento_Filtro.eMV_Boolean.Todos;

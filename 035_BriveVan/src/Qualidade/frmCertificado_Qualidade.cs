@@ -122,14 +122,14 @@ namespace BriveVan.Qualidade
                     // when a sales-order item is used, and the other way round.
                     if (xtraTabControl_Certificado.SelectedTabPage == xtraTabPage_Pedido_Venda)
                     {
-                        e.Tipo_Validacao = CALTARIX.Winforms.Componentes.EVRANOCadastro_ValidandoCampoEventArgs.eTipo_Validacao.NaoValidar_Campo;
+                        e.Tipo_Validacao = CALTARIX.Winforms.Componentes.EVRANOCadastro_ValidandoCampoEventArgs.eTipo_Validacao.Cancelar_Validacao;
                     }
                 }
                 else if (e.Controle_Validado.Name == this.searchLookUpEdit_Item_Pedido.Name)
                 {
                     if (xtraTabControl_Certificado.SelectedTabPage == xtraTabPage_Produto)
                     {
-                        e.Tipo_Validacao = CALTARIX.Winforms.Componentes.EVRANOCadastro_ValidandoCampoEventArgs.eTipo_Validacao.NaoValidar_Campo;
+                        e.Tipo_Validacao = CALTARIX.Winforms.Componentes.EVRANOCadastro_ValidandoCampoEventArgs.eTipo_Validacao.Cancelar_Validacao;
                     }
                 }
             }

@@ -47,7 +47,7 @@ namespace BriveVan.Qualidade {
             }
             set {
                 if (value) {
-                    gridControl_Analitico.CALTARIX_Trabalho_Iniciar_ProgressPanel(eTransparencia.Trans_57);
+                    gridControl_Analitico.CALTARIX_Trabalho_Iniciar_ProgressPanel(eTransparencia.Transparente_50);
                 } else {
                     gridControl_Analitico.CALTARIX_Trabalho_Descansar_ProgressPanel();
                 }

@@ -574,7 +574,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
 		private void Inicializar_Componentes()
 		{
 			// Wires the save button of the form to Salvar.
-			ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.SALVAR, Salvar, false);
+			ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
 			ExtGridView.GridView_Atributos objGridView_Atributos = new ExtGridView.GridView_Atributos
 			{

@@ -311,7 +311,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
         }
         private void Inicializar_Componentes()
         {
-            Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, Componentes.Extensoes.ExtXtraForm.eTP_Conf.fechar, () => Salvar());
+            Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, () => Salvar());
 
             // Orientação: Executar a rotina abaixo com uma conexão nova para que as threads usem uma conexão e as outras threads usem outras conexões.
             ConexaoSqlClient conn = null;

@@ -1,5 +1,6 @@
 #region
 
+using static BriveVan.Global.GlobalUtil;
 using System;
 using System.ComponentModel;
 using System.Data;

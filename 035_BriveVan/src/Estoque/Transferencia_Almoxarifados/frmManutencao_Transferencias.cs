@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using CALTARIX.Winforms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -9,7 +10,6 @@ using CALTARIX;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using DevExpress.XtraGrid.Views.Grid;
-using CALTARIX.Winforms.Util.Funcoes.Funcoes_Gerais;
 
 namespace BriveVan.Estoque.Transferencia_Almoxarifados {
     public partial class frmManutencao_Transferencias : DevExpress.XtraBars.Ribbon.RibbonForm {

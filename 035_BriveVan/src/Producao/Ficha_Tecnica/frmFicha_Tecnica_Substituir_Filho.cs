@@ -160,7 +160,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             // opens. Slots 03 and 04 follow the same pattern.
             caltarixFiltro_Produto_Persistencia_Single_02.CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Carregou += (s, e) =>
             {
-                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Qtde_02, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Preenchimento_Obrigatorio, "");
+                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Qtde_02, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Qualquer_Numero, "");
                 caltarixValidacao.CALTARIX_Executar_Validacao(false);
 
                 caltarixFiltro_Produto_Persistencia_Single_03.CALTARIX_ReadOnly = false;
@@ -181,7 +181,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
 
             caltarixFiltro_Produto_Persistencia_Single_03.CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Carregou += (s, e) =>
             {
-                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Qtde_03, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Preenchimento_Obrigatorio, "");
+                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Qtde_03, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Qualquer_Numero, "");
                 caltarixValidacao.CALTARIX_Executar_Validacao(false);
 
                 caltarixFiltro_Produto_Persistencia_Single_04.CALTARIX_ReadOnly = false;
@@ -197,7 +197,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
 
             caltarixFiltro_Produto_Persistencia_Single_04.CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Carregou += (s, e) =>
             {
-                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Qtde_04, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Preenchimento_Obrigatorio, "");
+                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Qtde_04, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Qualquer_Numero, "");
                 caltarixValidacao.CALTARIX_Executar_Validacao(false);
             };
             caltarixFiltro_Produto_Persistencia_Single_04.CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Descarregou += (s, e) =>

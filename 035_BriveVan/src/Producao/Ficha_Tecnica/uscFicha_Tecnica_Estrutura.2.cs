@@ -45,12 +45,12 @@ namespace BriveVan.Producao.Ficha_Tecnica
             set {
                 bool v_Atualiza_Tela = false;
 
-                if (value == clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido )
+                if (value == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido )
                 {
                     myFicha_Tecnica_Estrutura_Itens.myModo_Ficha_Tecnica = value;
                     v_Atualiza_Tela = true;
                 }
-                else if (myFicha_Tecnica_Estrutura_Itens.myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido )
+                else if (myFicha_Tecnica_Estrutura_Itens.myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido )
                 {
                     myFicha_Tecnica_Estrutura_Itens.myModo_Ficha_Tecnica = value;
                     v_Atualiza_Tela = true;
@@ -58,7 +58,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
 
                 if (v_Atualiza_Tela)
                 {
-                    if (myFicha_Tecnica_Estrutura_Itens.myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido )
+                    if (myFicha_Tecnica_Estrutura_Itens.myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido )
                     {
                         treeList_Ficha.Caption = Idiomas.Mensagens_Telas.uscFicha_Tecnica_Estrutura_Modo_Indefinido;
                         treeList_Ficha.Appearance.Caption.ForeColor = Color.Empty;
@@ -258,7 +258,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
 
             // Must run after the item control is created, because this property reads and writes
             // through it.
-            this.Modo_Ficha_Tecnica = clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido;
+            this.Modo_Ficha_Tecnica = clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido;
         }
 
 
@@ -267,7 +267,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
         {
             // Resetting to Indefinido here is what lets the next load set a new mode, since the
             // setter ignores other values until then. Carregar does not reset it itself.
-            this.Modo_Ficha_Tecnica = clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido;
+            this.Modo_Ficha_Tecnica = clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido;
 
             this.treeList_Ficha.Nodes.Clear();
             this.treeList_Ficha.Caption = string.Empty;

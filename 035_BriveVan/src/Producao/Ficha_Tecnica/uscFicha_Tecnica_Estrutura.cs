@@ -87,14 +87,14 @@ namespace BriveVan.Producao.Ficha_Tecnica
             {
                 bool bAtualizar_Caption = false;
 
-                if (value == Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido)
+                if (value == Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido)
                 {
                     myFicha_Tecnica_Estrutura_Itens.myModo_Ficha_Tecnica = value;
                     bAtualizar_Caption = true;
                 }
                 else
                 {
-                    if (myFicha_Tecnica_Estrutura_Itens.myModo_Ficha_Tecnica == Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido)
+                    if (myFicha_Tecnica_Estrutura_Itens.myModo_Ficha_Tecnica == Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido)
                     {
                         myFicha_Tecnica_Estrutura_Itens.myModo_Ficha_Tecnica = value;
                         bAtualizar_Caption = true;
@@ -103,7 +103,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
 
                 if (bAtualizar_Caption)
                 {
-                    if (myFicha_Tecnica_Estrutura_Itens.myModo_Ficha_Tecnica == Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido)
+                    if (myFicha_Tecnica_Estrutura_Itens.myModo_Ficha_Tecnica == Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido)
                     {
                         treeList_Ficha.Caption = Idiomas.Mensagens_Telas.uscFicha_Tecnica_Estrutura_Modo_Indefinido;
                         treeList_Ficha.Appearance.Caption.ForeColor = Color.Empty;
@@ -299,13 +299,13 @@ namespace BriveVan.Producao.Ficha_Tecnica
             xtraUserControl_Itens.Controls.Add(myFicha_Tecnica_Estrutura_Itens);
             // Setting Indefinido always repaints the caption, so the tree starts with the
             // undefined-mode caption.
-            Modo_Ficha_Tecnica = Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido;
+            Modo_Ficha_Tecnica = Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido;
         }
 
         public void Limpar()
         {
             // Resetting the mode lets the next load set it again from its first item.
-            Modo_Ficha_Tecnica = Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido;
+            Modo_Ficha_Tecnica = Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido;
             treeList_Ficha.Nodes.Clear();
             treeList_Ficha.Caption = string.Empty;
             treeList_Ficha.Appearance.Caption.ForeColor = Color.Empty;

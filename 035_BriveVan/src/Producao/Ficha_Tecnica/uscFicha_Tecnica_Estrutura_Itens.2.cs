@@ -68,7 +68,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
         /// Set by the owner or by the first successful add or import. While undefined, those
         /// operations run as ONLINE.
         /// </summary>
-        public Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT myModo_Ficha_Tecnica = Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido;
+        public Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT myModo_Ficha_Tecnica = Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido;
 
         /// <summary>
         /// prmo_pkey que está aberta no formulario correspondente (ONLINE)
@@ -446,7 +446,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             if (!_Verificar_Direitos_Alteracao_Ficha_Tecnica()) return;
             // An undefined mode is treated as ONLINE for this operation. The field itself is only
             // updated after a successful commit.
-            Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT MODO_Ficha_Tecnica = myModo_Ficha_Tecnica == Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido ? Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.ONLINE : myModo_Ficha_Tecnica;
+            Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT MODO_Ficha_Tecnica = myModo_Ficha_Tecnica == Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido ? Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.ONLINE : myModo_Ficha_Tecnica;
             frmFicha_Tecnica_Adicionar _frmFicha_Tecnica_Adicionar = new frmFicha_Tecnica_Adicionar();
             _frmFicha_Tecnica_Adicionar.Descricao_Produto_Pai = layoutControlGroup_Detalhes.Tag.ToString();
             if (_frmFicha_Tecnica_Adicionar.ShowDialog() == DialogResult.OK)
@@ -546,7 +546,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                     _conexao.Transacao_Commit();
                     // The mode is fixed on the first successful addition. Later additions and
                     // imports on this control reuse it instead of defaulting again.
-                    if (myModo_Ficha_Tecnica == Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido) myModo_Ficha_Tecnica = MODO_Ficha_Tecnica;
+                    if (myModo_Ficha_Tecnica == Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido) myModo_Ficha_Tecnica = MODO_Ficha_Tecnica;
                 }
                 _conexao.Fechar();
                 // evento de atualizar arvore
@@ -584,7 +584,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                     // The busy indicator is only released in the two outcome branches below. The
                     // undefined-mode branch returns before either of them.
                     BriveVan.Componentes.Extensoes.ExtControl.CALTARIX_Trabalho_Iniciar(this);
-                    Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT MODO_Ficha_Tecnica = myModo_Ficha_Tecnica == Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido ? Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.ONLINE : myModo_Ficha_Tecnica;
+                    Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT MODO_Ficha_Tecnica = myModo_Ficha_Tecnica == Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido ? Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.ONLINE : myModo_Ficha_Tecnica;
                     ConexaoSqlClient _conexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
                     _conexao.Transacao_Begin();
                     // Cria ficha de produto, kit ou item de kit (APENAS)
@@ -689,7 +689,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                     {
                         _conexao.Transacao_Commit();
                         _conexao.Fechar();
-                        if (myModo_Ficha_Tecnica == Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido) myModo_Ficha_Tecnica = MODO_Ficha_Tecnica;
+                        if (myModo_Ficha_Tecnica == Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido) myModo_Ficha_Tecnica = MODO_Ficha_Tecnica;
                         // evento de atualizar arvore
                         CALTARIX_Mudou_Estrutura?.Invoke(this, new EventArgs());
                         BriveVan.Componentes.Extensoes.ExtControl.CALTARIX_Trabalho_Descansar(this);

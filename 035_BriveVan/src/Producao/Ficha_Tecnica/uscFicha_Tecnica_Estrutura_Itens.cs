@@ -65,7 +65,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
         /// Stays Indefinido until the first successful add or import, after which that mode is
         /// kept.
         /// </summary>
-        public clsProduto_Ficha_Tecnica_Item.eModo_FT myModo_Ficha_Tecnica = clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido;
+        public clsProduto_Ficha_Tecnica_Item.eModo_FT myModo_Ficha_Tecnica = clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido;
 
         #endregion
         #region Construtor
@@ -480,7 +480,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             if (!_Verificar_Direitos_Alteracao_Ficha_Tecnica())
                 return;
             // An undefined mode is treated as Online for this operation.
-            var modo_ft = myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido ? clsProduto_Ficha_Tecnica_Item.eModo_FT.Online : myModo_Ficha_Tecnica;
+            var modo_ft = myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido ? clsProduto_Ficha_Tecnica_Item.eModo_FT.Online : myModo_Ficha_Tecnica;
 
             var frm = new frmFicha_Tecnica_Adicionar();
             // The Tag is set by CALTARIX_Carregar, so Carregar must run before this button is
@@ -582,7 +582,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
 
                     // The mode is remembered only after a successful commit. The first add or
                     // import in Indefinido mode therefore fixes the mode for later operations.
-                    if (myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido)
+                    if (myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido)
                         myModo_Ficha_Tecnica = modo_ft;
                 }
                 sCon.Fechar();
@@ -674,7 +674,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
 
                 this.CALTARIX_Trabalho_Iniciar();
 
-                var modo_ft = myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido ? clsProduto_Ficha_Tecnica_Item.eModo_FT.Online : myModo_Ficha_Tecnica;
+                var modo_ft = myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido ? clsProduto_Ficha_Tecnica_Item.eModo_FT.Online : myModo_Ficha_Tecnica;
 
                 var sCon = new ConexaoSqlClient(Util.Logon.String_Conexao);
                 sCon.Transacao_Begin();
@@ -768,7 +768,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
 
                 sCon.Transacao_Commit(false);
                 sCon.Fechar();
-                if (myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido)
+                if (myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido)
                     myModo_Ficha_Tecnica = modo_ft;
 
                 CALTARIX_Mudou_Estrutura?.Invoke(this, new EventArgs());

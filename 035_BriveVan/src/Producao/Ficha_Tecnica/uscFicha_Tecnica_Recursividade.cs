@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Producao.Estrutura;
@@ -9,7 +10,6 @@ using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using static CALTARIX.Winforms.Util.Funcoes_XtraDialogs;
 
 namespace BriveVan.Producao.Ficha_Tecnica
 {

@@ -1,6 +1,7 @@
 namespace BriveVan.Producao.Ficha_Tecnica
 {
     using CALTARIX;
+    using static CALTARIX.Winforms.Util;
     using CALTARIX.Resources;
     using BriveVan.Cadastros.Produto;
     using BriveVan.Componentes;

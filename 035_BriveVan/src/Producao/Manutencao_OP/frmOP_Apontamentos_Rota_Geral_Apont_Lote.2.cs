@@ -25,7 +25,7 @@ namespace BriveVan.Producao.Manutencao_OP
 
         private void Inicializar_Componentes()
         {
-            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Salvar_Dtlh_Grid, Salvar);
+            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Salvar, Salvar);
 
             myUscOP_Apontamentos_Rota_Geral_Apont_Lote = new uscOP_Apontamentos_Rota_Geral_Apont_Lote(myList_Flcr_Pkey);
             myUscOP_Apontamentos_Rota_Geral_Apont_Lote.Dock = System.Windows.Forms.DockStyle.Fill;

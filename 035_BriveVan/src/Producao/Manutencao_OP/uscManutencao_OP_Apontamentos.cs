@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -106,7 +107,7 @@ namespace BriveVan.Producao.Manutencao_OP {
             var lstr_Conexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
             // Both calls share one connection, which is closed once both have finished. The
             // "GridCol_" prefix matches the FieldName convention of the designer columns.
-            gridView_Apontamentos.CALTARIX_Gerar_Colunas_Extensao_Cadastral(lstr_Conexao, ExtGridView.eExt.Ferramenta, "Ferramenta: ", "GridCol_");
+            gridView_Apontamentos.CALTARIX_Gerar_Colunas_Extensao_Cadastral(lstr_Conexao, ExtGridView.eExt.Ferramentas, "Ferramenta: ", "GridCol_");
             gridView_Apontamentos.CALTARIX_Gerar_Colunas_Extensao_Cadastral(lstr_Conexao, ExtGridView.eExt.Nenhum, string.Empty, "GridCol_");
             lstr_Conexao.Fechar();
 

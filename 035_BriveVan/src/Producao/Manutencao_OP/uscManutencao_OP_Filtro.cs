@@ -154,9 +154,9 @@ namespace BriveVan.Producao.Manutencao_OP
                 // Emissão and Conclusão share GroupIndex 3. Anything other than Conclusão counts
                 // as Emissão.
                 if (checkButton_Programacao_Conclusao.Checked)
-                    return Negocios.Producao.OP.Manutencao_OP_Programacoes.eProgramacao_Tipo_Periodo.DataConclusao;
+                    return Negocios.Producao.OP.Manutencao_OP_Programacoes.eProgramacao_Tipo_Periodo.Conclusao;
 
-                return Negocios.Producao.OP.Manutencao_OP_Programacoes.eProgramacao_Tipo_Periodo.DataEmissao;
+                return Negocios.Producao.OP.Manutencao_OP_Programacoes.eProgramacao_Tipo_Periodo.Emissao;
             }
         }
 

@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using CALTARIX.Resources;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Util;
@@ -389,7 +390,7 @@ namespace BriveVan.Producao.Manutencao_OP
                 // Romaneio schedules cannot be completed, sequenced or mapped from here. They
                 // enable Detalhar and Cancelar_Romaneio instead.
                 bool bRomaneio = bUnica && objBriridor.GridCol_Tipo_Int ==
-                    Convert.ToInt32(BriveVan.Objetos.clsOrdem_Producao_Programacao.eTipo.Romaneio);
+                    Convert.ToInt32(BriveVan.Objetos.clsOrdem_Producao_Programacao.eTipo.Programacao_por_Romaneio);
 
                 (myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhar_OP", false)).Enabled = objBriridor != null;
 

@@ -324,7 +324,7 @@ namespace BriveVan.Producao.Manutencao_OS_Interna
             // evranoCadastro_Validar
             // 
             evranoCadastro_Validar.Chave = "";
-            evranoCadastro_Validar.Estado_Cadastro = eStatus_Cadastro.Consulta;
+            evranoCadastro_Validar.Estado_Cadastro = eStatus_Cadastro.Visualizando;
             // 
             // frmOperador
             // 

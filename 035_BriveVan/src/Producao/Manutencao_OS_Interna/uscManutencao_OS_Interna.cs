@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;

@@ -219,7 +219,7 @@ namespace BriveVan.Producao.Romaneio_Conferencia
 
                 if (myOrdem_Producao_Programacao.ID != int.MinValue && myOrdem_Producao_Programacao.Carregar())
                 {
-                    if (myOrdem_Producao_Programacao.Tipo_Programacao == clsOrdem_Producao_Programacao.eTipo.Romaneio)
+                    if (myOrdem_Producao_Programacao.Tipo_Programacao == clsOrdem_Producao_Programacao.eTipo.Programacao_por_Romaneio)
                     {
                         // Disabling Novo marks a list as open. Descansar relies on this to decide
                         // between clearing the screen and closing the form.

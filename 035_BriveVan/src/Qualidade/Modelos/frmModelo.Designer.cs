@@ -335,7 +335,7 @@ namespace BriveVan.Qualidade.Modelos
             // evranoCadastro_Validar
             // 
             evranoCadastro_Validar.Chave = "";
-            evranoCadastro_Validar.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Nenhum;
+            evranoCadastro_Validar.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Descarregado;
             // 
             // panelControl1
             // 

@@ -33,7 +33,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
         private void Inicializar_Componentes()
         {
 
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Confirmacao, this.Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, this.Salvar, false);
             //****
             this.myUscContrato_Consumo = new uscContrato_Consumo();
             this.myUscContrato_Consumo.Dock = DockStyle.Fill;

@@ -92,7 +92,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.None, Salvar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar);
 
             var gridAtributos = new ExtGridView.GridView_Atributos()
             {

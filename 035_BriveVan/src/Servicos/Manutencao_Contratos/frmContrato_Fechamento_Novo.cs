@@ -39,7 +39,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
         {
 
             // Wires Salvar as the action of the confirm button.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Confirmacao, this.Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, this.Salvar, false);
             //****
             this.myUscContrato_Fechamento_Novo = new uscContrato_Fechamento_Novo();
             this.myUscContrato_Fechamento_Novo.Dock = DockStyle.Fill;

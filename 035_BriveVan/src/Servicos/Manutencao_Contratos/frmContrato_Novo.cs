@@ -47,7 +47,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.caltarixInserir, new Action(Salvar), false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, new Action(Salvar), false);
             // Replaces the fixed date set by the designer with the current date and time.
             dateEdit_Inicio.DateTime = DateTime.Now;
             layoutControlItem_ID.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;

@@ -44,7 +44,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
         {
             // Confirmar is wired as the confirm button's action, so OK is set only through that
             // path.
-            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Direita, Confirmar, false);
+            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Ok, Confirmar, false);
 
             ExtGridView.GridView_Atributos attrib = new ExtGridView.GridView_Atributos
             {

@@ -37,7 +37,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.SALVAR, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             dateEdit_Inicio.DateTime = DateTime.Now;
             dateEdit_Renovacao.DateTime = DateTime.Now;

@@ -6,7 +6,7 @@ using System.Data.SqlClient;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
-using static CALTARIX.Funcoes;
+using CALTARIX.Funcoes;
 
 #endregion
 

@@ -90,7 +90,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
             caltarixPivotTable.CALTARIX_Carregar_Layouts_PivotTable(System.Guid.Parse(myPivot_Layout_ID), Util.Logon.Usuario_Logado);
 
             // Esconder a guia chartControl
-            caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.ChartControl);
+            caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Chart);
         }
 
         #endregion

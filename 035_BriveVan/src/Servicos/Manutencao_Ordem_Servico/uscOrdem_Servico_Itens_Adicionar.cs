@@ -234,8 +234,8 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
             caltarixValidacao.CALTARIX_Adicionar_Controle((Control)caltarixFiltro_Produto_Persistencia_Single.CALTARIX_Controle_CALTARIXPersistencia_Single);
             // SemZero makes a zero quantity or zero unit price fail validation, so a line cannot
             // be priced at nothing.
-            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Quantidade, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.SemZero);
-            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Unitario, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.SemZero);
+            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Quantidade, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Zero);
+            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Unitario, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Zero);
             caltarixValidacao.CALTARIX_Adicionar_Controle((Control)comboBoxEdit_Estoque);
             caltarixValidacao.CALTARIX_Adicionar_Controle((Control)comboBoxEdit_Impresso);
             caltarixValidacao.CALTARIX_Adicionar_Controle((Control)comboBoxEdit_Garantia);

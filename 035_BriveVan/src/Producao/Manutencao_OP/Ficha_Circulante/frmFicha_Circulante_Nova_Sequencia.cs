@@ -44,7 +44,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Preset_Alreraa, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             textEdit_Operacao_Divergente.Properties.ReadOnly = true;
             textEdit_Operacao_Divergente.TabStop = false;

@@ -32,7 +32,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Preset_Cadastro, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos atrib = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos();
             atrib.Editavel = DevExpress.Utils.DefaultBoolean.True;

@@ -77,7 +77,7 @@ namespace BriveVan.Producao.Manutencao_OP.Mapa
         {
             // Conf. 2 = OK | Cancelar
             ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this,
-                ExtXtraForm.eTP_Conf.Ok_Cancelar, Selecionar, false);
+                ExtXtraForm.eTP_Conf.Ok, Selecionar, false);
 
             ExtGridView.GridView_Atributos atributo = new ExtGridView.GridView_Atributos()
             {

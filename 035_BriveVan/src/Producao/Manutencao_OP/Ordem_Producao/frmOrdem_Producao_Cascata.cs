@@ -116,8 +116,8 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
             return new Ordem_Producao_Cascata_Opcoes
             {
                 Quantidade = Convert.ToInt32(radioGroup_Quantidade.EditValue) == 0
-                    ? Ordem_Producao_Cascata_Opcoes.eQuantidade.Saldo
-                    : Ordem_Producao_Cascata_Opcoes.eQuantidade.Estrutura,
+                    ? Ordem_Producao_Cascata_Opcoes.eQuantidade.Saldo_Faltante
+                    : Ordem_Producao_Cascata_Opcoes.eQuantidade.Estrutura_Completa,
                 Niveis = Convert.ToInt32(radioGroup_Niveis.EditValue) == 0
                     ? Ordem_Producao_Cascata_Opcoes.eNiveis.Todos
                     : Ordem_Producao_Cascata_Opcoes.eNiveis.Primeiro,

@@ -177,7 +177,7 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem.Detalhes
             DataSet dsQry;
 
             gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(
-                ExtControl.eTransparencia.Medio);
+                ExtControl.eTransparencia.Transparente_50);
 
             // Lets the progress panel paint before the background query starts.
             Application.DoEvents();
