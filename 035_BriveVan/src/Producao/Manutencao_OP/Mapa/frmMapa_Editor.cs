@@ -140,7 +140,7 @@ namespace BriveVan.Producao.Manutencao_OP.Mapa
             }
             catch (Exception ex)
             {
-                CALTARIXErro.caltarixErro CALTARIX_Erro = new CALTARIXErro.caltarixErro();
+                Componentes.CALTARIXErro.caltarixErro CALTARIX_Erro = new Componentes.CALTARIXErro.caltarixErro();
                 CALTARIX_Erro.CALTARIX_Processar_Erro(ex, this);
             }
             finally

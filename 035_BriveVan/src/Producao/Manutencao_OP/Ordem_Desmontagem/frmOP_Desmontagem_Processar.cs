@@ -27,7 +27,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Desmontagem
     {
         #region Atributos
 
-        public Ordem_Producao Ordem_Producao { get; set; }
+        public BriveVan.Negocios.Producao.OP.Ordem_Producao Ordem_Producao { get; set; }
         private LayoutControl layoutControl_Principal;
         private LayoutControlGroup Root;
         private GridControl gridControl_Itens;

@@ -13,7 +13,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Desmontagem
 {
     public partial class uscOP_Desmontagem_Geral : DevExpress.XtraEditors.XtraUserControl
     {
-        public Ordem_Producao Ordem_Producao { get; set; }
+        public BriveVan.Negocios.Producao.OP.Ordem_Producao Ordem_Producao { get; set; }
 
         private BriveVan.Componentes.Filtros.CALTARIXFiltro_Produto_Persistencia_Single caltarixFiltro_Produto_Persistencia_Single;
         private DevExpress.XtraLayout.LayoutControl layoutControl_Principal;

@@ -57,7 +57,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
                 wBotao.Enabled = false;
             }
 
-            labelControl_Avisos.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Aviso);
+            labelControl_Avisos.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Alerta);
 
             var wGridViewAtributos = new ExtGridView.GridView_Atributos
             {

@@ -10,7 +10,7 @@ using static BriveVan.Util;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using BriveVan.Negocios.Producao.OP;
-using BriveVan.Negocios.Producao.OP.Ordem_Producao_Programacoes;
+using static BriveVan.Negocios.Producao.OP.Ordem_Producao_Programacoes;
 using DevExpress.XtraGrid.Columns;
 
 namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
