@@ -1,6 +1,5 @@
 namespace BriveVan.Estoque.Requisicao_Consumo
 {
-    [System.ComponentModel.ToolboxItem(false)]
     public partial class uscManutencao_Requisicao_Consumo_Filtro : DevExpress.XtraEditors.XtraUserControl
     {
         private BriveVan.Componentes.CALTARIXMenu_Navegacao_Filtro_Container caltarixMenu_Navegacao_Filtro_Container_Principal;
