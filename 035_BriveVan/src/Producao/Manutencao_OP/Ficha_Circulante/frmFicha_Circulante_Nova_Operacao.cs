@@ -93,7 +93,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
                 Mensagem.Exibir_Aviso("Informe a operação.");
                 return;
             }
-            if (Equipamento == null || Equipamento.ID.IsNullOrWhiteSpace())
+            if (Equipamento == null || string.IsNullOrWhiteSpace(Equipamento.ID))
             {
                 Mensagem.Exibir_Aviso("Informe o equipamento.");
                 return;

@@ -251,7 +251,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 				gridControl_Rota.CALTARIX_Trabalho_Iniciar();
 				int sequencia = Convert.ToInt32(radioGroup_Sequencia.EditValue);
 				// Arguments in order: operation, equipment, production and setup times, the
-				// order's product, a literal 0 and false, empty parent-color and last-operation
+				// order's product, a literal 0 and false, empty route-origin (profile and ID)
 				// keys, and the fabrication note from the dialog.
 				Exception excessao = Ficha_Circulante.Sequencias[sequencia].Adicionar_Operacao(tela.Operacao_Fabril,
 				                                                                               tela.Equipamento,
@@ -260,8 +260,8 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 				                                                                               Ficha_Circulante.Ordem_Producao.Produto,
 				                                                                               0,
 				                                                                               false,
-				                                                                               sString_Pai_Cor_pkey: string.Empty,
-				                                                                               sultima_operacao: string.Empty,
+				                                                                               sOrigem_Rota_ValnoTra_Prfl_pkey: string.Empty,
+				                                                                               sOrigem_Rota_ID: string.Empty,
 				                                                                               tela.Orientacao_Fabricacao);
 				if (excessao == null)
 				{

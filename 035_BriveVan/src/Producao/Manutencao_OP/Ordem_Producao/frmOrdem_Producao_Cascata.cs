@@ -123,8 +123,8 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
                     : Ordem_Producao_Cascata_Opcoes.eNiveis.Primeiro,
                 Descontar_Filhas_Existentes = Convert.ToInt32(radioGroup_Filhas.EditValue) == 0,
                 Previsao = Convert.ToInt32(radioGroup_Previsao.EditValue) == 0
-                    ? Ordem_Producao_Cascata_Opcoes.ePrevisao.Lead_Time
-                    : Ordem_Producao_Cascata_Opcoes.ePrevisao.Igual
+                    ? Ordem_Producao_Cascata_Opcoes.ePrevisao.Recuar_Lead_Time
+                    : Ordem_Producao_Cascata_Opcoes.ePrevisao.Igual_Pai
             };
         }
 
