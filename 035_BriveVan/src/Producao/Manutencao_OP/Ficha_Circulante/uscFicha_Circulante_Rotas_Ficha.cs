@@ -272,7 +272,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 					ConexaoSqlClient conexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 					// After an operation is added, material assignment is run again for the whole
 					// order through a dedicated connection that is closed whatever the result.
-					try { excessao = Negocios.Producao.Atribuicao_MP.Motor_Atribuicao_MP.Executar(Negocios.Producao.Atribuicao_MP.Motor_Atribuicao_MP.eOrigem.Manutencao_OP, Ficha_Circulante.Pror_Pkey, Ficha_Circulante.Prom_Pkey, conexao); }
+					try { excessao = Negocios.Producao.Atribuicao_MP.Motor_Atribuicao_MP.Executar(Negocios.Producao.Atribuicao_MP.Motor_Atribuicao_MP.eOrigem.Ficha_Incluir_Operacao, Ficha_Circulante.Pror_Pkey, Ficha_Circulante.Prom_Pkey, conexao); }
 					finally { conexao.Fechar(); }
 
 					// The rota is reloaded only if both the add and the assignment succeeded; the

@@ -271,12 +271,12 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
 
         public static void Lote_Item_Fabricado(string sProm_Pkey)
         {
-            Identificar_Lotes(sProm_Pkey, Identificacao_Lote.PromTipo.Prom_Tipo_Fabricado);
+            Identificar_Lotes(sProm_Pkey, Identificacao_Lote.PromTipo.Pai);
         }
 
         public static void Lote_Componentes(string sProm_Pkey)
         {
-            Identificar_Lotes(sProm_Pkey, Identificacao_Lote.PromTipo.Prom_Tipo_Componente);
+            Identificar_Lotes(sProm_Pkey, Identificacao_Lote.PromTipo.Filho);
         }
 
         /// <summary>
