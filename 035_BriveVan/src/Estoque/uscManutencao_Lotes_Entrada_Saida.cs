@@ -163,7 +163,7 @@ namespace BriveVan.Estoque
 				objProduto = new clsProduto(Util.Sessao.Sessao_Atual, objConexao);
 
 				objProduto.Pkey = sProd_Pkey;
-				objProduto.Carregar_Para_Persistencia();
+				objProduto.Carregar_Para_Persistencia(ClasseBase.eCarregar_Persistencia_Por.ID);
 
 				objLote = Carregar_Lote(objConexao, sProd_Pkey, sLote);
 				dSaldo_Lote = Pegar_Saldo_Lote(objConexao, sProd_Pkey, sLote);

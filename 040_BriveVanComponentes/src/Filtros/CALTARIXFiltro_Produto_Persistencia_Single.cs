@@ -88,6 +88,8 @@ namespace BriveVan.Componentes.Filtros
         public bool CALTARIX_ReadOnly { get => CALTARIXPersistencia_Single_Produto.CALTARIX_ReadOnly; set => CALTARIXPersistencia_Single_Produto.CALTARIX_ReadOnly = value; }
         /// <summary>The branch whose availability the F3 product search shows.</summary>
         public string CALTARIX_Filial_Interceptacao { get; set; } = string.Empty;
+        /// <summary>The condition the F3 product search adds to its WHERE (empty: every product).</summary>
+        public string CALTARIX_Complemento_WHERE { get; set; } = string.Empty;
         public CALTARIXFiltro_Produto_Persistencia_Single()
         {
             InitializeComponent();
@@ -110,7 +112,7 @@ namespace BriveVan.Componentes.Filtros
             clsProduto objProduto = new clsProduto((clsSessao)null);
 
             if (e.Origem_Solicitacao == CALTARIXPersistencia.CALTARIXPesistencia_Single_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
-                caltarixFormularios.CALTARIX_Exibir_Buscar_Produto(out objProduto, string.Empty, CALTARIX_Filial_Interceptacao);
+                caltarixFormularios.CALTARIX_Exibir_Buscar_Produto(out objProduto, CALTARIX_Complemento_WHERE, CALTARIX_Filial_Interceptacao);
             else if (e.Origem_Solicitacao == CALTARIXPersistencia.CALTARIXPesistencia_Single_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
             {
                 // ENTER loads by the typed code over a connection opened only for this lookup and

@@ -324,7 +324,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
                 caltarixFiltro_Almoxarifado_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
                 // Only warehouses flagged for sending consumption requisitions are listed, with no
                 // "all" option.
-                caltarixFiltro_Almoxarifado_searchLookUpEdit.CALTARIX_Carregar(conn, new CALTARIXFiltro_Almoxarifado_searchLookUpEdit.Filtros() { Requisicao_Consumo = clsAlmoxarifado.eObr_Almx.enviar }, null);
+                caltarixFiltro_Almoxarifado_searchLookUpEdit.CALTARIX_Carregar(conn, new CALTARIXFiltro_Almoxarifado_searchLookUpEdit.Filtros() { Consumo = clsAlmoxarifado.eObr_Almx.Obrigatorio }, null);
                 // The warehouse is locked because the product list is loaded only once, for the
                 // warehouse in place at Load.
                 caltarixFiltro_Almoxarifado_searchLookUpEdit.CALTARIX_ReadOnly = true;

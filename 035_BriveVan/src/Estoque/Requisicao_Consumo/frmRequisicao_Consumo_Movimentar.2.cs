@@ -167,7 +167,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
         /// </summary>
         private void Inicializar_Componentes()
         {
-            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.btn_Salvar, Salvar);
+            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Salvar, Salvar);
 
             #region Grid
             ExtGridView.GridView_Atributos objGridView_Atributos = new ExtGridView.GridView_Atributos()

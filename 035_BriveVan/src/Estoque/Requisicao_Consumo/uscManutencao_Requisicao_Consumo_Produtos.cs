@@ -24,6 +24,9 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using static BriveVan.Util;
+using Erros = BriveVan.Util.Erros;
+using Mensagem = BriveVan.Util.Mensagem;
+using Trabalho = BriveVan.Util.Trabalho;
 
 namespace BriveVan.Estoque.Requisicao_Consumo
 {
@@ -100,7 +103,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
                     objCon
                     , new CALTARIXFiltro_Almoxarifado_searchLookUpEdit.Filtros()
                     {
-                        Requisicao_Consumo = clsAlmoxarifado.eObr_Almx.Recorrente
+                        Consumo = clsAlmoxarifado.eObr_Almx.Obrigatorio
                     }
                     , null);
             }

@@ -215,7 +215,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
         /// </summary>
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Apenas_Salvar, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             ExtGridView.GridView_Atributos caltarixGridView_Atributos = new ExtGridView.GridView_Atributos()
             {

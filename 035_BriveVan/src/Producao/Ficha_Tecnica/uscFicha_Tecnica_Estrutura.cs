@@ -108,12 +108,12 @@ namespace BriveVan.Producao.Ficha_Tecnica
                         treeList_Ficha.Caption = Idiomas.Mensagens_Telas.uscFicha_Tecnica_Estrutura_Modo_Indefinido;
                         treeList_Ficha.Appearance.Caption.ForeColor = Color.Empty;
                     }
-                    else if (myFicha_Tecnica_Estrutura_Itens.myModo_Ficha_Tecnica == Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Online)
+                    else if (myFicha_Tecnica_Estrutura_Itens.myModo_Ficha_Tecnica == Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Online)
                     {
                         treeList_Ficha.Caption = Idiomas.Mensagens_Telas.uscFicha_Tecnica_Estrutura_Modo_Online;
                         treeList_Ficha.Appearance.Caption.ForeColor = Color.Green;
                     }
-                    else if (myFicha_Tecnica_Estrutura_Itens.myModo_Ficha_Tecnica == Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Offline)
+                    else if (myFicha_Tecnica_Estrutura_Itens.myModo_Ficha_Tecnica == Objetos.clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Offline)
                     {
                         treeList_Ficha.Caption = Idiomas.Mensagens_Telas.uscFicha_Tecnica_Estrutura_Modo_Offline;
                         treeList_Ficha.Appearance.Caption.ForeColor = Color.Red;

@@ -480,7 +480,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             if (!_Verificar_Direitos_Alteracao_Ficha_Tecnica())
                 return;
             // An undefined mode is treated as Online for this operation.
-            var modo_ft = myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido ? clsProduto_Ficha_Tecnica_Item.eModo_FT.Online : myModo_Ficha_Tecnica;
+            var modo_ft = myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido ? clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Online : myModo_Ficha_Tecnica;
 
             var frm = new frmFicha_Tecnica_Adicionar();
             // The Tag is set by CALTARIX_Carregar, so Carregar must run before this button is
@@ -533,12 +533,12 @@ namespace BriveVan.Producao.Ficha_Tecnica
                         ficha.Inserir();
                         prmo_pkey = ficha.ID;
                         // A newly created header is linked to the selected product in Online mode.
-                        if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Online)
+                        if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Online)
                         {
                             var prod_inserir_ficha = new clsProduto(Util.Sessao.Sessao_Atual, sCon) { Pkey = this.Selecionado_Prod_Pkey };
                             prod_inserir_ficha.Atualizar_Ficha_Tecnica(ficha);
                         }
-                        else if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Online)
+                        else if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Online)
                         {
                             var nova_ft = new clsProduto_Ficha_Tecnica_Item(Util.Sessao.Sessao_Atual, sCon) { ID = this.Selecionado_Prmi_Pkey };
                             nova_ft.Atualizar_Ficha_Tecnica_Offline(ficha);
@@ -560,7 +560,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                     }
 
                     // The item and its audit event are written only in Online mode.
-                    if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Online)
+                    if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Online)
                     {
                         var item = new clsProduto_Ficha_Tecnica_Item(Util.Sessao.Sessao_Atual, sCon);
                         item.Produto_Ficha_Tecnica = new clsProduto_Ficha_Tecnica() { ID = prmo_pkey };
@@ -674,7 +674,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
 
                 this.CALTARIX_Trabalho_Iniciar();
 
-                var modo_ft = myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido ? clsProduto_Ficha_Tecnica_Item.eModo_FT.Online : myModo_Ficha_Tecnica;
+                var modo_ft = myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido ? clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Online : myModo_Ficha_Tecnica;
 
                 var sCon = new ConexaoSqlClient(Util.Logon.String_Conexao);
                 sCon.Transacao_Begin();
@@ -696,12 +696,12 @@ namespace BriveVan.Producao.Ficha_Tecnica
                     sProduto_Ficha_Tecnica.Bloqueado = false; // default
                     sProduto_Ficha_Tecnica.Fantasma = false;
                     sProduto_Ficha_Tecnica.Inserir();
-                    if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Online)
+                    if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Online)
                     {
                         var prod_inserir_ficha = new clsProduto(Util.Sessao.Sessao_Atual, sCon) { Pkey = this.Selecionado_Prod_Pkey };
                         prod_inserir_ficha.Atualizar_Ficha_Tecnica(sProduto_Ficha_Tecnica);
                     }
-                    else if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Offline)
+                    else if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Offline)
                     {
                         var nova_ft = new clsProduto_Ficha_Tecnica_Item(Util.Sessao.Sessao_Atual, sCon) { ID = this.Selecionado_Prmi_Pkey };
                         nova_ft.Atualizar_Ficha_Tecnica_Offline(sProduto_Ficha_Tecnica);
@@ -728,7 +728,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                 p.Nova_Descricao_Termo_Substituir = frm.Nova_Descricao_Termo_Substituir;
                 Exception ex = null;
 
-                if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Online)
+                if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Online)
                 {
                     var estrura = new Estrutura(Util.Sessao.Sessao_Atual, sCon, sProduto_Ficha_Tecnica);
                     // When Replicar_Incluindo_Produto_Pai is set, the source product is passed in.
@@ -742,7 +742,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                         ex = estrura.Replicar_e_Importar_Estrutura_Online(frm.Produto.Ficha_Tecnica, p, null);
                     }
                 }
-                else if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Offline)
+                else if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Offline)
                 {
                     var estrutura = new Estrutura(Util.Sessao.Sessao_Atual, sCon, sProduto_Ficha_Tecnica);
                     if (frm.Replicar_Incluindo_Produto_Pai)

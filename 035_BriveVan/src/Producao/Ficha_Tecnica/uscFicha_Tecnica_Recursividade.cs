@@ -248,8 +248,8 @@ namespace BriveVan.Producao.Ficha_Tecnica
             // The scope is read from the check box before Task.Run because the worker thread must
             // not touch controls.
             Estrutura_Recursividade.eEscopo eEscopo = checkEdit_Considerar_Offline.Checked
-            ? Estrutura_Recursividade.eEscopo.Incluir_Offline
-            : Estrutura_Recursividade.eEscopo.Apenas_PCI;
+            ? Estrutura_Recursividade.eEscopo.Ficha_Tecnica_Online_e_Offline
+            : Estrutura_Recursividade.eEscopo.Ficha_Tecnica_Online;
 
             //A análise roda fora da thread de interface e usa uma conexão própria, fechada ao final.
             CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);

@@ -24,6 +24,9 @@ namespace BriveVan.Producao.Ficha_Tecnica
     using System.Threading.Tasks;
     using System.Windows.Forms;
     using static BriveVan.Util;
+    using Erros = BriveVan.Util.Erros;
+    using Mensagem = BriveVan.Util.Mensagem;
+    using Trabalho = BriveVan.Util.Trabalho;
 
 
     [ToolboxItem(false)]

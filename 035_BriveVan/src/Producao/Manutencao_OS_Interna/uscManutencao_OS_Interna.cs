@@ -148,7 +148,7 @@ namespace BriveVan.Producao.Manutencao_OS_Interna
 		/// <summary>
 		/// Updates the grid.
 		/// </summary>
-		private void Atualizar_Grid()
+		public void Atualizar_Grid()
 		{
 			Atualizar_Grid(string.Empty);
 		}

@@ -46,7 +46,7 @@ namespace BriveVan.Producao.Manutencao_OS_Interna
             System.Exception objException = null;
             System.Collections.Generic.List<BriveVan.Negocios.Producao.OS_Interna.Indicadores_OS_Interna.Briridor> objResultado = null;
 
-            try { objException = BriveVan.Negocios.Producao.OS_Interna.Indicadores_OS_Interna.Carregar(this.myData_Inicial, this.myData_Final, ref objResultado); }
+            try { objException = BriveVan.Negocios.Producao.OS_Interna.Indicadores_OS_Interna.Carregar(this.myData_Inicial, this.myData_Final, out objResultado); }
             catch (System.Exception ex) { objException = ex; }
 
             // Always hand the viewer a list, empty when loading failed, so the dashboard still

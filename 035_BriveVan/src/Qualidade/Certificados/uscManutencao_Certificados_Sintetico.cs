@@ -12,6 +12,8 @@ using CALTARIX;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using static BriveVan.Util;
+using Erros = BriveVan.Util.Erros;
+using Trabalho = BriveVan.Util.Trabalho;
 
 namespace BriveVan.Qualidade.Certificados
 {

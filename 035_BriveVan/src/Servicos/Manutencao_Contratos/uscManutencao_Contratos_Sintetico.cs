@@ -348,7 +348,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
 
                 // Dialogo
                 frmContrato_Fechamento_Novo objF = new frmContrato_Fechamento_Novo();
-                objF.Carregar(new clsContrato { ID = iID });
+                objF.Carregar(new clsContrato(Util.Sessao.Sessao_Atual) { ID = iID });
 
                 // Descanso
                 Util.Trabalho.Descansar();
@@ -384,7 +384,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
                 foreach (var chave in chaves)
                 {
                     var objNegocio = new BriveVan.Negocios.Servicos.Contrato.Contrato();
-                    objRE = objNegocio.Carregar(new clsContrato { ID = chave.CALTARIX_ToInt32() });
+                    objRE = objNegocio.Carregar(new clsContrato(Util.Sessao.Sessao_Atual) { ID = chave.CALTARIX_ToInt32() });
                     if (objRE != null)
                         break;
                     objRE = objNegocio.Gerar_Fechamento(out var f);
@@ -430,7 +430,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
             Util.Trabalho.Iniciar();
             int iID_Contrato = Convert.ToInt32(bandedGridView_Sintetico.GetFocusedRowCellValue("ctrto_id"));
             var objF = new frmContrato_Consumo();
-            var objRE = objF.Novo(new clsContrato { ID = iID_Contrato });
+            var objRE = objF.Novo(new clsContrato(Util.Sessao.Sessao_Atual) { ID = iID_Contrato });
             // Only this informational exception type is treated as "no active term". In that case
             // the form is not shown.
             if (objRE != null && objRE is CALTARIX.Exceptions.MensagemInformativa_Exception)
@@ -455,7 +455,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
             Util.Trabalho.Iniciar();
             int iID_Contrato = Convert.ToInt32(bandedGridView_Sintetico.GetFocusedRowCellValue("ctrto_id"));
             var objF = new frmContrato_Anexos();
-            objF.Carregar(new clsContrato { ID = iID_Contrato });
+            objF.Carregar(new clsContrato(Util.Sessao.Sessao_Atual) { ID = iID_Contrato });
             Util.Trabalho.Descansar();
             // Reloads and refocuses the same contract so its attachment icon reflects the changes.
             if (objF.ShowDialog() == DialogResult.OK)
@@ -469,7 +469,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
                 return;
             Util.Trabalho.Iniciar();
             frmContrato objF = new frmContrato();
-            clsContrato objContrato = new clsContrato { ID = Convert.ToInt32(bandedGridView_Sintetico.GetFocusedRowCellValue("ctrto_id")) };
+            clsContrato objContrato = new clsContrato(Util.Sessao.Sessao_Atual) { ID = Convert.ToInt32(bandedGridView_Sintetico.GetFocusedRowCellValue("ctrto_id")) };
             objF.Carregar(objContrato);
             // Details open as a non-modal MDI child, so this grid is not refreshed when that form
             // closes.

@@ -86,7 +86,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
             }
             else
             {
-                if (cabecalho.Ordem_Servico.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Juridica)
+                if (cabecalho.Ordem_Servico.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica)
                     this.textEdit_Docu_01.CALTARIX_Mascarar_CNPJ();
                 else
                     this.textEdit_Docu_01.CALTARIX_Mascarar_CPF();
@@ -203,7 +203,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
                 else
                 {
 
-                    if (objClienteCompleto.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Juridica)
+                    if (objClienteCompleto.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica)
                         this.textEdit_Docu_01.CALTARIX_Mascarar_CNPJ();
                     else
                         this.textEdit_Docu_01.CALTARIX_Mascarar_CPF();

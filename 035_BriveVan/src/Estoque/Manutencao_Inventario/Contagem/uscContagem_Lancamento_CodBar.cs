@@ -165,7 +165,7 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem {
 			}
 			myProduto_Selecionado = new BriveVan.Objetos.clsProduto(Util.Sessao.Sessao_Atual, objConexao);
 			myProduto_Selecionado.Pkey = ds.Tables[0].Rows[0]["prod_pkey"].ToString();
-			myProduto_Selecionado.Carregar_Para_Persistencia();
+			myProduto_Selecionado.Carregar_Para_Persistencia(BriveVan.Objetos.ClasseBase.eCarregar_Persistencia_Por.ID);
 			if (!myProduto_Selecionado.Ativo) {
 				Ajustar_Indicador_Visual(false, myProduto_Selecionado.Codigo + " - " + myProduto_Selecionado.Descricao, "Produto inativo. Ative-o para poder inserir.", true);
 				// The rejected product is cleared so it does not stay selected for a later count.

@@ -276,21 +276,14 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
             var ribbonPageGroup_Movimento = objRibbonPage.CALTARIX_Criar_Grupo("Contagem", "ribbonPageGroup_Contagem");
             ribbonPageGroup_Movimento.Tag = "##";
             ribbonPageGroup_Movimento.CALTARIX_Criar_Botao_Detalhes().ItemClick += ObjBotao_Detalhes_ItemClick;
-            ribbonPageGroup_Movimento.CALTARIX_Criar_Botao(barButtonName: "barButtonItem_Contagem_01_Padrao",
-                                                      barButtonCaption: "Lançar Contagem",
-                                                      glypSVG: svgImageCollection["barcodeshowtext"])
+            ribbonPageGroup_Movimento.CALTARIX_Criar_Botao("Lançar Contagem", "barButtonItem_Contagem_01_Padrao", svgImageCollection["barcodeshowtext"])
                                                     .ItemClick += ObjBotao_Contagem_01_Padrao_ItemClick;
 
             var ribbonPageGroup_Conferencias = objRibbonPage.CALTARIX_Criar_Grupo("Movimento", "ribbonPageGroup_Movimento");
             ribbonPageGroup_Conferencias.Tag = "##";
-            ribbonPageGroup_Conferencias.CALTARIX_Criar_Botao(barButtonName: "barButtonItem_Encerrar",
-                                                         barButtonCaption: "Encerrar Contagem",
-                                                         glypSVG: checkButton_Concluido.ImageOptions.SvgImage)
+            ribbonPageGroup_Conferencias.CALTARIX_Criar_Botao("Encerrar Contagem", "barButtonItem_Encerrar", checkButton_Concluido.ImageOptions.SvgImage)
                                                         .ItemClick += ObjBotao_Encerrar_ItemClick;
-            ribbonPageGroup_Conferencias.CALTARIX_Criar_Botao(barButtonName: "barButtonItem_Processar_Contagem",
-                                                         barButtonCaption: "Processar Contagem",
-                                                         glypBMP: CALTARIX.Resources.Icones_16.Processar,
-                                                         glypLargeBMP: CALTARIX.Resources.Icones_32.Processar)
+            ribbonPageGroup_Conferencias.CALTARIX_Criar_Botao("Processar Contagem", "barButtonItem_Processar_Contagem", CALTARIX.Resources.Icones_16.Processar, CALTARIX.Resources.Icones_32.Processar)
                                                         .ItemClick += ObjBotao_Processar_ItemClick;
 
             var ribbonPageGroup_Fechar = objRibbonPage.CALTARIX_Criar_Grupo("Fechar", "ribbonPageGroup_Fechar");

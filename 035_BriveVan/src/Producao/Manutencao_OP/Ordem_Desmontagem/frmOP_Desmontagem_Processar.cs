@@ -73,7 +73,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Desmontagem
         {
             // Binds the form's confirm button to Salvar, so every post goes through the
             // confirmation in that method.
-            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Padrao, Salvar);
+            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Ok, Salvar);
 
             ExtGridView.GridView_Atributos Atributos = new ExtGridView.GridView_Atributos()
             {

@@ -527,7 +527,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Desmontagem
             // 
             // caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Entrada
             // 
-            this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Entrada.CALTARIX_Opcao_Selecionada = BriveVan.Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Nenhum;
+            this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Entrada.CALTARIX_Opcao_Selecionada = BriveVan.Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Nao_Selecionado;
             this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Entrada.CALTARIX_Permitir_Opcao_Buscar = false;
             this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Entrada.CALTARIX_Permitir_Opcao_Todos = true;
             this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Entrada.CALTARIX_Tipo_Movimento = null;
@@ -539,7 +539,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Desmontagem
             // 
             // caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Saida
             // 
-            this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Saida.CALTARIX_Opcao_Selecionada = BriveVan.Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Nenhum;
+            this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Saida.CALTARIX_Opcao_Selecionada = BriveVan.Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Nao_Selecionado;
             this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Saida.CALTARIX_Permitir_Opcao_Buscar = false;
             this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Saida.CALTARIX_Permitir_Opcao_Todos = true;
             this.caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Saida.CALTARIX_Tipo_Movimento = null;
