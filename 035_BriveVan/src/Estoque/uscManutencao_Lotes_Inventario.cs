@@ -518,7 +518,7 @@ public partial class uscManutencao_Lotes_Inventario : UserControl {
         objRibbonPageGroup_Estoque.Tag = "##";
 
         // Botão 
-        this.myBotao_Ajustar_Estoque = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Estoque, "Ajustar\nEstoque", "barButtonItem_Ajustar_Estoque", eIcones_ImageIndex_16_32.Lote, eIcones_ImageIndex_16_32.Lote, null, true, false);
+        this.myBotao_Ajustar_Estoque = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Estoque, "Ajustar\nEstoque", "barButtonItem_Ajustar_Estoque", eIcones_ImageIndex_16_32.Caixa_1, eIcones_ImageIndex_16_32.Caixa_1, null, true, false);
         this.myBotao_Ajustar_Estoque.ItemClick += MyBotao_Ajustar_Estoque_ItemClick;
 
         // Botão 

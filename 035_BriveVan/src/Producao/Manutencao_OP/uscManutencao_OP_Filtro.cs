@@ -486,7 +486,7 @@ namespace BriveVan.Producao.Manutencao_OP
             textEdit_Nosso_Pedido.Text = String.Empty;
             textEdit_Pedido_Cliente.Text = String.Empty;
             comboBoxEdit_Tipo_OP.SelectedIndex = 0;
-            comboBoxEdit_Posicao.SelectedIndex = Convert.ToInt32(Negocios.Producao.OP.Manutencao_OP_Filtro.eOP_Posicao.TOTAL_OU_PARCIALMENTE_PENDENTE);
+            comboBoxEdit_Posicao.SelectedIndex = Convert.ToInt32(Negocios.Producao.OP.Manutencao_OP_Filtro.eOP_Posicao.Total_ou_Parcialmente_Pendente);
             radioGroup_Programacao.EditValue = "TODAS";
             checkEdit_Apenas_Em_Quarentena.Checked = false;
 
@@ -513,12 +513,12 @@ namespace BriveVan.Producao.Manutencao_OP
             // convert the selected key with Convert.ToInt32.
             comboBoxEdit_Posicao.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             comboBoxEdit_Posicao.Properties.BeginUpdate();
-            comboBoxEdit_Posicao.CALTARIX_Adicionar_Item(Convert.ToInt32(Negocios.Producao.OP.Manutencao_OP_Filtro.eOP_Posicao.TODOS).ToString(), "<TODOS>");
-            comboBoxEdit_Posicao.CALTARIX_Adicionar_Item(Convert.ToInt32(Negocios.Producao.OP.Manutencao_OP_Filtro.eOP_Posicao.TOTALMENTE_FABRICADO).ToString(), "TOTALMENTE FABRICADO");
-            comboBoxEdit_Posicao.CALTARIX_Adicionar_Item(Convert.ToInt32(Negocios.Producao.OP.Manutencao_OP_Filtro.eOP_Posicao.TOTALMENTE_PENDENTE).ToString(), "TOTALMENTE PENDENTE");
-            comboBoxEdit_Posicao.CALTARIX_Adicionar_Item(Convert.ToInt32(Negocios.Producao.OP.Manutencao_OP_Filtro.eOP_Posicao.PARCIALMENTE_FABRICADO_PENDENTE).ToString(), "PARCIALMENTE FABRICADO/PENDENTE");
-            comboBoxEdit_Posicao.CALTARIX_Adicionar_Item(Convert.ToInt32(Negocios.Producao.OP.Manutencao_OP_Filtro.eOP_Posicao.TOTAL_OU_PARCIALMENTE_PENDENTE).ToString(), "TOTAL OU PARCIALMENTE PENDENTE");
-            comboBoxEdit_Posicao.CALTARIX_Adicionar_Item(Convert.ToInt32(Negocios.Producao.OP.Manutencao_OP_Filtro.eOP_Posicao.TOTAL_OU_PARCIALMENTE_FABRICADO).ToString(), "TOTAL OU PARCIALMENTE FABRICADO");
+            comboBoxEdit_Posicao.CALTARIX_Adicionar_Item(Convert.ToInt32(Negocios.Producao.OP.Manutencao_OP_Filtro.eOP_Posicao.Todos).ToString(), "<TODOS>");
+            comboBoxEdit_Posicao.CALTARIX_Adicionar_Item(Convert.ToInt32(Negocios.Producao.OP.Manutencao_OP_Filtro.eOP_Posicao.Totalmente_Fabricado).ToString(), "TOTALMENTE FABRICADO");
+            comboBoxEdit_Posicao.CALTARIX_Adicionar_Item(Convert.ToInt32(Negocios.Producao.OP.Manutencao_OP_Filtro.eOP_Posicao.Totalmente_Pendente).ToString(), "TOTALMENTE PENDENTE");
+            comboBoxEdit_Posicao.CALTARIX_Adicionar_Item(Convert.ToInt32(Negocios.Producao.OP.Manutencao_OP_Filtro.eOP_Posicao.Parcialmente_Fabricado_Pendente).ToString(), "PARCIALMENTE FABRICADO/PENDENTE");
+            comboBoxEdit_Posicao.CALTARIX_Adicionar_Item(Convert.ToInt32(Negocios.Producao.OP.Manutencao_OP_Filtro.eOP_Posicao.Total_ou_Parcialmente_Pendente).ToString(), "TOTAL OU PARCIALMENTE PENDENTE");
+            comboBoxEdit_Posicao.CALTARIX_Adicionar_Item(Convert.ToInt32(Negocios.Producao.OP.Manutencao_OP_Filtro.eOP_Posicao.Total_ou_Parcialmente_Fabricado).ToString(), "TOTAL OU PARCIALMENTE FABRICADO");
             comboBoxEdit_Posicao.Properties.EndUpdate();
 
             comboBoxEdit_Rota.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;

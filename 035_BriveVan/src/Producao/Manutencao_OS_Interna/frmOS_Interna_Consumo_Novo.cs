@@ -44,13 +44,7 @@ namespace BriveVan.Producao.Manutencao_OS_Interna
             caltarixTextEditNumero_Quantidade.Controle_TextEdit.TextChanged += Controle_TextEdit_TextChanged;
             caltarixTextEditNumero_Custo_Unitario.Controle_TextEdit.TextChanged += Controle_TextEdit_TextChanged;
             caltarixFiltro_Produto_Consumo_searchLookUpEdit1.CALTARIX_Controle_SearchLookUpEdit.TextChanged += CALTARIX_Controle_SearchLookUpEdit_TextChanged;
-            Util.Guidelines.Ajustar_UI_Tela_Alreraa(
-                sender: this,
-                tamanho_imagem_botao: Util.Guidelines.eTamanho_Imagem_Botao.Imagem_16,
-                tipo_acao_confirmacao: Util.Guidelines.eTipo_Acao_Confirmacao.Salvar,
-                tipo_acao_desistencia: Util.Guidelines.eTipo_Acao_Desistencia.Fechar,
-                salvar: Salvar,
-                fechar: Fechar);
+            Util.Guidelines.Ajustar_UI_Tela_Alreraa(this, Util.Guidelines.eTamanho_Imagem_Botao.Imagem_16, Util.Guidelines.eTipo_Acao_Confirmacao.Salvar, Util.Guidelines.eTipo_Acao_Desistencia.Fechar, Salvar, Fechar);
 
             evranoCadastro_Validar.Setar_Form_Controlado(this);
 

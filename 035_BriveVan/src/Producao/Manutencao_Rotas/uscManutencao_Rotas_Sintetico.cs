@@ -311,7 +311,7 @@ namespace BriveVan.Producao.Manutencao_Rotas
             Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Novo, "Novo", "barButtonItem_Novo", eIcones_ImageIndex_16_32.Novo, eIcones_ImageIndex_16_32.Novo)
                 .ItemClick += ObjBotao_Novo_ItemClick;
 
-            Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Novo, "Detalhes", "barButtonItem_Detalhes", eIcones_ImageIndex_16_32.Selecionar_Receber, eIcones_ImageIndex_16_32.Selecionar_Receber)
+            Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Novo, "Detalhes", "barButtonItem_Detalhes", eIcones_ImageIndex_16_32.Detalhar, eIcones_ImageIndex_16_32.Detalhar)
                 .ItemClick += ObjBotao_Detalhes_ItemClick;
 
             Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Novo, "Excluir", "barButtonItem_Excluir", eIcones_ImageIndex_16_32.EnvelopeCancelar, eIcones_ImageIndex_16_32.EnvelopeCancelar)

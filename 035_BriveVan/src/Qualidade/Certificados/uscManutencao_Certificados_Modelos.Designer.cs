@@ -101,8 +101,8 @@ namespace BriveVan.Qualidade.Certificados
             objRibbonPageGroup_Principal.Tag = "##";
 
             var objBarButtonItem_Novo = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Novo", "barButtonItem_Novo",
-                                    CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.iColado_16,
-                                    CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.iColado_16);
+                                    CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Colar_1,
+                                    CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Colar_1);
             objBarButtonItem_Novo.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(objBotao_Novo_ItemClick);
 
 

@@ -195,7 +195,7 @@ namespace BriveVan.Qualidade.Certificados
             DevExpress.XtraBars.BarButtonItem objBarButtonItem_Novo = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_1, "Novo", "barButtonItem_Novo", eIcones_ImageIndex_16_32.Novo, eIcones_ImageIndex_16_32.Novo, null, true);
             objBarButtonItem_Novo.ItemClick += ObjBotao_Novo_ItemClick;
 
-            DevExpress.XtraBars.BarButtonItem objBarButtonItem_Detalhes = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_1, "Detalhes", "barButtonItem_Detalhes", eIcones_ImageIndex_16_32.Detalhes, eIcones_ImageIndex_16_32.Detalhes, null, true);
+            DevExpress.XtraBars.BarButtonItem objBarButtonItem_Detalhes = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_1, "Detalhes", "barButtonItem_Detalhes", eIcones_ImageIndex_16_32.Detalhar, eIcones_ImageIndex_16_32.Detalhar, null, true);
             objBarButtonItem_Detalhes.ItemClick += ObjBotao_Detalhes_ItemClick;
 
             // Criando o grupo Fechar

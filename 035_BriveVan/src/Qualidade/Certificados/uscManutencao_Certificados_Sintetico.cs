@@ -168,12 +168,12 @@ namespace BriveVan.Qualidade.Certificados
 
             BarButtonItem objItem_Novo_Avulso = Funcoes_RibbonControl.Criar_Botao(
                 objRibbonPageGroup_Principal, "Produto Avulso", "barButtonItem_Novo_Avulso",
-                eIcones_ImageIndex_16_32.Sem_Indice, eIcones_ImageIndex_16_32.Sem_Indice, null, false, false);
+                eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM, null, false, false);
             objItem_Novo_Avulso.ItemClick += ObjItem_Novo_Avulso_ItemClick;
 
             BarButtonItem objItem_Novo_NF = Funcoes_RibbonControl.Criar_Botao(
                 objRibbonPageGroup_Principal, "Vinculado a Nota Fiscal", "barButtonItem_Novo_NF",
-                eIcones_ImageIndex_16_32.Sem_Indice, eIcones_ImageIndex_16_32.Sem_Indice, null, false, false);
+                eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM, null, false, false);
             objItem_Novo_NF.ItemClick += ObjItem_Novo_NF_ItemClick;
 
             Funcoes_RibbonControl.Criar_BarSubItem(

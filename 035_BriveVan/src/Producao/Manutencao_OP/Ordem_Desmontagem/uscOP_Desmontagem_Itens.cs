@@ -38,7 +38,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Desmontagem
             {
                 // Descansar runs before ShowDialog, so this Iniciar/Descansar pair covers only the
                 // dialog's Carregar, not the time the user spends in it.
-                Trabalho.Iniciar(bForcar: true);
+                Trabalho.Iniciar(true);
                 var tela = new frmOP_Desmontagem_OP_Origem()
                 {
                     Ordem_Producao = Ordem_Producao
@@ -59,7 +59,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Desmontagem
             // average cost.
             barButtonItem_Por_Item_Custo_Medio.ItemClick += (s, e) => 
             {
-                Trabalho.Iniciar(bForcar: true);
+                Trabalho.Iniciar(true);
                 var tela = new frmOP_Desmontagem_Por_Itens()
                 {
                     Tipo_Custo = Negocios.Producao.OP.Ordem_Producao.eDesmontagem_Tipo_Custo.CUSTO_MEDIO,
