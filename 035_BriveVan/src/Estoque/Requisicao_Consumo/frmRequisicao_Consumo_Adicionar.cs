@@ -1,4 +1,5 @@
 using CALTARIX;
+using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Idiomas;
 using BriveVan.Objetos;

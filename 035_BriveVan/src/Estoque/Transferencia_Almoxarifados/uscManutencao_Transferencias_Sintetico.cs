@@ -92,6 +92,12 @@ namespace BriveVan.Estoque.Transferencia_Almoxarifados {
         }
 
         private bool myCarregado = false;
+        /// <summary>
+        /// The filter panel of this screen holds no filter, so clearing it leaves nothing to reset.
+        /// </summary>
+        private void Limpar_Filtros() {
+        }
+
         private void Atualizar_Grid() {
             this.Atualizar_Grid(String.Empty);
         }

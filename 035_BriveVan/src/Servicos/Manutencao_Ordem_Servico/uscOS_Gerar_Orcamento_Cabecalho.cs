@@ -37,7 +37,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
             caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
 
             caltarixFiltro_Vendedor_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
-            caltarixFiltro_Vendedor_searchLookUpEdit.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Usuario);
+            caltarixFiltro_Vendedor_searchLookUpEdit.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
 
             comboBoxEdit_Tipo_Pedido.CALTARIX_Carregar_Tipo_Pedido_Venda(objConexao, true, "<NÃO DEFINIDO>");
             comboBoxEdit_Frete.CALTARIX_Carregar_SPED_Tipo_Frete(objConexao, true, "<NÃO DEFINIDO>");

@@ -24,14 +24,14 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
                 CALTARIX.Dicionario? mDictionary = comboBoxEdit_Origem.CALTARIX_Pegar_Item();
                 // No selection, or any key other than the items key, reads as Cabecalho, so the
                 // header origin is the fallback.
-                return (mDictionary is not null && mDictionary.Chave == cntORIGEM_ITENS) ? BriveVan.Negocios.Vendas.Orcamento.Orcamento_Gerar_OS.eOrigem.Itens : BriveVan.Negocios.Vendas.Orcamento.Orcamento_Gerar_OS.eOrigem.Cabecalho;
+                return (mDictionary is not null && mDictionary.Chave == cntORIGEM_ITENS) ? BriveVan.Negocios.Vendas.Orcamento.Orcamento_Gerar_OS.eOrigem.Itens_OS : BriveVan.Negocios.Vendas.Orcamento.Orcamento_Gerar_OS.eOrigem.Cabecalho_OS;
             }
             set
             {
                 // The flag keeps a programmatic change from raising CALTARIX_Origem_Alterada, so
                 // only the user's own choice notifies listeners.
                 myCarregando = true;
-                comboBoxEdit_Origem.CALTARIX_Posicionar_Item(value == BriveVan.Negocios.Vendas.Orcamento.Orcamento_Gerar_OS.eOrigem.Itens ? cntORIGEM_ITENS : cntORIGEM_CABECALHO);
+                comboBoxEdit_Origem.CALTARIX_Posicionar_Item(value == BriveVan.Negocios.Vendas.Orcamento.Orcamento_Gerar_OS.eOrigem.Itens_OS ? cntORIGEM_ITENS : cntORIGEM_CABECALHO);
                 myCarregando = false;
             }
         }

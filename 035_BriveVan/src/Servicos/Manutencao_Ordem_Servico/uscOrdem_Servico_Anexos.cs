@@ -9,6 +9,7 @@ using BriveVan.Componentes.Repositorio;
 using BriveVan.Negocios.Servicos.Ordem_Servico;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Repositorio;
+using clsSessao = BriveVan.Objetos.clsSessao;
 using BriveVan.Servicos.Manutencao_Ordem_Servico;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
