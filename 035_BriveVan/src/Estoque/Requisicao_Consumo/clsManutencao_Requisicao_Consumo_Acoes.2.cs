@@ -13,7 +13,7 @@ using System.Data;
 using System.Runtime.CompilerServices;
 using System.Text;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Idiomas;
 
 namespace BriveVan.Estoque.Requisicao_Consumo

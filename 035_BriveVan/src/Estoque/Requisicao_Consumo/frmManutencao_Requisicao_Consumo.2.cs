@@ -52,8 +52,8 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             // registered under its group in the order added.
             caltarixMenu_Navegacao.CALTARIX_BeginUpdate();
             caltarixMenu_Navegacao.CALTARIX_Adicionar_Grupo("Visualizações");
-            caltarixMenu_Navegacao.CALTARIX_Adicionar_Item("Sintético", mySintetico, svgImageCollection["grid"].CALTARIX_GetImage());
-            caltarixMenu_Navegacao.CALTARIX_Adicionar_Item("Analítico", myAnalitico, svgImageCollection["listview"].CALTARIX_GetImage());
+            caltarixMenu_Navegacao.CALTARIX_Adicionar_Item("Sintético", mySintetico, svgImageCollection["grid"].CALTARIX_GetImage(16, 16));
+            caltarixMenu_Navegacao.CALTARIX_Adicionar_Item("Analítico", myAnalitico, svgImageCollection["listview"].CALTARIX_GetImage(16, 16));
             caltarixMenu_Navegacao.CALTARIX_Adicionar_Grupo("Configurações");
             caltarixMenu_Navegacao.CALTARIX_Adicionar_Item("Produtos por Almoxarifado", myProdutos);
             caltarixMenu_Navegacao.CALTARIX_EndUpdate();
