@@ -188,6 +188,12 @@ namespace BriveVan.Estoque.Transferencia_Almoxarifados {
         }
 
         /// <summary>
+        /// The template button of this screen has no action yet, as Detalhes above.
+        /// </summary>
+        private void ObjBotao_Qualquer_ItemClick(object sender, ItemClickEventArgs e) {
+        }
+
+        /// <summary>
         /// Descarta a possibilidade de criar registros nos Sintéticos, pois os objetos criados não seriam exibidos nos mesmos (E seriam um problema na sequência de uso do usuário)
         /// </summary>
         private void ObjBotao_Novo_ItemClick(object sender, ItemClickEventArgs e) {
