@@ -633,11 +633,11 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 				{
 					// A clsOrdem_Producao_Programacao carrying only Pkey is enough to identify the
 					// programming for this call.
-					Exception excecao_suspender = Negocios.Producao.OP_Programacao.Ordem_Producao_Programacao.Suspender_Modulo_Coletor($"{GetType().FullName}.{MethodBase.GetCurrentMethod().Name}()", new clsOrdem_Producao_Programacao() { Pkey = this.Prom_Pkey }, frm.Mensagem, frm.Motivo, conexao);
+					Exception excecao_suspender = Negocios.Producao.OP_Programacao.Ordem_Producao_Programacao.Suspender_Modulo_Coletor($"{GetType().FullName}.{MethodBase.GetCurrentMethod().Name}()", new clsOrdem_Producao_Programacao(Util.Sessao.Sessao_Atual) { Pkey = this.Prom_Pkey }, frm.Mensagem, frm.Motivo, conexao);
 				}
 				else
 				{
-					Exception excecao_liberar = Negocios.Producao.OP_Programacao.Ordem_Producao_Programacao.Liberar_Modulo_Coletor($"{GetType().FullName}.{MethodBase.GetCurrentMethod().Name}()", new clsOrdem_Producao_Programacao() { Pkey = this.Prom_Pkey }, conexao);
+					Exception excecao_liberar = Negocios.Producao.OP_Programacao.Ordem_Producao_Programacao.Liberar_Modulo_Coletor($"{GetType().FullName}.{MethodBase.GetCurrentMethod().Name}()", new clsOrdem_Producao_Programacao(Util.Sessao.Sessao_Atual) { Pkey = this.Prom_Pkey }, conexao);
 				}
 
 				// Recarregando
