@@ -8,8 +8,8 @@ using Negocio_Lote = BriveVan.Negocios.Estoque.Identificacao_Lote;
 namespace BriveVan.Estoque.Identificacao_Lote
 {
     /// <summary>
-    /// Lot identification of a document's stock movements (opened from the own-invoice screens and the stock card):
-    /// the items of the invoice or stock-card record (Negocios Identificacao_Lote.Carregar) on the left, the lots of
+    /// Lot identification of a document's stock movements (opened from the own-invoice screens, the stock card and the production schedules):
+    /// the items of the invoice, stock-card record or schedule (Negocios Identificacao_Lote.Carregar) on the left, the lots of
     /// the focused item (uscIdentificacao_Lote_Lotes) beside them.
     /// </summary>
     public class frmIdentificacao_Lote : DevExpress.XtraEditors.XtraForm
@@ -46,6 +46,12 @@ namespace BriveVan.Estoque.Identificacao_Lote
         public Exception Carregar(BriveVan.Objetos.Complexos.clsKardex objKardex)
         {
             return Exibir(myIdentificacao_Lote.Carregar(objKardex));
+        }
+
+        /// <summary>The fabricated item (Pai) or the components (Filho) of a production schedule.</summary>
+        public Exception Carregar(clsOrdem_Producao_Programacao objProgramacao, Negocio_Lote.Identificacao_Lote.PromTipo tipo)
+        {
+            return Exibir(myIdentificacao_Lote.Carregar(objProgramacao, tipo));
         }
 
         private Exception Exibir(Exception ex)
