@@ -1,11 +1,11 @@
 #region Namespaces
 
+using static CALTARIX.Winforms.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
-using CALTARIX.Winforms.Util;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Columns;
@@ -220,7 +220,7 @@ public partial class uscManutencao_Lotes_Inventario : UserControl {
         this.uscFiltro_Almoxarifado_searchLookUpEdit_Almoxarifado.CALTARIX_Carregar(objConexao, null);
         this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Saida.CALTARIX_Permitir_Opcao_Todos = false;
         this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Saida.CALTARIX_Filtros.Gera_Nota = Manutencao_Tipos_Movimento_Filtro.eMV_Boolean.Todos;
-        this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Saida.CALTARIX_Filtros.Tipo = Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Saída;
+        this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Saida.CALTARIX_Filtros.Tipo = Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Saida;
         this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Saida.CALTARIX_Carregar(objConexao, true);
         this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Entrada.CALTARIX_Permitir_Opcao_Todos = false;
         this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Entrada.CALTARIX_Filtros.Gera_Nota = Manutencao_Tipos_Movimento_Filtro.eMV_Boolean.Todos;
@@ -518,7 +518,7 @@ public partial class uscManutencao_Lotes_Inventario : UserControl {
         objRibbonPageGroup_Estoque.Tag = "##";
 
         // Botão 
-        this.myBotao_Ajustar_Estoque = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Estoque, "Ajustar\nEstoque", "barButtonItem_Ajustar_Estoque", eIcones_ImageIndex_16_32.Lote, eIcones_ImageIndex_16_32.Lote, null, true, false);
+        this.myBotao_Ajustar_Estoque = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Estoque, "Ajustar\nEstoque", "barButtonItem_Ajustar_Estoque", eIcones_ImageIndex_16_32.Caixa_1, eIcones_ImageIndex_16_32.Caixa_1, null, true, false);
         this.myBotao_Ajustar_Estoque.ItemClick += MyBotao_Ajustar_Estoque_ItemClick;
 
         // Botão 

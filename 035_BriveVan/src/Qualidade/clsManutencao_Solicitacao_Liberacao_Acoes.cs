@@ -1,9 +1,9 @@
+using static CALTARIX.Winforms.Util;
 using CALTARIX;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
 using CALTARIX.Resources;
 using CALTARIX.Resources.Idiomas;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes.CALTARIXCrystalReports;
 using BriveVan.Componentes.CALTARIXCustomRPT;
 using BriveVan.Componentes.CALTARIXFormularios;

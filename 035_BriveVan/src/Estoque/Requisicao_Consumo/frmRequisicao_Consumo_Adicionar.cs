@@ -1,4 +1,5 @@
 using CALTARIX;
+using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Idiomas;
 using BriveVan.Objetos;
@@ -311,7 +312,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
         }
         private void Inicializar_Componentes()
         {
-            Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, Componentes.Extensoes.ExtXtraForm.eTP_Conf.fechar, () => Salvar());
+            Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, () => Salvar());
 
             // Orientação: Executar a rotina abaixo com uma conexão nova para que as threads usem uma conexão e as outras threads usem outras conexões.
             ConexaoSqlClient conn = null;
@@ -324,7 +325,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
                 caltarixFiltro_Almoxarifado_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
                 // Only warehouses flagged for sending consumption requisitions are listed, with no
                 // "all" option.
-                caltarixFiltro_Almoxarifado_searchLookUpEdit.CALTARIX_Carregar(conn, new CALTARIXFiltro_Almoxarifado_searchLookUpEdit.Filtros() { Requisicao_Consumo = clsAlmoxarifado.eObr_Almx.enviar }, null);
+                caltarixFiltro_Almoxarifado_searchLookUpEdit.CALTARIX_Carregar(conn, new CALTARIXFiltro_Almoxarifado_searchLookUpEdit.Filtros() { Consumo = clsAlmoxarifado.eObr_Almx.Obrigatorio }, null);
                 // The warehouse is locked because the product list is loaded only once, for the
                 // warehouse in place at Load.
                 caltarixFiltro_Almoxarifado_searchLookUpEdit.CALTARIX_ReadOnly = true;

@@ -1,5 +1,5 @@
+using static CALTARIX.Winforms.Util;
 using CALTARIX;
-using CALTARIX.Winforms.Util;
 using CALTARIX.Resources;
 using BriveVan.Idiomas;
 using BriveVan.Componentes;
@@ -23,7 +23,10 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Util;
+using static BriveVan.Util;
+using Erros = BriveVan.Util.Erros;
+using Mensagem = BriveVan.Util.Mensagem;
+using Trabalho = BriveVan.Util.Trabalho;
 
 namespace BriveVan.Estoque.Requisicao_Consumo
 {
@@ -100,7 +103,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
                     objCon
                     , new CALTARIXFiltro_Almoxarifado_searchLookUpEdit.Filtros()
                     {
-                        Requisicao_Consumo = clsAlmoxarifado.eObr_Almx.Recorrente
+                        Consumo = clsAlmoxarifado.eObr_Almx.Obrigatorio
                     }
                     , null);
             }

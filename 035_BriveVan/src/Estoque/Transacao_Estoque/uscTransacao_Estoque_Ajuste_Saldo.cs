@@ -1,5 +1,6 @@
 #region
 
+using static BriveVan.Global.GlobalUtil;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -7,13 +8,9 @@ using System.Windows.Forms;
 using CALTARIX;
 using CALTARIX.Extensions;
 using CALTARIX.Exceptions;
-using CALTARIX.Utilidades;
 using BriveVan.Componentes;
 using BriveVan.Componentes.CALTARIXPersistencia;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.GridSelecaoMulti;
-using BriveVan.Componentes.Mensagem;
-using BriveVan.Global.GlobalUtil;
 using BriveVan.Idiomas;
 using BriveVan.Negocios.Estoque.Transacao_Estoque;
 using BriveVan.Objetos;

@@ -1,5 +1,4 @@
-using CALTARIX.AccessDao;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using CALTARIX.Winforms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -9,10 +8,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using CALTARIX;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.Extensoes.ExtGrid;
 using BriveVan.Objetos;
 using DevExpress.XtraGrid.Views.Grid;
-using CALTARIX.Winforms.Util.Funcoes.Funcoes_Gerais;
 
 namespace BriveVan.Estoque.Transferencia_Almoxarifados {
     public partial class frmManutencao_Transferencias : DevExpress.XtraBars.Ribbon.RibbonForm {

@@ -1,16 +1,15 @@
+using static CALTARIX.Winforms.Util;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.Extensoes.ExtGrid;
 using BriveVan.Objetos;
 using CALTARIX;
 using System;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraTreeList;
-using CALTARIX.Winforms.Util;
 using CALTARIX.Resources;
 using DevExpress.XtraGrid.Views.Grid;
 
@@ -93,6 +92,12 @@ namespace BriveVan.Estoque.Transferencia_Almoxarifados {
         }
 
         private bool myCarregado = false;
+        /// <summary>
+        /// The filter panel of this screen holds no filter, so clearing it leaves nothing to reset.
+        /// </summary>
+        private void Limpar_Filtros() {
+        }
+
         private void Atualizar_Grid() {
             this.Atualizar_Grid(String.Empty);
         }
@@ -180,6 +185,12 @@ namespace BriveVan.Estoque.Transferencia_Almoxarifados {
         }
 
         private void ObjBotao_Detalhes_ItemClick(object sender, ItemClickEventArgs e) {
+        }
+
+        /// <summary>
+        /// The template button of this screen has no action yet, as Detalhes above.
+        /// </summary>
+        private void ObjBotao_Qualquer_ItemClick(object sender, ItemClickEventArgs e) {
         }
 
         /// <summary>

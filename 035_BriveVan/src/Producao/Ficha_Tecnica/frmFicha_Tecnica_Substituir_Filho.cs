@@ -17,7 +17,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using ExtGridView = BriveVan.Componentes.Extensoes.ExtGridView;
 using CALTARIX;
 using CALTARIX.Extensions;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Producao.Ficha_Tecnica
 {
@@ -160,7 +160,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             // opens. Slots 03 and 04 follow the same pattern.
             caltarixFiltro_Produto_Persistencia_Single_02.CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Carregou += (s, e) =>
             {
-                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Qtde_02, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Preenchimento_Obrigatorio, "");
+                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Qtde_02, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Qualquer_Numero, "");
                 caltarixValidacao.CALTARIX_Executar_Validacao(false);
 
                 caltarixFiltro_Produto_Persistencia_Single_03.CALTARIX_ReadOnly = false;
@@ -181,7 +181,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
 
             caltarixFiltro_Produto_Persistencia_Single_03.CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Carregou += (s, e) =>
             {
-                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Qtde_03, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Preenchimento_Obrigatorio, "");
+                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Qtde_03, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Qualquer_Numero, "");
                 caltarixValidacao.CALTARIX_Executar_Validacao(false);
 
                 caltarixFiltro_Produto_Persistencia_Single_04.CALTARIX_ReadOnly = false;
@@ -197,7 +197,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
 
             caltarixFiltro_Produto_Persistencia_Single_04.CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Carregou += (s, e) =>
             {
-                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Qtde_04, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Preenchimento_Obrigatorio, "");
+                caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Qtde_04, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Qualquer_Numero, "");
                 caltarixValidacao.CALTARIX_Executar_Validacao(false);
             };
             caltarixFiltro_Produto_Persistencia_Single_04.CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Descarregou += (s, e) =>
@@ -215,7 +215,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
         /// </summary>
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Apenas_Salvar, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             ExtGridView.GridView_Atributos caltarixGridView_Atributos = new ExtGridView.GridView_Atributos()
             {

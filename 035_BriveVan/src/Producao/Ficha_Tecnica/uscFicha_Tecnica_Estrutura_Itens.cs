@@ -8,9 +8,6 @@ using BriveVan.Idiomas;
 using BriveVan.Negocios.Producao.Estrutura;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Eventos;
-using BriveVan.Producao.Ficha_Tecnica.Importar_Estrutura;
-using BriveVan.Usuarios.ControleAcesso.Direitos;
-using BriveVan.Usuarios.OutrosCadastros;
 using DevExpress.Data;
 using DevExpress.Skins;
 using DevExpress.Utils;
@@ -68,7 +65,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
         /// Stays Indefinido until the first successful add or import, after which that mode is
         /// kept.
         /// </summary>
-        public clsProduto_Ficha_Tecnica_Item.eModo_FT myModo_Ficha_Tecnica = clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido;
+        public clsProduto_Ficha_Tecnica_Item.eModo_FT myModo_Ficha_Tecnica = clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido;
 
         #endregion
         #region Construtor
@@ -483,7 +480,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             if (!_Verificar_Direitos_Alteracao_Ficha_Tecnica())
                 return;
             // An undefined mode is treated as Online for this operation.
-            var modo_ft = myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido ? clsProduto_Ficha_Tecnica_Item.eModo_FT.Online : myModo_Ficha_Tecnica;
+            var modo_ft = myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido ? clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Online : myModo_Ficha_Tecnica;
 
             var frm = new frmFicha_Tecnica_Adicionar();
             // The Tag is set by CALTARIX_Carregar, so Carregar must run before this button is
@@ -536,12 +533,12 @@ namespace BriveVan.Producao.Ficha_Tecnica
                         ficha.Inserir();
                         prmo_pkey = ficha.ID;
                         // A newly created header is linked to the selected product in Online mode.
-                        if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Online)
+                        if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Online)
                         {
                             var prod_inserir_ficha = new clsProduto(Util.Sessao.Sessao_Atual, sCon) { Pkey = this.Selecionado_Prod_Pkey };
                             prod_inserir_ficha.Atualizar_Ficha_Tecnica(ficha);
                         }
-                        else if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Online)
+                        else if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Online)
                         {
                             var nova_ft = new clsProduto_Ficha_Tecnica_Item(Util.Sessao.Sessao_Atual, sCon) { ID = this.Selecionado_Prmi_Pkey };
                             nova_ft.Atualizar_Ficha_Tecnica_Offline(ficha);
@@ -563,7 +560,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                     }
 
                     // The item and its audit event are written only in Online mode.
-                    if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Online)
+                    if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Online)
                     {
                         var item = new clsProduto_Ficha_Tecnica_Item(Util.Sessao.Sessao_Atual, sCon);
                         item.Produto_Ficha_Tecnica = new clsProduto_Ficha_Tecnica() { ID = prmo_pkey };
@@ -585,7 +582,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
 
                     // The mode is remembered only after a successful commit. The first add or
                     // import in Indefinido mode therefore fixes the mode for later operations.
-                    if (myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido)
+                    if (myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido)
                         myModo_Ficha_Tecnica = modo_ft;
                 }
                 sCon.Fechar();
@@ -677,7 +674,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
 
                 this.CALTARIX_Trabalho_Iniciar();
 
-                var modo_ft = myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido ? clsProduto_Ficha_Tecnica_Item.eModo_FT.Online : myModo_Ficha_Tecnica;
+                var modo_ft = myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido ? clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Online : myModo_Ficha_Tecnica;
 
                 var sCon = new ConexaoSqlClient(Util.Logon.String_Conexao);
                 sCon.Transacao_Begin();
@@ -699,12 +696,12 @@ namespace BriveVan.Producao.Ficha_Tecnica
                     sProduto_Ficha_Tecnica.Bloqueado = false; // default
                     sProduto_Ficha_Tecnica.Fantasma = false;
                     sProduto_Ficha_Tecnica.Inserir();
-                    if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Online)
+                    if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Online)
                     {
                         var prod_inserir_ficha = new clsProduto(Util.Sessao.Sessao_Atual, sCon) { Pkey = this.Selecionado_Prod_Pkey };
                         prod_inserir_ficha.Atualizar_Ficha_Tecnica(sProduto_Ficha_Tecnica);
                     }
-                    else if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Offline)
+                    else if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Offline)
                     {
                         var nova_ft = new clsProduto_Ficha_Tecnica_Item(Util.Sessao.Sessao_Atual, sCon) { ID = this.Selecionado_Prmi_Pkey };
                         nova_ft.Atualizar_Ficha_Tecnica_Offline(sProduto_Ficha_Tecnica);
@@ -731,7 +728,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                 p.Nova_Descricao_Termo_Substituir = frm.Nova_Descricao_Termo_Substituir;
                 Exception ex = null;
 
-                if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Online)
+                if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Online)
                 {
                     var estrura = new Estrutura(Util.Sessao.Sessao_Atual, sCon, sProduto_Ficha_Tecnica);
                     // When Replicar_Incluindo_Produto_Pai is set, the source product is passed in.
@@ -745,7 +742,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                         ex = estrura.Replicar_e_Importar_Estrutura_Online(frm.Produto.Ficha_Tecnica, p, null);
                     }
                 }
-                else if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Offline)
+                else if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Offline)
                 {
                     var estrutura = new Estrutura(Util.Sessao.Sessao_Atual, sCon, sProduto_Ficha_Tecnica);
                     if (frm.Replicar_Incluindo_Produto_Pai)
@@ -771,7 +768,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
 
                 sCon.Transacao_Commit(false);
                 sCon.Fechar();
-                if (myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Indefinido)
+                if (myModo_Ficha_Tecnica == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Indefinido)
                     myModo_Ficha_Tecnica = modo_ft;
 
                 CALTARIX_Mudou_Estrutura?.Invoke(this, new EventArgs());

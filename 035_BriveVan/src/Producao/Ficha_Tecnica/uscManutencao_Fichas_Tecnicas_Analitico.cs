@@ -1,8 +1,8 @@
 namespace BriveVan.Producao.Ficha_Tecnica
 {
     using CALTARIX;
+    using static CALTARIX.Winforms.Util;
     using CALTARIX.Resources;
-    using CALTARIX.Winforms.Util;
     using BriveVan.Cadastros.Produto;
     using BriveVan.Componentes;
     using BriveVan.Componentes.Extensoes;
@@ -23,7 +23,10 @@ namespace BriveVan.Producao.Ficha_Tecnica
     using System.Reflection;
     using System.Threading.Tasks;
     using System.Windows.Forms;
-    using Util;
+    using static BriveVan.Util;
+    using Erros = BriveVan.Util.Erros;
+    using Mensagem = BriveVan.Util.Mensagem;
+    using Trabalho = BriveVan.Util.Trabalho;
 
 
     [ToolboxItem(false)]

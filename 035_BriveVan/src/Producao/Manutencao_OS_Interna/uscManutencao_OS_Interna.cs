@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
@@ -5,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.XtraBars;
 using BriveVan.Objetos;
@@ -148,7 +148,7 @@ namespace BriveVan.Producao.Manutencao_OS_Interna
 		/// <summary>
 		/// Updates the grid.
 		/// </summary>
-		private void Atualizar_Grid()
+		public void Atualizar_Grid()
 		{
 			Atualizar_Grid(string.Empty);
 		}

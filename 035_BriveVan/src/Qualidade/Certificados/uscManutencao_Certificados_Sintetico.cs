@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using System;
 using System.Data;
 using System.Linq;
@@ -8,10 +9,11 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using CALTARIX;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using Util;
+using static BriveVan.Util;
+using Erros = BriveVan.Util.Erros;
+using Trabalho = BriveVan.Util.Trabalho;
 
 namespace BriveVan.Qualidade.Certificados
 {
@@ -166,12 +168,12 @@ namespace BriveVan.Qualidade.Certificados
 
             BarButtonItem objItem_Novo_Avulso = Funcoes_RibbonControl.Criar_Botao(
                 objRibbonPageGroup_Principal, "Produto Avulso", "barButtonItem_Novo_Avulso",
-                eIcones_ImageIndex_16_32.Sem_Indice, eIcones_ImageIndex_16_32.Sem_Indice, null, false, false);
+                eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM, null, false, false);
             objItem_Novo_Avulso.ItemClick += ObjItem_Novo_Avulso_ItemClick;
 
             BarButtonItem objItem_Novo_NF = Funcoes_RibbonControl.Criar_Botao(
                 objRibbonPageGroup_Principal, "Vinculado a Nota Fiscal", "barButtonItem_Novo_NF",
-                eIcones_ImageIndex_16_32.Sem_Indice, eIcones_ImageIndex_16_32.Sem_Indice, null, false, false);
+                eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM, null, false, false);
             objItem_Novo_NF.ItemClick += ObjItem_Novo_NF_ItemClick;
 
             Funcoes_RibbonControl.Criar_BarSubItem(

@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using System;
 using System.Windows.Forms;
 
@@ -8,7 +9,6 @@ using DevExpress.Utils;
 using DevExpress.XtraBars.Ribbon;
 
 using BriveVan.Componentes.Extensoes;
-using CALTARIX.Winforms.Util;
 
 namespace BriveVan.Qualidade.Registro_Qualidade {
     /// <summary>

@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using CALTARIX;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
@@ -17,7 +18,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using CALTARIX.Winforms.Util;
 
 namespace BriveVan.Servicos.Manutencao_Contratos
 {

@@ -1,5 +1,4 @@
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Servicos.Extensoes;
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -7,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Controls;
-using BriveVan.Global.Std.Extensoes;
 using CALTARIX.Extensions;
 using BriveVan.Objetos;
 using BriveVan.Componentes.Filtros;
@@ -35,11 +33,11 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
             caltarixFiltro_Filial_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
             caltarixFiltro_Filial_searchLookUpEdit.CALTARIX_Carregar(objConexao);
 
-            caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Tipo = Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Orçamento;
+            caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Filtros.Tipo = Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Para_Orcamento;
             caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
 
             caltarixFiltro_Vendedor_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
-            caltarixFiltro_Vendedor_searchLookUpEdit.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Usuario);
+            caltarixFiltro_Vendedor_searchLookUpEdit.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
 
             comboBoxEdit_Tipo_Pedido.CALTARIX_Carregar_Tipo_Pedido_Venda(objConexao, true, "<NÃO DEFINIDO>");
             comboBoxEdit_Frete.CALTARIX_Carregar_SPED_Tipo_Frete(objConexao, true, "<NÃO DEFINIDO>");

@@ -251,7 +251,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 				gridControl_Rota.CALTARIX_Trabalho_Iniciar();
 				int sequencia = Convert.ToInt32(radioGroup_Sequencia.EditValue);
 				// Arguments in order: operation, equipment, production and setup times, the
-				// order's product, a literal 0 and false, empty parent-color and last-operation
+				// order's product, a literal 0 and false, empty route-origin (profile and ID)
 				// keys, and the fabrication note from the dialog.
 				Exception excessao = Ficha_Circulante.Sequencias[sequencia].Adicionar_Operacao(tela.Operacao_Fabril,
 				                                                                               tela.Equipamento,
@@ -260,8 +260,8 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 				                                                                               Ficha_Circulante.Ordem_Producao.Produto,
 				                                                                               0,
 				                                                                               false,
-				                                                                               sString_Pai_Cor_pkey: string.Empty,
-				                                                                               sultima_operacao: string.Empty,
+				                                                                               sOrigem_Rota_ValnoTra_Prfl_pkey: string.Empty,
+				                                                                               sOrigem_Rota_ID: string.Empty,
 				                                                                               tela.Orientacao_Fabricacao);
 				if (excessao == null)
 				{
@@ -272,7 +272,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 					ConexaoSqlClient conexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 					// After an operation is added, material assignment is run again for the whole
 					// order through a dedicated connection that is closed whatever the result.
-					try { excessao = Negocios.Producao.Atribuicao_MP.Motor_Atribuicao_MP.Executar(Negocios.Producao.Atribuicao_MP.Motor_Atribuicao_MP.eOrigem.Manutencao_OP, Ficha_Circulante.Pror_Pkey, Ficha_Circulante.Prom_Pkey, conexao); }
+					try { excessao = Negocios.Producao.Atribuicao_MP.Motor_Atribuicao_MP.Executar(Negocios.Producao.Atribuicao_MP.Motor_Atribuicao_MP.eOrigem.Ficha_Incluir_Operacao, Ficha_Circulante.Pror_Pkey, Ficha_Circulante.Prom_Pkey, conexao); }
 					finally { conexao.Fechar(); }
 
 					// The rota is reloaded only if both the add and the assignment succeeded; the
@@ -633,11 +633,11 @@ namespace BriveVan.Producao.Manutencao_OP.Ficha_Circulante
 				{
 					// A clsOrdem_Producao_Programacao carrying only Pkey is enough to identify the
 					// programming for this call.
-					Exception excecao_suspender = Negocios.Producao.OP_Programacao.Ordem_Producao_Programacao.Suspender_Modulo_Coletor($"{GetType().FullName}.{MethodBase.GetCurrentMethod().Name}()", new clsOrdem_Producao_Programacao() { Pkey = this.Prom_Pkey }, frm.Mensagem, frm.Motivo, conexao);
+					Exception excecao_suspender = Negocios.Producao.OP_Programacao.Ordem_Producao_Programacao.Suspender_Modulo_Coletor($"{GetType().FullName}.{MethodBase.GetCurrentMethod().Name}()", new clsOrdem_Producao_Programacao(Util.Sessao.Sessao_Atual) { Pkey = this.Prom_Pkey }, frm.Mensagem, frm.Motivo, conexao);
 				}
 				else
 				{
-					Exception excecao_liberar = Negocios.Producao.OP_Programacao.Ordem_Producao_Programacao.Liberar_Modulo_Coletor($"{GetType().FullName}.{MethodBase.GetCurrentMethod().Name}()", new clsOrdem_Producao_Programacao() { Pkey = this.Prom_Pkey }, conexao);
+					Exception excecao_liberar = Negocios.Producao.OP_Programacao.Ordem_Producao_Programacao.Liberar_Modulo_Coletor($"{GetType().FullName}.{MethodBase.GetCurrentMethod().Name}()", new clsOrdem_Producao_Programacao(Util.Sessao.Sessao_Atual) { Pkey = this.Prom_Pkey }, conexao);
 				}
 
 				// Recarregando

@@ -57,7 +57,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
                 wBotao.Enabled = false;
             }
 
-            labelControl_Avisos.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Aviso);
+            labelControl_Avisos.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Alerta);
 
             var wGridViewAtributos = new ExtGridView.GridView_Atributos
             {
@@ -116,15 +116,15 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
             return new Ordem_Producao_Cascata_Opcoes
             {
                 Quantidade = Convert.ToInt32(radioGroup_Quantidade.EditValue) == 0
-                    ? Ordem_Producao_Cascata_Opcoes.eQuantidade.Saldo
-                    : Ordem_Producao_Cascata_Opcoes.eQuantidade.Estrutura,
+                    ? Ordem_Producao_Cascata_Opcoes.eQuantidade.Saldo_Faltante
+                    : Ordem_Producao_Cascata_Opcoes.eQuantidade.Estrutura_Completa,
                 Niveis = Convert.ToInt32(radioGroup_Niveis.EditValue) == 0
                     ? Ordem_Producao_Cascata_Opcoes.eNiveis.Todos
                     : Ordem_Producao_Cascata_Opcoes.eNiveis.Primeiro,
                 Descontar_Filhas_Existentes = Convert.ToInt32(radioGroup_Filhas.EditValue) == 0,
                 Previsao = Convert.ToInt32(radioGroup_Previsao.EditValue) == 0
-                    ? Ordem_Producao_Cascata_Opcoes.ePrevisao.Lead_Time
-                    : Ordem_Producao_Cascata_Opcoes.ePrevisao.Igual
+                    ? Ordem_Producao_Cascata_Opcoes.ePrevisao.Recuar_Lead_Time
+                    : Ordem_Producao_Cascata_Opcoes.ePrevisao.Igual_Pai
             };
         }
 
