@@ -8,6 +8,9 @@ namespace DevExpress.AIIntegration.Localization {
         TranslateRequestSystemPrompt, AbstractiveSummaryRequestSystemPrompt, ExtractiveSummaryRequestSystemPrompt,
         TranslationRequestWithLanguage, ProofreadRequestWithLanguage, GenerateImageDescriptionSystemPrompt, Document, Page, Selection,
         LocalizeRequestSystemPrompt, PromptToExpressionSystemPrompt, PromptToFilterSystemPrompt, TestDataSystemPrompt, PromptToReportSystemPrompt, DocumentsQuestionAnsweringSystemPrompt, SummarizeRequestSystemPromptAugmentation,
+        // I24W: the WPF parts' captions and the remaining requests' prompts (texts in Added_I24W.cs)
+        AIPreviewHeader, AIPreviewMessage, AI_ReportTypeCategory_DataBound_DisplayText, AI_ReportTypeCategory_DisplayText, AI_ReportTypeCategory_NoData_DisplayText, ChangeStyleText, ChangeToneText, CustomRequestMenuItem, CustomRequest_Input_NullText, CustomRequest_Input_NullText_Empty, DescriptionSmartPaste, DescriptionSummarize, DocumentSummarizeMenuItem, DocumentTranslateInlineDocument, DocumentTranslateInlineMenuItem, DocumentTranslateInlinePage, DocumentTranslateInlineSelection, DocumentTranslateRevertInlineMenuItem, Expand, Explain, ExplainFormula, ExportWithTranslationQuery, ExpressionUserPromptHelpText, FilterUserPromptHelpText, GenerateImageDescription, InternalServerError, MenuRootItem, MessageBoxAIWarning, NetworkError, Proofread, RequestOperationCanceled, RestrictedResponse, Shorten, SmartPasteFormattingPromptSelection, SmartPasteRequestError, SmartPasteRequestTooLarge, SummarizeControlLabel, Translate, TranslateControlLabel,
+        ShortenRequestSystemPrompt, ExpandRequestSystemPrompt, ExplainRequestSystemPrompt, ExplainFormulaRequestSystemPrompt, ChangeToneRequestSystemPrompt, ChangeStyleRequestSystemPrompt, ProofreadRequestSystemPrompt, CustomPromptRequestSystemPrompt, SmartPasteRequestSystemPrompt, SmartAutoCompleteRequestSystemPrompt, SmartSearchRequestSystemPrompt,
     }
 
     public static partial class AIIntegrationLocalizer {
@@ -32,7 +35,7 @@ namespace DevExpress.AIIntegration.Localization {
         public static string GetString(AIIntegrationStringId id) {
             string value;
             lock(strings)
-                return strings.TryGetValue(id, out value) ? value : id.ToString();
+                return strings.TryGetValue(id, out value) || moreStrings.TryGetValue(id, out value) ? value : id.ToString();
         }
     }
 }

@@ -11,5 +11,7 @@ namespace DevExpress.AIIntegration.Desktop {
 		Replace = 4,
 		Copy = 8,
 		All = InsertAbove | InsertBelow | Replace | Copy,
+		// What a read-only document viewer offers (PdfBehaviorSource): copying the answer.
+		Default = Copy,
 	}
 }

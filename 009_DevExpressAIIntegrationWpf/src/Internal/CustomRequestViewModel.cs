@@ -140,7 +140,7 @@ namespace DevExpress.AIIntegration.Wpf.Internal {
             Result = new ControlResult(ControlResultKind.CopyToClipboard, Output);
             // When the only button is copy-to-clipboard, the result is handed to the ResultReady
             // listener. Otherwise it is applied directly through applyResultAction.
-            if(ControlButtons == CustomAIRequestControlButtons.CopyToClipboard) {
+            if(ControlButtons == CustomAIRequestControlButtons.Copy) {
                 ResultReady?.Invoke(this, EventArgs.Empty);
                 return;
             }

@@ -144,7 +144,7 @@ namespace DevExpress.AIIntegration.Wpf.Internal {
     /// </summary>
     static class MenuCustomizationHelper {
         public static readonly ItemInfo rootItem = new ItemInfo() {
-            Caption = AIIntegration.Localization.AIIntegrationLocalizer.GetString(AIIntegration.Localization.AIIntegrationStringId.MenuRootItem),
+            Caption = DevExpress.AIIntegration.Localization.AIIntegrationLocalizer.GetString(DevExpress.AIIntegration.Localization.AIIntegrationStringId.MenuRootItem),
             Icon = new DXImageExtension("SvgImages/Miscellaneous/AI.svg").ProvideValue(null) as ImageSource
         };
 

@@ -1,0 +1,161 @@
+// Stand-in members (outside suite's AI-integration core, not to be had here) that parts 008 and 009 call: the
+// remaining text requests (shorten, expand, explain, explain formula, change tone/style, proofread, custom prompt),
+// response state, the tools context builder and the WPF parts' captions. Each request runs for real: its system
+// prompt is built here and sent with the text to the registered IChatClient (ChangeTextExtensionBase).
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Threading.Tasks;
+using DevExpress.AIIntegration.Extensions;
+using DevExpress.AIIntegration.Localization;
+using DevExpress.AIIntegration.Tools;
+using Microsoft.Extensions.AI;
+
+namespace DevExpress.AIIntegration.Localization {
+    public static partial class AIIntegrationLocalizer {
+        static readonly Dictionary<AIIntegrationStringId, string> moreStrings = new Dictionary<AIIntegrationStringId, string> {
+            { AIIntegrationStringId.MenuRootItem, "AI Assistant" },
+            { AIIntegrationStringId.Shorten, "Shorten" },
+            { AIIntegrationStringId.Expand, "Expand" },
+            { AIIntegrationStringId.Explain, "Explain" },
+            { AIIntegrationStringId.ExplainFormula, "Explain Formula" },
+            { AIIntegrationStringId.ChangeToneText, "Change Tone" },
+            { AIIntegrationStringId.ChangeStyleText, "Change Style" },
+            { AIIntegrationStringId.Proofread, "Proofread" },
+            { AIIntegrationStringId.DescriptionSummarize, "Summarize" },
+            { AIIntegrationStringId.GenerateImageDescription, "Generate Image Description" },
+            { AIIntegrationStringId.CustomRequestMenuItem, "Ask AI" },
+            { AIIntegrationStringId.CustomRequest_Input_NullText, "Ask AI to change or explain the text" },
+            { AIIntegrationStringId.CustomRequest_Input_NullText_Empty, "Ask AI to write a text" },
+            { AIIntegrationStringId.DocumentSummarizeMenuItem, "Summarize" },
+            { AIIntegrationStringId.Translate, "Translate" },
+            { AIIntegrationStringId.SummarizeControlLabel, "Summarize:" },
+            { AIIntegrationStringId.TranslateControlLabel, "Translate:" },
+            { AIIntegrationStringId.DocumentTranslateInlineMenuItem, "Translate Inline" },
+            { AIIntegrationStringId.DocumentTranslateRevertInlineMenuItem, "Revert Translation" },
+            { AIIntegrationStringId.DocumentTranslateInlineDocument, "Document" },
+            { AIIntegrationStringId.DocumentTranslateInlinePage, "Page" },
+            { AIIntegrationStringId.DocumentTranslateInlineSelection, "Selection" },
+            { AIIntegrationStringId.DescriptionSmartPaste, "Smart Paste" },
+            { AIIntegrationStringId.RestrictedResponse, "The AI service refused to answer this request." },
+            { AIIntegrationStringId.InternalServerError, "The AI service failed to answer (server error)." },
+            { AIIntegrationStringId.NetworkError, "The AI service cannot be reached." },
+            { AIIntegrationStringId.RequestOperationCanceled, "The request was cancelled." },
+            { AIIntegrationStringId.ShortenRequestSystemPrompt, "Shorten the user's text, keeping its meaning and language. Answer with the shortened text only." },
+            { AIIntegrationStringId.ExpandRequestSystemPrompt, "Expand the user's text with more detail, keeping its meaning and language. Answer with the expanded text only." },
+            { AIIntegrationStringId.ExplainRequestSystemPrompt, "Explain the user's text in plain words, in its language. Answer with the explanation only." },
+            { AIIntegrationStringId.ExplainFormulaRequestSystemPrompt, "The user's text is a spreadsheet formula. Explain what it calculates, step by step. Answer with the explanation only." },
+            { AIIntegrationStringId.ChangeToneRequestSystemPrompt, "Rewrite the user's text in a {0} tone, keeping its meaning and language. Answer with the rewritten text only." },
+            { AIIntegrationStringId.ChangeStyleRequestSystemPrompt, "Rewrite the user's text in the style of {0}, keeping its meaning and language. Answer with the rewritten text only." },
+            { AIIntegrationStringId.ProofreadRequestSystemPrompt, "Correct the spelling, grammar and punctuation of the user's text, in its language. Answer with the corrected text only." },
+            { AIIntegrationStringId.CustomPromptRequestSystemPrompt, "Do what the user asks with the text that follows. {0}\nText:\n{1}" },
+        };
+    }
+}
+
+namespace DevExpress.AIIntegration.Extensions {
+    public partial record BaseResponse {
+        /// <summary>The answer's text (a text response's Response).</summary>
+        public string Response => ResponseText;
+        protected virtual string ResponseText => null;
+        /// <summary>More chunks of the request are to be sent (ContinueAsync).</summary>
+        public bool IsContinuationRequired => Status == ResponseStatus.MoreData || Status == ResponseStatus.InProgress;
+        public bool IsRestrictedOrFailed => Status != ResponseStatus.Completed && Status != ResponseStatus.MoreData && Status != ResponseStatus.InProgress && Status != ResponseStatus.None;
+    }
+    public partial record TextResponse {
+        protected override string ResponseText => Response;
+    }
+
+    public enum ToneStyle { Casual, Confident, Formal, Friendly, Professional, Straightforward }
+    public enum WritingStyle { Academic, Business, Casual, Formal, Journalistic, Technical }
+
+    public partial class ShortenRequest : TextRequest { public ShortenRequest(string text) : base(text) { } }
+    public partial class ExpandRequest : TextRequest { public ExpandRequest(string text) : base(text) { } }
+    public partial class ExplainRequest : TextRequest { public ExplainRequest(string text) : base(text) { } }
+    public partial class ExplainFormulaRequest : TextRequest { public ExplainFormulaRequest(string formula) : base(formula) { } }
+    public partial class ProofreadRequest : TextRequest { public ProofreadRequest(string text) : base(text) { } }
+    public partial class ChangeToneRequest : TextRequest {
+        public ChangeToneRequest(string text, ToneStyle tone) : base(text) { Tone = tone; }
+        public ToneStyle Tone { get; set; }
+    }
+    public partial class ChangeStyleRequest : TextRequest {
+        public ChangeStyleRequest(string text, WritingStyle style) : base(text) { Style = style; }
+        public WritingStyle Style { get; set; }
+    }
+    /// <summary>The user's own prompt about a text (the text goes into the system prompt, the prompt is the user's message).</summary>
+    public partial class CustomPromptRequest : TextRequest {
+        public CustomPromptRequest(string prompt, string text) : base(prompt) { SourceText = text; }
+        public string SourceText { get; }
+    }
+
+    static partial class BuiltInExtensions {
+        static partial void RegisterText(AIExtensionsContainer container) {
+            Map<ShortenRequest>(container, r => Prompt(AIIntegrationStringId.ShortenRequestSystemPrompt));
+            Map<ExpandRequest>(container, r => Prompt(AIIntegrationStringId.ExpandRequestSystemPrompt));
+            Map<ExplainRequest>(container, r => Prompt(AIIntegrationStringId.ExplainRequestSystemPrompt));
+            Map<ExplainFormulaRequest>(container, r => Prompt(AIIntegrationStringId.ExplainFormulaRequestSystemPrompt));
+            Map<ProofreadRequest>(container, r => Prompt(AIIntegrationStringId.ProofreadRequestSystemPrompt));
+            Map<ChangeToneRequest>(container, r => Prompt(AIIntegrationStringId.ChangeToneRequestSystemPrompt, r.Tone.ToString().ToLowerInvariant()));
+            Map<ChangeStyleRequest>(container, r => Prompt(AIIntegrationStringId.ChangeStyleRequestSystemPrompt, r.Style.ToString().ToLowerInvariant()));
+            Map<CustomPromptRequest>(container, r => Prompt(AIIntegrationStringId.CustomPromptRequestSystemPrompt, string.Empty, r.SourceText ?? string.Empty));
+            RegisterWpf(container);
+        }
+        static partial void RegisterWpf(AIExtensionsContainer container);
+    }
+}
+
+namespace DevExpress.AIIntegration.Extensions.Chunks {
+    public partial class ChunkContext {
+        /// <summary>How many chunks are done: the one at ChunkIndex and those before it.</summary>
+        public int CurrentPosition => ChunkIndex + 1;
+    }
+}
+
+namespace DevExpress.AIIntegration {
+    public static partial class AIIntegration {
+        public static Task<TextResponse> ShortenAsync(IAIExtensionsContainer container, ShortenRequest request, CancellationToken cancellationToken = default) => Run(container, request, cancellationToken);
+        public static Task<TextResponse> ExpandAsync(IAIExtensionsContainer container, ExpandRequest request, CancellationToken cancellationToken = default) => Run(container, request, cancellationToken);
+        public static Task<TextResponse> ExplainAsync(IAIExtensionsContainer container, ExplainRequest request, CancellationToken cancellationToken = default) => Run(container, request, cancellationToken);
+        public static Task<TextResponse> ExplainFormulaAsync(IAIExtensionsContainer container, ExplainFormulaRequest request, CancellationToken cancellationToken = default) => Run(container, request, cancellationToken);
+        public static Task<TextResponse> ProofreadAsync(IAIExtensionsContainer container, ProofreadRequest request, CancellationToken cancellationToken = default) => Run(container, request, cancellationToken);
+        public static Task<TextResponse> ChangeToneAsync(IAIExtensionsContainer container, ChangeToneRequest request, CancellationToken cancellationToken = default) => Run(container, request, cancellationToken);
+        public static Task<TextResponse> ChangeStyleAsync(IAIExtensionsContainer container, ChangeStyleRequest request, CancellationToken cancellationToken = default) => Run(container, request, cancellationToken);
+        public static Task<TextResponse> CustomPromptAsync(IAIExtensionsContainer container, CustomPromptRequest request, CancellationToken cancellationToken = default) => Run(container, request, cancellationToken);
+        public static Task<TextResponse> GenerateImageDescriptionAsync(IAIExtensionsContainer container, GenerateImageDescriptionRequest request, CancellationToken cancellationToken = default) => Run(container, request, cancellationToken);
+    }
+    /// <summary>The summaries called on the container itself.</summary>
+    public static partial class AIIntegrationContainerExtensions {
+        public static Task<TextResponse> AbstractiveSummaryAsync(this IAIExtensionsContainer container, AbstractiveSummaryRequest request, CancellationToken cancellationToken = default) => AIIntegration.AbstractiveSummaryAsync(container, request, cancellationToken);
+        public static Task<TextResponse> ExtractiveSummaryAsync(this IAIExtensionsContainer container, ExtractiveSummaryRequest request, CancellationToken cancellationToken = default) => AIIntegration.ExtractiveSummaryAsync(container, request, cancellationToken);
+    }
+}
+
+namespace DevExpress.AIIntegration.Tools {
+    /// <summary>A disposed context offers no tools any more.</summary>
+    public partial class AIToolsContext : IDisposable {
+        public void Dispose() => Tools.Clear();
+    }
+    /// <summary>Builds a tools context: the methods marked [Description] of the given types become AI functions,
+    /// instance methods bound to the target when it is of their type.</summary>
+    public partial class AIToolsContextBuilder {
+        object target; string targetDescription; readonly List<Type> types = new List<Type>();
+        public AIToolsContextBuilder WithToolTarget(object target, string description) { this.target = target; targetDescription = description; return this; }
+        public AIToolsContextBuilder WithToolsFromTypes(params Type[] toolTypes) { types.AddRange(toolTypes.Where(t => t != null)); return this; }
+        public AIToolsContext Build() {
+            var context = new AIToolsContext { Instructions = targetDescription };
+            foreach(Type type in types)
+                foreach(MethodInfo method in type.GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly)) {
+                    if(method.GetCustomAttribute<DescriptionAttribute>() == null) continue;
+                    if(method.IsStatic) context.Tools.Add(AIFunctionFactory.Create(method, (object)null));
+                    else if(type.IsInstanceOfType(target)) context.Tools.Add(AIFunctionFactory.Create(method, target));
+                }
+            return context;
+        }
+    }
+}
+
+namespace DevExpress.AIIntegration.Documents { static partial class NamespaceHolder { } }
+namespace DevExpress.AIIntegration.SemanticSearch { static partial class NamespaceHolder { } }
