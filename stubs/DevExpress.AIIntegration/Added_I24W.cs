@@ -159,3 +159,20 @@ namespace DevExpress.AIIntegration.Tools {
 
 namespace DevExpress.AIIntegration.Documents { static partial class NamespaceHolder { } }
 namespace DevExpress.AIIntegration.SemanticSearch { static partial class NamespaceHolder { } }
+
+namespace DevExpress.Utils.Localization {
+    /// <summary>A localizer of the string ids T.</summary>
+    public abstract partial class XtraLocalizer<T> where T : struct {
+        public abstract string GetLocalizedString(T id);
+    }
+}
+
+namespace DevExpress.AIIntegration.Localization {
+    public static partial class AIIntegrationLocalizer {
+        sealed class ActiveLocalizer : DevExpress.Utils.Localization.XtraLocalizer<AIIntegrationStringId> {
+            public override string GetLocalizedString(AIIntegrationStringId id) => GetString(id);
+        }
+        /// <summary>The localizer in use: the strings above.</summary>
+        public static DevExpress.Utils.Localization.XtraLocalizer<AIIntegrationStringId> Active { get; } = new ActiveLocalizer();
+    }
+}

@@ -8,6 +8,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Markup;
+using System.Windows.Data;
 using System.Windows.Media;
 
 [assembly: XmlnsDefinition("http://schemas.devexpress.com/winfx/2008/xaml/core", "DevExpress.Xpf.Core")]
@@ -121,4 +122,17 @@ namespace DevExpress.Xpf.Bars {
     public partial class CommonBarItemCollection : ObservableCollection<IBarItem> { }
     public partial class BarSubItem : BarItem { public CommonBarItemCollection Items { get; } = new CommonBarItemCollection(); }
     public partial class PopupMenu : ContextMenu { public new CommonBarItemCollection Items { get; } = new CommonBarItemCollection(); }
+}
+
+namespace DevExpress.Xpf.Core {
+    /// <summary>Turns a string id into its text from the localizer.</summary>
+    public abstract partial class StringIdConverter<T> : IValueConverter where T : struct {
+        protected abstract DevExpress.Utils.Localization.XtraLocalizer<T> Localizer { get; }
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) {
+            object id = value ?? parameter;
+            if(id is string s && Enum.TryParse(s, out T parsed)) id = parsed;
+            return id is T t ? Localizer.GetLocalizedString(t) : null;
+        }
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture) => throw new NotSupportedException();
+    }
 }

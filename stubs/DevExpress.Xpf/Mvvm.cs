@@ -76,6 +76,23 @@ namespace DevExpress.Mvvm.UI.Native {
         }
         public DependencyPropertyRegistrator<T> RegisterReadOnly(string name, out DependencyPropertyKey key, out DependencyProperty property)
             => RegisterReadOnly<ICommand>(name, out key, out property, null);
+        /// <summary>A null default: the property's type is that of its CLR property.</summary>
+        public DependencyPropertyRegistrator<T> RegisterReadOnly(string name, out DependencyPropertyKey key, out DependencyProperty property, object defaultValue) {
+            key = DependencyProperty.RegisterReadOnly(name, PropertyType(name), typeof(T), new PropertyMetadata(defaultValue));
+            property = key.DependencyProperty;
+            return this;
+        }
+        public DependencyPropertyRegistrator<T> Register(string name, out DependencyProperty property, object defaultValue, Action<T> changed) {
+            property = DependencyProperty.Register(name, PropertyType(name), typeof(T), new PropertyMetadata(defaultValue, (d, e) => changed((T)d)));
+            return this;
+        }
+        /// <summary>With a change callback that takes the owner alone, and a coercion of the new value.</summary>
+        public DependencyPropertyRegistrator<T> Register<TValue>(string name, out DependencyProperty property, TValue defaultValue, Action<T> changed, Func<T, TValue, TValue> coerce = null) {
+            property = DependencyProperty.Register(name, typeof(TValue), typeof(T), new PropertyMetadata(defaultValue, (d, e) => changed((T)d),
+                coerce == null ? null : new CoerceValueCallback((d, v) => coerce((T)d, (TValue)v))));
+            return this;
+        }
+        static Type PropertyType(string name) => typeof(T).GetProperty(name)?.PropertyType ?? typeof(object);
         public DependencyPropertyRegistrator<T> RegisterReadOnly<TValue>(Expression<Func<T, TValue>> property, out DependencyPropertyKey key, out DependencyProperty dp, TValue defaultValue, Action<T, DependencyPropertyChangedEventArgs> changed = null)
             => RegisterReadOnly(NameOf(property), out key, out dp, defaultValue, changed);
     }
