@@ -51,6 +51,7 @@ namespace DevExpress.AIIntegration.Localization {
             { AIIntegrationStringId.ChangeToneRequestSystemPrompt, "Rewrite the user's text in a {0} tone, keeping its meaning and language. Answer with the rewritten text only." },
             { AIIntegrationStringId.ChangeStyleRequestSystemPrompt, "Rewrite the user's text in the style of {0}, keeping its meaning and language. Answer with the rewritten text only." },
             { AIIntegrationStringId.ProofreadRequestSystemPrompt, "Correct the spelling, grammar and punctuation of the user's text, in its language. Answer with the corrected text only." },
+            { AIIntegrationStringId.SmartAutoCompleteRequestSystemPrompt, "You are {0}. The user's text is unfinished: answer with the words that continue it (a few words, at most the rest of the sentence) and nothing else." },
             { AIIntegrationStringId.CustomPromptRequestSystemPrompt, "Do what the user asks with the text that follows. {0}\nText:\n{1}" },
         };
     }
@@ -174,5 +175,48 @@ namespace DevExpress.AIIntegration.Localization {
         }
         /// <summary>The localizer in use: the strings above.</summary>
         public static DevExpress.Utils.Localization.XtraLocalizer<AIIntegrationStringId> Active { get; } = new ActiveLocalizer();
+    }
+}
+
+namespace DevExpress.AIIntegration.Extensions.Chunks {
+    /// <summary>Chunks end after a sentence (. ! ? or a line break) where one falls inside the limit, else as
+    /// paragraph chunks do.</summary>
+    public sealed partial class SentenceTextToChunkConverter : ITextToChunkConverter {
+        public static ITextToChunkConverter Instance { get; } = new SentenceTextToChunkConverter();
+        public List<ChunkInfo> SplitToChunks(string userInput, int maximumSymbolsCount) {
+            var chunks = new List<ChunkInfo>();
+            if(string.IsNullOrEmpty(userInput)) return chunks;
+            int start = 0;
+            for(int i = 0; i < userInput.Length; i++) {
+                bool end = userInput[i] == '.' || userInput[i] == '!' || userInput[i] == '?' || userInput[i] == '\n';
+                if(end || i - start + 1 >= maximumSymbolsCount) {
+                    chunks.Add(new ChunkInfo(start, i - start + 1));
+                    start = i + 1;
+                }
+            }
+            if(start < userInput.Length) chunks.Add(new ChunkInfo(start, userInput.Length - start));
+            return chunks;
+        }
+    }
+}
+
+namespace DevExpress.AIIntegration.Extensions {
+    /// <summary>The text typed so far; the answer is its continuation.</summary>
+    public partial class SmartAutoCompleteRequest : TextRequest {
+        public SmartAutoCompleteRequest(string text, string userRole) : base(text) { UserRole = userRole; }
+        public string UserRole { get; }
+    }
+    static partial class BuiltInExtensions {
+        static partial void RegisterWpf(AIExtensionsContainer container) {
+            Map<SmartAutoCompleteRequest>(container, r => Prompt(AIIntegrationStringId.SmartAutoCompleteRequestSystemPrompt, string.IsNullOrEmpty(r.UserRole) ? "a writer" : r.UserRole));
+            RegisterWpfMore(container);
+        }
+        static partial void RegisterWpfMore(AIExtensionsContainer container);
+    }
+}
+
+namespace DevExpress.AIIntegration {
+    public static partial class AIIntegration {
+        public static Task<TextResponse> SmartAutoCompleteAsync(IAIExtensionsContainer container, SmartAutoCompleteRequest request, CancellationToken cancellationToken = default) => Run(container, request, cancellationToken);
     }
 }

@@ -97,3 +97,33 @@ namespace DevExpress.Mvvm.UI.Native {
             => RegisterReadOnly(NameOf(property), out key, out dp, defaultValue, changed);
     }
 }
+
+namespace DevExpress.Mvvm.UI {
+    /// <summary>true is Visible (Collapsed when Inverse), anything else the other way round.</summary>
+    public partial class BooleanToVisibilityConverter : System.Windows.Data.IValueConverter {
+        public bool Inverse { get; set; }
+        public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+            => (value is bool b && b) != Inverse ? Visibility.Visible : Visibility.Collapsed;
+        public object ConvertBack(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
+            => (value is Visibility v && v == Visibility.Visible) != Inverse;
+    }
+}
+
+namespace DevExpress.Mvvm.UI.Interactivity {
+    /// <summary>The behaviours of an element: one added is attached to it, one removed is detached.</summary>
+    public partial class BehaviorCollection : System.Collections.ObjectModel.ObservableCollection<Behavior> {
+        readonly DependencyObject owner;
+        internal BehaviorCollection(DependencyObject owner) { this.owner = owner; }
+        protected override void InsertItem(int index, Behavior item) { base.InsertItem(index, item); item.Attach(owner); }
+        protected override void RemoveItem(int index) { Behavior item = this[index]; base.RemoveItem(index); item.Detach(); }
+        protected override void ClearItems() { foreach(Behavior item in this) item.Detach(); base.ClearItems(); }
+    }
+    public static partial class Interaction {
+        static readonly DependencyProperty BehaviorsProperty = DependencyProperty.RegisterAttached("BehaviorsInternal", typeof(BehaviorCollection), typeof(Interaction));
+        public static BehaviorCollection GetBehaviors(DependencyObject d) {
+            var behaviors = (BehaviorCollection)d.GetValue(BehaviorsProperty);
+            if(behaviors == null) d.SetValue(BehaviorsProperty, behaviors = new BehaviorCollection(d));
+            return behaviors;
+        }
+    }
+}

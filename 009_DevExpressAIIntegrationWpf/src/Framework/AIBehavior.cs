@@ -72,7 +72,7 @@ namespace DevExpress.AIIntegration.Wpf {
             get { return (string)GetValue(PromptAugmentationProperty); }
             set { SetValue(PromptAugmentationProperty, value); }
         }
-        protected abstract ItemInfo BuildItem();
+        protected virtual ItemInfo BuildItem() => null;
 
         /// <summary>Puts this behaviour's item under the AI root item of the menu that opens.</summary>
         protected virtual void OnCustomizeMenu(object sender, CustomizeMenuEventArgs e) {
