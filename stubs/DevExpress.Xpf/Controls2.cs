@@ -92,3 +92,24 @@ namespace DevExpress.Xpf.Core {
         }
     }
 }
+
+namespace DevExpress.Xpf.Editors {
+    /// <summary>The buttons part of a button editor.</summary>
+    public partial class ButtonsControl : ItemsControl { }
+}
+
+namespace DevExpress.Mvvm.UI.Native {
+    public static partial class TreeHelper {
+        /// <summary>The first visual descendant of type T that matches, or null.</summary>
+        public static T GetChild<T>(DependencyObject root, Func<T, bool> predicate) where T : DependencyObject {
+            int count = root is Visual ? VisualTreeHelper.GetChildrenCount(root) : 0;
+            for(int i = 0; i < count; i++) {
+                DependencyObject child = VisualTreeHelper.GetChild(root, i);
+                if(child is T t && predicate(t)) return t;
+                T found = GetChild(child, predicate);
+                if(found != null) return found;
+            }
+            return null;
+        }
+    }
+}

@@ -57,7 +57,7 @@ namespace DevExpress.AIIntegration.Wpf.Internal {
     }
 
     /// <summary>The base of a behaviour source: the control it serves.</summary>
-    public abstract class BehaviorSource<TComponent> where TComponent : FrameworkElement {
+    public abstract class BehaviorSource<TComponent> where TComponent : DependencyObject {
         protected BehaviorSource(TComponent component) { Component = component; }
         public TComponent Component { get; }
         protected Dispatcher Dispatcher => Component.Dispatcher;

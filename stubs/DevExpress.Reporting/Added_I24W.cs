@@ -1,0 +1,88 @@
+// Stand-in members (outside suite, not to be had here) that 008_DevExpressAIIntegrationWpfReport and
+// 009_DevExpressAIIntegrationWpf call: what an expression may name (columns, parameters, functions), the data
+// access localizer's captions, and the prompt-to-expression request with retries, which goes for real to the
+// registered IChatClient through the reporting requests' PromptToExpressionRequest.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using DevExpress.AIIntegration.Reporting.Common.Native.Services;
+using DevExpress.Data.Controls.ExpressionEditor;
+
+namespace DevExpress.Data.Controls.ExpressionEditor {
+    public partial class ColumnInfo { public string Name { get; set; } public Type Type { get; set; } }
+    public partial class ParameterInfo { public string Name { get; set; } public Type Type { get; set; } }
+    public partial class FunctionInfo { public string Name { get; set; } public string Description { get; set; } }
+    public partial class ExpressionEditorContext {
+        public List<ColumnInfo> Columns { get; } = new List<ColumnInfo>();
+        public List<ParameterInfo> Parameters { get; } = new List<ParameterInfo>();
+        public List<FunctionInfo> Functions { get; } = new List<FunctionInfo>();
+    }
+    /// <summary>A context with the criteria language's common functions (when asked for).</summary>
+    public static partial class ExpressionEditorContextHelper {
+        static readonly string[] functions = { "Iif(condition, value1, value2)", "IsNull(value)", "Concat(string1, ...)", "Len(string)", "Upper(string)", "Lower(string)",
+            "Substring(string, start, length)", "Trim(string)", "Contains(string, substring)", "StartsWith(string, prefix)", "Abs(value)", "Round(value, digits)",
+            "Now()", "Today()", "GetYear(date)", "GetMonth(date)", "GetDay(date)", "AddDays(date, days)", "DateDiffDay(start, end)", "ToStr(value)", "ToInt(value)", "ToDecimal(value)" };
+        public static ExpressionEditorContext GetContext() => GetContext(true, true, true, null);
+        public static ExpressionEditorContext GetContext(bool addFunctions, bool addOperators, bool addConstants, DevExpress.Data.ExpressionEditor.IExpressionEditor editor) {
+            var context = new ExpressionEditorContext { Component = editor };
+            if(addFunctions)
+                context.Functions.AddRange(functions.Select(f => new FunctionInfo { Name = f.Substring(0, f.IndexOf('(')), Description = f }));
+            return context;
+        }
+    }
+}
+
+namespace DevExpress.Data.ExpressionEditor {
+    public partial interface IExpressionEditor { string Expression { get; set; } }
+}
+
+namespace DevExpress.Data {
+    public partial interface IParameter { string Name { get; } Type Type { get; } }
+    /// <summary>A column and the columns beside it (what an unbound expression of it may name).</summary>
+    public partial interface IDataColumnInfo {
+        string Caption { get; }
+        string FieldName { get; }
+        Type FieldType { get; }
+        List<IDataColumnInfo> Columns { get; }
+    }
+}
+
+namespace DevExpress.DataAccess.UI.Localization {
+    public enum DataAccessUIStringId { DlgCaptionError }
+    public static partial class DataAccessUILocalizer {
+        public static string GetString(DataAccessUIStringId id) => id == DataAccessUIStringId.DlgCaptionError ? "Error" : id.ToString();
+    }
+}
+
+namespace DevExpress.AIIntegration {
+    public partial class AIExpressionGenerationSettings {
+        public int RetryErrorCount { get; set; }
+        public float? Temperature { get; set; }
+        public string PromptAugmentation { get; set; }
+    }
+}
+
+namespace DevExpress.AIIntegration.Extensions {
+    public enum AIExpressionGenerationMode { Expression, Filter }
+    /// <summary>Asks for an expression (or filter) for the prompt, naming the context's columns, parameters and
+    /// functions; asks again, up to the retry count, while the answer is empty. A failed answer throws its message.</summary>
+    public static partial class ExpressionRetryOrchestrator {
+        public static async Task<string> GenerateExpression(IAIExtensionsContainer container, string currentExpression, string prompt, ExpressionEditorContext context,
+            AIExpressionGenerationMode generationMode, float? temperature, int retryCount, string promptAugmentation, CancellationToken cancellationToken) {
+            var lines = new List<string>();
+            if(!string.IsNullOrEmpty(promptAugmentation)) lines.Add(promptAugmentation);
+            if(context != null) {
+                if(context.Columns.Count > 0) lines.Add("Columns: " + string.Join(", ", context.Columns.Select(c => "[" + c.Name + "]" + (c.Type == null ? "" : " (" + c.Type.Name + ")"))));
+                if(context.Parameters.Count > 0) lines.Add("Parameters: " + string.Join(", ", context.Parameters.Select(p => "?" + p.Name)));
+                if(context.Functions.Count > 0) lines.Add("Functions: " + string.Join(", ", context.Functions.Select(f => f.Description ?? f.Name)));
+            }
+            var processing = new AITextProcessing(container);
+            var response = await processing.GenerateExpressionAsync(currentExpression ?? string.Empty, prompt, context, generationMode == AIExpressionGenerationMode.Filter,
+                temperature, retryCount, string.Join("\n", lines), cancellationToken).ConfigureAwait(false);
+            if(!response.Success) throw new InvalidOperationException(response.ErrorMessage);
+            return response.Text?.Trim();
+        }
+    }
+}
