@@ -43,6 +43,8 @@ namespace DevExpress.AIIntegration.Localization {
             { AIIntegrationStringId.RestrictedResponse, "The AI service refused to answer this request." },
             { AIIntegrationStringId.InternalServerError, "The AI service failed to answer (server error)." },
             { AIIntegrationStringId.NetworkError, "The AI service cannot be reached." },
+            { AIIntegrationStringId.ExportWithTranslationQuery, "The document holds AI translations. Export it with them?" },
+            { AIIntegrationStringId.MessageBoxAIWarning, "AI Translation" },
             { AIIntegrationStringId.RequestOperationCanceled, "The request was cancelled." },
             { AIIntegrationStringId.ShortenRequestSystemPrompt, "Shorten the user's text, keeping its meaning and language. Answer with the shortened text only." },
             { AIIntegrationStringId.ExpandRequestSystemPrompt, "Expand the user's text with more detail, keeping its meaning and language. Answer with the expanded text only." },
@@ -218,5 +220,11 @@ namespace DevExpress.AIIntegration.Extensions {
 namespace DevExpress.AIIntegration {
     public static partial class AIIntegration {
         public static Task<TextResponse> SmartAutoCompleteAsync(IAIExtensionsContainer container, SmartAutoCompleteRequest request, CancellationToken cancellationToken = default) => Run(container, request, cancellationToken);
+    }
+}
+
+namespace DevExpress.AIIntegration.Localization {
+    public static partial class AIIntegrationStringIdExtensions {
+        public static string GetString(this AIIntegrationStringId id) => AIIntegrationLocalizer.GetString(id);
     }
 }

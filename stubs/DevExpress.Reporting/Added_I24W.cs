@@ -86,3 +86,59 @@ namespace DevExpress.AIIntegration.Extensions {
         }
     }
 }
+
+namespace DevExpress.AIIntegration.Printing.Internal {
+    using DevExpress.XtraPrinting;
+    /// <summary>Translates the texts of a document's text bricks in place.</summary>
+    public partial interface IDocumentTranslationService {
+        Task<List<string>> Localize(List<string> strings, string toLanguage, CancellationToken cancellationToken);
+        Document Document { get; }
+    }
+    /// <summary>The AI translations of a document: the text bricks of the document, a page or a selection are sent
+    /// together and their answers written back; the original texts are kept for the revert, and the translated pages
+    /// are known.</summary>
+    public partial class AITranslationContainer {
+        readonly IDocumentTranslationService service;
+        readonly Dictionary<VisualBrick, string> originals = new Dictionary<VisualBrick, string>();
+        readonly HashSet<int> translatedPages = new HashSet<int>();
+        public AITranslationContainer(IDocumentTranslationService service) { this.service = service; }
+        public bool HasAITranslation => originals.Count > 0;
+        public bool PageAITranslated(int pageIndex) => translatedPages.Contains(pageIndex);
+        static IEnumerable<VisualBrick> TextBricks(IEnumerable<Brick> bricks) {
+            foreach(Brick brick in bricks) {
+                if(brick is VisualBrick v && !string.IsNullOrWhiteSpace(v.Text)) yield return v;
+                foreach(VisualBrick inner in TextBricks(brick.InnerBricks)) yield return inner;
+            }
+        }
+        public Task LocalizeDocument(string language) {
+            var pages = service.Document?.Pages;
+            if(pages == null) return Task.CompletedTask;
+            return Localize(language, pages.SelectMany(p => TextBricks(p.Bricks).Select(b => (b, p.Index))).ToList());
+        }
+        public Task LocalizePage(string language, int pageIndex) {
+            var pages = service.Document?.Pages;
+            if(pages == null || pageIndex < 0 || pageIndex >= pages.Count) return Task.CompletedTask;
+            return Localize(language, TextBricks(pages[pageIndex].Bricks).Select(b => (b, pageIndex)).ToList());
+        }
+        public Task LocalizeSelection(string language, IEnumerable<VisualBrick> bricks, int pageIndex)
+            => Localize(language, TextBricks(bricks).Select(b => (b, pageIndex)).ToList());
+        async Task Localize(string language, List<(VisualBrick brick, int page)> bricks) {
+            if(bricks.Count == 0) return;
+            List<string> texts = bricks.Select(x => originals.TryGetValue(x.brick, out string o) ? o : x.brick.Text).ToList();
+            List<string> translated = await service.Localize(texts, language, CancellationToken.None);
+            if(translated == null || translated.Count != texts.Count)
+                throw new InvalidOperationException("The AI service answered " + (translated?.Count ?? 0) + " texts for " + texts.Count + ".");
+            for(int i = 0; i < bricks.Count; i++) {
+                if(!originals.ContainsKey(bricks[i].brick)) originals[bricks[i].brick] = bricks[i].brick.Text;
+                bricks[i].brick.Text = translated[i];
+                translatedPages.Add(bricks[i].page);
+            }
+        }
+        public Task RevertDocument() {
+            foreach(var pair in originals) pair.Key.Text = pair.Value;
+            Clear();
+            return Task.CompletedTask;
+        }
+        public void Clear() { originals.Clear(); translatedPages.Clear(); }
+    }
+}

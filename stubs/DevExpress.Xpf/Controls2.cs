@@ -113,3 +113,9 @@ namespace DevExpress.Mvvm.UI.Native {
         }
     }
 }
+
+namespace DevExpress.Xpf.Core {
+    public static partial class ThemedMessageBox {
+        public static MessageBoxResult Show(string text, string caption, MessageBoxButton button) => MessageBox.Show(text, caption, button);
+    }
+}

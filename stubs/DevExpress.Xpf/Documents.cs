@@ -12,11 +12,26 @@ namespace DevExpress.Xpf.DocumentViewer {
     /// <summary>The presenter of the pages; text is never selected here.</summary>
     public partial class DocumentPresenterControl : Control {
         public SelectionService SelectionService { get; } = new SelectionService();
+        public double HorizontalPageSpacing { get; set; }
+        public Decorator PresenterDecorator { get; } = new Decorator();
+        public DocumentViewerItemsControl ItemsControl { get; } = new DocumentViewerItemsControl();
+        public NavigationStrategy NavigationStrategy { get; } = new NavigationStrategy();
+        /// <summary>Nothing is drawn: nothing to redraw.</summary>
+        public void Update() { }
     }
+    public partial class DocumentViewerItemsControl : ItemsControl {
+        public System.Windows.Controls.Panel Panel { get; } = new StackPanel();
+    }
+    public partial class PagePair { public DevExpress.Xpf.Printing.PreviewControl.Native.PageViewModel First { get; set; } public Brick Second { get; set; } }
+    /// <summary>No page is laid out: no page is found at a point.</summary>
+    public partial class NavigationStrategy { public PagePair GetPageModelBrickPair(Point point) => null; }
     public partial class SelectionService {
         public string GetSelectedText() => string.Empty;
+        public System.Collections.Generic.Dictionary<DevExpress.XtraPrinting.Page, System.Collections.Generic.IEnumerable<Brick>> GetSelectedBricksByPage() => new System.Collections.Generic.Dictionary<DevExpress.XtraPrinting.Page, System.Collections.Generic.IEnumerable<Brick>>();
     }
     public partial class DocumentViewerControl : Control {
+        public static readonly DependencyProperty HorizontalPageSpacingProperty = DependencyProperty.Register(nameof(HorizontalPageSpacing), typeof(double), typeof(DocumentViewerControl), new PropertyMetadata(10d));
+        public double HorizontalPageSpacing { get => (double)GetValue(HorizontalPageSpacingProperty); set => SetValue(HorizontalPageSpacingProperty, value); }
         public DocumentPresenterControl DocumentPresenter { get; } = new DocumentPresenterControl();
         public object PresenterTemplate => DocumentPresenter;
         public int CurrentPageNumber { get; set; } = 1;
@@ -52,7 +67,16 @@ namespace DevExpress.Xpf.PdfViewer {
     }
 }
 
+namespace DevExpress.Xpf.Printing.PreviewControl.Native {
+    public partial class PageViewModel { public int PageIndex { get; set; } }
+}
+
 namespace DevExpress.Xpf.Printing {
+    public partial class PrintingSystemChangedEventArgs : EventArgs {
+        public PrintingSystemChangedEventArgs(PrintingSystemBase oldValue, PrintingSystemBase newValue) { OldValue = oldValue; NewValue = newValue; }
+        public PrintingSystemBase OldValue { get; }
+        public PrintingSystemBase NewValue { get; }
+    }
     /// <summary>The document shown: created once its printing system has pages.</summary>
     public partial class PrintingSystemDocumentViewModel {
         internal PrintingSystemDocumentViewModel(PrintingSystemBase printingSystem) { PrintingSystem = printingSystem; }
@@ -61,7 +85,15 @@ namespace DevExpress.Xpf.Printing {
     }
     public partial class DocumentPreviewControl : DevExpress.Xpf.DocumentViewer.DocumentViewerControl {
         public static readonly DependencyProperty DocumentSourceProperty = DependencyProperty.Register(nameof(DocumentSource), typeof(object), typeof(DocumentPreviewControl),
-            new PropertyMetadata(null, (d, e) => ((DocumentPreviewControl)d).Document = e.NewValue is PrintingSystemBase ps ? new PrintingSystemDocumentViewModel(ps) : null));
+            new PropertyMetadata(null, (d, e) => ((DocumentPreviewControl)d).SetDocument(e.NewValue as PrintingSystemBase)));
+        void SetDocument(PrintingSystemBase printingSystem) {
+            PrintingSystemBase old = Document?.PrintingSystem;
+            Document = printingSystem == null ? null : new PrintingSystemDocumentViewModel(printingSystem);
+            PrintingSystemChangedInternal?.Invoke(this, new PrintingSystemChangedEventArgs(old, printingSystem));
+        }
+        public event EventHandler<PrintingSystemChangedEventArgs> PrintingSystemChangedInternal;
+        /// <summary>Asked before the document is exported; no export runs here.</summary>
+        public event System.ComponentModel.CancelEventHandler QueryExport;
         /// <summary>A printing system to show.</summary>
         public object DocumentSource { get => GetValue(DocumentSourceProperty); set => SetValue(DocumentSourceProperty, value); }
         public PrintingSystemDocumentViewModel Document { get; private set; }
@@ -87,5 +119,6 @@ namespace DevExpress.Data.Utils {
 namespace DevExpress.Mvvm.Native {
     public static partial class MayBe {
         public static void Do<T>(this T obj, Action<T> action) { if(obj != null) action(obj); }
+        public static void ForEach<T>(this System.Collections.Generic.IEnumerable<T> source, Action<T> action) { foreach(T item in source) action(item); }
     }
 }

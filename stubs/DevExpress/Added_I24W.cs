@@ -4,3 +4,13 @@ namespace DevExpress.Spreadsheet {
     public partial class Worksheet : ISheet { public SheetType SheetType => SheetType.Worksheet; }
     public partial class ChartSheet : ISheet { public SheetType SheetType => SheetType.ChartSheet; }
 }
+
+namespace DevExpress.XtraPrinting {
+    /// <summary>Services a document carries (the AI translation storage of 009's inline translation), one per type.</summary>
+    public partial class PrintingSystemBase {
+        readonly System.Collections.Generic.Dictionary<System.Type, object> services = new System.Collections.Generic.Dictionary<System.Type, object>();
+        public void AddService<T>(T service) { services[typeof(T)] = service; }
+        public void RemoveService<T>() { services.Remove(typeof(T)); }
+        public T GetService<T>() where T : class => services.TryGetValue(typeof(T), out object s) ? (T)s : null;
+    }
+}
