@@ -142,3 +142,24 @@ namespace DevExpress.AIIntegration.Printing.Internal {
         public void Clear() { originals.Clear(); translatedPages.Clear(); }
     }
 }
+
+namespace DevExpress.XtraReports.Wizards {
+    public enum ReportType { Standard, Vertical, Label, Blank, Template, Cross }
+}
+
+namespace DevExpress.AIIntegration.Reporting.Wizard {
+    /// <summary>A report type the wizard offers: a standard one or the AI one.</summary>
+    public partial interface IReportType { }
+    public partial class StandardReportType : IReportType {
+        public StandardReportType(DevExpress.XtraReports.Wizards.ReportType type) { Type = type; }
+        public DevExpress.XtraReports.Wizards.ReportType Type { get; }
+    }
+    public partial class AIReportType : IReportType { }
+    public enum AIDataSourceOption { NoDataSource, DataSource }
+    /// <summary>Moves the wizard between its pages.</summary>
+    public partial interface IAIWizardNavigationService { void Finish(); void Previous(); void Next(); }
+}
+
+namespace DevExpress.Data.WizardFramework {
+    public partial interface IWizardView { }
+}

@@ -74,7 +74,7 @@ namespace DevExpress.Xpf.Editors {
     public partial class TextEdit : TextBox, IBaseEdit {
         public static readonly DependencyProperty NullTextProperty = DependencyProperty.Register(nameof(NullText), typeof(string), typeof(TextEdit));
         public static readonly DependencyProperty EditValueProperty = DependencyProperty.Register(nameof(EditValue), typeof(object), typeof(TextEdit),
-            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => { var t = (TextEdit)d; string s = e.NewValue?.ToString() ?? string.Empty; if(t.Text != s) t.Text = s; }));
+            new FrameworkPropertyMetadata(null, FrameworkPropertyMetadataOptions.BindsTwoWayByDefault, (d, e) => { var t = (TextEdit)d; string s = e.NewValue?.ToString() ?? string.Empty; if(t.Text != s) t.Text = s; t.RaiseEditValueChanged(e); }));
         public TextEdit() { TextChanged += (s, e) => { if(!Equals(EditValue?.ToString() ?? string.Empty, Text)) SetCurrentValue(EditValueProperty, Text); }; }
         public object EditValue { get => GetValue(EditValueProperty); set => SetValue(EditValueProperty, value); }
         public string NullText { get => (string)GetValue(NullTextProperty); set => SetValue(NullTextProperty, value); }

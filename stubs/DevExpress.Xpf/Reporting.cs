@@ -1,0 +1,103 @@
+// Stand-in (outside suite's WPF report designer, layout control and editors, not to be had here): the members that
+// part 008 calls. The designer keeps its registered services; the layout control stacks its items; the list box editor
+// is a ListBox that tells when its selection changes.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Markup;
+
+namespace DevExpress.Xpf.Reports.UserDesigner {
+    public abstract partial class EntryBase { public Type ServiceType { get; set; } }
+    public partial class InstanceEntry : EntryBase { public object Instance { get; set; } }
+    /// <summary>The report designer: it keeps the services registered for it.</summary>
+    public partial class ReportDesigner : Control {
+        public ObservableCollection<EntryBase> ServicesRegistry { get; } = new ObservableCollection<EntryBase>();
+    }
+}
+
+namespace DevExpress.Xpf.Reports.UserDesigner.Native {
+    /// <summary>Loads the designer's own images (none here).</summary>
+    public static partial class ReportDesignerImageLoader { }
+}
+
+namespace DevExpress.Xpf.Reports.UserDesigner.Localization {
+    public enum ReportDesignerStringId {
+        ReportTypeTabularDisplayText, ReportTypeVerticalDisplayText, ReportTypeLabelsDisplayText, ReportTypeBlankDisplayText, ReportTypeTemplateDisplayText, ReportTypeCrossTabDisplayText,
+        WizardAreYouGoingToWorkWithTable, StringWizardTitle
+    }
+    public static partial class ReportDesignerLocalizer {
+        static readonly Dictionary<ReportDesignerStringId, string> strings = new Dictionary<ReportDesignerStringId, string> {
+            { ReportDesignerStringId.ReportTypeTabularDisplayText, "Table Report" }, { ReportDesignerStringId.ReportTypeVerticalDisplayText, "Vertical Report" },
+            { ReportDesignerStringId.ReportTypeLabelsDisplayText, "Labels" }, { ReportDesignerStringId.ReportTypeBlankDisplayText, "Blank" },
+            { ReportDesignerStringId.ReportTypeTemplateDisplayText, "Template" }, { ReportDesignerStringId.ReportTypeCrossTabDisplayText, "Cross-Tab Report" },
+            { ReportDesignerStringId.WizardAreYouGoingToWorkWithTable, "Choose a report type." }, { ReportDesignerStringId.StringWizardTitle, "Report Wizard" },
+        };
+        public static string GetString(ReportDesignerStringId id) => strings.TryGetValue(id, out string s) ? s : id.ToString();
+    }
+}
+
+namespace DevExpress.Xpf.LayoutControl {
+    /// <summary>A layout control: its items stacked in its orientation.</summary>
+    [ContentProperty(nameof(Children))]
+    public partial class LayoutControl : ContentControl {
+        readonly StackPanel panel = new StackPanel();
+        public LayoutControl() { Content = panel; }
+        public Orientation Orientation { get => panel.Orientation; set => panel.Orientation = value; }
+        public UIElementCollection Children => panel.Children;
+    }
+    /// <summary>A labelled item of a layout control.</summary>
+    public partial class LayoutItem : ContentControl {
+        public object Label { get; set; }
+    }
+}
+
+namespace DevExpress.Xpf.Editors {
+    public partial class EditValueChangedEventArgs : RoutedEventArgs {
+        public EditValueChangedEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
+        public object OldValue { get; }
+        public object NewValue { get; }
+    }
+    public delegate void EditValueChangedEventHandler(object sender, EditValueChangedEventArgs e);
+    public partial class TextEdit {
+        public event EditValueChangedEventHandler EditValueChanged;
+        void RaiseEditValueChanged(DependencyPropertyChangedEventArgs e) => EditValueChanged?.Invoke(this, new EditValueChangedEventArgs(e.OldValue, e.NewValue));
+    }
+    /// <summary>A list box editor: a ListBox that tells when its selected index changes.</summary>
+    public partial class ListBoxEdit : ListBox {
+        public event RoutedEventHandler SelectedIndexChanged;
+        public ListBoxEdit() { SelectionChanged += (s, e) => SelectedIndexChanged?.Invoke(this, new RoutedEventArgs()); }
+    }
+}
+
+namespace DevExpress.Xpf.Core {
+    /// <summary>An SVG image from a resource URI: no SVG renderer here, so no image.</summary>
+    public partial class SvgImageSourceExtension : MarkupExtension {
+        public Uri Uri { get; set; }
+        public override object ProvideValue(IServiceProvider serviceProvider) => null;
+    }
+    public partial class SplashScreenManager {
+        public static void CloseAll(bool useFadeEffect) => CloseAll();
+    }
+}
+
+namespace DevExpress.Utils {
+    public static partial class AssemblyHelper {
+        /// <summary>The pack URI of a component resource of the assembly.</summary>
+        public static Uri GetResourceUri(System.Reflection.Assembly assembly, string path)
+            => new Uri("pack://application:,,,/" + assembly.GetName().Name + ";component/" + path.Replace('\\', '/'), UriKind.Absolute);
+    }
+}
+
+namespace DevExpress.Xpf.DataAccess.DataSourceWizard {
+    /// <summary>The wizard's view: its current page index among its pages; finishing closes it.</summary>
+    public partial class WizardNavigationModel : DevExpress.Data.WizardFramework.IWizardView {
+        public int PageIndex { get; private set; }
+        public int PageCount { get; set; } = 1;
+        public bool IsFinished { get; private set; }
+        public void Next() { if(PageIndex < PageCount - 1) PageIndex++; }
+        public void Previous() { if(PageIndex > 0) PageIndex--; }
+        public void Finish() { IsFinished = true; }
+    }
+}
