@@ -8,14 +8,15 @@ using System.Windows;
 using System.Windows.Input;
 
 namespace DevExpress.Mvvm {
-    /// <summary>Property values kept by name; setting a new value raises PropertyChanged.</summary>
+    /// <summary>Property values kept by name (a property never set holds its type's default); setting another value
+    /// raises PropertyChanged and the change callback.</summary>
     public partial class BindableBase : INotifyPropertyChanged {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
         public event PropertyChangedEventHandler PropertyChanged;
         protected T GetValue<T>([CallerMemberName] string propertyName = null) => values.TryGetValue(propertyName, out object v) ? (T)v : default(T);
         protected bool SetValue<T>(T value, [CallerMemberName] string propertyName = null) => SetValue(value, (Action)null, propertyName);
         protected bool SetValue<T>(T value, Action changedCallback, [CallerMemberName] string propertyName = null) {
-            if(values.TryGetValue(propertyName, out object old) && Equals(old, value)) return false;
+            if(EqualityComparer<T>.Default.Equals(GetValue<T>(propertyName), value)) return false;
             values[propertyName] = value;
             RaisePropertyChanged(propertyName);
             changedCallback?.Invoke();
