@@ -163,3 +163,27 @@ namespace DevExpress.AIIntegration.Reporting.Wizard {
 namespace DevExpress.Data.WizardFramework {
     public partial interface IWizardView { }
 }
+
+namespace DevExpress.Xpf.Reports.UserDesigner.Native {
+    /// <summary>Services the report designer asks when it opens an expression or a filter editor.</summary>
+    public partial interface IExpressionEditorCustomizationProvider { }
+    public partial interface IFilterEditorCustomizationProvider { }
+}
+
+namespace DevExpress.AIIntegration.Reporting.Common.Native {
+    public partial class AIReportExpressionGenerationSettings {
+        public int RetryAttemptCount { get; set; }
+        public float? Temperature { get; set; }
+        public string PromptAugmentation { get; set; }
+    }
+    /// <summary>The designer's expression and filter editor customizations that offer the AI prompt with these settings
+    /// (the designer itself is not rebuilt: they hold their settings).</summary>
+    public partial class AIReportExpressionEditorCustomizationService : DevExpress.Xpf.Reports.UserDesigner.Native.IExpressionEditorCustomizationProvider {
+        public AIReportExpressionEditorCustomizationService(AIReportExpressionGenerationSettings settings) { Settings = settings; }
+        public AIReportExpressionGenerationSettings Settings { get; }
+    }
+    public partial class AIReportFilterEditorCustomizationService : DevExpress.Xpf.Reports.UserDesigner.Native.IFilterEditorCustomizationProvider {
+        public AIReportFilterEditorCustomizationService(AIReportExpressionGenerationSettings settings) { Settings = settings; }
+        public AIReportExpressionGenerationSettings Settings { get; }
+    }
+}
