@@ -228,3 +228,15 @@ namespace DevExpress.AIIntegration.Localization {
         public static string GetString(this AIIntegrationStringId id) => AIIntegrationLocalizer.GetString(id);
     }
 }
+
+namespace DevExpress.AIIntegration {
+    public partial class AIExtensionsContainer {
+        static readonly Dictionary<Type, Func<IServiceProvider, object>> defaultFactories = new Dictionary<Type, Func<IServiceProvider, object>>();
+        /// <summary>The extension of a request of another library (e.g. the reporting requests) that every container
+        /// uses when none is mapped on it.</summary>
+        public static void MapDefault<TRequest>(Func<IServiceProvider, IAIExtension<TRequest, TextResponse>> factory) { lock(defaultFactories) defaultFactories[typeof(TRequest)] = factory; }
+        static Func<IServiceProvider, object> DefaultFactory(Type requestType) {
+            lock(defaultFactories) return defaultFactories.TryGetValue(requestType, out var factory) ? factory : null;
+        }
+    }
+}

@@ -38,7 +38,7 @@ namespace DevExpress.AIIntegration {
                 lock(factories) factories.TryGetValue(t, out factory);
                 if(factory != null) return factory(this);
             }
-            return null;
+            return DefaultFactory(requestType)?.Invoke(this);
         }
 
         public T GetService<T>() => (T)GetService(typeof(T));

@@ -187,3 +187,15 @@ namespace DevExpress.AIIntegration.Reporting.Common.Native {
         public AIReportExpressionGenerationSettings Settings { get; }
     }
 }
+
+namespace DevExpress.AIIntegration.Reporting.Common.Native.Services {
+    using DevExpress.AIIntegration.Localization;
+    /// <summary>Localizing needs no reporting service first (009's inline translation sends it on the desktop
+    /// container): every container knows its extension.</summary>
+    public partial class LocalizeRequest {
+        static LocalizeRequest() {
+            AIExtensionsContainer.MapDefault<LocalizeRequest>(p => new ReportingPromptExtension<LocalizeRequest>(p,
+                r => string.Format(AIIntegrationLocalizer.GetString(AIIntegrationStringId.LocalizeRequestSystemPrompt), r.Language)));
+        }
+    }
+}
