@@ -50,9 +50,9 @@ namespace DevExpress.Data {
 }
 
 namespace DevExpress.DataAccess.UI.Localization {
-    public enum DataAccessUIStringId { DlgCaptionError }
+    public enum DataAccessUIStringId { DlgCaptionError, ErrorAlert }
     public static partial class DataAccessUILocalizer {
-        public static string GetString(DataAccessUIStringId id) => id == DataAccessUIStringId.DlgCaptionError ? "Error" : id.ToString();
+        public static string GetString(DataAccessUIStringId id) => id == DataAccessUIStringId.DlgCaptionError || id == DataAccessUIStringId.ErrorAlert ? "Error" : id.ToString();
     }
 }
 
@@ -198,4 +198,119 @@ namespace DevExpress.AIIntegration.Reporting.Common.Native.Services {
                 r => string.Format(AIIntegrationLocalizer.GetString(AIIntegrationStringId.LocalizeRequestSystemPrompt), r.Language)));
         }
     }
+}
+
+namespace DevExpress.XtraReports.Wizards {
+    using DevExpress.XtraReports.UI;
+    /// <summary>What the report wizard collected: the data source and member, and values other parts attach.</summary>
+    public partial class ReportModel {
+        internal readonly Dictionary<string, object> Values = new Dictionary<string, object>();
+        public object RealDataSource { get; set; }
+        public string RealDataMember { get; set; }
+        public DataBindingMode DataBindingMode { get; set; } = DataBindingMode.Expressions;
+    }
+    /// <summary>Builds the wizard's report; the wizard's layout engine is not rebuilt: the report gets the data source.</summary>
+    public partial class ReportBuilder {
+        readonly object dataSource; readonly string dataMember;
+        public ReportBuilder(object dataSource, string dataMember) { this.dataSource = dataSource; this.dataMember = dataMember; }
+        public virtual void Build(XtraReport report, ReportModel model) => AssignContainerDataSource(report, true);
+        protected void AssignContainerDataSource(XtraReport report, bool assignDataMember) {
+            if(dataSource != null) report.DataSource = dataSource;
+            if(assignDataMember && dataMember != null) report.DataMember = dataMember;
+        }
+    }
+}
+
+namespace DevExpress.XtraReports.Wizards.Native {
+    /// <summary>The report wizard's model of a report.</summary>
+    public partial class XtraReportModel : DevExpress.XtraReports.Wizards.ReportModel { }
+}
+
+namespace DevExpress.XtraReports.UI {
+    public partial class XtraReport {
+        /// <summary>Takes the other report's layout, name and data.</summary>
+        public void CopyFrom(XtraReport source, bool copyDataSource) {
+            LayoutJson = source.LayoutJson;
+            DisplayName = source.DisplayName;
+            if(copyDataSource) { DataSource = source.DataSource; DataMember = source.DataMember; }
+        }
+    }
+}
+
+namespace DevExpress.DataAccess.Wizard.Model {
+    public partial interface IDataSourceModel { }
+}
+
+namespace DevExpress.AIIntegration.Reporting.Common.Native {
+    using DevExpress.XtraReports.UI;
+    using DevExpress.XtraReports.Wizards;
+    using Microsoft.Extensions.AI;
+    /// <summary>The AI wizard's values: the prompt and the report generated for it.</summary>
+    public partial class AIParameters {
+        public string Prompt { get; set; }
+        public XtraReport GeneratedReport { get; set; }
+    }
+    /// <summary>The AI wizard's values kept on the report model.</summary>
+    public static partial class ReportModelAIExtensions {
+        static T Get<T>(ReportModel model, string key) => model.Values.TryGetValue(key, out object v) ? (T)v : default(T);
+        public static bool GetIsAIReportType(this ReportModel model) => Get<bool>(model, "IsAIReportType");
+        public static void SetIsAIReportType(this ReportModel model, bool value) => model.Values["IsAIReportType"] = value;
+        public static IEnumerable<AIReportPrompt> GetPredefinedAIReportPrompts(this ReportModel model) => Get<IEnumerable<AIReportPrompt>>(model, "Prompts");
+        public static void SetPredefinedAIReportPrompts(this ReportModel model, IEnumerable<AIReportPrompt> value) => model.Values["Prompts"] = value;
+        public static AIParameters GetAIParameters(this ReportModel model) => Get<AIParameters>(model, "AIParameters") ?? new AIParameters();
+        public static void SetAIParameters(this ReportModel model, AIParameters value) => model.Values["AIParameters"] = value;
+        public static AIReportGeneratorSettings GetAIReportGeneratorSettings(this ReportModel model) => Get<AIReportGeneratorSettings>(model, "Settings") ?? new AIReportGeneratorSettings();
+        public static void SetAIReportGeneratorSettings(this ReportModel model, AIReportGeneratorSettings value) => model.Values["Settings"] = value;
+    }
+    /// <summary>Generates a report from a prompt and the data schema through the AI report generator.</summary>
+    public partial class ReportGenerationAssistant {
+        readonly IChatClient chatClient; readonly AIReportGeneratorSettings settings;
+        string schema; AIReportGeneratorOptions options;
+        public ReportGenerationAssistant(IChatClient chatClient, AIReportGeneratorSettings settings) { this.chatClient = chatClient; this.settings = settings; }
+        public Task Initialize(string schema, float? temperature, string promptAugmentation) {
+            this.schema = schema;
+            options = new AIReportGeneratorOptions { Temperature = temperature, PromptAugmentation = promptAugmentation, RetryAttemptCount = settings?.RetryErrorCount ?? 0 };
+            return Task.CompletedTask;
+        }
+        public Task<XtraReport> GenerateReport(string prompt, IAIReportGenerationHost host, CancellationToken cancellationToken = default) {
+            if(chatClient == null) throw new InvalidOperationException("No IChatClient is registered in the AIExtensionsContainer.");
+            return new AIReportGenerator(chatClient, host).GenerateReportAsync(prompt, schema, options, cancellationToken);
+        }
+    }
+}
+
+namespace DevExpress.AIIntegration.Reporting.Common.Native.ReportGeneration {
+    /// <summary>Generates reports for the wizard's generation page on a container's AI service.</summary>
+    public partial interface IAIReportGenerationService { IAIExtensionsContainer Container { get; } }
+    public partial class DefaultAIReportGenerationService : IAIReportGenerationService {
+        public DefaultAIReportGenerationService(IAIExtensionsContainer container) { Container = container; }
+        public IAIExtensionsContainer Container { get; }
+    }
+}
+
+namespace DevExpress.AIIntegration.Reporting.Wizard.Views {
+    public partial interface IAIChooseReportTypePageView {
+        void Initialize(IEnumerable<IReportType> reportTypes);
+        IReportType ReportType { get; }
+        event EventHandler ReportTypeChanged;
+    }
+    public partial interface IAIChooseDataSourceOptionPageView { }
+    public partial interface IAINoDataEnterReportPromptPageView { }
+    public partial interface IAIDataBoundEnterReportPromptPageView { }
+    public partial interface IAIReportGenerationPageView { }
+}
+
+namespace DevExpress.AIIntegration.Reporting.Wizard.Presenters {
+    using DevExpress.XtraReports.Wizards;
+    public enum Platform { WinForms, Wpf, Web }
+    /// <summary>The AI wizard's pages over the report model; the wizard that runs them is not rebuilt.</summary>
+    public abstract partial class AIWizardPageBase<TModel> where TModel : ReportModel { public TModel Model { get; set; } }
+    public partial class AIChooseReportTypePage<TModel> : AIWizardPageBase<TModel> where TModel : ReportModel { }
+    public partial class AIChooseDataSourceOptionPage<TModel> : AIWizardPageBase<TModel> where TModel : ReportModel { }
+    public partial class AINoDataEnterReportPromptPage<TModel> : AIWizardPageBase<TModel> where TModel : ReportModel { }
+    public partial class AIDataBoundEnterReportPromptPage<TModel> : AIWizardPageBase<TModel> where TModel : ReportModel { }
+    public partial class AIReportGenerationPage<TModel> : AIWizardPageBase<TModel> where TModel : ReportModel { }
+    public partial class AIChooseExistingConnectionPageEx<TModel> : AIWizardPageBase<TModel> where TModel : ReportModel { }
+    public partial interface IDataSourceToReportWizardNavigation { }
+    public partial class AIDataSourceToReportWizardNavigation : IDataSourceToReportWizardNavigation { }
 }

@@ -101,3 +101,49 @@ namespace DevExpress.Xpf.DataAccess.DataSourceWizard {
         public void Finish() { IsFinished = true; }
     }
 }
+
+namespace DevExpress.Mvvm.DataAnnotations {
+    [AttributeUsage(AttributeTargets.Class)]
+    public partial class POCOViewModelAttribute : Attribute { }
+}
+
+namespace DevExpress.Xpf.DataAccess.DataSourceWizard {
+    /// <summary>A wizard page's view model: its description.</summary>
+    public abstract partial class WizardPageBase : DevExpress.Mvvm.BindableBase { public virtual string Description => null; }
+    /// <summary>The wizard's registrations: types, view models of page views and instances.</summary>
+    public partial class ViewModelSourceIntegrityContainer {
+        readonly Dictionary<Type, Type> types = new Dictionary<Type, Type>();
+        readonly Dictionary<Type, object> instances = new Dictionary<Type, object>();
+        public void RegisterType<T>() => types[typeof(T)] = typeof(T);
+        public void RegisterType<TService, TImplementation>() where TImplementation : TService => types[typeof(TService)] = typeof(TImplementation);
+        public void RegisterViewModel<TView, TViewModel>() where TViewModel : TView => types[typeof(TView)] = typeof(TViewModel);
+        public void RegisterInstance<T>(T instance) => instances[typeof(T)] = instance;
+        /// <summary>The registered instance, else a new one of the type registered for T.</summary>
+        public T Resolve<T>() => instances.TryGetValue(typeof(T), out object o) ? (T)o : types.TryGetValue(typeof(T), out Type t) ? (T)Activator.CreateInstance(t) : default(T);
+    }
+    public partial class DataSourceWizardCustomizationModel { }
+}
+
+namespace DevExpress.Xpf.Reports.UserDesigner.ReportWizard {
+    using DevExpress.XtraReports.UI;
+    using DevExpress.XtraReports.Wizards.Native;
+    public partial interface IReportWizardPage { }
+    /// <summary>The report wizard's start page and model, as a customization sets them.</summary>
+    public partial class ReportWizardCustomizationModel {
+        public Type StartPage { get; set; }
+        public XtraReportModel Model { get; set; } = new XtraReportModel();
+    }
+    /// <summary>Customizes the report designer's wizards (registered in the designer's services).</summary>
+    public partial interface IWizardCustomizationServiceInternal {
+        void CustomizeDataSourceWizard(DevExpress.Xpf.DataAccess.DataSourceWizard.DataSourceWizardCustomizationModel customization, DevExpress.Xpf.DataAccess.DataSourceWizard.ViewModelSourceIntegrityContainer container);
+        bool TryCreateDataSource(DevExpress.DataAccess.Wizard.Model.IDataSourceModel model, out object dataSource, out string dataMember);
+        void CustomizeReportWizard(ReportWizardCustomizationModel customization, DevExpress.Xpf.DataAccess.DataSourceWizard.ViewModelSourceIntegrityContainer container);
+        bool TryCreateReport(XtraReportModel model, out XtraReport report);
+    }
+}
+
+namespace DevExpress.Xpf.Core {
+    public static partial class ThemedMessageBox {
+        public static MessageBoxResult Show(string text, string caption, MessageBoxButton button, MessageBoxImage icon) => MessageBox.Show(text, caption, button, icon);
+    }
+}
