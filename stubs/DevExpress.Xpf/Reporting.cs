@@ -147,3 +147,103 @@ namespace DevExpress.Xpf.Core {
         public static MessageBoxResult Show(string text, string caption, MessageBoxButton button, MessageBoxImage icon) => MessageBox.Show(text, caption, button, icon);
     }
 }
+
+namespace DevExpress.Xpf.Reports.UserDesigner {
+    using DevExpress.XtraReports.UI;
+    public enum ReportDesignerDocumentViewKind { Designer, Preview, Script }
+    public partial class ReportDesignerDocumentEventArgs : EventArgs { }
+    public partial class ReportClonedEventArgs : EventArgs {
+        public ReportClonedEventArgs(XtraReport original, XtraReport cloned) { Original = original; Cloned = cloned; }
+        public XtraReport Original { get; }
+        public XtraReport Cloned { get; }
+    }
+    public delegate System.Threading.Tasks.Task AsyncReportClonedEventHandler(object sender, ReportClonedEventArgs args);
+    /// <summary>A report open in the designer; its preview runs on a clone of the report, which its handlers may change first.</summary>
+    public partial class ReportDesignerDocument {
+        public DevExpress.XtraReports.Wizards.ReportModel ReportModel { get; } = new DevExpress.XtraReports.Wizards.ReportModel();
+        public XtraReport Report { get; set; }
+        public XtraReport PreviewReport { get; private set; }
+        public event AsyncReportClonedEventHandler ReportClonedInternalAsync;
+        public event EventHandler<ReportDesignerDocumentEventArgs> Closed;
+        /// <summary>Clones the report for the preview and lets the handlers change the clone.</summary>
+        public async void ReloadPreviewReport(ReportDesignerDocumentViewKind viewKind) {
+            var clone = new XtraReport();
+            if(Report != null) clone.CopyFrom(Report, true);
+            if(ReportClonedInternalAsync != null)
+                foreach(AsyncReportClonedEventHandler handler in ReportClonedInternalAsync.GetInvocationList())
+                    await handler(this, new ReportClonedEventArgs(Report, clone));
+            PreviewReport = clone;
+        }
+        public void Close() => Closed?.Invoke(this, new ReportDesignerDocumentEventArgs());
+    }
+    public partial class ReportDesigner {
+        public static readonly DependencyProperty ActiveDocumentProperty = DependencyProperty.Register(nameof(ActiveDocument), typeof(ReportDesignerDocument), typeof(ReportDesigner),
+            new PropertyMetadata(null, (d, e) => ((ReportDesigner)d).ActiveDocumentChanged?.Invoke(d, e)));
+        public ReportDesignerDocument ActiveDocument { get => (ReportDesignerDocument)GetValue(ActiveDocumentProperty); set => SetValue(ActiveDocumentProperty, value); }
+        public event DependencyPropertyChangedEventHandler ActiveDocumentChanged;
+    }
+}
+
+namespace DevExpress.Xpf.Reports.UserDesigner.Native {
+    public enum ReportDesignerViewKindSelector { Design, Preview, PrintPreview, Script }
+    public partial class ReportDesignerViewKindSelectorChangedEventArgs : EventArgs {
+        public ReportDesignerViewKindSelectorChangedEventArgs(object oldValue, object newValue) { OldValue = oldValue; NewValue = newValue; }
+        public object OldValue { get; }
+        public object NewValue { get; }
+    }
+    /// <summary>The ribbon header's view kind buttons (designer, preview, ...); selecting one tells the subscribers.</summary>
+    public partial class ReportDesignerRibbonPageItemSelector : DevExpress.Xpf.Bars.BarItem {
+        object selectedItem;
+        public ReportDesignerRibbonPageItemSelector() { Items.CollectionChanged += (s, e) => ItemsCollectionChanged?.Invoke(this, new DevExpress.Xpf.Bars.Native.ItemsCollectionChangedEventArgs()); }
+        public ObservableCollection<DevExpress.Xpf.Bars.BarItem> Items { get; } = new ObservableCollection<DevExpress.Xpf.Bars.BarItem>();
+        public System.Collections.IEnumerable ItemLinksSource { get; set; }
+        public object SelectedItem {
+            get => selectedItem;
+            set { object old = selectedItem; selectedItem = value; if(!Equals(old, value)) ViewKindChanged?.Invoke(this, new ReportDesignerViewKindSelectorChangedEventArgs(old, value)); }
+        }
+        public event EventHandler<ReportDesignerViewKindSelectorChangedEventArgs> ViewKindChanged;
+        public event EventHandler<DevExpress.Xpf.Bars.Native.ItemsCollectionChangedEventArgs> ItemsCollectionChanged;
+    }
+}
+
+namespace DevExpress.Xpf.Bars.Native {
+    public partial class ItemsCollectionChangedEventArgs : EventArgs { }
+}
+
+namespace DevExpress.Xpf.Bars {
+    public enum BarItemDisplayMode { Default, Content, ContentAndGlyph }
+    public partial class BarCheckItem : BarItem {
+        public bool? IsChecked { get; set; }
+        public DevExpress.Xpf.Ribbon.RibbonItemStyles RibbonStyle { get; set; }
+        public DevExpress.Xpf.Core.SuperTip SuperTip { get; set; }
+        public BarItemDisplayMode BarItemDisplayMode { get; set; }
+        public Dock GlyphAlignment { get; set; }
+    }
+}
+
+namespace DevExpress.Xpf.Ribbon {
+    [Flags] public enum RibbonItemStyles { Default = 0, Large = 1, SmallWithText = 2, SmallWithoutText = 4, All = 7 }
+    /// <summary>A ribbon: its page header items; merging with child ribbons is not rebuilt.</summary>
+    public partial class RibbonControl : Control {
+        public ObservableCollection<object> PageHeaderItems { get; } = new ObservableCollection<object>();
+        public void RequestReMerge() { }
+    }
+}
+
+namespace DevExpress.Xpf.Docking {
+    /// <summary>The dock layout manager: a plain content host.</summary>
+    public partial class DockLayoutManager : ContentControl { }
+}
+
+namespace DevExpress.Xpf.Core {
+    public partial class SuperTipItem : ContentControl { }
+    public partial class SuperTipHeaderItem : SuperTipItem { }
+    public partial class SuperTip { public ObservableCollection<SuperTipItem> Items { get; } = new ObservableCollection<SuperTipItem>(); }
+}
+
+namespace DevExpress.Xpf.Core {
+    public static partial class VisualTreeExtensions {
+        /// <summary>The first visual descendant of type T, or null.</summary>
+        public static T GetChild<T>(this DependencyObject root) where T : DependencyObject => DevExpress.Mvvm.UI.Native.TreeHelper.GetChild<T>(root, _ => true);
+    }
+}
