@@ -161,7 +161,6 @@ namespace DevExpress.AIIntegration.Tools {
 }
 
 namespace DevExpress.AIIntegration.Documents { static partial class NamespaceHolder { } }
-namespace DevExpress.AIIntegration.SemanticSearch { static partial class NamespaceHolder { } }
 
 namespace DevExpress.Utils.Localization {
     /// <summary>A localizer of the string ids T.</summary>
@@ -237,6 +236,33 @@ namespace DevExpress.AIIntegration {
         public static void MapDefault<TRequest>(Func<IServiceProvider, IAIExtension<TRequest, TextResponse>> factory) { lock(defaultFactories) defaultFactories[typeof(TRequest)] = factory; }
         static Func<IServiceProvider, object> DefaultFactory(Type requestType) {
             lock(defaultFactories) return defaultFactories.TryGetValue(requestType, out var factory) ? factory : null;
+        }
+    }
+}
+
+namespace DevExpress.AIIntegration.SemanticSearch {
+    public enum ScoreThresholdFilter { Off, Above, Below }
+    /// <summary>A found record: its key, score and place in the result.</summary>
+    public partial class VectorSearchResult {
+        public VectorSearchResult(object key, double? score, int sortIndex) { Key = key; Score = score; SortIndex = sortIndex; }
+        public object Key { get; }
+        public double? Score { get; }
+        public int SortIndex { get; }
+    }
+    /// <summary>Finds the records of a vector collection nearest a text (the application's vector store).</summary>
+    public partial interface IVectorSearchService {
+        Type RecordKeyType { get; }
+        Task<IList<VectorSearchResult>> Find(string text, int count);
+    }
+    /// <summary>The vector search services the application registers, by collection and embedding generator name.</summary>
+    public static partial class VectorSearchContainerExtensions {
+        static readonly Dictionary<string, IVectorSearchService> services = new Dictionary<string, IVectorSearchService>();
+        static string Key(AIExtensionsContainer c, string collection, string generator) => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(c) + "|" + collection + "|" + generator;
+        public static void RegisterVectorSearchService(this AIExtensionsContainer container, string vectorCollectionName, string embeddingGeneratorName, IVectorSearchService service) {
+            lock(services) services[Key(container, vectorCollectionName ?? "", embeddingGeneratorName ?? "")] = service;
+        }
+        public static IVectorSearchService GetVectorSearchService(this AIExtensionsContainer container, string vectorCollectionName, string embeddingGeneratorName) {
+            lock(services) return services.TryGetValue(Key(container, vectorCollectionName ?? "", embeddingGeneratorName ?? ""), out var s) ? s : null;
         }
     }
 }

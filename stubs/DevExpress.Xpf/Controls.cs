@@ -48,8 +48,8 @@ namespace DevExpress.Xpf.Core.Native {
     /// <summary>No themes here: no theme name, and a theme change never happens.</summary>
     public static partial class CommonThemeHelper {
         public static string GetThemeName(DependencyObject d) => null;
-        public static void AddThemeChangedHandler(DependencyObject d, EventHandler handler) { }
-        public static void RemoveThemeChangedHandler(DependencyObject d, EventHandler handler) { }
+        public static void AddThemeChangedHandler(DependencyObject d, RoutedEventHandler handler) { }
+        public static void RemoveThemeChangedHandler(DependencyObject d, RoutedEventHandler handler) { }
     }
 }
 
@@ -79,7 +79,7 @@ namespace DevExpress.Xpf.Editors {
         public object EditValue { get => GetValue(EditValueProperty); set => SetValue(EditValueProperty, value); }
         public string NullText { get => (string)GetValue(NullTextProperty); set => SetValue(NullTextProperty, value); }
     }
-    public partial class ButtonInfo : ContentControl {
+    public partial class ButtonInfo : ButtonInfoBase {
         public bool IsLeft { get; set; }
         public GlyphKind GlyphKind { get; set; }
         public ICommand Command { get; set; }

@@ -93,6 +93,11 @@ namespace DevExpress.Mvvm.UI.Native {
                 coerce == null ? null : new CoerceValueCallback((d, v) => coerce((T)d, (TValue)v))));
             return this;
         }
+        /// <summary>With a change callback that takes the owner, the old and the new value.</summary>
+        public DependencyPropertyRegistrator<T> Register<TValue>(string name, out DependencyProperty property, TValue defaultValue, Action<T, TValue, TValue> changed) {
+            property = DependencyProperty.Register(name, typeof(TValue), typeof(T), new PropertyMetadata(defaultValue, (d, e) => changed((T)d, (TValue)e.OldValue, (TValue)e.NewValue)));
+            return this;
+        }
         static Type PropertyType(string name) => typeof(T).GetProperty(name)?.PropertyType ?? typeof(object);
         public DependencyPropertyRegistrator<T> RegisterReadOnly<TValue>(Expression<Func<T, TValue>> property, out DependencyPropertyKey key, out DependencyProperty dp, TValue defaultValue, Action<T, DependencyPropertyChangedEventArgs> changed = null)
             => RegisterReadOnly(NameOf(property), out key, out dp, defaultValue, changed);

@@ -56,11 +56,11 @@ namespace DevExpress.AIIntegration.Wpf.Internal {
         public PopupMenu PopupMenu { get; set; }
     }
 
-    /// <summary>The base of a behaviour source: the control it serves.</summary>
-    public abstract class BehaviorSource<TComponent> where TComponent : DependencyObject {
+    /// <summary>The base of a behaviour source: the control it serves (a dependency object, so that a source may
+    /// bind its own properties to the control's).</summary>
+    public abstract class BehaviorSource<TComponent> : DependencyObject where TComponent : DependencyObject {
         protected BehaviorSource(TComponent component) { Component = component; }
         public TComponent Component { get; }
-        protected Dispatcher Dispatcher => Component.Dispatcher;
     }
 
     /// <summary>Text of a plain WPF text control: the selection, or all the text when nothing is selected.</summary>
