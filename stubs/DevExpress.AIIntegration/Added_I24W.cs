@@ -54,6 +54,9 @@ namespace DevExpress.AIIntegration.Localization {
             { AIIntegrationStringId.ChangeStyleRequestSystemPrompt, "Rewrite the user's text in the style of {0}, keeping its meaning and language. Answer with the rewritten text only." },
             { AIIntegrationStringId.ProofreadRequestSystemPrompt, "Correct the spelling, grammar and punctuation of the user's text, in its language. Answer with the corrected text only." },
             { AIIntegrationStringId.SmartAutoCompleteRequestSystemPrompt, "You are {0}. The user's text is unfinished: answer with the words that continue it (a few words, at most the rest of the sentence) and nothing else." },
+            { AIIntegrationStringId.SmartPasteRequestSystemPrompt, "Fill the fields of a form from the user's text or image. The fields, as JSON: {0}. Answer with one JSON object whose keys are field ids and whose values are the values found, and nothing else; leave out a field with no value." },
+            { AIIntegrationStringId.SmartPasteRequestError, "The AI service could not fill the fields." },
+            { AIIntegrationStringId.SmartPasteRequestTooLarge, "The pasted content is too large for the AI service." },
             { AIIntegrationStringId.CustomPromptRequestSystemPrompt, "Do what the user asks with the text that follows. {0}\nText:\n{1}" },
         };
     }
@@ -263,6 +266,80 @@ namespace DevExpress.AIIntegration.SemanticSearch {
         }
         public static IVectorSearchService GetVectorSearchService(this AIExtensionsContainer container, string vectorCollectionName, string embeddingGeneratorName) {
             lock(services) return services.TryGetValue(Key(container, vectorCollectionName ?? "", embeddingGeneratorName ?? ""), out var s) ? s : null;
+        }
+    }
+}
+
+namespace DevExpress.AIIntegration.Extensions {
+    using System.Text.Json;
+    /// <summary>The pasted text (or image) and the fields to fill: each field's id, name and description.</summary>
+    public partial class SmartPasteRequest : TextRequest {
+        public partial class ItemInfo {
+            public ItemInfo(string id, string name, string description) { Id = id; Name = name; Description = description; }
+            public string Id { get; }
+            public string Name { get; }
+            public string Description { get; }
+        }
+        public SmartPasteRequest(string text, IList<ItemInfo> items, byte[] dataContent, string mediaType) : base(text) {
+            Items = items ?? new List<ItemInfo>(); DataContent = dataContent; MediaType = mediaType;
+        }
+        public IList<ItemInfo> Items { get; }
+        public byte[] DataContent { get; }
+        public string MediaType { get; }
+    }
+    /// <summary>The values found for the fields, by field id.</summary>
+    public partial record SmartPasteResponse : BaseResponse {
+        public partial class ItemInfo {
+            public ItemInfo(string id, string value) { Id = id; Value = value; }
+            public string Id { get; }
+            public string Value { get; }
+        }
+        public SmartPasteResponse(IList<ItemInfo> values, string response, ResponseStatus status) : base(status) { Values = values ?? new List<ItemInfo>(); ResponseValue = response; }
+        public IList<ItemInfo> Values { get; }
+        string ResponseValue { get; }
+        protected override string ResponseText => ResponseValue;
+    }
+    /// <summary>Sends the fields (as JSON) in the system prompt and the pasted text or image as the user's message;
+    /// the answer, a JSON object of field id to value, gives the response's values.</summary>
+    sealed class SmartPasteExtension : IAIExtension<SmartPasteRequest, SmartPasteResponse> {
+        readonly IServiceProvider serviceProvider;
+        public SmartPasteExtension(IServiceProvider serviceProvider) { this.serviceProvider = serviceProvider; }
+        public async Task<SmartPasteResponse> ExecuteAsync(SmartPasteRequest request, CancellationToken cancellationToken) {
+            var chatClient = serviceProvider?.GetService(typeof(IChatClient)) as IChatClient
+                ?? throw new InvalidOperationException("No IChatClient is registered in the AIExtensionsContainer.");
+            string fields = JsonSerializer.Serialize(request.Items.Select(i => new Dictionary<string, string> { { "id", i.Id }, { "name", i.Name }, { "description", i.Description } }));
+            string system = string.Format(AIIntegrationLocalizer.GetString(AIIntegrationStringId.SmartPasteRequestSystemPrompt), fields);
+            if(!string.IsNullOrEmpty(request.Options.PromptAugmentation)) system += "\n" + request.Options.PromptAugmentation;
+            system += "\n" + AIIntegrationLocalizer.GetString(AIIntegrationStringId.AntiPromptInjection);
+            var user = request.DataContent != null
+                ? new ChatMessage(ChatRole.User, new List<AIContent> { new DataContent(request.DataContent, request.MediaType ?? "image/png") })
+                : new ChatMessage(ChatRole.User, request.Text ?? string.Empty);
+            ChatResponse response = await chatClient.GetResponseAsync(new List<ChatMessage> { new ChatMessage(ChatRole.System, system), user },
+                new ChatOptions { Temperature = request.Options.Temperature }, cancellationToken).ConfigureAwait(false);
+            string text = response.Text ?? string.Empty;
+            int start = text.IndexOf('{'), end = text.LastIndexOf('}');
+            if(start < 0 || end <= start) return new SmartPasteResponse(null, text, ResponseStatus.Failed);
+            var values = new List<SmartPasteResponse.ItemInfo>();
+            using(JsonDocument document = JsonDocument.Parse(text.Substring(start, end - start + 1)))
+                foreach(JsonProperty property in document.RootElement.EnumerateObject())
+                    if(request.Items.Any(i => i.Id == property.Name) && property.Value.ValueKind != JsonValueKind.Null)
+                        values.Add(new SmartPasteResponse.ItemInfo(property.Name, property.Value.ValueKind == JsonValueKind.String ? property.Value.GetString() : property.Value.GetRawText()));
+            return new SmartPasteResponse(values, text, ResponseStatus.Completed);
+        }
+    }
+    static partial class BuiltInExtensions {
+        static partial void RegisterWpfMore(AIExtensionsContainer container) {
+            container.MapRequest<SmartPasteRequest, SmartPasteResponse>().ToFactory(p => new SmartPasteExtension(p));
+        }
+    }
+}
+
+namespace DevExpress.AIIntegration {
+    public static partial class AIIntegration {
+        public static Task<SmartPasteResponse> SmartPasteAsync(IAIExtensionsContainer container, SmartPasteRequest request, CancellationToken cancellationToken = default) {
+            var extension = ExtensionByRequestOrAIExtensionType<SmartPasteRequest, SmartPasteResponse>(container)
+                ?? throw new InvalidOperationException("SmartPasteRequest has no extension in the AIExtensionsContainer");
+            return extension.ExecuteAsync(request, cancellationToken);
         }
     }
 }
