@@ -1,5 +1,5 @@
 using CALTARIX.Winforms.Componentes;
-using CALTARIX.Winforms.Util.Funcoes_GridView;
+using static CALTARIX.Winforms.Util.Funcoes_GridView;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Ribbon;

@@ -1,6 +1,6 @@
 using System;
 using System.IO;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Consultas.BI_Studio
 {

@@ -6,7 +6,7 @@ using CALTARIX.Resources;
 using BriveVan._Util.Seguranca;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Consultas.BI_Studio
 {

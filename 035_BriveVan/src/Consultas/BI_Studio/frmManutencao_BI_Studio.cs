@@ -1,6 +1,6 @@
 using DevExpress.XtraCharts;
 using CALTARIX.Resources;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CALTARIX.Extensions;
 using BriveVan.Objetos;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Repository;

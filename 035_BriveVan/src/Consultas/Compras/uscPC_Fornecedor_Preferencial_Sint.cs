@@ -5,10 +5,10 @@ namespace BriveVan.Consultas.Compras
     using System.Data;
     using System.Windows.Forms;
     using CALTARIX;
-    using CALTARIX.Winforms.Util.Funcoes_GridView;
+    using static CALTARIX.Winforms.Util.Funcoes_GridView;
     using DevExpress.Data;
     using DevExpress.Utils;
-    using Util;
+    using static BriveVan.Util;
     using DevExpress.XtraEditors;
     using DevExpress.XtraGrid;
     using DevExpress.XtraGrid.Columns;

@@ -2,10 +2,8 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using System.Data;
-using BriveVan.Global.Exceptions;
 using BriveVan.Componentes;
 using BriveVan.Objetos;
-using BriveVan.Objetos.Enumeradores;
 using BriveVan.Negocios;
 using CALTARIX;
 using DevExpress.XtraGrid;
@@ -19,8 +17,6 @@ using BriveVan.Negocios;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using BriveVan.Acessos;
-using BriveVan.Diversos;
 
 
 namespace BriveVan.Consultas.Estoque

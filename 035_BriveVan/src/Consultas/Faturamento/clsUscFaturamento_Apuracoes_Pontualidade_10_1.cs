@@ -3,10 +3,8 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Columns;
 using System.Data;
 using System.Drawing;
-using BriveVan.Global.Exceptions;
 using BriveVan.Componentes;
 using BriveVan.Objetos;
-using BriveVan.Objetos.Enumeradores;
 using BriveVan.Negocios;
 using CALTARIX;
 using DevExpress.XtraGrid;
@@ -20,8 +18,6 @@ using BriveVan.Negocios;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using BriveVan.Acessos;
-using BriveVan.Diversos;
 using DevExpress.XtraCharts;
 
 

@@ -1,8 +1,7 @@
 using System;
 using CALTARIX;
 using CALTARIX.Resources;
-using Util;
-using BriveVan.Consultas.Diversos;
+using static BriveVan.Util;
 using BriveVan.Objetos;
 using DevExpress.Utils;
 using System.Data;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using CALTARIX.Winforms.Componentes;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using DevExpress.XtraEditors;
 
 using BriveVan.Objetos;

@@ -1,4 +1,3 @@
-using CALTARIX.Enumeradores;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

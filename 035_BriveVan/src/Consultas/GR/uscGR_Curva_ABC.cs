@@ -20,7 +20,7 @@ using CALTARIX.NFe.Schemas;
 using CALTARIX.WSUTIL;
 using CALTARIX.Resources;
 using CALTARIX.Dominio;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Consultas;
 using CALTARIX.Exceptions.Std;
 using DevExpress.XtraTreeList.Nodes;

@@ -1,6 +1,6 @@
 #region Diretivas
 
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;

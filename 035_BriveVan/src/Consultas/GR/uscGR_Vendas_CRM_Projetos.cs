@@ -3,11 +3,9 @@ using System.ComponentModel;
 using System.Data;
 using CALTARIX;
 using CALTARIX.Winforms;
-using CALTARIX.Winforms.Objetos;
 using DevExpress.XtraBars.Ribbon;
 using System.Windows.Forms;
 
-using Util = CALTARIX.Winforms.Objetos.Util;
 using DevExpress.XtraEditors;
 
 
@@ -87,7 +85,7 @@ namespace BriveVan.Consultas.GR
 
             // The fixed GUID identifies this grid's saved layouts and is combined with the
             // logged-on user. Changing it would orphan every layout already saved for this screen.
-            this.caltarixOpcoesGridView.CALTARIX_Carregar_Layouts(new Guid(myGrid_Layout_ID), CALTARIX.Winforms.Objetos.Util.Logon.Usuario_Logado);
+            this.caltarixOpcoesGridView.CALTARIX_Carregar_Layouts(new Guid(myGrid_Layout_ID), Util.Logon.Usuario_Logado);
         }
 
 

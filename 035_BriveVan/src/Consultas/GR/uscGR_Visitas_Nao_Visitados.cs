@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using CALTARIX;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using System.Drawing;
 
 namespace BriveVan.Consultas.GR

@@ -6,7 +6,7 @@ using System.Drawing;
 using CALTARIX;
 using CALTARIX.Winforms;
 using BriveVan.Objetos;
-using Util;
+using static BriveVan.Util;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Columns;
 namespace BriveVan.Consultas.Servicos

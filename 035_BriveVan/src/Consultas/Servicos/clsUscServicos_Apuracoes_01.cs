@@ -3,7 +3,7 @@ using CALTARIX;
 using BriveVan.Objetos;
 using DevExpress.XtraGrid;
 using System.Data;
-using Util;
+using static BriveVan.Util;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using CALTARIX;
-using Util;
+using static BriveVan.Util;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace BriveVan.Consultas.Vendas

@@ -6,7 +6,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
-using DevExpress.XtraSpreadsheet.Utils.Internal;
 using System;
 using System.Data;
 using System.Drawing;

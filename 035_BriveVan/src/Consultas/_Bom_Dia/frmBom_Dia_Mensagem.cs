@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 
 using CALTARIX;
 using BriveVan.Objetos;

@@ -1,5 +1,4 @@
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Global.Std;
 using System;
 using System.Windows.Forms;
 

@@ -9,8 +9,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.Parametros;
-using BriveVan.Objetos.Global.Base;
 
 namespace BriveVan.Consultas._Bom_Dia;
 

@@ -9,7 +9,7 @@ using DevExpress.XtraBars;
 using DevExpress.DataAccess.ConnectionParameters;
 using DevExpress.DashboardCommon;
 
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Objetos;
 
 using BriveVan.Componentes;

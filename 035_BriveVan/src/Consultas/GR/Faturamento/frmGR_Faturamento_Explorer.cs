@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraNavBar;
-using CALTARIX.Winforms.Classes;
 
 #endregion
 

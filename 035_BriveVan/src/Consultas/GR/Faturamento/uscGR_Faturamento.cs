@@ -1,6 +1,5 @@
 using System;
 using CALTARIX;
-using CALTARIX.Windows;
 using CALTARIX.Resources;
 
 namespace BriveVan.Consultas.GR.Faturamento

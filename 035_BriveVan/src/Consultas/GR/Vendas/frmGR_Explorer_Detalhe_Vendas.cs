@@ -5,7 +5,6 @@ using BriveVan.Objetos;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.XtraEditors.Repository;
-using CALTARIX.Extensoes.System;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace BriveVan.Consultas.GR.Vendas

@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using CALTARIX.Extensoes.System;
 using BriveVan.Componentes.Extensoes;
 
 namespace BriveVan.Consultas.GR.Vendas

@@ -15,7 +15,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Objetos;
 using BriveVan.Componentes.Extensoes;
 

@@ -9,7 +9,7 @@ using DevExpress.XtraGrid.Views.Base;
 using CALTARIX;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using DevExpress.XtraBars;
 
 namespace BriveVan.Consultas.GR.Vendas

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using Util;
+using static BriveVan.Util;
 using CALTARIX;
 using BriveVan.Objetos;
 
