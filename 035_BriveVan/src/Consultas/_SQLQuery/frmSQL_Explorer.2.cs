@@ -367,7 +367,7 @@ namespace BriveVan.Consultas._SQLQuery
             // is still current may set the grid, report errors or hide the progress panel, so a
             // slow earlier load cannot overwrite the result of a later node selection.
             int iCarga = ++myCarga_Consultas;
-            gridControl_Consultas.CALTARIX_Trabalho_Iniciar_ProgressPanel(eTransparencia.White);
+            gridControl_Consultas.CALTARIX_Trabalho_Iniciar_ProgressPanel();
             try
             {
                 // The database call runs off the UI thread. The node IDs are read into locals

@@ -41,7 +41,7 @@ namespace BriveVan.Consultas._SQLQuery
 
         private void Inicializar_Componentes(string sNome_Pasta)
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.sem_imagem, ExtXtraForm.eTP_Conf.Ok, Confirmar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.Cancelar, ExtXtraForm.eTP_Conf.Ok, Confirmar);
 
             var drConsulta = myExportacao.Tables["Consulta"].Rows[0];
             textEdit_Codigo.Text = Pegar_Texto(drConsulta, "sqlqr_codigo");
