@@ -8,7 +8,7 @@ using DevExpress.XtraBars;
 using CALTARIX.Winforms;
 using BriveVan.Objetos;
 using CALTARIX;
-using Util;
+using static BriveVan.Util;
 using DevExpress.XtraEditors;
 using BriveVan.Componentes;
 

@@ -4,7 +4,7 @@ using System.Data;
 using System.Linq;
 using CALTARIX;
 using BriveVan.Objetos;
-using Util;
+using static BriveVan.Util;
 
 
 namespace BriveVan.Integracoes

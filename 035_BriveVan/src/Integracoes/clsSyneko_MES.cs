@@ -2,7 +2,7 @@ using CALTARIX;
 using BriveVan.Objetos;
 using System;
 using System.Data;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Integracoes
 {

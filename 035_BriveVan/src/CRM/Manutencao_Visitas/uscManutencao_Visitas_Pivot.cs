@@ -1,7 +1,7 @@
 using BriveVan.Componentes.CALTARIXPivotTable;
 using System;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.CRM.Manutencao_Visitas
 {

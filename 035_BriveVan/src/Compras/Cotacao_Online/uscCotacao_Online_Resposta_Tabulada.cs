@@ -12,7 +12,7 @@ using System.Drawing.Drawing2D;
 
 using CALTARIX.Extensions;
 using BriveVan.Objetos;
-using Util;
+using static BriveVan.Util;
 
 #endregion
 

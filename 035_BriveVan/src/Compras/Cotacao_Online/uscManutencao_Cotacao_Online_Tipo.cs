@@ -1,7 +1,7 @@
 using CALTARIX;
 using CALTARIX.Resources.Idiomas;
 using CALTARIX.Winforms;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;

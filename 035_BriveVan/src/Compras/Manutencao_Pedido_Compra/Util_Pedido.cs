@@ -3,7 +3,7 @@ using BriveVan.Negocios.Compras.Pedido_Compra;
 using BriveVan.Objetos;
 using CrystalDecisions.Shared;
 using DevExpress.Pdf;
-using Util;
+using static BriveVan.Util;
 using CALTARIX;
 using CALTARIX.IO;
 using CALTARIX.Extensions;

@@ -4,7 +4,6 @@ using BriveVan.Compras.Manutencao_Pedido_Compra;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Compras.Pedido_Compra;
 using BriveVan.Objetos;
-using BriveVan._Especifico.FENVETOR.Compras;
 using BriveVan._Painel_Controle.Eventos;
 using BriveVan._Util.Seguranca;
 using DevExpress.Utils;

@@ -1,12 +1,11 @@
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
-using BriveVan.Componentes.CALTARIX_Grid;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 
-using Util.Funcoes;
+using static BriveVan.Util.Funcoes;
 
 namespace BriveVan.Compras.Manutencao_Pedido_Compra
 {

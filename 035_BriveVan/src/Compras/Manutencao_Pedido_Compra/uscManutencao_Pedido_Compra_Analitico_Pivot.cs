@@ -6,9 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.CALTARIXPivotTable;
-using BriveVan.Objetos.Compras;
 using BriveVan.Componentes.Util;
-using CALTARIX.Convert;
 
 namespace BriveVan.Compras.Manutencao_Pedido_Compra
 {

@@ -1,26 +1,15 @@
 using System.Windows.Forms;
 using CALTARIX;
 using CALTARIX.Extensions;
-using CALTARIX.Validation;
-using CALTARIX.Container;
-using CALTARIX.Convert.Serializacao;
-using CALTARIX.Convert.Serializacao.Util;
-using CALTARIX.Security.Criptografia;
-using CALTARIX.Security.Criptografia.MD5;
-using CALTARIX.Security.Criptografia.GUID;
-using CALTARIX.File;
 
 using DevExpress.XtraEditors;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Views.Grid;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.Repository;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Global;
-using BriveVan.Negocios.Compras.Manutencao_Pedido_Compra;
-using BriveVan.Objetos.Compras;
-using BriveVan.Objetos.Global;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Componentes.Util;
 using BriveVan.Objetos;

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using CALTARIX;
 using CALTARIX.Extensions;
 using CALTARIX.IO;
-using CALTARIX.Resources.Tradutor;
 
 using BriveVan.Componentes.CALTARIXRepositorioAnexos;
 using BriveVan.Componentes.Extensoes;

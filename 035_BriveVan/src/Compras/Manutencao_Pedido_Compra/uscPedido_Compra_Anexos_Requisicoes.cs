@@ -2,12 +2,11 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using DevExpress.XtraEditors;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Repositorio;
-using BriveVan.Objetos.Compras;
 using BriveVan.Negocios.Compras.Pedido_Compra;
 using CALTARIX.Extensions;
 using CALTARIX;

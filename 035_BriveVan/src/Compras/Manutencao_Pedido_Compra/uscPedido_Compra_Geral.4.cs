@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CALTARIX.Winforms.Objetos;
 using DevExpress.XtraEditors;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraEditors.DXErrorProvider;

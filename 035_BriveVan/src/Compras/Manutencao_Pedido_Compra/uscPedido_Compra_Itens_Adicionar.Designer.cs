@@ -5,7 +5,7 @@ using BriveVan.Negocios.Compras.Pedido_Compra;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 using BriveVan.Componentes.CALTARIXPersistencia;
-using Util;
+using static BriveVan.Util;
 using DevExpress.XtraLayout;
 using DevExpress.Utils;
 using BriveVan.Cadastros.Materiais.Manutencao_Produtos.Produto_Descartavel;

@@ -8,8 +8,8 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout.Utils;
 
 using BriveVan._Util.Seguranca;
-using BriveVan.Componentes.Extensoes.ExtControl;
-using BriveVan.Componentes.Extensoes.ExtGridView;
+using static BriveVan.Componentes.Extensoes.ExtControl;
+using static BriveVan.Componentes.Extensoes.ExtGridView;
 using BriveVan.Negocios.Compras.Pedido_Compra;
 
 using CALTARIX;

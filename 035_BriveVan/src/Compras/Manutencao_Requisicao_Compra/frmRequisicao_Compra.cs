@@ -1,13 +1,12 @@
 using CALTARIX.Extensions;
 using BriveVan.Componentes.CALTARIXErro;
-using BriveVan.Componentes.Docs;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using System;
 using System.Windows.Forms;
 using static BriveVan.Componentes.Extensoes.ExtControl;
 using static BriveVan.Componentes.Extensoes.ExtXtraForm;
-using static Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Compras.Manutencao_Requisicao_Compra
 {

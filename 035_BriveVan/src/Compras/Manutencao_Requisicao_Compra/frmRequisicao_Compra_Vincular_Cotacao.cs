@@ -1,7 +1,6 @@
 namespace BriveVan.Compras.Manutencao_Requisicao_Compra
 {
     using CALTARIX;
-    using CALTARIX.Dominio.Interfaces;
     using CALTARIX.Extensions;
     using BriveVan._Util.Seguranca;
     using BriveVan.Componentes.CALTARIXPeriodo;

@@ -1,7 +1,7 @@
 using CALTARIX.Exceptions;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Integracao.Despesa_Cartao;
-using Util;
+using static BriveVan.Util;
 using DataTable = System.Data.DataTable;
 
 namespace BriveVan.Integracoes.Despesa_Cartao

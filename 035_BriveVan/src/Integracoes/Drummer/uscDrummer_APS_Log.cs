@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using CALTARIX;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using CALTARIX.Winforms;
 using BriveVan.Componentes.Extensoes;
 

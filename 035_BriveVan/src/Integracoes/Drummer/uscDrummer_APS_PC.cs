@@ -13,8 +13,6 @@ using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Compras.Manutencao_Pedido_Compra;
 using BriveVan.Global;
-using BriveVan.Global.Win;
-using BriveVan.Negocios.Tributacao.XML;
 using BriveVan.Objetos;
 
 namespace BriveVan.Integracoes.Drummer

@@ -2,7 +2,7 @@ namespace BriveVan.Integracoes.Drummer
 {
     using BriveVan.Componentes;
     using BriveVan.Componentes.Extensoes;
-    using CALTARIX.Winforms.Util;
+    using static CALTARIX.Winforms.Util;
     using DevExpress.Spreadsheet;
     using DevExpress.XtraBars;
     using DevExpress.XtraBars.Ribbon;
@@ -13,7 +13,7 @@ namespace BriveVan.Integracoes.Drummer
     using System.Collections.Generic;
     using System.Data;
     using System.Windows.Forms;
-    using Util;
+    using static BriveVan.Util;
 
     /// <summary>
     /// This control lists the scheduler exchange tables, shows the selected one in a read-only grid

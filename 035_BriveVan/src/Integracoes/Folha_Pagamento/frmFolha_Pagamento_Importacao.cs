@@ -5,7 +5,7 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Integracao.Folha_Pagamento;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Integracoes.Folha_Pagamento
 {

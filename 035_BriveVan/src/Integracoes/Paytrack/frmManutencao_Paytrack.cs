@@ -3,10 +3,8 @@ using DevExpress.XtraBars;
 using BriveVan.Componentes;
 
 using BriveVan.Negocios;
-using BriveVan.Produto;
 using BriveVan.Financeiro;
 using DevExpress.XtraEditors;
-using CALTARIXLib.Std;
 
 
 namespace BriveVan.Integracoes.Paytrack

@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using CALTARIX.Extensions;
-using CALTARIX.SQLEdit;
+using static CALTARIX.SQLEdit;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.Standard;
 namespace BriveVan.Integracoes.Paytrack
 {
     public class uscManutencao_Paytrack_RDV11_Importador : System.Windows.Forms.UserControl

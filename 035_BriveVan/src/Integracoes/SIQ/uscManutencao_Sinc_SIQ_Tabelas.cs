@@ -5,8 +5,8 @@ using System.Windows.Forms;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Idiomas;
 using BriveVan.Negocios.Idiomas;
-using Util.Sessao;
-using Util;
+using static BriveVan.Util.Sessao;
+using static BriveVan.Util;
 
 namespace BriveVan.Integracoes.SIQ
 {

@@ -1,18 +1,8 @@
 using CALTARIX.Dominio;
-using CALTARIX.Http;
-using CALTARIX.Http.WooCommerce;
 using BriveVan.Componentes;
-using BriveVan.Componentes.DialogBox;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Configuracao.Opcoes;
-using BriveVan.Negocios.Comercial;
 using BriveVan.Negocios.Producao;
 using BriveVan.Objetos;
-using BriveVan.Objetos.Comercial.Cliente;
-using BriveVan.Objetos.Producao.Pessoas.Recrutamento_Selecao;
-using BriveVan.Producao.Planejamento_Controle.Ordem_Servico;
-using BriveVan.Relatorios;
-using BriveVan.Vendas.Cliente;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -23,16 +13,10 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using Sistema = BriveVan.Sistema;
 using BriveVan._Especifico;
 using CALTARIX.Extensions;
-using CALTARIX.SPED.NFe;
-using BriveVan.Objetos.Comercial.Pedido_Venda;
 using BriveVan.Global;
-using BriveVan.Financeiro.Contas;
 using DevExpress.XtraBars;
-using CALTARIX.TypeInfo;
-using Diversos = CALTARIXLib.Diversos;
 
 namespace BriveVan.Vendas.Fluxo_Vendas
 {

@@ -1,16 +1,6 @@
-using CALTARIX.Enumeracao;
 using BriveVan.Componentes;
-using BriveVan.Componentes.DialogBox;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
-using BriveVan.Objetos.Comercial.Cliente;
-using BriveVan.Objetos.Comercial.Cliente.CRM.Modelo;
-using BriveVan.Objetos.Comercial.Pedido_Venda;
-using BriveVan.Objetos.Comercial.Pre_Cotacao;
-using BriveVan.Objetos.Empresa.Colaborador;
-using BriveVan.Vendas.Fluxo_Vendas.Visao_CRM.Pre_Cotacao.Criar;
-using BriveVan.Vendas.Fluxo_Vendas.Visao_CRM.Pre_Cotacao.Filtro;
-using BriveVan.Vendas.Fluxo_Vendas.Visao_CRM.Pre_Cotacao.Sintetico;
 using System.Windows.Forms;
 
 using DevExpress.XtraBars;

@@ -1,12 +1,11 @@
 using CALTARIX;
 using CALTARIX.Exceptions;
 using CALTARIX.Extensions;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using static BriveVan.Componentes.Extensoes.ExtGridView;
 using BriveVan.Objetos;
-using BriveVan.Tipos;
 using DevExpress.Data;
 using DevExpress.Spreadsheet.Functions;
 using DevExpress.Utils.Drawing;

@@ -2,7 +2,6 @@ using CALTARIX;
 using BriveVan;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Dominio;
 using BriveVan.Negocios.Vendas;
 using BriveVan.Negocios.Vendas.Orcamento;
 using DevExpress.Utils;

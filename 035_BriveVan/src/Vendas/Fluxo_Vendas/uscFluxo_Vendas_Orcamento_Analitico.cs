@@ -6,7 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using CALTARIX.Resources;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.CRM.FollowUp;
 using BriveVan.Negocios.Vendas;

@@ -13,18 +13,15 @@ using DevExpress.Export;
 using DevExpress.XtraPivotGrid;
 using DevExpress.XtraPivotGrid.Data;
 using DevExpress.XtraGrid.Views.Grid;
-using CALTARIX.Winforms.CALTARIXGrid;
 using System.Runtime.InteropServices;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
-using CALTARIX.Winforms.Util;
-using Util;
+using static CALTARIX.Winforms.Util;
+using static BriveVan.Util;
 using Newtonsoft.Json;
-using CAT;
 using DevExpress.XtraBars.Docking;
 using BriveVan.Vendas.Fluxo_Vendas;
-using CALTARIX.CALTARIXResult;
 
 namespace BriveVan.Vendas.Fluxo_Vendas
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.CALTARIXPivotTable;

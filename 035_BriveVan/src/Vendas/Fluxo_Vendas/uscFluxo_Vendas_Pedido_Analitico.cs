@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using CALTARIX.Extensions;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraBars.Ribbon;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using DevExpress.Data;
 
 using static BriveVan.Componentes.Extensoes.ExtGridView;

@@ -1,6 +1,6 @@
 namespace BriveVan.Vendas.Fluxo_Vendas
 {
-    using CALTARIX.Winforms.Util;
+    using static CALTARIX.Winforms.Util;
     using BriveVan.Componentes.CALTARIXPivotTable;
     using BriveVan.Componentes.Extensoes;
     using BriveVan.Componentes.Util;

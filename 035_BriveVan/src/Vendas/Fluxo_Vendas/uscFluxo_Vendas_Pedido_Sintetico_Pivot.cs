@@ -6,8 +6,8 @@ using System.Windows.Forms;
 using BriveVan.Componentes.CALTARIXPivotTable;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Util;
-using CALTARIX.Winforms.Util;
-using Util;
+using static CALTARIX.Winforms.Util;
+using static BriveVan.Util;
 using DevExpress.XtraBars.Ribbon;
 
 namespace BriveVan.Vendas.Fluxo_Vendas

@@ -9,7 +9,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors;
-using Util;
+using static BriveVan.Util;
 using CALTARIX;
 using CALTARIX.Winforms;
 

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using CALTARIX;
 using BriveVan._Util.Seguranca;
 using BriveVan.Objetos;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Compras.Manutencao_Pedido_Compra.Gerar_Financeiro
 {

@@ -1,7 +1,7 @@
 using BriveVan._Util.Seguranca;
 using CALTARIX;
 using System.Data;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Compras.Manutencao_Pedido_Compra.Modelos
 {
