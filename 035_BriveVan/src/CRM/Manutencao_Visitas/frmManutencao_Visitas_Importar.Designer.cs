@@ -290,7 +290,7 @@ namespace BriveVan.CRM.Manutencao_Visitas
             this.evranoBuscaSimples_Vendedor.CALTARIX_Campo_Ordenacao = "sell_alia";
             this.evranoBuscaSimples_Vendedor.CALTARIX_Complemento_WHERE = "sell_inativo = 0";
             this.evranoBuscaSimples_Vendedor.CALTARIX_Tabela = "Seller";
-            this.evranoBuscaSimples_Vendedor.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.Nenhum;
+            this.evranoBuscaSimples_Vendedor.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.BestFit_Nenhum_Ajuste;
             this.evranoBuscaSimples_Vendedor.CALTARIX_Titulo_Cadastro = "Vendedores";
             // 
             // evranoBuscaSimples_Cliente
@@ -300,7 +300,7 @@ namespace BriveVan.CRM.Manutencao_Visitas
             this.evranoBuscaSimples_Cliente.CALTARIX_Campo_Ordenacao = "cust_alia";
             this.evranoBuscaSimples_Cliente.CALTARIX_Complemento_WHERE = "cust_status = '2'";
             this.evranoBuscaSimples_Cliente.CALTARIX_Tabela = "Customer";
-            this.evranoBuscaSimples_Cliente.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.Nenhum;
+            this.evranoBuscaSimples_Cliente.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.BestFit_Nenhum_Ajuste;
             this.evranoBuscaSimples_Cliente.CALTARIX_Titulo_Cadastro = "Clientes";
             // 
             // frmManutencao_Visitas_Importar

@@ -350,8 +350,8 @@ namespace BriveVan.Compras.Cotacao_Online
 
             //--> Botões.
             //
-            Funcoes_RibbonControl.Criar_Botao( objGrupo1, "Adicionar", "barButtonItem_Adicionar", eIcones_ImageIndex_16_32.Mais, eIcones_ImageIndex_16_32.Mais, null, true, false ).ItemClick += this.ObjBotao_Adicionar_ItemClick;
-            Funcoes_RibbonControl.Criar_Botao( objGrupo1, "Remover", "barButtonItem_Remover", eIcones_ImageIndex_16_32.Menos, eIcones_ImageIndex_16_32.Menos, null, true, false ).ItemClick += this.ObjBotao_Remover_ItemClick;
+            Funcoes_RibbonControl.Criar_Botao( objGrupo1, "Adicionar", "barButtonItem_Adicionar", eIcones_ImageIndex_16_32.Adicionar, eIcones_ImageIndex_16_32.Adicionar, null, true, false ).ItemClick += this.ObjBotao_Adicionar_ItemClick;
+            Funcoes_RibbonControl.Criar_Botao( objGrupo1, "Remover", "barButtonItem_Remover", eIcones_ImageIndex_16_32.Remover, eIcones_ImageIndex_16_32.Remover, null, true, false ).ItemClick += this.ObjBotao_Remover_ItemClick;
 
             #endregion
 

@@ -101,8 +101,8 @@ namespace BriveVan.Consultas.Faturamento
         {
             // The collections must be assigned before the image indexes below are set, because the
             // indexes refer to them.
-            this.ribbon_Principal.Images = Util.Criar_ImageCollection_16();
-            this.ribbon_Principal.LargeImages = Util.Criar_ImageCollection_32();
+            this.ribbon_Principal.Images = CALTARIX.Winforms.Util.Criar_ImageCollection_16();
+            this.ribbon_Principal.LargeImages = CALTARIX.Winforms.Util.Criar_ImageCollection_32();
 
             barButtonItem_Preparar_Repositorio.ImageIndex = 10;
             barButtonItem_Preparar_Repositorio.LargeImageIndex = 10;

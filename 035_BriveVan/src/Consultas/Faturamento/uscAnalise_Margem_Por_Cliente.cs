@@ -129,7 +129,7 @@ namespace BriveVan.Consultas.Faturamento
             Util.Trabalho.Iniciar(true);
 
             ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
-            Stored_Procedure objSP = new Stored_Procedure("sp_uscAnalise_Margem_Por_Cliente_Atualizar_Grid");
+            Stored_Procedure objSP = new Stored_Procedure("sp_" + GetType().Name + "_Atualizar_Grid");
             // The five Deduzir flags are passed as bits; the stored procedure works out
             // Total_Liquido and the net margins from them, and this code does no arithmetic of its
             // own.
@@ -271,7 +271,7 @@ namespace BriveVan.Consultas.Faturamento
             // it stands.
             objRibbonPageGroup_Fechar.Tag = "##";
 
-            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Sair, eIcones_ImageIndex_16_32.Sair, null, true, false);
+            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar, null, true, false);
             objBotao_Fechar.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ObjBotao_Fechar_ItemClick);
 
         }

@@ -96,7 +96,7 @@ namespace BriveVan.Consultas.Filtros
             CALTARIX.ConexaoSqlClient Conexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
             clsCliente Temp = new clsCliente(null, Conexao);
 
-            if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Procura)
+            if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
             {
                 if (evranoBuscaSimples_Cliente.Buscar(Conexao))
                 {
@@ -104,7 +104,7 @@ namespace BriveVan.Consultas.Filtros
                     Temp.ID = evranoBuscaSimples_Cliente.CALTARIX_Chaves_Localizadas[0];
                 }
             }
-            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Leave)
+            else if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
             {
                 // When the field loses focus, the key is "01" followed by the typed code, e.g.
                 // code "000123" gives key "01000123".
@@ -190,7 +190,7 @@ namespace BriveVan.Consultas.Filtros
             this.evranoBuscaSimples_Cliente.CALTARIX_Campo_Ordenacao = "cust_alia";
             this.evranoBuscaSimples_Cliente.CALTARIX_Complemento_WHERE = "cust_status = '2'";
             this.evranoBuscaSimples_Cliente.CALTARIX_Tabela = "Customer";
-            this.evranoBuscaSimples_Cliente.CALTARIX_Tipo_BestFit = eTipo_BestFit.Nenhum;
+            this.evranoBuscaSimples_Cliente.CALTARIX_Tipo_BestFit = eTipo_BestFit.BestFit_Nenhum_Ajuste;
             this.evranoBuscaSimples_Cliente.CALTARIX_Titulo_Cadastro = "Clientes";
             // 
             // uscFiltro_Cliente_Persistencia_Simples

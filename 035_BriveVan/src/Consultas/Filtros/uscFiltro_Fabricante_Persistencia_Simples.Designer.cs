@@ -43,7 +43,7 @@ namespace BriveVan.Consultas.Filtros
             this.evranoBuscaSimples_Fabricante.CALTARIX_Campo_Ordenacao = "fact_desc";
             this.evranoBuscaSimples_Fabricante.CALTARIX_Complemento_WHERE = "";
             this.evranoBuscaSimples_Fabricante.CALTARIX_Tabela = "factory";
-            this.evranoBuscaSimples_Fabricante.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.Nenhum;
+            this.evranoBuscaSimples_Fabricante.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.BestFit_Nenhum_Ajuste;
             this.evranoBuscaSimples_Fabricante.CALTARIX_Titulo_Cadastro = "Fabricantes (Marca)";
             // 
             // uscFiltro_Fabricante_Persistencia_Simples

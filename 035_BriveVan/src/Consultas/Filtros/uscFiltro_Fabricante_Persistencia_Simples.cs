@@ -79,14 +79,14 @@ namespace BriveVan.Consultas.Filtros
             BriveVan.Objetos.clsFabricante objFabricante = new Objetos.clsFabricante(null, objConexao);
             // The search button opens the search dialog; when it finds a match, only the first
             // located key is used.
-            if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Botao_Procurar)
+            if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
             {
                 if (evranoBuscaSimples_Fabricante.Buscar(objConexao))
                 {
                     objFabricante.ID = evranoBuscaSimples_Fabricante.CALTARIX_Chaves_Localizadas[0];
                 }
             }
-            else if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Pesquisa_Campo)
+            else if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
             {
                 // A code typed in the field becomes the key by adding the "01" prefix, e.g. code
                 // "0007" gives ID "010007".

@@ -138,7 +138,7 @@ namespace BriveVan.Consultas.Filtros
             BriveVan.Objetos.clsOperadores objOperador = new BriveVan.Objetos.clsOperadores(null, objConexao);
 
             // verificar origem da chamada
-            if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Buscar)
+            if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
             {
                 if (evranoBuscaSimples_Operador.Buscar(objConexao) == true)
                 {
@@ -147,7 +147,7 @@ namespace BriveVan.Consultas.Filtros
                     objOperador.ID = evranoBuscaSimples_Operador.CALTARIX_Chaves_Localizadas[0];
                 }
             }
-            else if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Pesquisa_Codigo)
+            else if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
             {
                 // A typed code is turned into a primary key by prefixing "01001", e.g. code
                 // "0000123" becomes ID "010010000123".

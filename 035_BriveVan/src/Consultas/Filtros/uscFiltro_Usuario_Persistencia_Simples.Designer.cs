@@ -58,7 +58,7 @@ namespace BriveVan.Consultas.Filtros
          this.evranoBuscaSimples_Usuario.CALTARIX_Campo_Ordenacao = "cuse_desc";
          this.evranoBuscaSimples_Usuario.CALTARIX_Complemento_WHERE = "cuse_stat = 0";
          this.evranoBuscaSimples_Usuario.CALTARIX_Tabela = "CALTARIX_User";
-         this.evranoBuscaSimples_Usuario.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.Colunas;
+         this.evranoBuscaSimples_Usuario.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.BestFit_Todos_Campos;
          this.evranoBuscaSimples_Usuario.CALTARIX_Titulo_Cadastro = "Usuários";
          // 
          // uscFiltro_Usuario_Persistencia_Simples

@@ -72,7 +72,7 @@ namespace BriveVan.Consultas.Filtros
 
          Objetos.clsUsuario clsUsuario = new Objetos.clsUsuario(objConexao);
 
-         if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Procurar)
+         if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3)
          {
             // From the search dialog, only the first located key is used, even if more than one
             // was returned.
@@ -81,7 +81,7 @@ namespace BriveVan.Consultas.Filtros
                clsUsuario.ID = evranoBuscaSimples_Usuario.CALTARIX_Chaves_Localizadas[0];
             }   
          }
-         else if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.LostFocus)
+         else if (e.Origem_Solicitacao == CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_ENTER)
          {
             // On focus loss the typed code is resolved to the key, code and name. The code is then
             // loaded again by ID below.

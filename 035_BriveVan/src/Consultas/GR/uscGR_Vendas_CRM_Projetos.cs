@@ -163,8 +163,8 @@ namespace BriveVan.Consultas.GR
             var myBotao_Detalhar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(myRibbonPage_Grupo,
                                                                     "Detalhar",
                                                                     "barButtonItem_Projeto_Detalhar",
-                                                                    CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Relatorios,
-                                                                    CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Relatorios,
+                                                                    CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Impressao_Visualizar,
+                                                                    CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Impressao_Visualizar,
                                                                     null, true, false);
             myBotao_Detalhar.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ObjBotao_Detalhar_ItemClick);
 

@@ -345,12 +345,12 @@ namespace BriveVan.Consultas.GR
         {
             DevExpress.XtraBars.Ribbon.RibbonPageGroup objRibbonGroup_Impressao = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Impressão", "ribbonPageGroup_Visitas_Reunioes_Impressao");
             objRibbonGroup_Impressao.Tag = "##";
-            DevExpress.XtraBars.BarButtonItem objBotao_Impressao = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objRibbonGroup_Impressao, "Visualizar \nImpressão", "barButtonItem_Visitas_Reunioes_Impressao", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Imprimir_32, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Imprimir_32, null, true, false);
+            DevExpress.XtraBars.BarButtonItem objBotao_Impressao = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objRibbonGroup_Impressao, "Visualizar \nImpressão", "barButtonItem_Visitas_Reunioes_Impressao", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Imprimir, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Imprimir, null, true, false);
             objBotao_Impressao.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ObjBotao_Impressao_ItemClick);
 
             DevExpress.XtraBars.Ribbon.RibbonPageGroup objRibbonGroup_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objRibbonGroup_Fechar.Tag = "##";
-            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objRibbonGroup_Fechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar_32, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar_32, null, true, false);
+            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objRibbonGroup_Fechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, null, true, false);
             objBotao_Fechar.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ObjBotao_Fechar_ItemClick);
         }
         private void ObjBotao_Fechar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

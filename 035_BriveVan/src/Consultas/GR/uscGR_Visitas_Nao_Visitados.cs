@@ -150,7 +150,7 @@ namespace BriveVan.Consultas.GR
             // The group is tagged "##" for the ribbon helpers.
             objGrupo_Fechar.Tag = "##";
 
-            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objGrupo_Fechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.exit, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.exit, null, true, false);
+            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objGrupo_Fechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, null, true, false);
             objBotao_Fechar.ItemClick += ObjBotao_Fechar_ItemClick;
         }
         private void ObjBotao_Fechar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

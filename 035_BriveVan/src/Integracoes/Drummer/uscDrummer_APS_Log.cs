@@ -92,12 +92,12 @@ namespace BriveVan.Integracoes.Drummer
             DevExpress.XtraBars.Ribbon.RibbonPageGroup myRibbonPageGroup = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Principal", "ribbonPageGroup_Principal");
             myRibbonPageGroup.Tag = "##";
 
-            Funcoes_RibbonControl.Criar_Botao(myRibbonPageGroup, "Integrar Registros", "barButtonItem_Processar", eIcones_ImageIndex_16_32.Processos, eIcones_ImageIndex_16_32.Processos, null, true).ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ObjBotao_Processar_ItemClick);
+            Funcoes_RibbonControl.Criar_Botao(myRibbonPageGroup, "Integrar Registros", "barButtonItem_Processar", eIcones_ImageIndex_16_32.Processar, eIcones_ImageIndex_16_32.Processar, null, true).ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ObjBotao_Processar_ItemClick);
 
             DevExpress.XtraBars.Ribbon.RibbonPageGroup objRibbonPageGroup1 = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objRibbonPageGroup1.Tag = "##";
             // Closes the hosting form, not just this page.
-            Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup1, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Finalizar, eIcones_ImageIndex_16_32.Finalizar).ItemClick += (object s, DevExpress.XtraBars.ItemClickEventArgs e) =>
+            Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup1, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.OK, eIcones_ImageIndex_16_32.OK).ItemClick += (object s, DevExpress.XtraBars.ItemClickEventArgs e) =>
             {
                 this.ParentForm.Close();
             };

@@ -122,7 +122,7 @@ namespace BriveVan.Integracoes.Syneko
             var ribbonPageGroup_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             ribbonPageGroup_Fechar.Tag = "##";
 
-            var barButtonItemFechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Sair, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Sair);
+            var barButtonItemFechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar);
             barButtonItemFechar.ItemClick += delegate (object e, DevExpress.XtraBars.ItemClickEventArgs s)
             {
                 ParentForm.Close();

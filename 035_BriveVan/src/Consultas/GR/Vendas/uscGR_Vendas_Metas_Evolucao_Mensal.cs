@@ -213,13 +213,13 @@ namespace BriveVan.Consultas.GR.Vendas
             // it.
             objPageGroup_Impressao.Tag = "##";
 
-            DevExpress.XtraBars.BarButtonItem objBotao_Impressao = Funcoes_RibbonControl.Criar_Botao(objPageGroup_Impressao, "Visualizar \nImpressão", "barButtonItem_Plano_Acao_Impressao", eIcones_ImageIndex_16_32.Visualizar_Impressao, eIcones_ImageIndex_16_32.Visualizar_Impressao, null, true, false);
+            DevExpress.XtraBars.BarButtonItem objBotao_Impressao = Funcoes_RibbonControl.Criar_Botao(objPageGroup_Impressao, "Visualizar \nImpressão", "barButtonItem_Plano_Acao_Impressao", eIcones_ImageIndex_16_32.Impressao_Visualizar, eIcones_ImageIndex_16_32.Impressao_Visualizar, null, true, false);
             objBotao_Impressao.ItemClick += ObjBotao_Impressao_ItemClick;
 
             DevExpress.XtraBars.Ribbon.RibbonPageGroup objPageGroup_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objPageGroup_Fechar.Tag = "##";
 
-            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Sair, eIcones_ImageIndex_16_32.Sair, null, true, false);
+            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar, null, true, false);
             objBotao_Fechar.ItemClick += ObjBotao_Fechar_ItemClick;
         }
 
