@@ -247,7 +247,7 @@ namespace BriveVan.CRM.Manutencao_Visitas
             // evranoCadastro_Validacao
             // 
             this.evranoCadastro_Validacao.Chave = "";
-            this.evranoCadastro_Validacao.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Inclusao;
+            this.evranoCadastro_Validacao.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Novo;
             // 
             // caltarixFiltro_Funcionario_searchLookUpEdit
             // 

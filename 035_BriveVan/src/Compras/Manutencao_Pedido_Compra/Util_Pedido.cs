@@ -136,8 +136,8 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                         // mesclando arquivos
                         foreach (string item in objListaArquivosAnexados)
                         {
-                            string arquivoFullPath = Arquivo.Pegar_Parte(item, Arquivo.eParte.Sentido);
-                            string arquivoName = Arquivo.Pegar_Parte(item, Arquivo.eParte.Nome);
+                            string arquivoFullPath = Arquivo.Pegar_Parte(item, Arquivo.eParte.CaminhoCompleto);
+                            string arquivoName = Arquivo.Pegar_Parte(item, Arquivo.eParte.Arquivo);
                             bool bAnexar = true;
 
                             if (!spFluxoAprovacao.IsNullOrWhiteSpace())

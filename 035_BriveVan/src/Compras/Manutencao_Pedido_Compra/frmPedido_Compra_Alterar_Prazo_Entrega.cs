@@ -115,7 +115,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
         {
             // This wires the Save button to Salvar.
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(
-                ExtXtraForm.eTP_Conf.Salvar_Cancelar, Salvar, false);
+                ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             var oGridView_Atributos = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos();
             oGridView_Atributos.Editavel = DevExpress.Utils.DefaultBoolean.False;

@@ -83,7 +83,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 		private void Inicializar_Componentes()
 		{
 			this.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Icones_SVG.Importar_1);
-			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Incluir, Incluir, true);
+			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Incluir, true);
 
 			// This connection is used only to fill the layout list and is closed right away.
 			CALTARIX.ConexaoSqlClient aConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);

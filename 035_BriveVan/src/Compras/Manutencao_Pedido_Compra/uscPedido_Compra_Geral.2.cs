@@ -166,7 +166,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                 caltarixValidacao.CALTARIX_Executar_Validacao(false);
             } else {
                 this.simpleButton_Copiar_Dados.Visible = false;
-                this.CALTARIX_Bloquear_Controles_TextEdit();
+                this.CALTARIX_Bloquear_Controles_TextEdit(true);
                 this.CALTARIX_Bloquear_Controles_SimpleButton();
                 this.CALTARIX_Bloquear_Controles_ComboBoxEdit();
                 this.CALTARIX_Bloquear_Controles_SearchLookUpEdit();

@@ -278,7 +278,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                 }
 
                 // Every item is recalculated, even when none of its shares changed.
-                Item.Recalcular_Item(BriveVan.Negocios.Compras.Pedido_Compra.Pedido_Compra_Item.eRecalculo_Fonte.Rateio_Despesas);
+                Item.Recalcular_Item(BriveVan.Negocios.Compras.Pedido_Compra.Pedido_Compra_Item.eRecalculo_Fonte.Rateio);
 
                 Numero_Item++;
             }

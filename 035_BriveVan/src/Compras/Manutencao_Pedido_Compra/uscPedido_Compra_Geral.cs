@@ -1,4 +1,5 @@
 using System;
+using CALTARIX.Extensions;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;

@@ -109,11 +109,11 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
             var conexao = new ConexaoSqlClient(BriveVan.Util.Logon.String_Conexao);            
             caltarixFiltro_Historico_Fiscal_searchLookUpEdit.CALTARIX_Carregar(conexao, new BriveVan.Componentes.Filtros.CALTARIXFiltro_Historico_Fiscal_searchLookUpEdit.Filtros()
             {
-                Pedido_de_Compra = BriveVan.Componentes.Filtros.CALTARIXFiltro_Historico_Fiscal_searchLookUpEdit.Filtros.eObr_Hifs.Sim,
-                Nota_Fiscal = BriveVan.Componentes.Filtros.CALTARIXFiltro_Historico_Fiscal_searchLookUpEdit.Filtros.eObr_Hifs.Nao,
-                Orcamento = BriveVan.Componentes.Filtros.CALTARIXFiltro_Historico_Fiscal_searchLookUpEdit.Filtros.eObr_Hifs.Nao,
-                Ordem_de_Servico = BriveVan.Componentes.Filtros.CALTARIXFiltro_Historico_Fiscal_searchLookUpEdit.Filtros.eObr_Hifs.Nao,
-                Pedido_de_Venda = BriveVan.Componentes.Filtros.CALTARIXFiltro_Historico_Fiscal_searchLookUpEdit.Filtros.eObr_Hifs.Nao
+                Pedido_de_Compra = BriveVan.Componentes.Filtros.CALTARIXFiltro_Historico_Fiscal_searchLookUpEdit.Filtros.eObr_Hifs.Obrigatorio,
+                Nota_Fiscal = BriveVan.Componentes.Filtros.CALTARIXFiltro_Historico_Fiscal_searchLookUpEdit.Filtros.eObr_Hifs.Proibido,
+                Orcamento = BriveVan.Componentes.Filtros.CALTARIXFiltro_Historico_Fiscal_searchLookUpEdit.Filtros.eObr_Hifs.Proibido,
+                Ordem_de_Servico = BriveVan.Componentes.Filtros.CALTARIXFiltro_Historico_Fiscal_searchLookUpEdit.Filtros.eObr_Hifs.Proibido,
+                Pedido_de_Venda = BriveVan.Componentes.Filtros.CALTARIXFiltro_Historico_Fiscal_searchLookUpEdit.Filtros.eObr_Hifs.Proibido
             });
             conexao.Fechar();
             #endregion

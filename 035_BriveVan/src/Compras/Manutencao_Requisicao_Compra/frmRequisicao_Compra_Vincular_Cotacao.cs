@@ -119,7 +119,7 @@ namespace BriveVan.Compras.Manutencao_Requisicao_Compra
         private void Inicializar_Componentes()
         {
             // The form's OK button runs Processar, which validates and saves the mappings.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.OK, this.Processar, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, this.Processar, true);
 
             simpleButton_Pesquisar.CALTARIX_Ajustar_Icone(Resources.Icones_16.Buscar, ImageLocation.TopCenter, ImageAlignToText.LeftCenter);
             simpleButton_Vincular.CALTARIX_Ajustar_Icone(Resources.Icones_16.Adicionar, ImageLocation.TopCenter, ImageAlignToText.LeftCenter);

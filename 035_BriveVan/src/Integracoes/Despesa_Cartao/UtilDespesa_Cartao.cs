@@ -97,7 +97,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             CALTARIXFormularios caltarix = new CALTARIXFormularios();
             // An empty selection counts as a cancel. When several employees come back, only the
             // first is used.
-            if (!caltarix.CALTARIX_Exibir_Buscar_Funcionarios(out List<clsFuncionario> lstFuncionario, false, CALTARIXFormularios.eFunc_Tipo_Ordenacao.Nome) || lstFuncionario.Count == 0) { return false; }
+            if (!caltarix.CALTARIX_Exibir_Buscar_Funcionarios(out List<clsFuncionario> lstFuncionario, false, CALTARIXFormularios.eFunc_Tipo_Ordenacao.Padrao) || lstFuncionario.Count == 0) { return false; }
             escolha.ID = lstFuncionario[0].ID.Trim();
             return true;
         }

@@ -85,7 +85,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             this.simpleButton_Excluir_Tipo.Click += SimpleButton_Excluir_Tipo_Click;
             this.simpleButton_Limpar_Usuario.Click += SimpleButton_Limpar_Usuario_Click;
 
-            this.labelControl_Instrucoes.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Instrucao);
+            this.labelControl_Instrucoes.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao);
 
             // Data loads inside the constructor, so a load error is shown before the form is
             // displayed.

@@ -106,7 +106,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
         {
             this.CALTARIX_Ajustar_Icone(Icones_SVG.Importar_1);
             // The save button runs Gravar.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(eTP_Conf.Importar_Salvar, Gravar, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(eTP_Conf.Salvar, Gravar, true);
 
             // O combo mostra so os layouts que sao do tipo Despesa de Cartao.
             ConexaoSqlClient myConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);

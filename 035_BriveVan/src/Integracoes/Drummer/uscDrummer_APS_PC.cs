@@ -999,7 +999,7 @@ namespace BriveVan.Integracoes.Drummer
 
                         negocios_pedido_compra.Itens.Adicionar(
                             Item_Pedido,
-                            Negocios.Compras.Pedido_Compra.Pedido_Compra_Item.eCRUD_Situacao.Importado);
+                            Negocios.Compras.Pedido_Compra.Pedido_Compra_Item.eCRUD_Situacao.Inserido);
 
                         // IPI is added only when its rate is above zero, and it is rounded to 2
                         // places away from zero. ICMS never enters the total. Example: 10 x 12.345

@@ -46,7 +46,7 @@ namespace BriveVan.Consultas.GR.Vendas
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Processamento, Processar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Processar, Processar, false);
 
             // Index 0 throws if the helper above created no control with this name.
             DevExpress.XtraEditors.SimpleButton objBotao_Confirmar = (this.Controls.Find("simpleButton_Confirmar", true)[0] as DevExpress.XtraEditors.SimpleButton);
