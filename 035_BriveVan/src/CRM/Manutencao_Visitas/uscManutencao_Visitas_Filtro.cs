@@ -97,7 +97,7 @@ namespace BriveVan.CRM.Manutencao_Visitas
             // as loading finishes.
             CALTARIX.ConexaoSqlClient objConexaoSqlClient = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
-            this.uscFiltro_Vendedor_Vendedor.CALTARIX_Carregar(objConexaoSqlClient, Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.customQuery);
+            this.uscFiltro_Vendedor_Vendedor.CALTARIX_Carregar(objConexaoSqlClient, Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
 
             objConexaoSqlClient.Fechar();
 

@@ -37,7 +37,7 @@ namespace BriveVan.CRM.Manutencao_Visitas
         private void Inicializar_Componentes()
         {
             this.evranoPivotTable_Consulta_Pivot.CALTARIX_Carregar_Layouts_PivotTable(Guid.Parse(myPivot_Layout_ID), Logon.Usuario_Logado);
-            this.evranoPivotTable_Consulta_Pivot.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.PivotTable);
+            this.evranoPivotTable_Consulta_Pivot.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_PivotTable);
         }
 
         /// <summary>
@@ -92,7 +92,7 @@ namespace BriveVan.CRM.Manutencao_Visitas
             DevExpress.XtraBars.Ribbon.RibbonPageGroup evranoRibbonPageGroup = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             evranoRibbonPageGroup.Tag = "##";
 
-            DevExpress.XtraBars.BarButtonItem evranoRibbonPageGroup_barButtonItem_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(evranoRibbonPageGroup, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Icone_Fechar_16, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Icone_Fechar_16, null, true, false);
+            DevExpress.XtraBars.BarButtonItem evranoRibbonPageGroup_barButtonItem_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(evranoRibbonPageGroup, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, null, true, false);
             evranoRibbonPageGroup_barButtonItem_Fechar.ItemClick += (e, s) =>
             {
                 // Closes the whole form hosting this control, not just the control.

@@ -1,5 +1,6 @@
 using CALTARIX;
 using System;
+using CALTARIX.Extensions;
 using System.Data;
 using System.Linq;
 using System.Text.RegularExpressions;

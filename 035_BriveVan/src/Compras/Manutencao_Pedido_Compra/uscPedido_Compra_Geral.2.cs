@@ -167,12 +167,12 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
             } else {
                 this.simpleButton_Copiar_Dados.Visible = false;
                 this.CALTARIX_Bloquear_Controles_TextEdit(true);
-                this.CALTARIX_Bloquear_Controles_SimpleButton();
-                this.CALTARIX_Bloquear_Controles_ComboBoxEdit();
-                this.CALTARIX_Bloquear_Controles_SearchLookUpEdit();
-                this.CALTARIX_Bloquear_Controles_CheckEdit();
-                this.CALTARIX_Bloquear_Controles_RadioGroup();
-                this.CALTARIX_Bloquear_Controles_Persistencia();
+                this.CALTARIX_Bloquear_Controles_SimpleButton(true);
+                this.CALTARIX_Bloquear_Controles_ComboBoxEdit(true);
+                this.CALTARIX_Bloquear_Controles_SearchLookUpEdit(true);
+                this.CALTARIX_Bloquear_Controles_CheckEdit(true);
+                this.CALTARIX_Bloquear_Controles_RadioGroup(true);
+                this.CALTARIX_Bloquear_Controles_Persistencia(true);
             }
         }
 

@@ -65,7 +65,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                 radioGroup_Tipo_Frete.EditValue = "CIF";
             else if (Cabecalho.Pedido.Tipo_Frete == BriveVan.Objetos.clsPedido_Compra.eTipo_Frete.FOB)
                 radioGroup_Tipo_Frete.EditValue = "FOB";
-            else if (Cabecalho.Pedido.Tipo_Frete == BriveVan.Objetos.clsPedido_Compra.eTipo_Frete.OUTRO)
+            else if (Cabecalho.Pedido.Tipo_Frete == BriveVan.Objetos.clsPedido_Compra.eTipo_Frete.Outro)
                 radioGroup_Tipo_Frete.EditValue = "OUTRO";
             else
                 radioGroup_Tipo_Frete.EditValue = "OUTRO";
@@ -358,9 +358,9 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                 else if (radioGroup_Tipo_Frete.EditValue.ToString() == "FOB")
                     myPedido_Compra.Cabecalho.Pedido.Tipo_Frete = BriveVan.Objetos.clsPedido_Compra.eTipo_Frete.FOB;
                 else if (radioGroup_Tipo_Frete.EditValue.ToString() == "OUTRO")
-                    myPedido_Compra.Cabecalho.Pedido.Tipo_Frete = BriveVan.Objetos.clsPedido_Compra.eTipo_Frete.OUTRO;
+                    myPedido_Compra.Cabecalho.Pedido.Tipo_Frete = BriveVan.Objetos.clsPedido_Compra.eTipo_Frete.Outro;
                 else
-                    myPedido_Compra.Cabecalho.Pedido.Tipo_Frete = BriveVan.Objetos.clsPedido_Compra.eTipo_Frete.OUTRO;
+                    myPedido_Compra.Cabecalho.Pedido.Tipo_Frete = BriveVan.Objetos.clsPedido_Compra.eTipo_Frete.Outro;
 
                 myPedido_Compra.Cabecalho.Pedido.Tipo_Frete_Descricao = textEdit_Tipo_Frete.Text;
                 myPedido_Compra.Cabecalho.Pedido.Contato = comboBoxEdit_Contato.Text;

@@ -41,7 +41,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
                 // A load failure is reported, and the dialog is never shown.
                 if (objEx is not null)
                 {
-                    Erros.Processar_Erro(objEx);
+                    Util.Erros.Processar_Erro(objEx);
                     return false;
                 }
 
@@ -158,7 +158,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             catch (System.Exception objEx)
             {
                 // A failure loading the history is reported, but the dialog still opens.
-                Erros.Processar_Erro(objEx);
+                Util.Erros.Processar_Erro(objEx);
             }
             finally
             {
@@ -251,7 +251,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
 
             if (objEx is not null)
             {
-                Erros.Processar_Erro(objEx);
+                Util.Erros.Processar_Erro(objEx);
                 caltarixCaptcha.CALTARIX_Sortear();
                 return;
             }
@@ -260,7 +260,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
 
             if (objEx is not null)
             {
-                Erros.Processar_Erro(objEx);
+                Util.Erros.Processar_Erro(objEx);
                 caltarixCaptcha.CALTARIX_Sortear();
                 return;
             }

@@ -313,7 +313,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
                 // The whole list goes, error rows included, together with the discarded count;
                 // myResultado is filled by ref for Exibir_Resultado.
                 myException = Despesa_Cartao_Importacao.Gravar(
-                  Layout_ID(), myLinhas, myDescartadas, Name, ref myResultado);
+                  Layout_ID(), myLinhas, myDescartadas, Name, out myResultado);
             }
             catch (Exception myEx)
             {

@@ -104,7 +104,7 @@ namespace BriveVan.Integracoes.Drummer
 
         private void ComboBoxEdit_Tabelas_SelectedIndexChanged(object sender, EventArgs e)
         {
-            Trabalho.Iniciar(true);
+            Util.Trabalho.Iniciar(true);
 
             // SelectedItem is assumed non-null here, which holds because the items are fixed and
             // index 0 is selected before the user can interact.
@@ -131,7 +131,7 @@ namespace BriveVan.Integracoes.Drummer
                 objConexao.Fechar();
             }
 
-            Trabalho.Descansar();
+            Util.Trabalho.Descansar();
         }
 
         public void Criar_Ribbon(RibbonPage objRibbonPage)
@@ -142,13 +142,13 @@ namespace BriveVan.Integracoes.Drummer
 
             // The variable is named for export, but the button processes and sends pending
             // records.
-            var objBotao_Exportar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Integrar Registros", "barButtonItem_Processar", eIcones_ImageIndex_16_32.Sair_16_16, eIcones_ImageIndex_16_32.Sair_32_32, null, true, false);
+            var objBotao_Exportar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Integrar Registros", "barButtonItem_Processar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar, null, true, false);
             objBotao_Exportar.ItemClick += ObjBotao_Processar_ItemClick;
 
             var objRibbonPageGroup_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objRibbonPageGroup_Fechar.Tag = "##";
 
-            var objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar_16_16, eIcones_ImageIndex_16_32.Fechar_32_32, null, true, false);
+            var objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar, null, true, false);
             objBotao_Fechar.ItemClick += (object sender, ItemClickEventArgs e) =>
             {
                 // Closing the parent form ends the screen, because this control is hosted inside
@@ -160,11 +160,11 @@ namespace BriveVan.Integracoes.Drummer
         private void ObjBotao_Processar_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Nothing is sent unless the user confirms.
-            if (Mensagem.Exibir_Pergunta_Sim_Nao("Confirma exportação de registros?") == DialogResult.Yes)
+            if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma exportação de registros?") == DialogResult.Yes)
             {
                 try
                 {
-                    Trabalho.Iniciar(true);
+                    Util.Trabalho.Iniciar(true);
                     clsDrummer_APS.Exportar_NOVO(true, Sessao.Sessao_Atual);
                     // Reusing the selection handler reloads the current table after the export so
                     // the grid shows the updated rows; it calls Iniciar and Descansar again inside
@@ -181,7 +181,7 @@ namespace BriveVan.Integracoes.Drummer
                 {
                     // Descansar sits in finally so the busy indicator is cleared even when the
                     // export fails.
-                    Trabalho.Descansar();
+                    Util.Trabalho.Descansar();
                 }
             }
         }

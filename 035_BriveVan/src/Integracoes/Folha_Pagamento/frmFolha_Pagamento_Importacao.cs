@@ -34,7 +34,7 @@ namespace BriveVan.Integracoes.Folha_Pagamento
          InitializeComponent();
 
          // The Processar button runs Gravar.
-         this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.eTP_Conf_Processar, Gravar, true);
+         this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Processar, Gravar, true);
 
          Inicializar_Componentes();
 
@@ -235,7 +235,7 @@ namespace BriveVan.Integracoes.Folha_Pagamento
          try
          {
             Trabalho.Iniciar();
-            erro = Folha_Pagamento_Importacao.Ler(Layout_ID(), myCaminho, ref leitura);
+            erro = Folha_Pagamento_Importacao.Ler(Layout_ID(), myCaminho, out leitura);
          }
          finally
          {
@@ -340,7 +340,7 @@ namespace BriveVan.Integracoes.Folha_Pagamento
 
             // myResultado is filled here and read by Exibir_Resultado after the dialog closes.
             erro = Folha_Pagamento_Importacao.Gravar(Layout_ID(), Tipo_ID(), competencia,
-                                                     myCaminho, myLeitura, this.Name, ref myResultado);
+                                                     myCaminho, myLeitura, this.Name, out myResultado);
          }
          catch (Exception e)
          {

@@ -381,7 +381,7 @@ namespace BriveVan.Integracoes.Folha_Pagamento
             {
                 Util.Trabalho.Iniciar(true);
                 objErro = BriveVan.Negocios.Integracao.Folha_Pagamento
-                    .Folha_Pagamento_Mapeamento.Sugerir_Historico(ref iSugeridas, null);
+                    .Folha_Pagamento_Mapeamento.Sugerir_Historico(out iSugeridas, null);
             }
             finally
             {

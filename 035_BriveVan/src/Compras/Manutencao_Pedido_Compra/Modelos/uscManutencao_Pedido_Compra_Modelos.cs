@@ -118,7 +118,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra.Modelos
                 Util.Trabalho.Iniciar(true);
 
                 Conn = new ConexaoSqlClient(Logon.String_Conexao);
-                objErro = Manutencao_Modelos_Pedido.Carregar(Conn, checkEdit_Inativos.Checked, ref dt);
+                objErro = Manutencao_Modelos_Pedido.Carregar(Conn, checkEdit_Inativos.Checked, out dt);
             }
             catch (Exception ex)
             {

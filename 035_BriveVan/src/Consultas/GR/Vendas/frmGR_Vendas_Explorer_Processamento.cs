@@ -56,7 +56,7 @@ namespace BriveVan.Consultas.GR.Vendas
             CALTARIX.ConexaoSqlClient conGR = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
             this.uscFiltro_Vendedor.CALTARIX_Permitir_Opcao_Todos = true;
-            this.uscFiltro_Vendedor.CALTARIX_Carregar(conGR, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Comboxbox);
+            this.uscFiltro_Vendedor.CALTARIX_Carregar(conGR, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
             // Disabled, so the user cannot change the seller chosen at load.
             this.uscFiltro_Vendedor.Enabled = false;
 
@@ -183,7 +183,7 @@ namespace BriveVan.Consultas.GR.Vendas
                     return;
                 }
 
-                this.CALTARIX_Exibir_Toast("Período processado com sucesso.", DevExpress.XtraBars.ToastNotifications.ToastNotificationTime.Short);
+                this.CALTARIX_Exibir_Toast("Período processado com sucesso.");
 
                 return;
             }
