@@ -27,11 +27,11 @@ namespace BriveVan.Integracoes.Despesa_Cartao
                     if (!caltarix.CALTARIX_Exibir_Buscar_Fornecedor(out clsFornecedor objFornecedor)) { return false; }
                     escolha.ID = objFornecedor.ID.Trim();
                     return true;
-                case Negocio_Integracao.Despesa_Cartao_Mapeamento.eCampo.Rateio:
+                case Negocio_Integracao.Despesa_Cartao_Mapeamento.eCampo.Centro_Custo:
                     if (!caltarix.CALTARIX_Exibir_Buscar_Centro_Custo_Receita(out clsCentro_Custo_Receita objRateio)) { return false; }
                     escolha.ID = objRateio.ID.Trim();
                     return true;
-                case Negocio_Integracao.Despesa_Cartao_Mapeamento.eCampo.ContaBancaria:
+                case Negocio_Integracao.Despesa_Cartao_Mapeamento.eCampo.Conta_Corrente:
                     if (!caltarix.CALTARIX_Exibir_Buscar_Conta_Bancaria(out clsConta_Bancaria objConta_Bancaria)) { return false; }
                     escolha.Conta = objConta_Bancaria.ID;
                     return true;
@@ -53,7 +53,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             try
             {
                 objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
-                objFiltro.CALTARIX_Carregar(objConexao, Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Conta_Fluxo_Caixa);
+                objFiltro.CALTARIX_Carregar(objConexao, Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Pagar);
             }
             catch (Exception ex)
             {

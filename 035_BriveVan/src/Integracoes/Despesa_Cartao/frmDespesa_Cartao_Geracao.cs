@@ -64,7 +64,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.B20_Warning, Cancelar, ExtXtraForm.eTP_Conf.B8_Done, Gerar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.Cancelar, Cancelar, ExtXtraForm.eTP_Conf.Ok, Gerar, false);
 
             gridView_Previa.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
             {

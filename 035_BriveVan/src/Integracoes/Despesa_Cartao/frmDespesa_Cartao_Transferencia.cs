@@ -50,7 +50,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.Cancelar_Sair_Esc, Cancelar, ExtXtraForm.eTP_Conf.Gerar, Gerar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.Cancelar, Cancelar, ExtXtraForm.eTP_Conf.Processar, Gerar, false);
 
             gridView_Previa.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
                                             {
@@ -134,7 +134,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             {
                 xConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
-                caltarixFiltro_Conta_Origem.CALTARIX_Carregar(xConexao, CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Todos);
+                caltarixFiltro_Conta_Origem.CALTARIX_Carregar(xConexao, CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente);
                 caltarixFiltro_Historico.CALTARIX_Carregar(xConexao);
 
                 if (myTransferencia.Conta_Origem_ID >= 0) caltarixFiltro_Conta_Origem.Conta_Bancaria = new BriveVan.Objetos.clsConta_Bancaria(Util.Sessao.Sessao_Atual) { ID = myTransferencia.Conta_Origem_ID };

@@ -359,9 +359,9 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             objRibbonPageGroup_Atribuicao_Massa.Tag = "##"; //Sem log
 
             objRibbonPageGroup_Atribuicao_Massa.CALTARIX_Criar_Botao("Fornecedor", "barButtonItem_Massa_Fornecedor", svgImageCollection["fornecedor"]).ItemClick += (s, e) => Atribuir_Massa(Despesa_Cartao_Mapeamento.eCampo.Fornecedor, "Fornecedor");
-            objRibbonPageGroup_Atribuicao_Massa.CALTARIX_Criar_Botao("Plano de Contas", "barButtonItem_Massa_Plano", svgImageCollection["plano_contas"]).ItemClick += (s, e) => Atribuir_Massa(Despesa_Cartao_Mapeamento.eCampo.Plano, "Plano de Contas");
-            objRibbonPageGroup_Atribuicao_Massa.CALTARIX_Criar_Botao("Centro de Custo", "barButtonItem_Massa_Centro_Custo", svgImageCollection["centro_custo"]).ItemClick += (s, e) => Atribuir_Massa(Despesa_Cartao_Mapeamento.eCampo.CentroCusto, "Centro de Custo");
-            objRibbonPageGroup_Atribuicao_Massa.CALTARIX_Criar_Botao("Conta Corrente", "barButtonItem_Massa_Conta", svgImageCollection["conta_corrente"]).ItemClick += (s, e) => Atribuir_Massa(Despesa_Cartao_Mapeamento.eCampo.Conta, "Conta Corrente");
+            objRibbonPageGroup_Atribuicao_Massa.CALTARIX_Criar_Botao("Plano de Contas", "barButtonItem_Massa_Plano", svgImageCollection["plano_contas"]).ItemClick += (s, e) => Atribuir_Massa(Despesa_Cartao_Mapeamento.eCampo.Plano_Contas, "Plano de Contas");
+            objRibbonPageGroup_Atribuicao_Massa.CALTARIX_Criar_Botao("Centro de Custo", "barButtonItem_Massa_Centro_Custo", svgImageCollection["centro_custo"]).ItemClick += (s, e) => Atribuir_Massa(Despesa_Cartao_Mapeamento.eCampo.Centro_Custo, "Centro de Custo");
+            objRibbonPageGroup_Atribuicao_Massa.CALTARIX_Criar_Botao("Conta Corrente", "barButtonItem_Massa_Conta", svgImageCollection["conta_corrente"]).ItemClick += (s, e) => Atribuir_Massa(Despesa_Cartao_Mapeamento.eCampo.Conta_Corrente, "Conta Corrente");
 
             var objRibbonPageGroup_Titulo = objRibbonPage.CALTARIX_Criar_Grupo("Título", "ribbonPageGroup_Titulo");
             objRibbonPageGroup_Titulo.Tag = "##"; //Sem log
@@ -450,7 +450,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
 
             Util.Trabalho.Iniciar(true);
             var objFrm = new frmTitulo_Pagar(bAlterar);
-            objFrm.Carregar(new clsTitulo_Pagar {ID = Convert.ToInt32(objID), Pkey = objPkey.ToString()});
+            objFrm.Carregar(new clsTitulo_Pagar(Util.Sessao.Sessao_Atual) {ID = Convert.ToInt32(objID), Pkey = objPkey.ToString()});
             Util.Trabalho.Descansar();
 
             // Refreshes when the form moved the title even if it was closed without OK.
@@ -632,11 +632,11 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             if (e.Column.FieldName == cntColuna_Fornecedor)
                 objCampo = Despesa_Cartao_Mapeamento.eCampo.Fornecedor;
             else if (e.Column.FieldName == cntColuna_Plano)
-                objCampo = Despesa_Cartao_Mapeamento.eCampo.Plano;
+                objCampo = Despesa_Cartao_Mapeamento.eCampo.Plano_Contas;
             else if (e.Column.FieldName == cntColuna_Centro_Custo)
-                objCampo = Despesa_Cartao_Mapeamento.eCampo.CentroCusto;
+                objCampo = Despesa_Cartao_Mapeamento.eCampo.Centro_Custo;
             else if (e.Column.FieldName == cntColuna_Conta)
-                objCampo = Despesa_Cartao_Mapeamento.eCampo.Conta;
+                objCampo = Despesa_Cartao_Mapeamento.eCampo.Conta_Corrente;
             else
                 return;
 
@@ -648,7 +648,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
 
             // Briridor de Carga só deixa escolher a Conta Corrente.
             if (gridView_Sintetico.GetRowCellValue(e.RowHandle, "Natureza")?.ToString() == cntNatureza_Carga
-            && objCampo != Despesa_Cartao_Mapeamento.eCampo.Conta)
+            && objCampo != Despesa_Cartao_Mapeamento.eCampo.Conta_Corrente)
                 return;
 
             if (!UtilDespesa_Cartao.Selecionar(objCampo, out UtilDespesa_Cartao.Escolha objEscolha))
@@ -706,7 +706,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             try
             {
                 Util.Trabalho.Iniciar(true);
-                objErro = Despesa_Cartao_Mapeamento.Atribuir(listLinhas, campo, escolha.ID, escolha.Conta, Name, ref iCriados);
+                objErro = Despesa_Cartao_Mapeamento.Atribuir(listLinhas, campo, escolha.ID, escolha.Conta, Name, out iCriados);
             }
             finally
             {
@@ -731,7 +731,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             try
             {
                 Util.Trabalho.Iniciar(true);
-                objErro = Despesa_Cartao_Importacao.Pegar_Cartoes_Sugeridos(ref objCartoes);
+                objErro = Despesa_Cartao_Importacao.Pegar_Cartoes_Sugeridos(out objCartoes);
             }
             finally
             {
@@ -756,7 +756,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             try
             {
                 Util.Trabalho.Iniciar(true);
-                objErro = Despesa_Cartao_Importacao.Aplicar_Historico(objCartoes, Name, ref iDepto);
+                objErro = Despesa_Cartao_Importacao.Aplicar_Historico(objCartoes, Name, out iDepto);
             }
             finally
             {
