@@ -273,7 +273,7 @@ namespace BriveVan.CRM.Manutencao_Visitas
                         // LF and the new text, for example "A" plus "B" becomes "A\r\nB". The
                         // inner text is escaped with Duplicar_Aspa because it sits inside a
                         // hand-built quoted string.
-                        Query.Fd("simvs_observacao", "simvs_observacao + CHAR(13) + CHAR(10) + '" + sObservacao.Trim().Duplicar_Aspa() + "'", SQLEdit.eSQLEdit_DataType.LITERAL);
+                        Query.Fd("simvs_observacao", "simvs_observacao + CHAR(13) + CHAR(10) + '" + CALTARIX.Funcoes.Texto.Duplicar_Aspa(sObservacao.Trim()) + "'", SQLEdit.eSQLEdit_DataType.LITERAL);
 
                         Query.CreateSQL();
 
@@ -344,7 +344,7 @@ namespace BriveVan.CRM.Manutencao_Visitas
                             this.gridView_Dados.SetRowCellValue(i, "simvs_sell_fkey", objVendedor.ID);
 
                             SQLEdit Query = new SQLEdit();
-                            Query.Edit("Seller_Inspection_Imp_Minha_Visita", "WHERE simvs_colaborador = '" + sColaborador.Duplicar_Aspa() + "'", SQLEdit.eType.DML);
+                            Query.Edit("Seller_Inspection_Imp_Minha_Visita", "WHERE simvs_colaborador = '" + CALTARIX.Funcoes.Texto.Duplicar_Aspa(sColaborador) + "'", SQLEdit.eType.DML);
                             Query.Fd("simvs_sell_fkey", objVendedor.ID);
                             Query.CreateSQL();
                             objConexao.Executar_Sql(Query.SQL);
@@ -396,7 +396,7 @@ namespace BriveVan.CRM.Manutencao_Visitas
                             SQLEdit Query = new SQLEdit();
                             // This update runs once for each matching grid row with the same WHERE
                             // clause; repeating it writes the same value again.
-                            Query.Edit("Seller_Inspection_Imp_Minha_Visita", "WHERE simvs_cliente = '" + sCliente.Duplicar_Aspa() + "'", SQLEdit.eType.DML);
+                            Query.Edit("Seller_Inspection_Imp_Minha_Visita", "WHERE simvs_cliente = '" + CALTARIX.Funcoes.Texto.Duplicar_Aspa(sCliente) + "'", SQLEdit.eType.DML);
                             Query.Fd("simvs_cust_fkey", objCliente.ID);
                             Query.CreateSQL();
                             objConexao.Executar_Sql(Query.SQL);
@@ -483,8 +483,8 @@ namespace BriveVan.CRM.Manutencao_Visitas
                         clsCliente objCliente = new clsCliente(Util.Sessao.Sessao_Atual, objConexao);
 
                         objCliente.ID = string.Empty;
-                        objCliente.Tipo_Pessoa = clsCliente.eTipo_Pessoa.Juridica;
-                        objCliente.Situacao = clsCliente.eSituacao.Prospeccao;
+                        objCliente.Tipo_Pessoa = clsCliente.eTipo_Pessoa.Pessoa_Juridica;
+                        objCliente.Situacao = clsCliente.eSituacao.Ativo;
                         // The prospect type comes from the key half of the Dicionario item that
                         // was built from cuty_pkey when the form loaded.
                         objCliente.Tipo_Cliente = new clsTipo_Cliente(null) { ID = Dicionario.Pegar_Chave(this.comboBoxEdit_Tipo_Cliente.SelectedItem) };
@@ -500,7 +500,7 @@ namespace BriveVan.CRM.Manutencao_Visitas
                         // The match trims both sides, so staging rows that differ only by spaces
                         // around the name get the new customer too. The grid loop below compares
                         // without trimming.
-                        Query.Edit("Seller_Inspection_Imp_Minha_Visita", "WHERE RTRIM(LTRIM(simvs_cliente)) = '" + objCliente.Fantasia.Trim().Duplicar_Aspa() + "'", SQLEdit.eType.DML);
+                        Query.Edit("Seller_Inspection_Imp_Minha_Visita", "WHERE RTRIM(LTRIM(simvs_cliente)) = '" + CALTARIX.Funcoes.Texto.Duplicar_Aspa(objCliente.Fantasia.Trim()) + "'", SQLEdit.eType.DML);
                         Query.Fd("simvs_cust_fkey", objCliente.ID);
                         Query.CreateSQL();
                         objConexao.Executar_Sql(Query.SQL);

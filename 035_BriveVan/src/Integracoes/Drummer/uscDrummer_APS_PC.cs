@@ -662,7 +662,7 @@ namespace BriveVan.Integracoes.Drummer
             Int32 id = Convert.ToInt32(gridView_Gerados.GetFocusedRowCellValue("buyo_id"));
 
             frmPedido_Compra objForm = new frmPedido_Compra(false);
-            objForm.Carregar(new clsPedido_Compra() { ID = id });
+            objForm.Carregar(new clsPedido_Compra(Util.Sessao.Sessao_Atual) { ID = id });
 
             Util.Trabalho.Descansar();
 
@@ -887,7 +887,7 @@ namespace BriveVan.Integracoes.Drummer
                     }
                     else if (fornecedor.Tipo_Frete.ToUpper() == "OUTRO")
                     {
-                        negocios_pedido_compra.Cabecalho.Pedido.Tipo_Frete = clsPedido_Compra.eTipo_Frete.OUTRO;
+                        negocios_pedido_compra.Cabecalho.Pedido.Tipo_Frete = clsPedido_Compra.eTipo_Frete.Outro;
                     }
                     else
                     {
