@@ -63,7 +63,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pre_Cotacao
                 var objAnexo = new clsCRM_Pre_Cotacao_Anexo(Util.Sessao.Sessao_Atual, conexao);
                 // Lookup only needs the pre-quote ID, so a bare instance without a session is
                 // enough.
-                objAnexo.CRM_Pre_Cotacao = new clsCRM_Pre_Cotacao((clsSessao)null) { ID = this.myCRM_Pre_Cotacao.ID };
+                objAnexo.CRM_Pre_Cotacao = new clsCRM_Pre_Cotacao((BriveVan.Objetos.clsSessao)null) { ID = this.myCRM_Pre_Cotacao.ID };
                 objAnexo.Arquivo = e.Arquivo.Nome;
                 objAnexo.Caminho = e.Arquivo.Local;
                 objAnexo.Extensao = e.Arquivo.Extensao;
@@ -188,7 +188,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pre_Cotacao
                 caltarixRepositorioAnexos.CALTARIX_Limpar();
                 foreach (var objAnexo in objAnexos.Anexos)
                 {
-                    clsArquivo objArquivo = new clsArquivo();
+                    CALTARIXRepositorioAnexos.clsArquivo objArquivo = new CALTARIXRepositorioAnexos.clsArquivo();
                     objArquivo.Extensao = objAnexo.Extensao;
                     objArquivo.Local = objAnexo.Caminho;
                     objArquivo.Nome = objAnexo.Arquivo;
