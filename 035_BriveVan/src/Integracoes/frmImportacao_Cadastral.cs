@@ -292,7 +292,7 @@ namespace BriveVan.Integracoes
 		/// </summary>
 		private void _Importar_XML(Boolean bCliente, Boolean bFornecedor, Boolean bProduto,Boolean bAlteracao)
 		{
-			clsImportar_XML.eEscopo_Importacao eEscopo = clsImportar_XML.eEscopo_Importacao.Nenhum;
+			clsImportar_XML.eEscopo_Importacao eEscopo = clsImportar_XML.eEscopo_Importacao.XML_Completo;
 			String sRetorno;
 			String sID_Normalizada;
 			Int32 iImportados = 0, iRepetidos = 0, iErros = 0;
@@ -300,15 +300,15 @@ namespace BriveVan.Integracoes
 			if (!bCliente && !bFornecedor && !bProduto) return;
 			if (bCliente)
 			{
-				eEscopo = clsImportar_XML.eEscopo_Importacao.Cliente;
+				eEscopo = clsImportar_XML.eEscopo_Importacao.Grupo_DEST;
 			}
 			else if (bFornecedor)
 			{
-				eEscopo = clsImportar_XML.eEscopo_Importacao.Fornecedor; 
+				eEscopo = clsImportar_XML.eEscopo_Importacao.Grupo_EMIT; 
 			}
 			else if (bProduto)
 			{
-				eEscopo = clsImportar_XML.eEscopo_Importacao.Nenhum;
+				eEscopo = clsImportar_XML.eEscopo_Importacao.XML_Completo;
 			}
 
 			Util.Trabalho.Iniciar("Aguarde, Importando dados de XML", true);
@@ -483,8 +483,8 @@ namespace BriveVan.Integracoes
 		/// </summary>
 		private void _Importar_XML_Nota_Fiscal_Somente_Tabela()
 		{
-			clsImportar_XML.eEscopo_Importacao eEscopo = clsImportar_XML.eEscopo_Importacao.Nenhum;
-			eEscopo = clsImportar_XML.eEscopo_Importacao.Cliente;
+			clsImportar_XML.eEscopo_Importacao eEscopo = clsImportar_XML.eEscopo_Importacao.XML_Completo;
+			eEscopo = clsImportar_XML.eEscopo_Importacao.Grupo_DEST;
 
 
 			Util.Trabalho.Iniciar("Aguarde, Importando dados de XML", true);
