@@ -3,7 +3,7 @@ using BriveVan.Negocios.Compras.Pedido_Compra;
 using BriveVan.Objetos;
 using CrystalDecisions.Shared;
 using DevExpress.Pdf;
-using Util;
+using static BriveVan.Util;
 using CALTARIX;
 using CALTARIX.IO;
 using CALTARIX.Extensions;
@@ -136,8 +136,8 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                         // mesclando arquivos
                         foreach (string item in objListaArquivosAnexados)
                         {
-                            string arquivoFullPath = Arquivo.Pegar_Parte(item, Arquivo.eParte.Sentido);
-                            string arquivoName = Arquivo.Pegar_Parte(item, Arquivo.eParte.Nome);
+                            string arquivoFullPath = Arquivo.Pegar_Parte(item, Arquivo.eParte.CaminhoCompleto);
+                            string arquivoName = Arquivo.Pegar_Parte(item, Arquivo.eParte.Arquivo);
                             bool bAnexar = true;
 
                             if (!spFluxoAprovacao.IsNullOrWhiteSpace())

@@ -14,18 +14,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout.Utils;
 using CALTARIX;
-using CALTARIX.Controles;
-using CALTARIX.Busca;
 using CALTARIX.Exceptions;
-using CALTARIX.Objetos;
-using CALTARIX.Helper.clsParametros;
-using CALTARIX.Componentes;
-using CALTARIX.Busca.Filtros;
-using CALTARIX_Filtro = CALTARIX.Busca.Filtros.Filtro;
-using CALTARIX_Persistencia = CALTARIX.Busca.Persistencia;
-using CALTARIX.Contratos.Helper;
-using CALTARIX.Consultas;
-using CALTARIX.Consultas.Filtros;
 using BriveVan.Objetos;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Filtros;
@@ -36,24 +25,8 @@ using BriveVan.Negocios;
 using BriveVan.Negocios.Compras;
 using BriveVan.Negocios.Compras.Pedido_Compra;
 using BriveVan.Negocios.Fiscal.Tipo_Movimento;
-using BriveVan.Consultas.Cotacoes;
-using CALTARIX.D4Sign.Std;
-using BriveVan.Objetos.Helper;
-using CALTARIX.Busca.Filtros_Consultas;
-using CALTARIX.Busca.Componentes;
-using BriveVan.Consultas.Filtros_Consultas;
 using CALTARIX.Dominio;
 using CALTARIX.Extensions;
-using CALTARIX.NFe.Schemas.v400;
-using XmlProcessing;
-using Bem_Vindo;
-using CALTARIX.Busca.Configurar;
-using CALTARIX.Busca.DTO;
-using CALTARIX.Busca.Retorno;
-using CALTARIX.Objetos.Comparer;
-using CALTARIX.Util;
-using BriveVan.Fiscal.DTO;
-using BriveVan.Negocios.Financeiro.Apontamento;
 
 namespace BriveVan.Compras.Manutencao_Pedido_Compra
 {
@@ -193,13 +166,13 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                 caltarixValidacao.CALTARIX_Executar_Validacao(false);
             } else {
                 this.simpleButton_Copiar_Dados.Visible = false;
-                this.CALTARIX_Bloquear_Controles_TextEdit();
-                this.CALTARIX_Bloquear_Controles_SimpleButton();
-                this.CALTARIX_Bloquear_Controles_ComboBoxEdit();
-                this.CALTARIX_Bloquear_Controles_SearchLookUpEdit();
-                this.CALTARIX_Bloquear_Controles_CheckEdit();
-                this.CALTARIX_Bloquear_Controles_RadioGroup();
-                this.CALTARIX_Bloquear_Controles_Persistencia();
+                this.CALTARIX_Bloquear_Controles_TextEdit(true);
+                this.CALTARIX_Bloquear_Controles_SimpleButton(true);
+                this.CALTARIX_Bloquear_Controles_ComboBoxEdit(true);
+                this.CALTARIX_Bloquear_Controles_SearchLookUpEdit(true);
+                this.CALTARIX_Bloquear_Controles_CheckEdit(true);
+                this.CALTARIX_Bloquear_Controles_RadioGroup(true);
+                this.CALTARIX_Bloquear_Controles_Persistencia(true);
             }
         }
 

@@ -3,11 +3,9 @@ using System.ComponentModel;
 using System.Data;
 using CALTARIX;
 using CALTARIX.Winforms;
-using CALTARIX.Winforms.Objetos;
 using DevExpress.XtraBars.Ribbon;
 using System.Windows.Forms;
 
-using Util = CALTARIX.Winforms.Objetos.Util;
 using DevExpress.XtraEditors;
 
 
@@ -87,7 +85,7 @@ namespace BriveVan.Consultas.GR
 
             // The fixed GUID identifies this grid's saved layouts and is combined with the
             // logged-on user. Changing it would orphan every layout already saved for this screen.
-            this.caltarixOpcoesGridView.CALTARIX_Carregar_Layouts(new Guid(myGrid_Layout_ID), CALTARIX.Winforms.Objetos.Util.Logon.Usuario_Logado);
+            this.caltarixOpcoesGridView.CALTARIX_Carregar_Layouts(new Guid(myGrid_Layout_ID), Util.Logon.Usuario_Logado);
         }
 
 
@@ -165,8 +163,8 @@ namespace BriveVan.Consultas.GR
             var myBotao_Detalhar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(myRibbonPage_Grupo,
                                                                     "Detalhar",
                                                                     "barButtonItem_Projeto_Detalhar",
-                                                                    CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Relatorios,
-                                                                    CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Relatorios,
+                                                                    CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Impressao_Visualizar,
+                                                                    CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Impressao_Visualizar,
                                                                     null, true, false);
             myBotao_Detalhar.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ObjBotao_Detalhar_ItemClick);
 

@@ -1,7 +1,7 @@
 using CALTARIX.Exceptions;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Integracao.Despesa_Cartao;
-using Util;
+using static BriveVan.Util;
 using DataTable = System.Data.DataTable;
 
 namespace BriveVan.Integracoes.Despesa_Cartao
@@ -41,7 +41,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
                 // A load failure is reported, and the dialog is never shown.
                 if (objEx is not null)
                 {
-                    Erros.Processar_Erro(objEx);
+                    Util.Erros.Processar_Erro(objEx);
                     return false;
                 }
 
@@ -64,7 +64,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.B20_Warning, Cancelar, ExtXtraForm.eTP_Conf.B8_Done, Gerar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.Cancelar, Cancelar, ExtXtraForm.eTP_Conf.Ok, Gerar, false);
 
             gridView_Previa.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
             {
@@ -158,7 +158,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
             catch (System.Exception objEx)
             {
                 // A failure loading the history is reported, but the dialog still opens.
-                Erros.Processar_Erro(objEx);
+                Util.Erros.Processar_Erro(objEx);
             }
             finally
             {
@@ -251,7 +251,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
 
             if (objEx is not null)
             {
-                Erros.Processar_Erro(objEx);
+                Util.Erros.Processar_Erro(objEx);
                 caltarixCaptcha.CALTARIX_Sortear();
                 return;
             }
@@ -260,7 +260,7 @@ namespace BriveVan.Integracoes.Despesa_Cartao
 
             if (objEx is not null)
             {
-                Erros.Processar_Erro(objEx);
+                Util.Erros.Processar_Erro(objEx);
                 caltarixCaptcha.CALTARIX_Sortear();
                 return;
             }

@@ -13,8 +13,6 @@ using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Compras.Manutencao_Pedido_Compra;
 using BriveVan.Global;
-using BriveVan.Global.Win;
-using BriveVan.Negocios.Tributacao.XML;
 using BriveVan.Objetos;
 
 namespace BriveVan.Integracoes.Drummer
@@ -664,7 +662,7 @@ namespace BriveVan.Integracoes.Drummer
             Int32 id = Convert.ToInt32(gridView_Gerados.GetFocusedRowCellValue("buyo_id"));
 
             frmPedido_Compra objForm = new frmPedido_Compra(false);
-            objForm.Carregar(new clsPedido_Compra() { ID = id });
+            objForm.Carregar(new clsPedido_Compra(Util.Sessao.Sessao_Atual) { ID = id });
 
             Util.Trabalho.Descansar();
 
@@ -889,7 +887,7 @@ namespace BriveVan.Integracoes.Drummer
                     }
                     else if (fornecedor.Tipo_Frete.ToUpper() == "OUTRO")
                     {
-                        negocios_pedido_compra.Cabecalho.Pedido.Tipo_Frete = clsPedido_Compra.eTipo_Frete.OUTRO;
+                        negocios_pedido_compra.Cabecalho.Pedido.Tipo_Frete = clsPedido_Compra.eTipo_Frete.Outro;
                     }
                     else
                     {
@@ -1001,7 +999,7 @@ namespace BriveVan.Integracoes.Drummer
 
                         negocios_pedido_compra.Itens.Adicionar(
                             Item_Pedido,
-                            Negocios.Compras.Pedido_Compra.Pedido_Compra_Item.eCRUD_Situacao.Importado);
+                            Negocios.Compras.Pedido_Compra.Pedido_Compra_Item.eCRUD_Situacao.Inserido);
 
                         // IPI is added only when its rate is above zero, and it is rounded to 2
                         // places away from zero. ICMS never enters the total. Example: 10 x 12.345

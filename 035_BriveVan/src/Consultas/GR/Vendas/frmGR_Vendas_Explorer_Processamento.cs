@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using CALTARIX.Extensoes.System;
 using BriveVan.Componentes.Extensoes;
 
 namespace BriveVan.Consultas.GR.Vendas
@@ -47,7 +46,7 @@ namespace BriveVan.Consultas.GR.Vendas
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Processamento, Processar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Processar, Processar, false);
 
             // Index 0 throws if the helper above created no control with this name.
             DevExpress.XtraEditors.SimpleButton objBotao_Confirmar = (this.Controls.Find("simpleButton_Confirmar", true)[0] as DevExpress.XtraEditors.SimpleButton);
@@ -57,7 +56,7 @@ namespace BriveVan.Consultas.GR.Vendas
             CALTARIX.ConexaoSqlClient conGR = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
             this.uscFiltro_Vendedor.CALTARIX_Permitir_Opcao_Todos = true;
-            this.uscFiltro_Vendedor.CALTARIX_Carregar(conGR, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Comboxbox);
+            this.uscFiltro_Vendedor.CALTARIX_Carregar(conGR, CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
             // Disabled, so the user cannot change the seller chosen at load.
             this.uscFiltro_Vendedor.Enabled = false;
 
@@ -184,7 +183,7 @@ namespace BriveVan.Consultas.GR.Vendas
                     return;
                 }
 
-                this.CALTARIX_Exibir_Toast("Período processado com sucesso.", DevExpress.XtraBars.ToastNotifications.ToastNotificationTime.Short);
+                this.CALTARIX_Exibir_Toast("Período processado com sucesso.");
 
                 return;
             }
