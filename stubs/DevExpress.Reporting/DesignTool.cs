@@ -220,7 +220,6 @@ namespace DevExpress.DataAccess.UI.Wizard {
 }
 
 namespace DevExpress.DataAccess.ConnectionParameters {
-    public enum MsSqlAuthorizationType { Windows, SqlServer }
     public enum BigQueryAuthorizationType { OAuth, PrivateKeyFile }
     public enum AdvantageServerType { Local, Remote, Internet }
     public enum MySqlSslMode { None, Preferred, Required, VerifyCA, VerifyFull }
