@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using CALTARIX;
 using CALTARIX.Exceptions.DFe;
 using DevExpress.XtraGantt;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan
 {

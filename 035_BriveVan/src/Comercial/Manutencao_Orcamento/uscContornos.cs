@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using CALTARIX.Winforms.Objetos;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

@@ -17,7 +17,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraWaitForm;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Utilitario.Email
 {

@@ -10,7 +10,6 @@ using System.Drawing;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using CALTARIX.Objetos;
 using BriveVan.Idiomas;
 using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Chat;

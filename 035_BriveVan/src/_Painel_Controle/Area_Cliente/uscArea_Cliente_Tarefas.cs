@@ -1,6 +1,6 @@
 using CALTARIX;
 using CALTARIX.Resources.Packs;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Global;
 using DevExpress.XtraBars;

@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using CALTARIX;
 using CALTARIX.Extensions;
-using BriveVan._Componentes._Util;
+using static BriveVan._Componentes._Util;
 using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Backup;

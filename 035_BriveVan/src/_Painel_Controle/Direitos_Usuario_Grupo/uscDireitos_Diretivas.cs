@@ -9,13 +9,10 @@ using CALTARIX.Funcoes;
 using CALTARIX.Extensions;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.Editores;
-using CALTARIX.Funcoes.Controles;
 using BriveVan.Objetos;
 using BriveVan;
 using DevExpress.Utils;
 using BriveVan.Componentes.CALTARIXErro;
-using BriveVan.Componentes.Telas;
 
 namespace BriveVan._Painel_Controle.Direitos_Usuario_Grupo
 {

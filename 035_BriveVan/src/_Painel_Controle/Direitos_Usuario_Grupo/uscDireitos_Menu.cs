@@ -14,7 +14,7 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Painel_Controle.Direitos_Usuario_Grupo
 {

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using CALTARIX;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Componentes.CALTARIXBarcode;
 using BriveVan.Componentes.CALTARIXErro;
 using BriveVan.Componentes.Extensoes;

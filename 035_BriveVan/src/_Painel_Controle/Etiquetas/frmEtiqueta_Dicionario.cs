@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using CALTARIX;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.XtraGrid.Views.Grid;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Painel_Controle.Etiquetas
 {

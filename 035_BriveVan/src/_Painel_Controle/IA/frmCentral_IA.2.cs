@@ -10,7 +10,7 @@ using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.CALTARIXFormularios.Busca.Usuarios_Grupos;
 using BriveVan.Negocios.IA;
 using BriveVan.Objetos.IA;
-using BriveVan.Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Painel_Controle.IA
 {

@@ -17,7 +17,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Painel_Controle.Manutencao_Usuarios
 {

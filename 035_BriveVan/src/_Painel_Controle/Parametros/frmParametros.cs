@@ -1,5 +1,4 @@
 using BriveVan.Componentes.Extensoes;
-using BriveVan._Painel_Controle.Parametros.Cadastros.Fornecedores;
 using BriveVan._Painel_Controle.Parametros.Cadastros.Produtos;
 using BriveVan._Painel_Controle.Parametros.Compras;
 using BriveVan._Painel_Controle.Parametros.CRM;
@@ -9,8 +8,6 @@ using BriveVan._Painel_Controle.Parametros.Financeiro;
 using BriveVan._Painel_Controle.Parametros.Geral;
 using BriveVan._Painel_Controle.Parametros.Outros;
 using BriveVan._Painel_Controle.Parametros.Producao;
-using BriveVan._Painel_Controle.Parametros.Projetos;
-using BriveVan._Painel_Controle.Parametros.Qualidade;
 using BriveVan._Painel_Controle.Parametros.Vendas;
 
 namespace BriveVan._Painel_Controle.Parametros

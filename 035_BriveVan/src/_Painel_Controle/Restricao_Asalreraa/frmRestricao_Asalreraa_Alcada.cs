@@ -10,7 +10,7 @@ using BriveVan.Componentes.Extensoes;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Painel_Controle.Restricao_Asalreraa
 {

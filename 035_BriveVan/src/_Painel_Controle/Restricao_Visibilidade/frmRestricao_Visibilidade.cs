@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using CALTARIX;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors.Controls;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using CALTARIX;
-using CAT;
 using BriveVan.Objetos.Eventos;
 
 namespace BriveVan._Painel_Controle.Serie_Fiscal

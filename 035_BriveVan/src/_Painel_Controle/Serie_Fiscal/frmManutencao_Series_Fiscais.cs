@@ -3,12 +3,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using BriveVan.Componentes;
-using BriveVan.Componentes.Extensoes.ExtGridView;
-using BriveVan.Componentes.Extensoes.ExtXtraForm;
+using static BriveVan.Componentes.Extensoes.ExtGridView;
+using static BriveVan.Componentes.Extensoes.ExtXtraForm;
 using BriveVan.Componentes.CALTARIXErro;
 using CALTARIX;
-using BriveVan.Componentes.CALTARIXErro.Exceptions;
-using BriveVan.Objetos.Outros;
 using System.Data;
 using BriveVan.Objetos.Eventos;
 

@@ -4,7 +4,7 @@ using DevExpress.XtraEditors;
 
 using CALTARIX;
 
-using BriveVan.Componentes.CALTARIXRepositorioDrive.Util;
+using static BriveVan.Componentes.CALTARIXRepositorioDrive.Util;
 
 using Util = BriveVan.Utilitario.Util;
 

@@ -4,9 +4,8 @@ using System.Windows.Forms;
 using CALTARIX;
 using BriveVan.Objetos;
 
-using BriveVan.Util;
+using static BriveVan.Util;
 
-using BriveVan.Componentes.CALTARIXGridLookUp;
 
 using DevExpress.Office.Utils;
 
@@ -14,7 +13,7 @@ using DevExpress.Office.Utils;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Pdf;
 
-using BriveVan.Componentes.CALTARIXRepositorioDrive.Util;
+using static BriveVan.Componentes.CALTARIXRepositorioDrive.Util;
 using BriveVan.Objetos.Repositorio;
 
 namespace BriveVan.Utilitario.Repositorio.Explorer

@@ -6,7 +6,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 using DevExpress.XtraEditors.Controls;
 using BriveVan.Componentes.Extensoes;
 

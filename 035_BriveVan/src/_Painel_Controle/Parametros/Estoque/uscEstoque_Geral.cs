@@ -1,6 +1,6 @@
 using System;
 using DevExpress.XtraEditors;
-using Util;
+using static BriveVan.Util;
 using CALTARIX;
 using BriveVan.Objetos;
 using BriveVan.Componentes;

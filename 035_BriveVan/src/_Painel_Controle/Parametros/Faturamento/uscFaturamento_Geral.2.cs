@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using CALTARIX;
-using Util;
+using static BriveVan.Util;
 using CALTARIX.Vendas;
 using CALTARIX.SisFin;
 using CALTARIX.Faturamento;

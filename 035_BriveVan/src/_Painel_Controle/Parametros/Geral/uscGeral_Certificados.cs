@@ -18,7 +18,7 @@ using CALTARIX;
 using BriveVan.Componentes.CALTARIXErro;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Geral;
-using Util;
+using static BriveVan.Util;
 using static BriveVan.Componentes.Extensoes.ExtGridView;
 using static BriveVan.Componentes.Extensoes.ExtLabelControl;
 

@@ -1,6 +1,4 @@
 using CALTARIX;
-using BriveVan.Regras;
-using BriveVan.Utils;
 using DevExpress.XtraEditors;
 using System;
 using System.Data;

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using CALTARIX;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Painel_Controle.Parametros.Outros
 {

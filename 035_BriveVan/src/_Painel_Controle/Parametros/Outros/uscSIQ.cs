@@ -5,7 +5,7 @@ using BriveVan.Idiomas;
 using BriveVan.Negocios;
 using BriveVan.Negocios.Integracao.SIQ_Systems;
 using BriveVan.Objetos;
-using BriveVan.Util;
+using static BriveVan.Util;
 using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;
@@ -13,7 +13,7 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Painel_Controle.Parametros.Outros
 {

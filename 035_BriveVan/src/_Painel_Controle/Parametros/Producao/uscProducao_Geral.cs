@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using CALTARIX;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Global;
-using BriveVan.Negocios.Std;
 using BriveVan.Objetos;
 
 namespace BriveVan._Painel_Controle.Parametros.Producao {

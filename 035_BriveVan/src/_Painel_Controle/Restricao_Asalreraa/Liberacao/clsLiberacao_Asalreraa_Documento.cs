@@ -1,6 +1,6 @@
 using BriveVan.Consultas.Central_Informacoes.Orcamento;
 using BriveVan.Consultas.Central_Informacoes.Pedido_Venda;
-using BriveVan.Negocios.Seguranca.Restricao_Asalreraa;
+using static BriveVan.Negocios.Seguranca.Restricao_Asalreraa;
 using BriveVan.Objetos;
 
 namespace BriveVan._Painel_Controle.Restricao_Asalreraa.Liberacao

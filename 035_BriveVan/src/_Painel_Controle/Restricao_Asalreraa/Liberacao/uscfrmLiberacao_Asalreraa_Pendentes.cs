@@ -15,13 +15,11 @@ using DevExpress.XtraGrid.Views.Base;
 using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.Extensoes;
 using BriveVan._Util;
-using BriveVan._Util.Auditoria;
 using BriveVan._Util.Seguranca;
 using CALTARIX;
 using BriveVan.Negocios.Comum;
 using BriveVan.Negocios.Seguranca;
 using Restricao = BriveVan.Negocios.Seguranca.Restricao_Asalreraa.Restricao;
-using BriveVan._Util.Gestao_Documentos;
 
 namespace BriveVan._Painel_Controle.Restricao_Asalreraa.Liberacao
 {

@@ -21,7 +21,7 @@ using CALTARIX.Extensions;
 using BriveVan._Doc;
 using BriveVan._Doc._Operador.Tela;
 using CALTARIX;
-using Util;
+using static BriveVan.Util;
 using CALTARIX.D4Sign;
 using BriveVan._Doc._Modelos.Tela_Questionarios;
 #endregion

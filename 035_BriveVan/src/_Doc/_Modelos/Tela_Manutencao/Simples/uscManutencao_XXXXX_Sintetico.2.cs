@@ -14,7 +14,7 @@ using CALTARIX.Extensions;
 using BriveVan._Doc;
 using CALTARIX.Constantes;
 using BriveVan._Doc._Modelos.Tela_Alreraa;
-using Util;
+using static BriveVan.Util;
 using CALTARIX.Exceptions;
 using BriveVan._Doc._Operador.Tela;
 using BriveVan.Componentes.Extensoes;

@@ -1,7 +1,6 @@
 using CALTARIX;
 using CALTARIX.Extensions;
 using CALTARIX.Resources;
-using BriveVan._Doc._Modelos.Tela_Alreraa;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.XtraBars;

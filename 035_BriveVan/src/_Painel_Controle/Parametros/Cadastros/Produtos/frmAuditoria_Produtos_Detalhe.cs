@@ -15,7 +15,7 @@ using BriveVan.Componentes;
 using CALTARIX.Resources;
 using S = System.String;
 using System.Windows.Forms;
-using BriveVan.Global.GlobalUtil;
+using static BriveVan.Global.GlobalUtil;
 
 namespace BriveVan._Painel_Controle.Parametros.Cadastros.Produtos
 {

@@ -1,0 +1,5 @@
+// Stand-in members (outside suite, not to be had here) that _Painel_Controle, Utilitario, _Doc, Comercial, PelriNor and
+// the top folder of part 035 call.
+namespace DevExpress.Office.Utils { static class NamespaceMarker { } }
+namespace DevExpress.XtraGrid.Registrator { static class NamespaceMarker { } }
+namespace DevExpress.XtraBars.ToolbarForm { static class NamespaceMarker { } }
