@@ -3,3 +3,4 @@
 namespace DevExpress.Office.Utils { static class NamespaceMarker { } }
 namespace DevExpress.XtraGrid.Registrator { static class NamespaceMarker { } }
 namespace DevExpress.XtraBars.ToolbarForm { static class NamespaceMarker { } }
+namespace DevExpress.XtraBars.Ribbon.Gallery { static class NamespaceMarker { } }

@@ -204,7 +204,7 @@ namespace BriveVan._Painel_Controle
                     {
                         ((BaseEdit)radioGroup_Tipo).EditValue = "SMS";
                     }
-                    else if (contaEmail.Tipo == clsEmail_Conta.eEmail_Conta_Tipo.MAILDOCKER)
+                    else if (contaEmail.Tipo == clsEmail_Conta.eEmail_Conta_Tipo.Email_API_Maildocker)
                     {
                         ((BaseEdit)radioGroup_Tipo).EditValue = "MAILDOCKER";
                     }
@@ -268,7 +268,7 @@ namespace BriveVan._Painel_Controle
                 }
                 else if (((object)((BaseEdit)radioGroup_Tipo).EditValue).ToString() == "MAILDOCKER")
                 {
-                    contaEmail.Tipo = clsEmail_Conta.eEmail_Conta_Tipo.MAILDOCKER;
+                    contaEmail.Tipo = clsEmail_Conta.eEmail_Conta_Tipo.Email_API_Maildocker;
                 }
                 else
                 {

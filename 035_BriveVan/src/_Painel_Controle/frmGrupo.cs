@@ -268,7 +268,7 @@ namespace BriveVan._Painel_Controle
             }
             catch (Exception ex)
             {
-                CALTARIXErro.caltarixErro objErro = new CALTARIXErro.caltarixErro();
+                Componentes.CALTARIXErro.caltarixErro objErro = new Componentes.CALTARIXErro.caltarixErro();
                 objErro.CALTARIX_Processar_Erro(ex, this);
             }
             finally
@@ -516,7 +516,7 @@ namespace BriveVan._Painel_Controle
             // 
             caltarixFiltro_Usuarios_Grid.CALTARIX_Exibir_Titulo_Grid = false;
             caltarixFiltro_Usuarios_Grid.CALTARIX_Permitir_MultiSelecao = true;
-            caltarixFiltro_Usuarios_Grid.CALTARIX_TipoBusca = BriveVan.Componentes.CALTARIXFormularios.Busca.Usuarios_Grupos.uscListagem_Usuarios_Grupos_Grid.eTipoBusca.GRUPO_PESQUISAR;
+            caltarixFiltro_Usuarios_Grid.CALTARIX_TipoBusca = BriveVan.Componentes.CALTARIXFormularios.Busca.Usuarios_Grupos.uscListagem_Usuarios_Grupos_Grid.eTipoBusca.Grupos;
             caltarixFiltro_Usuarios_Grid.CALTARIX_Titulo_Grid = "";
             caltarixFiltro_Usuarios_Grid.Location = new Point(14, 83);
             caltarixFiltro_Usuarios_Grid.Name = "caltarixFiltro_Usuarios_Grid";

@@ -91,7 +91,7 @@ namespace BriveVan._Painel_Controle {
                     caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Senha_Confirmacao, string.Empty);
                     caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Login, string.Empty);
                     caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Nome, string.Empty);
-                    caltarixValidacao.CALTARIX_Executar_Validacao(exibir_mensagem: false);
+                    caltarixValidacao.CALTARIX_Executar_Validacao(bExibir_Mensagem_Aviso: false);
                 }
 
                 // Tag is set to "#" only by Carregar, after loading every employee. When it is
@@ -101,7 +101,7 @@ namespace BriveVan._Painel_Controle {
                 if (caltarixFiltro_Funcionario_searchLookUpEdit.Tag == null) {
                     ConexaoSqlClient c = new ConexaoSqlClient(Logon.String_Conexao);
 
-                    caltarixFiltro_Funcionario_searchLookUpEdit.CALTARIX_Carregar_Especial(c, BriveVan.Componentes.Filtros.CALTARIXFiltro_Funcionario_searchLookUpEdit.Esp.Sem_Acesso_Sistema);
+                    caltarixFiltro_Funcionario_searchLookUpEdit.CALTARIX_Carregar_Especial(c, BriveVan.Componentes.Filtros.CALTARIXFiltro_Funcionario_searchLookUpEdit.Esp.Nao_Usuarios_e_Ativos);
 
                     c.Fechar();
                 }
@@ -455,7 +455,7 @@ namespace BriveVan._Painel_Controle {
                     caltarixValidacao.CALTARIX_Remover_Controle(caltarixFiltro_Funcionario_searchLookUpEdit.CALTARIX_Controle_SearchLookUpEdit);
                     caltarixValidacao.CALTARIX_Remover_Controle(textEdit_Senha);
                     caltarixValidacao.CALTARIX_Remover_Controle(textEdit_Senha_Confirmacao);
-                    caltarixValidacao.CALTARIX_Executar_Validacao(exibir_mensagem: false);
+                    caltarixValidacao.CALTARIX_Executar_Validacao(bExibir_Mensagem_Aviso: false);
 
                     myUsuario = vUsuario;
                     Carregar();

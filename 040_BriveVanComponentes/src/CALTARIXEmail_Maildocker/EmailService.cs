@@ -27,6 +27,7 @@ namespace BriveVan.Componentes.CALTARIXEmail_Maildocker
         public int StatusCode { get; set; }
         public string ReasonPhrase { get; set; }
         public string ResponseBody { get; set; }
+        public int JsonBytes { get; set; }
 
         public override string ToString()
         {
@@ -44,7 +45,8 @@ namespace BriveVan.Componentes.CALTARIXEmail_Maildocker
             using (HttpRequestMessage objMensagem = new HttpRequestMessage(HttpMethod.Post, sEndereco))
             {
                 objMensagem.Headers.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(Encoding.UTF8.GetBytes(sUsuario + ":" + sSenha)));
-                objMensagem.Content = new StringContent(JsonConvert.SerializeObject(objRequisicao), Encoding.UTF8, "application/json");
+                string sJson = JsonConvert.SerializeObject(objRequisicao);
+                objMensagem.Content = new StringContent(sJson, Encoding.UTF8, "application/json");
 
                 using (HttpResponseMessage objResposta = await myCliente.SendAsync(objMensagem).ConfigureAwait(false))
                 {
@@ -53,7 +55,8 @@ namespace BriveVan.Componentes.CALTARIXEmail_Maildocker
                         Sucesso = objResposta.IsSuccessStatusCode,
                         StatusCode = (int)objResposta.StatusCode,
                         ReasonPhrase = objResposta.ReasonPhrase,
-                        ResponseBody = await objResposta.Content.ReadAsStringAsync().ConfigureAwait(false)
+                        ResponseBody = await objResposta.Content.ReadAsStringAsync().ConfigureAwait(false),
+                        JsonBytes = Encoding.UTF8.GetByteCount(sJson)
                     };
                 }
             }

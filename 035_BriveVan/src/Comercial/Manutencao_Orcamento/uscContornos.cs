@@ -7,7 +7,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using CALTARIXLib.Std;
+using CALTARIX.Std;
 using BriveVan.Objetos;
 using BriveVan.Negocios;
 

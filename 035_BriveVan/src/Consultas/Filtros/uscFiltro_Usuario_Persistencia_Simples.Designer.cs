@@ -1,5 +1,5 @@
 using System;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 
 namespace BriveVan.Consultas.Filtros
 {

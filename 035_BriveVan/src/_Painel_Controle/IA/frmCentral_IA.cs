@@ -363,7 +363,7 @@ namespace BriveVan._Painel_Controle.IA
             List<BriveVan.Componentes.CALTARIXFormularios.Busca.Usuarios_Grupos.clsUsrGrpSelecionado_EventArgs> lstSelecionados;
 
             if (!BriveVan.Componentes.CALTARIXFormularios.CALTARIXFormularios.CALTARIX_Exibir_Buscar_Usuarios_Grupos(true, false,
-                BriveVan.Componentes.CALTARIXFormularios.Busca.Usuarios_Grupos.uscListagem_Usuarios_Grupos_Grid.eTipoBusca.Misto,
+                BriveVan.Componentes.CALTARIXFormularios.Busca.Usuarios_Grupos.uscListagem_Usuarios_Grupos_Grid.eTipoBusca.Ambos,
                 out lstSelecionados))
                 return;
 
