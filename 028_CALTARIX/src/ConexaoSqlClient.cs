@@ -9,7 +9,7 @@ namespace CALTARIX
     /// <summary>
     /// Guarda connection string e objetos SQL
     /// </summary>
-    public class ConexaoSqlClient
+    public class ConexaoSqlClient : IDisposable
     {
         /// <summary>
         /// Tempo limite de execução dos comandos SQL do CALTARIXErp em segundos
@@ -407,6 +407,13 @@ namespace CALTARIX
                     }
                 }
             }
+        }
+        /// <summary>
+        /// Fecha a conexão ao fim de um bloco using (the callers' "dispose" of a ConexaoSqlClient).
+        /// </summary>
+        public void Dispose()
+        {
+            Fechar();
         }
         /// <summary>
         /// Limpa o pool de conexões do SqlClient, fechando as conexões ociosas

@@ -85,7 +85,7 @@ namespace BriveVan._Painel_Controle.Analitico
         {
             InitializeComponent();
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16(true);
-            labelControl_Instrucao.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Normal);
+            labelControl_Instrucao.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Texto_Destacado);
             Montar_Dicas();
 
             simpleButton_Atualizar.Click += new EventHandler((s, e) => Atualizar_Situacao());

@@ -31,7 +31,7 @@ namespace BriveVan._Painel_Controle.Etiquetas
         private void Inicializar_Componentes()
         {
             // Sets up the form's toolbar and wires Salvar as the handler for its save button.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(Componentes.Extensoes.ExtXtraForm.eTP_Conf.Pesquisa, Salvar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(Componentes.Extensoes.ExtXtraForm.eTP_Conf.Selecionar, Salvar);
 
             using (CALTARIX.ConexaoSqlClient Conn = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao))
             {

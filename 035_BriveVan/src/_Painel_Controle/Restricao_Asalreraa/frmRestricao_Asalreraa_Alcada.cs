@@ -50,7 +50,7 @@ namespace BriveVan._Painel_Controle.Restricao_Asalreraa
         /// </summary>
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar_Cancelar, Salvar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar);
 
             caltarixFiltro_Usuario.CALTARIX_Permitir_Opcao_Todos = false;
 

@@ -49,7 +49,7 @@ namespace BriveVan._Painel_Controle.Restricao_Visibilidade
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Cadastro, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Descricao);
             caltarixValidacao.CALTARIX_Executar_Validacao(false);

@@ -30,7 +30,7 @@ namespace BriveVan._Painel_Controle.Restricao_Visibilidade
 			{
 				if (value)
 				{
-					gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Opaque);
+					gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Transparente_100);
 				}
 				else
 				{

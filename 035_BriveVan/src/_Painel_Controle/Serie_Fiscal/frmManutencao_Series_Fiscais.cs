@@ -111,7 +111,7 @@ namespace BriveVan._Painel_Controle.Serie_Fiscal
                     Conexao.Executar_Sql("DELETE FROM Fiscal_Series WHERE seri_pkey = '" + codigoSql + "'");
 
                     //******************* Log
-                    Serie_Fiscal_Log.Registrar(Conexao, eEventos.Serie_Fiscal_Excluir, this.GetType().FullName + ".Excluir()", codigo, logBD);
+                    Serie_Fiscal_Log.Registrar(Conexao, eEventos.Serie_Fiscal_Excluir, this.GetType().FullName + ".Excluir()", codigo, logBD, null);
                     
                     //******************* Transacao Commit
                     Conexao.Transacao_Commit(false);

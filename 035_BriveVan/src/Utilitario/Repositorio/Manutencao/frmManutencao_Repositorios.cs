@@ -50,7 +50,7 @@ namespace BriveVan.Utilitario.Repositorio.Manutencao
         {
             // Save is bound to the confirm button created here; the navigation handler later
             // toggles that button's visibility.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar_Cancelar, new System.Action(this.Salvar));
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, new System.Action(this.Salvar));
             this.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Icones_48.Repositorio_Projeto);
 
             this.uscMenu_Navegacao_Repositorio.CALTARIX_BeginUpdate();

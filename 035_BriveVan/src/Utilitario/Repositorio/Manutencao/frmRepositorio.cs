@@ -39,7 +39,7 @@ namespace BriveVan.Utilitario.Repositorio.Manutencao
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Cancelar_Criar, new System.Action(this.Salvar));
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Processar, new System.Action(this.Salvar));
 
             // Preenche a lista de unidades da organização
             CALTARIX.ConexaoSqlClient objConexaoOrg = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);

@@ -74,7 +74,7 @@ namespace BriveVan.Utilitario.Repositorio.Manutencao
         private void Inicializar_Componentes()
         {
             // Connects Salvar to the save button created by this helper.
-            Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar_Cancelar, Salvar, false);
+            Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
             labelControl_Sistema.Visible = false;
             // Starts disabled so a new tag has no color until the box is checked.
             colorPickEdit_Cor.Enabled = false;
@@ -188,7 +188,7 @@ namespace BriveVan.Utilitario.Repositorio.Manutencao
                         memoEdit_Descricao_Ingles.Text.Trim(),
                         memoEdit_Descricao_Espanhol.Text.Trim(),
                         iCor_ARGB,
-                        ref sEtiqueta_ID_Novo
+                        out sEtiqueta_ID_Novo
                     );
                     // --
                     if (exErro == null)

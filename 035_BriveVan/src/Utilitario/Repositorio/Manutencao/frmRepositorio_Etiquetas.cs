@@ -120,7 +120,7 @@ namespace BriveVan.Utilitario.Repositorio.Manutencao
 
         private void Inicializar_Componentes()
         {
-            BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16(this, Componentes.Extensoes.ExtXtraForm.eTP_Des.FIXO_SEM_MINIMIZAR_MAXIMIZAR, true);
+            BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16(this, Componentes.Extensoes.ExtXtraForm.eTP_Des.Fechar, true);
 
             Componentes.Extensoes.ExtGridView.GridView_Atributos objAtributos = new Componentes.Extensoes.ExtGridView.GridView_Atributos();
             objAtributos.Editavel = DevExpress.Utils.DefaultBoolean.True;

@@ -21,7 +21,7 @@ namespace BriveVan._Painel_Controle.Parametros.Geral
             InitializeComponent();
 
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
-            labelControl_Instrucao.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Quadro);
+            labelControl_Instrucao.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
 
             // Both the button and a double-click open the picker, because the path cannot be
             // typed.
@@ -102,7 +102,7 @@ namespace BriveVan._Painel_Controle.Parametros.Geral
                 Util.Trabalho.Iniciar(true);
                 // Saves the same bytes that were read and confirmed, not a second read of the
                 // file, so a file changed on disk after confirmation is not what gets stored.
-                erro_Gravar = Certificado_Digital.Incluir(arquivo, textEdit_Senha.Text, textEdit_Observacao.Text, ref ID_Gravado, null);
+                erro_Gravar = Certificado_Digital.Incluir(arquivo, textEdit_Senha.Text, textEdit_Observacao.Text, out ID_Gravado, null);
             }
             catch (Exception erro_Inc)
             {

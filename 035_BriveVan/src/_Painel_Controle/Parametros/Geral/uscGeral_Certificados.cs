@@ -45,8 +45,8 @@ namespace BriveVan._Painel_Controle.Parametros.Geral
 
             Dock = DockStyle.Fill;
 
-            CALTARIX_Estilo_Informativo(labelControl_Instrucao, eTipo_Informativo.Informacao, eEstilo_Informativo.Destaque_Suave);
-            CALTARIX_Estilo_Informativo(labelControl_Filiais_Sem_Certificado, eTipo_Informativo.Aviso, eEstilo_Informativo.Destaque_Suave);
+            CALTARIX_Estilo_Informativo(labelControl_Instrucao, eTipo_Informativo.Informacao, eEstilo_Informativo.Texto_Destacado);
+            CALTARIX_Estilo_Informativo(labelControl_Filiais_Sem_Certificado, eTipo_Informativo.Alerta, eEstilo_Informativo.Texto_Destacado);
 
             CALTARIX_Ajustar_UI(gridView_Certificados, new GridView_Atributos()
             {

@@ -39,9 +39,9 @@ namespace BriveVan._Painel_Controle.Parametros.Outros
             myFilial_ID = sFilial_ID;
             ID = iID;
 
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Outra_Conf, Salvar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Salvar);
 
-            labelControl_Instrucao.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informativo_Mais_Um_Dica, ExtLabelControl.eEstilo_Informativo.Frenquente);
+            labelControl_Instrucao.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
 
             foreach (KeyValuePair<string, string> objBanco in Configuracao_API.Bancos_Com_API())
             {

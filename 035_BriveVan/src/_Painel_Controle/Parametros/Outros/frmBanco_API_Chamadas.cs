@@ -29,8 +29,8 @@ namespace BriveVan._Painel_Controle.Parametros.Outros
             this.Text = "Registro de Chamadas ao Banco - Filial " + myFilial_ID;
 
             ExtLabelControl.CALTARIX_Estilo_Informativo(labelControl_Instrucao,
-                                                   ExtLabelControl.eTipo_Informativo.Rotulo,
-                                                   ExtLabelControl.eEstilo_Informativo.Fonte);
+                                                   ExtLabelControl.eTipo_Informativo.Informacao,
+                                                   ExtLabelControl.eEstilo_Informativo.Texto_Destacado);
 
             ExtGridView.CALTARIX_Ajustar_UI(gridView_Chamadas, new ExtGridView.GridView_Atributos
             {

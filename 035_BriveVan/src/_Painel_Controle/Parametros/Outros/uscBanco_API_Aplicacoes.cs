@@ -12,7 +12,7 @@ namespace BriveVan._Painel_Controle.Parametros.Outros
             InitializeComponent();
             this.Dock = DockStyle.Fill;
 
-            ExtLabelControl.CALTARIX_Estilo_Informativo(this.labelControl_Instrucao, ExtLabelControl.eTipo_Informativo.CALTARIXAviso, ExtLabelControl.eEstilo_Informativo.NaoborderOrange);
+            ExtLabelControl.CALTARIX_Estilo_Informativo(this.labelControl_Instrucao, ExtLabelControl.eTipo_Informativo.Alerta, ExtLabelControl.eEstilo_Informativo.Texto_Destacado);
             ExtGridView.CALTARIX_Ajustar_UI(this.gridView_Aplicacoes, new ExtGridView.GridView_Atributos()
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,

@@ -23,10 +23,10 @@ namespace BriveVan._Painel_Controle.Parametros.Outros
 
             this.Dock = DockStyle.Fill;
 
-            labelControl_Instrucao.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Erro);
-            labelControl_Certificado_OK.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Erro, ExtLabelControl.eEstilo_Informativo.Negrito);
-            labelControl_Certificado_Falta.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Aviso);
-            labelControl_Aplicacoes.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Erro, ExtLabelControl.eEstilo_Informativo.Negrito);
+            labelControl_Instrucao.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Critico);
+            labelControl_Certificado_OK.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Critico, ExtLabelControl.eEstilo_Informativo.Texto_Destacado);
+            labelControl_Certificado_Falta.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Alerta);
+            labelControl_Aplicacoes.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Critico, ExtLabelControl.eEstilo_Informativo.Texto_Destacado);
 
             simpleButton_Testar_Conexao.Click += (s, e) => { Testar_Conexao(); };
             simpleButton_Lote_Teste.Click += (s, e) =>
