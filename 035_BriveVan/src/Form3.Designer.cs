@@ -143,7 +143,7 @@ namespace BriveVan
 			this.caltarixBuscaSimples1.CALTARIX_Campo_Ordenacao = "";
 			this.caltarixBuscaSimples1.CALTARIX_Complemento_WHERE = "";
 			this.caltarixBuscaSimples1.CALTARIX_Tabela = "";
-			this.caltarixBuscaSimples1.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.Nenhum;
+			this.caltarixBuscaSimples1.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.BestFit_Nenhum_Ajuste;
 			this.caltarixBuscaSimples1.CALTARIX_Titulo_Cadastro = "";
 			// 
 			// simpleButton2

@@ -9,7 +9,6 @@ using BriveVan.Negocios.Disparador.RUN_TRIGGER;
 using CALTARIX;
 using CALTARIX.Extensions;
 using BriveVan.Global;
-using BriveVan.Objetos.Geral;
 using System.Windows.Forms;
 using System.Data;
 using System.Reflection;
