@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.Utils;
 
-using CALTARIXLib;
+using CALTARIX;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 

@@ -17,3 +17,20 @@ namespace DevExpress.XtraGantt
         public void EndInit() { }
     }
 }
+
+namespace DevExpress.Utils
+{
+    using System;
+    using System.ComponentModel;
+    using System.Globalization;
+
+    /// <summary>An image stream kept in a form's .resx as text (the blank placeholders) reads as an empty stream.</summary>
+    [TypeConverter(typeof(ImageCollectionStreamerConverter))]
+    public partial class ImageCollectionStreamer { }
+
+    public class ImageCollectionStreamerConverter : TypeConverter
+    {
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) { return sourceType == typeof(string) || base.CanConvertFrom(context, sourceType); }
+        public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value) { return value is string ? new ImageCollectionStreamer(null) : base.ConvertFrom(context, culture, value); }
+    }
+}
