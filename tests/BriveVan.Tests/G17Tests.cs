@@ -1,0 +1,94 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using Xunit;
+
+namespace BriveVan.Tests
+{
+    /// <summary>
+    /// The control panel's AI laboratory (_Painel_Controle/IA/Laboratorio): the model answers a plan, never SQL; Lab_Plano
+    /// reads it from the answer, checks it against the source table and runs it in memory. Lab_Plano is internal to the
+    /// program, so it is reached by name, as the laboratory's tabs reach it.
+    /// </summary>
+    public class G17Tests
+    {
+        static readonly Type tPlano = typeof(BriveVan._Painel_Controle.IA.Laboratorio.uscLab_Barra).Assembly
+            .GetType("BriveVan._Painel_Controle.IA.Laboratorio.Lab_Plano", true);
+
+        static object Ler(string sTexto, out string sErro)
+        {
+            object[] args = { sTexto, null };
+            object objPlano = tPlano.GetMethod("Ler", BindingFlags.Public | BindingFlags.Static).Invoke(null, args);
+            sErro = (string)args[1];
+            return objPlano;
+        }
+
+        static object Campo(object obj, string sNome) { return tPlano.GetField(sNome).GetValue(obj); }
+
+        static string Conferir(object objPlano, DataTable dt) { return (string)tPlano.GetMethod("Conferir").Invoke(objPlano, new object[] { dt }); }
+
+        static DataTable Vendas()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("cliente", typeof(string));
+            dt.Columns.Add("valor", typeof(decimal));
+            dt.Rows.Add("A", 10m);
+            dt.Rows.Add("A", 30m);
+            dt.Rows.Add("B", 5m);
+            dt.Rows.Add("B", 50m);
+            return dt;
+        }
+
+        [Fact]
+        public void Ler_Tira_O_Json_Da_Resposta_E_Descarta_O_Que_Nao_Tem_Campo()
+        {
+            object objPlano = Ler("Segue o plano: {\"possivel\": \"nao\", \"filtros\": [{\"campo\": \"\", \"operador\": \"igual\"}],"
+                + " \"valores\": [{\"funcao\": \"contagem\"}, {\"funcao\": \"soma\"}],"
+                + " \"calculos\": [{\"tipo\": \"CLASSE_ABC\", \"valor\": \"x\", \"faixas\": [\"95\", 80, 120, 0]}], \"limite\": -3} fim.", out string sErro);
+
+            Assert.Equal(string.Empty, sErro);
+            Assert.True((bool)Campo(objPlano, "Possivel"));
+            Assert.Empty((System.Collections.IList)Campo(objPlano, "Filtros"));
+            Assert.Single((System.Collections.IList)Campo(objPlano, "Valores"));
+            object objCalculo = ((System.Collections.IList)Campo(objPlano, "Calculos"))[0];
+            Assert.Equal("classe_abc", objCalculo.GetType().GetField("Tipo").GetValue(objCalculo));
+            Assert.Equal(new List<decimal> { 80m, 95m }, objCalculo.GetType().GetField("Faixas").GetValue(objCalculo));
+            Assert.Equal(0, Campo(objPlano, "Limite"));
+
+            Assert.Null(Ler("sem objeto", out sErro));
+            Assert.NotEqual(string.Empty, sErro);
+        }
+
+        [Fact]
+        public void Conferir_Recusa_Campo_Operador_E_Soma_De_Texto()
+        {
+            object objPlano = Ler("{\"filtros\": [{\"campo\": \"regiao\", \"operador\": \"igual\"}, {\"campo\": \"valor\", \"operador\": \"parecido\"}],"
+                + " \"agrupar\": [{\"campo\": \"cliente\"}], \"valores\": [{\"campo\": \"cliente\", \"funcao\": \"soma\"}]}", out _);
+
+            string sProblemas = Conferir(objPlano, Vendas());
+            Assert.Contains("Campo inexistente no filtro: \"regiao\"", sProblemas);
+            Assert.Contains("Operador desconhecido no filtro de valor: parecido", sProblemas);
+            Assert.Contains("soma só vale para número, e cliente não é número", sProblemas);
+
+            Assert.Equal(string.Empty, Conferir(Ler("{\"agrupar\": [{\"campo\": \"cliente\"}], \"valores\": [{\"campo\": \"valor\", \"funcao\": \"soma\", \"titulo\": \"Total\"}]}", out _), Vendas()));
+        }
+
+        [Fact]
+        public void Executar_Filtra_Agrupa_E_Soma_Em_Memoria()
+        {
+            object objPlano = Ler("{\"filtros\": [{\"campo\": \"valor\", \"operador\": \"maior\", \"valor\": \"8\"}],"
+                + " \"agrupar\": [{\"campo\": \"cliente\"}], \"valores\": [{\"campo\": \"valor\", \"funcao\": \"soma\", \"titulo\": \"Total\"}]}", out _);
+            DataTable dtOrigem = Vendas();
+
+            object[] args = { dtOrigem, dtOrigem.Rows.Cast<DataRow>().ToList(), 0 };
+            DataTable dtResultado = (DataTable)tPlano.GetMethod("Executar").Invoke(objPlano, args);
+
+            Assert.Equal(3, args[2]);
+            Assert.Equal(string.Empty, Campo(objPlano, "Erro_Execucao"));
+            Dictionary<string, decimal> dicTotais = dtResultado.Rows.Cast<DataRow>().ToDictionary(r => r["cliente"].ToString(), r => Convert.ToDecimal(r["Total"]));
+            Assert.Equal(new Dictionary<string, decimal> { { "A", 40m }, { "B", 50m } }, dicTotais);
+        }
+    }
+}
