@@ -669,10 +669,10 @@ namespace BriveVan.Utilitario.Email
             RibbonPageGroup grp_Mensagem = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo( objRibbonPage, "Principal", "ribbonPageGroup_Principal" );
             grp_Mensagem.Tag = "##";
 
-            myBotao_Receber = grp_Mensagem.CALTARIX_Criar_Botao( "Receber Mensagens", "barButtonItem_Receber_Mensagem", CALTARIX.Resources.Packs._1040213_UI_SVG._1040213_028_download, null, true, false );
+            myBotao_Receber = grp_Mensagem.CALTARIX_Criar_Botao( "Receber Mensagens", "barButtonItem_Receber_Mensagem", CALTARIX.Resources.Packs.SvgIconResources._1040213_028_download, null, true, false );
             myBotao_Receber.ItemClick += ObjBotao_Receber_Mensagens_ItemClick;
 
-            myBotao_Reenviar = grp_Mensagem.CALTARIX_Criar_Botao( "Reenviar", "barButtonItem_Reenviar_Mensagem", CALTARIX.Resources.Packs._2218515_Email_SVG._2218515_045_sent, null, true, false );
+            myBotao_Reenviar = grp_Mensagem.CALTARIX_Criar_Botao( "Reenviar", "barButtonItem_Reenviar_Mensagem", CALTARIX.Resources.Packs.EmailSvgResources._2218515_045_sent, null, true, false );
             myBotao_Reenviar.ItemClick += ObjBotao_Reenviar_Mensagens_ItemClick;
 
             RibbonPageGroup grp_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo( objRibbonPage, "Fechar", "ribbonPageGroup_Fechar" );

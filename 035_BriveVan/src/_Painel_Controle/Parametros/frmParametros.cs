@@ -477,7 +477,7 @@ namespace BriveVan._Painel_Controle.Parametros
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16(habilitar_text_botao: false);
             // The icon comes from the shared SVG resource pack rather than from this form's own
             // resources.
-            this.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Packs._1040213_UI_SVG._1040213_043_settings);
+            this.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Packs.SvgIconResources._1040213_043_settings);
             // Shows the minimize, maximize and close buttons on the Fluent title bar for this
             // form.
             base.ControlBox = true;
