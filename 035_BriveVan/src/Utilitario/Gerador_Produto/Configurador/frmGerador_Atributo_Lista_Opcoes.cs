@@ -340,7 +340,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
                 objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
                 clsGerador_Produto_Atributo_Valor objGerador_Produto_Atributo_Valor = new clsGerador_Produto_Atributo_Valor(Util.Sessao.Sessao_Atual, objConexao);
-                objGerador_Produto_Atributo_Valor.Atributo = new clsGerador_Produto_Atributo() { ID = this.myGratv_gratr_id };
+                objGerador_Produto_Atributo_Valor.Atributo = new clsGerador_Produto_Atributo(Util.Sessao.Sessao_Atual) { ID = this.myGratv_gratr_id };
                 objGerador_Produto_Atributo_Valor.Valor_Literal = sValor_Literal.Trim();
                 // New options take the next TAG and the next order of the attribute, which keeps
                 // the TAG sequence continuous.

@@ -301,7 +301,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 						continue;
 					}
 					clsGerador_Produto_Atributo_Valor objVal = new clsGerador_Produto_Atributo_Valor(Util.Sessao.Sessao_Atual, objConexao);
-					objVal.Atributo = new clsGerador_Produto_Atributo() { ID = myGratv_gratr_id };
+					objVal.Atributo = new clsGerador_Produto_Atributo(Util.Sessao.Sessao_Atual) { ID = myGratv_gratr_id };
 					objVal.Produto = objProduto;
 					// Tag and order are fetched for each product, so each insert takes the next
 					// number after the previous one.
@@ -354,7 +354,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 				Util.Trabalho.Iniciar(true);
 				objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 				clsGerador_Produto_Atributo_Valor objVal = new clsGerador_Produto_Atributo_Valor(Util.Sessao.Sessao_Atual, objConexao);
-				objVal.Atributo = new clsGerador_Produto_Atributo() { ID = myGratv_gratr_id };
+				objVal.Atributo = new clsGerador_Produto_Atributo(Util.Sessao.Sessao_Atual) { ID = myGratv_gratr_id };
 				objVal.Valor_Literal = sValor_Literal.Trim();
 				objVal.TAG = clsGerador_Produto_Atributo_Valor.Pegar_Proxima_TAG(objConexao, myGratv_gratr_id).ToString();
 				objVal.Ordem = clsGerador_Produto_Atributo_Valor.Pegar_Proxima_Ordem(objConexao, myGratv_gratr_id);

@@ -349,7 +349,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             // Returns Indefinido when no option is chosen, and Gravar refuses to save in that
             // case.
             if (radioGroup_Acao.EditValue == null || radioGroup_Acao.EditValue == DBNull.Value)
-                return clsGerador_Produto_PokaYoke_Regra.eAcao.Indefinido;
+                return clsGerador_Produto_PokaYoke_Regra.eAcao.Desconhecida;
 
             // The radio items hold the ints 1 and 2, which are cast straight to eAcao.
             return (clsGerador_Produto_PokaYoke_Regra.eAcao)Convert.ToInt32(radioGroup_Acao.EditValue);
@@ -463,9 +463,9 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             clsGerador_Produto_PokaYoke_Regra.eAcao Acao = Ler_Acao();
             string Verbo;
 
-            if (Acao == clsGerador_Produto_PokaYoke_Regra.eAcao.Permitir)
+            if (Acao == clsGerador_Produto_PokaYoke_Regra.eAcao.So_Permite)
                 Verbo = " só pode ser ";
-            else if (Acao == clsGerador_Produto_PokaYoke_Regra.eAcao.NaoPermitir)
+            else if (Acao == clsGerador_Produto_PokaYoke_Regra.eAcao.Nao_Permite)
                 Verbo = " não pode ser ";
             else
                 Verbo = " (escolha o que a regra faz) ";
@@ -480,7 +480,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
                 Alvos = theTextos[0];
             else
                 Alvos = string.Join(", ", theTextos.Take(theTextos.Count - 1)) +
-                    (Acao == clsGerador_Produto_PokaYoke_Regra.eAcao.NaoPermitir ? " nem " : " ou ") + theTextos.Last();
+                    (Acao == clsGerador_Produto_PokaYoke_Regra.eAcao.Nao_Permite ? " nem " : " ou ") + theTextos.Last();
 
             // With no conditions, the sentence opens with a warning in place of "Se ... então". A
             // full sentence looks like: "Se Cor for Azul ou Verde, e Tamanho não for P, então
@@ -549,7 +549,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
                 return;
             }
 
-            if (Ler_Acao() == clsGerador_Produto_PokaYoke_Regra.eAcao.Indefinido)
+            if (Ler_Acao() == clsGerador_Produto_PokaYoke_Regra.eAcao.Desconhecida)
             {
                 Util.Mensagem.Exibir_Aviso("Escolha o que a regra faz: só permitir ou não permitir os valores marcados.", this);
                 return;
