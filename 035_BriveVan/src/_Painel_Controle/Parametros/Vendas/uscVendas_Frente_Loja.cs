@@ -128,7 +128,7 @@ namespace BriveVan._Painel_Controle.Parametros.Vendas
                 caltarixFiltro_Condicao_Pagto_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
                 // The lookup is filled on the same connection before Carregar sets the stored
                 // condition.
-                caltarixFiltro_Condicao_Pagto_searchLookUpEdit.CALTARIX_Carregar(oConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Busca, false);
+                caltarixFiltro_Condicao_Pagto_searchLookUpEdit.CALTARIX_Carregar(oConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Apenas_Vendas, false);
 
                 Carregar(oConexao);
             }
