@@ -30,9 +30,9 @@ namespace BriveVan._Painel_Controle.Modelos_Impressao
                 Classe = typeof(BriveVan.Producao.Manutencao_OP.uscManutencao_OP_Sintetico).FullName,
                 Onde_Aparece = "Manutenção de Ordens de Produção e botão Imprimir da própria Ordem de Produção",
                 Modos = new Dictionary<Objetos.clsModelo_Impressao.eModo, string> {
-                    { Objetos.clsModelo_Impressao.eModo.Registro_Focado, "fórmula {Production_Order.pror_pkey} com a ordem focada." },
-                    { Objetos.clsModelo_Impressao.eModo.Registros_Marcados, "fórmula {Production_Order.pror_selected_tag} com as ordens marcadas." },
-                    { Objetos.clsModelo_Impressao.eModo.Parametros_De_registros, "parâmetro @pror_id quando habilita com exatamente 1 marcado, ou @pror_selected_tag (as ordens marcadas) nas outras regras." }
+                    { Objetos.clsModelo_Impressao.eModo.Uma_Chave, "fórmula {Production_Order.pror_pkey} com a ordem focada." },
+                    { Objetos.clsModelo_Impressao.eModo.Varias_Chaves, "fórmula {Production_Order.pror_selected_tag} com as ordens marcadas." },
+                    { Objetos.clsModelo_Impressao.eModo.Procedure, "parâmetro @pror_id quando habilita com exatamente 1 marcado, ou @pror_selected_tag (as ordens marcadas) nas outras regras." }
                 },
                 Especiais = new Dictionary<string, string> {
                     { "Production_Order.rpt.PDF_CONSOLIDADO", "um PDF só com as ordens marcadas" },
@@ -46,7 +46,7 @@ namespace BriveVan._Painel_Controle.Modelos_Impressao
                 Classe = typeof(BriveVan.Compras.Manutencao_Pedido_Compra.uscManutencao_Pedido_Compra_Sintetico).FullName,
                 Onde_Aparece = "Manutenção de Pedidos de Compra",
                 Modos = new Dictionary<Objetos.clsModelo_Impressao.eModo, string> {
-                    { Objetos.clsModelo_Impressao.eModo.Registro_Focado, "fórmula {Buy_Order.buyo_id} com o pedido focado." }
+                    { Objetos.clsModelo_Impressao.eModo.Uma_Chave, "fórmula {Buy_Order.buyo_id} com o pedido focado." }
                 },
                 Especiais = new Dictionary<string, string> {
                     { "Buy_Order.rpt", "impressão própria do pedido de compra" }
@@ -58,7 +58,7 @@ namespace BriveVan._Painel_Controle.Modelos_Impressao
                 Classe = typeof(BriveVan.Financeiro.Manutencao_Titulos.uscManutencao_Titulos_Sintetico_Receber).FullName,
                 Onde_Aparece = "Manutenção de Títulos, aba de títulos a receber",
                 Modos = new Dictionary<Objetos.clsModelo_Impressao.eModo, string> {
-                    { Objetos.clsModelo_Impressao.eModo.Registro_Focado, "fórmula {Account_ToReceive.tore_pkey} com o título marcado." }
+                    { Objetos.clsModelo_Impressao.eModo.Uma_Chave, "fórmula {Account_ToReceive.tore_pkey} com o título marcado." }
                 },
                 Especiais = new Dictionary<string, string> {
                     { "Boleto.rpt", "gera e imprime o boleto, aceita vários títulos" }
@@ -71,9 +71,9 @@ namespace BriveVan._Painel_Controle.Modelos_Impressao
                 Classe = typeof(BriveVan.Servicos.Manutencao_Ordem_Servico.uscManutencao_Ordem_Servico_Sintetico).FullName,
                 Onde_Aparece = "Manutenção de Ordens de Serviço",
                 Modos = new Dictionary<Objetos.clsModelo_Impressao.eModo, string> {
-                    { Objetos.clsModelo_Impressao.eModo.Registro_Focado, "fórmula {OS.oser_pkey} com a ordem focada." },
-                    { Objetos.clsModelo_Impressao.eModo.Registros_Marcados, "fórmula {OS.oser_pkey} com cada ordem marcada, uma por vez, e todas juntas num PDF só, na ordem da lista. Com 1 marcada, abre no visualizador como o registro focado." },
-                    { Objetos.clsModelo_Impressao.eModo.Parametros_De_registros, "os parâmetros da sp_Negocios_Manutencao_Ordem_Servico_Sintetico_Atualizar_Grid com os filtros da tela (filial, datas de abertura e encerramento, encerradas, produto, cliente, série, lote, tipo, status e documento). Não depende das ordens marcadas." }
+                    { Objetos.clsModelo_Impressao.eModo.Uma_Chave, "fórmula {OS.oser_pkey} com a ordem focada." },
+                    { Objetos.clsModelo_Impressao.eModo.Varias_Chaves, "fórmula {OS.oser_pkey} com cada ordem marcada, uma por vez, e todas juntas num PDF só, na ordem da lista. Com 1 marcada, abre no visualizador como o registro focado." },
+                    { Objetos.clsModelo_Impressao.eModo.Procedure, "os parâmetros da sp_Negocios_Manutencao_Ordem_Servico_Sintetico_Atualizar_Grid com os filtros da tela (filial, datas de abertura e encerramento, encerradas, produto, cliente, série, lote, tipo, status e documento). Não depende das ordens marcadas." }
                 }
             });
 
@@ -82,7 +82,7 @@ namespace BriveVan._Painel_Controle.Modelos_Impressao
                 Classe = typeof(BriveVan.Vendas.Fluxo_Vendas.uscFluxo_Vendas_Orcamento_Sintetico).FullName,
                 Onde_Aparece = "Fluxo de Vendas, orçamentos nas visões sintética e analítica",
                 Modos = new Dictionary<Objetos.clsModelo_Impressao.eModo, string> {
-                    { Objetos.clsModelo_Impressao.eModo.Registro_Focado, "fórmula {Sell_Order_Budget.sebu_pkey} com o orçamento focado." }
+                    { Objetos.clsModelo_Impressao.eModo.Uma_Chave, "fórmula {Sell_Order_Budget.sebu_pkey} com o orçamento focado." }
                 },
                 Observacao = "Só imprime orçamento aprovado, e marca o orçamento como impresso. Passa pela interceptação de impressão do parâmetro ERP_SP_INTERCEPTACAO_FLUXO_SELL_ORDER_BUDGET_PRINT. Os dois relatórios padrão variam sozinhos, como no sistema anterior: Seller_Sell_Order_Budget.rpt sai em _En com moeda estrangeira, e Seller_Sell_Order_Budget_Model2.rpt sai em _Model2_En. Qualquer outro relatório sai como foi cadastrado."
             });
@@ -92,7 +92,7 @@ namespace BriveVan._Painel_Controle.Modelos_Impressao
                 Classe = typeof(BriveVan.Vendas.Fluxo_Vendas.uscFluxo_Vendas_Pedido_Sintetico).FullName,
                 Onde_Aparece = "Fluxo de Vendas, pedidos nas visões sintética e analítica",
                 Modos = new Dictionary<Objetos.clsModelo_Impressao.eModo, string> {
-                    { Objetos.clsModelo_Impressao.eModo.Registro_Focado, "fórmula {Sell_Order.selo_pkey} com o pedido focado." }
+                    { Objetos.clsModelo_Impressao.eModo.Uma_Chave, "fórmula {Sell_Order.selo_pkey} com o pedido focado." }
                 },
                 Especiais = new Dictionary<string, string> {
                     { "Seller_Sell_Order_Externo_Es.rpt.COM_NCM", "exportação em espanhol, com o NCM (f_ncm = 1)" },
@@ -110,7 +110,7 @@ namespace BriveVan._Painel_Controle.Modelos_Impressao
                 Classe = BriveVan._Frente_Loja.uscFL_Manutencao_Pedidos.Local_Pedido,
                 Onde_Aparece = "Frente de Loja, Manutenção (F11) mostrando pedidos, botão Imprimir",
                 Modos = new Dictionary<Objetos.clsModelo_Impressao.eModo, string> {
-                    { Objetos.clsModelo_Impressao.eModo.Registro_Focado, "fórmula {Sell_Order.selo_pkey} com o pedido focado." }
+                    { Objetos.clsModelo_Impressao.eModo.Uma_Chave, "fórmula {Sell_Order.selo_pkey} com o pedido focado." }
                 },
                 Observacao = "O botão só aparece quando há pelo menos um modelo, e o clique imprime o primeiro da ordem. O pedido sai como no local Pedido de Venda do Fluxo de Vendas: o Seller_Sell_Order.rpt varia sozinho com a moeda e o país da filial. O Pedido de Venda vem cadastrado pela atualização nas bases que usam a frente de loja."
             });
@@ -120,7 +120,7 @@ namespace BriveVan._Painel_Controle.Modelos_Impressao
                 Classe = BriveVan._Frente_Loja.uscFL_Manutencao_Pedidos.Local_Orcamento,
                 Onde_Aparece = "Frente de Loja, Manutenção (F11) mostrando orçamentos, botão Imprimir",
                 Modos = new Dictionary<Objetos.clsModelo_Impressao.eModo, string> {
-                    { Objetos.clsModelo_Impressao.eModo.Registro_Focado, "fórmula {Sell_Order_Budget.sebu_pkey} com o orçamento focado." }
+                    { Objetos.clsModelo_Impressao.eModo.Uma_Chave, "fórmula {Sell_Order_Budget.sebu_pkey} com o orçamento focado." }
                 },
                 Observacao = "O botão só aparece quando há pelo menos um modelo, e o clique imprime o primeiro da ordem. Mesmas regras do local Orçamento de Venda do Fluxo de Vendas: orçamento não aprovado não imprime, a interceptação de impressão roda e o orçamento fica marcado como impresso. O Orçamento de Venda vem cadastrado pela atualização nas bases que usam a frente de loja."
             });
@@ -130,7 +130,7 @@ namespace BriveVan._Painel_Controle.Modelos_Impressao
                 Classe = BriveVan._Frente_Loja.uscFL_Manutencao_Pedidos.Local_Etiquetas,
                 Onde_Aparece = "Frente de Loja, Manutenção (F11) mostrando pedidos, botão Etiquetas",
                 Modos = new Dictionary<Objetos.clsModelo_Impressao.eModo, string> {
-                    { Objetos.clsModelo_Impressao.eModo.Registro_Focado, "fórmula {Sell_Order.selo_pkey} com o pedido focado." }
+                    { Objetos.clsModelo_Impressao.eModo.Uma_Chave, "fórmula {Sell_Order.selo_pkey} com o pedido focado." }
                 },
                 Especiais = new Dictionary<string, string> {
                     { ".GARANTIA", "no fim do arquivo (por exemplo Etiqueta_Garantia.rpt.GARANTIA): duas prévias, a dos itens de produto neste arquivo ({Product.prod_service} = false) e a dos itens de serviço no arquivo com _Servico antes do .rpt (Etiqueta_Garantia_Servico.rpt, {Product.prod_service} = true). Só sai a de quem tem item no pedido" },
@@ -144,7 +144,7 @@ namespace BriveVan._Painel_Controle.Modelos_Impressao
                 Classe = BriveVan._Frente_Loja.uscFL_Manutencao_Pedidos.Local_Listagem,
                 Onde_Aparece = "Frente de Loja, Manutenção (F11), botão Listagem",
                 Modos = new Dictionary<Objetos.clsModelo_Impressao.eModo, string> {
-                    { Objetos.clsModelo_Impressao.eModo.Registro_Focado, "fórmula {Sell_Order.selo_regi_date} no período de emissão do filtro e {Sell_Order.selo_sell_fkey} com o vendedor do filtro, quando há, e a fórmula f_Periodo com o texto do período. Sempre pedidos, também com a grade em orçamentos." }
+                    { Objetos.clsModelo_Impressao.eModo.Uma_Chave, "fórmula {Sell_Order.selo_regi_date} no período de emissão do filtro e {Sell_Order.selo_sell_fkey} com o vendedor do filtro, quando há, e a fórmula f_Periodo com o texto do período. Sempre pedidos, também com a grade em orçamentos." }
                 },
                 Especiais = new Dictionary<string, string> {
                     { ".REBATE", "no fim do arquivo (por exemplo Vendas_Rebate_Sint_01.rpt.REBATE): relatório de vendas com rebate. Gera as notas do período e da filial do filtro em Report_Vendas_Rebate, acertando o rebate dos títulos, e filtra pela marca da geração, pela data da nota e pelo vendedor do filtro, com a fórmula f_periodo" }
@@ -157,9 +157,9 @@ namespace BriveVan._Painel_Controle.Modelos_Impressao
                 Classe = typeof(BriveVan.Estoque.Requisicao_Consumo.uscManutencao_Requisicao_Consumo_Sintetico).FullName,
                 Onde_Aparece = "Manutenção de Requisições de Consumo, visões Sintético e Analítico, botão Mais Impressões",
                 Modos = new Dictionary<Objetos.clsModelo_Impressao.eModo, string> {
-                    { Objetos.clsModelo_Impressao.eModo.Registro_Focado, "fórmula {Requisicao_Consumo.rqcsm_id} = a requisição focada." },
-                    { Objetos.clsModelo_Impressao.eModo.Registros_Marcados, "fórmula {Requisicao_Consumo.rqcsm_id} in [...] com as requisições marcadas, num relatório só." },
-                    { Objetos.clsModelo_Impressao.eModo.Parametros_De_registros, "parâmetro @rqcsm_ids (texto) com os IDs das requisições marcadas separados por vírgula, por exemplo 12,15,20. A procedure do relatório separa a lista (STRING_SPLIT)." }
+                    { Objetos.clsModelo_Impressao.eModo.Uma_Chave, "fórmula {Requisicao_Consumo.rqcsm_id} = a requisição focada." },
+                    { Objetos.clsModelo_Impressao.eModo.Varias_Chaves, "fórmula {Requisicao_Consumo.rqcsm_id} in [...] com as requisições marcadas, num relatório só." },
+                    { Objetos.clsModelo_Impressao.eModo.Procedure, "parâmetro @rqcsm_ids (texto) com os IDs das requisições marcadas separados por vírgula, por exemplo 12,15,20. A procedure do relatório separa a lista (STRING_SPLIT)." }
                 },
                 Observacao = "O botão Mais Impressões só aparece quando a tela tem pelo menos um modelo. Comprovante de Entrega e Resumo da Requisição continuam como botões fixos e não estão nesta lista."
             });
@@ -169,9 +169,9 @@ namespace BriveVan._Painel_Controle.Modelos_Impressao
                 Classe = typeof(BriveVan.Qualidade.uscManutencao_Solicitacao_Liberacao_Sintetico).FullName,
                 Onde_Aparece = "Manutenção de Solicitações de Faturamento, visões Sintético e Analítico, botão Mais Impressões",
                 Modos = new Dictionary<Objetos.clsModelo_Impressao.eModo, string> {
-                    { Objetos.clsModelo_Impressao.eModo.Registro_Focado, "fórmula {Solicitacao_Liberacao.solbp_id} = a solicitação focada (no Analítico, a do item focado)." },
-                    { Objetos.clsModelo_Impressao.eModo.Registros_Marcados, "fórmula {Solicitacao_Liberacao.solbp_id} in [...] com as solicitações marcadas, num relatório só. No Analítico, as solicitações dos itens marcados, sem repetir." },
-                    { Objetos.clsModelo_Impressao.eModo.Parametros_De_registros, "parâmetro @solbp_ids (texto) com os IDs das solicitações marcadas separados por vírgula, por exemplo 42711,42729. A procedure do relatório separa a lista (STRING_SPLIT)." }
+                    { Objetos.clsModelo_Impressao.eModo.Uma_Chave, "fórmula {Solicitacao_Liberacao.solbp_id} = a solicitação focada (no Analítico, a do item focado)." },
+                    { Objetos.clsModelo_Impressao.eModo.Varias_Chaves, "fórmula {Solicitacao_Liberacao.solbp_id} in [...] com as solicitações marcadas, num relatório só. No Analítico, as solicitações dos itens marcados, sem repetir." },
+                    { Objetos.clsModelo_Impressao.eModo.Procedure, "parâmetro @solbp_ids (texto) com os IDs das solicitações marcadas separados por vírgula, por exemplo 42711,42729. A procedure do relatório separa a lista (STRING_SPLIT)." }
                 },
                 Observacao = "O botão Mais Impressões só aparece quando a tela tem pelo menos um modelo. Imprimir Solicitação e Imprimir invoice continuam como botões fixos e não estão nesta lista."
             });
@@ -181,9 +181,9 @@ namespace BriveVan._Painel_Controle.Modelos_Impressao
                 Classe = typeof(BriveVan.Faturamento.Vale.uscManutencao_Vales_Sintetico).FullName,
                 Onde_Aparece = "Manutenção de Vales, visões Sintético e Analítico, botão Imprimir, e Detalhes do Vale, menu Imprimir do rodapé",
                 Modos = new Dictionary<Objetos.clsModelo_Impressao.eModo, string> {
-                    { Objetos.clsModelo_Impressao.eModo.Registro_Focado, "fórmula {Buyer_Account.buac_pkey} = 'chave' do vale focado (no Analítico, o vale do item focado, e no detalhe, o vale aberto)." },
-                    { Objetos.clsModelo_Impressao.eModo.Registros_Marcados, "fórmula {Buyer_Account.buac_pkey} in ['...','...'] com os vales marcados, num relatório só. No Analítico, os vales dos itens marcados, sem repetir. Sem marcação, o vale focado. No detalhe, o vale aberto." },
-                    { Objetos.clsModelo_Impressao.eModo.Parametros_De_registros, "parâmetro @buac_pkeys (texto) com as chaves dos vales marcados separadas por vírgula. A procedure do relatório separa a lista (STRING_SPLIT)." }
+                    { Objetos.clsModelo_Impressao.eModo.Uma_Chave, "fórmula {Buyer_Account.buac_pkey} = 'chave' do vale focado (no Analítico, o vale do item focado, e no detalhe, o vale aberto)." },
+                    { Objetos.clsModelo_Impressao.eModo.Varias_Chaves, "fórmula {Buyer_Account.buac_pkey} in ['...','...'] com os vales marcados, num relatório só. No Analítico, os vales dos itens marcados, sem repetir. Sem marcação, o vale focado. No detalhe, o vale aberto." },
+                    { Objetos.clsModelo_Impressao.eModo.Procedure, "parâmetro @buac_pkeys (texto) com as chaves dos vales marcados separadas por vírgula. A procedure do relatório separa a lista (STRING_SPLIT)." }
                 },
                 Especiais = new Dictionary<string, string> {
                     { "Seller_Vale.rpt.VALORES_ZERADOS", "abre o Seller_Vale.rpt com a fórmula f_print_zerado = 1. Qualquer relatório seguido de .VALORES_ZERADOS funciona do mesmo jeito, se tiver essa fórmula" }
@@ -196,7 +196,7 @@ namespace BriveVan._Painel_Controle.Modelos_Impressao
                 Classe = typeof(BriveVan.Faturamento.Manutencao_Faturamento.frmCaixa_Sangria_Suprimento).FullName,
                 Onde_Aparece = "Manutenção de Faturamento, Controle de Caixa, telas de Sangria e de Suprimento, botão Imprimir",
                 Modos = new Dictionary<Objetos.clsModelo_Impressao.eModo, string> {
-                    { Objetos.clsModelo_Impressao.eModo.Registro_Focado, "fórmula {Bank_Account_moviment.bamo_pkey} = 'chave' do último lançamento gravado na tela." }
+                    { Objetos.clsModelo_Impressao.eModo.Uma_Chave, "fórmula {Bank_Account_moviment.bamo_pkey} = 'chave' do último lançamento gravado na tela." }
                 },
                 Observacao = "O primeiro modelo da lista abre sozinho na tela depois de cada sangria ou suprimento gravado. O botão Imprimir repete o primeiro e, na seta, oferece todos, sempre para o último lançamento. Sem modelo, nada é impresso. Sangria e Suprimento de Caixa vem cadastrado pela atualização com o relatório Sangria_Suprimento_Caixa.rpt."
             });
@@ -206,7 +206,7 @@ namespace BriveVan._Painel_Controle.Modelos_Impressao
                 Classe = BriveVan.Financeiro.Vale_Credito.clsVale_Credito_Impressao.Classe_Local,
                 Onde_Aparece = "Financeiro, Manutenção de Vale Crédito, grupo Impressão do ribbon",
                 Modos = new Dictionary<Objetos.clsModelo_Impressao.eModo, string> {
-                    { Objetos.clsModelo_Impressao.eModo.Registro_Focado, "fórmula {vw_Vale_Credito_Impressao.Vale_ID} = id do vale em foco, e {Util_Imagem.utimg_sessa_id} = sessão, com a imagem do código de barras do número gravada antes da impressão (chave = id do vale negativo)." }
+                    { Objetos.clsModelo_Impressao.eModo.Uma_Chave, "fórmula {vw_Vale_Credito_Impressao.Vale_ID} = id do vale em foco, e {Util_Imagem.utimg_sessa_id} = sessão, com a imagem do código de barras do número gravada antes da impressão (chave = id do vale negativo)." }
                 },
                 Observacao = "O botão só aparece quando há pelo menos um modelo. Vale Crédito vem cadastrado pela atualização com o relatório atmos_vale_credito.rpt, sobre a vw_Vale_Credito_Impressao. Outro relatório precisa da mesma view e do mesmo vínculo com a Util_Imagem."
             });
@@ -216,7 +216,7 @@ namespace BriveVan._Painel_Controle.Modelos_Impressao
                 Classe = typeof(BriveVan.Faturamento.Caixa.Movimentos.frmMovimentos_Caixa).FullName,
                 Onde_Aparece = "Manutenção de Faturamento, Controle de Caixa, Operações, Movimentos, botão Relatórios ao lado do Atualizar",
                 Modos = new Dictionary<Objetos.clsModelo_Impressao.eModo, string> {
-                    { Objetos.clsModelo_Impressao.eModo.Registro_Focado, "fórmula pelo histórico do dia: {Invoice_Moviment_Day.invd_data_regi} nos dias da abertura escolhida e {Invoice_Moviment_Day.invd_csac_fkey} in [...] com a estação dela (com Período todo, os dias do filtro e as estações de caixa da filial). No sub-relatório sub_extrato, as fórmulas f_bacc_fkey (conta caixa), f_saldo_anterior, f_data_inicio e f_data_fim." }
+                    { Objetos.clsModelo_Impressao.eModo.Uma_Chave, "fórmula pelo histórico do dia: {Invoice_Moviment_Day.invd_data_regi} nos dias da abertura escolhida e {Invoice_Moviment_Day.invd_csac_fkey} in [...] com a estação dela (com Período todo, os dias do filtro e as estações de caixa da filial). No sub-relatório sub_extrato, as fórmulas f_bacc_fkey (conta caixa), f_saldo_anterior, f_data_inicio e f_data_fim." }
                 },
                 Observacao = "O botão só aparece quando há pelo menos um modelo. Os quatro relatórios de movimento de caixa (Seller_Moviment_Day e as versões Mod2, Mod3 e Mod4) vêm cadastrados pela atualização nas bases com estação de caixa. Com Período todo numa filial com mais de uma conta caixa, o extrato sai vazio, porque o sub-relatório recebe uma conta só."
             });
@@ -226,8 +226,8 @@ namespace BriveVan._Painel_Controle.Modelos_Impressao
                 Classe = BriveVan.Faturamento.Caixa.Movimentos.frmMovimentos_Caixa.Local_Espelho,
                 Onde_Aparece = "Manutenção de Faturamento, Controle de Caixa, Operações, Movimentos, botão Imprimir Espelho ao lado do Relatórios",
                 Modos = new Dictionary<Objetos.clsModelo_Impressao.eModo, string> {
-                    { Objetos.clsModelo_Impressao.eModo.Registro_Focado, "fórmula {Cash_Desk.cade_pkey} = 'chave' da abertura escolhida. Antes de imprimir, a tela refaz o resumo do caixa em Cashdesk_Resume (formas de pagamento, sangrias e suprimentos), que o Etiqueta_Caixa.rpt lê. Pede uma abertura escolhida." },
-                    { Objetos.clsModelo_Impressao.eModo.Parametros_De_registros, "parâmetros @Data_Inicial e @Data_Final (os dias da abertura escolhida, ou os do filtro com o período todo) e @Filial (a filial da tela), como o sp_Movimento_Faturamento_Caixa.rpt." }
+                    { Objetos.clsModelo_Impressao.eModo.Uma_Chave, "fórmula {Cash_Desk.cade_pkey} = 'chave' da abertura escolhida. Antes de imprimir, a tela refaz o resumo do caixa em Cashdesk_Resume (formas de pagamento, sangrias e suprimentos), que o Etiqueta_Caixa.rpt lê. Pede uma abertura escolhida." },
+                    { Objetos.clsModelo_Impressao.eModo.Procedure, "parâmetros @Data_Inicial e @Data_Final (os dias da abertura escolhida, ou os do filtro com o período todo) e @Filial (a filial da tela), como o sp_Movimento_Faturamento_Caixa.rpt." }
                 },
                 Observacao = "O botão só aparece quando há pelo menos um modelo. Espelho Modelo 1 e Modelo 2 vêm cadastrados pela atualização nas bases com estação de caixa. Na filial 008, o Etiqueta_Caixa.rpt é trocado pelo Etiqueta_Caixa_MB.rpt quando ele existe na pasta de relatórios (condição provisória, até o cadastro de modelos ter filial)."
             });
@@ -237,7 +237,7 @@ namespace BriveVan._Painel_Controle.Modelos_Impressao
                 Classe = typeof(BriveVan.Faturamento.Caixa.Movimentos.uscMovimentos_Caixa_Faturamento).FullName,
                 Onde_Aparece = "Manutenção de Faturamento, Controle de Caixa, Operações, Movimentos, aba Faturamento, botão Relatórios de Vendas",
                 Modos = new Dictionary<Objetos.clsModelo_Impressao.eModo, string> {
-                    { Objetos.clsModelo_Impressao.eModo.Registro_Focado, "a tela gera as notas de venda do período do filtro em Report_Vendas_Rebate (acertando o rebate dos títulos de cada nota) e passa a fórmula {Report_Vendas_Rebate.rptvr_tag} com a marca da geração, os dias em {Fiscal_Document_Out.fiou_date}, a filial em {Sell_Order.selo_site} quando o usuário escolhe só a filial da tela, e a fórmula f_periodo." }
+                    { Objetos.clsModelo_Impressao.eModo.Uma_Chave, "a tela gera as notas de venda do período do filtro em Report_Vendas_Rebate (acertando o rebate dos títulos de cada nota) e passa a fórmula {Report_Vendas_Rebate.rptvr_tag} com a marca da geração, os dias em {Fiscal_Document_Out.fiou_date}, a filial em {Sell_Order.selo_site} quando o usuário escolhe só a filial da tela, e a fórmula f_periodo." }
                 },
                 Observacao = "O botão só aparece quando há pelo menos um modelo. Os três Relatórios de Vendas Sintéticos (por pedido, por vendedor e por vendedor com produto e serviço) vêm cadastrados pela atualização nas bases com regra de rebate. Gerar o relatório acerta o rebate dos títulos das notas do período, como o sistema anterior."
             });
