@@ -133,10 +133,8 @@ namespace BriveVan._Painel_Controle
 			}
 			else if (e.ItemInfo.Text == Mensagens_Telas.frmPainel_Controle___Item_Filiais_Nome)
 			{
-				Filial.frmManutencao_Filiais frmManutencao_Filiais = new Filial.frmManutencao_Filiais();
-				// Carregar runs before Descansar, so loading the branches happens while the busy
-				// state is still on.
-				frmManutencao_Filiais.Carregar();
+				// The branches' maintenance is frmFiliais, which loads the branches when it is shown.
+				frmFiliais frmManutencao_Filiais = new frmFiliais();
 
 				Util.Trabalho.Descansar();
 
