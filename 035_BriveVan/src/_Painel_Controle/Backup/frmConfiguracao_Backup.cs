@@ -205,7 +205,7 @@ namespace BriveVan._Painel_Controle.Backup
             {
                 clsBackup_Destino objRemoto = gridView_Destinos.GetFocusedRow() as clsBackup_Destino;
 
-                if (objRemoto != null && objRemoto.Tipo != clsBackup_Destino.eTipo.Local &&
+                if (objRemoto != null && objRemoto.Tipo != clsBackup_Destino.eTipo.Pasta &&
                     gridView_Destinos.FocusedColumn == gridColumn_Destino_Caminho)
                     e.Cancel = true;
             };
@@ -222,7 +222,7 @@ namespace BriveVan._Painel_Controle.Backup
 
                 clsBackup_Destino objRemoto = myDestinos[e.ListSourceRowIndex];
 
-                if (objRemoto.Tipo == clsBackup_Destino.eTipo.Local)
+                if (objRemoto.Tipo == clsBackup_Destino.eTipo.Pasta)
                     return;
 
                 clsBackup_Destino_Parametros objLido = clsBackup_Destino_Parametros.Ler(objRemoto.Parametros);
@@ -586,7 +586,7 @@ namespace BriveVan._Painel_Controle.Backup
             // In "all bases" mode a base is checked when it exists and is neither a system base
             // nor marked excluded. In "marked only" mode it is checked from incluida_lista. A new
             // profile (myPerfil null) always uses the second rule.
-            Boolean bTodas = myPerfil != null && myPerfil.Selecao_Bases == clsBackup_Perfil.eSelecao_Bases.Todas_Menos_Excecoes;
+            Boolean bTodas = myPerfil != null && myPerfil.Selecao_Bases == clsBackup_Perfil.eSelecao_Bases.Todas_Menos_Excluidas;
 
             myBases = objSP.Retorno_DataSet.Tables[0];
             // Incluir is a client-side column added to the returned table. It is not part of the
@@ -689,7 +689,7 @@ namespace BriveVan._Painel_Controle.Backup
         private void Adicionar_Destino()
         {
             clsBackup_Destino objDestino = new clsBackup_Destino(Util.Sessao.Sessao_Atual);
-            objDestino.Tipo              = clsBackup_Destino.eTipo.Local;
+            objDestino.Tipo              = clsBackup_Destino.eTipo.Pasta;
             objDestino.Ativo             = true;
             objDestino.Retencao_Dias     = 7;
             objDestino.Retencao_Minimo   = 3;
@@ -729,7 +729,7 @@ namespace BriveVan._Painel_Controle.Backup
         {
             clsBackup_Destino objDestino = gridView_Destinos.GetFocusedRow() as clsBackup_Destino;
 
-            if (objDestino == null || objDestino.Tipo == clsBackup_Destino.eTipo.Local)
+            if (objDestino == null || objDestino.Tipo == clsBackup_Destino.eTipo.Pasta)
                 return;
 
             if (!frmBackup_Destino_Remoto.Editar(this, objDestino))
@@ -852,7 +852,7 @@ namespace BriveVan._Painel_Controle.Backup
 
         private void Ajustar_Dica_Bases()
         {
-            if (comboBoxEdit_Selecao_Bases.SelectedIndex == (Int32)clsBackup_Perfil.eSelecao_Bases.Todas_Menos_Excecoes)
+            if (comboBoxEdit_Selecao_Bases.SelectedIndex == (Int32)clsBackup_Perfil.eSelecao_Bases.Todas_Menos_Excluidas)
                 labelControl_Bases_Dica.Text = "Todas as bases de usuário da instância entram no backup, menos as " +
                                                "desmarcadas. Base nova entra sozinha. As bases de sistema (master, " +
                                                "model, msdb) não entram neste modo.";
@@ -964,7 +964,7 @@ namespace BriveVan._Painel_Controle.Backup
 
             // In "all bases" mode system bases never run, so a checked one would be silently
             // ignored. Saving is refused instead.
-            if (eSelecao == clsBackup_Perfil.eSelecao_Bases.Todas_Menos_Excecoes && objSistema.Count > 0)
+            if (eSelecao == clsBackup_Perfil.eSelecao_Bases.Todas_Menos_Excluidas && objSistema.Count > 0)
             {
                 Util.Mensagem.Exibir_Aviso("No modo \"todas as bases\", as bases de sistema não entram no " +
                                            "backup (" + String.Join(", ", objSistema) + "). Desmarque-as ou " +
