@@ -45,10 +45,10 @@ namespace BriveVan._Painel_Controle.Parametros.Geral
 
             Dock = DockStyle.Fill;
 
-            CALTARIX_Estilo_Informativo(labelControl_Instrucao, eTipo_Informativo.Informacao, eEstilo_Informativo.Texto_Destacado);
-            CALTARIX_Estilo_Informativo(labelControl_Filiais_Sem_Certificado, eTipo_Informativo.Alerta, eEstilo_Informativo.Texto_Destacado);
+            labelControl_Instrucao.CALTARIX_Estilo_Informativo(eTipo_Informativo.Informacao, eEstilo_Informativo.Texto_Destacado);
+            labelControl_Filiais_Sem_Certificado.CALTARIX_Estilo_Informativo(eTipo_Informativo.Alerta, eEstilo_Informativo.Texto_Destacado);
 
-            CALTARIX_Ajustar_UI(gridView_Certificados, new GridView_Atributos()
+            gridView_Certificados.CALTARIX_Ajustar_UI(new GridView_Atributos()
             {
                 Editavel = DefaultBoolean.False,
                 Quebrar_Briridor_Header = DefaultBoolean.True,
