@@ -407,7 +407,7 @@ namespace BriveVan.Componentes
 					// Filter pickers are tested first, three parents up, so that a description box
 					// inside a filter resolves to the filter and not to the persistence control it
 					// contains.
-					if ((sender as Control).Parent.Parent.Parent != null)
+					if ((sender as Control).Parent.Parent != null && (sender as Control).Parent.Parent.Parent != null)
 					{
 						if ((sender as Control).Parent.Parent.Parent is CALTARIXFiltro_Produto_Persistencia_Single)
 							objControle = (sender as Control).Parent.Parent.Parent;

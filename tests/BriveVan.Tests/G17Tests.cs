@@ -8,7 +8,8 @@ using Xunit;
 namespace BriveVan.Tests
 {
     /// <summary>
-    /// The control panel's AI laboratory (_Painel_Controle/IA/Laboratorio): the model answers a plan, never SQL; Lab_Plano
+    /// The control panel's screens validate their fields in their constructor, after a failed load may have let the error panel
+    /// take over the form (caltarixErro clears the form and docks itself); and the control panel's AI laboratory (_Painel_Controle/IA/Laboratorio): the model answers a plan, never SQL; Lab_Plano
     /// reads it from the answer, checks it against the source table and runs it in memory. Lab_Plano is internal to the
     /// program, so it is reached by name, as the laboratory's tabs reach it.
     /// </summary>
@@ -89,6 +90,25 @@ namespace BriveVan.Tests
             Assert.Equal(string.Empty, Campo(objPlano, "Erro_Execucao"));
             Dictionary<string, decimal> dicTotais = dtResultado.Rows.Cast<DataRow>().ToDictionary(r => r["cliente"].ToString(), r => Convert.ToDecimal(r["Total"]));
             Assert.Equal(new Dictionary<string, decimal> { { "A", 40m }, { "B", 50m } }, dicTotais);
+        }
+
+        [Fact]
+        public void Validacao_Apos_O_Erro_Tomar_A_Tela_Nao_Quebra()
+        {
+            using (System.Windows.Forms.Form frm = new System.Windows.Forms.Form())
+            {
+                DevExpress.XtraEditors.ComboBoxEdit objCombo = new DevExpress.XtraEditors.ComboBoxEdit();
+                System.Windows.Forms.Panel objLayout = new System.Windows.Forms.Panel();
+                objLayout.Controls.Add(objCombo);
+                frm.Controls.Add(objLayout);
+
+                BriveVan.Componentes.CALTARIXValidacao objValidacao = new BriveVan.Componentes.CALTARIXValidacao();
+                objValidacao.CALTARIX_Adicionar_Controle(objCombo, "Modelo");
+                new BriveVan.Componentes.CALTARIXErro.caltarixErro().CALTARIX_Processar_Erro(new Exception("sem servidor"), frm);
+
+                Assert.Null(objLayout.Parent);
+                Assert.False(objValidacao.CALTARIX_Executar_Validacao(false));
+            }
         }
     }
 }

@@ -83,7 +83,7 @@ namespace BriveVan._Painel_Controle.Restricao_Asalreraa
 
             // New records start with no unit, release limits off and self-release allowed.
             // Carregar overwrites all three from the row.
-            comboBoxEdit_Alcada_Unidade.CALTARIX_Posicionar_Item("", ExtComboBoxEdit.eTP_Posicionar.Chave);
+            comboBoxEdit_Alcada_Unidade.CALTARIX_Posicionar_Item("");
             checkEdit_Controlar_Alcada.Checked = false;
             checkEdit_Permitir_Autoliberacao.Checked = true;
         }
@@ -136,13 +136,13 @@ namespace BriveVan._Painel_Controle.Restricao_Asalreraa
                     textEdit_Nome.Text      = row["cpdra_nome"].ToString();
                     memoEdit_Observacoes.Text = row["cpdra_memo"].ToString();
 
-                    comboBoxEdit_Entidade.CALTARIX_Posicionar_Item(row["cpdra_craen_id"].ToString(), ExtComboBoxEdit.eTP_Posicionar.Chave);
+                    comboBoxEdit_Entidade.CALTARIX_Posicionar_Item(row["cpdra_craen_id"].ToString());
 
                     checkEdit_Permitir_Autoliberacao.Checked = Convert.ToBoolean(row["cpdra_permitir_autoliberacao"]);
                     checkEdit_Controlar_Alcada.Checked = Convert.ToBoolean(row["cpdra_controlar_alcada"]);
                     // Trim lets a unit stored with trailing spaces, e.g. "R$ ", still match the
                     // "R$" key.
-                    comboBoxEdit_Alcada_Unidade.CALTARIX_Posicionar_Item(row["cpdra_alcada_unidade"].ToString().Trim(), ExtComboBoxEdit.eTP_Posicionar.Chave);
+                    comboBoxEdit_Alcada_Unidade.CALTARIX_Posicionar_Item(row["cpdra_alcada_unidade"].ToString().Trim());
 
                     caltarixSessaoDetalhe_Criacao.CALTARIX_Data = Convert.ToDateTime(row["cpdra_data_criacao"]);
                     caltarixSessaoDetalhe_Criacao.CALTARIX_Sessao = new Objetos.clsSessao(new Objetos.clsUsuario(cdb) { ID = row["Criacao_cuse_pkey"].ToString(), Nome = row["Criacao_cuse_desc"].ToString() });
