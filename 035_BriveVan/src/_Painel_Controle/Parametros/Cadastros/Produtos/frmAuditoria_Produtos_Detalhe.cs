@@ -71,7 +71,7 @@ namespace BriveVan._Painel_Controle.Parametros.Cadastros.Produtos
             // so there is no user to remove.
             if (gridView_Participantes.FocusedRowHandle < 0) return;
 
-            if (Util.Mensagem.Exibir_Pergunta_Sim_Nao(Idiomas.Compartilhado.RES_LBL_00024) == DialogResult.No) return;
+            if (Util.Mensagem.Exibir_Pergunta_Sim_Nao(CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00024) == DialogResult.No) return;
 
 
             try
@@ -145,8 +145,8 @@ namespace BriveVan._Painel_Controle.Parametros.Cadastros.Produtos
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16(ocultarTitulo: false);
-            this.CALTARIX_Ajustar_Icone(Packs._148705_Essential_Collection_SVG._148705_locked);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16();
+            this.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Packs._148705_Essential_Collection_SVG._148705_locked);
 
             barButtonItem_Adicionar.ImageOptions.Image = Icones_16.Adicionar;
             barButtonItem_Adicionar.ImageOptions.LargeImage = Icones_32.Adicionar;
