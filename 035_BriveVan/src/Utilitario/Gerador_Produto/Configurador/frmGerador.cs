@@ -42,12 +42,12 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             comboBoxEdit_Modo_Produto.Properties.BeginUpdate();
             // The item key is the enum's integer as a string. Salvar converts it back with
             // Convert.ToInt32, so keys must stay numeric.
-            comboBoxEdit_Modo_Produto.CALTARIX_Adicionar_Item(((int)clsGerador_Produto.eModo_Produto.PRODUTO_PADRAO).ToString(), "Produto Padrão (a mesma configuração reaproveita o produto já gerado)");
-            comboBoxEdit_Modo_Produto.CALTARIX_Adicionar_Item(((int)clsGerador_Produto.eModo_Produto.SOB_PROJETO).ToString(), "Sob Projeto (cada geração cria um produto novo, mesmo com a configuração repetida)");
+            comboBoxEdit_Modo_Produto.CALTARIX_Adicionar_Item(((int)clsGerador_Produto.eModo_Produto.Padrao).ToString(), "Produto Padrão (a mesma configuração reaproveita o produto já gerado)");
+            comboBoxEdit_Modo_Produto.CALTARIX_Adicionar_Item(((int)clsGerador_Produto.eModo_Produto.Sob_Projeto).ToString(), "Sob Projeto (cada geração cria um produto novo, mesmo com a configuração repetida)");
             comboBoxEdit_Modo_Produto.Properties.EndUpdate();
             // New generators default to Produto Padrão. Carregar repositions the combo to the
             // stored mode.
-            comboBoxEdit_Modo_Produto.CALTARIX_Posicionar_Item(((int)clsGerador_Produto.eModo_Produto.PRODUTO_PADRAO).ToString());
+            comboBoxEdit_Modo_Produto.CALTARIX_Posicionar_Item(((int)clsGerador_Produto.eModo_Produto.Padrao).ToString());
 
             ConexaoSqlClient myConexaoSql = null;
 
@@ -60,7 +60,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 
                 // Família: só nível FINAL
                 caltarixFiltro_Familia_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
-                caltarixFiltro_Familia_searchLookUpEdit.CALTARIX_Carregar(myConexaoSql, BriveVan.Componentes.Filtros.CALTARIXFiltro_Familia_searchLookUpEdit.eNivel.FINAL);
+                caltarixFiltro_Familia_searchLookUpEdit.CALTARIX_Carregar(myConexaoSql, BriveVan.Componentes.Filtros.CALTARIXFiltro_Familia_searchLookUpEdit.eNivel.Nivel_3);
                 caltarixFiltro_Tipo_Produto_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
                 caltarixFiltro_Tipo_Produto_searchLookUpEdit.CALTARIX_Carregar(myConexaoSql);
                 caltarixFiltro_Fabricante_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
@@ -169,7 +169,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
                 {
                     clsProduto myModelo_Fiscal = new clsProduto(Util.Sessao.Sessao_Atual, myConexaoSql);
                     myModelo_Fiscal.Pkey = myGerador_Produto.Modelo_Fiscal_Prod_fkey;
-                    myModelo_Fiscal.Carregar_Para_Persistencia();
+                    myModelo_Fiscal.Carregar_Para_Persistencia(ClasseBase.eCarregar_Persistencia_Por.ID);
                     caltarixFiltro_Modelo_Fiscal.CALTARIX_Produto = myModelo_Fiscal;
                 }
 
@@ -254,8 +254,8 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 
                 // This only applies to an existing generator whose mode was SOB_PROJETO when
                 // loaded. A new generator has no generated products to check.
-                if (!aux_Novo && myModo_Produto_Gravado == clsGerador_Produto.eModo_Produto.SOB_PROJETO &&
-                    myGerador_Produto.Modo_Produto == clsGerador_Produto.eModo_Produto.PRODUTO_PADRAO &&
+                if (!aux_Novo && myModo_Produto_Gravado == clsGerador_Produto.eModo_Produto.Sob_Projeto &&
+                    myGerador_Produto.Modo_Produto == clsGerador_Produto.eModo_Produto.Padrao &&
                     myGerador_Produto.Existe_Produto_Sob_Projeto())
                 {
                     Util.Mensagem.Exibir_Aviso("Este gerador já gerou produtos sob projeto, com a mesma configuração em mais de um produto, e por isso não pode voltar para Produto Padrão.");
@@ -263,7 +263,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
                 }
 
                 // Os atributos comerciais (etapas de texto, serviços, dados da venda) só valem no modo Sob Projeto
-                if (!aux_Novo && myGerador_Produto.Modo_Produto == clsGerador_Produto.eModo_Produto.PRODUTO_PADRAO &&
+                if (!aux_Novo && myGerador_Produto.Modo_Produto == clsGerador_Produto.eModo_Produto.Padrao &&
                     myGerador_Produto.Existe_Atributo_Comercial())
                 {
                     Util.Mensagem.Exibir_Aviso("Este gerador tem atributos comerciais (etapas de texto, serviços ou dados da venda), que só valem no modo Sob Projeto. Exclua ou desmarque esses atributos antes de passar para Produto Padrão.");
@@ -282,7 +282,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 
                 // The event is written inside the same transaction as the save. If logging fails,
                 // the generator change is rolled back with it.
-                Util.Seguranca.Registrar_Evento(myConexaoSql, aux_Novo ? eEventos.Gerador_Criado : eEventos.Gerador_Alterado, this.GetType().FullName + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + "()", myGerador_Produto.TAG, Convert.ToString(myGerador_Produto.ID), aux_Novo ? "Criação do gerador [" + myGerador_Produto.Nome + "]." : "Alteração do cadastro do gerador [" + myGerador_Produto.Nome + "].", null, new KeyValuePair<string, string>("gerad_id", Convert.ToString(myGerador_Produto.ID)), new KeyValuePair<string, string>("gerad_tag", myGerador_Produto.TAG), new KeyValuePair<string, string>("gerad_nome", myGerador_Produto.Nome), new KeyValuePair<string, string>("gerad_ordem", Convert.ToString(myGerador_Produto.Ordem)), new KeyValuePair<string, string>("prod_fal3_fkey", myGerador_Produto.Prod_fal3_fkey), new KeyValuePair<string, string>("prod_fact_fkey", myGerador_Produto.Prod_fact_fkey), new KeyValuePair<string, string>("modelo_fiscal_prod_fkey", myGerador_Produto.Modelo_Fiscal_Prod_fkey), new KeyValuePair<string, string>("modo_produto", myGerador_Produto.Modo_Produto == clsGerador_Produto.eModo_Produto.SOB_PROJETO ? "SOB PROJETO" : "PADRAO"));
+                Util.Seguranca.Registrar_Evento(myConexaoSql, aux_Novo ? eEventos.Gerador_Criado : eEventos.Gerador_Alterado, this.GetType().FullName + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + "()", myGerador_Produto.TAG, Convert.ToString(myGerador_Produto.ID), aux_Novo ? "Criação do gerador [" + myGerador_Produto.Nome + "]." : "Alteração do cadastro do gerador [" + myGerador_Produto.Nome + "].", null, new KeyValuePair<string, string>("gerad_id", Convert.ToString(myGerador_Produto.ID)), new KeyValuePair<string, string>("gerad_tag", myGerador_Produto.TAG), new KeyValuePair<string, string>("gerad_nome", myGerador_Produto.Nome), new KeyValuePair<string, string>("gerad_ordem", Convert.ToString(myGerador_Produto.Ordem)), new KeyValuePair<string, string>("prod_fal3_fkey", myGerador_Produto.Prod_fal3_fkey), new KeyValuePair<string, string>("prod_fact_fkey", myGerador_Produto.Prod_fact_fkey), new KeyValuePair<string, string>("modelo_fiscal_prod_fkey", myGerador_Produto.Modelo_Fiscal_Prod_fkey), new KeyValuePair<string, string>("modo_produto", myGerador_Produto.Modo_Produto == clsGerador_Produto.eModo_Produto.Sob_Projeto ? "SOB PROJETO" : "PADRAO"));
 
                 myConexaoSql.Transacao_Commit();
                 aux_ConexaoAberta = false;
