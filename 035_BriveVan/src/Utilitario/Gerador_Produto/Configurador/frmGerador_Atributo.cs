@@ -84,10 +84,10 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 			// parse their keys back as eTipoValor values.
 			comboBoxEdit_Tipo.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
 			comboBoxEdit_Tipo.Properties.BeginUpdate ();
-			Componentes.Extensoes.ExtComboBoxEdit.CALTARIX_Adicionar_Item (comboBoxEdit_Tipo, ((Int32)Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.LISTA).ToString (), "Lista de Opções");
-			Componentes.Extensoes.ExtComboBoxEdit.CALTARIX_Adicionar_Item (comboBoxEdit_Tipo, ((Int32)Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.NUMERO).ToString (), "Digitação Numérica");
-			Componentes.Extensoes.ExtComboBoxEdit.CALTARIX_Adicionar_Item (comboBoxEdit_Tipo, ((Int32)Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.PRODUTO).ToString (), "Lista de Produtos");
-			Componentes.Extensoes.ExtComboBoxEdit.CALTARIX_Adicionar_Item (comboBoxEdit_Tipo, ((Int32)Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.TEXTO).ToString (), "Digitação de Texto");
+			Componentes.Extensoes.ExtComboBoxEdit.CALTARIX_Adicionar_Item (comboBoxEdit_Tipo, ((Int32)Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.Lista_Valores).ToString (), "Lista de Opções");
+			Componentes.Extensoes.ExtComboBoxEdit.CALTARIX_Adicionar_Item (comboBoxEdit_Tipo, ((Int32)Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.Numerico).ToString (), "Digitação Numérica");
+			Componentes.Extensoes.ExtComboBoxEdit.CALTARIX_Adicionar_Item (comboBoxEdit_Tipo, ((Int32)Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.Produto_Relacionado).ToString (), "Lista de Produtos");
+			Componentes.Extensoes.ExtComboBoxEdit.CALTARIX_Adicionar_Item (comboBoxEdit_Tipo, ((Int32)Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.Texto).ToString (), "Digitação de Texto");
 			comboBoxEdit_Tipo.Properties.EndUpdate ();
 
 			comboBoxEdit_Tipo.SelectedIndexChanged += (s, e) => Ajustar_Comercial ();
@@ -133,9 +133,9 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 			ConexaoSqlClient cnn = null;
 			try
 			{
-				cnn = new ConexaoSqlClient (BriveVan.Utilitario.Util.Logon.String_Conexao);
+				cnn = new ConexaoSqlClient (BriveVan.Util.Logon.String_Conexao);
 
-				var atr = new Objetos.Gerador.clsGerador_Produto_Atributo (BriveVan.Utilitario.Util.Sessao.Sessao_Atual, cnn);
+				var atr = new Objetos.Gerador.clsGerador_Produto_Atributo (BriveVan.Util.Sessao.Sessao_Atual, cnn);
 				atr.ID = Convert.ToInt32 (ID);
 
 				atr.Carregar ();
@@ -167,11 +167,11 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 				myComercial_Anterior = atr.Eh_Comercial;
 				myBriridor_A_Parte_Anterior = atr.Briridor_A_Parte;
 
-				if (atr.Tipo_Valor != Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.TEXTO)
+				if (atr.Tipo_Valor != Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.Texto)
 				{
 					// Uses the same connection. Texto skips this check because it is always
 					// commercial.
-					var gpr = new Objetos.Gerador.clsGerador_Produto (Utilitario.Util.Sessao.Sessao_Atual, cnn) { ID = myGratr_gerad_id };
+					var gpr = new Objetos.Gerador.clsGerador_Produto (BriveVan.Util.Sessao.Sessao_Atual, cnn) { ID = myGratr_gerad_id };
 					if (gpr.Existe_Produto_Gerado ())
 					{
 						// Marcar ou desmarcar um atributo como comercial muda a TAG (comercial fica 
@@ -216,7 +216,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             // stays enabled, and Briridor à parte is cleared and disabled.
             String chaveTipo = (comboBoxEdit_Tipo.CALTARIX_Pegar_Item () != null) ? Convert.ToString (comboBoxEdit_Tipo.CALTARIX_Pegar_Item ().Chave) : String.Empty;
 
-            if (chaveTipo == ((Int32)Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.TEXTO).ToString ())
+            if (chaveTipo == ((Int32)Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.Texto).ToString ())
             {
                 // Setting Checked raises CheckedChanged, which calls this method once more. On
                 // that pass the box is already checked, so no further event fires and the calls
@@ -231,7 +231,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
                 checkEdit_Comercial.Enabled = true;
 
             // Briridor à parte so faz sentido num comercial que é serviço (Lista de Produtos).
-            Boolean ehBriridorAParte = checkEdit_Comercial.Checked && chaveTipo == ((Int32)Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.PRODUTO).ToString ();
+            Boolean ehBriridorAParte = checkEdit_Comercial.Checked && chaveTipo == ((Int32)Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor.Produto_Relacionado).ToString ();
             // A Briridor à parte saved earlier is cleared here, and so dropped on save, once the
             // attribute stops being a commercial Lista de Produtos.
             if (!ehBriridorAParte)
@@ -260,9 +260,9 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 			Boolean transAberta = false;
 			try
 			{
-				cnn = new ConexaoSqlClient (BriveVan.Utilitario.Util.Logon.String_Conexao);
+				cnn = new ConexaoSqlClient (BriveVan.Util.Logon.String_Conexao);
 
-				var atr = new Objetos.Gerador.clsGerador_Produto_Atributo (BriveVan.Utilitario.Util.Sessao.Sessao_Atual, cnn);
+				var atr = new Objetos.Gerador.clsGerador_Produto_Atributo (BriveVan.Util.Sessao.Sessao_Atual, cnn);
 
 				Boolean ehInclusao = (ID == Int32.MinValue);
 
@@ -276,12 +276,12 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 				// begins, so nothing is written.
 				if (atr.Existe_Nome (ID))
 				{
-					Utilitario.Util.Mensagem.Exibir_Aviso ("Este NOME já está em uso em outro atributo deste gerador, não podendo se repetir.");
+					BriveVan.Util.Mensagem.Exibir_Aviso ("Este NOME já está em uso em outro atributo deste gerador, não podendo se repetir.");
 					return;
 				}
 				else if (atr.Existe_Apelido (ID))
 				{
-					Utilitario.Util.Mensagem.Exibir_Aviso ("Este APELIDO já está em uso em outro atributo deste gerador, não podendo se repetir.");
+					BriveVan.Util.Mensagem.Exibir_Aviso ("Este APELIDO já está em uso em outro atributo deste gerador, não podendo se repetir.");
 					return;
 				}
 
@@ -308,11 +308,11 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
                     // by checking a box that was stored unchecked. An attribute already saved as
                     // commercial keeps saving even if the generator's mode changed later. Carregar
                     // is needed because Modo_Produto is read from the loaded generator.
-                    var gpr = new Objetos.Gerador.clsGerador_Produto (Utilitario.Util.Sessao.Sessao_Atual, cnn) { ID = myGratr_gerad_id };
+                    var gpr = new Objetos.Gerador.clsGerador_Produto (BriveVan.Util.Sessao.Sessao_Atual, cnn) { ID = myGratr_gerad_id };
                     gpr.Carregar ();
-                    if (gpr.Modo_Produto != Objetos.Gerador.clsGerador_Produto.eModo_Produto.SOB_PROJETO)
+                    if (gpr.Modo_Produto != Objetos.Gerador.clsGerador_Produto.eModo_Produto.Sob_Projeto)
                     {
-                        BriveVan.Utilitario.Util.Mensagem.Exibir_Aviso ("Atributo comercial (etapa de texto, serviço ou dado da venda) só vale em gerador no modo Sob Projeto. Mude o modo no cadastro do gerador antes.");
+                        BriveVan.Util.Mensagem.Exibir_Aviso ("Atributo comercial (etapa de texto, serviço ou dado da venda) só vale em gerador no modo Sob Projeto. Mude o modo no cadastro do gerador antes.");
                         return;
                     }
                 }
@@ -327,7 +327,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
                     // since Carregar already locks the commercial box when products were
                     // generated. Existe_Produto_Gerado is called with only the ID set, without
                     // Carregar.
-                    var gpr = new Objetos.Gerador.clsGerador_Produto (Utilitario.Util.Sessao.Sessao_Atual, cnn) { ID = myGratr_gerad_id };
+                    var gpr = new Objetos.Gerador.clsGerador_Produto (BriveVan.Util.Sessao.Sessao_Atual, cnn) { ID = myGratr_gerad_id };
                     if (gpr.Existe_Produto_Gerado ())
                     {
                         Util.Mensagem.Exibir_Mensagem_Longa (cntMensagem_Produto_Gerado, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
@@ -348,7 +348,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 				atr.Salvar ();
 
 				// Log com o conteudo completo do atributo.
-				Utilitario.Util.Seguranca.Registrar_Evento (cnn
+				BriveVan.Util.Seguranca.Registrar_Evento (cnn
 					, ehInclusao ? Objetos.Eventos.eEventos.Gerador_Atributo_Criado : Objetos.Eventos.eEventos.Gerador_Atributo_Alterado
 					, this.GetType ().FullName + "." + System.Reflection.MethodBase.GetCurrentMethod ().Name + "()"
 					, atr.Apelido
@@ -383,7 +383,7 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 					if (transAberta) cnn.Transacao_Rollback ();
 				}
 
-				Utilitario.Util.Erros.Processar_Erro (ex);
+				BriveVan.Util.Erros.Processar_Erro (ex);
 			}
 			finally
 			{
