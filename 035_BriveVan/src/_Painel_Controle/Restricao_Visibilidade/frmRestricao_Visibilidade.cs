@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using CALTARIX;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors.Controls;
@@ -49,7 +49,7 @@ namespace BriveVan._Painel_Controle.Restricao_Visibilidade
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Cadastro, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Descricao);
             caltarixValidacao.CALTARIX_Executar_Validacao(false);

@@ -3,12 +3,10 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using BriveVan.Componentes;
-using BriveVan.Componentes.Extensoes.ExtGridView;
-using BriveVan.Componentes.Extensoes.ExtXtraForm;
+using static BriveVan.Componentes.Extensoes.ExtGridView;
+using static BriveVan.Componentes.Extensoes.ExtXtraForm;
 using BriveVan.Componentes.CALTARIXErro;
 using CALTARIX;
-using BriveVan.Componentes.CALTARIXErro.Exceptions;
-using BriveVan.Objetos.Outros;
 using System.Data;
 using BriveVan.Objetos.Eventos;
 
@@ -113,7 +111,7 @@ namespace BriveVan._Painel_Controle.Serie_Fiscal
                     Conexao.Executar_Sql("DELETE FROM Fiscal_Series WHERE seri_pkey = '" + codigoSql + "'");
 
                     //******************* Log
-                    Serie_Fiscal_Log.Registrar(Conexao, eEventos.Serie_Fiscal_Excluir, this.GetType().FullName + ".Excluir()", codigo, logBD);
+                    Serie_Fiscal_Log.Registrar(Conexao, eEventos.Serie_Fiscal_Excluir, this.GetType().FullName + ".Excluir()", codigo, logBD, null);
                     
                     //******************* Transacao Commit
                     Conexao.Transacao_Commit(false);

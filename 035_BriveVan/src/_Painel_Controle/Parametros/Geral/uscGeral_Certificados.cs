@@ -18,7 +18,7 @@ using CALTARIX;
 using BriveVan.Componentes.CALTARIXErro;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Geral;
-using Util;
+using static BriveVan.Util;
 using static BriveVan.Componentes.Extensoes.ExtGridView;
 using static BriveVan.Componentes.Extensoes.ExtLabelControl;
 
@@ -45,10 +45,10 @@ namespace BriveVan._Painel_Controle.Parametros.Geral
 
             Dock = DockStyle.Fill;
 
-            CALTARIX_Estilo_Informativo(labelControl_Instrucao, eTipo_Informativo.Informacao, eEstilo_Informativo.Destaque_Suave);
-            CALTARIX_Estilo_Informativo(labelControl_Filiais_Sem_Certificado, eTipo_Informativo.Aviso, eEstilo_Informativo.Destaque_Suave);
+            labelControl_Instrucao.CALTARIX_Estilo_Informativo(eTipo_Informativo.Informacao, eEstilo_Informativo.Texto_Destacado);
+            labelControl_Filiais_Sem_Certificado.CALTARIX_Estilo_Informativo(eTipo_Informativo.Alerta, eEstilo_Informativo.Texto_Destacado);
 
-            CALTARIX_Ajustar_UI(gridView_Certificados, new GridView_Atributos()
+            gridView_Certificados.CALTARIX_Ajustar_UI(new GridView_Atributos()
             {
                 Editavel = DefaultBoolean.False,
                 Quebrar_Briridor_Header = DefaultBoolean.True,
