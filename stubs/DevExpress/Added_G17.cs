@@ -5,19 +5,6 @@ namespace DevExpress.XtraGrid.Registrator { static class NamespaceMarker { } }
 namespace DevExpress.XtraBars.ToolbarForm { static class NamespaceMarker { } }
 namespace DevExpress.XtraBars.Ribbon.Gallery { static class NamespaceMarker { } }
 
-namespace DevExpress.XtraGantt
-{
-    using System.ComponentModel;
-    using System.Windows.Forms;
-
-    /// <summary>Stand-in of the Gantt chart that the top folder's Form4 places: a plain control that shows nothing.</summary>
-    public partial class GanttControl : Control, ISupportInitialize
-    {
-        public void BeginInit() { }
-        public void EndInit() { }
-    }
-}
-
 namespace DevExpress.Utils
 {
     using System;
