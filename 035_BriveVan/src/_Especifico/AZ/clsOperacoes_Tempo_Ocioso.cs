@@ -4,7 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using CALTARIX;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.AZ
 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using CALTARIX;
-using CALTARIX.Conexoes;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraCharts;
 using DevExpress.XtraEditors.Controls;
@@ -20,17 +19,13 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using CALTARIX.Funcoes;
-using CALTARIX.Tratamento;
 using CALTARIX.IO;
 using CALTARIX.Winforms;
 using BriveVan.Global;
-using BriveVan.Console;
 using BriveVan;
 using BriveVan.Componentes;
 using BriveVan.Objetos;
-using BriveVan.Dialogos;
 using BriveVan.Negocios;
-using BriveVan.Relatorios;
 
 #endregion
 

@@ -15,13 +15,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Navigation;
 
 using CALTARIX;
-using CALTARIX.Util;
-using BriveVan.Util;
-using CALTARIX.Winforms.Util;
-using CALTARIXLib;
-using CALTARIXLib._Geral;
 using BriveVan.Objetos;
-using CALTARIX.Winforms.CALTARIX_Crystal;
 using BriveVan.Componentes.Extensoes;
 using CALTARIX.Resources;
 

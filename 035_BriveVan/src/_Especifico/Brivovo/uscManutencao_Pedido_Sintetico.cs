@@ -2,7 +2,6 @@ using DevExpress.Data;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,9 +1,7 @@
 using System;
 using BriveVan.Consultas;
 using BriveVan.Objetos;
-using CALTARIX.Desk360.Dados.ContaAzul;
 using BriveVan.Negocios;
-using CALTARIX.Std.Objetos;
 using System.Web;
 using EVRANO.Funcoes;
 

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using BriveVan.Consultas;
 using BriveVan.Objetos;
-using CALTARIX.Desk360.Dados.ContaAzul;
 using BriveVan.Negocios;
-using CALTARIX.Std.Objetos;
 using System.Web;
 using EVRANO.Funcoes;
 

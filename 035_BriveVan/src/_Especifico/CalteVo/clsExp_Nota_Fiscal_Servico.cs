@@ -3,8 +3,6 @@ using System;
 using System.Windows.Forms;
 using System.Xml.Schema;
 
-using BriveVan.Global.Variaveis.Geral;
-using BriveVan.Global.Variaveis.Empresa;
 using BriveVan.Global;
 using EVRANO.Funcoes;
 #endregion

@@ -2,8 +2,6 @@
 using System.Windows.Forms;
 using System.Xml.Schema;
 
-using BriveVan.Global.Variaveis.Geral;
-using BriveVan.Global.Variaveis.Empresa;
 using BriveVan.Global;
 using EVRANO.Funcoes;
 #endregion

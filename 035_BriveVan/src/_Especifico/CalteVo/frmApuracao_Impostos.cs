@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using CALTARIX.Std.Objetos;
 using DevExpress.XtraBars;
 
 namespace BriveVan._Especifico.CalteVo

@@ -10,7 +10,7 @@
     using DevExpress.XtraBars.Ribbon;
     using CALTARIX;
     using CALTARIX.Funcoes;
-    using Util;
+    using static BriveVan.Util;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraGrid.Columns;
 

@@ -6,19 +6,13 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using CALTARIX;
 using CALTARIX.SPED;
-using CALTARIX.Fiscal;
-using CALTARIX.Fiscal.Enum;
 using System.Data.OleDb;
-using CALTARIX.Componentes.Dados;
 using CALTARIX.Exceptions;
 using CALTARIX.Winforms;
 using BriveVan.Componentes;
-using BriveVan.Negocios_Manual;
 using BriveVan.Componentes.CALTARIXPivotTable;
 using BriveVan.Integracoes;
-using BriveVan.Objetos.EVRANO_TempTables;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Objetos.EVRANO_Objetos.EVRANO_WS;
 
 namespace BriveVan._Especifico.Calvorio
 {

@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using DevExpress.DashboardCommon;
-using DevExpress.DataAccess.Sql;
 using DevExpress.XtraEditors;
 
 namespace BriveVan._Especifico.Dalsalin {

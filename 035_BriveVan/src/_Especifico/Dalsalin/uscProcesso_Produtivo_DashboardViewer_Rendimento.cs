@@ -1,4 +1,3 @@
-using DevExpress.DashboardWin;
 using System;
 using System.ComponentModel;
 using System.Drawing;

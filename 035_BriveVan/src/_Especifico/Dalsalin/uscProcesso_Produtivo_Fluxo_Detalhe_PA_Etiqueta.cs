@@ -14,13 +14,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraBars;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.StyleFormatConditions;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraLayout;
 using Util = CALTARIX.Funcoes;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using UtilDalsalin;
 
 namespace BriveVan._Especifico.Dalsalin
 {

@@ -13,11 +13,10 @@ using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Windows.Forms;
 using System.Windows.Forms;
 
-using Util;
+using static BriveVan.Util;
 using BriveVan.Componentes;
 using BriveVan.Consultas.GR.Faturamento;
 using BriveVan.Componentes.CALTARIXCrystalReports;
-using BriveVan.Componentes.CALTARIXReportViewerEx;
 using BriveVan.Objetos;
 
 namespace BriveVan._Especifico.Dorvevia

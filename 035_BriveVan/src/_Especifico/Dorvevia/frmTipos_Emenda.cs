@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 
-using CAT;
 using DevExpress.Utils;
 using DevExpress.Data;
 using DevExpress.XtraBars;
@@ -12,7 +11,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraPrinting;
-using DevExpress.XtraGantt;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraCharts;
@@ -20,7 +18,7 @@ using Chilkat;
 
 using CALTARIX;
 
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.Dorvevia
 {

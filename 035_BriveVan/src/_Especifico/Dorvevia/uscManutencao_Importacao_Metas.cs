@@ -5,7 +5,6 @@ using System.Data.OleDb;
 using System.Text;
 using System.Windows.Forms;
 using CALTARIX;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
@@ -14,7 +13,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.Dorvevia
 {

@@ -1,5 +1,4 @@
 using CALTARIX;
-using CALTARIX.Winforms.Util;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
 using System;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using CALTARIX;
-using CALTARIX.CSS;
 
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;

@@ -5,14 +5,12 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using CALTARIX.Winforms.Util;
 using CALTARIX.Resources;
 using BriveVan.Componentes.Extensoes;
-using Util;
+using static BriveVan.Util;
 using System.Data.SqlClient;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors;
-using CALTARIX.ExtendedProperties;
 using BriveVan.Negocios;
 using BriveVan.Global;
 

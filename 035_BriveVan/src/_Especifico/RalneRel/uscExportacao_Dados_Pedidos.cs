@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Base;
 using System.Xml;
 using System.Text;
 using System.Globalization;
-using CALTARIX.Winforms.Util;
 using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;
 

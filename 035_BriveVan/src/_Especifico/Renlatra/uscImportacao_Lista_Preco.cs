@@ -12,12 +12,8 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using CALTARIX;
-using BriveVan.Objetos.Refval;
-using BriveVan.Negocios.Util;
 using BriveVan.Componentes;
 using System.IO;
-using BriveVan.Objetos.Util;
-using BriveVan.Objetos.Wati;
 
 #endregion usings
 

@@ -1,7 +1,5 @@
 using CALTARIX;
-using BriveVan.Classes.Extensoes;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.Grid;
 using BriveVan.Objetos;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
@@ -17,8 +15,7 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
 using BriveVan.Componentes.CALTARIXFormularios;
-using Util;
-using BriveVan.Classes.Estoque;
+using static BriveVan.Util;
 using System.Data.Common;
 using DevExpress.XtraGrid.Columns;
 using BriveVan.Componentes;

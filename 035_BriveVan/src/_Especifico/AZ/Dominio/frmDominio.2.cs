@@ -6,7 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using CALTARIX.Funcoes;
 using CALTARIX;
-using Util;
+using static BriveVan.Util;
 using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using BriveVan.Objetos.DOMINIO;

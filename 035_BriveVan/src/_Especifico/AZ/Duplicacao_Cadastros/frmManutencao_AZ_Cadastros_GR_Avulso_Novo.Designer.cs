@@ -1,5 +1,4 @@
 using DevExpress.Utils;
-using DevExpress.Utils.Container;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Container;
 using DevExpress.XtraEditors.DXErrorProvider;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using BriveVan.Componentes.Extensoes;
-using BriveVan._Componentes._Util;
 
 namespace BriveVan._Especifico.AZ.Duplicacao_Cadastros
 {

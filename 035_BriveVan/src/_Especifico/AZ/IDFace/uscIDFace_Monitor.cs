@@ -8,7 +8,6 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using CALTARIX.Resources;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Repository;

@@ -12,7 +12,6 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan._Especifico.Alrera.Codigo_Inteligente.Gerador;
 using BriveVan._Especifico.Alrera.Importador_Estrutura;
 using BriveVan._Especifico.Alrera.Listagem_Ferramentas;
-using BriveVan._Especifico.Alrera.Listagem_Produtos;
 
 namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
 {

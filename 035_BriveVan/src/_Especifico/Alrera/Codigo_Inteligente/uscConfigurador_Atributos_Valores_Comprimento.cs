@@ -4,7 +4,7 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
     using BriveVan.Componentes.Extensoes;
     using DevExpress.XtraBars;
     using DevExpress.XtraGrid.Views.Base;
-    using Util;
+    using static BriveVan.Util;
 
     //--------------------------------------------------------------------------------------------------
     public partial class uscConfigurador_Atributos_Valores_Comprimento : System.Windows.Forms.UserControl

@@ -5,7 +5,6 @@ using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Complexos;
-using DevExpress.Spreadsheet.Util;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;

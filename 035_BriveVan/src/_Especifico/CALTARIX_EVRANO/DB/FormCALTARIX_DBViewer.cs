@@ -1,4 +1,3 @@
-using CALTARIX.Winforms.Util;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars.Ribbon;
 

@@ -6,28 +6,15 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using DevExpress.Utils;
 using DevExpress.XtraTab;
-using CALTARIXLib;
-using CALTARIXLib.Atributos;
-using CALTARIXLib.Negocio;
-using CALTARIXLib.Etiquetas;
-using CALTARIXLib.Variaveis;
-using CALTARIXLib.Vetores;
 using DevExpress.XtraPrinting;
 using BriveVan._Componentes;
-using BriveVan._Objetos;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 
-using BriveVan._Componentes.Dados.Parametros;
-using DevExpress.Utils.Layout;
 using DevExpress.XtraEditors.Repository;
-using BriveVan._Negocios._Global;
-using BriveVan._Negocios._Global.Dados;
 using DevExpress.XtraGrid;
-using CALTARIX.SPED.Model;
 using Newtonsoft.Json;
-using BriveVan._Negocios.Configuracoes;
 using CALTARIX.Exceptions;
 #endregion
 

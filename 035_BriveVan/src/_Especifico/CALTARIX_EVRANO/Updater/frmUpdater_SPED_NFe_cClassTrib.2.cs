@@ -3,7 +3,6 @@ using CALTARIX;
 using CALTARIX.Extensions;
 using BriveVan.Global;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Global.GlobalUtil;
 using DevExpress.Spreadsheet;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;

@@ -5,8 +5,6 @@ using CALTARIX;
 using BriveVan.Global;
 using CALTARIX.Extensions;
 using System.Globalization;
-using DevExpress.Office.Model;
-using CALTARIX.DbAssist;
 
 namespace BriveVan._Especifico.CALTARIX_EVRANO.Updater
 {

@@ -2,7 +2,6 @@ using System;
 using CALTARIX;
 using CALTARIX.Exceptions;
 using BriveVan.Objetos;
-using CALTARIXLib;
 
 
 namespace BriveVan._Especifico.Calvorio.Paletes_Devolvidos

@@ -6,15 +6,12 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-using Util;
+using static BriveVan.Util;
 using CALTARIX.Exceptions;
-using BriveVan.Comum;
 using BriveVan.Objetos;
 using System.Data.SqlTypes;
 using System.Data.SqlClient;
 using BriveVan.Componentes.Filtros;
-using BriveVan._Especifico.Calvorio.Paletes_Baixa;
-using BriveVan.Negocios.Especifico.Calvorio;
 using CALTARIX.Resources;
 using DevExpress.XtraGrid.Views.Grid;
 

@@ -11,8 +11,6 @@ using BriveVan.Objetos;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Global;
-using BriveVan.Global.EVRANOGuard;
-using BriveVan.Resources;
 
 namespace BriveVan._Especifico.Dorvevia.Financeiro
 {

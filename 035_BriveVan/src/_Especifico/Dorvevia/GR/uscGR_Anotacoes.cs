@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using CALTARIX.Winforms.Util;
 using CALTARIX;
 using BriveVan.Objetos;
 using BriveVan.Componentes.Extensoes;

@@ -1,12 +1,10 @@
 using CALTARIX;
-using BriveVan._Especifico.Dorvevia.Comercial;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Vendas;
 using BriveVan.Negocios.Vendas.Pedidos;
 using BriveVan.Objetos;
 using DevExpress.Utils;
-using DevExpress.XtraGantt.Services;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -19,7 +17,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.Dorvevia.Gestao_PV
 {

@@ -1,7 +1,7 @@
 using System;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.Dorvevia.Moldes
 {

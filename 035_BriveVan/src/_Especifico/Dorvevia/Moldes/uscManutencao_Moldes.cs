@@ -6,7 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CALTARIX.Winforms.Util;
 using DevExpress.XtraBars.Ribbon;
 
 #endregion

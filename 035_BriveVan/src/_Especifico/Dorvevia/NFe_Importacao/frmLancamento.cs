@@ -1,7 +1,6 @@
 using System;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Global;
-using BriveVan.Global.Util.StandardResult;
 using DevExpress.XtraEditors;
 using System.Data;
 using System.Data.SqlClient;

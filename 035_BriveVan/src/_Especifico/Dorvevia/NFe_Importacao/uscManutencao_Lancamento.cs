@@ -5,10 +5,9 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using CALTARIX;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using Util;
+using static BriveVan.Util;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using CALTARIX;
 using BriveVan.Objetos;
 using CALTARIX.Exceptions;
-using CALTARIX.Pesquisas;
 
 namespace BriveVan._Especifico.GarbeEltavan.Orcamento
 {

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using CALTARIX;
 using CALTARIX.Winforms.Componentes;
 using BriveVan.Componentes.Extensoes;
-using BriveVan._Especifico.GarbeEltavan.Modelos;
-using BriveVan.CPDWS;
 using BriveVan.Global;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;

@@ -1,15 +1,13 @@
 #region Usings
 
 using CALTARIX;
-using CALTARIX.Extensoes;
 using CALTARIX.Winforms.Componentes;
-using BriveVan._Especifico.GarbeEltavan.OrdemDeServico;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using System;
 using System.Data;
-using Util;
+using static BriveVan.Util;
 
 #endregion Usings
 

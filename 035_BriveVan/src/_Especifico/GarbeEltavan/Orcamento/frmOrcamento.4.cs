@@ -1,6 +1,5 @@
 using CALTARIX;
 using CALTARIX.Winforms;
-using BriveVan._Especifico.GarbeEltavan.Materiais;
 using BriveVan._Especifico.GarbeEltavan.Orcamento;
 using System.ComponentModel;
 using System.Windows.Forms;

@@ -1,5 +1,4 @@
 using CALTARIX;
-using CALTARIX.Numeros;
 using CALTARIX.Winforms;
 using CALTARIX.Winforms.Componentes;
 using BriveVan.Componentes;
@@ -14,7 +13,7 @@ using DevExpress.XtraLayout;
 using System;
 using System.Data;
 using System.Text;
-using Util;
+using static BriveVan.Util;
 using Atributos = CALTARIX.Winforms.Atributos;
 using Telas = CALTARIX.Global.Telas;
 

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using CALTARIX.Winforms.Util;
 using BriveVan.Global;
 
 namespace BriveVan._Especifico.Lanvoro.Lista_Preco_Venda

@@ -6,7 +6,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using BriveVan.Componentes.Extensoes;
 using CALTARIX.Winforms;
-using CALTARIX.Winforms.Util;
 using BriveVan.Global;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraGrid.Columns;

@@ -1,5 +1,4 @@
 using CALTARIX;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using DevExpress.XtraBars;

@@ -1,6 +1,4 @@
-using CALTARIX.Classes;
 using BriveVan._Especifico.Lanvoro.Servicos_Externos;
-using BriveVan.Classes;
 using System;
 using System.Windows.Forms;
 

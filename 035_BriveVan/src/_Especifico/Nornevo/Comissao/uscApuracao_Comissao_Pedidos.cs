@@ -1,6 +1,5 @@
 using CALTARIX;
 using CALTARIX.Exceptions;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.Data;
 using DevExpress.Utils;

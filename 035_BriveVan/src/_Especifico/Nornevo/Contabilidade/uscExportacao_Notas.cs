@@ -8,7 +8,6 @@ using DevExpress.Utils.CommonDialogs;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 
 namespace BriveVan._Especifico.Nornevo.Contabilidade {

@@ -17,16 +17,12 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using CALTARIX;
 using CALTARIX.Dominio;
-using CALTARIX.Dominio.Geral;
 using CALTARIX.Extensions;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes;
 using BriveVan.Negocios;
 using BriveVan.Objetos;
-using BriveVan.Objetos.Principal;
-using BriveVan.Objetos._Especifico_.Nornevo_.Drummer_;
-using BriveVan.Negocios._Especifico_.Nornevo_.Drummer_;
 
 namespace BriveVan._Especifico.Nornevo.Drummer
 {

@@ -3,7 +3,6 @@ namespace BriveVan._Especifico.Norratra.Separacao
     using DevExpress.XtraBars;
     using CALTARIX;
     using DevExpress.XtraBars.Ribbon;
-    using DevExpress.XtraGantt.Localization;
     using BriveVan;
     using BriveVan.Componentes;
     using BriveVan.Negocios;

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using CALTARIX.Extensions;
 
 using DevExpress.Spreadsheet;
-using DevExpress.Office.Utils;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
@@ -26,7 +25,6 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Global.GlobalUtil;
 using BriveVan.Negocios.Estoque.Transacao_Estoque;
 using BriveVan.Objetos;
 

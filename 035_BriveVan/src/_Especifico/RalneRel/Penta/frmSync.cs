@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using BriveVan._Especifico.RalneRel.UserControls;
 namespace BriveVan._Especifico.RalneRel.Penta
 {
     public class frmSync : DevExpress.XtraBars.Ribbon.RibbonForm

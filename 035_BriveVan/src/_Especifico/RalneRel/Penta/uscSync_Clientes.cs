@@ -1,12 +1,10 @@
 using CALTARIX;
 using CALTARIX.Resources;
-using CALTARIX.Winforms.Util;
 using BriveVan._Especifico.RalneRel.Penta;
 using BriveVan.Componentes;
 using BriveVan.Componentes.CPDEDI;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos.EDI;
-using BriveVan.Objetos.Global;
 using DevExpress.Utils;
 using DevExpress.Utils.CommonDialogs;
 using DevExpress.Utils.Svg;

@@ -16,7 +16,6 @@ using static CALTARIX.IO.Repositorio;
 using Chilkat;
 using System.Security.Cryptography;
 using BriveVan.Objetos.Repositorio;
-using CALTARIX.Bancario.CNAB.Santander;
 using System.Data.SqlClient;
 using Microsoft.Data.SqlClient;
 

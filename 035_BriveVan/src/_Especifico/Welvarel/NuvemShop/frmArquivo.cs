@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using CALTARIX;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.Welvarel.NuvemShop
 {

@@ -1,15 +1,3 @@
-using BriveVan.Bibliotecas;
-using BriveVan.Bibliotecas.Comercio.PedidoVenda;
-using BriveVan.Bibliotecas.Financeiro;
-using BriveVan.Bibliotecas.Ribbon;
-using BriveVan.Objetos.Comercio;
-using BriveVan.Objetos.CRM;
-using BriveVan.Objetos.Financeiro;
-using BriveVan.Objetos.Forms;
-using BriveVan.Objetos.Global;
-using BriveVan.Objetos.Gerenciamento;
-using BriveVan.Objetos.Relatorios;
-using BriveVan.Objetos.Servicos;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using System.Windows.Forms;

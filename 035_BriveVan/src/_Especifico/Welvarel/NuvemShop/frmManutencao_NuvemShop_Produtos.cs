@@ -1,7 +1,5 @@
-using BriveVan.Bibliotecas.Ribbon;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using CALTARIXLib;
 using System;
 using System.Windows.Forms;
 

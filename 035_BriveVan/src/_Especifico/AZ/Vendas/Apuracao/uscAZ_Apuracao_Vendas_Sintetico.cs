@@ -7,14 +7,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using CALTARIX;
 using CALTARIX.Resources;
-using CALTARIX.Stored_Procedures;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios;
 using BriveVan.Objetos;
 using BriveVan.Objetos._Especifico.AZ;
-using BriveVan.UI;
 using BriveVan._Util;
 using BriveVan._Util.Seguranca;
 using DevExpress.Data;
@@ -24,7 +21,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraRichEdit.Commands;
 
 #endregion
 

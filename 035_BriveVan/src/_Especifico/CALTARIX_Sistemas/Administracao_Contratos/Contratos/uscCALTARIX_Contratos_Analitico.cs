@@ -13,7 +13,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using Util;
+using static BriveVan.Util;
 namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contratos
 {
     /// <summary>

@@ -1,7 +1,6 @@
 #region Usings
 
 using CALTARIX;
-using CALTARIX.Extensoes;
 using CALTARIX.Resources.Idiomas;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;

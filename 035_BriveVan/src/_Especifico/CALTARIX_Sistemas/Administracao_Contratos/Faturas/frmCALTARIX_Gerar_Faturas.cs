@@ -1,5 +1,5 @@
 using BriveVan.Componentes.Extensoes;
-using Util;
+using static BriveVan.Util;
 using DevExpress.XtraEditors;
 
 namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas

@@ -6,7 +6,6 @@ using CALTARIX.Exceptions;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios._Especifico.CALTARIX_Sistemas;
 using BriveVan.Objetos.CALTARIXAdmin;
-using BriveVan.Util;
 
 namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Lancamentos
 {

@@ -5,7 +5,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Lancamentos {
   public class frmCALTARIX_Lancar_Deslocamento : DevExpress.XtraEditors.XtraForm {

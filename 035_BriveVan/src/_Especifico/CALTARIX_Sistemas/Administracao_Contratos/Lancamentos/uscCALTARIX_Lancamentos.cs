@@ -11,12 +11,11 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using CALTARIX.Resources.Idiomas;
-using BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Cadastros;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios;
 using BriveVan.Negocios._Especifico.CALTARIX_Sistemas;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Lancamentos
 {

@@ -13,10 +13,9 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using CALTARIX;
-using CALTARIX.Arquivos;
 using CALTARIX.Resources.Idiomas;
 using BriveVan.Componentes.Extensoes;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Negocios._Especifico.CALTARIX_Sistemas;
 
 #endregion
