@@ -1,12 +1,11 @@
 using CALTARIX;
 using BriveVan.Objetos;
-using BriveVan.Objetos.Pre_DFe.MDFe;
 using BriveVan.Objetos.Pre_DFe.NFe;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Text;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.FENVETOR
 {

@@ -6,7 +6,6 @@ using CALTARIX;
 using CALTARIX.Funcoes;
 using BriveVan.Global;
 using BriveVan.Objetos;
-using BriveVan.Objetos.Telas;
 
 
 namespace BriveVan._Especifico.FENVETOR

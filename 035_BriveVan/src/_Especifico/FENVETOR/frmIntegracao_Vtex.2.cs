@@ -24,7 +24,6 @@ using CALTARIX.Winforms.Componentes;
 
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Funcoes;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Consultas;
 using BriveVan._Especifico.FENVETOR.VTEX;

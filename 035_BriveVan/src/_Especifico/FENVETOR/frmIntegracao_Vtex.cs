@@ -31,7 +31,6 @@ using RestSharp;
 using System.Xml;
 using Newtonsoft.Json;
 using BriveVan._Especifico.FENVETOR.Vtex.SOAP;
-using DevExpress.Data.Extensions;
 using BriveVan._Especifico.FENVETOR.Navegador_Imagens;
 using BriveVan._Especifico.FENVETOR.VTEX;
 using BriveVan._Especifico.FENVETOR.Vtex;

@@ -3,8 +3,6 @@ using System.Data;
 
 using CALTARIX.Exceptions;
 
-using CALTARIX.Comum;
-using CALTARIX.Comum.Mascaras;
 
 using BriveVan.Objetos;
 

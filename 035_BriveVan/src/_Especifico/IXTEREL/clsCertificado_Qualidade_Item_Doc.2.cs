@@ -1,12 +1,9 @@
 using System;
 using System.Data;
 using CALTARIX;
-using CALTARIX.Comercial;
-using CALTARIX.Estoque;
 using CALTARIX.Exceptions;
 using BriveVan.Global;
 using BriveVan.Objetos;
-using CALTARIX.Financeiro;
 using System.Data.SqlClient;
 
 namespace BriveVan._Especifico.IXTEREL

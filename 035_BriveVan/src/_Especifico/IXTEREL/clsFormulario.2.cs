@@ -5,8 +5,6 @@ using CALTARIX.Exceptions;
 using BriveVan.Global;
 using BriveVan.Objetos;
 using System.Data.SqlClient;
-using CALTARIX.Financeiro;
-using CALTARIX.Estoque;
 using CALTARIX.WSUTIL;
 
 namespace BriveVan._Especifico.IXTEREL

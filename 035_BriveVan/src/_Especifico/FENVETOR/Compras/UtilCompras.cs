@@ -1,11 +1,7 @@
 using CALTARIX;
 using CALTARIX.Extensions;
-using BriveVan._Especifico.FENVETOR.Expedicao;
 using BriveVan.Componentes;
 using BriveVan.Objetos;
-using BriveVan.PDF;
-using BriveVan.Relatorios;
-using CALTARIXLib;
 using DevExpress.XtraRichEdit;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using CALTARIX;
 using System.Linq;
 using BriveVan.Componentes.CALTARIXErro;
-using BriveVan.Componentes.MensagemFeedback;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Objetos;

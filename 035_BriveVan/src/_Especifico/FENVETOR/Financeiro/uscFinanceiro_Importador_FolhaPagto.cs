@@ -1,6 +1,5 @@
 using CALTARIX;
 using CALTARIX.Extensions;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Objetos;
@@ -16,7 +15,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.FENVETOR.Financeiro {
     public class uscFinanceiro_Importador_FolhaPagto : UserControl {

@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using CALTARIX.Resources;
 using System.Data.OleDb;
 using System.IO;
-using DevExpress.DataAccess.Excel;
-using DevExpress.DataAccess.Native.Excel;
 using DevExpress.Spreadsheet;
 using BriveVan.Componentes.Extensoes;
 

@@ -1,5 +1,4 @@
 using CALTARIX;
-using CALTARIX.Winforms.Util;
 using BriveVan.CRM.FollowUp;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;

@@ -1,5 +1,4 @@
 using DevExpress.XtraBars.Ribbon;
-using CALTARIX.Winforms.Util;
 using CALTARIX.Extensions;
 using System;
 using System.ComponentModel;

@@ -1,6 +1,5 @@
 using CALTARIX;
 using CALTARIX.Extensions;
-using CALTARIX.Winforms.Util;
 using BriveVan;
 using BriveVan.Cadastros.Compras.Manutencao_Fornecedores;
 using BriveVan.Cadastros.Produto;

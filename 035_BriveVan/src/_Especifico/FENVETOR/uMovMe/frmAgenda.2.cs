@@ -8,44 +8,12 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos._Especifico.FENVETOR;
 using BriveVan.Negocios._Especifico.FENVETOR;
 
-using Util;
-using Util.Excecoes;
-using BriveVan.Full;
-using Util.Calculos;
+using static BriveVan.Util;
 using CALTARIX.Resources;
 using CALTARIX.IO;
-using Util.Calculos.Financeiro;
 
 namespace BriveVan._Especifico.FENVETOR.uMovMe {
     public partial class frmAgenda : DevExpress.XtraEditors.XtraForm {
-        #region Propriedades
-
-        public string ID { get; set; }
-
-        #endregion
-
-        #region Controles
-
-        #region DevExpress
-        private DevExpress.XtraEditors.TextEdit textEdit_ID;
-        private DevExpress.XtraGrid.GridControl gridControl_Item;
-        private BriveVan.Componentes.CALTARIXValidacao caltarixValidacao_Agenda;
-        private DevExpress.XtraTab.XtraTabPage xtraTabPage_Documento_Vinculado;
-        private DevExpress.XtraEditors.TextEdit textEdit_Avulso_Documento;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_Avulso_Tipo_Tarefa;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_Periodos;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_Tipo_Tarefa;
-        private DevExpress.XtraEditors.TextEdit textEdit_Tipo_Movimento;
-        private DevExpress.XtraEditors.TextEdit textEdit_Cliente;
-        private DevExpress.XtraEditors.SearchLookUpEdit searchLookUpEdit_Documentos_Vinculados;
-        private DevExpress.XtraEditors.MemoEdit memoEdit_Obs_Nota;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEdit_Tempo_Espera;
-        private DevExpress.XtraEditors.SearchLookUpEdit searchLookUpEdit_Avulso_Entidade;
-        private DevExpress.XtraEditors.TextEdit textEdit_Avulso_Entidade;
-        private DevExpress.XtraEditors.RadioGroup radioGroup_Tipo;
-        #endregion
-
-        #endregion
 
         /// <summary>
         /// Switches the form between the linked-document tab and the standalone tab. When an

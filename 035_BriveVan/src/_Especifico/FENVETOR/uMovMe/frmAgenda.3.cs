@@ -21,7 +21,6 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
     public partial class frmAgenda : DevExpress.XtraEditors.XtraForm
     {
 
-        public string ID { get; set; }
 
         public void Carregar()
         {

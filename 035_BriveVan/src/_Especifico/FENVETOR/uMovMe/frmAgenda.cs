@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using CALTARIX.Winforms.Componentes;
-using Util;
+using static BriveVan.Util;
 using DevExpress.XtraGrid.Views.Grid;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.XtraGrid.Views.Base;

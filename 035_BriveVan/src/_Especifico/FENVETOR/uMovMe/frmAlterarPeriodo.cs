@@ -4,7 +4,6 @@ using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using BriveVan.Objetos._Especifico.FENVETOR;
-using BriveVan.Objetos.Automacoes;
 using DevExpress.XtraEditors.Repository;
 using System;
 using System.Collections.Generic;

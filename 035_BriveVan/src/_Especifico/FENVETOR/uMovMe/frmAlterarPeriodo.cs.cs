@@ -10,7 +10,7 @@ using BriveVan.Objetos;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos._Especifico.FENVETOR;
 using BriveVan.Componentes;
-using Util;
+using static BriveVan.Util;
 using CALTARIX;
 
 namespace BriveVan._Especifico.FENVETOR.uMovMe

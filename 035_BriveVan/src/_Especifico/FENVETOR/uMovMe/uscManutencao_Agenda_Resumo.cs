@@ -1,6 +1,5 @@
 using CALTARIX;
 using CALTARIX.Winforms;
-using CALTARIX.Winforms.Util;
 using static BriveVan.Componentes.Extensoes.ExtGridView;
 using static BriveVan.Componentes.Extensoes.ExtRibbonPageGroup;
 using BriveVan.Componentes._Especifico.CALTARIX_FENVETOR_Agenda_uMovMe;

@@ -5,7 +5,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using CALTARIX;
-using CALTARIX.Winforms.Util;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
@@ -13,12 +12,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using BriveVan.Objetos.Std;
 using CALTARIX.Exceptions.Std;
-using CALTARIX.Resources.Std;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.Utils;
-using CALTARIX.NFe.Schemas.Std.R4.NFe;
-using DevExpress.XtraSpreadsheet.Model;
-using DevExpress.XtraPrinting.Native;
 
 namespace BriveVan._Especifico.IXTEREL.Estoque {
   [ToolboxItem(false)]

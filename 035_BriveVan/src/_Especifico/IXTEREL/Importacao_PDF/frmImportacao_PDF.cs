@@ -24,7 +24,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
 {

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using CALTARIX;
-using CALTARIX.Comum;
 using CALTARIX.Dominio;
 using CALTARIX.Exceptions;
 using BriveVan.Componentes.Extensoes;

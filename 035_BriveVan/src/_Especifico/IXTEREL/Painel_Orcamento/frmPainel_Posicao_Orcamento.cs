@@ -1,9 +1,5 @@
-using CALTARIX.Conexao;
-using CALTARIX.Enums;
 using CALTARIX.Extensions;
-using CALTARIX.WinForms;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Comum;
 using BriveVan.Global;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors;

@@ -6,7 +6,6 @@ using CALTARIX;
 using CALTARIX.Extensions;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Containers;
 using BriveVan.Componentes.CALTARIXCrystalReports;
 using DevExpress.XtraBars;
 using BriveVan.Objetos;

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using RestSharp;
 using Chilkat;
-using BriveVan._Especifico.FENVETOR.Vtex.REST.API;
 using static BriveVan._Especifico.FENVETOR.Vtex.REST.API.ProductSpecifications;
 using static BriveVan._Especifico.FENVETOR.Vtex.REST.API.Products;
 using static BriveVan._Especifico.FENVETOR.Vtex.REST.API.SkuFiles;

@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using BriveVan._Especifico.FENVETOR.Vtex;
 using BriveVan._Especifico.FENVETOR.VTEX;
-using BriveVan._Especifico.FENVETOR.Vtex.REST.API;
 using static BriveVan._Especifico.FENVETOR.Vtex.REST.API.Products;
 using static BriveVan._Especifico.FENVETOR.Vtex.REST.API.ProductSpecifications;
 using static BriveVan._Especifico.FENVETOR.Vtex.REST.API.SkuFiles;

@@ -3,7 +3,6 @@ using BriveVan.Objetos;
 using System;
 using System.Linq;
 using System.ServiceModel;
-using System.ServiceModel.Channels;
 
 
 namespace BriveVan._Especifico.FENVETOR.Vtex.SOAP

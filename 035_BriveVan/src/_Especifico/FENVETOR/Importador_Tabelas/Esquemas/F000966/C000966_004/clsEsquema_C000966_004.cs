@@ -1,4 +1,3 @@
-using BriveVan.Objetos.Importador_Tabelas;
 using DevExpress.Spreadsheet;
 using System;
 using System.Collections.Generic;

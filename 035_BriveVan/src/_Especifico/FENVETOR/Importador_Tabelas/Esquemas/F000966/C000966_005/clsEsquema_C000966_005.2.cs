@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 
-using BriveVan._Interno.BriveVan._Negocios.Std._Importador_Tabelas;
 
 using DevExpress.Spreadsheet;
 

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using DevExpress.Spreadsheet;
-using DevComp;
 using CALTARIX;
 using BriveVan;
 using BriveVan.Negocios;

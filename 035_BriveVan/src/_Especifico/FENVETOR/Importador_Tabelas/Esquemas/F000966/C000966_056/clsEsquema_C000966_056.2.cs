@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using DevExpress.Spreadsheet;
-using BriveVan._Especifico.FENVETOR.Importador_Tabelas.Interface;
 
 namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_056
 {
