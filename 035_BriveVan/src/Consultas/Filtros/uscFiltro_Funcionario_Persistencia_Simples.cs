@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using CALTARIX.Winforms.Componentes;
 using BriveVan.Objetos;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 
 namespace BriveVan.Consultas.Filtros
 {

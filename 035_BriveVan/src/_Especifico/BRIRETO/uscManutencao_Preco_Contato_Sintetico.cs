@@ -1,3 +1,5 @@
+using static CALTARIX.Winforms.Util;
+using static BriveVan.Util;
 using System;
 using System.ComponentModel;
 using System.Data;

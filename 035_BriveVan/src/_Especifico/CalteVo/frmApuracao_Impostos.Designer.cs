@@ -39,7 +39,7 @@ namespace BriveVan._Especifico.CalteVo
             this.groupControl_Opcoes = new DevExpress.XtraEditors.GroupControl();
             this.uscFiltro_Filial_searchLookUpEdit_Filtro = new BriveVan.Consultas.Filtros.uscFiltro_Filial_searchLookUpEdit();
             this.lblPeriodo = new DevExpress.XtraEditors.LabelControl();
-            this.evranoPeriodo_Fechamento = new CALTARIX.Winforms.Componentes.CALTARIXPeriodo();
+            this.evranoPeriodo_Fechamento = new BriveVan.Componentes.CALTARIXPeriodo.CALTARIXPeriodo();
             this.labelControl_Filial = new DevExpress.XtraEditors.LabelControl();
             this.gridView2 = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gridView3 = new DevExpress.XtraGrid.Views.Grid.GridView();
@@ -220,7 +220,7 @@ namespace BriveVan._Especifico.CalteVo
         private DevExpress.XtraEditors.GroupControl groupControl_Opcoes;
         private Consultas.Filtros.uscFiltro_Filial_searchLookUpEdit uscFiltro_Filial_searchLookUpEdit_Filtro;
         private DevExpress.XtraEditors.LabelControl lblPeriodo;
-        private CALTARIX.Winforms.Componentes.CALTARIXPeriodo evranoPeriodo_Fechamento;
+        private BriveVan.Componentes.CALTARIXPeriodo.CALTARIXPeriodo evranoPeriodo_Fechamento;
         private DevExpress.XtraEditors.LabelControl labelControl_Filial;
         private DevExpress.XtraBars.BarButtonItem barButtonItem1;
         private DevExpress.XtraBars.BarButtonItem barButtonItem_Exportar;

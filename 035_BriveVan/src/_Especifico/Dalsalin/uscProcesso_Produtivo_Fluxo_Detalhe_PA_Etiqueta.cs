@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using CALTARIX;
+using static BriveVan._Especifico.Dalsalin.UtilDalsalin;
 using CALTARIX.Funcoes;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;

@@ -4,7 +4,7 @@ using DevExpress.XtraEditors;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using static Util.Mensagem;
+using static BriveVan.Util.Mensagem;
 
 namespace BriveVan._Especifico.IXTEREL
 {

@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using CALTARIX;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;

@@ -8,6 +8,7 @@ using DevExpress.XtraBars.FluentDesignSystem;
 
 using BriveVan._Especifico.Alrera.Drummer;
 using BriveVan.Componentes.Extensoes;
+using BriveVan.Integracoes.Drummer;
 
 using BriveVan._Especifico.Alrera.Codigo_Inteligente.Gerador;
 using BriveVan._Especifico.Alrera.Importador_Estrutura;

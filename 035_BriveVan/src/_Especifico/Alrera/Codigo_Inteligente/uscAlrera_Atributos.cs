@@ -7,6 +7,7 @@ using System.Text;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using BriveVan.Componentes.Extensoes;
+using BriveVan.Producao.Codigo_Inteligente;
 using static BriveVan.Componentes.Extensoes.ExtGridView;
 
 namespace BriveVan._Especifico.Alrera.Codigo_Inteligente

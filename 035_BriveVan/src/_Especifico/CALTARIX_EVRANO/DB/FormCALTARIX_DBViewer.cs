@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars.Ribbon;
 

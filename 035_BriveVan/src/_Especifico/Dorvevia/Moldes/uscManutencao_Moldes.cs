@@ -1,5 +1,6 @@
 #region USING
 
+using static CALTARIX.Winforms.Util;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using System;

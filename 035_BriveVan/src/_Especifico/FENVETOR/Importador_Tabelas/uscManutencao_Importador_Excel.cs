@@ -25,6 +25,7 @@ using BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas;
 
 namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 {
+    using DocumentFormat = DevExpress.Spreadsheet.DocumentFormat;
     [ToolboxItem( false )]
     public class uscManutencao_Importador_Excel : UserControl
     {

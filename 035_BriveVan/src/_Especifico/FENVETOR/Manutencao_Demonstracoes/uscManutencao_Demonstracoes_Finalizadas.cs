@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using CALTARIX;
 using BriveVan.CRM.FollowUp;
 using BriveVan.Componentes;

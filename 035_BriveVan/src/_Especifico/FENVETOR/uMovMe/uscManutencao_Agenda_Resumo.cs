@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using CALTARIX;
 using CALTARIX.Winforms;
 using static BriveVan.Componentes.Extensoes.ExtGridView;

@@ -14,8 +14,6 @@ using System;
 using System.Data;
 using System.Text;
 using static BriveVan.Util;
-using Atributos = CALTARIX.Winforms.Atributos;
-using Telas = CALTARIX.Global.Telas;
 
 namespace BriveVan._Especifico.GarbeEltavan.Orcamento
 {

@@ -10,6 +10,7 @@ using System.Windows.Forms;
 
 namespace BriveVan._Especifico.IXTEREL.Service_Anexos
 {
+    using clsSessao = BriveVan.Objetos.clsSessao;
     public class clsUpload_Anexos_Nota_de_Terceiro
     {
         private ConexaoSqlClient myConexao;

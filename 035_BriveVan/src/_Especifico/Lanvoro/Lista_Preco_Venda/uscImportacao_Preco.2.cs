@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using System;

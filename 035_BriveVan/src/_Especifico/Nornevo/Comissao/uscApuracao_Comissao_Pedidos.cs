@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using CALTARIX;
 using CALTARIX.Exceptions;
 using BriveVan.Componentes.Extensoes;
@@ -10,7 +11,7 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraSplashScreen;
-using Negocios;
+using BriveVan.Negocios;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

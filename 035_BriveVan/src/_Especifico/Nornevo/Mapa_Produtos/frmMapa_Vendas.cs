@@ -2,6 +2,8 @@ using System.Windows.Forms;
 using BriveVan.Componentes;
 using DevExpress.XtraBars.Ribbon;
 
+using BriveVan._Especifico.Nornevo.Drummer;
+
 namespace BriveVan._Especifico.Nornevo.Mapa_Produtos
 {
     public class frmMapa_Vendas : RibbonForm

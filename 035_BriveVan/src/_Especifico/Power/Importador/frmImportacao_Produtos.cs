@@ -9,9 +9,9 @@ using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 
-using Mensagem = Util.Mensagem;
-using Erros = Util.Erros;
-using Logon = Util.Logon;
+using Mensagem = BriveVan.Util.Mensagem;
+using Erros = BriveVan.Util.Erros;
+using Logon = BriveVan.Util.Logon;
 
 namespace BriveVan._Especifico.Power.Importador
 {

@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using CALTARIX;
 using CALTARIX.Resources;
 using BriveVan._Especifico.RalneRel.Penta;

@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using CALTARIX.Resources;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using BriveVan.Componentes;
+using BriveVan.Fiscal.Manifesto;
 
 namespace BriveVan._Especifico.Temp.Manifesto_Dest
 {

@@ -1,5 +1,6 @@
 #region
 
+using static CALTARIX.Winforms.Util;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -1,3 +1,4 @@
+using static BriveVan.Util;
 using System;
 using System.Data;
 using System.Windows.Forms;

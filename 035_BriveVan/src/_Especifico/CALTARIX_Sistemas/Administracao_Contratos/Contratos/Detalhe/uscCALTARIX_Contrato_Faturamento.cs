@@ -11,7 +11,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using static BriveVan.Util;
-using _Convert = BriveVan.Global.Convert;
 
 namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contratos.Detalhe
 {

@@ -1,0 +1,26 @@
+// Written from its callers (frmManutencao_Lista_Alemanha): the panel stands in no part and no part names the data it lists, so it
+// holds the members its host calls (Carregar, Criar_Ribbon) and shows an empty grid.
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace BriveVan._Especifico.AZ.Lista_Alemanha
+{
+    public class uscManutencao_Lista_Alemanha : UserControl
+    {
+        private readonly GridControl gridControl_Principal = new GridControl { Dock = DockStyle.Fill };
+        private readonly GridView gridView_Principal = new GridView();
+
+        public uscManutencao_Lista_Alemanha()
+        {
+            gridControl_Principal.MainView = gridView_Principal;
+            Controls.Add(gridControl_Principal);
+        }
+        public void Carregar() { gridControl_Principal.RefreshDataSource(); }
+        /// <summary>The host's ribbon page; this panel adds no buttons of its own.</summary>
+        public RibbonPage Pagina_Ribbon { get; private set; }
+        public void Criar_Ribbon(RibbonPage objRibbonPage) { Pagina_Ribbon = objRibbonPage; }
+    }
+}

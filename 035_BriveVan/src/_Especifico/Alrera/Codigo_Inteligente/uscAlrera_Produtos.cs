@@ -1,0 +1,23 @@
+// Written from its callers (frmConfigurador): the panel stands in no part and no part names the data it lists, so it
+// holds the members its host calls (Carregar) and shows an empty grid.
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
+{
+    public class uscAlrera_Produtos : UserControl
+    {
+        private readonly GridControl gridControl_Principal = new GridControl { Dock = DockStyle.Fill };
+        private readonly GridView gridView_Principal = new GridView();
+
+        public uscAlrera_Produtos()
+        {
+            gridControl_Principal.MainView = gridView_Principal;
+            Controls.Add(gridControl_Principal);
+        }
+        public void Carregar() { gridControl_Principal.RefreshDataSource(); }
+    }
+}

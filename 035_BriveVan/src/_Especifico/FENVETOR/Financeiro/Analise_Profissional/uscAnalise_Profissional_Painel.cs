@@ -1,0 +1,22 @@
+// Written from its callers (frmAnalise_Profissional): the panel stands in no part and no part names the data it lists, so it
+// holds the members its host calls (none) and shows an empty grid.
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace BriveVan._Especifico.FENVETOR.Financeiro.Analise_Profissional
+{
+    public class uscAnalise_Profissional_Painel : UserControl
+    {
+        private readonly GridControl gridControl_Principal = new GridControl { Dock = DockStyle.Fill };
+        private readonly GridView gridView_Principal = new GridView();
+
+        public uscAnalise_Profissional_Painel()
+        {
+            gridControl_Principal.MainView = gridView_Principal;
+            Controls.Add(gridControl_Principal);
+        }
+    }
+}

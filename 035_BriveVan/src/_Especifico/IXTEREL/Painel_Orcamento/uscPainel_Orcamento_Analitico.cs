@@ -1,0 +1,26 @@
+// Written from its callers (frmPainel_Orcamento): the panel stands in no part and no part names the data it lists, so it
+// holds the members its host calls (Carregar, Criar_Ribbon) and shows an empty grid.
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace BriveVan._Especifico.IXTEREL.Painel_Orcamento
+{
+    public class uscPainel_Orcamento_Analitico : UserControl
+    {
+        private readonly GridControl gridControl_Principal = new GridControl { Dock = DockStyle.Fill };
+        private readonly GridView gridView_Principal = new GridView();
+
+        public uscPainel_Orcamento_Analitico()
+        {
+            gridControl_Principal.MainView = gridView_Principal;
+            Controls.Add(gridControl_Principal);
+        }
+        public void Carregar() { gridControl_Principal.RefreshDataSource(); }
+        /// <summary>The host's ribbon page; this panel adds no buttons of its own.</summary>
+        public RibbonPage Pagina_Ribbon { get; private set; }
+        public void Criar_Ribbon(RibbonPage objRibbonPage) { Pagina_Ribbon = objRibbonPage; }
+    }
+}

@@ -1,0 +1,30 @@
+// Written from its callers (frmApuracao): the panel stands in no part and no part names the data it lists, so it
+// holds the members its host calls (Atualizar_Grid, Carregar, Criar_Ribbon) and shows an empty grid.
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace BriveVan._Especifico.Lanvoro.Servicos_Externos
+{
+    public class uscApuracao_Analitico : UserControl
+    {
+        private readonly GridControl gridControl_Principal = new GridControl { Dock = DockStyle.Fill };
+        private readonly GridView gridView_Principal = new GridView();
+
+        public uscApuracao_Analitico()
+        {
+            gridControl_Principal.MainView = gridView_Principal;
+            Controls.Add(gridControl_Principal);
+        }
+        public DateTime Data_Inicial { get; set; }
+        public DateTime Data_Final { get; set; }
+        public bool Pendentes { get; set; }
+        public void Atualizar_Grid() { gridControl_Principal.RefreshDataSource(); }
+        public void Carregar() { gridControl_Principal.RefreshDataSource(); }
+        /// <summary>The host's ribbon page; this panel adds no buttons of its own.</summary>
+        public RibbonPage Pagina_Ribbon { get; private set; }
+        public void Criar_Ribbon(RibbonPage objRibbonPage) { Pagina_Ribbon = objRibbonPage; }
+    }
+}

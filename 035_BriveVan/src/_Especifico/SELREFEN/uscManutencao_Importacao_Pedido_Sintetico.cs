@@ -1,0 +1,22 @@
+// Written from its callers (frmManutencao_Importacao_Pedido): the panel stands in no part and no part names the data it lists, so it
+// holds the members its host calls (none) and shows an empty grid.
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+
+namespace BriveVan._Especifico.SELREFEN
+{
+    public class uscManutencao_Importacao_Pedido_Sintetico : UserControl
+    {
+        private readonly GridControl gridControl_Principal = new GridControl { Dock = DockStyle.Fill };
+        private readonly GridView gridView_Principal = new GridView();
+
+        public uscManutencao_Importacao_Pedido_Sintetico()
+        {
+            gridControl_Principal.MainView = gridView_Principal;
+            Controls.Add(gridControl_Principal);
+        }
+    }
+}
