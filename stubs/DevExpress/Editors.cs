@@ -474,7 +474,8 @@ namespace DevExpress.XtraEditors
             }
             set
             {
-                if (value < -1 || value >= Properties.Items.Count) throw new ArgumentOutOfRangeException(nameof(value));
+                // An index outside the items clears the value, as the suite's editor does.
+                if (value < -1 || value >= Properties.Items.Count) value = -1;
                 int old = SelectedIndex;
                 EditValue = value == -1 ? null : ItemValue(Properties.Items[value]);
                 if (old != value) OnSelectedIndexChanged();
