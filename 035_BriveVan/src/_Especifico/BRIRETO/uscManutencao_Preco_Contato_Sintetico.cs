@@ -20,6 +20,8 @@ using CALTARIX;
 using BriveVan.Objetos;
 using BriveVan.Componentes.Extensoes;
 using CALTARIX.Resources;
+using Trabalho = BriveVan.Util.Trabalho;
+using Mensagem = BriveVan.Util.Mensagem;
 
 namespace BriveVan._Especifico.BRIRETO
 {

@@ -138,7 +138,7 @@ namespace BriveVan._Especifico.Bebedouro
             // evranoCadastro_Produto
             // 
             this.evranoCadastro_Produto.Chave = "";
-            this.evranoCadastro_Produto.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Exibindo;
+            this.evranoCadastro_Produto.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Visualizando;
             // 
             // layoutControlItem1
             // 

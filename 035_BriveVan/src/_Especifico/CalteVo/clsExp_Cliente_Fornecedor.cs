@@ -206,7 +206,7 @@ namespace BriveVan._Especifico.CalteVo
         /// </summary>
         private string Acerta_Tamnho(string value, int Tamanho)
         {
-            return EVRANO.Funcoes.Texto.Preencher_String(EVRANO.Funcoes.Texto.Pegar_Esquerda(value.Trim(), Tamanho), Tamanho, ' ', EVRANO.Funcoes.Texto.eGet_CompleteString.Right);
+            return EVRANO.Funcoes.Texto.Preencher_String(EVRANO.Funcoes.Texto.Pegar_Esquerda(value.Trim(), Tamanho), Tamanho, ' ', EVRANO.Funcoes.Texto.eGet_CompleteString.Direita);
         }
 
         /// <summary>

@@ -418,7 +418,7 @@ namespace BriveVan._Especifico.DalriZo
             // evranoCadastro_Certificado
             // 
             this.evranoCadastro_Certificado.Chave = "";
-            this.evranoCadastro_Certificado.Estado_Cadastro = EVRANOCadastro.eStatus_Cadastro.Sem_Inicializacao;
+            this.evranoCadastro_Certificado.Estado_Cadastro = EVRANOCadastro.eStatus_Cadastro.Descarregado;
             // 
             // frmTipos_Emenda_Adicionar
             // 

@@ -234,7 +234,7 @@ namespace BriveVan._Especifico.Dorvevia
             // evranoCadastro_Certificado
             // 
             this.evranoCadastro_Certificado.Chave = "";
-            this.evranoCadastro_Certificado.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.NENHUM;
+            this.evranoCadastro_Certificado.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Descarregado;
             // 
             // frmTipos_Emenda_Adicionar
             // 

@@ -2017,7 +2017,7 @@ namespace BriveVan._Especifico.IXTEREL
             this.xtraTabPage_Anexos.Text = "Anexos";
             // evranoCadastro_Certificado
             this.evranoCadastro_Certificado.Chave = "";
-            this.evranoCadastro_Certificado.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Nenhum;
+            this.evranoCadastro_Certificado.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Descarregado;
             // frmCertificado_Qualidade_Doc
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;

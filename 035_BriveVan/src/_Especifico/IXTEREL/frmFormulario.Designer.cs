@@ -737,7 +737,7 @@ namespace BriveVan._Especifico.IXTEREL
 			// evranoCadastro_Certificado
 			// 
 			this.evranoCadastro_Certificado.Chave = "";
-			this.evranoCadastro_Certificado.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Nenhum;
+			this.evranoCadastro_Certificado.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Descarregado;
 			// 
 			// frmFormulario
 			// 

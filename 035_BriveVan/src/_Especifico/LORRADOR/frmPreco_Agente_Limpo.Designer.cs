@@ -34,7 +34,7 @@ namespace BriveVan._Especifico.LORRADOR
             this.SuspendLayout();
 
             this.evranoCadastro_Validar.Chave = "";
-            this.evranoCadastro_Validar.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Inserindo;
+            this.evranoCadastro_Validar.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Novo;
 
             this.comboBoxEdit_Servico.Location = new System.Drawing.Point(105, 38);
             this.comboBoxEdit_Servico.Name = "comboBoxEdit_Servico";

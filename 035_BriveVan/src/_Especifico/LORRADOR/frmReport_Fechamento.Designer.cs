@@ -189,7 +189,7 @@ namespace BriveVan._Especifico.LORRADOR {
             // evranoCadastro_Fechamento
             // 
             evranoCadastro_Fechamento.Chave = "";
-            evranoCadastro_Fechamento.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.ecNavegar;
+            evranoCadastro_Fechamento.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Visualizando;
             // 
             // uscFiltro_Filial_Filial
             // 

@@ -267,7 +267,7 @@ namespace BriveVan._Especifico.PRIVERIO
             // evranoCadastro_Producao
             // 
             this.evranoCadastro_Producao.Chave = "";
-            this.evranoCadastro_Producao.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.NULL;
+            this.evranoCadastro_Producao.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Descarregado;
             this.evranoCadastro_Producao.Form_Posicao_Zero = true;
             this.evranoCadastro_Producao.Permitir_Alterar_Codigo = false;
             this.evranoCadastro_Producao.RibbonControl_Controlado = null;

@@ -14,6 +14,7 @@ using BriveVan.Objetos;
 using DevExpress.XtraEditors;
 using BriveVan.Negocios;
 using BriveVan.Global;
+using Mensagem = BriveVan.Util.Mensagem;
 
 namespace BriveVan._Especifico.PrisaVel
 {

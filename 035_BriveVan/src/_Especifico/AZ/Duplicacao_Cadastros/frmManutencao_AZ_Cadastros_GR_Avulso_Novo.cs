@@ -27,7 +27,7 @@ namespace BriveVan._Especifico.AZ.Duplicacao_Cadastros
         {
             // Wires the Salvar method to the form's confirm button; the shown code has no other
             // path that sets DialogResult.OK.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.TP_Negocios, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Salvar, false);
             
             //  BD_Origem
             comboBoxEdit_BD_Origem.Properties.BeginUpdate();

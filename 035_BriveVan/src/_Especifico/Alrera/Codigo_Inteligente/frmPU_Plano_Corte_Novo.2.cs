@@ -20,7 +20,7 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
 
         private void Inicializar_Componentes()
         {
-            BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Confirmar, Salvar);
+            BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Ok, Salvar);
 
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Nome, "");
             caltarixValidacao.CALTARIX_Executar_Validacao(false);

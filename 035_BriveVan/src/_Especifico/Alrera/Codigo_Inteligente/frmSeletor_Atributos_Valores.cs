@@ -90,7 +90,7 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
 
         private void Inicializar_Componentes()
         {
-            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.OK, Selecionar);
+            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Ok, Selecionar);
 
             var Config_GridView = new ExtGridView.GridView_Atributos
             {

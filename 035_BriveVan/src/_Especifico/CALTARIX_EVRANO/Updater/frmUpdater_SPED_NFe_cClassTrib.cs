@@ -25,7 +25,7 @@ namespace BriveVan._Especifico.CALTARIX_EVRANO.Updater
         {
             // Answering No returns before any connection is opened, and the table is left
             // untouched.
-            if (GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma importação do mapeamento abaixo?") == GlobalUtil.Mensagem.WindowsDialogResult.Nao)
+            if (GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma importação do mapeamento abaixo?") == GlobalUtil.Mensagem.WindowsDialogResult.No)
             {
                 return;
             }

@@ -11,6 +11,8 @@ using static BriveVan.Componentes.Extensoes.ExtRibbonControl;
 using static BriveVan.Componentes.Extensoes.ExtRibbonPage;
 using static BriveVan.Componentes.Extensoes.ExtRibbonPageGroup;
 using static BriveVan.Componentes.Extensoes.ExtControl;
+using Trabalho = BriveVan.Util.Trabalho;
+using Mensagem = BriveVan.Util.Mensagem;
 
 namespace BriveVan._Especifico.CALTARIX_EVRANO.Updater
 {

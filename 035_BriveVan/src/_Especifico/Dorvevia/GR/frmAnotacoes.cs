@@ -140,7 +140,7 @@ namespace BriveVan._Especifico.Dorvevia.GR
                     Obj.Evento_Gera_Ocupacao = false;
                     Obj.Evento_Pessoal = true;
                     Obj.Valor = 0;
-                    Obj.Prioridade = clsEvento_FollowUp.ePrioridade.Baixa;
+                    Obj.Prioridade = clsEvento_FollowUp.ePrioridade.Prioridade_Baixa;
                     // The category is built from its key alone, with no session, because only the
                     // ID is written.
                     Obj.Categoria = new clsEvento_FollowUp_Categoria((clsSessao)null) { ID = comboBoxEdit_Tipo.CALTARIX_Pegar_Item().Chave };
@@ -203,7 +203,7 @@ namespace BriveVan._Especifico.Dorvevia.GR
             // evranoCadastro_Validar
             // 
             this.evranoCadastro_Validar.Chave = "";
-            this.evranoCadastro_Validar.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Consulta;
+            this.evranoCadastro_Validar.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Visualizando;
             // 
             // labelControl1
             // 

@@ -45,7 +45,7 @@ namespace BriveVan._Especifico.Dorvevia.Gestao_PV
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Gravar, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
             
             myRequisicao_Compra_Multiplo_Grid = new uscRequisicao_Compra_Multiplo_Grid();
             myRequisicao_Compra_Multiplo_Grid.Dock = DockStyle.Fill;

@@ -45,7 +45,7 @@ namespace BriveVan._Especifico.Dorvevia.Gestao_PV
         {
             // Registers Salvar as the confirm action. The button starts disabled and is enabled
             // below only for members of the production group.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Confirmacao_Recusar, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Salvar, false);
             var BtSalvar = this.CALTARIX_Pegar_Botao_Confirmacao();
             BtSalvar.Enabled = false;
 

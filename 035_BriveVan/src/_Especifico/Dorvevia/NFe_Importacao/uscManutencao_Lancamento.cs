@@ -11,6 +11,7 @@ using BriveVan.Componentes.Extensoes;
 using static BriveVan.Util;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
+using Trabalho = BriveVan.Util.Trabalho;
 
 namespace BriveVan._Especifico.Dorvevia.NFe_Importacao {
 

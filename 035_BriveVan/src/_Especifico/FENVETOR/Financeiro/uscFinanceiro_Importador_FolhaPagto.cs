@@ -17,6 +17,7 @@ using System.Data;
 using System.Text;
 using System.Windows.Forms;
 using static BriveVan.Util;
+using Mensagem = BriveVan.Util.Mensagem;
 
 namespace BriveVan._Especifico.FENVETOR.Financeiro {
     public class uscFinanceiro_Importador_FolhaPagto : UserControl {
@@ -443,19 +444,19 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro {
             ConexaoSqlClient objConexao = new ConexaoSqlClient(Logon.String_Conexao);
 
             caltarixFiltro_Plano_Contas_searchLookUpEdit_Vale.CALTARIX_Permitir_Opcao_Todos = false;
-            caltarixFiltro_Plano_Contas_searchLookUpEdit_Vale.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Titulo_Pagar_Receber);
+            caltarixFiltro_Plano_Contas_searchLookUpEdit_Vale.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Pagar_e_Receber);
             caltarixFiltro_Plano_Contas_searchLookUpEdit_Vale.Conta_Fluxo_Caixa = new clsConta_Fluxo_Caixa { ID = "010010037" };
 
             caltarixFiltro_Plano_Contas_searchLookUpEdit_Salario.CALTARIX_Permitir_Opcao_Todos = false;
-            caltarixFiltro_Plano_Contas_searchLookUpEdit_Salario.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Titulo_Pagar_Receber);
+            caltarixFiltro_Plano_Contas_searchLookUpEdit_Salario.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Pagar_e_Receber);
             caltarixFiltro_Plano_Contas_searchLookUpEdit_Salario.Conta_Fluxo_Caixa = new clsConta_Fluxo_Caixa { ID = "010010037"};
 
             caltarixFiltro_Plano_Contas_searchLookUpEdit_Comissao.CALTARIX_Permitir_Opcao_Todos = false;
-            caltarixFiltro_Plano_Contas_searchLookUpEdit_Comissao.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Titulo_Pagar_Receber);
+            caltarixFiltro_Plano_Contas_searchLookUpEdit_Comissao.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Pagar_e_Receber);
             caltarixFiltro_Plano_Contas_searchLookUpEdit_Comissao.Conta_Fluxo_Caixa = new clsConta_Fluxo_Caixa { ID = "010010004" };
 
             caltarixFiltro_Plano_Contas_searchLookUpEdit_HE.CALTARIX_Permitir_Opcao_Todos = false;
-            caltarixFiltro_Plano_Contas_searchLookUpEdit_HE.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Titulo_Pagar_Receber);
+            caltarixFiltro_Plano_Contas_searchLookUpEdit_HE.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Pagar_e_Receber);
             caltarixFiltro_Plano_Contas_searchLookUpEdit_HE.Conta_Fluxo_Caixa = new clsConta_Fluxo_Caixa { ID = "010010130" };
 
 

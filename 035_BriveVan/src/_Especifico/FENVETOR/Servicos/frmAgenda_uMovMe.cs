@@ -41,7 +41,7 @@ namespace BriveVan._Especifico.FENVETOR.Servicos
 
         private void Inicializar_Componentes()
         {
-            Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, Componentes.Extensoes.ExtXtraForm.eTP_Conf.Opcao_Venda, this.Salvar, false);
+            Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok, this.Salvar, false);
             Componentes.Extensoes.ExtGridView.GridView_Atributos gridView_Itens_Attr = new Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DefaultBoolean.True,

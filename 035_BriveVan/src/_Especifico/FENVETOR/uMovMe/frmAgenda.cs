@@ -193,7 +193,7 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
             };
 
             ExtGridView.CALTARIX_Ajustar_UI(gridView_Itens, atributos);
-            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Salvar_Incluir, Salvar, false);
+            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             gridView_Itens.CellValueChanged += GridView_Itens_CellValueChanged;
             // These names must match the item table columns, whether the table comes from the

@@ -38,7 +38,7 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
             // When the driver filter finishes loading an employee, that employee's vehicle is
             // preselected.
             this.uscFiltro_Motorista_Persistencia_Simples1.Controle_Persistencia_Simples.Carregou += Controle_Persistencia_Simples_Carregou;
-            BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.STP_Salvar, Salvar, false);
+            BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             // This connection is only used to fill the vehicle lookup and is closed right after.
             ConexaoSqlClient Conexao = new ConexaoSqlClient(Logon.String_Conexao);

@@ -27,7 +27,7 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento
         /// </summary>
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar_Somente, this.Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, this.Salvar, false);
 
             var atributosPadrao = new ExtGridView.GridView_Atributos()
             {

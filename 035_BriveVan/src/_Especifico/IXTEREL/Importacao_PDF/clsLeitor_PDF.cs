@@ -460,7 +460,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
                      itemDaVez = new Item { Pagina = l.Pagina, Valores = valores };
                      resultado.Itens.Add(itemDaVez);
                   }
-                  else if (itemDaVez != null && descricao != null && layout.Briridor_Sem_Chave == clsLayout_PDF_Mapeamento.eBriridor_Sem_Chave.Continua_Descricao
+                  else if (itemDaVez != null && descricao != null && layout.Briridor_Sem_Chave == clsLayout_PDF_Mapeamento.eBriridor_Sem_Chave.Juntar_Descricao
                            && valores.Keys.All(k => k == descricao.Titulo)) // descrição que o fornecedor quebrou em duas linhas
                   {
                      itemDaVez.Valores.TryGetValue(descricao.Titulo, out var sAlgo);

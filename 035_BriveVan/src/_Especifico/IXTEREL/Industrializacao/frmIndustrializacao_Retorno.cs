@@ -72,7 +72,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Icone_Coroa, Retornar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok, Retornar, false);
             textEdit_Quantidade_Retornada.CALTARIX_Ajustar_Campo_Numerico(true, "#,###,###,##0.000");
             textEdit_Quantidade_Cancelada.CALTARIX_Ajustar_Campo_Numerico(true, "#,###,###,##0.000");
             // Limits the note to 240 characters.

@@ -37,7 +37,7 @@ namespace BriveVan._Especifico.IXTEREL.Painel_Orcamento
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.OK, this.Salvar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, this.Salvar);
 
             var conn = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
             // The list offers a "<NÃO DEFINIDO>" entry; validation in Salvar must reject it before

@@ -1109,13 +1109,13 @@ namespace BriveVan._Especifico.Lanvoro.PV_Importacao
             {
                 objCliente.CPF = string.Empty;
                 objCliente.CNPJ = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(row["CPF_CNPJ"].ToString());
-                objCliente.Tipo_Pessoa = BriveVan.Objetos.clsCliente.eTipo_Pessoa.Juridica;
+                objCliente.Tipo_Pessoa = BriveVan.Objetos.clsCliente.eTipo_Pessoa.Pessoa_Juridica;
             }
             else
             {
                 objCliente.CPF = CALTARIX.Funcoes.Texto.Pegar_Numeros(row["CPF_CNPJ"].ToString());
                 objCliente.CNPJ = string.Empty;
-                objCliente.Tipo_Pessoa = BriveVan.Objetos.clsCliente.eTipo_Pessoa.Fisica;
+                objCliente.Tipo_Pessoa = BriveVan.Objetos.clsCliente.eTipo_Pessoa.Pessoa_Fisica;
             }
 
             objCliente.Razao_Social = row["nome_do_comprador"].ToString();

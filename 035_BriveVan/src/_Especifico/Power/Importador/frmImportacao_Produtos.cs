@@ -68,7 +68,7 @@ namespace BriveVan._Especifico.Power.Importador
                 myParametros = objAnteriores.Copiar();
             }
 
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Sim_Fechar, Confirmar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Confirmar);
 
             ((LabelControl)lblBanco).CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Importante);
             ((LabelControl)lblRegras).CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao);

@@ -11,6 +11,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using static BriveVan.Util;
+using Trabalho = BriveVan.Util.Trabalho;
+using Mensagem = BriveVan.Util.Mensagem;
 
 namespace BriveVan._Especifico.TALBELOR.GalroNix
 {

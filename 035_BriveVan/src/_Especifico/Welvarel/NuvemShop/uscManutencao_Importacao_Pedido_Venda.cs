@@ -1073,13 +1073,13 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
             {
                 objCliente.CPF = string.Empty;
                 objCliente.CNPJ = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(row["CPF_CNPJ"].ToString());
-                objCliente.Tipo_Pessoa = clsCliente.eTipo_Pessoa.PJ;
+                objCliente.Tipo_Pessoa = clsCliente.eTipo_Pessoa.Pessoa_Juridica;
             }
             else
             {
                 objCliente.CPF = CALTARIX.Funcoes.Texto.Pegar_Numeros(row["CPF_CNPJ"].ToString());
                 objCliente.CNPJ = string.Empty;
-                objCliente.Tipo_Pessoa = clsCliente.eTipo_Pessoa.PF;
+                objCliente.Tipo_Pessoa = clsCliente.eTipo_Pessoa.Pessoa_Fisica;
             }
 
             objCliente.Razao_Social = row["nome_do_comprador"].ToString();

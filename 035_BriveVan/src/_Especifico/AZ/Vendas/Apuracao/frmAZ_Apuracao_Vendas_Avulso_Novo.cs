@@ -44,7 +44,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Apuracao
         private void Inicializar_Componentes()
         {
             // OK runs Salvar; Salvar closes the form itself on success.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.eOk_e_Cancelar, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Salvar, false);
             // Numeric editors show up to six decimals, and the calculations in Salvar keep that
             // precision.
             textEdit_Valor_Bruto.CALTARIX_Ajustar_Campo_Numerico(true, "#,###,###,##0.00####");

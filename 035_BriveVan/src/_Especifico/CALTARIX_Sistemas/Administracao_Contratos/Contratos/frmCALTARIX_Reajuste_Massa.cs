@@ -38,7 +38,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
             InitializeComponent();
             myIDs = listIDs;
             myResumo = sResumo;
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(Componentes.Extensoes.ExtXtraForm.eTP_Conf.Confirmar_Canelar, Confirmar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok, Confirmar);
             labelControl_Resumo.Text = sResumo;
             ((RepositoryItemButtonEdit)comboBoxEdit_Tipo.Properties).TextEditStyle = TextEditStyles.HideTextEditor;
             comboBoxEdit_Tipo.CALTARIX_Adicionar_Item(cntPercentual, "Percentual (%)");

@@ -35,7 +35,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Eventos
 		#region Inicialização de componentes
 		private void Inicializar_Componentes()
 		{
-			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Basico, Salvar, false);
+			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Salvar, false);
 			_Carregar_Combo(comboBoxEdit_Natureza, Cadastro_Evento_Cobranca.Naturezas);
 			_Carregar_Combo(comboBoxEdit_Sinal, Cadastro_Evento_Cobranca.Sinais);
 			_Carregar_Combo(comboBoxEdit_Unidade, Cadastro_Evento_Cobranca.Unidades);

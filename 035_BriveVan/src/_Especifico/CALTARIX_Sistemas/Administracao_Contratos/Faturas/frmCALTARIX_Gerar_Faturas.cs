@@ -38,7 +38,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas
         {
             this.InitializeComponent();
 
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.eOK, this.Confirmar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, this.Confirmar, false);
 
             this.labelControl_Vencimento.Appearance.Font = new System.Drawing.Font(this.labelControl_Vencimento.Font, System.Drawing.FontStyle.Bold);
 

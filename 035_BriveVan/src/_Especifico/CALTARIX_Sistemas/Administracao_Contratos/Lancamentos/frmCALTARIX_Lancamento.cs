@@ -7,6 +7,7 @@ using CALTARIX.Exceptions;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios._Especifico.CALTARIX_Sistemas;
 using BriveVan.Objetos.CALTARIXAdmin;
+using Erros = BriveVan.Util.Erros;
 
 namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Lancamentos
 {
@@ -42,7 +43,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Lancame
         private void Inicializar_Componentes()
         {
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(
-                ExtXtraForm.eTP_Conf.close_accept, Salvar, false);
+                ExtXtraForm.eTP_Conf.Ok, Salvar, false);
 
             // Combos: não editáveis, escolha por popup
             comboBoxEdit_Contrato.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;

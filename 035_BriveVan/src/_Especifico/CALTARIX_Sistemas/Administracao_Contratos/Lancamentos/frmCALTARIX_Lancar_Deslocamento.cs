@@ -32,7 +32,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Lancame
     public frmCALTARIX_Lancar_Deslocamento() {
       InitializeComponent();
 
-      this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Tela_Com_Botao_Cancelar, Salvar, false);
+      this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Salvar, false);
 
       // Apenas seleção pela lista, sem digitação no campo
       comboBoxEdit_Contrato.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;

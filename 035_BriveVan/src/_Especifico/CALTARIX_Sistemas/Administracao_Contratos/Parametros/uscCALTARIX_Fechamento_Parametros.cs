@@ -232,7 +232,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Paramet
                     caltarixFiltro_Conta_Boleto.CALTARIX_Permitir_Opcao_Todos = false;
                     caltarixFiltro_Conta_Boleto.CALTARIX_Carregar(conexao, eTipo_Conta.Receber, null);
 
-                    comboBoxEdit_Tipo_Pagamento.CALTARIX_Carregar_Tipo_Pagamento(conexao, clsTipo_Pagamento.eCarregar_Uso.AReceber, true, "<NÃO DEFINIDO>", false);
+                    comboBoxEdit_Tipo_Pagamento.CALTARIX_Carregar_Tipo_Pagamento(conexao, clsTipo_Pagamento.eCarregar_Uso.Receber, true, "<NÃO DEFINIDO>", false);
                     comboBoxEdit_Cod_Emissao.CALTARIX_Carregar_Movimento_Financeiro(conexao, new clsTipo_Movimento_Financeiro.FT
                     {
                         Mov_de_Emissao = clsTipo_Movimento_Financeiro.FT.eTp.AReceber

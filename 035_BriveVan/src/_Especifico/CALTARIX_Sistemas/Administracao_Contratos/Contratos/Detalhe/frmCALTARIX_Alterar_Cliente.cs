@@ -21,7 +21,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
             myContrato_ID = sContrato_ID;
             myCliente_Atual = sCliente_Atual;
 
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.BI_Ctes_Salvar, Confirmar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Confirmar, false);
 
             labelControl_Atual.Text = "Cliente atual: " + sCliente_Atual;
         }

@@ -33,7 +33,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
             this.myContrato_ID = sContrato_ID;
 
             // Configurações visuais
-            ExtForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtForm.eTP_Conf.Somente_Gravar_Fechar_Ajuda, Salvar, false);
+            ExtForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtForm.eTP_Conf.Salvar, Salvar, false);
             ExtTxt.CALTARIX_Ajustar_Campo_Numerico(this.textEdit_Km, true, "#,###,###,##0.00");
             ExtTxt.CALTARIX_Ajustar_Campo_Numerico(this.textEdit_Tempo_Deslocamento, true, "#,###,###,##0.00");
 
