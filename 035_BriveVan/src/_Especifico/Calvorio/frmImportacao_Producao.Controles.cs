@@ -13,6 +13,7 @@ using BriveVan.Componentes;
 using BriveVan.Componentes.CALTARIXPivotTable;
 using BriveVan.Integracoes;
 using BriveVan.Componentes.Extensoes;
+using Extensoes = BriveVan.Componentes.Extensoes;
 
 namespace BriveVan._Especifico.Calvorio
 {

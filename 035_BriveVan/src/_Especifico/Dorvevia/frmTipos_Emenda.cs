@@ -19,6 +19,7 @@ using Chilkat;
 using CALTARIX;
 
 using static BriveVan.Util;
+using Funcoes = CALTARIX.Funcoes;
 
 namespace BriveVan._Especifico.Dorvevia
 {

@@ -6,6 +6,7 @@ using CALTARIX;
 using CALTARIX.Funcoes;
 using BriveVan.Global;
 using BriveVan.Objetos;
+using Funcoes = CALTARIX.Funcoes;
 
 
 namespace BriveVan._Especifico.FENVETOR

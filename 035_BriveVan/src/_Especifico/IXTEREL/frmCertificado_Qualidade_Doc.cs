@@ -11,6 +11,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using static BriveVan.Util;
+using Funcoes = CALTARIX.Funcoes;
 
 
 namespace BriveVan._Especifico.IXTEREL

@@ -512,7 +512,7 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro
             //Fechar
             var groupTMP_FECHAR = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             groupTMP_FECHAR.Tag = "##";
-            BarButtonItem barButtonItemTMP_FECHAR = Funcoes_RibbonControl.Criar_Botao(groupTMP_FECHAR, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Close_16x16, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Close_16x16, null, true, false);
+            BarButtonItem barButtonItemTMP_FECHAR = Funcoes_RibbonControl.Criar_Botao(groupTMP_FECHAR, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, null, true, false);
             barButtonItemTMP_FECHAR.ItemClick += (object e, ItemClickEventArgs s) =>
             {
                 this.ParentForm.Close();

@@ -189,9 +189,9 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
                 // Pendente
                 List<string> listaInvalidos = dtProcessos.AsEnumerable()
                     .Where(x => Convert.ToInt32(x["indu_stat"]) !=
-                        (int)clsIndustrializacao.eStatus.RemessaSaida &&
+                        (int)clsIndustrializacao.eStatus.Envio_Pendente &&
                         Convert.ToInt32(x["indu_stat"]) !=
-                        (int)clsIndustrializacao.eStatus.RetornoEntrada)
+                        (int)clsIndustrializacao.eStatus.Retorno_Pendente)
                     .Select(x => string.Format("{0} - {1}",
                         x["Numero"], clsIndustrializacao.Texto_Status(
                             (clsIndustrializacao.eStatus)Convert.ToInt32(

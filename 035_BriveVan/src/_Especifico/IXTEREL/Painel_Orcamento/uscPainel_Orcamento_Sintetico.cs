@@ -3,6 +3,7 @@ using System;
 using System.Windows.Forms;
 using BriveVan.Componentes;
 using DevExpress.XtraGrid.Columns;
+using Extensoes = BriveVan.Componentes.Extensoes;
 
 namespace BriveVan._Especifico.IXTEREL.Painel_Orcamento
 {

@@ -12,6 +12,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Extensoes = BriveVan.Componentes.Extensoes;
 
 namespace BriveVan._Especifico.TALBELOR.GalroNix
 {
