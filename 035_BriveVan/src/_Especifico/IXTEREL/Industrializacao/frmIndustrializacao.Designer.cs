@@ -320,7 +320,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
       // 
       // caltarixFiltro_Movimento_Saida
       // 
-      this.caltarixFiltro_Movimento_Saida.CALTARIX_Opcao_Selecionada = BriveVan.Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Todos;
+      this.caltarixFiltro_Movimento_Saida.CALTARIX_Opcao_Selecionada = BriveVan.Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Movimentos_Todos;
       this.caltarixFiltro_Movimento_Saida.CALTARIX_Permitir_Opcao_Buscar = true;
       this.caltarixFiltro_Movimento_Saida.CALTARIX_Permitir_Opcao_Todos = true;
       this.caltarixFiltro_Movimento_Saida.CALTARIX_ReadOnly = false;
@@ -341,7 +341,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
       // 
       // caltarixFiltro_Movimento_Entrada
       // 
-      this.caltarixFiltro_Movimento_Entrada.CALTARIX_Opcao_Selecionada = BriveVan.Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Todos;
+      this.caltarixFiltro_Movimento_Entrada.CALTARIX_Opcao_Selecionada = BriveVan.Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Movimentos_Todos;
       this.caltarixFiltro_Movimento_Entrada.CALTARIX_Permitir_Opcao_Buscar = true;
       this.caltarixFiltro_Movimento_Entrada.CALTARIX_Permitir_Opcao_Todos = true;
       this.caltarixFiltro_Movimento_Entrada.CALTARIX_ReadOnly = false;

@@ -69,7 +69,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
 
     private void Inicializar_Componentes()
     {
-      this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Tp_Confirmar, Salvar, true);
+      this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Salvar, true);
       Criar_Botoes_Extras();
 
       textEdit_Item_Quantidade.CALTARIX_Ajustar_Campo_Numerico(true, "#,###,###,##0.000");

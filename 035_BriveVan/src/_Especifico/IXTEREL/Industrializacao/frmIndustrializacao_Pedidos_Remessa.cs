@@ -35,8 +35,8 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
         {
             // Cancel runs Cancelar and Save runs Processar.
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(
-                ExtXtraForm.eTP_Des.bCancel, new Action(Cancelar), 
-                ExtXtraForm.eTP_Conf.bSave, new Action(Processar));
+                ExtXtraForm.eTP_Des.Cancelar, new Action(Cancelar), 
+                ExtXtraForm.eTP_Conf.Salvar, new Action(Processar));
 
             labelControl_Informacao.CALTARIX_Estilo_Informativo(
                 ExtLabelControl.eTipo_Informativo.Information,
@@ -329,7 +329,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
             // 
             // caltarixFiltro_Movimento_Saida
             // 
-            this.caltarixFiltro_Movimento_Saida.CALTARIX_Opcao_Selecionada = global::BriveVan.Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Nenhuma;
+            this.caltarixFiltro_Movimento_Saida.CALTARIX_Opcao_Selecionada = global::BriveVan.Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Nao_Selecionado;
             this.caltarixFiltro_Movimento_Saida.CALTARIX_Permitir_Opcao_Buscar = true;
             this.caltarixFiltro_Movimento_Saida.CALTARIX_Permitir_Opcao_Todos = true;
             this.caltarixFiltro_Movimento_Saida.CALTARIX_ReadOnly = false;
@@ -350,7 +350,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
             // 
             // caltarixFiltro_Movimento_Entrada
             // 
-            this.caltarixFiltro_Movimento_Entrada.CALTARIX_Opcao_Selecionada = global::BriveVan.Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Nenhuma;
+            this.caltarixFiltro_Movimento_Entrada.CALTARIX_Opcao_Selecionada = global::BriveVan.Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Nao_Selecionado;
             this.caltarixFiltro_Movimento_Entrada.CALTARIX_Permitir_Opcao_Buscar = true;
             this.caltarixFiltro_Movimento_Entrada.CALTARIX_Permitir_Opcao_Todos = true;
             this.caltarixFiltro_Movimento_Entrada.CALTARIX_ReadOnly = false;
