@@ -1129,7 +1129,7 @@ namespace BriveVan._Especifico.FENVETOR.Compras
                     unEvento_FollowUp.Evento_Gera_Ocupacao = false;
                     unEvento_FollowUp.Evento_Pessoal = false;
                     unEvento_FollowUp.Valor = 0;
-                    unEvento_FollowUp.Prioridade = BriveVan.Objetos.clsEvento_FollowUp.ePrioridade.Baixa;
+                    unEvento_FollowUp.Prioridade = BriveVan.Objetos.clsEvento_FollowUp.ePrioridade.Prioridade_Baixa;
                     unEvento_FollowUp.Salvar();
 
                     CALTARIX.SQLEdit unSqlEdit = new CALTARIX.SQLEdit();

@@ -109,7 +109,7 @@ namespace BriveVan._Especifico.FENVETOR.Compras
                 // Verifica se a geração de financeiro já ocorreu para não permitir o usuário salvar novamente.
                 if (Convert.ToInt32(conexao.Pegar_Campo(string.Format("SELECT COUNT(0) FROM Account_ToPay WHERE topa_buyo_id = {0}", myPedido.ID))) == 0)
                 {
-                    ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Confirmar, Salvar, false);
+                    ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Ok, Salvar, false);
                     layoutControlItem_Mensagem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                     CALTARIX_Financeiro_Ja_Gerado = false;
                 }

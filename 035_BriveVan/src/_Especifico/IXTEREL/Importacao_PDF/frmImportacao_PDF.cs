@@ -25,6 +25,7 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using static BriveVan.Util;
+using Erros = BriveVan.Util.Erros;
 
 namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
 {
@@ -65,7 +66,7 @@ namespace BriveVan._Especifico.IXTEREL.Importacao_PDF
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.eTP_14, this.Incluir_No_Documento, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, this.Incluir_No_Documento, true);
 
             this.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Icones_SVG.Importar_1);
 

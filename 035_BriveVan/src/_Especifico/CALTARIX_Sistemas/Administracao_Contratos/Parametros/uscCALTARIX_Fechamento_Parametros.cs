@@ -509,7 +509,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Paramet
             // 
             // caltarixFiltro_Tipo_Movimento
             // 
-            this.caltarixFiltro_Tipo_Movimento.CALTARIX_Opcao_Selecionada = CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Todos;
+            this.caltarixFiltro_Tipo_Movimento.CALTARIX_Opcao_Selecionada = CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Movimentos_Todos;
             this.caltarixFiltro_Tipo_Movimento.CALTARIX_Permitir_Opcao_Buscar = true;
             this.caltarixFiltro_Tipo_Movimento.CALTARIX_Permitir_Opcao_Todos = true;
             this.caltarixFiltro_Tipo_Movimento.CALTARIX_ReadOnly = false;
