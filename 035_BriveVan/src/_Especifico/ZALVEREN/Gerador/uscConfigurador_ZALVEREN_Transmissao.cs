@@ -1,5 +1,6 @@
-// Written from its callers (frmConfigurador_ZALVEREN): the panel stands in no part and no part names the data it lists, so it
-// holds the members its host calls (none) and shows an empty grid.
+// Written from its callers (frmConfigurador_ZALVEREN): the panel stands in no part. It holds the members its host
+// calls (none) and shows an empty grid: what it would list and load is not written
+// (no part names its query).
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
