@@ -93,14 +93,14 @@ namespace BriveVan._Especifico.PRIVERIO
 
                     conSql = new CALTARIX.ConexaoSqlClient(CALTARIX.Winforms.Util.Logon.String_Conexao);
 
-                    BriveVan.Objetos.clsProduto contProduto = new BriveVan.Objetos.clsProduto(CALTARIX.Winforms.Util.Sessao.Sessao_Atual, conSql);
+                    BriveVan.Objetos.clsProduto contProduto = new BriveVan.Objetos.clsProduto(BriveVan.Util.Sessao.Sessao_Atual, conSql);
                     // This reads the product chosen in the filter. The filter is tagged for
                     // validation in Inicializar_Componentes, and that check runs before this
                     // point.
                     contProduto.Pkey = uscFiltro_Produto_Persistencia_Simples_Produto.Produto.Pkey;
                     contProduto.Carregar();
 
-                    contAlmoxarifado = new BriveVan.Objetos.clsAlmoxarifado(CALTARIX.Winforms.Util.Sessao.Sessao_Atual, conSql);
+                    contAlmoxarifado = new BriveVan.Objetos.clsAlmoxarifado(BriveVan.Util.Sessao.Sessao_Atual, conSql);
                     contAlmoxarifado.Pkey = cntAlmoxarifado_Padrao_Id;
                     contAlmoxarifado.Carregar();
 
@@ -119,7 +119,7 @@ namespace BriveVan._Especifico.PRIVERIO
 
                     }
 
-                    BriveVan.Objetos.Complexos.clsEstoque contEst = new BriveVan.Objetos.Complexos.clsEstoque(CALTARIX.Winforms.Util.Sessao.Sessao_Atual, conSql);
+                    BriveVan.Objetos.Complexos.clsEstoque contEst = new BriveVan.Objetos.Complexos.clsEstoque(BriveVan.Util.Sessao.Sessao_Atual, conSql);
 
                     // The transaction opens only after the product, warehouse and cost are loaded,
                     // so those reads run outside it. Every Movimentar call below runs inside it,
@@ -129,7 +129,7 @@ namespace BriveVan._Especifico.PRIVERIO
                     // Each amount is posted only when it is greater than zero. A zero or negative
                     // entry produces no movement, so nothing is recorded for it.
                     if (evranoTextEditNumero_Producao.Valor > 0) {
-                        contTipo_Movimento = new BriveVan.Objetos.clsTipo_Movimento(CALTARIX.Winforms.Util.Sessao.Sessao_Atual, conSql);
+                        contTipo_Movimento = new BriveVan.Objetos.clsTipo_Movimento(BriveVan.Util.Sessao.Sessao_Atual, conSql);
                         contTipo_Movimento.Pkey = cntMovimento_Producao_Dia_Id;
 
                         contEst.Movimentar(dateEdit_Data.DateTime,
@@ -147,8 +147,8 @@ namespace BriveVan._Especifico.PRIVERIO
                         // Each posted amount gets a new stock object and a new movement type. The
                         // only things shared between movements are the connection, the product,
                         // the warehouse and the unit cost.
-                        contEst = new BriveVan.Objetos.Complexos.clsEstoque(CALTARIX.Winforms.Util.Sessao.Sessao_Atual, conSql);
-                        contTipo_Movimento = new BriveVan.Objetos.clsTipo_Movimento(CALTARIX.Winforms.Util.Sessao.Sessao_Atual, conSql);
+                        contEst = new BriveVan.Objetos.Complexos.clsEstoque(BriveVan.Util.Sessao.Sessao_Atual, conSql);
+                        contTipo_Movimento = new BriveVan.Objetos.clsTipo_Movimento(BriveVan.Util.Sessao.Sessao_Atual, conSql);
                         contTipo_Movimento.Pkey = cntMovimento_Perda_Producao_Dia_Id;
 
                         contEst.Movimentar(dateEdit_Data.DateTime,
@@ -163,8 +163,8 @@ namespace BriveVan._Especifico.PRIVERIO
                     }
 
                     if (evranoTextEditNumero_Entrada.Valor > 0) {
-                        contEst = new BriveVan.Objetos.Complexos.clsEstoque(CALTARIX.Winforms.Util.Sessao.Sessao_Atual, conSql);
-                        contTipo_Movimento = new BriveVan.Objetos.clsTipo_Movimento(CALTARIX.Winforms.Util.Sessao.Sessao_Atual, conSql);
+                        contEst = new BriveVan.Objetos.Complexos.clsEstoque(BriveVan.Util.Sessao.Sessao_Atual, conSql);
+                        contTipo_Movimento = new BriveVan.Objetos.clsTipo_Movimento(BriveVan.Util.Sessao.Sessao_Atual, conSql);
                         contTipo_Movimento.Pkey = cntMovimento_Diferenca_Entrada_Id;
 
                         contEst.Movimentar(dateEdit_Data.DateTime,
@@ -179,8 +179,8 @@ namespace BriveVan._Especifico.PRIVERIO
                     }
 
                     if (evranoTextEditNumero_Saida.Valor > 0) {
-                        contEst = new BriveVan.Objetos.Complexos.clsEstoque(CALTARIX.Winforms.Util.Sessao.Sessao_Atual, conSql);
-                        contTipo_Movimento = new BriveVan.Objetos.clsTipo_Movimento(CALTARIX.Winforms.Util.Sessao.Sessao_Atual, conSql);
+                        contEst = new BriveVan.Objetos.Complexos.clsEstoque(BriveVan.Util.Sessao.Sessao_Atual, conSql);
+                        contTipo_Movimento = new BriveVan.Objetos.clsTipo_Movimento(BriveVan.Util.Sessao.Sessao_Atual, conSql);
                         contTipo_Movimento.Pkey = cntMovimento_Diferenca_Saida_Id;
 
                         contEst.Movimentar(dateEdit_Data.DateTime,

@@ -30,7 +30,7 @@ namespace BriveVan._Especifico.AZ.IDFace {
 			// ── Lê parâmetros do sistema ───────────────────────────────────────
 			CALTARIX.ConexaoSqlClient _cnProc = null;
 			try {
-				_cnProc = new CALTARIX.ConexaoSqlClient(BriveVan.Global.Util.Logon.String_Conexao);
+				_cnProc = new CALTARIX.ConexaoSqlClient(BriveVan.Global.GlobalUtil.Logon.String_Conexao);
 				_settings = new clsIDFace_Settings {
 					Host = clsParametro.Pegar(_cnProc, "ERP_CONTROLID_HOST", "").Valor,
 					Port = Convert.ToInt32(clsParametro.Pegar(_cnProc, "ERP_CONTROLID_PORT", "").Valor),

@@ -9,6 +9,7 @@ using System.Windows.Forms;
 
 namespace BriveVan._Especifico.Alrera.Importador_Estrutura
 {
+    using DocumentFormat = DevExpress.Spreadsheet.DocumentFormat;
     public class uscImportador_Estrutura : UserControl
     {
         /// <summary>

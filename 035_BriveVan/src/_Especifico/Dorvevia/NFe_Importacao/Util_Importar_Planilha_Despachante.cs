@@ -7,6 +7,7 @@ using DevExpress.Spreadsheet;
 
 namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
 {
+    using DocumentFormat = DevExpress.Spreadsheet.DocumentFormat;
     /// <summary>
     /// Uma briridor lida do primeiro bloco da planilha de reembolsáveis do despachante.
     /// </summary>

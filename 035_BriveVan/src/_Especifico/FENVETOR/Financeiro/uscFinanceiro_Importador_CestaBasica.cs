@@ -28,6 +28,7 @@ using BriveVan.Objetos;
 
 namespace BriveVan._Especifico.FENVETOR.Financeiro
 {
+    using DocumentFormat = DevExpress.Spreadsheet.DocumentFormat;
     /// <summary>
     /// Screen that reads a payroll sheet into Titulo rows for review, then saves the marked rows as
     /// payable titles.

@@ -2089,7 +2089,7 @@ namespace BriveVan._Especifico.Power.Importador
                         String sUnidade = Texto(row, "UnidadeNova").ToUpper();
                         String sOrigem = Texto(row, "OrigemNova");
 
-                        BriveVan.Objetos.clsProduto objProduto = new BriveVan.Objetos.clsProduto(BriveVan.Global.GlobalUtil.Util.Sessao.Sessao_Atual, objConexao);
+                        BriveVan.Objetos.clsProduto objProduto = new BriveVan.Objetos.clsProduto(BriveVan.Global.GlobalUtil.Sessao.Sessao_Atual, objConexao);
                         // The SKU is trimmed here, the same way Validar_Criacao measures it
                         // against TAMANHO_MAX_CODIGO.
                         objProduto.Codigo = Codigo_Para_Criar(sCodigo);
@@ -2334,7 +2334,7 @@ namespace BriveVan._Especifico.Power.Importador
                 objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
                 /// Tipos de movimento marcados como ajuste de estoque.
-                BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento objMovimentos = new BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento(BriveVan.Global.GlobalUtil.Util.Sessao.Sessao_Atual, objConexao);
+                BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento objMovimentos = new BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento(BriveVan.Global.GlobalUtil.Sessao.Sessao_Atual, objConexao);
                 objMovimentos.Filtros = new BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro { Movimento_Ajuste_Estoque = BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Boolean.Sim };
                 objMovimentos.Atualizar_Grid();
 
@@ -2355,7 +2355,7 @@ namespace BriveVan._Especifico.Power.Importador
                     return;
                 }
 
-                objTransacao = new BriveVan.Objetos.clsTransacao_Estoque(BriveVan.Global.GlobalUtil.Util.Sessao.Sessao_Atual, objConexao);
+                objTransacao = new BriveVan.Objetos.clsTransacao_Estoque(BriveVan.Global.GlobalUtil.Sessao.Sessao_Atual, objConexao);
                 objTransacao.Tipo = BriveVan.Objetos.clsTransacao_Estoque.eTipo.Transacao;
                 objTransacao.Tipo_Transacao = BriveVan.Objetos.clsTransacao_Estoque.eTransacao.Entrada_de_Produtos;
                 objTransacao.Tipo_Movimento_Entrada = new BriveVan.Objetos.clsTipo_Movimento(null) { ID = objMovimentoEntrada.GridCol_ID };
@@ -2376,7 +2376,7 @@ namespace BriveVan._Especifico.Power.Importador
                     {
                         Decimal dCusto = Numero(row, "Custo") ?? 0M;
 
-                        BriveVan.Objetos.clsTransacao_Estoque_Item objItem = new BriveVan.Objetos.clsTransacao_Estoque_Item(BriveVan.Global.GlobalUtil.Util.Sessao.Sessao_Atual, objConexao);
+                        BriveVan.Objetos.clsTransacao_Estoque_Item objItem = new BriveVan.Objetos.clsTransacao_Estoque_Item(BriveVan.Global.GlobalUtil.Sessao.Sessao_Atual, objConexao);
                         objItem.Transacao_Estoque = objTransacao;
                         objItem.Almoxarifado_Origem = objAlmoxarifado;
                         objItem.Almoxarifado_Destino = null;
