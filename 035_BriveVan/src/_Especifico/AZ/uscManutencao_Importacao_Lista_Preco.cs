@@ -212,7 +212,7 @@ namespace BriveVan._Especifico.AZ
             objRibbonPageGroup_Opcoes.Tag = "##"; //Escondido do OCULTAR / MOSTRAR GRUPO
 
             //Insere Botões
-            DevExpress.XtraBars.BarButtonItem objBotao_Importar_Lista_Preco = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Opcoes, "Importar Lista Preço", "barButtonItem_Importar_Lista_Preco", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Commit, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Commit, null, true, false);
+            DevExpress.XtraBars.BarButtonItem objBotao_Importar_Lista_Preco = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Opcoes, "Importar Lista Preço", "barButtonItem_Importar_Lista_Preco", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Salvar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Salvar, null, true, false);
             objBotao_Importar_Lista_Preco.ItemClick += ObjBotao_Importar_Lista_Preco_ItemClick;
 
 

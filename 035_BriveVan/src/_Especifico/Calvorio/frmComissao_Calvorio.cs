@@ -142,10 +142,10 @@
                 this.ribbon_Comissao.Images = CALTARIX.Winforms.Util.Criar_ImageCollection_16();
                 this.ribbon_Comissao.LargeImages = CALTARIX.Winforms.Util.Criar_ImageCollection_32();
                 //
-                barButtonItem_Apurar.ImageIndex = Convert.ToInt16(CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.calculator);
-                barButtonItem_Apurar.LargeImageIndex = Convert.ToInt16(CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.calculator);
-                barButtonItem_Excluir.ImageIndex = Convert.ToInt16(CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.cancelar);
-                barButtonItem_Excluir.LargeImageIndex = Convert.ToInt16(CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.cancelar);
+                barButtonItem_Apurar.ImageIndex = Convert.ToInt16(CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM);
+                barButtonItem_Apurar.LargeImageIndex = Convert.ToInt16(CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM);
+                barButtonItem_Excluir.ImageIndex = Convert.ToInt16(CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Cancelar);
+                barButtonItem_Excluir.LargeImageIndex = Convert.ToInt16(CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Cancelar);
                 ((BarItem)CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao_Fechar(this.ribbon_Comissao.Pages[0])).ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(Fechar_ItemClick);
                 //
                 this.uscFiltro_Vendedor_Consulta.Mudou_Vendedor += new EventHandler<EventArgs>(uscFiltro_Vendedor_Consulta_Mudou_Vendedor);

@@ -233,14 +233,14 @@ namespace BriveVan._Especifico.Dorvevia
 
             RibbonPageGroup objRibbonPageGroup_Principal = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Principal", "ribbonPageGroup_Principal");
             objRibbonPageGroup_Principal.Tag = "##";
-            DevExpress.XtraBars.BarButtonItem objBotao_Importar_Metas = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Importar Metas", "barButtonItem_Importar_Metas", eIcones_ImageIndex_16_32.Sistema_Arquivo, eIcones_ImageIndex_16_32.Sistema_Arquivo, null, true, false);
+            DevExpress.XtraBars.BarButtonItem objBotao_Importar_Metas = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Importar Metas", "barButtonItem_Importar_Metas", eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM, null, true, false);
             objBotao_Importar_Metas.ItemClick += ObjBotao_Importar_Metas_ItemClick;
             // Starts disabled and is enabled by Gerenciar_Ribbon once rows are loaded.
             objBotao_Importar_Metas.Enabled = false;
 
             RibbonPageGroup objRibbonPageGroup_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objRibbonPageGroup_Fechar.Tag = "##";
-            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Sistema_Excluir, eIcones_ImageIndex_16_32.Sistema_Excluir, null, true, false);
+            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM, null, true, false);
             // Closes the whole hosting form, not just this control.
             objBotao_Fechar.ItemClick += (e, s) => { this.ParentForm.Close(); };
 

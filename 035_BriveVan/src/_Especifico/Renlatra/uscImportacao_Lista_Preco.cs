@@ -409,17 +409,17 @@ namespace BriveVan._Especifico.Renlatra
         {
             DevExpress.XtraBars.Ribbon.RibbonPageGroup objGrupo_Principal = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Principal", "ribbonPageGroup_Principal");
             objGrupo_Principal.Tag = "##";
-            DevExpress.XtraBars.BarButtonItem objBotao_Importar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Importar CSV", "barButtonItem_Importar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.barButtonItem_Importar_16x16, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.barButtonItem_Importar_32x32, null, true, false);
+            DevExpress.XtraBars.BarButtonItem objBotao_Importar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Importar CSV", "barButtonItem_Importar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM, null, true, false);
             objBotao_Importar.ItemClick += ObjBotao_Importar_ItemClick;
-            DevExpress.XtraBars.BarButtonItem objBotao_Exportacao_Nacional = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Exporta CSV Produto Nacional", "barButtonItem_Exportacao", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.barButtonItem_Importar_16x16, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.barButtonItem_Importar_16x16, null, true, false);
+            DevExpress.XtraBars.BarButtonItem objBotao_Exportacao_Nacional = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Exporta CSV Produto Nacional", "barButtonItem_Exportacao", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM, null, true, false);
             objBotao_Exportacao_Nacional.ItemClick += ObjBotao_Exportacao_Nacional_ItemClick;
 
-            DevExpress.XtraBars.BarButtonItem objBotao_Exportacao_Importado = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Exporta CSV Produto Importado", "barButtonItem_Exportacao", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.barButtonItem_Importar_16x16, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.barButtonItem_Importar_16x16, null, true, false);
+            DevExpress.XtraBars.BarButtonItem objBotao_Exportacao_Importado = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Exporta CSV Produto Importado", "barButtonItem_Exportacao", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM, null, true, false);
             objBotao_Exportacao_Importado.ItemClick += ObjBotao_Exportacao_Importado_ItemClick;
 
             DevExpress.XtraBars.Ribbon.RibbonPageGroup objGrupo_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objGrupo_Fechar.Tag = "##";
-            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objGrupo_Fechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.barButtonItem_Fechar_16x16, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.barButtonItem_Fechar_16x16, null, true, false);
+            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objGrupo_Fechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, null, true, false);
             // Closes the whole parent form, not just this control.
             objBotao_Fechar.ItemClick += ((object e, DevExpress.XtraBars.ItemClickEventArgs s) => { ParentForm.Close(); });
         }

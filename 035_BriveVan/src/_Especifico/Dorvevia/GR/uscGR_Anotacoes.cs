@@ -147,8 +147,8 @@ namespace BriveVan._Especifico.Dorvevia.GR
             DevExpress.XtraBars.BarButtonItem objBarButtonItem_Plano_Acao_Atualizar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Plano_Acao, 
                                                                                                           "Atualizar \nGrid", 
                                                                                                           "barButtonItem_Plano_Acao_Atualizar", 
-                                                                                                          eIcones_ImageIndex_16_32.Icone_32_Atualizar, 
-                                                                                                          eIcones_ImageIndex_16_32.Icone_32_Atualizar, 
+                                                                                                          eIcones_ImageIndex_16_32.Atualizar, 
+                                                                                                          eIcones_ImageIndex_16_32.Atualizar, 
                                                                                                           null, 
                                                                                                           true, 
                                                                                                           false);
@@ -157,8 +157,8 @@ namespace BriveVan._Especifico.Dorvevia.GR
             DevExpress.XtraBars.BarButtonItem objBarButtonItem_Plano_Acao_Novo = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Plano_Acao, 
                                                                                                            "Novo", 
                                                                                                            "barButtonItem_Plano_Acao_Novo", 
-                                                                                                           eIcones_ImageIndex_16_32.Icone_32_Adicionar, 
-                                                                                                           eIcones_ImageIndex_16_32.Icone_32_Adicionar, 
+                                                                                                           eIcones_ImageIndex_16_32.Adicionar, 
+                                                                                                           eIcones_ImageIndex_16_32.Adicionar, 
                                                                                                            null, 
                                                                                                            true, 
                                                                                                            false);
@@ -167,8 +167,8 @@ namespace BriveVan._Especifico.Dorvevia.GR
             DevExpress.XtraBars.BarButtonItem objBarButtonItem_Plano_Acao_Detalhar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Plano_Acao, 
                                                                                                                   "Detalhar", 
                                                                                                                   "barButtonItem_Plano_Acao_Detalhar", 
-                                                                                                                  eIcones_ImageIndex_16_32.Icone_32_Pesquisar, 
-                                                                                                                  eIcones_ImageIndex_16_32.Icone_32_Pesquisar, 
+                                                                                                                  eIcones_ImageIndex_16_32.Buscar, 
+                                                                                                                  eIcones_ImageIndex_16_32.Buscar, 
                                                                                                                    null, 
                                                                                                                    true, 
                                                                                                                    false);
@@ -176,7 +176,7 @@ namespace BriveVan._Especifico.Dorvevia.GR
 
             DevExpress.XtraBars.Ribbon.RibbonPageGroup objRibbonPageGroup_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objRibbonPageGroup_Fechar.Tag = "##";
-            DevExpress.XtraBars.BarButtonItem objBarButtonItem_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Icone_32_Cancelar, eIcones_ImageIndex_16_32.Icone_32_Cancelar, null, true, false);
+            DevExpress.XtraBars.BarButtonItem objBarButtonItem_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Cancelar, eIcones_ImageIndex_16_32.Cancelar, null, true, false);
             objBarButtonItem_Fechar.ItemClick += ObjBotao_Fechar_ItemClick;
         }
         private void ObjBotao_Fechar_ItemClick(object sender, ItemClickEventArgs e)

@@ -148,19 +148,19 @@ namespace BriveVan._Especifico.Dorvevia.Moldes
             var objRibbonPageGroup_Principal = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Principal", "ribbonPageGroup_Principal");
             objRibbonPageGroup_Principal.Tag = "##"; // Todos os perfis podem visualizar os grupos da ribbon.
 
-            var objBotao_Novo = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Novo", "barButtonItem_Novo", eIcones_ImageIndex_16_32.Documento_Novo_001, eIcones_ImageIndex_16_32.Documento_Novo_001, null, true, false);
+            var objBotao_Novo = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Novo", "barButtonItem_Novo", eIcones_ImageIndex_16_32.Novo, eIcones_ImageIndex_16_32.Novo, null, true, false);
             objBotao_Novo.ItemClick += this.ObjBotao_Novo_ItemClick;
 
-            var objBotao_Detalhar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Detalhar", "barButtonItem_Detalhe", eIcones_ImageIndex_16_32.Folha_Editar_007, eIcones_ImageIndex_16_32.Folha_Editar_007, null, true, false);
+            var objBotao_Detalhar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Detalhar", "barButtonItem_Detalhe", eIcones_ImageIndex_16_32.Editar, eIcones_ImageIndex_16_32.Editar, null, true, false);
             objBotao_Detalhar.ItemClick += this.ObjBotao_Detalhar_ItemClick;
 
-            var objBotao_Excluir = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Excluir", "barButtonItem_Excluir", eIcones_ImageIndex_16_32.Lixeira_Cheia_001, eIcones_ImageIndex_16_32.Lixeira_Cheia_001, null, true, false);
+            var objBotao_Excluir = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Excluir", "barButtonItem_Excluir", eIcones_ImageIndex_16_32.Excluir, eIcones_ImageIndex_16_32.Excluir, null, true, false);
             objBotao_Excluir.ItemClick += this.ObjBotao_Excluir_ItemClick;
 
             var objRibbonPageGroup_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objRibbonPageGroup_Fechar.Tag = "##"; // Todos os perfis podem visualizar os grupos da ribbon.
 
-            var objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Porta_Parede_Saindo_001, eIcones_ImageIndex_16_32.Porta_Parede_Saindo_001, null, true, false);
+            var objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar, null, true, false);
             // Closing depends on this control being placed inside a form, since ParentForm is used
             // without a check.
             objBotao_Fechar.ItemClick += delegate { this.ParentForm.Close(); };

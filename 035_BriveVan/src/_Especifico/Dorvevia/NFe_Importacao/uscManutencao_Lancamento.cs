@@ -117,7 +117,7 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao {
 
             var barButtonItem_Exportar = Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Lancamentos,
                 "Exportar", "barButtonItem_Exportar", 
-                eIcones_ImageIndex_16_32.Exportar, eIcones_ImageIndex_16_32.Exportar);
+                eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM);
             barButtonItem_Exportar.ItemClick += (object e, DevExpress.XtraBars.ItemClickEventArgs s) => {
                 Exportar();
             };

@@ -167,7 +167,7 @@ namespace BriveVan._Especifico.FENVETOR.Manutencao_Demonstracoes
             RibbonPageGroup objRibbonPageGroup = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Principal", "ribbonPageGroup_Principal");
             objRibbonPageGroup.Tag = "##";
 
-            BarButtonItem objRibbonButton = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup, "Processar", "barButtonItem_Novo", eIcones_ImageIndex_16_32.Data, eIcones_ImageIndex_16_32.Data, null);
+            BarButtonItem objRibbonButton = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup, "Processar", "barButtonItem_Novo", eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM, null);
             objRibbonButton.ItemClick += new ItemClickEventHandler(ObjBotao_Processar_ItemClick);
 
             RibbonPageGroup objRibbonPageGroup_Outras_Funcoes = objRibbonPage.CALTARIX_Criar_Grupo("Outras Funções", "ribbonPageGroup_Outras_Funcoes");
@@ -176,7 +176,7 @@ namespace BriveVan._Especifico.FENVETOR.Manutencao_Demonstracoes
             BarButtonItem objRibbonButton_Eventos = objRibbonPageGroup_Outras_Funcoes.CALTARIX_Criar_Botao_Evento_FollowUp();
             objRibbonButton_Eventos.ItemClick += new ItemClickEventHandler(ObjBotao_Eventos_ItemClick);
 
-            BarButtonItem objRibbonButton_Imprimir = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Outras_Funcoes, "Imprimir", "barButtonItem_Imprimir", eIcones_ImageIndex_16_32.Print, eIcones_ImageIndex_16_32.Print, null);
+            BarButtonItem objRibbonButton_Imprimir = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Outras_Funcoes, "Imprimir", "barButtonItem_Imprimir", eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM, null);
             objRibbonButton_Imprimir.ItemClick += new ItemClickEventHandler(ObjBotao_Imprimir_ItemClick);
 
             RibbonPageGroup objRibbonPageGroup_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");

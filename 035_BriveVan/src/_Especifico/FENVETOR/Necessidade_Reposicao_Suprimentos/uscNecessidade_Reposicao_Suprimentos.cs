@@ -169,10 +169,10 @@ namespace BriveVan._Especifico.FENVETOR.Necessidade_Reposicao_Suprimentos {
             RibbonPageGroup objGrupo_Operacoes = objRibbonPage.CALTARIX_Criar_Grupo("Principal", "ribbonPageGroup_Principal");
             objGrupo_Operacoes.Tag = "##";
 
-            var objBotao_Editar = (BarButtonItem)Funcoes_RibbonControl.Criar_Botao(objGrupo_Operacoes, "Detalhes Produto", "barButtonItem_Detalhes_Produto", eIcones_ImageIndex_16_32.Asset_32px, eIcones_ImageIndex_16_32.Asset_32px);
+            var objBotao_Editar = (BarButtonItem)Funcoes_RibbonControl.Criar_Botao(objGrupo_Operacoes, "Detalhes Produto", "barButtonItem_Detalhes_Produto", eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM);
             objBotao_Editar.ItemClick += new ItemClickEventHandler(ObjBotao_Detalhes_Produto_ItemClick);
 
-            var objBotao_Pedido_Compra_Individual = (BarButtonItem)Funcoes_RibbonControl.Criar_Botao(objGrupo_Operacoes, "Detalhes Fornecedor", "barButtonItem_Detalhes_Fornecedor", eIcones_ImageIndex_16_32.Asset_32px, eIcones_ImageIndex_16_32.Asset_32px);
+            var objBotao_Pedido_Compra_Individual = (BarButtonItem)Funcoes_RibbonControl.Criar_Botao(objGrupo_Operacoes, "Detalhes Fornecedor", "barButtonItem_Detalhes_Fornecedor", eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM);
             objBotao_Pedido_Compra_Individual.ItemClick += new ItemClickEventHandler(ObjBotao_Detalhes_Fornecedor_ItemClick);
 
 

@@ -291,7 +291,7 @@ namespace BriveVan._Especifico.IXTEREL.Estoque {
       var objRibbonPageGroup_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
       objRibbonPageGroup_Fechar.Tag = "##";
 
-      var objBarButtonItem_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.estatico_16x16, eIcones_ImageIndex_16_32.estatico_16x16, null, true, false);
+      var objBarButtonItem_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM, null, true, false);
       objBarButtonItem_Fechar.ItemClick += (object sender, ItemClickEventArgs e) => {
         // ParentForm is null when the control is not placed on a form, so the button needs a
         // hosting form to work.

@@ -209,16 +209,16 @@ namespace BriveVan._Especifico.Lanvoro.Lista_Preco_Venda
             // "##" tags the created ribbon groups for the host ribbon code.
             rpg_Principal.Tag = "##";
 
-            BarButtonItem obj_Importar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(rpg_Principal, "Importar CSV", "barButtonItem_Importar", eIcones_ImageIndex_16_32.csv_32_32, eIcones_ImageIndex_16_32.csv_32_32, null, true, false);
+            BarButtonItem obj_Importar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(rpg_Principal, "Importar CSV", "barButtonItem_Importar", eIcones_ImageIndex_16_32.Exportar_CSV, eIcones_ImageIndex_16_32.Exportar_CSV, null, true, false);
             obj_Importar.ItemClick += ObjBotao_Importar_ItemClick;
 
-            BarButtonItem obj_atualizar_preco = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(rpg_Principal, "Atualizar Preço", "barButtonItem_Processar", eIcones_ImageIndex_16_32.Actions_convert_icon, eIcones_ImageIndex_16_32.Actions_convert_icon, null, true, false);
+            BarButtonItem obj_atualizar_preco = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(rpg_Principal, "Atualizar Preço", "barButtonItem_Processar", eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM, null, true, false);
             obj_atualizar_preco.ItemClick += ObjBotao_Processar_ItemClick;
 
             RibbonPageGroup rpg_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             rpg_Fechar.Tag = "##";
 
-            BarButtonItem obj_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(rpg_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.exit_16_164, eIcones_ImageIndex_16_32.exit_16_164, null, true, false);
+            BarButtonItem obj_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(rpg_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar, null, true, false);
             // Closes the whole hosting form, not just this control.
             obj_Fechar.ItemClick += (s, e) => { this.ParentForm.Close(); };
         }

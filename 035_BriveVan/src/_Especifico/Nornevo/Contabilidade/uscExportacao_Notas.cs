@@ -128,7 +128,7 @@ namespace BriveVan._Especifico.Nornevo.Contabilidade {
                 objBotao_Fechar.ItemClick += (e, s) => { this.ParentForm.Close(); };
             RibbonPageGroup objGrupo_Principal = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Principal", "ribbonPageGroup_Principal");
             objGrupo_Principal.Tag = "##";
-                BarButtonItem objBotao_Exportar = Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Exportar Arquivo", "barButtonItem_Exportar", eIcones_ImageIndex_16_32.Exportar, eIcones_ImageIndex_16_32.Exportar);
+                BarButtonItem objBotao_Exportar = Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Exportar Arquivo", "barButtonItem_Exportar", eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM);
                 objBotao_Exportar.ItemClick += ObjBotao_Exportar_ItemClick;
         }
 

@@ -180,22 +180,22 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
             DevExpress.XtraBars.BarButtonItem objBotao_Selecionar_Pedido_Venda = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(
                 objGrupo_Principal,
                 "Selecionar CSV de Orçamentos", "barButtonItem_Selecionar_Pedido_Venda",
-                CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Excel32,
-                CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Excel32, null, true, false);
+                CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Exportar_CSV,
+                CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Exportar_CSV, null, true, false);
             objBotao_Selecionar_Pedido_Venda.ItemClick += ObjBotao_Selecionar_Pedido_Venda_ItemClick;
 
             DevExpress.XtraBars.BarButtonItem objBotao_Importar_Orcamento = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(
                 objGrupo_Principal,
                 "Importar Orçamento", "barButtonItem_Importar_Orcamento",
-                CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Processar32,
-                CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Processar32, null, true, false);
+                CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Processar,
+                CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Processar, null, true, false);
             objBotao_Importar_Orcamento.ItemClick += ObjBotao_Importar_Orcamento_ItemClick;
 
             DevExpress.XtraBars.BarButtonItem objBotao_Excluir_Pedido_Venda = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(
                 objGrupo_Principal,
                 "Excluir Orçamentos", "barButtonItem_Excluir_Pedido_Venda",
-                CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Editar32,
-                CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Editar32, null, true, false);
+                CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Editar,
+                CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Editar, null, true, false);
             objBotao_Excluir_Pedido_Venda.ItemClick += ObjBotao_Excluir_Pedido_Venda_ItemClick;
 
 
@@ -206,8 +206,8 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
 
             DevExpress.XtraBars.BarButtonItem objBotao_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objGrupo_Fechar,
                 "Fechar", "barButtonItem_Fechar",
-                CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Desmarcar32,
-                CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Desmarcar32, null, true, false);
+                CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM,
+                CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM, null, true, false);
             // Closes the hosting form, so this control must be placed on a form.
             objBotao_Fechar.ItemClick += (e, s) => { this.ParentForm.Close(); };
         }
