@@ -1,5 +1,5 @@
 // Written from its callers (frmManutencao_Orcamento_Custo.designer): the panel stands in no part. It holds the members its host
-// calls (none) and shows an empty grid: what it would list and load is not written
+// calls (Criar_Ribbon, Carregar) and shows an empty grid: what it would list and load is not written
 // (no part names its query).
 using System;
 using System.Windows.Forms;
@@ -19,5 +19,9 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento
             gridControl_Principal.MainView = gridView_Principal;
             Controls.Add(gridControl_Principal);
         }
+        public void Carregar() { gridControl_Principal.RefreshDataSource(); }
+        /// <summary>The host's ribbon page; this panel adds no buttons of its own.</summary>
+        public RibbonPage Pagina_Ribbon { get; private set; }
+        public void Criar_Ribbon(RibbonPage objRibbonPage) { Pagina_Ribbon = objRibbonPage; }
     }
 }

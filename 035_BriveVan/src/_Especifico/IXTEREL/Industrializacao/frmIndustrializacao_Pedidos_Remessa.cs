@@ -39,7 +39,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
                 ExtXtraForm.eTP_Conf.Salvar, new Action(Processar));
 
             labelControl_Informacao.CALTARIX_Estilo_Informativo(
-                ExtLabelControl.eTipo_Informativo.Information,
+                ExtLabelControl.eTipo_Informativo.Informacao,
                 ExtLabelControl.eEstilo_Informativo.Normal);
 
             // Replaces the designer text so the message shows the real number of processes.

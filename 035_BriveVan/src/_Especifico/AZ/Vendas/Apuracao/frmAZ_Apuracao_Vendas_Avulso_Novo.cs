@@ -57,7 +57,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Apuracao
             // The "all" option is turned off because each entry must belong to a single
             // salesperson.
             caltarixFiltro_Vendedor_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
-            caltarixFiltro_Vendedor_searchLookUpEdit.CALTARIX_Carregar(mySQL, BriveVan.Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.eMostrarTodosVendedoresAtivos);
+            caltarixFiltro_Vendedor_searchLookUpEdit.CALTARIX_Carregar(mySQL, BriveVan.Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
             mySQL.Fechar();
         }
 
