@@ -230,12 +230,12 @@ namespace BriveVan._Especifico.Dorvevia.Financeiro
             // The "##" tag is set on both ribbon groups. What it does is decided by the code that
             // reads it.
             objRibbonPageGroupPrincipal.Tag = "##";
-            DevExpress.XtraBars.BarButtonItem objBotao_Importar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao (objRibbonPageGroupPrincipal, "Importar Arquivos Remessa/Retorno", "barButtonItem_Importar",CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.icone_016_032_Adicionar_Anexo_DRM,CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.icone_016_032_Adicionar_Anexo_DRM);
+            DevExpress.XtraBars.BarButtonItem objBotao_Importar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao (objRibbonPageGroupPrincipal, "Importar Arquivos Remessa/Retorno", "barButtonItem_Importar",CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM,CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM);
             objBotao_Importar.ItemClick += ObjBotao_Importar_ItemClick;
             // Criar página Fechar
             DevExpress.XtraBars.Ribbon.RibbonPageGroup objRibbonPageGroupFechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo (objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objRibbonPageGroupFechar.Tag = "##";            
-            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao (objRibbonPageGroupFechar, "Fechar","barButtonItem_Fechar",CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.icone_016_032_Fechar,CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.icone_016_032_Fechar);
+            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao (objRibbonPageGroupFechar, "Fechar","barButtonItem_Fechar",CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM,CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM);
             // Closing goes through ParentForm, so this control has to be hosted inside a form.
             objBotao_Fechar.ItemClick += delegate { this.ParentForm.Close (); };
         }
