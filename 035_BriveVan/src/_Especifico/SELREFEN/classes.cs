@@ -1,4 +1,5 @@
 using EVRANO;
+using ConexaoSqlClient = CALTARIX.ConexaoSqlClient;
 using BriveVan.Negocios;
 using BriveVan.Objetos;
 using System;
