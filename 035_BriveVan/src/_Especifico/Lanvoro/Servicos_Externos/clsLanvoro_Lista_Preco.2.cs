@@ -25,7 +25,7 @@ namespace BriveVan._Especifico.Lanvoro.Servicos_Externos
 
         #region Construtor
 
-        public clsLanvoro_Lista_Preco() : base() { }
+        public clsLanvoro_Lista_Preco() : base((clsSessao)null) { }
         public clsLanvoro_Lista_Preco(clsSessao objSessao) : base(objSessao) { }
         public clsLanvoro_Lista_Preco(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao) { }
         public clsLanvoro_Lista_Preco(clsSessao objSessao, ConexaoSqlClient objConexao) : base(objSessao, objConexao) { }
