@@ -561,10 +561,10 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
             BarButtonItem barButtonItem_Evento_Livre = ribbonPageGroup_Outras_Funcoes.CALTARIX_Criar_Botao_Evento_Livre(null, true, false);
             barButtonItem_Evento_Livre.ItemClick += ObjBotao_Evento_Livre_ItemClick;
 
-            BarButtonItem barButtonItem_Detalhes_Cliente = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Outras_Funcoes, "Detalhes Cliente", "barButtonItem_Detalhes_Cliente", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Sistema_Ok_Blue, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Sistema_Ok_Blue, null, true, false);
+            BarButtonItem barButtonItem_Detalhes_Cliente = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Outras_Funcoes, "Detalhes Cliente", "barButtonItem_Detalhes_Cliente", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM, null, true, false);
             barButtonItem_Detalhes_Cliente.ItemClick += ObjBotao_Detalhes_Cliente_ItemClick;
 
-            BarButtonItem barButtonItem_Detalhes_Fornecedor = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Outras_Funcoes, "Detalhes Fornecedor", "barButtonItem_Detalhes_Fornecedor", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Sistema_Ok_Blue, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Sistema_Ok_Blue, null, true, false);
+            BarButtonItem barButtonItem_Detalhes_Fornecedor = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Outras_Funcoes, "Detalhes Fornecedor", "barButtonItem_Detalhes_Fornecedor", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.SEM_IMAGEM, null, true, false);
             barButtonItem_Detalhes_Fornecedor.ItemClick += ObjBotao_Detalhes_Fornecedor_ItemClick;
 
             #region Opções Avançadas
