@@ -1,3 +1,5 @@
+using static CALTARIX.Winforms.Util;
+using static BriveVan.Util;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -15,15 +17,11 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Navigation;
 
 using CALTARIX;
-using CALTARIX.Util;
-using BriveVan.Util;
-using CALTARIX.Winforms.Util;
-using CALTARIXLib;
-using CALTARIXLib._Geral;
 using BriveVan.Objetos;
-using CALTARIX.Winforms.CALTARIX_Crystal;
 using BriveVan.Componentes.Extensoes;
 using CALTARIX.Resources;
+using Trabalho = BriveVan.Util.Trabalho;
+using Mensagem = BriveVan.Util.Mensagem;
 
 namespace BriveVan._Especifico.BRIRETO
 {

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
 using CALTARIX;
+using static BriveVan._Especifico.Dalsalin.UtilDalsalin;
 using CALTARIX.Funcoes;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
@@ -14,13 +15,11 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraBars;
 using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraGrid;
-using DevExpress.XtraGrid.StyleFormatConditions;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraLayout;
 using Util = CALTARIX.Funcoes;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using UtilDalsalin;
 
 namespace BriveVan._Especifico.Dalsalin
 {

@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -5,7 +6,6 @@ using System.Data.OleDb;
 using System.Text;
 using System.Windows.Forms;
 using CALTARIX;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
@@ -14,7 +14,9 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
-using Util;
+using static BriveVan.Util;
+using Trabalho = BriveVan.Util.Trabalho;
+using Mensagem = BriveVan.Util.Mensagem;
 
 namespace BriveVan._Especifico.Dorvevia
 {
@@ -231,14 +233,14 @@ namespace BriveVan._Especifico.Dorvevia
 
             RibbonPageGroup objRibbonPageGroup_Principal = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Principal", "ribbonPageGroup_Principal");
             objRibbonPageGroup_Principal.Tag = "##";
-            DevExpress.XtraBars.BarButtonItem objBotao_Importar_Metas = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Importar Metas", "barButtonItem_Importar_Metas", eIcones_ImageIndex_16_32.Sistema_Arquivo, eIcones_ImageIndex_16_32.Sistema_Arquivo, null, true, false);
+            DevExpress.XtraBars.BarButtonItem objBotao_Importar_Metas = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Importar Metas", "barButtonItem_Importar_Metas", eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM, null, true, false);
             objBotao_Importar_Metas.ItemClick += ObjBotao_Importar_Metas_ItemClick;
             // Starts disabled and is enabled by Gerenciar_Ribbon once rows are loaded.
             objBotao_Importar_Metas.Enabled = false;
 
             RibbonPageGroup objRibbonPageGroup_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objRibbonPageGroup_Fechar.Tag = "##";
-            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Sistema_Excluir, eIcones_ImageIndex_16_32.Sistema_Excluir, null, true, false);
+            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM, null, true, false);
             // Closes the whole hosting form, not just this control.
             objBotao_Fechar.ItemClick += (e, s) => { this.ParentForm.Close(); };
 

@@ -6,7 +6,7 @@ using CALTARIX;
 using CALTARIX.Funcoes;
 using BriveVan.Global;
 using BriveVan.Objetos;
-using BriveVan.Objetos.Telas;
+using Funcoes = CALTARIX.Funcoes;
 
 
 namespace BriveVan._Especifico.FENVETOR

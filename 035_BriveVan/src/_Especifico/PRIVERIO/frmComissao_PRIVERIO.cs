@@ -1,5 +1,5 @@
+using static CALTARIX.Winforms.Util;
 using CALTARIX;
-using CALTARIX.Winforms.Util;
 using DevExpress.Data;
 using DevExpress.XtraGrid.Columns;
 using System;

@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -5,16 +6,15 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
-using CALTARIX.Winforms.Util;
 using CALTARIX.Resources;
 using BriveVan.Componentes.Extensoes;
-using Util;
+using static BriveVan.Util;
 using System.Data.SqlClient;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors;
-using CALTARIX.ExtendedProperties;
 using BriveVan.Negocios;
 using BriveVan.Global;
+using Mensagem = BriveVan.Util.Mensagem;
 
 namespace BriveVan._Especifico.PrisaVel
 {

@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -13,7 +14,6 @@ using DevExpress.XtraGrid.Views.Base;
 using System.Xml;
 using System.Text;
 using System.Globalization;
-using CALTARIX.Winforms.Util;
 using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;
 

@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -8,7 +9,6 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using CALTARIX.Resources;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors.Repository;

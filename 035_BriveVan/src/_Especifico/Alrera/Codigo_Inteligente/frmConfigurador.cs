@@ -8,11 +8,11 @@ using DevExpress.XtraBars.FluentDesignSystem;
 
 using BriveVan._Especifico.Alrera.Drummer;
 using BriveVan.Componentes.Extensoes;
+using BriveVan.Integracoes.Drummer;
 
 using BriveVan._Especifico.Alrera.Codigo_Inteligente.Gerador;
 using BriveVan._Especifico.Alrera.Importador_Estrutura;
 using BriveVan._Especifico.Alrera.Listagem_Ferramentas;
-using BriveVan._Especifico.Alrera.Listagem_Produtos;
 
 namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
 {

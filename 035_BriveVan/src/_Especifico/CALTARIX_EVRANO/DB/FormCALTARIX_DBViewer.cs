@@ -1,4 +1,4 @@
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraBars.Ribbon;
 

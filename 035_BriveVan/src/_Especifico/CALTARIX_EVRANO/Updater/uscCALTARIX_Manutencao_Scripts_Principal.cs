@@ -1,16 +1,18 @@
+using static CALTARIX.Winforms.Util;
 using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using CALTARIX.Winforms.Util;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using Util;
+using static BriveVan.Util;
 using static BriveVan.Componentes.Extensoes.ExtGridView;
 using static BriveVan.Componentes.Extensoes.ExtRibbonControl;
 using static BriveVan.Componentes.Extensoes.ExtRibbonPage;
 using static BriveVan.Componentes.Extensoes.ExtRibbonPageGroup;
 using static BriveVan.Componentes.Extensoes.ExtControl;
+using Trabalho = BriveVan.Util.Trabalho;
+using Mensagem = BriveVan.Util.Mensagem;
 
 namespace BriveVan._Especifico.CALTARIX_EVRANO.Updater
 {

@@ -1,12 +1,10 @@
 using CALTARIX;
-using BriveVan._Especifico.Dorvevia.Comercial;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Vendas;
 using BriveVan.Negocios.Vendas.Pedidos;
 using BriveVan.Objetos;
 using DevExpress.Utils;
-using DevExpress.XtraGantt.Services;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -19,7 +17,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.Dorvevia.Gestao_PV
 {
@@ -47,7 +45,7 @@ namespace BriveVan._Especifico.Dorvevia.Gestao_PV
         {
             // Registers Salvar as the confirm action. The button starts disabled and is enabled
             // below only for members of the production group.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Confirmacao_Recusar, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Salvar, false);
             var BtSalvar = this.CALTARIX_Pegar_Botao_Confirmacao();
             BtSalvar.Enabled = false;
 

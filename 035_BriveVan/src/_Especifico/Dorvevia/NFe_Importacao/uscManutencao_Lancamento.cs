@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -5,12 +6,12 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using CALTARIX;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using Util;
+using static BriveVan.Util;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
+using Trabalho = BriveVan.Util.Trabalho;
 
 namespace BriveVan._Especifico.Dorvevia.NFe_Importacao {
 
@@ -116,7 +117,7 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao {
 
             var barButtonItem_Exportar = Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Lancamentos,
                 "Exportar", "barButtonItem_Exportar", 
-                eIcones_ImageIndex_16_32.Exportar, eIcones_ImageIndex_16_32.Exportar);
+                eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM);
             barButtonItem_Exportar.ItemClick += (object e, DevExpress.XtraBars.ItemClickEventArgs s) => {
                 Exportar();
             };

@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -12,29 +13,22 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using BriveVan;
 using DevExpress.XtraEditors;
-using BriveVan.Componentes.Grid.ColunasFiltro;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Componentes;
 using DevExpress.Utils;
-using BriveVan.Objetos.Grid;
-using BriveVan.Objetos.Enumeradores;
-using CALTARIX.Common;
 using CALTARIX.Extensions;
-using BriveVan.Componentes.Grid;
-using BriveVan.Comandos;
 using DevExpress.Spreadsheet;
 using BriveVan.Componentes.Extensoes;
-using CALTARIX.Winforms.Util;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.Utils.Menu;
-using BriveVan.ExportImport.Conciliacao;
 using CALTARIX;
 using BriveVan.Objetos;
 
 namespace BriveVan._Especifico.FENVETOR.Financeiro
 {
+    using DocumentFormat = DevExpress.Spreadsheet.DocumentFormat;
     /// <summary>
     /// Screen that reads a payroll sheet into Titulo rows for review, then saves the marked rows as
     /// payable titles.
@@ -519,7 +513,7 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro
             //Fechar
             var groupTMP_FECHAR = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             groupTMP_FECHAR.Tag = "##";
-            BarButtonItem barButtonItemTMP_FECHAR = Funcoes_RibbonControl.Criar_Botao(groupTMP_FECHAR, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Close_16x16, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Close_16x16, null, true, false);
+            BarButtonItem barButtonItemTMP_FECHAR = Funcoes_RibbonControl.Criar_Botao(groupTMP_FECHAR, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, null, true, false);
             barButtonItemTMP_FECHAR.ItemClick += (object e, ItemClickEventArgs s) =>
             {
                 this.ParentForm.Close();

@@ -1,5 +1,5 @@
+using static CALTARIX.Winforms.Util;
 using DevExpress.XtraBars.Ribbon;
-using CALTARIX.Winforms.Util;
 using CALTARIX.Extensions;
 using System;
 using System.ComponentModel;

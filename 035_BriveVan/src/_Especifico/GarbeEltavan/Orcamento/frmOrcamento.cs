@@ -1,5 +1,4 @@
 using CALTARIX;
-using CALTARIX.Numeros;
 using CALTARIX.Winforms;
 using CALTARIX.Winforms.Componentes;
 using BriveVan.Componentes;
@@ -14,9 +13,7 @@ using DevExpress.XtraLayout;
 using System;
 using System.Data;
 using System.Text;
-using Util;
-using Atributos = CALTARIX.Winforms.Atributos;
-using Telas = CALTARIX.Global.Telas;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.GarbeEltavan.Orcamento
 {
@@ -30,7 +27,7 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento
         /// </summary>
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar_Somente, this.Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, this.Salvar, false);
 
             var atributosPadrao = new ExtGridView.GridView_Atributos()
             {

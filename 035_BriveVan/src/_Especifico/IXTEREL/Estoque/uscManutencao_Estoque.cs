@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -5,7 +6,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using CALTARIX;
-using CALTARIX.Winforms.Util;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
@@ -13,12 +13,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid;
 using BriveVan.Objetos.Std;
 using CALTARIX.Exceptions.Std;
-using CALTARIX.Resources.Std;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.Utils;
-using CALTARIX.NFe.Schemas.Std.R4.NFe;
-using DevExpress.XtraSpreadsheet.Model;
-using DevExpress.XtraPrinting.Native;
 
 namespace BriveVan._Especifico.IXTEREL.Estoque {
   [ToolboxItem(false)]
@@ -295,7 +291,7 @@ namespace BriveVan._Especifico.IXTEREL.Estoque {
       var objRibbonPageGroup_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
       objRibbonPageGroup_Fechar.Tag = "##";
 
-      var objBarButtonItem_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.estatico_16x16, eIcones_ImageIndex_16_32.estatico_16x16, null, true, false);
+      var objBarButtonItem_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM, null, true, false);
       objBarButtonItem_Fechar.ItemClick += (object sender, ItemClickEventArgs e) => {
         // ParentForm is null when the control is not placed on a form, so the button needs a
         // hosting form to work.

@@ -8,7 +8,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using Util;
+using static BriveVan.Util;
 
 //-----------------------------------------------------------------------------
 // P R O C E S S O    D E    I N D U S T R I A L I Z A C A O
@@ -69,7 +69,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
 
     private void Inicializar_Componentes()
     {
-      this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Tp_Confirmar, Salvar, true);
+      this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Salvar, true);
       Criar_Botoes_Extras();
 
       textEdit_Item_Quantidade.CALTARIX_Ajustar_Campo_Numerico(true, "#,###,###,##0.000");

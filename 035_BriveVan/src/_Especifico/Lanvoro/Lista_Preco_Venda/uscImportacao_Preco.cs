@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -6,7 +7,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using BriveVan.Componentes.Extensoes;
 using CALTARIX.Winforms;
-using CALTARIX.Winforms.Util;
 using BriveVan.Global;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraGrid.Columns;

@@ -1,3 +1,4 @@
+using static CALTARIX.Winforms.Util;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -8,7 +9,6 @@ using DevExpress.Utils.CommonDialogs;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 
 namespace BriveVan._Especifico.Nornevo.Contabilidade {
@@ -128,7 +128,7 @@ namespace BriveVan._Especifico.Nornevo.Contabilidade {
                 objBotao_Fechar.ItemClick += (e, s) => { this.ParentForm.Close(); };
             RibbonPageGroup objGrupo_Principal = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Principal", "ribbonPageGroup_Principal");
             objGrupo_Principal.Tag = "##";
-                BarButtonItem objBotao_Exportar = Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Exportar Arquivo", "barButtonItem_Exportar", eIcones_ImageIndex_16_32.Exportar, eIcones_ImageIndex_16_32.Exportar);
+                BarButtonItem objBotao_Exportar = Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Exportar Arquivo", "barButtonItem_Exportar", eIcones_ImageIndex_16_32.SEM_IMAGEM, eIcones_ImageIndex_16_32.SEM_IMAGEM);
                 objBotao_Exportar.ItemClick += ObjBotao_Exportar_ItemClick;
         }
 

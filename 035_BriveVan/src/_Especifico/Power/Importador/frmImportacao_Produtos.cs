@@ -9,9 +9,9 @@ using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 
-using Mensagem = Util.Mensagem;
-using Erros = Util.Erros;
-using Logon = Util.Logon;
+using Mensagem = BriveVan.Util.Mensagem;
+using Erros = BriveVan.Util.Erros;
+using Logon = BriveVan.Util.Logon;
 
 namespace BriveVan._Especifico.Power.Importador
 {
@@ -68,7 +68,7 @@ namespace BriveVan._Especifico.Power.Importador
                 myParametros = objAnteriores.Copiar();
             }
 
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Sim_Fechar, Confirmar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Confirmar);
 
             ((LabelControl)lblBanco).CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Importante);
             ((LabelControl)lblRegras).CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao);

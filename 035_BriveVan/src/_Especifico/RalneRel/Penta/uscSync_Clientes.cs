@@ -1,12 +1,11 @@
+using static CALTARIX.Winforms.Util;
 using CALTARIX;
 using CALTARIX.Resources;
-using CALTARIX.Winforms.Util;
 using BriveVan._Especifico.RalneRel.Penta;
 using BriveVan.Componentes;
 using BriveVan.Componentes.CPDEDI;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos.EDI;
-using BriveVan.Objetos.Global;
 using DevExpress.Utils;
 using DevExpress.Utils.CommonDialogs;
 using DevExpress.Utils.Svg;

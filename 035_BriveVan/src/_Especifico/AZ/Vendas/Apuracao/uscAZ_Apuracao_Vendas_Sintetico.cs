@@ -1,5 +1,6 @@
 #region
 
+using static CALTARIX.Winforms.Util;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -7,14 +8,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using CALTARIX;
 using CALTARIX.Resources;
-using CALTARIX.Stored_Procedures;
-using CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios;
 using BriveVan.Objetos;
 using BriveVan.Objetos._Especifico.AZ;
-using BriveVan.UI;
 using BriveVan._Util;
 using BriveVan._Util.Seguranca;
 using DevExpress.Data;
@@ -24,7 +22,6 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraRichEdit.Commands;
 
 #endregion
 

@@ -5,7 +5,7 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Lancamentos {
   public class frmCALTARIX_Lancar_Deslocamento : DevExpress.XtraEditors.XtraForm {
@@ -32,7 +32,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Lancame
     public frmCALTARIX_Lancar_Deslocamento() {
       InitializeComponent();
 
-      this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Tela_Com_Botao_Cancelar, Salvar, false);
+      this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Salvar, false);
 
       // Apenas seleção pela lista, sem digitação no campo
       comboBoxEdit_Contrato.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;

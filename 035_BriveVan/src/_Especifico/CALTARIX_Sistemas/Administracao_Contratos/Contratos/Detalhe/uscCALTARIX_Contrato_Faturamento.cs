@@ -10,8 +10,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Util;
-using _Convert = BriveVan.Global.Convert;
+using static BriveVan.Util;
 
 namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contratos.Detalhe
 {
