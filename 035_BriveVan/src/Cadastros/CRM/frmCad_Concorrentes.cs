@@ -1,6 +1,6 @@
 using CALTARIX.Dominio;
 using CALTARIX.Winforms.Componentes;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Objetos;
 using System;
 using System.Windows.Forms;

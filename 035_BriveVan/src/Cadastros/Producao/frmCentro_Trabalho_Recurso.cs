@@ -6,7 +6,7 @@ using CALTARIX;
 using BriveVan.Objetos;
 using CALTARIX.Winforms;
 using DevExpress.XtraBars;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Cadastros.Producao
 {

@@ -2,8 +2,6 @@
 
 using System;
 using System.Windows.Forms;
-using CALTARIX.ComponentModel;
-using CALTARIX.Visual;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -14,8 +12,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using CALTARIX.Winforms;
 using CALTARIX;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.Printing.ServiceModel.DataContracts;
-using DevExpress.Data.Linq.Helpers;
 using CALTARIX.Winforms.Componentes;
 
 #endregion

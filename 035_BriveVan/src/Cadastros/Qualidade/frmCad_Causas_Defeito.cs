@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using BriveVan.Global.Classes.Comum;
-using BriveVan.Global.Util;
 using System.Data;
 using BriveVan.Objetos;
 

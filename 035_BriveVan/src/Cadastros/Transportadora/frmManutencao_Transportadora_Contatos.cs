@@ -8,21 +8,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraLayout;
 
-using Util.CRM;
-using BriveVan.CRM.Contatos;
 using BriveVan.CRM.Manutencao_Contatos;
 using CALTARIX;
-using Util;
-using BriveVan.DAO;
-using BriveVan.Componentes.CALTARIXTray;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using BriveVan.Componentes.CALTARIXMensagem;
-using BriveVan.CRM.Indicadores.Entidade;
-using BriveVan.CRM.Contatos.Area;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
-using BriveVan.DTO;
 using CALTARIX.Resources;
 using System.Data.SqlClient;
 

@@ -1,7 +1,6 @@
 using BriveVan.Componentes.CALTARIXErro;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
-using BriveVan.Utils;
 using CALTARIX;
 using DevExpress.XtraEditors;
 using System;

@@ -1,6 +1,5 @@
 using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;
-using DevExpress.Printing.Core;
 using DevExpress.Utils;
 using DevExpress.Utils.Svg;
 using DevExpress.XtraGrid.Columns;

@@ -16,7 +16,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using BriveVan.Componentes.Extensoes;
 
 using BriveVan.Negocios.Comum;
-using BriveVan.Objetos.Comum;
 
 namespace BriveVan.Cadastros.Veiculos
 {

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using CALTARIX.Extensions;
-using Util;
+using static BriveVan.Util;
 using System.Threading.Tasks;
 using DevExpress.Utils;
 using DevExpress.XtraPrinting;

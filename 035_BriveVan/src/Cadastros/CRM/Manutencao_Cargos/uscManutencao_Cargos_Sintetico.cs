@@ -14,12 +14,10 @@ using System.Drawing;
 
 using System.Windows.Forms;
 using CALTARIX;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Global.Lib;
 using BriveVan.Objetos;
-using CALTARIXLib;
 
 namespace BriveVan.Cadastros.CRM.Manutencao_Cargos
 {

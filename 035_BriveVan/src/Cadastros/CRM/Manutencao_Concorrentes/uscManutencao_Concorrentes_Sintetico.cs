@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 using CALTARIX;
 using CALTARIX.Winforms;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 
 using DevExpress.XtraBars.Ribbon;

@@ -7,7 +7,7 @@ using DevExpress.XtraLayout.Utils;
 using CALTARIX;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Cadastros.CRM.Manutencao_Feriados
 {

@@ -3,8 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 
 using CALTARIX;
-using Util;
-using CALTARIX.WindowsForms;
+using static BriveVan.Util;
 
 using DevExpress.Data;
 using DevExpress.Utils;
@@ -18,7 +17,6 @@ using BriveVan.Global;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 
-using BriveVan.Objetos.Configurador;
 using DevExpress.XtraGrid.Views.Grid;
 
 namespace BriveVan.Cadastros.CRM.Manutencao_Feriados

@@ -8,7 +8,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Nacionalidades
     using CALTARIX.Extensions;
     using BriveVan.Componentes.Extensoes;
     using BriveVan.Objetos;
-    using Util;
+    using static BriveVan.Util;
 
     public partial class frmNacionalidade : XtraForm
     {

@@ -15,7 +15,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Nacionalidades
     using CALTARIX.Extensions;
     using BriveVan.Componentes.Extensoes;
     using BriveVan.Objetos;
-    using Util;
+    using static BriveVan.Util;
 
     [ToolboxItem(false)]
     public partial class uscManutencao_Nacionalidade_Sintetico : UserControl

@@ -6,13 +6,12 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Regioes
     using System.Windows.Forms;
     using BriveVan.Componentes.Extensoes;
     using BriveVan.Objetos;
-    using BriveVan.Classes;
     using DevExpress.XtraBars;
     using CALTARIX;
-    using Util;
+    using static BriveVan.Util;
     using CALTARIX.Resources.Idiomas;
+    using static CALTARIX.Winforms.Util;
     using System.Collections.Generic;
-    using CALTARIX.Winforms.Util;
 
     /// <summary>
     /// Window that hosts the regions list inside a navigation menu and gives it the main ribbon

@@ -7,11 +7,11 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Status_Projeto
     using System.Drawing;
     using CALTARIX;
     using BriveVan.Objetos;
-    using Util;
+    using static BriveVan.Util;
     using BriveVan.Componentes.Extensoes;
     using BriveVan.Componentes;
+    using static CALTARIX.Winforms.Util;
     using CALTARIX.Resources.Idiomas;
-    using CALTARIX.Winforms.Util;
     using DevExpress.XtraBars;
 
     /// <summary>

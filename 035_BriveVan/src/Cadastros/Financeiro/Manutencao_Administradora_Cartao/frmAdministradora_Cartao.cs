@@ -1,7 +1,6 @@
 namespace BriveVan.Cadastros.Financeiro.Manutencao_Administradora_Cartao
 {
     using CALTARIX.Exceptions;
-    using CALTARIX.Exceptions.Funcoes;
     using BriveVan.Componentes.Extensoes;
     using BriveVan.Negocios.Financeiro.Cartao;
     using DevExpress.XtraEditors;

@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Cadastros.Financeiro.Manutencao_Banco
 {

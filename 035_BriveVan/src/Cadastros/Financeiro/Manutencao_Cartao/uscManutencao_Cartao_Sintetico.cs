@@ -8,7 +8,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using Util;
+using static BriveVan.Util;
 using CALTARIX;
 using CALTARIX.Resources.Idiomas;
 

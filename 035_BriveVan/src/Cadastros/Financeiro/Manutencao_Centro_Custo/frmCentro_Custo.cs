@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using Util;
+using static BriveVan.Util;
 
 using DevExpress.XtraEditors;
 

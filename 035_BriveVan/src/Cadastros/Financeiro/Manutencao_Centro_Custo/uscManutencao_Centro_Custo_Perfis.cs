@@ -16,7 +16,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 using static BriveVan.Componentes.Extensoes.ExtGridView;
 
 namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo

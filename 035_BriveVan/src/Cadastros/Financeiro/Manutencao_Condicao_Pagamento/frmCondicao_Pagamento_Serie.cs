@@ -14,7 +14,7 @@ using BriveVan.Objetos;
 using BriveVan.Consultas.Filtros;
 using BriveVan.Componentes;
 
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Cadastros.Financeiro.Manutencao_Condicao_Pagamento
 {

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using CALTARIX;
 using CALTARIX.Resources;
 using BriveVan.Objetos;
-using BriveVan.Propriedades;
 using BriveVan.Componentes.Extensoes;
 
 namespace BriveVan.Cadastros.Financeiro.Manutencao_Condicao_Pagamento

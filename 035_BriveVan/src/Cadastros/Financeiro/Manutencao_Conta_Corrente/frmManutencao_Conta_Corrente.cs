@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars.Ribbon;
-using CALTARIXLib.Std;
 using BriveVan.Componentes;
 
 

@@ -9,12 +9,11 @@ using DevExpress.XtraGrid.Columns;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 
-using BriveVan._Util.Extensoes;
 using BriveVan._Util.Seguranca;
 
 using CALTARIX;
 using CALTARIX.Extensions;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 
 namespace BriveVan.Cadastros.Financeiro.Manutencao_Conta_Corrente
 {

@@ -2,7 +2,6 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Financeiro.Historico;
 using DevExpress.Data;
 using DevExpress.Utils;
-using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;

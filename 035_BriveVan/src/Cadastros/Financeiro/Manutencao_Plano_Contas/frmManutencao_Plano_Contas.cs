@@ -1,11 +1,6 @@
 using CALTARIX.Exceptions;
 using CALTARIX.Winforms;
-using BriveVan.Cadastros.Produtos.Compostos;
-using BriveVan.Cadastros.Produtos.Produto;
 using BriveVan.Componentes;
-using BriveVan.Global.Global;
-using BriveVan.Globals;
-using BriveVan.Negocios.Financeiro.Classes.CALTARIX;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Ribbon;
 using System.Windows.Forms;

@@ -2,7 +2,6 @@ using CALTARIX;
 using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Cadastros.Financeiro.Manutencao_Plano_Contas;
-using BriveVan.Negocios.Dominio;
 using BriveVan.Objetos;
 using DevExpress.Utils;
 using DevExpress.Utils.Menu;

@@ -4,10 +4,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Util.Extensoes;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars;
-using DevExpress.Printing.Core.PdfExport.Metafile;
 using BriveVan.Componentes.Extensoes;
 
 namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Movimento_Financeiro

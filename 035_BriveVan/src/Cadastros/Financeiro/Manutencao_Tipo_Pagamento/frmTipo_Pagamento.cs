@@ -5,7 +5,6 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Negocios.Financeiro.Tipo_Pagamento;
 using BriveVan.Objetos;
-using BriveVan.Utilidades;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;

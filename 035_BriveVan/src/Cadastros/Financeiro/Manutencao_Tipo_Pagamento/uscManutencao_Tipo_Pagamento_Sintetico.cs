@@ -16,7 +16,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Pagamento
 {

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using CALTARIX;
 using CALTARIX.Exceptions;
 using CALTARIX.Resources.Idiomas;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using DevExpress.XtraBars;

@@ -1,6 +1,6 @@
 using CALTARIX;
 using CALTARIX.Resources.Idiomas;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
 using DevExpress.Utils;

@@ -4,11 +4,9 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CALTARIX;
 using CALTARIX.Resources.Idiomas;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Global.Util.UI;
 using DevExpress.XtraBars.Ribbon;
-using DevExpress.XtraRichEdit.Model;
 
 namespace BriveVan.Cadastros.Fiscal.Solicitacao_Tratativa_Fiscal
 {

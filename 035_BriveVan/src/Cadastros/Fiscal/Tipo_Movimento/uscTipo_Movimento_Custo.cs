@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using BriveVan.Objetos;
 using BriveVan.Negocios.Fiscal.Tipo_Movimento;
 using BriveVan.Componentes.Extensoes;
-using Util = CALTARIX._Util.Plataforma.Inicializacao;
 
 namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
 {

@@ -1,6 +1,5 @@
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Global.Std;
 using BriveVan.Negocios.Fiscal.Tipo_Movimento;
 using System;
 using System.Collections.Generic;

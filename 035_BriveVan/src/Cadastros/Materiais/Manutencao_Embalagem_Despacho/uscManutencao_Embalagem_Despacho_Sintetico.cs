@@ -1,6 +1,6 @@
 using CALTARIX;
 using CALTARIX.Resources;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.XtraGrid;
@@ -11,7 +11,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Cadastros.Materiais.Manutencao_Embalagem_Despacho
 {

@@ -10,7 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using CALTARIX;
 using CALTARIX.Winforms;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;

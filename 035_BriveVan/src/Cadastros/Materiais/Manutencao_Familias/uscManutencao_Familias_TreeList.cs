@@ -21,7 +21,7 @@ using CALTARIX;
 using CALTARIX.Resources;
 using CALTARIX.Resources.Packs;
 using CALTARIX.Extensions;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Idiomas;

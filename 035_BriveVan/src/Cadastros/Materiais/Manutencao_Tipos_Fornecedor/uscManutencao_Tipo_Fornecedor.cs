@@ -1,5 +1,5 @@
 using  BriveVan.Objetos;
-using  CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;

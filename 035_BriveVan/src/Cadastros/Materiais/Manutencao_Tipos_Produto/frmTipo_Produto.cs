@@ -10,7 +10,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Tipos_Produto
 
     using BriveVan.Objetos;
 
-    using BriveVan.Util;
+    using static BriveVan.Util;
 
     public partial class frmTipo_Produto: XtraForm
     {

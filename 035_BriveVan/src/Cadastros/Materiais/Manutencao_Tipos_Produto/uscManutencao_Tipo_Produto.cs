@@ -1,5 +1,5 @@
 using BriveVan.Componentes.Extensoes;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using System;

@@ -1,5 +1,4 @@
 using CALTARIX;
-using CALTARIX.Enums.Controle;
 using BriveVan._Util.Seguranca;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
@@ -9,7 +8,6 @@ using DevExpress.XtraTab;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using static Util.Sessao;
 
 namespace BriveVan.Cadastros.Producao.Manutencao_Atividades
 {

@@ -1,6 +1,5 @@
 using CALTARIX;
 using CALTARIX.Extensions;
-using BriveVan.Cadastros.Producao.Componentes;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Global;

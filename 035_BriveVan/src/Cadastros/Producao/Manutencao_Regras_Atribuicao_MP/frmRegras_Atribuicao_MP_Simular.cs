@@ -12,7 +12,6 @@ using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Producao.Atribuicao_MP;
 
-using Util = BriveVan.Negocios.UTILITARIOS;
 #endregion
 
 namespace BriveVan.Cadastros.Producao.Manutencao_Regras_Atribuicao_MP

@@ -1,12 +1,12 @@
 #region Bibliotecas....
 using System.Windows.Forms;
 using CALTARIX;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
-using Util;
+using static BriveVan.Util;
 #endregion Bibliotecas....
 
 namespace BriveVan.Cadastros.Producao.Manutencao_Tipo_Rotas

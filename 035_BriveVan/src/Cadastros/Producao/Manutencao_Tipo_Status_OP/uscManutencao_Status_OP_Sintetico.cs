@@ -16,7 +16,7 @@ using System.Windows.Forms;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Producao.Tipo_Status_OP;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Cadastros.Producao.Manutencao_Tipo_Status_OP
 {

@@ -1,4 +1,3 @@
-using CALTARIX.Winforms.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
@@ -14,7 +13,7 @@ using System.Data;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Producao.OS_Interna;

@@ -9,7 +9,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using Util;
+using static BriveVan.Util;
 #endregion Bibliotecas....
 
 namespace BriveVan.Cadastros.Producao.Manutencao_Turnos

@@ -1,7 +1,6 @@
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using BriveVan.Telas.F_DockPanel;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

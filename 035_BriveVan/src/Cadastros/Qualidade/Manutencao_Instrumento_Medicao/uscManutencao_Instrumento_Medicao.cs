@@ -1,12 +1,7 @@
-using CALTARIX.ComponentModel;
 using CALTARIX.Exceptions;
 using CALTARIX.IO;
-using CALTARIX.Negocios;
 using CALTARIX.Winforms;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Negocios.Std.Global;
-using BriveVan.Negocios.Std.Global.Timer;
-using BriveVan.Negocios.Std.Global.Validacao;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -15,12 +10,7 @@ using System.Runtime.Remoting.Contexts;
 using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
 using static BriveVan.Componentes.Extensoes.ExtControl;
-using static BriveVan.Componentes.Extensoes.ExtDataSet;
 using static BriveVan.Componentes.Extensoes.ExtGridView;
-using static BriveVan.Componentes.Extensoes.ExtImageListBox;
-using static BriveVan.Componentes.Extensoes.ExtPivotGrid;
-using static BriveVan.Componentes.Extensoes.ExtTreeNode;
-using static CALTARIX.Winforms.Util.Funcoes_Grid_NET;
 
 namespace BriveVan.Cadastros.Qualidade.Manutencao_Instrumento_Medicao
 {

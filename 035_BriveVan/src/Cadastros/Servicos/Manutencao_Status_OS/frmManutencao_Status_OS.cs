@@ -1,7 +1,6 @@
-using DevExpress.Office.History;
 using DevExpress.Utils.Extensions;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 namespace BriveVan.Cadastros.Servicos.Manutencao_Status_OS
 {
     public partial class frmManutencao_Status_OS : DevExpress.XtraBars.Ribbon.RibbonForm

@@ -13,7 +13,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Cadastros.Servicos.Manutencao_Status_OS
 {

@@ -13,7 +13,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 namespace BriveVan.Cadastros.Servicos.Manutencao_Tipo_OS
 {
     [ToolboxItem(false)]

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using BriveVan.Componentes.CALTARIXCadastroCRUD;
 using BriveVan.Objetos;
-using BriveVan._Componentes._Util;
 using BriveVan._Util.Seguranca;
 using CALTARIX;
 using DevExpress.XtraEditors;

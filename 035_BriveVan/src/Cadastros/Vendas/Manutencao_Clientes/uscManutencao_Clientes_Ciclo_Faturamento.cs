@@ -9,7 +9,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using CALTARIX;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
 {

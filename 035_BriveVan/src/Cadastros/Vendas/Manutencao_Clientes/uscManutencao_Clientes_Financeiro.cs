@@ -11,7 +11,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraEditors;
 
 using CALTARIX;
-using Util;
+using static BriveVan.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 

@@ -12,8 +12,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Carregador.Servico_Comunicacao_BriveVan;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 
 #endregion Using Directives

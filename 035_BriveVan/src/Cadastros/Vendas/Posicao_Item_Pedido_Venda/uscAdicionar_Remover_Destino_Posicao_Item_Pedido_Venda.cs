@@ -1,6 +1,5 @@
 using CALTARIX;
 using CALTARIX.Resources.Idiomas;
-using BriveVan.Cadastros.Transportadoras;
 using BriveVan.Componentes;
 using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.Extensoes;
@@ -12,7 +11,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Cadastros.Vendas.Posicao_Item_Pedido_Venda
 {

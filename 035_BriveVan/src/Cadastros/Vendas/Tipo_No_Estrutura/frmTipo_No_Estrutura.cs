@@ -6,7 +6,7 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Global;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Cadastros.Vendas.Tipo_No_Estrutura {
     /// <summary>

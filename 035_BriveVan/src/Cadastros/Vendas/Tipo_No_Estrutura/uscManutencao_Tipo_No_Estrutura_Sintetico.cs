@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 
-using Util = BriveVan.Negocios.Std.Util;
-using BriveVan.Negocios.Std.Extensoes;
 
 using CALTARIX;
 using CALTARIX.Extensions;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using Util;
+using static BriveVan.Util;
 
 using BriveVan.Componentes.Extensoes;
 

@@ -1,9 +1,5 @@
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Componentes.Objetos;
-using BriveVan.Global.Std;
 using BriveVan.Objetos;
-using BriveVan.Objetos.Lib.Entidades;
-using BriveVan.Objetos.Lib.Entidades.Tabelas;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;

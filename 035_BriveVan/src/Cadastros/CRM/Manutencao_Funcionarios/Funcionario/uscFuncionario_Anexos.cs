@@ -15,7 +15,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Funcionarios.Funcionario
     using BriveVan.Negocios.Comum.Produto;
     using BriveVan.Objetos;
     using BriveVan.Objetos.Repositorio;
-    using BriveVan.Util;
+    using static BriveVan.Util;
     using DevExpress.XtraEditors;
 
     using static BriveVan.Componentes.CALTARIXRepositorioAnexos.CALTARIXRepositorioAnexos;

@@ -166,8 +166,8 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
                 {
                     Util.Trabalho.Iniciar();
 
-                    using (CRM.FollowUp.frmEvento_FollowUp_Browser frmEvento_FollowUp_Browser =
-                        new CRM.FollowUp.frmEvento_FollowUp_Browser(myCliente))
+                    using (BriveVan.CRM.FollowUp.frmEvento_FollowUp_Browser frmEvento_FollowUp_Browser =
+                        new BriveVan.CRM.FollowUp.frmEvento_FollowUp_Browser(myCliente))
                     {
                         Util.Trabalho.Descansar();
 

@@ -5,7 +5,7 @@ using BriveVan.Negocios.Vendas.Posicoes_Orcamento;
 using DevExpress.XtraEditors;
 using System;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Cadastros.Vendas.Manutencao_Posicoes_Orcamento.Posicao_Orcamento
 {
