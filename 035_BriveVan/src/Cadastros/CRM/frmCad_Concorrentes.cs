@@ -77,7 +77,7 @@ namespace BriveVan.Cadastros.CRM {
                 conexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
                 // A lookup-only search reports success without running the search and leaves
                 // Chave_Buscada unchanged.
-                if (e.Origem_Disparo == EVRANOCadastro_BuscarEventArgs.eOrigem_Disparo_Busca.ManualmenteApenasNoLookup) {
+                if (e.Origem_Disparo == EVRANOCadastro_BuscarEventArgs.eOrigem_Disparo_Busca.Via_Tecla_Enter) {
                     e.Sucesso = true;
 
                     return;
@@ -222,7 +222,7 @@ namespace BriveVan.Cadastros.CRM {
             // evranoCadastro_Concorrente
             // 
             evranoCadastro_Concorrente.Chave = "";
-            evranoCadastro_Concorrente.Estado_Cadastro = EVRANOCadastro.eStatus_Cadastro.Nenhum;
+            evranoCadastro_Concorrente.Estado_Cadastro = EVRANOCadastro.eStatus_Cadastro.Descarregado;
             evranoCadastro_Concorrente.RibbonControl_Controlado = ribbon_Concorrente;
             evranoCadastro_Concorrente.Tamanho_Codigo = 3;
             evranoCadastro_Concorrente.TextEdit_Codigo = textEdit_Codigo;
@@ -283,7 +283,7 @@ namespace BriveVan.Cadastros.CRM {
             evranoBuscaSimples_Cadastro.CALTARIX_Campo_Ordenacao = "cconc_nome";
             evranoBuscaSimples_Cadastro.CALTARIX_Complemento_WHERE = "";
             evranoBuscaSimples_Cadastro.CALTARIX_Tabela = "CRM_Concorrentes";
-            evranoBuscaSimples_Cadastro.CALTARIX_Tipo_BestFit = eTipo_BestFit.Nenhum;
+            evranoBuscaSimples_Cadastro.CALTARIX_Tipo_BestFit = eTipo_BestFit.BestFit_Nenhum_Ajuste;
             evranoBuscaSimples_Cadastro.CALTARIX_Titulo_Cadastro = "Cadastro de Concorrentes";
             // 
             // frmCad_Concorrentes

@@ -171,7 +171,7 @@ namespace BriveVan.Cadastros.Qualidade
       // evranoCadastro_Area
       // 
       this.evranoCadastro_Area.Chave = "";
-      this.evranoCadastro_Area.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Consultar;
+      this.evranoCadastro_Area.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Visualizando;
       this.evranoCadastro_Area.Permitir_Alterar_Codigo = true;
       this.evranoCadastro_Area.RibbonControl_Controlado = this.ribbon_Cadastro;
       this.evranoCadastro_Area.Tamanho_Codigo = 4;
@@ -184,7 +184,7 @@ namespace BriveVan.Cadastros.Qualidade
       this.evranoBuscaSimples_Cadastro.CALTARIX_Campo_Ordenacao = "";
       this.evranoBuscaSimples_Cadastro.CALTARIX_Complemento_WHERE = "";
       this.evranoBuscaSimples_Cadastro.CALTARIX_Tabela = "EVRANO_Areas_Fabris";
-      this.evranoBuscaSimples_Cadastro.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.Coluna_Exibida;
+      this.evranoBuscaSimples_Cadastro.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.BestFit_Todos_Campos;
       this.evranoBuscaSimples_Cadastro.CALTARIX_Titulo_Cadastro = "Áreas Fabris";
       // 
       // frmCad_Areas_Fabris

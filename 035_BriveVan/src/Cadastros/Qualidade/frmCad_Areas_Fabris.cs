@@ -48,7 +48,7 @@ namespace BriveVan.Cadastros.Qualidade
 
       // The initial search reports success without querying. Other searches take the first located
       // key only, even when several match.
-      if (e.Origem_Disparo == EVRANOCadastro_BuscarEventArgs.eOrigem_Disparo_Busca.Inicial)
+      if (e.Origem_Disparo == EVRANOCadastro_BuscarEventArgs.eOrigem_Disparo_Busca.Via_Codigo)
       {
         e.Sucesso = true;
       }

@@ -140,7 +140,7 @@ namespace BriveVan.Cadastros.Qualidade
             // evranoCadastro1
             // 
             this.evranoCadastro1.Chave = "";
-            this.evranoCadastro1.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.FLCD_Carregar_Cadastro;
+            this.evranoCadastro1.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Carregando;
             this.evranoCadastro1.Permitir_Alterar_Codigo = true;
             this.evranoCadastro1.RibbonControl_Controlado = this.ribbon_Cadastro;
             this.evranoCadastro1.Tamanho_Codigo = 4;
@@ -153,7 +153,7 @@ namespace BriveVan.Cadastros.Qualidade
             this.evranoBuscaSimples_Cadastro.CALTARIX_Campo_Ordenacao = "";
             this.evranoBuscaSimples_Cadastro.CALTARIX_Complemento_WHERE = "";
             this.evranoBuscaSimples_Cadastro.CALTARIX_Tabela = "EVRANO_Causas_Defeito";
-            this.evranoBuscaSimples_Cadastro.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.Fit_Padrao;
+            this.evranoBuscaSimples_Cadastro.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.BestFit_Primeiro_Campo;
             this.evranoBuscaSimples_Cadastro.CALTARIX_Titulo_Cadastro = "Causas de Defeito";
             // 
             // frmCad_Causas_Defeito

@@ -35,7 +35,7 @@ namespace BriveVan.Cadastros.Qualidade
 
             // When the search fires as the form opens, success is reported without showing the
             // search, so the form starts empty.
-            if (e.Origem_Disparo == CALTARIX.Winforms.Componentes.EVRANOCadastro_BuscarEventArgs.eOrigem_Disparo_Busca.Inicializacao_Formulario)
+            if (e.Origem_Disparo == CALTARIX.Winforms.Componentes.EVRANOCadastro_BuscarEventArgs.eOrigem_Disparo_Busca.Via_Codigo)
             {
                e.Sucesso = true;
                return;

@@ -55,7 +55,7 @@ namespace BriveVan.Cadastros.Transportadora
             // evranoCadastro_Validacao
             // 
             this.evranoCadastro_Validacao.Chave = "";
-            this.evranoCadastro_Validacao.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Nenhum;
+            this.evranoCadastro_Validacao.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Descarregado;
             this.evranoCadastro_Validacao.Form_Posicao_Zero = true;
             this.evranoCadastro_Validacao.Permitir_Alterar_Codigo = false;
             this.evranoCadastro_Validacao.RibbonControl_Controlado = null;

@@ -55,7 +55,7 @@ namespace BriveVan.Cadastros.Transportadora
         {
 
             // Binds the Save button to Salvar.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.SALVAR,
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar,
                                                              Salvar, false);
             // The code is read-only and skipped by Tab; the user never edits it and it is written
             // back unchanged.

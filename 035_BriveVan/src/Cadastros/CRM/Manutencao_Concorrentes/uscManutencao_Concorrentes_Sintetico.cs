@@ -96,7 +96,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Concorrentes
 			RibbonPageGroup LPag_Principal = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Principal", "ribbonPageGroup_Principal");
 			LPag_Principal.Tag = "##";
 			Funcoes_RibbonControl.Criar_Botao(LPag_Principal, "Novo", "barButtonItem_Novo", eIcones_ImageIndex_16_32.Novo, eIcones_ImageIndex_16_32.Novo, null, true, false).ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ObjBotao_Novo_ItemClick);
-			Funcoes_RibbonControl.Criar_Botao(LPag_Principal, "Detalhes", "barButtonItem_Detalhes", eIcones_ImageIndex_16_32.Pesquisar, eIcones_ImageIndex_16_32.Pesquisar, null, true, false).ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ObjBotao_Detalhes_ItemClick);
+			Funcoes_RibbonControl.Criar_Botao(LPag_Principal, "Detalhes", "barButtonItem_Detalhes", eIcones_ImageIndex_16_32.Buscar, eIcones_ImageIndex_16_32.Buscar, null, true, false).ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ObjBotao_Detalhes_ItemClick);
 			Funcoes_RibbonControl.Criar_Botao(LPag_Principal, "Excluir", "barButtonItem_Excluir", eIcones_ImageIndex_16_32.Excluir, eIcones_ImageIndex_16_32.Excluir, null, true, false).ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ObjBotao_Excluir_ItemClick);
 			
 			RibbonPageGroup LPag_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");

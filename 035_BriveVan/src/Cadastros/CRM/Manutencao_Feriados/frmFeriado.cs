@@ -41,7 +41,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Feriados
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.CALTARIX_Manutencao, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Nome, "");
             caltarixValidacao.CALTARIX_Executar_Validacao(false);

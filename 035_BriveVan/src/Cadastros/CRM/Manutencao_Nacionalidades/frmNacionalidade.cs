@@ -37,7 +37,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Nacionalidades
 
             private void Inicializar_Componentes()
             {
-                this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar_e_Excluir, Salvar, false);
+                this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
                 caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Descricao);
 

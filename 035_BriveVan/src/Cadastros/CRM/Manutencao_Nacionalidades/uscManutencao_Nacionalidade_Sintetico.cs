@@ -37,7 +37,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Nacionalidades
                 {
                     if (value)
                     {
-                        gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Baixa);
+                        gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Transparente_25);
                     }
                     else
                     {

@@ -25,7 +25,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Status_Pedido_Compra
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(Componentes.Extensoes.ExtXtraForm.eTP_Conf.Tp_Editar_Configuracao_Salvar_Cancelar, Salvar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, Salvar);
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Descricao);
             caltarixValidacao.CALTARIX_Executar_Validacao(false);
         }

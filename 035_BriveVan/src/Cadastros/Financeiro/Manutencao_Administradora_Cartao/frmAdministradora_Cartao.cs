@@ -46,7 +46,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Administradora_Cartao
         {
             // Binds the save button of the form's standard toolbar to Salvar, which is the only
             // path that writes the record.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.eSalvar, Salvar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar);
             //............................................................................. validação
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Fantasia);
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Razao_Social);

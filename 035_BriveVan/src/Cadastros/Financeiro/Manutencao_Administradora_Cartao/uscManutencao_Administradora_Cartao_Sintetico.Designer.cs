@@ -7,7 +7,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Administradora_Cartao
       get { return gridControl_Sintetico.CALTARIX_Trabalhando_ProgressPanel(); }
       set
       {
-        if (value == true) { gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(BriveVan.Componentes.Extensoes.ExtControl.eTransparencia.Baixa); }
+        if (value == true) { gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(BriveVan.Componentes.Extensoes.ExtControl.eTransparencia.Transparente_25); }
         else { gridControl_Sintetico.CALTARIX_Trabalho_Descansar_ProgressPanel(); }
       }
     }

@@ -19,7 +19,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Banco
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Novo,
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar,
                                     Salvar, false);
             textEdit_Codigo.Properties.MaxLength = 3;
             textEdit_Nome.Properties.MaxLength =  40;

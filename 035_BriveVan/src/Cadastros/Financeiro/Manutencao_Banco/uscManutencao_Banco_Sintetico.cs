@@ -33,7 +33,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Banco
             {
                 if (value == true)
                 {
-                    gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Opaco80);
+                    gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Transparente_75);
                 }
                 else
                 {

@@ -34,7 +34,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Cartao
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Versao_Atmos, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
             caltarixFiltro_Conta.CALTARIX_Permitir_Opcao_Todos = false;
             caltarixValidacao.CALTARIX_Adicionar_Controle(caltarixFiltro_Conta.CALTARIX_Controle_SearchLookUpEdit);
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Final);

@@ -18,7 +18,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Carteira_Titulo
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Conf_2_Btns_Direita_Inf, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok, Salvar, false);
 
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Nome, string.Empty);
             caltarixValidacao.CALTARIX_Executar_Validacao(false);

@@ -37,7 +37,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
         {
             InitializeComponent();
 
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.btNovo_btCancelar, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Nome, "");
 

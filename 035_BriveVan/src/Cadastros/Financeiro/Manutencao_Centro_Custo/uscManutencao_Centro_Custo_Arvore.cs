@@ -39,7 +39,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
         {
             InitializeComponent();
 
-            this.labelControl_Informativo.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Manutencao, ExtLabelControl.eEstilo_Informativo.Custom);
+            this.labelControl_Informativo.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
 
             this.simpleButton_Recolher.Click += (s, e) => this.treeList.CollapseToLevel(1);
             this.simpleButton_Expandir.Click += (s, e) => this.treeList.ExpandAll();

@@ -163,7 +163,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Condicao_Pagamento
 
             RibbonPageGroup objRibbonPageGroup_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objRibbonPageGroup_Fechar.Tag = "##";
-            BarButtonItem objBotao_Sair = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar_32, eIcones_ImageIndex_16_32.Fechar_32, null, true, false);
+            BarButtonItem objBotao_Sair = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar, null, true, false);
             objBotao_Sair.ItemClick += (e, s) =>
             {
                 // Closing the hosting form is the only way out offered by this ribbon page.

@@ -158,7 +158,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Conta_Corrente
                 // CNAB
                 switch(oObj.Tipo_CNAB_Receber)
                 {
-                    case clsConta_Bancaria.eTipo_CNAB_Receber.Nao_Definido:
+                    case clsConta_Bancaria.eTipo_CNAB_Receber.Nenhum:
                         comboBoxEdit_Tipo_CNAB.CALTARIX_Posicionar_Item("0");
                         break;
 
@@ -188,13 +188,13 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Conta_Corrente
                 // Restrição cheque
                 switch (oObj.Restricao_Cheque)
                 {
-                    case clsConta_Bancaria.eRestrCheque.Sem_Restricao:
+                    case clsConta_Bancaria.eRestrCheque.Livre:
                         radioGroup_Restricao.EditValue = "LIVRE";
                         break;
-                    case clsConta_Bancaria.eRestrCheque.Conta_Cheque:
+                    case clsConta_Bancaria.eRestrCheque.Apenas_Cheque:
                         radioGroup_Restricao.EditValue = "CHEQUE";
                         break;
-                    case clsConta_Bancaria.eRestrCheque.Especie_Permitido:
+                    case clsConta_Bancaria.eRestrCheque.Cheque_Probido:
                         radioGroup_Restricao.EditValue = "ESPECIE";
                         break;
 
@@ -263,7 +263,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Conta_Corrente
             switch (sTipo_CNAB_Novo)
             {
                 case "0":
-                    oObj.Tipo_CNAB_Receber = clsConta_Bancaria.eTipo_CNAB_Receber.Nao_Definido;
+                    oObj.Tipo_CNAB_Receber = clsConta_Bancaria.eTipo_CNAB_Receber.Nenhum;
                     break;
 
                 case "240":
@@ -276,7 +276,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Conta_Corrente
 
                 default:
                     // Nao definido
-                    oObj.Tipo_CNAB_Receber = clsConta_Bancaria.eTipo_CNAB_Receber.Nao_Definido;
+                    oObj.Tipo_CNAB_Receber = clsConta_Bancaria.eTipo_CNAB_Receber.Nenhum;
                     break;
             }
             oObj.Prefixo_CNAB = textEdit_Prefixo_CNAB.Text;
@@ -285,18 +285,18 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Conta_Corrente
             // Restrição do Cheque
             if (radioGroup_Restricao.EditValue.ToString() == "LIVRE")
             {
-                oObj.Restricao_Cheque = clsConta_Bancaria.eRestrCheque.Sem_Restricao;
+                oObj.Restricao_Cheque = clsConta_Bancaria.eRestrCheque.Livre;
             }else if (radioGroup_Restricao.EditValue.ToString() == "CHEQUE")
             {
-                oObj.Restricao_Cheque = clsConta_Bancaria.eRestrCheque.Conta_Cheque;
+                oObj.Restricao_Cheque = clsConta_Bancaria.eRestrCheque.Apenas_Cheque;
             }
             else if(radioGroup_Restricao.EditValue.ToString() == "ESPECIE")
             {
-                oObj.Restricao_Cheque = clsConta_Bancaria.eRestrCheque.Especie_Permitido;
+                oObj.Restricao_Cheque = clsConta_Bancaria.eRestrCheque.Cheque_Probido;
             }
             else
             {
-                oObj.Restricao_Cheque = clsConta_Bancaria.eRestrCheque.Sem_Restricao;
+                oObj.Restricao_Cheque = clsConta_Bancaria.eRestrCheque.Livre;
             }
 
 

@@ -46,17 +46,17 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Conta_Corrente
             // Insere o botão gravar 2 imagem 16p e registra o evento
             BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(
                 this,
-                BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Somente_Confirmar_Com_Imagem,
+                BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok,
                 Gravar,
                 false);
             ExtLabelControl.CALTARIX_Estilo_Informativo(
                 labelControl_Instrucao,
-                ExtLabelControl.eTipo_Informativo.Tip_Nota,
-                ExtLabelControl.eEstilo_Informativo.Com_Imagem);
+                ExtLabelControl.eTipo_Informativo.Informacao,
+                ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
             ExtLabelControl.CALTARIX_Estilo_Informativo(
                 labelControl_Aviso_Boletos,
-                ExtLabelControl.eTipo_Informativo.Tip_Alerta,
-                ExtLabelControl.eEstilo_Informativo.Com_Imagem);
+                ExtLabelControl.eTipo_Informativo.Alerta,
+                ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
         }
 
         // Carrega os dados; retorna false e processa o erro se falhar.

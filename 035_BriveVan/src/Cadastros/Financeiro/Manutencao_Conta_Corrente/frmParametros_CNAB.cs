@@ -33,7 +33,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Conta_Corrente
             // Wires the confirm button to Salvar, which closes the form with OK only after a
             // successful save.
             Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16
-                (this, Componentes.Extensoes.ExtXtraForm.eTP_Conf.Confirmar_Cancelar,
+                (this, Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok,
                  new Action(Salvar), false);
 
             Componentes.Extensoes.ExtGridView.GridView_Atributos oAtributos = new Componentes.Extensoes.ExtGridView.GridView_Atributos();

@@ -29,7 +29,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Historico_Financeiro
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.CALTARIX, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Historico, "");
             caltarixValidacao.CALTARIX_Executar_Validacao(false);

@@ -35,7 +35,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Plano_Contas
         #region "Inicializar componentes."
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.ModoSalvamentoPadrao, Salvar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar);
 
             // The code is only displayed here and is never edited.
             textEdit_Codigo.ReadOnly = true;

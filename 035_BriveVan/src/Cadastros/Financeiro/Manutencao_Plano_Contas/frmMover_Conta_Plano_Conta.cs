@@ -35,7 +35,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Plano_Contas
         private void Inicializar_Componentes()
         {
             /* Configura os botões padrão da tela, com Mover como ação principal */
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Grande, Mover);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Mover);
 
             // The user can only pick one of the loaded destinations and cannot type a free path.
             comboBoxEdit_Para.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;

@@ -206,11 +206,11 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Plano_Contas
                 // "I" maps to Receita and "D" to Despesa. Any other code leaves the enum default.
                 if (sNatureza == "I")
                 {
-                    objItem.Natureza = clsGrupo_Conta_Fluxo_Caixa.eNatureza.Receita;
+                    objItem.Natureza = clsGrupo_Conta_Fluxo_Caixa.eNatureza.Ingresso;
                 }
                 else if (sNatureza == "D")
                 {
-                    objItem.Natureza = clsGrupo_Conta_Fluxo_Caixa.eNatureza.Despesa;
+                    objItem.Natureza = clsGrupo_Conta_Fluxo_Caixa.eNatureza.Desembolso;
                 }
                 else
                 {

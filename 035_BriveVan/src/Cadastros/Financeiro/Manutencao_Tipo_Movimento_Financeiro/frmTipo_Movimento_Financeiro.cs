@@ -47,7 +47,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Movimento_Financeiro
         private void Inicializar_Componentes()
         {
             // Salvar is the routine the form's save button runs.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Manutencao, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Descricao);
             caltarixValidacao.CALTARIX_Executar_Validacao(false);
@@ -298,7 +298,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Movimento_Financeiro
 
             // When Estorno is the chosen special type, the reversal rule always wins. Any change
             // to the reversal box reapplies the whole preset instead of keeping the user's value.
-            if (Especial_Escolhido() == Tipo_Movimento_Financeiro.eEspecial.Estorno)
+            if (Especial_Escolhido() == Tipo_Movimento_Financeiro.eEspecial.Estorno_Fluxo_Caixa)
             {
                 // Reaplica a regra do estorno mesmo se o usuario mexeu
                 Aplicar_Especial();
@@ -350,14 +350,14 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Movimento_Financeiro
             Travar(checkEdit_Quitacao, bTrava || checkEdit_Estorno.Checked);
             // Under Estorno the reversal box stays editable so the user can trigger the reapply in
             // Mudou_Estorno. Under every other special type it is locked.
-            Travar(checkEdit_Estorno, bTrava && Especial != Tipo_Movimento_Financeiro.eEspecial.Estorno);
+            Travar(checkEdit_Estorno, bTrava && Especial != Tipo_Movimento_Financeiro.eEspecial.Estorno_Fluxo_Caixa);
             Travar(checkEdit_Gera_Banco, bTrava);
             // The mirror print box stays editable only for Recebimento_Cartao among the special
             // types.
             Travar(checkEdit_Imprime_Espelho, bTrava && Especial != Tipo_Movimento_Financeiro.eEspecial.Recebimento_Cartao);
             Travar(imageComboBoxEdit_Classificacao, bTrava);
             // Commission stays editable under Estorno. Every other special type locks it.
-            Travar(imageComboBoxEdit_Comissao, bTrava && Especial != Tipo_Movimento_Financeiro.eEspecial.Estorno);
+            Travar(imageComboBoxEdit_Comissao, bTrava && Especial != Tipo_Movimento_Financeiro.eEspecial.Estorno_Fluxo_Caixa);
         }
 
         /// <summary>

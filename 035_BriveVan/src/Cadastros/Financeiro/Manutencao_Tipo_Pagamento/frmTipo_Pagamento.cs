@@ -77,7 +77,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Pagamento
 
         private void Inicializar_Componentes()
             {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.eConf_16, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Salvar, false);
 
             // Identificação obrigatória.
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_ID, "");
@@ -250,7 +250,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Pagamento
 
                 // A Nenhum usage shows as no selection. Ler_Tela turns that empty selection back
                 // into 0.
-                imageComboBoxEdit_Uso_Parcelas.EditValue = objTipo.Tipo_Uso == clsTipo_Pagamento.eTipo_Uso.Nenhum ? (object)null : (int)objTipo.Tipo_Uso;
+                imageComboBoxEdit_Uso_Parcelas.EditValue = objTipo.Tipo_Uso == clsTipo_Pagamento.eTipo_Uso.Desconhecido ? (object)null : (int)objTipo.Tipo_Uso;
                 imageComboBoxEdit_Usar_Em.EditValue = (int)objTipo.Uso_Pagar_Receber;
                 checkEdit_Uso_Consumidor.Checked = objTipo.Uso_Consumidor;
 
@@ -346,7 +346,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Pagamento
         private Cadastro_Tipo_Pagamento.eModalidade Modalidade_Escolhida()
             {
             // With no selection the modality is treated as Outra.
-            return imageComboBoxEdit_Modalidade.EditValue == null ? Cadastro_Tipo_Pagamento.eModalidade.Outra : (Cadastro_Tipo_Pagamento.eModalidade)Convert.ToInt32(imageComboBoxEdit_Modalidade.EditValue);
+            return imageComboBoxEdit_Modalidade.EditValue == null ? Cadastro_Tipo_Pagamento.eModalidade.Nenhuma : (Cadastro_Tipo_Pagamento.eModalidade)Convert.ToInt32(imageComboBoxEdit_Modalidade.EditValue);
             }
 
         /// <summary>

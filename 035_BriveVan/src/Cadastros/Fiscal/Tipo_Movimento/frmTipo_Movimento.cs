@@ -25,7 +25,7 @@ namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
 
 		private void Inicializar_Componentes()
 		{
-			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Xtra_Small, Salvar, true);
+			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, Salvar, true);
 			myUscCusto.Dock = DockStyle.Fill;
 			panelControl_Custo.Controls.Add(myUscCusto);
 			myUscCusto.Revisado += (s, e) =>

@@ -73,14 +73,14 @@ namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
 
         private void Inicializar_Componentes()
         {
-            labelControl_Informativo.CALTARIX_Estilo_Informativo(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Atencao,
-                                                            Componentes.Extensoes.ExtLabelControl.eEstilo_Informativo.Nota);
-            labelControl_Resultado.CALTARIX_Estilo_Informativo(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Positivo,
-                                                          Componentes.Extensoes.ExtLabelControl.eEstilo_Informativo.Paragrafo);
-            labelControl_Resultado_Importacao.CALTARIX_Estilo_Informativo(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Positivo,
-                                                                     Componentes.Extensoes.ExtLabelControl.eEstilo_Informativo.Paragrafo);
-            labelControl_Avisos_Filiais.CALTARIX_Estilo_Informativo(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Atencao,
-                                                               Componentes.Extensoes.ExtLabelControl.eEstilo_Informativo.Nota);
+            labelControl_Informativo.CALTARIX_Estilo_Informativo(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Alerta,
+                                                            Componentes.Extensoes.ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
+            labelControl_Resultado.CALTARIX_Estilo_Informativo(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Informacao,
+                                                          Componentes.Extensoes.ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
+            labelControl_Resultado_Importacao.CALTARIX_Estilo_Informativo(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Informacao,
+                                                                     Componentes.Extensoes.ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
+            labelControl_Avisos_Filiais.CALTARIX_Estilo_Informativo(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Alerta,
+                                                               Componentes.Extensoes.ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
             layoutControlItem_Avisos_Filiais.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 
             // Both formula fields share the same length limit.
@@ -249,7 +249,7 @@ namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
         {
             if (radioGroup_Atualizar_Custo.EditValue == null)
             {
-                return clsTipo_Movimento_Custo.eAtualizar_Custo.Nao_Atualiza;
+                return clsTipo_Movimento_Custo.eAtualizar_Custo.Nao;
             }
             return (clsTipo_Movimento_Custo.eAtualizar_Custo)Convert.ToInt32(radioGroup_Atualizar_Custo.EditValue);
         }
@@ -344,7 +344,7 @@ namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
             // shown.
             if (sFormula.Length == 0)
             {
-                Exibir_Resultado(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Atencao, "Sem fórmula, o tipo de movimento fica sem configuração de custo. Escolha um modelo pronto ou escreva a fórmula.");
+                Exibir_Resultado(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Alerta, "Sem fórmula, o tipo de movimento fica sem configuração de custo. Escolha um modelo pronto ou escreva a fórmula.");
                 return;
             }
 
@@ -354,7 +354,7 @@ namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
             Exception mErro = BriveVan.Negocios.Fiscal.Tipo_Movimento.Custo_Formula.Validar(sFormula, out aFormula_Normalizada, out aAvisos);
             if (mErro != null)
             {
-                Exibir_Resultado(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Negativo, "A fórmula não pode ser gravada: " + mErro.Message);
+                Exibir_Resultado(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Critico, "A fórmula não pode ser gravada: " + mErro.Message);
                 return;
             }
 
@@ -380,17 +380,17 @@ namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
 
             if (aAvisos.Count == 0)
             {
-                Exibir_Resultado(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Positivo, sResultado);
+                Exibir_Resultado(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Informacao, sResultado);
             }
             else
             {
-                Exibir_Resultado(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Atencao, sResultado + Environment.NewLine + string.Join(Environment.NewLine, aAvisos));
+                Exibir_Resultado(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Alerta, sResultado + Environment.NewLine + string.Join(Environment.NewLine, aAvisos));
             }
         }
 
         private void Exibir_Resultado(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo Tipo, string sTexto)
         {
-            labelControl_Resultado.CALTARIX_Estilo_Informativo(Tipo, Componentes.Extensoes.ExtLabelControl.eEstilo_Informativo.Paragrafo);
+            labelControl_Resultado.CALTARIX_Estilo_Informativo(Tipo, Componentes.Extensoes.ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
             labelControl_Resultado.Text = sTexto;
         }
 
@@ -415,9 +415,9 @@ namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
 
             if (sBloqueio.Length > 0)
             {
-                labelControl_Resultado_Importacao.CALTARIX_Estilo_Informativo(sFormula.Length == 0 ? Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Positivo
-                                                                                              : Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Negativo,
-                                                                         Componentes.Extensoes.ExtLabelControl.eEstilo_Informativo.Paragrafo);
+                labelControl_Resultado_Importacao.CALTARIX_Estilo_Informativo(sFormula.Length == 0 ? Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Informacao
+                                                                                              : Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Critico,
+                                                                         Componentes.Extensoes.ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
                 labelControl_Resultado_Importacao.Text = sFormula.Length == 0 ? sBloqueio + " A importação é configurada no cadastro do tipo, no CFOP de fora do país."
                                                                               : sBloqueio + " Apague a fórmula para importação para poder gravar.";
                 return;
@@ -427,9 +427,9 @@ namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
 
             if (sFormula.Length == 0)
             {
-                labelControl_Resultado_Importacao.CALTARIX_Estilo_Informativo(sAviso_Importacao.Length > 0 ? Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Atencao
-                                                                                                       : Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Positivo,
-                                                                         Componentes.Extensoes.ExtLabelControl.eEstilo_Informativo.Paragrafo);
+                labelControl_Resultado_Importacao.CALTARIX_Estilo_Informativo(sAviso_Importacao.Length > 0 ? Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Alerta
+                                                                                                       : Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Informacao,
+                                                                         Componentes.Extensoes.ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
                 // An empty import formula means imports use the main formula.
                 labelControl_Resultado_Importacao.Text = sAviso_Importacao + "Opcional. Vazia, a importação (CFOP 3xxx) usa a fórmula principal. Na importação, PIS e COFINS de crédito vêm do livro fiscal ou do crédito informado no item, nunca da alíquota da filial.";
                 return;
@@ -440,17 +440,17 @@ namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
             Exception mErro = BriveVan.Negocios.Fiscal.Tipo_Movimento.Custo_Formula.Validar(sFormula, out aFormula_Normalizada, out aAvisos);
             if (mErro != null)
             {
-                labelControl_Resultado_Importacao.CALTARIX_Estilo_Informativo(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Negativo,
-                                                                         Componentes.Extensoes.ExtLabelControl.eEstilo_Informativo.Paragrafo);
+                labelControl_Resultado_Importacao.CALTARIX_Estilo_Informativo(Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Critico,
+                                                                         Componentes.Extensoes.ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
                 labelControl_Resultado_Importacao.Text = "A fórmula para importação não pode ser gravada: " + mErro.Message;
                 return;
             }
 
             decimal mCusto_Exemplo;
             BriveVan.Negocios.Fiscal.Tipo_Movimento.Custo_Formula.Calcular_Exemplo(aFormula_Normalizada, out mCusto_Exemplo);
-            labelControl_Resultado_Importacao.CALTARIX_Estilo_Informativo(aAvisos.Count > 0 ? Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Atencao
-                                                                                      : Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Positivo,
-                                                                     Componentes.Extensoes.ExtLabelControl.eEstilo_Informativo.Paragrafo);
+            labelControl_Resultado_Importacao.CALTARIX_Estilo_Informativo(aAvisos.Count > 0 ? Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Alerta
+                                                                                      : Componentes.Extensoes.ExtLabelControl.eTipo_Informativo.Informacao,
+                                                                     Componentes.Extensoes.ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
             labelControl_Resultado_Importacao.Text = string.Format("Importação, mesmo exemplo: custo total {0:N2}, unitário {1:N4}.", mCusto_Exemplo, mCusto_Exemplo / 10)
                                                      + (aAvisos.Count > 0 ? (Environment.NewLine + string.Join(Environment.NewLine, aAvisos)) : string.Empty);
         }
@@ -467,14 +467,14 @@ namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
             // it there.
             radioGroup_Atualizar_Custo.Properties.Items[iItem_Sugestao].Enabled = !bSemCredito;
             if (bSemCredito
-                && Atualizar_Custo_Escolhido() == clsTipo_Movimento_Custo.eAtualizar_Custo.Sugere)
+                && Atualizar_Custo_Escolhido() == clsTipo_Movimento_Custo.eAtualizar_Custo.Perguntar)
             {
                 // Setting EditValue raises SelectedIndexChanged, which calls this method again.
                 // That nested call sees Nao_Atualiza and ends without further changes.
-                radioGroup_Atualizar_Custo.EditValue = (int)clsTipo_Movimento_Custo.eAtualizar_Custo.Nao_Atualiza;
+                radioGroup_Atualizar_Custo.EditValue = (int)clsTipo_Movimento_Custo.eAtualizar_Custo.Nao;
             }
 
-            bool bSugere = Atualizar_Custo_Escolhido() == clsTipo_Movimento_Custo.eAtualizar_Custo.Sugere;
+            bool bSugere = Atualizar_Custo_Escolhido() == clsTipo_Movimento_Custo.eAtualizar_Custo.Perguntar;
             checkEdit_Custo_Marcado.Enabled = bSugere;
             checkEdit_Sugerir_Preco.Enabled = bSugere;
             // Sugerir_Preco is cleared when the question option is off, while Custo_Marcado keeps

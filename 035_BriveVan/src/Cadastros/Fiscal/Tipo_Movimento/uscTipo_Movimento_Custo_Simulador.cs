@@ -41,7 +41,7 @@ namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
             private void Inicializar_Componentes()
             {
                 labelControl_Formula.CALTARIX_Estilo_Informativo();
-                labelControl_Resumo.CALTARIX_Estilo_Informativo(eTipo_Informativo.Dica, eEstilo_Informativo.Padrao);
+                labelControl_Resumo.CALTARIX_Estilo_Informativo(eTipo_Informativo.Informacao, eEstilo_Informativo.Fundo_Destacado);
 
                 gridView_Itens.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
                 {
@@ -136,7 +136,7 @@ namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
                 // after the warning.
                 if (objResumo.Itens == 0)
                 {
-                    labelControl_Resumo.CALTARIX_Estilo_Informativo(eTipo_Informativo.Aviso, eEstilo_Informativo.Padrao);
+                    labelControl_Resumo.CALTARIX_Estilo_Informativo(eTipo_Informativo.Alerta, eEstilo_Informativo.Fundo_Destacado);
                     labelControl_Resumo.Text = $"Nenhuma nota de terceiros usou este tipo de movimento nos últimos {12} meses. Não há o que simular.";
                     return;
                 }
@@ -167,7 +167,7 @@ namespace BriveVan.Cadastros.Fiscal.Tipo_Movimento
 
                 // The style is set on every run, because a previous run with zero items may have
                 // left the label in warning style.
-                labelControl_Resumo.CALTARIX_Estilo_Informativo(objPendencias.Count > 0 ? eTipo_Informativo.Aviso : eTipo_Informativo.Dica, eEstilo_Informativo.Padrao);
+                labelControl_Resumo.CALTARIX_Estilo_Informativo(objPendencias.Count > 0 ? eTipo_Informativo.Alerta : eTipo_Informativo.Informacao, eEstilo_Informativo.Fundo_Destacado);
                 labelControl_Resumo.Text = string.Join(Environment.NewLine, objLinhas);
             }
 

@@ -199,20 +199,20 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
             // The "##" tag lets the group be dragged; the Fechar group below uses the same tag.
             objGrupo_Principal.Tag = "##"; //Possibilitar arrastar o grupo dos componentes...
 
-            DevExpress.XtraBars.BarButtonItem objBotao_Novo = Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Novo", "barButtonItem_Novo", eIcones_ImageIndex_16_32.Add_Image_32, eIcones_ImageIndex_16_32.Add_Image_32);
+            DevExpress.XtraBars.BarButtonItem objBotao_Novo = Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Novo", "barButtonItem_Novo", eIcones_ImageIndex_16_32.Adicionar, eIcones_ImageIndex_16_32.Adicionar);
             objBotao_Novo.ItemClick += this.ObjBotao_Novo_ItemClick;
 
-            DevExpress.XtraBars.BarButtonItem objBotao_Detalhar = Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Detalhar", "barButtonItem_Detalhe", eIcones_ImageIndex_16_32.Detail_Image_32, eIcones_ImageIndex_16_32.Detail_Image_32);
+            DevExpress.XtraBars.BarButtonItem objBotao_Detalhar = Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Detalhar", "barButtonItem_Detalhe", eIcones_ImageIndex_16_32.Detalhar, eIcones_ImageIndex_16_32.Detalhar);
             objBotao_Detalhar.ItemClick += this.ObjBotao_Detalhar_ItemClick;
 
-            DevExpress.XtraBars.BarButtonItem objBotao_Excluir = Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Excluir", "barButtonItem_Excluir", eIcones_ImageIndex_16_32.Delete_Image_32, eIcones_ImageIndex_16_32.Delete_Image_32);
+            DevExpress.XtraBars.BarButtonItem objBotao_Excluir = Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Excluir", "barButtonItem_Excluir", eIcones_ImageIndex_16_32.Excluir, eIcones_ImageIndex_16_32.Excluir);
             objBotao_Excluir.ItemClick += this.ObjBotao_Excluir_ItemClick;
 
             //Grupo fechar
             RibbonPageGroup objGrupo_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objGrupo_Fechar.Tag = "##"; //Possibilitar arrastar o grupo dos componentes...
 
-            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objGrupo_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.FrmFechar_Image_32, eIcones_ImageIndex_16_32.FrmFechar_Image_32);
+            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objGrupo_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar);
             objBotao_Fechar.ItemClick += (sender, e) =>
             {
                 // Closes the whole parent form, not only this control.

@@ -324,15 +324,15 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Familias
             myRibbonControl = objRibbonPage.Ribbon;
             RibbonPageGroup objRibbonPageGroup_Principal = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Principal", "ribbonPageGroup_Principal");
             objRibbonPageGroup_Principal.Tag = "##";
-            BarButtonItem objBotao_Novo = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Adicionar\nFilho", "barButtonItem_Adicionar", eIcones_ImageIndex_16_32.ic_Adicionar, eIcones_ImageIndex_16_32.ic_Adicionar);
+            BarButtonItem objBotao_Novo = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Adicionar\nFilho", "barButtonItem_Adicionar", eIcones_ImageIndex_16_32.Adicionar, eIcones_ImageIndex_16_32.Adicionar);
             objBotao_Novo.ItemClick += ObjBotao_Novo_ItemClick;
-            BarButtonItem objBotao_Renomear = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Renomear", "barButtonItem_Renomear", eIcones_ImageIndex_16_32.ic_Renomear, eIcones_ImageIndex_16_32.ic_Renomear);
+            BarButtonItem objBotao_Renomear = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Renomear", "barButtonItem_Renomear", eIcones_ImageIndex_16_32.Renomear_1, eIcones_ImageIndex_16_32.Renomear_1);
             objBotao_Renomear.ItemClick += ObjBotao_Renomear_ItemClick;
-            BarButtonItem objBotao_Detalhes = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Detalhes", "barButtonItem_Detalhes", eIcones_ImageIndex_16_32.ic_Detalhes, eIcones_ImageIndex_16_32.ic_Detalhes);
+            BarButtonItem objBotao_Detalhes = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Detalhes", "barButtonItem_Detalhes", eIcones_ImageIndex_16_32.Detalhar, eIcones_ImageIndex_16_32.Detalhar);
             objBotao_Detalhes.ItemClick += ObjBotao_Detalhes_ItemClick;
             RibbonPageGroup objRibbonPageGroup_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objRibbonPageGroup_Fechar.Tag = "##";
-            BarButtonItem objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.ic_Fechar, eIcones_ImageIndex_16_32.ic_Fechar);
+            BarButtonItem objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar);
             objBotao_Fechar.ItemClick += delegate(object e, ItemClickEventArgs s) { this.ParentForm.Close(); };
         }
 

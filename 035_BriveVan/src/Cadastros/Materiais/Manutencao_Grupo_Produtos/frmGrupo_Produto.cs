@@ -75,7 +75,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Grupo_Produtos
         {
             // Binds the dialog's confirm button to Salvar; Salvar closes the form with
             // DialogResult.OK only when saving succeeds.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.bsc_ok, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Salvar, false);
 
             //Configura os controles obrigatorios
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Nome, "");

@@ -259,7 +259,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
             DevExpress.XtraBars.Ribbon.RibbonPageGroup objRibbonPageGroup_Principal = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Principal", "ribbonPageGroup_Principal");
             objRibbonPageGroup_Principal.Tag = "##";
 
-            DevExpress.XtraBars.BarButtonItem objBotao_Detalhes = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Detalhes", "barButtonItem_Detalhes", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Detalhes, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Detalhes);
+            DevExpress.XtraBars.BarButtonItem objBotao_Detalhes = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Detalhes", "barButtonItem_Detalhes", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Detalhar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Detalhar);
             objBotao_Detalhes.ItemClick += ObjBotao_Detalhes_ItemClick;
 
             DevExpress.XtraBars.Ribbon.RibbonPageGroup objRibbonPageGroup_Auditoria = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Principal", "ribbonPageGroup_Auditoria");

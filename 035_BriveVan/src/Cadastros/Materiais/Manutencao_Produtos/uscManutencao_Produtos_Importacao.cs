@@ -518,7 +518,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
         {
             DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             ribbonPageGroup_Fechar.Tag = "##";
-            DevExpress.XtraBars.BarButtonItem barButtonItem_Btn = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Cancelar_16__32, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Cancelar_16__32, null, true);
+            DevExpress.XtraBars.BarButtonItem barButtonItem_Btn = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Cancelar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Cancelar, null, true);
             // ParentForm must be set when the button is clicked, meaning the control must be
             // hosted inside a form.
             barButtonItem_Btn.ItemClick += (e, s) => this.ParentForm.Close();

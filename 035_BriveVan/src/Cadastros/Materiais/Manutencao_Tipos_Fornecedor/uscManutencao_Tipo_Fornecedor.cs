@@ -175,7 +175,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Tipos_Fornecedor
 
 
             DevExpress.XtraBars.BarButtonItem objBotao_Detalhar =
-              CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(rpg_Principal, "Detalhar", "barButtonItem_Detalhe", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Detalhe, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Detalhe, null, true, false);
+              CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(rpg_Principal, "Detalhar", "barButtonItem_Detalhe", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Detalhar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Detalhar, null, true, false);
             objBotao_Detalhar.ItemClick += ObjBotao_Detalhar_ItemClick;
             DevExpress.XtraBars.BarButtonItem objBotao_Excluir =
             CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(rpg_Principal, "Excluir", "barButtonItem_Excluir", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Excluir, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Excluir, null, true, false);
@@ -187,7 +187,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Tipos_Fornecedor
                      CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             rpg_Fechar.Tag = "##";
             DevExpress.XtraBars.BarButtonItem objBotao_Fechar_Chamado =
-            CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(rpg_Fechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Close, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Close, null, true, false);
+            CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(rpg_Fechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, null, true, false);
             objBotao_Fechar_Chamado.ItemClick +=
             (dynamic, Event) => { ParentForm.Close(); };
 

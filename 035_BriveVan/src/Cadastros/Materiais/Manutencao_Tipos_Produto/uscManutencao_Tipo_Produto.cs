@@ -117,12 +117,12 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Tipos_Produto
         {
             RibbonPageGroup xtraRibbonPageGroup1 = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Principal", "ribbonPageGroup_Principal");
             xtraRibbonPageGroup1.Tag = (object)"##";
-            ((BarItem)Funcoes_RibbonControl.Criar_Botao(xtraRibbonPageGroup1, "Novo", "barButtonItem_Novo", eIcones_ImageIndex_16_32.book_add, eIcones_ImageIndex_16_32.book_add)).ItemClick += new ItemClickEventHandler(this.ObjBotao_Novo_ItemClick);
-            ((BarItem)Funcoes_RibbonControl.Criar_Botao(xtraRibbonPageGroup1, "Detalhar", "barButtonItem_Detalhe", eIcones_ImageIndex_16_32.drawer_next, eIcones_ImageIndex_16_32.drawer_next)).ItemClick += new ItemClickEventHandler(this.ObjBotao_Detalhar_ItemClick);
-            ((BarItem)Funcoes_RibbonControl.Criar_Botao(xtraRibbonPageGroup1, "Excluir", "barButtonItem_Excluir", eIcones_ImageIndex_16_32.book_delete, eIcones_ImageIndex_16_32.book_delete)).ItemClick += new ItemClickEventHandler(this.ObjBotao_Excluir_ItemClick);
+            ((BarItem)Funcoes_RibbonControl.Criar_Botao(xtraRibbonPageGroup1, "Novo", "barButtonItem_Novo", eIcones_ImageIndex_16_32.Novo, eIcones_ImageIndex_16_32.Novo)).ItemClick += new ItemClickEventHandler(this.ObjBotao_Novo_ItemClick);
+            ((BarItem)Funcoes_RibbonControl.Criar_Botao(xtraRibbonPageGroup1, "Detalhar", "barButtonItem_Detalhe", eIcones_ImageIndex_16_32.Detalhar, eIcones_ImageIndex_16_32.Detalhar)).ItemClick += new ItemClickEventHandler(this.ObjBotao_Detalhar_ItemClick);
+            ((BarItem)Funcoes_RibbonControl.Criar_Botao(xtraRibbonPageGroup1, "Excluir", "barButtonItem_Excluir", eIcones_ImageIndex_16_32.Excluir, eIcones_ImageIndex_16_32.Excluir)).ItemClick += new ItemClickEventHandler(this.ObjBotao_Excluir_ItemClick);
             RibbonPageGroup xtraRibbonPageGroup2 = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             xtraRibbonPageGroup2.Tag = (object)"##";
-            ((BarItem)Funcoes_RibbonControl.Criar_Botao(xtraRibbonPageGroup2, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.door, eIcones_ImageIndex_16_32.door)).ItemClick += (ItemClickEventHandler)((e, s) => this.ParentForm.Close());
+            ((BarItem)Funcoes_RibbonControl.Criar_Botao(xtraRibbonPageGroup2, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar)).ItemClick += (ItemClickEventHandler)((e, s) => this.ParentForm.Close());
         }
 
         private void ObjBotao_Excluir_ItemClick(object sender, ItemClickEventArgs e)

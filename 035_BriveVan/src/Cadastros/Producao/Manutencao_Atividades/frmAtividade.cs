@@ -228,7 +228,7 @@ ATENÇÃO: Se o campo já foi utilizado em alguma coleta essa informação será
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Modo_Alrerao__Tela_Cheia__Salvar_Fechar_Cancelar, Salvar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar);
 
             ExtGridView.GridView_Atributos myAtributos = new ExtGridView.GridView_Atributos();
             myAtributos.Editavel = DevExpress.Utils.DefaultBoolean.True;

@@ -48,7 +48,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Atividades
                     // A blank default is never validated. It means "no default" and is saved as
                     // NULL in Salvar.
                     if (this.textEdit_Valor_Padrao.Text.Trim().IsNullOrWhiteSpace())
-                        e.Tipo_Validacao = eTipo_Validacao.SemValidacao;
+                        e.Tipo_Validacao = eTipo_Validacao.Cancelar_Validacao;
                     else if (this.radioGroup_Tipo.EditValue.ToString() == "BOOL")
                     {
                         // BOOL accepts exactly "V" or "F" after trimming, and the match is
@@ -56,7 +56,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Atividades
                         // this check is what keeps other text out.
                         if (this.textEdit_Valor_Padrao.Text.Trim() != "V" && this.textEdit_Valor_Padrao.Text.Trim() != "F")
                         {
-                            e.Tipo_Validacao = eTipo_Validacao.Invalida;
+                            e.Tipo_Validacao = eTipo_Validacao.Validar_e_Exibir_Mensagem;
                             e.Mensagem_de_Erro = "Para definir um valor padrão para o tipo \"\"Verdadeiro ou Falso\"\" utilize V ou F neste campo.";
                         }
                     }
@@ -67,7 +67,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Atividades
                         // fails depending on the machine's regional settings.
                         if (!DateTime.TryParse(this.textEdit_Valor_Padrao.Text.Trim(), out dResultDateTime))
                         {
-                            e.Tipo_Validacao = eTipo_Validacao.Invalida;
+                            e.Tipo_Validacao = eTipo_Validacao.Validar_e_Exibir_Mensagem;
                             e.Mensagem_de_Erro = "Para definir um valor padrão para o tipo \"\"Data e Hora\"\" digite uma data ou hora válida.";
                         }
                     }
@@ -79,12 +79,12 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Atividades
                         // a group separator there.
                         if (!decimal.TryParse(this.textEdit_Valor_Padrao.Text.Trim(), out dResultDec))
                         {
-                            e.Tipo_Validacao = eTipo_Validacao.Invalida;
+                            e.Tipo_Validacao = eTipo_Validacao.Validar_e_Exibir_Mensagem;
                             e.Mensagem_de_Erro = "Para definir um valor padrão para o tipo \"\"Número\"\" digite um número válido. Se preferir, espeficique também uma máscara para o número de maneira a definir as casas decimais.";
                         }
                     }
                     else
-                        e.Tipo_Validacao = eTipo_Validacao.SemValidacao;
+                        e.Tipo_Validacao = eTipo_Validacao.Cancelar_Validacao;
                 }
             };
 
@@ -104,7 +104,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Atividades
         private void Inicializar_Componentes()
         {
             // BASE DA TELA
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Novo, () => Salvar(), false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, () => Salvar(), false);
 
 
             // Only the name and the default value take part in validation. The mask and

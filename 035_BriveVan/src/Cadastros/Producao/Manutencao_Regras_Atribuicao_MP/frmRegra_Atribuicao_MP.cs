@@ -37,7 +37,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Regras_Atribuicao_MP
         private void Inicializar_Componentes()
         {
             // salvar e fechar
-            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.SalvarEFechar, Salvar, true);
+            ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, ExtXtraForm.eTP_Conf.Salvar, Salvar, true);
 
             ExtGridView.GridView_Atributos atributosDaGrid = new ExtGridView.GridView_Atributos()
             {

@@ -20,7 +20,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Regras_Atribuicao_MP
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Des.eFechar, () => this.Close(), true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Des.Fechar, () => this.Close(), true);
             gridView_Divergencias.CALTARIX_Ajustar_UI(new Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,

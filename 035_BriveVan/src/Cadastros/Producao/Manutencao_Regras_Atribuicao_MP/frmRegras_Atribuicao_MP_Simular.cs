@@ -46,7 +46,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Regras_Atribuicao_MP
         /// </summary>
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16(ExtXtraForm.eTP_Des.btnCancelar, () => this.Close(), true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16(ExtXtraForm.eTP_Des.Cancelar, () => this.Close(), true);
 
             #region GridViews
             ExtGridView.GridView_Atributos myGridView_Atributos_Padrao = new ExtGridView.GridView_Atributos()

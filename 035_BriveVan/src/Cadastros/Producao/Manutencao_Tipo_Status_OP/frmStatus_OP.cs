@@ -40,7 +40,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipo_Status_OP {
         /// </summary>
         private void Inicializar_Componentes() {
             // The OK button calls Salvar, which closes the dialog only when saving succeeds.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.eOk, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Salvar, false);
             //
             this.textEdit_Codigo.Properties.ReadOnly = true;
             this.textEdit_Codigo.TabStop = false;

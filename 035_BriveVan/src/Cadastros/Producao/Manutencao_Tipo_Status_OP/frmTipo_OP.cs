@@ -22,7 +22,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipo_Status_OP
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar_E_Fechar, Salvar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar);
             this.textEdit_Codigo.Properties.ReadOnly = true;
             this.textEdit_Codigo.TabStop = false;
             this.textEdit_Nome.Properties.MaxLength = 60;
@@ -43,33 +43,33 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipo_Status_OP
 
                 var regras_MP = new CALTARIXFiltro_Almoxarifado_searchLookUpEdit.Filtros
                 {
-                    Recebimento = clsAlmoxarifado.eObr_Almx.Permitir,
-                    Consumo = clsAlmoxarifado.eObr_Almx.Nao_Permitir,
-                    Vendas = clsAlmoxarifado.eObr_Almx.Permitir,
-                    WIP = clsAlmoxarifado.eObr_Almx.Permitir,
-                    Terceiros = clsAlmoxarifado.eObr_Almx.Nao_Permitir,
-                    Quarentena = clsAlmoxarifado.eObr_Almx.Nao_Permitir,
-                    WIP_Picking = clsAlmoxarifado.eObr_Almx.Nao_Permitir,
+                    Recebimento = clsAlmoxarifado.eObr_Almx.Indiferente,
+                    Consumo = clsAlmoxarifado.eObr_Almx.Proibido,
+                    Vendas = clsAlmoxarifado.eObr_Almx.Indiferente,
+                    WIP = clsAlmoxarifado.eObr_Almx.Indiferente,
+                    Terceiros = clsAlmoxarifado.eObr_Almx.Proibido,
+                    Quarentena = clsAlmoxarifado.eObr_Almx.Proibido,
+                    WIP_Picking = clsAlmoxarifado.eObr_Almx.Proibido,
                 };
                 var regras_WIP = new CALTARIXFiltro_Almoxarifado_searchLookUpEdit.Filtros
                 {
-                    Recebimento = clsAlmoxarifado.eObr_Almx.Permitir,
-                    Consumo = clsAlmoxarifado.eObr_Almx.Nao_Permitir,
-                    Vendas = clsAlmoxarifado.eObr_Almx.Permitir,
-                    WIP = clsAlmoxarifado.eObr_Almx.Apenas_Permitir,
-                    Terceiros = clsAlmoxarifado.eObr_Almx.Nao_Permitir,
-                    Quarentena = clsAlmoxarifado.eObr_Almx.Nao_Permitir,
-                    WIP_Picking = clsAlmoxarifado.eObr_Almx.Permitir,
+                    Recebimento = clsAlmoxarifado.eObr_Almx.Indiferente,
+                    Consumo = clsAlmoxarifado.eObr_Almx.Proibido,
+                    Vendas = clsAlmoxarifado.eObr_Almx.Indiferente,
+                    WIP = clsAlmoxarifado.eObr_Almx.Obrigatorio,
+                    Terceiros = clsAlmoxarifado.eObr_Almx.Proibido,
+                    Quarentena = clsAlmoxarifado.eObr_Almx.Proibido,
+                    WIP_Picking = clsAlmoxarifado.eObr_Almx.Indiferente,
                 };
                 var regras_PA = new CALTARIXFiltro_Almoxarifado_searchLookUpEdit.Filtros
                 {
-                    Recebimento = clsAlmoxarifado.eObr_Almx.Permitir,
-                    Consumo = clsAlmoxarifado.eObr_Almx.Nao_Permitir,
-                    Vendas = clsAlmoxarifado.eObr_Almx.Permitir,
-                    WIP = clsAlmoxarifado.eObr_Almx.Permitir,
-                    Terceiros = clsAlmoxarifado.eObr_Almx.Nao_Permitir,
-                    Quarentena = clsAlmoxarifado.eObr_Almx.Nao_Permitir,
-                    WIP_Picking = clsAlmoxarifado.eObr_Almx.Nao_Permitir,
+                    Recebimento = clsAlmoxarifado.eObr_Almx.Indiferente,
+                    Consumo = clsAlmoxarifado.eObr_Almx.Proibido,
+                    Vendas = clsAlmoxarifado.eObr_Almx.Indiferente,
+                    WIP = clsAlmoxarifado.eObr_Almx.Indiferente,
+                    Terceiros = clsAlmoxarifado.eObr_Almx.Proibido,
+                    Quarentena = clsAlmoxarifado.eObr_Almx.Proibido,
+                    WIP_Picking = clsAlmoxarifado.eObr_Almx.Proibido,
                 };
 
                 // MP and PA use the same rules. WIP differs only in WIP set to Apenas_Permitir and

@@ -122,16 +122,16 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Turnos
             objGroup = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Principal", "ribbonPageGroup_Principal");
             objGroup.Tag = "##";
 
-            BarButtonItem objBotao_Novo = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objGroup, "Novo", "barButtonItem_Novo", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.i03_Incluir_Item, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.i03_Incluir_Item, null, true, false);
+            BarButtonItem objBotao_Novo = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objGroup, "Novo", "barButtonItem_Novo", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Novo, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Novo, null, true, false);
             objBotao_Novo.ItemClick += this.ObjBotao_Novo_ItemClick;
 
-            BarButtonItem objBotao_Detalhes = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objGroup, "Detalhes", "barButtonItem_Detalhes", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.i12_Busca_Item, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.i12_Busca_Item, null, true, false);
+            BarButtonItem objBotao_Detalhes = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objGroup, "Detalhes", "barButtonItem_Detalhes", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Buscar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Buscar, null, true, false);
             objBotao_Detalhes.ItemClick += this.ObjBotao_Detalhes_ItemClick;
 
             objGroup = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objGroup.Tag = "##";
 
-            BarButtonItem objBotao_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objGroup, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.i02_Sair_da_Tela, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.i02_Sair_da_Tela, null, true, false);
+            BarButtonItem objBotao_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objGroup, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, null, true, false);
             // Closes the hosting form, so the control must sit inside a form when this is clicked.
             objBotao_Fechar.ItemClick += (e, s) => { this.ParentForm.Close(); };
         }

@@ -23,7 +23,7 @@ namespace BriveVan.Cadastros.Qualidade.Manutencao_Defeitos
         private void Inicializar_Componentes()
         {
             // Wires the confirm button to Salvar, so saving only starts from that button.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Confirmar_Cancelar, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok, Salvar, false);
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Defeito);
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Codigo);
             // Runs the validator once with false, before any save is attempted.

@@ -27,7 +27,7 @@ namespace BriveVan.Cadastros.Veiculos.Tabelas
         private void Inicializar_Componentes()
         {
             // *** CALTARIX_Ajustar_Tela_Alreraa ***
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(eTP_Conf.Alterar, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(eTP_Conf.Salvar, Salvar, false);
 
             textEdit_Nome.Properties.MaxLength = 30;
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Nome, "");

@@ -21,7 +21,7 @@ namespace BriveVan.Cadastros.Veiculos.Tabelas
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.SALVAR_FECHAR, Salvar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar);
 
             textEdit_Nome.Properties.MaxLength = 60;
 

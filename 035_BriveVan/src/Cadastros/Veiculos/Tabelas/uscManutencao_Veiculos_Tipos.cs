@@ -29,7 +29,7 @@ namespace BriveVan.Cadastros.Veiculos.Tabelas
             {
                 if (value)
                 {
-                    gridControl_Tipos.CALTARIX_Trabalho_Iniciar_ProgressPanel(Componentes.Extensoes.ExtControl.eTransparencia.Padrao);
+                    gridControl_Tipos.CALTARIX_Trabalho_Iniciar_ProgressPanel(Componentes.Extensoes.ExtControl.eTransparencia.Transparente_25);
                 }
                 else
                 {

@@ -158,7 +158,7 @@ namespace BriveVan.Cadastros.Veiculos.Veiculo
         private void Inicializar_Componentes()
         {
             
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.ConfCancel, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok, Salvar, false);
 
             
             textEdit_Nome.Properties.MaxLength = 120;

@@ -19,7 +19,7 @@ namespace BriveVan.Cadastros.Veiculos.Veiculo
         {
             BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(
                 this,
-                BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.ICONIZADO,
+                BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar,
                 new Action(Confirmar), false);
             // A period needs exactly one employee, so the "all" choice is turned off.
             caltarixFiltro_Colaborador.CALTARIX_Permitir_Opcao_Todos = false;

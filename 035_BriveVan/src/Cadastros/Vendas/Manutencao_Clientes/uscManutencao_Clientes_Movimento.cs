@@ -149,7 +149,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
             set
             {
                 if (value)
-                    gridControl_Consulta.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Transparencia_050);
+                    gridControl_Consulta.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Transparente_50);
                 else
                     gridControl_Consulta.CALTARIX_Trabalho_Descansar_ProgressPanel();
             }

@@ -49,7 +49,7 @@ namespace BriveVan.Cadastros.Vendas.Tipo_No_Estrutura {
 
         #region Privados
         private void Inicializar_Componentes() {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.tpcfg_Salvar, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Codigo);
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Nome);

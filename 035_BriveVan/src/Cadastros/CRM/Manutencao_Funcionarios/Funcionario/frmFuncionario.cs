@@ -309,7 +309,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Funcionarios.Funcionario
         private void Inicializar_Componentes()
         {
             // Salvar is bound to the form's save image button.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.SalvarImg, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
             myEndereco_Pessoal.Dock = DockStyle.Fill;
             // The address control's mask and its latitude/longitude and reference-point fields are
             // turned off for the personal address.
@@ -355,9 +355,9 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Funcionarios.Funcionario
             // The item key is the enum member's Int16 value as text, not its position in the list,
             // so renumbering the enum changes the keys. An enum value outside the Int16 range
             // makes Convert.ToInt16 throw OverflowException.
-            comboBoxEdit_Genero.CALTARIX_Adicionar_Item(Convert.ToInt16(clsFuncionario.eSexo.NaoInformado).ToString(), "Não Informado");
+            comboBoxEdit_Genero.CALTARIX_Adicionar_Item(Convert.ToInt16(clsFuncionario.eSexo.Nao_Informado).ToString(), "Não Informado");
             comboBoxEdit_Genero.CALTARIX_Adicionar_Item(Convert.ToInt16(clsFuncionario.eSexo.Masculino).ToString(), "Masculino");
-            comboBoxEdit_Genero.CALTARIX_Adicionar_Item(Convert.ToInt16(clsFuncionario.eSexo.Feminimo).ToString(), "Feminimo");
+            comboBoxEdit_Genero.CALTARIX_Adicionar_Item(Convert.ToInt16(clsFuncionario.eSexo.Feminino).ToString(), "Feminimo");
             // Index 0 is the first item added, NaoInformado.
             comboBoxEdit_Genero.SelectedIndex = 0;
             //

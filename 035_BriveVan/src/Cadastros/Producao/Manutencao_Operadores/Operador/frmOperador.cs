@@ -22,14 +22,14 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Operadores.Operador {
             Shown += (s, e) => {
                 if (caltarixFiltro_Funcionario_searchLookUpEdit.Tag == null) {
                     CALTARIX.ConexaoSqlClient odbc = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
-                    caltarixFiltro_Funcionario_searchLookUpEdit.CALTARIX_Carregar_Especial(odbc, BriveVan.Componentes.Filtros.CALTARIXFiltro_Funcionario_searchLookUpEdit.Esp.Funcionario_Interno_Todos);
+                    caltarixFiltro_Funcionario_searchLookUpEdit.CALTARIX_Carregar_Especial(odbc, BriveVan.Componentes.Filtros.CALTARIXFiltro_Funcionario_searchLookUpEdit.Esp.Nao_Operadores_e_Ativos);
                     odbc.Fechar();
                 }
             };
         }
 
         private void Inicializar_Componentes() {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.CALTARIX_PNG_Check, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
             caltarixFiltro_Funcionario_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
 
             caltarixValidacao.CALTARIX_Adicionar_Controle(caltarixFiltro_Funcionario_searchLookUpEdit.CALTARIX_Controle_SearchLookUpEdit, "");

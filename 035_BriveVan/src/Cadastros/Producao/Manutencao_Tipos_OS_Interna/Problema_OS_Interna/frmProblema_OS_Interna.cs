@@ -42,8 +42,8 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipos_OS_Interna.Problema_OS_In
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, true);
 
             labelControl_Informativo.CALTARIX_Estilo_Informativo(
-                ExtLabelControl.eTipo_Informativo.Simples,
-                ExtLabelControl.eEstilo_Informativo.Normal);
+                ExtLabelControl.eTipo_Informativo.Informacao,
+                ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
 
             textEdit_Descricao.Properties.MaxLength = 60;
 

@@ -36,7 +36,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipos_OS_Interna.Tipo_OS_Intern
 		private void Inicializar_Componentes()
 		{
 			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(
-				ExtXtraForm.eTP_Conf.cpcAltera_Cancela,
+				ExtXtraForm.eTP_Conf.Salvar,
 				this.Salvar,
 				false);
 

@@ -26,7 +26,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Posicoes_Orcamento.Posicao_Orcame
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar_Fechar, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             // Names are limited to 40 characters.
             textEdit_Nome.Properties.MaxLength = 40;
