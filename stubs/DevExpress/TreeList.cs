@@ -503,7 +503,7 @@ namespace DevExpress.XtraTreeList
         public event EventHandler<GetStateImageEventArgs> GetStateImage;
         public event EventHandler<CustomColumnDisplayTextEventArgs> CustomColumnDisplayText;
         public event CancelEventHandler ShowingEditor;
-        public void ShowCustomizationForm() { }
+        public event EventHandler ShowCustomizationForm;
         public TreeListOptionsDragAndDrop OptionsDragAndDrop { get; } = new TreeListOptionsDragAndDrop();
         public void ClearNodes() { myNodes.Clear(); myRecords.Clear(); FocusedNode = null; }
         public void DeleteNode(TreeListNode node) { if (node == null) return; (node.ParentNode == null ? myNodes : node.ParentNode.Nodes).Remove(node); if (myFocused == node) FocusedNode = myNodes.FirstNode; }

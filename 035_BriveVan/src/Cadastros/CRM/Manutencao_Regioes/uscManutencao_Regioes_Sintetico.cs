@@ -165,7 +165,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Regioes
             var myBarButtonItem_0003 = myRibbonPage_Grupo_0001.CALTARIX_Criar_Botao_Excluir(null, true, false);
             myBarButtonItem_0003.ItemClick += ObjBotao_Excluir_ItemClick;
 
-            var myRibbonPage_Grupo_0002 = objRibbonPage.Criar_Grupo("Fechar", "ribbonPageGroup_Fechar");
+            var myRibbonPage_Grupo_0002 = objRibbonPage.CALTARIX_Criar_Grupo("Fechar", "ribbonPageGroup_Fechar");
             myRibbonPage_Grupo_0002.Tag = "##";
 
             var myBarButtonItem_0004 = myRibbonPage_Grupo_0002.CALTARIX_Criar_Botao_Fechar(null, true, false);

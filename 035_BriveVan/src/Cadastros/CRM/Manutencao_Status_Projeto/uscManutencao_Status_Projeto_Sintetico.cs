@@ -1,5 +1,6 @@
 namespace BriveVan.Cadastros.CRM.Manutencao_Status_Projeto
 {
+    using Mensagem = BriveVan.Util.Mensagem;
     using System.Windows.Forms;
     using System;
     using System.Collections.Generic;

@@ -206,7 +206,7 @@ namespace BriveVan.Cadastros.Compras.Tipo_Pedido
                 .CALTARIX_Criar_Botao_Excluir()
                 .ItemClick += new ItemClickEventHandler(ObjBotao_Excluir_ItemClick);
 
-            RibbonPageGroup objRibbonPage_Fechar = Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
+            RibbonPageGroup objRibbonPage_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objRibbonPage_Fechar.Tag = "##";
             objRibbonPage_Fechar
                 .CALTARIX_Criar_Botao_Fechar()

@@ -1,3 +1,4 @@
+using BriveVan.Componentes.Extensoes;
 namespace BriveVan.Cadastros.Financeiro.Manutencao_Administradora_Cartao
 {
   partial class uscManutencao_Administradora_Cartao_Sintetico

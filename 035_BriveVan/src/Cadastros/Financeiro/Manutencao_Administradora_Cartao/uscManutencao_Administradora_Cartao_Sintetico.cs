@@ -1,3 +1,4 @@
+using BriveVan.Componentes.Extensoes;
 namespace BriveVan.Cadastros.Financeiro.Manutencao_Administradora_Cartao
 {
   [System.ComponentModel.ToolboxItem(false)]

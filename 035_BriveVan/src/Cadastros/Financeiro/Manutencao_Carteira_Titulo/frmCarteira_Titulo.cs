@@ -1,3 +1,4 @@
+using BriveVan.Componentes.Extensoes;
 namespace BriveVan.Cadastros.Financeiro.Manutencao_Carteira_Titulo
 {
     public partial class frmCarteira_Titulo : DevExpress.XtraEditors.XtraForm

@@ -1,3 +1,4 @@
+using Erros = BriveVan.Util.Erros;
 using System;
 using System.Data;
 using System.Windows.Forms;

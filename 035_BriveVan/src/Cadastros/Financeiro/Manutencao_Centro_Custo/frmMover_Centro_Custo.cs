@@ -171,7 +171,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
             }
 
 
-            caltarixValidacao.CALTARIX_Executar_Validacao(continuar: false);
+            caltarixValidacao.CALTARIX_Executar_Validacao(bExibir_Mensagem_Aviso: false);
 
             return true;
 

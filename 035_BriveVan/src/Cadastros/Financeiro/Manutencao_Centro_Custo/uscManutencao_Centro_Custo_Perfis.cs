@@ -275,7 +275,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
 
             try
             {
-                Util.Trabalho.Iniciar(isMensagem: true);
+                Util.Trabalho.Iniciar(bExibir_WaitForm: true);
                 objConexaoSQL = new ConexaoSqlClient(Logon.String_Conexao);
                 clsCentro_Custo_Receita_Perfil objPerfil = new clsCentro_Custo_Receita_Perfil(Sessao.Sessao_Atual, objConexaoSQL);
                 objPerfil.ID = sID;

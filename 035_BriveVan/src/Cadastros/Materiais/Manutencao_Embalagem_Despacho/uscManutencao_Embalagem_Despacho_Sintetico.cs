@@ -1,3 +1,4 @@
+using Mensagem = BriveVan.Util.Mensagem;
 using CALTARIX;
 using CALTARIX.Resources;
 using static CALTARIX.Winforms.Util;

@@ -143,7 +143,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
         private void Atualizar_Grid(String sID_Selecao)
         {
             // Fazer UI bloqueada
-            Util.Trabalho.Iniciar(bloquearSistema: true);
+            Util.Trabalho.Iniciar(bExibir_WaitForm: true);
 
             //> Iniciar conexao
             ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
@@ -232,7 +232,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
             if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma a exclusão do registro?") == DialogResult.No) return;
 
             // Fazer UI bloqueada
-            Util.Trabalho.Iniciar(bloquearSistema: true);
+            Util.Trabalho.Iniciar(bExibir_WaitForm: true);
 
             ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
             // The entity uses this connection, which stays open until the grid has reloaded and is
@@ -257,7 +257,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
         private void ObjBotao_Novo_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Fazer UI bloqueada
-            Util.Trabalho.Iniciar(bloquearSistema: true);
+            Util.Trabalho.Iniciar(bExibir_WaitForm: true);
 
             // The form is created while the UI is blocked, which is freed again before it is
             // shown.
@@ -284,7 +284,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
             if (this.gridView_Fabricante.SelectedRowsCount <= 0) { Util.Mensagem.Exibir_Aviso("Selecione um item da lista primeiro!", this); return; }
 
             // Fazer UI bloqueada
-            Util.Trabalho.Iniciar(bloquearSistema: true);
+            Util.Trabalho.Iniciar(bExibir_WaitForm: true);
 
             frmFabricante frm = new frmFabricante();
             // The ID must be set before Carregar so the form loads that record; the UI is blocked

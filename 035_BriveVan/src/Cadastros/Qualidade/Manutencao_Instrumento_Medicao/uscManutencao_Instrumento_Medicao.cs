@@ -100,7 +100,7 @@ namespace BriveVan.Cadastros.Qualidade.Manutencao_Instrumento_Medicao
             tAtributos.Exibir_Checkbox_Selecao = false;
             tAtributos.Exibir_Foco_Na_Selecao = true;
             tAtributos.Exibir_Painel_Busca = true;
-            CALTARIX_Ajustar_UI(gridView_Sintetico, tAtributos);
+            ExtGridView.CALTARIX_Ajustar_UI(gridView_Sintetico, tAtributos);
 
 
             Gerenciar_Ribbon();

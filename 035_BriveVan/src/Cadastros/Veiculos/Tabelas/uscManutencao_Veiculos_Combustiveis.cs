@@ -1,3 +1,4 @@
+using BriveVan.Componentes.Extensoes;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
