@@ -1,3 +1,4 @@
+using static BriveVan.Util;
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraBars;

@@ -71,7 +71,7 @@ namespace BriveVan.Cadastros.Transportadora
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Icone(Packs._148705_Essential_Collection_SVG._148705_id_card_3);
+            this.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Packs._148705_Essential_Collection_SVG._148705_id_card_3);
 
             // Default filters: contacts bound to carriers, active only, until the child control
             // sends others.

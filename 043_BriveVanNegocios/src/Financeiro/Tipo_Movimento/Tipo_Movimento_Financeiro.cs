@@ -91,7 +91,7 @@ namespace BriveVan.Negocios.Financeiro.Tipo_Movimento
 
         public enum eEspecial
         {
-            Nenhum, Emissao, Renegociacao, Devolucao_Cheque, Liberacao_Comissao, Desconto_Financeiro, Estorno_Fluxo_Caixa, Credito
+            Nenhum, Emissao, Renegociacao, Devolucao_Cheque, Liberacao_Comissao, Desconto_Financeiro, Estorno_Fluxo_Caixa, Credito, Recebimento_Cartao
         }
 
         #region configuração de cada movimento especial

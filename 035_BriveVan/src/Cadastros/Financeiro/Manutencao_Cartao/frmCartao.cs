@@ -53,7 +53,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Cartao
             {
                 lConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
-                caltarixFiltro_Conta.CALTARIX_Carregar(lConexao, Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Todas);
+                caltarixFiltro_Conta.CALTARIX_Carregar(lConexao, Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente);
                 caltarixFiltro_Funcionario.CALTARIX_Carregar_Todos(lConexao);
                 caltarixFiltro_Funcionario.CALTARIX_Controle_SearchLookUpEdit.Properties.NullText = "Sem titular";
                 comboBoxEdit_Bandeira.CALTARIX_Carregar_Bandeira_Cartao(lConexao, true, "<SEM BANDEIRA>");

@@ -320,7 +320,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
 
             RibbonPageGroup ribbonPageGroup_Fechar = objRibbonPage.CALTARIX_Criar_Grupo("Fechar", "ribbonPageGroup_Fechar");
             ribbonPageGroup_Fechar.Tag = "##";
-            ribbonPageGroup_Fechar.CALTARIX_Criar_Botao_Fechar(ribbonPage: null, Exibir_Somente_Forms: true, FecharComEsc: false).ItemClick += (s, e) => { ParentForm.Close(); };
+            ribbonPageGroup_Fechar.CALTARIX_Criar_Botao_Fechar().ItemClick += (s, e) => { ParentForm.Close(); };
         }
     }
 }

@@ -269,7 +269,8 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Conta_Corrente
 
             // Starts disabled and is added both to the Avançado group and to the "Outras Funções"
             // submenu.
-            DevExpress.XtraBars.BarButtonItem objBotao_Alterar_Numero = objRibbonPageGroup_Avancado.CALTARIX_Criar_Botao("Alterar Número da Conta", "barButtonItem_Alterar_Numero", (Image)CALTARIX.Resources.Icones_16.Vazio, (Image)CALTARIX.Resources.Icones_32.Vazio, in_bEnabled: false);
+            DevExpress.XtraBars.BarButtonItem objBotao_Alterar_Numero = objRibbonPageGroup_Avancado.CALTARIX_Criar_Botao("Alterar Número da Conta", "barButtonItem_Alterar_Numero", (Image)CALTARIX.Resources.Icones_16.Vazio, (Image)CALTARIX.Resources.Icones_32.Vazio);
+            objBotao_Alterar_Numero.Enabled = false;
             objBotao_Alterar_Numero.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.ObjBotao_Alterar_Numero_ItemClick);
 
             objRibbonPageGroup_Avancado.CALTARIX_Criar_BarSubItem("Outras Funções", "barSubItem_Opcoes", CALTARIX.Resources.Packs._148705_Essential_Collection_SVG._148705_menu_2).AddItem(objBotao_Alterar_Numero);
@@ -367,7 +368,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Conta_Corrente
             // Changing the number requires the edit permission named by
             // cntDiretiva_Alterar_Numero. The trimmed "bacc_pkey" is used both in the description
             // and as the key of the check.
-            restricoes.Adicionar(in_eTipo: clsRestricoes.eTipo_Informativo.Permissao_Para_Edicao, 
+            restricoes.Adicionar(Tipo: clsRestricoes.eTipo_Informativo.Permissao_Para_Edicao, 
                                  cntDiretiva_Alterar_Numero);
 
             if (!restricoes.Validar("Conta " + sPKey,

@@ -1,4 +1,5 @@
 using CALTARIX;
+using CALTARIX.Extensions;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.XtraEditors;
 using System;

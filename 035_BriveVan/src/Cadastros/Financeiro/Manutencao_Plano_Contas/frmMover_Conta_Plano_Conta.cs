@@ -440,7 +440,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Plano_Contas
                 ? sResultado + " para o topo do plano."
                 : sResultado + " para " + itemDestino.Descricao + ".");
             // OK is returned only after a commit that moved at least one item.
-            DialogResult = DialogResult.OK;
+            DialogResult = System.Windows.Forms.DialogResult.OK;
             Close();
         }
     }

@@ -213,7 +213,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Pagamento
                 imageComboBoxEdit_Administradora.Properties.Items.Add(new ImageComboBoxItem(string.Format("{0} - {1}", objRow["crca_code"], objRow["crca_desc"]), objRow["crca_pkey"].ToString(), -1));
             }
 
-            caltarixFiltro_Plano_Contas.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.RestricaoKeyPairedData);
+            caltarixFiltro_Plano_Contas.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Pagar_e_Receber);
 
             // Set after loading, so an empty plan shows "Nenhum".
             caltarixFiltro_Plano_Contas.CALTARIX_Controle_SearchLookUpEdit.Properties.NullText = "Nenhum";

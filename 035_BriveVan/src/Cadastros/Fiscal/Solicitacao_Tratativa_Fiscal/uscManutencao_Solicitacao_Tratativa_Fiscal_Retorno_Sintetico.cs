@@ -164,7 +164,7 @@ namespace BriveVan.Cadastros.Fiscal.Solicitacao_Tratativa_Fiscal
             if (gridView_Sintetico.FocusedRowHandle < 0) { return; }
 
             // Answering No returns before the busy state starts, so there is nothing to undo.
-            if (Util.Mensagem.Exibir_Pergunta_Sim_Nao(Idiomas.Compartilhado.RES_LBL_00024) == DialogResult.No) { return; }
+            if (Util.Mensagem.Exibir_Pergunta_Sim_Nao(CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00024) == DialogResult.No) { return; }
             gridControl_Sintetico.CALTARIX_Trabalho_Iniciar();
             var piID = gridView_Sintetico.GetFocusedRowCellValue("stfsr_id").ToString();
             ConexaoSqlClient objCon = null;

@@ -99,7 +99,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Familias
             treeList_Familias.OptionsBehavior.AllowExpandOnDblClick = true;
             treeList_Familias.OptionsSelection.EnableAppearanceFocusedCell = false;
             treeList_Familias.OptionsView.ShowAutoFilterRow = false;
-            treeList_Familias.OptionsView.FocusRectStyle = DrawFocusRectStyle.None;
+            treeList_Familias.OptionsView.FocusRectStyle = DevExpress.XtraTreeList.DrawFocusRectStyle.None;
             treeList_Familias.OptionsView.ShowHorzLines = false;
             treeList_Familias.OptionsView.ShowIndicator = false;
             treeList_Familias.OptionsView.ShowTreeLines = DefaultBoolean.False;

@@ -117,14 +117,14 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Grupo_Produtos {
                     //--------------------------------------------------------------------------------------------
                     //Opção de menu Novo Grupo
                     var menuItem_Novo_Grupo = new DXMenuItem("Novo Grupo Abaixo", this.Menu_Novo_Grupo) {
-                        Image = BriveVan.Componentes.Extensoes.ExtImage.CALTARIX_FromSVG(null, ((global::DevExpress.Utils.ImageCollection<DevExpress.Utils.Svg.SvgImage, DevExpress.Utils.SvgImageInfo>)(this.svgImageCollection))["snapinsertheader"], 16, 16),
+                        Image = BriveVan.Componentes.Extensoes.ExtImage.CALTARIX_FromSVG(null, this.svgImageCollection["snapinsertheader"], 16, 16),
 
                         //Objeto tipado para mandar para o evento
                         Tag = node_Item
                     };
 
                     var menuItem_Alterar_Grupo = new DXMenuItem("Alterar este Grupo", this.Menu_Detalhar_Grupo) {
-                        Image = BriveVan.Componentes.Extensoes.ExtImage.CALTARIX_FromSVG(null, ((global::DevExpress.Utils.ImageCollection<DevExpress.Utils.Svg.SvgImage, DevExpress.Utils.SvgImageInfo>)(this.svgImageCollection))["security_visibility"], 16, 16),
+                        Image = BriveVan.Componentes.Extensoes.ExtImage.CALTARIX_FromSVG(null, this.svgImageCollection["security_visibility"], 16, 16),
 
                         //Objeto tipado para mandar para o evento
                         Tag = node_Item

@@ -338,7 +338,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
 
             var frm = new BriveVan.Cadastros.Produto.frmCad_Produto();
             // eBotao.None is passed when the product form is opened from this screen.
-            frm.Carregar(gridView_Produtos.GetFocusedRowCellValue("prod_pkey").ToString(), BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao.None);
+            frm.Carregar(gridView_Produtos.GetFocusedRowCellValue("prod_pkey").ToString(), BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao.Nenhum);
 
             Util.Trabalho.Descansar();
             frm.ShowDialog();

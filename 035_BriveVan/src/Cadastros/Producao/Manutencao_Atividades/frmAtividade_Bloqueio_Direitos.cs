@@ -1,3 +1,4 @@
+using static BriveVan.Util.Sessao;
 using CALTARIX;
 using BriveVan._Util.Seguranca;
 using BriveVan.Componentes.Extensoes;

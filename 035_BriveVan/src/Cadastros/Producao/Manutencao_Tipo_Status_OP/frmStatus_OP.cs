@@ -68,7 +68,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipo_Status_OP {
             Status_OP.Status myStatus = null;
             //
             try {
-                myEx = Status_OP.Carregar(this.ID, ref myStatus);
+                myEx = Status_OP.Carregar(this.ID, out myStatus);
             }
             catch (System.Exception ex) {
                 myEx = ex;

@@ -298,7 +298,7 @@ namespace BriveVan.Cadastros.Veiculos.Veiculo
         {
             System.Exception objErro = null;
             BriveVan.Negocios.Comum.Veiculo.Veiculos.Veiculo objVeiculo = null;
-            try { objErro = BriveVan.Negocios.Comum.Veiculo.Veiculos.Carregar(ID, ref objVeiculo); }
+            try { objErro = BriveVan.Negocios.Comum.Veiculo.Veiculos.Carregar(ID, out objVeiculo); }
             catch (Exception erro) { objErro = erro; }
             if (objErro != null)
             {

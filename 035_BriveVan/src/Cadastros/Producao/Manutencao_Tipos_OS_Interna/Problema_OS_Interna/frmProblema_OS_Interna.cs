@@ -96,7 +96,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipos_OS_Interna.Problema_OS_In
             Util.Trabalho.Iniciar(true);
             try
             {
-                myErro = Problemas_OS_Interna.Carregar(ID, ref myProblema_Carregado, null);
+                myErro = Problemas_OS_Interna.Carregar(ID, out myProblema_Carregado, null);
             }
             catch (Exception ex)
             {

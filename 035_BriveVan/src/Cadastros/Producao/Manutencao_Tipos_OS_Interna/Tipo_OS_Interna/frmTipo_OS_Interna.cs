@@ -56,7 +56,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipos_OS_Interna.Tipo_OS_Intern
 			try
 			{
 				// Thrown exceptions and returned errors take the same path to Processar_Erro.
-				erro = Tipos_OS_Interna.Carregar(ID, ref tipo);
+				erro = Tipos_OS_Interna.Carregar(ID, out tipo);
 			}
 			catch (Exception ex)
 			{
