@@ -1,5 +1,6 @@
 namespace BriveVan.Cadastros.CRM.Manutencao_Status_Projeto
 {
+    using Trabalho = BriveVan.Util.Trabalho;
     using Mensagem = BriveVan.Util.Mensagem;
     using System.Windows.Forms;
     using System;

@@ -90,13 +90,13 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
                 Exibir_Painel_Busca = true
             };
 
-            BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(view: gridView_Perfis, objAtributos: objAtributos);
+            BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(objGridView: gridView_Perfis, Propriedades: objAtributos);
             // The same attribute object is reused. The items grid gets a footer for the percentage
             // sum and no search panel, so these changes must come after the profiles grid is set
             // up.
             objAtributos.Exibir_Rodape = DefaultBoolean.True;
             objAtributos.Exibir_Painel_Busca = false;
-            BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(view: gridView_Itens, objAtributos: objAtributos);
+            BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(objGridView: gridView_Itens, Propriedades: objAtributos);
         }
 
         public void Carregar()

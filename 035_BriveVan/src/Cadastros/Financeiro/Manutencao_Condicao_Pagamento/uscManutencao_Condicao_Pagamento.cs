@@ -95,7 +95,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Condicao_Pagamento
             ExtGridView.CALTARIX_Ajustar_UI(this.gridView_Sintetico, myGridViewAtributos);
             // The extension columns are generated after the UI attributes are applied, so they are
             // added to the already-configured view.
-            ExtGridView.CALTARIX_Gerar_Colunas_Extensao_Cadastral(this.gridView_Sintetico, ExtGridView.eExt.Visao_Completa, "", "");
+            ExtGridView.CALTARIX_Gerar_Colunas_Extensao_Cadastral(this.gridView_Sintetico, ExtGridView.eExt.Condicao_Pagamento, "", "");
             // This relies on Criar_Ribbon having stored the ribbon in myRibbonControl beforehand.
             // Otherwise the catch branch runs.
             Gerenciar_Ribbon();

@@ -143,8 +143,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Conta_Corrente
                     return;
                 }
                 this.CALTARIX_Exibir_Toast(
-                    "Número da conta alterado para " + tNumero_Novo + ".",
-                    Componentes.Extensoes.System_Windows_Forms__Control_Toast.etpToast.eTpTs_Sucesso);
+                    "Número da conta alterado para " + tNumero_Novo + ".");
                 // OK is set only after a successful save, so the caller can tell a completed
                 // change from a cancel or error.
                 this.DialogResult = DialogResult.OK;

@@ -28,7 +28,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Pagamento
         /// Holds a connection only during Carregar and Salvar; otherwise Conexao is null.
         /// </summary>
         private Negocios.Financeiro.Tipo_Pagamento.Cadastro_Tipo_Pagamento myCadastro =
-                      new Negocios.Financeiro.Tipo_Pagamento.Cadastro_Tipo_Pagamento(Utilidades.Util.Sessao.Sessao_Atual);
+                      new Negocios.Financeiro.Tipo_Pagamento.Cadastro_Tipo_Pagamento(Util.Sessao.Sessao_Atual);
 
         /// <summary>
         /// Valor fixo no combo da NF-e para "não informado". Este valor grava nulo.

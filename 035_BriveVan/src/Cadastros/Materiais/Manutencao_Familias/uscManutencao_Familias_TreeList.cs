@@ -89,10 +89,10 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Familias
             myCollection.ImageSize = new Size(16, 16);
             // Images are added in the same order as the values of eList_TreeListImage, because
             // nodes store the enum value as an index into this collection.
-            myCollection.Add("ROOT", Packs._148705_Essential_Collection_SVG._148705_list);
-            myCollection.Add("PASTA_CHEIA", Packs._456840_Folders_SVG._037_folder_13);
-            myCollection.Add("PASTA_VAZIA", Packs._456840_Folders_SVG._050_folder);
-            myCollection.Add("NIVEL_3", Packs._148705_Essential_Collection_SVG._148705_file);
+            myCollection.Add("ROOT", CALTARIX.Resources.Packs._148705_Essential_Collection_SVG._148705_list);
+            myCollection.Add("PASTA_CHEIA", CALTARIX.Resources.Packs._456840_Folders_SVG._037_folder_13);
+            myCollection.Add("PASTA_VAZIA", CALTARIX.Resources.Packs._456840_Folders_SVG._050_folder);
+            myCollection.Add("NIVEL_3", CALTARIX.Resources.Packs._148705_Essential_Collection_SVG._148705_file);
             treeList_Familias.SelectImageList = myCollection;
             treeList_Familias.OptionsBehavior.Editable = false;
             treeList_Familias.OptionsBehavior.EnableFiltering = false;

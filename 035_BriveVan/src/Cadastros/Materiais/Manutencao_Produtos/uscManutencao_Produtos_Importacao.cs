@@ -154,7 +154,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                         clsProduto vProduto = new clsProduto(Util.Sessao.Sessao_Atual, this.myConexao);
                         vProduto.Codigo = vDado.XLXS_Valor[0].Trim();
 
-                        if (vProduto.Carregar_Para_Persistencia())
+                        if (vProduto.Carregar_Para_Persistencia(ClasseBase.eCarregar_Persistencia_Por.Codigo))
                         {
                             sProduto_Pkey = vProduto.Pkey;
                         }
@@ -172,7 +172,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                         // example, "42" is looked up as "000042".
                         fornecedor.Codigo = vDado.XLXS_Valor[0].Trim().CALTARIX_Preencher_Zeros(6);
 
-                        if (fornecedor.Carregar_Para_Persistencia())
+                        if (fornecedor.Carregar_Para_Persistencia(ClasseBase.eCarregar_Persistencia_Por.Codigo))
                         {
                             sFornecedor_Pkey = fornecedor.ID;
                         }
@@ -267,7 +267,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                         clsProduto vProduto = new clsProduto(Util.Sessao.Sessao_Atual, this.myConexao);
                         vProduto.Codigo = vDado.XLXS_Valor[0].Trim();
 
-                        if (vProduto.Carregar_Para_Persistencia())
+                        if (vProduto.Carregar_Para_Persistencia(ClasseBase.eCarregar_Persistencia_Por.Codigo))
                         {
                             sProduto_Codigo = vProduto.Codigo;
                             sProduto_Pkey = vProduto.Pkey;
@@ -410,7 +410,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                         clsProduto vProduto = new clsProduto(Util.Sessao.Sessao_Atual, this.myConexao);
                         vProduto.Codigo = vDado.XLXS_Valor[0].Trim();
 
-                        if (vProduto.Carregar_Para_Persistencia())
+                        if (vProduto.Carregar_Para_Persistencia(ClasseBase.eCarregar_Persistencia_Por.Codigo))
                         {
                             sProduto_Pkey = vProduto.Pkey;
                         }

@@ -67,14 +67,14 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Regras_Atribuicao_MP
                 Permitir_Filtrar_Coluna = false
             };
 
-            myGridView_Atributos_Padrao.CALTARIX_Ajustar_UI(gridView_Rotas);
+            gridView_Rotas.CALTARIX_Ajustar_UI(myGridView_Atributos_Padrao);
 
             // The same attribute object is reused for the second grid, so only these two settings
             // differ: the simulation grid has no auto-filter row but allows per-column filtering.
             myGridView_Atributos_Padrao.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
             myGridView_Atributos_Padrao.Permitir_Filtrar_Coluna = true;
 
-            myGridView_Atributos_Padrao.CALTARIX_Ajustar_UI(gridView_Simulacao);
+            gridView_Simulacao.CALTARIX_Ajustar_UI(myGridView_Atributos_Padrao);
             #endregion
 
             simpleButton_Buscar.Click += (s, e) => Buscar();

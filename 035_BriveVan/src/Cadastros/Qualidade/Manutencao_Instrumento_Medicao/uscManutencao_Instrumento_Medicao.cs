@@ -127,7 +127,7 @@ namespace BriveVan.Cadastros.Qualidade.Manutencao_Instrumento_Medicao
 
         private void Atualizar_Grid(string sID_Item_Selecionado)
         {
-            CALTARIX_Trabalho_Iniciar(gridControl_Sintetico);
+            gridControl_Sintetico.CALTARIX_Trabalho_Iniciar();
             var objBD = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
             var objSP = new CALTARIX.Stored_Procedure("sp_uscManutencao_Instrumento_Medicao_Atualizar_Grid");
             objBD.Carregar_Stored_Procedure(objSP);
@@ -156,7 +156,7 @@ namespace BriveVan.Cadastros.Qualidade.Manutencao_Instrumento_Medicao
             // Rebinding the data source can change the focus and selection, so the button state is
             // recomputed after every reload.
             Gerenciar_Ribbon();
-            CALTARIX_Trabalho_Descansar(gridControl_Sintetico);
+            gridControl_Sintetico.CALTARIX_Trabalho_Descansar();
         }
 
         private void Gerenciar_Ribbon()

@@ -501,7 +501,7 @@ namespace BriveVan.Cadastros.Veiculos.Veiculo
             {
                 BriveVan.Objetos.clsFornecedor objFornecedor = new BriveVan.Objetos.clsFornecedor(Util.Sessao.Sessao_Atual, conexao_Consulta);
                 objFornecedor.ID = sID.Trim();
-                if (objFornecedor.Carregar_Para_Persistencia()) caltarixFiltro_Fornecedor.CALTARIX_Fornecedor = objFornecedor;
+                if (objFornecedor.Carregar_Para_Persistencia(BriveVan.Objetos.ClasseBase.eCarregar_Persistencia_Por.ID)) caltarixFiltro_Fornecedor.CALTARIX_Fornecedor = objFornecedor;
             }
             finally
             {

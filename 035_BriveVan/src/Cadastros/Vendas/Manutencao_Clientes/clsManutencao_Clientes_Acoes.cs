@@ -88,30 +88,30 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
                     string.Format("Vendedor {0}", i),
                     string.Format("Vendedor padrão {0} do cliente. Use o botão Aplicar Vazio para deixar os clientes sem vendedor {1}.", i, i),
                     sColuna, SqlDbType.Char, Criar_Vendedor, Ler_Vendedor,
-                    bAllow_Clear: true, sDirectiva_Edicao_Campo: "DRTV_CADCLI_EDITAR_VENDEDOR");
+                    Vazio_Igual_Nulo: true, Diretiva: "DRTV_CADCLI_EDITAR_VENDEDOR");
             }
 
             objAlteracao.CALTARIX_Adicionar_Dicionario_Controle("Região", "Região do cliente. Use o botão Aplicar Vazio para deixar sem região.",
                 "cust_regi_fkey", SqlDbType.Char,
-                delegate { return Criar_Combo(delegate (ConexaoSqlClient objConexao, ComboBoxEdit objCombo) { _ComboBoxEdit.Carregar_Regiao(objConexao, objCombo, false, "<NÃO DEFINIDO>"); }); }, Ler_Combo, bAllow_Clear: true);
+                delegate { return Criar_Combo(delegate (ConexaoSqlClient objConexao, ComboBoxEdit objCombo) { _ComboBoxEdit.Carregar_Regiao(objConexao, objCombo, false, "<NÃO DEFINIDO>"); }); }, Ler_Combo, Vazio_Igual_Nulo: true);
 
             objAlteracao.CALTARIX_Adicionar_Dicionario_Controle("Ramo de Atividade", "Ramo de atividade do cliente. Use o botão Aplicar Vazio para deixar sem ramo.",
                 "cust_ramo_fkey", SqlDbType.Char,
-                delegate { return Criar_Combo(delegate (ConexaoSqlClient objConexao, ComboBoxEdit objCombo) { _ComboBoxEdit.Carregar_Ramo_Atividade(objConexao, objCombo, false, "<NÃO DEFINIDO>"); }); }, Ler_Combo, bAllow_Clear: true);
+                delegate { return Criar_Combo(delegate (ConexaoSqlClient objConexao, ComboBoxEdit objCombo) { _ComboBoxEdit.Carregar_Ramo_Atividade(objConexao, objCombo, false, "<NÃO DEFINIDO>"); }); }, Ler_Combo, Vazio_Igual_Nulo: true);
 
             objAlteracao.CALTARIX_Adicionar_Dicionario_Controle("Canal (CRM)", "Canal de relacionamento do cliente. Use o botão Aplicar Vazio para deixar sem canal.",
                 "cust_cana_fkey", SqlDbType.Char,
-                delegate { return Criar_Combo(delegate (ConexaoSqlClient objConexao, ComboBoxEdit objCombo) { _ComboBoxEdit.Carregar_Canal(objConexao, objCombo, false); }); }, Ler_Combo, bAllow_Clear: true);
+                delegate { return Criar_Combo(delegate (ConexaoSqlClient objConexao, ComboBoxEdit objCombo) { _ComboBoxEdit.Carregar_Canal(objConexao, objCombo, false); }); }, Ler_Combo, Vazio_Igual_Nulo: true);
 
             objAlteracao.CALTARIX_Adicionar_Dicionario_Controle("Condição de Pagamento", "Condição de pagamento padrão das vendas ao cliente. Use o botão Aplicar Vazio para deixar sem condição.",
-                "cust_tall_fkey", SqlDbType.Char, Criar_Condicao_Pagamento, Ler_Condicao_Pagamento, bAllow_Clear: true);
+                "cust_tall_fkey", SqlDbType.Char, Criar_Condicao_Pagamento, Ler_Condicao_Pagamento, Vazio_Igual_Nulo: true);
 
             objAlteracao.CALTARIX_Adicionar_Dicionario_Controle("Tipo de Movimento", "Tipo de movimento padrão das vendas do cliente (ativos, de saída e que geram nota, como no cadastro).",
-                "cust_moty_fkey", SqlDbType.Char, Criar_Tipo_Movimento, Ler_Tipo_Movimento, bAllow_Clear: true);
+                "cust_moty_fkey", SqlDbType.Char, Criar_Tipo_Movimento, Ler_Tipo_Movimento, Vazio_Igual_Nulo: true);
 
             objAlteracao.CALTARIX_Adicionar_Dicionario_Controle("Frete Padrão", "Modalidade de frete padrão do cliente. Use o botão Aplicar Vazio para deixar sem frete padrão.",
                 "cust_frete_padrao", SqlDbType.VarChar,
-                delegate { return Criar_Combo(delegate (ConexaoSqlClient objConexao, ComboBoxEdit objCombo) { Extensoes.ExtComboBoxEdit.CALTARIX_Carregar_SPED_Tipo_Frete(objCombo, objConexao, false, "<NÃO DEFINIDO>"); }); }, Ler_Combo, bAllow_Clear: true);
+                delegate { return Criar_Combo(delegate (ConexaoSqlClient objConexao, ComboBoxEdit objCombo) { Extensoes.ExtComboBoxEdit.CALTARIX_Carregar_SPED_Tipo_Frete(objCombo, objConexao, false, "<NÃO DEFINIDO>"); }); }, Ler_Combo, Vazio_Igual_Nulo: true);
 
             // bAllow_Clear is not passed here, unlike the fields whose help text offers Aplicar
             // Vazio.
@@ -120,7 +120,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
 
             objAlteracao.CALTARIX_Adicionar_Dicionario_Controle("Tipo de OS Padrão", "Tipo de ordem de serviço padrão do cliente. Use o botão Aplicar Vazio para deixar sem tipo padrão.",
                 "cust_osti_fkey", SqlDbType.Char,
-                delegate { return Criar_Combo(delegate (ConexaoSqlClient objConexao, ComboBoxEdit objCombo) { Extensoes.ExtComboBoxEdit.CALTARIX_Carregar_Tipo_OS(objCombo, objConexao, false, "<NÃO DEFINIDO>"); }); }, Ler_Combo, bAllow_Clear: true);
+                delegate { return Criar_Combo(delegate (ConexaoSqlClient objConexao, ComboBoxEdit objCombo) { Extensoes.ExtComboBoxEdit.CALTARIX_Carregar_Tipo_OS(objCombo, objConexao, false, "<NÃO DEFINIDO>"); }); }, Ler_Combo, Vazio_Igual_Nulo: true);
 
             objAlteracao.CALTARIX_Adicionar_Dicionario_Controle("Classificação ABC", "Classificação ABC do cliente.",
                 "cust__abc", SqlDbType.Char, delegate { return Criar_Combo(delegate (ConexaoSqlClient objConexao, ComboBoxEdit objCombo) { Carregar_ABC(objCombo); }); }, Ler_Combo);
