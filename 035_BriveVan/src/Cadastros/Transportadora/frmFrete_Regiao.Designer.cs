@@ -117,7 +117,7 @@ namespace BriveVan.Cadastros.Transportadora
             this.evranoTextEditNumero_Valor_Minimo.Size = new System.Drawing.Size(91, 20);
             this.evranoTextEditNumero_Valor_Minimo.TabIndex = 5;
             this.evranoTextEditNumero_Valor_Minimo.Tag = "#V#";
-            this.evranoTextEditNumero_Valor_Minimo.Valor = 0D;
+            this.evranoTextEditNumero_Valor_Minimo.Valor = 0M;
             // 
             // evranoTextEditNumero_Percetual
             // 
@@ -129,7 +129,7 @@ namespace BriveVan.Cadastros.Transportadora
             this.evranoTextEditNumero_Percetual.Size = new System.Drawing.Size(91, 20);
             this.evranoTextEditNumero_Percetual.TabIndex = 4;
             this.evranoTextEditNumero_Percetual.Tag = "#V#";
-            this.evranoTextEditNumero_Percetual.Valor = 0D;
+            this.evranoTextEditNumero_Percetual.Valor = 0M;
             // 
             // textEdit_Nome
             // 

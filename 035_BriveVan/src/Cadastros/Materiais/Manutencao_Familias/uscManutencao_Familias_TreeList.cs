@@ -90,8 +90,8 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Familias
             // Images are added in the same order as the values of eList_TreeListImage, because
             // nodes store the enum value as an index into this collection.
             myCollection.Add("ROOT", CALTARIX.Resources.Packs._148705_Essential_Collection_SVG._148705_list);
-            myCollection.Add("PASTA_CHEIA", CALTARIX.Resources.Packs._456840_Folders_SVG._037_folder_13);
-            myCollection.Add("PASTA_VAZIA", CALTARIX.Resources.Packs._456840_Folders_SVG._050_folder);
+            myCollection.Add("PASTA_CHEIA", CALTARIX.Resources.Packs.FolderSvgPack._037_folder_13);
+            myCollection.Add("PASTA_VAZIA", CALTARIX.Resources.Packs.FolderSvgPack._050_folder);
             myCollection.Add("NIVEL_3", CALTARIX.Resources.Packs._148705_Essential_Collection_SVG._148705_file);
             treeList_Familias.SelectImageList = myCollection;
             treeList_Familias.OptionsBehavior.Editable = false;

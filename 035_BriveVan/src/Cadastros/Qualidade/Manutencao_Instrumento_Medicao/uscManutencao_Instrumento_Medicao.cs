@@ -165,7 +165,7 @@ namespace BriveVan.Cadastros.Qualidade.Manutencao_Instrumento_Medicao
             {
                 // The Details and Calibration buttons are enabled only when exactly one "insmd_id"
                 // key is selected. Zero keys or several keys disable both.
-                var iIDs_Selecionados = CALTARIX_Pegar_Chaves(gridView_Sintetico, "insmd_id");
+                var iIDs_Selecionados = gridView_Sintetico.CALTARIX_Pegar_Chaves("insmd_id");
                 myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhes").Enabled = iIDs_Selecionados.Count == 1;
                 myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Calibracao").Enabled = iIDs_Selecionados.Count == 1;
             }

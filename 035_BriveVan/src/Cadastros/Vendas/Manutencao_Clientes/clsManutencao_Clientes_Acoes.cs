@@ -4,6 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using BriveVan.Componentes.CALTARIXCadastroCRUD;
 using BriveVan.Objetos;
+using static BriveVan._Componentes._Util;
 using BriveVan._Util.Seguranca;
 using CALTARIX;
 using DevExpress.XtraEditors;
