@@ -130,7 +130,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
                 "cust_potencial_abc", SqlDbType.Char, delegate { return Criar_Combo(delegate (ConexaoSqlClient objConexao, ComboBoxEdit objCombo) { Carregar_ABC(objCombo); }); }, Ler_Combo);
 
             objAlteracao.CALTARIX_Adicionar_Dicionario("Exige Certificado", "Indica se o cliente exige certificado de qualidade.",
-                "cust_exige_certificado", SqlDbType.Bit, "", Componentes.CALTARIXAlteracaoMassa.CALTARIXAlteracaoMassa.eEditorTipado.Bool, false, 0);
+                "cust_exige_certificado", SqlDbType.Bit, "", Componentes.CALTARIXAlteracaoMassa.CALTARIXAlteracaoMassa.eEditorTipado.Nenhum, false, 0);
         }
 
         #region Controles do dicionário
