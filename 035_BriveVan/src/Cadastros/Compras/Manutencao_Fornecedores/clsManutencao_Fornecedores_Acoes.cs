@@ -86,7 +86,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
             {
                 var objFiltro = new Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit();
                 objFiltro.CALTARIX_Permitir_Opcao_Todos = false;
-                Com_Conexao(objConexao => { objFiltro.CALTARIX_Carregar(objConexao, Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo._Contas_Pagar, false); return true; });
+                Com_Conexao(objConexao => { objFiltro.CALTARIX_Carregar(objConexao, Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Apenas_Compra, false); return true; });
                 return objFiltro;
             }, objControle =>
             {

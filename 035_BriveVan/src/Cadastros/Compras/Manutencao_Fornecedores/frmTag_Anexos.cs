@@ -13,7 +13,7 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.CALTARIXPainelMensagem;
 using BriveVan.Objetos;
 using CALTARIX.Extensions;
-using static Util.Mensagem;
+using static BriveVan.Util.Mensagem;
 using static BriveVan.Util;
 using CALTARIX.Resources;
 using BriveVan._Util.Seguranca;

@@ -25,7 +25,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
 
             Util.Trabalho.Iniciar();
             Cliente.frmCad_Cliente objFormCRUD = new Cliente.frmCad_Cliente();
-            objFormCRUD.Carregar(sCust_Pkey, CALTARIXCadastroCRUD.eBotao.editar);
+            objFormCRUD.Carregar(sCust_Pkey, CALTARIXCadastroCRUD.eBotao.Editar);
             // The busy indicator is stopped before ShowDialog, which blocks until the form closes
             // and would otherwise keep the indicator on screen.
             Util.Trabalho.Descansar();
@@ -155,7 +155,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
         {
             Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit objFiltro = new Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit();
             objFiltro.CALTARIX_Permitir_Opcao_Todos = false;
-            Com_Conexao(delegate (ConexaoSqlClient objConexao) { objFiltro.CALTARIX_Carregar(objConexao, Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.ComboEditRepositoryItemLookUpEdit, false); return true; });
+            Com_Conexao(delegate (ConexaoSqlClient objConexao) { objFiltro.CALTARIX_Carregar(objConexao, Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Apenas_Vendas, false); return true; });
             return objFiltro;
         }
 
