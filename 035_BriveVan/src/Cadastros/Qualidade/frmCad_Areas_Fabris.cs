@@ -2,8 +2,6 @@
 
 using System;
 using System.Windows.Forms;
-using CALTARIX.ComponentModel;
-using CALTARIX.Visual;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -14,8 +12,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using CALTARIX.Winforms;
 using CALTARIX;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.Printing.ServiceModel.DataContracts;
-using DevExpress.Data.Linq.Helpers;
 using CALTARIX.Winforms.Componentes;
 
 #endregion
@@ -52,7 +48,7 @@ namespace BriveVan.Cadastros.Qualidade
 
       // The initial search reports success without querying. Other searches take the first located
       // key only, even when several match.
-      if (e.Origem_Disparo == EVRANOCadastro_BuscarEventArgs.eOrigem_Disparo_Busca.Inicial)
+      if (e.Origem_Disparo == EVRANOCadastro_BuscarEventArgs.eOrigem_Disparo_Busca.Via_Codigo)
       {
         e.Sucesso = true;
       }

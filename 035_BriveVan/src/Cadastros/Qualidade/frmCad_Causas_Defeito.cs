@@ -1,8 +1,7 @@
+using static BriveVan.Util;
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
-using BriveVan.Global.Classes.Comum;
-using BriveVan.Global.Util;
 using System.Data;
 using BriveVan.Objetos;
 
@@ -37,7 +36,7 @@ namespace BriveVan.Cadastros.Qualidade
 
             // When the search fires as the form opens, success is reported without showing the
             // search, so the form starts empty.
-            if (e.Origem_Disparo == CALTARIX.Winforms.Componentes.EVRANOCadastro_BuscarEventArgs.eOrigem_Disparo_Busca.Inicializacao_Formulario)
+            if (e.Origem_Disparo == CALTARIX.Winforms.Componentes.EVRANOCadastro_BuscarEventArgs.eOrigem_Disparo_Busca.Via_Codigo)
             {
                e.Sucesso = true;
                return;

@@ -55,7 +55,7 @@ namespace BriveVan.Cadastros.Transportadora
             // evranoCadastro_Validacao
             // 
             this.evranoCadastro_Validacao.Chave = "";
-            this.evranoCadastro_Validacao.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Nenhum;
+            this.evranoCadastro_Validacao.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Descarregado;
             this.evranoCadastro_Validacao.Form_Posicao_Zero = true;
             this.evranoCadastro_Validacao.Permitir_Alterar_Codigo = false;
             this.evranoCadastro_Validacao.RibbonControl_Controlado = null;
@@ -117,7 +117,7 @@ namespace BriveVan.Cadastros.Transportadora
             this.evranoTextEditNumero_Valor_Minimo.Size = new System.Drawing.Size(91, 20);
             this.evranoTextEditNumero_Valor_Minimo.TabIndex = 5;
             this.evranoTextEditNumero_Valor_Minimo.Tag = "#V#";
-            this.evranoTextEditNumero_Valor_Minimo.Valor = 0D;
+            this.evranoTextEditNumero_Valor_Minimo.Valor = 0M;
             // 
             // evranoTextEditNumero_Percetual
             // 
@@ -129,7 +129,7 @@ namespace BriveVan.Cadastros.Transportadora
             this.evranoTextEditNumero_Percetual.Size = new System.Drawing.Size(91, 20);
             this.evranoTextEditNumero_Percetual.TabIndex = 4;
             this.evranoTextEditNumero_Percetual.Tag = "#V#";
-            this.evranoTextEditNumero_Percetual.Valor = 0D;
+            this.evranoTextEditNumero_Percetual.Valor = 0M;
             // 
             // textEdit_Nome
             // 

@@ -8,21 +8,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraLayout;
 
-using Util.CRM;
-using BriveVan.CRM.Contatos;
 using BriveVan.CRM.Manutencao_Contatos;
 using CALTARIX;
-using Util;
-using BriveVan.DAO;
-using BriveVan.Componentes.CALTARIXTray;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using BriveVan.Componentes.CALTARIXMensagem;
-using BriveVan.CRM.Indicadores.Entidade;
-using BriveVan.CRM.Contatos.Area;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
-using BriveVan.DTO;
 using CALTARIX.Resources;
 using System.Data.SqlClient;
 
@@ -80,7 +71,7 @@ namespace BriveVan.Cadastros.Transportadora
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Icone(Packs._148705_Essential_Collection_SVG._148705_id_card_3);
+            this.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Packs._148705_Essential_Collection_SVG._148705_id_card_3);
 
             // Default filters: contacts bound to carriers, active only, until the child control
             // sends others.

@@ -1,5 +1,7 @@
 namespace BriveVan.Cadastros.CRM.Manutencao_Status_Projeto
 {
+    using Trabalho = BriveVan.Util.Trabalho;
+    using Mensagem = BriveVan.Util.Mensagem;
     using System.Windows.Forms;
     using System;
     using System.Collections.Generic;
@@ -7,11 +9,11 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Status_Projeto
     using System.Drawing;
     using CALTARIX;
     using BriveVan.Objetos;
-    using Util;
+    using static BriveVan.Util;
     using BriveVan.Componentes.Extensoes;
     using BriveVan.Componentes;
+    using static CALTARIX.Winforms.Util;
     using CALTARIX.Resources.Idiomas;
-    using CALTARIX.Winforms.Util;
     using DevExpress.XtraBars;
 
     /// <summary>

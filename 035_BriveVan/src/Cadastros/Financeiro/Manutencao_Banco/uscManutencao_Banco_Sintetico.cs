@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
-using Util;
+using static BriveVan.Util;
 
 namespace BriveVan.Cadastros.Financeiro.Manutencao_Banco
 {
@@ -33,7 +33,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Banco
             {
                 if (value == true)
                 {
-                    gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Opaco80);
+                    gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Transparente_75);
                 }
                 else
                 {

@@ -16,7 +16,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using Util;
+using static BriveVan.Util;
 using static BriveVan.Componentes.Extensoes.ExtGridView;
 
 namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
@@ -90,13 +90,13 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
                 Exibir_Painel_Busca = true
             };
 
-            BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(view: gridView_Perfis, objAtributos: objAtributos);
+            BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(objGridView: gridView_Perfis, Propriedades: objAtributos);
             // The same attribute object is reused. The items grid gets a footer for the percentage
             // sum and no search panel, so these changes must come after the profiles grid is set
             // up.
             objAtributos.Exibir_Rodape = DefaultBoolean.True;
             objAtributos.Exibir_Painel_Busca = false;
-            BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(view: gridView_Itens, objAtributos: objAtributos);
+            BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(objGridView: gridView_Itens, Propriedades: objAtributos);
         }
 
         public void Carregar()
@@ -275,7 +275,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
 
             try
             {
-                Util.Trabalho.Iniciar(isMensagem: true);
+                Util.Trabalho.Iniciar(bExibir_WaitForm: true);
                 objConexaoSQL = new ConexaoSqlClient(Logon.String_Conexao);
                 clsCentro_Custo_Receita_Perfil objPerfil = new clsCentro_Custo_Receita_Perfil(Sessao.Sessao_Atual, objConexaoSQL);
                 objPerfil.ID = sID;
@@ -320,7 +320,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Centro_Custo
 
             RibbonPageGroup ribbonPageGroup_Fechar = objRibbonPage.CALTARIX_Criar_Grupo("Fechar", "ribbonPageGroup_Fechar");
             ribbonPageGroup_Fechar.Tag = "##";
-            ribbonPageGroup_Fechar.CALTARIX_Criar_Botao_Fechar(ribbonPage: null, Exibir_Somente_Forms: true, FecharComEsc: false).ItemClick += (s, e) => { ParentForm.Close(); };
+            ribbonPageGroup_Fechar.CALTARIX_Criar_Botao_Fechar().ItemClick += (s, e) => { ParentForm.Close(); };
         }
     }
 }

@@ -8,7 +8,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Views.Base;
 
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes.Extensoes;
 
 namespace BriveVan.Cadastros.Financeiro.Manutencao_Condicao_Pagamento
@@ -95,7 +95,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Condicao_Pagamento
             ExtGridView.CALTARIX_Ajustar_UI(this.gridView_Sintetico, myGridViewAtributos);
             // The extension columns are generated after the UI attributes are applied, so they are
             // added to the already-configured view.
-            ExtGridView.CALTARIX_Gerar_Colunas_Extensao_Cadastral(this.gridView_Sintetico, ExtGridView.eExt.Visao_Completa, "", "");
+            ExtGridView.CALTARIX_Gerar_Colunas_Extensao_Cadastral(this.gridView_Sintetico, ExtGridView.eExt.Condicao_Pagamento, "", "");
             // This relies on Criar_Ribbon having stored the ribbon in myRibbonControl beforehand.
             // Otherwise the catch branch runs.
             Gerenciar_Ribbon();
@@ -163,7 +163,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Condicao_Pagamento
 
             RibbonPageGroup objRibbonPageGroup_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objRibbonPageGroup_Fechar.Tag = "##";
-            BarButtonItem objBotao_Sair = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar_32, eIcones_ImageIndex_16_32.Fechar_32, null, true, false);
+            BarButtonItem objBotao_Sair = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar, null, true, false);
             objBotao_Sair.ItemClick += (e, s) =>
             {
                 // Closing the hosting form is the only way out offered by this ribbon page.

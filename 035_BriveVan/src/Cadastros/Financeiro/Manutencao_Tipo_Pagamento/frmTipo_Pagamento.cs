@@ -5,7 +5,6 @@ using BriveVan.Componentes.Extensoes;
 using BriveVan.Componentes.Filtros;
 using BriveVan.Negocios.Financeiro.Tipo_Pagamento;
 using BriveVan.Objetos;
-using BriveVan.Utilidades;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
@@ -29,7 +28,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Pagamento
         /// Holds a connection only during Carregar and Salvar; otherwise Conexao is null.
         /// </summary>
         private Negocios.Financeiro.Tipo_Pagamento.Cadastro_Tipo_Pagamento myCadastro =
-                      new Negocios.Financeiro.Tipo_Pagamento.Cadastro_Tipo_Pagamento(Utilidades.Util.Sessao.Sessao_Atual);
+                      new Negocios.Financeiro.Tipo_Pagamento.Cadastro_Tipo_Pagamento(Util.Sessao.Sessao_Atual);
 
         /// <summary>
         /// Valor fixo no combo da NF-e para "não informado". Este valor grava nulo.
@@ -78,7 +77,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Pagamento
 
         private void Inicializar_Componentes()
             {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.eConf_16, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Salvar, false);
 
             // Identificação obrigatória.
             caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_ID, "");
@@ -214,7 +213,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Pagamento
                 imageComboBoxEdit_Administradora.Properties.Items.Add(new ImageComboBoxItem(string.Format("{0} - {1}", objRow["crca_code"], objRow["crca_desc"]), objRow["crca_pkey"].ToString(), -1));
             }
 
-            caltarixFiltro_Plano_Contas.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.RestricaoKeyPairedData);
+            caltarixFiltro_Plano_Contas.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Pagar_e_Receber);
 
             // Set after loading, so an empty plan shows "Nenhum".
             caltarixFiltro_Plano_Contas.CALTARIX_Controle_SearchLookUpEdit.Properties.NullText = "Nenhum";
@@ -251,7 +250,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Pagamento
 
                 // A Nenhum usage shows as no selection. Ler_Tela turns that empty selection back
                 // into 0.
-                imageComboBoxEdit_Uso_Parcelas.EditValue = objTipo.Tipo_Uso == clsTipo_Pagamento.eTipo_Uso.Nenhum ? (object)null : (int)objTipo.Tipo_Uso;
+                imageComboBoxEdit_Uso_Parcelas.EditValue = objTipo.Tipo_Uso == clsTipo_Pagamento.eTipo_Uso.Desconhecido ? (object)null : (int)objTipo.Tipo_Uso;
                 imageComboBoxEdit_Usar_Em.EditValue = (int)objTipo.Uso_Pagar_Receber;
                 checkEdit_Uso_Consumidor.Checked = objTipo.Uso_Consumidor;
 
@@ -347,7 +346,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Pagamento
         private Cadastro_Tipo_Pagamento.eModalidade Modalidade_Escolhida()
             {
             // With no selection the modality is treated as Outra.
-            return imageComboBoxEdit_Modalidade.EditValue == null ? Cadastro_Tipo_Pagamento.eModalidade.Outra : (Cadastro_Tipo_Pagamento.eModalidade)Convert.ToInt32(imageComboBoxEdit_Modalidade.EditValue);
+            return imageComboBoxEdit_Modalidade.EditValue == null ? Cadastro_Tipo_Pagamento.eModalidade.Nenhuma : (Cadastro_Tipo_Pagamento.eModalidade)Convert.ToInt32(imageComboBoxEdit_Modalidade.EditValue);
             }
 
         /// <summary>

@@ -10,7 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 
 using CALTARIX;
 using CALTARIX.Winforms;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
@@ -143,7 +143,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
         private void Atualizar_Grid(String sID_Selecao)
         {
             // Fazer UI bloqueada
-            Util.Trabalho.Iniciar(bloquearSistema: true);
+            Util.Trabalho.Iniciar(bExibir_WaitForm: true);
 
             //> Iniciar conexao
             ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
@@ -199,20 +199,20 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
             // The "##" tag lets the group be dragged; the Fechar group below uses the same tag.
             objGrupo_Principal.Tag = "##"; //Possibilitar arrastar o grupo dos componentes...
 
-            DevExpress.XtraBars.BarButtonItem objBotao_Novo = Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Novo", "barButtonItem_Novo", eIcones_ImageIndex_16_32.Add_Image_32, eIcones_ImageIndex_16_32.Add_Image_32);
+            DevExpress.XtraBars.BarButtonItem objBotao_Novo = Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Novo", "barButtonItem_Novo", eIcones_ImageIndex_16_32.Adicionar, eIcones_ImageIndex_16_32.Adicionar);
             objBotao_Novo.ItemClick += this.ObjBotao_Novo_ItemClick;
 
-            DevExpress.XtraBars.BarButtonItem objBotao_Detalhar = Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Detalhar", "barButtonItem_Detalhe", eIcones_ImageIndex_16_32.Detail_Image_32, eIcones_ImageIndex_16_32.Detail_Image_32);
+            DevExpress.XtraBars.BarButtonItem objBotao_Detalhar = Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Detalhar", "barButtonItem_Detalhe", eIcones_ImageIndex_16_32.Detalhar, eIcones_ImageIndex_16_32.Detalhar);
             objBotao_Detalhar.ItemClick += this.ObjBotao_Detalhar_ItemClick;
 
-            DevExpress.XtraBars.BarButtonItem objBotao_Excluir = Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Excluir", "barButtonItem_Excluir", eIcones_ImageIndex_16_32.Delete_Image_32, eIcones_ImageIndex_16_32.Delete_Image_32);
+            DevExpress.XtraBars.BarButtonItem objBotao_Excluir = Funcoes_RibbonControl.Criar_Botao(objGrupo_Principal, "Excluir", "barButtonItem_Excluir", eIcones_ImageIndex_16_32.Excluir, eIcones_ImageIndex_16_32.Excluir);
             objBotao_Excluir.ItemClick += this.ObjBotao_Excluir_ItemClick;
 
             //Grupo fechar
             RibbonPageGroup objGrupo_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objGrupo_Fechar.Tag = "##"; //Possibilitar arrastar o grupo dos componentes...
 
-            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objGrupo_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.FrmFechar_Image_32, eIcones_ImageIndex_16_32.FrmFechar_Image_32);
+            DevExpress.XtraBars.BarButtonItem objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objGrupo_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar);
             objBotao_Fechar.ItemClick += (sender, e) =>
             {
                 // Closes the whole parent form, not only this control.
@@ -232,7 +232,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
             if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma a exclusão do registro?") == DialogResult.No) return;
 
             // Fazer UI bloqueada
-            Util.Trabalho.Iniciar(bloquearSistema: true);
+            Util.Trabalho.Iniciar(bExibir_WaitForm: true);
 
             ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
             // The entity uses this connection, which stays open until the grid has reloaded and is
@@ -257,7 +257,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
         private void ObjBotao_Novo_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             // Fazer UI bloqueada
-            Util.Trabalho.Iniciar(bloquearSistema: true);
+            Util.Trabalho.Iniciar(bExibir_WaitForm: true);
 
             // The form is created while the UI is blocked, which is freed again before it is
             // shown.
@@ -284,7 +284,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
             if (this.gridView_Fabricante.SelectedRowsCount <= 0) { Util.Mensagem.Exibir_Aviso("Selecione um item da lista primeiro!", this); return; }
 
             // Fazer UI bloqueada
-            Util.Trabalho.Iniciar(bloquearSistema: true);
+            Util.Trabalho.Iniciar(bExibir_WaitForm: true);
 
             frmFabricante frm = new frmFabricante();
             // The ID must be set before Carregar so the form loads that record; the UI is blocked

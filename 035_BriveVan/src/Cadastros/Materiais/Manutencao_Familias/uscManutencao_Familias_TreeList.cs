@@ -21,7 +21,7 @@ using CALTARIX;
 using CALTARIX.Resources;
 using CALTARIX.Resources.Packs;
 using CALTARIX.Extensions;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Idiomas;
@@ -89,17 +89,17 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Familias
             myCollection.ImageSize = new Size(16, 16);
             // Images are added in the same order as the values of eList_TreeListImage, because
             // nodes store the enum value as an index into this collection.
-            myCollection.Add("ROOT", Packs._148705_Essential_Collection_SVG._148705_list);
-            myCollection.Add("PASTA_CHEIA", Packs._456840_Folders_SVG._037_folder_13);
-            myCollection.Add("PASTA_VAZIA", Packs._456840_Folders_SVG._050_folder);
-            myCollection.Add("NIVEL_3", Packs._148705_Essential_Collection_SVG._148705_file);
+            myCollection.Add("ROOT", CALTARIX.Resources.Packs._148705_Essential_Collection_SVG._148705_list);
+            myCollection.Add("PASTA_CHEIA", CALTARIX.Resources.Packs.FolderSvgPack._037_folder_13);
+            myCollection.Add("PASTA_VAZIA", CALTARIX.Resources.Packs.FolderSvgPack._050_folder);
+            myCollection.Add("NIVEL_3", CALTARIX.Resources.Packs._148705_Essential_Collection_SVG._148705_file);
             treeList_Familias.SelectImageList = myCollection;
             treeList_Familias.OptionsBehavior.Editable = false;
             treeList_Familias.OptionsBehavior.EnableFiltering = false;
             treeList_Familias.OptionsBehavior.AllowExpandOnDblClick = true;
             treeList_Familias.OptionsSelection.EnableAppearanceFocusedCell = false;
             treeList_Familias.OptionsView.ShowAutoFilterRow = false;
-            treeList_Familias.OptionsView.FocusRectStyle = DrawFocusRectStyle.None;
+            treeList_Familias.OptionsView.FocusRectStyle = DevExpress.XtraTreeList.DrawFocusRectStyle.None;
             treeList_Familias.OptionsView.ShowHorzLines = false;
             treeList_Familias.OptionsView.ShowIndicator = false;
             treeList_Familias.OptionsView.ShowTreeLines = DefaultBoolean.False;
@@ -324,15 +324,15 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Familias
             myRibbonControl = objRibbonPage.Ribbon;
             RibbonPageGroup objRibbonPageGroup_Principal = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Principal", "ribbonPageGroup_Principal");
             objRibbonPageGroup_Principal.Tag = "##";
-            BarButtonItem objBotao_Novo = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Adicionar\nFilho", "barButtonItem_Adicionar", eIcones_ImageIndex_16_32.ic_Adicionar, eIcones_ImageIndex_16_32.ic_Adicionar);
+            BarButtonItem objBotao_Novo = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Adicionar\nFilho", "barButtonItem_Adicionar", eIcones_ImageIndex_16_32.Adicionar, eIcones_ImageIndex_16_32.Adicionar);
             objBotao_Novo.ItemClick += ObjBotao_Novo_ItemClick;
-            BarButtonItem objBotao_Renomear = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Renomear", "barButtonItem_Renomear", eIcones_ImageIndex_16_32.ic_Renomear, eIcones_ImageIndex_16_32.ic_Renomear);
+            BarButtonItem objBotao_Renomear = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Renomear", "barButtonItem_Renomear", eIcones_ImageIndex_16_32.Renomear_1, eIcones_ImageIndex_16_32.Renomear_1);
             objBotao_Renomear.ItemClick += ObjBotao_Renomear_ItemClick;
-            BarButtonItem objBotao_Detalhes = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Detalhes", "barButtonItem_Detalhes", eIcones_ImageIndex_16_32.ic_Detalhes, eIcones_ImageIndex_16_32.ic_Detalhes);
+            BarButtonItem objBotao_Detalhes = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Detalhes", "barButtonItem_Detalhes", eIcones_ImageIndex_16_32.Detalhar, eIcones_ImageIndex_16_32.Detalhar);
             objBotao_Detalhes.ItemClick += ObjBotao_Detalhes_ItemClick;
             RibbonPageGroup objRibbonPageGroup_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objRibbonPageGroup_Fechar.Tag = "##";
-            BarButtonItem objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.ic_Fechar, eIcones_ImageIndex_16_32.ic_Fechar);
+            BarButtonItem objBotao_Fechar = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar);
             objBotao_Fechar.ItemClick += delegate(object e, ItemClickEventArgs s) { this.ParentForm.Close(); };
         }
 

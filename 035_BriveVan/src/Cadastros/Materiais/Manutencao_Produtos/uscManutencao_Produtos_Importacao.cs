@@ -1,19 +1,12 @@
+using CALTARIX;
 using CALTARIX.Extensions;
 using CALTARIX.Winforms;
 using BriveVan;
-using BriveVan.Cadastros.Unidade_Lado_Cliente;
 using BriveVan.Componentes.CALTARIXImportador;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Email.Envio_Sem_Autenticacao;
 using BriveVan.Global;
-using BriveVan.NFe;
-using BriveVan.NFe.Integracao.ART3.Negocios.Clientes;
 using BriveVan.Objetos;
 using BriveVan.Objetos.Eventos;
-using BriveVan.Relatorios;
-using BriveVan.SPED.Contagem_Fiscal;
-using BriveVan.Util.Email;
-using BriveVan.Wait;
 using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;
@@ -161,7 +154,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                         clsProduto vProduto = new clsProduto(Util.Sessao.Sessao_Atual, this.myConexao);
                         vProduto.Codigo = vDado.XLXS_Valor[0].Trim();
 
-                        if (vProduto.Carregar_Para_Persistencia())
+                        if (vProduto.Carregar_Para_Persistencia(ClasseBase.eCarregar_Persistencia_Por.Codigo))
                         {
                             sProduto_Pkey = vProduto.Pkey;
                         }
@@ -179,7 +172,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                         // example, "42" is looked up as "000042".
                         fornecedor.Codigo = vDado.XLXS_Valor[0].Trim().CALTARIX_Preencher_Zeros(6);
 
-                        if (fornecedor.Carregar_Para_Persistencia())
+                        if (fornecedor.Carregar_Para_Persistencia(ClasseBase.eCarregar_Persistencia_Por.Codigo))
                         {
                             sFornecedor_Pkey = fornecedor.ID;
                         }
@@ -274,7 +267,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                         clsProduto vProduto = new clsProduto(Util.Sessao.Sessao_Atual, this.myConexao);
                         vProduto.Codigo = vDado.XLXS_Valor[0].Trim();
 
-                        if (vProduto.Carregar_Para_Persistencia())
+                        if (vProduto.Carregar_Para_Persistencia(ClasseBase.eCarregar_Persistencia_Por.Codigo))
                         {
                             sProduto_Codigo = vProduto.Codigo;
                             sProduto_Pkey = vProduto.Pkey;
@@ -417,7 +410,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                         clsProduto vProduto = new clsProduto(Util.Sessao.Sessao_Atual, this.myConexao);
                         vProduto.Codigo = vDado.XLXS_Valor[0].Trim();
 
-                        if (vProduto.Carregar_Para_Persistencia())
+                        if (vProduto.Carregar_Para_Persistencia(ClasseBase.eCarregar_Persistencia_Por.Codigo))
                         {
                             sProduto_Pkey = vProduto.Pkey;
                         }
@@ -525,7 +518,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
         {
             DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             ribbonPageGroup_Fechar.Tag = "##";
-            DevExpress.XtraBars.BarButtonItem barButtonItem_Btn = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Cancelar_16__32, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Cancelar_16__32, null, true);
+            DevExpress.XtraBars.BarButtonItem barButtonItem_Btn = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Cancelar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Cancelar, null, true);
             // ParentForm must be set when the button is clicked, meaning the control must be
             // hosted inside a form.
             barButtonItem_Btn.ItemClick += (e, s) => this.ParentForm.Close();

@@ -1,5 +1,5 @@
+using static BriveVan.Util.Sessao;
 using CALTARIX;
-using CALTARIX.Enums.Controle;
 using BriveVan._Util.Seguranca;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
@@ -9,7 +9,6 @@ using DevExpress.XtraTab;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using static Util.Sessao;
 
 namespace BriveVan.Cadastros.Producao.Manutencao_Atividades
 {

@@ -1,12 +1,7 @@
-using CALTARIX.ComponentModel;
 using CALTARIX.Exceptions;
 using CALTARIX.IO;
-using CALTARIX.Negocios;
 using CALTARIX.Winforms;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Negocios.Std.Global;
-using BriveVan.Negocios.Std.Global.Timer;
-using BriveVan.Negocios.Std.Global.Validacao;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -15,12 +10,7 @@ using System.Runtime.Remoting.Contexts;
 using System.Runtime.Remoting.Messaging;
 using System.Windows.Forms;
 using static BriveVan.Componentes.Extensoes.ExtControl;
-using static BriveVan.Componentes.Extensoes.ExtDataSet;
 using static BriveVan.Componentes.Extensoes.ExtGridView;
-using static BriveVan.Componentes.Extensoes.ExtImageListBox;
-using static BriveVan.Componentes.Extensoes.ExtPivotGrid;
-using static BriveVan.Componentes.Extensoes.ExtTreeNode;
-using static CALTARIX.Winforms.Util.Funcoes_Grid_NET;
 
 namespace BriveVan.Cadastros.Qualidade.Manutencao_Instrumento_Medicao
 {
@@ -110,7 +100,7 @@ namespace BriveVan.Cadastros.Qualidade.Manutencao_Instrumento_Medicao
             tAtributos.Exibir_Checkbox_Selecao = false;
             tAtributos.Exibir_Foco_Na_Selecao = true;
             tAtributos.Exibir_Painel_Busca = true;
-            CALTARIX_Ajustar_UI(gridView_Sintetico, tAtributos);
+            ExtGridView.CALTARIX_Ajustar_UI(gridView_Sintetico, tAtributos);
 
 
             Gerenciar_Ribbon();
@@ -137,7 +127,7 @@ namespace BriveVan.Cadastros.Qualidade.Manutencao_Instrumento_Medicao
 
         private void Atualizar_Grid(string sID_Item_Selecionado)
         {
-            CALTARIX_Trabalho_Iniciar(gridControl_Sintetico);
+            gridControl_Sintetico.CALTARIX_Trabalho_Iniciar();
             var objBD = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
             var objSP = new CALTARIX.Stored_Procedure("sp_uscManutencao_Instrumento_Medicao_Atualizar_Grid");
             objBD.Carregar_Stored_Procedure(objSP);
@@ -166,7 +156,7 @@ namespace BriveVan.Cadastros.Qualidade.Manutencao_Instrumento_Medicao
             // Rebinding the data source can change the focus and selection, so the button state is
             // recomputed after every reload.
             Gerenciar_Ribbon();
-            CALTARIX_Trabalho_Descansar(gridControl_Sintetico);
+            gridControl_Sintetico.CALTARIX_Trabalho_Descansar();
         }
 
         private void Gerenciar_Ribbon()
@@ -175,7 +165,7 @@ namespace BriveVan.Cadastros.Qualidade.Manutencao_Instrumento_Medicao
             {
                 // The Details and Calibration buttons are enabled only when exactly one "insmd_id"
                 // key is selected. Zero keys or several keys disable both.
-                var iIDs_Selecionados = CALTARIX_Pegar_Chaves(gridView_Sintetico, "insmd_id");
+                var iIDs_Selecionados = gridView_Sintetico.CALTARIX_Pegar_Chaves("insmd_id");
                 myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhes").Enabled = iIDs_Selecionados.Count == 1;
                 myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Calibracao").Enabled = iIDs_Selecionados.Count == 1;
             }

@@ -158,7 +158,7 @@ namespace BriveVan.Cadastros.Veiculos.Veiculo
         private void Inicializar_Componentes()
         {
             
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.ConfCancel, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok, Salvar, false);
 
             
             textEdit_Nome.Properties.MaxLength = 120;
@@ -298,7 +298,7 @@ namespace BriveVan.Cadastros.Veiculos.Veiculo
         {
             System.Exception objErro = null;
             BriveVan.Negocios.Comum.Veiculo.Veiculos.Veiculo objVeiculo = null;
-            try { objErro = BriveVan.Negocios.Comum.Veiculo.Veiculos.Carregar(ID, ref objVeiculo); }
+            try { objErro = BriveVan.Negocios.Comum.Veiculo.Veiculos.Carregar(ID, out objVeiculo); }
             catch (Exception erro) { objErro = erro; }
             if (objErro != null)
             {
@@ -501,7 +501,7 @@ namespace BriveVan.Cadastros.Veiculos.Veiculo
             {
                 BriveVan.Objetos.clsFornecedor objFornecedor = new BriveVan.Objetos.clsFornecedor(Util.Sessao.Sessao_Atual, conexao_Consulta);
                 objFornecedor.ID = sID.Trim();
-                if (objFornecedor.Carregar_Para_Persistencia()) caltarixFiltro_Fornecedor.CALTARIX_Fornecedor = objFornecedor;
+                if (objFornecedor.Carregar_Para_Persistencia(BriveVan.Objetos.ClasseBase.eCarregar_Persistencia_Por.ID)) caltarixFiltro_Fornecedor.CALTARIX_Fornecedor = objFornecedor;
             }
             finally
             {

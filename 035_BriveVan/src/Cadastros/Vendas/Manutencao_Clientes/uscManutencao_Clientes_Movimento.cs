@@ -12,8 +12,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils;
 using BriveVan.Componentes.Extensoes;
-using BriveVan.Carregador.Servico_Comunicacao_BriveVan;
-using CALTARIX.Winforms.Util;
+using static CALTARIX.Winforms.Util;
 using BriveVan.Componentes;
 
 #endregion Using Directives
@@ -150,7 +149,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
             set
             {
                 if (value)
-                    gridControl_Consulta.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Transparencia_050);
+                    gridControl_Consulta.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Transparente_50);
                 else
                     gridControl_Consulta.CALTARIX_Trabalho_Descansar_ProgressPanel();
             }

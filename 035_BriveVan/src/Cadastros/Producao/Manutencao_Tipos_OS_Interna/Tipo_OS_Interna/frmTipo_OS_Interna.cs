@@ -36,7 +36,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipos_OS_Interna.Tipo_OS_Intern
 		private void Inicializar_Componentes()
 		{
 			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(
-				ExtXtraForm.eTP_Conf.cpcAltera_Cancela,
+				ExtXtraForm.eTP_Conf.Salvar,
 				this.Salvar,
 				false);
 
@@ -56,7 +56,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipos_OS_Interna.Tipo_OS_Intern
 			try
 			{
 				// Thrown exceptions and returned errors take the same path to Processar_Erro.
-				erro = Tipos_OS_Interna.Carregar(ID, ref tipo);
+				erro = Tipos_OS_Interna.Carregar(ID, out tipo);
 			}
 			catch (Exception ex)
 			{
