@@ -1,4 +1,5 @@
-// Stand-in members (outside suite's AI-integration core, not to be had here) that part 009's smart search calls:
+// Stand-in members (outside suite's AI-integration core, not to be had here) that part 009's smart search and smart
+// paste call: the formatting hints smart paste adds to a field's description, and
 // the smart search request (the typed text and the items to search, each with its id, name and description) and its
 // response (the matching items). The request runs for real: its system prompt lists the items as JSON and it goes with
 // the typed text to the IChatClient registered in the container.
@@ -62,6 +63,29 @@ namespace DevExpress.AIIntegration.Extensions {
                 }
             return new SmartSearchResponse(found, text, ResponseStatus.Completed);
         }
+    }
+}
+
+namespace DevExpress.AIIntegration.Localization {
+    public static partial class AIIntegrationLocalizer {
+        static AIIntegrationLocalizer() {
+            lock(strings) strings[AIIntegrationStringId.SmartPasteFormattingPromptSelection] = "Answer with the number of one of these options: {0}.";
+        }
+    }
+}
+
+namespace DevExpress.AIIntegration.Extensions {
+    /// <summary>The hint that tells the AI how to write a field's value, so that the editor can parse it back.</summary>
+    public static partial class SmartPasteFormattingHelper {
+        public static string GetFormattingPrompt(Type valueType) {
+            Type type = Nullable.GetUnderlyingType(valueType) ?? valueType;
+            if(type == typeof(DateTime)) return "Answer a date (and time) as yyyy-MM-ddTHH:mm:ss.";
+            if(type == typeof(bool)) return "Answer true or false.";
+            return string.Empty;
+        }
+        /// <summary>The description, then the hint; either may be empty.</summary>
+        public static string GetDescriptionWithFormattingPrompt(string description, string formattingPrompt) =>
+            string.Join(" ", new[] { description, formattingPrompt }.Where(s => !string.IsNullOrEmpty(s)));
     }
 }
 

@@ -24,7 +24,6 @@ namespace DevExpress.Xpf.Grid {
         List<IDataColumnInfo> IDataColumnInfo.Columns => Owner?.Columns.Where(c => c != this).Cast<IDataColumnInfo>().ToList() ?? new List<IDataColumnInfo>();
     }
     public partial class GridColumn : ColumnBase {
-        public bool Visible { get; set; } = true;
         public DevExpress.XtraGrid.ColumnSortMode SortMode { get; set; }
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
         public System.Windows.Data.BindingBase Binding { get; set; }
