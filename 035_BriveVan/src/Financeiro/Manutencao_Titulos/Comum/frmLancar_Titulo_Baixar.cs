@@ -50,9 +50,9 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum
             this.panelControl_Cabecalho.Controls.Add(uscCabecalho);
 
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(
-                ExtXtraForm.eTP_Des.Sim,
+                ExtXtraForm.eTP_Des.Cancelar,
                 new Action(this.Cancelar),
-                ExtXtraForm.eTP_Conf.Registros,
+                ExtXtraForm.eTP_Conf.Processar,
                 new Action(this.Processar),
                 false);
         }

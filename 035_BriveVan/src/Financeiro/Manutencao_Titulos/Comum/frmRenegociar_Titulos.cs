@@ -51,7 +51,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum
                 {
                     Cancelar();
                 },
-                ExtXtraForm.eTP_Conf.Gerar,
+                ExtXtraForm.eTP_Conf.Processar,
                 () =>
                 {
                     Gerar();
@@ -203,7 +203,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum
                 return false;
             }
 
-            string tipo_titulo = Natureza == eNatureza_Titulo.A_Receber ? "a Receber" : "a Pagar";
+            string tipo_titulo = Natureza == eNatureza_Titulo.Receber ? "a Receber" : "a Pagar";
             Text = $"Renegociar Títulos {tipo_titulo} - {myRenegociacao.Nome_Parte}";
             gridControl_Originais.DataSource = myRenegociacao.Originais;
             // Seeds the date that Cabecalho_Alterado compares against, so the first header edit is
@@ -301,15 +301,15 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum
         private bool Confirmar()
         {
             var parcelas = myRenegociacao.Parcelado.Parcelas;
-            var sNatureza = myRenegociacao.Natureza == eNatureza_Titulo.A_Receber ? "a receber" : "a pagar";
-            var sSocio = myRenegociacao.Natureza == eNatureza_Titulo.A_Receber ? "Cliente" : "Fornecedor";
+            var sNatureza = myRenegociacao.Natureza == eNatureza_Titulo.Receber ? "a receber" : "a pagar";
+            var sSocio = myRenegociacao.Natureza == eNatureza_Titulo.Receber ? "Cliente" : "Fornecedor";
             string msg = $"{myRenegociacao.Originais.Count} título(s) {sNatureza} ({string.Join(", ", myRenegociacao.Originais.Select(x => x.ID))}) " +
                             $"serão baixados pela renegociação " +
                             $"em {myRenegociacao.Data_Renegociacao:dd/MM/yyyy}, no total de {myRenegociacao.Total_Liquido:C2}, e {parcelas.Count} título(s) novo(s) serão gerados, " +
                             $"com vencimentos de {parcelas.Min(x => x.Vencimento):dd/MM/yyyy} a {parcelas.Max(x => x.Vencimento):dd/MM/yyyy}. {sSocio} {myRenegociacao.Nome_Parte}. " +
                             "A renegociação ainda não pode ser desfeita pelo sistema.";
 
-            CALTARIXFormularios.CALTARIXFormularios myForm = new CALTARIXFormularios.CALTARIXFormularios();
+            Componentes.CALTARIXFormularios.CALTARIXFormularios myForm = new Componentes.CALTARIXFormularios.CALTARIXFormularios();
             return myForm.CALTARIX_Exibir_Confirmacao_Critica(Text, msg);
         }
 

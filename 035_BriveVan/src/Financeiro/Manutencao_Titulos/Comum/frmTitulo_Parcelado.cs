@@ -47,8 +47,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum
             panelControl_Parcelas.Controls.Add(uscParcelas);
 
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(
-                ExtXtraForm.eTP_Des.des_Voltar, Cancelar,
-                ExtXtraForm.eTP_Conf.cnf_Confirmar, Gerar);
+                ExtXtraForm.eTP_Des.Cancelar, Cancelar,
+                ExtXtraForm.eTP_Conf.Ok, Gerar);
 
             uscCabecalho.Cabecalho_Alterado += (s, e) => Executar(Cabecalho_Alterado);
 

@@ -46,7 +46,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Modelos
             uscCabecalho = new uscTitulo_Parcelado_Cabecalho { Dock = DockStyle.Fill };
             panelControl_Cabecalho.Controls.Add(uscCabecalho);
 
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.Btn_Cancelar, Cancelar, ExtXtraForm.eTP_Conf.Btn_Salvar, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Des.Cancelar, Cancelar, ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             //Dias: sempre inteiro
             spinEdit_Emissao_Dia.Properties.IsFloatValue = false;
@@ -142,7 +142,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Modelos
                     else
                     {
                         loCon = new CALTARIX.ConexaoSqlClient(Logon.String_Conexao);
-                        loEx = Cadastro_Modelo_Titulo.Carregar(loCon, Sessao.Sessao_Atual, sPkey, ref myModelo, ref clFornecedor, ref clCliente);
+                        loEx = Cadastro_Modelo_Titulo.Carregar(loCon, Sessao.Sessao_Atual, sPkey, out myModelo, out clFornecedor, out clCliente);
                     }
                 }
             }
