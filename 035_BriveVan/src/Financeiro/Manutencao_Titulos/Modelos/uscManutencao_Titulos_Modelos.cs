@@ -170,7 +170,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Modelos
                 var sNatureza = Convert.ToString(radioGroup_Natureza.EditValue);
                 // The value comes from the radio items: "" for all, "P" for payables, "R" for
                 // receivables.
-                erro = Titulo_Modelo.Manutencao_Modelos_Titulos.Carregar(objConexao, sNatureza, ref objtabela);
+                erro = Negocios.Financeiro.Titulo_Modelo.Manutencao_Modelos_Titulos.Carregar(objConexao, sNatureza, out objtabela);
             }
             catch (Exception ex) { erro = ex; }
             finally
@@ -283,7 +283,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Modelos
 
                 foreach (var sPkey in sel)
                 {
-                    erro = Titulo_Modelo.Cadastro_Modelo_Titulo.Excluir(objConexao, Util.Sessao.Sessao_Atual, sPkey);
+                    erro = Negocios.Financeiro.Titulo_Modelo.Cadastro_Modelo_Titulo.Excluir(objConexao, Util.Sessao.Sessao_Atual, sPkey);
                     // Stops at the first failed deletion. Keys after it are not attempted.
                     if (erro != null) break;
                 }
