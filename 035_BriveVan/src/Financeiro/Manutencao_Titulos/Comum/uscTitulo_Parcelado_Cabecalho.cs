@@ -113,14 +113,9 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Comum {
 
         /// <summary>Mostra o título modelo da renegociação (participante, emissão, valor e textos).</summary>
         public void Carregar_Renegociacao(Titulo_Parcelado objParcelado) {
-            if (objParcelado.Natureza == eNatureza_Titulo.Receber) {
-                myCliente = objParcelado.Modelo_Receber.Cliente;
-                myFornecedor = null;
-            }
-            else {
-                myFornecedor = objParcelado.Modelo_Pagar.Fornecedor;
-                myCliente = null;
-            }
+            // O participante já está no título modelo da renegociação: Ler não o troca.
+            myFornecedor = null;
+            myCliente = null;
             Carregar(objParcelado.Emissao, objParcelado.Valor_Total, objParcelado.Modelo_Documento, objParcelado.Modelo_Descricao);
             Mostrar_Participante(objParcelado.Participante_ID);
         }
