@@ -927,12 +927,19 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    /// <summary>A panel (WinForms Panel) with the suite's border kind and appearance.</summary>
+    /// <summary>A panel (WinForms Panel) with the suite's border kind and appearance. Its border takes 2 pixels on each
+    /// side of the client area (none without a border), so a docked child gets the room it gets in the suite.</summary>
     public partial class PanelControl : Panel, ISupportInitialize
     {
+        BorderStyles myBorderStyle;
+        public PanelControl() { Padding = new Padding(2); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
-        public new BorderStyles BorderStyle { get; set; }
+        public new BorderStyles BorderStyle
+        {
+            get { return myBorderStyle; }
+            set { myBorderStyle = value; Padding = value == BorderStyles.NoBorder ? Padding.Empty : new Padding(2); }
+        }
         public ContentAlignment ContentImageAlignment { get; set; }
         public Image ContentImage { get; set; }
         public object StyleController { get; set; }

@@ -48,6 +48,10 @@ namespace BriveVan.Tests
             GlobalUtil.Logon.Filial_Atual = new BriveVan.Objetos.clsFilial { ID = "F1", Fantasia = "Matriz" };
             GlobalUtil.Logon.Filiais = new List<BriveVan.Objetos.clsFilial> { GlobalUtil.Logon.Filial_Atual };
             GlobalUtil.Sessao.Sessao_Atual = new BriveVan.Objetos.clsSessao(usuario) { ID = "42" };
+            // The logon points at this machine, where no SQL Server listens, with a short connect timeout: a screen that
+            // reaches the server ends in the connection error within a second instead of the client's default 15 s.
+            string sServidor = GlobalUtil.Logon.SQL_Servidor;
+            GlobalUtil.Logon.SQL_Servidor = "localhost;Connect Timeout=1";
 
             List<string> falhas = new List<string>();
             Form atual = null;
@@ -122,6 +126,7 @@ namespace BriveVan.Tests
                 GlobalUtil.Logon.Filial_Atual = null;
                 GlobalUtil.Logon.Filiais = null;
                 GlobalUtil.Sessao.Sessao_Atual = null;
+                GlobalUtil.Logon.SQL_Servidor = sServidor;
             }
             Assert.True(falhas.Count == 0, string.Join(Environment.NewLine, falhas));
         }
