@@ -379,8 +379,8 @@ namespace BriveVan._Especifico.IXTEREL
 			this.ribbon_Formulario.Images = CALTARIX.Winforms.Util.Criar_ImageCollection_16();
             this.ribbon_Formulario.LargeImages = CALTARIX.Winforms.Util.Criar_ImageCollection_32();
 
-			this.barButtonItem_Salvar.ImageIndex = (int)CALTARIX.Winforms.Util.Should_Images_16.Salvar;
-			this.barButtonItem_Salvar.LargeImageIndex = (int)CALTARIX.Winforms.Util.Should_Images_32.Salvar;
+			this.barButtonItem_Salvar.ImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Salvar;
+			this.barButtonItem_Salvar.LargeImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Salvar;
 			this.evranoCadastro_Certificado.Setar_Form_Controlado(this);
 			this.dateEdit_Emissao.DateTime = DateTime.Now;
 			this.dateEdit_Emissao.Properties.ShowClear = false;

@@ -202,7 +202,7 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
                 Exibir_Painel_Busca = false
             };
 
-            CALTARIX_Ajustar_UI(this.gridView_Indisponibilidade, atributos);
+            this.gridView_Indisponibilidade.CALTARIX_Ajustar_UI(atributos);
         }
 
         public void Carregar()

@@ -1226,7 +1226,7 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
                     // LOG -------------------------------------
                     Util.Seguranca.Registrar_Evento(
                         objConexao,
-                        Eventos.eEventos.FENVETOR_uMovMe_Agenda_Exclusao,
+                        Objetos.Eventos.eEventos.FENVETOR_uMovMe_Agenda_Exclusao,
                         GetType().FullName + "." + MethodInfo.GetCurrentMethod().Name + "()",
                         documento, sID, extra, null);
                     // LOG -------------------------------------

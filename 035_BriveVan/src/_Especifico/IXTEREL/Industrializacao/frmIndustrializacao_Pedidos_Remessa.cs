@@ -40,7 +40,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
 
             labelControl_Informacao.CALTARIX_Estilo_Informativo(
                 ExtLabelControl.eTipo_Informativo.Informacao,
-                ExtLabelControl.eEstilo_Informativo.Normal);
+                ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
 
             // Replaces the designer text so the message shows the real number of processes.
             labelControl_Informacao.Text = 
@@ -57,7 +57,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
             // Carregar to load the lists.
             caltarixFiltro_Movimento_Saida.CALTARIX_Filtros.Tipo = 
                 Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro
-                    .eMV_Tipo.Apenas_Saida;
+                    .eMV_Tipo.Saida;
             caltarixFiltro_Movimento_Saida.CALTARIX_Filtros.Gera_Nota =
                 Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro
                     .eMV_Boolean.Sim;
@@ -65,7 +65,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
             caltarixFiltro_Movimento_Entrada.CALTARIX_Permitir_Opcao_Todos = false;
             caltarixFiltro_Movimento_Entrada.CALTARIX_Filtros.Tipo =
                 Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro
-                    .eMV_Tipo.Apenas_Entrada;
+                    .eMV_Tipo.Entrada;
             caltarixFiltro_Movimento_Entrada.CALTARIX_Filtros.Gera_Nota =
                 Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro
                     .eMV_Boolean.Sim;

@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using BriveVan.Componentes;
 using DevExpress.XtraGrid.Columns;
 using Extensoes = BriveVan.Componentes.Extensoes;
+using BriveVan.Componentes.Extensoes;
+using CALTARIX.Extensions;
 
 namespace BriveVan._Especifico.IXTEREL.Painel_Orcamento
 {

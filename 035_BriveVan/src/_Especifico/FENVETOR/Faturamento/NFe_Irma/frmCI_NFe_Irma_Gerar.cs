@@ -189,7 +189,7 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
 		private void Inicializar_Componentes()
 		{
 			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Processar, Processar, true);
-			labelControl_Instrucoes.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Simples);
+			labelControl_Instrucoes.CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao, ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
 			gridView_CIs.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
 			{
 				Editavel = DevExpress.Utils.DefaultBoolean.True,
