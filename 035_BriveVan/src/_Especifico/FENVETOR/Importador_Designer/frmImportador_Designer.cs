@@ -9,11 +9,15 @@ using System.Windows.Forms;
 using CALTARIX.Resources;
 using System.Data.OleDb;
 using System.IO;
+using DevExpress.DataAccess.Excel;
+using DevExpress.DataAccess.Native.Excel;
 using DevExpress.Spreadsheet;
 using BriveVan.Componentes.Extensoes;
 
 namespace BriveVan._Especifico.FENVETOR.Importador_Designer
 {
+    using DocumentFormat = DevExpress.Spreadsheet.DocumentFormat;
+
     public partial class frmImportador_Designer : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         private string myLocalizacao = string.Empty;

@@ -1,6 +1,7 @@
 using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios;
+using DevExpress.DataAccess.Excel;
 using System;
 using System.Collections.Generic;
 
