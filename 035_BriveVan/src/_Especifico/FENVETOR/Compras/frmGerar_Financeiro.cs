@@ -105,8 +105,8 @@ namespace BriveVan._Especifico.FENVETOR.Compras
                 Exibir_Painel_Busca = false
             };
 
-            CALTARIX_Ajustar_UI(this.bandedGridView_Adiantamento, atributos);
-            CALTARIX_Definir_Campos_Editaveis(this.bandedGridView_Adiantamento,
+            this.bandedGridView_Adiantamento.CALTARIX_Ajustar_UI(atributos);
+            this.bandedGridView_Adiantamento.CALTARIX_Definir_Campos_Editaveis(
                 "GridCol_Vencimento",
                 "GridCol_buytp_dias",
                 "GridCol_Adiantamento_Valor");
@@ -115,12 +115,12 @@ namespace BriveVan._Especifico.FENVETOR.Compras
             // be set up while Editavel is still True, and the selection checkbox is turned on only
             // for the last grid.
             atributos.Editavel = DevExpress.Utils.DefaultBoolean.False;
-            CALTARIX_Ajustar_UI(this.bandedGridView_Financeiro, atributos);
+            this.bandedGridView_Financeiro.CALTARIX_Ajustar_UI(atributos);
 
-            CALTARIX_Ajustar_UI(this.gridView_Gerado_Previsao, atributos);
+            this.gridView_Gerado_Previsao.CALTARIX_Ajustar_UI(atributos);
 
             atributos.Exibir_Checkbox_Selecao = true;
-            CALTARIX_Ajustar_UI(this.gridView_Gerado_Adiantamento, atributos);
+            this.gridView_Gerado_Adiantamento.CALTARIX_Ajustar_UI(atributos);
 
             BriveVan.Componentes.Extensoes.ExtTextEdit.CALTARIX_Ajustar_Campo_Numerico(
                 this.textEdit_Percentual, true, "#,###,###,##0.00");

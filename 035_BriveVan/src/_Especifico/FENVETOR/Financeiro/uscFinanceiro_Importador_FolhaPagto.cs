@@ -520,7 +520,7 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro {
             DataSet ds = objConexao.Carregar_DataSet("SELECT cctpi_acco_fkey, cctpi_percentual, acco_code FROM EVRANO_Centro_Custo_Perfil_Item INNER JOIN Account ON cctpi_acco_fkey = acco_pkey INNER JOIN EVRANO_Centro_Custo_Perfil ON cctpi_cctpl_id = cctpl_id WHERE cctpl_nome = 'TODOS'");
             foreach (DataRow r in ds.Tables[0].Rows) {
                 clsCentro_Custo_Receita_Rateio t = new clsCentro_Custo_Receita_Rateio();
-                t.Centro_Custo_Receita = new clsCentro_Custo_Receita {
+                t.Centro_Custo_Receita = new clsCentro_Custo_Receita(Sessao.Sessao_Atual, objConexao) {
                     ID = r["cctpi_acco_fkey"].ToString(),
                     Nome = r["acco_code"].ToString()
                 };
@@ -534,7 +534,7 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro {
             ds = objConexao.Carregar_DataSet("SELECT cctpi_acco_fkey, cctpi_percentual, acco_code FROM EVRANO_Centro_Custo_Perfil_Item INNER JOIN Account ON cctpi_acco_fkey = acco_pkey INNER JOIN EVRANO_Centro_Custo_Perfil ON cctpi_cctpl_id = cctpl_id WHERE cctpl_nome = 'BRIRIDOR FENVETOR'");
             foreach (DataRow r in ds.Tables[0].Rows) {
                 clsCentro_Custo_Receita_Rateio t = new clsCentro_Custo_Receita_Rateio();
-                t.Centro_Custo_Receita = new clsCentro_Custo_Receita {
+                t.Centro_Custo_Receita = new clsCentro_Custo_Receita(Sessao.Sessao_Atual, objConexao) {
                     ID = r["cctpi_acco_fkey"].ToString(),
                     Nome = r["acco_code"].ToString()
                 };
@@ -547,7 +547,7 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro {
             // profile.
             myCentro_Custo_de_Para.Add("Retaguarda Cambuí".ToUpper(), new List<clsCentro_Custo_Receita_Rateio>() {
                 new clsCentro_Custo_Receita_Rateio() {
-                    Centro_Custo_Receita = new clsCentro_Custo_Receita() {
+                    Centro_Custo_Receita = new clsCentro_Custo_Receita(Sessao.Sessao_Atual, objConexao) {
                         ID = "01001001",
                         Nome = "001"
                     },
@@ -556,7 +556,7 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro {
             });
             myCentro_Custo_de_Para.Add("Retaguarda Cambui".ToUpper(), new List<clsCentro_Custo_Receita_Rateio>() {
                 new clsCentro_Custo_Receita_Rateio() {
-                    Centro_Custo_Receita = new clsCentro_Custo_Receita() {
+                    Centro_Custo_Receita = new clsCentro_Custo_Receita(Sessao.Sessao_Atual, objConexao) {
                         ID = "01001001",
                         Nome = "001"
                     },
@@ -565,7 +565,7 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro {
             });
             myCentro_Custo_de_Para.Add("Retaguarda Office".ToUpper(), new List<clsCentro_Custo_Receita_Rateio>() {
                 new clsCentro_Custo_Receita_Rateio() {
-                    Centro_Custo_Receita = new clsCentro_Custo_Receita() {
+                    Centro_Custo_Receita = new clsCentro_Custo_Receita(Sessao.Sessao_Atual, objConexao) {
                         ID = "01001065",
                         Nome = "065"
                     },
@@ -574,7 +574,7 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro {
             });
             myCentro_Custo_de_Para.Add("Retaguarda Outlet".ToUpper(), new List<clsCentro_Custo_Receita_Rateio>() {
                 new clsCentro_Custo_Receita_Rateio() {
-                    Centro_Custo_Receita = new clsCentro_Custo_Receita() {
+                    Centro_Custo_Receita = new clsCentro_Custo_Receita(Sessao.Sessao_Atual, objConexao) {
                         ID = "01001006",
                         Nome = "006"
                     },
@@ -600,7 +600,7 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro {
             myCentro_Custo_de_Para.Add("Assistencia Tecnica".ToUpper(), centro_custo_RATEIO);
             myCentro_Custo_de_Para.Add("Casa Susi".ToUpper(), new List<clsCentro_Custo_Receita_Rateio>() {
                 new clsCentro_Custo_Receita_Rateio() {
-                    Centro_Custo_Receita = new clsCentro_Custo_Receita() {
+                    Centro_Custo_Receita = new clsCentro_Custo_Receita(Sessao.Sessao_Atual, objConexao) {
                         ID = "01001050",
                         Nome = "050"
                     },

@@ -487,7 +487,7 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
             // 
             // caltarixFiltro_Tipo_Movimento
             // 
-            this.caltarixFiltro_Tipo_Movimento.CALTARIX_Opcao_Selecionada = BriveVan.Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Selecionar;
+            this.caltarixFiltro_Tipo_Movimento.CALTARIX_Opcao_Selecionada = BriveVan.Componentes.Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit.eOpcao_Selecionada.Nao_Selecionado;
             this.caltarixFiltro_Tipo_Movimento.CALTARIX_Permitir_Opcao_Buscar = true;
             this.caltarixFiltro_Tipo_Movimento.CALTARIX_Permitir_Opcao_Todos = true;
             this.caltarixFiltro_Tipo_Movimento.CALTARIX_ReadOnly = false;

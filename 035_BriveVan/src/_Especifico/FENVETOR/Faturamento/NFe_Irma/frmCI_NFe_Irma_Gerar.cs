@@ -571,7 +571,7 @@ namespace BriveVan._Especifico.FENVETOR.Faturamento.NFe_Irma
 			try
 			{
 				Util.Trabalho.Iniciar(true);
-				objError = myIrma.Processar(myLinhas.Select(l => l.Nota).ToList(), GetType().FullName + ".Processar()", ref listResultados);
+				objError = myIrma.Processar(myLinhas.Select(l => l.Nota).ToList(), GetType().FullName + ".Processar()", out listResultados);
 				Util.Trabalho.Descansar();
 			}
 			catch (Exception ex)
