@@ -387,7 +387,7 @@ namespace BriveVan._Especifico.FENVETOR
 
                     DateTime selo_regi_date = Convert.ToDateTime(row["selo_regi_date"]);
 
-                    Compras.Manutencao_Pedido_Compra.frmPedido_Compra frmPedido_Compra = new Compras.Manutencao_Pedido_Compra.frmPedido_Compra(true);
+                    BriveVan.Compras.Manutencao_Pedido_Compra.frmPedido_Compra frmPedido_Compra = new BriveVan.Compras.Manutencao_Pedido_Compra.frmPedido_Compra(true);
                     // The full key list goes to every form, not only the keys for this row's order
                     // and supplier.
                     frmPedido_Compra.Novo_PV_FENVETOR(chaves_pkey, row["selo_docu_numb"].ToString().Trim(), row["proq_dist_fkey"].ToString().Trim(), selo_regi_date);
