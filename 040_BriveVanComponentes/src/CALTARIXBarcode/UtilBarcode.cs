@@ -14,7 +14,8 @@ namespace BriveVan.Componentes.CALTARIXBarcode
         public enum eTipoCombo
         {
             Orientation,
-            Symbology
+            Symbology,
+            Origem // the column of CALTARIX_Etiquetas_Dados a label's bar code reads its text from; the first item is "none"
         }
 
         /// <summary>Fills the combo with the options Barcode_Setup knows for that setting (the value and the text are the option's name).</summary>
@@ -22,6 +23,13 @@ namespace BriveVan.Componentes.CALTARIXBarcode
         {
             Barcode_Setup objSetup = new Barcode_Setup();
             List<string> listOpcoes = Tipo == eTipoCombo.Orientation ? objSetup.listOrientation : objSetup.listBarCodeSymbology;
+            if (Tipo == eTipoCombo.Origem)
+            {
+                // The label data's columns, as the label dictionary lists them
+                listOpcoes = new List<string> { string.Empty };
+                foreach (var tipo in new[] { ("varchar", 20), ("numeric", 10), ("int", 10), ("datetime", 10) })
+                    for (int i = 1; i <= tipo.Item2; i++) listOpcoes.Add($"cetqd_{tipo.Item1}_{i:D2}");
+            }
 
             objCombo.Properties.Items.Clear();
             foreach (string sOpcao in listOpcoes)

@@ -127,11 +127,11 @@ namespace BriveVan._Painel_Controle.Restricao_Visibilidade
                     checkEdit_Ativo.Checked = true;
                     // This raises Mudou_Tipo, which myCarregando suppresses, so the grid is built
                     // explicitly below.
-                    imageComboBoxEdit_Tipo.EditValue = (int)eTipo.Codigo;
+                    imageComboBoxEdit_Tipo.EditValue = (int)eTipo.Titulo_Pagar_Plano_Contas;
                     imageComboBoxEdit_Para_Quem.EditValue = 0;
 
                     // Primeira montagem da grade
-                    Montar_Itens(eTipo.Codigo, new List<string>());
+                    Montar_Itens(eTipo.Titulo_Pagar_Plano_Contas, new List<string>());
 
                     return true;
                 }
@@ -172,8 +172,8 @@ namespace BriveVan._Painel_Controle.Restricao_Visibilidade
 
         private eTipo Tipo()
         {
-            // A null value reads as Codigo, the same default a new rule gets.
-            return imageComboBoxEdit_Tipo.EditValue == null ? eTipo.Codigo : (eTipo)Convert.ToInt32(imageComboBoxEdit_Tipo.EditValue);
+            // A null value reads as Titulo_Pagar_Plano_Contas, the same default a new rule gets.
+            return imageComboBoxEdit_Tipo.EditValue == null ? eTipo.Titulo_Pagar_Plano_Contas : (eTipo)Convert.ToInt32(imageComboBoxEdit_Tipo.EditValue);
         }
 
         // Monta a grade na seção do tipo, já com as marcas
@@ -190,9 +190,9 @@ namespace BriveVan._Painel_Controle.Restricao_Visibilidade
                 return;
             }
 
-            // Tables[0] holds the groups. Codigo reads section 1, Centro_Custo reads section 2,
+            // Tables[0] holds the groups. Titulo_Pagar_Plano_Contas reads section 1, Titulo_Pagar_Tipo_Fornecedor reads section 2,
             // and any other list type reads section 3.
-            int iSecao = eTipo == eTipo.Codigo ? 1 : (eTipo == eTipo.Centro_Custo ? 2 : 3);
+            int iSecao = eTipo == eTipo.Titulo_Pagar_Plano_Contas ? 1 : (eTipo == eTipo.Titulo_Pagar_Tipo_Fornecedor ? 2 : 3);
             // The copy keeps the "Marcado" column out of myListas, so the section can be rebuilt
             // clean on a later type change.
             DataTable clsItens = myListas.Tables[iSecao].Copy();
@@ -230,8 +230,8 @@ namespace BriveVan._Painel_Controle.Restricao_Visibilidade
 
             // Trocar entre esses dois tipos só guarda o novo tipo, a grade anterior fica parada;
             // qualquer outra troca monta uma grade nova, já sem marcas
-            if (myTipo_Itens.HasValue && (myTipo_Itens == eTipo.Setor || myTipo_Itens == eTipo.Bloquear) &&
-                (eNovo == eTipo.Setor || eNovo == eTipo.Bloquear))
+            if (myTipo_Itens.HasValue && (myTipo_Itens == eTipo.Conta_Corrente_Somente_Bancos || myTipo_Itens == eTipo.Conta_Corrente_Esconder_Bancos) &&
+                (eNovo == eTipo.Conta_Corrente_Somente_Bancos || eNovo == eTipo.Conta_Corrente_Esconder_Bancos))
                 myTipo_Itens = eNovo;
             else
                 Montar_Itens(eNovo, new List<string>());
