@@ -217,34 +217,34 @@ namespace BriveVan._Painel_Controle.Manutencao_Usuarios
             DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Grupo_1 = objRibbonPage.CALTARIX_Criar_Grupo("Principal", "ribbonPageGroup_Principal");
             ribbonPageGroup_Grupo_1.Tag = "##";
 
-            var barButtonItem_Usuario = ribbonPageGroup_Grupo_1.CALTARIX_Criar_Botao_Novo(null, Visible: true, Enabled: false);
+            var barButtonItem_Usuario = ribbonPageGroup_Grupo_1.CALTARIX_Criar_Botao_Novo(null);
             barButtonItem_Usuario.Caption = "Novo Usuário";
             barButtonItem_Usuario.ItemClick += ObjBotao_Novo_Usuario_ItemClick;
 
-            var barButtonItem_Grupo = ribbonPageGroup_Grupo_1.CALTARIX_Criar_Botao("Novo Grupo", "barButtonItem_Novo_Grupo", svgImageCollection["bo_department"], null, Visible: true, Enabled: false);
+            var barButtonItem_Grupo = ribbonPageGroup_Grupo_1.CALTARIX_Criar_Botao("Novo Grupo", "barButtonItem_Novo_Grupo", svgImageCollection["bo_department"], null);
             barButtonItem_Grupo.ItemClick += ObjBotao_Novo_Grupo_ItemClick;
 
-            var barButtonItem_Detalhes = ribbonPageGroup_Grupo_1.CALTARIX_Criar_Botao_Detalhes(null, Visible: true, Enabled: false);
+            var barButtonItem_Detalhes = ribbonPageGroup_Grupo_1.CALTARIX_Criar_Botao_Detalhes(null);
             barButtonItem_Detalhes.ItemClick += ObjBotao_Detalhes_ItemClick;
 
             // GRUPO ACESSO
             DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Grupo_3 = objRibbonPage.CALTARIX_Criar_Grupo("Acesso", "ribbonPageGroup_Principal");
             ribbonPageGroup_Grupo_3.Tag = "##";
 
-            var barButtonItem_Acesso = ribbonPageGroup_Grupo_3.CALTARIX_Criar_Botao("Administrar Acessos", "barButtonItem_Acesso", svgImageCollection["security_key"], null, Visible: true, Enabled: false);
+            var barButtonItem_Acesso = ribbonPageGroup_Grupo_3.CALTARIX_Criar_Botao("Administrar Acessos", "barButtonItem_Acesso", svgImageCollection["security_key"], null);
             barButtonItem_Acesso.ItemClick += ObjBotao_Adm_Acessos_ItemClick;
 
-            var barButtonItem_Token = ribbonPageGroup_Grupo_3.CALTARIX_Criar_Botao("Gerar Token de Acesso", "barButtonItem_Token", svgImageCollection["bo_user"], null, Visible: true, Enabled: false);
+            var barButtonItem_Token = ribbonPageGroup_Grupo_3.CALTARIX_Criar_Botao("Gerar Token de Acesso", "barButtonItem_Token", svgImageCollection["bo_user"], null);
             barButtonItem_Token.ItemClick += ObjBotao_Token_ItemClick;
 
-            var barButtonItem_Importar_Direitos = ribbonPageGroup_Grupo_3.CALTARIX_Criar_Botao("Importar Direitos", "barButtonItem_Importar_Direitos", svgImageCollection["bo_user"], null, Visible: true, Enabled: false);
+            var barButtonItem_Importar_Direitos = ribbonPageGroup_Grupo_3.CALTARIX_Criar_Botao("Importar Direitos", "barButtonItem_Importar_Direitos", svgImageCollection["bo_user"], null);
             barButtonItem_Importar_Direitos.ItemClick += ObjBotao_Importar_Direitos_ItemClick;
 
             // GRUPO FECHAR
             DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Grupo_2 = objRibbonPage.CALTARIX_Criar_Grupo("Fechar", "ribbonPageGroup_Fechar");
             ribbonPageGroup_Grupo_2.Tag = "##";
 
-            var barButtonItem_Fechar = ribbonPageGroup_Grupo_2.CALTARIX_Criar_Botao_Fechar(null, Visible: true, Enabled: false);
+            var barButtonItem_Fechar = ribbonPageGroup_Grupo_2.CALTARIX_Criar_Botao_Fechar(null);
             barButtonItem_Fechar.ItemClick += (e, s) => ParentForm.Close();
 
             // Sets the initial enabled state now that the buttons exist. Earlier calls returned
