@@ -669,7 +669,7 @@ namespace BriveVan._Painel_Controle.Etiquetas
 
 			Util.Trabalho.Iniciar(true);
 
-			BriveVan.Negocios.Etiquetas.Etiqueta_List objListNegocio = new Negocios.Etiquetas.Etiqueta_List(Util.Sessao.Sessao_Atual.ID, Util.Logon.String_Conexao);
+			BriveVan.Negocios.Etiquetas.Etiqueta objListNegocio = new Negocios.Etiquetas.Etiqueta(Util.Sessao.Sessao_Atual.ID, Util.Logon.String_Conexao);
 			int iCetquIdNovo;
 
 			// The copy runs on the UI thread. Its errors come back as a return value and are shown
