@@ -17,6 +17,7 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraGrid;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
+using CALTARIX.Extensions;
 
 namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 {
@@ -710,20 +711,20 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             ribbonPageGroup_Principal.CALTARIX_Criar_Botao_Excluir().ItemClick += ObjBotao_Excluir_ItemClick;
             // The strName values must match the names Gerenciar_Ribbon looks up. Renaming one
             // leaves that button's enabled state unmanaged.
-            ribbonPageGroup_Principal.CALTARIX_Criar_Botao(textCaption: "Poka-Yoke", strName: "barButtonItem_PokaYoke", svgImageOptions: svgImageCollection["topbottomrules"]).ItemClick += ObjBotao_PokaYoke_ItemClick;
-            ribbonPageGroup_Principal.CALTARIX_Criar_Botao(textCaption: "Regras de Rota", strName: "barButtonItem_Regras_Rota", svgImageOptions: svgImageCollection["bo_workflowdefinition"]).ItemClick += ObjBotao_Regras_Rota_ItemClick;
+            ribbonPageGroup_Principal.CALTARIX_Criar_Botao("Poka-Yoke", "barButtonItem_PokaYoke", svgImageCollection["topbottomrules"]).ItemClick += ObjBotao_PokaYoke_ItemClick;
+            ribbonPageGroup_Principal.CALTARIX_Criar_Botao("Regras de Rota", "barButtonItem_Regras_Rota", svgImageCollection["bo_workflowdefinition"]).ItemClick += ObjBotao_Regras_Rota_ItemClick;
             //
             // Grupo: Testar Gerador
             RibbonPageGroup ribbonPageGroup_Testar = objRibbonPage.CALTARIX_Criar_Grupo("Testar Gerador", "ribbonPageGroup_Testar");
             ribbonPageGroup_Testar.Tag = "##";
-            ribbonPageGroup_Testar.CALTARIX_Criar_Botao(textCaption: "Em Modo Teste", strName: "barButtonItem_Testar_Modo_Teste", svgImageOptions: svgImageCollection["weather_lightning"]).ItemClick += (s, e) =>
+            ribbonPageGroup_Testar.CALTARIX_Criar_Botao("Em Modo Teste", "barButtonItem_Testar_Modo_Teste", svgImageCollection["weather_lightning"]).ItemClick += (s, e) =>
             {
                 // True opens the generator in test mode and false in real mode. The grid is not
                 // reloaded afterwards.
                 frmGerador_Produto.Abrir_Pelo_Configurador(myGerad_ID, true);
             };
             //
-            ribbonPageGroup_Testar.CALTARIX_Criar_Botao(textCaption: "Em Modo Real", strName: "barButtonItem_Testar_Modo_Real", svgImageOptions: svgImageCollection["weather_lightning"]).ItemClick += (s, e) =>
+            ribbonPageGroup_Testar.CALTARIX_Criar_Botao("Em Modo Real", "barButtonItem_Testar_Modo_Real", svgImageCollection["weather_lightning"]).ItemClick += (s, e) =>
             {
                 frmGerador_Produto.Abrir_Pelo_Configurador(myGerad_ID, false);
             };
@@ -732,9 +733,9 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             RibbonPageGroup ribbonPageGroup_Configuracao = objRibbonPage.CALTARIX_Criar_Grupo("Configuração de Valores", "ribbonPageGroup_Valores");
             ribbonPageGroup_Principal.Tag = "##";
             //
-            ribbonPageGroup_Configuracao.CALTARIX_Criar_Botao(textCaption: "Lista de Opções", strName: "barButtonItem_Lista_Opcoes", svgImageOptions: svgImageCollection["showallvalue"]).ItemClick += ObjBotao_Lista_Opcoes_ItemClick;
-            ribbonPageGroup_Configuracao.CALTARIX_Criar_Botao(textCaption: "Lista de Produtos", strName: "barButtonItem_Lista_Produtos", svgImageOptions: svgImageCollection["bo_product_group"]).ItemClick += ObjBotao_Lista_Produtos_ItemClick;
-            ribbonPageGroup_Configuracao.CALTARIX_Criar_Botao(textCaption: "Digitação Numérica", strName: "barButtonItem_Digitacao", svgImageOptions: svgImageCollection["bo_product_group"]).ItemClick += ObjBotao_Digitacao_ItemClick;
+            ribbonPageGroup_Configuracao.CALTARIX_Criar_Botao("Lista de Opções", "barButtonItem_Lista_Opcoes", svgImageCollection["showallvalue"]).ItemClick += ObjBotao_Lista_Opcoes_ItemClick;
+            ribbonPageGroup_Configuracao.CALTARIX_Criar_Botao("Lista de Produtos", "barButtonItem_Lista_Produtos", svgImageCollection["bo_product_group"]).ItemClick += ObjBotao_Lista_Produtos_ItemClick;
+            ribbonPageGroup_Configuracao.CALTARIX_Criar_Botao("Digitação Numérica", "barButtonItem_Digitacao", svgImageCollection["bo_product_group"]).ItemClick += ObjBotao_Digitacao_ItemClick;
             //
             // Grupo: Fechar
             RibbonPageGroup ribbonPageGroup_Fechar = objRibbonPage.CALTARIX_Criar_Grupo("Fechar", "ribbonPageGroup_Fechar");
