@@ -95,8 +95,8 @@ namespace BriveVan._Painel_Controle.Parametros.Compras {
             };
 
             // The field is read-only, so the limit can only be changed through this double-click
-            // editor, which treats the value as a price.
-            textEdit_ERP_CPRS_PREV_FIN_LIMITE.DoubleClick += (s, e) => { UtilParametros.Alterar_TextEdit_Numerico(s, preco: true); };
+            // editor, which rounds the value as a price (two decimal places).
+            textEdit_ERP_CPRS_PREV_FIN_LIMITE.DoubleClick += (s, e) => { UtilParametros.Alterar_TextEdit_Numerico(s); };
         }
         private void GridView_Sufixo_CellValueChanged(object sender, CellValueChangedEventArgs e) {
             // Only sett_valu is editable in this grid, so the suffix column never changes here.
@@ -116,7 +116,7 @@ namespace BriveVan._Painel_Controle.Parametros.Compras {
             // A negative handle means no data row is focused, as with an empty grid.
             if (gridView_Sufixo.FocusedRowHandle < 0) return;
 
-            if (Util.Mensagem.Exibir_Pergunta_Sim_Nao(Idiomas.Compartilhado.RES_LBL_00024) == DialogResult.No) return;
+            if (Util.Mensagem.Exibir_Pergunta_Sim_Nao(CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00024) == DialogResult.No) return;
             Util.Trabalho.Iniciar(true);
 
             string myKey = "ERP_CPRS_SUFX_" + gridView_Sufixo.GetFocusedRowCellValue("Sufixo");
@@ -176,8 +176,8 @@ namespace BriveVan._Painel_Controle.Parametros.Compras {
             gridView_Sufixo.CALTARIX_Ajustar_UI(myAtributos);
             gridView_Sufixo.CALTARIX_Definir_Campos_Editaveis("sett_valu");
 
-            simpleButton_Adicionar.CALTARIX_Ajustar_Icone(Resources.Icones_16.Adicionar, DevExpress.XtraEditors.ImageLocation.MiddleLeft, DevExpress.XtraEditors.ImageAlignToText.LeftCenter);
-            simpleButton_Remover.CALTARIX_Ajustar_Icone(Resources.Icones_16.Remover, DevExpress.XtraEditors.ImageLocation.MiddleLeft, DevExpress.XtraEditors.ImageAlignToText.LeftCenter);
+            simpleButton_Adicionar.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Icones_16.Adicionar, DevExpress.XtraEditors.ImageLocation.MiddleLeft, DevExpress.XtraEditors.ImageAlignToText.LeftCenter);
+            simpleButton_Remover.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Icones_16.Remover, DevExpress.XtraEditors.ImageLocation.MiddleLeft, DevExpress.XtraEditors.ImageAlignToText.LeftCenter);
 
             // Typing is disabled, so only the listed procedure or the empty value meaning disabled
             // can be selected.
