@@ -68,5 +68,8 @@ namespace BriveVan._Painel_Controle.Eventos
         public void Carregar_Conta_CNAB(object oPkey, CALTARIX.ConexaoSqlClient objConexao) => Definir("Conta_CNAB", oPkey);
 
         public void Carregar_Controle_Credito(string sChave, CALTARIX.ConexaoSqlClient objConexao) => Definir("Controle_Credito", sChave);
+
+        /// <summary>Severity changes of the pre-note checks (Negocios' Pre_DFe_NFe_Validador_Severidade logs them); an empty key is every check.</summary>
+        public void Carregar_Pre_Nota_Criticas(string sChave) => Definir("Pre_DFe_NFe_Validador_Severidade", sChave);
     }
 }
