@@ -110,5 +110,21 @@ namespace BriveVan.Tests
                 Assert.False(objValidacao.CALTARIX_Executar_Validacao(false));
             }
         }
+
+        [Fact]
+        public void Barcodes_Da_Etiqueta_Origem_E_Nenhuma_Ou_Uma_Coluna_Dos_Dados_Da_Etiqueta()
+        {
+            // The origin is the column of CALTARIX_Etiquetas_Dados the bar code reads its text from; index 0 is "none".
+            using (var frm = new BriveVan._Painel_Controle.Etiquetas.frmEtiqueta_Barcodes())
+            {
+                var cbo = (DevExpress.XtraEditors.ComboBoxEdit)typeof(BriveVan._Painel_Controle.Etiquetas.frmEtiqueta_Barcodes)
+                    .GetField("comboBoxEdit_Origem_05", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                Assert.Equal(51, cbo.Properties.Items.Count);
+                cbo.SelectedIndex = 0;
+                Assert.Equal(string.Empty, BriveVan.Componentes.Extensoes.ExtComboBoxEdit.CALTARIX_Pegar_Item(cbo).Chave);
+                BriveVan.Componentes.Extensoes.ExtComboBoxEdit.CALTARIX_Posicionar_Item(cbo, "cetqd_datetime_10");
+                Assert.Equal(50, cbo.SelectedIndex);
+            }
+        }
     }
 }
