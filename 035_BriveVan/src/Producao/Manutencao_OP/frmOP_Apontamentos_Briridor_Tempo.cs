@@ -15,7 +15,6 @@ using DevExpress.XtraGantt;
 using DevExpress.XtraGantt.Scheduling;
 using DevExpress.XtraTreeList;
 
-using Util = BriveVan.Global.Std.Funcao_Auxiliar_2;
 
 namespace BriveVan.Producao.Manutencao_OP
 {

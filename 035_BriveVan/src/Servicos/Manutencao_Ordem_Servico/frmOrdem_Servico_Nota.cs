@@ -12,6 +12,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using static BriveVan.Componentes.Extensoes.ExtComboBoxEdit;
 using AtmosObjetosCliente = BriveVan.Objetos.clsCliente;
 using AtmosObjetosVendedor = BriveVan.Objetos.clsVendedor;
