@@ -415,7 +415,7 @@ namespace BriveVan.Estoque
                 // The option to apply replacement cost is only offered when the inventory's
                 // suggested cost is replacement cost. It acts on the count chosen in the radio
                 // group.
-                if (clsInventario.Custo_Sugerido == BriveVan.Objetos.Inventario.clsInventario.eInventario_Custo_Sugerido.CustoReposicao)
+                if (clsInventario.Custo_Sugerido == BriveVan.Objetos.Inventario.clsInventario.eInventario_Custo_Sugerido.Custo_Reposicao)
                 {
                     if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Deseja aplicar Custo de Reposição nos itens onde o Custo Médio estiver zerado?") ==DialogResult.Yes)
                     {

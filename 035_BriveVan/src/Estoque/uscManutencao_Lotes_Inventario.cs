@@ -522,7 +522,7 @@ public partial class uscManutencao_Lotes_Inventario : UserControl {
         this.myBotao_Ajustar_Estoque.ItemClick += MyBotao_Ajustar_Estoque_ItemClick;
 
         // Botão 
-        BarButtonItem objBotao_Lancar_Lotes = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Estoque, "Importar Planilha\nde Lotes", "barButtonItem_Importar_Planilha", eIcones_ImageIndex_16_32.Exportar, eIcones_ImageIndex_16_32.Exportar, null, true, false);
+        BarButtonItem objBotao_Lancar_Lotes = Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Estoque, "Importar Planilha\nde Lotes", "barButtonItem_Importar_Planilha", eIcones_ImageIndex_16_32.Exportar_XLS, eIcones_ImageIndex_16_32.Exportar_XLS, null, true, false);
         objBotao_Lancar_Lotes.ItemClick += ObjBotao_Importar_Planilha_ItemClick;
 
         // Grupo 

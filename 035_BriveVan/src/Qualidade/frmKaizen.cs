@@ -93,12 +93,12 @@ namespace BriveVan.Qualidade
 
         private void SimpleButton_Foto_Melhoria_Abrir_Click(object sender, EventArgs e)
         {
-            Abrir_Imagem(clsKaizen_Arquivo.eTipo_Arquivo.Depois);
+            Abrir_Imagem(clsKaizen_Arquivo.eTipo_Arquivo.Imagem_Melhoria);
         }
 
         private void SimpleButton_Foto_Antes_Abrir_Click(object sender, EventArgs e)
         {
-            Abrir_Imagem(clsKaizen_Arquivo.eTipo_Arquivo.Antes);
+            Abrir_Imagem(clsKaizen_Arquivo.eTipo_Arquivo.Imagem_Situacao_Atual);
         }
 
         private void SimpleButton_Foto_Antes_Excluir_Click(object sender, EventArgs e)
@@ -161,7 +161,7 @@ namespace BriveVan.Qualidade
             objBusca.CALTARIX_Complemento_WHERE = "empl_inativo = 0";
             objBusca.CALTARIX_Tabela = "Employee";
             objBusca.CALTARIX_Titulo_Cadastro = "Equipe";
-            objBusca.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.Largura_Icone_Propria;
+            objBusca.CALTARIX_Tipo_BestFit = CALTARIX.Winforms.Util.eTipo_BestFit.BestFit_Nenhum_Ajuste;
 
             // Buscar returns false when the search is cancelled, and then nothing is added.
             if (objBusca.Buscar(objConexao))
@@ -335,9 +335,9 @@ namespace BriveVan.Qualidade
                 //Carrega Fotos
                 foreach (clsKaizen_Arquivo objKa in objKaizen.Arquivos)
                 {
-                    if (objKa.Tipo_Arquivo == clsKaizen_Arquivo.eTipo_Arquivo.Antes)
+                    if (objKa.Tipo_Arquivo == clsKaizen_Arquivo.eTipo_Arquivo.Imagem_Situacao_Atual)
                         Carregar_Foto(objKa, imageSlider_Fotos_Atual);
-                    else if (objKa.Tipo_Arquivo == clsKaizen_Arquivo.eTipo_Arquivo.Depois)
+                    else if (objKa.Tipo_Arquivo == clsKaizen_Arquivo.eTipo_Arquivo.Imagem_Melhoria)
                         Carregar_Foto(objKa, imageSlider_Fotos_Melhoria);
                     else
                         Carregar_Foto(objKa, imageSlider_Fotos_Atual);
@@ -378,7 +378,7 @@ namespace BriveVan.Qualidade
                 objObjeto.ID = myID;
                 objObjeto.Prazo = dateEdit_Prazo.DateTime;
                 // Tipo_Retorno and Status carry only the key chosen in each combo.
-                objObjeto.Tipo_Retorno = new clsKaizen_Tipo_Retorno() { ID = CALTARIX.Dicionario.Pegar_Chave(comboBoxEdit_Tipo_Retorno.SelectedItem) };
+                objObjeto.Tipo_Retorno = new clsKaizen_Tipo_Retorno(Sessao.Sessao_Atual) { ID = CALTARIX.Dicionario.Pegar_Chave(comboBoxEdit_Tipo_Retorno.SelectedItem) };
                 objObjeto.Status = new clsKaizen_Status(Sessao.Sessao_Atual, objConexao) { ID = CALTARIX.Dicionario.Pegar_Chave(comboBoxEdit_Situacao.SelectedItem) };
                 objObjeto.Titulo = textEdit_Titulo.Text.Trim();
                 objObjeto.Situacao_Atual = memoEdit_Situacao.Text.Trim();
@@ -504,7 +504,7 @@ namespace BriveVan.Qualidade
         {
             clsKaizen_Arquivo objOrdem_Foto = new clsKaizen_Arquivo(Sessao.Sessao_Atual, Logon.String_Conexao);
             objOrdem_Foto.ID = sID;
-            objOrdem_Foto.Kaizen = new clsKaizen() { ID = myID };
+            objOrdem_Foto.Kaizen = new clsKaizen(Sessao.Sessao_Atual) { ID = myID };
             objOrdem_Foto.Excluir();
             objOrdem_Foto.Conexao.Fechar();
             objOrdem_Foto = null;
@@ -527,16 +527,16 @@ namespace BriveVan.Qualidade
                     // transaction, so it stays stored even if the form is later cancelled.
                     clsKaizen_Arquivo objKa = new clsKaizen_Arquivo(Sessao.Sessao_Atual, objConexao, openFileDialog_Fotos.FileName);
                     objKa.Tipo_Arquivo = Tipo_Arquivo;
-                    objKa.Kaizen = new clsKaizen() { ID = myID };
+                    objKa.Kaizen = new clsKaizen(Sessao.Sessao_Atual) { ID = myID };
                     objKa.Salvar();
 
-                    if (Tipo_Arquivo == clsKaizen_Arquivo.eTipo_Arquivo.Antes)
+                    if (Tipo_Arquivo == clsKaizen_Arquivo.eTipo_Arquivo.Imagem_Situacao_Atual)
                     {
                         Carregar_Foto(objKa, imageSlider_Fotos_Atual);
                         // The new image is selected so that it is the one shown after it is added.
                         imageSlider_Fotos_Atual.CurrentImageIndex = imageSlider_Fotos_Atual.Images.Count - 1;
                     }
-                    else if (Tipo_Arquivo == clsKaizen_Arquivo.eTipo_Arquivo.Depois)
+                    else if (Tipo_Arquivo == clsKaizen_Arquivo.eTipo_Arquivo.Imagem_Melhoria)
                     {
                         Carregar_Foto(objKa, imageSlider_Fotos_Melhoria);
                         imageSlider_Fotos_Melhoria.CurrentImageIndex = imageSlider_Fotos_Melhoria.Images.Count - 1;

@@ -90,6 +90,8 @@ namespace BriveVan.Componentes.Filtros
         public string CALTARIX_Filial_Interceptacao { get; set; } = string.Empty;
         /// <summary>The condition the F3 product search adds to its WHERE (empty: every product).</summary>
         public string CALTARIX_Complemento_WHERE { get; set; } = string.Empty;
+        /// <summary>False: an inactive product found by the search is not taken (the screens of lots set it).</summary>
+        public bool CALTARIX_Permitir_Inativos { get; set; } = true;
         public CALTARIXFiltro_Produto_Persistencia_Single()
         {
             InitializeComponent();
@@ -124,7 +126,7 @@ namespace BriveVan.Componentes.Filtros
                 myConexao.Fechar();
             }
 
-            if (objProduto != null)
+            if (objProduto != null && (objProduto.Ativo || CALTARIX_Permitir_Inativos))
             {
                 // Whatever is found is written back into the event args so the picker can show its
                 // key, code and description.

@@ -231,13 +231,13 @@ namespace BriveVan.Estoque.Transacao_Estoque
                         if (opcoes.Contains(edi_dado.XLXS_Valor[0].Trim()))
                         {
                             if (edi_dado.XLXS_Valor[0].Trim() == "1")
-                                obj.Tipo = clsTransacao_Estoque_Item.eTipo.Entrada;
+                                obj.Tipo = clsTransacao_Estoque_Item.eTipo.Somar;
                             else if (edi_dado.XLXS_Valor[0].Trim() == "2")
-                                obj.Tipo = clsTransacao_Estoque_Item.eTipo.Saida;
+                                obj.Tipo = clsTransacao_Estoque_Item.eTipo.Subtrair;
                             else if (edi_dado.XLXS_Valor[0].Trim() == "3")
-                                obj.Tipo = clsTransacao_Estoque_Item.eTipo.Transferência;
+                                obj.Tipo = clsTransacao_Estoque_Item.eTipo.Transferencia_Entre_Almoxarifados;
                             else
-                                obj.Tipo = clsTransacao_Estoque_Item.eTipo.Erro;
+                                obj.Tipo = clsTransacao_Estoque_Item.eTipo.Indefinido;
                         }
                         else
                         {

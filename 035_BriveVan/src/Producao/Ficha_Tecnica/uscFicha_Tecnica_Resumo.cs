@@ -221,7 +221,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                     if (Briridor == null)
                     {
                         Briridor = new Briridor_Resumo();
-                        Briridor.Item = new Estrutura_Item(Sessao.Sessao_Atual);
+                        Briridor.Item = new Estrutura_Item(Sessao.Sessao_Atual, null);
                         Briridor.Item.Produto_Pkey = Produto_Pkey;
                         Briridor.Item.Produto_Codigo = Row["Codigo"].ToString();
                         Briridor.Item.Produto_Descricao = Row["Descricao"].ToString();

@@ -460,7 +460,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             Trabalho.Iniciar();
             string ID = bandedGridView_Consulta.GetFocusedRowCellValue("Pai_prod_pkey").ToString()!;
             frmCad_Produto frmCad = new frmCad_Produto();
-            frmCad.Carregar(ID, CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao.NENHUM);
+            frmCad.Carregar(ID, BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao.Nenhum);
             Trabalho.Descansar();
             frmCad.ShowDialog();
         }
@@ -474,7 +474,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             Trabalho.Iniciar();
             string ID = bandedGridView_Consulta.GetFocusedRowCellValue("Filho_prod_pkey").ToString()!;
             frmCad_Produto frmCad = new frmCad_Produto();
-            frmCad.Carregar(ID, CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao.NENHUM);
+            frmCad.Carregar(ID, BriveVan.Componentes.CALTARIXCadastroCRUD.CALTARIXCadastroCRUD.eBotao.Nenhum);
             Trabalho.Descansar();
             frmCad.ShowDialog();
         }

@@ -26,7 +26,7 @@ namespace BriveVan.Producao.MRP_1
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Fechar_Salvar, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
 
             Requisicao_Compra_Multiplo_Grid = new Compras.Manutencao_Requisicao_Compra.uscRequisicao_Compra_Multiplo_Grid();
             Requisicao_Compra_Multiplo_Grid.Dock = DockStyle.Fill;
@@ -76,7 +76,7 @@ namespace BriveVan.Producao.MRP_1
 
             Util.Trabalho.Descansar();
 
-            System_Windows_Forms__Control_Toast.CALTARIX_Exibir_Toast(this, "Requisições geradas com sucesso!", System_Windows_Forms__Control_Toast.eTipo.Sucesso);
+            System_Windows_Forms__Control_Toast.CALTARIX_Exibir_Toast(this, "Requisições geradas com sucesso!");
             DialogResult = DialogResult.OK;
             Close();
         }

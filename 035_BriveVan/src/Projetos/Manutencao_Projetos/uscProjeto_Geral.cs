@@ -46,7 +46,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                 // Index 0 is the "<NÃO DEFINIDO>" placeholder added in Inicializar, so it counts
                 // as no type, the same as no selection.
                 if (this.comboBoxEdit_Tipo_Projeto.SelectedIndex != -1 && this.comboBoxEdit_Tipo_Projeto.SelectedIndex != 0)
-                    return new clsTipo_Projeto { ID = this.comboBoxEdit_Tipo_Projeto.CALTARIX_Pegar_Item().Chave };
+                    return new clsTipo_Projeto(Util.Sessao.Sessao_Atual) { ID = this.comboBoxEdit_Tipo_Projeto.CALTARIX_Pegar_Item().Chave };
                 else
                     return null;
             }
@@ -58,7 +58,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
             {
                 // Always returns an object, even if no item is selected; the key comes from
                 // whatever SelectedItem holds.
-                return new clsCultura { ID = Dicionario.Pegar_Chave(this.comboBoxEdit_Cultura_Rotulos.SelectedItem) };
+                return new clsCultura(Util.Sessao.Sessao_Atual) { ID = Dicionario.Pegar_Chave(this.comboBoxEdit_Cultura_Rotulos.SelectedItem) };
             }
         }
 

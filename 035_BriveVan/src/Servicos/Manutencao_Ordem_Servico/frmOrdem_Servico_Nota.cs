@@ -91,14 +91,14 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
         {
             // Montar runs as the confirmation action of the form's button.
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(
-                            ExtXtraForm.eTP_Conf.eTP_Conf_Sim_Nao, Montar, true);
+                            ExtXtraForm.eTP_Conf.Ok, Montar, true);
 
             SimpleButton objBotao = this.CALTARIX_Pegar_Botao_Confirmacao();
             if (objBotao != null) objBotao.Text = "Montar";
 
             labelControl_Avisos.CALTARIX_Estilo_Informativo(
-                            ExtLabelControl.eTipo_Informativo.eTipo_Alerta,
-                            ExtLabelControl.eEstilo_Informativo.eEstilo_Borda_Esquerda);
+                            ExtLabelControl.eTipo_Informativo.Alerta,
+                            ExtLabelControl.eEstilo_Informativo.Fundo_Destacado);
 
             gridView_Linhas.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
@@ -165,9 +165,9 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
 
                 // Only the service mode shows option, payment terms and discount. The two shipment
                 // modes show OS type and status instead.
-                bool bServico = myModo == Ordem_Servico_Nota.eModo.OS_Servico;
+                bool bServico = myModo == Ordem_Servico_Nota.eModo.Faturamento;
 
-                Text = bServico ? "Nota Fiscal de Faturamento da OS" : myModo == Ordem_Servico_Nota.eModo.OS_Remessa_Produto ? 
+                Text = bServico ? "Nota Fiscal de Faturamento da OS" : myModo == Ordem_Servico_Nota.eModo.Remessa_Produto_Objeto ? 
                              "Nota Fiscal de Remessa da OS (Produto Objeto)" : "Nota Fiscal de Remessa da OS (Itens)";
 
                 layoutControlItem_Opcao.Visibility = bServico
@@ -227,7 +227,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
                 caltarixFiltro_Vendedor.CALTARIX_Permitir_Opcao_Todos = false;
 
                 caltarixFiltro_Vendedor.CALTARIX_Carregar(myConexao,
-                                CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.eAtivo);
+                                CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
 
                 // Uses the logged-in seller, else the seller of the order, else none.
                 string sVendedor = Util.Logon.Vendedor_Logado?.ID ?? string.Empty;
@@ -247,7 +247,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
                 {
                     caltarixFiltro_Condicao.CALTARIX_Permitir_Opcao_Todos = false;
                     caltarixFiltro_Condicao.CALTARIX_Carregar(myConexao,
-                                    CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.eNormal, false);
+                                    CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Apenas_Vendas, false);
                 }
                 else
                 {
@@ -312,7 +312,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
             Posicionar(comboBoxEdit_Movimento, myNota.Movimento_Sugerido, -1);
             Posicionar_Serie_Sugerida();
 
-            if (myModo == Ordem_Servico_Nota.eModo.OS_Servico)
+            if (myModo == Ordem_Servico_Nota.eModo.Faturamento)
             {
                 // An empty suggestion clears the payment terms.
                 caltarixFiltro_Condicao.Condicao_Pagamento =
@@ -406,7 +406,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
         {
             // Ignored while loading, and in the shipment modes, where the option is hidden.
             if (myCarregando || myNota == null) return;
-            if (myModo != Ordem_Servico_Nota.eModo.OS_Servico) return;
+            if (myModo != Ordem_Servico_Nota.eModo.Faturamento) return;
 
             myCarregando = true;
             try
@@ -554,7 +554,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
         {
             // Payment terms and discount are sent only in service mode, and OS type and status
             // only in the shipment modes. The rest are sent empty or as 0.
-            bool bServico = myModo == Ordem_Servico_Nota.eModo.OS_Servico;
+            bool bServico = myModo == Ordem_Servico_Nota.eModo.Faturamento;
  
             return new Ordem_Servico_Nota.Parametros
             {
@@ -687,7 +687,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
                                         "As ordens de serviço mudaram desde que esta " +
                                         "tela foi aberta. Feche e abra a tela de novo.");
                     else
-                        objErro = objNotaBase.Montar(objParametros, ref objNota, ref lstAvisos);
+                        objErro = objNotaBase.Montar(objParametros, out objNota, out lstAvisos);
                 }
 
                 Util.Trabalho.Descansar();

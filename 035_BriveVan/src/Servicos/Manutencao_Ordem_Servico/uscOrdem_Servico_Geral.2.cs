@@ -290,8 +290,8 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
                 else
                     myOrdem_Servico.Cabecalho.Ordem_Servico.Data_Previsao_Atendimento = DateTime.MinValue;
 
-                myOrdem_Servico.Cabecalho.Ordem_Servico.Ordem_Servico_Tipo = new clsOrdem_Servico_Tipo() { ID = comboBoxEdit_Tipo.CALTARIX_Pegar_Item().Chave };
-                myOrdem_Servico.Cabecalho.Ordem_Servico.Ordem_Servico_Status = new clsOrdem_Servico_Status() { ID = comboBoxEdit_Status.CALTARIX_Pegar_Item().Chave };
+                myOrdem_Servico.Cabecalho.Ordem_Servico.Ordem_Servico_Tipo = new clsOrdem_Servico_Tipo(Util.Sessao.Sessao_Atual) { ID = comboBoxEdit_Tipo.CALTARIX_Pegar_Item().Chave };
+                myOrdem_Servico.Cabecalho.Ordem_Servico.Ordem_Servico_Status = new clsOrdem_Servico_Status(Util.Sessao.Sessao_Atual) { ID = comboBoxEdit_Status.CALTARIX_Pegar_Item().Chave };
 
                 // A null picker value is stored as client "01000000", so the order never leaves
                 // here without a client. _Carregar then treats that ID as the one case where the

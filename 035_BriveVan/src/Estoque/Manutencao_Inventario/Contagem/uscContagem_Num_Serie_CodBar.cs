@@ -200,7 +200,7 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
 
                         produto = new clsProduto(Util.Sessao.Sessao_Atual, objConexao);
                         produto.Pkey = objDataSet.Tables[0].Rows[0]["lote_prod_fkey"].ToString();
-                        produto.Carregar_Para_Persistencia(eCarregar_Persistencia_Por.Num_Serie);
+                        produto.Carregar_Para_Persistencia(eCarregar_Persistencia_Por.ID);
                     }
                 }
 
@@ -414,7 +414,7 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
 
                 clsProduto produto = new clsProduto(Util.Sessao.Sessao_Atual, objConexao);
                 produto.Pkey = sProd_Pkey;
-                produto.Carregar_Para_Persistencia(eCarregar_Persistencia_Por.Num_Serie);
+                produto.Carregar_Para_Persistencia(eCarregar_Persistencia_Por.ID);
 
                 // Registrar_Contagem commits its own transaction before Manter runs, so if Manter
                 // fails the serial stays counted without a justification.

@@ -117,14 +117,14 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Desmontagem
 
             caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Entrada.CALTARIX_Permitir_Opcao_Todos = false;
             caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Entrada.CALTARIX_Permitir_Opcao_Buscar = false;
-            // The entry movement list is restricted to finished-product types.
-            caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Entrada.CALTARIX_Filtros.Tipo = Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Produto_Acabado;
+            // The entry movement list is restricted to entry types.
+            caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Entrada.CALTARIX_Filtros.Tipo = Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Entrada;
             caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Entrada.CALTARIX_Carregar(_Conexao, false);
 
             caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Saida.CALTARIX_Permitir_Opcao_Todos = false;
             caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Saida.CALTARIX_Permitir_Opcao_Buscar = false;
-            // The exit movement list is restricted to raw-material types.
-            caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Saida.CALTARIX_Filtros.Tipo = Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Materia_Prima;
+            // The exit movement list is restricted to exit types.
+            caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Saida.CALTARIX_Filtros.Tipo = Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Saida;
             caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Saida.CALTARIX_Carregar(_Conexao, false);
 
             // The issue date defaults to the database server's date, not the local clock.
@@ -138,7 +138,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Desmontagem
             // These registrations make the product, quantity, both warehouses and both movement
             // types required for Validar.
             caltarixValidacao.CALTARIX_Adicionar_Controle(caltarixFiltro_Produto_Persistencia_Single.CALTARIX_Controle_CALTARIXPersistencia_Single, "");
-            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Quantidade, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Numero, "");
+            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Quantidade, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Qualquer_Numero, "");
             caltarixValidacao.CALTARIX_Adicionar_Controle(caltarixFiltro_Almoxarifado_searchLookUpEdit_MP.Controle_SearchLookUpEdit, "");
             caltarixValidacao.CALTARIX_Adicionar_Controle(caltarixFiltro_Almoxarifado_searchLookUpEdit_PA.Controle_SearchLookUpEdit, "");
             caltarixValidacao.CALTARIX_Adicionar_Controle(caltarixFiltro_Tipo_Movimento_searchLookUpEdit_Entrada.CALTARIX_Controle_SearchLookUpEdit, "");
