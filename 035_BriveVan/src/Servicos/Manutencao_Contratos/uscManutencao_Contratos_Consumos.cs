@@ -203,7 +203,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
             var objButton_Imprimir = cGrupo_Principal.CALTARIX_Criar_Botao_Imprimir_Documento(null, true, false);
             objButton_Imprimir.ItemClick += ObjBotao_Imprimir_ItemClick;
 
-            var cGrupo_Fechar = objRibbonPage.Criar_Grupo("Fechar", "ribbonPageGroup_Fechar");
+            var cGrupo_Fechar = objRibbonPage.CALTARIX_Criar_Grupo("Fechar", "ribbonPageGroup_Fechar");
             cGrupo_Fechar.Tag = "##";
             var objButton_Fechar = cGrupo_Fechar.CALTARIX_Criar_Botao_Fechar(null, true, false);
             // Closes the whole hosting form, not just this control.
