@@ -755,7 +755,7 @@ namespace BriveVan.Producao
             // The "<NÃO DEFINIDO>" entry with an empty key is still a selected item, so an empty
             // ID is sent rather than null.
             if (this.comboBoxEdit_Tipo_Rota.SelectedItem != null)
-                objRota.Tipo_Rota = new BriveVan.Objetos.clsTipo_Rota() { ID = this.comboBoxEdit_Tipo_Rota.CALTARIX_Pegar_Item().Chave.ToString() };
+                objRota.Tipo_Rota = new BriveVan.Objetos.clsTipo_Rota(Util.Sessao.Sessao_Atual) { ID = this.comboBoxEdit_Tipo_Rota.CALTARIX_Pegar_Item().Chave.ToString() };
             else
                 objRota.Tipo_Rota = null;
 
