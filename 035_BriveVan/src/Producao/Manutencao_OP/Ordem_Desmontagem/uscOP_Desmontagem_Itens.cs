@@ -62,7 +62,7 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Desmontagem
                 Trabalho.Iniciar(true);
                 var tela = new frmOP_Desmontagem_Por_Itens()
                 {
-                    Tipo_Custo = Negocios.Producao.OP.Ordem_Producao.eDesmontagem_Tipo_Custo.CUSTO_MEDIO,
+                    Tipo_Custo = Negocios.Producao.OP.Ordem_Producao.eDesmontagem_Tipo_Custo.Custo_Medio,
                     Ordem_Producao = Ordem_Producao
                 };
                 tela.Carregar();
