@@ -148,6 +148,9 @@ namespace BriveVan.Producao.Manutencao_OS_Interna
 		/// <summary>
 		/// Updates the grid.
 		/// </summary>
+		/// <summary>The host window's filter panel (frmManutencao_OS_Interna); when set, its period and situation are applied.</summary>
+		public uscManutencao_OS_Interna_Filtros Filtros { get; set; }
+
 		public void Atualizar_Grid()
 		{
 			Atualizar_Grid(string.Empty);
@@ -167,10 +170,10 @@ namespace BriveVan.Producao.Manutencao_OS_Interna
 
 			// When no period is filled in, both bounds go to the procedure as DBNull rather than
 			// as stale dates.
-			if (uscFiltro_Periodo_Emissao.CALTARIX_Data_Preenchida)
+			if (Filtros?.Data_Preenchida ?? uscFiltro_Periodo_Emissao.CALTARIX_Data_Preenchida)
 			{
-				objStored.Adicionar_Parametro("@Data_Inicial", System.Data.SqlDbType.DateTime, uscFiltro_Periodo_Emissao.CALTARIX_Data_Inicial, false);
-				objStored.Adicionar_Parametro("@Data_Final", System.Data.SqlDbType.DateTime, uscFiltro_Periodo_Emissao.CALTARIX_Data_Final, false);
+				objStored.Adicionar_Parametro("@Data_Inicial", System.Data.SqlDbType.DateTime, Filtros?.Data_Inicial ?? uscFiltro_Periodo_Emissao.CALTARIX_Data_Inicial, false);
+				objStored.Adicionar_Parametro("@Data_Final", System.Data.SqlDbType.DateTime, Filtros?.Data_Final ?? uscFiltro_Periodo_Emissao.CALTARIX_Data_Final, false);
 			}
 			else
 			{
@@ -179,9 +182,10 @@ namespace BriveVan.Producao.Manutencao_OS_Interna
 
 			}
 
-			if (radioGroup_Situacao.EditValue.ToString() == "Em_Aberto")
+			string sSituacao = Filtros?.Situacao ?? radioGroup_Situacao.EditValue.ToString();
+			if (sSituacao == "Em_Aberto")
 				objStored.Adicionar_Parametro("@Situacao", System.Data.SqlDbType.VarChar, "Em_Aberto", false);
-			else if (radioGroup_Situacao.EditValue.ToString() == "Encerrado")
+			else if (sSituacao == "Encerrado")
 				objStored.Adicionar_Parametro("@Situacao", System.Data.SqlDbType.VarChar, "Encerrado", false);
 			else
 				objStored.Adicionar_Parametro("@Situacao", System.Data.SqlDbType.Char, "Todos", false);
@@ -258,15 +262,15 @@ namespace BriveVan.Producao.Manutencao_OS_Interna
 			objBotao_Novo.ItemClick += ObjBotao_Novo_ItemClick;
 
 			//Detalhes
-			BarButtonItem objBotao_Detalhes = Funcoes_RibbonControl.Criar_Botao(objGroup_Acoes, "Detalhes", "barButtonItem_Detalhes", eIcones_ImageIndex_16_32.Botao_Maior, eIcones_ImageIndex_16_32.Botao_Maior, null, true, false);
+			BarButtonItem objBotao_Detalhes = Funcoes_RibbonControl.Criar_Botao(objGroup_Acoes, "Detalhes", "barButtonItem_Detalhes", eIcones_ImageIndex_16_32.Detalhar, eIcones_ImageIndex_16_32.Detalhar, null, true, false);
 			objBotao_Detalhes.ItemClick += ObjBotao_Detalhes_ItemClick;
 
 			//Imprimir
-			BarButtonItem objBotao_Imprimir = Funcoes_RibbonControl.Criar_Botao(objGroup_Acoes, "Imprimir", "barButtonItem_Imprimir", eIcones_ImageIndex_16_32.Impressora, eIcones_ImageIndex_16_32.Impressora, null, true, false); 
+			BarButtonItem objBotao_Imprimir = Funcoes_RibbonControl.Criar_Botao(objGroup_Acoes, "Imprimir", "barButtonItem_Imprimir", eIcones_ImageIndex_16_32.Imprimir, eIcones_ImageIndex_16_32.Imprimir, null, true, false); 
 			objBotao_Imprimir.ItemClick += ObjBotao_Imprimir_ItemClick;
 
 			//Encerrar
-			BarButtonItem objBotao_Encerrar = Funcoes_RibbonControl.Criar_Botao(objGroup_Acoes, "Encerrar", "barButtonItem_Encerrar", eIcones_ImageIndex_16_32.Baixa, eIcones_ImageIndex_16_32.Baixa, null, true, false);
+			BarButtonItem objBotao_Encerrar = Funcoes_RibbonControl.Criar_Botao(objGroup_Acoes, "Encerrar", "barButtonItem_Encerrar", eIcones_ImageIndex_16_32.OK, eIcones_ImageIndex_16_32.OK, null, true, false);
 			objBotao_Encerrar.ItemClick += ObjBotao_Encerrar_ItemClick;
 
 			//Alterar Equipamento
@@ -274,7 +278,7 @@ namespace BriveVan.Producao.Manutencao_OS_Interna
 			objBotao_Alterar_Equipamento.ItemClick += ObjBotao_Alterar_Equipamento_ItemClick;
 
 			//Consumo de Materiais
-			BarButtonItem objBotao_Consumo_Materiais = Funcoes_RibbonControl.Criar_Botao(objGroup_Acoes, "Consumo de Materiais", "barButtonItem_Consumo_Materiais", eIcones_ImageIndex_16_32.Documento, eIcones_ImageIndex_16_32.Documento, null, true, false); 
+			BarButtonItem objBotao_Consumo_Materiais = Funcoes_RibbonControl.Criar_Botao(objGroup_Acoes, "Consumo de Materiais", "barButtonItem_Consumo_Materiais", eIcones_ImageIndex_16_32.Arquivo_1, eIcones_ImageIndex_16_32.Arquivo_1, null, true, false); 
 			objBotao_Consumo_Materiais.ItemClick += ObjBotao_Consumo_Materiais_ItemClick;
 			
 			//Fechar
@@ -353,9 +357,9 @@ namespace BriveVan.Producao.Manutencao_OS_Interna
 			objOS.ID = gridView_OS.GetFocusedRowCellValue("osin_id").ToString();
 
 			// 🎯 ABRIR INTERFACE DE CONSUMO DE MATERIAIS
-			var frm = new BriveVan.Producao.Manutencao_OS_Interna.frmOS_Interna_Consumo();
+			var frm = new BriveVan.Producao.Manutencao_OS_Interna.frmOS_Interna_Consumo_Novo();
 			// Only the ID is handed to the form. The order itself is never loaded here.
-			frm.OS_Id = objOS.ID; // Passar ID da OS para o formulário
+			frm.OS_ID = objOS.ID; // Passar ID da OS para o formulário
 			
 			// Se consumo foi registrado, atualizar grid
 			if (frm.ShowDialog() == DialogResult.OK) 
