@@ -100,9 +100,8 @@ namespace BriveVan.Financeiro
                 xConn = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
                 uscFiltro_Condicao_Pagto_Persistencia_Simples_Condicao.CALTARIX_Permitir_Opcao_Todos = false;
-                // Only conditions with more than zero installments are offered, and there is no
-                // "all" option.
-                uscFiltro_Condicao_Pagto_Persistencia_Simples_Condicao.CALTARIX_Carregar(xConn, BriveVan.Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Apenas_QtdParcelas_Maior_Zero, false);
+                // Only purchase conditions are offered, and there is no "all" option.
+                uscFiltro_Condicao_Pagto_Persistencia_Simples_Condicao.CALTARIX_Carregar(xConn, BriveVan.Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Apenas_Compra, false);
             }
             catch (Exception ex)
             {

@@ -89,10 +89,10 @@ namespace BriveVan.Financeiro.CNAB
 
                 // The chart of accounts is limited to financial expenses, so a saved
                 // Plano_Contas_ID outside that list may not show as selected.
-                this.caltarixFiltro_Plano_Contas.CALTARIX_Carregar(Conexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Despesas_Financeiras);
+                this.caltarixFiltro_Plano_Contas.CALTARIX_Carregar(Conexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Pagar);
 
                 //== Carrega os tipos de pagamento (com o item "(nenhum)") ==
-                this.comboBoxEdit_Tipo_Pagamento.CALTARIX_Carregar_Tipo_Pagamento(Conexao, true, "(nenhum)");
+                this.comboBoxEdit_Tipo_Pagamento.CALTARIX_Carregar_Tipo_Pagamento(Conexao, clsTipo_Pagamento.eCarregar_Uso.Tudo, true, "(nenhum)");
 
                 //== Carrega os movimentos de baixa que nao geram movimento bancario ==
                 this.comboBoxEdit_Movimento_Baixa.CALTARIX_Carregar_Movimento_Financeiro(Conexao, new clsTipo_Movimento_Financeiro.FT()

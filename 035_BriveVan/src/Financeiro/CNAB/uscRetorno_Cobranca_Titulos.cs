@@ -45,8 +45,8 @@ namespace BriveVan.Financeiro.CNAB
         Exibir_Painel_Agrupamento = DevExpress.Utils.DefaultBoolean.False
         });
 
-      ribbonControl_Titulos.Images = Util.Criar_ImageCollection_16();
-      ribbonControl_Titulos.LargeImages = Util.Criar_ImageCollection_32();
+      ribbonControl_Titulos.Images = CALTARIX.Winforms.Util.Criar_ImageCollection_16();
+      ribbonControl_Titulos.LargeImages = CALTARIX.Winforms.Util.Criar_ImageCollection_32();
 
       gridView_Titulos.PreviewFieldName = "GridCol_Aviso";
       gridView_Titulos.OptionsView.ShowPreview = true;
@@ -72,27 +72,27 @@ namespace BriveVan.Financeiro.CNAB
         // A cor destaca o fundo da briridor inteira — semáforo bom/ruim/atenção.
         switch (registro.Situacao)
           {
-          // LIQUIDADO
-          case Negocios.Financeiro.CNAB.Retorno.Titulo_Retorno.eSituacao.LIQUIDADO:
+          // Liquidado
+          case Negocios.Financeiro.CNAB.Retorno.Titulo_Retorno.eSituacao.Liquidado:
             // A settled entry is green only when nothing needs attention. With Atencao set it
             // shows as Warning instead.
             cor = registro.Atencao ? DevExpress.LookAndFeel.DXSkinColors.FillColors.Warning : DevExpress.LookAndFeel.DXSkinColors.FillColors.Success;
             break;
-          // BAIXADO / VENCIDO / PROTESTADO / OUTRA
-          case Negocios.Financeiro.CNAB.Retorno.Titulo_Retorno.eSituacao.BAIXADO:
-          case Negocios.Financeiro.CNAB.Retorno.Titulo_Retorno.eSituacao.VENCIDO:
-          case Negocios.Financeiro.CNAB.Retorno.Titulo_Retorno.eSituacao.PROTESTADO:
-          case Negocios.Financeiro.CNAB.Retorno.Titulo_Retorno.eSituacao.OUTRA:
-            // Settled-away, overdue, protested and other outcomes are routine. They are left
+          // Parcial / Ja_Quitado / Divergente / Ocorrencia_Desconhecida
+          case Negocios.Financeiro.CNAB.Retorno.Titulo_Retorno.eSituacao.Parcial:
+          case Negocios.Financeiro.CNAB.Retorno.Titulo_Retorno.eSituacao.Ja_Quitado:
+          case Negocios.Financeiro.CNAB.Retorno.Titulo_Retorno.eSituacao.Divergente:
+          case Negocios.Financeiro.CNAB.Retorno.Titulo_Retorno.eSituacao.Ocorrencia_Desconhecida:
+            // Partial, already settled, divergent and unknown outcomes are routine. They are left
             // uncoloured unless flagged Atencao, then they turn Warning.
             if (!registro.Atencao)
               return;
             cor = DevExpress.LookAndFeel.DXSkinColors.FillColors.Warning;
             break;
 
-          // REJEITADO / REJEITADO_BD
-          case Negocios.Financeiro.CNAB.Retorno.Titulo_Retorno.eSituacao.REJEITADO:
-          case Negocios.Financeiro.CNAB.Retorno.Titulo_Retorno.eSituacao.REJEITADO_BD:
+          // Rejeitada / Nao_Achado
+          case Negocios.Financeiro.CNAB.Retorno.Titulo_Retorno.eSituacao.Rejeitada:
+          case Negocios.Financeiro.CNAB.Retorno.Titulo_Retorno.eSituacao.Nao_Achado:
             // Rejections are always Danger, whatever Atencao says.
             cor = DevExpress.LookAndFeel.DXSkinColors.FillColors.Danger;
             break;

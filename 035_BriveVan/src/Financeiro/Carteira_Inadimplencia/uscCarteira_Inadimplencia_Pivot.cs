@@ -88,9 +88,9 @@ namespace BriveVan.Financeiro.Carteira_Inadimplencia
             // Only the first table of the returned DataSet is used.
             evranoPivotTable_Consulta_Pivot.Carregar_Campos(Componentes.CALTARIXPivotTable.EVRANOPivotTable_Util.Converter_DataTable_GridView(objStored.Retorno_DataSet.Tables[0], myGridView_Consulta, true), 0);
 
-            // Chart tab is selected first, then the AG chart tab is hidden.
+            // Chart tab is selected first, then the chart tab is hidden.
             evranoPivotTable_Consulta_Pivot.CALTARIX_Acionar_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Chart);
-            evranoPivotTable_Consulta_Pivot.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.eGrafico_AG);
+            evranoPivotTable_Consulta_Pivot.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Chart);
 
             objConexao.Fechar();
             Util.Trabalho.Descansar();

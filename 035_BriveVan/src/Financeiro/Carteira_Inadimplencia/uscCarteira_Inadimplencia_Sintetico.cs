@@ -118,7 +118,7 @@ namespace BriveVan.Financeiro.Carteira_Inadimplencia
 
             ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
             this.uscFiltro_Filial_searchLookUpEdit_Filial.Carregar(objConexao);
-            _Componentes._Util._ComboBoxEdit.Carregar_Email_Template(objConexao, comboBoxEdit_Template, Objetos.clsEmail_Template.eCarregar_Todos_Filtro.Apenas_Email);
+            _Componentes._Util._ComboBoxEdit.Carregar_Email_Template(objConexao, comboBoxEdit_Template, Objetos.clsEmail_Template.eCarregar_Todos_Filtro.Uso_Financeiro);
             // A single template is picked automatically. With several, none is selected and the
             // procedure receives NULL for @emtpl_id.
             if (comboBoxEdit_Template.Properties.Items.Count == 1)

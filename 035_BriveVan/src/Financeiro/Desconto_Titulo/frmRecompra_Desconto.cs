@@ -46,7 +46,7 @@ namespace BriveVan.Financeiro.Desconto_Titulo
 
             // Recomprar is handed over here as the action of the screen; no other shown code calls
             // it.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Simplificado, Recomprar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Recomprar);
 
             // Sem a opção "Todos": a seleção é sempre explícita.
             caltarixFiltro_Conta_Bancaria.CALTARIX_Permitir_Opcao_Todos = false;
@@ -259,11 +259,11 @@ namespace BriveVan.Financeiro.Desconto_Titulo
 
             comboBoxEdit_Movimento_Estorno.CALTARIX_Carregar_Movimento_Financeiro(objConexao, new clsTipo_Movimento_Financeiro.FT
             {
-                Mov_de_Quitacao = clsTipo_Movimento_Financeiro.FT.eTp.Eh_Exclusivo,
-                Mov_de_Estorno = clsTipo_Movimento_Financeiro.FT.eTp.Eh_Exclusivo,
-                Gera_Movimento_Bancario = clsTipo_Movimento_Financeiro.FT.eTp.Eh_Exclusivo,
-                Mov_de_Credito = clsTipo_Movimento_Financeiro.FT.eTp.Nao_Insere_Nem_Amortiza,
-                Valor_Liquido = clsTipo_Movimento_Financeiro.FT.eSm.Somar
+                Mov_de_Quitacao = clsTipo_Movimento_Financeiro.FT.eTp.Sim,
+                Mov_de_Estorno = clsTipo_Movimento_Financeiro.FT.eTp.Sim,
+                Gera_Movimento_Bancario = clsTipo_Movimento_Financeiro.FT.eTp.Sim,
+                Mov_de_Credito = clsTipo_Movimento_Financeiro.FT.eTp.Nao,
+                Valor_Liquido = clsTipo_Movimento_Financeiro.FT.eSm.Soma
             }, false, "<NÃO DEFINIDO>");
         }
 

@@ -278,16 +278,16 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             // radioGroup_Periodo_Tipo
             // 
             this.radioGroup_Periodo_Tipo.Dock = System.Windows.Forms.DockStyle.Top;
-            this.radioGroup_Periodo_Tipo.EditValue = "VENCIMENTO";
+            this.radioGroup_Periodo_Tipo.EditValue = "Vencimento";
             this.radioGroup_Periodo_Tipo.Location = new System.Drawing.Point(0, 0);
             this.radioGroup_Periodo_Tipo.Name = "radioGroup_Periodo_Tipo";
             this.radioGroup_Periodo_Tipo.Properties.BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.Simple;
             this.radioGroup_Periodo_Tipo.Properties.Columns = 3;
             this.radioGroup_Periodo_Tipo.Properties.ItemHorzAlignment = DevExpress.XtraEditors.RadioItemHorzAlignment.Near;
             this.radioGroup_Periodo_Tipo.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
-            new DevExpress.XtraEditors.Controls.RadioGroupItem("VENCIMENTO", "Vencimento"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem("EMISSAO", "Emissão"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem("QUITACAO", "Quitação")});
+            new DevExpress.XtraEditors.Controls.RadioGroupItem("Vencimento", "Vencimento"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem("Emissao", "Emissão"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem("Quitacao", "Quitação")});
             this.radioGroup_Periodo_Tipo.Properties.Padding = new System.Windows.Forms.Padding(4, 0, 4, 0);
             this.radioGroup_Periodo_Tipo.Size = new System.Drawing.Size(222, 21);
             this.radioGroup_Periodo_Tipo.StyleController = this.layoutControl_Principal;

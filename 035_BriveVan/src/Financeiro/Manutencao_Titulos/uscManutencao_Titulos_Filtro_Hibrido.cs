@@ -36,17 +36,17 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
         {
             get
             {
-                // The radio items' values ("VENCIMENTO", "EMISSAO", "QUITACAO") are matched
+                // The radio items' values ("Vencimento", "Emissao", "Quitacao") are matched
                 // against the enum names as text, so renaming an enum member or an item value
-                // breaks the match. Any unmatched value falls back to VENCIMENTO.
-                if (radioGroup_Periodo_Tipo.EditValue.ToString() == Manutencao_Titulo_Hibrido_Filtro.eTipoData.VENCIMENTO.ToString())
-                { return Manutencao_Titulo_Hibrido_Filtro.eTipoData.VENCIMENTO; }
-                else if (radioGroup_Periodo_Tipo.EditValue.ToString() == Manutencao_Titulo_Hibrido_Filtro.eTipoData.EMISSAO.ToString())
-                { return Manutencao_Titulo_Hibrido_Filtro.eTipoData.EMISSAO; }
-                else if (radioGroup_Periodo_Tipo.EditValue.ToString() == Manutencao_Titulo_Hibrido_Filtro.eTipoData.QUITACAO.ToString())
-                { return Manutencao_Titulo_Hibrido_Filtro.eTipoData.QUITACAO; }
+                // breaks the match. Any unmatched value falls back to Vencimento.
+                if (radioGroup_Periodo_Tipo.EditValue.ToString() == Manutencao_Titulo_Hibrido_Filtro.eTipoData.Vencimento.ToString())
+                { return Manutencao_Titulo_Hibrido_Filtro.eTipoData.Vencimento; }
+                else if (radioGroup_Periodo_Tipo.EditValue.ToString() == Manutencao_Titulo_Hibrido_Filtro.eTipoData.Emissao.ToString())
+                { return Manutencao_Titulo_Hibrido_Filtro.eTipoData.Emissao; }
+                else if (radioGroup_Periodo_Tipo.EditValue.ToString() == Manutencao_Titulo_Hibrido_Filtro.eTipoData.Quitacao.ToString())
+                { return Manutencao_Titulo_Hibrido_Filtro.eTipoData.Quitacao; }
                 else
-                {return Manutencao_Titulo_Hibrido_Filtro.eTipoData.VENCIMENTO;}
+                {return Manutencao_Titulo_Hibrido_Filtro.eTipoData.Vencimento;}
             }
         }
         public bool Data_Preenchida { get { return caltarixPeriodo.CALTARIX_Data_Preenchida; } }
@@ -204,7 +204,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             #endregion
 
             #region Tipo Pagamento
-            this.comboBoxEdit_Tipo_Pagamento.CALTARIX_Carregar_Tipo_Pagamento(conexao_aberta, BriveVan.Objetos.clsTipo_Pagamento.eCarregar_Uso.LIBERADOS, true, Mensagens.Msg_00001, true);
+            this.comboBoxEdit_Tipo_Pagamento.CALTARIX_Carregar_Tipo_Pagamento(conexao_aberta, BriveVan.Objetos.clsTipo_Pagamento.eCarregar_Uso.Tudo, true, Mensagens.Msg_00001, true);
             #endregion
 
             #region Carteira do Título
@@ -272,7 +272,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             this.textEdit_Pagador.Text = string.Empty;
 
             // Grupo de filtro de período.
-            this.radioGroup_Periodo_Tipo.EditValue = Manutencao_Titulo_Hibrido_Filtro.eTipoData.VENCIMENTO.ToString();
+            this.radioGroup_Periodo_Tipo.EditValue = Manutencao_Titulo_Hibrido_Filtro.eTipoData.Vencimento.ToString();
             // Both ends of the period default to the current moment. This replaces the dates set
             // in the designer, because Inicializar_Componentes ends by calling Limpar_Filtros.
             this.caltarixPeriodo.CALTARIX_Data_Inicial = DateTime.Now;

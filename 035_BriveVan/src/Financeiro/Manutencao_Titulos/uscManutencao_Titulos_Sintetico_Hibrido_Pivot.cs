@@ -36,7 +36,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
 		    set
 		    {
 			    if (value)
-                    caltarixPivotTable.CALTARIX_Trabalho_Iniciar_ProgressPanel(Componentes.Extensoes.ExtControl.eTransparencia.Default256);
+                    caltarixPivotTable.CALTARIX_Trabalho_Iniciar_ProgressPanel(Componentes.Extensoes.ExtControl.eTransparencia.Transparente_25);
                 else
                     caltarixPivotTable.CALTARIX_Trabalho_Descansar_ProgressPanel();
             }
@@ -60,7 +60,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             // Configuracao do pivot
             caltarixPivotTable.CALTARIX_Setar_Painel_Filtro(CALTARIX_Painel_Filtros);
             caltarixPivotTable.CALTARIX_Carregar_Layouts_PivotTable(Guid.Parse(myPivot_Layout_ID), Util.Logon.Usuario_Logado);
-            caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Filtros);
+            caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Chart);
         }
         #endregion  
         #region [Métodos] - (Processamento de filtros e grids)
@@ -72,7 +72,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
         public void Atualizar_Grid(DataSet dsDados, GridView gridView)
         {
             // Only the first table is used, and the DataSet must contain at least one table.
-            caltarixPivotTable.Carregar_Campos(BriveVan.Componentes.CALTARIXPivotTable.EVRANOPivotTable_Util.Converter_DataTable_GridView(dsDados.Tables[0], gridView));
+            caltarixPivotTable.Carregar_Campos(BriveVan.Componentes.CALTARIXPivotTable.EVRANOPivotTable_Util.Converter_DataTable_GridView(dsDados.Tables[0], gridView, true), 0);
         }
         #endregion  
         #region [Métodos] Interface Visual

@@ -87,7 +87,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
         /// </summary>
         public void Atualizar_Grid(DataSet dsDados, GridView gridView)
         {
-            this.caltarixPivotTable.Carregar_Campos(EVRANOPivotTable_Util.Converter_DataTable_GridView(dsDados.Tables[0], gridView, true));
+            this.caltarixPivotTable.Carregar_Campos(EVRANOPivotTable_Util.Converter_DataTable_GridView(dsDados.Tables[0], gridView, true), 0);
         }
 
         public void Criar_Ribbon(RibbonPage objRibbonPage)
@@ -95,7 +95,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             RibbonPageGroup grupoFechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             grupoFechar.Tag = "##";
 
-            BarButtonItem barButtonItem_Fechar = Funcoes_RibbonControl.Criar_Botao(grupoFechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Mod_Ge_1_16, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Mod_Ge_1_32, null);
+            BarButtonItem barButtonItem_Fechar = Funcoes_RibbonControl.Criar_Botao(grupoFechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, null);
             // ParentForm is null when the control is not placed on a form, so a click then throws.
             barButtonItem_Fechar.ItemClick += (s, e) => { this.ParentForm.Close(); return; };
         }

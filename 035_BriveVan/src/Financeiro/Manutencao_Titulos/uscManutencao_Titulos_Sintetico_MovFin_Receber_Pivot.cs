@@ -53,7 +53,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
         {
             caltarixPivotTable.CALTARIX_Setar_Painel_Filtro(CALTARIX_Painel_Filtros);
             caltarixPivotTable.CALTARIX_Carregar_Layouts_PivotTable(Guid.Parse(myPivot_Layout_ID), Logon.Usuario_Logado);
-            caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.Graphic);
+            caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Chart);
         }
 
         public void Carregar()
@@ -73,7 +73,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             RibbonPageGroup rbpGroup_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             rbpGroup_Fechar.Tag = "##";
             // Closes the whole hosting form; ParentForm must not be null.
-            Funcoes_RibbonControl.Criar_Botao(rbpGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Arrow_Left_16, eIcones_ImageIndex_16_32.Arrow_Left_16).ItemClick += (object s, DevExpress.XtraBars.ItemClickEventArgs e) => { this.ParentForm.Close(); };
+            Funcoes_RibbonControl.Criar_Botao(rbpGroup_Fechar, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar).ItemClick += (object s, DevExpress.XtraBars.ItemClickEventArgs e) => { this.ParentForm.Close(); };
         }
     }
 }

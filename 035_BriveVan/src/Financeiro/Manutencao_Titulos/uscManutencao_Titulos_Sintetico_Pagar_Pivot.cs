@@ -51,7 +51,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             caltarixPivotTable.CALTARIX_Setar_Painel_Filtro(CALTARIX_Painel_Filtros);
 
             caltarixPivotTable.CALTARIX_Carregar_Layouts_PivotTable(new Guid(myPivot_Layout_ID), Logon.Usuario_Logado);
-            caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.BOTH);
+            caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Chart);
         }
 
         public void Carregar()
@@ -63,7 +63,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
         public void Atualizar_Grid(DataSet dsDados, DevExpress.XtraGrid.Views.Grid.GridView gridView)
         {
             // Only the first table is used, so dsDados needs at least one.
-            caltarixPivotTable.Carregar_Campos(EVRANOPivotTable_Util.Converter_DataTable_GridView(dsDados.Tables[0], gridView, true));
+            caltarixPivotTable.Carregar_Campos(EVRANOPivotTable_Util.Converter_DataTable_GridView(dsDados.Tables[0], gridView, true), 0);
         }
 
         public void Criar_Ribbon(DevExpress.XtraBars.Ribbon.RibbonPage objRibbonPage)

@@ -85,7 +85,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
         /// </summary>
         public void Atualizar_Grid(DataSet dsDados, GridView gridView)
         {
-            this.caltarixPivotTable.Carregar_Campos(EVRANOPivotTable_Util.Converter_DataTable_GridView(dsDados.Tables[0], gridView, true));
+            this.caltarixPivotTable.Carregar_Campos(EVRANOPivotTable_Util.Converter_DataTable_GridView(dsDados.Tables[0], gridView, true), 0);
         }
 
         public void Criar_Ribbon(RibbonPage objRibbonPage)
@@ -93,7 +93,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             RibbonPageGroup grupoFechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             grupoFechar.Tag = "##";
 
-            BarButtonItem barButtonItem_Fechar = Funcoes_RibbonControl.Criar_Botao(grupoFechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Mod_Ge_1_16, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Mod_Ge_1_32, null);
+            BarButtonItem barButtonItem_Fechar = Funcoes_RibbonControl.Criar_Botao(grupoFechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, null);
             // Throws when clicked if the control has no parent form, because ParentForm is then
             // null.
             barButtonItem_Fechar.ItemClick += (s, e) => { this.ParentForm.Close(); return; };
