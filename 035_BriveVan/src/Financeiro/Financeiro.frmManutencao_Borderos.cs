@@ -91,7 +91,7 @@ namespace BriveVan.Financeiro
                 return;
             }
 
-            var frm = new Bordero.frmBordero();
+            var frm = new frmBordero();
             frm.ID = idBordero;
             frm.ShowDialog();
 

@@ -212,7 +212,7 @@ namespace BriveVan.Financeiro.Desconto_Titulo
                 Carregar_Movimentos_Estorno(objConexao);
                 comboBoxEdit_Movimento_Estorno.CALTARIX_Posicionar_Item(Registro.Pegar(cntChave_Estorno).Trim());
 
-                caltarixFiltro_Plano_Juros.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Analitica);
+                caltarixFiltro_Plano_Juros.CALTARIX_Carregar(objConexao, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Pagar_e_Receber);
                 _Posicionar(caltarixFiltro_Plano_Juros.CALTARIX_Controle_SearchLookUpEdit, Registro.Pegar(cntChave_Plano).Trim());
 
                 imageComboBoxEdit_Centro_Custo.Properties.Items.Clear();
