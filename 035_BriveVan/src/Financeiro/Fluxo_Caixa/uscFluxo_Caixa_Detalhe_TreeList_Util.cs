@@ -1198,7 +1198,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          // Returns empty text when no overdue window is set or when the process works from bank
          // movements only.
          if (objFluxo_Caixa.Vencidos_Dias == int.MinValue
-             || objFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Movimentos_Bancarios)
+             || objFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Realizado)
          {
             // Apenas por baixas: não há conceito de vencido.
             return string.Empty;
