@@ -53,7 +53,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Funcionarios.Funcionario
 
                 // A bare employee carrying only the ID is built here, so the lookup depends on the
                 // ID and the file's name, path and extension matching the stored row exactly.
-                objAnexo.Funcionario = new clsFuncionario((clsSessao)null) { ID = this.Funcionario.ID };
+                objAnexo.Funcionario = new clsFuncionario((BriveVan.Objetos.clsSessao)null) { ID = this.Funcionario.ID };
                 objAnexo.Arquivo = e.Arquivo.Nome;
                 objAnexo.Caminho = e.Arquivo.Local;
                 objAnexo.Extensao = e.Arquivo.Extensao;
@@ -183,7 +183,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Funcionarios.Funcionario
 
                     foreach (clsFuncionario_Anexo objAnexo in negAnexos.Anexos)
                     {
-                        clsArquivo oArquivo = new clsArquivo();
+                        CALTARIXRepositorioAnexos.clsArquivo oArquivo = new CALTARIXRepositorioAnexos.clsArquivo();
 
                         oArquivo.Extensao = objAnexo.Extensao;
                         oArquivo.Local = objAnexo.Caminho;
