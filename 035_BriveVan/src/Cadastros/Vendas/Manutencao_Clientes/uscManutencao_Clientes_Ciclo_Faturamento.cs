@@ -305,7 +305,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
                 return;
 
             String cust_pkey = bandedGridView_Consulta.GetFocusedRowCellValue("cust_pkey").ToString();
-            Navegacao_Rapida.Abrir_Central_Informacoes_Cliente(cust_pkey);
+            Navegacao_Rapida.Abrir_Central_Informacoes_Cliente(cust_pkey, false);
         }
 
         private void Abrir_Detalhes_Cliente()

@@ -301,7 +301,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
 
             string sCust_PKey = bandedGridView_Consulta.GetFocusedRowCellValue("cust_pkey").ToString();
 
-            Navegacao_Rapida.Abrir_Central_Informacoes_Cliente(sCust_PKey);
+            Navegacao_Rapida.Abrir_Central_Informacoes_Cliente(sCust_PKey, false);
         }
 
         private void Abrir_Detalhes_Cliente()
@@ -365,21 +365,20 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
             DevExpress.XtraBars.Ribbon.RibbonPageGroup objRibbonPageGroup_Avancado = objRibbonPage.CALTARIX_Criar_Grupo("Avançado", "ribbonPageGroup_Avancado");
             objRibbonPageGroup_Avancado.Tag = "##";
 
-            DevExpress.XtraBars.BarButtonItem objDet = objRibbonPageGroup_Avancado.CALTARIX_Criar_Botao_Detalhes(visible: true, grey: false);
+            DevExpress.XtraBars.BarButtonItem objDet = objRibbonPageGroup_Avancado.CALTARIX_Criar_Botao_Detalhes();
             objDet.ItemClick += (s, e) =>
             {
                 Abrir_Detalhes_Cliente();
             };
 
-            DevExpress.XtraBars.BarButtonItem objInfo = objRibbonPageGroup_Avancado.CALTARIX_Criar_Botao("Centro de Informações", "barButtonItem_Info_Cli", svgImageCollection["bo_mydetails"],
-                visible: true, grey: false);
+            DevExpress.XtraBars.BarButtonItem objInfo = objRibbonPageGroup_Avancado.CALTARIX_Criar_Botao("Centro de Informações", "barButtonItem_Info_Cli", svgImageCollection["bo_mydetails"]);
             objInfo.ItemClick += (s, e) =>
             {
                 Abrir_Central_Informacoes_Cliente();
             };
 
             DevExpress.XtraBars.BarButtonItem objAlt_Massa = objRibbonPageGroup_Avancado.CALTARIX_Criar_Botao("Alteração em Massa", "barButtonItem_Alteracao_Massa",
-                Resources.Icones_16.Editar, Resources.Icones_32.Editar, visible: true, grey: false);
+                CALTARIX.Resources.Icones_16.Editar, CALTARIX.Resources.Icones_32.Editar);
             objAlt_Massa.ItemClick += (s, e) =>
             {
                 Alteracao_Massa_Clientes();
@@ -391,7 +390,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
 
             DevExpress.XtraBars.Ribbon.RibbonPageGroup objPageGroup_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objPageGroup_Fechar.Tag = "##";
-            DevExpress.XtraBars.BarButtonItem objG_Fechar = objPageGroup_Fechar.CALTARIX_Criar_Botao_Fechar(visible: true, grey: false);
+            DevExpress.XtraBars.BarButtonItem objG_Fechar = objPageGroup_Fechar.CALTARIX_Criar_Botao_Fechar();
             objG_Fechar.ItemClick += (s, e) =>
             {
                 ParentForm.Close();

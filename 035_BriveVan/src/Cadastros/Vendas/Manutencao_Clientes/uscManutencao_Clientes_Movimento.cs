@@ -256,7 +256,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
 
             var str_ID = bandedGridView_Consulta.GetFocusedRowCellValue("cust_pkey").ToString();
 
-            Util.Navegacao_Rapida.Abrir_Central_Informacoes_Cliente(str_ID);
+            Util.Navegacao_Rapida.Abrir_Central_Informacoes_Cliente(str_ID, false);
         }
 
         private void Abrir_Detalhes_Cliente()
@@ -314,13 +314,13 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
 
             fRibbonPageGroup.Tag = "##";
 
-            var fBarButtonItemDetalhes = fRibbonPageGroup.CALTARIX_Criar_Botao_Detalhes(bLeft: false);
+            var fBarButtonItemDetalhes = fRibbonPageGroup.CALTARIX_Criar_Botao_Detalhes();
             fBarButtonItemDetalhes.ItemClick += (s, e) => Abrir_Detalhes_Cliente();
 
-            var fBarButtonItemInfo = fRibbonPageGroup.CALTARIX_Criar_Botao("Centro de Informações", "barButtonItem_Info_Cli", svgImageCollection["bo_mydetails"], bLeft: false);
+            var fBarButtonItemInfo = fRibbonPageGroup.CALTARIX_Criar_Botao("Centro de Informações", "barButtonItem_Info_Cli", svgImageCollection["bo_mydetails"]);
             fBarButtonItemInfo.ItemClick += (s, e) => Abrir_Central_Informacoes_Cliente();
 
-            var fBarButtonItemAlteracaoMassa = fRibbonPageGroup.CALTARIX_Criar_Botao("Alteração em Massa", "barButtonItem_Alteracao_Massa", CALTARIX.Resources.Icones_16.Editar, CALTARIX.Resources.Icones_32.Editar, bLeft: false);
+            var fBarButtonItemAlteracaoMassa = fRibbonPageGroup.CALTARIX_Criar_Botao("Alteração em Massa", "barButtonItem_Alteracao_Massa", CALTARIX.Resources.Icones_16.Editar, CALTARIX.Resources.Icones_32.Editar);
             fBarButtonItemAlteracaoMassa.ItemClick += (s, e) => Alteracao_Massa_Clientes();
 
             #endregion
@@ -331,7 +331,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes
 
             fRibbonPageGroupFechar.Tag = "##";
 
-            var fBarButtonItemFechar = fRibbonPageGroupFechar.CALTARIX_Criar_Botao_Fechar(bLeft: false);
+            var fBarButtonItemFechar = fRibbonPageGroupFechar.CALTARIX_Criar_Botao_Fechar();
             fBarButtonItemFechar.ItemClick += (s, e) => ParentForm.Close();
 
             #endregion
