@@ -1,5 +1,9 @@
 using System.Reflection;
+using System;
+using System.Linq;
+using BriveVan.Cadastros.Vendas.Manutencao_Clientes;
 using BriveVan.Cadastros.Vendas.Posicao_Item_Pedido_Venda;
+using BriveVan.Componentes.Filtros;
 using BriveVan.Objetos;
 using Xunit;
 
@@ -8,7 +12,9 @@ namespace BriveVan.Tests
     /// <summary>
     /// The registers (Cadastros): the destinations list of a sales-order item position
     /// (uscAdicionar_Remover_Destino_Posicao_Item_Pedido_Venda, docked by frmPosicao_Item_Pedido_Venda_Destinos) keeps each
-    /// destination once, whatever the case of its key, and removes it by key in any case.
+    /// destination once, whatever the case of its key, and removes it by key in any case. The customers' shared filter
+    /// (uscManutencao_Clientes_Filtro) always sends its two parameters and tells the views whether one narrows the list, which
+    /// is what makes them ask before loading every customer.
     /// </summary>
     public class G18Tests
     {
@@ -35,6 +41,29 @@ namespace BriveVan.Tests
 
                 Assert.Single(usc.Itens);
                 Assert.Equal("ab1", usc.Itens[0].ID);
+            }
+        }
+
+        [Fact]
+        public void Filtro_de_clientes_envia_sempre_os_parametros_e_so_vazio_pede_confirmacao()
+        {
+            using (var usc = new uscManutencao_Clientes_Filtro())
+            {
+                var objSP = usc.CALTARIX_Montar_Stored_Procedure("sp_uscManutencao_Clientes_Movimento_Atualizar_Grid", out bool bFiltro);
+
+                Assert.False(bFiltro);
+                Assert.Equal(new[] { "@Cust_Pkey_IN", "@Cliente_Sell_Pkey_IN" }, objSP.Parametros.Select(p => p.Nome_Parametro).ToArray());
+                Assert.All(objSP.Parametros, p => Assert.Equal(DBNull.Value, p.Valor));
+
+                var objClientes = (CALTARIXFiltro_Cliente_Persistencia_Multi)typeof(uscManutencao_Clientes_Filtro)
+                    .GetField("caltarixFiltro_Clientes", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(usc);
+                objClientes.CALTARIX_Adicionar_Valor("000042", "42", "Cliente de teste");
+
+                objSP = usc.CALTARIX_Montar_Stored_Procedure("sp_uscManutencao_Clientes_Movimento_Atualizar_Grid", out bFiltro);
+
+                Assert.True(bFiltro);
+                Assert.Contains("000042", Convert.ToString(objSP.Parametros.Single(p => p.Nome_Parametro == "@Cust_Pkey_IN").Valor));
+                Assert.Equal(DBNull.Value, objSP.Parametros.Single(p => p.Nome_Parametro == "@Cliente_Sell_Pkey_IN").Valor);
             }
         }
     }
