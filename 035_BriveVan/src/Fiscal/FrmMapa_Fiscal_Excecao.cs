@@ -144,7 +144,7 @@ namespace BriveVan.Fiscal
         #region METODOS
         private void Inicializar_Componentes()
         {
-            ConexaoSqlClient mySQL = new ConexaoSqlClient(Util.Logon.String_Conexao);
+            ConexaoSqlClient mySQL = new ConexaoSqlClient(BriveVan.Util.Logon.String_Conexao);
 
             #region UF
             Stored_Procedure mySP = new Stored_Procedure("sp_EVRANO_frmMapa_Fiscal_Excecao_Carregar_UF");
@@ -207,8 +207,8 @@ namespace BriveVan.Fiscal
             #endregion
 
             #region Validacao
-            simpleButton_Salvar.Image = Resources.Icones_16.Salvar;
-            simpleButton_Fechar.Image = Resources.Icones_16.Fechar;
+            simpleButton_Salvar.Image = CALTARIX.Resources.Icones_16.Salvar;
+            simpleButton_Fechar.Image = CALTARIX.Resources.Icones_16.Fechar;
 
             //EVRANO-CADASTRO 
             evranoCadastro_Validacao.Setar_Form_Controlado(this);
@@ -225,8 +225,8 @@ namespace BriveVan.Fiscal
             ConexaoSqlClient mySQL = null;
             try
             {
-                mySQL = new ConexaoSqlClient(Util.Logon.String_Conexao);
-                clsTipo_Movimento_Excecao_Fiscal myExcecao_Fiscal = new clsTipo_Movimento_Excecao_Fiscal(Util.Sessao.Sessao_Atual, mySQL);
+                mySQL = new ConexaoSqlClient(BriveVan.Util.Logon.String_Conexao);
+                clsTipo_Movimento_Excecao_Fiscal myExcecao_Fiscal = new clsTipo_Movimento_Excecao_Fiscal(BriveVan.Util.Sessao.Sessao_Atual, mySQL);
                 myExcecao_Fiscal.ID = myID;
                 myExcecao_Fiscal.Carregar();
 
@@ -249,11 +249,11 @@ namespace BriveVan.Fiscal
                 {
                     _Posicionar_Combo_UF("SEMPRE");
                 }
-                else if (myExcecao_Fiscal.UF_Destino == clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Dentro_Do_Estado)
+                else if (myExcecao_Fiscal.UF_Destino == clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Dentro_Estado)
                 {
                     _Posicionar_Combo_UF("DENTRO DO ESTADO");
                 }
-                else if (myExcecao_Fiscal.UF_Destino == clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Fora_Do_Estado)
+                else if (myExcecao_Fiscal.UF_Destino == clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Fora_Estado)
                 {
                     _Posicionar_Combo_UF("FORA DO ESTADO");
                 }
@@ -261,30 +261,30 @@ namespace BriveVan.Fiscal
                 {
                     // Any value other than the three fixed ones is named by its two-letter state
                     // code, so the first two characters of the name are the combo prefix. For
-                    // example, eUF_Destino.SP gives "SP".
+                    // example, eUF_Destino.SP_Sao_Paulo gives "SP".
                     _Posicionar_Combo_UF(myExcecao_Fiscal.UF_Destino.ToString().Substring(0, 2));
                 }
 
                 // An eAplicacao_Ex value outside these three leaves the combo with no selection.
-                if (myExcecao_Fiscal.Aplicar_Se_Destinatario_Simples_Nacional == clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.INDIFERENTE)
+                if (myExcecao_Fiscal.Aplicar_Se_Destinatario_Simples_Nacional == clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Indiferente)
                     comboBoxEdit_Simples.SelectedIndex = 0;
-                else if (myExcecao_Fiscal.Aplicar_Se_Destinatario_Simples_Nacional == clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.SIM)
+                else if (myExcecao_Fiscal.Aplicar_Se_Destinatario_Simples_Nacional == clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Sim)
                     comboBoxEdit_Simples.SelectedIndex = 1;
-                else if (myExcecao_Fiscal.Aplicar_Se_Destinatario_Simples_Nacional == clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.NAO)
+                else if (myExcecao_Fiscal.Aplicar_Se_Destinatario_Simples_Nacional == clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Nao)
                     comboBoxEdit_Simples.SelectedIndex = 2;
 
-                if (myExcecao_Fiscal.Aplicar_Se_Destinatario_Nao_Contribuinte_ICMS == clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.INDIFERENTE)
+                if (myExcecao_Fiscal.Aplicar_Se_Destinatario_Nao_Contribuinte_ICMS == clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Indiferente)
                     comboBoxEdit_Nao_Contribuinte.SelectedIndex = 0;
-                else if (myExcecao_Fiscal.Aplicar_Se_Destinatario_Nao_Contribuinte_ICMS == clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.SIM)
+                else if (myExcecao_Fiscal.Aplicar_Se_Destinatario_Nao_Contribuinte_ICMS == clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Sim)
                     comboBoxEdit_Nao_Contribuinte.SelectedIndex = 1;
-                else if (myExcecao_Fiscal.Aplicar_Se_Destinatario_Nao_Contribuinte_ICMS == clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.NAO)
+                else if (myExcecao_Fiscal.Aplicar_Se_Destinatario_Nao_Contribuinte_ICMS == clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Nao)
                     comboBoxEdit_Nao_Contribuinte.SelectedIndex = 2;
 
-                if (myExcecao_Fiscal.Aplicar_Se_Produto_Fabricado == clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.INDIFERENTE)
+                if (myExcecao_Fiscal.Aplicar_Se_Produto_Fabricado == clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Indiferente)
                     comboBoxEdit_Fabricado.SelectedIndex = 0;
-                else if (myExcecao_Fiscal.Aplicar_Se_Produto_Fabricado == clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.SIM)
+                else if (myExcecao_Fiscal.Aplicar_Se_Produto_Fabricado == clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Sim)
                     comboBoxEdit_Fabricado.SelectedIndex = 1;
-                else if (myExcecao_Fiscal.Aplicar_Se_Produto_Fabricado == clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.NAO)
+                else if (myExcecao_Fiscal.Aplicar_Se_Produto_Fabricado == clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Nao)
                     comboBoxEdit_Fabricado.SelectedIndex = 2;
 
                 if (myExcecao_Fiscal.CST_ICMS_Origem != null)
@@ -359,8 +359,8 @@ namespace BriveVan.Fiscal
         /// </summary>
         private void Salvar()
         {
-            ConexaoSqlClient mySQL = new ConexaoSqlClient(Util.Logon.String_Conexao);
-            clsTipo_Movimento_Excecao_Fiscal myExcecao_Fiscal = new clsTipo_Movimento_Excecao_Fiscal(Util.Sessao.Sessao_Atual, mySQL);
+            ConexaoSqlClient mySQL = new ConexaoSqlClient(BriveVan.Util.Logon.String_Conexao);
+            clsTipo_Movimento_Excecao_Fiscal myExcecao_Fiscal = new clsTipo_Movimento_Excecao_Fiscal(BriveVan.Util.Sessao.Sessao_Atual, mySQL);
 
             if (!string.IsNullOrWhiteSpace(myID))
             {
@@ -396,7 +396,7 @@ namespace BriveVan.Fiscal
             }
             else
             {
-                clsExcecao_Fiscal myRegra_Excecao = new clsExcecao_Fiscal(Util.Sessao.Sessao_Atual, mySQL);
+                clsExcecao_Fiscal myRegra_Excecao = new clsExcecao_Fiscal(BriveVan.Util.Sessao.Sessao_Atual, mySQL);
                 myRegra_Excecao.Nome = "TEMP";
                 myRegra_Excecao.Salvar();
                 myExcecao_Fiscal.Excecao_Fiscal = myRegra_Excecao;
@@ -429,97 +429,97 @@ namespace BriveVan.Fiscal
             if (comboBoxEdit_UF.Text == "SEMPRE")
                 myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Sempre;
             else if (comboBoxEdit_UF.Text == "DENTRO DO ESTADO")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Dentro_Do_Estado;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Dentro_Estado;
             else if (comboBoxEdit_UF.Text == "FORA DO ESTADO")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Fora_Do_Estado;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Fora_Estado;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "AC")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.AC;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.AC_Acre;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "AL")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.AL;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.AL_Alagoas;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "AM")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.AM;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.AM_Amazonas;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "AP")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.AP;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.AP_Amapa;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "BA")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.BA;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.BA_Bahia;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "CE")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.CE;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.CE_Ceara;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "DF")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.DF;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.DF_Distrito_Federal;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "ES")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.ES;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.ES_Espirito_Santo;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "EX")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.EX;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.EX_Exterior;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "GO")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.GO;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.GO_Goias;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "MA")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.MA;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.MA_Maranhao;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "MG")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.MG;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.MG_Minas_Gerais;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "MS")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.MS;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.MS_Mato_Grosso_do_Sul;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "MT")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.MT;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.MT_Mato_Grosso;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "PA")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.PA;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.PA_Para;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "PB")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.PB;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.PB_Paraiba;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "PE")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.PE;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.PE_Pernambuco;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "PI")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.PI;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.PI_Piaui;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "PR")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.PR;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.PR_Parana;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "RJ")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.RJ;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.RJ_Rio_de_Janeiro;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "RN")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.RN;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.RN_Rio_Grande_do_Norte;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "RO")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.RO;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.RO_Rondonia;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "RR")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.RR;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.RR_Roraima;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "RS")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.RS;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.RS_Rio_Grande_do_Sul;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "SC")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.SC;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.SC_Santa_Catarina;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "SE")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.SE;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.SE_Sergipe;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "SP")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.SP;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.SP_Sao_Paulo;
             else if (comboBoxEdit_UF.Text.Substring(0, 2) == "TO")
-                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.TO;
+                myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.TO_Tocantins;
             else
                 myExcecao_Fiscal.UF_Destino = clsTipo_Movimento_Excecao_Fiscal.eUF_Destino.Sempre;
 
             // Unrecognised text is saved as INDIFERENTE. The same fallback applies to the next two
             // combos.
             if (comboBoxEdit_Simples.Text == "INDIFERENTE")
-                myExcecao_Fiscal.Aplicar_Se_Destinatario_Simples_Nacional = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.INDIFERENTE;
+                myExcecao_Fiscal.Aplicar_Se_Destinatario_Simples_Nacional = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Indiferente;
             else if (comboBoxEdit_Simples.Text == "SIM")
-                myExcecao_Fiscal.Aplicar_Se_Destinatario_Simples_Nacional = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.SIM;
+                myExcecao_Fiscal.Aplicar_Se_Destinatario_Simples_Nacional = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Sim;
             else if (comboBoxEdit_Simples.Text == "NÃO")
-                myExcecao_Fiscal.Aplicar_Se_Destinatario_Simples_Nacional = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.NAO;
+                myExcecao_Fiscal.Aplicar_Se_Destinatario_Simples_Nacional = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Nao;
             else
-                myExcecao_Fiscal.Aplicar_Se_Destinatario_Simples_Nacional = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.INDIFERENTE;
+                myExcecao_Fiscal.Aplicar_Se_Destinatario_Simples_Nacional = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Indiferente;
 
             if (comboBoxEdit_Nao_Contribuinte.Text == "INDIFERENTE")
-                myExcecao_Fiscal.Aplicar_Se_Destinatario_Nao_Contribuinte_ICMS = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.INDIFERENTE;
+                myExcecao_Fiscal.Aplicar_Se_Destinatario_Nao_Contribuinte_ICMS = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Indiferente;
             else if (comboBoxEdit_Nao_Contribuinte.Text == "SIM")
-                myExcecao_Fiscal.Aplicar_Se_Destinatario_Nao_Contribuinte_ICMS = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.SIM;
+                myExcecao_Fiscal.Aplicar_Se_Destinatario_Nao_Contribuinte_ICMS = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Sim;
             else if (comboBoxEdit_Nao_Contribuinte.Text == "NÃO")
-                myExcecao_Fiscal.Aplicar_Se_Destinatario_Nao_Contribuinte_ICMS = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.NAO;
+                myExcecao_Fiscal.Aplicar_Se_Destinatario_Nao_Contribuinte_ICMS = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Nao;
             else
-                myExcecao_Fiscal.Aplicar_Se_Destinatario_Nao_Contribuinte_ICMS = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.INDIFERENTE;
+                myExcecao_Fiscal.Aplicar_Se_Destinatario_Nao_Contribuinte_ICMS = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Indiferente;
 
 
             if (comboBoxEdit_Fabricado.Text == "INDIFERENTE")
-                myExcecao_Fiscal.Aplicar_Se_Produto_Fabricado = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.INDIFERENTE;
+                myExcecao_Fiscal.Aplicar_Se_Produto_Fabricado = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Indiferente;
             else if (comboBoxEdit_Fabricado.Text == "SIM")
-                myExcecao_Fiscal.Aplicar_Se_Produto_Fabricado = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.SIM;
+                myExcecao_Fiscal.Aplicar_Se_Produto_Fabricado = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Sim;
             else if (comboBoxEdit_Fabricado.Text == "NÃO")
-                myExcecao_Fiscal.Aplicar_Se_Produto_Fabricado = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.NAO;
+                myExcecao_Fiscal.Aplicar_Se_Produto_Fabricado = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Nao;
             else
-                myExcecao_Fiscal.Aplicar_Se_Produto_Fabricado = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.INDIFERENTE;
+                myExcecao_Fiscal.Aplicar_Se_Produto_Fabricado = clsTipo_Movimento_Excecao_Fiscal.eAplicacao_Ex.Indiferente;
 
             if (comboBoxEdit_CST_Origem.Text == "INDIFERENTE")
             {
@@ -527,7 +527,7 @@ namespace BriveVan.Fiscal
             }
             else
             {
-                clsCST_ICMS_Origem myCST_Origem = new clsCST_ICMS_Origem(Util.Sessao.Sessao_Atual, mySQL);
+                clsCST_ICMS_Origem myCST_Origem = new clsCST_ICMS_Origem(BriveVan.Util.Sessao.Sessao_Atual, mySQL);
                 // The origin is identified only by the first character of the selected item, as in
                 // Carregar.
                 myCST_Origem.ID = comboBoxEdit_CST_Origem.Text.Substring(0, 1);

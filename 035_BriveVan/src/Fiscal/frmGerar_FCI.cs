@@ -117,8 +117,8 @@ namespace BriveVan.Fiscal
             ribbon_FCI.Images = CALTARIX.Winforms.Util.Criar_ImageCollection_16();
             ribbon_FCI.LargeImages = CALTARIX.Winforms.Util.Criar_ImageCollection_32();
 
-            barButtonItem_Processar.LargeImageIndex = (int)eIcones_32.Processar;
-            barButtonItem_Fechar.LargeImageIndex = (int)eIcones_32.Fechar;
+            barButtonItem_Processar.LargeImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Processar;
+            barButtonItem_Fechar.LargeImageIndex = (int)CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar;
 
             // The lookup is bound to the first table the procedure returns. It displays the
             // "Produto" column and stores prod_pkey, which Gerar_FCI later passes to

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using BriveVan.Componentes.Extensoes;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
+using DevExpress.DashboardWin;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using static CALTARIX.Winforms.Util.Funcoes_RibbonControl;
