@@ -333,19 +333,19 @@ namespace BriveVan.Fiscal
                     // Each stored mode is mapped to its radio index. The radio handler runs next
                     // and may clear or disable checkEdit_Ignorar_IVA_Ajustado, so the checkbox is
                     // set only after the handler.
-                    if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Sem_ST)
+                    if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Nao_Aplicar)
                     {
                         this.radioGroup_ICMS_ST.SelectedIndex = (int)eICMS_ST.Sem_ST;
                         this.radioGroup_ICMS_ST_SelectedIndexChanged(null, null);
                         this.checkEdit_Ignorar_IVA_Ajustado.Checked = false;
                     }
-                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_IVA)
+                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_IVA_Ajustado)
                     {
                         this.radioGroup_ICMS_ST.SelectedIndex = (int)eICMS_ST.Com_ST_IVA;
                         this.radioGroup_ICMS_ST_SelectedIndexChanged(null, null);
                         this.checkEdit_Ignorar_IVA_Ajustado.Checked = false;
                     }
-                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_IVA_pegandoIVAAjustado)
+                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_IVA_Fixo)
                     {
                         // Com_ST_IVA and Com_ST_IVA_pegandoIVAAjustado share one radio option. The
                         // checkbox tells them apart, and Salvar maps them back the same way.
@@ -353,37 +353,37 @@ namespace BriveVan.Fiscal
                         this.radioGroup_ICMS_ST_SelectedIndexChanged(null, null);
                         this.checkEdit_Ignorar_IVA_Ajustado.Checked = true;
                     }
-                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_DIferencial)
+                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_Diferencial_Aliquota)
                     {
                         this.radioGroup_ICMS_ST.SelectedIndex = (int)eICMS_ST.Com_ST_DIferencial;
                         this.radioGroup_ICMS_ST_SelectedIndexChanged(null, null);
                         this.checkEdit_Ignorar_IVA_Ajustado.Checked = false;
                     }
-                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_DIferencial_Com_Ajuste_Base_Destino_Alt_1)
+                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_Diferencial_Aliquota_Com_Ajuste_Base_Destino_Alt_1)
                     {
                         this.radioGroup_ICMS_ST.SelectedIndex = (int)eICMS_ST.Com_ST_DIferencial_Com_Ajuste_Base_Destino_Alt_1;
                         this.radioGroup_ICMS_ST_SelectedIndexChanged(null, null);
                         this.checkEdit_Ignorar_IVA_Ajustado.Checked = false;
                     }
-                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_DIferencial_Com_Ajuste_Base_Destino_Alt_2)
+                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_Diferencial_Aliquota_Com_Ajuste_Base_Destino_Alt_2)
                     {
                         this.radioGroup_ICMS_ST.SelectedIndex = (int)eICMS_ST.Com_ST_DIferencial_Com_Ajuste_Base_Destino_Alt_2;
                         this.radioGroup_ICMS_ST_SelectedIndexChanged(null, null);
                         this.checkEdit_Ignorar_IVA_Ajustado.Checked = false;
                     }
-                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_DIferencial_Com_Ajuste_Base_Destino_Alt_3)
+                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_Diferencial_Aliquota_Com_Ajuste_Base_Destino_Alt_3)
                     {
                         this.radioGroup_ICMS_ST.SelectedIndex = (int)eICMS_ST.Com_ST_DIferencial_Com_Ajuste_Base_Destino_Alt_3;
                         this.radioGroup_ICMS_ST_SelectedIndexChanged(null, null);
                         this.checkEdit_Ignorar_IVA_Ajustado.Checked = false;
                     }
-                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_DIferencial_Com_Ajuste_Base_Destino_Alt_4)
+                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_Diferencial_Aliquota_Com_Ajuste_Base_Destino_Alt_4)
                     {
                         this.radioGroup_ICMS_ST.SelectedIndex = (int)eICMS_ST.Com_ST_DIferencial_Com_Ajuste_Base_Destino_Alt_4;
                         this.radioGroup_ICMS_ST_SelectedIndexChanged(null, null);
                         this.checkEdit_Ignorar_IVA_Ajustado.Checked = false;
                     }
-                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_Diferencial_Aliquota_Especifica)
+                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_Diferencial_Aliquota_Com_Aliquota_Especifica)
                     {
                         this.radioGroup_ICMS_ST.SelectedIndex = (int)eICMS_ST.Com_ST_Diferencial_Aliquota_Especifica;
                         // The rate is set before the handler; the radio handler only changes
@@ -392,21 +392,21 @@ namespace BriveVan.Fiscal
                         this.radioGroup_ICMS_ST_SelectedIndexChanged(null, null);
                         this.checkEdit_Ignorar_IVA_Ajustado.Checked = false;
                     }
-                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_Formula_DIFAL)
+                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_DIFAL_Formula)
                     {
                         this.radioGroup_ICMS_ST.SelectedIndex = (int)eICMS_ST.Com_ST_Formula_DIFAL;
                         // The formula id is put in the lookup before the handler enables it.
                         this.searchLookUpEdit_Formula_DIFAL.EditValue = clsExcecao_Fiscal.Mapa_Fiscal_Formula_DIFAL.ID;
                         this.radioGroup_ICMS_ST_SelectedIndexChanged(null, null);
                     }
-                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_Formula_ST_IVA)
+                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_ST_IVA_Formula_AJUSTANDO_IVA_FORA_ESTADO)
                     {
                         this.radioGroup_ICMS_ST.SelectedIndex = (int)eICMS_ST.Com_ST_Formula_ST;
                         this.searchLookUpEdit_Formula_ST_IVA.EditValue = clsExcecao_Fiscal.Mapa_Fiscal_Formula_ST_IVA.ID;
                         this.radioGroup_ICMS_ST_SelectedIndexChanged(null, null);
                         this.checkEdit_Ignorar_IVA_Ajustado.Checked = false;
                     }
-                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_Formula_ST_IVA_pegandoIVAAjustado)
+                    else if (clsExcecao_Fiscal.Modalidade_ICMS_ST == BriveVan.Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_ST_IVA_Formula_SEM_AJUSTAR_IVA_FORA_ESTADO)
                     {
                         // Like the plain IVA pair, both formula ST modes share one radio option
                         // and differ only by the checkbox.
@@ -431,12 +431,12 @@ namespace BriveVan.Fiscal
                     }
                     // Runs after the ICMS-ST mode: choosing Sem_ST above forces the base option to
                     // "same reduction", and a stored type here overrides that.
-                    if (clsExcecao_Fiscal.ICMS_ST_BC_Aliquota_Destino_Tipo == BriveVan.Objetos.clsExcecao_Fiscal.eICMS_ST_BC_Aliquota_Destino_Tipo.Igual_ao_ICMS_Normal)
+                    if (clsExcecao_Fiscal.ICMS_ST_BC_Aliquota_Destino_Tipo == BriveVan.Objetos.clsExcecao_Fiscal.eICMS_ST_BC_Aliquota_Destino_Tipo.Utilizar_Mesma_Aliquota_ICMS_Proprio)
                     {
                         this.radioGroup_ICMS_ST_Base.SelectedIndex = (int)eICMS_ST_Reducao.Utilizar_Mesma_Reducao;
                         this.radioGroup_ICMS_ST_Base_SelectedIndexChanged(null, null);
                     }
-                    else if (clsExcecao_Fiscal.ICMS_ST_BC_Aliquota_Destino_Tipo == BriveVan.Objetos.clsExcecao_Fiscal.eICMS_ST_BC_Aliquota_Destino_Tipo.Alterado)
+                    else if (clsExcecao_Fiscal.ICMS_ST_BC_Aliquota_Destino_Tipo == BriveVan.Objetos.clsExcecao_Fiscal.eICMS_ST_BC_Aliquota_Destino_Tipo.Utilizar_Aliquota_Especifica)
                     {
                         // Verifica se foi um valor forçado a 100%
                         if (clsExcecao_Fiscal.ICMS_ST_BC_Aliquota_Destino == 100m)
@@ -865,45 +865,45 @@ namespace BriveVan.Fiscal
             }
             if (this.radioGroup_ICMS_ST.SelectedIndex == (int)eICMS_ST.Sem_ST)
             {
-                clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Sem_ST;
+                clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Nao_Aplicar;
             }
             else if (this.radioGroup_ICMS_ST.SelectedIndex == (int)eICMS_ST.Com_ST_IVA)
             {
                 // This is the inverse of the load mapping: the shared radio option is split into
                 // two stored modes by the checkbox.
                 if (!this.checkEdit_Ignorar_IVA_Ajustado.Checked)
-                    clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_IVA;
+                    clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_IVA_Ajustado;
                 else
-                    clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_IVA_pegandoIVAAjustado;
+                    clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_IVA_Fixo;
             }
             else if (this.radioGroup_ICMS_ST.SelectedIndex == (int)eICMS_ST.Com_ST_DIferencial)
             {
-                clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_DIferencial;
+                clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_Diferencial_Aliquota;
             }
             else if (this.radioGroup_ICMS_ST.SelectedIndex == (int)eICMS_ST.Com_ST_DIferencial_Com_Ajuste_Base_Destino_Alt_1)
             {
-                clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_DIferencial_Com_Ajuste_Base_Destino_Alt_1;
+                clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_Diferencial_Aliquota_Com_Ajuste_Base_Destino_Alt_1;
             }
             else if (this.radioGroup_ICMS_ST.SelectedIndex == (int)eICMS_ST.Com_ST_DIferencial_Com_Ajuste_Base_Destino_Alt_2)
             {
-                clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_DIferencial_Com_Ajuste_Base_Destino_Alt_2;
+                clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_Diferencial_Aliquota_Com_Ajuste_Base_Destino_Alt_2;
             }
             else if (this.radioGroup_ICMS_ST.SelectedIndex == (int)eICMS_ST.Com_ST_DIferencial_Com_Ajuste_Base_Destino_Alt_3)
             {
-                clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_DIferencial_Com_Ajuste_Base_Destino_Alt_3;
+                clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_Diferencial_Aliquota_Com_Ajuste_Base_Destino_Alt_3;
             }
             else if (this.radioGroup_ICMS_ST.SelectedIndex == (int)eICMS_ST.Com_ST_DIferencial_Com_Ajuste_Base_Destino_Alt_4)
             {
-                clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_DIferencial_Com_Ajuste_Base_Destino_Alt_4;
+                clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_Diferencial_Aliquota_Com_Ajuste_Base_Destino_Alt_4;
             }
             else if (this.radioGroup_ICMS_ST.SelectedIndex == (int)eICMS_ST.Com_ST_Diferencial_Aliquota_Especifica)
             {
-                clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_Diferencial_Aliquota_Especifica;
+                clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_Diferencial_Aliquota_Com_Aliquota_Especifica;
                 clsExcecao_Fiscal.DIFAL_Aliquota_Especifica = this.evranoTextEditNumero_DIFAL_Aliq_Especifica.Valor;
             }
             else if (this.radioGroup_ICMS_ST.SelectedIndex == (int)eICMS_ST.Com_ST_Formula_DIFAL)
             {
-                clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_Formula_DIFAL;
+                clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_DIFAL_Formula;
                 // EditValue is non-null here because simpleButton_Salvar_Click rejects formula
                 // modes without a selection.
                 clsExcecao_Fiscal.Mapa_Fiscal_Formula_DIFAL = new Objetos.clsMapa_Fiscal_Formula() { ID = this.searchLookUpEdit_Formula_DIFAL.EditValue.ToString() };
@@ -911,9 +911,9 @@ namespace BriveVan.Fiscal
             else if (this.radioGroup_ICMS_ST.SelectedIndex == (int)eICMS_ST.Com_ST_Formula_ST)
             {
                 if (!this.checkEdit_Ignorar_IVA_Ajustado.Checked)
-                    clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_Formula_ST_IVA;
+                    clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_ST_IVA_Formula_AJUSTANDO_IVA_FORA_ESTADO;
                 else
-                    clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.Com_ST_Formula_ST_IVA_pegandoIVAAjustado;
+                    clsExcecao_Fiscal.Modalidade_ICMS_ST = Objetos.clsExcecao_Fiscal.eModalidade_ICMS_ST.ICMS_ST_Aplicar_ST_IVA_Formula_SEM_AJUSTAR_IVA_FORA_ESTADO;
 
                 clsExcecao_Fiscal.Mapa_Fiscal_Formula_ST_IVA = new Objetos.clsMapa_Fiscal_Formula() { ID = this.searchLookUpEdit_Formula_ST_IVA.EditValue.ToString() };
             }
@@ -922,15 +922,15 @@ namespace BriveVan.Fiscal
             // apart only by a base value of 100.
             if (this.radioGroup_ICMS_ST_Base.SelectedIndex == (int)eICMS_ST_Reducao.Ignorar_Reducao)
             {
-                clsExcecao_Fiscal.ICMS_ST_BC_Aliquota_Destino_Tipo = Objetos.clsExcecao_Fiscal.eICMS_ST_BC_Aliquota_Destino_Tipo.Alterado;
+                clsExcecao_Fiscal.ICMS_ST_BC_Aliquota_Destino_Tipo = Objetos.clsExcecao_Fiscal.eICMS_ST_BC_Aliquota_Destino_Tipo.Utilizar_Aliquota_Especifica;
             }
             else if (this.radioGroup_ICMS_ST_Base.SelectedIndex == (int)eICMS_ST_Reducao.Utilizar_Mesma_Reducao)
             {
-                clsExcecao_Fiscal.ICMS_ST_BC_Aliquota_Destino_Tipo = Objetos.clsExcecao_Fiscal.eICMS_ST_BC_Aliquota_Destino_Tipo.Igual_ao_ICMS_Normal;
+                clsExcecao_Fiscal.ICMS_ST_BC_Aliquota_Destino_Tipo = Objetos.clsExcecao_Fiscal.eICMS_ST_BC_Aliquota_Destino_Tipo.Utilizar_Mesma_Aliquota_ICMS_Proprio;
             }
             else if (this.radioGroup_ICMS_ST_Base.SelectedIndex == (int)eICMS_ST_Reducao.Utilizar_Reducao_Diferente)
             {
-                clsExcecao_Fiscal.ICMS_ST_BC_Aliquota_Destino_Tipo = Objetos.clsExcecao_Fiscal.eICMS_ST_BC_Aliquota_Destino_Tipo.Alterado;
+                clsExcecao_Fiscal.ICMS_ST_BC_Aliquota_Destino_Tipo = Objetos.clsExcecao_Fiscal.eICMS_ST_BC_Aliquota_Destino_Tipo.Utilizar_Aliquota_Especifica;
                 clsExcecao_Fiscal.ICMS_ST_BC_Aliquota_Destino = this.evranoTextEditNumero_ICMS_ST_Base.Valor;
             }
 
