@@ -73,7 +73,7 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
 
             // A conferência de peso, quando há alerta, vai colada nesta legenda – texto curto, fica visível o tempo todo.
             // Definido uma vez só aqui: os títulos não mudam com os totais, que são recalculados a cada alteração.
-            if (myDesdobramento.Modo == Negocios.DFe.Pre_DFe.Pre_DFe_NFe_Desdobramento.eModo.Vincular)
+            if (myDesdobramento.Modo == Negocios.DFe.Pre_DFe.Pre_DFe_NFe_Desdobramento.eModo.Novo)
             {
                 myTexto_Origem = string.Format("Item <b>{0}</b> do XML: <b>{1}</b>{2}", myDesdobramento.nItem_XML, myDesdobramento.Descricao_Origem, zQuantidade_Origem);
             }

@@ -128,7 +128,7 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
             myPre_DFe_NFe_Validador.PropertyChanged += (s, e) =>
             {
                 // Se a propriedade alterada for o usuario de customizacao chama o metodo para atualizar
-                if (e.PropertyName == nameof(Pre_DFe_NFe_Validador.Customizacao))
+                if (e.PropertyName == "Customizacao")
                     _Informar_Customizacao();
             };
         }
