@@ -90,6 +90,9 @@ namespace BriveVan.Componentes.Filtros
         public string CALTARIX_Filial_Interceptacao { get; set; } = string.Empty;
         /// <summary>The condition the F3 product search adds to its WHERE (empty: every product).</summary>
         public string CALTARIX_Complemento_WHERE { get; set; } = string.Empty;
+        /// <summary>Whether an inactive product may be picked (as in CALTARIXFiltro_Produto_Persistencia_Multi); an inactive one is left out when not.</summary>
+        [System.ComponentModel.DefaultValue(true)]
+        public bool CALTARIX_Permitir_Inativos { get; set; } = true;
         public CALTARIXFiltro_Produto_Persistencia_Single()
         {
             InitializeComponent();
@@ -124,7 +127,7 @@ namespace BriveVan.Componentes.Filtros
                 myConexao.Fechar();
             }
 
-            if (objProduto != null)
+            if (objProduto != null && (CALTARIX_Permitir_Inativos || objProduto.Ativo))
             {
                 // Whatever is found is written back into the event args so the picker can show its
                 // key, code and description.

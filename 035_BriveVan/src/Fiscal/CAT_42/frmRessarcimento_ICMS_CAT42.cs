@@ -1434,7 +1434,7 @@ namespace BriveVan.Fiscal.CAT_42
 					objRegistro_0150.Nome 	 = (objFornecedor.Razao_Social);
 
 
-					if (objFornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Fisica)
+					if (objFornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Pessoa_Fisica)
 					{
 						objRegistro_0150.CPF = CALTARIX.Funcoes.Texto.Pegar_Numeros(objFornecedor.CPF);
 						objRegistro_0150.IE  = ("ISENTO");
@@ -1471,7 +1471,7 @@ namespace BriveVan.Fiscal.CAT_42
 					objRegistro_0150.REG       = ("0150");
 					objRegistro_0150.Nome      = (objCliente.Razao_Social);
 					
-					if (objCliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Fisica)
+					if (objCliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Fisica)
 					{
 						objRegistro_0150.CPF = (CALTARIX.Funcoes.Texto.Pegar_Numeros(objCliente.CPF));
 						objRegistro_0150.IE = ("ISENTO");
