@@ -60,7 +60,7 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
             // The key "-1" stands for no tag. It is sent as null so that this level is cleared.
             // Otherwise only the ID is filled in on the new object.
             if (chave != "-1")
-                myPre_DFe_NFe_Validador.Alterar_TAG_Atencao(new clsPre_DFe_NFe_Marcacoes() { ID = chave }, nivel);
+                myPre_DFe_NFe_Validador.Alterar_TAG_Atencao(new clsPre_DFe_NFe_Marcacoes(Sessao.Sessao_Atual) { ID = chave }, nivel);
             else
                 myPre_DFe_NFe_Validador.Alterar_TAG_Atencao(null, nivel);
         }
@@ -101,7 +101,7 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
 
             // As with the tags, the key "-1" clears the collection type instead of setting one.
             if (chave != "-1")
-                myPre_DFe_NFe_Validador.Alterar_Tipo_de_Coleta(new clsPre_DFe_NFe_Tipo_Coleta() { ID = chave });
+                myPre_DFe_NFe_Validador.Alterar_Tipo_de_Coleta(new clsPre_DFe_NFe_Tipo_Coleta(Sessao.Sessao_Atual) { ID = chave });
             else
                 myPre_DFe_NFe_Validador.Alterar_Tipo_de_Coleta(null);
         }
