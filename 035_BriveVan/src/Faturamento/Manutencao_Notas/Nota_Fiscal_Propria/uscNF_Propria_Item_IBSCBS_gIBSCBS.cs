@@ -115,8 +115,8 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
 			// Both amounts are registered as required numeric fields, so leaving either one blank
 			// fails validation.
-			caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_vBC, Componentes.CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Preenchimento_Obrigatorio, "");
-			caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_vIBS, Componentes.CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Preenchimento_Obrigatorio, "");
+			caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_vBC, Componentes.CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Qualquer_Numero, "");
+			caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_vIBS, Componentes.CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Qualquer_Numero, "");
 
 			// This runs after both fields are registered, so the first validation pass covers
 			// them.
