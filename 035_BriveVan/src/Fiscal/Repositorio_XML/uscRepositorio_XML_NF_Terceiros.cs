@@ -619,11 +619,11 @@ namespace BriveVan.Fiscal.Repositorio_XML
             objRibbonPageGroup_Terceiros.Tag = "##";
 
             BarButtonItem objBotao_Ler_Nota_XML = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Terceiros, "Anexar Arquivos XML", "barButtonItem_Terceiros_Importar",
-                                                    CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.import_16x16_white, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.import_16x16_white);
+                                                    CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Anexo_1, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Anexo_1);
             objBotao_Ler_Nota_XML.ItemClick += new ItemClickEventHandler(ObjBotao_Importar_XML_ItemClick);
 
             BarButtonItem objBotao_Importar_Email = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Terceiros, "Anexar Arquivos XML", "barButtonItem_Terceiros_Importar_Email",
-                                                    CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.email_16x16_white, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.email_16x16_white);
+                                                    CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Email_1, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Email_1);
             objBotao_Importar_Email.ItemClick += new ItemClickEventHandler(ObjBotao_Importar_XML_Email_ItemClick);
 
             //-------------Criar Grupo------------------//
@@ -631,7 +631,7 @@ namespace BriveVan.Fiscal.Repositorio_XML
             objRibbonPageGroup_Fechar.Tag = "##";
 
             BarButtonItem objBotao_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar",
-                                            CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar_16x16_white, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar_16x16_white);
+                                            CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar);
             objBotao_Fechar.ItemClick += new ItemClickEventHandler(ObjBotao_Fechar_ItemClick);
         }
 
