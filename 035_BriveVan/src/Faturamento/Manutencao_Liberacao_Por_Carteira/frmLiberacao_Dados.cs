@@ -1,6 +1,7 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using BriveVan.Componentes.Extensoes;
 
 namespace BriveVan.Faturamento.Manutencao_Liberacao_Por_Carteira
 {
@@ -21,7 +22,7 @@ namespace BriveVan.Faturamento.Manutencao_Liberacao_Por_Carteira
         }
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.APROVAR_VALOR, Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Ok, Salvar, false);
 
             myDados.Dock = DockStyle.Fill;
             this.Controls.Add(myDados);
