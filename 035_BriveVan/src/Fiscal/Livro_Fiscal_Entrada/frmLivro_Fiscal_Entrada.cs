@@ -29,7 +29,7 @@ namespace BriveVan.Fiscal.Livro_Fiscal_Entrada
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.eFT_ExibeMensagemPergunta, this.Salvar, false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, this.Salvar, false);
             this.myUsc_Livro_Fiscal_Entrada.Dock = DockStyle.Fill;
             this.Controls.Add(this.myUsc_Livro_Fiscal_Entrada);
             // A Fill-docked control must be in front of other docked controls so it takes only the
