@@ -69,6 +69,7 @@ namespace BriveVan.Fiscal.Manutencao_Nota_Terceiros
         public void Criar_Ribbon(RibbonPage objRibbonPage)
         {
             RibbonPageGroup objGrupo = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Principal", "ribbonPageGroup_Principal");
+            objGrupo.Tag = "##"; // removed by the navigation menu when another view is chosen
             Funcoes_RibbonControl.Criar_Botao(objGrupo, "Atualizar", "barButtonItem_Atualizar", eIcones_ImageIndex_16_32.Atualizar, eIcones_ImageIndex_16_32.Atualizar).ItemClick += (s, e) =>
             {
                 object objFocado = gridView_Sintetico.GetFocusedRow();
