@@ -49,6 +49,8 @@ namespace BriveVan.Objetos
         public string ID { get; set; } = string.Empty;
 
         public string Frase { get; set; } = string.Empty;
+        /// <summary>The field name the message form's validation shows for Frase (the name Salvar's error gives).</summary>
+        public static readonly string[] Validacao_Frase = { "Frase" };
         public string Autor { get; set; } = string.Empty;
         public DateTime Data_Alteracao { get; private set; } = DateTime.MinValue;
         public string Usuario_Alteracao { get; private set; } = string.Empty;

@@ -36,9 +36,9 @@ namespace BriveVan.Consultas.BI_Studio
             Guidelines.Ajustar_UI_Tela_Alreraa
             (
                 this
-                , Tamanho: Guidelines.eTamanho_Imagem_Botao.Imagem_16
+                , Tamanho_Imagem_Botao: Guidelines.eTamanho_Imagem_Botao.Imagem_16
                 , Tipo_Acao_Desistencia: Guidelines.eTipo_Acao_Desistencia.Fechar
-                , Acao_Fechar: new Action(() => { this.Close(); })
+                , actionDesistencia: new Action(() => { this.Close(); })
             );
 
             base.Icon = System.Drawing.Icon.FromHandle(CALTARIX.Resources.Icones_48.Token_1.GetHicon());

@@ -25,9 +25,9 @@ namespace BriveVan.Consultas.BI_Studio
             // The group and item are added inside a begin/end update pair; the item is selected
             // only after EndUpdate.
             this.caltarixMenu_Navegacao_XXXXX.CALTARIX_BeginUpdate();
-            this.caltarixMenu_Navegacao_XXXXX.CALTARIX_Adicionar_Grupo(Texto: "Opções", Expanded: true);
+            this.caltarixMenu_Navegacao_XXXXX.CALTARIX_Adicionar_Grupo(sDescricao: "Opções", Expanded: true);
 
-            this.caltarixMenu_Navegacao_XXXXX.CALTARIX_Adicionar_Item(Texto: "Sintético", Controle: this.myManutencao_XXXXX_Sintetico, Expanded: true);
+            this.caltarixMenu_Navegacao_XXXXX.CALTARIX_Adicionar_Item(sDescricao: "Sintético", objControle_Vinculado: this.myManutencao_XXXXX_Sintetico);
 
             this.caltarixMenu_Navegacao_XXXXX.CALTARIX_EndUpdate();
             this.caltarixMenu_Navegacao_XXXXX.CALTARIX_Selecionar_Item(this.myManutencao_XXXXX_Sintetico);

@@ -251,7 +251,7 @@ namespace BriveVan.Consultas.BI_Studio
             if (gridView_Sintetico.FocusedRowHandle < 0) return;
 
             frmBI_Studio_Alterar objForm = new frmBI_Studio_Alterar();
-            objForm.Carregar(new clsDashboard() { ID = gridView_Sintetico.GetFocusedRowCellValue("dashb_id").ToString().CALTARIX_ToInt32() });
+            objForm.Carregar(new clsDashboard(Util.Sessao.Sessao_Atual) { ID = gridView_Sintetico.GetFocusedRowCellValue("dashb_id").ToString().CALTARIX_ToInt32() });
 
             if (objForm.ShowDialog() == DialogResult.OK)
             {

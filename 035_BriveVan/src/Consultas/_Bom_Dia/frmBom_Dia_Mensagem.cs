@@ -59,7 +59,7 @@ namespace BriveVan.Consultas._Bom_Dia
 		private void Inicializar_Componentes()
         {
 			/* Ajustar tela para síncrona com botões padrão */
-			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.eTP_Conf_1, Salvar);
+			this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar);
 
 			/* Validação */
 			caltarixValidacao.CALTARIX_Adicionar_Controle(memoEdit_Frase, clsMensagem.Validacao_Frase[0]);
@@ -107,7 +107,7 @@ namespace BriveVan.Consultas._Bom_Dia
 			/* Validação */
 			if (!caltarixValidacao.CALTARIX_Executar_Validacao()) return;
 			// Answering No keeps the form open with the edits intact.
-			if (Util.Mensagem.Exibir_Pergunta_Sim_Nao_Salvar() == DialogResult.No) return;
+			if (Util.Mensagem.Exibir_Pergunta_Sim_Nao_Salvar(ID) == DialogResult.No) return;
 
 			ConexaoSqlClient objConexao = null;
 			try
