@@ -54,8 +54,8 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
          caltarixPivotTable.CALTARIX_Carregar_Layouts_PivotTable(new Guid(myPivot_Layout_ID), Util.Logon.Usuario_Logado);
          // The Design tab is hidden and the Analyzer tab selected, so users open straight into
          // analysis.
-         caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.CALTARIXPivotTable_Design_View);
-         caltarixPivotTable.CALTARIX_Selecionar_Tab(CALTARIXPivotTable.eTAB_Selecionado.CALTARIXPivotTable_Analyzer_View);
+         caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Grid);
+         caltarixPivotTable.CALTARIX_Selecionar_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_PivotTable);
       }
 
       public void Carregar()
@@ -123,8 +123,8 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
          // CALTARIX_Painel_Filtros is still null when this runs from the constructor.
          caltarixPivotTable.CALTARIX_Setar_Painel_Filtro(CALTARIX_Painel_Filtros);
          caltarixPivotTable.CALTARIX_Carregar_Layouts_PivotTable(new Guid(myPivot_Layout_ID), Util.Logon.Usuario_Logado);
-         caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.CALTARIXPivotTable_Design_View);
-         caltarixPivotTable.CALTARIX_Selecionar_Tab(CALTARIXPivotTable.eTAB_Selecionado.CALTARIXPivotTable_Analyzer_View);
+         caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Grid);
+         caltarixPivotTable.CALTARIX_Selecionar_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_PivotTable);
       }
 
       public void Carregar()

@@ -121,9 +121,9 @@ namespace BriveVan.Compras.Manutencao_Requisicao_Compra
             // The form's OK button runs Processar, which validates and saves the mappings.
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, this.Processar, true);
 
-            simpleButton_Pesquisar.CALTARIX_Ajustar_Icone(Resources.Icones_16.Buscar, ImageLocation.TopCenter, ImageAlignToText.LeftCenter);
-            simpleButton_Vincular.CALTARIX_Ajustar_Icone(Resources.Icones_16.Adicionar, ImageLocation.TopCenter, ImageAlignToText.LeftCenter);
-            simpleButton_Desfazer.CALTARIX_Ajustar_Icone(Resources.Icones_16.Remover, ImageLocation.TopCenter, ImageAlignToText.LeftCenter);
+            simpleButton_Pesquisar.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Icones_16.Buscar, ImageLocation.TopCenter, ImageAlignToText.LeftCenter);
+            simpleButton_Vincular.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Icones_16.Adicionar, ImageLocation.TopCenter, ImageAlignToText.LeftCenter);
+            simpleButton_Desfazer.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Icones_16.Remover, ImageLocation.TopCenter, ImageAlignToText.LeftCenter);
 
             var gridAtributos = new ExtGridView.GridView_Atributos()
             {
@@ -721,7 +721,7 @@ namespace BriveVan.Compras.Manutencao_Requisicao_Compra
                     }
 
                     clsRestricoes restricoesLog = new clsRestricoes();
-                    restricoesLog.Adicionar(listErros);
+                    foreach (Exception objErro in listErros) restricoesLog.Adicionar(objErro.Message, false);
 
                     restricoesLog.Validar(strLogAuditoriaIDs, strLogAuditoriaChave,
                         GetType().FullName + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + "()", strTextoErro, null);

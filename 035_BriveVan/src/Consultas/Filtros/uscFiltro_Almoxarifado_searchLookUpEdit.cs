@@ -110,12 +110,12 @@ namespace BriveVan.Consultas.Filtros
         }
 
         /// <summary>
-        /// Nenhum means no condition on that flag, so this overload lists every warehouse the user
+        /// Indiferente means no condition on that flag, so this overload lists every warehouse the user
         /// may access.
         /// </summary>
         public void CALTARIX_Carregar(CALTARIX.ConexaoSqlClient objConexao)
         {
-            CALTARIX_Carregar(objConexao, Objetos.clsAlmoxarifado.eObr_Almx.Nenhum, Objetos.clsAlmoxarifado.eObr_Almx.Nenhum, Objetos.clsAlmoxarifado.eObr_Almx.Nenhum, Objetos.clsAlmoxarifado.eObr_Almx.Nenhum, Objetos.clsAlmoxarifado.eObr_Almx.Nenhum, Objetos.clsAlmoxarifado.eObr_Almx.Nenhum);
+            CALTARIX_Carregar(objConexao, Objetos.clsAlmoxarifado.eObr_Almx.Indiferente, Objetos.clsAlmoxarifado.eObr_Almx.Indiferente, Objetos.clsAlmoxarifado.eObr_Almx.Indiferente, Objetos.clsAlmoxarifado.eObr_Almx.Indiferente, Objetos.clsAlmoxarifado.eObr_Almx.Indiferente, Objetos.clsAlmoxarifado.eObr_Almx.Indiferente);
         }
 
         public void CALTARIX_Carregar(CALTARIX.ConexaoSqlClient objConexao, Objetos.clsAlmoxarifado.eObr_Almx Vendas, Objetos.clsAlmoxarifado.eObr_Almx Recebimento, Objetos.clsAlmoxarifado.eObr_Almx WIP, Objetos.clsAlmoxarifado.eObr_Almx Terceiros, Objetos.clsAlmoxarifado.eObr_Almx Quarentena, Objetos.clsAlmoxarifado.eObr_Almx Consumo)
@@ -129,40 +129,40 @@ namespace BriveVan.Consultas.Filtros
             sbSQL.Append("FROM Almoxarifados ");
             sbSQL.Append("WHERE ");
 
-            // Sim requires the flag to be 1, Nao requires 0, and any other value adds no
+            // Obrigatorio requires the flag to be 1, Proibido requires 0, and any other value adds no
             // condition.
-            if (Vendas == Objetos.clsAlmoxarifado.eObr_Almx.Sim)
+            if (Vendas == Objetos.clsAlmoxarifado.eObr_Almx.Obrigatorio)
                 sbSQL.Append("almx_venda = 1 AND ");
-            else if (Vendas == Objetos.clsAlmoxarifado.eObr_Almx.Nao)
+            else if (Vendas == Objetos.clsAlmoxarifado.eObr_Almx.Proibido)
                 sbSQL.Append("almx_venda = 0 AND ");
 
-            if (Recebimento == Objetos.clsAlmoxarifado.eObr_Almx.Sim)
+            if (Recebimento == Objetos.clsAlmoxarifado.eObr_Almx.Obrigatorio)
                 sbSQL.Append("almx_recebimento = 1 AND ");
-            else if (Recebimento == Objetos.clsAlmoxarifado.eObr_Almx.Nao)
+            else if (Recebimento == Objetos.clsAlmoxarifado.eObr_Almx.Proibido)
                 sbSQL.Append("almx_recebimento = 0 AND ");
 
-            if (WIP == Objetos.clsAlmoxarifado.eObr_Almx.Sim)
+            if (WIP == Objetos.clsAlmoxarifado.eObr_Almx.Obrigatorio)
                 sbSQL.Append("almx_wip = 1 AND ");
-            else if (WIP == Objetos.clsAlmoxarifado.eObr_Almx.Nao)
+            else if (WIP == Objetos.clsAlmoxarifado.eObr_Almx.Proibido)
                 sbSQL.Append("almx_wip = 0 AND ");
 
-            if (Terceiros == Objetos.clsAlmoxarifado.eObr_Almx.Sim)
+            if (Terceiros == Objetos.clsAlmoxarifado.eObr_Almx.Obrigatorio)
                 sbSQL.Append("almx_terceiros = 1 AND ");
-            else if (Terceiros == Objetos.clsAlmoxarifado.eObr_Almx.Nao)
+            else if (Terceiros == Objetos.clsAlmoxarifado.eObr_Almx.Proibido)
                 sbSQL.Append("almx_terceiros = 0 AND ");
 
-            if (Quarentena == Objetos.clsAlmoxarifado.eObr_Almx.Sim)
+            if (Quarentena == Objetos.clsAlmoxarifado.eObr_Almx.Obrigatorio)
                 sbSQL.Append("almx_quarentena = 1 AND ");
-            else if (Quarentena == Objetos.clsAlmoxarifado.eObr_Almx.Nao)
+            else if (Quarentena == Objetos.clsAlmoxarifado.eObr_Almx.Proibido)
                 sbSQL.Append("almx_quarentena = 0 AND ");
 
-            if (Consumo == Objetos.clsAlmoxarifado.eObr_Almx.Sim)
+            if (Consumo == Objetos.clsAlmoxarifado.eObr_Almx.Obrigatorio)
                 sbSQL.Append("almx_consumo = 1 AND ");
-            else if (Consumo == Objetos.clsAlmoxarifado.eObr_Almx.Nao)
+            else if (Consumo == Objetos.clsAlmoxarifado.eObr_Almx.Proibido)
                 sbSQL.Append("almx_consumo = 0 AND ");
 
             // Every optional filter above ends in "AND ", so this group always completes the
-            // WHERE. When every flag is Nenhum, the WHERE holds only this group.
+            // WHERE. When every flag is Indiferente, the WHERE holds only this group.
             sbSQL.Append("(");
             // A warehouse with no rows in Almoxarifados_Usuario is visible to every user.
             sbSQL.Append("    (SELECT COUNT(0) FROM Almoxarifados_Usuario WHERE almus_almx_fkey = almx_pkey) = 0");
