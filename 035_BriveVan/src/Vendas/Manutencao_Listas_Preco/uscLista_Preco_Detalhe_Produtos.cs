@@ -263,10 +263,10 @@ namespace BriveVan.Vendas.Manutencao_Listas_Preco
             RibbonPageGroup objRibbonPageGroup_Principal = objRibbonPage.CALTARIX_Criar_Grupo("Lista de Preço", "ribbonPageGroup_Principal");
             objRibbonPageGroup_Principal.Tag = "##";
 
-            BarButtonItem objBotao_Add_Prod_Todos = objRibbonPageGroup_Principal.CALTARIX_Criar_Botao("Adicionar todos os produtos ausentes", "barButtonItem_Add_Prod_Todos", null, Resources.Icones_16.Vazio, Resources.Icones_32.Vazio, null, false, false);
+            BarButtonItem objBotao_Add_Prod_Todos = objRibbonPageGroup_Principal.CALTARIX_Criar_Botao("Adicionar todos os produtos ausentes", "barButtonItem_Add_Prod_Todos", CALTARIX.Resources.Icones_16.Vazio, CALTARIX.Resources.Icones_32.Vazio, null, false, false);
             objBotao_Add_Prod_Todos.ItemClick += BarButtonItem_Add_Prod_Todos_ItemClick;
 
-            BarButtonItem objBotao_Add_Prod_Avulso = objRibbonPageGroup_Principal.CALTARIX_Criar_Botao("Adicionar produto individualmente", "barButtonItem_Add_Prod_Avulso", null, Resources.Icones_16.Vazio, Resources.Icones_32.Vazio, null, false, false);
+            BarButtonItem objBotao_Add_Prod_Avulso = objRibbonPageGroup_Principal.CALTARIX_Criar_Botao("Adicionar produto individualmente", "barButtonItem_Add_Prod_Avulso", CALTARIX.Resources.Icones_16.Vazio, CALTARIX.Resources.Icones_32.Vazio, null, false, false);
             objBotao_Add_Prod_Avulso.ItemClick += BarButtonItem_Add_Prod_Avulso_ItemClick;
 
             BarSubItem objBotao_Add_Produtos = objRibbonPageGroup_Principal.CALTARIX_Criar_BarSubItem("Adicionar Itens à Lista", "barSubItem_Adicionar_Produtos", svgImageCollection["addparagraphtotableofcontents"]);

@@ -126,7 +126,7 @@ namespace BriveVan.Vendas.Manutencao_Listas_Preco
 
         private void Atualizar_Grid(string sID_Item_Selecionado)
         {
-            CALTARIX_Trabalho_Iniciar(gridControl_Sintetico);
+            gridControl_Sintetico.CALTARIX_Trabalho_Iniciar();
 
             var locConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
             var locStored = new CALTARIX.Stored_Procedure("sp_uscManutencao_Listas_Preco_Sintetico_Atualizar_Grid");
@@ -177,7 +177,7 @@ namespace BriveVan.Vendas.Manutencao_Listas_Preco
 
             Gerenciar_Ribbon();
 
-            CALTARIX_Trabalho_Descansar(gridControl_Sintetico);
+            gridControl_Sintetico.CALTARIX_Trabalho_Descansar();
         }
 
         private void Gerenciar_Ribbon()
@@ -189,8 +189,8 @@ namespace BriveVan.Vendas.Manutencao_Listas_Preco
                 // Criar_Ribbon has set myRibbonControl leaves the buttons untouched.
                 var locChaves = gridView_Sintetico.CALTARIX_Pegar_Chaves("prolp_id", false);
 
-                CALTARIX_FindBarButtonItemByName(myRibbonControl, "barButtonItem_Produtos", false).Enabled = (locChaves.Count == 1);
-                CALTARIX_FindBarButtonItemByName(myRibbonControl, "barButtonItem_Alterar", false).Enabled = (locChaves.Count == 1);
+                myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Produtos", false).Enabled = (locChaves.Count == 1);
+                myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Alterar", false).Enabled = (locChaves.Count == 1);
             }
             catch
             {
