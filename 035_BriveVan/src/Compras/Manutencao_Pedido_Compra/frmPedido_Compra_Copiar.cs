@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 
-using static BriveVan.Util.Funcoes;
 
 namespace BriveVan.Compras.Manutencao_Pedido_Compra
 {

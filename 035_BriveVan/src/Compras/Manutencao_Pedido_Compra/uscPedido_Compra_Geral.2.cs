@@ -53,7 +53,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
             layoutControlItem_Filial_Faturamento.Visibility = LayoutVisibility.Never;
 
             // Moeda
-            comboBoxEdit_Moeda.CALTARIX_Carregar_Moeda(cnx, false, string.Empty, clsMoeda.eCarregarTodosOpt.Caracter);
+            comboBoxEdit_Moeda.CALTARIX_Carregar_Moeda(cnx, false, string.Empty, clsMoeda.eCarregarTodosOpt.Todos);
             comboBoxEdit_Moeda.ReadOnly = true;
 
             // Tipo Pedido Compra
@@ -65,11 +65,11 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 
             // Condição Pagto
             caltarixFiltro_Condicao_Pagto_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
-            caltarixFiltro_Condicao_Pagto_searchLookUpEdit.CALTARIX_Carregar(cnx, CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Restricoes, false);
+            caltarixFiltro_Condicao_Pagto_searchLookUpEdit.CALTARIX_Carregar(cnx, CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Apenas_Compra, false);
 
             // Plano Contas
             caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
-            caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Carregar(cnx, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Exibir_Apenas_ativos);
+            caltarixFiltro_Plano_Contas_searchLookUpEdit.CALTARIX_Carregar(cnx, CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Pagar);
 
             // Carteira do Título
             comboBoxEdit_Carteira_Titulos.CALTARIX_Carregar_Carteira_Titulo(cnx, true, string.Empty);

@@ -5,6 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
+using BriveVan.Componentes.Extensoes;
 namespace BriveVan.Compras.Manutencao_Pedido_Compra
 {
     public partial class uscPedido_Compra_Geral : DevExpress.XtraEditors.XtraUserControl
@@ -275,13 +276,13 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                         }
                         if (myForm.CALTARIX_UserControl_Copiar.Copiar_Tipo_Frete)
                         {
-                            // Every freight type other than CIF or FOB, including Outros, is shown
+                            // Every freight type other than CIF or FOB, including Outro, is shown
                             // as "OUTRO".
                             if(myOrigem.Tipo_Frete == BriveVan.Objetos.clsPedido_Compra.eTipo_Frete.CIF)
                                 this.radioGroup_Tipo_Frete.EditValue = "CIF";
                             else if (myOrigem.Tipo_Frete == BriveVan.Objetos.clsPedido_Compra.eTipo_Frete.FOB)
                                 this.radioGroup_Tipo_Frete.EditValue = "FOB";
-                            else if (myOrigem.Tipo_Frete == BriveVan.Objetos.clsPedido_Compra.eTipo_Frete.Outros)
+                            else if (myOrigem.Tipo_Frete == BriveVan.Objetos.clsPedido_Compra.eTipo_Frete.Outro)
                                 this.radioGroup_Tipo_Frete.EditValue = "OUTRO";
                             else
                                 this.radioGroup_Tipo_Frete.EditValue = "OUTRO";
