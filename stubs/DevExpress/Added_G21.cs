@@ -15,9 +15,11 @@ namespace DevExpress.DataAccess.EntityFramework { static class NamespaceMarker_G
 // ---------------------------------------------------------------------------------------------------------------
 namespace DevExpress.Data
 {
+    /// <summary>A parameter as expressions and dashboards see it (the reporting stand-in, which references this one, uses the same type).</summary>
     public partial interface IParameter
     {
         string Name { get; }
+        System.Type Type { get; }
         object Value { get; set; }
     }
 }
