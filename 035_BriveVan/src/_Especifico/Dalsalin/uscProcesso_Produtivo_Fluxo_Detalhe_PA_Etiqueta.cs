@@ -17,7 +17,7 @@ using DevExpress.XtraPrinting.BarCode;
 using DevExpress.XtraGrid;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraLayout;
-using Util = CALTARIX.Funcoes;
+using static BriveVan.Util;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 
@@ -119,7 +119,7 @@ namespace BriveVan._Especifico.Dalsalin
                 ConexaoSqlClient con = null;
                 try
                 {
-                    con = new ConexaoSqlClient(CALTARIX.Funcoes.Logon.String_Conexao);
+                    con = new ConexaoSqlClient(Logon.String_Conexao);
 
                     // limpa seleção dos registros anteriores marcados para impressão pelo usuário
                     con.Executar_Sql("UPDATE Meat_Lote_Fabricacao_PA_Etiquetas SET mletq_tag_selecao = NULL WHERE mletq_tag_selecao = " + Sessao.Sessao_Atual.ID);
@@ -288,7 +288,7 @@ namespace BriveVan._Especifico.Dalsalin
         /// </summary>
         public void Atualizar_Grid()
         {
-            ConexaoSqlClient con = new ConexaoSqlClient(CALTARIX.Funcoes.Logon.String_Conexao);
+            ConexaoSqlClient con = new ConexaoSqlClient(Logon.String_Conexao);
 
             Stored_Procedure sp = new Stored_Procedure("sp_Dalsalin_uscProcesso_Produtivo_Fluxo_Detalhe_PA_Etiqueta_Atualizar_Grid");
             sp.Adicionar_Parametro("@mlfbr_id", SqlDbType.Int, myMlfbr_id, false);
@@ -308,7 +308,7 @@ namespace BriveVan._Especifico.Dalsalin
             ConexaoSqlClient con = null;
             try
             {
-                con = new ConexaoSqlClient(CALTARIX.Funcoes.Logon.String_Conexao);
+                con = new ConexaoSqlClient(Logon.String_Conexao);
 
                 Stored_Procedure sp = new Stored_Procedure("sp_Dalsalin_uscProcesso_Produtivo_Fluxo_Detalhe_PA_Etiqueta_Gerar_Etiquetas");
                 sp.Adicionar_Parametro("@mlfbr_id", SqlDbType.Int, myMlfbr_id, false);

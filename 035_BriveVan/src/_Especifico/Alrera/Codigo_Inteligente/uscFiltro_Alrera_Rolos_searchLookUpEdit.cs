@@ -51,7 +51,7 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
                 {
                     if (!this.DesignMode)
                     {
-                        BriveVan.Objetos.clsProduto objProduto = new BriveVan.Objetos.clsProduto(CALTARIX.Util.Sessao.Sessao_Atual);
+                        BriveVan.Objetos.clsProduto objProduto = new BriveVan.Objetos.clsProduto(BriveVan.Util.Sessao.Sessao_Atual);
                         objProduto.Pkey = searchLookUpEdit_Rolo.EditValue.ToString();
                         // Gives the description shown in the list for this key, so it follows the
                         // loaded data.

@@ -95,7 +95,7 @@ namespace BriveVan._Especifico.Nornevo.Drummer
                 }
                 catch (Exception ex)
                 {
-                    ex.Processar_Erro();
+                    Erros.Processar_Erro(ex);
                 }
                 finally
                 {

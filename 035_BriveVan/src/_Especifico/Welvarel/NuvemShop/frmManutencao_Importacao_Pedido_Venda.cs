@@ -27,7 +27,7 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
         {
             this.uscMenu_Navegacao_Importaca_Pedido.CALTARIX_BeginUpdate();
             this.uscMenu_Navegacao_Importaca_Pedido.CALTARIX_Adicionar_Grupo("Opções", null);
-            this.uscMenu_Navegacao_Importaca_Pedido.CALTARIX_Adicionar_Item("Sintético", this.myManutencao_Importacao_Lista_Preco, tipoCRUD: true);
+            this.uscMenu_Navegacao_Importaca_Pedido.CALTARIX_Adicionar_Item("Sintético", this.myManutencao_Importacao_Lista_Preco);
             this.uscMenu_Navegacao_Importaca_Pedido.CALTARIX_EndUpdate();
             // Selecting the item fires the handler, so the ribbon commands and data load during
             // construction.

@@ -37,7 +37,7 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
         {
             this.uscMenu_Navegacao.CALTARIX_BeginUpdate();
             this.uscMenu_Navegacao.CALTARIX_Adicionar_Grupo("Opções", null);
-            this.uscMenu_Navegacao.CALTARIX_Adicionar_Item("Sintético", this.myManutencao_NuvemShop_Produtos, tipoCRUD: true);
+            this.uscMenu_Navegacao.CALTARIX_Adicionar_Item("Sintético", this.myManutencao_NuvemShop_Produtos);
             this.uscMenu_Navegacao.CALTARIX_EndUpdate();
             // Fires the handler above, which builds the ribbon and loads the products when the
             // form first loads.

@@ -103,7 +103,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
                 if (erro != null)
                 {
                     CALTARIX_Trabalhando = false;
-                    global::Util.Erros.Processar_Erro(erro);
+                    BriveVan.Util.Erros.Processar_Erro(erro);
                     return;
                 }
 
@@ -113,7 +113,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
             catch (Exception erro)
             {
                 CALTARIX_Trabalhando = false;
-                global::Util.Erros.Processar_Erro(erro);
+                BriveVan.Util.Erros.Processar_Erro(erro);
             }
             finally
             {
@@ -134,7 +134,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
             CALTARIX.ConexaoSqlClient conSQL = null;
             try
             {
-                conSQL = new CALTARIX.ConexaoSqlClient(global::Util.Logon.String_Conexao);
+                conSQL = new CALTARIX.ConexaoSqlClient(BriveVan.Util.Logon.String_Conexao);
                 conSQL.Carregar_Stored_Procedure(objSP);
                 return null;
             }
