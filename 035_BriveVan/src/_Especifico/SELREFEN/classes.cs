@@ -233,7 +233,7 @@ namespace BriveVan._Especifico.SELREFEN
                         double Preco_ES_Atual = 0;
 
                         if(!Importar)
-                            Pegar_Preco_Venda_Atual(objConexao, objProduto.ID, objCliente.ID, ref Preco_SP_Atual, ref Preco_ES_Atual);
+                            Pegar_Preco_Venda_Atual(objConexao, objProduto.Pkey, objCliente.ID, ref Preco_SP_Atual, ref Preco_ES_Atual);
 
                         itens_Preco.Preco_SP_Atual = Preco_SP_Atual;
                         itens_Preco.Preco_ES_Atual = Preco_ES_Atual;

@@ -18,6 +18,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using static BriveVan.Util;
+using BriveVan._Especifico.Norratra.Separacao;
 
 namespace BriveVan._Especifico.Dorvevia.Gestao_PV
 {

@@ -70,7 +70,7 @@ namespace BriveVan._Especifico.Power.Importador
 
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Ok, Confirmar);
 
-            ((LabelControl)lblBanco).CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Importante);
+            ((LabelControl)lblBanco).CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Alerta);
             ((LabelControl)lblRegras).CALTARIX_Estilo_Informativo(ExtLabelControl.eTipo_Informativo.Informacao);
 
             Exibir_Banco();

@@ -2339,8 +2339,8 @@ namespace BriveVan._Especifico.Power.Importador
                 objMovimentos.Atualizar_Grid();
 
                 /// A transação leva um movimento de entrada e um de saída no cabeçalho.
-                BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_GridCol objMovimentoEntrada = objMovimentos.Itens.FirstOrDefault(item => item.Tipo == BriveVan.Objetos.clsTipo_Movimento.eTipo.Movimento_de_Entrada);
-                BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_GridCol objMovimentoSaida = objMovimentos.Itens.FirstOrDefault(item => item.Tipo == BriveVan.Objetos.clsTipo_Movimento.eTipo.Movimento_de_Saida);
+                BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_GridCol objMovimentoEntrada = objMovimentos.Itens.FirstOrDefault(item => item.Tipo == BriveVan.Objetos.clsTipo_Movimento.eTipo.Entrada);
+                BriveVan.Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_GridCol objMovimentoSaida = objMovimentos.Itens.FirstOrDefault(item => item.Tipo == BriveVan.Objetos.clsTipo_Movimento.eTipo.Saida);
 
                 // Both an entry and an exit movement type flagged as stock adjustment must exist.
                 // Otherwise no transaction is created and every balance row gets the same error.
@@ -2356,8 +2356,8 @@ namespace BriveVan._Especifico.Power.Importador
                 }
 
                 objTransacao = new BriveVan.Objetos.clsTransacao_Estoque(BriveVan.Global.GlobalUtil.Sessao.Sessao_Atual, objConexao);
-                objTransacao.Tipo = BriveVan.Objetos.clsTransacao_Estoque.eTipo.Transacao;
-                objTransacao.Tipo_Transacao = BriveVan.Objetos.clsTransacao_Estoque.eTransacao.Entrada_de_Produtos;
+                objTransacao.Tipo = BriveVan.Objetos.clsTransacao_Estoque.eTipo.Ajuste_Manual_Estoque;
+                objTransacao.Tipo_Transacao = BriveVan.Objetos.clsTransacao_Estoque.eTransacao.Transacao_Unica;
                 objTransacao.Tipo_Movimento_Entrada = new BriveVan.Objetos.clsTipo_Movimento(null) { ID = objMovimentoEntrada.GridCol_ID };
                 objTransacao.Tipo_Movimento_Saida = new BriveVan.Objetos.clsTipo_Movimento(null) { ID = objMovimentoSaida.GridCol_ID };
                 objTransacao.Almoxarifado = objAlmoxarifado;
@@ -2381,7 +2381,7 @@ namespace BriveVan._Especifico.Power.Importador
                         objItem.Almoxarifado_Origem = objAlmoxarifado;
                         objItem.Almoxarifado_Destino = null;
                         objItem.Produto = new BriveVan.Objetos.clsProduto(null) { Pkey = Texto(row, "prod_pkey") };
-                        objItem.Tipo = BriveVan.Objetos.clsTransacao_Estoque_Item.eTipo.Entrada_de_Produto;
+                        objItem.Tipo = BriveVan.Objetos.clsTransacao_Estoque_Item.eTipo.Somar;
                         // The item quantity is Saldo_Final, the final balance, not the difference;
                         // a piece at 10 with 5 in the sheet posts 15. Value cannot be null here:
                         // rows only reach this list through Altera_Saldo, and that needs a
