@@ -133,7 +133,7 @@ namespace BriveVan._Especifico.Dratevan
                     // Payable titles are given a single cost centre split at 100 percent.
                     // Receivable titles get no split here.
                     clsCentro_Custo_Receita_Rateio objCentro_Custo_Receita_Rateio = new clsCentro_Custo_Receita_Rateio();
-                    objCentro_Custo_Receita_Rateio.Centro_Custo_Receita = new clsCentro_Custo_Receita { ID = "01001001", Nome = "NÃO DEFINIDO", Tipo_Centro = clsCentro_Custo_Receita.eTipo_Centro.Analitico };
+                    objCentro_Custo_Receita_Rateio.Centro_Custo_Receita = new clsCentro_Custo_Receita(Util.Sessao.Sessao_Atual, objConexao) { ID = "01001001", Nome = "NÃO DEFINIDO", Tipo_Centro = clsCentro_Custo_Receita.eTipo_Centro.Centro_de_Custo };
                     objCentro_Custo_Receita_Rateio.Percentual_Rateio = 100;
                     List<clsCentro_Custo_Receita_Rateio> lstCentro_Custo_Receita_Rateios = new List<clsCentro_Custo_Receita_Rateio>();
                     lstCentro_Custo_Receita_Rateios.Add(objCentro_Custo_Receita_Rateio);

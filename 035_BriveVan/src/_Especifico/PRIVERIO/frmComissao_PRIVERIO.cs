@@ -150,7 +150,7 @@ namespace BriveVan._Especifico.PRIVERIO
 
             // This connection serves only to fill the rep filter and is closed right after.
             ConexaoSqlClient objConexao_segura = new ConexaoSqlClient(BriveVan.Util.Logon.String_Conexao);
-            uscFiltro_Vendedor_Consulta.CALTARIX_Carregar(objConexao_segura, BriveVan.Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.PorVendedor);
+            uscFiltro_Vendedor_Consulta.CALTARIX_Carregar(objConexao_segura, BriveVan.Componentes.Filtros.CALTARIXFiltro_Vendedor_searchLookUpEdit.eLoadType.Apenas_Ativos);
             objConexao_segura.Fechar();
         }
 
@@ -184,7 +184,7 @@ namespace BriveVan._Especifico.PRIVERIO
 
                 for (int i = 0; i <= objSP.Retorno_DataSet.Tables[0].Rows.Count - 1; i++)
                 {
-                    BriveVan.Util.Trabalho.Atualizar_Aviso(string.Format("Calculando liberação {0} de {1}", i + 1, objSP.Retorno_DataSet.Tables[0].Rows.Count));
+                    BriveVan.Util.Trabalho.Atualizar_Aviso(string.Format("Calculando liberação {0} de {1}", i + 1, objSP.Retorno_DataSet.Tables[0].Rows.Count), true);
 
                     // A release without tore_selo_fkey stands for a group. It is queried again by
                     // its tore_pkey and release date, and each returned member row is written.

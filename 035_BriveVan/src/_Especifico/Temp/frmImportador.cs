@@ -201,7 +201,7 @@ namespace BriveVan._Especifico.Temp
                         //Rateio
                         BriveVan.Objetos.clsCentro_Custo_Receita_Rateio objRateio = new BriveVan.Objetos.clsCentro_Custo_Receita_Rateio();
                         // Every payable gets a single cost split: center "01001001" at 100%.
-                        objRateio.Centro_Custo_Receita = new BriveVan.Objetos.clsCentro_Custo_Receita(Util.Sessao.Sessao_Atual, objConexao) { ID = "01001001", Nome = "NÃO DEFINIDO", Tipo_Centro = BriveVan.Objetos.clsCentro_Custo_Receita.eTipo_Centro.Cargo};
+                        objRateio.Centro_Custo_Receita = new BriveVan.Objetos.clsCentro_Custo_Receita(Util.Sessao.Sessao_Atual, objConexao) { ID = "01001001", Nome = "NÃO DEFINIDO", Tipo_Centro = BriveVan.Objetos.clsCentro_Custo_Receita.eTipo_Centro.Centro_de_Custo};
                         objRateio.Percentual_Rateio = 100;
                         List<BriveVan.Objetos.clsCentro_Custo_Receita_Rateio> lstRateio = new List<BriveVan.Objetos.clsCentro_Custo_Receita_Rateio>();
                         lstRateio.Add(objRateio);

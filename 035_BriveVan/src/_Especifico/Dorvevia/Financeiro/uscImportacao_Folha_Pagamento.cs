@@ -93,7 +93,7 @@ namespace BriveVan._Especifico.Dorvevia.Financeiro
                 clsRemessa_Segmento_A objRemessa_Segmento_A = new();
                 clsRemessa_Segmento_B objRemessa_Segmento_B = new();
                 DateTime dDataServidor = objConexao_Secundaria.Pegar_Data_Servidor();
-                BriveVan.Objetos.clsBordero objBordero = new(Util.Sessao.Sessao_Atual, Global.Util.Logon.String_Conexao);
+                BriveVan.Objetos.clsBordero objBordero = new(Util.Sessao.Sessao_Atual, Util.Logon.String_Conexao);
                 objBordero.Data_Validacao = dDataServidor;
 
                 clsUsuario objUsuario = new(Util.Sessao.Sessao_Atual, Util.Logon.String_Conexao);
@@ -154,7 +154,7 @@ namespace BriveVan._Especifico.Dorvevia.Financeiro
                             {
                                 Auditado = true,
                                 Centros_Custo_Rateio = new List<clsCentro_Custo_Receita_Rateio>() {
-                                    new clsCentro_Custo_Receita_Rateio (){Centro_Custo_Receita = new clsCentro_Custo_Receita (null) {ID = "01001001", Nome = "NÃO DEFINIDO", Tipo_Centro = clsCentro_Custo_Receita.eTipo_Centro.Administrativo},Percentual_Rateio = 100 } },
+                                    new clsCentro_Custo_Receita_Rateio (){Centro_Custo_Receita = new clsCentro_Custo_Receita (null) {ID = "01001001", Nome = "NÃO DEFINIDO", Tipo_Centro = clsCentro_Custo_Receita.eTipo_Centro.Centro_de_Custo},Percentual_Rateio = 100 } },
                                 Conta_Fluxo_Caixa = new clsConta_Fluxo_Caixa(null) {ID = "010010160" },
                                 Data_Emissao = dDataServidor,
                                 Descricao = "Folha Pagamento",
@@ -171,7 +171,7 @@ namespace BriveVan._Especifico.Dorvevia.Financeiro
                             // The link row ties the new payable to this import's batch, and it
                             // starts out as not approved. Its observations field keeps the
                             // registration number from segment A.
-                            clsBordero_Titulo objBordero_Titulo = new (Util.Sessao.Sessao_Atual, Global.Util.Logon.String_Conexao);
+                            clsBordero_Titulo objBordero_Titulo = new (Util.Sessao.Sessao_Atual, Util.Logon.String_Conexao);
                             objBordero_Titulo.Bordero = objBordero;
                             objBordero_Titulo.Aprovado = false;
                             objBordero_Titulo.Titulo_Pagar = objTitulo;
