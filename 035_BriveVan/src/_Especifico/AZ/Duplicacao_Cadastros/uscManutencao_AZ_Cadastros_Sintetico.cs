@@ -5,6 +5,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using BriveVan.Componentes.Extensoes;
+using static BriveVan._Componentes._Util;
 
 namespace BriveVan._Especifico.AZ.Duplicacao_Cadastros
 {
