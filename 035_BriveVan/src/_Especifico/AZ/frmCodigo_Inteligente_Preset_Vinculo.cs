@@ -154,7 +154,7 @@ namespace BriveVan._Especifico.AZ
 
             if (e.CALTARIX_Info_Adicional_Livre.IsNullOrWhiteSpace()) //Processar
             {
-                myUscCodigo_Inteligente_Atributos.Gerar_Grade();
+                myUscCodigo_Inteligente_Atributos.Gerar_Grade(string.Empty);
             }
             else if (e.CALTARIX_Info_Adicional_Livre == "NOVO" || e.CALTARIX_Info_Adicional_Livre == "ALTERAR")
             {
