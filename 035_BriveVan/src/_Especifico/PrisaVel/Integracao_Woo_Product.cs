@@ -55,9 +55,9 @@ namespace BriveVan._Especifico.PrisaVel
 
             //Dimensão de produto
             ProductDimension productDimension = new ProductDimension();
-            productDimension.width = produto.Cubagem_Largura.ToString();
-            productDimension.length = produto.Cubagem_Comprimento.ToString();
-            productDimension.height = produto.Cubagem_Altura.ToString();
+            productDimension.width = produto.Cubagem_Largura;
+            productDimension.length = produto.Cubagem_Comprimento;
+            productDimension.height = produto.Cubagem_Altura;
             myProduct.dimensions = productDimension;
 
             //Busca saldo

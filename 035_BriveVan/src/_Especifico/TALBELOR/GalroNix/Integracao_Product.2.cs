@@ -57,9 +57,9 @@ namespace BriveVan._Especifico.TALBELOR.GalroNix
             myProduct.weight = Convert.ToDecimal(Produto.Peso_Bruto);
 
             WooCommerceNET.WooCommerce.v3.ProductDimension pd = new WooCommerceNET.WooCommerce.v3.ProductDimension();
-            pd.width = Produto.Cubagem_Largura.ToString();
-            pd.length = Produto.Cubagem_Comprimento.ToString();
-            pd.height = Produto.Cubagem_Altura.ToString();
+            pd.width = Produto.Cubagem_Largura;
+            pd.length = Produto.Cubagem_Comprimento;
+            pd.height = Produto.Cubagem_Altura;
             myProduct.dimensions = pd;
 
             BriveVan.Objetos.clsAlmoxarifado Almoxarifado = new BriveVan.Objetos.clsAlmoxarifado(Util.Sessao.Sessao_Atual, conn);
