@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.DashboardWin;
 
 namespace BriveVan._Especifico.Dalsalin {
     public class uscProcesso_Produtivo_DashboardViewer_Rendimento : UserControl {
