@@ -91,7 +91,7 @@ namespace BriveVan._Especifico.CALTARIX_EVRANO.Updater
 				Exibir_Foco_Na_Selecao = true,
 				Exibir_Painel_Busca = true
 			};
-			CALTARIX_Ajustar_UI(gridView_Sintetico, GridView_Atributos);
+			gridView_Sintetico.CALTARIX_Ajustar_UI(GridView_Atributos);
 
 			Gerenciar_Ribbon();
 		}
@@ -122,7 +122,7 @@ namespace BriveVan._Especifico.CALTARIX_EVRANO.Updater
 		/// </summary>
 		private void Atualizar_Grid(string sID_Item_Selecionado)
 		{
-			CALTARIX_Trabalho_Iniciar(gridControl_Sintetico);
+			gridControl_Sintetico.CALTARIX_Trabalho_Iniciar();
 
 			var SQLServer = new CALTARIX.ConexaoSqlClient(Logon.String_Conexao);
 			var SP = new CALTARIX.Stored_Procedure("sp_ADMIN_uscCALTARIX_Manutencao_Scripts_Principal_Atualizar_Grid");
@@ -150,7 +150,7 @@ namespace BriveVan._Especifico.CALTARIX_EVRANO.Updater
 			// re-evaluated after binding.
 			Gerenciar_Ribbon();
 
-			CALTARIX_Trabalho_Descansar(gridControl_Sintetico);
+			gridControl_Sintetico.CALTARIX_Trabalho_Descansar();
 		}
 
 		/// <summary>
@@ -162,17 +162,17 @@ namespace BriveVan._Especifico.CALTARIX_EVRANO.Updater
 			try
 			{
 				List<string> ListaSelecionados = gridView_Sintetico.CALTARIX_Pegar_Chaves("cupds_id");
-				CALTARIX_FindBarButtonItemByName(myRibbonControl, "barButtonItem_Detalhes").Enabled = ListaSelecionados.Count == 1;
+				myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhes").Enabled = ListaSelecionados.Count == 1;
 
 				if (ListaSelecionados.Count == 1)
-					CALTARIX_FindBarButtonItemByName(myRibbonControl, "barButtonItem_Publicar").Enabled = gridView_Sintetico.GetFocusedRowCellValue("Publicado").ToString() == "NÃO PUBLICADO";
+					myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Publicar").Enabled = gridView_Sintetico.GetFocusedRowCellValue("Publicado").ToString() == "NÃO PUBLICADO";
 				else
-					CALTARIX_FindBarButtonItemByName(myRibbonControl, "barButtonItem_Publicar").Enabled = false;
+					myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Publicar").Enabled = false;
 			}
 			catch
 			{
-				CALTARIX_FindBarButtonItemByName(myRibbonControl, "barButtonItem_Detalhes").Enabled = false;
-				CALTARIX_FindBarButtonItemByName(myRibbonControl, "barButtonItem_Publicar").Enabled = false;
+				myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhes").Enabled = false;
+				myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Publicar").Enabled = false;
 			}
 		}
 		#endregion
@@ -199,7 +199,7 @@ namespace BriveVan._Especifico.CALTARIX_EVRANO.Updater
 			objBotPub.ItemClick += ObjBotao_Publicar_ItemClick;
 
 			/* Grupo de Fechar */
-			RibbonPageGroup objRPG_Fechar = objRibbonPage.Criar_Grupo("Fechar", "ribbonPageGroup_Fechar");
+			RibbonPageGroup objRPG_Fechar = objRibbonPage.CALTARIX_Criar_Grupo("Fechar", "ribbonPageGroup_Fechar");
 			objRPG_Fechar.Tag = "##";
 
 			BarButtonItem objBotaoFechar = objRPG_Fechar.CALTARIX_Criar_Botao_Fechar();
