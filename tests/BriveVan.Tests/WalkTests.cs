@@ -55,8 +55,11 @@ namespace BriveVan.Tests
 
             List<string> falhas = new List<string>();
             Form atual = null;
-            // Message boxes and windows a screen opens on its own are answered (closed) as they appear.
+            // Message boxes and windows a screen opens on its own are answered (closed) as they appear. A screen whose
+            // window keeps resizing under Mono's X11 driver (a docked control that sets its own size against the dock) is
+            // hidden after two seconds of its message loop, which ends the resizing; it has been created, loaded and shown.
             Timer fechar = new Timer { Interval = 200 };
+            System.Diagnostics.Stopwatch relogio = new System.Diagnostics.Stopwatch();
             try
             {
                 // The screens that list the databases read the settings file beside the program, as the login does.
@@ -68,11 +71,15 @@ namespace BriveVan.Tests
                         foreach (Form aberto in Application.OpenForms.Cast<Form>().ToList())
                             if (aberto != principal && aberto != atual && aberto.MdiParent != principal)
                                 try { aberto.Close(); } catch { }
+                        if (relogio.ElapsedMilliseconds > 2000)
+                            foreach (Form aberto in principal.MdiChildren.Concat(new[] { atual }).Where(f => f != null && f.Visible).ToList())
+                                try { aberto.Hide(); } catch { }
                     };
                     principal.Show();
                     fechar.Start();
                     foreach (Type tela in telas)
                     {
+                        relogio.Restart();
                         try
                         {
                             if (typeof(Form).IsAssignableFrom(tela) && tela.Namespace != null && tela.Namespace.StartsWith("BriveVan"))
