@@ -90,7 +90,7 @@ namespace BriveVan.Integracoes
             // outgoing note was given.
             if (myNota_Saida != null)
             {
-                myNota_Saida.Pegar_XML_NFe_Autorizado(ref myXml_Nota);
+                myNota_Saida.Pegar_XML_NFe_Autorizado(out myXml_Nota);
                 myXml_Nota_Chave_Acesso = myNota_Saida.Nota_Fiscal_Eletronica.Chave_Acesso.Chave_Acesso;
                 // The file name is the access key plus a fixed suffix, so a key K gives
                 // "K-procNFe.xml".
@@ -98,7 +98,7 @@ namespace BriveVan.Integracoes
             }
             else
             {
-                myNota_Entrada.Pegar_XML_NFe(ref myXml_Nota);
+                myNota_Entrada.Pegar_XML_NFe(out myXml_Nota);
                 myXml_Nota_Chave_Acesso = myNota_Entrada.Chave_Acesso.Chave_Acesso;
                 myXml_Nota_Nome_Arquivo = myNota_Entrada.Chave_Acesso.Chave_Acesso + "-procNFe.xml";
             }
