@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using BriveVan.Consultas._PivotGrid;
+using BriveVan.Integracoes;
+using BriveVan.Objetos;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
@@ -13,7 +16,8 @@ namespace BriveVan.Tests
 {
     /// <summary>
     /// The query centre's pivot-table twin (frmConsultas_PivotGrid): its Load builds the tree of query panels, and a click on a
-    /// node creates the panel the node holds and places it, through the form's own click handler.
+    /// node creates the panel the node holds and places it, through the form's own click handler. Integracoes' product batch
+    /// for the outside fiscal server (clsIntegra_Produto): the layout of the batch XML it sends.
     /// </summary>
     public class G21BTests
     {
@@ -55,6 +59,49 @@ namespace BriveVan.Tests
                     Assert.Same(painel, Assert.Single(panel.Controls.Cast<Control>()));
                 }
             }
+        }
+
+        [Fact]
+        public void Lote_de_produtos_numera_itens_e_parte_o_NCM()
+        {
+            clsProduto Produto(string sCodigo, string sDescricao, clsCodigo_ANP objANP)
+            {
+                return new clsProduto(null)
+                {
+                    Codigo = sCodigo,
+                    Apelido = "Apelido",
+                    Descricao = sDescricao,
+                    NCM = "12345678",
+                    Unidade_Medida = new clsUnidade_Medida(null) { ID = "UN" },
+                    SPED_Tipo_Item = new BriveVan.Objetos.SPED.clsSPED_Tipo_Item(null) { ID = "04" },
+                    Codigo_ANP = objANP
+                };
+            }
+            var produtos = new List<clsProduto>
+            {
+                Produto(" P1 ", "Parafuso", null),
+                Produto("P2", new string('D', 150), new clsCodigo_ANP(null) { ID = "320101001" })
+            };
+            var integra = new clsIntegra_Produto(new clsCentralizador(), produtos);
+
+            typeof(clsIntegra_Produto).GetMethod("_Monta_Xml_Entrada_Parametros", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(integra, null);
+            string sXml = (string)typeof(clsIntegra_Produto).GetField("myDadosBasicosLoteProdutoFormatoXML", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(integra);
+
+            XElement lote = XDocument.Parse(sXml).Root;
+            Assert.Equal("InclusaoProdutoLote", lote.Name.LocalName);
+            List<XElement> itens = lote.Elements("DadosBasicos").ToList();
+            Assert.Equal(new[] { "001", "002" }, itens.Select(i => (string)i.Attribute("nItem")));
+            Assert.Equal(new[] { "P1", "P2" }, itens.Select(i => (string)i.Element("Produto")));
+            Assert.Equal(new[] { "P1", "P2" }, itens.Select(i => (string)i.Element("ProdutoRegistroSped")));
+            Assert.All(itens, i => Assert.Equal("1234", (string)i.Element("Capitulo")));
+            Assert.All(itens, i => Assert.Equal("5678", (string)i.Element("Item")));
+            Assert.All(itens, i => Assert.Equal("UN", (string)i.Element("UnidadeComercial")));
+            // A product with an ANP code is fuel.
+            Assert.Equal(new[] { "N", "S" }, itens.Select(i => (string)i.Element("flagCombustivel")));
+            // The description is cut to the fiscal width (29) and to the register's (120).
+            Assert.Equal(29, ((string)itens[1].Element("DescricaoFiscal")).Length);
+            Assert.Equal(120, ((string)itens[1].Element("Descricao")).Length);
+            Assert.Equal("Parafuso", (string)itens[0].Element("DescricaoFiscal"));
         }
     }
 }
