@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Views.Grid;
-using System.ServiceModel.Configuration;
 using System.Collections.Generic;
 using System.Data.SqlTypes;
 using static CALTARIX.Winforms.Util;
@@ -280,8 +279,8 @@ namespace BriveVan.Financeiro
         private void Inicializar_Componentes()
         {
             //Propriedade para exibir os ícones em 16 x 16 e 32 x 32 do processo na tela
-            ribbon_Consulta.Images = Funcoes_RibbonControl.Criar_ImageCollection_16();
-            ribbon_Consulta.LargeImages = Funcoes_RibbonControl.Criar_ImageCollection_32();
+            ribbon_Consulta.Images = CALTARIX.Winforms.Util.Criar_ImageCollection_16();
+            ribbon_Consulta.LargeImages = CALTARIX.Winforms.Util.Criar_ImageCollection_32();
 
             //Fechar o Painel Dock de filtros do servidor
             dockPanel_Filtros.HideSliding();

@@ -56,7 +56,7 @@ namespace BriveVan.Financeiro.Baixa
 
         private void Inicializar_Componentes()
         {
-            BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Lancar, Lancar, true);
+            BriveVan.Componentes.Extensoes.ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Processar, Lancar, true);
             caltarixValidacao.CALTARIX_ParentForm = this;
             memoEdit_Observacoes.Properties.CharacterCasing = CharacterCasing.Upper;
             memoEdit_Historico_Extrato.Properties.CharacterCasing = CharacterCasing.Upper;
@@ -180,7 +180,7 @@ namespace BriveVan.Financeiro.Baixa
                 return;
             }
             bool bReceber = myBaixa.Natureza == eNatureza_Titulo.Receber;
-            caltarixFiltro_Conta_Bancaria.CALTARIX_Carregar_Credito_Outras_Partes(objConexao, bReceber, bReceber ? myBaixa.Cliente_ID : myBaixa.Fornecedor_ID);
+            caltarixFiltro_Conta_Bancaria.CALTARIX_Carregar(objConexao, bReceber ? CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Credito_Cliente : CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Credito_Fornecedor);
         }
 
         private void Recarregar_Contas()
@@ -273,7 +273,7 @@ namespace BriveVan.Financeiro.Baixa
 
         private string Descricao_Vale()
         {
-            Vale_Credito.Vale objVale = myBaixa.Vale;
+            BriveVan.Negocios.Financeiro.Vale_Credito.Vale objVale = myBaixa.Vale;
             string sDescricao = objVale.Cliente_Nome + ": saldo " + objVale.Saldo.ToString("C2");
             sDescricao += objVale.Uso_Integral
                           ? (myBaixa.Valor_Maximo_Vale > 0 ? ", uso integral (usa o saldo inteiro)" : ", uso integral (o saldo passa do aberto do título)")
@@ -399,8 +399,8 @@ namespace BriveVan.Financeiro.Baixa
                     objObjeto.ID = objConta.ID;
                     if (objObjeto.Carregar())
                     {
-                        myConta_Apenas_Cheque = objObjeto.Restricao_Cheque == eRestrCheque.ApenasCheque;
-                        myConta_Aceita_Cheque = objObjeto.Restricao_Cheque == eRestrCheque.Aceita;
+                        myConta_Apenas_Cheque = objObjeto.Restricao_Cheque == eRestrCheque.Apenas_Cheque;
+                        myConta_Aceita_Cheque = objObjeto.Restricao_Cheque == eRestrCheque.Livre;
                     }
                 }
                 catch (Exception ex) { Util.Erros.Processar_Erro(ex); }

@@ -322,7 +322,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                     {
                         // Only credit movements get here with a single title. The row's estorno
                         // flag picks between reversing an advance and creating one.
-                        Adiantamento_Titulo.eOperacao Operacao = Convert.ToBoolean(dr["mofi_estorno"]) ? eOperacao.Estornar : eOperacao.Novo;
+                        Adiantamento_Titulo.eOperacao Operacao = Convert.ToBoolean(dr["mofi_estorno"]) ? eOperacao.Devolucao : eOperacao.Concessao;
 
                         if (Adiantar_Titulo(owner, objMarcados.Pkeys.First(), Operacao, objMarcados.Eh_Pagar))
                         {
@@ -601,8 +601,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                                                    bTem_Retorno_Liquido).ShowDialog(owner) == System.Windows.Forms.DialogResult.OK;
         }
 
-        // Tela de adiantamento da manutenção. O parâmetro Operacao recebe eOperacao.Novo ou
-        // eOperacao.Estornar; bEh_Titulo_Pagar indica que o título é de pagar.
+        // Tela de adiantamento da manutenção. O parâmetro Operacao recebe eOperacao.Concessao ou
+        // eOperacao.Devolucao; bEh_Titulo_Pagar indica que o título é de pagar.
         private static bool Adiantar_Titulo(System.Windows.Forms.Form owner, string sTitulo_Pkey, Adiantamento_Titulo.eOperacao Operacao, bool bEh_Titulo_Pagar)
         {
             return _Adiantar_Titulo(owner, sTitulo_Pkey, Operacao, bEh_Titulo_Pagar, null);
@@ -619,7 +619,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                                                      string   sHistorico,
                                                      string   sID_Registro)
         {
-            return _Adiantar_Titulo(owner, sTitulo_Pkey, eOperacao.Novo, bEh_Titulo_Pagar,
+            return _Adiantar_Titulo(owner, sTitulo_Pkey, eOperacao.Concessao, bEh_Titulo_Pagar,
                                     objAdiantamento => objAdiantamento.Vincular_Extrato(iConta_Bancaria_ID, dData, dValor,
                                                                                         sDocumento, sHistorico, sID_Registro));
         }

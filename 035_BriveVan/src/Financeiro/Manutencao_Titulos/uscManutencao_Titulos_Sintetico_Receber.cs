@@ -39,7 +39,7 @@ using System.Data;
 using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
-using static CALTARIX.Resources;
+using CALTARIX.Resources;
 using static CALTARIX.Resources.Icones_16;
 using static CALTARIX.Resources.Icones_32;
 using static CALTARIX.Winforms.Util.Funcoes_RibbonControl;
@@ -59,8 +59,6 @@ using static BriveVan.Financeiro.Manutencao_Titulos.Comum.frmRenegociar_Titulos;
 using static BriveVan.Financeiro.Manutencao_Titulos.Comum.frmRepetir_Titulo;
 using static BriveVan.Financeiro.Manutencao_Titulos.Comum.frmTitulo_Parcelado;
 using static BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber.frmTitulo_Receber;
-using static BriveVan.Global.Seguranca;
-using static BriveVan.Util.Financeiro;
 
 #endregion Classes Utilizadas
 
