@@ -251,7 +251,7 @@ namespace BriveVan.Financeiro.Baixa
                 // for "<NÃO DEFINIDO>".
                 if (bTemMovimento) comboBoxEdit_Movimento_Financeiro.CALTARIX_Posicionar_Item(myMovimento_Inicial_ID, -1);
 
-                caltarixFiltro_Conta_Bancaria.CALTARIX_Carregar(oConexao, CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Qualquer);
+                caltarixFiltro_Conta_Bancaria.CALTARIX_Carregar(oConexao, CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente);
                 caltarixFiltro_Historico_Bancario.CALTARIX_Carregar(oConexao);
 
                 // The default dates come from the server clock, not the local machine.
@@ -334,9 +334,9 @@ namespace BriveVan.Financeiro.Baixa
 
             comboBoxEdit_Movimento_Financeiro.CALTARIX_Carregar_Movimento_Financeiro(objConexao, new clsTipo_Movimento_Financeiro.FT
             {
-                Mov_de_Quitacao = clsTipo_Movimento_Financeiro.FT.eTp.Apenas,
-                Mov_de_Estorno = clsTipo_Movimento_Financeiro.FT.eTp.Ignorar,
-                Mov_de_Credito = clsTipo_Movimento_Financeiro.FT.eTp.Ignorar
+                Mov_de_Quitacao = clsTipo_Movimento_Financeiro.FT.eTp.Sim,
+                Mov_de_Estorno = clsTipo_Movimento_Financeiro.FT.eTp.Nao,
+                Mov_de_Credito = clsTipo_Movimento_Financeiro.FT.eTp.Nao
             }, false, "<NÃO DEFINIDO>");
 
             // When the filter is off, non-settlement types that use net value are added after the
@@ -345,9 +345,9 @@ namespace BriveVan.Financeiro.Baixa
             {
                 comboBoxEdit_Movimento_Financeiro.CALTARIX_Carregar_Movimento_Financeiro(objConexao, new clsTipo_Movimento_Financeiro.FT
                 {
-                    Mov_de_Quitacao = clsTipo_Movimento_Financeiro.FT.eTp.Ignorar,
-                    Mov_de_Estorno = clsTipo_Movimento_Financeiro.FT.eTp.Ignorar,
-                    Mov_de_Credito = clsTipo_Movimento_Financeiro.FT.eTp.Ignorar,
+                    Mov_de_Quitacao = clsTipo_Movimento_Financeiro.FT.eTp.Nao,
+                    Mov_de_Estorno = clsTipo_Movimento_Financeiro.FT.eTp.Nao,
+                    Mov_de_Credito = clsTipo_Movimento_Financeiro.FT.eTp.Nao,
                     Valor_Liquido = clsTipo_Movimento_Financeiro.FT.eSm.Soma
                 }, false, "<NÃO DEFINIDO>");
             }

@@ -92,7 +92,7 @@ namespace BriveVan.Financeiro.Bordero
 
         private void Inicializar_Componentes()
         {
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Modal, Baixar, true);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Processar, Baixar, true);
 
             gridView_Borderos.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {

@@ -76,7 +76,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             {
                 new Alteracao_Massa_Titulo.Valor_Campo()
                 {
-                    Campo     = Alteracao_Massa_Titulo.eCampo.Auditado,
+                    Campo     = Alteracao_Massa_Titulo.eCampo.Conferido,
                     Valor     = bAuditar,
                     Descricao = bAuditar ? "Sim" : "Não",
                 }

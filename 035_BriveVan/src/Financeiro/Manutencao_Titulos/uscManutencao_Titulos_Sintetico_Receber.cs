@@ -758,7 +758,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             // The busy indicator covers only building the form. It is cleared before ShowDialog so
             // it does not stay up behind the modal dialog.
             Util.Trabalho.Iniciar(true);
-            frmEvento_FollowUp_Browser frmFollowUpBrowser = new frmEvento_FollowUp_Browser(new clsTitulo_Receber() { ID = Convert.ToInt32(gridView_Sintetico.GetFocusedRowCellValue("GridCol_ID")), Pkey = gridView_Sintetico.GetFocusedRowCellValue("GridCol_Pkey").ToString(), Documento = (gridView_Sintetico.GetFocusedRowCellValue("GridCol_Documento") ?? String.Empty).ToString() });
+            frmEvento_FollowUp_Browser frmFollowUpBrowser = new frmEvento_FollowUp_Browser(new clsTitulo_Receber(Util.Sessao.Sessao_Atual) { ID = Convert.ToInt32(gridView_Sintetico.GetFocusedRowCellValue("GridCol_ID")), Pkey = gridView_Sintetico.GetFocusedRowCellValue("GridCol_Pkey").ToString(), Documento = (gridView_Sintetico.GetFocusedRowCellValue("GridCol_Documento") ?? String.Empty).ToString() });
             Util.Trabalho.Descansar();
             frmFollowUpBrowser.ShowDialog();
         }
@@ -880,7 +880,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                     objEx = Util_Financeiro_Boleto.Gerar_Boleto(Convert.ToInt32(varPkey[0]), String.Empty);
                     if (objEx == null)
                     {
-                        objModo.Modo_Renderizacao = Modo.eModo.Unitaria;
+                        objModo.Modo_Renderizacao = Modo.eModo.Exibir_Visualizador_PDF_Unitario;
                         objEx = BriveVan.Componentes.Util.Financeiro.Imprimir_Boleto(Convert.ToInt32(varPkey[0]), objModo, out _);
                     }
                 }
@@ -889,7 +889,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                     objEx = Util_Financeiro_Boleto.Gerar_Boleto(varPkey, String.Empty);
                     if (objEx == null)
                     {
-                        objModo.Modo_Renderizacao = Modo.eModo.Multipla;
+                        objModo.Modo_Renderizacao = Modo.eModo.Exibir_Visualizador_PDF_Unificado;
                         objEx = BriveVan.Componentes.Util.Financeiro.Imprimir_Boleto(varPkey, objModo, out _);
                     }
                 }
@@ -964,7 +964,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
 
             frmTitulo_Receber frmTituloReceber = new frmTitulo_Receber(bAlterar);
 
-            frmTituloReceber.Carregar(new clsTitulo_Receber() { ID = iTitulo_Receber_ID, Pkey = sTitulo_Receber_Pkey });
+            frmTituloReceber.Carregar(new clsTitulo_Receber(Util.Sessao.Sessao_Atual) { ID = iTitulo_Receber_ID, Pkey = sTitulo_Receber_Pkey });
             Util.Trabalho.Descansar();
 
             // The grid also refreshes when the form reports Movimentou, even if it was closed
@@ -988,7 +988,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             frmTitulo_Receber frmManuTitRecDuplicar = new frmTitulo_Receber(true);
 
             // If loading the copy fails, the form is disposed and never shown.
-            if (!frmManuTitRecDuplicar.Carregar_Duplicado(new clsTitulo_Receber() { Pkey = varPkey[0] }))
+            if (!frmManuTitRecDuplicar.Carregar_Duplicado(new clsTitulo_Receber(Util.Sessao.Sessao_Atual) { Pkey = varPkey[0] }))
             {
                 frmManuTitRecDuplicar.Dispose();
                 return;
