@@ -55,8 +55,8 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             // The planned detail view is offered unless the projection is actual-only, and the
             // actual view unless it is planned-only, so a projection in any other mode offers
             // both; the designer starts both disabled, so these two lines alone decide it.
-            accordionControlElement_Visualizacao_Previsto_Analitico.Enabled = myFluxo_Caixa.Modo != BriveVan.Objetos.clsFluxo_Caixa.eModo.REALIZADO;
-            accordionControlElement_Visualizacao_Realizado_Analitico.Enabled = myFluxo_Caixa.Modo != BriveVan.Objetos.clsFluxo_Caixa.eModo.PREVISTO;
+            accordionControlElement_Visualizacao_Previsto_Analitico.Enabled = myFluxo_Caixa.Modo != BriveVan.Objetos.clsFluxo_Caixa.eModo.Realizado;
+            accordionControlElement_Visualizacao_Realizado_Analitico.Enabled = myFluxo_Caixa.Modo != BriveVan.Objetos.clsFluxo_Caixa.eModo.Previsto;
 
             // The designer hides and disables the weekly element, so both flags must be set here
             // or the weekly breakdown never appears in the menu.

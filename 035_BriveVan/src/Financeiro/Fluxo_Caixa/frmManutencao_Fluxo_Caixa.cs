@@ -10,7 +10,6 @@ using DevExpress.XtraEditors;
 using BriveVan.Componentes;
 
 
-using ERP = CPDLIB.clsBancoDados;
 
 using Microsoft.Win32;
 using BriveVan.Global;

@@ -573,7 +573,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
 
             // A run made only from projections has no bank movements, so it gets no transfer or
             // difference section.
-            if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo != clsFluxo_Caixa.eModo.Por_Previsto)
+            if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo != clsFluxo_Caixa.eModo.Previsto)
                 myUtil.Gerar_Briridor_Transferencias_e_Diferencas(objConexao);
 
             myUtil.Gerar_Briridor_Posicao_Caixa_Final(objConexao);
@@ -585,72 +585,72 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             // first.
             if (myTipoQuebra == eTipoQuebra.Mensal)
             {
-                if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Por_Realizado_Com_Previsto)
+                if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Ambos)
                 {
                     myUtil.Criar_Colunas_Meses_Realizado(myFluxo_Caixa.Periodo_Inicio, myFluxo_Caixa.Periodo_Fim, myFluxo_Caixa.Data_Criacao);
                     myUtil.Criar_Colunas_Meses_Previsto(myFluxo_Caixa.Periodo_Inicio, myFluxo_Caixa.Periodo_Fim, myFluxo_Caixa.Data_Criacao);
                 }
-                else if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Por_Previsto)
+                else if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Previsto)
                 {
                     myUtil.Criar_Colunas_Meses_Previsto(myFluxo_Caixa.Periodo_Inicio, myFluxo_Caixa.Periodo_Fim, myFluxo_Caixa.Data_Criacao);
                 }
-                else if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Por_Realizado)
+                else if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Realizado)
                 {
                     myUtil.Criar_Colunas_Meses_Realizado(myFluxo_Caixa.Periodo_Inicio, myFluxo_Caixa.Periodo_Fim, myFluxo_Caixa.Data_Criacao);
                 }
             }
             else if (myTipoQuebra == eTipoQuebra.Diario)
             {
-                if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Por_Realizado_Com_Previsto)
+                if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Ambos)
                 {
                     myUtil.Criar_Colunas_Dias_Realizado(myFluxo_Caixa.Periodo_Inicio, myFluxo_Caixa.Periodo_Fim, myFluxo_Caixa.Data_Criacao);
                     myUtil.Criar_Colunas_Dias_Previsto(myFluxo_Caixa.Periodo_Inicio, myFluxo_Caixa.Periodo_Fim, myFluxo_Caixa.Data_Criacao);
                 }
-                else if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Por_Previsto)
+                else if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Previsto)
                 {
                     myUtil.Criar_Colunas_Dias_Previsto(myFluxo_Caixa.Periodo_Inicio, myFluxo_Caixa.Periodo_Fim, myFluxo_Caixa.Data_Criacao);
                 }
-                else if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Por_Realizado)
+                else if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Realizado)
                 {
                     myUtil.Criar_Colunas_Dias_Realizado(myFluxo_Caixa.Periodo_Inicio, myFluxo_Caixa.Periodo_Fim, myFluxo_Caixa.Data_Criacao);
                 }
             }
             else if (myTipoQuebra == eTipoQuebra.Semanal)
             {
-                if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Por_Realizado_Com_Previsto)
+                if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Ambos)
                 {
                     myUtil.Criar_Colunas_Semanas_Realizado(myFluxo_Caixa.Periodo_Inicio, myFluxo_Caixa.Periodo_Fim, myFluxo_Caixa.Data_Criacao);
                     myUtil.Criar_Colunas_Semanas_Previsto(myFluxo_Caixa.Periodo_Inicio, myFluxo_Caixa.Periodo_Fim, myFluxo_Caixa.Data_Criacao);
                 }
-                else if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Por_Previsto)
+                else if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Previsto)
                 {
                     myUtil.Criar_Colunas_Semanas_Previsto(myFluxo_Caixa.Periodo_Inicio, myFluxo_Caixa.Periodo_Fim, myFluxo_Caixa.Data_Criacao);
                 }
-                else if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Por_Realizado)
+                else if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Realizado)
                 {
                     myUtil.Criar_Colunas_Semanas_Realizado(myFluxo_Caixa.Periodo_Inicio, myFluxo_Caixa.Periodo_Fim, myFluxo_Caixa.Data_Criacao);
                 }
             }
             else if (myTipoQuebra == eTipoQuebra.Trimestral)
             {
-                if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Por_Realizado_Com_Previsto)
+                if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Ambos)
                 {
                     myUtil.Criar_Colunas_Trimestres_Realizado(myFluxo_Caixa.Periodo_Inicio, myFluxo_Caixa.Periodo_Fim, myFluxo_Caixa.Data_Criacao);
                     myUtil.Criar_Colunas_Trimestres_Previsto(myFluxo_Caixa.Periodo_Inicio, myFluxo_Caixa.Periodo_Fim, myFluxo_Caixa.Data_Criacao);
                 }
-                else if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Por_Previsto)
+                else if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Previsto)
                 {
                     myUtil.Criar_Colunas_Trimestres_Previsto(myFluxo_Caixa.Periodo_Inicio, myFluxo_Caixa.Periodo_Fim, myFluxo_Caixa.Data_Criacao);
                 }
-                else if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Por_Realizado)
+                else if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Realizado)
                 {
                     myUtil.Criar_Colunas_Trimestres_Realizado(myFluxo_Caixa.Periodo_Inicio, myFluxo_Caixa.Periodo_Fim, myFluxo_Caixa.Data_Criacao);
                 }
             }
 
             // Subtotal and overdue columns exist only when the run has projected amounts.
-            if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Por_Realizado_Com_Previsto ||
-                (clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Por_Previsto)
+            if ((clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Ambos ||
+                (clsFluxo_Caixa.eModo)myFluxo_Caixa.Modo == clsFluxo_Caixa.eModo.Previsto)
             {
                 myUtil.Criar_Coluna_Subtotal_e_Vencidos();
             }
