@@ -249,12 +249,12 @@ namespace BriveVan._Painel_Controle.Area_Cliente
             o_Principal.Tag = "##";
 
             DevExpress.XtraBars.BarButtonItem barB_Novo = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(o_Principal, "Nova\nTarefa", "barButtonItem_Novo",
-                                                            CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.New_Item, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.New_Item);
+                                                            CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Novo, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Novo);
 
             barB_Novo.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ObjBotao_Novo_ItemClick);
 
             DevExpress.XtraBars.BarButtonItem barB_Detalhar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(o_Principal, "Detalhar", "barButtonItem_Detalhar",
-                                                                CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Edit, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Edit);
+                                                                CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Editar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Editar);
             barB_Detalhar.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(ObjBotao_Detalhar_ItemClick);
 
 
@@ -262,17 +262,17 @@ namespace BriveVan._Painel_Controle.Area_Cliente
             o_Relacionamento.Tag = "##";
 
             DevExpress.XtraBars.BarButtonItem barB_Nova_Interacao = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(o_Relacionamento, "Nova\r\nInteração", "barButtonItem_Nova_Interacao",
-                                                            CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Message, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Message, null, true, false);
+                                                            CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Chat, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Chat, null, true, false);
 
             barB_Nova_Interacao.ItemClick += new ItemClickEventHandler(ObjBotao_Nova_Interacao_ItemClick);
 
             BarButtonItem barB_Situacao = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(o_Relacionamento, "Alterar\r\nSituação", "barButtonItem_Situacao",
-                                                            CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Exchare_Document, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Exchare_Document, null, true, false);
+                                                            CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Transferir_1, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Transferir_1, null, true, false);
 
             barB_Situacao.ItemClick += new ItemClickEventHandler(ObjBotao_Situacao_ItemClick);
 
             BarButtonItem barB_Gut = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(o_Relacionamento, "Matriz\r\nGUT", "barButtonItem_GUT",
-                                                            CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Set_White, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Set_White, null, true, false);
+                                                            CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Tabela_1, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Tabela_1, null, true, false);
 
             barB_Gut.ItemClick += new ItemClickEventHandler(ObjBotao_GUT_ItemClick);
 
@@ -281,7 +281,7 @@ namespace BriveVan._Painel_Controle.Area_Cliente
             o_Fechar.Tag = "##";
 
             BarButtonItem barB_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(o_Fechar, "Fechar", "barButtonItem_Fechar",
-                                                            CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Delete, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Delete);
+                                                            CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Excluir, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Excluir);
 
             barB_Fechar.ItemClick += new ItemClickEventHandler(ObjBotao_Fechar_ItemClick);
         }

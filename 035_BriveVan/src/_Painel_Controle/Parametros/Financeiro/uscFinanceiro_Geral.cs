@@ -78,8 +78,8 @@ namespace BriveVan._Painel_Controle.Parametros.Financeiro
             this.textEdit_ERP_FINANC_CARTEIRA_INADP_MAIL_CCO.Text = BriveVan.Objetos.clsParametro.Pegar(objConexao, this.textEdit_ERP_FINANC_CARTEIRA_INADP_MAIL_CCO.Tag.ToString(), string.Empty).Valor;
             this.textEdit_ERP_FINANC_TOPA_DESC_DEFAULT.Text = BriveVan.Objetos.clsParametro.Pegar(objConexao, this.textEdit_ERP_FINANC_TOPA_DESC_DEFAULT.Tag.ToString(), string.Empty).Valor;
             this.textEdit_ERP_FINANC_TORE_DESC_DEFAULT.Text = BriveVan.Objetos.clsParametro.Pegar(objConexao, this.textEdit_ERP_FINANC_TORE_DESC_DEFAULT.Tag.ToString(), string.Empty).Valor;
-            this.caltarixFiltro_Baixa_Receber_Conta.CALTARIX_Carregar(objConexao, Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.RECEBER);
-            this.caltarixFiltro_Baixa_Pagar_Conta.CALTARIX_Carregar(objConexao, Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.RECEBER);
+            this.caltarixFiltro_Baixa_Receber_Conta.CALTARIX_Carregar(objConexao, Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente);
+            this.caltarixFiltro_Baixa_Pagar_Conta.CALTARIX_Carregar(objConexao, Componentes.Filtros.CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente);
             this.caltarixFiltro_Baixa_Receber_Historico.CALTARIX_Carregar(objConexao);
             this.caltarixFiltro_Baixa_Pagar_Historico.CALTARIX_Carregar(objConexao);
             this.caltarixFiltro_Baixa_Filial.CALTARIX_Liberar_Alternar_Filial = true;

@@ -100,7 +100,7 @@ namespace BriveVan._Painel_Controle.Parametros.Recebimento
             checkEdit_ERP_FIIN_NOVO_LEGADO.Tag = "ERP_FIIN_NOVO_LEGADO";
             caltarixFiltro_Plano_Contas_TOPA.Tag = "CASH_FLOW_DEFAULT_TOPA";
             caltarixFiltro_Plano_Contas_TOPA.CALTARIX_Permitir_Opcao_Todos = false;
-            caltarixFiltro_Plano_Contas_TOPA.CALTARIX_Carregar(objConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Somente_Analiticos);
+            caltarixFiltro_Plano_Contas_TOPA.CALTARIX_Carregar(objConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Plano_Contas_searchLookUpEdit.eList_Restricao.Pagar_e_Receber);
             buttonEdit_ACCOUNT_DEFAULT_TOPA.Tag = "ACCOUNT_DEFAULT_TOPA";
             Carregar(objConexao);
             objConexao.Fechar();
