@@ -41,6 +41,10 @@ namespace BriveVan.Componentes.Filtros
             set { CALTARIX_Controle_SearchLookUpEdit.EditValue = value?.ID; }
         }
 
+        /// <summary>Keeps the branch editable even for a user who may not switch branches (a screen that sets values per branch).</summary>
+        [Browsable(false)]
+        public bool CALTARIX_Liberar_Alternar_Filial { get; set; }
+
         public CALTARIXFiltro_Filial_searchLookUpEdit()
         {
             myCALTARIXFiltro_SearchLookUp = new _CALTARIXFiltro_searchLookUpEdit(string.Empty, Idioma.CALTARIXFiltro_Filial_searchLookUpEdit_NoSel);
@@ -65,7 +69,7 @@ namespace BriveVan.Componentes.Filtros
             if (GlobalUtil.Logon.Filial_Atual != null)
             {
                 CALTARIX_Controle_SearchLookUpEdit.EditValue = GlobalUtil.Logon.Filial_Atual.ID;
-                CALTARIX_Controle_SearchLookUpEdit.Enabled = GlobalUtil.Logon.Usuario_Logado == null || GlobalUtil.Logon.Usuario_Logado.Pode_Alternar_Filiais;
+                CALTARIX_Controle_SearchLookUpEdit.Enabled = CALTARIX_Liberar_Alternar_Filial || GlobalUtil.Logon.Usuario_Logado == null || GlobalUtil.Logon.Usuario_Logado.Pode_Alternar_Filiais;
             }
         }
     }

@@ -474,7 +474,7 @@ namespace BriveVan._Painel_Controle.Parametros
             /// O código abaixo trabalha o formulário para que ele tenha um ícone e também a adaptação dos botões
             /// para que os mesmos fiquem com o formato correto
 
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16(habilitar_text_botao: false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_1_Imagem_16();
             // The icon comes from the shared SVG resource pack rather than from this form's own
             // resources.
             this.CALTARIX_Ajustar_Icone(CALTARIX.Resources.Packs.SvgIconResources._1040213_043_settings);
