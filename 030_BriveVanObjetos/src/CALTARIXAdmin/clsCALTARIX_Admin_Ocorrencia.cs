@@ -19,6 +19,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         public clsCALTARIX_Admin_Ocorrencia(clsSessao objSessao) : base(objSessao)
         {
         }
+        public clsCALTARIX_Admin_Ocorrencia() : base((clsSessao)null) { }
 
         /// <summary>
         /// 06/03/2013
