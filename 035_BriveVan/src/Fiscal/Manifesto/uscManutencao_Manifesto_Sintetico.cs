@@ -448,7 +448,7 @@ namespace BriveVan.Fiscal.Manifesto
           objForm.Tp_Evento = strTpEvento;
           if (strTpEvento != strTpEvento_Oficial)
           {
-            BriveVan.Componentes.Util.Mensagem.Exibir_Aviso("Existem tipos de evento diferentes nos registros selecionados. Selecione somente tipos iguais!");
+            Util.Mensagem.Exibir_Aviso("Existem tipos de evento diferentes nos registros selecionados. Selecione somente tipos iguais!");
             return;
           }
         }
