@@ -1,3 +1,5 @@
+using BriveVan.Componentes.Extensoes;
+
 namespace BriveVan.Fiscal;
 
 public class frmManutencao_Plano_Contas_Contabil : DevExpress.XtraBars.Ribbon.RibbonForm
