@@ -67,12 +67,11 @@ namespace BriveVan.Fiscal
             }
         }
 
-        /// <summary>Loads the account ID as the start of a new one: saving inserts a copy.</summary>
+        /// <summary>Loads the account ID as the start of a new one: saving inserts a copy, edited or not.</summary>
         public void Duplicar()
         {
             Carregar();
             ID = string.Empty;
-            textEdit_Codigo_Reduzido.Text = string.Empty;
         }
 
         private void Mostrar_Natureza()
