@@ -26,7 +26,8 @@ namespace BriveVan.Componentes.Extensoes
             Ordem_Servico,
             Fornecedor,
             Funcionario,
-            Condicao_Pagamento
+            Condicao_Pagamento,
+            Nenhum
         }
 
         public enum eTipoExtensao

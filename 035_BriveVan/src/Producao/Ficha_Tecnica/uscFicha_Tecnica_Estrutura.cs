@@ -838,7 +838,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             objParams.LOG_Fonte = GetType().FullName + "." + System.Reflection.MethodBase.GetCurrentMethod().Name + "()";
             objParams.LOG_Observacoes = "Via Tela de Ficha Técnica, a partir do item " + ((object)objNode["Código"]).ToString().Trim();
             Negocios.Producao.Estrutura.Gravar_Peso_Cadastro_Resultado objResultado = new Negocios.Producao.Estrutura.Gravar_Peso_Cadastro_Resultado();
-            Exception erro = Negocios.Producao.Estrutura.Estrutura.Gravar_Peso_Cadastro(objItens.Values.ToList(), objParams, ref objResultado);
+            Exception erro = Negocios.Producao.Estrutura.Estrutura.Gravar_Peso_Cadastro(objItens.Values.ToList(), objParams, out objResultado);
             Util.Trabalho.Descansar();
             if (erro != null)
             {

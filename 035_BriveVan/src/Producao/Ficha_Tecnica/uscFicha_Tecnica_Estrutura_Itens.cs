@@ -297,7 +297,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             var pkey = string.Empty;
             // The offline header key wins unless it is blank or the empty GUID. With no key,
             // nothing is sorted.
-            if (!Selecionado_Prmo_Offline_Pkey.IsNullOrWhiteSpace() && Selecionado_Prmo_Offline_Pkey != Util.PKey.EmptyGuid)
+            if (!Selecionado_Prmo_Offline_Pkey.IsNullOrWhiteSpace() && Selecionado_Prmo_Offline_Pkey != "00000000-0000-0000-0000-000000000000")
                 pkey = Selecionado_Prmo_Offline_Pkey;
             else if (!Selecionado_Prmo_Pkey.IsNullOrWhiteSpace())
                 pkey = Selecionado_Prmo_Pkey;
@@ -308,7 +308,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             this.CALTARIX_Trabalho_Iniciar();
 
             var sCon = new ConexaoSqlClient(Util.Logon.String_Conexao);
-            var item = new Estrutura(Util.Sessao.Sessao_Atual, sCon, new clsProduto_Ficha_Tecnica() { ID = pkey });
+            var item = new Estrutura(Util.Sessao.Sessao_Atual, sCon, new clsProduto_Ficha_Tecnica(Util.Sessao.Sessao_Atual) { ID = pkey });
             // The new order is saved through Estrutura. The grid is not reloaded here, so the host
             // must react to CALTARIX_Mudou_Estrutura.
             switch (ordenarPor)
@@ -521,7 +521,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                     // inside the transaction.
                     var prmo_pkey = string.Empty; // <<== Variavel de impacto crucial
 
-                    if (!Selecionado_Prmo_Offline_Pkey.IsNullOrWhiteSpace() && Selecionado_Prmo_Offline_Pkey != Util.PKey.EmptyGuid)
+                    if (!Selecionado_Prmo_Offline_Pkey.IsNullOrWhiteSpace() && Selecionado_Prmo_Offline_Pkey != "00000000-0000-0000-0000-000000000000")
                         prmo_pkey = Selecionado_Prmo_Offline_Pkey;
                     else if (!Selecionado_Prmo_Pkey.IsNullOrWhiteSpace())
                         prmo_pkey = Selecionado_Prmo_Pkey;
@@ -563,7 +563,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                     if (modo_ft == clsProduto_Ficha_Tecnica_Item.eModo_FT.Modo_Online)
                     {
                         var item = new clsProduto_Ficha_Tecnica_Item(Util.Sessao.Sessao_Atual, sCon);
-                        item.Produto_Ficha_Tecnica = new clsProduto_Ficha_Tecnica() { ID = prmo_pkey };
+                        item.Produto_Ficha_Tecnica = new clsProduto_Ficha_Tecnica(Util.Sessao.Sessao_Atual) { ID = prmo_pkey };
                         item.Quantidade = frm.Quantidade;
                         item.Produto = prod;
                         item.Inserir();
@@ -680,7 +680,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                 sCon.Transacao_Begin();
                 var sProduto_Ficha_Tecnica = new clsProduto_Ficha_Tecnica(Util.Sessao.Sessao_Atual, sCon);
                 // The header selection rule here matches the one used when adding an item.
-                if (!Selecionado_Prmo_Offline_Pkey.IsNullOrWhiteSpace() && Selecionado_Prmo_Offline_Pkey != Util.PKey.EmptyGuid)
+                if (!Selecionado_Prmo_Offline_Pkey.IsNullOrWhiteSpace() && Selecionado_Prmo_Offline_Pkey != "00000000-0000-0000-0000-000000000000")
                 {
                     sProduto_Ficha_Tecnica.ID = Selecionado_Prmo_Offline_Pkey;
                     sProduto_Ficha_Tecnica.Carregar();

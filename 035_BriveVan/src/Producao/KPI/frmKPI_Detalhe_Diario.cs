@@ -27,8 +27,8 @@ namespace BriveVan.Producao.KPI
         {
             Util.Trabalho.Iniciar(true);
 
-            ribbon_Principal.Images = Util.Criar_ImageCollection_16();
-            ribbon_Principal.LargeImages = Util.Criar_ImageCollection_32();
+            ribbon_Principal.Images = CALTARIX.Winforms.Util.Criar_ImageCollection_16();
+            ribbon_Principal.LargeImages = CALTARIX.Winforms.Util.Criar_ImageCollection_32();
 
             ribbonStatusBar.Visible = false;
 

@@ -314,7 +314,7 @@ namespace BriveVan.Producao.Manutencao_Rotas
             Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Novo, "Detalhes", "barButtonItem_Detalhes", eIcones_ImageIndex_16_32.Detalhar, eIcones_ImageIndex_16_32.Detalhar)
                 .ItemClick += ObjBotao_Detalhes_ItemClick;
 
-            Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Novo, "Excluir", "barButtonItem_Excluir", eIcones_ImageIndex_16_32.EnvelopeCancelar, eIcones_ImageIndex_16_32.EnvelopeCancelar)
+            Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Novo, "Excluir", "barButtonItem_Excluir", eIcones_ImageIndex_16_32.Excluir, eIcones_ImageIndex_16_32.Excluir)
                 .ItemClick += ObjBotao_Excluir_ItemClick;
 
 
