@@ -323,26 +323,26 @@ namespace BriveVan.Producao.Manutencao_Rotas
             Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Manutencao, "Duplicar", "barButtonItem_Duplicar", eIcones_ImageIndex_16_32.Copiar, eIcones_ImageIndex_16_32.Copiar)
                 .ItemClick += ObjBotao_Duplicar_ItemClick;
 
-            Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Manutencao, "Gerar Revisão", "barButtonItem_Gerar_Revisao", eIcones_ImageIndex_16_32.Renovar, eIcones_ImageIndex_16_32.Renovar)
+            Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Manutencao, "Gerar Revisão", "barButtonItem_Gerar_Revisao", eIcones_ImageIndex_16_32.Revisao_1, eIcones_ImageIndex_16_32.Revisao_1)
                 .ItemClick += ObjBotao_Gerar_Revisao_ItemClick;
 
-            Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Manutencao, "Matriz do Gerador", "barButtonItem_Matriz", eIcones_ImageIndex_16_32.Fluxo, eIcones_ImageIndex_16_32.Fluxo)
+            Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Manutencao, "Matriz do Gerador", "barButtonItem_Matriz", eIcones_ImageIndex_16_32.Estrutura_1, eIcones_ImageIndex_16_32.Estrutura_1)
                 .ItemClick += ObjBotao_Matriz_ItemClick;
 
             
             // Kept in a variable because it is passed to "Opções Avançadas" below, instead of
             // standing alone in the group.
-            DevExpress.XtraBars.BarButtonItem barButtonItem_Att_Cod_Inteligente = Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Manutencao, "Atributos Código Inteligente", "barButtonItem_Att_Cod_Inteligente", eIcones_ImageIndex_16_32.Em_Branco, eIcones_ImageIndex_16_32.Em_Branco,
+            DevExpress.XtraBars.BarButtonItem barButtonItem_Att_Cod_Inteligente = Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Manutencao, "Atributos Código Inteligente", "barButtonItem_Att_Cod_Inteligente", eIcones_ImageIndex_16_32.Vazio, eIcones_ImageIndex_16_32.Vazio,
                 null, false);
             barButtonItem_Att_Cod_Inteligente.ItemClick += ObjBotao_Atributos_Codigo_Inteligente_ItemClick;
 
 
-            Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Manutencao, "Importar Legado - ValnoTra 5", "barButtonItem_Importar_Legado", eIcones_ImageIndex_16_32.Em_Branco, eIcones_ImageIndex_16_32.Em_Branco,
+            Funcoes_RibbonControl.Criar_Botao(ribbonPageGroup_Manutencao, "Importar Legado - ValnoTra 5", "barButtonItem_Importar_Legado", eIcones_ImageIndex_16_32.Vazio, eIcones_ImageIndex_16_32.Vazio,
                 null, false).ItemClick += ObjBotao_Importar_ItemClick;
 
             
 
-            Funcoes_RibbonControl.Criar_BarSubItem(ribbonPageGroup_Manutencao, "Opções Avançadas", "barSubItem_Opt_Avancadas", eIcones_ImageIndex_16_32.EngrenagensConfiguracoes, eIcones_ImageIndex_16_32.EngrenagensConfiguracoes,
+            Funcoes_RibbonControl.Criar_BarSubItem(ribbonPageGroup_Manutencao, "Opções Avançadas", "barSubItem_Opt_Avancadas", eIcones_ImageIndex_16_32.Configuracoes, eIcones_ImageIndex_16_32.Configuracoes,
                 barButtonItem_Att_Cod_Inteligente);
 
             DevExpress.XtraBars.Ribbon.RibbonPageGroup ribbonPageGroup_Fechar = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
@@ -484,7 +484,7 @@ namespace BriveVan.Producao.Manutencao_Rotas
                 // together.
                 Util.Seguranca.Registrar_Evento(
                     objConexao,
-                    bMatriz_Nova ? Eventos.eEventos.Gerador_Rota_Matriz_Marcada : Eventos.eEventos.Gerador_Rota_Matriz_Desmarcada,
+                    bMatriz_Nova ? Objetos.Eventos.eEventos.Gerador_Rota_Matriz_Marcada : Objetos.Eventos.eEventos.Gerador_Rota_Matriz_Desmarcada,
                     $"{this.GetType().FullName}.{MethodBase.GetCurrentMethod().Name}()",
                     sNome,
                     sChave,
