@@ -105,9 +105,9 @@ namespace BriveVan.Producao.MRP_1
             var myFiltros = new Objetos.clsAlmoxarifado.clsFiltros();
             // Third-party warehouses are left out of the list; quarantine ones are listed
             // regardless of status, and all start checked.
-            myFiltros.De_Quarentena = Objetos.clsAlmoxarifado.eObr_Almx.INDIFERENTE;
-            myFiltros.De_Terceiros = Objetos.clsAlmoxarifado.eObr_Almx.NAO;
-            _CheckedListBoxControl.Carregar_Almoxarifados(myConn, checkedListBoxControl_Almoxarifados, myFiltros, _CheckedListBoxControl.eCarregar_Almoxarifados.Marcar_Todos);
+            myFiltros.De_Quarentena = Objetos.clsAlmoxarifado.eObr_Almx.Indiferente;
+            myFiltros.De_Terceiros = Objetos.clsAlmoxarifado.eObr_Almx.Proibido;
+            _Componentes._Util._CheckedListBoxControl.Carregar_Almoxarifados(myConn, checkedListBoxControl_Almoxarifados, myFiltros, _Componentes._Util._CheckedListBoxControl.eCarregar_Almoxarifados.Marcar_Todos);
             myConn.Fechar();
 
             var c = new ExtGridView.GridView_Atributos()
