@@ -23,7 +23,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
         uscManutencao_Fichas_Tecnicas_Sintetico myFichas_Tecnicas_Sintetico = new uscManutencao_Fichas_Tecnicas_Sintetico();
         uscManutencao_Fichas_Tecnicas_Analitico myFichas_Tecnicas_Analitico = new uscManutencao_Fichas_Tecnicas_Analitico();
         uscFicha_Tecnica_Recursividade myFicha_Tecnica_Recursividade = new uscFicha_Tecnica_Recursividade();        
-        uscImportador_Estrutura_Excel myImportador_Estrutura_Excel = new uscImportador_Estrutura_Excel();
+        _Especifico.Alrera.Importador_Estrutura.uscImportador_Estrutura myImportador_Estrutura_Excel = new _Especifico.Alrera.Importador_Estrutura.uscImportador_Estrutura();
         #endregion        
         public frmManutencao_Fichas_Tecnicas()
         {
