@@ -53,9 +53,10 @@ namespace BriveVan.Producao
                 }
             }
 
-            CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+            CALTARIX.ConexaoSqlClient objConexao = null;
             try
             {
+                objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
                 Util.Trabalho.Iniciar(true);
                 foreach (string sChave in Chaves_Rotas)
                     new clsRota_Fabricacao(Util.Sessao.Sessao_Atual, objConexao) { ID = sChave }.Inserir_Atributos(lstAtributos);
@@ -70,7 +71,7 @@ namespace BriveVan.Producao
             }
             finally
             {
-                objConexao.Fechar();
+                objConexao?.Fechar();
             }
         }
     }

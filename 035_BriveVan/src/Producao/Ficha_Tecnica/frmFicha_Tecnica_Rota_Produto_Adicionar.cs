@@ -56,9 +56,10 @@ namespace BriveVan.Producao.Ficha_Tecnica
         {
             myRota_Fabricacao_Item = objRota_Fabricacao_Item;
             labelControl_Operacao.Text = "Operação: " + sDescricao;
-            CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+            CALTARIX.ConexaoSqlClient objConexao = null;
             try
             {
+                objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
                 SqlCommand objComando = objConexao.Conexao.CreateCommand();
                 objComando.CommandText = "SELECT prmi_pkey, prod_bar__code, prod_desc, prod_unit, prmi_qty FROM Product_Mount_Iten " +
                                          "INNER JOIN Product ON prod_pkey = prmi_prod_fkey WHERE prmi_prmo_fkey = @prmo ORDER BY prod_bar__code";
@@ -73,7 +74,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             }
             finally
             {
-                objConexao.Fechar();
+                objConexao?.Fechar();
             }
         }
 
@@ -84,9 +85,10 @@ namespace BriveVan.Producao.Ficha_Tecnica
                 Util.Mensagem.Exibir_Aviso("Selecione o item da estrutura.");
                 return;
             }
-            CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+            CALTARIX.ConexaoSqlClient objConexao = null;
             try
             {
+                objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
                 SqlCommand objComando = objConexao.Conexao.CreateCommand();
                 objComando.CommandText = "INSERT INTO Rota_Fabricacao_Item_Consumo (rotcs_rotfi_id, rotcs_prmi_fkey, rotcs_quantidade) VALUES (@rotfi, @prmi, @qtde)";
                 objComando.Parameters.AddWithValue("@rotfi", Convert.ToInt32(myRota_Fabricacao_Item.ID));
@@ -102,7 +104,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             }
             finally
             {
-                objConexao.Fechar();
+                objConexao?.Fechar();
             }
         }
     }

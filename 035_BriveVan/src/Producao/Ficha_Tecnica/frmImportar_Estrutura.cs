@@ -81,16 +81,21 @@ namespace BriveVan.Producao.Ficha_Tecnica
 
         private void Carregar()
         {
-            CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+            CALTARIX.ConexaoSqlClient objConexao = null;
             try
             {
+                objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
                 comboBoxEdit_Padrao_Codigo.CALTARIX_Carregar_Produto_Esquema_Codigo(objConexao, true);
                 caltarixFiltro_Fabricante.CALTARIX_Carregar(objConexao);
                 caltarixFiltro_Tipo_Produto.CALTARIX_Carregar(objConexao);
             }
+            catch (System.Exception ex)
+            {
+                Util.Erros.Processar_Erro(ex);
+            }
             finally
             {
-                objConexao.Fechar();
+                objConexao?.Fechar();
             }
         }
 

@@ -47,9 +47,10 @@ namespace BriveVan.Producao.Ficha_Tecnica
             if (Produto == null)
                 return;
 
-            CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+            CALTARIX.ConexaoSqlClient objConexao = null;
             try
             {
+                objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
                 DataTable dtRotas = new DataTable();
                 dtRotas.Columns.Add("ID", typeof(string));
                 dtRotas.Columns.Add("Rota", typeof(string));
@@ -63,7 +64,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             }
             finally
             {
-                objConexao.Fechar();
+                objConexao?.Fechar();
             }
             Carregar_Itens();
         }

@@ -34,9 +34,10 @@ namespace BriveVan.Producao.MRP_1
 
         private void Carregar()
         {
-            CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+            CALTARIX.ConexaoSqlClient objConexao = null;
             try
             {
+                objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
                 clsMRP_Demanda objDemanda = new clsMRP_Demanda(Util.Sessao.Sessao_Atual, objConexao) { ID = myDemanda.ID };
                 TreeListNode objPai = null;
                 // The chain of MRP demands ends at the first requester that is no MRP demand.
@@ -61,7 +62,7 @@ namespace BriveVan.Producao.MRP_1
             }
             finally
             {
-                objConexao.Fechar();
+                objConexao?.Fechar();
             }
         }
 
