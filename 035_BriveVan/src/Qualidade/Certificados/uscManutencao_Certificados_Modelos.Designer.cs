@@ -107,16 +107,16 @@ namespace BriveVan.Qualidade.Certificados
 
 
             var objBarButtonItem_Detalhes = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Principal, "Detalhes", "barButtonItem_Detalhes",
-                                   CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.iModificar_16,
-                                   CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.iModificar_16);
+                                   CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Editar,
+                                   CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Editar);
             objBarButtonItem_Detalhes.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(objBotao_Detalhes_ItemClick);
 
             
             var objRibbonPageGroup_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objRibbonPageGroup_Fechar.Tag = "##";
             var objBarButtonItem_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar",
-                        CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.iApagar_16,
-                        CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.iApagar_16);
+                        CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Excluir,
+                        CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Excluir);
             objBarButtonItem_Fechar.ItemClick += (e, s) => { this.ParentForm.Close(); };
         }
 

@@ -178,18 +178,18 @@ namespace BriveVan.Qualidade.Certificados
 
             Funcoes_RibbonControl.Criar_BarSubItem(
                 objRibbonPageGroup_Principal, "Novo", "barSubItem_Novo",
-                eIcones_ImageIndex_16_32.ico16x16_New_NovoRegistro, eIcones_ImageIndex_16_32.ico16x16_New_NovoRegistro,
+                eIcones_ImageIndex_16_32.Novo, eIcones_ImageIndex_16_32.Novo,
                 new BarItem[] { objItem_Novo_Avulso, objItem_Novo_NF });
 
             BarButtonItem objItem_Detalhes = Funcoes_RibbonControl.Criar_Botao(
                 objRibbonPageGroup_Principal, "Detalhes", "barButtonItem_Detalhes",
-                eIcones_ImageIndex_16_32.ico16x16_New_Editar, eIcones_ImageIndex_16_32.ico16x16_New_Editar,
+                eIcones_ImageIndex_16_32.Editar, eIcones_ImageIndex_16_32.Editar,
                 null, true, false);
             objItem_Detalhes.ItemClick += ObjBotao_Detalhes_ItemClick;
 
             BarButtonItem objItem_Imprimir = Funcoes_RibbonControl.Criar_Botao(
                 objRibbonPageGroup_Principal, "Imprimir Certificado", "barButtonItem_Imprimir",
-                eIcones_ImageIndex_16_32.ico16x16_Documento_6, eIcones_ImageIndex_16_32.ico16x16_Documento_6,
+                eIcones_ImageIndex_16_32.Imprimir, eIcones_ImageIndex_16_32.Imprimir,
                 null, true, false);
             objItem_Imprimir.ItemClick += ObjItem_Imprimir_ItemClick;
 
@@ -198,7 +198,7 @@ namespace BriveVan.Qualidade.Certificados
 
             BarButtonItem objItem_Fechar = Funcoes_RibbonControl.Criar_Botao(
                 objRibbonPageGroup_Fechar, "Fechar", "barButtonItem_Fechar",
-                eIcones_ImageIndex_16_32.ico16x16_New_X, eIcones_ImageIndex_16_32.ico16x16_New_X,
+                eIcones_ImageIndex_16_32.Fechar, eIcones_ImageIndex_16_32.Fechar,
                 null, true, false);
             objItem_Fechar.ItemClick += (e, s) => this.ParentForm.Close();
         }
@@ -268,10 +268,10 @@ namespace BriveVan.Qualidade.Certificados
             if (this.gridView_Sintetico.FocusedRowHandle < 0)
                 return;
 
-            var objfrmCertificado = new frmCertificado();
+            // The certificate form loads the saved certificate itself when it is shown.
+            var objfrmCertificado = new frmCertificado_Qualidade();
             // Details opens only the focused row even when several rows are selected.
-            objfrmCertificado.ID = this.gridView_Sintetico.GetFocusedRowCellValue("cerq_id").ToString();
-            objfrmCertificado.Carregar();
+            objfrmCertificado.Cerq_ID = this.gridView_Sintetico.GetFocusedRowCellValue("cerq_id").ToString();
 
             // The grid reloads only when the dialog returns OK. Cancelling leaves the current rows
             // and selection unchanged.
