@@ -17,6 +17,7 @@ using BriveVan.Componentes.Filtros;
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
 using CALTARIX.Extensions;
+using Resources = CALTARIX.Resources;
 
 namespace BriveVan.Estoque
 {
@@ -453,12 +454,12 @@ namespace BriveVan.Estoque
 			this.uscFiltro_Almoxarifado_searchLookUpEdit_Almoxarifado.CALTARIX_Carregar(objConexao);
 
 			this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Saida.CALTARIX_Permitir_Opcao_Todos = false;
-			this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Saida.CALTARIX_Filtros.Gera_Nota = Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Boolean.Indiferente;
+			this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Saida.CALTARIX_Filtros.Gera_Nota = Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Boolean.Todos;
 			this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Saida.CALTARIX_Filtros.Tipo = Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Saida;
 			this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Saida.CALTARIX_Carregar(objConexao, true);
 
 			this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Entrada.CALTARIX_Permitir_Opcao_Todos = false;
-			this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Entrada.CALTARIX_Filtros.Gera_Nota = Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Boolean.Indiferente;
+			this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Entrada.CALTARIX_Filtros.Gera_Nota = Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Boolean.Todos;
 			this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Entrada.CALTARIX_Filtros.Tipo = Negocios.Fiscal.Tipo_Movimento.Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Entrada;
 			this.uscFiltro_Tipo_Movimento_ComboBoxEdit_Entrada.CALTARIX_Carregar(objConexao, true);
 
