@@ -553,7 +553,11 @@ namespace BriveVan.Componentes.CALTARIXPersistencia
             /// Origem_Solicitacao explicitly.
             /// </summary>
             Origem_Tecla_F3 = 1,
-            Origem_Tecla_ENTER = 2
+            Origem_Tecla_ENTER = 2,
+            // The stock screens' names: a code typed and confirmed (ENTER), a silent scanner read, a serial number read.
+            POR_CODIGO = Origem_Tecla_ENTER,
+            SilentScanner = 3,
+            NUMERO_DE_SERIE = 4
         }
         private string myChave_Primaria = string.Empty;
         private string myCodigo = string.Empty;

@@ -34,7 +34,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
 
         private uscPosicao_Estoques myUscPosicao_Estoque = new uscPosicao_Estoques();
         private uscTransacao_Estoque_Lote_Digitar myLote_Digitar = new uscTransacao_Estoque_Lote_Digitar();
-        private uscTransacao_Estoque_Lote_Selecionar myLote_Selecionar = new uscTransacao_Estoque_Lote_Selecionar();
+        private BriveVan.Componentes.Filtros.CALTARIXFiltro_Lotes myLote_Selecionar = new BriveVan.Componentes.Filtros.CALTARIXFiltro_Lotes();
 
         public uscTransacao_Estoque_Ajuste_Saldo()
         {
@@ -192,7 +192,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
                     caltarixValidacao.CALTARIX_Remover_Controle(textEdit_Quantidade);
                     caltarixValidacao.CALTARIX_Adicionar_Controle(
                         textEdit_Quantidade,
-                        CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Inteiro_Maior_Ou_Igual_Zeros);
+                        CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Igual_Zero);
 
                     // With this option on, zero is an accepted quantity; otherwise quantity must
                     // be greater than zero.
@@ -203,7 +203,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
                     caltarixValidacao.CALTARIX_Remover_Controle(textEdit_Quantidade);
                     caltarixValidacao.CALTARIX_Adicionar_Controle(
                         textEdit_Quantidade,
-                        CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Inteiro_Maior_Que_Zeros);
+                        CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Zero);
                 }
             };
 
@@ -396,8 +396,8 @@ namespace BriveVan.Estoque.Transacao_Estoque
 
             caltarixValidacao.CALTARIX_Adicionar_Controle(caltarixFiltro_Produto_Persistencia_Single.CALTARIX_Controle_CALTARIXPersistencia_Single);
             // Quantity starts requiring a value greater than zero; cost accepts zero.
-            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Quantidade, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Inteiro_Maior_Que_Zeros);
-            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Custo, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Inteiro_Maior_Ou_Igual_Zeros);
+            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Quantidade, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Zero);
+            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Custo, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Igual_Zero);
         }
 
         #endregion
@@ -489,7 +489,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
                         myItem.Lote_Validade = myLote_Digitar.Validade;
                     else myItem.Lote_Validade = DateTime.MinValue;
                 }
-                else if (xtraUserControl_Lote.Controls[0] is uscTransacao_Estoque_Lote_Selecionar)
+                else if (xtraUserControl_Lote.Controls[0] is BriveVan.Componentes.Filtros.CALTARIXFiltro_Lotes)
                 {
                     if (!(myLote_Selecionar.CALTARIX_Lote is null))
                     {
@@ -508,7 +508,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
                 else if (checkButton_Subtrair.Checked)
                     myItem.Tipo = clsTransacao_Estoque_Item.eTipo.Subtrair;
                 else if (checkButton_Ajustar_Fisico.Checked)
-                    myItem.Tipo = clsTransacao_Estoque_Item.eTipo.Ajustar_Saldo_Fisico;
+                    myItem.Tipo = clsTransacao_Estoque_Item.eTipo.Ajustar_Fisico;
                 else myItem.Tipo = (clsTransacao_Estoque_Item.eTipo)(-1);
 
                 if (dateEdit_Data.EditValue != null)

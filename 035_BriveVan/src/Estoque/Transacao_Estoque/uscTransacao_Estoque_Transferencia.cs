@@ -89,7 +89,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
 
         private _Componentes.uscPosicao_Estoques myUscPosicao_Estoque_Destino = new _Componentes.uscPosicao_Estoques();
 
-        private uscTransacao_Estoque_Lote_Selecionar myLote_Selecionar = new uscTransacao_Estoque_Lote_Selecionar();
+        private BriveVan.Componentes.Filtros.CALTARIXFiltro_Lotes myLote_Selecionar = new BriveVan.Componentes.Filtros.CALTARIXFiltro_Lotes();
 
         private System.ComponentModel.IContainer components = null;
 
@@ -236,10 +236,10 @@ namespace BriveVan.Estoque.Transacao_Estoque
             this.xtraUserControl_Lote.Controls.Add(this.myLote_Selecionar);
             
             BriveVan.Componentes.Extensoes.ExtTextEdit.CALTARIX_Ajustar_Campo_Numerico
-                (this.textEdit_Quantidade, usa_mascara: true, mascara: "#,###,###,##0.0000####");
+                (this.textEdit_Quantidade, sEditMask: "#,###,###,##0.0000####");
 
             BriveVan.Componentes.Extensoes.ExtTextEdit.CALTARIX_Ajustar_Campo_Numerico
-                (this.textEdit_Custo, usa_mascara: true, mascara: "#,###,###,##0.0000####");
+                (this.textEdit_Custo, sEditMask: "#,###,###,##0.0000####");
 
             // One connection is used to load both warehouse lists and is closed afterwards. Both
             // pickers exclude the "all" option, since a transfer needs concrete warehouses.
@@ -255,7 +255,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
             this.caltarixValidacao.CALTARIX_Adicionar_Controle(this.caltarixFiltro_Produto_Persistencia_Single.CALTARIX_Controle_CALTARIXPersistencia_Single);
             // The product must be filled in and the quantity must be positive before Adicionar
             // goes ahead.
-            this.caltarixValidacao.CALTARIX_Adicionar_Controle(this.textEdit_Quantidade, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.VALOR_POSITIVO);
+            this.caltarixValidacao.CALTARIX_Adicionar_Controle(this.textEdit_Quantidade, CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Zero);
         }
 
         /// <summary>
@@ -433,7 +433,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
                     itm.Lote_Numero = String.Empty;
                     itm.Lote_Validade = DateTime.MinValue;
                 }
-                else if (this.xtraUserControl_Lote.Controls[0] is uscTransacao_Estoque_Lote_Selecionar)
+                else if (this.xtraUserControl_Lote.Controls[0] is BriveVan.Componentes.Filtros.CALTARIXFiltro_Lotes)
                 {
                     if (this.myLote_Selecionar.CALTARIX_Lote != null)
                     {
@@ -447,9 +447,9 @@ namespace BriveVan.Estoque.Transacao_Estoque
                     }
                 }
 
-                // The item is built as a CREDITO. Date and cost are not taken from the screen, so
+                // The item is built as a transfer between the two warehouses. Date and cost are not taken from the screen, so
                 // the average cost in textEdit_Custo is for display only.
-                itm.Tipo = BriveVan.Objetos.clsTransacao_Estoque_Item.eTipo.CREDITO;
+                itm.Tipo = BriveVan.Objetos.clsTransacao_Estoque_Item.eTipo.Transferencia_Entre_Almoxarifados;
                 itm.Data_Transacao = DateTime.MinValue;
                 // Validation has already required a positive quantity.
                 itm.Quantidade = Convert.ToDecimal(this.textEdit_Quantidade.EditValue);
