@@ -58,7 +58,7 @@ namespace BriveVan.Objetos
             /// </summary>
             Contagem_Rotativa=2,
             // Names the callers in 043 Estoque/Transacao_Estoque use for these values.
-            Rotativo = Contagem_Rotativa, Inventario_Rotativo = Contagem_Rotativa, Transferencia = Transferencia_Entre_Almoxarifados
+            Rotativo = Contagem_Rotativa, Inventario_Rotativo = Contagem_Rotativa, Transferencia = Transferencia_Entre_Almoxarifados, Ajuste = Ajuste_Manual_Estoque
         }
 
         /// <summary>
