@@ -21,7 +21,7 @@ public partial class frmRegistro_Qualidade : DevExpress.XtraEditors.XtraForm
 
     private void Inicializar_Componentes()
     {
-        this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar_Fechar, Salvar);
+        this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar);
 
         myUscRegistro_Qualidade.Dock = DockStyle.Fill;
         xtraUserControl_Main.Controls.Add(myUscRegistro_Qualidade);
