@@ -473,7 +473,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                 {
                     // Only for the FENVETOR_ALTEDOR customization; the document number is empty
                     // unless the form was started by Novo_PV_FENVETOR.
-                    UtilCompras.Ajustar_Pedido_Compra(myPedido.Cabecalho.Pedido.ID, bNovo, myFENVETOR_Selo_Docu_Numb);
+                    BriveVan._Especifico.FENVETOR.Compras.UtilCompras.Ajustar_Pedido_Compra(myPedido.Cabecalho.Pedido.ID, bNovo, myFENVETOR_Selo_Docu_Numb);
                 }
 
                 //Ajustando interface do usuário

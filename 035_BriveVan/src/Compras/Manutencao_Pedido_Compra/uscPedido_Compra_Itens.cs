@@ -128,7 +128,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                         myEntrega_Sugerida = formItem.Data_Entrega_Preenchida;
                         myEntrega_Fornecedor_Sugerida = formItem.Data_Entrega_Fornecedor_Preenchida;
 
-                        myPedido_Compra.Itens.Adicionar(formItem.Item, Pedido_Compra_Item.eCRUD_Situacao.Criacao);
+                        myPedido_Compra.Itens.Adicionar(formItem.Item, Pedido_Compra_Item.eCRUD_Situacao.Inserido);
                     }
                 }
                 while (drRetorno == DialogResult.Retry);
@@ -153,7 +153,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                 // The edited values are copied into the existing item object, so its position in
                 // the list is kept until Ordenar re-sorts the items.
                 item.Carregar(formItem.Item);
-                item.CRUD_Situacao = Pedido_Compra_Item.eCRUD_Situacao.Alteracao;
+                item.CRUD_Situacao = Pedido_Compra_Item.eCRUD_Situacao.Alterado;
                 myPedido_Compra.Itens.Ordenar();
 
             };
@@ -252,10 +252,10 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                 myPedido_Compra.Itens.NotifyPropertyChanged("Itens");
 
                 Pedido_Compra_Item item = myPedido_Compra.Itens.Itens[gridView_Itens.GetDataSourceRowIndex(e.RowHandle)];
-                // Only items still in the Inicial state move to Alteracao; items in Criacao stay
+                // Only items still in the Carregado state move to Alterado; items Inserido stay
                 // as new so they are inserted, not updated.
-                if (item.CRUD_Situacao == Pedido_Compra_Item.eCRUD_Situacao.Inicial)
-                    item.CRUD_Situacao = Pedido_Compra_Item.eCRUD_Situacao.Alteracao;
+                if (item.CRUD_Situacao == Pedido_Compra_Item.eCRUD_Situacao.Carregado)
+                    item.CRUD_Situacao = Pedido_Compra_Item.eCRUD_Situacao.Alterado;
             };
         }
 
@@ -313,7 +313,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                     if (e.Column.FieldName == "GridCol_Data_Entrega" || e.Column.FieldName == "GridCol_Data_Entrega_Fornecedor")
                     {
                         Pedido_Compra_Item item = myPedido_Compra.Itens.Itens[gridView_Itens.GetDataSourceRowIndex(e.RowHandle)];
-                        if (item.CRUD_Situacao == Pedido_Compra_Item.eCRUD_Situacao.Criacao)
+                        if (item.CRUD_Situacao == Pedido_Compra_Item.eCRUD_Situacao.Inserido)
                         {
                             e.Appearance.BackColor = System.Drawing.Color.LightGray;
                         }

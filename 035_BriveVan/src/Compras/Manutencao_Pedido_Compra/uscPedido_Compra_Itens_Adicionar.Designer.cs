@@ -342,9 +342,9 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 
             comboBoxEdit_Obs_Tipo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             comboBoxEdit_Obs_Tipo.Properties.BeginUpdate();
-            comboBoxEdit_Obs_Tipo.CALTARIX_Adicionar_Item(((int)clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo.ForaEstoque).ToString("N0"), "ESTOQUE");
-            comboBoxEdit_Obs_Tipo.CALTARIX_Adicionar_Item(((int)clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo.NaoFiscal).ToString("N0"), "VENDA");
-            comboBoxEdit_Obs_Tipo.CALTARIX_Adicionar_Item(((int)clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo.UsoInterno).ToString("N0"), "USO INTERNO");
+            comboBoxEdit_Obs_Tipo.CALTARIX_Adicionar_Item(((int)clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo.Estoque).ToString("N0"), "ESTOQUE");
+            comboBoxEdit_Obs_Tipo.CALTARIX_Adicionar_Item(((int)clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo.Venda).ToString("N0"), "VENDA");
+            comboBoxEdit_Obs_Tipo.CALTARIX_Adicionar_Item(((int)clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo.Uso_Interno).ToString("N0"), "USO INTERNO");
             comboBoxEdit_Obs_Tipo.Properties.EndUpdate();
             comboBoxEdit_Obs_Tipo.SelectedIndex = 0;
 
@@ -358,9 +358,9 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 
             caltarixValidacao.CALTARIX_Adicionar_Controle(caltarixFiltro_Produto_Persistencia_Single.CALTARIX_Controle_CALTARIXPersistencia_Single);
 
-            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Quantidade, Componentes.CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Valor_Maior_Que);
+            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Quantidade, Componentes.CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Zero);
 
-            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Unitario, Componentes.CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Valor_Maior_Que);
+            caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Unitario, Componentes.CALTARIXValidacao.clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Zero);
 
             caltarixValidacao.CALTARIX_Adicionar_Controle(dateEdit_Entrega);
 
@@ -404,7 +404,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 
                 if (textEdit_Quantidade.CALTARIX_ToDecimal(0M, string.Empty) < (iBriridor.Quantidade_Entregue + iBriridor.Quantidade_Cancelada))
                 {
-                    Mensagem.Exibir_Aviso("A quantidade informada é inferior à quantidade já entregue ou cancelada. [Quantidade Entregue + Cancelada = {0}]".FormatWith((iBriridor.Quantidade_Entregue + iBriridor.Quantidade_Cancelada)));
+                    Mensagem.Exibir_Aviso(string.Format("A quantidade informada é inferior à quantidade já entregue ou cancelada. [Quantidade Entregue + Cancelada = {0}]", (iBriridor.Quantidade_Entregue + iBriridor.Quantidade_Cancelada)));
                     return null;
                 }
             }
@@ -444,7 +444,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 
             iBriridor.Projeto_Vinculado = caltarixFiltro_Projeto_Persistencia_Single.CALTARIX_Projeto;
 
-            if (!myVincular_Requisicao_requ_pkey.IsNullOrWhiteSpace()) iBriridor.Preencher_Vinculacao_Requisicao_Compra(new clsRequisicao_Compra { Pkey = myVincular_Requisicao_requ_pkey });
+            if (!myVincular_Requisicao_requ_pkey.IsNullOrWhiteSpace()) iBriridor.Preencher_Vinculacao_Requisicao_Compra(new clsRequisicao_Compra(Util.Sessao.Sessao_Atual) { Pkey = myVincular_Requisicao_requ_pkey });
 
             return iBriridor;
         }
@@ -457,7 +457,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 
             if (myBuoi_id != int.MinValue) dateEdit_Entrega.ReadOnly = true;
 
-            caltarixFiltro_Produto_Persistencia_Single.CALTARIX_Produto = new clsProduto { Pkey = item.GridCol_Prod_Pkey, Codigo = item.GridCol_Codigo, Descricao = item.GridCol_Descricao, Unidade_Medida = new clsUnidade_Medida { ID = item.GridCol_UN } };
+            caltarixFiltro_Produto_Persistencia_Single.CALTARIX_Produto = new clsProduto { Pkey = item.GridCol_Prod_Pkey, Codigo = item.GridCol_Codigo, Descricao = item.GridCol_Descricao, Unidade_Medida = new clsUnidade_Medida(Util.Sessao.Sessao_Atual) { ID = item.GridCol_UN } };
 
             caltarixFiltro_Produto_Persistencia_Single.CALTARIX_ReadOnly = true;
 
@@ -540,7 +540,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                     {
                         conn = new ConexaoSqlClient(Logon.String_Conexao);
 
-                        var buoi = new clsPedido_Compra_Item { Pkey = textEdit_Preco_Ano_Anterior.Tag.ToString() };
+                        var buoi = new clsPedido_Compra_Item(Util.Sessao.Sessao_Atual) { Pkey = textEdit_Preco_Ano_Anterior.Tag.ToString() };
 
                         valor_maior = Pedido_Compra_Item.Pegar_Unitario_Com_Desconto(conn, buoi);
                     }
@@ -555,7 +555,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                 {
                     if (Convert.ToDecimal(textEdit_Preco_Ano_Anterior.EditValue) != 0M && Convert.ToDecimal(textEdit_Preco_Ano_Anterior.EditValue) != valor_maior)
                     {
-                        Mensagem.Exibir_Aviso("Você deve informar 0,00 (ZERO) caso não queira que o item participe do indicador ou deve manter o preço localizado pelo sistema ({0:N2}).".FormatWith(valor_maior));
+                        Mensagem.Exibir_Aviso(string.Format("Você deve informar 0,00 (ZERO) caso não queira que o item participe do indicador ou deve manter o preço localizado pelo sistema ({0:N2}).", valor_maior));
                         textEdit_Preco_Ano_Anterior.EditValue = valor_maior;
                     }
                 }

@@ -475,6 +475,87 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
             connection.Fechar();
             myItens.Conexao = null;
         }
+
+        // The order form (035 frmPedido_Compra) calls these under another version's names: loading, and a new order
+        // started empty, from requisitions, from suggested items or from a sales order.
+        public Exception Carregar() => CarregarAsync();
+
+        public void Novo(List<clsRequisicao_Compra> requisicoes)
+        {
+            Novo();
+            Carregar_Por_Requisicao(requisicoes);
+        }
+
+        public void Novo(string sSeli_SQL_IN, string sSelo_Docu_Numb, string sDist_Pkey)
+        {
+            Novo();
+            Carregar_Por_PV_FENVETOR(sSeli_SQL_IN, sSelo_Docu_Numb, sDist_Pkey);
+        }
+
+        public void Novo(List<clsNovoItem> itens_sugeridos)
+        {
+            Novo();
+            ConexaoSqlClient connection = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
+            myItens.Conexao = connection;
+            myItens.Carregar_Por_Itens_Sugeridos(itens_sugeridos);
+            myItens.NotifyPropertyChanged(nameof(Pedido_Compra_Itens.Itens));
+            connection.Fechar();
+            myItens.Conexao = null;
+        }
+
+        /// <summary>
+        /// A new exchange rate of an imported order: each item's unit price is worked out again from its foreign-currency price.
+        /// </summary>
+        public void Recalcular_Pedido_Moeda_Estrangeira(clsMoeda moeda, decimal cotacao)
+        {
+            foreach (Pedido_Compra_Item item in myItens.Itens) item.Recalcular_Unitarios_Com_Base_Cotacao(moeda, cotacao);
+            myItens.NotifyPropertyChanged(nameof(Pedido_Compra_Itens.Itens));
+        }
+
+        /// <summary>
+        /// Before the order is saved: the procedure named by parameter ERP_SP_INTERCEPTACAO_FLUXO_BUY_ORDER (none: nothing runs)
+        /// gets the session, the tag its events are written under (read back by the caller) and the order's ID.
+        /// </summary>
+        public Exception Executar_Interceptacao_Fluxo_Salvar_Antes(out Guid tag)
+        {
+            tag = Guid.NewGuid();
+            return _Executar_Interceptacao_Fluxo(clsParametro.cntERP_SP_INTERCEPTACAO_FLUXO_BUY_ORDER, tag);
+        }
+
+        /// <summary>
+        /// After the order is saved: the procedure named by parameter ERP_SP_INTERCEPTACAO_FLUXO_BUY_ORDER_DEPOIS, if any.
+        /// </summary>
+        public Exception Executar_Interceptacao_Fluxo_Salvar_Depois()
+        {
+            return _Executar_Interceptacao_Fluxo(clsParametro.cntERP_SP_INTERCEPTACAO_FLUXO_BUY_ORDER_DEPOIS, null);
+        }
+
+        private Exception _Executar_Interceptacao_Fluxo(string sParametro, Guid? tag)
+        {
+            ConexaoSqlClient objConexao = null;
+            try
+            {
+                objConexao = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
+                string sProcedure = clsParametro.Pegar(objConexao, sParametro, "").Valor.ToString();
+                if (!sProcedure.IsNullOrWhiteSpace())
+                {
+                    Stored_Procedure sp = new Stored_Procedure(sProcedure);
+                    sp.Adicionar_Parametro("@sessa_id", SqlDbType.Int, GlobalUtil.Sessao.Sessao_Atual.ID);
+                    if (tag.HasValue) sp.Adicionar_Parametro("@iflx_tag", SqlDbType.UniqueIdentifier, tag.Value);
+                    sp.Adicionar_Parametro("@buyo_id", SqlDbType.Int, myCabecalho.Pedido.ID == int.MinValue ? (object)DBNull.Value : myCabecalho.Pedido.ID);
+                    objConexao.Executar_Stored_Procedure(sp);
+                }
+                return null;
+            }
+            catch (Exception ex)
+            {
+                return ex;
+            }
+            finally
+            {
+                if (objConexao != null && objConexao.Estado_Conexao == ConnectionState.Open) objConexao.Fechar();
+            }
+        }
         public static class Funcoes
         {
             #region Confirmação do Pedido de Compra

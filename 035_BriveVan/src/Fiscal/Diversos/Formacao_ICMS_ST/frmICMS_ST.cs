@@ -8,8 +8,9 @@ namespace BriveVan.Fiscal.Diversos.Formacao_ICMS_ST
 {
     /// <summary>
     /// "Auxílio Cálculo ICMS-ST" of a note item (uscNota_Fiscal_Propria_Inclusao_Item_Detalhe): from
-    /// the products total, the origin ICMS rate and the MVA (IVA) the caller passes, and the
-    /// destination's internal rate typed here, works out the ST base (total plus MVA) and the ST
+    /// the products total, the origin ICMS rate, the MVA (IVA) and the IPI rate (purchase-order item
+    /// dialog) the caller passes, and the destination's internal rate typed here, works out the ST
+    /// base (total plus IPI, plus MVA) and the ST
     /// value (destination rate on that base less the origin ICMS on the total). OK hands back IVA,
     /// Base_ICMS_ST and Valor_ICMS_ST.
     /// </summary>
@@ -18,6 +19,7 @@ namespace BriveVan.Fiscal.Diversos.Formacao_ICMS_ST
         private readonly TextEdit textEdit_Total_Produtos = new TextEdit { Name = "textEdit_Total_Produtos" };
         private readonly TextEdit textEdit_Aliquota_Origem = new TextEdit { Name = "textEdit_Aliquota_Origem" };
         private readonly TextEdit textEdit_IVA = new TextEdit { Name = "textEdit_IVA" };
+        private readonly TextEdit textEdit_IPI = new TextEdit { Name = "textEdit_IPI" };
         private readonly TextEdit textEdit_Aliquota_Destino = new TextEdit { Name = "textEdit_Aliquota_Destino" };
         private readonly TextEdit textEdit_Base_ICMS_ST = new TextEdit { Name = "textEdit_Base_ICMS_ST" };
         private readonly TextEdit textEdit_Valor_ICMS_ST = new TextEdit { Name = "textEdit_Valor_ICMS_ST" };
@@ -32,13 +34,14 @@ namespace BriveVan.Fiscal.Diversos.Formacao_ICMS_ST
             FormBorderStyle = FormBorderStyle.FixedDialog;
             MaximizeBox = false;
             MinimizeBox = false;
-            ClientSize = new Size(360, 250);
+            ClientSize = new Size(360, 280);
 
             int iTopo = 12;
             foreach (var oCampo in new[] {
                 Tuple.Create("Total dos Produtos", textEdit_Total_Produtos),
                 Tuple.Create("Alíquota ICMS Origem (%)", textEdit_Aliquota_Origem),
                 Tuple.Create("IVA / MVA (%)", textEdit_IVA),
+                Tuple.Create("IPI (%)", textEdit_IPI),
                 Tuple.Create("Alíquota Interna Destino (%)", textEdit_Aliquota_Destino),
                 Tuple.Create("Base ICMS-ST", textEdit_Base_ICMS_ST),
                 Tuple.Create("Valor ICMS-ST", textEdit_Valor_ICMS_ST) })
@@ -54,7 +57,7 @@ namespace BriveVan.Fiscal.Diversos.Formacao_ICMS_ST
             // The results follow the inputs; they are not typed.
             textEdit_Base_ICMS_ST.Properties.ReadOnly = true;
             textEdit_Valor_ICMS_ST.Properties.ReadOnly = true;
-            foreach (TextEdit oEntrada in new[] { textEdit_Total_Produtos, textEdit_Aliquota_Origem, textEdit_IVA, textEdit_Aliquota_Destino })
+            foreach (TextEdit oEntrada in new[] { textEdit_Total_Produtos, textEdit_Aliquota_Origem, textEdit_IVA, textEdit_IPI, textEdit_Aliquota_Destino })
             {
                 oEntrada.EditValueChanged += (s, e) => Calcular();
             }
@@ -85,6 +88,12 @@ namespace BriveVan.Fiscal.Diversos.Formacao_ICMS_ST
             set { textEdit_IVA.EditValue = value; }
         }
 
+        public decimal IPI_Percentual
+        {
+            get { return Valor(textEdit_IPI); }
+            set { textEdit_IPI.EditValue = value; }
+        }
+
         public decimal Total_Produtos
         {
             get { return Valor(textEdit_Total_Produtos); }
@@ -97,7 +106,7 @@ namespace BriveVan.Fiscal.Diversos.Formacao_ICMS_ST
 
         private void Calcular()
         {
-            decimal dBase = Math.Round(Total_Produtos * (1 + IVA / 100), 2);
+            decimal dBase = Math.Round(Total_Produtos * (1 + IPI_Percentual / 100) * (1 + IVA / 100), 2);
             textEdit_Base_ICMS_ST.EditValue = dBase;
             textEdit_Valor_ICMS_ST.EditValue = Math.Round(dBase * Valor(textEdit_Aliquota_Destino) / 100 - Total_Produtos * Aliquota_ICMS_Origem / 100, 2);
         }
