@@ -77,7 +77,7 @@ namespace BriveVan.Compras.Manutencao_Requisicao_Compra
             {
                 if (this.caltarixCentroCustoReceita.CALTARIX_Pegar_Centros_Custo_Rateio().Count == 0)
                 {
-                    e.Tipo_Validacao = CALTARIXValidacao.CALTARIXValidacao_ValidandoCampoEventArgs.eTipo_Validacao.Erro;
+                    e.Tipo_Validacao = CALTARIXValidacao.CALTARIXValidacao_ValidandoCampoEventArgs.eTipo_Validacao.Apenas_Exibir_Mensagem;
                     e.Mensagem_de_Erro = "Centro de Custo não selecionado.";
                 }
             }
