@@ -100,10 +100,10 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             caltarixPivotTable.CALTARIX_Setar_Painel_Filtro(xtraUserControl_Filtro);
             caltarixPivotTable.CALTARIX_Carregar_Layouts_PivotTable(Guid.Parse(myPivot_Layout_ID), Util.Logon.Usuario_Logado);
 
-            // The MixedData tab is hidden and PivotData is selected, so the control opens on the
+            // The grid (mixed data) tab is hidden and the pivot tab is selected, so the control opens on the
             // pivot view.
-            caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.MixedData);
-            caltarixPivotTable.CALTARIX_Selecionar_Tab(CALTARIXPivotTable.eTAB_Selecionado.PivotData);
+            caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Grid);
+            caltarixPivotTable.CALTARIX_Selecionar_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_PivotTable);
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
         {
             // Only the first table of the dataset is used, so a dataset with no tables throws
             // here.
-            caltarixPivotTable.Carregar_Campos(EVRANOPivotTable_Util.Converter_DataTable_GridView(dsDados.Tables[0], gridView, true));
+            caltarixPivotTable.Carregar_Campos(EVRANOPivotTable_Util.Converter_DataTable_GridView(dsDados.Tables[0], gridView, true), 0);
         }
 
         public void Criar_Ribbon(DevExpress.XtraBars.Ribbon.RibbonPage objRibbonPage)
