@@ -113,8 +113,9 @@ namespace BriveVan.Vendas.Fluxo_Vendas
         {
             if (gridView_Sintetico.FocusedRowHandle < 0) return;
             string sPkey_Orcamento = Convert.ToString(gridView_Sintetico.GetFocusedRowCellValue("GridCol_Pkey_Orcamento"));
-            Util.Navegacao_Rapida.Detalhar_Tela_Orcamento(myOwner, sPkey_Orcamento, true, out bool bSalvou);
+            Exception exErro = Util.Navegacao_Rapida.Detalhar_Tela_Orcamento(myOwner, sPkey_Orcamento, true, out bool bSalvou);
             Util.Trabalho.Descansar();
+            if (exErro != null) Util.Erros.Processar_Erro(exErro);
             if (bSalvou) Pedir_Atualizacao(sPkey_Orcamento);
         }
 

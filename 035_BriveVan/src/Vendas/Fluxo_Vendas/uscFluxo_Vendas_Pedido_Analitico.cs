@@ -213,7 +213,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
         private void Exibir_Vendedor_2()
         {
             // With no forced seller for orders, the column is left as the layout set it.
-            if (Restricao_Vendedor.Fluxo_Vendedor_Forcado(BriveVan.Negocios.Vendas.Restricao_Vendedor.eDocumento.PEDIDOS) == string.Empty)
+            if (Restricao_Vendedor.Fluxo_Vendedor_Forcado(BriveVan.Negocios.Vendas.Restricao_Vendedor.eDocumento.Pedido) == string.Empty)
             {
                 return;
             }

@@ -31,7 +31,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             set
             {
                 if (value)
-                    caltarixPivotTable.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Transparente_255_50);
+                    caltarixPivotTable.CALTARIX_Trabalho_Iniciar_ProgressPanel(ExtControl.eTransparencia.Transparente_50);
                 else
                     caltarixPivotTable.CALTARIX_Trabalho_Descansar_ProgressPanel();
             }
@@ -67,9 +67,9 @@ namespace BriveVan.Vendas.Fluxo_Vendas
 
             // Saved layouts are loaded for this layout ID and the logged-in user.
             this.caltarixPivotTable.CALTARIX_Carregar_Layouts_PivotTable(Guid.Parse("04AB02CA-61EF-4051-A454-3DAB9D1F3955"), Util.Logon.Usuario_Logado);
-            this.caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Pesquisa);
+            this.caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Grid);
 
-            this.caltarixPivotTable.CALTARIX_Selecionar_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Pivot_Grafico);
+            this.caltarixPivotTable.CALTARIX_Selecionar_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_PivotTable);
         }
         public void Carregar()
         {
@@ -88,7 +88,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             RibbonPageGroup objGrupoRec = Funcoes_RibbonControl.Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
             objGrupoRec.Tag = "##";
 
-            BarButtonItem itemFechar = Funcoes_RibbonControl.Criar_Botao(objGrupoRec, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.VOLTAR, eIcones_ImageIndex_16_32.VOLTAR, null);
+            BarButtonItem itemFechar = Funcoes_RibbonControl.Criar_Botao(objGrupoRec, "Fechar", "barButtonItem_Fechar", eIcones_ImageIndex_16_32.Desfazer, eIcones_ImageIndex_16_32.Desfazer, null);
             // Closes the hosting form, so this control must sit on a form when the button is
             // clicked.
             itemFechar.ItemClick += (e, s) =>

@@ -62,8 +62,8 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             this.caltarixPivotTable.CALTARIX_Setar_Painel_Filtro(this.xtraUserControl_Filtro);
 
             this.caltarixPivotTable.CALTARIX_Carregar_Layouts_PivotTable(Guid.Parse(myPivot_Layout_ID), Logon.Usuario_Logado);
-            this.caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.FIELD_LIST);
-            this.caltarixPivotTable.CALTARIX_Selecionar_Tab(CALTARIXPivotTable.eTAB_Selecionado.PIVOT_TABLE);
+            this.caltarixPivotTable.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Grid);
+            this.caltarixPivotTable.CALTARIX_Selecionar_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_PivotTable);
         }
 
         public void Carregar()
