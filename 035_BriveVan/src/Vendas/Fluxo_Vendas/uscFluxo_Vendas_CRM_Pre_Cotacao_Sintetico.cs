@@ -317,7 +317,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
 
             string sID_Item_Selecionado = gridView_Sintetico.GetFocusedRowCellValue("crmpc_id").ToString();
             frmCRM_Pre_Cotacao_Anexos frm = new Pre_Cotacao.frmCRM_Pre_Cotacao_Anexos();
-            frm.Carregar(new clsCRM_Pre_Cotacao() { ID = sID_Item_Selecionado });
+            frm.Carregar(new clsCRM_Pre_Cotacao(Util.Sessao.Sessao_Atual) { ID = sID_Item_Selecionado });
 
             //Atualiza a grid
             Util.Trabalho.Descansar();

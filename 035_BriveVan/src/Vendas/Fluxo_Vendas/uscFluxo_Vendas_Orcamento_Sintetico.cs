@@ -15,7 +15,9 @@ namespace BriveVan.Vendas.Fluxo_Vendas
     /// rows handed in by the host (Atualizar_Grid, refocusing the quote given or the one focused), the progress panel while the
     /// host loads (CALTARIX_Trabalhando). Carregar and the ribbon's Atualizar ask the host for the rows (CALTARIX_Atualizar_Grid);
     /// Novo and Detalhes open the quote screen (Util.Navegacao_Rapida, as the analytic view does) and ask for the rows again
-    /// when a quote was saved; Fechar closes the window.
+    /// when a quote was saved; Fechar closes the window. CALTARIX_Pedido_Convertido is declared for the host, which forwards it to
+    /// the flow window; the quote-to-order conversion (Negocios' Orcamento.Funcoes.Gerar_Pedido with its confirmation and
+    /// authorisation dialogs) is not written here, so nothing raises it yet.
     /// </summary>
     public class uscFluxo_Vendas_Orcamento_Sintetico : XtraUserControl
     {
@@ -26,6 +28,10 @@ namespace BriveVan.Vendas.Fluxo_Vendas
         private readonly DevExpress.XtraGrid.Views.Grid.GridView gridView_Sintetico = new DevExpress.XtraGrid.Views.Grid.GridView();
 
         public event EventHandler<CALTARIX_Atualizar_GridEventArgs> CALTARIX_Atualizar_Grid;
+
+#pragma warning disable CS0067 // declared for the host (see above)
+        public event EventHandler<frmFluxo_Vendas.CALTARIX_Pedido_Convertido_EventArgs> CALTARIX_Pedido_Convertido;
+#pragma warning restore CS0067
 
         public DevExpress.XtraGrid.Views.Grid.GridView GridView_Sintetico => gridView_Sintetico;
 
