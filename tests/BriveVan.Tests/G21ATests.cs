@@ -1,0 +1,39 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using BriveVan.Compras.Manutencao_Pedido_Compra;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace BriveVan.Tests
+{
+    /// <summary>
+    /// The purchase-order item dialog (frmPedido_Compra_Itens_Adicionar with its panel, as the order's items tab opens it):
+    /// the line's subtotal follows what is typed, quantity x unit price less the discount %, plus the IPI %.
+    /// </summary>
+    public class G21ATests
+    {
+        static T Campo<T>(object objeto, string sNome)
+        {
+            return (T)objeto.GetType().GetField(sNome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(objeto);
+        }
+
+        [Fact]
+        public void Item_do_pedido_de_compra_subtotal_com_desconto_e_IPI()
+        {
+            using (var frm = new frmPedido_Compra_Itens_Adicionar("PC-1", null, null, 0, DateTime.Today, string.Empty, false, null, 0m, null, null))
+            {
+                var usc = Campo<uscPedido_Compra_Itens_Adicionar>(frm, "myUscPedido_Compra_Itens_Adicionar");
+
+                Campo<TextEdit>(usc, "textEdit_Quantidade").EditValue = 10m;
+                Campo<TextEdit>(usc, "textEdit_Unitario").EditValue = 12.5m;
+                Assert.Equal(125m, Convert.ToDecimal(Campo<TextEdit>(usc, "textEdit_SubTotal").EditValue));
+
+                // 10 x 12.50 = 125.00, less 10 % = 112.50, plus 5 % IPI = 118.125
+                Campo<TextEdit>(usc, "textEdit_Desconto").EditValue = 10m;
+                Campo<TextEdit>(usc, "textEdit_IPI").EditValue = 5m;
+                Assert.Equal(118.125m, Convert.ToDecimal(Campo<TextEdit>(usc, "textEdit_SubTotal").EditValue));
+            }
+        }
+    }
+}
