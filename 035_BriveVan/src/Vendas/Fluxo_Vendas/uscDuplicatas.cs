@@ -166,17 +166,11 @@ namespace BriveVan.Vendas.Fluxo_Vendas
                     if (!acpa_tipo_uso.IsNullOrWhiteSpace())
                     {
                         clsTipo_Pagamento.eTipo_Uso tipo_uso = (clsTipo_Pagamento.eTipo_Uso)Convert.ToInt32(acpa_tipo_uso);
-                        /*--------------------------------------------------
-                        Pra imaginar as condições vc tem que "forçar" que elas são falsas, e verificar quando elas continuam falsas:
-                        - "nulo" não é DataComRazaoDias e não é DataFaturamento e não é DataDocumento
-                        - "documento" não é DataComRazaoDias e não é DataFaturamento e é DataDocumento
-                        - "razaodias" é DataComRazaoDias mas precisa ter Dias(ou seja DiasIguais0 é falso) e não é DataFaturamento e não é DataDocumento
-                        - "faturamento" é DataComRazaoDias e não é DataFaturamento, mas precisa não ter Dias (ou seja se DiasIguais0 for falso), e não é Datadocumento
-                        --------------------------------------------------*/
+                        // The type stays when its use fits the instalment: any instalment, a term one (Dias > 0) or a cash one (Dias == 0).
                         bool bLimpar = !(
-                            (tipo_uso == clsTipo_Pagamento.eTipo_Uso.documento) ||
-                            (tipo_uso == clsTipo_Pagamento.eTipo_Uso.razaodias && iDias > 0) ||
-                            (tipo_uso == clsTipo_Pagamento.eTipo_Uso.faturamento && iDias == 0));
+                            (tipo_uso == clsTipo_Pagamento.eTipo_Uso.Qualquer_Parcela) ||
+                            (tipo_uso == clsTipo_Pagamento.eTipo_Uso.A_Prazo && iDias > 0) ||
+                            (tipo_uso == clsTipo_Pagamento.eTipo_Uso.A_Vista && iDias == 0));
                         if (bLimpar)
                         {
                             this.gridView_Duplicata.SetFocusedRowCellValue("Tipo_Pagamento_acpa_tipo_uso", string.Empty);
@@ -270,7 +264,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas
                 this.caltarixFiltro_Condicao_Pagto_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
                 this.caltarixFiltro_Condicao_Pagto_searchLookUpEdit.CALTARIX_Carregar(
                     con,
-                    BriveVan.Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.apenas_contas_recebimentos,
+                    BriveVan.Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Apenas_Vendas,
                     true);
             }
             catch (Exception exc)
@@ -419,16 +413,11 @@ namespace BriveVan.Vendas.Fluxo_Vendas
         private void _Setar_Tipo_Pagamento(Parcela parcela, clsTipo_Pagamento.eTipo_Uso tipo_uso, string sAcpa_pkey, string sAcpa_nome)
         {
 
-            /*------------------------------------------------
-            - nulo não é DataComRazaoDias e não é DataFaturamento e não é DataDocumento 
-            - documento não é DataComRazaoDias e não é DataFaturamento e é DataDocumento
-            - razaodias é DataComRazaoDias, mas precisa ter Dias(ou seja DiasIguais0 é falso), e não é DataFaturamento e não é DataDocumento
-            - faturamento é DataComRazaoDias e não é DataFaturamento, mas precisa não ter Dias (ou seja se DiasIguais0 for falso), e não é Datadocumento
-            ------------------------------------------------*/
+            // The type is set when its use fits the instalment: any instalment, a term one (Dias > 0) or a cash one (Dias == 0).
             if (
-                (tipo_uso == clsTipo_Pagamento.eTipo_Uso.documento) ||
-                (tipo_uso == clsTipo_Pagamento.eTipo_Uso.razaodias && parcela.Dias > 0) ||
-                (tipo_uso == clsTipo_Pagamento.eTipo_Uso.faturamento && parcela.Dias == 0)
+                (tipo_uso == clsTipo_Pagamento.eTipo_Uso.Qualquer_Parcela) ||
+                (tipo_uso == clsTipo_Pagamento.eTipo_Uso.A_Prazo && parcela.Dias > 0) ||
+                (tipo_uso == clsTipo_Pagamento.eTipo_Uso.A_Vista && parcela.Dias == 0)
                 )
             {
                 // Funciona:
