@@ -10,11 +10,11 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using BriveVan;
 using BriveVan.Componentes.CALTARIXFormularios;
-using BriveVan.Componentes.CALTARIXValidacao.Winforms;
 using BriveVan.Cadastros.Compras.Manutencao_Fornecedores;
 using BriveVan.Componentes.CALTARIXCrystalReports;
 using BriveVan._Util.Seguranca;
 using BriveVan.Objetos;
+using static BriveVan.Util;
 using BriveVan.Componentes.Extensoes;
 
 namespace BriveVan.Compras.Cotacao_Online
@@ -207,9 +207,9 @@ namespace BriveVan.Compras.Cotacao_Online
                         myParticipantes.Add(objParticipante);
 
                         // A participant is written to the database immediately only when the
-                        // quotation is already Online. Otherwise it lives only in myParticipantes,
+                        // quotation is already online (in progress). Otherwise it lives only in myParticipantes,
                         // which callers read through Participantes.
-                        if (this.myCotacao_Online != null && myCotacao_Online.Situacao == clsCotacao_Online.eSituacao.Online)
+                        if (this.myCotacao_Online != null && myCotacao_Online.Situacao == clsCotacao_Online.eSituacao.Em_Andamento)
                         { 
                             clsCotacao_Online_Participantes objParticipanteRegistrar = new clsCotacao_Online_Participantes(Sessao.Sessao_Atual, objConexao);
                             objParticipanteRegistrar.Cotacao_Online = myCotacao_Online;
@@ -274,8 +274,8 @@ namespace BriveVan.Compras.Cotacao_Online
 
         private void Inicializar_Componentes()
         {
-            this.ribbonControl.Images = Util.Criar_ImageCollection_16();
-            this.ribbonControl.LargeImages = Util.Criar_ImageCollection_32();
+            this.ribbonControl.Images = CALTARIX.Winforms.Util.Criar_ImageCollection_16();
+            this.ribbonControl.LargeImages = CALTARIX.Winforms.Util.Criar_ImageCollection_32();
 
             // Printing stays hidden until CALTARIX_Bloquear shows it. Adding by item type starts
             // hidden as well.
@@ -324,7 +324,7 @@ namespace BriveVan.Compras.Cotacao_Online
         {
             this.barButtonItem_Novo_Fornecedor.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             this.barButtonItem_Imprimir.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
-            if (myCotacao_Online.Situacao == clsCotacao_Online.eSituacao.Online)
+            if (myCotacao_Online.Situacao == clsCotacao_Online.eSituacao.Em_Andamento)
             {
                 ConexaoSqlClient objConexao = new ConexaoSqlClient(Logon.String_Conexao);
                 // The parameter is read on every call, so a change takes effect the next time the
