@@ -514,7 +514,7 @@ namespace DevExpress.XtraBars.Ribbon
         public override string ToString() { return Text; }
     }
 
-    public partial class RibbonPage : Component
+    public partial class RibbonPage : BaseRibbonComponent
     {
         public RibbonPage() { Groups = new RibbonPageGroupCollection { Page = this }; }
         public RibbonPage(string text) : this() { Text = text; }
@@ -527,7 +527,6 @@ namespace DevExpress.XtraBars.Ribbon
         public int MergeOrder { get; set; }
         public bool Selected { get { return Ribbon?.SelectedPage == this; } }
         public RibbonPageGroupCollection Groups { get; }
-        public RibbonControl Ribbon { get; internal set; }
         public BarItemImageOptions ImageOptions { get; } = new BarItemImageOptions();
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public RibbonPageCategory Category { get; internal set; }

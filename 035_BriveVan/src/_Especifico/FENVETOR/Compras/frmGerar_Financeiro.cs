@@ -135,7 +135,7 @@ namespace BriveVan._Especifico.FENVETOR.Compras
 
             this.caltarixFiltro_Condicao_Pagto_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
             this.caltarixFiltro_Condicao_Pagto_searchLookUpEdit.CALTARIX_Carregar(
-                unaConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Apenas_Ultimos_Ativos, false);
+                unaConexao, BriveVan.Componentes.Filtros.CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Todos, false);
 
             unaConexao.Fechar();
         }

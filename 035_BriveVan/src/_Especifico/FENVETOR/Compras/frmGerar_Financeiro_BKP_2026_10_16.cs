@@ -79,7 +79,7 @@ namespace BriveVan._Especifico.FENVETOR.Compras
             caltarixFiltro_Condicao_Pagto_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
             // Only a single condition can be chosen, since its ID is passed to the procedure when
             // the advance rows are loaded.
-            caltarixFiltro_Condicao_Pagto_searchLookUpEdit.CALTARIX_Carregar(conexao, CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Lookup_Por_Tipo, false);
+            caltarixFiltro_Condicao_Pagto_searchLookUpEdit.CALTARIX_Carregar(conexao, CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Todos, false);
             conexao.Fechar();
         }
 

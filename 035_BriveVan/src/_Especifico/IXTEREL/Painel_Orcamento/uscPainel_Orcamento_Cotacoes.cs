@@ -297,7 +297,7 @@ namespace BriveVan._Especifico.IXTEREL.Painel_Orcamento
                 {
                     // A quotation that has not started is started first, so a reply can be
                     // entered. Only the first participant's supplier is opened.
-                    if (objCotacao.Situacao == clsCotacao_Online.eSituacao.NAO_INICIADA)
+                    if (objCotacao.Situacao == clsCotacao_Online.eSituacao.Nao_Iniciada)
                     {
                         objCotacao.Iniciar_Offline();
                     }
@@ -399,7 +399,7 @@ namespace BriveVan._Especifico.IXTEREL.Painel_Orcamento
             {
                 // The situation is checked again on the freshly loaded record, because the grid
                 // row may be stale. Only not-started or in-progress quotations can be cancelled.
-                if (objCotacao.Situacao != clsCotacao_Online.eSituacao.NAO_INICIADA && objCotacao.Situacao != clsCotacao_Online.eSituacao.EM_ANDAMENTO)
+                if (objCotacao.Situacao != clsCotacao_Online.eSituacao.Nao_Iniciada && objCotacao.Situacao != clsCotacao_Online.eSituacao.Em_Andamento)
                 {
                     objConexao.Fechar();
                     Util.Trabalho.Descansar();
@@ -452,7 +452,7 @@ namespace BriveVan._Especifico.IXTEREL.Painel_Orcamento
             objCotacao.ID = sID;
             if (objCotacao.Carregar())
             {
-                if (objCotacao.Situacao != clsCotacao_Online.eSituacao.EM_ANDAMENTO)
+                if (objCotacao.Situacao != clsCotacao_Online.eSituacao.Em_Andamento)
                 {
                     objConexao.Fechar();
                     Util.Trabalho.Descansar();

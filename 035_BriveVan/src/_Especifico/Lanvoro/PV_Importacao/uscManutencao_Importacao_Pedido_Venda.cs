@@ -2,6 +2,7 @@ using static CALTARIX.Winforms.Util;
 using CALTARIX;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Objetos;
+using BriveVan._Especifico.Welvarel.NuvemShop;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Views.Base;
