@@ -11,6 +11,8 @@ namespace BriveVan._Especifico.IXTEREL
     public partial class frmManutencao_Certificados_Doc : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         private const string myGrid_Layout_ID = "F5C70248-49AE-438E-8886-1BDD393DFD78";
+        // The document kinds the list filters by, sent as @Tipo_Documento in the order of the filter's options.
+        private enum eTipo_Documento { Nota_Propria, Nota_Terceiro, Pedido_Venda, Pedido_Compra }
 
         public frmManutencao_Certificados_Doc()
         {
@@ -141,20 +143,8 @@ namespace BriveVan._Especifico.IXTEREL
         {
             // The helper receives the refresh and clear actions as callbacks. Inclusion and
             // editing in the grid are turned off here.
-            Util.Guidelines.Tela_Manutencao.Ajustar_UI(
-                ribbon_Principal: ribbon_Principal,
-                gridView_Consulta: gridView_Consulta,
-                dockManager_Principal: dockManager_Principal,
-                panelControl_Botoes: panelControl_Botoes,
-                evranoOpcoesGridView: evranoOpcoesGridView_Consulta,
-                myGrid_Layout_ID: myGrid_Layout_ID,
-                evranoOpcoesPivotTable: null,
-                Exp_Pivot_Layout_ID: null,
-                Atualizar_Grid: () => Atualizar_Grid(),
-                Limpar_Filtros: () => Limpar_Filtros(),
-                bPermitir_Incluir: false,
-                bPermitir_Editar: false
-            );
+            Util.Guidelines.Tela_Manutencao.Ajustar_UI(ribbon_Principal, gridView_Consulta, dockManager_Principal, panelControl_Botoes,
+                evranoOpcoesGridView_Consulta, myGrid_Layout_ID, null, null, () => Atualizar_Grid(), () => Limpar_Filtros(), false, false);
             gridView_Consulta.OptionsBehavior.Editable = false;
             barButtonItem_Novo.ImageIndex = 3;
             barButtonItem_Novo.LargeImageIndex = 3;
