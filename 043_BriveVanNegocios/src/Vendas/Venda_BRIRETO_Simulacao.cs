@@ -88,8 +88,9 @@ namespace BriveVan.Negocios.Vendas
                     return xException;
                 }
 
-                // Lists of type Todas are left out, so they cannot be picked for the simulation.
-                listas = xPreco.Listas.Where(l => l.Tipo != Venda_Formacao_Preco_Tipo.Todas).ToList();
+                // The price formation lists only fixed, dynamic and contract lists (no "all lists" entry),
+                // so every one of them can be picked for the simulation.
+                listas = xPreco.Listas.ToList();
 
                 return null;
             }
