@@ -61,7 +61,7 @@ namespace BriveVan._Especifico.PRIVERIO
                     || (e.Controle_Validado.Name == evranoTextEditNumero_Producao.Name)
                     || (e.Controle_Validado.Name == evranoTextEditNumero_Saida.Name)) {
 
-                    e.Tipo_Validacao = EVRANOCadastro_ValidandoCampoEventArgs.eTipo_Validacao.Correto;
+                    e.Tipo_Validacao = EVRANOCadastro_ValidandoCampoEventArgs.eTipo_Validacao.Cancelar_Validacao;
 
                 }
 
@@ -86,12 +86,12 @@ namespace BriveVan._Especifico.PRIVERIO
             // answer No.
             if (evranoCadastro_Producao.Executar_Validar_Cadastro()) {
 
-                if (CALTARIX.Winforms.Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma lançamento da produção?")
+                if (BriveVan.Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma lançamento da produção?")
                     != DialogResult.No) {
 
                     CALTARIX.Winforms.Util.Trabalho.Iniciar();
 
-                    conSql = new CALTARIX.ConexaoSqlClient(CALTARIX.Winforms.Util.Logon.String_Conexao);
+                    conSql = new CALTARIX.ConexaoSqlClient(BriveVan.Util.Logon.String_Conexao);
 
                     BriveVan.Objetos.clsProduto contProduto = new BriveVan.Objetos.clsProduto(BriveVan.Util.Sessao.Sessao_Atual, conSql);
                     // This reads the product chosen in the filter. The filter is tagged for
@@ -140,7 +140,7 @@ namespace BriveVan._Especifico.PRIVERIO
                                             contComplemento,
                                             evranoTextEditNumero_Producao.Valor,
                                             contCusto_Unitario,
-                                            textEdit_Observacoes.Text);
+                                            textEdit_Observacoes.Text, null, null);
                     }
 
                     if (evranoTextEditNumero_Perda.Valor > 0) {
@@ -159,7 +159,7 @@ namespace BriveVan._Especifico.PRIVERIO
                                             contComplemento,
                                             evranoTextEditNumero_Perda.Valor,
                                             contCusto_Unitario,
-                                            textEdit_Observacoes.Text);
+                                            textEdit_Observacoes.Text, null, null);
                     }
 
                     if (evranoTextEditNumero_Entrada.Valor > 0) {
@@ -175,7 +175,7 @@ namespace BriveVan._Especifico.PRIVERIO
                                             contComplemento,
                                             evranoTextEditNumero_Entrada.Valor,
                                             contCusto_Unitario,
-                                            textEdit_Observacoes.Text);
+                                            textEdit_Observacoes.Text, null, null);
                     }
 
                     if (evranoTextEditNumero_Saida.Valor > 0) {
@@ -191,7 +191,7 @@ namespace BriveVan._Especifico.PRIVERIO
                                             contComplemento,
                                             evranoTextEditNumero_Saida.Valor,
                                             contCusto_Unitario,
-                                            textEdit_Observacoes.Text);
+                                            textEdit_Observacoes.Text, null, null);
                     }
 
                     // The commit happens only after all four checks have run, so the posted
@@ -204,7 +204,7 @@ namespace BriveVan._Especifico.PRIVERIO
                     CALTARIX.Winforms.Util.Trabalho.Descansar();
                     // The message shows the date as day/month/year, from the same DateTime value
                     // used for every movement.
-                    CALTARIX.Winforms.Util.Mensagem.Exibir_Informacao(String.Format("Movimentos para o dia {0} processados com sucesso.", dateEdit_Data.DateTime.ToString("dd/MM/yyyy")));
+                    BriveVan.Util.Mensagem.Exibir_Informacao(String.Format("Movimentos para o dia {0} processados com sucesso.", dateEdit_Data.DateTime.ToString("dd/MM/yyyy")));
                 }
 
             }
@@ -213,8 +213,8 @@ namespace BriveVan._Especifico.PRIVERIO
 
         private void Inicializar_Componentes()
         {
-            ribbon_Producao.Images = Util.Criar_ImageCollection_16();
-            ribbon_Producao.LargeImages = Util.Criar_ImageCollection_32();
+            ribbon_Producao.Images = CALTARIX.Winforms.Util.Criar_ImageCollection_16();
+            ribbon_Producao.LargeImages = CALTARIX.Winforms.Util.Criar_ImageCollection_32();
 
             // These are positions in the image collections set just above, so they depend on the
             // order in which those collections are built.
@@ -234,7 +234,7 @@ namespace BriveVan._Especifico.PRIVERIO
 
             this.evranoCadastro_Producao.Executar_Validar_Cadastro(false);
 
-            CALTARIX.ConexaoSqlClient conSql = new CALTARIX.ConexaoSqlClient(CALTARIX.Winforms.Util.Logon.String_Conexao);
+            CALTARIX.ConexaoSqlClient conSql = new CALTARIX.ConexaoSqlClient(BriveVan.Util.Logon.String_Conexao);
             conSql.Fechar();
             conSql = null;
         }
