@@ -26,7 +26,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Pedagio
             InitializeComponent();
 
             this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar, false);
-            textEdit_Valor.CALTARIX_Ajustar_Campo_Numerico(MascaraDouble: "#,###,###,##0.00");
+            textEdit_Valor.CALTARIX_Ajustar_Campo_Numerico(true, "#,###,###,##0.00");
             textEdit_Atualizacao.Properties.ReadOnly = true;
             textEdit_Atualizacao.TabStop = false;
             this.Shown += (s, e) => { textEdit_Nome.Focus(); };
