@@ -58,7 +58,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Eventos
             set
             {
                 if (value == true)
-                    gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(eTransparencia.Transparente);
+                    gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(eTransparencia.Transparente_0);
                 else
                     gridControl_Sintetico.CALTARIX_Trabalho_Descansar_ProgressPanel();
             }
