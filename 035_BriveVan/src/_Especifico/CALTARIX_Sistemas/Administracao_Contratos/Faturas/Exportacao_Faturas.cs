@@ -259,7 +259,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas
             if (ex != null) { return ex; }
 
             var objModo = new CALTARIXCrystalPool.Modo();
-            objModo.Modo_Renderizacao = CALTARIXCrystalPool.Modo.eModo.PDF_Salvar_Sem_Abrir;
+            objModo.Modo_Renderizacao = CALTARIXCrystalPool.Modo.eModo.Exportar_Modo_PDF_Unitario;
             objModo.Exportacao_Caminho = Path.GetDirectoryName(sArquivo);
 
             return objCrystalPool.CALTARIX_Processar_Fila(objModo, out _, false);
@@ -329,7 +329,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas
                 Directory.CreateDirectory(sTemp);
 
                 var objModo = new CALTARIXCrystalPool.Modo();
-                objModo.Modo_Renderizacao = CALTARIXCrystalPool.Modo.eModo.PDF_Salvar_Sem_Abrir;
+                objModo.Modo_Renderizacao = CALTARIXCrystalPool.Modo.eModo.Exportar_Modo_PDF_Unitario;
                 objModo.Exportacao_Caminho = sTemp;
 
                 ex = BriveVan.Componentes.Util.Financeiro.Imprimir_Boleto(iTore_ID, objModo, out var listArquivos);
