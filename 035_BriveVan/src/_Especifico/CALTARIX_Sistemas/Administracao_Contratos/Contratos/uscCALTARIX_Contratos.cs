@@ -27,7 +27,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
 			{
 				if (value)
 				{
-					BriveVan.Componentes.Extensoes.ExtControl.CALTARIX_Trabalho_Iniciar_ProgressPanel(gridControl_Contratos, BriveVan.Componentes.Extensoes.ExtControl.eTransparencia.PROFISSIONAL);
+					BriveVan.Componentes.Extensoes.ExtControl.CALTARIX_Trabalho_Iniciar_ProgressPanel(gridControl_Contratos);
 				}
 				else
 				{
@@ -104,35 +104,35 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
 			BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Ajustar_UI(gridView_Lancamentos, _Atributos(bPrincipal: false));
 			ribbonControl_Eventos.Images = CALTARIX.Winforms.Util.Criar_ImageCollection_16();
 			ribbonControl_Eventos.LargeImages = CALTARIX.Winforms.Util.Criar_ImageCollection_32();
-			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao_Novo(ribbonPageGroup_Eventos, null, bHabilitado: true, bChecavel: false).ItemClick += delegate(object s, ItemClickEventArgs e)
+			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao_Novo(ribbonPageGroup_Eventos, null).ItemClick += delegate(object s, ItemClickEventArgs e)
 			{
 				Novo_Evento();
 			};
-			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao_Detalhes(ribbonPageGroup_Eventos, null, bHabilitado: true, bChecavel: false).ItemClick += delegate(object s, ItemClickEventArgs e)
+			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao_Detalhes(ribbonPageGroup_Eventos, null).ItemClick += delegate(object s, ItemClickEventArgs e)
 			{
 				Abrir_Evento();
 			};
-			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao_Excluir(ribbonPageGroup_Eventos, null, bHabilitado: true, bChecavel: false).ItemClick += delegate(object s, ItemClickEventArgs e)
+			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao_Excluir(ribbonPageGroup_Eventos, null).ItemClick += delegate(object s, ItemClickEventArgs e)
 			{
 				Excluir_Evento();
 			};
 			ribbonControl_Lancamentos.Images = CALTARIX.Winforms.Util.Criar_ImageCollection_16();
 			ribbonControl_Lancamentos.LargeImages = CALTARIX.Winforms.Util.Criar_ImageCollection_32();
-			BarButtonItem barButtonItem_Novo_Lancamento = BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao_Novo(ribbonPageGroup_Lancamentos, null, bHabilitado: true, bChecavel: false);
+			BarButtonItem barButtonItem_Novo_Lancamento = BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao_Novo(ribbonPageGroup_Lancamentos, null);
 			barButtonItem_Novo_Lancamento.Caption = "Novo Lançamento";
 			barButtonItem_Novo_Lancamento.ItemClick += delegate(object s, ItemClickEventArgs e)
 			{
 				Novo_Lancamento();
 			};
-			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao(ribbonPageGroup_Lancamentos, "Novo Deslocamento", "barButtonItem_Novo_Deslocamento", svgImageCollection["travel_car"], null, bHabilitado: true, bChecavel: false).ItemClick += delegate(object s, ItemClickEventArgs e)
+			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao(ribbonPageGroup_Lancamentos, "Novo Deslocamento", "barButtonItem_Novo_Deslocamento", svgImageCollection["travel_car"], null).ItemClick += delegate(object s, ItemClickEventArgs e)
 			{
 				Novo_Deslocamento();
 			};
-			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao_Detalhes(ribbonPageGroup_Lancamentos, null, bHabilitado: true, bChecavel: false).ItemClick += delegate(object s, ItemClickEventArgs e)
+			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao_Detalhes(ribbonPageGroup_Lancamentos, null).ItemClick += delegate(object s, ItemClickEventArgs e)
 			{
 				Abrir_Lancamento();
 			};
-			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao_Excluir(ribbonPageGroup_Lancamentos, null, bHabilitado: true, bChecavel: false).ItemClick += delegate(object s, ItemClickEventArgs e)
+			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao_Excluir(ribbonPageGroup_Lancamentos, null).ItemClick += delegate(object s, ItemClickEventArgs e)
 			{
 				Excluir_Lancamento();
 			};
@@ -455,7 +455,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
 				frmCALTARIX_Contrato_Evento f = new frmCALTARIX_Contrato_Evento(sCliente);
 				try
 				{
-					Util.Trabalho.Iniciar(bTransparente: true);
+					Util.Trabalho.Iniciar(true);
 					f.Carregar();
 				}
 				catch (Exception objEx)
@@ -490,7 +490,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
 				};
 				try
 				{
-					Util.Trabalho.Iniciar(bTransparente: true);
+					Util.Trabalho.Iniciar(true);
 					// False means the event no longer exists, so the list is refreshed instead of
 					// the dialog being opened.
 					if (!f.Carregar())
@@ -530,7 +530,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
 			Exception objErr = null;
 			try
 			{
-				Util.Trabalho.Iniciar(bTransparente: true);
+				Util.Trabalho.Iniciar(true);
 				objCon = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 				objCad.Conexao = objCon;
 				// The record is loaded and deleted over the same connection. Conexao is detached
@@ -576,7 +576,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
 				};
 				try
 				{
-					Util.Trabalho.Iniciar(bTransparente: true);
+					Util.Trabalho.Iniciar(true);
 					f.Carregar();
 				}
 				catch (Exception objEx)
@@ -609,7 +609,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
 				};
 				try
 				{
-					Util.Trabalho.Iniciar(bTransparente: true);
+					Util.Trabalho.Iniciar(true);
 					f.Carregar();
 				}
 				catch (Exception objEx)
@@ -642,7 +642,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
 				};
 				try
 				{
-					Util.Trabalho.Iniciar(bTransparente: true);
+					Util.Trabalho.Iniciar(true);
 					if (!f.Carregar())
 					{
 						Util.Trabalho.Descansar();
@@ -681,7 +681,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
 			Exception objErr = null;
 			try
 			{
-				Util.Trabalho.Iniciar(bTransparente: true);
+				Util.Trabalho.Iniciar(true);
 				objCon = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 				objCad.Conexao = objCon;
 				objErr = objCad.Carregar(sID);
@@ -720,11 +720,11 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
 			myRibbonControl = objRibbonPage.Ribbon;
 			RibbonPageGroup objRibbonPageGroup_Principal = BriveVan.Componentes.Extensoes.ExtRibbonPage.CALTARIX_Criar_Grupo(objRibbonPage, "Principal", "ribbonPageGroup_Principal");
 			objRibbonPageGroup_Principal.Tag = "##";
-			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao_Detalhes(objRibbonPageGroup_Principal, null, bHabilitado: true, bChecavel: false).ItemClick += delegate(object s, ItemClickEventArgs e)
+			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao_Detalhes(objRibbonPageGroup_Principal, null).ItemClick += delegate(object s, ItemClickEventArgs e)
 			{
 				Abrir_Contrato();
 			};
-			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao(objRibbonPageGroup_Principal, "Gerar Fatura", "barButtonItem_Gerar_Fatura", svgImageCollection["gerar_fatura"], null, bHabilitado: true, bChecavel: false).ItemClick += delegate(object s, ItemClickEventArgs e)
+			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao(objRibbonPageGroup_Principal, "Gerar Fatura", "barButtonItem_Gerar_Fatura", svgImageCollection["gerar_fatura"], null).ItemClick += delegate(object s, ItemClickEventArgs e)
 			{
 				Gerar_Fatura();
 			};
@@ -732,27 +732,27 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
 			objRibbonPageGroup_Fechamento.Tag = "##";
 			// The button names given here are the ones Gerenciar_Botoes looks up, so a rename must
 			// be made in both places.
-			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao(objRibbonPageGroup_Fechamento, "Habilitar", "barButtonItem_Habilitar", svgImageCollection["habilitar"], null, bHabilitado: true, bChecavel: false).ItemClick += delegate(object s, ItemClickEventArgs e)
+			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao(objRibbonPageGroup_Fechamento, "Habilitar", "barButtonItem_Habilitar", svgImageCollection["habilitar"], null).ItemClick += delegate(object s, ItemClickEventArgs e)
 			{
 				Alterar_Habilitacao(bHabilitar: true);
 			};
-			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao(objRibbonPageGroup_Fechamento, "Desabilitar", "barButtonItem_Desabilitar", svgImageCollection["desabilitar"], null, bHabilitado: true, bChecavel: false).ItemClick += delegate(object s, ItemClickEventArgs e)
+			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao(objRibbonPageGroup_Fechamento, "Desabilitar", "barButtonItem_Desabilitar", svgImageCollection["desabilitar"], null).ItemClick += delegate(object s, ItemClickEventArgs e)
 			{
 				Alterar_Habilitacao(bHabilitar: false);
 			};
 			RibbonPageGroup objRibbonPageGroup_Atalhos = BriveVan.Componentes.Extensoes.ExtRibbonPage.CALTARIX_Criar_Grupo(objRibbonPage, "Atalhos", "ribbonPageGroup_Atalhos");
 			objRibbonPageGroup_Atalhos.Tag = "##";
-			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao(objRibbonPageGroup_Atalhos, "Cadastro do Cliente", "barButtonItem_Cadastro_Cliente", svgImageCollection["cliente"], null, bHabilitado: true, bChecavel: false).ItemClick += delegate(object s, ItemClickEventArgs e)
+			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao(objRibbonPageGroup_Atalhos, "Cadastro do Cliente", "barButtonItem_Cadastro_Cliente", svgImageCollection["cliente"], null).ItemClick += delegate(object s, ItemClickEventArgs e)
 			{
 				Abrir_Cliente();
 			};
-			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao(objRibbonPageGroup_Atalhos, "Alterar Cliente", "barButtonItem_Alterar_Cliente", svgImageCollection["alterar_cliente"], null, bHabilitado: true, bChecavel: false).ItemClick += delegate(object s, ItemClickEventArgs e)
+			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao(objRibbonPageGroup_Atalhos, "Alterar Cliente", "barButtonItem_Alterar_Cliente", svgImageCollection["alterar_cliente"], null).ItemClick += delegate(object s, ItemClickEventArgs e)
 			{
 				Alterar_Cliente();
 			};
 			RibbonPageGroup objRibbonPageGroup_Fechar = BriveVan.Componentes.Extensoes.ExtRibbonPage.CALTARIX_Criar_Grupo(objRibbonPage, "Fechar", "ribbonPageGroup_Fechar");
 			objRibbonPageGroup_Fechar.Tag = "##";
-			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao_Fechar(objRibbonPageGroup_Fechar, null, bHabilitado: true, bChecavel: false).ItemClick += delegate
+			BriveVan.Componentes.Extensoes.ExtRibbonPageGroup.CALTARIX_Criar_Botao_Fechar(objRibbonPageGroup_Fechar, null).ItemClick += delegate
 			{
 				base.ParentForm.Close();
 			};
@@ -769,7 +769,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
 			frmCALTARIX_Contrato f = new frmCALTARIX_Contrato(sID);
 			try
 			{
-				Util.Trabalho.Iniciar(bTransparente: true);
+				Util.Trabalho.Iniciar(true);
 				if (!f.Carregar())
 				{
 					Util.Trabalho.Descansar();
@@ -843,7 +843,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
 			Exception objErr = null;
 			try
 			{
-				Util.Trabalho.Iniciar(bTransparente: true);
+				Util.Trabalho.Iniciar(true);
 				objCon = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 				objCad.Conexao = objCon;
 				objErr = objCad.Gerar(objParametros.Competencia, objIDs);
@@ -917,7 +917,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
 			Exception objErr = null;
 			try
 			{
-				Util.Trabalho.Iniciar(bTransparente: true);
+				Util.Trabalho.Iniciar(true);
 				objCon = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 				objCad.Conexao = objCon;
 				objErr = objCad.Alterar_Habilitacao(sID, bHabilitar);
