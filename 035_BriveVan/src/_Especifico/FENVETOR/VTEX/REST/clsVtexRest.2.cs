@@ -11,6 +11,7 @@ using static BriveVan._Especifico.FENVETOR.Vtex.REST.API.Skus;
 using static BriveVan._Especifico.FENVETOR.Vtex.REST.API.Specifications;
 using static BriveVan._Especifico.FENVETOR.Vtex.REST.API.SpecificationValues;
 using BriveVan._Especifico.FENVETOR.VTEX;
+using BriveVan._Especifico.FENVETOR.Vtex.REST.API;
 using BriveVan.Objetos;
 using System.Security.Cryptography;
 
