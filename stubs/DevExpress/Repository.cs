@@ -515,7 +515,7 @@ namespace DevExpress.XtraEditors.Repository
     public partial class RepositoryItemLookUpEdit : RepositoryItemLookUpEditBase
     {
         public LookUpColumnInfoCollection Columns { get; } = new LookUpColumnInfoCollection();
-        public bool AutoSearchColumnIndex { get; set; }
+        public int AutoSearchColumnIndex { get; set; }
         public int PopupWidth { get; set; }
         public void PopulateColumns() { Columns.Clear(); foreach (PropertyDescriptor pd in DataListHelper.Properties(DataSource)) Columns.Add(new LookUpColumnInfo(pd.Name, pd.Name)); }
         public override BaseEdit CreateEditor() { return new LookUpEdit(); }

@@ -601,7 +601,7 @@ namespace BriveVan._Especifico.FENVETOR
             // evranoCadastro1
             // 
             evranoCadastro1.Chave = "";
-            evranoCadastro1.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Nulo;
+            evranoCadastro1.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Descarregado;
             // 
             // frmIntegracao_Vtex
             // 
