@@ -90,7 +90,7 @@ namespace BriveVan.Faturamento.Manutencao_Coletas
             // Each refresh opens its own connection from the logon string and closes it once the
             // table has been taken.
             CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
-            CALTARIX.Stored_Procedure objConsulta = new CALTARIX.Stored_Procedure("sp_uscManutencao_XXXXX_Sintetico_Atualizar_Grid");
+            CALTARIX.Stored_Procedure objConsulta = new CALTARIX.Stored_Procedure("sp_uscManutencao_Ordem_Coleta_Sintetico_Atualizar_Grid");
             objConexao.Carregar_Stored_Procedure(objConsulta);
             // The grid binds to the first table the procedure returns. Its columns must match the
             // field names the grid and the key lookups expect.
@@ -101,13 +101,18 @@ namespace BriveVan.Faturamento.Manutencao_Coletas
             Util.Trabalho.Descansar();
         }
 
+        /// <summary>
+        /// The list has no filter fields of its own, so clearing the filters leaves nothing to reset.
+        /// </summary>
+        private void Limpar_Filtros()
+        {
+        }
+
         private void Gerenciar_Ribbon()
         {
-            // Ribbon state follows the selected "prod_pkey" values. Cod_Inteligente needs at least
-            // one key, while Log_Custo needs exactly one.
-            List<string> objLista_Chaves = BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Pegar_Chaves(this.gridView_Sintetico, "prod_pkey", false);
-            BriveVan.Componentes.Extensoes.ExtRibbonControl.CALTARIX_FindBarButtonItemByName(this.myRibbonControl, "barButtonItem_Atributos_Cod_Inteligente", false).Enabled = (objLista_Chaves.Count > 0);
-            BriveVan.Componentes.Extensoes.ExtRibbonControl.CALTARIX_FindBarButtonItemByName(this.myRibbonControl, "barButtonItem_Log_Custo", false).Enabled = (objLista_Chaves.Count == 1);
+            // Ribbon state follows the selected "campo_ID" values: Detalhes needs exactly one.
+            List<string> objLista_Chaves = BriveVan.Componentes.Extensoes.ExtGridView.CALTARIX_Pegar_Chaves(this.gridView_Sintetico, "campo_ID", false);
+            BriveVan.Componentes.Extensoes.ExtRibbonControl.CALTARIX_FindBarButtonItemByName(this.myRibbonControl, "barButtonItem_Detalhes", false).Enabled = (objLista_Chaves.Count == 1);
         }
 
         public void Criar_Ribbon(DevExpress.XtraBars.Ribbon.RibbonPage objRibbonPage)

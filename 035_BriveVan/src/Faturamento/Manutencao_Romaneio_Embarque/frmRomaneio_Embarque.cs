@@ -123,7 +123,7 @@ namespace BriveVan.Faturamento.Manutencao_Romaneio_Embarque
         private void Inicializar_Componentes()
         {
             // Registers Salvar as the save action of the form's save button.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.SALVAR, Salvar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Salvar, Salvar);
 
             var emAtributos = new ExtGridView.GridView_Atributos
             {
@@ -187,8 +187,8 @@ namespace BriveVan.Faturamento.Manutencao_Romaneio_Embarque
                 memoEdit_Observacoes.Text = obj.Observacoes;
 
                 // Any other Tipo value leaves the field blank.
-                if (obj.Tipo == clsRomaneio_Embarque.eTipo.De_Saida) textEdit_Tipo.Text = "De Saída";
-                else if (obj.Tipo == clsRomaneio_Embarque.eTipo.De_Entrada) textEdit_Tipo.Text = "De Entrada";
+                if (obj.Tipo == clsRomaneio_Embarque.eTipo.Saida) textEdit_Tipo.Text = "De Saída";
+                else if (obj.Tipo == clsRomaneio_Embarque.eTipo.Entrada) textEdit_Tipo.Text = "De Entrada";
 
                 Atualizar_Grid_Itens_Consolidado(objConexao);
 

@@ -545,9 +545,9 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
                 get
                 {
                     if (Eh_Cliente)
-                        return Cliente.Tipo_Pessoa == BriveVan.Objetos.clsCliente.eTipo_Pessoa.eJuridica;
+                        return Cliente.Tipo_Pessoa == BriveVan.Objetos.clsCliente.eTipo_Pessoa.Pessoa_Juridica;
                     else if (Eh_Fornecedor)
-                        return Fornecedor.Tipo_Pessoa == BriveVan.Objetos.clsFornecedor.eTipo_Pessoa.eJuridica;
+                        return Fornecedor.Tipo_Pessoa == BriveVan.Objetos.clsFornecedor.eTipo_Pessoa.Pessoa_Juridica;
                     return false;
                 }
             }

@@ -342,7 +342,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
                     if (comboBoxEdit_tpNFDebito.ReadOnly == false
                         && comboBoxEdit_tpNFDebito.SelectedIndex <= 0)
                     {
-                        e.Tipo_Validacao = CALTARIXValidacao.CALTARIXValidacao_ValidandoCampoEventArgs.eTipo_Validacao.Branco;
+                        e.Tipo_Validacao = CALTARIXValidacao.CALTARIXValidacao_ValidandoCampoEventArgs.eTipo_Validacao.Apenas_Exibir_Mensagem;
                     }
                 }
                 else if (e.Controle_Validado == comboBoxEdit_tpNFCredito)
@@ -350,7 +350,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
                     if (comboBoxEdit_tpNFCredito.ReadOnly == false
                         && comboBoxEdit_tpNFCredito.SelectedIndex <= 0)
                     {
-                        e.Tipo_Validacao = CALTARIXValidacao.CALTARIXValidacao_ValidandoCampoEventArgs.eTipo_Validacao.Branco;
+                        e.Tipo_Validacao = CALTARIXValidacao.CALTARIXValidacao_ValidandoCampoEventArgs.eTipo_Validacao.Apenas_Exibir_Mensagem;
                     }
                 }
             };
@@ -610,7 +610,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
 
             caltarixFiltro_Cliente_Persistencia_Single.CALTARIX_Limpar();
 
-            caltarixFiltro_Fornecedor_Persistencia_Single.Limpar();
+            caltarixFiltro_Fornecedor_Persistencia_Single.CALTARIX_Limpar();
 
             if (radioGroup_Tipo_Emitente.EditValue.ToString() == "CLIENTE")
             {
