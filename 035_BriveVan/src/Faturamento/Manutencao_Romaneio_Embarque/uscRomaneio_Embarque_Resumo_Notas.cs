@@ -14,45 +14,48 @@ namespace BriveVan.Faturamento.Manutencao_Romaneio_Embarque
 {
     public class uscRomaneio_Embarque_Resumo_Notas : UserControl
     {
-        private readonly GridControl gridControl_Notas = new GridControl { Dock = DockStyle.Fill };
-        private readonly GridView gridView_Notas = new GridView();
+        private readonly GridControl gridControl_Romaneio = new GridControl { Dock = DockStyle.Fill };
+        private readonly GridView gridView_Romaneio = new GridView();
+        private readonly string myProcedimento;
 
-        public uscRomaneio_Embarque_Resumo_Notas()
+        public uscRomaneio_Embarque_Resumo_Notas() : this("sp_uscRomaneio_Embarque_Resumo_Notas_Carregar", new[]
         {
-            gridControl_Notas.MainView = gridView_Notas;
-            gridControl_Notas.ViewCollection.Add(gridView_Notas);
-            gridView_Notas.GridControl = gridControl_Notas;
-            Adicionar_Coluna("Nota", "GridCol_Nota", null, false);
-            Adicionar_Coluna("Emissão", "GridCol_Emissao", "{0:dd/MM/yyyy}", false);
-            Adicionar_Coluna("Destinatário", "GridCol_Destinatario", null, false);
-            Adicionar_Coluna("Total da Nota", "GridCol_Total_Nota", "{0:C2}", true);
-            Adicionar_Coluna("Peso Líquido (KG)", "Peso_Liquido", "{0:N3}", true);
-            Adicionar_Coluna("Peso Bruto (KG)", "Peso_Bruto", "{0:N3}", true);
-            gridView_Notas.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
+            new[] { "Nota", "GridCol_Nota", null, "" }, new[] { "Emissão", "GridCol_Emissao", "{0:dd/MM/yyyy}", "" },
+            new[] { "Destinatário", "GridCol_Destinatario", null, "" }, new[] { "Total da Nota", "GridCol_Total_Nota", "{0:C2}", "Soma" },
+            new[] { "Peso Líquido (KG)", "Peso_Liquido", "{0:N3}", "Soma" }, new[] { "Peso Bruto (KG)", "Peso_Bruto", "{0:N3}", "Soma" },
+        }) { }
+
+        /// <summary>A manifest's grid read from sProcedimento (@roemb_id); each column is title, field, format and "Soma" when summed.</summary>
+        protected uscRomaneio_Embarque_Resumo_Notas(string sProcedimento, string[][] objColunas)
+        {
+            myProcedimento = sProcedimento;
+            gridControl_Romaneio.MainView = gridView_Romaneio;
+            gridControl_Romaneio.ViewCollection.Add(gridView_Romaneio);
+            gridView_Romaneio.GridControl = gridControl_Romaneio;
+            foreach (string[] objColuna in objColunas)
+            {
+                GridColumn objGridColumn = new GridColumn { Caption = objColuna[0], FieldName = objColuna[1], Name = "gridColumn_" + objColuna[1], Visible = true, VisibleIndex = gridView_Romaneio.Columns.Count };
+                if (objColuna[2] != null) objGridColumn.DisplayFormat.FormatString = objColuna[2];
+                if (objColuna[3] == "Soma") objGridColumn.Summary.Add(new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, objColuna[1], objColuna[2]));
+                gridView_Romaneio.Columns.Add(objGridColumn);
+            }
+            gridView_Romaneio.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
                 Editavel = DevExpress.Utils.DefaultBoolean.False,
                 Exibir_Rodape = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Linhas_Zebradas = DevExpress.Utils.DefaultBoolean.True,
                 Exibir_Painel_Agrupamento = DevExpress.Utils.DefaultBoolean.False,
             });
-            Controls.Add(gridControl_Notas);
+            Controls.Add(gridControl_Romaneio);
         }
 
-        private void Adicionar_Coluna(string sTitulo, string sCampo, string sFormato, bool bSomar)
-        {
-            GridColumn objColuna = new GridColumn { Caption = sTitulo, FieldName = sCampo, Name = "gridColumn_" + sCampo, Visible = true, VisibleIndex = gridView_Notas.Columns.Count };
-            if (sFormato != null) objColuna.DisplayFormat.FormatString = sFormato;
-            if (bSomar) objColuna.Summary.Add(new GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, sCampo, sFormato));
-            gridView_Notas.Columns.Add(objColuna);
-        }
-
-        /// <summary>Reads the manifest's invoices on the caller's connection, which stays open.</summary>
+        /// <summary>Reads the manifest's rows on the caller's connection, which stays open.</summary>
         public void Carregar(ConexaoSqlClient objConexao, int iRoemb_ID)
         {
-            Stored_Procedure objSP = new Stored_Procedure("sp_uscRomaneio_Embarque_Resumo_Notas_Carregar");
+            Stored_Procedure objSP = new Stored_Procedure(myProcedimento);
             objSP.Adicionar_Parametro("@roemb_id", SqlDbType.Int, iRoemb_ID);
             objConexao.Carregar_Stored_Procedure(objSP);
-            gridControl_Notas.DataSource = objSP.Retorno_DataSet.Tables[0];
+            gridControl_Romaneio.DataSource = objSP.Retorno_DataSet.Tables[0];
         }
     }
 }
