@@ -2342,13 +2342,27 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
         public event EventHandler<Gerar_Documento_Fiscal_EventArgs> Gerar_Documento_Fiscal_Antes;
 
         /// <summary>
-        /// Gera documentos fiscais de acordo com a validação atual do pré documento
+        /// Records the item's issuer code, description and unit as the local product it is linked to, with its movement
+        /// type and unit conversion factor, for the issuer's supplier or customer (De_Para_Produto_Emitente), so that
+        /// the issuer's next notes find it. Returns the failure instead of throwing.
         /// </summary>
-        /// <param name="objNota"></param>
-        /// <returns></returns>
-        public Exception Gerar_Documento_Fiscal(out clsNota_Fiscal_Terceiros objNota)
+        public Exception Gravar_De_Para(Pre_DFe_NFe_Validador_Itens objItem, ConexaoSqlClient objConexao = null)
         {
-            objNota = null;
+            return BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.De_Para_Produto_Emitente.Gravar(
+                Pre_DFe_NFe_Emit?.Fornecedor?.ID, Pre_DFe_NFe_Emit?.Cliente?.ID,
+                objItem.Pre_DFe_NFe_Det_Prod.cProd, objItem.Pre_DFe_NFe_Det_Prod.xProd, objItem.Pre_DFe_NFe_Det.Produto?.Pkey,
+                objItem.Pre_DFe_NFe_Det.Tipo_Movimento?.Pkey, objItem.Pre_DFe_NFe_Det_Prod.uCom, objItem.Pre_DFe_NFe_Det_Prod.Fator_Conversao, objConexao);
+        }
+
+        /// <summary>
+        /// The checks and the entry data of the generation, without writing: the pre-document must be loaded, released
+        /// by the fiscal validation and by the receiving, and not entered yet; the warehouse comes from the first
+        /// item's purchase order, and Gerar_Documento_Fiscal_Antes may change it and the entry date and time, or
+        /// cancel. Returns null and the entry data, or the reason nothing may be generated.
+        /// </summary>
+        public Exception Preparar_Geracao(out Gerar_Documento_Fiscal_EventArgs e)
+        {
+            e = null;
             // Gerar_Documento_Fiscal depends on everything Carregar_Por_ID fills in: Itens, the
             // totals, IDE, infAdic, the effective instalments and the cost centres. This flag is
             // set only after every load task has finished and the lists are sorted, so it blocks
@@ -2386,7 +2400,6 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                 return new MensagemInformativa_Exception("Este pré documento já sofreu processo de entrada.");
             }
 
-            ConexaoSqlClient objConexao = null;
             try
             {
                 clsAlmoxarifado objAlmoxarifado = null;
@@ -2413,7 +2426,7 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                 // Handlers may change the warehouse and the entry date and time, or cancel.
                 // Data_Minima carries the issue date so that a handler can reject an entry date
                 // earlier than it. Both entry fields start from the receipt validation date.
-                Gerar_Documento_Fiscal_EventArgs e = new Gerar_Documento_Fiscal_EventArgs();
+                e = new Gerar_Documento_Fiscal_EventArgs();
                 e.Almoxarifado = objAlmoxarifado;
                 e.Data_Minima = Pre_DFe_NFe_IDE.dhEmi;
                 e.Data_Entrada = myPre_DFe_NFe.Data_Validacao_Recebimento;
@@ -2423,6 +2436,29 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
                 // to be rolled back.
                 if (e.Cancelado)
                     return new CanceladoPeloUsuario_Exception();
+                return null;
+            }
+            catch (Exception ex)
+            {
+                return ex;
+            }
+        }
+
+        /// <summary>
+        /// Gera documentos fiscais de acordo com a validação atual do pré documento
+        /// </summary>
+        /// <param name="objNota"></param>
+        /// <returns></returns>
+        public Exception Gerar_Documento_Fiscal(out clsNota_Fiscal_Terceiros objNota)
+        {
+            objNota = null;
+            Exception exPreparo = Preparar_Geracao(out Gerar_Documento_Fiscal_EventArgs e);
+            if (exPreparo != null)
+                return exPreparo;
+
+            ConexaoSqlClient objConexao = null;
+            try
+            {
 
 
                 objConexao = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);

@@ -109,7 +109,7 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
 				foreach (Pre_DFe_NFe_Validador_Itens item in itens)
 				{
 					string cProd = item.Pre_DFe_NFe_Det_Prod.cProd;
-					Exception erro = De_Para_Produto_Emitente.Procurar(idFornecedor, idCliente, cProd, ref candidatos, conexaoSqlClient);
+					Exception erro = De_Para_Produto_Emitente.Procurar(idFornecedor, idCliente, cProd, out candidatos, conexaoSqlClient);
 					if (erro != null)
 					{
 						// Rethrowing stops the loop at the first lookup error. Items linked before
@@ -214,7 +214,7 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
 		{
 			Trabalho.Iniciar(true);
 			frmReceber_PC frmReceber_PC = new frmReceber_PC();
-			frmReceber_PC.Carregar(this.myPre_DFe_NFe_Validador.Pre_DFe_NFe_Emit.Fornecedor, this.myPre_DFe_NFe_Validador.Pre_DFe_NFe);
+			frmReceber_PC.Carregar(this.myPre_DFe_NFe_Validador.Pre_DFe_NFe_Emit.Fornecedor);
 			// The busy state is ended before ShowDialog so the picker is not shown under the wait
 			// indicator.
 			Trabalho.Descansar();
@@ -298,7 +298,7 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
 			{
 				Trabalho.Iniciar(true);
 				frmReceber_PC frmReceber_PC = new frmReceber_PC();
-				frmReceber_PC.Carregar(this.myPre_DFe_NFe_Validador.Pre_DFe_NFe_Emit.Fornecedor, this.myPre_DFe_NFe_Validador.Pre_DFe_NFe);
+				frmReceber_PC.Carregar(this.myPre_DFe_NFe_Validador.Pre_DFe_NFe_Emit.Fornecedor);
 				Trabalho.Descansar();
 				// Cancelling the purchase order picker leaves the item unchanged.
 				if (frmReceber_PC.ShowDialog() != DialogResult.OK)
@@ -406,8 +406,8 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
 			// applied to every marked row.
 			if (new BriveVan.Componentes.CALTARIXFormularios.CALTARIXFormularios().CALTARIX_Exibir_Buscar_Tipo_de_Movimento(out tiposMovimento, new Manutencao_Tipos_Movimento_Filtro
 			{
-				Tipo = Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.const_Entrada,
-				Gera_Nota = Manutencao_Tipos_Movimento_Filtro.eMV_Boolean.const_Sim
+				Tipo = Manutencao_Tipos_Movimento_Filtro.eMV_Tipo.Entrada,
+				Gera_Nota = Manutencao_Tipos_Movimento_Filtro.eMV_Boolean.Sim
 			}, false))
 			{
 				this.gridControl_Itens.CALTARIX_Trabalho_Iniciar();
@@ -767,8 +767,8 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
 			this.barSubItem_PC.ImageOptions.Image = Icones_16.Processar_PC;
 			this.barSubItem_PC.ImageOptions.LargeImage = Icones_32.Processar_PC;
 			this.barButtonItem_Movimento.Caption = this.barButtonItem_Movimento.Caption.Replace("#", "\r\n");
-			this.barButtonItem_Movimento.ImageOptions.Image = ExtImage.CALTARIX_FromSVG(this.barButtonItem_Movimento.ImageOptions.Image, Packs._138544_Interaction_Assets_SVG._138544_list_9, 16, 16);
-			this.barButtonItem_Movimento.ImageOptions.LargeImage = ExtImage.CALTARIX_FromSVG(this.barButtonItem_Movimento.ImageOptions.Image, Packs._138544_Interaction_Assets_SVG._138544_list_9, 32, 32);
+			this.barButtonItem_Movimento.ImageOptions.Image = ExtImage.CALTARIX_FromSVG(this.barButtonItem_Movimento.ImageOptions.Image, CALTARIX.Resources.Packs._138544_Interaction_Assets_SVG._138544_list_9, 16, 16);
+			this.barButtonItem_Movimento.ImageOptions.LargeImage = ExtImage.CALTARIX_FromSVG(this.barButtonItem_Movimento.ImageOptions.Image, CALTARIX.Resources.Packs._138544_Interaction_Assets_SVG._138544_list_9, 32, 32);
 			this.barButtonItem_Conferir_Todos.Caption = this.barButtonItem_Conferir_Todos.Caption.Replace("#", "\r\n");
 			this.barButtonItem_Conferir_Todos.ImageOptions.Image = Icones_16.Marcar_Todos;
 			this.barButtonItem_Conferir_Todos.ImageOptions.LargeImage = Icones_32.Marcar_Todos;
