@@ -1,7 +1,7 @@
 // Written from its caller (frmManutencao_Apuracao_Impostos: built with the form, asked to Criar_Ribbon and Carregar when
 // chosen): the list of tax assessments, the rows of table Apuracao_Impostos that the detail form
 // (Detalhe\frmApuracao_Impostos_Detalhe) reads one by one (apimp_id, branch, period, the assessed taxes, notes), newest
-// first, in a grid, with refresh and close on the ribbon.
+// first, in a grid, with refresh and close on the ribbon; a double click opens the focused one's detail form.
 using System;
 using System.Windows.Forms;
 using CALTARIX;
@@ -24,6 +24,17 @@ namespace BriveVan.Fiscal.Apuracao_Impostos
             gridView_Sintetico.GridControl = gridControl_Sintetico;
             gridView_Sintetico.OptionsBehavior.Editable = false;
             this.Controls.Add(gridControl_Sintetico);
+            gridView_Sintetico.DoubleClick += (s, e) => Detalhar();
+        }
+
+        /// <summary>Opens the detail of the focused assessment as a window of the main form.</summary>
+        private void Detalhar()
+        {
+            if (gridView_Sintetico.FocusedRowHandle < 0) return;
+            Detalhe.frmApuracao_Impostos_Detalhe objFrm = new Detalhe.frmApuracao_Impostos_Detalhe(Convert.ToInt32(gridView_Sintetico.GetFocusedRowCellValue("apimp_id")));
+            objFrm.Carregar();
+            objFrm.MdiParent = Util.FormularioMDI;
+            objFrm.Show();
         }
 
         /// <summary>Loads the assessments into the grid; a failure is shown by the program's error handler.</summary>

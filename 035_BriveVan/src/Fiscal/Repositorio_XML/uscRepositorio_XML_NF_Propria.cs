@@ -17,6 +17,7 @@ namespace BriveVan.Fiscal.Repositorio_XML
         public uscRepositorio_XML_NF_Propria()
         {
             Dock = DockStyle.Fill;
+            caltarixPeriodo.CALTARIX_Data_Preenchida = true;
             caltarixPeriodo.CALTARIX_Data_Inicial = DateTime.Now.AddDays(-30);
             caltarixPeriodo.CALTARIX_Data_Final = DateTime.Now;
             panelControl_Filtros.Height = Math.Max(panelControl_Filtros.Height, caltarixPeriodo.Height + 4);

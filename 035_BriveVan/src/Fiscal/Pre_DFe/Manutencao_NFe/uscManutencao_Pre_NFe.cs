@@ -23,31 +23,44 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
         protected readonly CALTARIXPeriodo caltarixPeriodo = new CALTARIXPeriodo { Dock = DockStyle.Left, Width = 330, Name = "caltarixPeriodo" };
         protected readonly CheckEdit checkEdit_Pendentes = new CheckEdit { Dock = DockStyle.Left, Width = 130, Name = "checkEdit_Pendentes" };
         private readonly XtraTabControl xtraTabControl_Detalhe = new XtraTabControl { Dock = DockStyle.Bottom, Height = 300, Name = "xtraTabControl_Detalhe" };
-        private readonly uscPre_NFe_Cabecalho myCabecalho = new uscPre_NFe_Cabecalho { Dock = DockStyle.Fill };
-        private readonly uscPre_NFe_Itens myItens = new uscPre_NFe_Itens { Dock = DockStyle.Fill };
-        private readonly uscPre_NFe_Outros myOutros = new uscPre_NFe_Outros { Dock = DockStyle.Fill };
-        private readonly uscPre_NFe_Criticas myCriticas = new uscPre_NFe_Criticas { Dock = DockStyle.Fill };
+        private uscPre_NFe_Cabecalho myCabecalho;
+        private uscPre_NFe_Itens myItens;
+        private uscPre_NFe_Outros myOutros;
+        private uscPre_NFe_Criticas myCriticas;
 
         public uscManutencao_Pre_NFe()
         {
             checkEdit_Pendentes.Properties.Caption = "Somente pendentes";
             checkEdit_Pendentes.Checked = true;
+            caltarixPeriodo.CALTARIX_Data_Preenchida = true;
             caltarixPeriodo.CALTARIX_Data_Inicial = DateTime.Today.AddDays(-30);
             caltarixPeriodo.CALTARIX_Data_Final = DateTime.Today;
             panelControl_Filtros.Height = Math.Max(panelControl_Filtros.Height, caltarixPeriodo.Height + 4);
             panelControl_Filtros.Controls.Add(checkEdit_Pendentes);
             panelControl_Filtros.Controls.Add(caltarixPeriodo);
 
-            Adicionar_Detalhe("Cabeçalho", myCabecalho);
-            Adicionar_Detalhe("Itens", myItens);
-            if (Exibir_Criticas) Adicionar_Detalhe("Críticas", myCriticas);
-            Adicionar_Detalhe("Outros", myOutros);
             Controls.Add(new Splitter { Dock = DockStyle.Bottom });
             Controls.Add(xtraTabControl_Detalhe);
             xtraTabControl_Detalhe.Visible = false;
 
             gridView_Lista.FocusedRowChanged += (s, e) => Carregar_Detalhe();
-            myCriticas.CALTARIX_Liberacao_Fiscal += (s, e) => Carregar();
+        }
+
+        /// <summary>The detail panels read the logged-on company when built, so they are built with the first note shown.</summary>
+        private void Criar_Detalhe()
+        {
+            myCabecalho = new uscPre_NFe_Cabecalho { Dock = DockStyle.Fill };
+            myItens = new uscPre_NFe_Itens { Dock = DockStyle.Fill };
+            myOutros = new uscPre_NFe_Outros { Dock = DockStyle.Fill };
+            Adicionar_Detalhe("Cabeçalho", myCabecalho);
+            Adicionar_Detalhe("Itens", myItens);
+            if (Exibir_Criticas)
+            {
+                myCriticas = new uscPre_NFe_Criticas { Dock = DockStyle.Fill };
+                myCriticas.CALTARIX_Liberacao_Fiscal += (s, e) => Carregar();
+                Adicionar_Detalhe("Críticas", myCriticas);
+            }
+            Adicionar_Detalhe("Outros", myOutros);
         }
 
         /// <summary>Only the fiscal validation stage shows and releases the findings.</summary>
@@ -75,6 +88,7 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
             xtraTabControl_Detalhe.Visible = sID != string.Empty;
             if (sID == string.Empty) return;
 
+            if (myCabecalho == null) Criar_Detalhe();
             Pre_DFe_NFe_Validador objValidador = new Pre_DFe_NFe_Validador();
             AggregateException ex = objValidador.Carregar_Por_ID(sID);
             if (ex != null)
