@@ -1,34 +1,18 @@
 // Written from its caller (frmApuracao_Impostos_Detalhe: its "Documentos" view, given Criar_Ribbon and Carregar with the
 // assessment's apimp_id each time it is chosen): the documents (own and third-party invoices) that the assessment took in,
-// listed by sp_uscApuracao_Impostos_Detalhe_Documentos_Carregar with the key its sibling Tributo panels pass
-// (@apdoc_apimp_id); "Excluir Documento" takes the focused document (apdoc_id) out of the assessment through
-// Negocios.Fiscal.Impostos.Apuracao.Excluir_Documento.
+// listed as the items view lists its rows (uscApuracao_Impostos_Detalhe_Itens) by the procedure its own name gives,
+// sp_uscApuracao_Impostos_Detalhe_Documentos_Carregar (@apdoc_apimp_id); "Excluir Documento" takes the focused
+// document (apdoc_id) out of the assessment through Negocios.Fiscal.Impostos.Apuracao.Excluir_Documento.
 using System;
-using System.Data;
 using System.Windows.Forms;
-using CALTARIX;
 using DevExpress.XtraBars.Ribbon;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Negocios.Fiscal.Impostos;
 
 namespace BriveVan.Fiscal.Apuracao_Impostos.Detalhe
 {
-    public class uscApuracao_Impostos_Detalhe_Documentos : uscFiscal_Lista
+    public class uscApuracao_Impostos_Detalhe_Documentos : uscApuracao_Impostos_Detalhe_Itens
     {
-        private int myApimp_id;
-
-        /// <summary>As the sibling Tributo panels: the first nonzero id is kept, later calls reload it.</summary>
-        public void Carregar(int iApimp_id)
-        {
-            if (myApimp_id == 0) myApimp_id = iApimp_id;
-            Carregar();
-        }
-
-        protected override void Adicionar_Parametros(Stored_Procedure objSP)
-        {
-            objSP.Adicionar_Parametro("@apdoc_apimp_id", SqlDbType.Int, myApimp_id, false);
-        }
-
         protected override void Criar_Botoes(RibbonPageGroup objGrupo)
         {
             objGrupo.CALTARIX_Criar_Botao_Excluir().ItemClick += (s, e) => Excluir_Documento();
