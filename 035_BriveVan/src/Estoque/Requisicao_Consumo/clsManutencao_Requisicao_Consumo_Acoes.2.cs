@@ -315,7 +315,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
 
             // Right check must pass before the movement form opens. A null user means cancelled,
             // refused or failed.
-            if (Validar_Direito(guidTAG, listChaves, clsAlmoxarifado_Requisicao_Usuario.eDireito.Consumir) == null) return false;
+            if (Validar_Direito(guidTAG, listChaves, clsAlmoxarifado_Requisicao_Usuario.eDireito.Consome) == null) return false;
 
             objfrmRequisicao_Consumo_Movimentar = new frmRequisicao_Consumo_Movimentar();
             objfrmRequisicao_Consumo_Movimentar.Tag_Selecao = guidTAG;
@@ -341,7 +341,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
 
             // The user returned here may be an authoriser rather than the logged-in user. That
             // user is recorded as the approver.
-            objUsuario_Aprovador = Validar_Direito(guidTAG, listChaves, clsAlmoxarifado_Requisicao_Usuario.eDireito.Aprovar);
+            objUsuario_Aprovador = Validar_Direito(guidTAG, listChaves, clsAlmoxarifado_Requisicao_Usuario.eDireito.Aprova);
 
             if (objUsuario_Aprovador == null) return false;
 
@@ -404,7 +404,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
         /// </summary>
         private static clsUsuario Validar_Direito(Guid guidTAG, List<string> listChaves, clsAlmoxarifado_Requisicao_Usuario.eDireito Direito)
         {
-            string sAcao = Direito == clsAlmoxarifado_Requisicao_Usuario.eDireito.Aprovar
+            string sAcao = Direito == clsAlmoxarifado_Requisicao_Usuario.eDireito.Aprova
                            ? Mensagens_Telas.uscManutencao_Requisicao_Consumo_Sintetico__Acao_Aprovar
                            : Mensagens_Telas.uscManutencao_Requisicao_Consumo_Sintetico__Acao_Consumir;
             CALTARIX.ConexaoSqlClient objConexaoMySql = null;
@@ -463,7 +463,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
                             Documento = sRqcsm_id,
                             Info_Chave = sRqcsm_id,
                             Fonte = nameof(clsManutencao_Requisicao_Consumo_Acoes) + "." + nameof(Validar_Direito) + "()",
-                            Info_Observacoes = $"Ação: {(Direito == clsAlmoxarifado_Requisicao_Usuario.eDireito.Aprovar ? "Aprovar" : "Consumir")} | " +
+                            Info_Observacoes = $"Ação: {(Direito == clsAlmoxarifado_Requisicao_Usuario.eDireito.Aprova ? "Aprovar" : "Consumir")} | " +
                                                $"Usuário logado: {Logon.Usuario_Logado.Nome} ({Logon.Usuario_Logado.ID}) | " +
                                                $"Autorizado por: {objUsuario_Autorizador.Nome} ({objUsuario_Autorizador.ID})"
                         };

@@ -768,7 +768,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
         private void Inicializar_Componentes()
         {
             // Configura a interface da Janela
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Alterar, Salvar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, Salvar);
 
             // Configura a interface do Grid
             var atributosGrid = new ExtGridView.GridView_Atributos
@@ -825,7 +825,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
                 caltarixFiltro_Almoxarifado_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
                 caltarixFiltro_Almoxarifado_searchLookUpEdit.CALTARIX_Carregar(objConexao, new BriveVan.Componentes.Filtros.CALTARIXFiltro_Almoxarifado_searchLookUpEdit.Filtros
                 {
-                    Requisicao_Consumo = clsAlmoxarifado.eObr_Almx.Obrigatorio
+                    Consumo = clsAlmoxarifado.eObr_Almx.Obrigatorio
                 });
 
                 // Se parametrizado, bloqueia alteração do campo Requisitante na tela
@@ -976,7 +976,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
         {
             gridControl_Itens.DataSource = myDt_Produtos;
 
-            clsRequisicao_Consumo_Tela.Resumir_Colunas_Unicas(gridView_Itens, excetoAsSeguintesColunas: gridColumn7);
+            clsRequisicao_Consumo_Tela.Resumir_Colunas_Unicas(gridView_Itens, null, gridColumn7);
         }
 
         private void Atualizar_Grid_Consumo(CALTARIX.ConexaoSqlClient objConexao)
@@ -988,7 +988,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             objConexao.Carregar_Stored_Procedure(objSP, CALTARIX.ConexaoSqlClient.eTipo_Retorno_SP.Spc_DataSet);
 
             gridControl_Consumos.DataSource = objSP.Retorno_DataSet.Tables[0];
-            clsRequisicao_Consumo_Tela.Resumir_Colunas_Unicas(gridView_Consumo, excetoAsSeguintesColunas: gridColumn_Consumo_Almoxarifado);
+            clsRequisicao_Consumo_Tela.Resumir_Colunas_Unicas(gridView_Consumo, null, gridColumn_Consumo_Almoxarifado);
             gridView_Consumo.BestFitColumns();
         }
 

@@ -215,7 +215,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
         private void Inicializar_Componentes()
         {
             // The save-and-close button calls Salvar. The form closes only when Salvar succeeds.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar_e_Fechar, () => Salvar(), false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, () => Salvar(), false);
 
             var iGridViewAttributes = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos()
             {

@@ -41,7 +41,7 @@ namespace BriveVan.Producao.Manutencao_Apontamentos
             // The fixed GUID keys the saved pivot layouts, so changing it detaches every user's
             // stored layouts for this screen.
             caltarixPivotTable_Consulta_Pivot.CALTARIX_Carregar_Layouts_PivotTable(Guid.Parse(myPivot_Layout_ID), Util.Logon.Usuario_Logado);
-            caltarixPivotTable_Consulta_Pivot.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.Gráficos);
+            caltarixPivotTable_Consulta_Pivot.CALTARIX_Esconder_Tab(CALTARIXPivotTable.eTAB_Selecionado.TAB_Chart);
         }
 
         public void Carregar_Filtro()
@@ -69,7 +69,7 @@ namespace BriveVan.Producao.Manutencao_Apontamentos
             // Handler parameter names are swapped: e is the sender and s the event args.
             Ribbon_Grupo_Fechar.Tag = "##";
 
-            DevExpress.XtraBars.BarButtonItem Ribbon_Botao_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(Ribbon_Grupo_Fechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar_Aba_16, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar_Aba_16);
+            DevExpress.XtraBars.BarButtonItem Ribbon_Botao_Fechar = CALTARIX.Winforms.Util.Funcoes_RibbonControl.Criar_Botao(Ribbon_Grupo_Fechar, "Fechar", "barButtonItem_Fechar", CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar, CALTARIX.Winforms.Util.eIcones_ImageIndex_16_32.Fechar);
             Ribbon_Botao_Fechar.ItemClick += (object e, DevExpress.XtraBars.ItemClickEventArgs s) =>
             {
                 // ParentForm is null while the control is not hosted on a form.

@@ -144,7 +144,7 @@ namespace BriveVan.Producao.Picking
                 }
                 else
                 {
-                    BriveVan.Utilidades.Util.Mensagem.Exibir_Aviso(BriveVan.Idiomas.Mensagens_Telas.uscPicking_Principal__Item_Nao_Localizado, this);
+                    Util.Mensagem.Exibir_Aviso(BriveVan.Idiomas.Mensagens_Telas.uscPicking_Principal__Item_Nao_Localizado, this);
                     this.textEdit_Codigo.Focus();
                     this.textEdit_Codigo.SelectAll();
                 }

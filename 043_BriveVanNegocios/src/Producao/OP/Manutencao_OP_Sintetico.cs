@@ -26,6 +26,13 @@ namespace BriveVan.Negocios.Producao.OP
         public List<Manutencao_OP_Sintetico_GridCol> Itens { get; private set; } = new List<Manutencao_OP_Sintetico_GridCol>();
 
         /// <summary>
+        /// Whether the procedure computes the last appointment and the route/raw-material difference; the screen asks
+        /// for them only while their columns are shown, as Manutencao_OP_Programacoes does with its optional columns.
+        /// </summary>
+        public bool Calcular_Ultimo_Apontamento { get; set; } = true;
+        public bool Calcular_Rota_MP_Diff { get; set; } = true;
+
+        /// <summary>
         /// This instance is created once with the object and is never replaced in the code shown
         /// here.
         /// </summary>
@@ -158,6 +165,8 @@ namespace BriveVan.Negocios.Producao.OP
                 // This value is always passed, with no blank-to-null conversion, unlike the other
                 // text filters.
                 myStored.Adicionar_Parametro("@Descricao_Parcial_SQL_In", SqlDbType.VarChar, Filtros.Descricao_Parcial_SQL_In, false);
+                myStored.Adicionar_Parametro("@Calcular_Ultimo_Apontamento", SqlDbType.Bit, Calcular_Ultimo_Apontamento, false);
+                myStored.Adicionar_Parametro("@Calcular_Rota_MP_Diff", SqlDbType.Bit, Calcular_Rota_MP_Diff, false);
 
                 // The server date is read once, before the procedure runs. Every row is compared
                 // against the same reference date, so the overdue flag cannot change partway
