@@ -10,6 +10,7 @@ using BriveVan.Componentes.CALTARIXFormularios;
 using BriveVan.Componentes.CALTARIXFormularios.Genericos;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Faturamento.Invoice;
+using BriveVan.Faturamento.Manutencao_Faturamento;
 using BriveVan.Idiomas;
 using BriveVan.Negocios.Faturamento;
 using BriveVan.Objetos;
@@ -490,7 +491,7 @@ namespace BriveVan.Qualidade
             {
                 return false;
             }
-            return Alterar_Situacao(sSolbp_id, objLiberacao => objLiberacao.Alterar_Situacaoo(clsPedido_Venda_Solicitacao_Liberacao.ePedido_Venda_Solicitacao_Liberacao_Situacao.Cancelada, sObservacoes, Util.Logon.Usuario_Logado));
+            return Alterar_Situacao(sSolbp_id, objLiberacao => objLiberacao.Alterar_Situacaoo(clsPedido_Venda_Solicitacao_Liberacao.ePedido_Venda_Solicitacao_Liberacao_Situacao.Cancelado, sObservacoes, Util.Logon.Usuario_Logado));
         }
         public static bool Situacao_Customizada(string sSolbp_id)
         {

@@ -209,7 +209,7 @@ namespace BriveVan.Qualidade {
             }
             // Highlighted only when the item already has releases and its request is still
             // awaiting quality analysis.
-            if (Convert.ToDecimal(vQtde_Liberacoes) > 0 && Convert.ToInt32(vSolbp_situacao) == (int)clsSolicitacaoBloqueioPedido_Fillter.Situacao_Bloqueio.AguardandoAnaliseQualidade) {
+            if (Convert.ToDecimal(vQtde_Liberacoes) > 0 && Convert.ToInt32(vSolbp_situacao) == (int)BriveVan.Objetos.clsPedido_Venda_Solicitacao_Liberacao.ePedido_Venda_Solicitacao_Liberacao_Situacao.Em_Andamento) {
                 e.Appearance.BackColor = Color.LightPink;
             }
         }

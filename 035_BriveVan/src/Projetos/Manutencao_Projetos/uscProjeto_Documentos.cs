@@ -99,19 +99,19 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 
             // Both budget tabs, detailed and summary, check the same directive, so a user gets
             // both or neither.
-            layoutControlGroup_ORC_AN   .Enabled = clsUsuario.Possui_Acesso(Conexao, Util.Logon.Usuario_Logado, new clsDiretiva() { ID = "DRTV_PROJ_DOCREL_ORC" });
-            layoutControlGroup_ORC_SINT .Enabled = clsUsuario.Possui_Acesso(Conexao, Util.Logon.Usuario_Logado, new clsDiretiva() { ID = "DRTV_PROJ_DOCREL_ORC" });
-            layoutControlGroup_OP       .Enabled = clsUsuario.Possui_Acesso(Conexao, Util.Logon.Usuario_Logado, new clsDiretiva() { ID = "DRTV_PROJ_DOCREL_OP" });
-            layoutControlGroup_PC       .Enabled = clsUsuario.Possui_Acesso(Conexao, Util.Logon.Usuario_Logado, new clsDiretiva() { ID = "DRTV_PROJ_DOCREL_PC" });
-            layoutControlGroup_PV       .Enabled = clsUsuario.Possui_Acesso(Conexao, Util.Logon.Usuario_Logado, new clsDiretiva() { ID = "DRTV_PROJ_DOCREL_PV" });
+            layoutControlGroup_ORC_AN   .Enabled = clsUsuario.Possui_Acesso(Conexao, Util.Logon.Usuario_Logado, new clsDiretiva((clsSessao)null) { ID = "DRTV_PROJ_DOCREL_ORC" });
+            layoutControlGroup_ORC_SINT .Enabled = clsUsuario.Possui_Acesso(Conexao, Util.Logon.Usuario_Logado, new clsDiretiva((clsSessao)null) { ID = "DRTV_PROJ_DOCREL_ORC" });
+            layoutControlGroup_OP       .Enabled = clsUsuario.Possui_Acesso(Conexao, Util.Logon.Usuario_Logado, new clsDiretiva((clsSessao)null) { ID = "DRTV_PROJ_DOCREL_OP" });
+            layoutControlGroup_PC       .Enabled = clsUsuario.Possui_Acesso(Conexao, Util.Logon.Usuario_Logado, new clsDiretiva((clsSessao)null) { ID = "DRTV_PROJ_DOCREL_PC" });
+            layoutControlGroup_PV       .Enabled = clsUsuario.Possui_Acesso(Conexao, Util.Logon.Usuario_Logado, new clsDiretiva((clsSessao)null) { ID = "DRTV_PROJ_DOCREL_PV" });
             // The permission checks run once, at construction, so a change to the user's rights
             // shows only on a new instance of this control.
-            layoutControlGroup_PA       .Enabled = clsUsuario.Possui_Acesso(Conexao, Util.Logon.Usuario_Logado, new clsDiretiva() { ID = "DRTV_PROJ_DOCREL_PLANO" });
-            layoutControlGroup_RQ       .Enabled = clsUsuario.Possui_Acesso(Conexao, Util.Logon.Usuario_Logado, new clsDiretiva() { ID = "DRTV_PROJ_DOCREL_REQ" });
+            layoutControlGroup_PA       .Enabled = clsUsuario.Possui_Acesso(Conexao, Util.Logon.Usuario_Logado, new clsDiretiva((clsSessao)null) { ID = "DRTV_PROJ_DOCREL_PLANO" });
+            layoutControlGroup_RQ       .Enabled = clsUsuario.Possui_Acesso(Conexao, Util.Logon.Usuario_Logado, new clsDiretiva((clsSessao)null) { ID = "DRTV_PROJ_DOCREL_REQ" });
             // The summary tab has no check and is always enabled, which gives the tab control a
             // page to fall back to.
-            layoutControlGroup_TOPA     .Enabled = clsUsuario.Possui_Acesso(Conexao, Util.Logon.Usuario_Logado, new clsDiretiva() { ID = "DRTV_PROJ_DOCREL_FINPAG" });
-            layoutControlGroup_VISITA   .Enabled = clsUsuario.Possui_Acesso(Conexao, Util.Logon.Usuario_Logado, new clsDiretiva() { ID = "DRTV_PROJ_DOCREL_VISITA" });
+            layoutControlGroup_TOPA     .Enabled = clsUsuario.Possui_Acesso(Conexao, Util.Logon.Usuario_Logado, new clsDiretiva((clsSessao)null) { ID = "DRTV_PROJ_DOCREL_FINPAG" });
+            layoutControlGroup_VISITA   .Enabled = clsUsuario.Possui_Acesso(Conexao, Util.Logon.Usuario_Logado, new clsDiretiva((clsSessao)null) { ID = "DRTV_PROJ_DOCREL_VISITA" });
             Conexao             .Fechar();
         }
         //====================================================================================

@@ -157,7 +157,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
         /// to the report as a parameter. It replaces the object kept in the field, without a
         /// connection.
         /// </summary>
-        private void Atualizar_Dados_Crystal(CALTARIXCustomRPT.CALTARIXCustomRPT.CALTARIXImprimirEventArgs e)
+        private void Atualizar_Dados_Crystal(Componentes.CALTARIXCustomRPT.CALTARIXCustomRPT.CALTARIXImprimirEventArgs e)
         {
             Util.Trabalho.Iniciar();
 

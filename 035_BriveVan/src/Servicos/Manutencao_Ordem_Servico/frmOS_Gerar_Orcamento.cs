@@ -49,7 +49,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
         {
             InitializeComponent();
 
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(eTP_Conf.gerar, Gerar);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(ExtXtraForm.eTP_Conf.Processar, Gerar);
 
             myDuplicatas = new uscDuplicatas();
             myDuplicatas.Dock = DockStyle.Fill;
@@ -274,16 +274,16 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
                     if (!restricoes.Validar(string.Empty, string.Empty, diretiva, "", null))
                         return;
 
-                    // Only Grave blocks are sent to Salvar as releases, relabelled Perigosa, with
-                    // their description and directive kept. Blocks of any other situation are left
+                    // Only blocks that required authorization are sent to Salvar as releases,
+                    // relabelled Autorizado, with their description and directive kept. Blocks of any other situation are left
                     // out of the list.
                     liberacoes = bloqueios
-                        .Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Grave)
+                        .Where(r => r.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao)
                         .Select(r => new clsRestricoes_Item
                         {
                             Descricao = r.Descricao,
                             Diretiva = r.Diretiva,
-                            Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Perigosa
+                            Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado
                         })
                         .ToList();
 
@@ -313,9 +313,9 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
 
                     foreach (var restricao in orcamento.Pendencias_Pedido)
                     {
-                        // A Grave pending issue will ask for release later. Every other situation
+                        // A pending issue that requires authorization will ask for release later. Every other situation
                         // is reported as not allowed.
-                        var situacao = restricao.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Grave
+                        var situacao = restricao.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Requer_Autorizacao
                             ? "Pedirá liberação"
                             : "Não permitido";
 

@@ -157,6 +157,17 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
             return null;
         }
 
+        /// <summary>
+        /// Locks every editor and button inside objControle, so a tab shows the order for consultation only.
+        /// </summary>
+        internal static void Travar_Editores(Control objControle)
+        {
+            objControle.CALTARIX_Bloquear_Controles_TextEdit(true);
+            objControle.CALTARIX_Bloquear_Controles_CheckEdit(true);
+            objControle.CALTARIX_Bloquear_Controles_RadioGroup(true);
+            objControle.CALTARIX_Bloquear_Controles_SimpleButton(true);
+        }
+
         private bool Validar()
         {
             var restricoes = new _Util.Seguranca.clsRestricoes();

@@ -351,7 +351,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
             caltarixFiltro_Vendedor_searchLookUpEdit.CALTARIX_Carregar(myConx);
             caltarixFiltro_Vendedor_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
 
-            caltarixFiltro_Condicao_Pagto_searchLookUpEdit.CALTARIX_Carregar(myConx, CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.OS, false);
+            caltarixFiltro_Condicao_Pagto_searchLookUpEdit.CALTARIX_Carregar(myConx, CALTARIXFiltro_Condicao_Pagto_searchLookUpEdit.eModo.Apenas_Vendas, false);
             caltarixFiltro_Condicao_Pagto_searchLookUpEdit.CALTARIX_Permitir_Opcao_Todos = false;
 
             comboBoxEdit_Tipo.CALTARIX_Carregar_Tipo_OS(myConx, false, "<NÃO DEFINIDO>");
