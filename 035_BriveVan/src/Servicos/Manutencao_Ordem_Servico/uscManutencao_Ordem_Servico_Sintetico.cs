@@ -32,12 +32,15 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
         private readonly Form myForm;
         private readonly GridControl gridControl_Sintetico = new GridControl { Dock = DockStyle.Fill, Name = "gridControl_Sintetico" };
         private readonly GridView gridView_Sintetico;
+        private readonly PanelControl panelControl_Opcoes_Grid = new PanelControl { Dock = DockStyle.Top, Height = 36 };
+        private readonly BriveVan.Componentes.CALTARIXOpcoesGridView caltarixOpcoesGridView_Principal = new BriveVan.Componentes.CALTARIXOpcoesGridView { Dock = DockStyle.Right, Width = 198 };
         private readonly CALTARIXCustomRPT caltarixCustomRPT;
+        private bool myCarregado;
 
         public event EventHandler<CALTARIX_Atualizar_GridEventArgs> CALTARIX_Atualizar_Grid;
         public event EventHandler<CALTARIXCustomRPT.CALTARIXImprimirEventArgs> CALTARIX_Imprimir_Modo_Procedure;
 
-        /// <summary>The form's filter area; the form docks its filter panel there.</summary>
+        /// <summary>The form's filter area; the grid options show and hide it.</summary>
         public XtraUserControl CALTARIX_Painel_Filtros { get; set; }
         public GridView GridView_Sintetico => gridView_Sintetico;
 
@@ -70,7 +73,9 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
                 CALTARIX_Imprimir_Modo_Procedure?.Invoke(this, e);
                 e.Cancelar = false;
             };
+            panelControl_Opcoes_Grid.Controls.Add(caltarixOpcoesGridView_Principal);
             Controls.Add(gridControl_Sintetico);
+            Controls.Add(panelControl_Opcoes_Grid);
         }
 
         public bool CALTARIX_Trabalhando
@@ -85,6 +90,15 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
 
         public void Carregar()
         {
+            if (!myCarregado)
+            {
+                caltarixOpcoesGridView_Principal.CALTARIX_GridView_Controlado = gridView_Sintetico;
+                caltarixOpcoesGridView_Principal.CALTARIX_Exibir_Botao_Colunas = true;
+                caltarixOpcoesGridView_Principal.CALTARIX_Exibir_Botao_Exportar = true;
+                caltarixOpcoesGridView_Principal.CALTARIX_Exibir_Botao_Imprimir = true;
+                if (CALTARIX_Painel_Filtros != null) caltarixOpcoesGridView_Principal.CALTARIX_Setar_Painel_Filtro(CALTARIX_Painel_Filtros);
+                myCarregado = true;
+            }
             CALTARIX_Atualizar_Grid?.Invoke(this, new CALTARIX_Atualizar_GridEventArgs { ID_Item_Selecionado = Focada() == null ? string.Empty : Focada().GridCol_ID_OS.ToString() });
         }
 
