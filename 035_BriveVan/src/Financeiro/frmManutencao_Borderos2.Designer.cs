@@ -1,3 +1,5 @@
+using BriveVan.Financeiro.Bordero;
+
 namespace BriveVan.Financeiro
 {
     partial class frmManutencao_Borderos2
@@ -116,8 +118,8 @@ namespace BriveVan.Financeiro
         private Componentes.CALTARIXMenu_Navegacao caltarixMenu_Navegacao;
         private DevExpress.XtraEditors.XtraUserControl xtraUserControl_Filtros;
         private uscManutencao_Borderos_Filtro myFiltros = new uscManutencao_Borderos_Filtro();
-        private uscManutencao_Borderos_Sintetico mySintetico = new uscManutencao_Borderos_Sintetico();
-        private uscManutencao_Borderos_Analitico myAnalitico = new uscManutencao_Borderos_Analitico();
+        private uscManutencao_Borderos_Sintetico mySintetico;
+        private uscManutencao_Borderos_Analitico myAnalitico;
         private DevExpress.Utils.SvgImageCollection svgImageCollection;
     }
 }

@@ -1,5 +1,6 @@
 using BriveVan.Componentes;
 using BriveVan.Componentes.Extensoes;
+using BriveVan.Financeiro.Bordero;
 using DevExpress.XtraBars.Ribbon;
 using System;
 using System.Windows.Forms;
@@ -13,6 +14,9 @@ namespace BriveVan.Financeiro
         public frmManutencao_Borderos2()
         {
             InitializeComponent();
+            // The list panels take this form as their owner, so they are created here.
+            mySintetico = new uscManutencao_Borderos_Sintetico(this);
+            myAnalitico = new uscManutencao_Borderos_Analitico(this);
 
             // Ações
             caltarixMenu_Navegacao.CALTARIX_Selecionar += (s, e) =>

@@ -159,8 +159,8 @@ namespace BriveVan.Financeiro.Bordero
 
             comboBoxEdit_Movimento_Financeiro.CALTARIX_Carregar_Movimento_Financeiro(oConexao, new clsTipo_Movimento_Financeiro.FT
             {
-               Mov_de_Quitacao = clsTipo_Movimento_Financeiro.FT.eTp.Todos,
-               Gera_Movimento_Bancario = clsTipo_Movimento_Financeiro.FT.eTp.Todos,
+               Mov_de_Quitacao = clsTipo_Movimento_Financeiro.FT.eTp.Indiferente,
+               Gera_Movimento_Bancario = clsTipo_Movimento_Financeiro.FT.eTp.Indiferente,
                Mov_de_Estorno = clsTipo_Movimento_Financeiro.FT.eTp.Indiferente,
                Mov_de_Credito = clsTipo_Movimento_Financeiro.FT.eTp.Indiferente,
                Valor_Liquido = clsTipo_Movimento_Financeiro.FT.eSm.Indiferente

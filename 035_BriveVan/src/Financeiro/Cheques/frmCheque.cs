@@ -260,7 +260,7 @@ namespace BriveVan.Financeiro.Cheques
             }
             else
             {
-                frmTitulo_Pagar objTela = new frmTitulo_Pagar(false);
+                Manutencao_Titulos.Titulo_Pagar.frmTitulo_Pagar objTela = new Manutencao_Titulos.Titulo_Pagar.frmTitulo_Pagar(false);
                 objTela.Carregar(new clsTitulo_Pagar(null) { ID = iID, Pkey = sPkey });
                 Util.Trabalho.Descansar();
                 objTela.ShowDialog(this);

@@ -981,7 +981,7 @@ namespace BriveVan.Financeiro.DDA
             {
                 Util.Trabalho.Iniciar(true);
 
-                frmTitulo_Pagar frmTitulo = new frmTitulo_Pagar(false);
+                Manutencao_Titulos.Titulo_Pagar.frmTitulo_Pagar frmTitulo = new Manutencao_Titulos.Titulo_Pagar.frmTitulo_Pagar(false);
 
                 frmTitulo.Carregar(new clsTitulo_Pagar(null) { ID = intID, Pkey = strPkey });
 

@@ -749,7 +749,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
 
             if (Natureza == eNatureza_Titulo.Pagar)
             {
-                var objTitulo = new frmTitulo_Pagar(bAlterar);
+                var objTitulo = new Titulo_Pagar.frmTitulo_Pagar(bAlterar);
                 objTitulo.Carregar(new clsTitulo_Pagar(null) { ID = iID, Pkey = sPkey });
                 // The busy indicator is stopped before ShowDialog so it is not shown while the
                 // modal form is open.
@@ -785,7 +785,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             if (Natureza == eNatureza_Titulo.Pagar)
             {
                 Util.Trabalho.Iniciar(true);
-                var objTitulo = new frmTitulo_Pagar(true);
+                var objTitulo = new Titulo_Pagar.frmTitulo_Pagar(true);
                 Util.Trabalho.Descansar();
 
                 objTitulo.Novo();
@@ -857,7 +857,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
 
             if (Natureza == eNatureza_Titulo.Pagar)
             {
-                var objTitulo = new frmTitulo_Pagar(true);
+                var objTitulo = new Titulo_Pagar.frmTitulo_Pagar(true);
                 if (!objTitulo.Carregar_Duplicado(new clsTitulo_Pagar(null) { Pkey = listPkeys[0] }))
                 {
                     // The form is never shown when loading the copy fails, so it is disposed here.

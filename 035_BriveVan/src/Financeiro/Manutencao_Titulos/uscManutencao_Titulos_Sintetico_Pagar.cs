@@ -765,7 +765,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             Int32 myID = Convert.ToInt32(gridView_Sintetico.GetFocusedRowCellValue("GridCol_ID"));
             String myPkey = gridView_Sintetico.GetFocusedRowCellValue("GridCol_Pkey").ToString();
 
-            frmTitulo_Pagar myForm = new frmTitulo_Pagar(bAlterar);
+            Titulo_Pagar.frmTitulo_Pagar myForm = new Titulo_Pagar.frmTitulo_Pagar(bAlterar);
             myForm.Carregar(new Objetos.clsTitulo_Pagar(null) { ID = myID, Pkey = myPkey });
 
             Util.Trabalho.Descansar();
@@ -788,7 +788,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             List<string> mySelecionados = gridView_Sintetico.CALTARIX_Pegar_Chaves("GridCol_Pkey", false);
             if (mySelecionados.Count != 1) return;
 
-            frmTitulo_Pagar myForm = new frmTitulo_Pagar(true);
+            Titulo_Pagar.frmTitulo_Pagar myForm = new Titulo_Pagar.frmTitulo_Pagar(true);
             if (!myForm.Carregar_Duplicado(new Objetos.clsTitulo_Pagar(null) { Pkey = mySelecionados[0] }))
             {
                 myForm.Dispose();
@@ -876,7 +876,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
         {
             Util.Trabalho.Iniciar(true);
 
-            frmTitulo_Pagar myForm = new frmTitulo_Pagar(true);
+            Titulo_Pagar.frmTitulo_Pagar myForm = new Titulo_Pagar.frmTitulo_Pagar(true);
 
             Util.Trabalho.Descansar();
 
