@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Data;
 using System.Runtime.CompilerServices;
 using CALTARIX;
 using BriveVan.Objetos;
@@ -136,5 +137,123 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Receber
 
             return retorno;
         }
+
+        #region Edição pelo grid
+        // The grid edits of uscManutencao_Titulos_Sintetico_Receber, written from that caller as the payable twin
+        // (Titulo_Pagar.Alterar_*) writes them, on the receivable's procedures of the same names.
+
+        /// <summary>
+        /// The value must be above zero, and the title may hold only its issue movement; otherwise the value changes
+        /// through an adjustment movement.
+        /// </summary>
+        public static Exception Alterar_Valor_Emissao(ConexaoSqlClient objConexao, clsSessao sessao, int Tore_ID, decimal novo_valor)
+        {
+            try
+            {
+                if (novo_valor <= 0)
+                {
+                    return new CALTARIX.Exceptions.MensagemInformativa_Exception("O valor do título deve ser maior que zero.");
+                }
+
+                Stored_Procedure spMovimentos = new Stored_Procedure("sp_Negocios_Titulo_Receber_Movimentos_Carregar");
+                spMovimentos.Adicionar_Parametro("@tore_id", SqlDbType.Int, Tore_ID, false);
+                objConexao.Carregar_Stored_Procedure(spMovimentos);
+                // One row means only the issue movement exists. Both 0 and 2 or more refuse the change.
+                if (spMovimentos.Retorno_DataSet.Tables[0].Rows.Count != 1)
+                {
+                    return new CALTARIX.Exceptions.MensagemInformativa_Exception("Este título possui outras movimentações além da de emissão. Somente títulos sem movimentação podem ter valor alterado via grid. Para os demais títulos efetue a alteração pelo método clássico, utilizando movimentação financeira de ajuste de valor.");
+                }
+
+                Stored_Procedure sp = new Stored_Procedure("sp_Negocios_Titulo_Receber_Alterar_Valor_Emissao");
+                sp.Adicionar_Parametro("@sessa_id", SqlDbType.Int, sessao.ID);
+                sp.Adicionar_Parametro("@tore_id", SqlDbType.Int, Tore_ID);
+                sp.Adicionar_Parametro("@novo_valor", SqlDbType.Decimal, novo_valor);
+                objConexao.Executar_Stored_Procedure(sp);
+
+                return null;
+            }
+            catch (Exception e)
+            {
+                return e;
+            }
+        }
+
+        /// <summary>The new issue date is checked against the stored due date.</summary>
+        public static Exception Alterar_Data_Emissao(ConexaoSqlClient objConexao, clsSessao sessao, int Tore_ID, DateTime nova_data)
+        {
+            try
+            {
+                Exception retorno = Titulo_Validacoes.Validar_Datas(nova_data, _Pegar_Data(objConexao, "tore_due__date", Tore_ID));
+                if (retorno != null) return retorno;
+
+                return _Alterar(objConexao, sessao, Tore_ID, "sp_Negocios_Titulo_Receber_Alterar_Data_Emissao", "@nova_data", SqlDbType.DateTime, nova_data);
+            }
+            catch (Exception e)
+            {
+                return e;
+            }
+        }
+
+        /// <summary>The new due date is checked against the stored issue date.</summary>
+        public static Exception Alterar_Data_Vencimento(ConexaoSqlClient objConexao, clsSessao sessao, int Tore_ID, DateTime nova_data)
+        {
+            try
+            {
+                Exception retorno = Titulo_Validacoes.Validar_Datas(_Pegar_Data(objConexao, "tore_prin_date", Tore_ID), nova_data);
+                if (retorno != null) return retorno;
+
+                return _Alterar(objConexao, sessao, Tore_ID, "sp_Negocios_Titulo_Receber_Alterar_Data_Vencimento", "@nova_data", SqlDbType.DateTime, nova_data);
+            }
+            catch (Exception e)
+            {
+                return e;
+            }
+        }
+
+        /// <summary>Document and description go straight to their procedures without local checks.</summary>
+        public static Exception Alterar_Documento(ConexaoSqlClient objConexao, clsSessao sessao, int Tore_ID, string documento)
+        {
+            return _Alterar(objConexao, sessao, Tore_ID, "sp_Negocios_Titulo_Receber_Alterar_Documento", "@documento", SqlDbType.VarChar, documento);
+        }
+
+        public static Exception Alterar_Descricao(ConexaoSqlClient objConexao, clsSessao sessao, int Tore_ID, string descricao)
+        {
+            return _Alterar(objConexao, sessao, Tore_ID, "sp_Negocios_Titulo_Receber_Alterar_Descricao", "@descricao", SqlDbType.VarChar, descricao);
+        }
+
+        private static Exception _Alterar(ConexaoSqlClient objConexao, clsSessao sessao, int Tore_ID, string sProcedure, string sParametro, SqlDbType Tipo, object oValor)
+        {
+            try
+            {
+                Stored_Procedure sp = new Stored_Procedure(sProcedure);
+                sp.Adicionar_Parametro("@sessa_id", SqlDbType.Int, sessao.ID);
+                sp.Adicionar_Parametro("@tore_id", SqlDbType.Int, Tore_ID);
+                sp.Adicionar_Parametro(sParametro, Tipo, oValor);
+                objConexao.Executar_Stored_Procedure(sp);
+
+                return null;
+            }
+            catch (Exception e)
+            {
+                return e;
+            }
+        }
+
+        /// <summary>
+        /// One stored date of the title (tore_prin_date or tore_due__date), read through the receivable's date procedure;
+        /// a missing row or NULL gives DateTime.MinValue, which the date check lets pass.
+        /// </summary>
+        private static DateTime _Pegar_Data(ConexaoSqlClient objConexao, string sColuna, int Tore_ID)
+        {
+            Stored_Procedure sp = new Stored_Procedure("sp_Negocios_Titulo_Receber_Pegar_Datas");
+            sp.Adicionar_Parametro("@tore_id", SqlDbType.Int, Tore_ID, false);
+            objConexao.Carregar_Stored_Procedure(sp);
+
+            DataTable dt = sp.Retorno_DataSet.Tables[0];
+            if (dt.Rows.Count == 0 || dt.Rows[0][sColuna] == DBNull.Value) return DateTime.MinValue;
+
+            return Convert.ToDateTime(dt.Rows[0][sColuna]);
+        }
+        #endregion
     }
 }
