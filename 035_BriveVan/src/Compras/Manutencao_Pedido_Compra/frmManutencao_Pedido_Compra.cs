@@ -2,6 +2,7 @@ using System;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using BriveVan.Componentes.Extensoes;
 
 namespace BriveVan.Compras.Manutencao_Pedido_Compra
 {

@@ -33,12 +33,12 @@ namespace BriveVan.Compras.Manutencao_Requisicao_Compra
                 // In Novo mode the designer tab control is removed, so the log-status control is
                 // never created and the form shows only the entry panel.
                 Controls.Clear();
-                CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, eTP_Conf.Salvar, Salvar, false);
+                ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, eTP_Conf.Salvar, Salvar, false);
                 Controls.Add(myUscRequisicao_Compra);
             }
             else
             {
-                CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, eTP_Conf.Salvar, Salvar, false);
+                ExtXtraForm.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(this, eTP_Conf.Salvar, Salvar, false);
                 panelControl_Requisicao.Controls.Add(myUscRequisicao_Compra);
                 myUscRequisicao_Compra_Log_Status = new uscRequisicao_Compra_Log_Status();
                 myUscRequisicao_Compra_Log_Status.Dock = DockStyle.Fill;
@@ -188,7 +188,7 @@ namespace BriveVan.Compras.Manutencao_Requisicao_Compra
             {
                 myUscRequisicao_Compra.Carregar(requisicao);
                 myUscRequisicao_Compra.Bloquear();
-                CALTARIX_Pegar_Botao_Confirmacao(this).Enabled = false;
+                ExtXtraForm.CALTARIX_Pegar_Botao_Confirmacao(this).Enabled = false;
                 // Only Detalhar mode creates myUscRequisicao_Compra_Log_Status, so Carregar must
                 // only be called on forms built in that mode.
                 myUscRequisicao_Compra_Log_Status.Carregar(ID);

@@ -984,7 +984,7 @@ namespace BriveVan.Integracoes.Drummer
                         Item_Pedido.IPI_Aliquota = ipi; 
                         Item_Pedido.ICMS_Aliquota = icms;
                         Item_Pedido.ICMS_Base_Calculo_Percentual = 100; 
-                        Item_Pedido.Observacoes_Tipo = clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo.PC;
+                        Item_Pedido.Observacoes_Tipo = clsPedido_Compra_Item.ePedido_Compra_Item_Obs_Tipo.Venda;
                         Item_Pedido.Data_Entrega = Convert.ToDateTime(rowItem["drtoc_data_entrega"]); 
                         Item_Pedido.Peso_Liquido_Unitario = produto.Peso_Liquido; 
                         Item_Pedido.Documento_Atendido = rowItem["drtoc_numero_pedido"].ToString(); 
