@@ -215,7 +215,7 @@ namespace BriveVan.Compras.Cotacao_Online
         void Inicializar_Componentes()
         {
             // Config.
-            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Confirmar_Salvar, new System.Action(Salvar), false);
+            this.CALTARIX_Ajustar_Tela_Alreraa_Botao_2_Imagem_16(BriveVan.Componentes.Extensoes.ExtXtraForm.eTP_Conf.Salvar, new System.Action(Salvar), false);
             this.layoutControlGroup_Periodo.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 
             this.textEdit_Documento.ReadOnly = true;
@@ -322,8 +322,8 @@ namespace BriveVan.Compras.Cotacao_Online
             if (myObj.Carregar())
             {
                 // Apresentar resposta
-                if (myObj.Situacao == Objetos.clsCotacao_Online.eSituacao.Enviado ||
-                    myObj.Situacao == Objetos.clsCotacao_Online.eSituacao.Reenviado)
+                if (myObj.Situacao == Objetos.clsCotacao_Online.eSituacao.Em_Andamento ||
+                    myObj.Situacao == Objetos.clsCotacao_Online.eSituacao.Encerrada)
                     this.layoutControlGroup_Resposta.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 else
                     this.layoutControlGroup_Resposta.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
@@ -358,7 +358,7 @@ namespace BriveVan.Compras.Cotacao_Online
 
                 // Any quotation that is not open becomes read-only: the confirm button is hidden
                 // and item and participant editing is blocked.
-                if (myObj.Situacao != Objetos.clsCotacao_Online.eSituacao.Aberto)
+                if (myObj.Situacao != Objetos.clsCotacao_Online.eSituacao.Nao_Iniciada)
                 {
                     // Esconder botão
                     this.CALTARIX_Pegar_Botao_Confirmacao().Visible = false;
@@ -521,7 +521,7 @@ namespace BriveVan.Compras.Cotacao_Online
 
                         // Tipo
                         if (myItem.Tipo_ID != "-1")
-                            myObjetoItem.Cotacao_Online_Tipo = new Objetos.clsCotacao_Online_Tipo() { ID = myItem.Tipo_ID };
+                            myObjetoItem.Cotacao_Online_Tipo = new Objetos.clsCotacao_Online_Tipo(null) { ID = myItem.Tipo_ID };
                         else
                             myObjetoItem.Cotacao_Online_Tipo = null;
 
@@ -541,7 +541,7 @@ namespace BriveVan.Compras.Cotacao_Online
                         // Every saved item gets a requisition object, even when
                         // Requisicao_Vinculada_ID was never set because the item was added by
                         // hand.
-                        myObjetoItem.Requisicao_Compra_Vinculada = new Objetos.clsRequisicao_Compra() { ID = myItem.Requisicao_Vinculada_ID };
+                        myObjetoItem.Requisicao_Compra_Vinculada = new Objetos.clsRequisicao_Compra(null) { ID = myItem.Requisicao_Vinculada_ID };
 
                         myObjetoItem.Salvar();
                     }

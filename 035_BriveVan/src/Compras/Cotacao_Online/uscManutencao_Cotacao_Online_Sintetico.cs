@@ -394,7 +394,7 @@ namespace BriveVan.Compras.Cotacao_Online
             {
                 // The situation is checked against the freshly loaded record, not the grid row,
                 // because the grid may be stale since the last refresh.
-                if (objCotacao_Online.Situacao != BriveVan.Objetos.clsCotacao_Online.eSituacao.EM_ANDAMENTO)
+                if (objCotacao_Online.Situacao != BriveVan.Objetos.clsCotacao_Online.eSituacao.Em_Andamento)
                 {
                     banco.Fechar();
                     Util.Trabalho.Descansar();
@@ -550,7 +550,7 @@ namespace BriveVan.Compras.Cotacao_Online
             {
                 // The state is re-read from the database because the grid row may be outdated;
                 // only EM_ANDAMENTO quotations may be extended.
-                if (objCotacao_Online.Situacao != BriveVan.Objetos.clsCotacao_Online.eSituacao.EM_ANDAMENTO)
+                if (objCotacao_Online.Situacao != BriveVan.Objetos.clsCotacao_Online.eSituacao.Em_Andamento)
                 {
                     banco.Fechar();
                     Util.Trabalho.Descansar();
@@ -692,8 +692,8 @@ namespace BriveVan.Compras.Cotacao_Online
             {
                 // Only quotations not yet started or still running may be cancelled; the check
                 // uses the reloaded record, not the grid cell.
-                if (objCotacao_Online.Situacao != BriveVan.Objetos.clsCotacao_Online.eSituacao.NAO_INICIADO &&
-                objCotacao_Online.Situacao != BriveVan.Objetos.clsCotacao_Online.eSituacao.EM_ANDAMENTO)
+                if (objCotacao_Online.Situacao != BriveVan.Objetos.clsCotacao_Online.eSituacao.Nao_Iniciada &&
+                objCotacao_Online.Situacao != BriveVan.Objetos.clsCotacao_Online.eSituacao.Em_Andamento)
                 {
                     banco.Fechar();
                     Util.Trabalho.Descansar();
