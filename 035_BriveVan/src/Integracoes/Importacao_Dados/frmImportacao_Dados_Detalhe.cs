@@ -64,8 +64,8 @@ namespace BriveVan.Integracoes.Importacao_Dados
 			Util.Guidelines.Ajustar_UI_Tela_Alreraa(this, Util.Guidelines.eTamanho_Imagem_Botao.Imagem_16, Util.Guidelines.eTipo_Acao_Confirmacao.Salvar, Util.Guidelines.eTipo_Acao_Desistencia.Fechar, Salvar, Fechar);
 			this.comboBoxEdit_Tipo.Properties.BeginUpdate();
 			this.comboBoxEdit_Tipo.Properties.Items.Add(new Dic(((int)BriveVan.Objetos.clsImportador_SQL.eTipo_Arquivo.Excel).ToString(), "Microsoft Excel (XLSX)"));
-			this.comboBoxEdit_Tipo.Properties.Items.Add(new Dic(((int)BriveVan.Objetos.clsImportador_SQL.eTipo_Arquivo.CSV).ToString(), "Texto Delimitado (CSV)"));
-			this.comboBoxEdit_Tipo.Properties.Items.Add(new Dic(((int)BriveVan.Objetos.clsImportador_SQL.eTipo_Arquivo.TXT).ToString(), "Texto de Largura Fixa (TXT)"));
+			this.comboBoxEdit_Tipo.Properties.Items.Add(new Dic(((int)BriveVan.Objetos.clsImportador_SQL.eTipo_Arquivo.Texto_Delimitado).ToString(), "Texto Delimitado (CSV)"));
+			this.comboBoxEdit_Tipo.Properties.Items.Add(new Dic(((int)BriveVan.Objetos.clsImportador_SQL.eTipo_Arquivo.Texto_Tamanho_Fixo).ToString(), "Texto de Largura Fixa (TXT)"));
 			// Excel is the default file type.
 			this.comboBoxEdit_Tipo.SelectedIndex = 0;
 			this.comboBoxEdit_Tipo.Properties.EndUpdate();
