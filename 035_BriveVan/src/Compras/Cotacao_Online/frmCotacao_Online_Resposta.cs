@@ -94,11 +94,12 @@ namespace BriveVan.Compras.Cotacao_Online
             {
                 clsCotacao_Online objCotacao = new clsCotacao_Online(Util.Sessao.Sessao_Atual, objConexao) { ID = sCtonl_ID };
                 objCotacao.Carregar();
-                clsFornecedor objFornecedor = new clsFornecedor() { ID = sDist_Pkey };
+                clsFornecedor objFornecedor = new clsFornecedor(Util.Sessao.Sessao_Atual, objConexao) { ID = sDist_Pkey };
+                objFornecedor.Carregar();
 
                 myResposta = new clsCotacao_Online_Resposta(Util.Sessao.Sessao_Atual, objConexao) { Cotacao_Online = objCotacao, Fornecedor = objFornecedor };
                 myResposta.Carregar_Por_Fornecedor();
-                textEdit_Fornecedor.Text = myResposta.Fornecedor?.Razao_Social;
+                textEdit_Fornecedor.Text = objFornecedor.Razao_Social;
                 textEdit_Condicao_Pagamento.Text = myResposta.Condicao_Pagamento;
                 textEdit_Tipo_Frete.Text = myResposta.Tipo_Frete;
                 textEdit_Contato_Nome.Text = myResposta.Contato_Nome;
