@@ -210,6 +210,67 @@ namespace BriveVan.Objetos
             return retorno;
         }
 
+        /// <summary>
+        /// Inserts the workstation when it has no ID yet (the new key comes back into ID), otherwise updates it, through
+        /// sp_EVRANO_clsEstacao_Caixa_Salvar; the computer name and the description are required, the account and the
+        /// tax-receipt device go as their stored keys (null when unset).
+        /// </summary>
+        public void Salvar()
+        {
+            if (string.IsNullOrWhiteSpace(myNome_Computador))
+            {
+                throw CALTARIX.Exceptions.Erros.Traduzir_Erro(new CALTARIX.Exceptions.CampoNaoPreenchido_Exception("Nome_Computador"));
+            }
+            if (string.IsNullOrWhiteSpace(myDescricao))
+            {
+                throw CALTARIX.Exceptions.Erros.Traduzir_Erro(new CALTARIX.Exceptions.CampoNaoPreenchido_Exception("Descricao"));
+            }
+
+            CALTARIX.Stored_Procedure objSP = new CALTARIX.Stored_Procedure("sp_EVRANO_clsEstacao_Caixa_Salvar");
+            objSP.Adicionar_Parametro_Retorno("@chave", System.Data.SqlDbType.VarChar, 40);
+            objSP.Adicionar_Parametro("@csac_pkey", System.Data.SqlDbType.VarChar, myID, true);
+            objSP.Adicionar_Parametro("@csac_comp_name", System.Data.SqlDbType.VarChar, myNome_Computador.Trim(), false);
+            objSP.Adicionar_Parametro("@csac_desc", System.Data.SqlDbType.VarChar, myDescricao.Trim(), false);
+            objSP.Adicionar_Parametro("@csac_bacc_fkey", System.Data.SqlDbType.VarChar, myCsac_bacc_fkey, true);
+            objSP.Adicionar_Parametro("@csac_esat_id", System.Data.SqlDbType.VarChar, myCsac_esat_id, true);
+            objSP.Adicionar_Parametro("@sessa_id", System.Data.SqlDbType.Int, mySessao.ID, false);
+
+            try
+            {
+                myConexao.Executar_Stored_Procedure(objSP);
+            }
+            catch (Exception ex)
+            {
+                throw CALTARIX.Exceptions.Erros.Traduzir_Erro(ex);
+            }
+
+            if (string.IsNullOrWhiteSpace(myID)) myID = Convert.ToString(objSP.Retorno_Valor);
+            this.myCarregado = true;
+        }
+
+        /// <summary>
+        /// Removes the workstation through sp_EVRANO_clsEstacao_Caixa_Excluir.
+        /// </summary>
+        public void Excluir()
+        {
+            if (string.IsNullOrWhiteSpace(myID))
+            {
+                throw CALTARIX.Exceptions.Erros.Traduzir_Erro(new CALTARIX.Exceptions.CampoNaoPreenchido_Exception("ID"));
+            }
+
+            CALTARIX.Stored_Procedure objSP = new CALTARIX.Stored_Procedure("sp_EVRANO_clsEstacao_Caixa_Excluir");
+            objSP.Adicionar_Parametro("@csac_pkey", System.Data.SqlDbType.VarChar, myID, false);
+
+            try
+            {
+                myConexao.Executar_Stored_Procedure(objSP);
+            }
+            catch (Exception ex)
+            {
+                throw CALTARIX.Exceptions.Erros.Traduzir_Erro(ex);
+            }
+        }
+
         #endregion
 
         #region "Métodos Privados"

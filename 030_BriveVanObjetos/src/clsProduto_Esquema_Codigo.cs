@@ -27,7 +27,40 @@ namespace BriveVan.Objetos {
         }
         public clsProduto_Esquema_Codigo(clsSessao objSessao, ConexaoSqlClient objConexao) : base(objSessao, objConexao) {
         }
+        /// <summary>
+        /// Inserts the scheme when it has no ID yet (the new key comes back into ID), otherwise updates it, through
+        /// sp_clsProduto_Esquema_Codigo_Salvar. The name and the mask are required, and the numbered field (Posicao_Inicial,
+        /// Tamanho) must lie inside the mask, as Pegar_Proximo_Codigo cuts it from there.
+        /// </summary>
         public void Salvar() {
+            if (string.IsNullOrWhiteSpace(Nome)) {
+                throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("Nome"));
+            }
+            if (string.IsNullOrWhiteSpace(Mascara)) {
+                throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("Mascara"));
+            }
+            if (Posicao_Inicial < 1 || Tamanho < 1 || Posicao_Inicial - 1 + Tamanho > Mascara.Trim().Length) {
+                throw new MensagemInformativa_Exception("O campo numerado (posição inicial e tamanho) deve ficar dentro da máscara.");
+            }
+            Stored_Procedure stpSalvar = new Stored_Procedure("sp_clsProduto_Esquema_Codigo_Salvar");
+            stpSalvar.Adicionar_Parametro_Retorno("@chave", SqlDbType.VarChar, 40);
+            stpSalvar.Adicionar_Parametro("@paco_pkey", SqlDbType.Char, ID, true);
+            stpSalvar.Adicionar_Parametro("@paco_desc", SqlDbType.VarChar, Nome.Trim(), false);
+            stpSalvar.Adicionar_Parametro("@paco_init_posi", SqlDbType.Int, Posicao_Inicial, false);
+            stpSalvar.Adicionar_Parametro("@paco_posi_leng", SqlDbType.Int, Tamanho, false);
+            stpSalvar.Adicionar_Parametro("@paco_exem", SqlDbType.VarChar, Exemplo.Trim(), false);
+            stpSalvar.Adicionar_Parametro("@paco_mask", SqlDbType.VarChar, Mascara.Trim(), false);
+            stpSalvar.Adicionar_Parametro("@paco_use_descartavel", SqlDbType.Bit, Usar_Descartavel, false);
+            stpSalvar.Adicionar_Parametro("@paco_desc_sugerida", SqlDbType.VarChar, Descricao_Sugerida, false);
+            stpSalvar.Adicionar_Parametro("@paco_alia_sugerida", SqlDbType.VarChar, Apelido_Sugerido, false);
+            stpSalvar.Adicionar_Parametro("@sessa_id", SqlDbType.Int, mySessao.ID, false);
+            try {
+                myConexao.Executar_Stored_Procedure(stpSalvar);
+            } catch (Exception ex) {
+                throw Erros.Traduzir_Erro(ex);
+            }
+            if (string.IsNullOrWhiteSpace(ID)) ID = Convert.ToString(stpSalvar.Retorno_Valor).Trim();
+            myCarregado = true;
         }
         public bool Carregar() {
             if (string.IsNullOrWhiteSpace(ID)) {
