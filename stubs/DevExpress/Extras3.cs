@@ -199,7 +199,7 @@ namespace DevExpress.XtraCharts
     public partial class HotTrackEventArgs : EventArgs { public HotTrackEventArgs(object element) { Object = element; } public object Object { get; } }
     public delegate void HotTrackEventHandler(object sender, HotTrackEventArgs e);
     public partial class ChartOptionsPrint { public DevExpress.XtraCharts.Printing.PrintSizeMode SizeMode { get; set; } }
-    public partial class ChartControl : Control, ISupportInitialize
+    public partial class ChartControl : Control, ISupportInitialize, ICloneable
     {
         public ChartOptionsPrint OptionsPrint { get; } = new ChartOptionsPrint();
         public ChartControl() { Size = new Size(300, 200); }
@@ -250,6 +250,25 @@ namespace DevExpress.XtraCharts
         public void ExportToImage(System.IO.Stream stream, DevExpress.Drawing.DXImageFormat format) { using (var b = new Bitmap(Math.Max(1, Width), Math.Max(1, Height))) b.Save(stream, format.ToImageFormat()); }
         public void BeginInit() { }
         public void EndInit() { }
+        /// <summary>A separate chart of the same size and data source, with copies of the titles and of the series (name,
+        /// kind, data fields, points), and its own legend and diagram (of the same kind) set as this chart's: changing the
+        /// copy leaves this chart as it is.</summary>
+        public object Clone()
+        {
+            var copy = new ChartControl { Size = Size, DataSource = DataSource, Diagram = Diagram == null ? null : (Diagram)Activator.CreateInstance(Diagram.GetType()) };
+            foreach (var t in Titles) copy.Titles.Add(new ChartTitle { Text = t.Text, Font = t.Font, TextColor = t.TextColor, Alignment = t.Alignment, Visible = t.Visible });
+            foreach (var s in Series)
+            {
+                var c = new Series(s.Name, s.ViewType) { DataSource = s.DataSource, ArgumentDataMember = s.ArgumentDataMember, ArgumentScaleType = s.ArgumentScaleType, ValueScaleType = s.ValueScaleType, LegendTextPattern = s.LegendTextPattern, LabelsVisibility = s.LabelsVisibility, Visible = s.Visible };
+                c.ValueDataMembers.AddRange(s.ValueDataMembers);
+                foreach (var p in s.Points) c.Points.Add(new SeriesPoint(p.Argument, (double[])p.Values.Clone()) { Color = p.Color, Tag = p.Tag });
+                copy.Series.Add(c);
+            }
+            copy.Legend.Name = Legend.Name; copy.Legend.Visibility = Legend.Visibility; copy.Legend.Visible = Legend.Visible; copy.Legend.Direction = Legend.Direction;
+            copy.Legend.AlignmentHorizontal = Legend.AlignmentHorizontal; copy.Legend.AlignmentVertical = Legend.AlignmentVertical; copy.Legend.MaxHorizontalPercentage = Legend.MaxHorizontalPercentage;
+            if (Diagram is XYDiagram xy) { var cxy = (XYDiagram)copy.Diagram; cxy.Rotated = xy.Rotated; cxy.AxisX.Label.Visible = xy.AxisX.Label.Visible; cxy.AxisY.Label.Visible = xy.AxisY.Label.Visible; }
+            return copy;
+        }
     }
 }
 
