@@ -928,11 +928,31 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>A panel (WinForms Panel) with the suite's border kind and appearance. Its border takes 2 pixels on each
-    /// side of the client area (none without a border), so a docked child gets the room it gets in the suite.</summary>
+    /// side of the client area (none without a border), so a docked child gets the room it gets in the suite.
+    /// A docked child that sets its own size while the panel lays it out (a button strip that keeps its own height against
+    /// the dock) keeps the size it set: a layout asked for while one runs, or for a change of bounds when the panel and its
+    /// children stand as its last layout left them (the child's own size coming back from the window system), does not run.</summary>
     public partial class PanelControl : Panel, ISupportInitialize
     {
         BorderStyles myBorderStyle;
+        bool myLayingOut;
+        List<object> myLaidOut;
         public PanelControl() { Padding = new Padding(2); }
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            if (myLayingOut || (levent.AffectedProperty == "Bounds" && myLaidOut != null && System.Linq.Enumerable.SequenceEqual(myLaidOut, Arrangement()))) return;
+            myLayingOut = true;
+            try { base.OnLayout(levent); }
+            finally { myLayingOut = false; }
+            myLaidOut = Arrangement();
+        }
+        /// <summary>What a layout of the panel depends on: its room, and each child's bounds, visibility, dock and anchors.</summary>
+        List<object> Arrangement()
+        {
+            var l = new List<object> { DisplayRectangle };
+            foreach (Control c in Controls) { l.Add(c); l.Add(c.Bounds); l.Add(c.Visible); l.Add(c.Dock); l.Add(c.Anchor); }
+            return l;
+        }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public DevExpress.LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new DevExpress.LookAndFeel.UserLookAndFeel();
         public new BorderStyles BorderStyle

@@ -2,7 +2,7 @@
 // answer row and cell reads and writes from it, keep the focused row, the selection, the columns and
 // their summaries, and raise their events when those change. The grid shows the main view's rows in a plain
 // DataGridView (the view's visible columns, with their captions), where a row is selected and a cell edited as
-// the view and column allow; no skins or custom drawing.
+// the view and column allow; a picture cell shows its picture; no skins or custom drawing.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -92,8 +92,9 @@ namespace DevExpress.XtraGrid
         BaseView RequireView() { if (myMainView == null) throw new InvalidOperationException("The grid has no view."); return myMainView; }
 
         /// <summary>The grid's face: a DataGridView in virtual mode over the main view. Its columns are the view's visible
-        /// columns; each cell shows the view's display text (a check box for a yes/no field). The current cell is the view's
-        /// focused row and column, its selected rows the view's selection; an edit goes through the view's ShowingEditor and
+        /// columns; each cell shows the view's display text (a check box for a yes/no field; the picture, scaled into the cell,
+        /// for a cell that holds an Image or a cell of a picture editor's column). The current cell is the view's focused row
+        /// and column, its selected rows the view's selection; an edit goes through the view's ShowingEditor and
         /// ValidatingEditor into SetRowCellValue. Mouse and key input reach the view as the grid's own.</summary>
         sealed class GridTable : DataGridView
         {
@@ -112,9 +113,10 @@ namespace DevExpress.XtraGrid
                 BackgroundColor = SystemColors.Window;
                 RowHeadersWidth = 24;
                 DefaultCellStyle.DataSourceNullValue = null;
-                CellValueNeeded += (s, e) => { var c = ColumnAt(e.ColumnIndex); if (c != null) e.Value = Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn ? (object)(myView.GetRowCellValue(e.RowIndex, c) is true) : myView.GetRowCellDisplayText(e.RowIndex, c); };
+                CellValueNeeded += (s, e) => { var c = ColumnAt(e.ColumnIndex); if (c != null) e.Value = CellValue(e.RowIndex, e.ColumnIndex, c); };
                 CellValuePushed += (s, e) => { var c = ColumnAt(e.ColumnIndex); if (c != null) myView.PushCellValue(e.RowIndex, c, e.Value, Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn); };
-                CellBeginEdit += (s, e) => { var c = ColumnAt(e.ColumnIndex); e.Cancel = c == null || !myView.AllowCellEdit(c); };
+                CellBeginEdit += (s, e) => { var c = ColumnAt(e.ColumnIndex); e.Cancel = c == null || !myView.AllowCellEdit(c) || IsPicture(c) || myView.GetRowCellValue(e.RowIndex, c) is Image; };
+                CellPainting += (s, e) => PaintPicture(e);
                 EditingControlShowing += (s, e) => myView?.OnEditorShown();
                 CellEndEdit += (s, e) => myView?.OnEditorHidden();
                 CurrentCellChanged += (s, e) => FocusView();
@@ -139,6 +141,44 @@ namespace DevExpress.XtraGrid
                 return b.ToString();
             }
             static bool IsCheck(GridColumn c) { var t = c.ColumnType; return t == typeof(bool) || t == typeof(bool?); }
+            static bool IsPicture(GridColumn c) { return c.ColumnEdit is RepositoryItemPictureEdit || typeof(Image).IsAssignableFrom(c.ColumnType); }
+
+            /// <summary>What a cell shows: yes/no for a check box, no text for a picture (drawn by PaintPicture), else the display text.</summary>
+            object CellValue(int row, int column, GridColumn c)
+            {
+                if (Columns[column] is DataGridViewCheckBoxColumn) return myView.GetRowCellValue(row, c) is true;
+                return IsPicture(c) || myView.GetRowCellValue(row, c) is Image ? "" : myView.GetRowCellDisplayText(row, c);
+            }
+
+            /// <summary>The picture a cell shows: the Image it holds, or in a picture column the image file its bytes hold; else null.</summary>
+            Image Picture(GridColumn c, object value)
+            {
+                if (value is Image image) return image;
+                if (!IsPicture(c) || !(value is byte[] bytes) || bytes.Length == 0) return null;
+                if (!myPictures.TryGetValue(bytes, out image))
+                {
+                    try { image = Image.FromStream(new System.IO.MemoryStream(bytes)); } catch (ArgumentException) { image = null; }
+                    myPictures.Add(bytes, image);
+                }
+                return image;
+            }
+            readonly System.Runtime.CompilerServices.ConditionalWeakTable<byte[], Image> myPictures = new System.Runtime.CompilerServices.ConditionalWeakTable<byte[], Image>();
+
+            /// <summary>A cell that holds a picture is drawn as that picture, scaled into the cell (its proportions kept, never enlarged).</summary>
+            void PaintPicture(DataGridViewCellPaintingEventArgs e)
+            {
+                var c = ColumnAt(e.ColumnIndex);
+                Image image = c == null || e.RowIndex < 0 || Columns[e.ColumnIndex] is DataGridViewCheckBoxColumn ? null : Picture(c, myView.GetRowCellValue(e.RowIndex, c));
+                if (image == null) return;
+                using (var back = new SolidBrush((e.State & DataGridViewElementStates.Selected) != 0 ? e.CellStyle.SelectionBackColor : e.CellStyle.BackColor))
+                    e.Graphics.FillRectangle(back, e.CellBounds);
+                e.Paint(e.ClipBounds, DataGridViewPaintParts.Border);
+                Rectangle r = Rectangle.Inflate(e.CellBounds, -2, -2);
+                float scale = Math.Min(1f, Math.Min((float)r.Width / Math.Max(1, image.Width), (float)r.Height / Math.Max(1, image.Height)));
+                Size size = new Size((int)(image.Width * scale), (int)(image.Height * scale));
+                e.Graphics.DrawImage(image, new Rectangle(r.X + (r.Width - size.Width) / 2, r.Y + (r.Height - size.Height) / 2, size.Width, size.Height));
+                e.Handled = true;
+            }
             int ViewRowCount { get { return myView == null || Columns.Count == 0 ? 0 : myView.DataRowCount; } }
 
             /// <summary>Takes the main view's columns, rows, focus and selection.</summary>

@@ -13,9 +13,10 @@ namespace BriveVan.Tests
     /// <summary>
     /// The walk through every screen of BriveVan.exe, as the program opens them: a form by its namespace and name through
     /// Util.Abrir_Formulario_Filho, as an MDI child of the main window (a menu record names them so); a panel (UserControl)
-    /// created by name from the program's assembly and docked in a window, as the screens that hold it do. With no SQL
-    /// Server here a screen may end in the connection error, or read a part of the logon this walk does not fill: that
-    /// counts as opened. A screen that throws for a missing resource, member, class or assembly fails the walk.
+    /// created by name from the program's assembly and docked in a suite panel of a window, as the screens that hold it do.
+    /// With no SQL Server here a screen may end in the connection error, or read a part of the logon this walk does not
+    /// fill: that counts as opened. A screen that throws for a missing resource, member, class or assembly fails the walk, and so does
+    /// one whose controls still keep resizing when its turn ends (a layout that never settles).
     /// </summary>
     public class WalkTests
     {
@@ -55,11 +56,20 @@ namespace BriveVan.Tests
 
             List<string> falhas = new List<string>();
             Form atual = null;
-            // Message boxes and windows a screen opens on its own are answered (closed) as they appear. A screen whose
-            // window keeps resizing under Mono's X11 driver (a docked control that sets its own size against the dock) is
-            // hidden after two seconds of its message loop, which ends the resizing; it has been created, loaded and shown.
+            // Message boxes and windows a screen opens on its own are answered (closed) as they appear. A screen's turn
+            // ends two seconds after it opened: one whose controls then still resize at every tick for a second has a
+            // layout that never settles, and fails; it is hidden, which stops the resizing, so that the walk goes on.
             Timer fechar = new Timer { Interval = 200 };
             System.Diagnostics.Stopwatch relogio = new System.Diagnostics.Stopwatch();
+            HashSet<Control> contados = new HashSet<Control>();
+            int iRedimensionamentos = 0, iTiques_Redimensionando = 0;
+            bool bRedimensionando = false;
+            Action<Control> contar = null;
+            contar = c =>
+            {
+                if (contados.Add(c)) c.Resize += (s, e) => iRedimensionamentos++;
+                foreach (Control filho in c.Controls) contar(filho);
+            };
             try
             {
                 // The screens that list the databases read the settings file beside the program, as the login does.
@@ -71,15 +81,25 @@ namespace BriveVan.Tests
                         foreach (Form aberto in Application.OpenForms.Cast<Form>().ToList())
                             if (aberto != principal && aberto != atual && aberto.MdiParent != principal)
                                 try { aberto.Close(); } catch { }
-                        if (relogio.ElapsedMilliseconds > 2000)
-                            foreach (Form aberto in principal.MdiChildren.Concat(new[] { atual }).Where(f => f != null && f.Visible).ToList())
+                        List<Form> telas_abertas = principal.MdiChildren.Concat(new[] { atual }).Where(f => f != null && f.Visible).ToList();
+                        iTiques_Redimensionando = iRedimensionamentos > 0 ? iTiques_Redimensionando + 1 : 0;
+                        iRedimensionamentos = 0;
+                        telas_abertas.ForEach(contar);
+                        if (relogio.ElapsedMilliseconds > 2000 && iTiques_Redimensionando >= 5)
+                        {
+                            bRedimensionando = true;
+                            foreach (Form aberto in telas_abertas)
                                 try { aberto.Hide(); } catch { }
+                        }
                     };
                     principal.Show();
                     fechar.Start();
                     foreach (Type tela in telas)
                     {
                         relogio.Restart();
+                        contados.Clear();
+                        iRedimensionamentos = iTiques_Redimensionando = 0;
+                        bRedimensionando = false;
                         try
                         {
                             if (typeof(Form).IsAssignableFrom(tela) && tela.Namespace != null && tela.Namespace.StartsWith("BriveVan"))
@@ -100,8 +120,11 @@ namespace BriveVan.Tests
                                 atual = objeto as Form ?? new Form();
                                 if (!(objeto is Form))
                                 {
+                                    // Held as the navigation menu (uscMenu_Navegacao) holds the panel it opens: docked in its main panel.
+                                    DevExpress.XtraEditors.PanelControl painel = new DevExpress.XtraEditors.PanelControl { Dock = DockStyle.Fill };
                                     ((Control)objeto).Dock = DockStyle.Fill;
-                                    atual.Controls.Add((Control)objeto);
+                                    painel.Controls.Add((Control)objeto);
+                                    atual.Controls.Add(painel);
                                 }
                                 atual.Show();
                                 Application.DoEvents();
@@ -117,6 +140,8 @@ namespace BriveVan.Tests
                         }
                         finally
                         {
+                            if (bRedimensionando)
+                                falhas.Add(tela.FullName + ": its controls still resize two seconds after it opened");
                             atual = null;
                             foreach (Form filho in principal.MdiChildren)
                                 try { filho.Close(); filho.Dispose(); } catch { }

@@ -40,6 +40,36 @@ namespace RalviVo.Tests
             }
         }
 
+        // Conectar with no server (databases.xml beside the running program names this machine, with a short connect
+        // timeout): the activity log lists the attempt and its failure, newest first, each with its icon, a picture
+        // drawn in the first column and not the name of its type.
+        [Fact]
+        public void Conectar_Sem_Servidor_Lista_As_Atividades_Com_Seus_Icones()
+        {
+            string sArquivo = Path.Combine(Application.StartupPath, "databases.xml");
+            File.WriteAllText(sArquivo, "<Databases><Database Nome=\"Local\" Servidor=\"localhost;Connect Timeout=1\" BancoDados=\"BriveVan\" Usuario=\"sa\" Senha=\"\" /></Databases>");
+            try
+            {
+                using (mdiPrincipal form = new mdiPrincipal())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    var conectar = (DevExpress.XtraBars.BarButtonItem)typeof(mdiPrincipal).GetField("barButtonItem_Conectar", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(form);
+                    conectar.PerformClick();
+                    Application.DoEvents();
+
+                    DataGridView tabela = Todos(form).OfType<GridControl>().Single(g => g.Name == "gridControl_Log").Controls.OfType<DataGridView>().Single();
+                    Assert.Equal(2, tabela.RowCount);
+                    Assert.StartsWith("Conectando-se a BriveVan", (string)tabela.Rows[1].Cells[2].FormattedValue);
+                    Assert.All(tabela.Rows.Cast<DataGridViewRow>(), r => Assert.Equal(string.Empty, r.Cells[0].FormattedValue));
+                }
+            }
+            finally
+            {
+                File.Delete(sArquivo);
+            }
+        }
+
         // The editor's list when no databases.xml stands beside the running program (here the test
         // host's folder): the empty list with its five columns; a new entry goes into it and is
         // deleted after the question is answered Yes.
