@@ -351,7 +351,7 @@ namespace DevExpress.XtraTreeList
         public TreeListOptionsFind OptionsFind { get; } = new TreeListOptionsFind();
         public TreeListOptionsCustomization OptionsCustomization { get; }
         public TreeListAppearanceCollection Appearance { get; }
-        public List<DevExpress.XtraTreeList.StyleFormatConditions.TreeListFormatRule> FormatRules { get; } = new List<DevExpress.XtraTreeList.StyleFormatConditions.TreeListFormatRule>();
+        public DevExpress.XtraTreeList.StyleFormatConditions.TreeListFormatRuleCollection FormatRules { get; } = new DevExpress.XtraTreeList.StyleFormatConditions.TreeListFormatRuleCollection();
         public object SelectImageList { get; set; }
         public object StateImageList { get; set; }
         public string KeyFieldName { get; set; } = "ID";
@@ -560,6 +560,12 @@ namespace DevExpress.XtraTreeList.StyleFormatConditions
         public bool ApplyToRow { get; set; }
         public object Rule { get; set; }
         public bool Enabled { get; set; } = true;
+    }
+    /// <summary>The tree's format rules, also found by name.</summary>
+    public partial class TreeListFormatRuleCollection : List<TreeListFormatRule>
+    {
+        /// <summary>The rule with this Name, or null when none has it.</summary>
+        public TreeListFormatRule this[string name] { get { return Find(r => r.Name == name); } }
     }
 }
 
