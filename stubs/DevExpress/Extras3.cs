@@ -310,13 +310,15 @@ namespace DevExpress.XtraNavBar
         public NavBarItemLinkCollection ItemLinks { get; } = new NavBarItemLinkCollection();
         public ImageCollectionImageOptions ImageOptions { get; } = new ImageCollectionImageOptions();
     }
+    /// <summary>The navigation pane's options: the width of the expanded pane.</summary>
+    public partial class NavPaneOptions { public int ExpandedWidth { get; set; } }
     /// <summary>The nav bar: groups of items; LinkClicked is raised by a click on an item link.</summary>
     public partial class NavBarControl : Panel, ISupportInitialize
     {
         public List<NavBarGroup> Groups { get; } = new List<NavBarGroup>();
         public List<NavBarItem> Items { get; } = new List<NavBarItem>();
         public NavBarGroup ActiveGroup { get; set; }
-        public object OptionsNavPane { get; set; }
+        public NavPaneOptions OptionsNavPane { get; } = new NavPaneOptions();
         public event NavBarLinkEventHandler LinkClicked;
         public void PerformClick(NavBarItemLink link) { link.Item.RaiseLinkClicked(link); LinkClicked?.Invoke(this, new NavBarLinkEventArgs(link)); }
         public void BeginInit() { }
