@@ -335,7 +335,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Funcionarios.Funcionario
 
                 // Salvar_Endereco fills a fresh address object through ref, so no address data
                 // from the reloaded record is carried over.
-                clsEndereco myEndereco = new clsEndereco();
+                clsEndereco myEndereco = new clsEndereco(Util.Sessao.Sessao_Atual, myConexao);
                 myEndereco_Pessoal.Salvar_Endereco(ref myEndereco);
                 myFuncionario.Endereco_Pessoal = myEndereco;
 
@@ -350,7 +350,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Funcionarios.Funcionario
                 // holding just its ID.
                 if (comboBoxEdit_Nacionalidade.SelectedIndex > 0)
                 {
-                    myFuncionario.Nacionalidade = new clsNacionalidade();
+                    myFuncionario.Nacionalidade = new clsNacionalidade(Util.Sessao.Sessao_Atual, myConexao);
                     myFuncionario.Nacionalidade.ID = comboBoxEdit_Nacionalidade.CALTARIX_Pegar_Item().Chave;
                 }
                 else
@@ -369,7 +369,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Funcionarios.Funcionario
 
                 if (comboBoxEdit_Estado_Civil.SelectedIndex > 0)
                 {
-                    myFuncionario.Estado_Civil = new clsEstado_Civil();
+                    myFuncionario.Estado_Civil = new clsEstado_Civil(Util.Sessao.Sessao_Atual, myConexao);
                     myFuncionario.Estado_Civil.ID = comboBoxEdit_Estado_Civil.CALTARIX_Pegar_Item().Chave;
                 }
                 else
@@ -377,7 +377,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Funcionarios.Funcionario
 
                 if (comboBoxEdit_Grau_Instrucao.SelectedIndex > 0)
                 {
-                    myFuncionario.Grau_Instrucao = new clsGrau_Instrucao();
+                    myFuncionario.Grau_Instrucao = new clsGrau_Instrucao(Util.Sessao.Sessao_Atual, myConexao);
                     myFuncionario.Grau_Instrucao.ID = comboBoxEdit_Grau_Instrucao.CALTARIX_Pegar_Item().Chave;
                 }
                 else
@@ -433,7 +433,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Funcionarios.Funcionario
                 // centre.
                 if (textEdit_Centro_Custo.Tag.ToString().IsNullOrWhiteSpace() == false)
                 {
-                    myFuncionario.Centro_Custo = new clsCentro_Custo_Receita();
+                    myFuncionario.Centro_Custo = new clsCentro_Custo_Receita(Util.Sessao.Sessao_Atual, myConexao);
                     myFuncionario.Centro_Custo.ID = textEdit_Centro_Custo.Tag.ToString();
                 }
                 else
