@@ -901,9 +901,9 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Faturas
             }
 
             CALTARIXCrystalPool.Modo objModo = new CALTARIXCrystalPool.Modo();
-            objModo.Modo_Renderizacao = CALTARIXCrystalPool.Modo.eModo.Thread;
+            objModo.Modo_Renderizacao = CALTARIXCrystalPool.Modo.eModo.Exibir_Visualizador_Crystal;
 
-            // The queue is processed in Thread mode. The out value is not used.
+            // Each rendered invoice is shown in the report viewer, where it is printed. The out value is not used.
             Exception objErroFila = objPool.CALTARIX_Processar_Fila(objModo, out _, false);
 
             if(objErroFila != null) {

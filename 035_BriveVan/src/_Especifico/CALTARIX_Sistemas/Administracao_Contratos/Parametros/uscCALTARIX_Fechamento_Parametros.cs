@@ -166,7 +166,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Paramet
             produto.Pkey = sProduto;
 
             // If loading fails, the filter stays empty and the next save writes an empty product.
-            if (produto.Carregar_Para_Persistencia())
+            if (produto.Carregar_Para_Persistencia(ClasseBase.eCarregar_Persistencia_Por.ID))
             {
                 objFiltro.CALTARIX_Produto = produto;
             }
@@ -227,20 +227,20 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Paramet
                     caltarixFiltro_Tipo_Movimento.CALTARIX_Carregar(conexao, false);
 
                     caltarixFiltro_Vendedor.CALTARIX_Permitir_Opcao_Todos = false;
-                    caltarixFiltro_Vendedor.CALTARIX_Carregar(conexao, eLoadType.Buscar);
+                    caltarixFiltro_Vendedor.CALTARIX_Carregar(conexao, eLoadType.Apenas_Ativos);
 
                     caltarixFiltro_Conta_Boleto.CALTARIX_Permitir_Opcao_Todos = false;
-                    caltarixFiltro_Conta_Boleto.CALTARIX_Carregar(conexao, eTipo_Conta.Receber, null);
+                    caltarixFiltro_Conta_Boleto.CALTARIX_Carregar(conexao, eTipo_Conta.Corrente, null);
 
                     comboBoxEdit_Tipo_Pagamento.CALTARIX_Carregar_Tipo_Pagamento(conexao, clsTipo_Pagamento.eCarregar_Uso.Receber, true, "<NÃO DEFINIDO>", false);
                     comboBoxEdit_Cod_Emissao.CALTARIX_Carregar_Movimento_Financeiro(conexao, new clsTipo_Movimento_Financeiro.FT
                     {
-                        Mov_de_Emissao = clsTipo_Movimento_Financeiro.FT.eTp.AReceber
+                        Mov_de_Emissao = clsTipo_Movimento_Financeiro.FT.eTp.Sim
                     },
                     true, "<NÃO DEFINIDO>");
 
                     caltarixFiltro_Plano_Contas.CALTARIX_Permitir_Opcao_Todos = false;
-                    caltarixFiltro_Plano_Contas.CALTARIX_Carregar(conexao, eList_Restricao.AnaliticaReceitasOperacional);
+                    caltarixFiltro_Plano_Contas.CALTARIX_Carregar(conexao, eList_Restricao.Receber);
 
                     // The "##0" mask allows at most three digits.
                     textEdit_Dia_Vencimento.CALTARIX_Ajustar_Campo_Numerico(true, "##0");

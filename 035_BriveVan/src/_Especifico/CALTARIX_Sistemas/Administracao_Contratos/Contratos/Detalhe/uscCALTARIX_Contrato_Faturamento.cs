@@ -70,10 +70,10 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Contrat
 
                 // There is no "all" option, because the contract holds one account or none.
                 caltarixFiltro_Conta_Boleto.CALTARIX_Permitir_Opcao_Todos = false;
-                caltarixFiltro_Conta_Boleto.CALTARIX_Carregar(oConn, CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Indiferente);
+                caltarixFiltro_Conta_Boleto.CALTARIX_Carregar(oConn, CALTARIXFiltro_Conta_Corrente_searchLookUpEdit.eTipo_Conta.Corrente);
                 this.caltarixFiltro_Conta_Boleto.CALTARIX_Controle_SearchLookUpEdit.Properties.NullText = cntPadrao;
 
-                comboBoxEdit_Tipo_Pagamento.CALTARIX_Carregar_Tipo_Pagamento(oConn, clsTipo_Pagamento.eCarregar_Uso.Vendas_Servicos, true, cntPadrao, false);
+                comboBoxEdit_Tipo_Pagamento.CALTARIX_Carregar_Tipo_Pagamento(oConn, clsTipo_Pagamento.eCarregar_Uso.Receber, true, cntPadrao, false);
                 comboBoxEdit_Serie.CALTARIX_Carregar_Serie_Fiscal(oConn, true, cntPadrao);
 
                 this.comboBoxEdit_Emite_Nota.Properties.Items.Clear();
