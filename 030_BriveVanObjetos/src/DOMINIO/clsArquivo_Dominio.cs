@@ -45,7 +45,7 @@ namespace BriveVan.Objetos.DOMINIO
         /// </summary>
         public static void Montar_Blocos(ConexaoSqlClient objConexao, BLC_Dominio objDominio, clsFilial objFilialEspecifica, DateTime dData_Inicio, DateTime dData_Final,
             bool incluirLancamentosContabeis, string sNumeroNota, Pegar_XML_Nota_Terceiros_Handler fnPegar_XML_Nota = null,
-            bool bProcessar_NFe = true, bool bProcessar_CTe = true, bool bProcessar_NFSe = true, bool bProcessar_Outros = true)
+            bool bProcessar_NFe = true, bool bProcessar_CTe = true, bool bProcessar_NFSe = true, bool bProcessar_Outros = true, bool bProcessar_Importacao = true)
         {
             decimal valor_produtos = 0;
             decimal valor_frete = 0;
@@ -60,7 +60,7 @@ namespace BriveVan.Objetos.DOMINIO
 
             OnMudanca_StatusEvent("Gerando Bloco 00020 - Abertura do Arquivo", 0, 0);
             clsIDominio_Nota_Terceiros(objConexao, objDominio, objFilialEspecifica, dData_Inicio, dData_Final, incluirLancamentosContabeis, sNumeroNota, fnPegar_XML_Nota,
-                bProcessar_NFe, bProcessar_CTe, bProcessar_NFSe, bProcessar_Outros);
+                bProcessar_NFe, bProcessar_CTe, bProcessar_NFSe, bProcessar_Outros, bProcessar_Importacao);
 
             OnMudanca_StatusEvent("Gerando Bloco 00020 - Abertura do Arquivo", 0, 0);
         }
@@ -388,7 +388,7 @@ namespace BriveVan.Objetos.DOMINIO
             {
                 case 0: return (Blocos_Entrada.Registro_1097.ModalidadeFrete.FOB, Blocos_Entrada.Registro_1097.FretePorConta.REMETENTE);
                 case 3: return (Blocos_Entrada.Registro_1097.ModalidadeFrete.CIF, Blocos_Entrada.Registro_1097.FretePorConta.DESTINATARIO);
-                default: return (null, Blocos_Entrada.Registro_1097.FretePorConta.INDEFINIDO);
+                default: return (null, null);
             }
         }
 
@@ -496,7 +496,7 @@ namespace BriveVan.Objetos.DOMINIO
             {
                 case Blocos_Entrada.Registro_1020.CodigoImposto.IRRF: return "170806";
                 case Blocos_Entrada.Registro_1020.CodigoImposto.CRF: return "595207";
-                case Blocos_Entrada.Registro_1020.CodigoImposto.INSS_Patronal: return "2631";
+                case Blocos_Entrada.Registro_1020.CodigoImposto.INSS_RETIDO: return "2631";
                 default: return "";
             }
         }
@@ -537,7 +537,7 @@ namespace BriveVan.Objetos.DOMINIO
             Adicionar_Retencao(Blocos_Entrada.Registro_1020.CodigoImposto.IRRF, objDadosServicoNFSe.Valor_Retido_IRRF, null);
             // CSLL withheld is exported under the CRF code.
             Adicionar_Retencao(Blocos_Entrada.Registro_1020.CodigoImposto.CRF, objDadosServicoNFSe.Valor_Retido_CSLL, null);
-            Adicionar_Retencao(Blocos_Entrada.Registro_1020.CodigoImposto.INSS_Patronal, objDadosServicoNFSe.Valor_Retido_INSS, null);
+            Adicionar_Retencao(Blocos_Entrada.Registro_1020.CodigoImposto.INSS_RETIDO, objDadosServicoNFSe.Valor_Retido_INSS, null);
             Adicionar_Retencao(Blocos_Entrada.Registro_1020.CodigoImposto.PIS_Retido, objDadosServicoNFSe.Valor_Retido_PIS, null);
             Adicionar_Retencao(Blocos_Entrada.Registro_1020.CodigoImposto.COFINS_Retido, objDadosServicoNFSe.Valor_Retido_COFINS, null);
             // ISS only goes in when tpRetISSQN is 2. Any other value, or a missing one, leaves ISS
@@ -547,7 +547,7 @@ namespace BriveVan.Objetos.DOMINIO
         }
 
         private static void clsIDominio_Nota_Terceiros(ConexaoSqlClient objConexao, BLC_Dominio objDominio, clsFilial objFilialEspecifica, DateTime dData_Inicio, DateTime dData_Final, bool incluirLancamentosContabeis, string sNumeroNota, Pegar_XML_Nota_Terceiros_Handler fnPegar_XML_Nota,
-            bool bProcessar_NFe = true, bool bProcessar_CTe = true, bool bProcessar_NFSe = true, bool bProcessar_Outros = true)
+            bool bProcessar_NFe = true, bool bProcessar_CTe = true, bool bProcessar_NFSe = true, bool bProcessar_Outros = true, bool bProcessar_Importacao = true)
         {
             DataSet ds;
             StringBuilder sql = new StringBuilder();
@@ -637,6 +637,10 @@ namespace BriveVan.Objetos.DOMINIO
                 var objNotaFiscalTerceiro = new clsNota_Fiscal_Terceiros(null, objConexao);
                 objNotaFiscalTerceiro.Pkey = dr["fiin_pkey"].ToString();
                 objNotaFiscalTerceiro.Carregar();
+
+                // An import note (an item with an entry CFOP from abroad, 3.xxx) is left out when imports are not processed.
+                if (!bProcessar_Importacao && objNotaFiscalTerceiro.Itens_Nota.Any(i => Texto.Pegar_Numeros(i.CFOPP?.ID ?? string.Empty).StartsWith("3")))
+                    continue;
 
                 #region Dados básicos do parceiro
                 string sRegistro_0020_COD_PART = string.Empty;
@@ -754,7 +758,7 @@ namespace BriveVan.Objetos.DOMINIO
                             objRegistro_0020.UF = objFornecedor.Endereco_Comercial.UF;
                             objRegistro_0020.Agropecuario = false;
                             objRegistro_0020.Natureza_Juridica = Blocos_Entrada.Registro_0020.TipoNaturezaJuridica.Empresa_Privada_Nacional;
-                            if (objFornecedor.Simples_Nacional == true) objRegistro_0020.Regime_Apuracao = Blocos_Entrada.Registro_0020.TipoRegimeApuracao.Simples_Nacional; else objRegistro_0020.Regime_Apuracao = Blocos_Entrada.Registro_0020.TipoRegimeApuracao.Lucro_Real_Presumido_Arbitrado;
+                            if (objFornecedor.Simples_Nacional == true) objRegistro_0020.Regime_Apuracao = Blocos_Entrada.Registro_0020.TipoRegimeApuracao.Microempresa; else objRegistro_0020.Regime_Apuracao = Blocos_Entrada.Registro_0020.TipoRegimeApuracao.Normal;
                             objRegistro_0020.Inscricao_Estadual_ST = "";
                             objRegistro_0020.Conta_Contabil = objFornecedor.Conta_Contabil;
                             // Registration date is the first day of the period's start month. For
@@ -780,7 +784,7 @@ namespace BriveVan.Objetos.DOMINIO
                         objRegistro_0030.Codigo_Municipio = objRegistro_0020.Codigo_Municipio.ToString();
                         objRegistro_0030.UF = objRegistro_0020.UF;
                         objRegistro_0030.Inscricao_Estadual = objRegistro_0020.Inscricao_Estadual;
-                        objRegistro_0030.Tipo_Inscricao = Blocos_Entrada.Registro_0030.TipoInscricao.CNPJ;
+                        objRegistro_0030.Tipo_Inscricao = null; // the layout types only a CAEPF inscription (1); a CNPJ leaves it blank
                         objDominio.Registro_0000.Registros_0030.Add(objRegistro_0030);
                     }
                     objDominio.Registro_0000.Registros_0020.Add(objRegistro_0020);
@@ -854,7 +858,7 @@ namespace BriveVan.Objetos.DOMINIO
                         objRegistro_0100.Codigo_Grupo_Produtos = "11";
                         objRegistro_0100.Unidade_Medida = objNotaItem.Unidade_Medida.ID;
                         objRegistro_0100.Unidade_Medida_Inventaria_Diferente = false;
-                        objRegistro_0100.Tipo_Produto = Blocos_Entrada.Registro_0100.TipoProduto.Mercadorias;
+                        objRegistro_0100.Tipo_Produto = Blocos_Entrada.Registro_0100.TipoProduto.Outros;
                         objRegistro_0100.Tipo_Arma_Fogo = null;
                         objRegistro_0100.Descricao_Arma_Fogo = null;
                         objRegistro_0100.Tipo_Medicamento = null;
@@ -875,7 +879,7 @@ namespace BriveVan.Objetos.DOMINIO
                         objRegistro_0100.Codigo_Situacao_Tributaria_ICMS = Converter_CST(objNotaItem.CST_ICMS?.ID);
                         objRegistro_0100.Aliquota_ICMS = Convert.ToDecimal(objNotaItem.ICMS_Aliquota);
                         objRegistro_0100.Aliquota_IPI = Convert.ToDecimal(objNotaItem.IPI_Aliquota);
-                        objRegistro_0100.Periodicidade_IPI = Blocos_Entrada.Registro_0100.PeriodicidadeIPI.Regime_De_Competencia;
+                        objRegistro_0100.Periodicidade_IPI = Blocos_Entrada.Registro_0100.PeriodicidadeIPI.Mensal;
                         objRegistro_0100.Observacao = "";
                         objRegistro_0100.Exporta_Produto_DNF = false;
                         objRegistro_0100.Ex_TIPI = "";
@@ -939,7 +943,7 @@ namespace BriveVan.Objetos.DOMINIO
                         objRegistro_0100.SPED_Conta_Contabil_Estoque_Em_Seu_Poder = int.TryParse(objNotaItem.Produto.Codigo_Conta_Contabil_Analitica_Creditada_Debitada?.ToString(), out int iContaSPED) ? (int?)iContaSPED : null;
                         objRegistro_0100.SPED_Conta_Contabil_Estoque_Em_Poder_Terceiros = null;
                         objRegistro_0100.SPED_Conta_Contabil_Estoque_Terceiros_Em_Seu_Poder = null;
-                        objRegistro_0100.SPED_Tipo_Receita = Blocos_Entrada.Registro_0100.TipoReceitaSPED.Outras_Descontinuado_04_21;
+                        objRegistro_0100.SPED_Tipo_Receita = null; // the layout has no "other revenue" type (0 own, 1 third parties): left blank
                         objRegistro_0100.SPED_Energia_Eletrica_Gas_Canalizado = 0;
                         DateTime dtdata_cadastro = new DateTime(Convert.ToDateTime(dData_Inicio).Year, Convert.ToDateTime(dData_Inicio).Month, 1);
                         objRegistro_0100.Data_Cadastro = dtdata_cadastro;
@@ -950,7 +954,7 @@ namespace BriveVan.Objetos.DOMINIO
                         objRegistro_0100.Permitir_Descricao_Complementar_Notas = "S";
                         objRegistro_0100.Codigo_Atividade_INSS_Folha = "";
                         objRegistro_0100.DACON_Tipo_Produto = "";
-                        objRegistro_0100.DACON_Credito_Presumido_Atividade_Agroindustriais = Blocos_Entrada.Registro_0100.CreditoPresumidoAgroindustrial.Op_Proprias;
+                        objRegistro_0100.DACON_Credito_Presumido_Atividade_Agroindustriais = Blocos_Entrada.Registro_0100.CreditoPresumidoAgroindustrial.SemInformacao;
                         objRegistro_0100.Desconsiderar = 0;
                         objRegistro_0100.SPED_Conta_Contabil_Estoque_Em_Processo = null;
                         objRegistro_0100.SPED_Conta_Contabil_Estoque_Historico_Em_Processo = null;
@@ -1318,7 +1322,7 @@ namespace BriveVan.Objetos.DOMINIO
                         if (sInfAdFisco != string.Empty)
                         {
                             var obj = new Blocos_Entrada.Registro_1010();
-                            obj.Codigo_Informacao_Complementar = Blocos_Entrada.Registro_1010.CodigoInformacaoComplementar.Outros_Interesses_Do_Fisco;
+                            obj.Codigo_Informacao_Complementar = Blocos_Entrada.Registro_1010.CodigoInformacaoComplementar.InteresseFisco;
                             obj.Descricao = sInfAdFisco;
                             objRegistro_1000.Registros_1010.Add(obj);
                         }
@@ -1326,14 +1330,14 @@ namespace BriveVan.Objetos.DOMINIO
                         if (sInfCpl != string.Empty)
                         {
                             var obj = new Blocos_Entrada.Registro_1010();
-                            obj.Codigo_Informacao_Complementar = Blocos_Entrada.Registro_1010.CodigoInformacaoComplementar.Outros_Interesses_Do_Fisco;
+                            obj.Codigo_Informacao_Complementar = Blocos_Entrada.Registro_1010.CodigoInformacaoComplementar.InteresseFisco;
                             obj.Descricao = sInfCpl;
                             objRegistro_1000.Registros_1010.Add(obj);
                         }
                         if (sInfCpl != string.Empty)
                         {
                             var obj = new Blocos_Entrada.Registro_1015();
-                            obj.Codigo_Observacao = Blocos_Entrada.Registro_1015.CodigoObservacao.Forma_Apuracao_Receita_Bruta_Desobrigado_Eliminado_Ecf;
+                            obj.Codigo_Observacao = Blocos_Entrada.Registro_1015.CodigoObservacao.InteresseContribuinte;
                             obj.Descricao = sInfCpl;
                             objRegistro_1000.Registros_1015.Add(obj);
                         }
@@ -1354,7 +1358,7 @@ namespace BriveVan.Objetos.DOMINIO
                         foreach (var obsCTe in objDadosFreteCTe.Observacoes_Complementares)
                         {
                             var obj = new Blocos_Entrada.Registro_1010();
-                            obj.Codigo_Informacao_Complementar = Blocos_Entrada.Registro_1010.CodigoInformacaoComplementar.Outros_Interesses_Do_Fisco;
+                            obj.Codigo_Informacao_Complementar = Blocos_Entrada.Registro_1010.CodigoInformacaoComplementar.InteresseFisco;
                             obj.Descricao = obsCTe;
                             objRegistro_1000.Registros_1010.Add(obj);
                         }
@@ -1363,7 +1367,7 @@ namespace BriveVan.Objetos.DOMINIO
                     {
                         // Atividade da NFS-e vai como observação
                         var obj = new Blocos_Entrada.Registro_1015();
-                        obj.Codigo_Observacao = Blocos_Entrada.Registro_1015.CodigoObservacao.Forma_Apuracao_Receita_Bruta_Desobrigado_Eliminado_Ecf;
+                        obj.Codigo_Observacao = Blocos_Entrada.Registro_1015.CodigoObservacao.InteresseContribuinte;
                         obj.Descricao = objDadosServicoNFSe.Codigo_Atividade;
                         objRegistro_1000.Registros_1015.Add(obj);
                     }
@@ -1460,10 +1464,10 @@ namespace BriveVan.Objetos.DOMINIO
 
                             // Only a positive difference is accumulated. When the interstate rate
                             // is at or above the internal rate, the result is zero or negative and
-                            // no OUTRAS line appears.
+                            // no DIFAL line appears.
                             if (valor_da_somaBC_ICMS > 0)
                             {
-                                AcumularImposto(impostosAcumulados, objNotaItem, Blocos_Entrada.Registro_1020.CodigoImposto.OUTRAS, base_calculada, aliquota, valor_da_somaBC_ICMS, cfop,
+                                AcumularImposto(impostosAcumulados, objNotaItem, Blocos_Entrada.Registro_1020.CodigoImposto.DIFAL, base_calculada, aliquota, valor_da_somaBC_ICMS, cfop,
                                     aliquota_interestadual, 0, 0);
                             }
                         }
@@ -1584,7 +1588,7 @@ namespace BriveVan.Objetos.DOMINIO
                     {
                         var objRegistro1090 = new Blocos_Entrada.Registro_1090();
                         objRegistro1090.CST_PIS_COFINS = 50;
-                        objRegistro1090.Base_Credito_PIS_COFINS = Blocos_Entrada.Registro_1090.BaseCreditoPISCOFINS.Outras_Notas_Fiscais_Mais_Em_Branco;
+                        objRegistro1090.Base_Credito_PIS_COFINS = Blocos_Entrada.Registro_1090.BaseCreditoPISCOFINS.OutrasOperacoesCredito;
                         objRegistro1090.Natureza_Receita = 1;
                         objRegistro1090.Valor_Contabil = objRegistro_1000.Valor_Contabil;
                         objRegistro1090.Exclusoes_PIS_COFINS = objNotaFiscalTerceiro.ICMS_Valor + objNotaFiscalTerceiro.IPI_Valor;
@@ -1595,8 +1599,8 @@ namespace BriveVan.Objetos.DOMINIO
                         objRegistro1090.Valor_Unidade_COFINS = 0;
                         objRegistro1090.Valor_PIS = objRegistro_1000.Valor_PIS;
                         objRegistro1090.Valor_COFINS = objRegistro_1000.Valor_COFINS;
-                        objRegistro1090.Natureza_Frete_PIS_COFINS = Blocos_Entrada.Registro_1090.NaturezaFretePISCOFINS.Documento_Gerado_Pelo_Prestador_Servicos_Transporte;
-                        objRegistro1090.Vinculo_Credito = Blocos_Entrada.Registro_1090.VinculoCredito.Frete_Venda_Informar_Registro_1093;
+                        objRegistro1090.Natureza_Frete_PIS_COFINS = Blocos_Entrada.Registro_1090.NaturezaFretePISCOFINS.CompraGeradoresCredito;
+                        objRegistro1090.Vinculo_Credito = Blocos_Entrada.Registro_1090.VinculoCredito.CreditoAliquotaBasica;
                         objRegistro_1000.Registros_1090.Add(objRegistro1090);
                     }
                     #endregion
@@ -1635,11 +1639,11 @@ namespace BriveVan.Objetos.DOMINIO
                             // same value.
                             objRegistro_1097.Peso_Liquido = objDadosFreteCTe.Peso;
                             objRegistro_1097.Peso_Bruto = objDadosFreteCTe.Peso;
-                            objRegistro_1097.Tipo_Local_Saida = Blocos_Entrada.Registro_1097.TipoLocal.Nome;
+                            objRegistro_1097.Tipo_Local_Saida = Blocos_Entrada.Registro_1097.TipoLocal.Outro;
                             objRegistro_1097.CNPJ_Local_Saida = objDadosFreteCTe.Local_Saida_CNPJ;
                             objRegistro_1097.UF_Local_Saida = objDadosFreteCTe.Local_Saida_UF;
                             objRegistro_1097.Inscricao_Estadual_Local_Saida = objDadosFreteCTe.Local_Saida_IE;
-                            objRegistro_1097.Tipo_Local_Recebimento = Blocos_Entrada.Registro_1097.TipoLocal.Nome;
+                            objRegistro_1097.Tipo_Local_Recebimento = Blocos_Entrada.Registro_1097.TipoLocal.Outro;
                             objRegistro_1097.CNPJ_Local_Recebimento = objDadosFreteCTe.Local_Recebimento_CNPJ;
                             objRegistro_1097.UF_Local_Recebimento = objDadosFreteCTe.Local_Recebimento_UF;
                             objRegistro_1097.Inscricao_Estadual_Local_Recebimento = objDadosFreteCTe.Local_Recebimento_IE;
@@ -1783,7 +1787,7 @@ namespace BriveVan.Objetos.DOMINIO
 
             bool isIPI = impostoAcumulado.TipoImposto == Blocos_Entrada.Registro_1020.CodigoImposto.IPI;
             bool isICMS = impostoAcumulado.TipoImposto == Blocos_Entrada.Registro_1020.CodigoImposto.ICMS;
-            bool isPreseumido = impostoAcumulado.TipoImposto == Blocos_Entrada.Registro_1020.CodigoImposto.OUTRAS;
+            bool isPreseumido = impostoAcumulado.TipoImposto == Blocos_Entrada.Registro_1020.CodigoImposto.DIFAL;
             bool isPreseumido_uso_consumo = impostoAcumulado.CFOP == 2556 || impostoAcumulado.CFOP == 2551 || impostoAcumulado.CFOP == 2407;
             int? CST = impostoAcumulado.CST_ICMS;
 
@@ -1878,7 +1882,7 @@ namespace BriveVan.Objetos.DOMINIO
             objRegistro_1030.Quantidade = Convert.ToDecimal(objNotaItem.Quantidade);
             objRegistro_1030.Valor_Total = Convert.ToDecimal(objNotaItem.Total_Produto + objNotaItem.IPI_Valor);
             objRegistro_1030.Base_Calculo = Convert.ToDecimal(objNotaItem.Total_Produto);
-            objRegistro_1030.Tipo_Lancamento = Blocos_Entrada.Registro_1030.TipoLancamento.Simples_Lancamento;
+            objRegistro_1030.Tipo_Lancamento = Blocos_Entrada.Registro_1030.TipoLancamento.ProdutoVinculadoNota;
             objRegistro_1030.Data = objNotaItem.Nota_Fiscal_Terceiros.Data_Emissao;
             objRegistro_1030.Codigo_Situacao_Tributaria = Converter_CST(objNotaItem.CST_ICMS?.ID);
             objRegistro_1030.CFOP = objNotaItem.CFOPP.ID;
@@ -2063,6 +2067,145 @@ namespace BriveVan.Objetos.DOMINIO
             }
         }
         #endregion
+        #endregion
+        #region "Ajustes das notas de terceiros (tela frmDominio)"
+        // Written from their caller, frmDominio ("Vincular XML" and "Acertar sufixo"): no part holds these listings, so
+        // they come through the procedures this class's names give (sp_clsArquivo_Dominio_<method>), with the branch and
+        // the period as parameters, and read the columns the screen reads.
+
+        /// <summary>
+        /// The NFS-e and CT-e of the branch entered in the period that have no access key, one row a note: fiin_id,
+        /// fiin_code, fiin_fimo_fkey, participante_documento, and the repository's XMLs of the same issuer and number
+        /// (qtd_xml, with dftx_caminho and dftx_chave of the one found).
+        /// </summary>
+        public static Exception Listar_Notas_Sem_Chave(ConexaoSqlClient objConexao, string sFilial_ID, DateTime dData_Inicio, DateTime dData_Final, ref DataTable dtNotas)
+        {
+            try
+            {
+                dtNotas = Carregar_Periodo(objConexao, "sp_clsArquivo_Dominio_Listar_Notas_Sem_Chave", sFilial_ID, dData_Inicio, dData_Final);
+                return null;
+            }
+            catch (Exception ex)
+            {
+                return ex;
+            }
+        }
+
+        /// <summary>
+        /// The suffix suggested for the items of a service note that have none. Mttsf_ID is empty when no source gave
+        /// one, and Motivo then says why.
+        /// </summary>
+        public class Sugestao_Sufixo_NFSe
+        {
+            public int Fiin_ID { get; set; }
+            public string Numero { get; set; }
+            public string Modelo { get; set; }
+            public string Participante { get; set; }
+            public string Codigo_Atividade { get; set; }
+            public int? Mttsf_ID { get; set; }
+            public string Sufixo_Descricao { get; set; }
+            public string Origem { get; set; }
+            public string Motivo { get; set; }
+            /// <summary>The items (fiit_id) that take this suffix.</summary>
+            public List<int> Itens { get; set; } = new List<int>();
+        }
+
+        /// <summary>
+        /// The service notes (SV, 42, 45) of the branch entered in the period with items that have no suffix. For each
+        /// note the activity code is read from its XML (an NFS-e; 42 and 45 have none), and the host gives each item's
+        /// suffix with its source (the Domínio accumulator sheet or the supplier's last note of the same movement type)
+        /// or the reason there is none; items with the same suggestion make one suggestion.
+        /// </summary>
+        public static Exception Listar_Sugestoes_Sufixo_NFSe(ConexaoSqlClient objConexao, string sFilial_ID, DateTime dData_Inicio, DateTime dData_Final,
+            Pegar_XML_Nota_Terceiros_Handler fnPegar_XML_Nota, ref List<Sugestao_Sufixo_NFSe> lstSugestoes)
+        {
+            try
+            {
+                lstSugestoes = new List<Sugestao_Sufixo_NFSe>();
+                foreach (DataRow drNota in Carregar_Periodo(objConexao, "sp_clsArquivo_Dominio_Listar_Sugestoes_Sufixo_NFSe", sFilial_ID, dData_Inicio, dData_Final).Rows)
+                {
+                    int iFiin_ID = Convert.ToInt32(drNota["fiin_id"]);
+                    string sNumero = drNota["fiin_code"].ToString().Trim();
+                    string sModelo = drNota["fiin_fimo_fkey"].ToString().Trim();
+                    string sParticipante = Documentos.Limpar_CNPJ_CPF(drNota["participante_documento"].ToString());
+                    string sAtividade = Classificar_Modelo_Processamento(sModelo) == eModelo_Processamento.NFSe
+                        ? ExtrairDadosServico_NFSe(objConexao, drNota["fiin_pkey"].ToString(), iFiin_ID, sNumero, sParticipante, fnPegar_XML_Nota)?.Codigo_Atividade
+                        : null;
+
+                    Stored_Procedure objSP = new Stored_Procedure("sp_clsArquivo_Dominio_Listar_Sugestoes_Sufixo_NFSe_Itens");
+                    objSP.Adicionar_Parametro("@fiin_id", SqlDbType.Int, iFiin_ID);
+                    objSP.Adicionar_Parametro("@Codigo_Atividade", SqlDbType.VarChar, (object)sAtividade ?? DBNull.Value);
+                    objConexao.Carregar_Stored_Procedure(objSP, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
+                    lstSugestoes.AddRange(Agrupar_Sugestoes_Sufixo(objSP.Retorno_DataSet.Tables[0], iFiin_ID, sNumero, sModelo, sParticipante, sAtividade));
+                }
+                return null;
+            }
+            catch (Exception ex)
+            {
+                return ex;
+            }
+        }
+
+        /// <summary>
+        /// One suggestion for each suffix (mttsf_id, mttsf_descricao, origem) or reason (motivo) of the note's item rows
+        /// (fiit_id), in the order they first come.
+        /// </summary>
+        public static List<Sugestao_Sufixo_NFSe> Agrupar_Sugestoes_Sufixo(DataTable dtItens, int iFiin_ID, string sNumero, string sModelo, string sParticipante, string sAtividade)
+        {
+            var lstSugestoes = new List<Sugestao_Sufixo_NFSe>();
+            foreach (DataRow dr in dtItens.Rows)
+            {
+                int? iMttsf_ID = dr["mttsf_id"] == DBNull.Value ? (int?)null : Convert.ToInt32(dr["mttsf_id"]);
+                string sOrigem = dr["origem"].ToString().Trim();
+                string sMotivo = dr["motivo"].ToString().Trim();
+                Sugestao_Sufixo_NFSe objSugestao = lstSugestoes.FirstOrDefault(s => s.Mttsf_ID == iMttsf_ID && s.Origem == sOrigem && s.Motivo == sMotivo);
+                if (objSugestao == null)
+                {
+                    objSugestao = new Sugestao_Sufixo_NFSe
+                    {
+                        Fiin_ID = iFiin_ID, Numero = sNumero, Modelo = sModelo, Participante = sParticipante, Codigo_Atividade = sAtividade,
+                        Mttsf_ID = iMttsf_ID, Sufixo_Descricao = dr["mttsf_descricao"].ToString().Trim(), Origem = sOrigem, Motivo = sMotivo
+                    };
+                    lstSugestoes.Add(objSugestao);
+                }
+                objSugestao.Itens.Add(Convert.ToInt32(dr["fiit_id"]));
+            }
+            return lstSugestoes;
+        }
+
+        /// <summary>
+        /// Gives the suggestion's suffix to each of its items that still has none; iItens counts the items changed.
+        /// </summary>
+        public static Exception Gravar_Sufixo_NFSe(ConexaoSqlClient objConexao, Sugestao_Sufixo_NFSe objSugestao, ref int iItens)
+        {
+            iItens = 0;
+            try
+            {
+                foreach (int iFiit_ID in objSugestao.Itens)
+                {
+                    var objItem = new clsNota_Fiscal_Terceiros_Item(null, objConexao) { ID = iFiit_ID };
+                    if (!objItem.Carregar() || objItem.Tipo_Movimento_Sufixo != null) continue;
+                    objItem.Tipo_Movimento_Sufixo = new clsTipo_Movimento_Sufixo(null, objConexao) { ID = objSugestao.Mttsf_ID.Value.ToString() };
+                    objItem.Salvar();
+                    iItens++;
+                }
+                return null;
+            }
+            catch (Exception ex)
+            {
+                return ex;
+            }
+        }
+
+        private static DataTable Carregar_Periodo(ConexaoSqlClient objConexao, string sProcedure, string sFilial_ID, DateTime dData_Inicio, DateTime dData_Final)
+        {
+            Stored_Procedure objSP = new Stored_Procedure(sProcedure);
+            objSP.Adicionar_Parametro("@Filial_ID", SqlDbType.VarChar, sFilial_ID);
+            objSP.Adicionar_Parametro("@Data_Inicio", SqlDbType.DateTime, dData_Inicio);
+            objSP.Adicionar_Parametro("@Data_Final", SqlDbType.DateTime, dData_Final);
+            objConexao.Carregar_Stored_Procedure(objSP, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
+            return objSP.Retorno_DataSet.Tables[0];
+        }
         #endregion
     }
 }

@@ -367,6 +367,14 @@ namespace BriveVan._Especifico.AZ.Dominio
         // ------------------------------------------------------------------
         // Classificação por FIMO (com prefixo de emoji)
         // ------------------------------------------------------------------
+        // The document models of each category, as frmDominio.2.Designer.cs (the older cut of this form) holds them.
+        private static readonly string[] arrFimo_Mercadorias   = new string[] { "1", "01", "1B", "4", "04", "55", "65" };
+        private static readonly string[] arrFimo_Servicos      = new string[] { "3", "03", "3A", "3B", "21", "22", "SV", "28" };
+        private static readonly string[] arrFimo_Transporte    = new string[] { "7", "07", "8", "08", "08B", "09", "10", "11", "26", "27", "57", "67" };
+        private static readonly string[] arrFimo_Bilhete       = new string[] { "13", "14", "15", "16", "31" };
+        private static readonly string[] arrFimo_Conta_Consumo = new string[] { "6", "06", "28", "29" };
+        private static readonly string[] arrFimo_Outros        = new string[] { "17", "18", "20", "23", "24", "25", "30" };
+
         private static string Classificar_Categoria(string sFimo)
         {
             // Lists are checked in this order, so a code present in more than one list takes the
