@@ -95,7 +95,7 @@ namespace BriveVan._Especifico.Dorvevia.Gestao_PV
       {
         if (value)
         {
-          this.gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(Componentes.Extensoes.ExtControl.eTransparencia.Z00);
+          this.gridControl_Sintetico.CALTARIX_Trabalho_Iniciar_ProgressPanel(Componentes.Extensoes.ExtControl.eTransparencia.Transparente_0);
         } 
         else
         {
