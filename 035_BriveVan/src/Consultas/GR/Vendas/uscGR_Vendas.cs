@@ -202,7 +202,7 @@ namespace BriveVan.Consultas.GR.Vendas
 
                     #region "Apurações de Vendas"
                     Trabalho.Atualizar_Aviso("Recuperando informações - Apurações de Vendas", true);
-                    BriveVan._Especifico.AZ.GR.uscAZ_Apuracao_Vendas_Sintetico usc_apuracao_vendas = new BriveVan._Especifico.AZ.GR.uscAZ_Apuracao_Vendas_Sintetico();
+                    BriveVan._Especifico.AZ.Vendas.Apuracao.uscAZ_Apuracao_Vendas_Sintetico usc_apuracao_vendas = new BriveVan._Especifico.AZ.Vendas.Apuracao.uscAZ_Apuracao_Vendas_Sintetico();
                     usc_apuracao_vendas.Processar(conn, this.Data_Inicial, this.Data_Final, this.Vendedor, false);
                     this.caltarixMenu_Navegacao.CALTARIX_Adicionar_Item("Apurações de Venda", usc_apuracao_vendas, true, "", null);
                     #endregion

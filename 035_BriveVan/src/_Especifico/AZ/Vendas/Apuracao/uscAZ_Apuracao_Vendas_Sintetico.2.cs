@@ -141,6 +141,19 @@ namespace BriveVan._Especifico.AZ.Vendas.Apuracao
         private DateTime myData_Final = DateTime.MinValue;
         private clsVendedor myVendedor = null;
 
+        /// <summary>
+        /// The GR explorer's call (Consultas/GR/Vendas/uscGR_Vendas.cs, the group "Comissão"): the settlements of the period and
+        /// salesperson given, loaded as Carregar loads them (the grid opens its own connection). No file shows what the last
+        /// value selects; the list loads the same with it.
+        /// </summary>
+        public void Processar(ConexaoSqlClient objConexao, DateTime dData_Inicial, DateTime dData_Final, clsVendedor objVendedor, bool bOpcao)
+        {
+            myData_Inicial = dData_Inicial;
+            myData_Final = dData_Final;
+            myVendedor = objVendedor;
+            Carregar();
+        }
+
         private void Atualizar_Grid()
         {
             Atualizar_Grid(string.Empty);
@@ -155,6 +168,13 @@ namespace BriveVan._Especifico.AZ.Vendas.Apuracao
             ConexaoSqlClient caltarixCon = new ConexaoSqlClient(BriveVan.Util.Logon.String_Conexao);
 
             Stored_Procedure caltarixSP_Consulta = new Stored_Procedure("sp_uscAZ_Apuracao_Vendas_Sintetico_Atualizar_Grid");
+            // From the GR explorer (Processar), only the period's settlements of its salesperson.
+            if (myVendedor != null)
+            {
+                caltarixSP_Consulta.Adicionar_Parametro("@Data_Inicial", System.Data.SqlDbType.DateTime, myData_Inicial, false);
+                caltarixSP_Consulta.Adicionar_Parametro("@Data_Final", System.Data.SqlDbType.DateTime, myData_Final, false);
+                caltarixSP_Consulta.Adicionar_Parametro("@sell_pkey", System.Data.SqlDbType.Char, myVendedor.ID, false);
+            }
             caltarixCon.Carregar_Stored_Procedure(caltarixSP_Consulta);
 
             this.gridControl_Sintetico.DataSource = caltarixSP_Consulta.Retorno_DataSet.Tables[0];

@@ -1,0 +1,21 @@
+using System;
+using System.ComponentModel;
+using BriveVan.Objetos;
+using CALTARIX;
+
+namespace BriveVan.Consultas.GR.Faturamento
+{
+    /// <summary>
+    /// Written from its callers (Consultas/GR/Faturamento/uscGR_Faturamento.cs, the item "Positivação de Cliente"): the customers' positivation: the customers of the goal that were invoiced in the period.
+    /// It lists the first table of its procedure, sp_uscGR_Faturamento_Positivacao_Cliente_Processar (the tree's convention), in the shared GR list
+    /// (uscGR_Painel_Lista), with the goal (@grmet_id), the period (@Data_Inicial, @Data_Final, @Ano) and the salesperson (@sell_pkey).
+    /// </summary>
+    [ToolboxItem(false)]
+    public class uscGR_Faturamento_Positivacao_Cliente : uscGR_Painel_Lista
+    {
+        public void Processar(ConexaoSqlClient objConexao, clsGR_Meta objMeta, DateTime dData_Inicial, DateTime dData_Final, clsVendedor objVendedor)
+        {
+            this.Carregar(objConexao, this.Procedimento(objMeta, dData_Inicial, dData_Final, objVendedor));
+        }
+    }
+}
