@@ -1,28 +1,14 @@
-using System;
 using System.ComponentModel;
-using BriveVan.Objetos;
-using CALTARIX;
 
 namespace BriveVan.Consultas.GR.Vendas
 {
     /// <summary>
     /// Written from its callers (Consultas/GR/Vendas/uscGR_Vendas.cs, the management view's "Positivação de Clientes" of the whole management and of each manager): the customers' positivation for the whole company or one manager's group.
     /// It lists the first table of its procedure, sp_uscGR_Consolidado_Vendas_Positivacao_Cliente_Processar (the tree's convention), in the shared GR list
-    /// (uscGR_Painel_Lista), with the goal (@grmet_id), the period (@Data_Inicial, @Data_Final, @Ano) and, for a manager's group, the manager as the salesperson (@sell_pkey; NULL for the whole company).
+    /// of the consolidated panels (uscGR_Painel_Consolidado), with the goal (@grmet_id), the period (@Data_Inicial, @Data_Final, @Ano) and, for a manager's group, the manager as the salesperson (@sell_pkey; NULL for the whole company).
     /// </summary>
     [ToolboxItem(false)]
-    public class uscGR_Consolidado_Vendas_Positivacao_Cliente : uscGR_Painel_Lista
+    public class uscGR_Consolidado_Vendas_Positivacao_Cliente : uscGR_Painel_Consolidado
     {
-        /// <summary>The whole company: no salesperson is sent.</summary>
-        public void Processar_Geral(ConexaoSqlClient objConexao, clsGR_Meta objMeta, DateTime dData_Inicial, DateTime dData_Final)
-        {
-            this.Carregar(objConexao, this.Procedimento(objMeta, dData_Inicial, dData_Final, null));
-        }
-
-        /// <summary>One manager's group: the manager's key (the only field its caller fills) is sent as the salesperson.</summary>
-        public void Processar_Gerencia(ConexaoSqlClient objConexao, clsGR_Meta objMeta, DateTime dData_Inicial, DateTime dData_Final, clsVendedor objVendedor)
-        {
-            this.Carregar(objConexao, this.Procedimento(objMeta, dData_Inicial, dData_Final, objVendedor));
-        }
     }
 }
