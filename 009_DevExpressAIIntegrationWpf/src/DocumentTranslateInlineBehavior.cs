@@ -2,7 +2,7 @@ using DevExpress.AIIntegration.Desktop.Internal;
 using DevExpress.AIIntegration.Localization;
 using DevExpress.AIIntegration.Printing.Internal;
 using DevExpress.AIIntegration.Reporting.Common.Extensions;
-// I24W: where the AI core and reporting stand-ins hold IAIExtension, ReportingChunksHelper and LocalizeRequest.
+// Where the AI core and reporting stand-ins hold IAIExtension, ReportingChunksHelper and LocalizeRequest.
 using DevExpress.AIIntegration.Extensions;
 using DevExpress.AIIntegration.Reporting.Common.Native;
 using DevExpress.AIIntegration.Reporting.Common.Native.Services;

@@ -12,7 +12,7 @@ namespace BriveVan.Tests
     /// process (items sent plus services, a service weighed on the scale costing weight x price per kg) and the
     /// supplier price-sheet layouts picked by their code.
     /// </summary>
-    public class G22Tests
+    public class EspecificoIndustrializacaoTests
     {
         [Fact]
         public void Industrializacao_Custo_Unitario_Previsto_Soma_Itens_E_Servicos_Com_Custo_Da_Balanca()

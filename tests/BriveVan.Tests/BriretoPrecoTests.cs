@@ -6,10 +6,10 @@ using Xunit;
 namespace BriveVan.Tests
 {
     /// <summary>
-    /// The customer screens' rules (the folders of issue 23) that run without the server: the BRIRETO price search
+    /// The customer screens' rules that run without the server: the BRIRETO price search
     /// asks for branch, product and destination state before it reads anything.
     /// </summary>
-    public class G23Tests
+    public class BriretoPrecoTests
     {
         [Fact]
         public void Simulacao_BRIRETO_Pede_Filial_Produto_E_UF_Antes_De_Ler_O_Servidor()

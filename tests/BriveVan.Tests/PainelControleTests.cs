@@ -13,7 +13,7 @@ namespace BriveVan.Tests
     /// reads it from the answer, checks it against the source table and runs it in memory. Lab_Plano is internal to the
     /// program, so it is reached by name, as the laboratory's tabs reach it.
     /// </summary>
-    public class G17Tests
+    public class PainelControleTests
     {
         static readonly Type tPlano = typeof(BriveVan._Painel_Controle.IA.Laboratorio.uscLab_Barra).Assembly
             .GetType("BriveVan._Painel_Controle.IA.Laboratorio.Lab_Plano", true);

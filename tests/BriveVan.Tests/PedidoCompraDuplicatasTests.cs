@@ -14,7 +14,7 @@ namespace BriveVan.Tests
     /// the line's subtotal follows what is typed, quantity x unit price less the discount %, plus the IPI %. The sales
     /// instalments panel (uscDuplicatas): a payment type applied to the instalments stays only where its use fits.
     /// </summary>
-    public class G21ATests
+    public class PedidoCompraDuplicatasTests
     {
         static T Campo<T>(object objeto, string sNome)
         {

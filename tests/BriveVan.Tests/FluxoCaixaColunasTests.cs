@@ -13,7 +13,7 @@ namespace BriveVan.Tests
     /// Sunday) or quarter columns, the edge columns shortened to the period, the actual ones ending on the day of
     /// reference and the forecast ones starting on it.
     /// </summary>
-    public class G19FTests
+    public class FluxoCaixaColunasTests
     {
         private static (ColunaMetaDado Meta, string Titulo)[] Colunas(Action<uscFluxo_Caixa_Detalhe_TreeList_Util> actCriar)
         {

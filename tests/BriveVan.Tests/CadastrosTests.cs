@@ -16,7 +16,7 @@ namespace BriveVan.Tests
     /// (uscManutencao_Clientes_Filtro) always sends its two parameters and tells the views whether one narrows the list, which
     /// is what makes them ask before loading every customer.
     /// </summary>
-    public class G18Tests
+    public class CadastrosTests
     {
         static clsPosicao_Item_Pedido_Venda Posicao(string sID, string sNome)
         {

@@ -19,7 +19,7 @@ namespace BriveVan.Tests
     /// node creates the panel the node holds and places it, through the form's own click handler. Integracoes' product batch
     /// for the outside fiscal server (clsIntegra_Produto): the layout of the batch XML it sends.
     /// </summary>
-    public class G21BTests
+    public class ConsultasPivotIntegracoesTests
     {
         static T Campo<T>(object objeto, string sNome)
         {

@@ -7,10 +7,10 @@ using static BriveVan.Negocios.Integracao.Bancos.Configuracao_API;
 namespace BriveVan.Negocios.Tests
 {
     /// <summary>
-    /// Issue 25: the Banco do Brasil test lot (Lote_Teste, behind the Parametros screen frmBanco_Brasil_Lote_Teste) builds
+    /// The Banco do Brasil test lot (Lote_Teste, behind the Parametros screen frmBanco_Brasil_Lote_Teste) builds
     /// the Pix lot body from the homologation settings as the screen does, with no server.
     /// </summary>
-    public class I25Tests
+    public class BancoBrasilLoteTesteTests
     {
         [Fact]
         public void Pix_test_lot_carries_the_payer_account_the_payment_type_and_each_key()

@@ -13,10 +13,10 @@ using Xunit;
 namespace BriveVan.Tests
 {
     /// <summary>
-    /// Issue G20's folders: the face reader's access log polling behind the consumption-request deliveries, against a
+    /// The face reader's access log polling behind the consumption-request deliveries, against a
     /// reader double on this machine (the settings point the service at it).
     /// </summary>
-    public class G20Tests
+    public class RequisicaoConsumoLeitorFacialTests
     {
         /// <summary>The reader's HTTP side: answers login, users and access logs with the bodies the test sets.</summary>
         sealed class Leitor_Duplo : IDisposable

@@ -10,11 +10,11 @@ using Xunit;
 namespace BriveVan.Tests
 {
     /// <summary>
-    /// Quality certificates (issue 20): the certificates' list (uscManutencao_Certificados_Sintetico, docked by
+    /// Quality certificates: the certificates' list (uscManutencao_Certificados_Sintetico, docked by
     /// frmManutencao_Certificados) opens the details of any selection, and prints only when the selected certificates
     /// share one linked document, so one report never mixes certificates of different documents.
     /// </summary>
-    public class G20ETests
+    public class QualidadeCertificadosTests
     {
         static T Campo<T>(object objDono, string sNome)
         {

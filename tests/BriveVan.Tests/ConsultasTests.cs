@@ -16,7 +16,7 @@ namespace BriveVan.Tests
     /// The query centre (frmConsultas): its tree lists the query panels it names, and choosing a node creates the panel its
     /// node holds and shows it, with the node's code in the host panel's Tag.
     /// </summary>
-    public class G21Tests
+    public class ConsultasTests
     {
         static T Campo<T>(object objeto, string sNome)
         {

@@ -12,7 +12,7 @@ namespace BriveVan.Tests
     /// title cuts each instalment to the cent and puts the rest in the last one, keeps the first
     /// due day from month to month, moves the issue with the due month, and numbers the documents.
     /// </summary>
-    public class G19XTests
+    public class TitulosParcelamentoTests
     {
         [Fact]
         public void Parcelas_divididas_fecham_o_total_na_ultima_e_acompanham_os_meses()

@@ -9,7 +9,7 @@ namespace BriveVan.Objetos.Tests
     /// The EFD Contribuicoes generator (frmContribuicoes' Montar_SPED): its block 0 is built from the branch alone, so it
     /// is written before the first read of the server, which here fails on the connection that is never opened.
     /// </summary>
-    public class G19_ContribuicoesTests
+    public class ContribuicoesTests
     {
         // A branch that counts as loaded, so that Montar_SPED takes what is set here instead of reading it.
         private sealed class Filial_Carregada : clsFilial

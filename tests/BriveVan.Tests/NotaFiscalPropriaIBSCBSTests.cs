@@ -10,7 +10,7 @@ namespace BriveVan.Tests
     /// The invoice item's IBS/CBS panel (uscNF_Propria_Item_IBSCBS_gIBSCBS) and the group panels it docks:
     /// an optional group's fields are editable only while its box is ticked, and unticking it clears them.
     /// </summary>
-    public class G19TTests
+    public class NotaFiscalPropriaIBSCBSTests
     {
         [Fact]
         public void Grupo_opcional_do_IBS_da_UF_libera_com_a_marca_e_zera_ao_desmarcar()
