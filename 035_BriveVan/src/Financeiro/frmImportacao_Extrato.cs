@@ -170,7 +170,7 @@ namespace BriveVan.Financeiro
                     mySo_Visualizar = false;
 
                     this.myExtrato = new CALTARIX.Bancario.Std.clsExtrato();
-                    this.myExtrato.Carregar_Arquivo(openFileDialog_Abrir.FileName, clsExtrato.eTipo_Arquivo.ExtratoOFX);
+                    this.myExtrato.Carregar_Arquivo(openFileDialog_Abrir.FileName, clsExtrato.eTipo_Arquivo.Generico_OFX);
 
                     // Duplicate analysis needs the matched account. When none is found myExtrato
                     // is set to null and nothing more is shown.
@@ -215,7 +215,7 @@ namespace BriveVan.Financeiro
                     mySo_Visualizar = false;
 
                     this.myExtrato = new CALTARIX.Bancario.Std.clsExtrato();
-                    this.myExtrato.Carregar_Arquivo(this.openFileDialog_Abrir.FileName, clsExtrato.eTipo_Arquivo.BBT);
+                    this.myExtrato.Carregar_Arquivo(this.openFileDialog_Abrir.FileName, clsExtrato.eTipo_Arquivo.BB_BBT);
 
                     if (this.Carregar_Conta_Corrente())
                     {
@@ -1309,12 +1309,12 @@ namespace BriveVan.Financeiro
             // evranoCadastro_Validar_Receber
             // 
             this.evranoCadastro_Validar_Receber.Chave = "";
-            this.evranoCadastro_Validar_Receber.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Nenhum;
+            this.evranoCadastro_Validar_Receber.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Descarregado;
             // 
             // evranoCadastro_Validar_Pagar
             // 
             this.evranoCadastro_Validar_Pagar.Chave = "";
-            this.evranoCadastro_Validar_Pagar.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Nenhum;
+            this.evranoCadastro_Validar_Pagar.Estado_Cadastro = CALTARIX.Winforms.Componentes.EVRANOCadastro.eStatus_Cadastro.Descarregado;
             // 
             // panelControl_Arquivo
             // 
