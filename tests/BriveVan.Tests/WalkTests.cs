@@ -63,11 +63,12 @@ namespace BriveVan.Tests
             System.Diagnostics.Stopwatch relogio = new System.Diagnostics.Stopwatch();
             HashSet<Control> contados = new HashSet<Control>();
             int iRedimensionamentos = 0, iTiques_Redimensionando = 0;
+            string sRedimensionado = null;
             bool bRedimensionando = false;
             Action<Control> contar = null;
             contar = c =>
             {
-                if (contados.Add(c)) c.Resize += (s, e) => iRedimensionamentos++;
+                if (contados.Add(c)) c.Resize += (s, e) => { iRedimensionamentos++; sRedimensionado = c.GetType().Name + " " + c.Name + " " + c.Size; };
                 foreach (Control filho in c.Controls) contar(filho);
             };
             try
@@ -141,7 +142,7 @@ namespace BriveVan.Tests
                         finally
                         {
                             if (bRedimensionando)
-                                falhas.Add(tela.FullName + ": its controls still resize two seconds after it opened");
+                                falhas.Add(tela.FullName + ": its controls still resize two seconds after it opened (last: " + sRedimensionado + ")");
                             atual = null;
                             foreach (Form filho in principal.MdiChildren)
                                 try { filho.Close(); filho.Dispose(); } catch { }

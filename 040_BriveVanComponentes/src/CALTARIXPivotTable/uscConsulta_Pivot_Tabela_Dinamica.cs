@@ -13,7 +13,10 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
     /// </summary>
     public class uscConsulta_Pivot_Tabela_Dinamica : UserControl
     {
-        private readonly CALTARIXOpcoesGridView caltarixOpcoesGridView_Pivot = new CALTARIXOpcoesGridView { Dock = DockStyle.Top, Name = "caltarixOpcoesGridView_Pivot" };
+        // The options bar sizes itself to its buttons: as in the other panels, it stands at the right of a borderless panel
+        // docked at the top.
+        private readonly DevExpress.XtraEditors.PanelControl panelControl_Opcoes = new DevExpress.XtraEditors.PanelControl { Dock = DockStyle.Top, Height = 34, BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder, Name = "panelControl_Opcoes" };
+        private readonly CALTARIXOpcoesGridView caltarixOpcoesGridView_Pivot = new CALTARIXOpcoesGridView { Dock = DockStyle.Right, Name = "caltarixOpcoesGridView_Pivot" };
         private readonly ChartControl chartControl_Grafico_Dinamico = new ChartControl { Dock = DockStyle.Bottom, Height = 200, Name = "chartControl_Grafico_Dinamico", Visible = false };
 
         public PivotGridControl PivotGridControl_Consulta { get; } = new PivotGridControl { Dock = DockStyle.Fill, Name = "pivotGridControl_Consulta" };
@@ -22,7 +25,8 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
         {
             Controls.Add(PivotGridControl_Consulta);
             Controls.Add(chartControl_Grafico_Dinamico);
-            Controls.Add(caltarixOpcoesGridView_Pivot);
+            panelControl_Opcoes.Controls.Add(caltarixOpcoesGridView_Pivot);
+            Controls.Add(panelControl_Opcoes);
 
             caltarixOpcoesGridView_Pivot.CALTARIX_PivotGridControl_Controlado = PivotGridControl_Consulta;
             chartControl_Grafico_Dinamico.DataSource = PivotGridControl_Consulta;
