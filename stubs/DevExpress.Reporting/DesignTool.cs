@@ -278,7 +278,7 @@ namespace DevExpress.DataAccess.Native.MongoDB {
 
 namespace DevExpress.DataAccess.Sql {
     public partial class ConnectionOptions { public bool CloseConnection { get; set; } = true; }
-    // QueryParameter (Name, Type, Value) stands in the DevExpress stand-in this one references (stubs/DevExpress/Added_G21.cs): one type for both.
+    // QueryParameter (Name, Type, Value) stands in the DevExpress stand-in this one references (stubs/DevExpress/Vendas_Compras_Consultas.cs): one type for both.
     public enum SchemaLoadingMode { TablesAndViews, StoredProcedures, Full }
     public partial class SqlDataConnection {
         public SqlDataConnection(DevExpress.Xpo.DB.ConnectionProviderSql provider) { DataStore = provider; }

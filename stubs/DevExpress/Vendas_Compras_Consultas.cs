@@ -9,7 +9,7 @@ namespace DevExpress.DataAccess.EntityFramework { static class NamespaceMarker_G
 
 // ---------------------------------------------------------------------------------------------------------------
 // BI dashboards, the members the BI Studio, the Bom Dia panel and the purchase-order summary call beside what
-// Added_G20.cs holds: dashboard parameters, stored-procedure queries, a dashboard's layout saved to and read from XML
+// Gantt_Gauges_Dashboards.cs holds: dashboard parameters, stored-procedure queries, a dashboard's layout saved to and read from XML
 // (title, parameters, SQL data sources and their queries; items are not designed here), the viewer's LoadDashboard,
 // ConfigureDataConnection and CustomParameters, and a designer that keeps its dashboard and draws nothing.
 // ---------------------------------------------------------------------------------------------------------------

@@ -39,7 +39,7 @@ namespace DevExpress.Data.ExpressionEditor {
 }
 
 namespace DevExpress.Data {
-    // IParameter (Name, Type, Value) stands in the DevExpress stand-in this one references (stubs/DevExpress/Added_G21.cs): one type for both.
+    // IParameter (Name, Type, Value) stands in the DevExpress stand-in this one references (stubs/DevExpress/Vendas_Compras_Consultas.cs): one type for both.
     /// <summary>A column and the columns beside it (what an unbound expression of it may name).</summary>
     public partial interface IDataColumnInfo {
         string Caption { get; }
