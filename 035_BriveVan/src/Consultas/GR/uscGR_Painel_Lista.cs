@@ -15,7 +15,7 @@ namespace BriveVan.Consultas.GR
     /// Written from its callers (the GR panels written from uscGR_Faturamento.cs and uscGR_Vendas.cs, which create each panel,
     /// call its Processar with the explorer's connection, goal, period and salesperson, and hand the selected one the host's
     /// ribbon page through Criar_RibbonPage): the list shape those panels share, laid out as their built sibling
-    /// uscGR_Visitas_Nao_Visitados: the grid options strip docked on top, a read-only grid below it over the first table that
+    /// uscGR_Visitas_Nao_Visitados: the grid options strip at the right of a borderless panel docked on top, a read-only grid below it over the first table that
     /// the panel's procedure returns (sp_&lt;panel&gt;_Processar, by the tree's convention), and the ribbon's print and close groups.
     /// </summary>
     [ToolboxItem(false)]
@@ -24,6 +24,7 @@ namespace BriveVan.Consultas.GR
         protected readonly GridControl gridControl_Consulta = new GridControl();
         protected readonly GridView gridView_Consulta = new GridView();
         protected readonly BriveVan.Componentes.CALTARIXOpcoesGridView caltarixOpcoesGridView = new BriveVan.Componentes.CALTARIXOpcoesGridView();
+        private readonly DevExpress.XtraEditors.PanelControl panelControl_Opcoes_Grid = new DevExpress.XtraEditors.PanelControl { Dock = DockStyle.Top, Height = 34, BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder, Name = "panelControl_Opcoes_Grid" };
 
         protected uscGR_Painel_Lista()
         {
@@ -31,9 +32,10 @@ namespace BriveVan.Consultas.GR
             this.gridControl_Consulta.MainView = this.gridView_Consulta;
             this.gridControl_Consulta.ViewCollection.Add(this.gridView_Consulta);
             this.gridView_Consulta.GridControl = this.gridControl_Consulta;
-            this.caltarixOpcoesGridView.Dock = DockStyle.Top;
+            this.caltarixOpcoesGridView.Dock = DockStyle.Right;
             this.Controls.Add(this.gridControl_Consulta);
-            this.Controls.Add(this.caltarixOpcoesGridView);
+            this.panelControl_Opcoes_Grid.Controls.Add(this.caltarixOpcoesGridView);
+            this.Controls.Add(this.panelControl_Opcoes_Grid);
             this.Dock = DockStyle.Fill;
 
             ExtGridView.CALTARIX_Ajustar_UI(this.gridView_Consulta, new ExtGridView.GridView_Atributos

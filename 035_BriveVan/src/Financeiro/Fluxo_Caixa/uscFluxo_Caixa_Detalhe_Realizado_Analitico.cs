@@ -19,7 +19,8 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
     public class uscFluxo_Caixa_Detalhe_Realizado_Analitico : UserControl
     {
         private readonly clsFluxo_Caixa myFluxo_Caixa;
-        private readonly CALTARIXOpcoesGridView caltarixOpcoesGridView = new CALTARIXOpcoesGridView { Dock = DockStyle.Top, Name = "caltarixOpcoesGridView" };
+        private readonly CALTARIXOpcoesGridView caltarixOpcoesGridView = new CALTARIXOpcoesGridView { Dock = DockStyle.Right, Name = "caltarixOpcoesGridView" };
+        private readonly DevExpress.XtraEditors.PanelControl panelControl_Opcoes_Grid = new DevExpress.XtraEditors.PanelControl { Dock = DockStyle.Top, Height = 34, BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder, Name = "panelControl_Opcoes_Grid" };
         private readonly GridControl gridControl_Analitico = new GridControl { Dock = DockStyle.Fill, Name = "gridControl_Analitico" };
         private readonly GridView gridView_Analitico;
 
@@ -55,7 +56,8 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             caltarixOpcoesGridView.CALTARIX_Exibir_Botao_Recolher = true;
 
             Controls.Add(gridControl_Analitico);
-            Controls.Add(caltarixOpcoesGridView);
+            panelControl_Opcoes_Grid.Controls.Add(caltarixOpcoesGridView);
+            Controls.Add(panelControl_Opcoes_Grid);
         }
 
         public void Carregar()

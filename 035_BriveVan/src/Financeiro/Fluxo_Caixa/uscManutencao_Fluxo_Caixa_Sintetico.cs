@@ -22,7 +22,8 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
     [ToolboxItem(false)]
     public class uscManutencao_Fluxo_Caixa_Sintetico : UserControl
     {
-        private readonly CALTARIXOpcoesGridView caltarixOpcoesGridView_Principal = new CALTARIXOpcoesGridView { Dock = DockStyle.Top, Name = "caltarixOpcoesGridView_Principal" };
+        private readonly CALTARIXOpcoesGridView caltarixOpcoesGridView_Principal = new CALTARIXOpcoesGridView { Dock = DockStyle.Right, Name = "caltarixOpcoesGridView_Principal" };
+        private readonly DevExpress.XtraEditors.PanelControl panelControl_Opcoes_Grid = new DevExpress.XtraEditors.PanelControl { Dock = DockStyle.Top, Height = 34, BorderStyle = DevExpress.XtraEditors.Controls.BorderStyles.NoBorder, Name = "panelControl_Opcoes_Grid" };
         private readonly GridControl gridControl_Sintetico = new GridControl { Dock = DockStyle.Fill, Name = "gridControl_Sintetico" };
         private readonly GridView gridView_Sintetico;
         private RibbonControl myRibbonControl;
@@ -56,7 +57,8 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             caltarixOpcoesGridView_Principal.CALTARIX_Exibir_Botao_Recolher = false;
 
             Controls.Add(gridControl_Sintetico);
-            Controls.Add(caltarixOpcoesGridView_Principal);
+            panelControl_Opcoes_Grid.Controls.Add(caltarixOpcoesGridView_Principal);
+            Controls.Add(panelControl_Opcoes_Grid);
 
             gridView_Sintetico.DoubleClick += (s, e) => Detalhes();
             gridView_Sintetico.FocusedRowChanged += (s, e) => Gerenciar_Ribbon();
