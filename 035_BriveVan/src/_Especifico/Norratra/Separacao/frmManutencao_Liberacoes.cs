@@ -19,7 +19,7 @@ namespace BriveVan._Especifico.Norratra.Separacao
         private DevExpress.XtraBars.Ribbon.RibbonPage ribbonPage_Principal;
         private DevExpress.XtraBars.Ribbon.RibbonStatusBar ribbonStatusBar;
         private BriveVan.Componentes.CALTARIXMenu_Navegacao caltarixMenu_Navegacao;
-        private uscManutencao_Liberacoes_Carteira_Pedidos myCarteira_Analitica = new uscManutencao_Liberacoes_Carteira_Pedidos();
+        private global::BriveVan.Faturamento.Manutencao_Liberacao_Por_Carteira.uscManutencao_Liberacoes_Carteira_Pedidos myCarteira_Analitica = new global::BriveVan.Faturamento.Manutencao_Liberacao_Por_Carteira.uscManutencao_Liberacoes_Carteira_Pedidos();
         private System.ComponentModel.IContainer components = null;
 
         public frmManutencao_Liberacoes()
@@ -52,11 +52,11 @@ namespace BriveVan._Especifico.Norratra.Separacao
         {
             // Only the pending-orders list fills the ribbon; it is built first, then managed, then
             // its data is loaded.
-            if (e.Controle is uscManutencao_Liberacoes_Carteira_Pedidos)
+            if (e.Controle is global::BriveVan.Faturamento.Manutencao_Liberacao_Por_Carteira.uscManutencao_Liberacoes_Carteira_Pedidos)
             {
-                ((uscManutencao_Liberacoes_Carteira_Pedidos)e.Controle).Criar_Ribbon(ribbonPage_Principal);
-                ((uscManutencao_Liberacoes_Carteira_Pedidos)e.Controle).Gerenciar_Ribbon();
-                ((uscManutencao_Liberacoes_Carteira_Pedidos)e.Controle).Carregar();
+                ((global::BriveVan.Faturamento.Manutencao_Liberacao_Por_Carteira.uscManutencao_Liberacoes_Carteira_Pedidos)e.Controle).Criar_Ribbon(ribbonPage_Principal);
+                ((global::BriveVan.Faturamento.Manutencao_Liberacao_Por_Carteira.uscManutencao_Liberacoes_Carteira_Pedidos)e.Controle).Gerenciar_Ribbon();
+                ((global::BriveVan.Faturamento.Manutencao_Liberacao_Por_Carteira.uscManutencao_Liberacoes_Carteira_Pedidos)e.Controle).Carregar();
             }
         }
 
