@@ -18,7 +18,7 @@ namespace BriveVan.Estoque.Transferencia_Almoxarifados {
     public partial class uscManutencao_Transferencias_Sintetico : UserControl {
 
         #region "Definições"
-        const string myGrid_Layout_ID = "";
+        const string myGrid_Layout_ID = "2ea38117-f8c2-4d1c-bd88-4acb2936a719";
         #endregion
 
         #region "Variáveis de Acesso"
