@@ -2042,9 +2042,9 @@ namespace CALTARIX.NFe.Schemas.Std.PL_010b_NT2025_002_v1_20 {
                         this.tableIBSCBS.imposto_IdColumn}, false);
             this.relationimposto_IBSCBS.Nested = true;
             this.Relations.Add(this.relationimposto_IBSCBS);
-            // Among gIBSCBS's relations, only those to gIBSUF, gTribRegular, gIBSCredPres,
-            // gCBSCredPres and gTribCompraGov are nested. Only those are written inside the
-            // gIBSCBS element.
+            // Among gIBSCBS's relations, those to gIBSUF, gIBSMun, gCBS, gTribRegular,
+            // gIBSCredPres, gCBSCredPres and gTribCompraGov are nested. Those are written inside
+            // the gIBSCBS element.
             this.relationIBSCBS_gIBSCBS = new global::System.Data.DataRelation("IBSCBS_gIBSCBS", new global::System.Data.DataColumn[] {
                         this.tableIBSCBS.IBSCBS_IdColumn}, new global::System.Data.DataColumn[] {
                         this.tablegIBSCBS.IBSCBS_IdColumn}, false);
@@ -2131,9 +2131,9 @@ namespace CALTARIX.NFe.Schemas.Std.PL_010b_NT2025_002_v1_20 {
             this.relationgIBSCBS_gIBSMun = new global::System.Data.DataRelation("gIBSCBS_gIBSMun", new global::System.Data.DataColumn[] {
                         this.tablegIBSCBS.gIBSCBS_IdColumn}, new global::System.Data.DataColumn[] {
                         this.tablegIBSMun.gIBSCBS_IdColumn}, false);
-            // Neither of gIBSMun's two parent links is nested. Its rows are written outside the
-            // gIBSCBS and gIBS elements and are joined to them only by key values.
-            this.relationgIBSCBS_gIBSMun.Nested = false;
+            // Of gIBSMun's two parent links, only this one is nested. Its rows are written inside
+            // the gIBSCBS element and are joined to gIBS only by key values.
+            this.relationgIBSCBS_gIBSMun.Nested = true;
             this.Relations.Add(this.relationgIBSCBS_gIBSMun);
             this.relationgIBS_gIBSMun = new global::System.Data.DataRelation("gIBS_gIBSMun", new global::System.Data.DataColumn[] {
                         this.tablegIBS.gIBS_IdColumn}, new global::System.Data.DataColumn[] {
@@ -2144,10 +2144,9 @@ namespace CALTARIX.NFe.Schemas.Std.PL_010b_NT2025_002_v1_20 {
             this.relationgIBSCBS_gCBS = new global::System.Data.DataRelation("gIBSCBS_gCBS", new global::System.Data.DataColumn[] {
                         this.tablegIBSCBS.gIBSCBS_IdColumn}, new global::System.Data.DataColumn[] {
                         this.tablegCBS.gIBSCBS_IdColumn}, false);
-            // Neither of gCBS's two parent links is nested. Its rows are not written inside a
-            // gIBSCBS or IBSCBSTot element through these relations and are tied to those parents
-            // only by key values.
-            this.relationgIBSCBS_gCBS.Nested = false;
+            // Of gCBS's two parent links, only this one is nested. Its rows are written inside
+            // the gIBSCBS element and are tied to IBSCBSTot only by key values.
+            this.relationgIBSCBS_gCBS.Nested = true;
             this.Relations.Add(this.relationgIBSCBS_gCBS);
             this.relationIBSCBSTot_gCBS = new global::System.Data.DataRelation("IBSCBSTot_gCBS", new global::System.Data.DataColumn[] {
                         this.tableIBSCBSTot.IBSCBSTot_IdColumn}, new global::System.Data.DataColumn[] {

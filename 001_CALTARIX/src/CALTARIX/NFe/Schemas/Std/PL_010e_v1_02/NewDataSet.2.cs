@@ -2082,8 +2082,7 @@ namespace CALTARIX.NFe.Schemas.Std.PL_010e_v1_02 {
             this.relationgIBSCBS_gIBSUF = new System.Data.DataRelation("gIBSCBS_gIBSUF", new System.Data.DataColumn[] {
                         this.tablegIBSCBS.gIBSCBS_IdColumn}, new System.Data.DataColumn[] {
                         this.tablegIBSUF.gIBSCBS_IdColumn}, false);
-            // gIBSUF is the one value group written inside gIBSCBS. The gIBSMun and gCBS rows of
-            // the same gIBSCBS are written elsewhere.
+            // gIBSUF is the first value group written inside gIBSCBS, before gIBSMun and gCBS.
             this.relationgIBSCBS_gIBSUF.Nested = true;
             base.Relations.Add(this.relationgIBSCBS_gIBSUF);
             this.relationgIBS_gIBSUF = new System.Data.DataRelation("gIBS_gIBSUF", new System.Data.DataColumn[] {
@@ -2113,9 +2112,8 @@ namespace CALTARIX.NFe.Schemas.Std.PL_010e_v1_02 {
                         this.tablegCBS.gCBS_IdColumn}, new System.Data.DataColumn[] {
                         this.tablegDif.gCBS_IdColumn}, false);
             // This is the only nested parent link of gDif, so gDif elements that belong to a gCBS
-            // row are written inside that gCBS element. gCBS itself has no nested parent (see
-            // gIBSCBS_gCBS and IBSCBSTot_gCBS below). The gCBS element holding these gDif elements
-            // therefore sits directly under the DataSet element, not inside gIBSCBS.
+            // row are written inside that gCBS element, which itself sits inside gIBSCBS (see
+            // gIBSCBS_gCBS below).
             this.relationgCBS_gDif.Nested = true;
             base.Relations.Add(this.relationgCBS_gDif);
             this.relationgIBSUF_gDevTrib = new System.Data.DataRelation("gIBSUF_gDevTrib", new System.Data.DataColumn[] {
@@ -2164,11 +2162,10 @@ namespace CALTARIX.NFe.Schemas.Std.PL_010e_v1_02 {
             this.relationgIBSCBS_gIBSMun = new System.Data.DataRelation("gIBSCBS_gIBSMun", new System.Data.DataColumn[] {
                         this.tablegIBSCBS.gIBSCBS_IdColumn}, new System.Data.DataColumn[] {
                         this.tablegIBSMun.gIBSCBS_IdColumn}, false);
-            // gIBSUF is nested under gIBSCBS, but gIBSMun is not. gIBS_gIBSMun is also non-nested,
-            // so gIBSMun rows are written directly under the DataSet element. None of the
-            // relations below gIBSMun is nested either, so nothing is written inside a gIBSMun
-            // element from these tables.
-            this.relationgIBSCBS_gIBSMun.Nested = false;
+            // Like gIBSUF, gIBSMun is nested under gIBSCBS, so its rows are written inside the
+            // gIBSCBS element. None of the relations below gIBSMun is nested, so nothing is
+            // written inside a gIBSMun element from these tables.
+            this.relationgIBSCBS_gIBSMun.Nested = true;
             base.Relations.Add(this.relationgIBSCBS_gIBSMun);
             this.relationgIBS_gIBSMun = new System.Data.DataRelation("gIBS_gIBSMun", new System.Data.DataColumn[] {
                         this.tablegIBS.gIBS_IdColumn}, new System.Data.DataColumn[] {
@@ -2180,10 +2177,10 @@ namespace CALTARIX.NFe.Schemas.Std.PL_010e_v1_02 {
             this.relationgIBSCBS_gCBS = new System.Data.DataRelation("gIBSCBS_gCBS", new System.Data.DataColumn[] {
                         this.tablegIBSCBS.gIBSCBS_IdColumn}, new System.Data.DataColumn[] {
                         this.tablegCBS.gIBSCBS_IdColumn}, false);
-            // Neither gCBS parent link (this one and IBSCBSTot_gCBS) is nested, so gCBS rows are
-            // written directly under the DataSet element. Their own nested children, gDif through
-            // gCBS_gDif and gALCZFMCBS, are still written inside each gCBS element.
-            this.relationgIBSCBS_gCBS.Nested = false;
+            // Of gCBS's two parent links only this one is nested, so item gCBS rows are written
+            // inside the gIBSCBS element. Their own nested children, gDif through gCBS_gDif and
+            // gALCZFMCBS, are written inside each gCBS element.
+            this.relationgIBSCBS_gCBS.Nested = true;
             base.Relations.Add(this.relationgIBSCBS_gCBS);
             this.relationIBSCBSTot_gCBS = new System.Data.DataRelation("IBSCBSTot_gCBS", new System.Data.DataColumn[] {
                         this.tableIBSCBSTot.IBSCBSTot_IdColumn}, new System.Data.DataColumn[] {
@@ -2195,8 +2192,7 @@ namespace CALTARIX.NFe.Schemas.Std.PL_010e_v1_02 {
             this.relationgCBS_gALCZFMCBS = new System.Data.DataRelation("gCBS_gALCZFMCBS", new System.Data.DataColumn[] {
                         this.tablegCBS.gCBS_IdColumn}, new System.Data.DataColumn[] {
                         this.tablegALCZFMCBS.gCBS_IdColumn}, false);
-            // gALCZFMCBS is written inside its gCBS element. Because gCBS sits directly under the
-            // DataSet element, that is also where gALCZFMCBS ends up.
+            // gALCZFMCBS is written inside its gCBS element.
             this.relationgCBS_gALCZFMCBS.Nested = true;
             base.Relations.Add(this.relationgCBS_gALCZFMCBS);
             this.relationgIBSCBS_gTribRegular = new System.Data.DataRelation("gIBSCBS_gTribRegular", new System.Data.DataColumn[] {
