@@ -31,7 +31,7 @@ namespace CALTARIX.WSUTIL.ReceitaWs
 				myContent = response.Content;
 				try
 				{
-					myRootObject = JsonConvert.DeserializeObject<RootObject>(myContent);
+					myRootObject = JsonConvert.DeserializeObject<RootObject>(myContent) ?? myRootObject;
 				}
 				catch (Exception ex) { myContent = ex.Message; }
 			}
