@@ -67,7 +67,10 @@ namespace JalvoTra
                 #region "Extrair Comandos"
 
                 if (myCmdLines.Count == 0)
+                {
                     myLine = Console.ReadLine();
+                    if (myLine == null) mySair = true;
+                }
                 else
                 {
                     myLine = myCmdLines[0];
