@@ -254,6 +254,8 @@ namespace RalviVo
 				myDados = Criar_DataTable_Vazio();
 			}
 
+			if (myDados.Tables.Count == 0) { myDados = Criar_DataTable_Vazio(); }
+
 			this.gridControl_Dados.DataSource = myDados.Tables[0];
 		}
 
