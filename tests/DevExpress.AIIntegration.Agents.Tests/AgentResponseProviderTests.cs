@@ -43,10 +43,18 @@ namespace DevExpress.AIIntegration.Agents.Tests {
         }
 
         [Fact]
-        public async Task With_a_conversation_id_only_the_new_turn_goes_unless_a_session_is_given() {
+        public async Task With_a_conversation_id_or_a_session_only_the_new_turn_goes() {
             Assert.Equal("echo:second", await Text(agent.AsIChatResponseProvider().GetResponseAsync(Conversation, "c1")));
             AgentSession session = await agent.CreateSessionAsync();
-            Assert.Equal("echo:first|second", await Text(agent.AsIChatResponseProvider(session).GetResponseAsync(Conversation, "c1")));
+            Assert.Equal("echo:second", await Text(agent.AsIChatResponseProvider(session).GetResponseAsync(Conversation, "c1")));
+        }
+
+        [Fact]
+        public async Task A_session_keeps_the_earlier_turns_so_they_are_not_sent_twice() {
+            AgentSession session = await agent.CreateSessionAsync();
+            IChatResponseProvider provider = agent.AsIChatResponseProvider(session);
+            Assert.Equal("echo:first", await Text(provider.GetResponseAsync(Conversation.Take(1), "c1")));
+            Assert.Equal("echo:first|second", await Text(provider.GetResponseAsync(Conversation, "c1")));
         }
 
         [Fact]

@@ -18,10 +18,10 @@ namespace DevExpress.AIIntegration.Chat {
             this.agentRunOptions = agentRunOptions;
         }
         /// <summary>
-        /// A session lets earlier messages through even when the base rule would drop them.
+        /// A session keeps its own history, so earlier messages are not resent when one is set.
         /// </summary>
         protected override bool AllowRecentMessages(string conversationId) =>
-            base.AllowRecentMessages(conversationId) || agentSession != null;
+            base.AllowRecentMessages(conversationId) && agentSession == null;
         protected override async IAsyncEnumerable<ChatResponseUpdate> GetBufferedResponseCoreAsync(IEnumerable<ChatMessage> messages, string conversationId, [EnumeratorCancellation] CancellationToken cancellationToken) {
             // Waits for the whole agent reply before anything is yielded, so the first update
             // arrives only after the run finishes.
