@@ -41,7 +41,7 @@ namespace DevExpress.AIIntegration.Wpf.Reporting.Internal {
         /// <summary>
         /// AI preview reuses the Preview view kind, while the built-in preview is PrintPreview.
         /// </summary>
-        bool IsAIPreview => PageItemSelector.SelectedItem is ReportDesignerViewKindSelector viewKind ? viewKind == ReportDesignerViewKindSelector.Preview : false;
+        bool IsAIPreview => PageItemSelector?.SelectedItem is ReportDesignerViewKindSelector viewKind ? viewKind == ReportDesignerViewKindSelector.Preview : false;
         /// <summary>
         /// The ArrayList check on ItemLinksSource is the marker that the button was inserted, so
         /// AddButtonToRibbonHeader runs once per selector.
@@ -171,8 +171,9 @@ namespace DevExpress.AIIntegration.Wpf.Reporting.Internal {
                 return;
             RibbonCheckItem = CreateAiButton();
             RibbonCheckItem.Command = TestDataSourceCommand;
-            PageItemSelector.Items.Insert(2, RibbonCheckItem);
+            PageItemSelector.ItemsCollectionChanged -= OnPageItemSelectorItemsCollectionChanged;
             (PageItemSelector?.ItemLinksSource as ArrayList)?.Insert(2, ReportDesignerViewKindSelector.Preview);
+            PageItemSelector.Items.Insert(2, RibbonCheckItem);
             PageItemSelector.ViewKindChanged += OnViewKindChanged;
             // Re-merge makes the ribbon show the changed header items.
             Ribbon.RequestReMerge();
