@@ -43,10 +43,10 @@ namespace DevExpress.AIIntegration.Wpf.Reporting.Wizard {
         IChatClient GetChatClient() {
             return ((IServiceProvider)AIExtensionsContainerDesktop.Default).GetService(typeof(IChatClient)) as IChatClient;
         }
-        async Task<XtraReport> GenerateReportAsync(string prompt, string schema, AIReportGeneratorSettings settings) {
+        async Task<XtraReport> GenerateReportAsync(string prompt, string schema, AIReportGeneratorSettings settings, CancellationToken cancellationToken) {
             ReportGenerationAssistant reportGenerator = new ReportGenerationAssistant(GetChatClient(), settings);
             await reportGenerator.Initialize(schema, settings.Temperature, settings.PromptAugmentation).ConfigureAwait(false);
-            var report = await reportGenerator.GenerateReport(prompt, null).ConfigureAwait(false);
+            var report = await reportGenerator.GenerateReport(prompt, null, cancellationToken).ConfigureAwait(false);
             return report;
         }
         XtraReport GetGeneratedReport(XtraReportModel model) {
@@ -68,14 +68,15 @@ namespace DevExpress.AIIntegration.Wpf.Reporting.Wizard {
                 var schema = dataComponent != null ? AISchemeLoader.GenerateResultSchemaJson(dataComponent) : null;
                 var generatorSettings = model.GetAIReportGeneratorSettings();
 
-                // The token only cancels the task before it starts; once running, generation keeps
-                // going past the 300-second timeout, because the token is never passed into
-                // GenerateReportAsync.
-                Task<XtraReport> task = Task.Run(() => GenerateReportAsync(ai.Prompt, schema, generatorSettings), cancellationTokenSource.Token);
-                // Blocks the wizard thread until generation finishes, but every 100 ms it yields
-                // to the dispatcher at Background priority so queued rendering and input still run
-                // and the window stays responsive.
+                // The 300-second timeout cancels the generation, and the wait loop below stops
+                // waiting then even if the chat service ignores the token.
+                var token = cancellationTokenSource.Token;
+                Task<XtraReport> task = Task.Run(() => GenerateReportAsync(ai.Prompt, schema, generatorSettings, token), token);
+                // Blocks the wizard thread until generation finishes or the timeout elapses, but
+                // every 100 ms it yields to the dispatcher at Background priority so queued
+                // rendering and input still run and the window stays responsive.
                 while(!task.IsCompleted) {
+                    cancellationTokenSource.Token.ThrowIfCancellationRequested();
                     Thread.Sleep(100);
                     Dispatcher.CurrentDispatcher.Invoke(DispatcherPriority.Background, new Action(delegate { }));
                 }
