@@ -211,13 +211,14 @@ namespace DevExpress.AIIntegration.Wpf {
 				request.Options.PromptAugmentation = PromptAugmentation;
 				IAIExtension<LocalizeRequest, DevExpress.AIIntegration.Extensions.TextResponse> extension = AIIntegration.ExtensionByRequestOrAIExtensionType<LocalizeRequest>(container, null);
 				var result = await extension.ExecuteAsync(request, cancellationToken);
-				// An empty response adds nothing, so the result can be shorter than the input; for
-				// example, if the second of three chunks returns empty, its strings are missing
-				// and later strings no longer line up with their originals.
+				// An empty response keeps the chunk's original strings, so later strings still
+				// line up with their originals.
 				if(!string.IsNullOrEmpty(result?.Response)) {
 					// Invalid JSON in the response throws JsonException and ends the whole
 					// localization.
 					localized.AddRange(JsonSerializer.Deserialize<List<string>>(result.Response));
+				} else {
+					localized.AddRange(chunk);
 				}
 			}
 			return localized;

@@ -261,11 +261,13 @@ namespace DevExpress.AIIntegration.Web.Reporting.Common.Native.Services {
                             RequestAgain = response.RequestAgain
                         };
                     }
-                    // A blank reply for a chunk adds nothing, which shifts later results against
-                    // their bricks.
+                    // A blank reply for a chunk keeps its original strings, so later results stay
+                    // paired with their bricks.
                     if(!string.IsNullOrWhiteSpace(response.Text)) {
                         var localizedChunk = JsonSerializer.Deserialize<string[]>(CleanUpResponse(response.Text));
                         localizedStrings = localizedStrings.Concat(localizedChunk).ToArray();
+                    } else {
+                        localizedStrings = localizedStrings.Concat(chunk).ToArray();
                     }
                 }
 
