@@ -65,6 +65,7 @@ namespace DevExpress.AIIntegration.Wpf.Internal {
         public virtual async void Generate() {
             try {
                 State = CustomPromptState.Progress;
+                Output = string.Empty;
                 // Each run gets a fresh token source, which Stop cancels. Stop is only enabled in
                 // Progress or ChunkProgress, after this assignment.
                 source = new CancellationTokenSource();
@@ -72,18 +73,18 @@ namespace DevExpress.AIIntegration.Wpf.Internal {
                 // Each extra chunk waits for consent unless it was already given. Proceed
                 // completes the awaited task, and without it the loop stays suspended.
                 while(service.IsContinuationRequired) {
+                    // Chunk outputs are appended, so Output collects every chunk in order.
+                    Output += service.Output;
                     LeftChunksCount = service.LeftChunksCount;
                     if(!IsConsented) {
                         // If the service reports queued chunks (too many requests) the user sees a
                         // warning. Otherwise the partial result is shown while waiting.
-                        State = service.IsChunksQueued ? CustomPromptState.ChunksWarning : CustomPromptState.Result;
+                        State = service.IsChunksQueued ? CustomPromptState.ChunksWarning : CustomPromptState.BetweenChunks;
                         proceeedCompletionSource = new TaskCompletionSource<bool>();
                         await proceeedCompletionSource.Task;
                     }
                     State = CustomPromptState.ChunkProgress;
                     await service.ContinueAsync();
-                    // Chunk outputs are appended, so Output collects every chunk in order.
-                    Output += service.Output;
                 }
                 if(service.IsRestrictedOrFailed) {
                     State = CustomPromptState.Error;
