@@ -282,8 +282,7 @@ namespace DevExpress.AIIntegration.Wpf.Internal {
             ViewSource.CustomizeMenu += OnViewSourceCustomizeMenu;
         }
         protected void OnComponentUnloaded(object sender, System.Windows.RoutedEventArgs e) {
-            if(view.IsLoaded)
-                view.Loaded -= OnViewLoaded;
+            view.Loaded -= OnViewLoaded;
             if (ViewSource != null) {
                 ViewSource.OnComponentUnloaded(sender, e);
                 ViewSource.CustomizeMenu -= OnViewSourceCustomizeMenu;
