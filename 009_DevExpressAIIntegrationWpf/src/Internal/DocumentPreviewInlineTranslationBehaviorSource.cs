@@ -67,8 +67,11 @@ namespace DevExpress.AIIntegration.Wpf.Internal
             {
                 if (documentTextSource == DocumentTextSource.Document)
                     await service.LocalizeDocument(languageInfo.LanguageName);
-                else if (documentTextSource == DocumentTextSource.Page && currentPageIndex != -1)
-                    await service.LocalizePage(languageInfo.LanguageName, currentPageIndex);
+                else if (documentTextSource == DocumentTextSource.Page)
+                {
+                    if (currentPageIndex != -1)
+                        await service.LocalizePage(languageInfo.LanguageName, currentPageIndex);
+                }
                 else
                 {
                     var selectedBricksByPage = PresenterControl.SelectionService.GetSelectedBricksByPage();
