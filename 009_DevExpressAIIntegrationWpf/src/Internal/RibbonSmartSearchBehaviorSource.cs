@@ -127,8 +127,8 @@ namespace DevExpress.AIIntegration.Wpf.Internal {
                     : desc;
                 string itemId = GetBarItemId(item);
                 if (itemId != null) {
-                    // The cast throws when Content is a non-string object.
-                    var itemInfo = new SmartSearchRequest.ItemInfo(itemId, (string)item.Content, itemDescriptionValue);
+                    // Non-string Content is passed as its text form.
+                    var itemInfo = new SmartSearchRequest.ItemInfo(itemId, item.Content?.ToString(), itemDescriptionValue);
                     availableItems.Add(itemInfo);
                 }
             }
