@@ -47,7 +47,7 @@ namespace DevExpress.AIIntegration.Wpf.Internal {
                 foreach(var item in items) {
                     // The named public property is read by reflection from each item. If no
                     // property name is given, ToString is used.
-                    string value = !string.IsNullOrEmpty(propertyName) ? item.GetType().GetProperty(propertyName, BindingFlags.Public | BindingFlags.Instance).GetValue(item).ToString() : item.ToString();
+                    string value = !string.IsNullOrEmpty(propertyName) ? item.GetType().GetProperty(propertyName, BindingFlags.Public | BindingFlags.Instance)?.GetValue(item)?.ToString() ?? string.Empty : item.ToString();
                     options.Add(value);
                 }
             }
