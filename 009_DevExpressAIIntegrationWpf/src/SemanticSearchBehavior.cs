@@ -48,6 +48,7 @@ namespace DevExpress.AIIntegration.Wpf {
         /// </summary>
         Dictionary<object, double?> scoreTable = new Dictionary<object, double?>();
         Dictionary<object, int> sortIndexTable = new Dictionary<object, int>();
+        int searchVersion;
 
         void OnSearchStringChanged() {
             UpdateScoreTableAsync();
@@ -208,6 +209,7 @@ namespace DevExpress.AIIntegration.Wpf {
         /// As an async void method, callers cannot await it or observe its failures.
         /// </summary>
         async void UpdateScoreTableAsync() {
+            int version = ++searchVersion;
             this.scoreTable = null;
             this.sortIndexTable = null;
             if (string.IsNullOrEmpty(SearchString)) {
@@ -223,6 +225,9 @@ namespace DevExpress.AIIntegration.Wpf {
                 // ConfigureAwait(true) resumes on the UI thread, which the dependency-property
                 // reads and grid calls below require.
                 var searchResults = await service.Find(SearchString, SearchResultCount).ConfigureAwait(true);
+                // A newer search has started; its results take precedence.
+                if(version != searchVersion)
+                    return;
                 // Duplicate keys make ToDictionary throw; the catch swallows it and both tables
                 // stay null.
                 scoreTable = searchResults.ToDictionary(r => r.Key, r => r.Score);
