@@ -280,10 +280,12 @@ namespace DevExpress.DataAccess.Sql {
     public partial class ConnectionOptions { public bool CloseConnection { get; set; } = true; }
     // QueryParameter (Name, Type, Value) stands in the DevExpress stand-in this one references (stubs/DevExpress/Vendas_Compras_Consultas.cs): one type for both.
     public enum SchemaLoadingMode { TablesAndViews, StoredProcedures, Full }
-    public partial class SqlDataConnection {
+    public partial class SqlDataConnection : IDisposable {
         public SqlDataConnection(DevExpress.Xpo.DB.ConnectionProviderSql provider) { DataStore = provider; }
         public ConnectionOptions ConnectionOptions { get; } = new ConnectionOptions();
         public DevExpress.Xpo.DB.IDataStore DataStore { get; }
+        /// <summary>Closes and releases the provider's connection.</summary>
+        public void Dispose() => (DataStore as DevExpress.Xpo.DB.ConnectionProviderSql)?.Connection?.Dispose();
     }
     public partial interface IDBSchemaProviderEx {
         DevExpress.Xpo.DB.DBTable[] GetTables(SqlDataConnection connection, params string[] tableList);

@@ -235,25 +235,25 @@ namespace DevExpress.XtraReports.Design.Tool.Services {
         
         public DBTable[] GetTables(int connectionId, string[] tableList) {
             var ex = DBSchemaProviderExFactory.GetIDBSchemaProviderEx(null, null);
-            var sqlconnection = GetSqlDataConnection(connectionId);
+            using var sqlconnection = GetSqlDataConnection(connectionId);
             var tables = ex.GetTables(sqlconnection, tableList); 
             return tables;
         }
 
         public DBTable[] GetViews(int connectionId, string[] viewList) {
             var ex = DBSchemaProviderExFactory.GetIDBSchemaProviderEx(null, null);
-            var sqlconnection = GetSqlDataConnection(connectionId);
+            using var sqlconnection = GetSqlDataConnection(connectionId);
             return ex.GetViews(sqlconnection, viewList);
         }
         public DBStoredProcedure[] GetProcedures(int connectionId, string[] procedureList) {
             var ex = DBSchemaProviderExFactory.GetIDBSchemaProviderEx(null, null);
-            var sqlconnection = GetSqlDataConnection(connectionId);
+            using var sqlconnection = GetSqlDataConnection(connectionId);
             return ex.GetProcedures(sqlconnection, procedureList);
         }
 
         public DBTable[] LoadColumns(int connectionId, DBTable[] tables) {
             var ex = DBSchemaProviderExFactory.GetIDBSchemaProviderEx(null, null);
-            var sqlconnection = GetSqlDataConnection(connectionId);
+            using var sqlconnection = GetSqlDataConnection(connectionId);
             // Null tables means load columns for every table. An empty name list is passed to
             // GetTables to request all of them.
             var _tables = tables ?? GetTables(connectionId, new string[] { });
@@ -268,7 +268,7 @@ namespace DevExpress.XtraReports.Design.Tool.Services {
         }
 
         public DBStoredProcedureResultSet GetStoredProcedureTableSchema(int connectionId, string procedureName, QueryParameter[] parameters, ConnectionOptions connectionOptions) {
-            var sqlConnection = GetSqlDataConnection(connectionId);
+            using var sqlConnection = GetSqlDataConnection(connectionId);
             // The cast throws InvalidCastException when the data store does not support stored
             // procedures.
             ISupportStoredProc provider = (ISupportStoredProc)(sqlConnection.DataStore);
@@ -279,14 +279,13 @@ namespace DevExpress.XtraReports.Design.Tool.Services {
         #region IRemoteColumnarDataLoader
 
         public ColumnarData ExecuteStoredProcedure(int connectionId, CancellationToken cancellationToken, string sprocName, ConnectionOptions connectionOptions, params DevExpress.Data.Filtering.OperandParameter[] parameters) {
-            var sqlconnection = GetSqlDataConnection(connectionId);
+            using var sqlconnection = GetSqlDataConnection(connectionId);
             var loader = ColumnarDataLoaderFactory.GetColumnarDataLoader(sqlconnection.DataStore);
             return loader.ExecuteStoredProcedure(cancellationToken, sprocName, connectionOptions, parameters);
         }
 
         public ColumnarData SelectData(int connectionId, CancellationToken cancellationToken, Query query, ColumnDescription[] columns, ConnectionOptions connectionOptions) {
-            cancellationToken = new CancellationToken();
-            var sqlconnection = GetSqlDataConnection(connectionId);
+            using var sqlconnection = GetSqlDataConnection(connectionId);
             if(connectionOptions == null) {
                 connectionOptions = new ConnectionOptions();
             }
@@ -295,13 +294,13 @@ namespace DevExpress.XtraReports.Design.Tool.Services {
         }
 
         public ColumnDescription[] SelectSchema(int connectionId, Query query, string[] columns, ConnectionOptions connectionOptions) {
-            var sqlconnection = GetSqlDataConnection(connectionId);
+            using var sqlconnection = GetSqlDataConnection(connectionId);
             var loader = ColumnarDataLoaderFactory.GetColumnarDataLoader(sqlconnection.DataStore);
             return loader.SelectSchema(query, columns, connectionOptions);
         }
 
         public List<List<string>> ColumnarDataLoaderReadColumn(int connectionId, Query query, ConnectionOptions connectionOptions, int columnCount) {
-            var sqlconnection = GetSqlDataConnection(connectionId);
+            using var sqlconnection = GetSqlDataConnection(connectionId);
             List<List<String>> result = new List<List<string>>();
             var loader = ColumnarDataLoaderFactory.GetColumnarDataLoader(sqlconnection.DataStore);
             loader.ProcessQuery(
@@ -312,12 +311,12 @@ namespace DevExpress.XtraReports.Design.Tool.Services {
                     // columns taken by position starting at 0.
                     while(reader.Read()) {
                         List<String> row = new List<string>();
-                        try {
-                            for(int i = 0; i < columnCount; i++) {
+                        for(int i = 0; i < columnCount; i++) {
+                            try {
                                 row.Add(GetString(reader, i));
+                            } catch {
+                                row.Add(null);
                             }
-                        } catch {
-                            row.Add(null);
                         }
                         result.Add(row);
                     }
