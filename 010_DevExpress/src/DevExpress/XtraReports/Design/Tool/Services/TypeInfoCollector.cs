@@ -46,7 +46,7 @@ namespace DevExpress.XtraReports.Design.Tool.Services {
         }
 
         IEnumerable<DesignerTypeInfo> CollectTypeInfos(IDXAssemblyInfo info) {
-            var assembly = AppDomain.CurrentDomain.GetAssemblies().SingleOrDefault(x => x.FullName == info.AssemblyFullName);
+            var assembly = AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(x => x.FullName == info.AssemblyFullName);
             var assemblyInfo = new DesignerAssemblyInfo {
                 AssemblyFullName = info.AssemblyFullName,
                 IsProjectAssembly = info.IsProjectAssembly,
