@@ -185,10 +185,10 @@ namespace ReportDesignExternalTool.Services {
             for(int i = 0; i < toolboxTypes.Count; i++) {
                 try {
                     CustomControlToolboxInfo toolboxInfo = this.GetControlTypeInfo(toolboxTypes[i]);
-                    // Types that XtraReport or Band can be assigned to are skipped, keeping
+                    // Types that can be assigned to XtraReport or Band are skipped, keeping
                     // reports and bands out of the toolbox. A failure for one type is logged and
                     // the loop moves on to the next type.
-                    if(toolboxTypes[i].IsAssignableFrom(typeof(XtraReport)) || toolboxTypes[i].IsAssignableFrom(typeof(Band))) {
+                    if(typeof(XtraReport).IsAssignableFrom(toolboxTypes[i]) || typeof(Band).IsAssignableFrom(toolboxTypes[i])) {
                         continue;
                     }
                     if(toolboxInfo != null)
