@@ -155,11 +155,8 @@ namespace CALTARIX.SAT.Std.Elgin
         public static extern IntPtr DesbloquearSAT(int numSessao,
                                                string codAtivacao);
 
-        /// <summary>
-        /// Declared with no parameters, so nothing is passed to the library on this call.
-        /// </summary>
         [DllImport("dllsat.dll", CallingConvention = CallingConvention.StdCall)]
-        public static extern IntPtr Base64ToAscii();
+        public static extern IntPtr Base64ToAscii(string dados);
 
         [DllImport("dllsat.dll", CallingConvention = CallingConvention.StdCall)]
         public static extern IntPtr ExtrairLogs(int numSessao,

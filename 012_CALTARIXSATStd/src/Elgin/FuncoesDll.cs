@@ -60,7 +60,7 @@ namespace CALTARIX.SAT.Std.Elgin
         public static extern IntPtr DesbloquearSAT(int numSessao, string codAtivacao);
 
         [DllImport("dllsat.dll", CallingConvention = CallingConvention.StdCall)]
-        public static extern IntPtr Base64ToAscii();
+        public static extern IntPtr Base64ToAscii(string dados);
 
         [DllImport("dllsat.dll", CallingConvention = CallingConvention.StdCall)]
         public static extern IntPtr ExtrairLogs(int numSessao, string codAtivacao);
