@@ -129,8 +129,9 @@ namespace CALTARIX.SAT.Std.Elgin
         {           
 
             
-            // sBriridor is appended to and not cleared here, so one instance builds one sale.
-            sBriridor = sBriridor + XML_Inicio.ToString();
+            // sBriridor is restarted here, so each call on the same instance sends only its own
+            // document.
+            sBriridor = XML_Inicio.ToString();
             sBriridor = sBriridor + XML_Cabecalho.ToString();
 
             // Items are numbered from 1 in list order. An empty list produces no det elements.
@@ -259,6 +260,7 @@ namespace CALTARIX.SAT.Std.Elgin
 
                 }
                 // Gravar o arquivo que o SAT retorna
+                System.IO.Directory.CreateDirectory(@"C:\Sat\Autorizado");
                 System.IO.StreamWriter objProcessado = System.IO.File.CreateText(string.Format(@"C:\Sat\Autorizado\{0}.xml", sNumeroCupom));
                 objProcessado.WriteLine(trad);
                 objProcessado.Close();
@@ -344,12 +346,12 @@ namespace CALTARIX.SAT.Std.Elgin
         }
 
         /// <summary>
-        /// Bytes are read as ASCII, so any byte above 127 becomes '?'. Input that is not Base64
+        /// Bytes are read as UTF-8. Input that is not Base64
         /// throws FormatException.
         /// </summary>
         private  string Base64ToString(string base64)
         {
-            System.Text.ASCIIEncoding encode = new System.Text.ASCIIEncoding();
+            System.Text.UTF8Encoding encode = new System.Text.UTF8Encoding();
             byte[] dados = Convert.FromBase64String(base64);
             base64 = encode.GetString(dados);
             return base64;
