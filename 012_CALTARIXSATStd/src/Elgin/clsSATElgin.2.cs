@@ -130,9 +130,9 @@ namespace CALTARIX.SAT.Std.Elgin
 
             #region Gerando Xml de Envio
 
-            // sBriridor is appended to, never reset here, so calling this twice on the same instance
-            // sends both documents concatenated.
-            sBriridor +=  XML_Inicio.ToString();
+            // sBriridor is restarted here, so each call on the same instance sends only its own
+            // document.
+            sBriridor =  XML_Inicio.ToString();
             sBriridor = sBriridor + XML_Cabecalho.ToString();
             int nItem = 1;
             foreach (clsXML_Item itens in XMLItems)
@@ -261,6 +261,7 @@ namespace CALTARIX.SAT.Std.Elgin
                 
                 // The decoded receipt is written under the receipt number and then reloaded, so
                 // ChaveNfe, nCFe and nserieSAT all come from the device's XML.
+                System.IO.Directory.CreateDirectory(@"C:\Sat\Autorizado");
                 sw2 = System.IO.File.CreateText(string.Format(@"C:\Sat\Autorizado\{0}.xml",sNumeroCupom));
                 sw2.WriteLine(trad);
                 sw2.Close();
@@ -355,12 +356,12 @@ namespace CALTARIX.SAT.Std.Elgin
         }
 
         /// <summary>
-        /// Decodes Base64 as ASCII, so any byte above 127 in the payload is replaced.
+        /// Decodes Base64 as UTF-8, so accented characters in the payload are kept.
         /// </summary>
         private string Base64ToString(string base64)
         {
             byte[] data;
-            System.Text.ASCIIEncoding encode = new System.Text.ASCIIEncoding();
+            System.Text.UTF8Encoding encode = new System.Text.UTF8Encoding();
             data = System.Convert.FromBase64String(base64);
             base64 = encode.GetString(data);
 
