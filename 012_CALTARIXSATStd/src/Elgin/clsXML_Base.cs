@@ -337,6 +337,7 @@ namespace CALTARIX.SAT.Std.Elgin
             // parts are written even when empty, as empty elements.
             if (myEntregaxLgr != "")
             {
+                if (mXML == "") mXML = "<dest>";
                 mXML += "<entrega>";
                 mXML += string.Format("<xLgr>{0}</xLgr>", myEntregaxLgr);
                 mXML += string.Format("<nro>{0}</nro>", myEntreganro);
@@ -822,9 +823,11 @@ namespace CALTARIX.SAT.Std.Elgin
             }
             if (myPISOutrCST != "")
             {
-                mXML += "<PIS><PISSN>";
-                mXML += "<CST>49</CST>";
-                mXML += "</PISSN></PIS>";
+                mXML += "<PIS><PISOutr>";
+                mXML += string.Format("<CST>{0}</CST>", myPISOutrCST);
+                mXML += string.Format("<vBC>{0}</vBC>", CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(myPISOutrvBC, 2));
+                mXML += string.Format("<pPIS>{0}</pPIS>", myPISOutrpPIS.ToString("0.0000").Replace(",", "."));
+                mXML += "</PISOutr></PIS>";
             }
             // PIS ST is triggered by a positive base value, not by a CST. A zero or negative vBC
             // omits the block even if the rate is set.
@@ -872,9 +875,18 @@ namespace CALTARIX.SAT.Std.Elgin
             }
             if (myCOFINSOutrCST != "")
             {
-                mXML += "<COFINS><COFINSSN>";
-                mXML += "<CST>49</CST>";
-                mXML += "</COFINSSN></COFINS>";
+                mXML += "<COFINS><COFINSOutr>";
+                mXML += string.Format("<CST>{0}</CST>", myCOFINSOutrCST);
+                mXML += string.Format("<vBC>{0}</vBC>", CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(myCOFINSOutrvBC, 2));
+                mXML += string.Format("<pCOFINS>{0}</pCOFINS>", myCOFINSOutrpCOFINS.ToString("0.0000").Replace(",", "."));
+                mXML += "</COFINSOutr></COFINS>";
+            }
+            if (myCOFINSSTvBC > 0)
+            {
+                mXML += "<COFINS><COFINSST>";
+                mXML += string.Format("<vBC>{0}</vBC>", CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(myCOFINSSTvBC, 2));
+                mXML += string.Format("<pCOFINS>{0}</pCOFINS>", myCOFINSSTpCOFINS.ToString("0.0000").Replace(",", "."));
+                mXML += "</COFINSST></COFINS>";
             }
             // ISSQN is emitted only when its base is positive. With a zero base, every other ISSQN
             // field is ignored.
@@ -886,7 +898,7 @@ namespace CALTARIX.SAT.Std.Elgin
                 mXML += "<vAliq>"+ CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(myISSQNvAliq, 2) +"</vAliq>";
                 mXML += "<vISSQN>"+ CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(myISSQNvISSQN, 2) +"</vISSQN>";
                 // The three service codes are optional and left out when empty. cNatOp and
-                // cindIncFisc below are always written, even when empty or zero.
+                // indIncFisc below are always written, even when empty or zero.
                 if (myISSQNcMunFG != "")
                     mXML += "<cMunFG>"+ myISSQNcMunFG +"</cMunFG>";
                 if (myISSQNcListServ != "")
@@ -896,7 +908,7 @@ namespace CALTARIX.SAT.Std.Elgin
                 mXML += "<cNatOp>"+ myISSQNcNatOp +"</cNatOp>";
                 // The incentive indicator uses double.ToString, so it follows the current culture
                 // and has no fixed decimals. For example, 1 gives "1" and 2 gives "2".
-                mXML += "<cindIncFisc>"+ myISSQNindIncFisc.ToString() +"</cindIncFisc>";
+                mXML += "<indIncFisc>"+ myISSQNindIncFisc.ToString() +"</indIncFisc>";
                 mXML += "</ISSQN>";
             }
             mXML += "</imposto>";
