@@ -440,12 +440,12 @@ namespace CALTARIX.SAT.Std.Elgin {
                 xml += String.Format("<CST>{0}</CST>", this.myPISSNCST);
                 xml += "</PISSN></PIS>";
             }
-            // Any non-empty PISOutrCST writes a PISSN group with CST 49. Its text acts only as a
-            // switch and does not appear in the output.
             if (this.myPISOutrCST != "") {
-                xml += "<PIS><PISSN>";
-                xml += "<CST>49</CST>";
-                xml += "</PISSN></PIS>";
+                xml += "<PIS><PISOutr>";
+                xml += String.Format("<CST>{0}</CST>", this.myPISOutrCST);
+                xml += String.Format("<vBC>{0}</vBC>", Numeros.Formatar_Numero_SQL(this.myPISOutrvBC, 2));
+                xml += String.Format("<pPIS>{0}</pPIS>", String.Format("{0:0.0000}", this.myPISOutrpPIS).Replace(",", "."));
+                xml += "</PISOutr></PIS>";
             }
             // PISST is triggered by a base above zero rather than by a CST. A zero or negative
             // base writes nothing.
@@ -484,12 +484,18 @@ namespace CALTARIX.SAT.Std.Elgin {
                 xml += String.Format("<CST>{0}</CST>", this.myCOFINSSNCST);
                 xml += "</COFINSSN></COFINS>";
             }
-            // As with PIS, a non-empty COFINSOutrCST writes COFINSSN with CST 49, not its own
-            // value.
             if (this.myCOFINSOutrCST != "") {
-                xml += "<COFINS><COFINSSN>";
-                xml += "<CST>49</CST>";
-                xml += "</COFINSSN></COFINS>";
+                xml += "<COFINS><COFINSOutr>";
+                xml += String.Format("<CST>{0}</CST>", this.myCOFINSOutrCST);
+                xml += String.Format("<vBC>{0}</vBC>", Numeros.Formatar_Numero_SQL(this.myCOFINSOutrvBC, 2));
+                xml += String.Format("<pCOFINS>{0}</pCOFINS>", String.Format("{0:0.0000}", this.myCOFINSOutrpCOFINS).Replace(",", "."));
+                xml += "</COFINSOutr></COFINS>";
+            }
+            if (this.myCOFINSSTvBC > 0) {
+                xml += "<COFINS><COFINSST>";
+                xml += String.Format("<vBC>{0}</vBC>", Numeros.Formatar_Numero_SQL(this.myCOFINSSTvBC, 2));
+                xml += String.Format("<pCOFINS>{0}</pCOFINS>", String.Format("{0:0.0000}", this.myCOFINSSTpCOFINS).Replace(",", "."));
+                xml += "</COFINSST></COFINS>";
             }
 
 
@@ -516,7 +522,7 @@ namespace CALTARIX.SAT.Std.Elgin {
                 xml += "<cNatOp>" + this.myISSQNcNatOp + "</cNatOp>";
                 // This is a Decimal written with ToString, so its text follows the current culture
                 // and keeps the caller's scale. For example, 1.0m gives "1.0" and 1m gives "1".
-                xml += "<cindIncFisc>" + this.myISSQNindIncFisc.ToString() + "</cindIncFisc>";
+                xml += "<indIncFisc>" + this.myISSQNindIncFisc.ToString() + "</indIncFisc>";
                 xml += "</ISSQN>";
             }
 
