@@ -154,8 +154,8 @@ namespace CALTARIX.SAT.Std.Elgin
         }
 
         /// <summary>
-        /// Values go into the markup as they are, with no XML escaping. Any text reaching here must
-        /// not contain markup characters. Elements appear in exactly the order written below.
+        /// The description is XML-escaped; the other values go into the markup as they are, so they
+        /// must not contain markup characters. Elements appear in exactly the order written below.
         /// </summary>
         public override string ToString()
         {
@@ -167,14 +167,14 @@ namespace CALTARIX.SAT.Std.Elgin
             {
                 mystr += string.Format("<cEAN>{0}</cEAN>", myProdcEAN);
             }
-            mystr += string.Format("<xProd>{0}</xProd>", myProdxProd);
+            mystr += string.Format("<xProd>{0}</xProd>", System.Security.SecurityElement.Escape(myProdxProd));
             mystr += string.Format("<NCM>{0}</NCM>", myProdNCM);
             // Dots are removed, so a code typed as "5.102" is written as 5102.
             mystr += string.Format("<CFOP>{0}</CFOP>", myProdCFOP.Replace(".", ""));
             mystr += string.Format("<uCom>{0}</uCom>", myProduCom.Replace("Ç", "C"));
             // Quantity is formatted with four decimals. Every amount after it uses two decimals.
             mystr += string.Format("<qCom>{0}</qCom>", CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(myProdqCom, 4));
-            mystr += string.Format("<vUnCom>{0}</vUnCom>", CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(myProdvItem,2));
+            mystr += string.Format("<vUnCom>{0}</vUnCom>", CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(myProdUnitario,2));
             mystr += "<indRegra>A</indRegra>";
             // Amounts of zero or below leave their element out completely rather than writing 0.
             if (myProdvDesc > 0)
