@@ -142,10 +142,8 @@ namespace CALTARIX.SAT.Std.Elgin
         {
             string xmldata = "<total>";
 
-            // The nested ifs require vDesc, vOutro and vBC all to be above zero before ISSQNtot is
-            // written. If any one is zero or negative, the whole block is left out.
-            if (myTotaisvDesc > 0)
-                if (myTotaisvOutro > 0)
+            // ISSQNtot is written only when the ISSQN base is above zero. If it is zero or
+            // negative, the whole block is left out.
                     if (myTotaisISSQNvBC > 0)
                     {
                         // Inside the block, vBC is always written. Each of the other ISSQN values

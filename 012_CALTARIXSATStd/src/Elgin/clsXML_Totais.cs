@@ -145,10 +145,9 @@ namespace CALTARIX.SAT.Std.Elgin
         public override string ToString()
         {
             string mystr = "<total>";
-            // The ISSQNtot block is written only when discount, other charges and the ISSQN base
-            // are all above zero. If any of the three is zero or negative, none of the ISSQN
-            // amounts appear, even if they are set.
-            if ((myTotaisvDesc > 0) && (myTotaisvOutro > 0) && (myTotaisISSQNvBC > 0))
+            // The ISSQNtot block is written only when the ISSQN base is above zero. If it is
+            // zero or negative, none of the ISSQN amounts appear, even if they are set.
+            if (myTotaisISSQNvBC > 0)
             {
                 mystr += "<ISSQNtot>";
                 mystr += ("<vBC>" + CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(myTotaisISSQNvBC, 2) + "</vBC>");
