@@ -651,6 +651,19 @@ namespace CALTARIX.SAT.Std
                 res += "</COFINSOutr></COFINS>";
             }
 
+            if (this.myCOFINSSTvBC > 0)
+            {
+                res += "<COFINS><COFINSST>";
+
+                res += string.Format("<vBC>{0}</vBC>", this.myCOFINSSTvBC.Formatar_Numero_SQL(2));
+                res += string.Format("<pCOFINS>{0}</pCOFINS>", this.myCOFINSSTpCOFINS.Formatar_Numero_SQL(2));
+
+                res += string.Format("<qBCProd>{0}</qBCProd>", this.myCOFINSSTqBCProd.Formatar_Numero_SQL(2));
+                res += string.Format("<vAliqProd>{0}</vAliqProd>", this.myCOFINSSTvAliqProd.Formatar_Numero_SQL(2));
+
+                res += "</COFINSST></COFINS>";
+            }
+
             // ISSQN is written only when its base is above zero. The deduction, rate and value
             // inside it are written even when they are zero.
             if (this.myISSQNvBC > 0)
@@ -677,7 +690,7 @@ namespace CALTARIX.SAT.Std
                 // This double is concatenated with its default ToString, not Formatar_Numero_SQL.
                 // So 1 appears as "1", and fractional values follow the current culture's decimal
                 // separator.
-                res += "<cindIncFisc>" + this.myISSQNindIncFisc + "</cindIncFisc>";
+                res += "<indIncFisc>" + this.myISSQNindIncFisc + "</indIncFisc>";
 
                 res += "</ISSQN>";
             }
