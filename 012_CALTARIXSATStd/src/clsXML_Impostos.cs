@@ -301,6 +301,14 @@ namespace CALTARIX.SAT.Std {
                 xml_icms_cstsn += string.Format("<vCOFINS>{0}</vCOFINS>", Numeros.Formatar_Numero_SQL(myCOFINSOutrvCOFINS, 2));
                 xml_icms_cstsn += "</COFINSOutr></COFINS>";
             }
+            if (myCOFINSSTvBC > 0) {
+                xml_icms_cstsn += "<COFINS><COFINSST>";
+                xml_icms_cstsn += string.Format("<vBC>{0}</vBC>", Numeros.Formatar_Numero_SQL(myCOFINSSTvBC, 2));
+                xml_icms_cstsn += string.Format("<pCOFINS>{0}</pCOFINS>", Numeros.Formatar_Numero_SQL(myCOFINSSTpCOFINS, 2));
+                xml_icms_cstsn += string.Format("<qBCProd>{0}</qBCProd>", Numeros.Formatar_Numero_SQL(myCOFINSSTqBCProd, 2));
+                xml_icms_cstsn += string.Format("<vAliqProd>{0}</vAliqProd>", Numeros.Formatar_Numero_SQL(myCOFINSSTvAliqProd, 2));
+                xml_icms_cstsn += "</COFINSST></COFINS>";
+            }
             // ISSQN is written only for a positive base. Deduction, rate and value are then always
             // present, even when zero.
             if (myISSQNvBC > 0) {
@@ -326,7 +334,7 @@ namespace CALTARIX.SAT.Std {
                 // Decimal ToString keeps the value's scale and uses the current culture. 1m gives
                 // "1", but 1.0m gives "1.0" (or "1,0" under a comma culture), so set a whole
                 // number with no scale.
-                xml_icms_cstsn += "<cindIncFisc>" + myISSQNindIncFisc.ToString() + "</cindIncFisc>";
+                xml_icms_cstsn += "<indIncFisc>" + myISSQNindIncFisc.ToString() + "</indIncFisc>";
 
                 xml_icms_cstsn += "</ISSQN>";
             }
