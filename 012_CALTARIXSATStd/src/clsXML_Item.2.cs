@@ -143,7 +143,7 @@ namespace CALTARIX.SAT.Std
             // empty.
             if (myProdcEAN != "")
                 res += string.Format("<cEAN>{0}</cEAN>", this.myProdcEAN);
-            res += string.Format("<xProd>{0}</xProd>", this.myProdxProd);
+            res += string.Format("<xProd>{0}</xProd>", System.Security.SecurityElement.Escape(this.myProdxProd));
             res += string.Format("<NCM>{0}</NCM>", this.myProdNCM);
             // Dots are stripped from CFOP, so "5.102" is written as "5102".
             res += string.Format("<CFOP>{0}</CFOP>", this.myProdCFOP.Replace(".", ""));
@@ -151,7 +151,7 @@ namespace CALTARIX.SAT.Std
             res += string.Format("<uCom>{0}</uCom>", this.myProduCom);
             // Quantity uses four decimals, while money values in this fragment use two.
             res += string.Format("<qCom>{0}</qCom>", this.myProdqCom.Formatar_Numero_SQL(4));
-            res += string.Format("<vUnCom>{0}</vUnCom>", this.myProdvItem.Formatar_Numero_SQL(2));
+            res += string.Format("<vUnCom>{0}</vUnCom>", this.myProdUnitario.Formatar_Numero_SQL(2));
 
             res += "<indRegra>A</indRegra>";
 

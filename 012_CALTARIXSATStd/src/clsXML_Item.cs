@@ -61,7 +61,7 @@ namespace CALTARIX.SAT.Std {
             if (myProdcEAN != "") {
                 xml_item_det += string.Format("<cEAN>{0}</cEAN>", myProdcEAN);
             }
-            xml_item_det += string.Format("<xProd>{0}</xProd>", myProdxProd);
+            xml_item_det += string.Format("<xProd>{0}</xProd>", System.Security.SecurityElement.Escape(myProdxProd));
             xml_item_det += string.Format("<NCM>{0}</NCM>", myProdNCM);
             // Dots are stripped from the CFOP, so "5.102" is sent as "5102". Other separators are
             // kept.
