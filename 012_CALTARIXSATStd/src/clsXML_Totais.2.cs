@@ -170,12 +170,18 @@ namespace CALTARIX.SAT.Std
 
             }
 
-            // Only the subtotal discount is rendered; vAcresSubTot is stored but never written, so
-            // setting it has no effect on the XML.
+            // This group carries either the subtotal discount or the subtotal surcharge, whichever
+            // is positive, the discount taking precedence.
             if (myvDescSubtot > 0)
             {
                 sXml += "<DescAcrEntr>";
                 sXml += string.Format("<vDescSubtot>{0}</vDescSubtot>", CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(myvDescSubtot, 2));
+                sXml += "</DescAcrEntr>";
+            }
+            else if (myvAcresSubtot > 0)
+            {
+                sXml += "<DescAcrEntr>";
+                sXml += string.Format("<vAcresSubtot>{0}</vAcresSubtot>", CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(myvAcresSubtot, 2));
                 sXml += "</DescAcrEntr>";
             }
 

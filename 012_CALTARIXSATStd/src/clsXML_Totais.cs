@@ -178,11 +178,18 @@ namespace CALTARIX.SAT.Std
                 st = st + "</ISSQNtot>";
             }
 
-            // Only the subtotal discount goes into this group, and only when it is positive.
+            // This group carries either the subtotal discount or the subtotal surcharge, whichever
+            // is positive, the discount taking precedence.
             if (this.myvDescSubtot > 0)
             {
                 st = st + "<DescAcrEntr>";
                 st = st + string.Format("<vDescSubtot>{0}</vDescSubtot>", Numeros.Formatar_Numero_SQL(this.myvDescSubtot, 2));
+                st = st + "</DescAcrEntr>";
+            }
+            else if (this.myvAcresSubtot > 0)
+            {
+                st = st + "<DescAcrEntr>";
+                st = st + string.Format("<vAcresSubtot>{0}</vAcresSubtot>", Numeros.Formatar_Numero_SQL(this.myvAcresSubtot, 2));
                 st = st + "</DescAcrEntr>";
             }
 
