@@ -275,10 +275,9 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
         {
             set
             {
-                // This branch tests the stored field, not the incoming value. The first assignment
-                // therefore stores an empty string and discards the date; only a later assignment
-                // formats the date.
-                if (mvarDT_E_S == null)
+                // An unset (default) date is stored as an empty string; any other date is
+                // formatted.
+                if (value == DateTime.MinValue)
                 {
                     mvarDT_E_S = string.Empty;
 
