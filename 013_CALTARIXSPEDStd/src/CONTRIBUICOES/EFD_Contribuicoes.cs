@@ -1076,7 +1076,7 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
         {
             set
             {
-                if (this.mvarDT_E_S == null)
+                if (value == DateTime.MinValue)
                 {
                     this.mvarDT_E_S = string.Empty;
                 }
