@@ -217,9 +217,8 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
             sRET += mvarEX_IPI + "|";
             sRET += COD_GEN + "|";
             sRET += COD_LST + "|";
-            // Written with the current culture's default format, unlike the pt-BR amounts in other
-            // records, so the decimal separator depends on the machine running it.
-            sRET += ALIQ_ICMS.ToString() + "|";
+            // Written with the pt-BR decimal comma, as the amounts in other records.
+            sRET += ALIQ_ICMS.ToString(System.Globalization.CultureInfo.GetCultureInfo("pt-BR")) + "|";
             return CALTARIX.Funcoes.Texto.Remover_Acentos(sRET);
         }
     }

@@ -239,7 +239,7 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
                     this.mvarEX_IPI + "|" +
                     this.COD_GEN + "|" +
                     this.COD_LST + "|" +
-                    this.ALIQ_ICMS.ToString() + "|"
+                    this.ALIQ_ICMS.ToString(System.Globalization.CultureInfo.GetCultureInfo("pt-BR")) + "|"
                 );
                 
 

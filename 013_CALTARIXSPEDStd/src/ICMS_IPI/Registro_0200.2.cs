@@ -190,9 +190,8 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
             a += mvarEX_IPI + "|";
             a += COD_GEN + "|";
             a += COD_LST + "|";
-            // The double is written with the current culture's default formatting, with no fixed
-            // number of decimals, so the separator depends on the culture.
-            a += ALIQ_ICMS + "|";
+            // The double is written with the pt-BR decimal comma and no fixed number of decimals.
+            a += ALIQ_ICMS.ToString(System.Globalization.CultureInfo.GetCultureInfo("pt-BR")) + "|";
             a += CEST + "|";
             return Texto.Remover_Acentos(a);
         }

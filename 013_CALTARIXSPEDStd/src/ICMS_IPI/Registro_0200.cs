@@ -227,9 +227,9 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
             sBriridor = sBriridor + mvarEX_IPI + "|";
             sBriridor = sBriridor + this.COD_GEN + "|";
             sBriridor = sBriridor + this.COD_LST + "|";
-            // decimal.ToString() follows the current culture, so 17.5 can come out as "17.5" or
-            // "17,5". No fixed number of decimals is forced.
-            sBriridor = sBriridor + this.ALIQ_ICMS.ToString() + "|";
+            // Written with the pt-BR decimal comma, so 17.5 comes out as "17,5". No fixed number
+            // of decimals is forced.
+            sBriridor = sBriridor + this.ALIQ_ICMS.ToString(System.Globalization.CultureInfo.GetCultureInfo("pt-BR")) + "|";
             sBriridor = sBriridor + this.CEST + "|";
             // Accent removal runs once over the finished line.
             return Texto.Remover_Acentos(sBriridor);
