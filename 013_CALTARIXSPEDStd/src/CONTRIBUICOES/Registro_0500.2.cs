@@ -159,8 +159,8 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
             string sRET = "|";
             sRET += mvarREG + "|";
             sRET += mvarDT_ALT + "|";
-            // Enum ToString writes the member name, for example Contas_de_Ativo, not its number 1.
-            sRET += mvarCOD_NAT_CC.ToString() + "|";
+            // The numeric code is written as two digits, for example 01 for Contas_de_Ativo.
+            sRET += ((int)mvarCOD_NAT_CC).ToString("00") + "|";
             sRET += mvarIND_CTA + "|";
             // Level is unsigned, so it can never go negative; 0 is written when it is never set.
             sRET += mvarNIVEL.ToString() + "|";
