@@ -174,7 +174,7 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
                 "|" +
                 this.mvarREG + "|" +
                 this.mvarDT_ALT + "|" +
-                this.mvarCOD_NAT_CC + "|" +
+                ((int)this.mvarCOD_NAT_CC).ToString("00") + "|" +
                 this.mvarIND_CTA + "|" +
                 this.mvarNIVEL + "|" +
                 this.mvarCOD_CTA + "|" +
