@@ -71,7 +71,7 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
 		{
 			// Both tax amounts are written with two decimals in pt-BR format. An unset NUM_ACD_RAW
 			// is null and leaves the last field empty.
-			return Texto.Remover_Acentos("|"+mvarREG+"|"+Convert.ToInt16(mvarCOD_DOC_IMP.ToString("0")).ToString()+"|"+
+			return Texto.Remover_Acentos("|"+mvarREG+"|"+Convert.ToInt16(mvarCOD_DOC_IMP.ToString("D")).ToString()+"|"+
 				mvarNUM_DOC_IMP+"|"+
 				Numeros.Formatar_Numero(mvarVL_PIS_IMP,2,false,"pt-BR")+"|"+
 				Numeros.Formatar_Numero(mvarVL_COFINS_IMP,2,false,"pt-BR")+"|"+
