@@ -194,7 +194,7 @@ namespace CALTARIX.SPED.Std.CONTRIBUICOES
         {
             set
             {
-                if (mvarDT_A_P == null)
+                if (value == System.DateTime.MinValue)
                 {
                     mvarDT_A_P = string.Empty;
                 }
