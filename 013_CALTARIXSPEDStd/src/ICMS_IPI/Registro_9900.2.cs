@@ -36,9 +36,8 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
             string a = "|";
             a += mvarREG + "|";
             a += mvarREG_BLC + "|";
-            // The conversion to UInt16 throws OverflowException for a negative count or one above
-            // 65535.
-            a += Convert.ToUInt16(mvarQTD_REG_BLC).ToString("0") + "|";
+            // The conversion to UInt32 throws OverflowException for a negative count.
+            a += Convert.ToUInt32(mvarQTD_REG_BLC).ToString("0") + "|";
             return a;
         }
     }

@@ -51,11 +51,11 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
 
         public override string ToString()
         {
-            // Convert.ToUInt16 throws OverflowException for a negative count or one above 65535,
-            // so counts must stay within that range.
+            // Convert.ToUInt32 throws OverflowException for a negative count,
+            // so counts must not be negative.
             return "|" + mvarREG + "|" +
                         mvarREG_BLC + "|" +
-                        Convert.ToUInt16(mvarQTD_REG_BLC).ToString("0") + "|";
+                        Convert.ToUInt32(mvarQTD_REG_BLC).ToString("0") + "|";
         }
     }
 }
