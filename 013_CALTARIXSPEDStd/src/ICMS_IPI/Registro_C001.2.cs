@@ -20,13 +20,13 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
         }
 
         /// <summary>
-        /// Only C100 entries decide the flag. A block containing only C500 or C800 entries is still
-        /// reported as having no data.
+        /// C100, C500 and C800 entries decide the flag. A block containing any of them is
+        /// reported as having data.
         /// </summary>
         public Util.eIND_MOV IND_MOV {
             get
             {
-                if (mvarRegistros_C100.Count > 0)
+                if (mvarRegistros_C100.Count > 0 || mvarRegistros_C500.Count > 0 || mvarRegistros_C800.Count > 0)
                     return Util.eIND_MOV.Bloco_com_dados_informados;
                 else
                     return Util.eIND_MOV.Bloco_sem_dados_informados;
