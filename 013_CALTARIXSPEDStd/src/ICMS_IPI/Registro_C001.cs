@@ -25,14 +25,14 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
         }
 
         /// <summary>
-        /// Only C100 entries decide the indicator. A block holding only C500 or C800 entries still
-        /// reports no data.
+        /// C100, C500 and C800 entries all decide the indicator. A block holding any of them
+        /// reports data.
         /// </summary>
         public Util.eIND_MOV IND_MOV
         {
             get
             {
-                if (mvarRegistros_C100.Count > 0)
+                if (mvarRegistros_C100.Count > 0 || mvarRegistros_C500.Count > 0 || mvarRegistros_C800.Count > 0)
                 {
                     return Util.eIND_MOV.Bloco_com_dados_informados;
                 }
