@@ -427,10 +427,9 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
             mvarTXT = mvarTXT + SER_DOC_REF + "|";
             mvarTXT = mvarTXT + NUM_DOC_REF + "|";
             mvarTXT = mvarTXT + MES_DOC_REF + "|";
-            // These two use ToString instead of Formatar_Numero, so they follow the current
-            // culture and have no fixed decimals; 0 writes "0".
-            mvarTXT = mvarTXT + ENER_INJET.ToString() + "|";
-            mvarTXT = mvarTXT + OUTRAS_DED.ToString() + "|";
+            // These two use Formatar_Numero with two decimals, like the other values.
+            mvarTXT = mvarTXT + ENER_INJET.Formatar_Numero(2) + "|";
+            mvarTXT = mvarTXT + OUTRAS_DED.Formatar_Numero(2) + "|";
 
 
             // Unlike the analytical records, accents are not removed from this line.
