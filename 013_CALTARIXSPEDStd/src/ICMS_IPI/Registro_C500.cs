@@ -489,8 +489,8 @@ namespace CALTARIX.SPED.Std.ICMS_IPI
             mvarReturn = mvarReturn + SER_DOC_REF + "|";
             mvarReturn = mvarReturn + NUM_DOC_REF + "|";
             mvarReturn = mvarReturn + MES_DOC_REF + "|";
-            mvarReturn = mvarReturn + ENER_INJET.ToString() + "|";
-            mvarReturn = mvarReturn + OUTRAS_DED.ToString() + "|";
+            mvarReturn = mvarReturn + CALTARIX.Funcoes.Numeros.Formatar_Numero(ENER_INJET, 2, false, "pt-BR") + "|";
+            mvarReturn = mvarReturn + CALTARIX.Funcoes.Numeros.Formatar_Numero(OUTRAS_DED, 2, false, "pt-BR") + "|";
 
             return mvarReturn;
         }
