@@ -262,7 +262,7 @@ namespace CALTARIX.SPED.Std
 
         internal static string[] dadosCST_IPI = new string[14] { "00", "01", "02", "03", "04", "05", "49", "50", "51", "52", "53", "54", "55", "99" };
 
-        internal static string[] dadosCST_PIS_COFINS = new string[32] { "01", "02", "03", "04", "05", "06", "07", "08", "09", "49", "50", "51", "52", "53", "54", "55", "56", "60", "61", "62", "63", "64", "65", "67", "70", "71", "72", "73", "74", "75", "98", "99" };
+        internal static string[] dadosCST_PIS_COFINS = new string[33] { "01", "02", "03", "04", "05", "06", "07", "08", "09", "49", "50", "51", "52", "53", "54", "55", "56", "60", "61", "62", "63", "64", "65", "66", "67", "70", "71", "72", "73", "74", "75", "98", "99" };
 
         /// <summary>
         /// Returns true only for an exact match in dadosUF. Empty input returns false.
