@@ -49,7 +49,7 @@ namespace ValroZa.FTP
 
                     // The tab caption comes from cahost_nome. The host, user, password and folder
                     // are read from their own columns.
-                    DevExpress.XtraTab.XtraTabPage lTab = xtraTabControl.TabPages.Add(lConta["cahost_nome"].ToString());
+                    DevExpress.XtraTab.XtraTabPage lTab = new DevExpress.XtraTab.XtraTabPage() { Text = lConta["cahost_nome"].ToString() };
                     uscFTP_Arquivos lUsc = new uscFTP_Arquivos();
                     lUsc.Dock = System.Windows.Forms.DockStyle.Fill;
                     lUsc.Host = lHost;
