@@ -18,7 +18,7 @@ namespace ValroZa.Home
         /// <summary>
         /// Raised on the thread that started the worker, so the memo is updated there.
         /// </summary>
-        private void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) => memoEdit_Info.Text = e.Result.ToString();
+        private void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) => memoEdit_Info.Text = e.Error != null ? e.Error.Message : e.Result?.ToString();
 
         /// <summary>
         /// Runs on a worker thread, so it leaves the memo alone and hands the output back through
