@@ -70,7 +70,7 @@ namespace ValroZa.Updater
         {
             var c = new ExtGridView.GridView_Atributos
             {
-                Editavel = DevExpress.Utils.DefaultBoolean.True,
+                Editavel = DevExpress.Utils.DefaultBoolean.False,
                 Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.True,
                 Quebrar_Briridor_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,

@@ -85,7 +85,7 @@ namespace ValroZa.Updater
 
 			var objPropriedades_Grid_View = new ExtGridView.GridView_Atributos
 			{
-				Editavel = DefaultBoolean.True,
+				Editavel = DefaultBoolean.False,
 				Quebrar_Briridor_Header = DefaultBoolean.True,
 				Quebrar_Briridor_Row = false,
 				Exibir_Auto_Filtro = DefaultBoolean.True,
