@@ -168,6 +168,7 @@ namespace ValroZa.Updater
                 if ( bLimpar_Log )  uscUpdater_Log1.Limpar();
                 uscUpdater_Simulacao1.Limpar();
                 myHouve_Erro = false;
+                myPlano = null;
 
                 using ( clsBloqueio_Sessao.Operacao() )
                 {

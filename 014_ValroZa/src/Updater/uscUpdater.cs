@@ -171,6 +171,7 @@ namespace ValroZa.Updater
                 // The error flag is reset here so only errors logged while this plan is built are
                 // counted.
                 myHouve_Erro = false;
+                myPlano = null;
 
                 using (clsBloqueio_Sessao.Operacao())
                     myPlano = myUpdater.Montar_Plano(myContexto);
