@@ -22,6 +22,8 @@ namespace ValroZa.Updater
         private bool myPublicado = true;
 
         private bool myObservacoes_Alteradas = false;
+        // texto das observações como está gravado, para restaurar ao descartar
+        private string myObservacoes_Gravadas = string.Empty;
         private bool myContratos_Carregados = false;
         private bool myCarregando = false;
 
@@ -117,6 +119,7 @@ namespace ValroZa.Updater
             try
             {
                 memoEdit_Observacoes.Text = sObservacoes ?? string.Empty;
+                myObservacoes_Gravadas = memoEdit_Observacoes.Text;
                 memoEdit_Observacoes.Properties.ReadOnly = !Editavel;
                 myObservacoes_Alteradas = false;
             }
@@ -224,6 +227,7 @@ namespace ValroZa.Updater
                 return Salvar(bAdiar_Releitura);
 
             //Não quer salvar: descarta mesmo
+            memoEdit_Observacoes.Text = myObservacoes_Gravadas;
             myObservacoes_Alteradas = false;
             uscUpdater_Pacote_Item1.Marcar_Salvo();
             return true;
@@ -281,6 +285,7 @@ namespace ValroZa.Updater
 
             this.CALTARIX_Trabalho_Descansar();
 
+            myObservacoes_Gravadas = memoEdit_Observacoes.Text;
             myObservacoes_Alteradas = false;
             uscUpdater_Pacote_Item1.Marcar_Salvo();
 

@@ -24,6 +24,9 @@ namespace ValroZa.Updater
         // Alterado = o memo OU o item
         private bool myObservacoes_Alteradas;
 
+        // texto das observações como está gravado, para restaurar ao descartar
+        private string myObservacoes_Gravadas = string.Empty;
+
         private bool myPublicado = true;
 
         private bool myContratos_Carregados;
@@ -129,6 +132,7 @@ namespace ValroZa.Updater
             try
             {
                 this.memoEdit_Observacoes.Text = sObservacoes ?? string.Empty;
+                this.myObservacoes_Gravadas = this.memoEdit_Observacoes.Text;
                 this.memoEdit_Observacoes.Properties.ReadOnly = !this.Editavel;
                 // Cleared after the text is set, so that loading is not taken as an edit.
                 this.myObservacoes_Alteradas = false;
@@ -275,7 +279,8 @@ namespace ValroZa.Updater
                 return this.Salvar(bAdiar_Releitura);
             }
 
-            // No discards by clearing the change flags only; nothing is written.
+            // No discards by restoring the stored notes and clearing the change flags; nothing is written.
+            this.memoEdit_Observacoes.Text = this.myObservacoes_Gravadas;
             this.myObservacoes_Alteradas = false;
 
             this.uscUpdater_Pacote_Item1.Marcar_Salvo();
@@ -353,6 +358,7 @@ namespace ValroZa.Updater
 
             this.CALTARIX_Trabalho_Descansar();
 
+            this.myObservacoes_Gravadas = this.memoEdit_Observacoes.Text;
             this.myObservacoes_Alteradas = false;
 
             this.uscUpdater_Pacote_Item1.Marcar_Salvo();
