@@ -408,9 +408,17 @@ namespace ValroZa.UploadBackup
                 clsHost_Storage.Configurar_FTP(caltarixFtp, rowHost);
                 caltarixFtp.CALTARIX_InfoTransferencia += (s, e) =>
                 {
-                    if (!IsDisposed && IsHandleCreated && objAtual != null)
+                    Base objEvento = objAtual;
+
+                    if (!IsDisposed && IsHandleCreated && objEvento != null)
                     {
-                        BeginInvoke(new Action(() => Definir_Situacao(objAtual, string.Format("Enviando, {0}% de {1}.", e.Percentual, Formatar_Tamanho(e.Bytes_Total)))));
+                        BeginInvoke(new Action(() =>
+                        {
+                            if (objAtual == objEvento)
+                            {
+                                Definir_Situacao(objEvento, string.Format("Enviando, {0}% de {1}.", e.Percentual, Formatar_Tamanho(e.Bytes_Total)));
+                            }
+                        }));
                     }
                 };
                 // Kept in a field so Parar can cancel the transfer that is running.
