@@ -46,6 +46,14 @@ namespace CALTARIX.Winforms.Componentes
 
             if (!myCarregado)
             {
+                if (!String.IsNullOrWhiteSpace(myChave_Primaria))
+                {
+                    CALTARIXPesistencia_Simples_DescarregarEventArgs myEventArgs = new CALTARIXPesistencia_Simples_DescarregarEventArgs();
+                    myEventArgs.Chave_Primaria_Anterior = myChave_Primaria;
+
+                    OnDescarregarEvent(myEventArgs);
+                }
+
                 CALTARIX_Descricao = string.Empty;
                 CALTARIX_Chave_Primaria = string.Empty;
 
