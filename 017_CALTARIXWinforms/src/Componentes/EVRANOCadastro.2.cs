@@ -8,6 +8,7 @@ using DevExpress.XtraGrid;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 using System.Windows.Forms;
 using static CALTARIX.Winforms.Idiomas.Idioma;
 using EVRANO.Funcoes;
@@ -715,16 +716,16 @@ namespace CALTARIX.Winforms.Componentes
             {
                 EVRANOCadastro_AcaoEventArgs args = new EVRANOCadastro_AcaoEventArgs();
                 OnValidar_CodigoEvent(args);
-                // Save is stopped here only when the handler asks for the message. If Sucesso is
-                // false and no message is requested, saving goes on.
+                // Save is stopped here whenever Sucesso is false. The message is shown only when
+                // the handler asks for it.
                 if (!args.Sucesso)
                 {
                     //Adição de message box para mostrar que o codigo já está em uso, por padrão fica desativado
                     if (args.Exibir_Mensagens)
                     {
                         XtraMessageBox.Show(CALTARIX.Winforms.Idiomas.Idioma.EVRANOCadastro_Mensagem_Codigo_Repetido, myRibbonForm_Controlado.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                        return;
                     }
+                    return;
                 }
             }
             //Caso os componentes não esteja validados (campos obrigatórios não preenchidos)
@@ -1312,7 +1313,8 @@ namespace CALTARIX.Winforms.Componentes
                         //Verificar se é o campo numeric do componente CALTARIX
                         if (objTemp.Parent is CALTARIXTextEditNumero)
                         {
-                            if (System.Convert.ToDouble(objTemp.Text) <= 0)
+                            double dValor;
+                            if (!double.TryParse(objTemp.Text, NumberStyles.Any, CultureInfo.CurrentCulture, out dValor) || dValor <= 0)
                             {
                                 e.Cancel = true;
                                 myFlag_Sucesso_Validacao = false;
