@@ -575,15 +575,18 @@ namespace CALTARIX.Winforms.Componentes
             this.Ajustar_Proximo_Codigo();
             EVRANOCadastro_AcaoEventArgs objAcaoEventArgs_Validar_Codigo = default(EVRANOCadastro_AcaoEventArgs);
             // The duplicate-code check runs only when the code can be edited. A failed check stops
-            // the save only when it also asks for messages.
+            // the save, and shows a message only when it also asks for messages.
             if (myPermitir_Alterar_Codigo)
             {
                 objAcaoEventArgs_Validar_Codigo = new EVRANOCadastro_AcaoEventArgs();
                 this.OnValidar_CodigoEvent(objAcaoEventArgs_Validar_Codigo);
-                if (!objAcaoEventArgs_Validar_Codigo.Sucesso && objAcaoEventArgs_Validar_Codigo.Exibir_Mensagens)
+                if (!objAcaoEventArgs_Validar_Codigo.Sucesso)
                 {
-                    XtraMessageBox.Show(Idioma.EVRANOCadastro_Mensagem_Codigo_Repetido, myRibbonForm_Controlado.Text,
-                            MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    if (objAcaoEventArgs_Validar_Codigo.Exibir_Mensagens)
+                    {
+                        XtraMessageBox.Show(Idioma.EVRANOCadastro_Mensagem_Codigo_Repetido, myRibbonForm_Controlado.Text,
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
 
                     return;
                 }
@@ -1176,9 +1179,10 @@ namespace CALTARIX.Winforms.Componentes
                     TextEdit objControle = sender as TextEdit;
                     if (objControle.Parent is CALTARIXTextEditNumero)
                     {
-                        // A numeric composite must hold a value above zero, so "0" and "-2" fail.
-                        // The text is parsed with the current culture.
-                        if (Convert.ToDouble(objControle.Text) <= 0)
+                        // A numeric composite must hold a value above zero, so "0", "-2" and an
+                        // empty box fail. The text is parsed with the current culture.
+                        double dValor;
+                        if (!double.TryParse(objControle.Text, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.CurrentCulture, out dValor) || dValor <= 0)
                         {
                             e.Cancel = true;
                             myFlag_Sucesso_Validacao = false;
