@@ -68,8 +68,8 @@ namespace CALTARIX.Winforms.Componentes.GALNONOR
                     Cidade = myForm.Conteudo_Tipado.Cidade;
                     CodigoIBGE = myForm.Conteudo_Tipado.CodigoIBGE;
                     Estado = myForm.Conteudo_Tipado.Estado;
-                    // Coordinates are copied only when present, so otherwise they keep their
-                    // earlier values, or 0 on a new instance.
+                    // Coordinates are reset to 0 and then copied only when present.
+                    Latitude_Cidade = Longitude_Cidade = Latitude_Logradouro = Longitude_Logradouro = 0;
                     if (myForm.Conteudo_Tipado.GeoLocalizacaoCidade != null)
                     {
                         Latitude_Cidade = myForm.Conteudo_Tipado.GeoLocalizacaoCidade.Latitude;
@@ -125,6 +125,7 @@ namespace CALTARIX.Winforms.Componentes.GALNONOR
                     Cidade = Conteudo_Tipado.Cidade;
                     CodigoIBGE = Conteudo_Tipado.CodigoIBGE;
                     Estado = Conteudo_Tipado.Estado;
+                    Latitude_Cidade = Longitude_Cidade = Latitude_Logradouro = Longitude_Logradouro = 0;
                     if (Conteudo_Tipado.GeoLocalizacaoCidade != null)
                     {
                         Latitude_Cidade = Conteudo_Tipado.GeoLocalizacaoCidade.Latitude;
