@@ -104,7 +104,7 @@ namespace CALTARIX.Winforms.IDFace
                 Log("LOGIN FALHOU – campo 'session' não encontrado.");
                 return false;
             }
-            catch (OperationCanceledException) { throw; }
+            catch (OperationCanceledException) when (ct.IsCancellationRequested) { throw; }
             catch (Exception ex)
             {
                 Log($"LOGIN EXCEÇÃO – {ex.Message}");
@@ -152,7 +152,7 @@ namespace CALTARIX.Winforms.IDFace
                     return data;
                 }
             }
-            catch (OperationCanceledException) { throw; }
+            catch (OperationCanceledException) when (ct.IsCancellationRequested) { throw; }
             catch (Exception ex)
             {
                 Log($"SNAPSHOT EXCEÇÃO – {ex.Message}");
