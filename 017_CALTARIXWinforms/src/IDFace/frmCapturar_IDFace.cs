@@ -235,7 +235,8 @@ namespace CALTARIX.Winforms.IDFace
                     var old = picPreview.Image;
                     picPreview.Image = null;
                     using (var ms = new MemoryStream(bytes))
-                        picPreview.Image = Image.FromStream(ms);
+                    using (var img = Image.FromStream(ms))
+                        picPreview.Image = new Bitmap(img);
                     old?.Dispose();
                 }
                 catch { }
