@@ -770,7 +770,8 @@ namespace CALTARIX.Winforms
             // The name comes from the localized title, so it changes with the active language.
             objRibbonPage_Base.Name = $"RibbonPage_{Idioma.Titulo_Pagina_Cadastro}";
 
-            objRibbonControl.Pages.Add(objRibbonPage_Base);
+            if (!objRibbonControl.Pages.Contains(objRibbonPage_Base))
+                objRibbonControl.Pages.Add(objRibbonPage_Base);
 
             RibbonPageGroup objRibbonPageGroup_Editar_Grupo_Editar = new RibbonPageGroup(Idioma.Titulo_Pagina_Cadastro_Grupo_CRUD);
             objRibbonPageGroup_Editar_Grupo_Editar.Name = $"RibbonPageGroup_{Idioma.Titulo_Pagina_Cadastro_Grupo_CRUD}";
@@ -1210,8 +1211,6 @@ namespace CALTARIX.Winforms
                 List<string> Ret = new List<string>();
 
                 //Verificar se no grid tem algum campo para cada os itens foram selecionados
-                if (string.IsNullOrWhiteSpace(sCampo_Selecao_FieldName)) return Ret;
-
                 if (!string.IsNullOrWhiteSpace(sCampo_Selecao_FieldName))
                 {
                     try

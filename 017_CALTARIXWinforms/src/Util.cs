@@ -801,7 +801,8 @@ namespace CALTARIX.Winforms
             // This name keeps the spaces of the translated title, unlike the names built in
             // _Iniciar.
             objPagina.Name = string.Format("RibbonPage_{0}", Idioma.Titulo_Pagina_Cadastro);
-            objRibbonControl.Pages.Add(objPagina);
+            if (!objRibbonControl.Pages.Contains(objPagina))
+                objRibbonControl.Pages.Add(objPagina);
 
             // Vou criar os grupos de botões...
             // Grupo 1: Botoes CRUD....
