@@ -78,7 +78,7 @@ namespace DevExpress.AIIntegration.Web.Reporting.Common.WebDocumentViewer.Native
             this.logger = logger;
             // Assigned to an IDocumentStorageAsync field from an IDocumentStorage parameter, so
             // the storage type must implement both.
-            this.documentStorage = documentStorage;
+            this.documentStorage = (IDocumentStorageAsync)documentStorage;
             dxReportingWebAI = dxReportingWebAIOptions;
         }
 
