@@ -900,7 +900,7 @@ namespace RenmeVik
 
                 //Listando os arquivos
                 var dInfo = new System.IO.DirectoryInfo(dPath);
-                var dArqs = dInfo.GetFiles("*.pdf", System.IO.SearchOption.AllDirectories);
+                var dArqs = Array.FindAll(dInfo.GetFiles("*.pdf", System.IO.SearchOption.AllDirectories), f => !f.Name.StartsWith("DANFES_AGRUPADO_", StringComparison.OrdinalIgnoreCase));
 
                 if (dArqs.Length > 0)
                 {
