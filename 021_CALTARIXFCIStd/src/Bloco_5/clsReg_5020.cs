@@ -153,11 +153,11 @@ namespace CALTARIX.FCI.Std.Bloco_5
                 myCODIGO_MERCADORIA = sCampos[3];
                 myCODIGO_GTIN = sCampos[4];
                 myUNIDADE_MERCADORIA = sCampos[5];
-                // Convert.ToDecimal parses with the current culture, so the decimal separator it
-                // accepts depends on the machine's settings.
-                myVALOR_SAIDA_MERCADORIA_INTERESTADUAL = Convert.ToDecimal(sCampos[6]);
-                myVALOR_PARCELA_IMPORTADA_EXTERIOR = Convert.ToDecimal(sCampos[7]);
-                myCONTEUDO_IMPORTACAO_CI = Convert.ToDecimal(sCampos[8]);
+                // The amounts are parsed with "pt-BR", matching the format written by ToString,
+                // regardless of the machine's culture.
+                myVALOR_SAIDA_MERCADORIA_INTERESTADUAL = Convert.ToDecimal(sCampos[6], new System.Globalization.CultureInfo("pt-BR"));
+                myVALOR_PARCELA_IMPORTADA_EXTERIOR = Convert.ToDecimal(sCampos[7], new System.Globalization.CultureInfo("pt-BR"));
+                myCONTEUDO_IMPORTACAO_CI = Convert.ToDecimal(sCampos[8], new System.Globalization.CultureInfo("pt-BR"));
                 myCODIGO_FCI = sCampos[9];
                 myIN_VALIDACAO_FICHA = sCampos[10];
             }
