@@ -85,6 +85,7 @@ namespace DevExpress.AIIntegration.Docs.Extensions.ImportExport {
                     // New runs from the replacement are stepped over so the inserted text is not
                     // matched again.
                     index += add;
+                    endRunIndex += add;
                     runsCount = pieceTable.Runs.Count;
                 }
                 if (pieceTable.Runs.Count < runsCount) {
@@ -115,7 +116,12 @@ namespace DevExpress.AIIntegration.Docs.Extensions.ImportExport {
                 return string.Empty;
             // Trim comes before unescape, so whitespace produced by escapes such as \t is left to
             // the map and the final collapse.
-            key = Regex.Unescape(key.Trim());  // Remove  \r \t  sequences added by AI model
+            key = key.Trim();
+            try {
+                key = Regex.Unescape(key);  // Remove  \r \t  sequences added by AI model
+            }
+            catch (ArgumentException) {
+            }
             var sb = new StringBuilder(key.Length);
             foreach (var ch in key) {
                 if (AINormalizationMap.TryGetValue(ch, out string? mapped)) {
