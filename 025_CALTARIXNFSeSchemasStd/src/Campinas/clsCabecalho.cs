@@ -514,7 +514,7 @@ namespace CALTARIX.NFSe.Schemas.Std.Campinas
                     // Each Nota Id repeats the receipt's RPS number with the prefix "Nota:".
                     o.WriteAttributeString("Id", "Nota:" + item.Numero_RPS.ToString());
                     o.WriteElementString("InscricaoMunicipalPrestador", CALTARIX.Funcoes.Texto.Preencher_Zeros(CALTARIX.Funcoes.Texto.Pegar_Numeros(item.Inscricao_Municipal_Prestador),9));
-                    o.WriteElementString("NumeroNota", "1");
+                    o.WriteElementString("NumeroNota", item.Numero_NFSe.ToString());
                     o.WriteElementString("CodigoVerificacao", item.Codigo_Verificacao);
                     o.WriteElementString("MotivoCancelamento", item.Motivo_Cancelamento);
                     o.WriteEndElement();
@@ -534,7 +534,7 @@ namespace CALTARIX.NFSe.Schemas.Std.Campinas
         {
             string Assinatura = "";
             //| IM do prestador 000000XXXXX (11 caracteres) E
-            string Coluna1_000_010_IM_Prestador = Convert.ToInt64(objItem.Inscricao_Municipal_Prestador).ToString("00000000000");
+            string Coluna1_000_010_IM_Prestador = Convert.ToInt64(CALTARIX.Funcoes.Texto.Pegar_Numeros(objItem.Inscricao_Municipal_Prestador)).ToString("00000000000");
             //| Série da Nota "NF   " (5 caracteres) F
             string Coluna2_011_015_Serie_Nota = "NF   ";
             //| Número do RPS 000000XXXXXX (12 caracteres) G
@@ -590,7 +590,7 @@ namespace CALTARIX.NFSe.Schemas.Std.Campinas
             // Calcula o Hash                                 
             SHA1CryptoServiceProvider sha = new SHA1CryptoServiceProvider();
             string hashDaAssinatura = BitConverter.ToString(sha.ComputeHash(AsBson)).Replace("-", "").ToLower();
-            return Assinatura;
+            return hashDaAssinatura;
         }
 
         #endregion

@@ -202,8 +202,8 @@ namespace EVRANO.NFSe.Schemas.Campinas
                 {
                     writer.WriteStartElement("RPS");
                     writer.WriteAttributeString("Id", "rps:" + objItem.Numero_RPS.ToString());
-                    // The signature is the fixed-width string built by Assinatura_Covertida from
-                    // this RPS.
+                    // The signature is the SHA-1 hash of the fixed-width string built by
+                    // Assinatura_Covertida from this RPS.
                     writer.WriteElementString("Assinatura", Assinatura_Covertida(objItem));
                     // Only the digits of the municipal registration are kept, and the result is
                     // left-padded with zeros to 9 characters.
@@ -605,7 +605,7 @@ namespace EVRANO.NFSe.Schemas.Campinas
                     // The Nota Id is built from the item's RPS number with the prefix "Nota:".
                     writer.WriteAttributeString("Id", "Nota:" + objItem.Numero_RPS.ToString());
                     writer.WriteElementString("InscricaoMunicipalPrestador", EVRANO.Funcoes.Texto.Preencher_Zeros(EVRANO.Funcoes.Texto.Pegar_Numeros(objItem.Inscricao_Municipal_Prestador), 9));
-                    writer.WriteElementString("NumeroNota", "1");
+                    writer.WriteElementString("NumeroNota", objItem.Numero_NFSe.ToString());
                     writer.WriteElementString("CodigoVerificacao", objItem.Codigo_Verificacao);
                     writer.WriteElementString("MotivoCancelamento", objItem.Motivo_Cancelamento);
                     writer.WriteEndElement();
@@ -622,7 +622,8 @@ namespace EVRANO.NFSe.Schemas.Campinas
         #region criptografia
 
         /// <summary>
-        /// Builds the RPS signature string by joining fixed-width fields in a set order.
+        /// Builds the RPS signature string by joining fixed-width fields in a set order and returns
+        /// its SHA-1 hash.
         /// </summary>
         private string Assinatura_Covertida(clsLoteRps objItem)
         {
@@ -634,7 +635,7 @@ namespace EVRANO.NFSe.Schemas.Campinas
             double vlr_deducoes;
 
             // Variavel A - Inscricao Municipal
-            varA = Convert.ToInt64(objItem.Inscricao_Municipal_Prestador).ToString("00000000000");
+            varA = Convert.ToInt64(EVRANO.Funcoes.Texto.Pegar_Numeros(objItem.Inscricao_Municipal_Prestador)).ToString("00000000000");
             // Variavel B - Serie
             varB = "NF   ";
             // Variavel C - Numero da RPS
@@ -688,8 +689,8 @@ namespace EVRANO.NFSe.Schemas.Campinas
             // code 10, taker CPF/CNPJ 14. That is 94 characters in all. Money fields are in cents,
             // rounded to whole numbers by the zero mask. For example, services of 150.00 and
             // deductions of 50.00 give "000000000010000" followed by "000000000005000". The net
-            // value comes before the deductions. The registration, the header's Codigo_Atividade
-            // and the taker's CPF/CNPJ must be digit-only strings that fit in Int64, or
+            // value comes before the deductions. The registration keeps only its digits; the header's
+            // Codigo_Atividade and the taker's CPF/CNPJ must be digit-only strings that fit in Int64, or
             // Convert.ToInt64 throws. An 11-digit CPF is left-padded with zeros to 14 characters.
             strResult = varA + varB + varC + varD + varE + varF + varG + varG1 + varH + varI + varJ;
 
@@ -697,7 +698,7 @@ namespace EVRANO.NFSe.Schemas.Campinas
             SHA1CryptoServiceProvider sha1hasher = new SHA1CryptoServiceProvider();
 
             string hashString = BitConverter.ToString(sha1hasher.ComputeHash(msg)).Replace("-", "").ToLower();
-            return strResult;
+            return hashString;
         }
     
 
