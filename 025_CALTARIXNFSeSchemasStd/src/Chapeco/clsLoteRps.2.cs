@@ -218,8 +218,9 @@ namespace CALTARIX.NFSe.Schemas.Std.Chapeco
                         // written even when empty.
                         if (!String.IsNullOrEmpty(oRps.CodigoNBS))
                             writer.WriteElementString("cNBS", oRps.CodigoNBS);
-                        writer.WriteEndElement();
                     }                    
+
+                    writer.WriteEndElement();
 
                     // Dados do Prestador
                     writer.WriteStartElement("Prestador");
@@ -273,7 +274,7 @@ namespace CALTARIX.NFSe.Schemas.Std.Chapeco
                         writer.WriteStartElement("TomadorServico");
                         writer.WriteStartElement("IdentificacaoTomador");
                         writer.WriteStartElement("CpfCnpj");
-                        writer.WriteElementString("Cnpj", oRps.Tomador.CpfCnpj);
+                        writer.WriteElementString(Documentos.Eh_CPF_Valido(oRps.Tomador.CpfCnpj) ? "Cpf" : "Cnpj", oRps.Tomador.CpfCnpj);
                         writer.WriteEndElement();
                         writer.WriteEndElement();  // <IdentificacaoTomador>
                         writer.WriteElementString("RazaoSocial", oRps.Tomador.RazaoSocial);
@@ -354,6 +355,7 @@ namespace CALTARIX.NFSe.Schemas.Std.Chapeco
                     writer.WriteElementString("vCBS", oRps.IBSCBS.TotCIBS.GCBS.VCBS.ToString("f2", Formatador));
                     writer.WriteEndElement();
 
+                    writer.WriteEndElement();
                     writer.WriteEndElement();
                     writer.WriteEndElement();
                     writer.WriteEndElement();
