@@ -257,7 +257,7 @@ namespace CALTARIX.NFSe.Schemas.Std.Chapeco
 						oEscritor.WriteStartElement("TomadorServico");
 						oEscritor.WriteStartElement("IdentificacaoTomador");
 						oEscritor.WriteStartElement("CpfCnpj");
-						oEscritor.WriteElementString("Cnpj", oRps.Tomador.CpfCnpj);
+						oEscritor.WriteElementString(Funcoes.Documentos.Eh_CPF_Valido(oRps.Tomador.CpfCnpj) ? "Cpf" : "Cnpj", oRps.Tomador.CpfCnpj);
 						oEscritor.WriteEndElement();
 						oEscritor.WriteEndElement();
 						oEscritor.WriteElementString("RazaoSocial", oRps.Tomador.RazaoSocial);
@@ -326,6 +326,7 @@ namespace CALTARIX.NFSe.Schemas.Std.Chapeco
 					oEscritor.WriteEndElement();
 					oEscritor.WriteEndElement();
 
+					oEscritor.WriteEndElement();
 					oEscritor.WriteEndElement();
 				}
 

@@ -209,9 +209,8 @@ namespace EVRANO.NFSe.Schemas.Chapeco
                         oWriter.WriteStartElement("TomadorServico");
                         oWriter.WriteStartElement("IdentificacaoTomador");
                         oWriter.WriteStartElement("CpfCnpj");
-                        // The document is always placed in a Cnpj element; this branch makes no
-                        // CPF test.
-                        oWriter.WriteElementString("Cnpj", oListaRps.Tomador.CpfCnpj);
+                        // A valid CPF goes in a Cpf element, any other document in a Cnpj element.
+                        oWriter.WriteElementString(Funcoes.Documentos.Eh_CPF_Valido(oListaRps.Tomador.CpfCnpj) ? "Cpf" : "Cnpj", oListaRps.Tomador.CpfCnpj);
                         oWriter.WriteEndElement();
                         oWriter.WriteEndElement();
                         oWriter.WriteElementString("RazaoSocial", oListaRps.Tomador.RazaoSocial);
@@ -240,6 +239,7 @@ namespace EVRANO.NFSe.Schemas.Chapeco
                     oWriter.WriteElementString("IncentivoFiscal", "1");
 
                     oWriter.WriteElementString("InformacoesComplementares", oListaRps.InformacoesComplementares);
+                    oWriter.WriteEndElement();
                     oWriter.WriteEndElement();
                 }
                 oWriter.WriteEndElement();
