@@ -160,6 +160,7 @@ namespace CALTARIX.NFSe.Schemas.Std.Jundiai
         // Both discounts are always sent as zero.
         oTxt.WriteElementString("ns2", "DescontoIncondicionado", null, "0.00");
         oTxt.WriteElementString("ns2", "DescontoCondicionado", null, "0.00");
+        oTxt.WriteEndElement(); // Valores
         // ---- Reforma Tributária ---- //
         oTxt.WriteStartElement("ns2", "trib", null);
         oTxt.WriteStartElement("ns2", "tribFed", null);
