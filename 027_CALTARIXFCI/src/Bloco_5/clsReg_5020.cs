@@ -2,6 +2,7 @@ using CALTARIX.Funcoes;
 using CALTARIX.Exceptions;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace CALTARIX.FCI.Bloco_5
@@ -48,9 +49,9 @@ namespace CALTARIX.FCI.Bloco_5
                 myCODIGO_MERCADORIA = sCampos[3];
                 myCODIGO_GTIN = sCampos[4];
                 myUNIDADE_MERCADORIA = sCampos[5];
-                myVALOR_SAIDA_MERCADORIA_INTERESTADUAL = Convert.ToDouble(sCampos[6]);
-                myVALOR_PARCELA_IMPORTADA_EXTERIOR = Convert.ToDouble(sCampos[7]);
-                myCONTEUDO_IMPORTACAO_CI = Convert.ToDouble(sCampos[8]);
+                myVALOR_SAIDA_MERCADORIA_INTERESTADUAL = Convert.ToDouble(sCampos[6], CultureInfo.GetCultureInfo("pt-BR"));
+                myVALOR_PARCELA_IMPORTADA_EXTERIOR = Convert.ToDouble(sCampos[7], CultureInfo.GetCultureInfo("pt-BR"));
+                myCONTEUDO_IMPORTACAO_CI = Convert.ToDouble(sCampos[8], CultureInfo.GetCultureInfo("pt-BR"));
                 myCODIGO_FCI = sCampos[9];
                 myIN_VALIDACAO_FICHA = sCampos[10];
             }
