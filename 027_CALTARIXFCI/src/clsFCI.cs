@@ -104,6 +104,7 @@ namespace CALTARIX.FCI
                 sCaminho += @"\";
 
             StreamWriter objArquivo;
+            myTotal_Linhas_Arquivo = 0;
             // CreateText overwrites an existing file of the same name and writes UTF-8.
             using (objArquivo = File.CreateText($"{sCaminho}{sNome}"))
             {
