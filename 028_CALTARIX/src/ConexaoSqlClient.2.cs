@@ -250,7 +250,7 @@ namespace CALTARIX
                     command.Parameters.Add("@key", SqlDbType.NVarChar, 128).Value = nome;
                     command.Parameters.Add("@value", type).Value = valor;
                     command.ExecuteNonQuery();                    
-                    CALTARIX_SESSION_CONTEXT.Add(nome, valor);
+                    CALTARIX_SESSION_CONTEXT[nome] = valor;
                 }
                 return null;        
             }
@@ -321,6 +321,9 @@ namespace CALTARIX
             }
             catch
             {
+                // A conexão será fechada de qualquer forma; o servidor desfaz o que ficou pendente
+                myContador_Transacoes = 0;
+                myTransacao = null;
             }
 
 			// E depois fecha
@@ -515,7 +518,14 @@ namespace CALTARIX
             SqlCommand objCommand;
             SqlDataReader objReader = null;
 
-            if (objConn == null) objConn = Abrir_Conexao(myString_Conexao);
+            bool bConexao_Local = false;
+            if (objConn == null)
+            {
+                objConn = Abrir_Conexao(myString_Conexao);
+                bConexao_Local = true;
+                // A conexão aberta aqui é fechada junto com o DataReader
+                eCommandBehavior |= CommandBehavior.CloseConnection;
+            }
 
             try
             {
@@ -532,6 +542,7 @@ namespace CALTARIX
             }
             catch
             {
+                if (bConexao_Local) objConn.Dispose();
                 throw;
             }
 
@@ -678,7 +689,7 @@ namespace CALTARIX
                 sbSQL.Append("        COLUMN_NAME,");
                 sbSQL.Append("        UPPER(CASE");
                 sbSQL.Append("            WHEN NOT CHARACTER_MAXIMUM_LENGTH IS NULL THEN DATA_TYPE + '(' + CAST(CHARACTER_MAXIMUM_LENGTH AS VARCHAR(10)) + ')'");
-                sbSQL.Append("            WHEN(UPPER(DATA_TYPE) = 'NUMERIC' OR UPPER(DATA_TYPE) = 'DECIMAL') THEN DATA_TYPE + '(' + CAST(NUMERIC_PRECISION_RADIX AS VARCHAR(10)) + ',' + CAST(NUMERIC_SCALE AS VARCHAR(10)) + ')'");
+                sbSQL.Append("            WHEN(UPPER(DATA_TYPE) = 'NUMERIC' OR UPPER(DATA_TYPE) = 'DECIMAL') THEN DATA_TYPE + '(' + CAST(NUMERIC_PRECISION AS VARCHAR(10)) + ',' + CAST(NUMERIC_SCALE AS VARCHAR(10)) + ')'");
                 sbSQL.Append("            ELSE DATA_TYPE");
                 sbSQL.Append("        END) AS DATA_TYPE_AJUSTADO,");
                 sbSQL.Append("        CASE");
