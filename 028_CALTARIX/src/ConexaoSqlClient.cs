@@ -191,6 +191,7 @@ namespace CALTARIX
         /// </summary>
         private SqlConnection myConexao;
         private SqlTransaction myTransacao;
+        private bool myTransacao_Desfeita;
 
         /// <summary>
         /// Indica se o usuário corrente do sistema informou uma senha de acesso SQL válida
@@ -453,10 +454,13 @@ namespace CALTARIX
             }
             catch
             {
+                // The connection is closed anyway; the server undoes what was left pending.
+                this.myContador_Transacoes = 0;
+                this.myTransacao = null;
+                this.myTransacao_Desfeita = false;
             }
             finally
             {
-                // Fechar still throws if a rollback failed and left the counter above zero.
                 this.Fechar();
             }
         }
@@ -494,7 +498,13 @@ namespace CALTARIX
                 throw new Exception("SylaVia.Std: A fila de transações associada a esta conexão está vazia");
             }
             // Only the outermost level commits. Inner commits just decrement the counter. For
-            // example, three Begins need three Commits, and the third one writes.
+            // example, three Begins need three Commits, and the third one writes. If an inner
+            // level was rolled back, the outermost commit rolls the whole transaction back.
+            if (myContador_Transacoes == 1 && myTransacao_Desfeita)
+            {
+                Transacao_Rollback();
+                return;
+            }
             if (myContador_Transacoes == 1)
             {
                 if (bIgnorarErro)
@@ -533,13 +543,16 @@ namespace CALTARIX
             {
                 throw new Exception("SylaVia.Std: A fila de transações associada a esta conexão está vazia");
             }
-            // An inner rollback only decrements the counter. The work is undone only when the
-            // rollback reaches the outermost level.
+            // An inner rollback marks the transaction as undone. The work is undone when the
+            // outermost level ends, by its rollback or by its commit.
             if (myContador_Transacoes == 1)
             {
                 myTransacao.Rollback();
                 myTransacao = null;
+                myTransacao_Desfeita = false;
             }
+            else
+                myTransacao_Desfeita = true;
             myContador_Transacoes--;
         }
         /// <summary>
@@ -646,10 +659,14 @@ namespace CALTARIX
             SqlDataReader MeuDataReader = null;
 
             // With no connection given, a new one is opened for the reader. It is not counted in
-            // Conexoes_Vivas and is not closed here. CommandBehavior.CloseConnection ties its
-            // closing to the reader.
+            // Conexoes_Vivas. CommandBehavior.CloseConnection ties its closing to the reader; if
+            // the command fails, it is closed here.
+            bool bConexao_Local = objConn == null;
             if (objConn == null)
+            {
                 objConn = Abrir_Conexao(this.myString_Conexao);
+                eCommandBehavior |= CommandBehavior.CloseConnection;
+            }
 
             try
             {
@@ -669,6 +686,8 @@ namespace CALTARIX
             }
             catch
             {
+                if (bConexao_Local)
+                    objConn.Dispose();
                 throw;
             }
             return MeuDataReader;
@@ -800,7 +819,7 @@ namespace CALTARIX
                 // Types with a character length get it in parentheses. For example, a nullable
                 // nvarchar(50) becomes "NVARCHAR(50) NULL".
                 sbSql.Append("            WHEN NOT CHARACTER_MAXIMUM_LENGTH IS NULL THEN DATA_TYPE + '(' + CAST(CHARACTER_MAXIMUM_LENGTH AS VARCHAR(10)) + ')'");
-                sbSql.Append("            WHEN(UPPER(DATA_TYPE) = 'NUMERIC' OR UPPER(DATA_TYPE) = 'DECIMAL') THEN DATA_TYPE + '(' + CAST(NUMERIC_PRECISION_RADIX AS VARCHAR(10)) + ',' + CAST(NUMERIC_SCALE AS VARCHAR(10)) + ')'");
+                sbSql.Append("            WHEN(UPPER(DATA_TYPE) = 'NUMERIC' OR UPPER(DATA_TYPE) = 'DECIMAL') THEN DATA_TYPE + '(' + CAST(NUMERIC_PRECISION AS VARCHAR(10)) + ',' + CAST(NUMERIC_SCALE AS VARCHAR(10)) + ')'");
                 sbSql.Append("            ELSE DATA_TYPE");
                 sbSql.Append("        END) AS DATA_TYPE_AJUSTADO,");
                 sbSql.Append("        CASE");
@@ -1254,7 +1273,7 @@ namespace CALTARIX
 
             if (string.IsNullOrWhiteSpace(sWhere))
             {
-                cSql = string.Format("SELECT ISNULL(MAX({0}),0)+1 AS Proximo FROM {1} WHERE ISNUMERIC({0})=1", sCampo_Chave, sTabela);
+                cSql = string.Format("SELECT ISNULL(MAX(CAST({0} AS BIGINT)),0)+1 AS Proximo FROM {1} WHERE ISNUMERIC({0})=1", sCampo_Chave, sTabela);
             }
             else
             {
