@@ -124,7 +124,9 @@ namespace CALTARIX.Extensions
         }
         public static string CALTARIX_Pegar_Numeros(this string sTexto, params char[] Excecoes)
         {
-            return Texto.Pegar_Numeros(sTexto);
+            if (string.IsNullOrEmpty(sTexto) || Excecoes == null || Excecoes.Length == 0)
+                return Texto.Pegar_Numeros(sTexto);
+            return new string(sTexto.Where(c => (c >= '0' && c <= '9') || Excecoes.Contains(c)).ToArray());
         }
         public static string CALTARIX_Preencher_Zeros(this string sTexto, int iTamanho)
         {
