@@ -2,7 +2,7 @@ namespace CALTARIX.Funcoes
 {
     using System;
 
-    public class BarCode
+    public partial class BarCode
     {
         public static class Code128_TTF
         {
