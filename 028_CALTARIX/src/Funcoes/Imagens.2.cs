@@ -118,7 +118,7 @@ namespace CALTARIX.Funcoes
 
         public static System.Drawing.Image Converter(byte[] byteArray)
         {
-            using (MemoryStream ms = new MemoryStream(byteArray))
+            MemoryStream ms = new MemoryStream(byteArray);
             {
                 return System.Drawing.Image.FromStream(ms);    
             }            
@@ -233,6 +233,10 @@ namespace CALTARIX.Funcoes
                 else
                     objImagem_Final = Juntar_Imagens_Verticalmente(objListaImagens);
                 #endregion
+
+                foreach (System.Drawing.Bitmap objParte in objListaImagens)
+                    objParte.Dispose();
+                objImagem_Redimensionada.Dispose();
             }
             else
             {
