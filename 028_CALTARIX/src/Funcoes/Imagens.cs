@@ -114,7 +114,8 @@ namespace CALTARIX.Funcoes
 
     public static Image Converter(byte[] byteArray)
     {
-      using (var ms = new MemoryStream(byteArray))
+      // The stream stays open because the image reads from it for its whole lifetime.
+      var ms = new MemoryStream(byteArray);
       {
         var returnImage = Image.FromStream(ms);
         return returnImage;
@@ -202,6 +203,9 @@ namespace CALTARIX.Funcoes
           objImagem_final = Juntar_Imagens_Horizontalmente(listaFigurasJuntas);
         else
           objImagem_final = Juntar_Imagens_Verticalmente(listaFigurasJuntas);
+        foreach (var bmpParte in listaFigurasJuntas)
+          bmpParte.Dispose();
+        objImagem_Redimensionada.Dispose();
       }
       else
       {
