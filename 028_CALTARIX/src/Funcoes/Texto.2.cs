@@ -708,21 +708,18 @@ namespace CALTARIX.Funcoes
         }
 
         /// <summary>
-        /// Pads with spaces through composite-format alignment, using a negative width for Direita,
-        /// then turns every space into sChar. This includes spaces already in sTexto: ("12 3", 6,
-        /// '0', Direita) gives "120300". The ":D" specifier has no effect on a string argument.
-        /// Longer text is never cut. Null sTexto formats as empty, giving iTamanho copies of sChar.
+        /// Pads with sChar on the right (Direita) or on the left (Esquerda); spaces already in
+        /// sTexto stay: ("12 3", 6, '0', Direita) gives "12 300".
+        /// Longer text is never cut. Null sTexto counts as empty, giving iTamanho copies of sChar.
         /// Any ePosicao other than Esquerda or Direita returns an empty string.
         /// </summary>
         public static string Preencher_String(string sTexto, int iTamanho, char sChar, eGet_CompleteString ePosicao)
         {
             string sRetorno = string.Empty;
             if (ePosicao == eGet_CompleteString.Direita)
-                sRetorno = string.Format("{0,-" + iTamanho.ToString() + ":D}", sTexto);
+                sRetorno = (sTexto ?? string.Empty).PadRight(iTamanho, sChar);
             else if (ePosicao == eGet_CompleteString.Esquerda)
-                sRetorno = string.Format("{0," + iTamanho.ToString() + ":D}", sTexto);
-
-            sRetorno = sRetorno.Replace(' ', sChar);
+                sRetorno = (sTexto ?? string.Empty).PadLeft(iTamanho, sChar);
             return sRetorno;
         }
 
@@ -784,7 +781,7 @@ namespace CALTARIX.Funcoes
                 DateTime data = dataAtual.AddMonths(offsetMes);
 
                 // Garantir que sempre será no idioma português
-                string sMesExtenso = data.ToString("MMMM", new CultureInfo("pt-BR"));
+                string sMesExtenso = data.ToString("MMMM", culture);
 
                 // pt-BR month names are lowercase ("março"). "mm" keeps them lowercase, "Mm" gives
                 // "Março" using the current culture's TextInfo, and "MM" gives "MARÇO".
@@ -819,7 +816,7 @@ namespace CALTARIX.Funcoes
                 int offsetMes = match.Groups["offsetMes"].Success ? int.Parse(match.Groups["offsetMes"].Value) : 0;
                 DateTime data = dataAtual.AddMonths(offsetMes);
                 // Garantir que sempre será no idioma português
-                string sMesExtenso = data.ToString("MMMM", new CultureInfo("pt-BR"));
+                string sMesExtenso = data.ToString("MMMM", culture);
 
                 if (caseOption == "mm")
                 {
@@ -860,7 +857,7 @@ namespace CALTARIX.Funcoes
                 int offset = match.Groups["offset"].Success ? int.Parse(match.Groups["offset"].Value) : 0;
                 DateTime data = dataAtual.AddMonths(offset);
 
-                string sMesExtenso = data.ToString("MMMM", new CultureInfo("pt-BR"));
+                string sMesExtenso = data.ToString("MMMM", culture);
 
                 if (caseOption == "mm")
                 {

@@ -635,11 +635,10 @@ namespace CALTARIX.Funcoes
             string strCompleteString = string.Empty;
             // Padrão
             if (ePosicao == eGet_CompleteString.Direita)
-                strCompleteString = string.Format("{0,-" + iTamanho.ToString() + ":D}", sTexto);
+                strCompleteString = (sTexto ?? string.Empty).PadRight(iTamanho, sChar);
             // Acrescenta Zeros a Esquerda
             else if (ePosicao == eGet_CompleteString.Esquerda)
-                strCompleteString = string.Format("{0," + iTamanho.ToString() + ":D}", sTexto);
-            strCompleteString = strCompleteString.Replace(' ', sChar);
+                strCompleteString = (sTexto ?? string.Empty).PadLeft(iTamanho, sChar);
             return strCompleteString;
         }
 
@@ -691,7 +690,7 @@ namespace CALTARIX.Funcoes
                 int mesOffset = m.Groups["offsetMes"].Success ? int.Parse(m.Groups["offsetMes"].Value) : 0;
                 DateTime data = dataAtual.AddMonths(mesOffset);
 
-                string mesNome = data.ToString("MMMM", new CultureInfo("pt-BR"));
+                string mesNome = data.ToString("MMMM", culture);
 
                 // Aplica a formatação de caixa
                 if (tipoMes == "mm")
@@ -716,7 +715,7 @@ namespace CALTARIX.Funcoes
                 int mesOffset = m.Groups["offsetMes"].Success ? int.Parse(m.Groups["offsetMes"].Value) : 0;
                 DateTime data = dataAtual.AddMonths(mesOffset);
 
-                string mesNome = data.ToString("MMMM", new CultureInfo("pt-BR"));
+                string mesNome = data.ToString("MMMM", culture);
 
                 // Aplica a formatação de caixa
                 if (tipoMes == "mm")
@@ -750,7 +749,7 @@ namespace CALTARIX.Funcoes
                 int offset = m.Groups["offset"].Success ? int.Parse(m.Groups["offset"].Value) : 0;
                 DateTime data = dataAtual.AddMonths(offset);
 
-                string mesNome = data.ToString("MMMM", new CultureInfo("pt-BR"));
+                string mesNome = data.ToString("MMMM", culture);
                 if (tipoMes == "mm")
                     mesNome = mesNome.ToLower(new CultureInfo("pt-BR"));
                 else if (tipoMes == "Mm")
