@@ -20,7 +20,7 @@ namespace CALTARIX.ORM
 
         public static MetaDados_ColunaAttribute Pegar_Campo(Type type, string sCampo)
         {
-            object[] atributos = type.GetCustomAttributes(typeof(CALTARIX.ORM.MetaDados.MetaDados_ColunaAttribute), true);
+            object[] atributos = type.GetProperty(sCampo).GetCustomAttributes(typeof(CALTARIX.ORM.MetaDados.MetaDados_ColunaAttribute), true);
             return (MetaDados_ColunaAttribute)atributos[0];
         }
     }
