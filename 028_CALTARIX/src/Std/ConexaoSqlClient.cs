@@ -3,6 +3,7 @@ using System.IO;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 
 /// <summary>
 /// <para>Biblioteca para manipulación de dados com ADO.NET</para>
@@ -48,7 +49,7 @@ namespace CALTARIX.Std
         /// Valor default para Command Timeout em segundos
         /// </summary>
         public const Int32 cntCommandTimeoutDefault = 120;
-        private static String myString_Conexao = String.Empty;
+        private String myString_Conexao = String.Empty;
 
         private SqlConnection myConexao = null;
         private SqlTransaction myTransacao = null;
@@ -99,6 +100,7 @@ namespace CALTARIX.Std
         /// </summary>
         public SqlTransaction Transacao { get { return myTransacao; } }
         private Int32 myContador_Transacoes = 0;
+        private Boolean myTransacao_Desfeita = false;
         /// <summary>
         /// Quantidade de transações abertas na conexão.
         /// <para>Veja também Transacao e Em_Transacao</para>
@@ -233,8 +235,12 @@ namespace CALTARIX.Std
 
             if (myContador_Transacoes == 1)
             {
-                myTransacao.Commit();
+                if (myTransacao_Desfeita)
+                    myTransacao.Rollback();
+                else
+                    myTransacao.Commit();
                 myTransacao = null;
+                myTransacao_Desfeita = false;
             }
             myContador_Transacoes--;
         }
@@ -250,7 +256,10 @@ namespace CALTARIX.Std
             {
                 myTransacao.Rollback();
                 myTransacao = null;
+                myTransacao_Desfeita = false;
             }
+            else
+                myTransacao_Desfeita = true;
             myContador_Transacoes--;
         }
 
@@ -362,8 +371,13 @@ namespace CALTARIX.Std
             SqlCommand objCommand;
             SqlDataReader objSqlDataReader = null;
 
+            Boolean bConexao_Interna = false;
             if (objConn == null)
+            {
                 objConn = Abrir_Conexao(myString_Conexao);
+                eCommandBehavior |= CommandBehavior.CloseConnection;
+                bConexao_Interna = true;
+            }
             try
             {
                 objCommand = new SqlCommand(sComando, objConn);
@@ -378,6 +392,8 @@ namespace CALTARIX.Std
             }
             catch
             {
+                if (bConexao_Interna)
+                    objConn.Dispose();
                 throw;
             }
             return objSqlDataReader;
@@ -533,7 +549,7 @@ namespace CALTARIX.Std
                 objSql.Append("        COLUMN_NAME,");
                 objSql.Append("        UPPER(CASE");
                 objSql.Append("            WHEN NOT CHARACTER_MAXIMUM_LENGTH IS NULL THEN DATA_TYPE + '(' + CAST(CHARACTER_MAXIMUM_LENGTH AS VARCHAR(10)) + ')'");
-                objSql.Append("            WHEN(UPPER(DATA_TYPE) = 'NUMERIC' OR UPPER(DATA_TYPE) = 'DECIMAL') THEN DATA_TYPE + '(' + CAST(NUMERIC_PRECISION_RADIX AS VARCHAR(10)) + ',' + CAST(NUMERIC_SCALE AS VARCHAR(10)) + ')'");
+                objSql.Append("            WHEN(UPPER(DATA_TYPE) = 'NUMERIC' OR UPPER(DATA_TYPE) = 'DECIMAL') THEN DATA_TYPE + '(' + CAST(NUMERIC_PRECISION AS VARCHAR(10)) + ',' + CAST(NUMERIC_SCALE AS VARCHAR(10)) + ')'");
                 objSql.Append("            ELSE DATA_TYPE");
                 objSql.Append("        END) AS DATA_TYPE_AJUSTADO,");
                 objSql.Append("        CASE");
@@ -920,7 +936,7 @@ namespace CALTARIX.Std
             if (bWhereField_Is_String)
                 sSql = sSql + " WHERE " + sWhereField + " = '" + Funcoes.Textos.Duplicar_Aspa(sWhereValue) + "'";
             else
-                sSql = sSql + " WHERE " + sWhereField + " = " + sWhereValue;
+                sSql = sSql + " WHERE " + sWhereField + " = " + Decimal.Parse(sWhereValue, NumberStyles.Float, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
             if (!String.IsNullOrWhiteSpace(sComplemento))
                 sSql = sSql + " " + sComplemento;
             return Pegar_Campo(sSql, objTransacao);
@@ -956,7 +972,7 @@ namespace CALTARIX.Std
             String sSql = String.Empty;
 
             if (String.IsNullOrWhiteSpace(sWhere))
-                sSql = string.Format("SELECT ISNULL(MAX({0}),0)+1 AS Proximo FROM {1} WHERE ISNUMERIC({0})=1", sCampo_Chave, sTabela);
+                sSql = string.Format("SELECT ISNULL(MAX(CAST({0} AS BIGINT)),0)+1 AS Proximo FROM {1} WHERE ISNUMERIC({0})=1", sCampo_Chave, sTabela);
             else
                 sSql = String.Format("SELECT ISNULL(MAX({0}),0)+1 AS Proximo FROM {1} WHERE {2}", sCampo_Chave, sTabela, sWhere);
 
