@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Text;
 
 /// <summary>
 /// Espaço para métodos de extensão comuns a todos os projetos
@@ -115,9 +116,17 @@ namespace CALTARIX.Std.Extensions
         /// <returns>Uma string com todos os números contidos no texto informado</returns>
         public static string CALTARIX_Pegar_Numeros(this string sTexto, params char[] Excecoes)
         {
-            // Excecoes is not forwarded, so the characters passed in it have no effect on the
-            // result.
-            return Std.Funcoes.Textos.Pegar_Numeros(sTexto);
+            // Characters passed in Excecoes are kept alongside the digits, in their original order.
+            if (sTexto == null || Excecoes == null || Excecoes.Length == 0)
+                return Std.Funcoes.Textos.Pegar_Numeros(sTexto);
+
+            StringBuilder sb = new StringBuilder(sTexto.Length);
+            foreach (char c in sTexto)
+            {
+                if ((c >= '0' && c <= '9') || Array.IndexOf(Excecoes, c) >= 0)
+                    sb.Append(c);
+            }
+            return sb.ToString();
         }
 
         /// <summary>
