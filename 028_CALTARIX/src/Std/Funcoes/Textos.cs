@@ -725,15 +725,12 @@ namespace CALTARIX.Std.Funcoes
             // If ePosicao is neither Esquerda nor Direita, the result stays empty.
             string Resultado = string.Empty;
 
+            // Only the padding takes sChar; spaces already in sTexto stay. Text longer than
+            // iTamanho is returned whole, without cutting.
             if (ePosicao == eGet_CompleteString.Direita)
-                Resultado = string.Format("{0,-" + iTamanho.ToString() + ":D}", sTexto);
+                Resultado = (sTexto ?? string.Empty).PadRight(iTamanho, sChar);
             else if (ePosicao == eGet_CompleteString.Esquerda)
-                Resultado = string.Format("{0," + iTamanho.ToString() + ":D}", sTexto);
-
-            // This replaces every space in the result, including spaces that were already in
-            // sTexto, not just the padding. Text longer than iTamanho is returned whole, without
-            // cutting.
-            Resultado = Resultado.Replace(' ', sChar);
+                Resultado = (sTexto ?? string.Empty).PadLeft(iTamanho, sChar);
 
             return Resultado;
         }
@@ -820,8 +817,8 @@ namespace CALTARIX.Std.Funcoes
 
                 DateTime data = dataAtual.AddMonths(offsetMes);
 
-                // Month names are always produced in pt-BR, whatever culture is passed in.
-                string nomeCompletoMes = data.ToString("MMMM", new CultureInfo("pt-BR"));
+                // Month names are produced in the given culture, pt-BR by default.
+                string nomeCompletoMes = data.ToString("MMMM", culture);
 
                 if (letraCompletaMes == "mm")
                 {
@@ -859,7 +856,7 @@ namespace CALTARIX.Std.Funcoes
 
                 DateTime data = dataAtual.AddMonths(offsetMes);
 
-                string nomeCompletoMes = data.ToString("MMMM", new CultureInfo("pt-BR"));
+                string nomeCompletoMes = data.ToString("MMMM", culture);
 
                 if (letraCompletaMes == "mm")
                 {
@@ -903,7 +900,7 @@ namespace CALTARIX.Std.Funcoes
 
                 DateTime data = dataAtual.AddMonths(offset);
 
-                string nomeCompletoMes = data.ToString("MMMM", new CultureInfo("pt-BR"));
+                string nomeCompletoMes = data.ToString("MMMM", culture);
 
                 if (letraCompletaMes == "mm")
                 {
