@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Text;
 
 /// <summary>
@@ -74,7 +75,8 @@ public class Stored_Procedure
     public string Pegar_TSQL_EXEC()
     {
         StringBuilder SB = new StringBuilder();
-        SB.AppendLine("DECLARE");
+        if (Parametros.Count > 0)
+            SB.AppendLine("DECLARE");
         for (int i = 0; i < Parametros.Count; i++)
         {
             Stored_Procedure_Parametro SP_Parametro = Parametros[i];
@@ -82,22 +84,22 @@ public class Stored_Procedure
             SB.Append($"{SP_Parametro.Nome_Parametro}_ {SP_Parametro.Tipo_Dados}");
             if (SP_Parametro.Tipo_Dados == SqlDbType.DateTime)
             {
-                // A DateTime parameter needs a DateTime value, or the cast throws.
-                SB.Append($" = '{(DateTime)SP_Parametro.Valor:yyyy-MM-dd HH:mm:ss}'");
+                // A DateTime parameter holds a DateTime value or DBNull.
+                SB.Append(SP_Parametro.Valor is DBNull ? " = NULL" : $" = '{(DateTime)SP_Parametro.Valor:yyyy-MM-dd HH:mm:ss}'");
             }
-            else if (SP_Parametro.Tipo_Dados == SqlDbType.VarChar)
+            else if (SP_Parametro.Tipo_Dados == SqlDbType.VarChar || SP_Parametro.Tipo_Dados == SqlDbType.NVarChar)
             {
                 // Quotes are doubled so the value stays one string literal.
-                SB.Append($"(MAX) = '{Convert.ToString(SP_Parametro.Valor).Replace("'", "''")}'");
+                SB.Append($"(MAX) = {Literal_TSQL(SP_Parametro.Valor)}");
             }
             else if (SP_Parametro.Tipo_Dados == SqlDbType.Char)
             {
                 // The length comes from the value, so "AB" declares Char(2). A null value throws.
-                SB.Append($"({SP_Parametro.Valor.ToString().Length}) = '{SP_Parametro.Valor.ToString().Replace("'", "''")}'");
+                SB.Append($"({Math.Max(1, SP_Parametro.Valor.ToString().Length)}) = {Literal_TSQL(SP_Parametro.Valor)}");
             }
             else
             {
-                SB.Append($" = {SP_Parametro.Valor}");
+                SB.Append($" = {Literal_TSQL(SP_Parametro.Valor)}");
             }
             // Every line except the last ends with a comma.
             if (i < Parametros.Count - 1)
@@ -116,6 +118,17 @@ public class Stored_Procedure
         }
 
         return SB.ToString();
+    }
+
+    private static string Literal_TSQL(object Valor)
+    {
+        if (Valor == null || Valor == DBNull.Value)
+            return "NULL";
+        if (Valor is bool b)
+            return b ? "1" : "0";
+        if (Valor is byte || Valor is short || Valor is int || Valor is long || Valor is decimal || Valor is double || Valor is float)
+            return Convert.ToString(Valor, CultureInfo.InvariantCulture);
+        return "N'" + Convert.ToString(Valor, CultureInfo.InvariantCulture).Replace("'", "''") + "'";
     }
 
 }
