@@ -39,9 +39,19 @@ namespace CALTARIX
 
                         if (!iBeginBody)
                         {
-                            this.TSQL_Header.Add(value);
                             // Detecta o início do body da stored procedure
-                            if (value.Trim().ToUpper() == "AS")
+                            int iPosAS = Posicao_AS(value);
+                            string sResto = iPosAS < 0 ? string.Empty : value.Substring(iPosAS + 2);
+                            if (iPosAS < 0 || string.IsNullOrWhiteSpace(sResto))
+                            {
+                                this.TSQL_Header.Add(value);
+                            }
+                            else
+                            {
+                                this.TSQL_Header.Add(value.Substring(0, iPosAS + 2));
+                                this.TSQL_Body.Add(sResto);
+                            }
+                            if (iPosAS >= 0)
                             {
                                 iBeginBody = true;
                             }
@@ -123,6 +133,27 @@ namespace CALTARIX
                 os.Append(TSQL);
 
             return os.ToString();
+        }
+
+        private static int Posicao_AS(string sLinha)
+        {
+            string sUpper = sLinha.ToUpperInvariant();
+            int iFim = sUpper.IndexOf("--");
+            if (iFim < 0) iFim = sUpper.Length;
+            for (int i = 0; i + 2 <= iFim; i++)
+            {
+                if (sUpper[i] == 'A' && sUpper[i + 1] == 'S'
+                    && (i == 0 || (!char.IsLetterOrDigit(sUpper[i - 1]) && sUpper[i - 1] != '_' && sUpper[i - 1] != '@'))
+                    && (i + 2 == sUpper.Length || (!char.IsLetterOrDigit(sUpper[i + 2]) && sUpper[i + 2] != '_')))
+                {
+                    // Not EXECUTE AS, nor a parameter declared as "@p AS type".
+                    string sAntes = sUpper.Substring(0, i).TrimEnd();
+                    if (!sAntes.EndsWith("EXECUTE") && !sAntes.EndsWith("EXEC")
+                        && !System.Text.RegularExpressions.Regex.IsMatch(sAntes, @"@\w+$"))
+                        return i;
+                }
+            }
+            return -1;
         }
 
         public string Nome { get; private set; } = string.Empty;
