@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Text;
 
 namespace CALTARIX
@@ -163,7 +164,8 @@ namespace CALTARIX
         {
             StringBuilder sqlPrevia = new StringBuilder();
 
-            sqlPrevia.AppendLine("DECLARE");
+            if (this.Parametros.Count > 0)
+                sqlPrevia.AppendLine("DECLARE");
             // Adiciona parametros
             for (int iParam = 0; iParam < this.Parametros.Count; iParam++)
             {
@@ -171,13 +173,13 @@ namespace CALTARIX
                 sqlPrevia.Append($"{Param.Nome_Parametro}_ {Param.Tipo_Dados}");
 
                 if (Param.Tipo_Dados == SqlDbType.DateTime)
-                    sqlPrevia.Append($" = '{(DateTime)Param.Valor:yyyy-MM-dd HH:mm:ss}'");
-                else if (Param.Tipo_Dados == SqlDbType.VarChar)
-                    sqlPrevia.Append($"(MAX) = '{Param.Valor}'");
+                    sqlPrevia.Append(Param.Valor is DBNull ? " = NULL" : $" = '{(DateTime)Param.Valor:yyyy-MM-dd HH:mm:ss}'");
+                else if (Param.Tipo_Dados == SqlDbType.VarChar || Param.Tipo_Dados == SqlDbType.NVarChar)
+                    sqlPrevia.Append($"(MAX) = {Literal_TSQL(Param.Valor)}");
                 else if (Param.Tipo_Dados == SqlDbType.Char)
-                    sqlPrevia.Append($"({Param.Valor.ToString().Length}) = '{Param.Valor}'");
+                    sqlPrevia.Append($"({Math.Max(1, Param.Valor.ToString().Length)}) = {Literal_TSQL(Param.Valor)}");
                 else
-                    sqlPrevia.Append($" = {Param.Valor}");
+                    sqlPrevia.Append($" = {Literal_TSQL(Param.Valor)}");
 
                 if (iParam < this.Parametros.Count - 1)
                     sqlPrevia.AppendLine(",");
@@ -194,6 +196,17 @@ namespace CALTARIX
                     sqlPrevia.Append(",");
             }
             return sqlPrevia.ToString();
+        }
+
+        private static string Literal_TSQL(object Valor)
+        {
+            if (Valor == null || Valor == DBNull.Value)
+                return "NULL";
+            if (Valor is bool b)
+                return b ? "1" : "0";
+            if (Valor is byte || Valor is short || Valor is int || Valor is long || Valor is decimal || Valor is double || Valor is float)
+                return Convert.ToString(Valor, CultureInfo.InvariantCulture);
+            return "'" + Convert.ToString(Valor, CultureInfo.InvariantCulture).Replace("'", "''") + "'";
         }
     }
 }
