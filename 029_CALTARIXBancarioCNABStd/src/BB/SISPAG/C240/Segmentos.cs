@@ -379,8 +379,8 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
         }        
 
         /// <summary>
-        /// Widths are 3,4,1,5,1 for the header part, then 1,1,80,80,2,48,2,10. The two 80-position
-        /// texts and the 48-position complement are space filled on the Esquerda side.
+        /// Widths are 3,4,1,5,1 for the header part, then 1,1,80,80,2,50,2,10. The two 80-position
+        /// texts and the 50-position complement are space filled on the Esquerda side.
         /// </summary>
         public override string ToString()
         {
@@ -400,9 +400,9 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
             lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(myInfo_Complementar_2, 80, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             // The "01" identifier is a constant with no setter, so callers can only vary the
-            // 48-position complement that follows it.
+            // 50-position complement that follows it.
             lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(myInfo_Complementar_3_Identificacao_Tributo, 2);
-            lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(myInfo_Complementar_3_Complemento_Tributo, 48, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(myInfo_Complementar_3_Complemento_Tributo, 50, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             
             lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(myReservado, 2, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             lRetorno = lRetorno + Funcoes.Texto.Pegar_Texto_Largura_Fixa(myOcorrencias, 10);

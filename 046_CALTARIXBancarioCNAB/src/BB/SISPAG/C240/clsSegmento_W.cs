@@ -130,8 +130,8 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
             Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myInfo_Complementar_2, 80, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //Add[TributaryId], X(02)
             Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myInfo_Complementar_3_Identificacao_Tributo, 2);
-            //Add[TributaryInf], X(48)
-            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myInfo_Complementar_3_Complemento_Tributo, 48, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            //Add[TributaryInf], X(50)
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myInfo_Complementar_3_Complemento_Tributo, 50, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //BitValue[reserved], X(02)
             Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myReservado, 2, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //Occurrence, X(10)
