@@ -784,9 +784,9 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
 
             lRetorno = "";
             lRetorno = lRetorno + Texto.Pegar_Texto_Largura_Fixa(myReceita, 6, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            // The enum's integer value goes through the text formatter with a space fill. It
-            // therefore does not get the zero fill that N5 to N7 use for their int type field.
-            lRetorno = lRetorno + Texto.Pegar_Texto_Largura_Fixa(((int) myTipo_Identificacao_Contribuinte).ToString(), 2, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            // The enum's integer value goes through the numeric formatter with a zero fill, the
+            // same as N5 to N7 use for their int type field.
+            lRetorno = lRetorno + Texto.Pegar_Numero_Largura_Fixa((int) myTipo_Identificacao_Contribuinte, 0, 2, '0');
             // No fill character is passed here, so the helper's default applies. This differs from
             // the explicit '0' used for the same field in N5 to N7.
             lRetorno = lRetorno + Texto.Pegar_Numero_Largura_Fixa(myIdentificacao_Contribuinte, 0, 14);

@@ -106,7 +106,7 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
             //....., N8, RECEITA, 9(06)
             Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myReceita, 6, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             //....., N8, TIPO INSCRICAO, 9(02), TIPO INSCRICAO DECLARANTE(contribuinte)
-            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myTipo_Identificacao_Contribuinte).ToString(), 2, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa((int)myTipo_Identificacao_Contribuinte, 0, 2, '0');
             //....., N8, NUMERO OR CNPJ BASE, 9(14), NUMERO INSCTICAO DECLARANTE
             Texto += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myIdentificacao_Contribuinte, 0, 14);
             //....., N8, INSCRICAO ESTADUAL MUNICIPIO DECLARACAO, 9(08)
