@@ -51,6 +51,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
         public string Empresa_CC_Conta_Numero { get => myEmpresa_CC_Conta_Numero; set => myEmpresa_CC_Conta_Numero = value; }
         public string Empresa_CC_Conta_DV { get => myEmpresa_CC_Conta_DV; set => myEmpresa_CC_Conta_DV = value; }
         public string Empresa_CC_DV { get => myEmpresa_CC_DV; set => myEmpresa_CC_DV = value; }
+        public string Empresa_Nome { get => myEmpresa_Nome; set => myEmpresa_Nome = value; }
         public string Informacao_01 { get => myInformacao_01; set => myInformacao_01 = value; }
         public string Endereco_Empresa_Logradouro { get => myEndereco_Empresa_Logradouro; set => myEndereco_Empresa_Logradouro = value; }
         public string Endereco_Empresa_Numero { get => myEndereco_Empresa_Numero; set => myEndereco_Empresa_Numero = value; }

@@ -136,6 +136,11 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
             get { return myEmpresa_CC_DV; }
             set { myEmpresa_CC_DV = value; }
         }
+        public string Empresa_Nome
+        {
+            get { return myEmpresa_Nome; }
+            set { myEmpresa_Nome = value; }
+        }
         public string Informacao_01
         {
             get { return myInformacao_01; }

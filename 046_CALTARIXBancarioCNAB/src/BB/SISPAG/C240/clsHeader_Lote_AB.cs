@@ -56,6 +56,7 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
         public string Empresa_CC_Conta_Numero { get { return this.myEmpresa_CC_Conta_Numero; } set { this.myEmpresa_CC_Conta_Numero = value; } }
         public string Empresa_CC_Conta_DV { get { return this.myEmpresa_CC_Conta_DV; } set { this.myEmpresa_CC_Conta_DV = value; } }
         public string Empresa_CC_DV { get { return this.myEmpresa_CC_DV; } set { this.myEmpresa_CC_DV = value; } }
+        public string Empresa_Nome { get { return this.myEmpresa_Nome; } set { this.myEmpresa_Nome = value; } }
         public string Informacao_01 { get { return this.myInformacao_01; } set { this.myInformacao_01 = value; } }
         public string Endereco_Empresa_Logradouro { get { return this.myEndereco_Empresa_Logradouro; } set { this.myEndereco_Empresa_Logradouro = value; } }
         public string Endereco_Empresa_Numero { get { return this.myEndereco_Empresa_Numero; } set { this.myEndereco_Empresa_Numero = value; } }
