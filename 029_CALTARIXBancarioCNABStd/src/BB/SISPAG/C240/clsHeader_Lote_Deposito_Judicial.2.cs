@@ -192,6 +192,9 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
                 this.myReservado_Empresa, 20, ' ');
 
             conteudo += Texto.Pegar_Texto_Largura_Fixa(
+                this.myBrancos, 12, ' ');
+
+            conteudo += Texto.Pegar_Texto_Largura_Fixa(
                 this.myIdentificacao, 3, ' ');
 
             // These trailing fields pad with '0', unlike the space-padded text fields before them,
