@@ -156,9 +156,9 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
                 conta,
                 12, '0');
 
-            // The account check digit is appended unpadded, so an empty value drops a column and a
-            // longer one adds columns, shifting every field after it.
-            conteudo += myEmpresa_Conta_Corrente_Conta_DV;
+            // The account check digit is fitted to 1 column, like the branch check digit.
+            conteudo += Texto.Pegar_Texto_Largura_Fixa(
+                this.myEmpresa_Conta_Corrente_Conta_DV, 1, '0');
 
             // The constant "0" supplies exactly one column.
             conteudo += Empresa_Conta_Corrente_DV;
