@@ -31,8 +31,8 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
         private string myEmpresa_Conta_Corrente_Agencia_DV = string.Empty;
         private string myEmpresa_Conta_Corrente_Conta_Numero;
         /// <summary>
-        /// Written as is, with no fill or cut. It must hold exactly one character, or every later
-        /// column moves; the empty default makes the line one character short.
+        /// Filled or cut to exactly one character when the line is built, so later columns keep
+        /// their place.
         /// </summary>
         private string myEmpresa_Conta_Corrente_Conta_DV = string.Empty;
 
@@ -148,8 +148,8 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
         public override string ToString()
         {
             // Accents are removed only after the whole line is built, so address and name text
-            // need no cleaning beforehand. Servico_Tipo_Operacao, Servico_Tipo_Pagamento and the
-            // two check digits are joined without width handling. Any change in their length moves
+            // need no cleaning beforehand. Servico_Tipo_Operacao, Servico_Tipo_Pagamento and
+            // Empresa_Conta_Corrente_DV are joined without width handling. Any change in their length moves
             // every field after them.
             return  Texto.Remover_Acentos(
                 Texto.Pegar_Texto_Largura_Fixa(Controle_Codigo_BB, 3) +
@@ -171,7 +171,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
                 Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(Empresa_Conta_Corrente_Agencia_Codigo), 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
                 Texto.Pegar_Texto_Largura_Fixa(Empresa_Conta_Corrente_Agencia_DV, 1, '0') +
                 Texto.Pegar_Texto_Largura_Fixa(Texto.Pegar_Numeros(Empresa_Conta_Corrente_Conta_Numero), 12, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
-                Empresa_Conta_Corrente_Conta_DV +
+                Texto.Pegar_Texto_Largura_Fixa(Empresa_Conta_Corrente_Conta_DV, 1, '0') +
                 Empresa_Conta_Corrente_DV +
                 Texto.Pegar_Texto_Largura_Fixa(Empresa_Nome, 30, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
                 Texto.Pegar_Texto_Largura_Fixa(Informacao_1, 40, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
