@@ -378,6 +378,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
             arquivo += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio_Arquivo_Teste, 2, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
 
             arquivo += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Conta_Corrente_Agencia_Codigo.ToString(), 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            arquivo += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Conta_Corrente_Agencia_DV, 1, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             arquivo += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Conta_Corrente_Conta_Numero.ToString(), 12, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
             // This value is appended directly, so it must be exactly one character. The empty
             // default adds nothing and moves every later field one position left.
