@@ -220,6 +220,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
                 CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio_Reservado_Banco, 5, ' ', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita) +
                 CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio_Arquivo_Teste, 2, ' ', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita) +
                 CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Conta_Corrente_Agencia_Codigo.ToString(), 5, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
+                CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Conta_Corrente_Agencia_DV, 1, ' ', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita) +
                 CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Conta_Corrente_Conta_Numero.ToString(), 12, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
                 myEmpresa_Conta_Corrente_Conta_DV +
                 myEmpresa_Conta_Corrente_DV.ToString() +
