@@ -199,15 +199,12 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240 {
             myResultado += Pegar_Texto_Largura_Fixa(((int)myFavorecido_Camara).ToString(), 3, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             myResultado += Pegar_Numero_Largura_Fixa(myFavorecido_Banco, 0, 3);
             myResultado += Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_Agencia_Codigo.ToString(), 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            // The agency check digit is appended unpadded. It must be exactly one character, or
-            // every later column shifts. A null value adds nothing and shifts the line the same
-            // way.
-            myResultado += myFavorecido_Conta_Corrente_Agencia_DV;
+            // The agency check digit and the two below are each cut or padded to exactly one
+            // character, so an unset or longer value still keeps the line at 240.
+            myResultado += Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_Agencia_DV ?? string.Empty, 1);
             myResultado += Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_Conta_Numero.ToString(), 12, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            // The account and combined check digits are also appended raw. Each must be set to
-            // exactly one character, since null or empty values shorten the line.
-            myResultado += myFavorecido_Conta_Corrente_Conta_DV;
-            myResultado += myFavorecido_Conta_Corrente_DV;
+            myResultado += Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_Conta_DV ?? string.Empty, 1);
+            myResultado += Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_DV ?? string.Empty, 1);
             myResultado += Pegar_Texto_Largura_Fixa(myFavorecido_Nome, 30, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
             myResultado += Pegar_Texto_Largura_Fixa(myCredito_Seu_Numero, 20, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
             // The format string yields eight characters in ddMMyyyy order, for example 5 March

@@ -248,13 +248,12 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
 			strRetorno += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myFavorecido_Camara).ToString(), 3, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.e_Direita); // 018 a 020 Câmara Centralizadora 
 			strRetorno += CALTARIX.Funcoes.Texto.Pegar_Numero_Largura_Fixa(myFavorecido_Banco, 0, 3); // 021 a 023 Código do Banco do Favorecido, Depositante ou Remetente 
 			strRetorno += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_Agencia_Codigo.ToString(), 5, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.e_Direita); // 024 a 028 Código da Agência do Favorecido, Depositante ou Remetente 
-			// Appended as is, with no padding. This value and the two check digits below must each
-			// be exactly one character to keep the line at 240. Concatenating a null adds nothing
-			// and pulls every later column one place left.
-			strRetorno += myFavorecido_Conta_Corrente_Agencia_DV; // 029 a 029 DV (Código Verificador da Agência) do Favorecido, Depositante ou Remetente 
+			// This value and the two check digits below are each cut or padded to exactly one
+			// character, so an unset or longer value still keeps the line at 240.
+			strRetorno += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_Agencia_DV ?? string.Empty, 1); // 029 a 029 DV (Código Verificador da Agência) do Favorecido, Depositante ou Remetente 
 			strRetorno += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_Conta_Numero.ToString(), 12, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.e_Direita); // 030 a 041 Conta Corrente do Favorecido, Depositante ou Remetente 
-			strRetorno += myFavorecido_Conta_Corrente_Conta_DV; // 042 a 042 DV (Código Verificador da Conta Corrente) do Favorecido, Depositante ou Remetente 
-			strRetorno += myFavorecido_Conta_Corrente_DV; // 043 a 043 DV da Ag./Conta do Favorecido, Depositante ou Remetente 
+			strRetorno += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_Conta_DV ?? string.Empty, 1); // 042 a 042 DV (Código Verificador da Conta Corrente) do Favorecido, Depositante ou Remetente 
+			strRetorno += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myFavorecido_Conta_Corrente_DV ?? string.Empty, 1); // 043 a 043 DV da Ag./Conta do Favorecido, Depositante ou Remetente 
 			strRetorno += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myFavorecido_Nome, 30, ' ', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.e_Esquerda); // 044 a 073 Nome do Favorecido, Depositante ou Remetente 
 			strRetorno += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCredito_Seu_Numero, 20, ' ', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.e_Esquerda); // 074 a 093 Seu Número 
 			// The custom format always gives eight digits for years 1000 onward, so no padding is
