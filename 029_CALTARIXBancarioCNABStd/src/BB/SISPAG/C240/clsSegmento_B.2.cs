@@ -198,8 +198,8 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240 {
             // The constant zero adds the single character "0".
             myResultado += myAviso;
             myResultado += Pegar_Texto_Largura_Fixa(myCodigo_UG_Centralizadora.ToString(), 6, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            // The ISPB is right-aligned in eight columns and padded with spaces, not zeros.
-            myResultado += Pegar_Texto_Largura_Fixa(myIdentificacao_Banco_ISPB.ToString(), 8, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            // The ISPB is right-aligned in eight columns and left-padded with zeros.
+            myResultado += Pegar_Texto_Largura_Fixa(myIdentificacao_Banco_ISPB.ToString(), 8, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             return Texto.Remover_Acentos(myResultado);
         }
     }

@@ -244,10 +244,10 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
 			strRetorno += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myDados_Complementares_Codigo_Documento_Favorecido, 15, ' '); // 211 a 225 Código do Favorecido 
 			// The constant 0 fills column 226 with one character.
 			strRetorno += Aviso.ToString(); // 226 a 226 Aviso ao Favorecido 
-			// The UG code is zero-filled to 6 columns and the ISPB identifier space-filled to 8,
+			// The UG code is zero-filled to 6 columns and the ISPB identifier zero-filled to 8,
 			// so the line ends exactly at column 240.
 			strRetorno += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_UG_Centralizadora.ToString(), 6, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.e_Direita); // 227 a 232 Código da UG Centralizadora 
-			strRetorno += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myIdentificacao_Banco_ISPB.ToString(), 8, ' ', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.e_Direita); // 233 a 240 Identificação do Banco no ISPB 
+			strRetorno += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myIdentificacao_Banco_ISPB.ToString(), 8, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.e_Direita); // 233 a 240 Identificação do Banco no ISPB 
 
             // Accent stripping runs after assembly, so address text may be set with accents.
             return CALTARIX.Funcoes.Texto.Remover_Acentos(strRetorno);
