@@ -40,9 +40,9 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
         /// </summary>
         clsTipos_Enum.eTipo_Inscricao_Pagador myDados_Pagador_Inscricao_Tipo;
         /// <summary>
-        /// The three inscription numbers start as null, and ToString calls .ToString() on each of
-        /// them. All three must be set before the line is built, or a NullReferenceException is
-        /// thrown. Each takes 15 characters filled with '0'.
+        /// The payer and payee inscription numbers start as null, and ToString calls .ToString() on
+        /// each of them. Both must be set before the line is built, or a NullReferenceException is
+        /// thrown. The guarantor number starts empty. Each takes 15 characters filled with '0'.
         /// </summary>
         private string myDados_Pagador_Inscricao_Numero;
         /// <summary>
@@ -53,7 +53,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
         private string myDados_Beneficiario_Inscricao_Numero;
         private string myDados_Beneficiario_Nome = string.Empty;
         clsTipos_Enum.eTipo_Inscricao_Pagador_Avalista myDados_Pagador_Avalista_Inscricao_Tipo;
-        private string myDados_Pagador_Avalista_Inscricao_Numero;
+        private string myDados_Pagador_Avalista_Inscricao_Numero = string.Empty;
         private string myDados_Pagador_Avalista_Nome = string.Empty;
         /// <summary>
         /// This takes the last 53 characters, positions 188 to 240, and closes the line at 240.
