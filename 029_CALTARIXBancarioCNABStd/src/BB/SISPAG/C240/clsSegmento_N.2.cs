@@ -93,6 +93,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240 {
             mySaida += Texto.Pegar_Texto_Largura_Fixa(Controle_Registro, 1);
             // Record sequence within the batch, left-padded with zeros to 5 digits.
             mySaida += Texto.Pegar_Texto_Largura_Fixa(myServico_Registro_Lote.ToString(), 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.eEsquerda);
+            mySaida += Texto.Pegar_Texto_Largura_Fixa(myServico_Segmento, 1);
             // The movement type enum goes out as a single digit, so its values must stay between 0
             // and 9.
             mySaida += Texto.Pegar_Numero_Largura_Fixa((int)myServico_Tipo_Movimento, 0, 1);
