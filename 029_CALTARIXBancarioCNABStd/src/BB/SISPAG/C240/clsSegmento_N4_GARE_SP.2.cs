@@ -130,12 +130,12 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
 
             // The installment or notification number is zero-padded on the left to 13 digits.
             mySaida += Texto.Pegar_Texto_Largura_Fixa(myNumero_Parcela_Notificacao.ToString(), 13, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.eEsquerda);
-            // The revenue, interest and fine amounts are each 15 digits with 2 implied decimals,
+            // The revenue amount is 15 digits and the interest and fine amounts are 14 digits, each with 2 implied decimals,
             // written in that order, which differs from the principal, fine, interest order in N2.
             mySaida += Texto.Pegar_Numero_Largura_Fixa(myValor_Receita, 2, 15, '0');
-            mySaida += Texto.Pegar_Numero_Largura_Fixa(myValor_Juros_Encargos, 2, 15, '0');
+            mySaida += Texto.Pegar_Numero_Largura_Fixa(myValor_Juros_Encargos, 2, 14, '0');
 
-            mySaida += Texto.Pegar_Numero_Largura_Fixa(myValor_Multa, 2, 15, '0');
+            mySaida += Texto.Pegar_Numero_Largura_Fixa(myValor_Multa, 2, 14, '0');
 
             // Only one filler position is left after the amounts.
             mySaida += Texto.Pegar_Texto_Largura_Fixa(myCNAB, 1, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.eDireita);

@@ -142,8 +142,8 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
                  .Append(Texto.Pegar_Texto_Largura_Fixa(myNumero_Parcela_Notificacao.ToString(), 13, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda))
 
                  .Append(Texto.Pegar_Numero_Largura_Fixa(myValor_Receita, 2, 15, '0'))
-                 .Append(Texto.Pegar_Numero_Largura_Fixa(myValor_Juros_Encargos, 2, 15, '0'))
-                 .Append(Texto.Pegar_Numero_Largura_Fixa(myValor_Multa, 2, 15, '0'))
+                 .Append(Texto.Pegar_Numero_Largura_Fixa(myValor_Juros_Encargos, 2, 14, '0'))
+                 .Append(Texto.Pegar_Numero_Largura_Fixa(myValor_Multa, 2, 14, '0'))
                  .Append(Texto.Pegar_Texto_Largura_Fixa(myCNAB, 1,' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita))
                .ToString())
                 );

@@ -70,11 +70,12 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
             _Retorno += myPeriodo_Referencia.ToString("MMyyyy");
             // Zero-filled to 13 columns like the other identifier fields.
             _Retorno += Textos.Pegar_Texto_Largura_Fixa(myNumero_Parcela_Notificacao.ToString(), 13, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            // The three amounts are zero-filled to 15 columns each with 2 decimals. Their order
+            // The revenue amount is zero-filled to 15 columns and the interest and fine amounts to
+            // 14, each with 2 decimals. Their order
             // (revenue, interest, fine) differs from the federal slips.
             _Retorno += Textos.Pegar_Numero_Largura_Fixa(myValor_Receita, 2, 15, '0');
-            _Retorno += Textos.Pegar_Numero_Largura_Fixa(myValor_Juros_Encargos, 2, 15, '0');
-            _Retorno += Textos.Pegar_Numero_Largura_Fixa(myValor_Multa, 2, 15, '0');
+            _Retorno += Textos.Pegar_Numero_Largura_Fixa(myValor_Juros_Encargos, 2, 14, '0');
+            _Retorno += Textos.Pegar_Numero_Largura_Fixa(myValor_Multa, 2, 14, '0');
             // A single-column filler at the end of the line.
             _Retorno += Textos.Pegar_Texto_Largura_Fixa(myCNAB, 1);
 
