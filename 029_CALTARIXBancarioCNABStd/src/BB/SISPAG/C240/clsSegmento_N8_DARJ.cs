@@ -96,9 +96,9 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
 			String str = "";
 
 			str += Texto.Pegar_Texto_Largura_Fixa(myReceita, 6, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
-			// The enum is written as its integer value, e.g. CPF becomes "2" padded to two
+			// The enum is written as its integer value, e.g. CPF becomes "02", zero-padded to two
 			// columns.
-			str += Texto.Pegar_Texto_Largura_Fixa(((int)myTipo_Identificacao_Contribuinte).ToString(), 2, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+			str += Texto.Pegar_Numero_Largura_Fixa((int)myTipo_Identificacao_Contribuinte, 0, 2);
 			str += Texto.Pegar_Numero_Largura_Fixa(myIdentificacao_Contribuinte, 0, 14);
 			str += Texto.Pegar_Texto_Largura_Fixa(myIE_Municipio_Declaracao, 8, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
 			// Origem is padded as text with '0' to 16 columns.
