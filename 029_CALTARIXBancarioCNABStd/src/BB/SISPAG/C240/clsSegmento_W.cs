@@ -102,9 +102,9 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
 			str += Texto.Pegar_Texto_Largura_Fixa(myInfo_Complementar_1, 80, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
 			str += Texto.Pegar_Texto_Largura_Fixa(myInfo_Complementar_2, 80, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
 			str += Texto.Pegar_Texto_Largura_Fixa(myInfo_Complementar_3_Identificacao_Tributo, 2);
-			// The 48-column tax complement follows the fixed "01" identifier; a segment W1
+			// The 50-column tax complement follows the fixed "01" identifier; a segment W1
 			// fragment can be supplied here as text.
-			str += Texto.Pegar_Texto_Largura_Fixa(myInfo_Complementar_3_Complemento_Tributo, 48, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+			str += Texto.Pegar_Texto_Largura_Fixa(myInfo_Complementar_3_Complemento_Tributo, 50, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
 			str += Texto.Pegar_Texto_Largura_Fixa(myReservado, 2, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
 			str += Texto.Pegar_Texto_Largura_Fixa(myOcorrencias, 10);
 
