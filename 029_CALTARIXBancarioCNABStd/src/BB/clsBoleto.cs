@@ -39,8 +39,8 @@ namespace CALTARIX.Bancario.CNAB.Std.BB {
 
             // Validar os dados informados
             var convenioApenasDigitos = convenio.CALTARIX_Pegar_Numeros();
-            // The convenio is only length-checked. The free field is built from the nosso número
-            // alone, which per the message holds the 7-digit convenio plus a 10-digit sequence.
+            // The convenio is length-checked here and placed before a nosso número of up to 10
+            // digits, so the 17 positions hold the 7-digit convenio plus a 10-digit sequence.
             if (convenioApenasDigitos.Length != TAM_CONVENIO) {
                 oRetorno.Erro = "Convenio invalido. Esta modalidade atende apenas convenio de " + TAM_CONVENIO.ToString() + " posicoes, e o informado tem " + convenioApenasDigitos.Length.ToString() + ".";
                 return oRetorno;
@@ -53,11 +53,15 @@ namespace CALTARIX.Bancario.CNAB.Std.BB {
             }
             carteiraSegura = carteiraSegura.CALTARIX_Preencher_Zeros(TAM_CARTEIRA);
 
-            // From 1 to 17 digits accepted. Shorter values are padded to 17 positions.
+            // From 1 to 17 digits accepted. Up to 10 digits are the sequence and get the convenio in
+            // front; other shorter values are padded to 17 positions.
             string nossoNumeroSeguro = nosso_numero.CALTARIX_Pegar_Numeros();
             if (nossoNumeroSeguro.Length == 0 || nossoNumeroSeguro.Length > TAM_NOSSO_NUMERO) {
                 oRetorno.Erro = "Nosso numero invalido. Esperado ate " + TAM_NOSSO_NUMERO.ToString() + " digitos numericos (convenio de " + TAM_CONVENIO.ToString() + " mais sequencial de " + TAM_VALOR.ToString() + ").";
                 return oRetorno;
+            }
+            if (nossoNumeroSeguro.Length <= TAM_VALOR) {
+                nossoNumeroSeguro = convenioApenasDigitos + nossoNumeroSeguro.CALTARIX_Preencher_Zeros(TAM_VALOR);
             }
             nossoNumeroSeguro = nossoNumeroSeguro.CALTARIX_Preencher_Zeros(TAM_NOSSO_NUMERO);
 
