@@ -55,8 +55,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
         private clsTipos_Enum.eCodigo_Protesto myCodigo_Protesto = clsTipos_Enum.eCodigo_Protesto.Nao_Protestar;
         private clsTipos_Enum.ePrazo_Protesto myPrazo_Protesto = clsTipos_Enum.ePrazo_Protesto.Nao_Protestar;
         /// <summary>
-        /// Written with zero fill to 2 positions, so this 1-character default takes up two
-        /// positions in the record.
+        /// Written in 1 position, keeping the last digit, so both "1" and "01" are written as 1.
         /// </summary>
         private string myCodigo_Baixa_Devolucao = "0";
         private string myPrazo_Baixa_Devolucao = String.Empty;
@@ -345,9 +344,12 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
                 mystring += "A";
             mystring += myData_Emissao_Titulo.ToString("ddMMyyyy");
             mystring += Texto.Pegar_Texto_Largura_Fixa(((int)myJuros_Mora_Codigo).ToString(), 1);
-            // Unlike the discount date, there is no MinValue guard here. An unset interest date is
-            // written as 01010001.
-            mystring += myJuros_Data_Mora.ToString("ddMMyyyy");
+            // Like the discount date, an unset interest date is written as eight zeros instead of
+            // 01010001.
+            if (myJuros_Data_Mora == DateTime.MinValue)
+                mystring += "00000000";
+            else
+                mystring += myJuros_Data_Mora.ToString("ddMMyyyy");
             // The value is written in the same 2-decimal, 15-position form as the amount.
             mystring += Texto.Pegar_Numero_Largura_Fixa(myJuros_Mora_Percentual, 2, 15);
             mystring += Texto.Pegar_Texto_Largura_Fixa(((int)myDesconto_Codigo).ToString(), 1);
@@ -361,10 +363,10 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
             mystring += Texto.Pegar_Numero_Largura_Fixa(myValor_Abatimento, 2, 15);
             mystring += Texto.Pegar_Texto_Largura_Fixa(myUso_Empresa_Beneficiario, 25);
             mystring += Texto.Pegar_Texto_Largura_Fixa(((int)myCodigo_Protesto).ToString(), 1);
-            // The "0" format writes the protest term as one digit. A two-digit enum value would
-            // overflow the slot before being fitted to width 1.
-            mystring += Texto.Pegar_Texto_Largura_Fixa(((int)myPrazo_Protesto).ToString("0"), 1);
-            mystring += Texto.Pegar_Texto_Largura_Fixa(myCodigo_Baixa_Devolucao, 2, '0');
+            // The "00" format writes the protest term as two digits. For example, a value of 5 is
+            // written as 05.
+            mystring += Texto.Pegar_Texto_Largura_Fixa(((int)myPrazo_Protesto).ToString("00"), 2);
+            mystring += Texto.Pegar_Texto_Largura_Fixa(myCodigo_Baixa_Devolucao, 1, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             mystring += Texto.Pegar_Texto_Largura_Fixa(myPrazo_Baixa_Devolucao, 3);
             mystring += Texto.Pegar_Texto_Largura_Fixa(((int)myCodigo_Moeda).ToString("00"), 2);
             mystring += Texto.Pegar_Texto_Largura_Fixa(myNumero_Contrato, 10);
