@@ -284,7 +284,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
 
         /// <summary>
         /// Enum fields are written as their numeric values, so renumbering an enum changes the
-        /// file. Only the discount date turns DateTime.MinValue into eight zeros; the other dates
+        /// file. Only the discount and interest dates turn DateTime.MinValue into eight zeros; the other dates
         /// are always formatted ddMMyyyy. Aceite writes N only for Nao_Aceite and A for every other
         /// value.
         /// </summary>
@@ -351,7 +351,10 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
             // 118-118 Código do Juros
             retorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myJuros_Mora_Codigo).ToString(), 1);
             // 119-126 Data de Juros
-            retorno += myJuros_Data_Mora.ToString("ddMMyyyy");
+            if (myJuros_Data_Mora == DateTime.MinValue)
+                retorno += "00000000";
+            else
+                retorno += myJuros_Data_Mora.ToString("ddMMyyyy");
             // 127-141 Juros
             retorno += Funcoes.Texto.Pegar_Numero_Largura_Fixa(myJuros_Mora_Percentual, 2, 15);
             // 142-142 Código do Desconto
@@ -371,10 +374,10 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
             retorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myUso_Empresa_Beneficiario, 25);
             // 221-221 Código de protesto
             retorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myCodigo_Protesto).ToString("0"), 1);
-            // 222-222 Prazo para protesto
-            retorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myPrazo_Protesto).ToString("0"), 1);
-            // 223-224 Código p/ Baixa/Devolução
-            retorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Baixa_Devolucao, 2, '0');
+            // 222-223 Prazo para protesto
+            retorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myPrazo_Protesto).ToString("00"), 2);
+            // 224-224 Código p/ Baixa/Devolução
+            retorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Baixa_Devolucao, 1, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.EsquerdaNumero);
             // 225-227 Número de dias baixa/Devolução
             retorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myPrazo_Baixa_Devolucao, 3);
             // 228-229 Código da moeda
