@@ -156,12 +156,12 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
             mystring += Texto.Pegar_Texto_Largura_Fixa(myPagador_UF, 2);
             mystring += Texto.Pegar_Texto_Largura_Fixa(((int)mySacador_Avalista_Tipo_Inscricao).ToString(), 1);
             // When there is no guarantor, 15 zeros are written regardless of
-            // Sacador_Avalista_Numero_Inscricao. Otherwise the number is space-filled to 15, not
-            // zero-filled like the payer's.
+            // Sacador_Avalista_Numero_Inscricao. Otherwise the number is zero-filled to 15, like
+            // the payer's.
             if (mySacador_Avalista_Tipo_Inscricao == clsTipos_Enum.eTipo_Inscricao_Empresa.NAO)
                 mystring += "000000000000000";
             else
-                mystring += Texto.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Numero_Inscricao, 15, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+                mystring += Texto.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Numero_Inscricao, 15, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             mystring += Texto.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Nome, 40, ' ');
             mystring += Texto.Pegar_Texto_Largura_Fixa(myCodigo_Banco_Correspondente_Compensacao, 3);
             mystring += Texto.Pegar_Texto_Largura_Fixa(myNosso_Numero_Banco_Correspondente, 20, ' ');

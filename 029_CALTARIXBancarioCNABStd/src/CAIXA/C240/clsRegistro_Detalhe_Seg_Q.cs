@@ -299,7 +299,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
             {
                 // Only this branch uses the stored number. Its width must stay 15 to match the
                 // literal in the other branch.
-                Arquivo += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Numero_Inscricao, 15, ' ', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+                Arquivo += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Numero_Inscricao, 15, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             }
 
 

@@ -147,8 +147,8 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240
             }
             else
             {
-                // Filled with spaces, not with zeros as the payer number is.
-                myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.mySacador_Avalista_Numero_Inscricao, 15, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+                // Filled with zeros on the left, as the payer number is.
+                myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.mySacador_Avalista_Numero_Inscricao, 15, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             }
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.mySacador_Avalista_Nome, 40, ' ');
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myCodigo_Banco_Correspondente_Compensacao, 3);
