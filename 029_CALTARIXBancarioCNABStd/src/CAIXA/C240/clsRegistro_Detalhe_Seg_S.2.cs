@@ -156,7 +156,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
 
         /// <summary>
         /// Builds the segment S line from fixed-width pieces. The shared part is 3+4+1+5+1+1+2+1 =
-        /// 18 characters. Frente and Verso add 2+2+78 = 82, giving 100 in all; every other print
+        /// 18 characters. Frente and Verso add 2+140+2+78 = 222, giving 240 in all; every other print
         /// type adds 5×40+22 = 222, giving 240.
         /// </summary>
         public override string ToString()
@@ -180,7 +180,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
             //IDENTIFICACAO DE IMPRESAO - FRENTE - FRENTE E VERSO - VERSO - CORPO e FICHA ENTREGA
             mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myTipo_Impressao).ToString("0"), 1);
 
-            // Frente and Verso carry only a line number and a font code; every other value,
+            // Frente and Verso carry a line number, the message and a font code; every other value,
             // Frente/Verso included, is written as the five client information lines. Adding an
             // enum member sends it to the default branch.
             switch (myTipo_Impressao)
@@ -189,6 +189,8 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
                 case clsTipos_Enum.eIdentificacao_Impressao.Verso:
                     //FICHA DE EXIGENCIAS - NUMERO DE LINHAS IMPRESSA CN
                     mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myNumero_Briridor_Impressa, 2);
+                    //MENSAGEM A SER IMPRESSA
+                    mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myMensagem, 140);
                     //TIPO DA FONTE
                     mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myTipo_Fonte, 2);
                     //COMPLEMENTO TIPO DE REGISTRO
