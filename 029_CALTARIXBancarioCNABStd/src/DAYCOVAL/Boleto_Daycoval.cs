@@ -60,7 +60,7 @@ namespace CALTARIX.Bancario.CNAB.Std.DAYCOVAL
 			// Field 1 is 3 + 1 + 5 digits plus a check digit. Fields 2 and 3 take the next two
 			// 10-digit slices of the free field. Field 4 is the barcode DAC at index 4. Field 5 is
 			// factor plus amount.
-			sCampo1 = myParametro.BancoCorrespondente + myParametro.Moeda + myParametro.ComposicaoCampoLivreCodigoBarra.Substring(0, 5) + Digito_Verificador(myParametro.Compensacao + myParametro.Moeda + myParametro.ComposicaoCampoLivreCodigoBarra.Substring(0, 5));
+			sCampo1 = myParametro.BancoCorrespondente + myParametro.Moeda + myParametro.ComposicaoCampoLivreCodigoBarra.Substring(0, 5) + Digito_Verificador(myParametro.BancoCorrespondente + myParametro.Moeda + myParametro.ComposicaoCampoLivreCodigoBarra.Substring(0, 5));
 			sCampo2 = myParametro.ComposicaoCampoLivreCodigoBarra.Substring(5, 10) + Digito_Verificador(myParametro.ComposicaoCampoLivreCodigoBarra.Substring(5, 10));
 			sCampo3 = myParametro.ComposicaoCampoLivreCodigoBarra.Substring(15, 10) + Digito_Verificador(myParametro.ComposicaoCampoLivreCodigoBarra.Substring(15, 10));
 			sCampo4 = myParametro.CodigoBarra.Substring(4, 1);
