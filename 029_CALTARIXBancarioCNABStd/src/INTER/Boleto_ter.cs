@@ -83,8 +83,8 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER
             myParametro.NossoNumeroCalculado = myParametro.NossoNumero + sDV_Nosso_Numero;
             string sComposicao_Campo_Livre = myParametro.CodigoAgenciaCooperativa + myParametro.Carteira + myParametro.Operacao + myParametro.NossoNumeroCalculado;
 
-            // The time of day is not stripped, and Convert.ToInt32 rounds the fractional day count
-            // to the nearest whole number. Example: 2000-07-04 at midnight gives 1 day + 1000 =
+            // The time of day is stripped and whole days are counted; after 9999 the factor
+            // starts again at 1000. Example: 2000-07-04 at any hour gives 1 day + 1000 =
             // 1001.
             myParametro.FatorVencimento = fator_Data(myParametro.Vencimento).ToString();
 
@@ -249,7 +249,11 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER
             // The factor is 1000 on this date; 2000-07-13 gives 1010.
             DateTime EpocaFator = new DateTime(2000, 7, 3);
 
-            return Convert.ToInt32(((Data - EpocaFator).TotalDays + 1000));
+            int iFator = (Data.Date - EpocaFator).Days + 1000;
+            while (iFator > 9999)
+                iFator = iFator - 9000;
+
+            return iFator;
         }
 
         private DateTime Data_Fator(int fator)
