@@ -98,7 +98,7 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER.C400
             vnfe += Texto.Pegar_Numero_Largura_Fixa(myValor_Titulo, 2, 13);
             // The access key gets 44 positions, the length of an NF-e access key.
             vnfe += Texto.Pegar_Texto_Largura_Fixa(myChave_Acesso_Nfe, 44, ' ');
-            vnfe += Texto.Pegar_Texto_Largura_Fixa(myBrancos_1, 313, ' ');
+            vnfe += Texto.Pegar_Texto_Largura_Fixa(myBrancos_1, 302, ' ');
             // Line sequence in the last six positions, set by the caller like the other lines.
             vnfe += Texto.Pegar_Numero_Largura_Fixa(myNumero_Sequencial, 0, 6);
 
