@@ -277,9 +277,9 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER
         }
 
         /// <summary>
-        /// The due-date factor is the number of days since 2000-07-03 plus 1000. That date gives
-        /// 1000 and 2000-07-13 gives 1010. A time of day on Data shifts TotalDays, and
-        /// Convert.ToInt32 rounds the fraction.
+        /// The due-date factor is the number of days since 2000-07-03 plus 1000, restarting at 1000
+        /// after 9999. That date gives
+        /// 1000 and 2000-07-13 gives 1010. Only the date part of Data counts.
         /// </summary>
         private int fator_Data(DateTime Data)
         {
@@ -288,7 +288,8 @@ namespace CALTARIX.Bancario.CNAB.Std.INTER
             DateTime DataUm;
             DataUm = new System.DateTime(2000, 7, 3);
 
-            Retorno = Convert.ToInt32((Data - DataUm).TotalDays + (double)1000);
+            Retorno = Convert.ToInt32((Data.Date - DataUm).TotalDays + (double)1000);
+            if (Retorno > 9999) Retorno = (Retorno - 10000) % 9000 + 1000;
             return Retorno;
         }
         /// <summary>
