@@ -207,12 +207,12 @@ namespace CALTARIX.Bancario.CNAB.Std.ITAU.SISPAG.C240
 
 
     /// <summary>
-    /// The segment code here defaults to "A" like the previous record type.
+    /// The segment code here defaults to "B".
     /// </summary>
     public class clsSegmento_B : clsControle
     {
         private int myNumero_Registro = 0;
-        private string myCodigo_Segmento = "A";
+        private string myCodigo_Segmento = "B";
         private string mybrancos = string.Empty;
         private int tipo_Inscricao_Favorecido = 0;
         private string myNumero_Inscricao_Favorecido = string.Empty;

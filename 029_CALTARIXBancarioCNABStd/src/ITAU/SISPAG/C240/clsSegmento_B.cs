@@ -9,7 +9,7 @@ namespace CALTARIX.Bancario.CNAB.Std.ITAU.SISPAG.C240
     {
         //_________________________________Propriedades
         #region PROPRIEDADES
-        private string myCodigo_Segmento = "A";
+        private string myCodigo_Segmento = "B";
         /// <summary>
         /// Sequence inside the lote. It starts at 0 and is never advanced here.
         /// </summary>
