@@ -156,7 +156,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
             if (myAceite == clsTipos_Enum.eIdentificacao_Titulo.Nao_Aceite) sRegistro += "N"; else sRegistro += "A";
             sRegistro += myData_Emissao_Titulo.ToString("ddMMyyyy");
             sRegistro += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myJuros_Mora_Codigo).ToString(), 1);
-            sRegistro += myJuros_Data_Mora.ToString("ddMMyyyy");
+            if (myJuros_Data_Mora == System.DateTime.MinValue) sRegistro += "00000000"; else sRegistro += myJuros_Data_Mora.ToString("ddMMyyyy");
             sRegistro += Funcoes.Texto.Pegar_Numero_Largura_Fixa(myJuros_Mora_Percentual, 2, 15);
             sRegistro += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myDesconto_Codigo).ToString(), 1);
             // An unset discount date (MinValue) is written as eight zeros, meaning there is no

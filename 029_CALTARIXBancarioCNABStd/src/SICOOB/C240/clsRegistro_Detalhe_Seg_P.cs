@@ -158,8 +158,8 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
       // Positions 63-100: document number (15), due date (8), title value (15, two implied
       // decimals).
       texto += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myNum_Documento, 15, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-      // Written as is, so a date left at DateTime.MinValue prints as 01010001; only the discount
-      // date maps MinValue to zeros.
+      // Written as is, so a date left at DateTime.MinValue prints as 01010001; only the interest
+      // and discount dates map MinValue to zeros.
       texto += myData_Vencimento.ToString("ddMMyyyy");
       texto += Funcoes.Texto.Pegar_Numero_Largura_Fixa(myValor_Titulo, 2, 15);
 
@@ -181,7 +181,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
       texto += myData_Emissao_Titulo.ToString("ddMMyyyy");
 
       texto += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((Int32)myJuros_Mora_Codigo).ToString(), 1);
-      texto += myJuros_Data_Mora.ToString("ddMMyyyy");
+      texto += myJuros_Data_Mora == DateTime.MinValue ? "00000000" : myJuros_Data_Mora.ToString("ddMMyyyy");
       texto += Funcoes.Texto.Pegar_Numero_Largura_Fixa(myJuros_Mora_Percentual, 2, 15);
 
       texto += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((Int32)myDesconto_Codigo).ToString(), 1);
