@@ -76,8 +76,8 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
             sRegistro += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myPagador_UF, 2);
             sRegistro += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)mySacador_Avalista_Tipo_Inscricao).ToString(), 1);
             // When there is no guarantor, the number is fifteen zeros; otherwise it is
-            // space-padded on the left, not zero-padded like the payer's number.
-            if (mySacador_Avalista_Tipo_Inscricao == clsTipos_Enum.eTipo_Inscricao_Empresa.NAO) sRegistro += "000000000000000"; else sRegistro += Funcoes.Texto.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Numero_Inscricao, 15, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            // zero-padded on the left, like the payer's number.
+            if (mySacador_Avalista_Tipo_Inscricao == clsTipos_Enum.eTipo_Inscricao_Empresa.NAO) sRegistro += "000000000000000"; else sRegistro += Funcoes.Texto.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Numero_Inscricao, 15, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             sRegistro += Funcoes.Texto.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Nome, 40, ' ');
             sRegistro += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCodigo_Banco_Correspondente_Compensacao, 3);
             sRegistro += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myNosso_Numero_Banco_Correspondente, 20, ' ');
