@@ -238,7 +238,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICOOB.C240
 			u += Texto.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Descontada_Valor, 2, 17);
 			// The notice number fills 8 columns either way, so the record length does not depend
 			// on which branch runs.
-			if (myNumero_Aviso == decimal.Zero)
+			if (myNumero_Aviso != decimal.Zero)
 				u += Texto.Pegar_Numero_Largura_Fixa(myNumero_Aviso, 0, 8);
 			else
 				u += Texto.Pegar_Texto_Largura_Fixa("", 8, ' ');
