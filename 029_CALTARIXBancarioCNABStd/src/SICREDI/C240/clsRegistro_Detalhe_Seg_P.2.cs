@@ -437,7 +437,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
             if (myAceite == clsTipos_Enum.eIdentificacao_Titulo.Nao_Aceite) lStr += "N"; else lStr += "A";
             lStr += myData_Emissao_Titulo.ToString("ddMMyyyy");
             lStr += Texto.Pegar_Texto_Largura_Fixa(((int)myJuros_Mora_Codigo).ToString(), 1);
-            lStr += myJuros_Data_Mora.ToString("ddMMyyyy");
+            if (myJuros_Data_Mora == DateTime.MinValue) lStr += "00000000"; else lStr += myJuros_Data_Mora.ToString("ddMMyyyy");
             lStr += Texto.Pegar_Numero_Largura_Fixa(myJuros_Mora_Percentual, 2, 15);
             lStr += Texto.Pegar_Texto_Largura_Fixa(((int)myDesconto_Codigo).ToString(), 1);
             // An unset discount date becomes eight zeros, which is the value expected when code

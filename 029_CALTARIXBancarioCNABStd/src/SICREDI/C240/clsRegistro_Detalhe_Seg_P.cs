@@ -353,9 +353,8 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
             // shortened value. The 15-column field then gets '0' filler.
             myNum_Documento = myNum_Documento.Substring(Math.Max(0, myNum_Documento.Length - 10));
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(myNum_Documento, 15, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            // The due date is written as-is, so an unset date comes out as "01010001".
-            // Juros_Data_Mora below behaves the same way; only the discount date has a zero
-            // fallback.
+            // The due date is written as-is, so an unset date comes out as "01010001". Only
+            // Juros_Data_Mora and the discount date below have a zero fallback.
             sRetorno += myData_Vencimento.ToString("ddMMyyyy");
             // Amounts here and below use two decimal places in 15 columns.
             sRetorno += Texto.Pegar_Numero_Largura_Fixa(myValor_Titulo, 2, 15);
@@ -375,7 +374,14 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
             sRetorno += myData_Emissao_Titulo.ToString("ddMMyyyy");
 
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(((int)myJuros_Mora_Codigo).ToString(), 1);
-            sRetorno += myJuros_Data_Mora.ToString("ddMMyyyy");
+            if (myJuros_Data_Mora == DateTime.MinValue)
+            {
+                sRetorno += "00000000";
+            }
+            else
+            {
+                sRetorno += myJuros_Data_Mora.ToString("ddMMyyyy");
+            }
             sRetorno += Texto.Pegar_Numero_Largura_Fixa(myJuros_Mora_Percentual, 2, 15);
 
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(((int)myDesconto_Codigo).ToString(), 1);

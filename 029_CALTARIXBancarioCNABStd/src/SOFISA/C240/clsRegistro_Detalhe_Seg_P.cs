@@ -284,8 +284,8 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240
             this.myNum_Documento = this.myNum_Documento.Substring(Math.Max(0, this.myNum_Documento.Length - 10));
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myNum_Documento, 15, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
             // This date has no zero fallback, unlike the discount date, so an unset value writes
-            // DateTime.MinValue as "01010001". The issue date and the interest date below follow
-            // the same rule.
+            // DateTime.MinValue as "01010001". The issue date below follows the same rule; the
+            // interest date gets zeros like the discount date.
             myRetorno += this.myData_Vencimento.ToString("ddMMyyyy");
             myRetorno += Funcoes.Texto.Pegar_Numero_Largura_Fixa(this.myValor_Titulo, 2, 15);
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.myAgencia_Cobradora, 5);
@@ -302,7 +302,14 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240
             }
             myRetorno += myData_Emissao_Titulo.ToString("ddMMyyyy");
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)this.myJuros_Mora_Codigo).ToString(), 1);
-            myRetorno += this.myJuros_Data_Mora.ToString("ddMMyyyy");
+            if (this.myJuros_Data_Mora == DateTime.MinValue)
+            {
+                myRetorno += "00000000";
+            }
+            else
+            {
+                myRetorno += this.myJuros_Data_Mora.ToString("ddMMyyyy");
+            }
             myRetorno += Funcoes.Texto.Pegar_Numero_Largura_Fixa(this.myJuros_Mora_Percentual, 2, 15);
             myRetorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)this.myDesconto_Codigo).ToString(), 1);
             // An unset discount date (DateTime.MinValue) is sent as eight zeros instead of
