@@ -96,7 +96,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
         //18.32/ POS: 154-154/ LEV: 01/ TAM: 001/ TIPO: Num/ [N]/ REQ: CND / Campo AK 
         //Informar somente se o Cliente for Sacador / Avalista. 
         //Informar Zero (sem cpf ou cnpj) para os demais.
-        private clsTipos_Enum.eTipo_Inscricao_Empresa mySacador_Avalista_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
+        private clsTipos_Enum.eTipo_Inscricao_Empresa mySacador_Avalista_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.NAO;
         public clsTipos_Enum.eTipo_Inscricao_Empresa Sacador_Avalista_Tipo_Inscricao
         {
             get { return mySacador_Avalista_Tipo_Inscricao; }

@@ -81,10 +81,10 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
         }
 
         /// <summary>
-        /// The default is CNPJ, so a line without a guarantor still writes the CNPJ code and a
-        /// space-filled number unless the type is set to Nao_Informado.
+        /// The default is NAO, so a line without a guarantor writes the zero type and fifteen
+        /// zeros.
         /// </summary>
-        private clsTipos_Enum.eTipo_Inscricao_Empresa mySacador_Avalista_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
+        private clsTipos_Enum.eTipo_Inscricao_Empresa mySacador_Avalista_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao_Empresa.NAO;
 
         public clsTipos_Enum.eTipo_Inscricao_Empresa Sacador_Avalista_Tipo_Inscricao
         {
@@ -168,15 +168,15 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(myPagador_UF, 2);
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(((int)mySacador_Avalista_Tipo_Inscricao).ToString(), 1);
 
-            // Nao_Informado writes fifteen zeros whatever the number holds. Any other type uses
-            // space filler, unlike the zero-filled payer number.
+            // Nao_Informado writes fifteen zeros whatever the number holds. Any other type is
+            // zero-filled on the left, like the payer number.
             if (mySacador_Avalista_Tipo_Inscricao == clsTipos_Enum.eTipo_Inscricao_Empresa.NAO)
             {
                 sRetorno += "000000000000000";
             }
             else
             {
-                sRetorno += Texto.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Numero_Inscricao, 15, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+                sRetorno += Texto.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Numero_Inscricao, 15, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             }
 
             sRetorno += Texto.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Nome, 40, ' ');
