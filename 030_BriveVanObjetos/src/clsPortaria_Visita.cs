@@ -310,7 +310,7 @@ namespace BriveVan.Objetos
         private void _Carregar_Campos(DataSet dsQry)
         {
             // Only the first row is read. A NULL check-out converts to an empty string, and in
-            // that case the previous Saida is left as it was and is not reset.
+            // that case Saida is reset to DateTime.MinValue.
             myCarregado = true;
             myID = dsQry.Tables[0].Rows[0]["vistt_id"].ToString();
             myVistt_cont_id = dsQry.Tables[0].Rows[0]["vistt_cont_id"].ToString();
@@ -320,6 +320,10 @@ namespace BriveVan.Objetos
             if (dsQry.Tables[0].Rows[0]["vistt_saida"].ToString() != string.Empty)
             {
                 mySaida = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["vistt_saida"]);
+            }
+            else
+            {
+                mySaida = DateTime.MinValue;
             }
             myMotivo_Visita = dsQry.Tables[0].Rows[0]["vistt_motivo_visita"].ToString();
             myVeiculo_Modelo = dsQry.Tables[0].Rows[0]["vistt_veiculo_modelo"].ToString();

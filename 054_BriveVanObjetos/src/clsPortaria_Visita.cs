@@ -301,19 +301,22 @@ namespace BriveVan.Objetos
 
         private void _Carregar_Campos(DataSet dsQry)
         {
-            // myAnfitriao and myContato are not reset here, so objects cached before the load
-            // remain and Salvar prefers them over the loaded keys.
+            // myContato is not reset here, so a contact cached before the load remains and
+            // Salvar prefers it over the loaded key.
             myCarregado = true;
             this.myID = dsQry.Tables[0].Rows[0]["vistt_id"].ToString();
             this.myVistt_cont_id = dsQry.Tables[0].Rows[0]["vistt_cont_id"].ToString();
             this.myEmpresa = dsQry.Tables[0].Rows[0]["vistt_empresa"].ToString();
             this.myVistt_anfitriao_empl_fkey = dsQry.Tables[0].Rows[0]["vistt_anfitriao_empl_fkey"].ToString();
+            this.myAnfitriao = null;
             // Entrada is cast directly, so the column must not be NULL.
             this.myEntrada = (DateTime)(dsQry.Tables[0].Rows[0]["vistt_entrada"]);
-            // A NULL exit reads as an empty string, so the cast is skipped and mySaida keeps its
-            // current value, DateTime.MinValue on a new object.
+            // A NULL exit reads as an empty string, so the cast is skipped and mySaida is reset
+            // to DateTime.MinValue.
             if(dsQry.Tables[0].Rows[0]["vistt_saida"].ToString() != string.Empty)
                 this.mySaida = (DateTime)(dsQry.Tables[0].Rows[0]["vistt_saida"]);
+            else
+                this.mySaida = DateTime.MinValue;
             this.myMotivo_Visita = dsQry.Tables[0].Rows[0]["vistt_motivo_visita"].ToString();
             this.myVeiculo_Modelo = dsQry.Tables[0].Rows[0]["vistt_veiculo_modelo"].ToString();
             this.myVeiculo_Placa = dsQry.Tables[0].Rows[0]["vistt_veiculo_placa"].ToString();

@@ -298,12 +298,17 @@ namespace BriveVan
                 myVistt_cont_id = dsQry.Tables[0].Rows[0]["vistt_cont_id"].ToString();
                 myEmpresa = dsQry.Tables[0].Rows[0]["vistt_empresa"].ToString();
                 myVistt_anfitriao_empl_fkey = dsQry.Tables[0].Rows[0]["vistt_anfitriao_empl_fkey"].ToString();
+                myAnfitriao = null;
                 myEntrada = (DateTime)dsQry.Tables[0].Rows[0]["vistt_entrada"];
                 // A NULL exit comes back as DBNull, whose text is empty. In that case mySaida
-                // keeps whatever it held before.
+                // is reset to DateTime.MinValue.
                 if (dsQry.Tables[0].Rows[0]["vistt_saida"].ToString() != string.Empty)
                 {
                     mySaida = (DateTime)dsQry.Tables[0].Rows[0]["vistt_saida"];
+                }
+                else
+                {
+                    mySaida = DateTime.MinValue;
                 }
                 myMotivo_Visita = dsQry.Tables[0].Rows[0]["vistt_motivo_visita"].ToString();
                 myVeiculo_Modelo = dsQry.Tables[0].Rows[0]["vistt_veiculo_modelo"].ToString();
