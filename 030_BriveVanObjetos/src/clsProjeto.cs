@@ -616,9 +616,13 @@ namespace BriveVan.Objetos
             this.Codigo = dsQry.Tables[0].Rows[0]["proj_docu_numb"].ToString();
             this.Descricao = dsQry.Tables[0].Rows[0]["proj_descricao"].ToString();
             this.Nome = dsQry.Tables[0].Rows[0]["proj_nome"].ToString();
-            // Start, creation and change dates, and the expected volume, are converted without a
-            // null check, so the row must carry them or the conversion throws.
-            this.Data_Inicio = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["proj_data_inicio"].ToString());
+            // A NULL start date maps back to DateTime.MinValue. Creation and change dates, and the
+            // expected volume, are converted without a null check, so the row must carry them or
+            // the conversion throws.
+            if (!string.IsNullOrWhiteSpace(dsQry.Tables[0].Rows[0]["proj_data_inicio"].ToString()))
+                this.Data_Inicio = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["proj_data_inicio"].ToString());
+            else
+                this.Data_Inicio = DateTime.MinValue;
 
             // A NULL column gives an empty string through ToString, which is mapped back to the
             // DateTime.MinValue marker.

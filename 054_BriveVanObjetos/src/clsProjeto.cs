@@ -495,9 +495,11 @@ namespace BriveVan.Objetos
             Codigo = dsQry.Tables[0].Rows[0]["proj_docu_numb"].ToString();
             Descricao = dsQry.Tables[0].Rows[0]["proj_descricao"].ToString();
             Nome = dsQry.Tables[0].Rows[0]["proj_nome"].ToString();
-            // This date has no empty check, unlike the two below. An empty value makes
-            // Convert.ToDateTime throw a FormatException.
-            Data_Inicio = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["proj_data_inicio"].ToString());
+            // A NULL start date maps back to DateTime.MinValue, like the two below.
+            if (!String.IsNullOrWhiteSpace(dsQry.Tables[0].Rows[0]["proj_data_inicio"].ToString()))
+                Data_Inicio = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["proj_data_inicio"].ToString());
+            else
+                Data_Inicio = DateTime.MinValue;
             if (!String.IsNullOrWhiteSpace(dsQry.Tables[0].Rows[0]["proj_data_encerramento"].ToString()))
                 Data_Conclusao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["proj_data_encerramento"].ToString());
             else

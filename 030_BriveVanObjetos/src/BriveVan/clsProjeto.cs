@@ -131,13 +131,14 @@ namespace BriveVan
 					}
 					return myCliente;
 				}
-				// Unlike Status_Projeto, setting null keeps the old key, but Salvar sends NULL
-				// because the cached object is null.
+				// As with Status_Projeto, setting null clears the key, so Salvar sends NULL.
 				set
 				{
 					myCliente = value;
 					if (value != null)
 						myProj_cust_fkey = myCliente.ID;
+					else
+						myProj_cust_fkey = string.Empty;
 				}
 			}
 			private string myProj_tproj_id = string.Empty;
@@ -169,6 +170,8 @@ namespace BriveVan
 					myTipo_Projeto = value;
 					if (value != null)
 						myProj_tproj_id = myTipo_Projeto.ID;
+					else
+						myProj_tproj_id = string.Empty;
 				}
 			}
 			private string myProj_empl_fkey = string.Empty;
@@ -200,6 +203,8 @@ namespace BriveVan
 					myFuncionario = value;
 					if (value != null)
 						myProj_empl_fkey = myFuncionario.ID;
+					else
+						myProj_empl_fkey = string.Empty;
 				}
 			}
 			private string myProj_stprj_id = string.Empty;
@@ -364,15 +369,14 @@ namespace BriveVan
 				qryStored_Procedure.Adicionar_Parametro("@sessa_id", SqlDbType.Int, mySessao.ID);
 				qryStored_Procedure.Adicionar_Parametro("@proj_nome", SqlDbType.VarChar, Nome);
 				qryStored_Procedure.Adicionar_Parametro("@proj_descricao", SqlDbType.VarChar, Descricao);
-				// Only the loaded related objects are sent, not the key fields. A record loaded
-				// with Carregar whose Responsavel, Cliente, Tipo_Projeto, Cultura or
-				// Status_Projeto was never read saves NULL or the default for that key.
-				if (myFuncionario != null)
-					qryStored_Procedure.Adicionar_Parametro("@proj_empl_fkey", SqlDbType.Char, myFuncionario.ID);
+				// The key fields are sent, so a record loaded with Carregar keeps its relations
+				// even if the related properties were never read.
+				if (!string.IsNullOrWhiteSpace(myProj_empl_fkey))
+					qryStored_Procedure.Adicionar_Parametro("@proj_empl_fkey", SqlDbType.Char, myProj_empl_fkey);
 				else
 					qryStored_Procedure.Adicionar_Parametro("@proj_empl_fkey", SqlDbType.Char, DBNull.Value);
 				// DateTime.MinValue marks an empty date and is stored as NULL. _Carregar_Campos
-				// maps NULL back to MinValue for the closing and approval dates.
+				// maps NULL back to MinValue for each of these dates.
 				if (Data_Inicio != DateTime.MinValue)
 					qryStored_Procedure.Adicionar_Parametro("@proj_data_inicio", SqlDbType.DateTime, Data_Inicio);
 				else
@@ -381,20 +385,20 @@ namespace BriveVan
 					qryStored_Procedure.Adicionar_Parametro("@proj_data_encerramento", SqlDbType.DateTime, Data_Conclusao);
 				else
 					qryStored_Procedure.Adicionar_Parametro("@proj_data_encerramento", SqlDbType.DateTime, DBNull.Value);
-				if (myCliente != null)
-					qryStored_Procedure.Adicionar_Parametro("@proj_cust_fkey", SqlDbType.Char, myCliente.ID);
+				if (!string.IsNullOrWhiteSpace(myProj_cust_fkey))
+					qryStored_Procedure.Adicionar_Parametro("@proj_cust_fkey", SqlDbType.Char, myProj_cust_fkey);
 				else
 					qryStored_Procedure.Adicionar_Parametro("@proj_cust_fkey", SqlDbType.Char, DBNull.Value);
 				if (Data_Aprovacao != DateTime.MinValue)
 					qryStored_Procedure.Adicionar_Parametro("@proj_data_aprovacao", SqlDbType.DateTime, Data_Aprovacao);
 				else
 					qryStored_Procedure.Adicionar_Parametro("@proj_data_aprovacao", SqlDbType.DateTime, DBNull.Value);
-				if (myCultura != null)
-					qryStored_Procedure.Adicionar_Parametro("@proj_cultura", SqlDbType.VarChar, myCultura.ID);
+				if (!string.IsNullOrWhiteSpace(myProj_cultura))
+					qryStored_Procedure.Adicionar_Parametro("@proj_cultura", SqlDbType.VarChar, myProj_cultura);
 				else
 					qryStored_Procedure.Adicionar_Parametro("@proj_cultura", SqlDbType.VarChar, "pt-BR");
-				if (myTipo_Projeto != null)
-					qryStored_Procedure.Adicionar_Parametro("@proj_tproj_id", SqlDbType.Int, myTipo_Projeto.ID);
+				if (!string.IsNullOrWhiteSpace(myProj_tproj_id))
+					qryStored_Procedure.Adicionar_Parametro("@proj_tproj_id", SqlDbType.Int, myProj_tproj_id);
 				else
 					qryStored_Procedure.Adicionar_Parametro("@proj_tproj_id", SqlDbType.Int, DBNull.Value);
 				// The probability key is sent from the field, so it survives a save even if the
@@ -404,8 +408,8 @@ namespace BriveVan
 				else
 					qryStored_Procedure.Adicionar_Parametro("@proj_cpfpb_id", SqlDbType.Int, DBNull.Value);
 				qryStored_Procedure.Adicionar_Parametro("@proj_volume_previsto", SqlDbType.Decimal, Volume_Previsto_Valor);
-				if (myStatus_Projeto != null)
-					qryStored_Procedure.Adicionar_Parametro("@proj_stprj_id", SqlDbType.Int, myStatus_Projeto.ID);
+				if (!string.IsNullOrWhiteSpace(myProj_stprj_id))
+					qryStored_Procedure.Adicionar_Parametro("@proj_stprj_id", SqlDbType.Int, myProj_stprj_id);
 				else
 					qryStored_Procedure.Adicionar_Parametro("@proj_stprj_id", SqlDbType.Int, DBNull.Value);
 				try
@@ -493,9 +497,11 @@ namespace BriveVan
 				Codigo = dsQry.Tables[0].Rows[0]["proj_docu_numb"].ToString();
 				Descricao = dsQry.Tables[0].Rows[0]["proj_descricao"].ToString();
 				Nome = dsQry.Tables[0].Rows[0]["proj_nome"].ToString();
-				// The start date is converted without a NULL check, so a row with a NULL start
-				// date makes Convert.ToDateTime fail on the empty string.
-				Data_Inicio = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["proj_data_inicio"].ToString());
+				// A NULL start date maps back to MinValue, like the other dates.
+				if (!string.IsNullOrWhiteSpace(dsQry.Tables[0].Rows[0]["proj_data_inicio"].ToString()))
+					Data_Inicio = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["proj_data_inicio"].ToString());
+				else
+					Data_Inicio = DateTime.MinValue;
 				if (!string.IsNullOrWhiteSpace(dsQry.Tables[0].Rows[0]["proj_data_encerramento"].ToString()))
 					Data_Conclusao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["proj_data_encerramento"].ToString());
 				else
@@ -597,8 +603,8 @@ namespace BriveVan
 					objProjeto.ID = string.Empty;
 
 					// Reading each lazy property and assigning it back forces the related record
-					// to load, so Salvar, which reads only the loaded objects and not the key
-					// fields, sends the same foreign keys for the copy. Cultura, status and
+					// to load; Salvar sends the key fields, so the copy keeps the same foreign
+					// keys. Cultura, status and
 					// probability are not reassigned here.
 					objProjeto.Responsavel = objProjeto.Responsavel;
 					objProjeto.Cliente = objProjeto.Cliente;
