@@ -37,7 +37,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
             set
             {
                 myCALTARIX_Admin_Contrato_Servico = value;
-                myCifdb_conts_id = myCALTARIX_Admin_Contrato_Servico?.ID;
+                myCifdb_conts_id = myCALTARIX_Admin_Contrato_Servico?.ID ?? string.Empty;
             }
         }
 

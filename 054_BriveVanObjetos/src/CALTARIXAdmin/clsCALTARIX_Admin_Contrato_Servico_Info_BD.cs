@@ -58,7 +58,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
             set
             {                
                 this.myCALTARIX_Admin_Contrato_Servico = value;
-                this.myCifdb_conts_id = this.myCALTARIX_Admin_Contrato_Servico?.ID;
+                this.myCifdb_conts_id = this.myCALTARIX_Admin_Contrato_Servico?.ID ?? string.Empty;
             }
         }
         public new string ID { get => myID;  set => myID = value; }
