@@ -33,7 +33,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
             // related-object getters below follow the same pattern.
             get
             {
-                if (myCALTARIX_Situacao == null && myCocrr_cocst_id != string.Empty)
+                if (myCALTARIX_Situacao == null && !string.IsNullOrEmpty(myCocrr_cocst_id))
                 {
                     // Reuses the ticket's connection when it is already open, so the load joins
                     // any transaction in progress. Otherwise it opens its own connection from the
@@ -54,8 +54,8 @@ namespace BriveVan.Objetos.CALTARIXAdmin
                 }
                 return myCALTARIX_Situacao;
             }
-            // Setting null stores a null key, not an empty string. The getter then skips loading
-            // because null differs from string.Empty, and Salvar sends NULL only for the keys it
+            // Setting null stores a null key, not an empty string. The getters check their keys with
+            // IsNullOrEmpty, so they skip loading, and Salvar sends NULL only for the keys it
             // checks with IsNullOrEmpty.
             set
             {
@@ -68,7 +68,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         {
             get
             {
-                if (myResponsavel == null && myCocrr_responsavel_empl_fkey != string.Empty)
+                if (myResponsavel == null && !string.IsNullOrEmpty(myCocrr_responsavel_empl_fkey))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -97,7 +97,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         {
             get
             {
-                if (myInteressado == null && myCocrr_interessado_empl_fkey != string.Empty)
+                if (myInteressado == null && !string.IsNullOrEmpty(myCocrr_interessado_empl_fkey))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -126,7 +126,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         {
             get
             {
-                if (myProjeto == null && myCocrr_proj_fkey != string.Empty)
+                if (myProjeto == null && !string.IsNullOrEmpty(myCocrr_proj_fkey))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -155,7 +155,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         {
             get
             {
-                if (mySolicitante == null && myCocrr_solicitante_cont_id != string.Empty)
+                if (mySolicitante == null && !string.IsNullOrEmpty(myCocrr_solicitante_cont_id))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -184,7 +184,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         {
             get
             {
-                if (myCALTARIX_Ocorrencia_Tipo == null && myCocrr_caotp_id != string.Empty)
+                if (myCALTARIX_Ocorrencia_Tipo == null && !string.IsNullOrEmpty(myCocrr_caotp_id))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -213,7 +213,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         {
             get
             {
-                if (myCALTARIX_Contrato == null && myCocrr_conts_id != string.Empty)
+                if (myCALTARIX_Contrato == null && !string.IsNullOrEmpty(myCocrr_conts_id))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -363,8 +363,8 @@ namespace BriveVan.Objetos.CALTARIXAdmin
             if (objProc.Retorno_DataSet.Tables[0].Rows.Count > 0)
             {
                 _Carregar_Campos(objProc.Retorno_DataSet);
-                // Observers are appended to the existing list, not replacing it. Calling Carregar
-                // twice on the same object duplicates every watcher.
+                // The observer list is cleared and refilled, so Carregar can be called again on
+                // the same object.
                 _Carregar_Observadores();
                 // Replaces Dados_Atendimento_Retroativo on every successful load, even when the
                 // ticket has no retroactive visit. In that case all values stay at zero and
@@ -432,6 +432,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
 
             // Each watcher gets its own Carregar call on the shared connection, one round trip per
             // watcher after the list query.
+            Observadores.Clear();
             foreach(DataRow oRow in objProc.Retorno_DataSet.Tables[0].Rows)
             {
                 clsCALTARIX_Admin_Ocorrencia_Observadores oObservador = new clsCALTARIX_Admin_Ocorrencia_Observadores(mySessao, myConexao);
