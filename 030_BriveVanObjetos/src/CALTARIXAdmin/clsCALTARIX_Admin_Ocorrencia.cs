@@ -90,7 +90,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
             {
                 // The related object is loaded once, on first read, and cached until the property
                 // is set or the record is reloaded.
-                if (myCALTARIX_Situacao == null && myCocrr_cocst_id != String.Empty)
+                if (myCALTARIX_Situacao == null && !String.IsNullOrEmpty(myCocrr_cocst_id))
                 {
                     // An open connection is shared with the child object; otherwise the child
                     // opens its own connection from the connection string and closes it after
@@ -124,7 +124,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         {
             get
             {
-                if (myResponsavel == null && myCocrr_responsavel_empl_fkey != String.Empty)
+                if (myResponsavel == null && !String.IsNullOrEmpty(myCocrr_responsavel_empl_fkey))
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
@@ -153,7 +153,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         {
             get
             {
-                if (myInteressado == null && myCocrr_interessado_empl_fkey != String.Empty)
+                if (myInteressado == null && !String.IsNullOrEmpty(myCocrr_interessado_empl_fkey))
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
@@ -182,7 +182,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         {
             get
             {
-                if (myProjeto == null && myCocrr_proj_fkey != String.Empty)
+                if (myProjeto == null && !String.IsNullOrEmpty(myCocrr_proj_fkey))
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
@@ -211,7 +211,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         {
             get
             {
-                if (mySolicitante == null && myCocrr_solicitante_cont_id != String.Empty)
+                if (mySolicitante == null && !String.IsNullOrEmpty(myCocrr_solicitante_cont_id))
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
@@ -240,7 +240,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         {
             get
             {
-                if (myCALTARIX_Ocorrencia_Tipo == null && myCocrr_caotp_id != String.Empty)
+                if (myCALTARIX_Ocorrencia_Tipo == null && !String.IsNullOrEmpty(myCocrr_caotp_id))
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
@@ -269,7 +269,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         {
             get
             {
-                if (myCALTARIX_Contrato == null && myCocrr_conts_id != String.Empty)
+                if (myCALTARIX_Contrato == null && !String.IsNullOrEmpty(myCocrr_conts_id))
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
@@ -456,6 +456,8 @@ namespace BriveVan.Objetos.CALTARIXAdmin
             objQry.Adicionar_Parametro("@coobs_cocrr_id", SqlDbType.Int, ID);
 
             myConexao.Carregar_Stored_Procedure(objQry);
+
+            this.Observadores.Clear();
 
             foreach (DataRow r in objQry.Retorno_DataSet.Tables[0].Rows)
             {

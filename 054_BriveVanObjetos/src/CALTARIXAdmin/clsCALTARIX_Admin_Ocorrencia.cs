@@ -25,7 +25,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
                 // as empty strings from the load, so they land here as "none". The object is
                 // reused on an open connection; otherwise it is loaded on its own connection,
                 // which is closed afterwards.
-                if (myCALTARIX_Contrato == null && myCocrr_conts_id != String.Empty)
+                if (myCALTARIX_Contrato == null && !String.IsNullOrEmpty(myCocrr_conts_id))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -56,7 +56,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         {
             get
             {
-                if (myCALTARIX_Ocorrencia_Tipo == null && myCocrr_caotp_id != String.Empty)
+                if (myCALTARIX_Ocorrencia_Tipo == null && !String.IsNullOrEmpty(myCocrr_caotp_id))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -87,7 +87,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         {
             get
             {
-                if (mySolicitante == null && myCocrr_solicitante_cont_id != String.Empty)
+                if (mySolicitante == null && !String.IsNullOrEmpty(myCocrr_solicitante_cont_id))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -118,7 +118,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         {
             get
             {
-                if (myProjeto == null && myCocrr_proj_fkey != String.Empty)
+                if (myProjeto == null && !String.IsNullOrEmpty(myCocrr_proj_fkey))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -153,7 +153,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         {
             get
             {
-                if (myResponsavel == null && myCocrr_responsavel_empl_fkey != String.Empty)
+                if (myResponsavel == null && !String.IsNullOrEmpty(myCocrr_responsavel_empl_fkey))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -184,7 +184,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         {
             get
             {
-                if (myCALTARIX_Situacao == null && myCocrr_cocst_id != String.Empty)
+                if (myCALTARIX_Situacao == null && !String.IsNullOrEmpty(myCocrr_cocst_id))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -255,7 +255,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
         {
             get
             {
-                if (myInteressado == null && myCocrr_interessado_empl_fkey != String.Empty)
+                if (myInteressado == null && !String.IsNullOrEmpty(myCocrr_interessado_empl_fkey))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -405,6 +405,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
             // observers cost 4 procedure calls in all.
             myConexao.Carregar_Stored_Procedure(clsStoredProcedure);
 
+            Observadores.Clear();
             foreach (DataRow myRow in clsStoredProcedure.Retorno_DataSet.Tables[0].Rows)
             {
                 clsCALTARIX_Admin_Ocorrencia_Observadores objObservador = new clsCALTARIX_Admin_Ocorrencia_Observadores(mySessao, myConexao);
