@@ -53,9 +53,9 @@ namespace BriveVan.Objetos.CALTARIXAdmin
       set
       {
         myOcorrencia = value;
-        // Setting null stores a null key, not an empty string, so the getter's empty-string check
-        // passes and no lazy load follows.
-        myCocit_cocrr_id = myOcorrencia?.ID;
+        // Setting null stores an empty key, so the getter's empty-string check fails and no lazy
+        // load follows.
+        myCocit_cocrr_id = myOcorrencia?.ID ?? string.Empty;
       }
     }
     public clsFuncionario Agente
@@ -83,7 +83,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
       set
       {
         myAgente = value;
-        myCocit_agente_empl_fkey = myAgente?.ID;
+        myCocit_agente_empl_fkey = myAgente?.ID ?? string.Empty;
       }
     }
     public clsContato Usuario_Cliente
@@ -111,7 +111,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
       set
       {
         myUsuario_Cliente = value;
-        myCocit_usuario_cont_id = myUsuario_Cliente?.ID;
+        myCocit_usuario_cont_id = myUsuario_Cliente?.ID ?? string.Empty;
       }
     }
     public DateTime Data
@@ -178,8 +178,8 @@ namespace BriveVan.Objetos.CALTARIXAdmin
       }
       else
       {
-        xQry = new CALTARIX.Stored_Procedure("sp_clsClasse_Salvar_Atualizar");
-        xQry.Adicionar_Parametro("@campo_id", SqlDbType.Int, ID, false);
+        xQry = new CALTARIX.Stored_Procedure("sp_ADMIN_clsCALTARIX_Admin_Ocorrencia_Interacao_Salvar_Atualizar");
+        xQry.Adicionar_Parametro("@cocit_id", SqlDbType.Int, ID, false);
       }
 
       // Reads the cached field directly, not the lazy property, so an occurrence must have been
