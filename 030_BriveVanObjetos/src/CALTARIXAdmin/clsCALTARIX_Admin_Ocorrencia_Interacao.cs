@@ -54,9 +54,9 @@ namespace BriveVan.Objetos.CALTARIXAdmin
       set
       {
         // Keeps the cached instance and the stored ID in step, so the getter returns this instance
-        // instead of loading again. Assigning null sets the stored ID to null.
+        // instead of loading again. Assigning null sets the stored ID to an empty string.
         myOcorrencia = value;
-        myCocit_cocrr_id = myOcorrencia?.ID;
+        myCocit_cocrr_id = myOcorrencia?.ID ?? string.Empty;
       }
     }
 
@@ -95,7 +95,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
       set
       {
         myAgente = value;
-        myCocit_agente_empl_fkey = myAgente?.ID;
+        myCocit_agente_empl_fkey = myAgente?.ID ?? string.Empty;
       }
     }
 
@@ -133,7 +133,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
       set
       {
         myUsuario_Cliente = value;
-        myCocit_usuario_cont_id = myUsuario_Cliente?.ID;
+        myCocit_usuario_cont_id = myUsuario_Cliente?.ID ?? string.Empty;
       }
     }
 
@@ -248,8 +248,8 @@ namespace BriveVan.Objetos.CALTARIXAdmin
       else
       {
         // Atualização da instância.
-        objSP = new CALTARIX.Stored_Procedure("sp_clsClasse_Salvar_Atualizar");
-        objSP.Adicionar_Parametro("@campo_id", SqlDbType.Int, ID);
+        objSP = new CALTARIX.Stored_Procedure("sp_ADMIN_clsCALTARIX_Admin_Ocorrencia_Interacao_Salvar_Atualizar");
+        objSP.Adicionar_Parametro("@cocit_id", SqlDbType.Int, ID);
       }
 
       // Parâmetros da classe

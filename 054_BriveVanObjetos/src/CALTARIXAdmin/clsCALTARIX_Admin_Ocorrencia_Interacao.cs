@@ -46,7 +46,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
             set
             {
                 myOcorrencia = value;
-                myCocit_cocrr_id = myOcorrencia?.ID;
+                myCocit_cocrr_id = myOcorrencia?.ID ?? string.Empty;
             }
         }
 
@@ -77,7 +77,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
             set
             {
                 myAgente = value;
-                myCocit_agente_empl_fkey = myAgente?.ID;
+                myCocit_agente_empl_fkey = myAgente?.ID ?? string.Empty;
             }
         }
 
@@ -108,7 +108,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
             set
             {
                 myUsuario_Cliente = value;
-                myCocit_usuario_cont_id = myUsuario_Cliente?.ID;
+                myCocit_usuario_cont_id = myUsuario_Cliente?.ID ?? string.Empty;
             }
         }
 
@@ -173,8 +173,8 @@ namespace BriveVan.Objetos.CALTARIXAdmin
             }
             else
             {
-                clsStoredProcedure = new Stored_Procedure("sp_clsClasse_Salvar_Atualizar");
-                clsStoredProcedure.Adicionar_Parametro("@campo_id", SqlDbType.Int, ID);
+                clsStoredProcedure = new Stored_Procedure("sp_ADMIN_clsCALTARIX_Admin_Ocorrencia_Interacao_Salvar_Atualizar");
+                clsStoredProcedure.Adicionar_Parametro("@cocit_id", SqlDbType.Int, ID);
             }
 
             // This reads the backing field, not the property. Ocorrencia must therefore have been
