@@ -495,6 +495,15 @@ namespace BriveVan.Objetos.CAT
             {
                 myFiit_Pkey = dsQry.Tables[0].Rows[0]["rict_fiit_fkey"].ToString();
             }
+            if (dsQry.Tables[0].Rows[0]["rict_consumida_fiit_fkey"] != System.DBNull.Value)
+            {
+                myFiit_Pkey_Consumida = dsQry.Tables[0].Rows[0]["rict_consumida_fiit_fkey"].ToString();
+            }
+            if (dsQry.Tables[0].Rows[0]["rict_consumida_fiit_qtd"] != System.DBNull.Value)
+            {
+                myQtd_Consumida = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["rict_consumida_fiit_qtd"]);
+            }
+            myObservacoes = dsQry.Tables[0].Rows[0]["rict_observacao"].ToString();
             
             // ToString on a NULL column gives an empty string. Text columns therefore never come
             // back as null.

@@ -519,9 +519,12 @@ namespace BriveVan.Objetos.CAT
                 myFiot_Pkey = dsQry.Tables[0].Rows[0]["rict_fiot_fkey"].ToString();
             if (dsQry.Tables[0].Rows[0]["rict_fiit_fkey"] != DBNull.Value)
                 myFiit_Pkey = dsQry.Tables[0].Rows[0]["rict_fiit_fkey"].ToString();
+            if (dsQry.Tables[0].Rows[0]["rict_consumida_fiit_fkey"] != DBNull.Value)
+                myFiit_Pkey_Consumida = dsQry.Tables[0].Rows[0]["rict_consumida_fiit_fkey"].ToString();
+            if (dsQry.Tables[0].Rows[0]["rict_consumida_fiit_qtd"] != DBNull.Value)
+                myQtd_Consumida = Convert.ToDouble(dsQry.Tables[0].Rows[0]["rict_consumida_fiit_qtd"]);
+            myObservacoes = dsQry.Tables[0].Rows[0]["rict_observacao"].ToString();
 
-            // The consumed item key, its quantity and Observacoes are written by Salvar but not
-            // read back here, so they keep their prior values after Carregar.
             myNumero_Serie_Ecf_C4 = dsQry.Tables[0].Rows[0]["rict_numero_serie_ecf_c4"].ToString();
 
             myEntrada_Total_Icms_Suportado_C12 = Convert.ToDouble(dsQry.Tables[0].Rows[0]["rict_entrada_total_icms_suportado_c12"]);
