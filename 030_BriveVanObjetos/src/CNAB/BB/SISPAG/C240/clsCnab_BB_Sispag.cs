@@ -161,16 +161,16 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
 
             foreach (clsTitulo_Pagar objTitulo in objTitulos)
             {
-                // Both counters go up once per title, so a J and its J52 carry the same sequence
-                // number. With 3 titles the pairs are numbered 1, 2 and 3.
+                // Both counters go up once per title, and each record takes their sum as its sequence
+                // number. With 3 titles, J gets 1, 3, 5 and J52 gets 2, 4, 6.
                 iNumero_Registro_Arquivo = iNumero_Registro_Arquivo + 1;
+
+                RemFile.WriteLine(objCnab_BB_Sispag.Segmento_J(objTitulo, iNumero_Registro_Arquivo + iNumero_Registro_Acumulado));
+                sbArquivo_Conteudo.AppendLine(objCnab_BB_Sispag.Segmento_J(objTitulo, iNumero_Registro_Arquivo + iNumero_Registro_Acumulado));
+
                 iNumero_Registro_Acumulado = iNumero_Registro_Acumulado + 1;
-
-                RemFile.WriteLine(objCnab_BB_Sispag.Segmento_J(objTitulo, iNumero_Registro_Arquivo));
-                sbArquivo_Conteudo.AppendLine(objCnab_BB_Sispag.Segmento_J(objTitulo, iNumero_Registro_Arquivo));
-
-                RemFile.WriteLine(objCnab_BB_Sispag.Segmento_J52(objTitulo, iNumero_Registro_Acumulado));
-                sbArquivo_Conteudo.AppendLine(objCnab_BB_Sispag.Segmento_J52(objTitulo, iNumero_Registro_Acumulado));
+                RemFile.WriteLine(objCnab_BB_Sispag.Segmento_J52(objTitulo, iNumero_Registro_Arquivo + iNumero_Registro_Acumulado));
+                sbArquivo_Conteudo.AppendLine(objCnab_BB_Sispag.Segmento_J52(objTitulo, iNumero_Registro_Arquivo + iNumero_Registro_Acumulado));
 
                 // The batch total adds Valor_Liquido, which is also what Segmento_J writes as
                 // Pagamento_Valor_Pagamento.
@@ -180,6 +180,7 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
 
             clsTrailer_Lote objTrailer_Lote = new clsTrailer_Lote();
             objTrailer_Lote.Controle_Registro = "5";
+            objTrailer_Lote.Controle_Lote = iNumero_Registro_Lote;
             // For 3 titles: 3 J + 3 J52 + 1 + 1 = 8.
             objTrailer_Lote.Total_Qtd_Registro = iNumero_Registro_Arquivo + iNumero_Registro_Acumulado + iTrailer_Lote + iTrailer_Arquivo;
             objTrailer_Lote.Total_Valor = dValor_Acumulado;
@@ -291,7 +292,7 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
                 Empresa_CC_Agencia_Codigo = myConta_Bancaria.Agencia.Substring(0, (myConta_Bancaria.Agencia.Length - 1)).CALTARIX_Pegar_Numeros(),
                 Empresa_CC_Agencia_DV = myConta_Bancaria.Agencia.Substring(myConta_Bancaria.Agencia.Length - 1, 1),
                 Empresa_CC_Conta_Numero = myConta_Bancaria.Numero.CALTARIX_Pegar_Numeros().Substring(0, (myConta_Bancaria.Numero.CALTARIX_Pegar_Numeros().Length - 1)),
-                Empresa_CC_Conta_DV = myConta_Bancaria.Numero.Substring(myConta_Bancaria.Numero.CALTARIX_Pegar_Numeros().Length, 1),
+                Empresa_CC_Conta_DV = myConta_Bancaria.Numero.Substring(myConta_Bancaria.Numero.Length - 1, 1),
                 Empresa_CC_DV = "0",
                 Empresa_Nome = objTitulo.Filial.Razao_Social,
                 Banco_Nome = myConta_Bancaria.Banco.Nome,
@@ -341,8 +342,9 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
                 Empresa_CC_Agencia_Codigo = myConta_Bancaria.Agencia.Substring(0, (myConta_Bancaria.Agencia.Length - 1)).CALTARIX_Pegar_Numeros(),
                 Empresa_CC_Agencia_DV = myConta_Bancaria.Agencia.Substring(myConta_Bancaria.Agencia.Length - 1, 1),
                 Empresa_CC_Conta_Numero = myConta_Bancaria.Numero.CALTARIX_Pegar_Numeros().Substring(0, (myConta_Bancaria.Numero.CALTARIX_Pegar_Numeros().Length - 1)),
-                Empresa_CC_Conta_DV = myConta_Bancaria.Numero.Substring(myConta_Bancaria.Numero.CALTARIX_Pegar_Numeros().Length, 1),
+                Empresa_CC_Conta_DV = myConta_Bancaria.Numero.Substring(myConta_Bancaria.Numero.Length - 1, 1),
                 Empresa_CC_DV = "0",
+                Empresa_Nome = objTitulo.Filial.Razao_Social,
 
                 Informacao_01 = "",
 
@@ -463,6 +465,8 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
 
             clsHeader_Lote_J objHeader_Lote_J = new clsHeader_Lote_J()
             {
+                Controle_Codigo_BB = "001",
+                Controle_Lote = myNumero_Lote,
                 Controle_Registro = "1",
                 Servico_Forma_Pagamento = eForma,
                 
@@ -478,7 +482,7 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
                 Empresa_Conta_Corrente_Agencia_Codigo = myConta_Bancaria.Agencia.Substring(0, (myConta_Bancaria.Agencia.Length - 1)).CALTARIX_Pegar_Numeros(),
                 Empresa_Conta_Corrente_Agencia_DV = myConta_Bancaria.Agencia.Substring(myConta_Bancaria.Agencia.Length - 1, 1),
                 Empresa_Conta_Corrente_Conta_Numero = myConta_Bancaria.Numero.CALTARIX_Pegar_Numeros().Substring(0, (myConta_Bancaria.Numero.CALTARIX_Pegar_Numeros().Length - 1)),
-                Empresa_Conta_Corrente_Conta_DV = myConta_Bancaria.Numero.Substring(myConta_Bancaria.Numero.CALTARIX_Pegar_Numeros().Length, 1),
+                Empresa_Conta_Corrente_Conta_DV = myConta_Bancaria.Numero.Substring(myConta_Bancaria.Numero.Length - 1, 1),
 
                 Empresa_Nome = objTitulo.Filial.Razao_Social,
                 

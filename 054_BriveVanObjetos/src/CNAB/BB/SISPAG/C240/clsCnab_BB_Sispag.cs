@@ -169,15 +169,15 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
 
             foreach (clsTitulo_Pagar objTitulo in objTitulos)
             {
-                // The J record and the J52 record take the same sequence number, so with 3 titles
-                // both counters run 1 to 3.
+                // Each record takes the sum of both counters as its sequence number, so with 3
+                // titles J gets 1, 3, 5 and J52 gets 2, 4, 6.
                 iContador_Registro_Segmento_J++;
-                iContador_Segmento_J52_Lote++;
-                objArquivo_Remessa.WriteLine(objNegocio_CNAB.Segmento_J(objTitulo, iContador_Registro_Segmento_J));
-                strDados_Arquivo.AppendLine(objNegocio_CNAB.Segmento_J(objTitulo, iContador_Registro_Segmento_J));
+                objArquivo_Remessa.WriteLine(objNegocio_CNAB.Segmento_J(objTitulo, iContador_Registro_Segmento_J + iContador_Segmento_J52_Lote));
+                strDados_Arquivo.AppendLine(objNegocio_CNAB.Segmento_J(objTitulo, iContador_Registro_Segmento_J + iContador_Segmento_J52_Lote));
 
-                objArquivo_Remessa.WriteLine(objNegocio_CNAB.Segmento_J52(objTitulo, iContador_Segmento_J52_Lote));
-                strDados_Arquivo.AppendLine(objNegocio_CNAB.Segmento_J52(objTitulo, iContador_Segmento_J52_Lote));
+                iContador_Segmento_J52_Lote++;
+                objArquivo_Remessa.WriteLine(objNegocio_CNAB.Segmento_J52(objTitulo, iContador_Registro_Segmento_J + iContador_Segmento_J52_Lote));
+                strDados_Arquivo.AppendLine(objNegocio_CNAB.Segmento_J52(objTitulo, iContador_Registro_Segmento_J + iContador_Segmento_J52_Lote));
 
                 dbl_Total_Valor_Liquido_Lote += objTitulo.Valor_Liquido;
             }
@@ -187,8 +187,8 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
             #region [ Trailler Lote ]
             clsTrailer_Lote objTrailer_Lote = new clsTrailer_Lote();
             objTrailer_Lote.Controle_Registro = "5";
-            // With 3 titles this is 1 + 3 + 3 + 1 = 8 records. Unlike the A/B file, Controle_Lote
-            // is not set here.
+            objTrailer_Lote.Controle_Lote = iNumero_Lote;
+            // With 3 titles this is 1 + 3 + 3 + 1 = 8 records.
             objTrailer_Lote.Total_Qtd_Registro = iContador_Registro_Lote + iContador_Segmento_J52_Lote + iContador_Registro_Segmento_J + iContador_Segmento_Lote;
             objTrailer_Lote.Total_Valor = dbl_Total_Valor_Liquido_Lote;
             objArquivo_Remessa.WriteLine(objTrailer_Lote.ToString());

@@ -45,12 +45,10 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
             // here.
             objHeader_Arquivo.Empresa_CC_Agencia_Codigo = myConta_Bancaria.Agencia.Substring(0, myConta_Bancaria.Agencia.Length-1).CALTARIX_Pegar_Numeros();
             objHeader_Arquivo.Empresa_CC_Agencia_DV = myConta_Bancaria.Agencia.Substring(myConta_Bancaria.Agencia.Length - 1, 1);
-            // The account number is reduced to digits, and the last digit is taken as the check
-            // digit. Line 248 indexes the raw text with the digit-only length, so it lands on the
-            // right character only when the raw text is the digits plus one trailing check
-            // character.
+            // The account number is reduced to digits without its last one, and the last character
+            // of the raw text is taken as the check digit.
             objHeader_Arquivo.Empresa_CC_Conta_Numero = myConta_Bancaria.Numero.CALTARIX_Pegar_Numeros().Substring(0, myConta_Bancaria.Numero.CALTARIX_Pegar_Numeros().Length-1);
-            objHeader_Arquivo.Empresa_CC_Conta_DV = myConta_Bancaria.Numero.Substring(myConta_Bancaria.Numero.CALTARIX_Pegar_Numeros().Length, 1);
+            objHeader_Arquivo.Empresa_CC_Conta_DV = myConta_Bancaria.Numero.Substring(myConta_Bancaria.Numero.Length - 1, 1);
             objHeader_Arquivo.Empresa_CC_DV = "0";    
             #endregion [ Conta Bancária ]
 
@@ -107,10 +105,11 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
             Header_Lote_AB.Empresa_CC_Agencia_Codigo = myConta_Bancaria.Agencia.Substring(0, myConta_Bancaria.Agencia.Length-1).CALTARIX_Pegar_Numeros();
             Header_Lote_AB.Empresa_CC_Agencia_DV = myConta_Bancaria.Agencia.Substring(myConta_Bancaria.Agencia.Length - 1, 1);
             Header_Lote_AB.Empresa_CC_Conta_Numero = myConta_Bancaria.Numero.CALTARIX_Pegar_Numeros().Substring(0, myConta_Bancaria.Numero.CALTARIX_Pegar_Numeros().Length-1);
-            Header_Lote_AB.Empresa_CC_Conta_DV = myConta_Bancaria.Numero.Substring(myConta_Bancaria.Numero.CALTARIX_Pegar_Numeros().Length, 1);
+            Header_Lote_AB.Empresa_CC_Conta_DV = myConta_Bancaria.Numero.Substring(myConta_Bancaria.Numero.Length - 1, 1);
             Header_Lote_AB.Empresa_CC_DV = "0";
             #endregion [ Conta Bancária ]
 
+            Header_Lote_AB.Empresa_Nome = objTitulo.Filial.Razao_Social;
             Header_Lote_AB.Informacao_01 = "";
             Header_Lote_AB.Endereco_Empresa_Logradouro = objTitulo.Filial.Endereco.Logradouro;
             Header_Lote_AB.Endereco_Empresa_Numero = EVRANO.Funcoes.Texto.Pegar_Numeros(objTitulo.Filial.Endereco.Numero);
@@ -236,6 +235,7 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
         {
             #region [ Header de Lote J ]
             clsHeader_Lote_J Header_Lote_J = new clsHeader_Lote_J();
+            Header_Lote_J.Controle_Lote = myNumero_Lote;
             Header_Lote_J.Controle_Registro = "1";
             if (objTitulo.Banco_Portador != null)
             {
@@ -264,7 +264,7 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
             Header_Lote_J.Empresa_Conta_Corrente_Agencia_DV = myConta_Bancaria.Agencia.Substring(myConta_Bancaria.Agencia.Length - 1, 1);
             Header_Lote_J.Empresa_Conta_Corrente_Conta_Numero = myConta_Bancaria.Numero.CALTARIX_Pegar_Numeros().Substring(0, myConta_Bancaria.Numero.CALTARIX_Pegar_Numeros().Length - 1);
             // Unlike the other headers, this one sets no overall account check digit.
-            Header_Lote_J.Empresa_Conta_Corrente_Conta_DV = myConta_Bancaria.Numero.Substring(myConta_Bancaria.Numero.CALTARIX_Pegar_Numeros().Length, 1);
+            Header_Lote_J.Empresa_Conta_Corrente_Conta_DV = myConta_Bancaria.Numero.Substring(myConta_Bancaria.Numero.Length - 1, 1);
 
             #endregion [ Conta Bancária ]
             Header_Lote_J.Empresa_Nome = objTitulo.Filial.Razao_Social;
