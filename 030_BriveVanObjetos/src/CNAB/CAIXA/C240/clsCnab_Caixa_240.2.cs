@@ -355,9 +355,9 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             objRetorno_Header_Arquivo.Controle_Lote = 0;
             objRetorno_Header_Arquivo.Controle_Registro = "0";
             objRetorno_Header_Arquivo.Empresa_Inscricao_Tipo = CALTARIX.Bancario.CNAB.Std.CAIXA.C240.clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
-            // The registration number is read from positions 17 to 31. Most other header fields
+            // The registration number is read from positions 18 to 31. Most other header fields
             // are not read from the line and are filled with fixed values.
-            objRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(17, 15); ;
+            objRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14); ;
             objRetorno_Header_Arquivo.Empresa_Convenio = ""; ;
             objRetorno_Header_Arquivo.Empresa_CC_Agencia_Codigo = ""; ;
             objRetorno_Header_Arquivo.Empresa_CC_Agencia_DV = "";

@@ -452,7 +452,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             objHeader_Arquivo.Controle_Lote = 0;
             objHeader_Arquivo.Controle_Registro = "0";
             objHeader_Arquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
-            objHeader_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(17, 15);
+            objHeader_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
             objHeader_Arquivo.Empresa_Convenio = "";
             objHeader_Arquivo.Empresa_CC_Agencia_Codigo = "";
             objHeader_Arquivo.Empresa_CC_Agencia_DV = "";

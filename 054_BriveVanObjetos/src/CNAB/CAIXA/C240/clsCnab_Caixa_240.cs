@@ -489,7 +489,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             ObjRetorno_Header_Arquivo.Controle_Lote = 0;
             ObjRetorno_Header_Arquivo.Controle_Registro = "0";
             ObjRetorno_Header_Arquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ_Empresa;
-            ObjRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(17, 15);
+            ObjRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
             ObjRetorno_Header_Arquivo.Empresa_Convenio = "";
             ObjRetorno_Header_Arquivo.Empresa_CC_Agencia_Codigo = "";
             ObjRetorno_Header_Arquivo.Empresa_CC_Agencia_DV = "";
