@@ -3,6 +3,7 @@ using CALTARIX.Exceptions.Std;
 using CALTARIX.Extensions;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -178,9 +179,10 @@ namespace BriveVan.Objetos.CNAB.DAYCOVAL.C400
         {
             RETORNO objDetalhe = new RETORNO();
 
-            // Credit date is built from positions 385-390 as two-digit parts joined by "/", so its
-            // reading depends on the current culture's date order.
-            objDetalhe.Data_Credito = Convert.ToDateTime(sBriridor_Retorno.Substring(385, 2) + "/" + sBriridor_Retorno.Substring(387, 2) + "/" + sBriridor_Retorno.Substring(389, 2));
+            // Credit date is read from positions 385-390 as day, month and two-digit year, whatever
+            // the current culture; a blank or invalid date leaves the field unset.
+            if (DateTime.TryParseExact(sBriridor_Retorno.Substring(385, 6), "ddMMyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out var dtCredito))
+                objDetalhe.Data_Credito = dtCredito;
             objDetalhe.Documento = sBriridor_Retorno.Substring(116, 10).Trim();
             objDetalhe.ID_Titulo = sBriridor_Retorno.Substring(37, 25).Trim();
             // Amounts carry two implied decimals: 11 integer digits plus 2 decimals joined with a

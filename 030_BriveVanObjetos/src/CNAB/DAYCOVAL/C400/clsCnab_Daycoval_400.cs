@@ -190,11 +190,11 @@ namespace BriveVan.Objetos.CNAB.DAYCOVAL.C400
         {
             clsRegistro_Retorno objRetorno = new clsRegistro_Retorno();
 
-            // Six digits read as day, month and two-digit year. Convert.ToDateTime parses them
-            // with the current culture, so the field order it expects follows that culture. An
-            // empty date ("000000") leaves the property at its default.
-            if (sBriridor_Retorno.Substring(385, 6) != "000000")
-                objRetorno.Data_Credito = Convert.ToDateTime(sBriridor_Retorno.Substring(385, 2) + "/" + sBriridor_Retorno.Substring(387, 2) + "/" + sBriridor_Retorno.Substring(389, 2));
+            // Six digits read as day, month and two-digit year, whatever the current culture. An
+            // empty, blank or invalid date ("000000") leaves the property at its default.
+            DateTime dtCredito;
+            if (DateTime.TryParseExact(sBriridor_Retorno.Substring(385, 6), "ddMMyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtCredito))
+                objRetorno.Data_Credito = dtCredito;
             objRetorno.Documento = sBriridor_Retorno.Substring(116, 10).Trim();
             objRetorno.ID_Titulo = sBriridor_Retorno.Substring(37, 25).Trim();
             // Thirteen digits whose last two are cents: "0000000012345" becomes "00000000123,45",
