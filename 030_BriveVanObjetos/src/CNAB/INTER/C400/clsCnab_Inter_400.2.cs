@@ -150,9 +150,11 @@ namespace BriveVan.Objetos.CNAB.INTER.C400
         private clsRegistro_Retorno _Montar_Detalhe(string sBriridor_Retorno)
         {
             clsRegistro_Retorno objDetalhe = new clsRegistro_Retorno();
-            // Builds a dd/MM/yy string from offsets 110–115 and parses it with Convert.ToDateTime
-            // under the current culture.
-            objDetalhe.Data_Credito                          = System.Convert.ToDateTime(sBriridor_Retorno.Substring(110, 2) + "/" + sBriridor_Retorno.Substring(112, 2) + "/" + sBriridor_Retorno.Substring(114, 2));
+            // Reads offsets 110–115 as ddMMyy, whatever the current culture; a blank or zero date
+            // leaves the field unset.
+            System.DateTime dtCredito;
+            if (System.DateTime.TryParseExact(sBriridor_Retorno.Substring(110, 6), "ddMMyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtCredito))
+                objDetalhe.Data_Credito                      = dtCredito;
             objDetalhe.Documento                             = (sBriridor_Retorno.Substring(116, 10)).Trim();
             objDetalhe.ID_Titulo                             = (sBriridor_Retorno.Substring(37, 25)).Trim();
             // For example, "00000001234" plus "56" becomes "00000001234,56", which is 1234.56.

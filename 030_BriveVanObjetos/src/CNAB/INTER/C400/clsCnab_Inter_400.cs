@@ -145,9 +145,11 @@ namespace BriveVan.Objetos.CNAB.INTER.C400
         private CALTARIX.Bancario.CNAB.Std.INTER.C400.clsRegistro_Retorno _Montar_Detalhe(string sBriridor_Retorno)
         {
             var objRegistro_Retorno = new CALTARIX.Bancario.CNAB.Std.INTER.C400.clsRegistro_Retorno();
-            // Offsets are zero-based. The credit date is read as DDMMYY and parsed under the
-            // current culture as "dd/MM/yy".
-            objRegistro_Retorno.Data_Credito = Convert.ToDateTime(sBriridor_Retorno.Substring(110, 2) + "/" + sBriridor_Retorno.Substring(112, 2) + "/" + sBriridor_Retorno.Substring(114, 2));
+            // Offsets are zero-based. The credit date is read as DDMMYY; a blank or zero date
+            // leaves the field unset.
+            DateTime dtCredito;
+            if (DateTime.TryParseExact(sBriridor_Retorno.Substring(110, 6), "ddMMyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtCredito))
+                objRegistro_Retorno.Data_Credito = dtCredito;
 
             objRegistro_Retorno.Documento = sBriridor_Retorno.Substring(116, 10).Trim();
             objRegistro_Retorno.ID_Titulo = sBriridor_Retorno.Substring(37, 25).Trim();

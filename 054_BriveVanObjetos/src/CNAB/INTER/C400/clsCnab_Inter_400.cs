@@ -128,9 +128,11 @@ namespace BriveVan.Objetos.CNAB.INTER.C400
         private clsRegistro_Retorno _Montar_Detalhe(String sBriridor_Retorno)
         {
             clsRegistro_Retorno objRegistroRetorno = new clsRegistro_Retorno();
-            // The credit date is day/month/year in two-digit parts at 110-115, parsed with the
-            // current culture.
-            objRegistroRetorno.Data_Credito = Convert.ToDateTime((sBriridor_Retorno.Substring(110, 2) + "/" + sBriridor_Retorno.Substring(112, 2) + "/" + sBriridor_Retorno.Substring(114, 2)));
+            // The credit date is day/month/year in two-digit parts at 110-115, read whatever the
+            // current culture; a blank or zero date leaves the field unset.
+            DateTime dtCredito;
+            if (DateTime.TryParseExact(sBriridor_Retorno.Substring(110, 6), "ddMMyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out dtCredito))
+                objRegistroRetorno.Data_Credito = dtCredito;
             objRegistroRetorno.Documento = sBriridor_Retorno.Substring(116, 10).Trim();
             objRegistroRetorno.ID_Titulo = sBriridor_Retorno.Substring(37, 25).Trim();
             // Amounts are 11 integer digits plus 2 decimals joined with a comma. "00000012345" +
