@@ -46,7 +46,7 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
             StreamWriter_Remessa.WriteLine(objSegmento.Segmento_J_Header(objTitulos[0]));
             _StringBuilder.AppendLine(objSegmento.Segmento_J_Header(objTitulos[0]));
 
-            // Both segments of a title share the same record number, starting at 1.
+            // Each segment of a title takes the next record number, starting at 1.
             int iRegistro_Cont = 0;
             foreach (clsTitulo_Pagar objTitulo in objTitulos)
             {
@@ -54,6 +54,7 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
                 StreamWriter_Remessa.WriteLine(objSegmento.Segmento_J(objTitulo, iRegistro_Cont));
                 _StringBuilder.AppendLine(objSegmento.Segmento_J(objTitulo, iRegistro_Cont));
 
+                iRegistro_Cont += 1;
                 StreamWriter_Remessa.WriteLine(objSegmento.Segmento_J52(objTitulo, iRegistro_Cont));
                 _StringBuilder.AppendLine(objSegmento.Segmento_J52(objTitulo, iRegistro_Cont));
 
@@ -207,12 +208,12 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
             objSegmento_J.Barras_Moeda = objTitulo.SISPAG.Codigo_Barra.Substring(3,1);
             objSegmento_J.Barras_DV = objTitulo.SISPAG.Codigo_Barra.Substring(4,1);
             objSegmento_J.Barras_Fator_Vencimento = objTitulo.SISPAG.Codigo_Barra.Substring(5, 4);
-            // The ten value digits become 8 integer and 2 decimal digits joined by a comma. For
-            // example, "0000012345" gives "00000123,45". Convert.ToDecimal parses this string with
-            // the current culture.
-            objSegmento_J.Barras_Valor_Codigo_Barras = System.Convert.ToDecimal(objTitulo.SISPAG.Codigo_Barra.Substring(9, 8) + "," + objTitulo.SISPAG.Codigo_Barra.Substring(17, 2));
+            // The ten value digits become 8 integer and 2 decimal digits joined by a dot. For
+            // example, "0000012345" gives "00000123.45". Convert.ToDecimal parses this string with
+            // the invariant culture.
+            objSegmento_J.Barras_Valor_Codigo_Barras = System.Convert.ToDecimal(objTitulo.SISPAG.Codigo_Barra.Substring(9, 8) + "." + objTitulo.SISPAG.Codigo_Barra.Substring(17, 2), System.Globalization.CultureInfo.InvariantCulture);
             objSegmento_J.Barras_Campo_Livre = objTitulo.SISPAG.Codigo_Barra.Substring(19, 25);
-            objSegmento_J.Nome_Favorecido = objTitulo.Filial.Razao_Social.ToUpper();
+            objSegmento_J.Nome_Favorecido = objTitulo.Fornecedor.Razao_Social.ToUpper();
             objSegmento_J.Data_Vencimengto = objTitulo.Vencimento_Atual;
             objSegmento_J.Valor_Titulo = objTitulo.Valor_Emissao;
             objSegmento_J.Valor_Desconto = objTitulo.SISPAG.Valor_Desconto;
