@@ -61,12 +61,13 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
             i = 0;
             foreach (var objTitulo in objTitulos)
             {
-                // The sequence starts at 1. The J and J52 records of the same title share the same
-                // number.
+                // The sequence starts at 1. The J and J52 records of the same title each take their
+                // own number.
                 i++;
                 sw_SISPAG.WriteLine(objSpsag.Segmento_J(objTitulo, i));
                 sSB.AppendLine(objSpsag.Segmento_J(objTitulo, i));
 
+                i++;
                 sw_SISPAG.WriteLine(objSpsag.Segmento_J52(objTitulo, i));
                 sSB.AppendLine(objSpsag.Segmento_J52(objTitulo, i));
 
