@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 
 using CALTARIX.Bancario.CNAB.Std.ITAU.SISPAG.C240;
@@ -143,13 +144,13 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
             objSegmento_J.Barras_DV = objTitulo.SISPAG.Codigo_Barra.Substring(4, 1);
             objSegmento_J.Barras_Fator_Vencimento = objTitulo.SISPAG.Codigo_Barra.Substring(5, 4);
             // Ten value digits split as 8 integer and 2 decimal. "0000012345" becomes
-            // "00000123,45", which is 123.45. This relies on a culture whose decimal separator is
-            // a comma.
-            objSegmento_J.Barras_Valor_Codigo_Barras = Convert.ToDecimal(objTitulo.SISPAG.Codigo_Barra.Substring(9, 8) + "," + objTitulo.SISPAG.Codigo_Barra.Substring(17, 2));
+            // "00000123.45", which is 123.45. It is parsed with the invariant culture, whose decimal
+            // separator is a point.
+            objSegmento_J.Barras_Valor_Codigo_Barras = Convert.ToDecimal(objTitulo.SISPAG.Codigo_Barra.Substring(9, 8) + "." + objTitulo.SISPAG.Codigo_Barra.Substring(17, 2), CultureInfo.InvariantCulture);
             // Free field is the last 25 digits, positions 19 to 43.
             objSegmento_J.Barras_Campo_Livre = objTitulo.SISPAG.Codigo_Barra.Substring(19, 25);
 
-            objSegmento_J.Nome_Favorecido = objTitulo.Filial.Razao_Social.ToUpper();
+            objSegmento_J.Nome_Favorecido = objTitulo.Fornecedor.Razao_Social.ToUpper();
 
             objSegmento_J.Data_Vencimengto = objTitulo.Vencimento_Atual;
             objSegmento_J.Valor_Titulo = objTitulo.Valor_Emissao;

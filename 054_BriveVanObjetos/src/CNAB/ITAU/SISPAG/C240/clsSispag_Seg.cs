@@ -113,10 +113,10 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
             objSegmentoJ.Barras_Moeda = objTitulo.SISPAG.Codigo_Barra.Substring(3, 1);
             objSegmentoJ.Barras_DV = objTitulo.SISPAG.Codigo_Barra.Substring(4, 1);
             objSegmentoJ.Barras_Fator_Vencimento = objTitulo.SISPAG.Codigo_Barra.Substring(6, 4);
-            objSegmentoJ.Barras_Valor_Codigo_Barras = Convert.ToDouble(objTitulo.SISPAG.Codigo_Barra.Substring(9, 8) + "," + objTitulo.SISPAG.Codigo_Barra.Substring(17, 2));
+            objSegmentoJ.Barras_Valor_Codigo_Barras = Convert.ToDouble(objTitulo.SISPAG.Codigo_Barra.Substring(9, 8) + "." + objTitulo.SISPAG.Codigo_Barra.Substring(17, 2), System.Globalization.CultureInfo.InvariantCulture);
             objSegmentoJ.Barras_Campo_Livre = objTitulo.SISPAG.Codigo_Barra.Substring(19, 25);
-            // The payee name written here is the branch's own company name, not the supplier's.
-            objSegmentoJ.Nome_Favorecido = objTitulo.Filial.Razao_Social;
+            // The payee name written here is the supplier's company name.
+            objSegmentoJ.Nome_Favorecido = objTitulo.Fornecedor.Razao_Social;
             objSegmentoJ.Data_Vencimengto = objTitulo.Vencimento_Atual;
             objSegmentoJ.Valor_Titulo = objTitulo.Valor_Emissao;
             objSegmentoJ.Valor_Desconto = objTitulo.SISPAG.Valor_Desconto;
