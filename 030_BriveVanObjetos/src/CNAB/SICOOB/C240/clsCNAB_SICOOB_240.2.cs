@@ -46,7 +46,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             objHeaderRemessa_Arquivo.Empresa_CC_Agencia_Codigo = objContaBancario.Agencia.Substring(0, objContaBancario.Agencia.Length - 1).CALTARIX_Pegar_Numeros();
             objHeaderRemessa_Arquivo.Empresa_CC_Agencia_DV = objContaBancario.Agencia.Substring(objContaBancario.Agencia.Length - 1, 1);
             objHeaderRemessa_Arquivo.Empresa_CC_Conta_Numero = objContaBancario.Numero.CALTARIX_Pegar_Numeros().Substring(0, objContaBancario.Numero.CALTARIX_Pegar_Numeros().Length - 1);
-            objHeaderRemessa_Arquivo.Empresa_CC_Conta_DV = objContaBancario.Numero.Substring(objContaBancario.Numero.CALTARIX_Pegar_Numeros().Length, 1);
+            objHeaderRemessa_Arquivo.Empresa_CC_Conta_DV = objContaBancario.Numero.CALTARIX_Pegar_Numeros().Substring(objContaBancario.Numero.CALTARIX_Pegar_Numeros().Length - 1, 1);
             objHeaderRemessa_Arquivo.Empresa_CC_DV = "";
             objHeaderRemessa_Arquivo.Empresa_Nome = objTitulos[0].Filial.Razao_Social;
             objHeaderRemessa_Arquivo.Banco_Nome = objContaBancario.Banco.Nome;
@@ -426,7 +426,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             objretorno_Header_Arquivo.Controle_Lote = 0;
             objretorno_Header_Arquivo.Controle_Registro = "0";
             objretorno_Header_Arquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.Juridica;
-            objretorno_Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(17, 15);
+            objretorno_Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
             objretorno_Header_Arquivo.Empresa_Convenio = "";
             objretorno_Header_Arquivo.Empresa_CC_Agencia_Codigo = "";
             objretorno_Header_Arquivo.Empresa_CC_Agencia_DV = "";
@@ -503,12 +503,12 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             objRegistro_Detalhe_Seg_T.Nosso_Numero = sBriridor_Retorno.Substring(37, 20);
             // "N" at this position leaves the wallet at its default. Any other non-digit makes
             // Convert.ToInt32 throw.
-            if (sBriridor_Retorno.Substring(58, 1) == "N")
+            if (sBriridor_Retorno.Substring(57, 1) == "N")
             {
             }
             else
             {
-                objRegistro_Detalhe_Seg_T.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(58, 1));
+                objRegistro_Detalhe_Seg_T.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(57, 1));
             }
             objRegistro_Detalhe_Seg_T.Numero_Documento = sBriridor_Retorno.Substring(58, 15);
             objRegistro_Detalhe_Seg_T.Vencimento = DateTime.MinValue;
