@@ -42,11 +42,10 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             Header_Arquivo.Empresa_CC_Agencia_Codigo = objContaBancario.Agencia.Substring(0, objContaBancario.Agencia.Length - 1).CALTARIX_Pegar_Numeros();
             Header_Arquivo.Empresa_CC_Agencia_DV = objContaBancario.Agencia.Substring(objContaBancario.Agencia.Length - 1, 1);
             // The last of the account's digits is the check digit. With "12345-6" the digits are
-            // "123456" and the number is "12345". The check digit is read at index 6 of the raw
-            // string, "6"; this lines up only when exactly one non-digit character comes before
-            // it.
+            // "123456" and the number is "12345". The check digit is the last of those digits,
+            // "6".
             Header_Arquivo.Empresa_CC_Conta_Numero = objContaBancario.Numero.CALTARIX_Pegar_Numeros().Substring(0, objContaBancario.Numero.CALTARIX_Pegar_Numeros().Length - 1);
-            Header_Arquivo.Empresa_CC_Conta_DV = objContaBancario.Numero.Substring(objContaBancario.Numero.CALTARIX_Pegar_Numeros().Length, 1);
+            Header_Arquivo.Empresa_CC_Conta_DV = objContaBancario.Numero.CALTARIX_Pegar_Numeros().Substring(objContaBancario.Numero.CALTARIX_Pegar_Numeros().Length - 1, 1);
             Header_Arquivo.Empresa_CC_DV = "";
             Header_Arquivo.Empresa_Nome = objTitulos[0].Filial.Razao_Social;
             Header_Arquivo.Banco_Nome = objContaBancario.Banco.Nome;
@@ -339,7 +338,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             Header_Arquivo.Controle_Lote = 0;
             Header_Arquivo.Controle_Registro = "0";
             Header_Arquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
-            Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(17, 15);
+            Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
             Header_Arquivo.Empresa_Convenio = "";
             Header_Arquivo.Empresa_CC_Agencia_Codigo = "";
             Header_Arquivo.Empresa_CC_Agencia_DV = "";
@@ -400,11 +399,11 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             objSeguimento.CC_Conta_DV = "";
             objSeguimento.CC_DV = "";
             objSeguimento.Nosso_Numero = sBriridor_Retorno.Substring(37, 20);
-            // Index 58 is also the first character of the document number; any value other than a
-            // digit or "N" makes Convert.ToInt32 throw.
-            if (sBriridor_Retorno.Substring(58, 1) != "N")
+            // Index 57 holds the portfolio code, just before the document number; any value other
+            // than a digit or "N" makes Convert.ToInt32 throw.
+            if (sBriridor_Retorno.Substring(57, 1) != "N")
             {
-                objSeguimento.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(58, 1));
+                objSeguimento.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(57, 1));
             }
             objSeguimento.Numero_Documento = sBriridor_Retorno.Substring(58, 15);
             objSeguimento.Vencimento = DateTime.MinValue;

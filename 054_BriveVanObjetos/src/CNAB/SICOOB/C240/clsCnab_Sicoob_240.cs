@@ -50,7 +50,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             // The account is reduced to digits and the last digit is dropped to form the account
             // number. For "12345-6" the digits are "123456" and the number is "12345".
             objHeader_Arquivo.Empresa_CC_Conta_Numero = Extensoes.CALTARIX_Pegar_Numeros(objContaBancario.Numero).Substring(0, Extensoes.CALTARIX_Pegar_Numeros(objContaBancario.Numero).Length - 1);
-            objHeader_Arquivo.Empresa_CC_Conta_DV = objContaBancario.Numero.Substring(Extensoes.CALTARIX_Pegar_Numeros(objContaBancario.Numero).Length, 1);
+            objHeader_Arquivo.Empresa_CC_Conta_DV = Extensoes.CALTARIX_Pegar_Numeros(objContaBancario.Numero).Substring(Extensoes.CALTARIX_Pegar_Numeros(objContaBancario.Numero).Length - 1, 1);
             objHeader_Arquivo.Empresa_CC_DV = "";
             objHeader_Arquivo.Empresa_Nome = objTitulos[0].Filial.Razao_Social;
             objHeader_Arquivo.Banco_Nome = objContaBancario.Banco.Nome;
@@ -605,7 +605,7 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             objRetorno_Header_Arquivo.Controle_Lote = 0;
             objRetorno_Header_Arquivo.Controle_Registro = "0";
             objRetorno_Header_Arquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
-            objRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(17, 15);
+            objRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
             objRetorno_Header_Arquivo.Empresa_Convenio = "";
             objRetorno_Header_Arquivo.Empresa_CC_Agencia_Codigo = "";
             objRetorno_Header_Arquivo.Empresa_CC_Agencia_DV = "";
@@ -676,11 +676,11 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
             objRegistro_Detalhe_Seg_T.Nosso_Numero = sBriridor_Retorno.Substring(37, 20);
             // An "N" at this position is not numeric and would make Convert.ToInt32 throw, so
             // carteira is left unset.
-            if (sBriridor_Retorno.Substring(58, 1) == "N")
+            if (sBriridor_Retorno.Substring(57, 1) == "N")
             { }
             else
             {
-                objRegistro_Detalhe_Seg_T.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(58, 1));
+                objRegistro_Detalhe_Seg_T.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(57, 1));
             }
             objRegistro_Detalhe_Seg_T.Numero_Documento = sBriridor_Retorno.Substring(58, 15);
             objRegistro_Detalhe_Seg_T.Vencimento = DateTime.MinValue;
