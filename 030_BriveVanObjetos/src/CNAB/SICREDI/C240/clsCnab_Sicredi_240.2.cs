@@ -418,7 +418,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
 			_Header.Controle_Lote = decimal.Zero;
 			_Header.Controle_Registro = "0";
 			_Header.Empresa_Inscricao_Tipo = CALTARIX.Bancario.CNAB.Std.SICREDI.C240.clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
-			_Header.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(17, 15);
+			_Header.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
 			_Header.Empresa_Convenio = "";
 			_Header.Empresa_CC_Agencia_Codigo = "";
 			_Header.Empresa_CC_Agencia_DV = "";
@@ -488,9 +488,9 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
             _SeguimentoT.CC_Conta_DV = "";
 			_SeguimentoT.CC_DV = "";
 			_SeguimentoT.Nosso_Numero = sBriridor_Retorno.Substring(37, 20);
-			// The carteira is read from the first character of the same field used for the
+			// The carteira is read from the single position between the bank number and the
 			// document number.
-			_SeguimentoT.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(58, 1));
+			_SeguimentoT.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(57, 1));
 			_SeguimentoT.Numero_Documento = sBriridor_Retorno.Substring(58, 15);
 			_SeguimentoT.Vencimento = DateTime.MinValue;
 			// Amounts are 13 integer digits plus 2 decimals, joined with a comma. The result

@@ -454,7 +454,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
             objRetorno_Header_Arquivo.Controle_Lote = 0;
             objRetorno_Header_Arquivo.Controle_Registro = "0";
             objRetorno_Header_Arquivo.Empresa_Inscricao_Tipo = CALTARIX.Bancario.CNAB.SICREDI.C240.clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
-            objRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(17, 15);
+            objRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
             objRetorno_Header_Arquivo.Empresa_Convenio = "";
             objRetorno_Header_Arquivo.Empresa_CC_Agencia_Codigo = "";
             objRetorno_Header_Arquivo.Empresa_CC_Agencia_DV = "";
@@ -525,7 +525,7 @@ namespace BriveVan.Objetos.CNAB.SICREDI.C240
             objRetorno_Segmento_T.CC_Conta_DV = "";
             objRetorno_Segmento_T.CC_DV = "";
             objRetorno_Segmento_T.Nosso_Numero = sBriridor_Retorno.Substring(37, 20);
-            objRetorno_Segmento_T.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(58, 1));
+            objRetorno_Segmento_T.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(57, 1));
             objRetorno_Segmento_T.Numero_Documento = sBriridor_Retorno.Substring(58, 15);
             objRetorno_Segmento_T.Vencimento = DateTime.MinValue;
             objRetorno_Segmento_T.Valor_Titulo = Convert.ToDouble(sBriridor_Retorno.Substring(81, 13) + "," + sBriridor_Retorno.Substring(94, 2));
