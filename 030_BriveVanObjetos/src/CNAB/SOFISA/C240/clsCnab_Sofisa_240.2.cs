@@ -533,7 +533,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             objHeaderArq.Controle_Lote = 0;
             objHeaderArq.Controle_Registro = "0";
             objHeaderArq.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
-            objHeaderArq.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(17, 15);
+            objHeaderArq.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
             objHeaderArq.Empresa_Convenio = "";
             objHeaderArq.Empresa_CC_Agencia_Codigo = "";
             objHeaderArq.Empresa_CC_Agencia_DV = "";
@@ -604,9 +604,9 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             objSeguimT.CC_Conta_DV = "";
             objSeguimT.CC_DV = "";
             objSeguimT.Nosso_Numero = sBriridor_Retorno.Substring(37, 20);
-            // The portfolio number and the document number are both read starting at position 58,
-            // so the portfolio number is the first digit of the document field.
-            objSeguimT.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(58, 1));
+            // The portfolio number is the single column just before the document number, which
+            // starts at position 58.
+            objSeguimT.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(57, 1));
             objSeguimT.Numero_Documento = sBriridor_Retorno.Substring(58, 15);
             objSeguimT.Vencimento = DateTime.MinValue;
             // The amount fields hold 13 integer digits and 2 implied decimals. A "," is inserted
