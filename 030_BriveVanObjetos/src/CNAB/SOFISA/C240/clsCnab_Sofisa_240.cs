@@ -505,7 +505,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             objRetorno_Header_Arquivo.Controle_Registro = "0";
 
             objRetorno_Header_Arquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa.CNPJ;
-            objRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(17, 15);
+            objRetorno_Header_Arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
             objRetorno_Header_Arquivo.Empresa_Convenio = "";
             objRetorno_Header_Arquivo.Empresa_CC_Agencia_Codigo = "";
             objRetorno_Header_Arquivo.Empresa_CC_Agencia_DV = "";
@@ -573,7 +573,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
                 CC_Conta_DV = "",
                 CC_DV = "",
                 Nosso_Numero = sBriridor_Retorno.Substring(37, 20),
-                Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(58, 1)),
+                Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(57, 1)),
                 Numero_Documento = sBriridor_Retorno.Substring(58, 15),
                 Vencimento = DateTime.MinValue,
                 Valor_Titulo = Convert.ToDecimal(sBriridor_Retorno.Substring(81, 13) + "," + sBriridor_Retorno.Substring(94, 2)),

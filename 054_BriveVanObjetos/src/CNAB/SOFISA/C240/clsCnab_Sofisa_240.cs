@@ -478,7 +478,7 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             objremessa_header_arquivo.Empresa_Inscricao_Tipo = clsTipos_Enum.eTipo_Inscricao_Empresa._2_CNPJ;
             // Only the inscription number and generation date are taken from the line. The other
             // header fields get fixed values.
-            objremessa_header_arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(17, 15);
+            objremessa_header_arquivo.Empresa_Inscricao_Numero = sBriridor_Retorno.Substring(18, 14);
 
             objremessa_header_arquivo.Empresa_Convenio = string.Empty;
 
@@ -552,9 +552,9 @@ namespace BriveVan.Objetos.CNAB.SOFISA.C240
             string sNossoNumero = string.Empty;
             sNossoNumero = sBriridor_Retorno.Substring(37, 20);
             objServico_T.Nosso_Numero = sNossoNumero;
-            // Carteira reads the first character of the document-number field, because both start
-            // at index 58.
-            objServico_T.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(58, 1));
+            // Carteira reads index 57, the single column just before the document number, which
+            // starts at index 58.
+            objServico_T.Carteira = Convert.ToInt32(sBriridor_Retorno.Substring(57, 1));
             objServico_T.Numero_Documento = sBriridor_Retorno.Substring(58, 15);
             objServico_T.Vencimento = DateTime.MinValue;
             // The amount has 13 integer digits and 2 decimals, joined with a comma. Example:
