@@ -99,9 +99,8 @@ namespace BriveVan.Objetos
 
                 try
                 {
-                    // The old connection is closed even when it was supplied by the caller, so a
-                    // shared connection gets closed when it is swapped out.
-                    if (this.myConexao != null)
+                    // The old connection is closed only when this object created it.
+                    if (this.myFechar_Conexao && this.myConexao != null)
                         this.myConexao.Fechar();
                 }
                 catch { }

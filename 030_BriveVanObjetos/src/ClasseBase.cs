@@ -127,9 +127,9 @@ namespace BriveVan.Objetos
                 //fechar a conexão da instância antiga.
                 try
                 {
-                    // The previous connection is closed even when a caller supplied it and other
-                    // objects may still be using it.
-                    this.myConexao?.Fechar();
+                    // The previous connection is closed only when this object created it.
+                    if (this.myFechar_Conexao)
+                        this.myConexao?.Fechar();
                 }
                 catch (Exception) { }
 
@@ -295,9 +295,9 @@ namespace BriveVan.Objetos
 
                 try
                 {
-                    // This also closes a connection a caller supplied. If no connection was set,
-                    // it throws NullReferenceException inside the try, and that is ignored.
-                    myConexao.Fechar();
+                    // Only a connection this object created is closed. Any exception is ignored.
+                    if (this.myFechar_Conexao)
+                        myConexao.Fechar();
                 }
                 catch (Exception) { }
                 

@@ -89,9 +89,9 @@ namespace BriveVan.Objetos
 
                 try
                 {
-                    // Unlike ClasseBase there is no null check; when no connection is set, the
-                    // resulting exception is swallowed by the empty catch.
-                    this.myConexao.Fechar();
+                    // Only a connection this object created is closed. Any exception is ignored.
+                    if (this.myFechar_Conexao)
+                        this.myConexao.Fechar();
                 }
                 catch { }
                 this.myConexao = null;
