@@ -107,12 +107,15 @@ namespace BriveVan.Objetos
 
                     if (!ds.Tables[0].Rows[0][i].Equals(DBNull.Value))
                     {
-                        // Char properties are also given a string here, which only a string-typed
-                        // property can accept.
-                        if (propertyTypeCode == TypeCode.Char || propertyTypeCode == TypeCode.String)
+                        // Char properties are given the value converted to a single character.
+                        if (propertyTypeCode == TypeCode.Char)
+                            propertyInfos[i].SetValue(instancia, Convert.ToChar(ds.Tables[0].Rows[0][i]));
+                        else if (propertyTypeCode == TypeCode.String)
                             propertyInfos[i].SetValue(instancia, ds.Tables[0].Rows[0][i].ToString());
-                        else if (propertyTypeCode == TypeCode.Decimal || propertyTypeCode == TypeCode.Double)
+                        else if (propertyTypeCode == TypeCode.Decimal)
                             propertyInfos[i].SetValue(instancia, Convert.ToDecimal(ds.Tables[0].Rows[0][i]));
+                        else if (propertyTypeCode == TypeCode.Double)
+                            propertyInfos[i].SetValue(instancia, Convert.ToDouble(ds.Tables[0].Rows[0][i]));
                         else
                             propertyInfos[i].SetValue(instancia, ds.Tables[0].Rows[0][i]);
                     }
@@ -120,8 +123,10 @@ namespace BriveVan.Objetos
                     {
                         // A database NULL becomes a sentinel: empty string, false, or the type's
                         // MinValue. Callers must test for these values, not for null.
-                        if (propertyTypeCode == TypeCode.Char || propertyTypeCode == TypeCode.String)
+                        if (propertyTypeCode == TypeCode.String)
                             propertyInfos[i].SetValue(instancia, string.Empty);
+                        else if (propertyTypeCode == TypeCode.Char)
+                            propertyInfos[i].SetValue(instancia, '\0');
                         else if (propertyTypeCode == TypeCode.Boolean)
                             propertyInfos[i].SetValue(instancia, false);
                         else if (propertyTypeCode == TypeCode.Int16)
@@ -137,7 +142,7 @@ namespace BriveVan.Objetos
                         else if (propertyTypeCode == TypeCode.Decimal)
                             propertyInfos[i].SetValue(instancia, decimal.MinValue);
                         else if (propertyTypeCode == TypeCode.Double)
-                            propertyInfos[i].SetValue(instancia, decimal.MinValue);
+                            propertyInfos[i].SetValue(instancia, Double.MinValue);
                         else if (propertyTypeCode == TypeCode.UInt16)
                             propertyInfos[i].SetValue(instancia, UInt16.MinValue);
                         else if (propertyTypeCode == TypeCode.UInt32)
@@ -170,9 +175,10 @@ namespace BriveVan.Objetos
             try
             {
                 CALTARIX_TabelaMetadadoAttribute classAttribute = typeof(T).GetCustomAttribute<CALTARIX_TabelaMetadadoAttribute>();
-                // Only a property named ID is looked up here; types that use Pkey fail with an
-                // exception that is returned.
+                // The key is read from a property named ID, or from Pkey when there is no ID.
                 PropertyInfo pkeyInfo = typeof(T).GetProperty("ID");
+                if (pkeyInfo == null)
+                    pkeyInfo = typeof(T).GetProperty("Pkey");
                 object pkeyValue = pkeyInfo.GetValue(instancia);
 
                 if (pkeyValue == null || string.IsNullOrWhiteSpace(pkeyValue.ToString()))
