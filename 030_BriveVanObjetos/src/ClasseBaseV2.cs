@@ -88,9 +88,14 @@ namespace BriveVan.Objetos
                         // Strings go through ToString, and decimal and double are converted. Any
                         // other type is set exactly as read, so the column type must match the
                         // property type, or SetValue throws.
-                        if (typeCode == TypeCode.Char || typeCode == TypeCode.String)
+                        if (typeCode == TypeCode.String)
                         {
                             lst_Registros[i].SetValue(instancia, ds.Tables[0].Rows[0][i].ToString());
+                        }
+                        else if (typeCode == TypeCode.Char)
+                        {
+                            string valorTexto = ds.Tables[0].Rows[0][i].ToString();
+                            lst_Registros[i].SetValue(instancia, valorTexto.Length > 0 ? valorTexto[0] : '\0');
                         }
                         else if (typeCode == TypeCode.Decimal)
                         {
@@ -108,9 +113,13 @@ namespace BriveVan.Objetos
                     else
                     {
                         // Valores nulos recebem o valor padrão de cada tipo
-                        if (typeCode == TypeCode.Char || typeCode == TypeCode.String)
+                        if (typeCode == TypeCode.String)
                         {
                             lst_Registros[i].SetValue(instancia, string.Empty);
+                        }
+                        else if (typeCode == TypeCode.Char)
+                        {
+                            lst_Registros[i].SetValue(instancia, '\0');
                         }
                         else if (typeCode == TypeCode.Boolean)
                         {

@@ -87,11 +87,14 @@ namespace BriveVan.Objetos
                     // exception is returned to the caller.
                     if (!dsQry.Tables[0].Rows[0][i].Equals(DBNull.Value))
                     {
-                        // Decimal properties are also given a Double here, so SetValue throws for
-                        // a decimal-typed property.
-                        if(tipo_objeto == TypeCode.Char || tipo_objeto == TypeCode.String)
+                        // Char, decimal and double properties are each given a value of their own type.
+                        if(tipo_objeto == TypeCode.String)
                             propriedades[i].SetValue(instancia, dsQry.Tables[0].Rows[0][i].ToString());
-                        else if(tipo_objeto == TypeCode.Decimal || tipo_objeto == TypeCode.Double)
+                        else if(tipo_objeto == TypeCode.Char)
+                            propriedades[i].SetValue(instancia, Convert.ToChar(dsQry.Tables[0].Rows[0][i]));
+                        else if(tipo_objeto == TypeCode.Decimal)
+                            propriedades[i].SetValue(instancia, Convert.ToDecimal(dsQry.Tables[0].Rows[0][i]));
+                        else if(tipo_objeto == TypeCode.Double)
                             propriedades[i].SetValue(instancia, Convert.ToDouble(dsQry.Tables[0].Rows[0][i]));
                         else
                             propriedades[i].SetValue(instancia, dsQry.Tables[0].Rows[0][i]);
@@ -99,8 +102,10 @@ namespace BriveVan.Objetos
                     else
                     {
                         // Null nao aceito, setar valor defalt minValue
-                        if (tipo_objeto == TypeCode.Char || tipo_objeto == TypeCode.String)
+                        if (tipo_objeto == TypeCode.String)
                             propriedades[i].SetValue(instancia, string.Empty);
+                        else if (tipo_objeto == TypeCode.Char)
+                            propriedades[i].SetValue(instancia, '\0');
                         else if (tipo_objeto == TypeCode.Boolean)
                             propriedades[i].SetValue(instancia, false);
                         else if (tipo_objeto == TypeCode.Int16)
