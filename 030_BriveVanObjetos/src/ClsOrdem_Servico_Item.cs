@@ -197,6 +197,7 @@ namespace BriveVan.Objetos
         public void Salvar()
         {
             Stored_Procedure Stp_Qry;
+            bool bInserir = string.IsNullOrWhiteSpace(ID);
             // On insert the key is made here rather than by the database, so ID is already set
             // once the call returns.
             if (string.IsNullOrWhiteSpace(ID))
@@ -233,6 +234,8 @@ namespace BriveVan.Objetos
             }
             catch (Exception ex)
             {
+                if (bInserir)
+                    ID = string.Empty;
                 throw Exceptions.Erros.Traduzir_Erro(ex);
             }
             // ID was already filled on insert, so this branch does not run after either path. The
@@ -275,13 +278,15 @@ namespace BriveVan.Objetos
 
         #region _Carregar_Campos
         /// <summary>
-        /// The order key is not read back, so an item loaded by ID has no order.
-        /// Registrar_Separacao then fails parsing an empty key.
+        /// The order key is read back, so an item loaded by ID has its order.
+        /// Registrar_Separacao then uses that key.
         /// </summary>
         private void _Carregar_Campos(DataSet dsQry)
         {
             myCarregado = true;
             ID = dsQry.Tables[0].Rows[0]["osit_pkey"].ToString();
+            myOrdem_Servico = null;
+            myOsit_Oser_Fkey = dsQry.Tables[0].Rows[0]["osit_oser_fkey"].ToString();
             // Clears the cached product so the next read loads the one matching the new key.
             myProduto = null;
             myProd_fkey = dsQry.Tables[0].Rows[0]["osit_prod_fkey"].ToString();
