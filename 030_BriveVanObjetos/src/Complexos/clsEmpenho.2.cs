@@ -549,6 +549,8 @@ namespace BriveVan.Objetos.Complexos
             // The cut, the release and the new insert all run in one transaction so the stock
             // never shows only part of the split.
             myConexao.Transacao_Begin();
+            try
+            {
                 Atualizar(dQuantidade_Parcial);
                 Baixar();
 
@@ -558,6 +560,12 @@ namespace BriveVan.Objetos.Complexos
                 Quantidade = dQtde_Restante;
 
                 Salvar();
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
             myConexao.Transacao_Commit();
         }
     }
