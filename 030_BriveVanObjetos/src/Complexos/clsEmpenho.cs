@@ -583,6 +583,8 @@ namespace BriveVan.Objetos.Complexos
             // The resize, the write-off and the insert run inside one transaction, so they commit
             // together.
             myConexao.Transacao_Begin();
+            try
+            {
             // This shrinks the row to the partial amount first, because Baixar writes off whatever
             // myQuantidade holds. In the example, the row becomes 3.
             Atualizar(dQuantidade_Parcial);
@@ -593,6 +595,12 @@ namespace BriveVan.Objetos.Complexos
             this.ID = String.Empty;
             this.Quantidade = dNova_quantidade;
             Salvar();
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
 
             myConexao.Transacao_Commit(false);
         }
