@@ -387,6 +387,8 @@ namespace BriveVan.Objetos.Complexos
 
             // Registering the stock record and saving the reservation are committed as one unit.
             myConexao.Transacao_Begin();
+            try
+            {
 
             // A separate instance is used so this object's own ID and balances stay as they were.
             var objLocal = new clsEstoque(mySessao, myConexao);
@@ -441,6 +443,12 @@ namespace BriveVan.Objetos.Complexos
 
             objLocal = null;
             objEmpenho = null;
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         public static List<clsEmpenho> Pegar_Empenhos(ConexaoSqlClient objConexao, clsPedido_Venda_Item objPedido_Venda_Item)
@@ -714,6 +722,8 @@ namespace BriveVan.Objetos.Complexos
                     {
                         
                         myConexao.Transacao_Begin();
+                        try
+                        {
                         // A reservation is found for this origin, so the exit is settled against
                         // it. With 10 reserved, an exit of 4 takes this branch and calls
                         // Baixar(4). An exit of 12 takes the else branch, which calls
@@ -739,6 +749,12 @@ namespace BriveVan.Objetos.Complexos
                             objRegistro_Kardex_Gerado = objKardex;
                         }
                         myConexao.Transacao_Commit();
+                        }
+                        catch
+                        {
+                            myConexao.Transacao_Rollback();
+                            throw;
+                        }
                     }
                     else
                     {
@@ -784,6 +800,8 @@ namespace BriveVan.Objetos.Complexos
                         // The transaction starts only after the record check and registration, so
                         // it covers just the balance change and its ledger record.
                         myConexao.Transacao_Begin();
+                        try
+                        {
 
                         myConexao.Executar_Stored_Procedure(cmd);
 
@@ -795,6 +813,12 @@ namespace BriveVan.Objetos.Complexos
                         objLocal = null;
                         objKardex = null;
                         cmd = null;
+                        }
+                        catch
+                        {
+                            myConexao.Transacao_Rollback();
+                            throw;
+                        }
                     }
                 }
             }
@@ -828,6 +852,8 @@ namespace BriveVan.Objetos.Complexos
                     }
 
                     myConexao.Transacao_Begin();
+                    try
+                    {
 
                     myConexao.Executar_Stored_Procedure(cmd);
 
@@ -839,6 +865,12 @@ namespace BriveVan.Objetos.Complexos
                     objLocal = null;
                     objKardex = null;
                     cmd = null;
+                    }
+                    catch
+                    {
+                        myConexao.Transacao_Rollback();
+                        throw;
+                    }
                 }
             }
 
@@ -861,6 +893,8 @@ namespace BriveVan.Objetos.Complexos
                 // All reversals of the transfer are committed together. The method returns true
                 // even when the key matches no rows.
                 myConexao.Transacao_Begin();
+                try
+                {
                 foreach (DataRow dr in cmd.Retorno_DataSet.Tables[0].Rows)
                 {
                     clsTipo_Movimento objTipo_Movimento = new clsTipo_Movimento(mySessao, myConexao);
@@ -889,6 +923,12 @@ namespace BriveVan.Objetos.Complexos
                 }
 
                 myConexao.Transacao_Commit();
+                }
+                catch
+                {
+                    myConexao.Transacao_Rollback();
+                    throw;
+                }
             }
             return true;
         }
