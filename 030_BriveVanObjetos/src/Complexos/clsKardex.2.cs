@@ -298,6 +298,8 @@ namespace BriveVan.Objetos.Complexos
             myDocumento = dsQry.Tables[0].Rows[0]["kard_docu_numb"].ToString();
             myObservacoes = dsQry.Tables[0].Rows[0]["kard_memo"].ToString();
             myCusto_Movimento = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["kard_custo"]);
+            myCusto_Medio = dsQry.Tables[0].Rows[0]["kard_custo_medio"] == DBNull.Value ? 0 : Convert.ToDecimal(dsQry.Tables[0].Rows[0]["kard_custo_medio"]);
+            myChave_Transferencia_Almoxarifados = dsQry.Tables[0].Rows[0]["kard_transf_almx_chave"].ToString();
             myKard_almx_fkey = dsQry.Tables[0].Rows[0]["kard_almx_fkey"].ToString();
             myAlmoxarifado = null;
 
@@ -476,8 +478,8 @@ namespace BriveVan.Objetos.Complexos
                 mySP.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
 
                 // The transaction stays open after the insert so that the cost recalculation and
-                // the lot link below commit together with it. Only the insert itself is rolled
-                // back on error here.
+                // the lot link below commit together with it. The whole movement is rolled
+                // back on error.
                 try
                 {
                     myConexao.Transacao_Begin();
@@ -491,6 +493,8 @@ namespace BriveVan.Objetos.Complexos
 
                 // The new key comes from the procedure's return value and must be set before the
                 // lot link, which references this entry.
+                try
+                {
                 myID = mySP.Retorno_Valor.ToString();
 
                 // The recalculation starts at the movement date, so a back-dated entry also
@@ -509,6 +513,12 @@ namespace BriveVan.Objetos.Complexos
                 }
 
                 myConexao.Transacao_Commit();
+                }
+                catch (Exception ex)
+                {
+                    myConexao.Transacao_Rollback();
+                    throw Erros.Traduzir_Erro(ex);
+                }
                 #endregion
             }
         }
@@ -861,9 +871,10 @@ namespace BriveVan.Objetos.Complexos
 
                     myConexao.Transacao_Commit();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
                     myConexao.Transacao_Rollback();
+                    throw Erros.Traduzir_Erro(ex);
                 }
             }
 
