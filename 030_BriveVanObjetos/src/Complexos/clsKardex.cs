@@ -769,9 +769,10 @@ namespace BriveVan.Objetos.Complexos
 
                     myConexao.Transacao_Commit(false);
                 }
-                catch (Exception)
+                catch (Exception Ex)
                 {
                     myConexao.Transacao_Rollback();
+                    throw Erros.Traduzir_Erro(Ex);
                 }
             }
         }
