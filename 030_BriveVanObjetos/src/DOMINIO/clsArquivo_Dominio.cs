@@ -1221,7 +1221,7 @@ namespace BriveVan.Objetos.DOMINIO
                     // A group's book value is products + its freight, insurance and expense share
                     // + IPI - the apportioned discount. For example, 250 + 20 + 0 + 5 + 12.50 -
                     // 7.50 = 280. Desconto_Rateado is only filled in the item loop further down,
-                    // so here it holds whatever the item carried when it was loaded.
+                    // so the book value is set again after that loop.
                     decimal valorContabilGrupo = grupo.ValorTotalProdutos + grupo.ValorFrete + grupo.ValorSeguro + grupo.ValorDespesas + valorIPIGrupo - valorDescontoGrupo;
                     objRegistro_1000.Valor_Contabil = valorContabilGrupo;
                     objRegistro_1000.Valor_Produtos = grupo.ValorTotalProdutos;
@@ -1479,6 +1479,7 @@ namespace BriveVan.Objetos.DOMINIO
                             AdicionarRegistro1030(objRegistro_1000, objNotaItem, sTipoNota == "SERVICOS" ? objDadosServicoNFSe : null);
                         }
                     }
+                    objRegistro_1000.Valor_Contabil = valorContabilGrupo + valorDescontoGrupo - grupo.Itens.Sum(i => Convert.ToDecimal(i.Desconto_Rateado));
 
                     // Serviço leva as retenções do XML da NFS-e em vez do acumulado de ICMS/IPI/PIS/COFINS de produto
                     if (sTipoNota == "SERVICOS")
@@ -1659,9 +1660,9 @@ namespace BriveVan.Objetos.DOMINIO
                     #endregion
 
                     #region "Registro 1200 - ICMS do Simples Nacional"
-                    // The query covers the whole note and not one CFOP group. Every 1000 of the
-                    // note therefore receives the same 1200 totals.
-                    if (SNData.Tables[0].Rows.Count > 0)
+                    // The query covers the whole note and not one CFOP group, so the 1200 totals
+                    // go only on the last group's 1000.
+                    if (isUltimoGrupo && SNData.Tables[0].Rows.Count > 0)
                     {
 
                         DataRow rowSN = SNData.Tables[0].Rows[0];
