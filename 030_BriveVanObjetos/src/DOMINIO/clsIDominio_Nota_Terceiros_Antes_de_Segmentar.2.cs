@@ -59,7 +59,6 @@ namespace BriveVan.Objetos.DOMINIO
             // With no customer, cust_stat is NULL, the right side is unknown, and only dist_stat
             // decides.
             sql.Append("    AND (dist_stat<>'EX' or cust_stat<>'EX') ");
-            sql.Append("    AND fiin_code IN  ('0000005540')");
             sql.Append("    AND fiin_fimo_fkey NOT IN ('','57','SV')");
             // The branch ID is embedded as a quoted literal, so it goes through EscaparSql to
             // double any single quotes.

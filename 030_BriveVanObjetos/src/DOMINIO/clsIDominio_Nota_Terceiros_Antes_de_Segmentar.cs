@@ -67,7 +67,6 @@ namespace BriveVan.Objetos.DOMINIO
             // kept only when the supplier itself is not 'EX'. A row is dropped only when no side
             // of the OR is true.
             objQuery.Append("    AND (dist_stat<>'EX' or cust_stat<>'EX') ");
-            objQuery.Append("    AND fiin_code IN  ('0000005540')");
             // Documents with an empty model, '57' or 'SV' are left out of the export.
             objQuery.Append("    AND fiin_fimo_fkey NOT IN ('','57','SV')");
             objQuery.AppendFormat("    AND fiin_site = '{0}'", Escapar_Sql(objFilialEspecifica.ID));
