@@ -52,6 +52,30 @@ namespace CALTARIX.SAT.Std.Tests
             Assert.Equal("<dest></dest>", oCabecalho.ToString());
         }
 
+        // Invoice item descriptions reach both item classes as typed (the Elgin setter keeps '&').
+        [Fact]
+        public void Item_descriptions_with_an_ampersand_stay_well_formed()
+        {
+            var oItem = new clsXML_Item { ProdcProd = "P1", ProdxProd = "PORCA & ARRUELA", ProdNCM = "73181600", ProdCFOP = "5102", ProduCom = "UN", ProdqCom = 1m, ProdvItem = 4m };
+            Assert.Equal("PORCA & ARRUELA", Xml(oItem.ToString()).SelectSingleNode("prod/xProd").InnerText);
+            var oItemElgin = new Elgin.clsXML_Item { ProdcProd = "P1", ProdxProd = "PORCA & ARRUELA", ProdNCM = "73181600", ProdCFOP = "5102", ProduCom = "UN", ProdqCom = 1m, ProdUnitario = 4m };
+            Assert.Equal("PORCA & ARRUELA", Xml(oItemElgin.ToString()).SelectSingleNode("prod/xProd").InnerText);
+        }
+
+        [Fact]
+        public void Subtotal_surcharge_goes_out_in_DescAcrEntr()
+        {
+            var oTotais = new clsXML_Totais { vAcresSubTot = 2.5m, TotaisvCFelei12741 = 1m };
+            Assert.Equal("2.50", Xml(oTotais.ToString()).SelectSingleNode("total/DescAcrEntr/vAcresSubtot").InnerText);
+        }
+
+        [Fact]
+        public void Service_item_ISSQN_group_carries_indIncFisc()
+        {
+            var oImpostos = new clsXML_Impostos { ISSQNvBC = 100m, ISSQNvAliq = 5m, ISSQNcNatOp = "01", ISSQNindIncFisc = 2m };
+            Assert.Equal("2", Xml(oImpostos.ToString()).SelectSingleNode("imposto/ISSQN/indIncFisc").InnerText);
+        }
+
         // clsSAT (the general fiscal device) stops at the first refused call and reports it; with no
         // device connected the sale is not sent and no key or number is taken.
         [Fact]

@@ -41,6 +41,19 @@ namespace CALTARIX.SAT.Std.Tests
             };
         }
 
+        // ClsSatElgin sends PIS and COFINS CST 99 through the "other" groups with base and rate.
+        [Fact]
+        public void Elgin_item_with_PIS_and_COFINS_99_goes_out_under_Outr_with_its_CST()
+        {
+            var oImpostos = new clsXML_Impostos { PISOutrCST = "99", PISOutrvBC = 100m, PISOutrpPIS = 0.0165m, COFINSOutrCST = "99", COFINSOutrvBC = 100m, COFINSOutrpCOFINS = 0.076m };
+            var oXml = new XmlDocument();
+            oXml.LoadXml(oImpostos.ToString());
+            Assert.Equal("99", oXml.SelectSingleNode("imposto/PIS/PISOutr/CST").InnerText);
+            Assert.Equal("0.0165", oXml.SelectSingleNode("imposto/PIS/PISOutr/pPIS").InnerText);
+            Assert.Equal("99", oXml.SelectSingleNode("imposto/COFINS/COFINSOutr/CST").InnerText);
+            Assert.Equal("100.00", oXml.SelectSingleNode("imposto/COFINS/COFINSOutr/vBC").InnerText);
+        }
+
         // ClsSatElgin (Objetos) fills these parts from an invoice and calls EnvioElgin; the sale
         // document is written before the device is called, and with no device the call fails.
         [Fact]
