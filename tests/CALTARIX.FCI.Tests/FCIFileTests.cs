@@ -82,6 +82,46 @@ namespace CALTARIX.FCI.Tests
             Assert.Equal(40, c_FCI.Registros_5020[0].CONTEUDO_IMPORTACAO_CI);
         }
 
+        // The sheet amounts come back with a decimal comma, as written; the machine's culture may
+        // use a dot.
+        [Fact]
+        public void Return_sheet_amounts_with_a_decimal_comma_are_read_on_a_dot_culture()
+        {
+            var oCultura = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                var oFicha = new clsReg_5020("5020|PARAFUSO|73181500|M-PARAFUSO|7891234567895|unid|100,50|40,00|39,80|B0FE0A1D-1111-2222-3333-444455556666|S".Split('|').ToList());
+                Assert.Equal(100.5, oFicha.VALOR_SAIDA_MERCADORIA_INTERESTADUAL);
+                Assert.Equal(40, oFicha.VALOR_PARCELA_IMPORTADA_EXTERIOR);
+                Assert.Equal(39.8, oFicha.CONTEUDO_IMPORTACAO_CI);
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = oCultura;
+            }
+        }
+
+        [Fact]
+        public void Gerar_Arquivo_twice_on_one_object_keeps_the_line_counts()
+        {
+            var c_FCI = new clsFCI();
+            c_FCI.Registro_0000.CNPJ_CONTRIBUINTE = "11222333000181";
+            c_FCI.Registro_0010.CNPJ_CONTRIBUINTE = "11222333000181";
+            c_FCI.Registro_0010.UF = "SP";
+            c_FCI.Registros_5020.Add(Ficha("PARAFUSO", "73181500"));
+
+            c_FCI.Gerar_Arquivo(mPasta, "PRIMEIRO.txt");
+            c_FCI.Gerar_Arquivo(mPasta, "SEGUNDO.txt");
+
+            string sArquivo = mPasta + @"\SEGUNDO.txt";
+            string[] linhas = File.ReadAllLines(sArquivo);
+            File.Delete(sArquivo);
+            File.Delete(mPasta + @"\PRIMEIRO.txt");
+            Assert.Equal("0990|4", linhas[3]);
+            Assert.Equal("9999|" + linhas.Length, linhas.Last());
+        }
+
         [Fact]
         public void Registers_refuse_invalid_CNPJ_UF_and_NCM_and_replace_an_unknown_unit()
         {

@@ -36,5 +36,22 @@ namespace CALTARIX.FCI.Tests
             Assert.Equal("5990|4", linhas.Single(l => l.StartsWith("5990|")));
             Assert.Equal("9999|" + linhas.Length, linhas.Last());
         }
+
+        [Fact]
+        public void Return_sheet_amounts_with_a_decimal_comma_are_read_on_a_dot_culture()
+        {
+            var oCultura = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                var oFicha = new clsReg_5020("5020|PARAFUSO|73181500|M-PARAFUSO|7891234567895|unid|100,50|40,00|39,80|B0FE0A1D-1111-2222-3333-444455556666|S".Split('|').ToList());
+                Assert.Equal(100.5m, oFicha.VALOR_SAIDA_MERCADORIA_INTERESTADUAL);
+                Assert.Equal(39.8m, oFicha.CONTEUDO_IMPORTACAO_CI);
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = oCultura;
+            }
+        }
     }
 }
