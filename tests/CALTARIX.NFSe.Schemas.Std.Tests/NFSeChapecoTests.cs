@@ -52,5 +52,31 @@ namespace CALTARIX.NFSe.Schemas.Std.Tests
             Assert.Equal("1.00", inf.SelectSingleNode("a:IBSCBS/a:totCIBS/a:gIBS/a:gIBSUFTot/a:vIBSUF", ns).InnerText);
             Assert.Equal("9.00", inf.SelectSingleNode("a:IBSCBS/a:totCIBS/a:gCBS/a:vCBS", ns).InnerText);
         }
+
+        // A batch of two RPS, the second for an individual customer with a CPF.
+        [Fact]
+        public void Batch_of_two_RPS_lists_them_side_by_side_and_sends_a_CPF_as_Cpf()
+        {
+            var xEnvioLote = new clsLoteRps(mPasta) { NumeroLote = 8, Cnpj = "11222333000181", InscricaoMunicipal = "1234", QuantidadeRps = 2 };
+            foreach (string sDocumento in new[] { "11222333000181", "52998224725" })
+            {
+                var oRps = new clsListaRps { Numero_Rps = 15, Serie = "A", DataEmissao = new DateTime(2026, 1, 10) };
+                oRps.Servico.Add(new clsServico { ValorServicos = 1000, ItemListaServico = "01.01", CodigoMunicipio = "4204202" });
+                oRps.Tomador.CpfCnpj = sDocumento;
+                xEnvioLote.ListaRps.Add(oRps);
+            }
+
+            xEnvioLote.Gerar_Xml_Envio_Lote();
+
+            var oXml = new XmlDocument();
+            oXml.Load(mPasta + "11222333000181000008-env-loterps.xml");
+            var ns = new XmlNamespaceManager(oXml.NameTable);
+            ns.AddNamespace("a", "http://www.abrasf.org.br/nfse.xsd");
+            XmlNodeList rps = oXml.SelectNodes("/a:EnviarLoteRpsEnvio/a:LoteRps/a:ListaRps/a:Rps", ns);
+            Assert.Equal(2, rps.Count);
+            const string sDoc = "a:InfDeclaracaoPrestacaoServico/a:TomadorServico/a:IdentificacaoTomador/a:CpfCnpj/";
+            Assert.Equal("11222333000181", rps[0].SelectSingleNode(sDoc + "a:Cnpj", ns).InnerText);
+            Assert.Equal("52998224725", rps[1].SelectSingleNode(sDoc + "a:Cpf", ns).InnerText);
+        }
     }
 }

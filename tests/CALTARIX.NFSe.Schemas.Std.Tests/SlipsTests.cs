@@ -3,6 +3,7 @@ using System.IO;
 using System.Xml;
 using Xunit;
 using Americana = CALTARIX.NFSe.Schemas.Std.Americana;
+using Campinas = CALTARIX.NFSe.Schemas.Std.Campinas;
 using Chapeco = CALTARIX.NFSe.Schemas.Std.Chapeco;
 using Jundiai = CALTARIX.NFSe.Schemas.Std.Jundiai;
 
@@ -66,6 +67,27 @@ namespace CALTARIX.NFSe.Schemas.Std.Tests
             objJundiai.Servico.Add(new Jundiai.clsServico { ValorServicos = 1850m, Aliquota = 2m, ItemListaServico = "0101", CodigoMunicipio = "3525904" });
             objJundiai.Gerar_Xml_Envio_Lote_v2_04();
             Assert.Equal("2", Inf(mPasta + "52998224725000003-env-loterps.xml", "http://www.giss.com.br/tipos-v2_04.xsd", out var nsJ).SelectSingleNode("a:Rps/a:Status", nsJ).InnerText);
+        }
+
+        // NFS-e Campinas: Objetos' clsNfse_Campinas fills the prestador's registration as stored
+        // (with its dots and dash) for the lot, and the note's number for the cancellation.
+        [Fact]
+        public void Campinas_Lote_Assinado_Com_Hash_E_Cancelamento_Da_Nota_Informada()
+        {
+            var cCabecalho = new Campinas.clsCabecalho(mPasta) { Cod_Cidade = "6291", CPF_CNPJ_Remetente = "11222333000181", Codigo_Atividade = "123" };
+            var cLoteRps = new Campinas.clsLoteRps { Inscricao_Municipal_Prestador = "12.345-6", Numero_RPS = 8, Numero_Lote = 5, Numero_NFSe = 417, CPF_CNPJ_Tomador = "52998224725", Data_Emissao_RPS = new DateTime(2026, 3, 1) };
+            cLoteRps.Servico.Add(new Campinas.clsServico { Quantidade = 1, Valor_Unitario = 100, Valor_Total = 100 });
+            cCabecalho.Lote_Rps.Add(cLoteRps);
+
+            cCabecalho.Gerar_Xml_Envio_Lote();
+            var oLote = new XmlDocument();
+            oLote.Load(mPasta + "11222333000181_00000005-env-loterps.xml");
+            Assert.Matches("^[0-9a-f]{40}$", oLote.SelectSingleNode("//RPS/Assinatura").InnerText);
+
+            cCabecalho.Gerar_Xml_ReqCancelamentoNFSe();
+            var oCancelamento = new XmlDocument();
+            oCancelamento.Load(mPasta + "11222333000181_000000000008-env-canrps.xml");
+            Assert.Equal("417", oCancelamento.SelectSingleNode("//Nota/NumeroNota").InnerText);
         }
     }
 }
