@@ -157,6 +157,74 @@ namespace CALTARIX.Bancario.CNAB.Std.Tests
             Assert.Equal("000000000999999", linhas[1].Substring(119, 15));
         }
 
+        // SISPAG (BB): segment W, the batch header ON and the GARE-SP group each fill their layout exactly.
+        [Fact]
+        public void BB_Sispag_Segmento_W_Headers_E_GARE_Com_Tamanho_Do_Layout()
+        {
+            string w = new Sispag.clsSegmento_W { Info_Complementar_3_Complemento_Tributo = "COMPLEMENTO", Ocorrencias = "OC" }.ToString();
+            Assert.Equal(240, w.Length);
+            Assert.Equal("        OC", w.Substring(230, 10));
+
+            string on = new Sispag.clsHeader_Lote_ON { Empresa_Conta_Corrente_Agencia_Codigo = 1234, Empresa_Conta_Corrente_Agencia_DV = "5", Empresa_Conta_Corrente_Conta_Numero = 6789, Empresa_Conta_Corrente_Conta_DV = "1" }.ToString();
+            Assert.Equal(240, on.Length);
+            Assert.Equal("012345000000006789", on.Substring(52, 18));
+
+            string gare = new Sispag.clsSegmento_N4_GARE_SP { Valor_Receita = 100m, Valor_Juros_Encargos = 5.5m, Valor_Multa = 12.34m }.ToString();
+            Assert.Equal(120, gare.Length);
+            Assert.Equal("00000000000550", gare.Substring(91, 14));
+            Assert.Equal("00000000001234", gare.Substring(105, 14));
+        }
+
+        // CNAB 240 (CAIXA): segment P with no interest date writes zeros; a ten-day protest term takes 222-223 and the
+        // write-off code "01" the caller sets goes to 224.
+        [Fact]
+        public void Caixa240_Segmento_P_Data_Juros_Prazo_Protesto_E_Baixa()
+        {
+            string p = new Caixa.clsRegistro_Detalhe_Seg_P(new Caixa.clsServico { Sequencia_Registro = 1, Segmento = "P" })
+            {
+                Nosso_Numero = "14000000000000123",
+                Num_Documento = "NF1",
+                Data_Vencimento = new DateTime(2026, 12, 20),
+                Valor_Titulo = 10m,
+                Data_Emissao_Titulo = new DateTime(2026, 12, 1),
+                Prazo_Protesto = Caixa.clsTipos_Enum.ePrazo_Protesto.Dez_Dias,
+                Codigo_Baixa_Devolucao = "01"
+            }.ToString();
+
+            Assert.Equal(240, p.Length);
+            Assert.Equal("00000000", p.Substring(118, 8));
+            Assert.Equal("101", p.Substring(221, 3));
+        }
+
+        // DAYCOVAL slip through a correspondent bank: the first field's digit covers the digits printed in that field.
+        [Fact]
+        public void Daycoval_Linha_Digitavel_Campo1_Com_Banco_Correspondente()
+        {
+            var objParametro = new CALTARIX.Bancario.CNAB.Std.DAYCOVAL.Boleto_Parametro
+            {
+                BancoCorrespondente = "707",
+                Carteira = "121",
+                NossoNumero = "0000000123",
+                Vencimento = new DateTime(2026, 3, 15),
+                Emissao = new DateTime(2026, 3, 1)
+            };
+            var objBoleto = new CALTARIX.Bancario.CNAB.Std.DAYCOVAL.Boleto_Daycoval(objParametro);
+            Assert.Equal(44, objBoleto.Codigo_Barras().Length);
+            string sLinha = objBoleto.Briridor_Digitavel();
+            Assert.Equal("707", sLinha.Substring(0, 3));
+            Assert.Equal(Mod10(sLinha.Substring(0, 9)), sLinha[9] - '0');
+        }
+
+        // INTER slip due on or after 2025-02-22: the due-date factor starts again at 1000, so the barcode keeps 44 digits.
+        [Fact]
+        public void Inter_Fator_Vencimento_Reinicia_Apos_9999()
+        {
+            var objParametro = new CALTARIX.Bancario.CNAB.Std.INTER.Boleto_Parametro { Carteira = "112", NossoNumero = "0000000123", Vencimento = new DateTime(2025, 2, 22), Emissao = new DateTime(2025, 2, 1) };
+            string sCodigo = new CALTARIX.Bancario.CNAB.Std.INTER.Boleto(objParametro).Codigo_Barras();
+            Assert.Equal(44, sCodigo.Length);
+            Assert.Equal("1000", sCodigo.Substring(5, 4));
+        }
+
         private static int Mod11_Geral(string s43)
         {
             int soma = 0, peso = 2;
