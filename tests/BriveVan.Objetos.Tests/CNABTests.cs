@@ -7,6 +7,7 @@ using System.Threading;
 using Xunit;
 using Caixa240 = CALTARIX.Bancario.CNAB.Std.CAIXA.C240;
 using Inter400 = CALTARIX.Bancario.CNAB.Std.INTER.C400;
+using Sicoob240 = CALTARIX.Bancario.CNAB.Std.SICOOB.C240;
 
 namespace BriveVan.Objetos.Tests
 {
@@ -72,7 +73,7 @@ namespace BriveVan.Objetos.Tests
             new BriveVan.Objetos.CNAB.CAIXA.C240.clsCnab_Caixa_240().Montar_Classe_Retorno(sArquivo, objRetorno);
 
             Assert.Equal(new DateTime(2026, 12, 14), objRetorno.Header_Arquivo.Arquivo_Data_Geracao);
-            Assert.Equal("212345678000199", objRetorno.Header_Arquivo.Empresa_Inscricao_Numero);
+            Assert.Equal("12345678000199", objRetorno.Header_Arquivo.Empresa_Inscricao_Numero);
             Assert.NotNull(objRetorno.Trailler_Lote);
             Assert.NotNull(objRetorno.Trailler_Arquivo);
             Assert.Equal(2, objRetorno.Seguimentos.Count);
@@ -120,6 +121,46 @@ namespace BriveVan.Objetos.Tests
             Assert.Equal(1.50m, objDetalhe.Valor_Desconto);
             Assert.Equal(123500.00m, objDetalhe.Valor_Pago);
             Assert.Equal(34.50m, objDetalhe.Valor_Acrescimo);
+        }
+
+        [Fact]
+        public void Inter_400_retorno_com_data_de_credito_em_branco_deixa_a_data_vazia()
+        {
+            // Occurrences without a payment carry no credit date.
+            string sArquivo = Gravar(
+                Linha(400, 1, "02RETORNO01COBRANCA"),
+                Linha(400, 1, "1", 38, "titulo-empresa-0002      ", 63, "00012346", 109, "02",
+                      117, "DOC-0816  ", 153, "0000000005000", 241, "0000000000000", 254, "0000000000000",
+                      267, "0000000000000"),
+                Linha(400, 1, "9"));
+
+            var lstDetalhes = new List<Inter400.clsRegistro_Retorno>();
+            new BriveVan.Objetos.CNAB.INTER.C400.clsCnab_Inter_400().Montar_Classe_Retorno(sArquivo, lstDetalhes);
+
+            var objDetalhe = Assert.Single(lstDetalhes);
+            Assert.Equal(default(DateTime), objDetalhe.Data_Credito);
+            Assert.Equal("DOC-0816", objDetalhe.Documento);
+        }
+
+        [Fact]
+        public void Sicoob_240_retorno_le_a_carteira_antes_do_numero_do_documento()
+        {
+            string sArquivo = Gravar(
+                Linha(240, 1, "75600000", 18, "2", 19, "12345678000199", 144, "14122026"),
+                Linha(240, 1, "75600011", 9, "T"),
+                Linha(240, 1, "75600013", 9, "00001T 06", 38, "00000000000001234567", 58, "1", 59, "DOC-0815       ",
+                      82, "000000000123456", 106, "a1b2c3d4e5f6a7b8c9d0e1f2g"),
+                Linha(240, 1, "75600013", 9, "00002U 06", 18, new string('0', 120), 138, "1012202611122026"),
+                Linha(240, 1, "75600015"),
+                Linha(240, 1, "75699999"));
+
+            var objRetorno = new Sicoob240.clsRetorno_Cnab();
+            new BriveVan.Objetos.CNAB.SICOOB.C240.clsCnab_Sicoob_240().Montar_Classe_Retorno(sArquivo, objRetorno);
+
+            var objSegmento = Assert.Single(objRetorno.Seguimentos);
+            Assert.Equal(1, objSegmento.Registro_Detalhe_Seg_T.Carteira);
+            Assert.Equal("DOC-0815       ", objSegmento.Registro_Detalhe_Seg_T.Numero_Documento);
+            Assert.Equal(1234.56m, objSegmento.Registro_Detalhe_Seg_T.Valor_Titulo);
         }
     }
 }
