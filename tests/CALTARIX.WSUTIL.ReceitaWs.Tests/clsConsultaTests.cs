@@ -61,5 +61,18 @@ namespace CALTARIX.WSUTIL.ReceitaWs.Tests
             Assert.NotEqual("<html>Too many requests</html>", consulta.Content);
             Assert.Contains("parsing", consulta.Content);
         }
+
+        [Fact]
+        public void An_answer_with_no_content_keeps_the_last_result()
+        {
+            server.Reply("{\"nome\":\"PRIMEIRA\"}").Reply(string.Empty, 502);
+            var consulta = new clsConsulta();
+            consulta.Get("11222333000181");
+
+            consulta.Get("11222333000181");
+
+            Assert.NotNull(consulta.Retorno);
+            Assert.Equal("PRIMEIRA", consulta.Retorno.nome);
+        }
     }
 }

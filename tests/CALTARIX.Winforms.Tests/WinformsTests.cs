@@ -163,5 +163,48 @@ namespace CALTARIX.Winforms.Tests
                 Assert.Equal(string.Empty, combo.CALTARIX_Chaves_SQL_IN_Com_Aspa);
             }
         }
+
+        [Fact]
+        public void Persistencia_Simples_search_that_finds_nothing_unloads_the_loaded_record_with_Descarregar()
+        {
+            using (var form = new Form())
+            {
+                var simples = new CALTARIXPersistencia_Simples();
+                form.Controls.Add(simples);
+                form.Show();
+                Application.DoEvents();
+                simples.Carregar("001", "Acme", "K1");
+
+                string anterior = null;
+                simples.Descarregar += (s, e) => anterior = e.Chave_Primaria_Anterior;
+                simples.Procurar += (s, e) => { };   // the search window closed without a choice
+                simples.CALTARIX_Carregar();
+
+                Assert.False(simples.CALTARIX_Carregado);
+                Assert.Equal("K1", anterior);
+            }
+        }
+
+        [Fact]
+        public void EVRANOCadastro_check_marks_an_empty_required_number_instead_of_throwing()
+        {
+            Thread.CurrentThread.CurrentCulture = PtBr();
+            using (var form = new DevExpress.XtraEditors.XtraForm())
+            using (var cadastro = new EVRANOCadastro())
+            {
+                var numero = new CALTARIXTextEditNumero();
+                form.Controls.Add(numero);
+                form.Show();
+                Application.DoEvents();
+                cadastro.Setar_Form_Controlado(form);
+                cadastro.Adicionar_Controle_Validado(numero);
+
+                numero.Controle_TextEdit.Text = string.Empty;   // as a new record leaves it
+                Assert.False(cadastro.Executar_Validar_Cadastro(false));
+
+                numero.Valor = 12.5m;
+                Assert.True(cadastro.Executar_Validar_Cadastro(false));
+            }
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
@@ -89,6 +90,34 @@ namespace JalvoTra.Tests
 
             saida = Capturar(() => new Cmd_caltarix_logoff().Processar_Comando());
             Assert.Contains("Nenhum usuário logado.", saida);
+        }
+
+        [Fact]
+        public void Terminal_Encerra_Quando_A_Entrada_Acaba_Sem_Exit()
+        {
+            // The terminal started as a program (under Mono through the mono launcher), from the folder that holds its
+            // keys.xml, with its input redirected from a stream that ends before any command.
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "JalvoTra.exe");
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            var info = new ProcessStartInfo(mono ? "mono" : exe, mono ? "\"" + exe + "\"" : string.Empty)
+            {
+                UseShellExecute = false,
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory
+            };
+            using (var processo = Process.Start(info))
+            {
+                processo.OutputDataReceived += (s, e) => { };
+                processo.BeginOutputReadLine();
+                processo.StandardInput.Close();
+
+                bool terminou = processo.WaitForExit(30000);
+                if (!terminou) processo.Kill();
+
+                Assert.True(terminou);
+                Assert.Equal(0, processo.ExitCode);
+            }
         }
     }
 }

@@ -74,5 +74,30 @@ namespace RalviVo.Tests
                 File.Delete(sArquivo);
             }
         }
+
+        // "Salvar e Fechar" on an emptied list writes the root alone; opened again, the editor shows the empty list
+        // under its columns.
+        [Fact]
+        public void Abre_O_Arquivo_Salvo_Sem_Bancos()
+        {
+            string sArquivo = Path.Combine(Application.StartupPath, "databases.xml");
+            File.WriteAllText(sArquivo, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\r\n<Databases />");
+            try
+            {
+                using (frmEditar_Conexoes form = new frmEditar_Conexoes())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    DataGridView tabela = Todos(form).OfType<DataGridView>().Single();
+
+                    Assert.Equal(new[] { "Nome", "Servidor", "Banco de Dados", "Usuário", "Senha" }, tabela.Columns.Cast<DataGridViewColumn>().Select(c => c.HeaderText));
+                    Assert.Equal(0, tabela.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+                }
+            }
+            finally
+            {
+                File.Delete(sArquivo);
+            }
+        }
     }
 }
