@@ -69,6 +69,13 @@ namespace CALTARIX.Tests
         }
 
         [Fact]
+        public void Preencher_String_fills_only_the_padding()
+        {
+            Assert.Equal("JOSE SILVA**", Texto.Preencher_String("JOSE SILVA", 12, '*', Texto.eGet_CompleteString.Direita));
+            Assert.Equal("00JOSE SILVA", CALTARIX.Std.Funcoes.Textos.Preencher_String("JOSE SILVA", 12, '0', CALTARIX.Std.Funcoes.Textos.eGet_CompleteString.Esquerda));
+        }
+
+        [Fact]
         public void Acentos_aspas_especiais()
         {
             Assert.Equal("Acao e Sao Paulo", Texto.Remover_Acentos("Ação é São Paulo"));

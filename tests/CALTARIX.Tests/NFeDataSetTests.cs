@@ -53,5 +53,27 @@ namespace CALTARIX.Tests
             }
             finally { File.Delete(arquivo); }
         }
+
+        [Fact]
+        public void Importing_an_item_links_its_gIBSMun_and_gCBS_to_its_gIBSCBS()
+        {
+            // As 030 clsImportar_XML.4 reads an item's IBS/CBS: the municipal IBS and the CBS are reached from the item's gIBSCBS.
+            string arquivo = Path.GetTempFileName();
+            File.WriteAllText(arquivo, "<nfeProc xmlns=\"http://www.portalfiscal.inf.br/nfe\" versao=\"4.00\"><NFe><infNFe versao=\"4.00\" Id=\"NFe35\">" +
+                "<det nItem=\"1\"><imposto><IBSCBS><CST>000</CST><gIBSCBS><vBC>100.00</vBC><gIBSUF><pIBSUF>0.10</pIBSUF><vIBSUF>0.10</vIBSUF></gIBSUF>" +
+                "<gIBSMun><pIBSMun>0.05</pIBSMun><vIBSMun>0.05</vIBSMun></gIBSMun><vIBS>0.15</vIBS><gCBS><pCBS>0.90</pCBS><vCBS>0.90</vCBS></gCBS>" +
+                "</gIBSCBS></IBSCBS></imposto></det></infNFe></NFe></nfeProc>");
+            try
+            {
+                var ds = new CALTARIX.NFe.Schemas.Std.PL_010b_NT2025_002_v1_20.NewDataSet();
+                ds.EnforceConstraints = false;
+                ds.infNFe.ReadXml(arquivo);
+                var gIBSCBS = ds.gIBSCBS[0];
+                Assert.Equal("0.10", gIBSCBS.GetgIBSUFRows()[0].vIBSUF);
+                Assert.Equal("0.05", gIBSCBS.GetgIBSMunRows()[0].vIBSMun);
+                Assert.Equal("0.90", gIBSCBS.GetgCBSRows()[0].vCBS);
+            }
+            finally { File.Delete(arquivo); }
+        }
     }
 }

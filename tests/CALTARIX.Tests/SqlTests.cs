@@ -54,6 +54,30 @@ namespace CALTARIX.Tests
         }
 
         [Fact]
+        public void Exec_text_without_parameters_and_with_null_or_decimal_values()
+        {
+            var old = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+                // As the purchase-order dashboard calls it: a procedure with no parameters.
+                Assert.Equal("\r\nEXEC sp_X", new Stored_Procedure("sp_X").Pegar_TSQL_EXEC().Replace(Environment.NewLine, "\r\n"));
+                Assert.Equal("\r\nEXEC sp_X", new CALTARIX.Std.Stored_Procedure("sp_X").Pegar_TSQL_EXEC().Replace(Environment.NewLine, "\r\n"));
+
+                var exec = new Stored_Procedure("sp_Y");
+                exec.Adicionar_Parametro("@data", SqlDbType.DateTime);
+                exec.Adicionar_Parametro("@valor", SqlDbType.Decimal, 1.5m);
+                Assert.Equal("DECLARE\r\n@data_ DateTime = NULL,\r\n@valor_ Decimal = 1.5\r\n\r\nEXEC sp_Y @data = @data_, @valor = @valor_", exec.Pegar_TSQL_EXEC().Replace(Environment.NewLine, "\r\n"));
+
+                var std = new CALTARIX.Std.Stored_Procedure("sp_Y");
+                std.Adicionar_Parametro("@data", SqlDbType.DateTime);
+                std.Adicionar_Parametro("@valor", SqlDbType.Decimal, 1.5m);
+                Assert.Equal("DECLARE\r\n@data_ DateTime = NULL,\r\n@valor_ Decimal = 1.5\r\n\r\nEXEC sp_Y @data = @data_, @valor = @valor_", std.Pegar_TSQL_EXEC().Replace(Environment.NewLine, "\r\n"));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = old; }
+        }
+
+        [Fact]
         public void Failed_connection_reaches_the_caller_and_Pegar_Campo_answers_its_default()
         {
             // Nothing listens on port 1: opening throws and the constructor does not swallow it.
@@ -94,11 +118,32 @@ namespace CALTARIX.Tests
         }
 
         [Fact]
+        public void Pegar_Numeros_keeps_the_exceptions()
+        {
+            Assert.Equal("12,5", CALTARIX.Std.Extensions.ExtString.CALTARIX_Pegar_Numeros("12,5 kg", ','));
+        }
+
+        [Fact]
         public void Selecionados_SQL_IN_and_bool()
         {
             Assert.Equal("'a','b'", new System.Collections.Generic.List<string> { "a", "b" }.CALTARIX_Pegar_Selecionados_SQL_IN());
             Assert.True("Yes".CALTARIX_ToBoolSafe());
             Assert.False(((object)null).CALTARIX_ToBoolSafe());
+        }
+    }
+
+    public class MetaDadosTests
+    {
+        private class Cliente
+        {
+            [CALTARIX.ORM.MetaDados.MetaDados_Coluna("cli_nome", CALTARIX.ORM.MetaDados.eTipoColuna.Texto, 60)]
+            public string Nome { get; set; }
+        }
+
+        [Fact]
+        public void Pegar_Campo_reads_the_column_of_the_named_property()
+        {
+            Assert.Equal("cli_nome", CALTARIX.ORM.LerMetaDados.Pegar_Campo(typeof(Cliente), "Nome").NomeColuna);
         }
     }
 }
