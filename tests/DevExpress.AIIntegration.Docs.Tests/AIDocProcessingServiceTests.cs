@@ -123,6 +123,23 @@ namespace DevExpress.AIIntegration.Docs.Tests {
         }
 
         [Fact]
+        public async Task Replies_that_split_runs_still_reach_the_last_runs() {
+            using var server = new RichEditDocumentServer();
+            server.Text = "teh a\nteh b\nteh c";
+            client.Correct = s => s.Replace("teh ", "the\n");
+            await service.ProofreadAsync(server, new CultureInfo("en-US"));
+            Assert.Equal("the\na\nthe\nb\nthe\nc", server.Text);
+        }
+
+        [Fact]
+        public async Task A_run_with_a_backslash_path_is_translated() {
+            using var server = new RichEditDocumentServer();
+            server.Text = "Saved in C:\\Users\\Ana";
+            await service.TranslateAsync(server, new CultureInfo("de-DE"));
+            Assert.Equal("de-DE:Saved in C:\\Users\\Ana", server.Text);
+        }
+
+        [Fact]
         public void Json_runs_are_chunked_whole_with_offsets_into_the_compact_array() {
             string json = "[" + string.Join(",", Enumerable.Range(0, 3).Select(i => "{\"Original\":\"" + i + "\",\"Translated\":\"\"}")) + "]";
             var chunks = ChunkHelperExtensions.SplitToChunksByJsonRuns(json, 70);

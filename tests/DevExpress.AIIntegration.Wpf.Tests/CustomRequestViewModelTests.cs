@@ -55,5 +55,32 @@ namespace DevExpress.AIIntegration.Wpf.Tests {
             Assert.Equal("etilop ti ekam", ready.Output);
             Assert.Null(applied);
         }
+
+        static CustomRequestViewModel CreateViewModel(string input) {
+            var container = new AIExtensionsContainerDefault();
+            ((IAIServiceContainer)container).RegisterService<IChatClient>(new EchoChatClient());
+            return new CustomRequestViewModel(new CustomPromptService(container, "The quarterly report is late."), null) { Input = input };
+        }
+
+        [Fact]
+        public void A_second_generate_shows_only_the_new_answer() {
+            var viewModel = CreateViewModel("make it polite");
+            viewModel.Generate();
+            viewModel.Generate();
+            Assert.Equal("etilop ti ekam", viewModel.Output);
+        }
+
+        [Fact]
+        public void A_long_prompt_goes_in_chunks_after_the_user_proceeds_and_every_answer_is_joined_once() {
+            string first = new string('a', 4000) + "\n", second = new string('b', 4000);
+            var viewModel = CreateViewModel(first + second);
+
+            viewModel.Generate();
+            Assert.True(viewModel.ProceedCommand.CanExecute(null));
+            viewModel.ProceedCommand.Execute(null);
+
+            Assert.Equal(CustomPromptState.Result, viewModel.State);
+            Assert.Equal(new string(first.Reverse().ToArray()) + second, viewModel.Output);
+        }
     }
 }
