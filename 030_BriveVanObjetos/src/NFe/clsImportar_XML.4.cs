@@ -30,8 +30,8 @@ namespace BriveVan.Objetos.NFe
             // nesting flags have to be set before ReadXml, because while loading, the nested
             // relation decides which parent row a child element is linked to. With gIBSCBS_gIBSMun
             // nested and gIBS_gIBSMun not nested, gIBSMun rows are linked to their gIBSCBS row.
-            // The IBS/CBS block reads them through exactly that link with GetgIBSMunRows. If these
-            // lines are moved after the read, that lookup loses its links.
+            // The IBS/CBS block reads them through exactly that link with GetgIBSMunRows. The
+            // DataSet nests these relations this way by default; these lines only state it.
             ds400.Relations["gIBSCBS_gIBSMun"].Nested = true;
             ds400.Relations["gIBS_gIBSMun"].Nested = false;
             // gCBS is nested under gIBSCBS for the same reason: the IBS/CBS block reaches it with
