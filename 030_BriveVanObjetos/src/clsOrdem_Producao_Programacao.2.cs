@@ -69,11 +69,9 @@ namespace BriveVan.Objetos
 			set
 			{
 				myTipo_Movimento_Transf_Entrada = value;
-				// Assigning null sets the key to null rather than empty, and Inserir then sends
-				// DBNull because the key is checked with IsNullOrWhiteSpace. The getter's
-				// empty-string test does not match null, so a later read reaches the loading
-				// branch.
-				myProm_entrada_almx_moty_fkey = myTipo_Movimento_Transf_Entrada?.Pkey;
+				// Assigning null sets the key to empty, and Inserir then sends DBNull because the
+				// key is checked with IsNullOrWhiteSpace.
+				myProm_entrada_almx_moty_fkey = myTipo_Movimento_Transf_Entrada?.Pkey ?? string.Empty;
 			}
 		}
 
@@ -104,7 +102,7 @@ namespace BriveVan.Objetos
 			set
 			{
 				myTipo_Movimento_Transf_Saida = value;
-				myProm_saida_almx_moty_fkey = myTipo_Movimento_Transf_Saida?.Pkey;
+				myProm_saida_almx_moty_fkey = myTipo_Movimento_Transf_Saida?.Pkey ?? string.Empty;
 			}
 		}
 

@@ -69,7 +69,7 @@ namespace BriveVan.Objetos
                 myTipo_Movimento_Transf_Entrada = value;
                 // Keeps the stored key in step with the object, so Inserir sends the chosen
                 // movement type.
-                myProm_entrada_almx_moty_fkey = myTipo_Movimento_Transf_Entrada?.Pkey;
+                myProm_entrada_almx_moty_fkey = myTipo_Movimento_Transf_Entrada?.Pkey ?? string.Empty;
             }
         }
         private clsTipo_Movimento myTipo_Movimento_Transf_Entrada = null;
@@ -99,7 +99,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTipo_Movimento_Transf_Saida = value;
-                myProm_saida_almx_moty_fkey = myTipo_Movimento_Transf_Saida?.Pkey;
+                myProm_saida_almx_moty_fkey = myTipo_Movimento_Transf_Saida?.Pkey ?? string.Empty;
             }
         }
         private clsTipo_Movimento myTipo_Movimento_Transf_Saida = null;

@@ -80,8 +80,8 @@ namespace BriveVan.Objetos
             set
             {
                 myTipo_Movimento_Transf_Entrada = value;
-                // Setting null stores a null key, not string.Empty.
-                myProm_entrada_almx_moty_fkey = (myTipo_Movimento_Transf_Entrada?.Pkey);
+                // Setting null stores string.Empty as the key.
+                myProm_entrada_almx_moty_fkey = (myTipo_Movimento_Transf_Entrada?.Pkey) ?? string.Empty;
             }
         }
         public clsTipo_Movimento Tipo_Movimento_Transf_Saida
@@ -112,7 +112,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTipo_Movimento_Transf_Saida = value;
-                myProm_saida_almx_moty_fkey = (myTipo_Movimento_Transf_Saida?.Pkey);
+                myProm_saida_almx_moty_fkey = (myTipo_Movimento_Transf_Saida?.Pkey) ?? string.Empty;
             }
         }
         public string Ordem_Producao_Pkey => myProm_pror_fkey;
