@@ -805,9 +805,9 @@ namespace BriveVan.Objetos
             this.myOser_cust_fkey = briridor["oser_cust_fkey"].ToString();
             this.myCliente = null;
             this.myProduto = null;
-            // The product key is only overwritten when the column has a value; a NULL column keeps
-            // whatever key the object already held.
+            // A NULL product column clears the key the object held before.
             if (!string.IsNullOrEmpty(briridor["oser_prod_fkey"].ToString())) this.myOser_prod_fkey = briridor["oser_prod_fkey"].ToString();
+            else this.myOser_prod_fkey = string.Empty;
             this.myOser_site = briridor["oser_site"].ToString();
             this.myFilial = null;
             this.Data_Hora_Abertura = Convert.ToDateTime(briridor["oser_abertura"]);

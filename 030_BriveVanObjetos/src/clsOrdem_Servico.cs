@@ -803,6 +803,8 @@ namespace BriveVan.Objetos
             myProduto = null;
             if (!string.IsNullOrEmpty(row0["oser_prod_fkey"].ToString()))
                 myOser_prod_fkey = row0["oser_prod_fkey"].ToString();
+            else
+                myOser_prod_fkey = string.Empty;
 
             myOser_site = row0["oser_site"].ToString();
             myFilial = null;

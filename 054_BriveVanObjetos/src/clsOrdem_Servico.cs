@@ -692,6 +692,8 @@ namespace BriveVan.Objetos
             myProduto = null;
             if (!string.IsNullOrEmpty(row["oser_prod_fkey"].ToString()))
                 myOser_prod_fkey = row["oser_prod_fkey"].ToString();
+            else
+                myOser_prod_fkey = string.Empty;
             myOser_site = row["oser_site"].ToString();
             myFilial = null;
             Data_Hora_Abertura = Convert.ToDateTime(row["oser_abertura"]);
