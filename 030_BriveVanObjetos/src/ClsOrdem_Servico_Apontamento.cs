@@ -116,9 +116,8 @@ namespace BriveVan.Objetos
             set
             {
                 myFuncionario = value;
-                // Like Ordem_Servico, a null keeps the previous employee key, so the getter
-                // reloads that employee.
-                if (myFuncionario != null) myEmpl_fkey = myFuncionario.ID;
+                // Like Ordem_Servico, a null clears the employee key.
+                myEmpl_fkey = myFuncionario != null ? myFuncionario.ID : string.Empty;
             }
         }
         #endregion

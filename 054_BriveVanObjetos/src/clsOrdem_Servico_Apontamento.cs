@@ -87,7 +87,7 @@ namespace BriveVan.Objetos
             set
             {
                 myFuncionario = value;
-                if (myFuncionario != null) myEmpl_fkey = myFuncionario.ID;
+                myEmpl_fkey = myFuncionario != null ? myFuncionario.ID : string.Empty;
             }
         }
 
