@@ -145,6 +145,7 @@ namespace BriveVan.Objetos
         public void Salvar()
         {
             Stored_Procedure objSP_Salvar;
+            bool bInserir = string.IsNullOrWhiteSpace(ID);
 
             if (string.IsNullOrWhiteSpace(ID))
             {
@@ -188,6 +189,7 @@ namespace BriveVan.Objetos
             }
             catch (Exception ObjErro)
             {
+                if (bInserir) ID = string.Empty;
                 throw Erros.Traduzir_Erro(ObjErro);
             }
 
