@@ -551,10 +551,9 @@ namespace BriveVan.Objetos
             {
                 objQry = new Stored_Procedure("sp_clsPedido_Compra_Salvar_Inserir");
                 objQry.Adicionar_Parametro_Retorno("@chave", SqlDbType.Char, 15);
-                // These parameters read the backing fields directly, not the lazy properties, so
-                // Filial and the other related objects must already have been assigned. An object
-                // that was only loaded by key is not fetched here.
-                objQry.Adicionar_Parametro("@buyo_site", SqlDbType.Char, myFilial.ID, false);
+                // These parameters read the stored keys, not the lazy properties, so an object that
+                // was only loaded by key is not fetched here.
+                objQry.Adicionar_Parametro("@buyo_site", SqlDbType.Char, myBuyo_site, false);
                 objQry.Adicionar_Parametro("@buyo_docu_numb", SqlDbType.VarChar, Numero, false);
                 objQry.Adicionar_Parametro("@buyo_cuse_fkey", SqlDbType.Char, myUsuario.ID, false);
             }
@@ -565,15 +564,15 @@ namespace BriveVan.Objetos
             }
 
             // Supplier, buyer, carrier, payment terms, cash-flow account and movement type are
-            // also read from their backing objects. Each one must be set before saving.
-            objQry.Adicionar_Parametro("@buyo_dist_fkey", SqlDbType.Char, myFornecedor.ID, false);
-            objQry.Adicionar_Parametro("@buyo_buye_empl_fkey", SqlDbType.Char, myComprador.ID, false);
+            // also read from their stored keys, which Carregar fills and the setters update.
+            objQry.Adicionar_Parametro("@buyo_dist_fkey", SqlDbType.Char, myBuyo_dist_fkey, false);
+            objQry.Adicionar_Parametro("@buyo_buye_empl_fkey", SqlDbType.Char, myBuyo_empl_fkey, false);
             objQry.Adicionar_Parametro("@buyo_regi_date", SqlDbType.DateTime, Data_Emissao, false);
             objQry.Adicionar_Parametro("@buyo_cont_name", SqlDbType.VarChar, Contato, false);
             objQry.Adicionar_Parametro("@buyo_tota_valu", SqlDbType.Decimal, Valor_Total, false);
             objQry.Adicionar_Parametro("@buyo_memo", SqlDbType.VarChar, Observacoes, false);
             objQry.Adicionar_Parametro("@buyo_jo31", SqlDbType.VarChar, Referencia, false);
-            objQry.Adicionar_Parametro("@buyo_carr_fkey", SqlDbType.Char, myTransportadora.ID, false);
+            objQry.Adicionar_Parametro("@buyo_carr_fkey", SqlDbType.Char, myBuyo_carr_fkey, false);
             // Freight type is stored as a tinyint: 0 for CIF, 1 for FOB and 2 for anything else.
             // _Carregar_Campos uses the same mapping to read it back.
             if (Tipo_Frete == eTipo_Frete.CIF)
@@ -582,7 +581,7 @@ namespace BriveVan.Objetos
                 objQry.Adicionar_Parametro("@buyo_tran", SqlDbType.TinyInt, 1, false);
             else
                 objQry.Adicionar_Parametro("@buyo_tran", SqlDbType.TinyInt, 2, false);
-            objQry.Adicionar_Parametro("@buyo_tall_fkey", SqlDbType.Char, myCondicao_Pagamento.ID, false);
+            objQry.Adicionar_Parametro("@buyo_tall_fkey", SqlDbType.Char, myBuyo_tall_fkey, false);
 
             // An order counts as imported only when a currency key is set. Without one, the flag,
             // the currency and the rate are sent as false, null and 0, whatever Cotacao_Moeda
@@ -604,8 +603,8 @@ namespace BriveVan.Objetos
             objQry.Adicionar_Parametro("@buyo_impo_fax", SqlDbType.VarChar, myDados_Importacao.FAX, false);
             objQry.Adicionar_Parametro("@buyo_impo_mail", SqlDbType.VarChar, myDados_Importacao.EMail, false);
             objQry.Adicionar_Parametro("@buyo_impo_carr", SqlDbType.VarChar, myDados_Importacao.Transportadora, false);
-            objQry.Adicionar_Parametro("@buyo_cafl_fkey", SqlDbType.VarChar, myConta_Fluxo_Caixa.ID, false);
-            objQry.Adicionar_Parametro("@buyo_moty_fkey", SqlDbType.Char, myTipo_Movimento.Pkey, false);
+            objQry.Adicionar_Parametro("@buyo_cafl_fkey", SqlDbType.VarChar, myBuyo_Cafl_Fkey, false);
+            objQry.Adicionar_Parametro("@buyo_moty_fkey", SqlDbType.Char, myBuyo_Moty_Pkey, false);
             objQry.Adicionar_Parametro("@buyo_deli_addr", SqlDbType.VarChar, Endereco_Entrega.Logradouro, false);
             objQry.Adicionar_Parametro("@buyo_deli_numb", SqlDbType.VarChar, Endereco_Entrega.Numero, false);
             objQry.Adicionar_Parametro("@buyo_deli_comp", SqlDbType.VarChar, Endereco_Entrega.Complemento, false);
@@ -618,7 +617,7 @@ namespace BriveVan.Objetos
             objQry.Adicionar_Parametro("@buyo_sufixo", SqlDbType.VarChar, Sufixo, false);
             // The warehouse key must parse as a Guid, because Guid.Parse throws on an empty or
             // malformed key.
-            objQry.Adicionar_Parametro("@buyo_almx_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(myAlmoxarifado.Pkey), false);
+            objQry.Adicionar_Parametro("@buyo_almx_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(myBuyo_Almx_Pkey), false);
             objQry.Adicionar_Parametro("@buyo_frete", SqlDbType.Decimal, Valor_Frete, false);
             objQry.Adicionar_Parametro("@buyo_desp_acess", SqlDbType.Decimal, Valor_Despesas_Acessorias, false);
             objQry.Adicionar_Parametro("@buyo_seguro", SqlDbType.Decimal, Valor_Seguro, false);
@@ -664,39 +663,45 @@ namespace BriveVan.Objetos
             else
                 objQry.Adicionar_Parametro("@buyo_selo_fkey", SqlDbType.UniqueIdentifier, DBNull.Value, false);
 
-            // The transaction opened here stays open past the try block: the cost-centre split is
-            // written inside it and the commit follows only after that. A failure in the split
-            // step therefore leaves the transaction open, and this catch does not roll it back.
+            // The transaction opened here covers the cost-centre split and the commit, so a failure
+            // in any step rolls it back.
+            bool bInserir = string.IsNullOrWhiteSpace(Pkey);
             try
             {
                 myConexao.Transacao_Begin();
                 myConexao.Executar_Stored_Procedure(objQry);                
+
+                // Pkey is still blank here only on the insert path, which is why this test picks out a
+                // new order after the procedure has run.
+                if (string.IsNullOrWhiteSpace(Pkey))
+                {
+                    Pkey = objQry.Retorno_Valor.ToString();
+                    // A new order's database identity is read back by key in a second query, so ID
+                    // stays int.MinValue until the insert has succeeded. Quotes in the key are doubled
+                    // so that the literal stays well formed.
+                    ID = Convert.ToInt32(myConexao.Pegar_Campo("SELECT buyo_id FROM Buy_Order WHERE buyo_pkey = '" + Pkey.Replace("'", "''") + "'", null));
+                    myCarregado = true;
+                }
+
+                // The split is written after Pkey is known, because every split row is keyed by the
+                // order key.
+                _Salvar_Centros_Custo();
+                // The commit comes last, so the order header and its split are made durable together.
+                myConexao.Transacao_Commit(false);
             }
             catch (Exception ex)
             {
                 if (myConexao.Em_Transacao)
                     myConexao.Transacao_Rollback();
+                // A rolled-back insert leaves the order new, so a retry inserts it again.
+                if (bInserir)
+                {
+                    Pkey = string.Empty;
+                    ID = int.MinValue;
+                }
 
                 throw Erros.Traduzir_Erro(ex);
             }
-
-            // Pkey is still blank here only on the insert path, which is why this test picks out a
-            // new order after the procedure has run.
-            if (string.IsNullOrWhiteSpace(Pkey))
-            {
-                Pkey = objQry.Retorno_Valor.ToString();
-                // A new order's database identity is read back by key in a second query, so ID
-                // stays int.MinValue until the insert has succeeded. Quotes in the key are doubled
-                // so that the literal stays well formed.
-                ID = Convert.ToInt32(myConexao.Pegar_Campo("SELECT buyo_id FROM Buy_Order WHERE buyo_pkey = '" + Pkey.Replace("'", "''") + "'", null));
-                myCarregado = true;
-            }
-
-            // The split is written after Pkey is known, because every split row is keyed by the
-            // order key.
-            _Salvar_Centros_Custo();
-            // The commit comes last, so the order header and its split are made durable together.
-            myConexao.Transacao_Commit(false);
         }
 
         private void _Salvar_Centros_Custo()
@@ -827,9 +832,24 @@ namespace BriveVan.Objetos
 
             Referencia = dsQry.Tables[0].Rows[0]["buyo_jo31"].ToString();
 
-            // The import details are reset to a new empty object and are not read from the row.
-            // The one exception is the imported flag, which is read further down.
+            // The import details are reset to a new object and filled from the import columns.
+            // The imported flag is read further down.
             myDados_Importacao = new clsPedido_Compra_Dados_Importacao();
+            myDados_Importacao.Agente_Carga = dsQry.Tables[0].Rows[0]["buyo_impo_agen"].ToString();
+            myDados_Importacao.Telefone = dsQry.Tables[0].Rows[0]["buyo_impo_phon"].ToString();
+            myDados_Importacao.FAX = dsQry.Tables[0].Rows[0]["buyo_impo_fax"].ToString();
+            myDados_Importacao.EMail = dsQry.Tables[0].Rows[0]["buyo_impo_mail"].ToString();
+            myDados_Importacao.Transportadora = dsQry.Tables[0].Rows[0]["buyo_impo_carr"].ToString();
+            myDados_Importacao.Canal = dsQry.Tables[0].Rows[0]["buyo_impo_canal"].ToString();
+            myDados_Importacao.Observacoes = dsQry.Tables[0].Rows[0]["buyo_impo_observacoes"].ToString();
+            if (dsQry.Tables[0].Rows[0]["buyo_impo_transporte"].ToString().Trim() == "A")
+                myDados_Importacao.Tipo_Transporte = clsPedido_Compra_Dados_Importacao.eTipo_Transporte.Aereo;
+            else if (dsQry.Tables[0].Rows[0]["buyo_impo_transporte"].ToString().Trim() == "M")
+                myDados_Importacao.Tipo_Transporte = clsPedido_Compra_Dados_Importacao.eTipo_Transporte.Martitimo;
+            if (!dsQry.Tables[0].Rows[0]["buyo_impo_previsao_embarque"].Equals(DBNull.Value))
+                myDados_Importacao.Data_Previsao_Embarque = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["buyo_impo_previsao_embarque"]);
+            if (!dsQry.Tables[0].Rows[0]["buyo_impo_previsao_chegada"].Equals(DBNull.Value))
+                myDados_Importacao.Data_Previsao_Chegada = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["buyo_impo_previsao_chegada"]);
 
             // The address is rebuilt from plain text columns. City, state and country carry only a
             // name or code, not loaded records.

@@ -810,7 +810,7 @@ namespace BriveVan.Objetos
                 objSP = new CALTARIX.Stored_Procedure("sp_clsPedido_Compra_Salvar_Inserir");
                 // The new key comes back through @chave as 15 characters.
                 objSP.Adicionar_Parametro_Retorno("@chave", System.Data.SqlDbType.Char, 15);
-                objSP.Adicionar_Parametro("@buyo_site", SqlDbType.Char, myFilial.ID);
+                objSP.Adicionar_Parametro("@buyo_site", SqlDbType.Char, myBuyo_site);
                 objSP.Adicionar_Parametro("@buyo_docu_numb", SqlDbType.VarChar, Numero);
                 objSP.Adicionar_Parametro("@buyo_cuse_fkey", SqlDbType.Char, myUsuario.ID);
                 if (Modelo_ID != Int32.MinValue)
@@ -822,17 +822,17 @@ namespace BriveVan.Objetos
                 objSP.Adicionar_Parametro("@buyo_pkey", SqlDbType.Char, Pkey);
             }
 
-            // These lines read the cached fields, not the lazy properties. Supplier, buyer,
-            // carrier, payment terms, cash-flow account, movement type and warehouse must
-            // therefore have been assigned, or read once through their properties, before saving.
-            objSP.Adicionar_Parametro("@buyo_dist_fkey", SqlDbType.Char, myFornecedor.ID);
-            objSP.Adicionar_Parametro("@buyo_buye_empl_fkey", SqlDbType.Char, myComprador.ID);
+            // These lines read the stored keys, not the lazy properties. Carregar fills the keys of
+            // supplier, buyer, carrier, payment terms, cash-flow account, movement type and
+            // warehouse, and assigning a property updates its key.
+            objSP.Adicionar_Parametro("@buyo_dist_fkey", SqlDbType.Char, myBuyo_dist_fkey);
+            objSP.Adicionar_Parametro("@buyo_buye_empl_fkey", SqlDbType.Char, myBuyo_empl_fkey);
             objSP.Adicionar_Parametro("@buyo_regi_date", SqlDbType.DateTime, Data_Emissao);
             objSP.Adicionar_Parametro("@buyo_cont_name", SqlDbType.VarChar, Contato);
             objSP.Adicionar_Parametro("@buyo_tota_valu", SqlDbType.Decimal, Valor_Total);
             objSP.Adicionar_Parametro("@buyo_memo", SqlDbType.VarChar, Observacoes);
             objSP.Adicionar_Parametro("@buyo_jo31", SqlDbType.VarChar, Referencia);
-            objSP.Adicionar_Parametro("@buyo_carr_fkey", SqlDbType.Char, myTransportadora.ID);
+            objSP.Adicionar_Parametro("@buyo_carr_fkey", SqlDbType.Char, myBuyo_carr_fkey);
             // Any value other than CIF or FOB is stored as Outro (2).
             switch (Tipo_Frete)
             {
@@ -846,7 +846,7 @@ namespace BriveVan.Objetos
                     objSP.Adicionar_Parametro("@buyo_tran", SqlDbType.TinyInt, (int)eTipo_Frete.Outro);
                     break;
             }
-            objSP.Adicionar_Parametro("@buyo_tall_fkey", SqlDbType.Char, myCondicao_Pagamento.ID);
+            objSP.Adicionar_Parametro("@buyo_tall_fkey", SqlDbType.Char, myBuyo_tall_fkey);
 
             #region Importação
             // A currency key marks the order as imported, and the flag, currency and exchange rate
@@ -872,8 +872,8 @@ namespace BriveVan.Objetos
             #endregion
 
 
-            objSP.Adicionar_Parametro("@buyo_cafl_fkey", SqlDbType.VarChar, myConta_Fluxo_Caixa.ID);
-            objSP.Adicionar_Parametro("@buyo_moty_fkey", SqlDbType.Char, myTipo_Movimento.Pkey);
+            objSP.Adicionar_Parametro("@buyo_cafl_fkey", SqlDbType.VarChar, myBuyo_Cafl_Fkey);
+            objSP.Adicionar_Parametro("@buyo_moty_fkey", SqlDbType.Char, myBuyo_Moty_Pkey);
             // City, state and country names are read through Cidade, so Cidade, UF and Pais must
             // all be set.
             objSP.Adicionar_Parametro("@buyo_deli_addr", SqlDbType.VarChar, Endereco_Entrega.Logradouro);
@@ -888,7 +888,7 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@buyo_sufixo", SqlDbType.VarChar, Sufixo);
             // Guid.Parse throws FormatException unless the warehouse key is a GUID string, and
             // that includes an empty key.
-            objSP.Adicionar_Parametro("@buyo_almx_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(myAlmoxarifado.Pkey));
+            objSP.Adicionar_Parametro("@buyo_almx_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(myBuyo_Almx_Pkey));
             objSP.Adicionar_Parametro("@buyo_frete", SqlDbType.Decimal, Valor_Frete);
             objSP.Adicionar_Parametro("@buyo_desp_acess", SqlDbType.Decimal, Valor_Despesas_Acessorias);
             objSP.Adicionar_Parametro("@buyo_seguro", SqlDbType.Decimal, Valor_Seguro);
@@ -950,10 +950,26 @@ namespace BriveVan.Objetos
                 objSP.Adicionar_Parametro("@buyo_selo_fkey", SqlDbType.UniqueIdentifier, DBNull.Value);
             #endregion
 
+            bool bInserir = string.IsNullOrWhiteSpace(Pkey);
             try
             {
                 myConexao.Transacao_Begin();
                 myConexao.Executar_Stored_Procedure(objSP);
+
+                //pega a chave
+                if (string.IsNullOrWhiteSpace(Pkey))
+                {
+                    // On insert, the key returned by the procedure becomes Pkey. The numeric ID is
+                    // then read back by that key, and the object counts as loaded.
+                    Pkey = objSP.Retorno_Valor.ToString();
+                    ID = Convert.ToInt32(myConexao.Pegar_Campo("SELECT buyo_id FROM Buy_Order WHERE buyo_pkey = '" + Pkey.Replace("'", "''") + "'"));
+                    myCarregado = true;
+                }
+
+                // The split is written before the commit, so the header and its cost-center rows go in
+                // the same transaction.
+                _Salvar_Centros_Custo();
+                myConexao.Transacao_Commit(false);
             }
             catch (Exception e)
             {
@@ -963,24 +979,15 @@ namespace BriveVan.Objetos
                 {
                     myConexao.Transacao_Rollback();
                 }
+                // A rolled-back insert leaves the order new, so a retry inserts it again.
+                if (bInserir)
+                {
+                    Pkey = string.Empty;
+                    ID = Int32.MinValue;
+                }
 
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(e);
             }
-
-            //pega a chave
-            if (string.IsNullOrWhiteSpace(Pkey))
-            {
-                // On insert, the key returned by the procedure becomes Pkey. The numeric ID is
-                // then read back by that key, and the object counts as loaded.
-                Pkey = objSP.Retorno_Valor.ToString();
-                ID = Convert.ToInt32(myConexao.Pegar_Campo("SELECT buyo_id FROM Buy_Order WHERE buyo_pkey = '" + Pkey.Replace("'", "''") + "'"));
-                myCarregado = true;
-            }
-
-            // The split is written before the commit, so the header and its cost-center rows go in
-            // the same transaction.
-            _Salvar_Centros_Custo();
-            myConexao.Transacao_Commit(false);
         }
 
         /// <summary>
@@ -1133,9 +1140,31 @@ namespace BriveVan.Objetos
 
             #region Importação
             #region Dados de Importação
-            // Import details are reset to a fresh object here, and no import columns are read into
-            // it.
+            // Import details are reset to a fresh object here and filled from the import columns.
             myDados_Importacao = new clsPedido_Compra_Dados_Importacao();
+            myDados_Importacao.Agente_Carga = dsQry.Tables[0].Rows[0]["buyo_impo_agen"].ToString();
+            myDados_Importacao.Telefone = dsQry.Tables[0].Rows[0]["buyo_impo_phon"].ToString();
+            myDados_Importacao.FAX = dsQry.Tables[0].Rows[0]["buyo_impo_fax"].ToString();
+            myDados_Importacao.EMail = dsQry.Tables[0].Rows[0]["buyo_impo_mail"].ToString();
+            myDados_Importacao.Transportadora = dsQry.Tables[0].Rows[0]["buyo_impo_carr"].ToString();
+            myDados_Importacao.Canal = dsQry.Tables[0].Rows[0]["buyo_impo_canal"].ToString();
+            myDados_Importacao.Observacoes = dsQry.Tables[0].Rows[0]["buyo_impo_observacoes"].ToString();
+            switch (dsQry.Tables[0].Rows[0]["buyo_impo_transporte"].ToString().Trim())
+            {
+                case "A":
+                    myDados_Importacao.Tipo_Transporte = clsPedido_Compra_Dados_Importacao.eTipo_Transporte.Aereo;
+                    break;
+                case "M":
+                    myDados_Importacao.Tipo_Transporte = clsPedido_Compra_Dados_Importacao.eTipo_Transporte.Martitimo;
+                    break;
+                default:
+                    myDados_Importacao.Tipo_Transporte = clsPedido_Compra_Dados_Importacao.eTipo_Transporte.Nenhum;
+                    break;
+            }
+            if (!(dsQry.Tables[0].Rows[0]["buyo_impo_previsao_embarque"].Equals(DBNull.Value)))
+                myDados_Importacao.Data_Previsao_Embarque = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["buyo_impo_previsao_embarque"]);
+            if (!(dsQry.Tables[0].Rows[0]["buyo_impo_previsao_chegada"].Equals(DBNull.Value)))
+                myDados_Importacao.Data_Previsao_Chegada = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["buyo_impo_previsao_chegada"]);
             #endregion
             #endregion
             #region Endereco de Entrega

@@ -603,7 +603,7 @@ namespace BriveVan.Objetos
             {
                 objSP = new Stored_Procedure("sp_clsPedido_Compra_Salvar_Inserir");
                 objSP.Adicionar_Parametro_Retorno("@chave", SqlDbType.Char, 15);
-                objSP.Adicionar_Parametro("@buyo_site", SqlDbType.Char, myFilial.ID);
+                objSP.Adicionar_Parametro("@buyo_site", SqlDbType.Char, myBuyo_site);
                 objSP.Adicionar_Parametro("@buyo_docu_numb", SqlDbType.VarChar, Numero);
                 // The creating user's key comes from myUsuario, not from Usuario_Criacao. It is
                 // sent only on insert, so an update never changes it.
@@ -614,13 +614,11 @@ namespace BriveVan.Objetos
                 objSP = new Stored_Procedure("sp_clsPedido_Compra_Salvar_Atualizar");
                 objSP.Adicionar_Parametro("@buyo_pkey", SqlDbType.Char, Pkey);
             }
-            // Salvar reads the backing fields, not the properties, so no lazy load happens here.
-            // After Carregar these fields are null until the matching property getter has been
-            // read or a value has been assigned. The same applies to myFilial, myComprador,
-            // myTransportadora, myCondicao_Pagamento, myConta_Fluxo_Caixa, myTipo_Movimento and
-            // myAlmoxarifado below.
-            objSP.Adicionar_Parametro("@buyo_dist_fkey", SqlDbType.Char, myFornecedor.ID);
-            objSP.Adicionar_Parametro("@buyo_buye_empl_fkey", SqlDbType.Char, myComprador.ID);
+            // Salvar reads the stored key fields, not the properties, so no lazy load happens here.
+            // Carregar fills these keys and assigning a property updates them. The same applies to
+            // the carrier, payment term, cash flow account, movement type and warehouse keys below.
+            objSP.Adicionar_Parametro("@buyo_dist_fkey", SqlDbType.Char, myBuyo_dist_fkey);
+            objSP.Adicionar_Parametro("@buyo_buye_empl_fkey", SqlDbType.Char, myBuyo_empl_fkey);
             objSP.Adicionar_Parametro("@buyo_regi_date", SqlDbType.DateTime, Data_Emissao);
             objSP.Adicionar_Parametro("@buyo_cont_name", SqlDbType.VarChar, Contato);
             // Valor_Total is held as double and sent as Decimal. The four charge values below
@@ -628,7 +626,7 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@buyo_tota_valu", SqlDbType.Decimal, Valor_Total);
             objSP.Adicionar_Parametro("@buyo_memo", SqlDbType.VarChar, Observacoes);
             objSP.Adicionar_Parametro("@buyo_jo31", SqlDbType.VarChar, Referencia);
-            objSP.Adicionar_Parametro("@buyo_carr_fkey", SqlDbType.Char, myTransportadora.ID);
+            objSP.Adicionar_Parametro("@buyo_carr_fkey", SqlDbType.Char, myBuyo_carr_fkey);
             // The enum values match the stored tinyint: CIF is 0, FOB is 1 and anything else is 2.
             if (Tipo_Frete == eTipo_Frete.CIF)
                 objSP.Adicionar_Parametro("@buyo_tran", SqlDbType.TinyInt, 0);
@@ -636,14 +634,12 @@ namespace BriveVan.Objetos
                 objSP.Adicionar_Parametro("@buyo_tran", SqlDbType.TinyInt, 1);
             else
                 objSP.Adicionar_Parametro("@buyo_tran", SqlDbType.TinyInt, 2);
-            objSP.Adicionar_Parametro("@buyo_tall_fkey", SqlDbType.Char, myCondicao_Pagamento.ID);
-            // The import flag is derived only from whether myMoeda is set. After Carregar, myMoeda
-            // is null until Moeda is read, so saving a loaded import order without touching Moeda
-            // writes buyo_impo as false and the currency as NULL.
-            if (myMoeda != null)
+            objSP.Adicionar_Parametro("@buyo_tall_fkey", SqlDbType.Char, myBuyo_tall_fkey);
+            // The import flag is derived only from whether a currency key is set.
+            if (!string.IsNullOrWhiteSpace(myBuyo_Impo_Mone_Fkey))
             {
                 objSP.Adicionar_Parametro("@buyo_impo", SqlDbType.Bit, true);
-                objSP.Adicionar_Parametro("@buyo_impo_mone_fkey", SqlDbType.Char, myMoeda.ID);
+                objSP.Adicionar_Parametro("@buyo_impo_mone_fkey", SqlDbType.Char, myBuyo_Impo_Mone_Fkey);
             }
             else
             {
@@ -655,8 +651,8 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@buyo_impo_fax", SqlDbType.VarChar, myDados_Importacao.FAX);
             objSP.Adicionar_Parametro("@buyo_impo_mail", SqlDbType.VarChar, myDados_Importacao.EMail);
             objSP.Adicionar_Parametro("@buyo_impo_carr", SqlDbType.VarChar, myDados_Importacao.Transportadora);
-            objSP.Adicionar_Parametro("@buyo_cafl_fkey", SqlDbType.VarChar, myConta_Fluxo_Caixa.ID);
-            objSP.Adicionar_Parametro("@buyo_moty_fkey", SqlDbType.Char, myTipo_Movimento.Pkey);
+            objSP.Adicionar_Parametro("@buyo_cafl_fkey", SqlDbType.VarChar, myBuyo_Cafl_Fkey);
+            objSP.Adicionar_Parametro("@buyo_moty_fkey", SqlDbType.Char, myBuyo_Moty_Pkey);
             objSP.Adicionar_Parametro("@buyo_deli_addr", SqlDbType.VarChar, Endereco_Entrega.Logradouro);
             objSP.Adicionar_Parametro("@buyo_deli_numb", SqlDbType.VarChar, Endereco_Entrega.Numero);
             objSP.Adicionar_Parametro("@buyo_deli_comp", SqlDbType.VarChar, Endereco_Entrega.Complemento);
@@ -673,7 +669,7 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@buyo_sufixo", SqlDbType.VarChar, Sufixo);
             // The Almoxarifado Pkey must be GUID text. A value Guid.Parse cannot read throws
             // FormatException before the transaction is begun.
-            objSP.Adicionar_Parametro("@buyo_almx_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(myAlmoxarifado.Pkey));
+            objSP.Adicionar_Parametro("@buyo_almx_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(myBuyo_Almx_Pkey));
             objSP.Adicionar_Parametro("@buyo_frete", SqlDbType.Decimal, Valor_Frete);
             objSP.Adicionar_Parametro("@buyo_desp_acess", SqlDbType.Decimal, Valor_Despesas_Acessorias);
             objSP.Adicionar_Parametro("@buyo_seguro", SqlDbType.Decimal, Valor_Seguro);
@@ -698,30 +694,45 @@ namespace BriveVan.Objetos
             else
                 objSP.Adicionar_Parametro("@buyo_impo_previsao_chegada", SqlDbType.DateTime, myDados_Importacao.Data_Previsao_Chegada);
             objSP.Adicionar_Parametro("@buyo_impo_observacoes", SqlDbType.VarChar, myDados_Importacao.Observacoes);
-            // An unset portfolio is written as NULL. Note that only the cached object is checked,
-            // not myBuyo_Acpo_Fkey.
-            if (myCarteira_Titutlo != null)
-                objSP.Adicionar_Parametro("@buyo_acpo_fkey", SqlDbType.Char, myCarteira_Titutlo.ID);
+            // An unset portfolio is written as NULL. The stored key myBuyo_Acpo_Fkey is checked.
+            if (!string.IsNullOrWhiteSpace(myBuyo_Acpo_Fkey))
+                objSP.Adicionar_Parametro("@buyo_acpo_fkey", SqlDbType.Char, myBuyo_Acpo_Fkey);
             else
                 objSP.Adicionar_Parametro("@buyo_acpo_fkey", SqlDbType.Char, DBNull.Value);
             objSP.Adicionar_Parametro("@buyo_inspecao", SqlDbType.Bit, Requer_Inspecao_Qualidade);
             // An unset order type and an unset billing branch are both written as NULL. As with
-            // the other fields, only the cached objects are consulted.
-            if (myTipo_Pedido_Compra != null)
-                objSP.Adicionar_Parametro("@buyo_buypo_id", SqlDbType.Int, myTipo_Pedido_Compra.ID);
+            // the other fields, only the stored keys are consulted.
+            if (!string.IsNullOrWhiteSpace(myBuyo_buypo_id))
+                objSP.Adicionar_Parametro("@buyo_buypo_id", SqlDbType.Int, myBuyo_buypo_id);
             else
                 objSP.Adicionar_Parametro("@buyo_buypo_id", SqlDbType.Int, DBNull.Value);
-            if (myFilial_Faturamento != null)
-                objSP.Adicionar_Parametro("@buyo_filial_faturamento", SqlDbType.Char, myFilial_Faturamento.ID);
+            if (!string.IsNullOrWhiteSpace(myBuyo_filial_faturamento))
+                objSP.Adicionar_Parametro("@buyo_filial_faturamento", SqlDbType.Char, myBuyo_filial_faturamento);
             else
                 objSP.Adicionar_Parametro("@buyo_filial_faturamento", SqlDbType.Char, DBNull.Value);
             objSP.Adicionar_Parametro("@buyo_frete_bc_ipi", SqlDbType.Bit, Frete_BC_IPI);
+            bool bInserir = string.IsNullOrWhiteSpace(Pkey);
             try
             {
-                // The transaction is opened on the shared connection and stays open past this try
-                // block. The commit happens only at the end of Salvar.
+                // The transaction is opened on the shared connection and stays open until the
+                // commit at the end of this try block.
                 myConexao.Transacao_Begin();
                 myConexao.Executar_Stored_Procedure(objSP);
+                if (string.IsNullOrWhiteSpace(Pkey))
+                {
+                    Pkey = objSP.Retorno_Valor.ToString();
+                    // The new numeric ID is read back on the same connection while the transaction is
+                    // still open, so the just-inserted row is visible. Single quotes in Pkey are
+                    // doubled before being placed in the query text.
+                    ID = Convert.ToInt32(myConexao.Pegar_Campo("SELECT buyo_id FROM Buy_Order WHERE buyo_pkey = '" + Pkey.Replace("'", "''") + "'"));
+                    // A freshly inserted order counts as loaded, so it is treated like one read with
+                    // Carregar.
+                    myCarregado = true;
+                }
+                _Salvar_Centros_Custo();
+                // The commit sits after the cost-centre rewrite, so the order row, the new ID lookup
+                // and the cost-centre rows all share one transaction and become visible together.
+                myConexao.Transacao_Commit();
             }
             catch (Exception e)
             {
@@ -729,26 +740,15 @@ namespace BriveVan.Objetos
                 // Transacao_Begin itself may be the call that failed.
                 if (myConexao.Em_Transacao)
                     myConexao.Transacao_Rollback();
+                // A rolled-back insert leaves the order new, so a retry inserts it again.
+                if (bInserir)
+                {
+                    Pkey = string.Empty;
+                    ID = int.MinValue;
+                }
 
                 throw Erros.Traduzir_Erro(e);
             }
-            if (string.IsNullOrWhiteSpace(Pkey))
-            {
-                Pkey = objSP.Retorno_Valor.ToString();
-                // The new numeric ID is read back on the same connection while the transaction is
-                // still open, so the just-inserted row is visible. Single quotes in Pkey are
-                // doubled before being placed in the query text.
-                ID = Convert.ToInt32(myConexao.Pegar_Campo("SELECT buyo_id FROM Buy_Order WHERE buyo_pkey = '" + Pkey.Replace("'", "''") + "'"));
-                // A freshly inserted order counts as loaded, so it is treated like one read with
-                // Carregar.
-                myCarregado = true;
-            }
-            _Salvar_Centros_Custo();
-            // The commit sits after the cost-centre rewrite, so the order row, the new ID lookup
-            // and the cost-centre rows all share one transaction and become visible together.
-            // Nothing between the catch block and this line rolls back, so an exception thrown
-            // from here leaves the transaction open on myConexao.
-            myConexao.Transacao_Commit();
         }
         #region Centros de Custo
         private void _Salvar_Centros_Custo()
@@ -865,9 +865,30 @@ namespace BriveVan.Objetos
             myBuyo_Moty_Pkey = dsQry.Tables[0].Rows[0]["buyo_moty_fkey"].ToString();
             myTipo_Movimento = null;
             Referencia = dsQry.Tables[0].Rows[0]["buyo_jo31"].ToString();
-            // The import data is replaced by a new instance here; none of the import columns
-            // except the currency key are read into it.
+            // The import data is replaced by a new instance here and filled from the import
+            // columns. The currency key is read separately above.
             myDados_Importacao = new clsPedido_Compra_Dados_Importacao();
+            myDados_Importacao.Agente_Carga = dsQry.Tables[0].Rows[0]["buyo_impo_agen"].ToString();
+            myDados_Importacao.Telefone = dsQry.Tables[0].Rows[0]["buyo_impo_phon"].ToString();
+            myDados_Importacao.FAX = dsQry.Tables[0].Rows[0]["buyo_impo_fax"].ToString();
+            myDados_Importacao.EMail = dsQry.Tables[0].Rows[0]["buyo_impo_mail"].ToString();
+            myDados_Importacao.Transportadora = dsQry.Tables[0].Rows[0]["buyo_impo_carr"].ToString();
+            myDados_Importacao.Canal = dsQry.Tables[0].Rows[0]["buyo_impo_canal"].ToString();
+            myDados_Importacao.Observacoes = dsQry.Tables[0].Rows[0]["buyo_impo_observacoes"].ToString();
+            if (dsQry.Tables[0].Rows[0]["buyo_impo_transporte"].ToString().Trim() == "A")
+                myDados_Importacao.Tipo_Transporte = clsPedido_Compra_Dados_Importacao.eTipo_Transporte.Aereo;
+            else if (dsQry.Tables[0].Rows[0]["buyo_impo_transporte"].ToString().Trim() == "M")
+                myDados_Importacao.Tipo_Transporte = clsPedido_Compra_Dados_Importacao.eTipo_Transporte.Martitimo;
+            else
+                myDados_Importacao.Tipo_Transporte = clsPedido_Compra_Dados_Importacao.eTipo_Transporte.Nenhum;
+            if (!dsQry.Tables[0].Rows[0]["buyo_impo_previsao_embarque"].Equals(DBNull.Value))
+                myDados_Importacao.Data_Previsao_Embarque = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["buyo_impo_previsao_embarque"]);
+            else
+                myDados_Importacao.Data_Previsao_Embarque = DateTime.MinValue;
+            if (!dsQry.Tables[0].Rows[0]["buyo_impo_previsao_chegada"].Equals(DBNull.Value))
+                myDados_Importacao.Data_Previsao_Chegada = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["buyo_impo_previsao_chegada"]);
+            else
+                myDados_Importacao.Data_Previsao_Chegada = DateTime.MinValue;
             Endereco_Entrega = new clsEndereco(mySessao)
             {
                 Logradouro = dsQry.Tables[0].Rows[0]["buyo_deli_addr"].ToString(),
