@@ -291,8 +291,8 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// The payment type key is not read here, so after a load Tipo_Pagamento_ID still holds
-        /// whatever was in it before.
+        /// The payment type key is read here too, so after a load Tipo_Pagamento_ID holds the
+        /// stored key.
         /// </summary>
         private void _Carregar_Campos(DataSet dsQry)
         {
@@ -303,6 +303,8 @@ namespace BriveVan.Objetos
             // Dropping the cached order makes the getter reload it for the newly read id instead
             // of returning a stale one.
             myPedido_Compra = null;
+            myBuytp_acpa_fkey = Convert.ToString(briridor["buytp_acpa_fkey"]);
+            myTipo_Pagamento = null;
 
             Dias = Convert.ToInt32(briridor["buytp_dias"]);
             // Convert.ToInt32 and Convert.ToDecimal throw on DBNull, so NULL days or percentage in

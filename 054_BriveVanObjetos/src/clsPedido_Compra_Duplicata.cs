@@ -319,6 +319,8 @@ namespace BriveVan.Objetos
             myBuytp_buyo_id = Convert.ToInt32(drOrigem["buytp_buyo_id"]);
             // The cached order is dropped so the next access loads it for the key just read.
             myPedido_Compra = null;
+            myBuytp_acpa_fkey = Convert.ToString(drOrigem["buytp_acpa_fkey"]);
+            myTipo_Pagamento = null;
             Dias = Convert.ToInt32(drOrigem["buytp_dias"]);
             Percentual = Convert.ToDouble(drOrigem["buytp_perc"]);
 
