@@ -272,6 +272,8 @@ namespace BriveVan.Objetos
             this.Ordem = Convert.ToInt32(dsQry.Tables[0].Rows[0]["buoi_sequ"].ToString());
             myBuoi_prod_fkey = dsQry.Tables[0].Rows[0]["buoi_prod_fkey"].ToString();
             myProduto = null;
+            myBuoi_seli_fkey = dsQry.Tables[0].Rows[0]["buoi_seli_fkey"].ToString();
+            myPedido_Venda_Item = null;
             this.Unitario_Sem_Desconto = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["buoi_unit_pric"]);
             this.Unitario = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["buoi_unit_pric_final"]);
             this.Unitario_Moeda_Estrangeira = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["buoi_unit_moeda_estrangeira"]);

@@ -485,6 +485,8 @@ namespace BriveVan.Objetos
             this.myOrd = Convert.ToInt32(dsQry.Tables[0].Rows[0]["buoi_sequ"].ToString());
             this.myBuoi_prod_fkey = dsQry.Tables[0].Rows[0]["buoi_prod_fkey"].ToString();
             this.myProduto = null;
+            this.myBuoi_seli_fkey = dsQry.Tables[0].Rows[0]["buoi_seli_fkey"].ToString();
+            this.myPedido_Venda_Item = null;
 
             this.Unitario_Sem_Desconto = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["buoi_unit_pric"]);
             this.Unitario = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["buoi_unit_pric_final"]);

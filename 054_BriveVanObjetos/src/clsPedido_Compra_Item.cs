@@ -457,6 +457,8 @@ namespace BriveVan.Objetos
             Ordem = Convert.ToInt32(dsQry.Tables[0].Rows[0]["buoi_sequ"].ToString());
             myBuoi_prod_fkey = dsQry.Tables[0].Rows[0]["buoi_prod_fkey"].ToString();
             myProduto = null;
+            myBuoi_seli_fkey = dsQry.Tables[0].Rows[0]["buoi_seli_fkey"].ToString();
+            myPedido_Venda_Item = null;
             Descricao_Produto = dsQry.Tables[0].Rows[0]["buoi_prod_desc"].ToString();
             Unitario_Sem_Desconto = Convert.ToDouble(dsQry.Tables[0].Rows[0]["buoi_unit_pric"]);
             Unitario = Convert.ToDouble(dsQry.Tables[0].Rows[0]["buoi_unit_pric_final"]);
