@@ -275,8 +275,10 @@ namespace BriveVan.Objetos
             // Convert.ToDateTime throws if seli_deli_date comes back as DBNull.
             Data_Entrega_Atual = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["seli_deli_date"]);
 
-            // The cached position is dropped so that the next read of Posicao_Item_Pedido_Venda
-            // loads it from the new seli_selip_id.
+            // The cached position, product and order are dropped so that the next read loads
+            // them from the new keys.
+            myProduto = null;
+            myPedido_Venda = null;
             myPosicao_Item_Pedido_Venda = null;
             mySeli_Selip_ID = dsQry.Tables[0].Rows[0]["seli_selip_id"].ToString();
         }

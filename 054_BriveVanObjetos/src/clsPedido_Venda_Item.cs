@@ -22,9 +22,8 @@ namespace BriveVan.Objetos
         {
             get
             {
-                // An empty key means no product, so the getter returns null. A key that was set
-                // once is loaded only once, even if it later changes without resetting the cached
-                // object.
+                // An empty key means no product, so the getter returns null. The product is loaded
+                // once and cached until it is reassigned or the item is reloaded.
                 if (myProduto == null && mySeli_Prod_Fkey != string.Empty)
                 {
                     // An open shared connection is reused so the load joins whatever the caller is
@@ -223,8 +222,10 @@ namespace BriveVan.Objetos
 
             Data_Entrega_Atual = Convert.ToDateTime( dsQry.Tables[0].Rows[0]["seli_deli_date"] );
 
-            // The cached position is cleared so the next read reloads it with the new
-            // seli_selip_id. Product and order caches are not cleared here.
+            // The cached position, product and order are cleared so the next read reloads them
+            // with the new keys.
+            myProduto = null;
+            myPedido_Venda = null;
             myPosicao_Item_Pedido_Venda = null;
             mySeli_Selip_ID = dsQry.Tables[0].Rows[0]["seli_selip_id"].ToString();
         }
