@@ -507,21 +507,29 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@solbp_situacao", SqlDbType.Int, iSituacao);
 
             // The status update and its log entry are committed together. Errors from this point
-            // on are thrown, not returned.
+            // on roll the transaction back and are thrown, not returned.
             myConexao.Transacao_Begin();
 
-            myConexao.Executar_Stored_Procedure(objSP);
+            try
+            {
+                myConexao.Executar_Stored_Procedure(objSP);
 
-            clsPedido_Venda_Solicitacao_Liberacao_Log log = new clsPedido_Venda_Solicitacao_Liberacao_Log(mySessao, myConexao);
-            log.Data = myConexao.Pegar_Data_Servidor();
-            // Throws if sObservacoes is null, because Trim is called on it.
-            log.Observacoes = sObservacoes.Trim();
-            log.Situacao = iSituacao;
-            log.Solicitacao_Liberacao = this;
-            log.Usuario = objUsuario;
-            log.Salvar();
+                clsPedido_Venda_Solicitacao_Liberacao_Log log = new clsPedido_Venda_Solicitacao_Liberacao_Log(mySessao, myConexao);
+                log.Data = myConexao.Pegar_Data_Servidor();
+                // Throws if sObservacoes is null, because Trim is called on it.
+                log.Observacoes = sObservacoes.Trim();
+                log.Situacao = iSituacao;
+                log.Solicitacao_Liberacao = this;
+                log.Usuario = objUsuario;
+                log.Salvar();
 
-            myConexao.Transacao_Commit();
+                myConexao.Transacao_Commit();
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
 
             return null;
         }
@@ -545,18 +553,26 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@solbp_prioridade", SqlDbType.Int, iPrioridade);
 
             myConexao.Transacao_Begin();
-            myConexao.Executar_Stored_Procedure(objSP);
+            try
+            {
+                myConexao.Executar_Stored_Procedure(objSP);
 
-            clsPedido_Venda_Solicitacao_Liberacao_Log log = new clsPedido_Venda_Solicitacao_Liberacao_Log(mySessao, myConexao);
-            log.Data = myConexao.Pegar_Data_Servidor();
-            log.Observacoes = string.Format("Prioridade alterada de {0} para {1}", Prioridade.ToString(), iPrioridade.ToString());
-            // The log entry records the status unchanged, because only the priority changes here.
-            log.Situacao = (int)Situacao;
-            log.Solicitacao_Liberacao = this;
-            log.Usuario = objUsuario;
-            log.Salvar();
+                clsPedido_Venda_Solicitacao_Liberacao_Log log = new clsPedido_Venda_Solicitacao_Liberacao_Log(mySessao, myConexao);
+                log.Data = myConexao.Pegar_Data_Servidor();
+                log.Observacoes = string.Format("Prioridade alterada de {0} para {1}", Prioridade.ToString(), iPrioridade.ToString());
+                // The log entry records the status unchanged, because only the priority changes here.
+                log.Situacao = (int)Situacao;
+                log.Solicitacao_Liberacao = this;
+                log.Usuario = objUsuario;
+                log.Salvar();
 
-            myConexao.Transacao_Commit();
+                myConexao.Transacao_Commit();
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         /// <summary>

@@ -473,18 +473,26 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@solbp_situacao", SqlDbType.Int, iSituacao, false);
             // The status update and its log entry commit together.
             myConexao.Transacao_Begin();
-            myConexao.Executar_Stored_Procedure(objSP);
-            //Inserindo log
-            clsPedido_Venda_Solicitacao_Liberacao_Log log = new clsPedido_Venda_Solicitacao_Liberacao_Log(mySessao, myConexao)
+            try
             {
-                Data = myConexao.Pegar_Data_Servidor(),
-                Observacoes = sObservacoes.Trim(),
-                Situacao = iSituacao,
-                Solicitacao_Liberacao = this,
-                Usuario = objUsuario
-            };
-            log.Salvar();
-            myConexao.Transacao_Commit(false);
+                myConexao.Executar_Stored_Procedure(objSP);
+                //Inserindo log
+                clsPedido_Venda_Solicitacao_Liberacao_Log log = new clsPedido_Venda_Solicitacao_Liberacao_Log(mySessao, myConexao)
+                {
+                    Data = myConexao.Pegar_Data_Servidor(),
+                    Observacoes = sObservacoes.Trim(),
+                    Situacao = iSituacao,
+                    Solicitacao_Liberacao = this,
+                    Usuario = objUsuario
+                };
+                log.Salvar();
+                myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
 
             return null;
         }
@@ -510,18 +518,26 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@solbp_id", SqlDbType.Int, ID, false);
             objSP.Adicionar_Parametro("@solbp_prioridade", SqlDbType.Int, iPrioridade, false);
             myConexao.Transacao_Begin();
-            myConexao.Executar_Stored_Procedure(objSP);
-            //Inserindo log
-            clsPedido_Venda_Solicitacao_Liberacao_Log log = new clsPedido_Venda_Solicitacao_Liberacao_Log(mySessao, myConexao)
+            try
             {
-                Data = myConexao.Pegar_Data_Servidor(),
-                Observacoes = string.Format("Prioridade alterada de {0} para {1}", Prioridade.ToString(), iPrioridade.ToString()),
-                Situacao = (int)Situacao,
-                Solicitacao_Liberacao = this,
-                Usuario = objUsuario
-            };
-            log.Salvar();
-            myConexao.Transacao_Commit(false);
+                myConexao.Executar_Stored_Procedure(objSP);
+                //Inserindo log
+                clsPedido_Venda_Solicitacao_Liberacao_Log log = new clsPedido_Venda_Solicitacao_Liberacao_Log(mySessao, myConexao)
+                {
+                    Data = myConexao.Pegar_Data_Servidor(),
+                    Observacoes = string.Format("Prioridade alterada de {0} para {1}", Prioridade.ToString(), iPrioridade.ToString()),
+                    Situacao = (int)Situacao,
+                    Solicitacao_Liberacao = this,
+                    Usuario = objUsuario
+                };
+                log.Salvar();
+                myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
         public string Pegar_Resumo_NCM()
         {

@@ -421,21 +421,28 @@ namespace BriveVan.Objetos
             Procedure.Adicionar_Parametro("@solbp_situacao", System.Data.SqlDbType.Int, (object)iSituacao, false);
 
             // The status update and its log entry share one transaction so that a status change is
-            // never stored without its log. There is no catch here, so a failure propagates
-            // without a rollback in this method.
+            // never stored without its log. A failure rolls the transaction back and propagates.
             myConexao.Transacao_Begin();
 
-            myConexao.Executar_Stored_Procedure(Procedure);
+            try
+            {
+                myConexao.Executar_Stored_Procedure(Procedure);
 
-            clsPedido_Venda_Solicitacao_Liberacao_Log objLog = new clsPedido_Venda_Solicitacao_Liberacao_Log(mySessao, myConexao);
-            objLog.Data = myConexao.Pegar_Data_Servidor();
-            objLog.Observacoes = sObservacoes.Trim();
-            objLog.Situacao = iSituacao;
-            objLog.Solicitacao_Liberacao = this;
-            objLog.Usuario = objUsuario;
-            objLog.Salvar();
+                clsPedido_Venda_Solicitacao_Liberacao_Log objLog = new clsPedido_Venda_Solicitacao_Liberacao_Log(mySessao, myConexao);
+                objLog.Data = myConexao.Pegar_Data_Servidor();
+                objLog.Observacoes = sObservacoes.Trim();
+                objLog.Situacao = iSituacao;
+                objLog.Solicitacao_Liberacao = this;
+                objLog.Usuario = objUsuario;
+                objLog.Salvar();
 
-            myConexao.Transacao_Commit(false);
+                myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         public void Alterar_Prioriade(int iPrioridade, clsUsuario objUsuario)
@@ -456,20 +463,28 @@ namespace BriveVan.Objetos
 
             myConexao.Transacao_Begin();
 
-            myConexao.Executar_Stored_Procedure(Procedure);
+            try
+            {
+                myConexao.Executar_Stored_Procedure(Procedure);
 
-            clsPedido_Venda_Solicitacao_Liberacao_Log objLog = new clsPedido_Venda_Solicitacao_Liberacao_Log(mySessao, myConexao);
-            objLog.Data = myConexao.Pegar_Data_Servidor();
-            // The old value in the log text is this.Prioridade as held in memory. The Carregar
-            // above makes sure it reflects the database when the object was never loaded. The
-            // property itself is never updated to iPrioridade here.
-            objLog.Observacoes = string.Format("Prioridade alterada de {0} para {1}", this.Prioridade.ToString(), iPrioridade.ToString());
-            objLog.Situacao = (int)Situacao;
-            objLog.Solicitacao_Liberacao = this;
-            objLog.Usuario = objUsuario;
-            objLog.Salvar();
+                clsPedido_Venda_Solicitacao_Liberacao_Log objLog = new clsPedido_Venda_Solicitacao_Liberacao_Log(mySessao, myConexao);
+                objLog.Data = myConexao.Pegar_Data_Servidor();
+                // The old value in the log text is this.Prioridade as held in memory. The Carregar
+                // above makes sure it reflects the database when the object was never loaded. The
+                // property itself is never updated to iPrioridade here.
+                objLog.Observacoes = string.Format("Prioridade alterada de {0} para {1}", this.Prioridade.ToString(), iPrioridade.ToString());
+                objLog.Situacao = (int)Situacao;
+                objLog.Solicitacao_Liberacao = this;
+                objLog.Usuario = objUsuario;
+                objLog.Salvar();
 
-            myConexao.Transacao_Commit(false);
+                myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         public string Pegar_Resumo_NCM()
