@@ -258,7 +258,7 @@ namespace BriveVan.Objetos
             int diasParaIncrementar =
                 Inicio_Semana == eInicio_Semana.Domingo
                 ? 7 - (int)dataInicial.DayOfWeek
-                : 8 - (int)dataInicial.DayOfWeek % 7;
+                : 7 - ((int)dataInicial.DayOfWeek + 6) % 7;
 
             return dataInicial.AddDays(diasParaIncrementar + dias);
         }

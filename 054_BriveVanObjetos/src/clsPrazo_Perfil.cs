@@ -281,10 +281,10 @@ namespace BriveVan.Objetos
         {
             // Days until the next week starts. DayOfWeek runs from Sunday = 0 to Saturday = 6.
             // From a Wednesday (3), a Sunday start gives 7 - 3 = 4, which is the next Sunday. A
-            // Monday start gives 8 - 3 = 5, which is the next Monday.
+            // Monday start gives 7 - ((3 + 6) % 7) = 5, which is the next Monday.
             int diferencaDiasSemana = Inicio_Semana == eInicio_Semana.Domingo
                 ? 7 - (int)dataInicial.DayOfWeek
-                : 8 - ((int)dataInicial.DayOfWeek % 7);
+                : 7 - (((int)dataInicial.DayOfWeek + 6) % 7);
 
             // Dias are added on top of that week start, so Dias 0 lands on the start itself.
             return dataInicial.AddDays(diferencaDiasSemana + dias);
