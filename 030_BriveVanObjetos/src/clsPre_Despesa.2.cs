@@ -484,8 +484,7 @@ namespace BriveVan.Objetos
             }
             catch (Exception e)
             {
-                // Nothing here rolls back the transaction opened above; that is left to the
-                // connection after the translated error.
+                myConexao.Transacao_Rollback();
                 throw Erros.Traduzir_Erro(e);
             }
         }
@@ -728,11 +727,18 @@ namespace BriveVan.Objetos
             // Salvar and the association share this connection, so both commit or neither does
             // when the payable's own save is inside it.
             myConexao.Transacao_Begin();
+            try
+            {
+                objTitulo_Pagar.Salvar();
+                Associar_Titulo_Pagar(objTitulo_Pagar);
 
-            objTitulo_Pagar.Salvar();
-            Associar_Titulo_Pagar(objTitulo_Pagar);
-
-            myConexao.Transacao_Commit();
+                myConexao.Transacao_Commit();
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         /// <summary>

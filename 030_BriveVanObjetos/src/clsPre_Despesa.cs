@@ -432,11 +432,12 @@ namespace BriveVan.Objetos
                 myConexao.Executar_Stored_Procedure(qrySave);
 
                 // The commit comes only after all three kinds of write have run; any exception
-                // skips it and is rethrown through Erros.Traduzir_Erro.
+                // skips it, rolls the transaction back and is rethrown through Erros.Traduzir_Erro.
                 myConexao.Transacao_Commit(false);
             }
             catch (Exception ex)
             {
+                myConexao.Transacao_Rollback();
                 throw Erros.Traduzir_Erro(ex);
             }
 
@@ -656,11 +657,19 @@ namespace BriveVan.Objetos
             // Saving the bill and linking it to this pre-expense share one transaction, so they
             // are committed together.
             myConexao.Transacao_Begin();
-            cntTopa.Salvar();
-            // Associar_Titulo_Pagar reloads this object, which fills myTopa_fkey, so a later call
-            // to this method on the same instance throws the already-generated exception.
-            Associar_Titulo_Pagar(cntTopa);
-            myConexao.Transacao_Commit(false);
+            try
+            {
+                cntTopa.Salvar();
+                // Associar_Titulo_Pagar reloads this object, which fills myTopa_fkey, so a later call
+                // to this method on the same instance throws the already-generated exception.
+                Associar_Titulo_Pagar(cntTopa);
+                myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         /// <summary>

@@ -487,6 +487,7 @@ namespace BriveVan.Objetos
             }
             catch (Exception ex)
             {
+                myConexao.Transacao_Rollback();
                 throw Erros.Traduzir_Erro(ex);
             }
         }
@@ -719,14 +720,22 @@ namespace BriveVan.Objetos
             //Salvar o titulo a pagar
 
             myConexao.Transacao_Begin();
-            // Saving the title and linking it share one transaction, so a title is never committed
-            // without its link.
-            objTitulo.Salvar();
+            try
+            {
+                // Saving the title and linking it share one transaction, so a title is never committed
+                // without its link.
+                objTitulo.Salvar();
 
-            //Associar titulo a pré despesa
-            Associar_Titulo_Pagar(objTitulo);
+                //Associar titulo a pré despesa
+                Associar_Titulo_Pagar(objTitulo);
 
-            myConexao.Transacao_Commit(false);
+                myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
 
         }
 
