@@ -2271,8 +2271,10 @@ namespace BriveVan.Objetos
                 myProd_Unit = objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_unit"].ToString().Trim();
                 // Reading Unidade_Medida here loads the unit record right away, while the load
                 // procedure's connection is available. The returned value itself is not used.
+                myUnidade_Medida = null;
                 var unidade = Unidade_Medida;
                 myProd_Fal3_Fkey = objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_fal3_fkey"].ToString();
+                myFamilia_Nivel_3 = null;
                 Eh_Servico = Convert.ToBoolean(objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_service"]);
             }
 
@@ -2316,6 +2318,7 @@ namespace BriveVan.Objetos
                 Descricao = objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_desc"].ToString().Trim();
                 Ativo = objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_type"].ToString().Trim() == "2";
                 myProd_Fal3_Fkey = objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_fal3_fkey"].ToString();
+                myFamilia_Nivel_3 = null;
                 Eh_Servico = Convert.ToBoolean(objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_service"]);
             }
 
@@ -2419,6 +2422,7 @@ namespace BriveVan.Objetos
             myCarregado = true;
             Pkey = dsQry.Tables[0].Rows[0]["prod_pkey"].ToString();
             myProd_Trib_Situ_A = dsQry.Tables[0].Rows[0]["prod_trib_situ_a"].ToString();
+            myCST_Origem = null;
             Prod_Prmo_Fkey = dsQry.Tables[0].Rows[0]["prod_prmo_fkey"].ToString();
             myFicha_Tecnica = null;
 
@@ -2426,6 +2430,7 @@ namespace BriveVan.Objetos
             Descricao = dsQry.Tables[0].Rows[0]["prod_desc"].ToString().Trim();
             Descricao_SAT_ECF = dsQry.Tables[0].Rows[0]["prod_desc_ecf"].ToString().Trim();
             myProd_Unit = dsQry.Tables[0].Rows[0]["prod_unit"].ToString().Trim();
+            myUnidade_Medida = null;
             Codigo_GTIN = dsQry.Tables[0].Rows[0]["prod_codigo_gtin"].ToString().Trim();
             // Only the digits of the NCM are kept, so any separators stored in the column are
             // dropped.
@@ -2433,6 +2438,7 @@ namespace BriveVan.Objetos
             Eh_Servico = (Boolean)dsQry.Tables[0].Rows[0]["prod_service"];
             Custo_Reposicao = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["prod_buy__pric"]);
             myProd_Fal3_Fkey = dsQry.Tables[0].Rows[0]["prod_fal3_fkey"].ToString().Trim();
+            myFamilia_Nivel_3 = null;
             ICMS_Aliquota = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["prod_defa_tax1"]);
 
             // An empty or NULL update date becomes new DateTime(), which equals DateTime.MinValue.

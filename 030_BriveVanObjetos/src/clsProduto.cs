@@ -1694,11 +1694,12 @@ namespace BriveVan.Objetos
 				Descricao = objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_desc"].ToString().Trim();
 				Ativo = (objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_type"].ToString().Trim() == "2");
 				myProd_Unit = objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_unit"].ToString().Trim();
-				// Reading the property loads the unit object right away when the key is set. This
-				// method does not clear myUnidade_Medida, so a unit object that was already cached
-				// is kept as it is.
+				// Reading the property loads the unit object right away when the key is set. The
+				// cached unit is cleared first, so the one loaded is the unit of this product.
+				myUnidade_Medida = null;
 				var tmpTeste = Unidade_Medida;
 				myProd_Fal3_Fkey = objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_fal3_fkey"].ToString();
+				myFamilia_Nivel_3 = null;
 				Eh_Servico = Convert.ToBoolean(objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_service"]);
 			}
 
@@ -1729,6 +1730,7 @@ namespace BriveVan.Objetos
 				// inactive insert, reads as inactive.
 				Ativo = (objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_type"].ToString().Trim() == "2");
 				myProd_Fal3_Fkey = objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_fal3_fkey"].ToString();
+				myFamilia_Nivel_3 = null;
 				Eh_Servico = Convert.ToBoolean(objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_service"]);
 			}
 
@@ -1788,6 +1790,7 @@ namespace BriveVan.Objetos
 			myCarregado = true;
 			Pkey = dsQry.Tables[0].Rows[0]["prod_pkey"].ToString();
 			myProd_Trib_Situ_A = dsQry.Tables[0].Rows[0]["prod_trib_situ_a"].ToString();
+			myCST_Origem = null;
 			Prod_Prmo_Fkey = dsQry.Tables[0].Rows[0]["prod_prmo_fkey"].ToString();
 			myFicha_Tecnica = null;
 
@@ -1795,6 +1798,7 @@ namespace BriveVan.Objetos
 			Descricao = dsQry.Tables[0].Rows[0]["prod_desc"].ToString().Trim();
 			Descricao_SAT_ECF = dsQry.Tables[0].Rows[0]["prod_desc_ecf"].ToString().Trim();
 			myProd_Unit = dsQry.Tables[0].Rows[0]["prod_unit"].ToString().Trim();
+			myUnidade_Medida = null;
 			Codigo_GTIN = dsQry.Tables[0].Rows[0]["prod_codigo_gtin"].ToString().Trim();
 			// NCM is passed through Texto.Pegar_Numeros on load, while Salvar sends it as it
 			// stands.
@@ -1803,6 +1807,7 @@ namespace BriveVan.Objetos
 			Eh_Servico = (bool)dsQry.Tables[0].Rows[0]["prod_service"];
 			Custo_Reposicao = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["prod_buy__pric"]);
 			myProd_Fal3_Fkey = dsQry.Tables[0].Rows[0]["prod_fal3_fkey"].ToString().Trim();
+			myFamilia_Nivel_3 = null;
 			ICMS_Aliquota = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["prod_defa_tax1"]);
 
 			// A NULL date reads as an empty string here and becomes default, which equals

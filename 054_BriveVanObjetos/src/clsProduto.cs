@@ -1414,6 +1414,7 @@ namespace BriveVan.Objetos
                 this.Descricao = sp.Retorno_DataSet.Tables[0].Rows[0]["prod_desc"].ToString().Trim();
                 this.Ativo = sp.Retorno_DataSet.Tables[0].Rows[0]["prod_type"].ToString().Trim() == "2";
                 this.myProd_Unit = sp.Retorno_DataSet.Tables[0].Rows[0]["prod_unit"].ToString().Trim();
+                myUnidade_Medida = null;
 
                 // The getter is read only to load the unit while the connection is in use; the
                 // local variable itself is never used.
@@ -1462,6 +1463,7 @@ namespace BriveVan.Objetos
                 // The family key is not trimmed here, unlike in _Carregar_Campos, so trailing
                 // spaces from a fixed-width column are kept.
                 this.myProd_Fal3_Fkey = sp.Retorno_DataSet.Tables[0].Rows[0]["prod_fal3_fkey"].ToString();
+                myFamilia_Nivel_3 = null;
                 this.Eh_Servico = Convert.ToBoolean(sp.Retorno_DataSet.Tables[0].Rows[0]["prod_service"]);
             }
             //Se 0 = False ou 1 = True
@@ -1537,6 +1539,7 @@ namespace BriveVan.Objetos
             ID = dsQry.Tables[0].Rows[0]["prod_pkey"].ToString();
 
             myProd_Trib_Situ_A = dsQry.Tables[0].Rows[0]["prod_trib_situ_a"].ToString();
+            myCST_Origem = null;
 
             this.Prod_Prmo_Fkey = dsQry.Tables[0].Rows[0]["prod_prmo_fkey"].ToString();
             // Each cached related object is cleared next to the key it depends on, so the next
@@ -1548,6 +1551,7 @@ namespace BriveVan.Objetos
             this.Descricao = dsQry.Tables[0].Rows[0]["prod_desc"].ToString().Trim();
             this.Descricao_SAT_ECF = dsQry.Tables[0].Rows[0]["prod_desc_ecf"].ToString().Trim();
             myProd_Unit = dsQry.Tables[0].Rows[0]["prod_unit"].ToString().Trim();
+            myUnidade_Medida = null;
             this.Codigo_GTIN = dsQry.Tables[0].Rows[0]["prod_codigo_gtin"].ToString().Trim();
             // Only the digits of the stored classification are kept, so a stored value such as
             // "8471.30.12" becomes "84713012" in NCM.
@@ -1558,6 +1562,7 @@ namespace BriveVan.Objetos
             Custo_Reposicao = Convert.ToDouble(dsQry.Tables[0].Rows[0]["prod_buy__pric"]);
 
             myProd_Fal3_Fkey = dsQry.Tables[0].Rows[0]["prod_fal3_fkey"].ToString().Trim();
+            myFamilia_Nivel_3 = null;
             ICMS_Aliquota = Convert.ToDouble(dsQry.Tables[0].Rows[0]["prod_defa_tax1"]);
 
             //Atualização Atributos
