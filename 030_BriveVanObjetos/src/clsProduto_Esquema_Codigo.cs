@@ -161,12 +161,13 @@ namespace BriveVan.Objetos {
             if (strSQL.CALTARIX_Pegar_Direita(5) == " AND " || strSQL.CALTARIX_Pegar_Direita(5) == "WHERE") strSQL = strSQL.CALTARIX_Pegar_Esquerda(strSQL.Length - 5);
             strSQL += ") AS X WHERE Ultimo IS NOT NULL ORDER BY Ultimo DESC";
             try {
-                // No matching product or any query error leaves this empty, so numbering restarts
-                // from 1.
-                strUltimo_Codigo = myConexao.Carregar_DataSet(strSQL).Tables[0].Rows[0]["Ultimo"].ToString();
+                // No matching product leaves this empty, so numbering restarts from 1. A query
+                // error is thrown.
+                DataTable dtUltimo = myConexao.Carregar_DataSet(strSQL).Tables[0];
+                strUltimo_Codigo = dtUltimo.Rows.Count > 0 ? dtUltimo.Rows[0]["Ultimo"].ToString() : string.Empty;
             }
-            catch {
-                strUltimo_Codigo = string.Empty;
+            catch (Exception ex) {
+                throw Erros.Traduzir_Erro(ex);
             }
             if (!strUltimo_Codigo.IsNullOrWhiteSpace()) {
                 strProximo_Codigo = strUltimo_Codigo.CALTARIX_Pegar_Numeros();
@@ -181,6 +182,9 @@ namespace BriveVan.Objetos {
             // Pads the number with zeros to the count of '?' in the field; 42 with "???" gives
             // "042".
             strProximo_Codigo = Texto.Preencher_Zeros(strProximo_Codigo, intQuantidade_Numeros);
+            if (strProximo_Codigo.Length > intQuantidade_Numeros) {
+                throw new MensagemInformativa_Exception("Não há mais número livre no campo numerado da máscara.");
+            }
             int intProximo_Codigo = 0;
             strRetorno = string.Empty;
             // Keeps the mask's literal characters in the field and fills each '?' from left to

@@ -167,11 +167,12 @@ namespace BriveVan.Objetos
 
             try
             {
-                sUltimo = this.myConexao.Carregar_DataSet(sSQL).Tables[0].Rows[0]["Ultimo"].ToString();
+                DataTable dtUltimo = this.myConexao.Carregar_DataSet(sSQL).Tables[0];
+                sUltimo = dtUltimo.Rows.Count > 0 ? dtUltimo.Rows[0]["Ultimo"].ToString() : string.Empty;
             }
-            catch
+            catch (Exception ex)
             {
-                sUltimo = string.Empty;
+                throw CALTARIX.Exceptions.Erros.Traduzir_Erro(ex);
             }
 
             if (!sUltimo.IsNullOrWhiteSpace())
@@ -190,6 +191,9 @@ namespace BriveVan.Objetos
             int iMascarados = sMascara_Codigo.Where(c => c == '?').Count();
 
             sInteiroUltimo = EVRANO.Funcoes.Texto.Preencher_Zeros(sInteiroUltimo, iMascarados);
+
+            if (sInteiroUltimo.Length > iMascarados)
+                throw new CALTARIX.Exceptions.MensagemInformativa_Exception("Não há mais número livre no campo numerado da máscara.");
 
             int iPosicao_Inteiro = 0;
             sNumero = string.Empty;
