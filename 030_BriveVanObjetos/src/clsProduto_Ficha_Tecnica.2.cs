@@ -143,12 +143,13 @@ namespace BriveVan.Objetos
 
         private void _Carregar_Filhos()
         {
+            Itens.Clear();
             Stored_Procedure objSP = new Stored_Procedure("sp_clsProduto_Ficha_Tecnica_Carregar_Filhos");
             objSP.Adicionar_Parametro("@prmo_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(ID));
             myConexao.Carregar_Stored_Procedure(objSP);
 
             // Each item is loaded with its own call on the shared connection, so loading costs one
-            // round trip per item. New items are appended to Itens.
+            // round trip per item. The loaded items replace the previous contents of Itens.
             foreach (DataRow objItem in objSP.Retorno_DataSet.Tables[0].Rows)
             {
                 clsProduto_Ficha_Tecnica_Item objfTecnica_Item = new clsProduto_Ficha_Tecnica_Item(mySessao, myConexao);

@@ -151,13 +151,14 @@ namespace BriveVan.Objetos
             // but not loaded.
             Data_Cricacao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["prmo_regi_date"]);
 
-            // Items are appended to Itens, not replaced, so each load adds the item rows again.
+            // Items replace the previous contents of Itens, so loading again does not repeat them.
             // Each item runs its own load query.
             _Carregar_Filhos();
         }
 
         private void _Carregar_Filhos()
         {
+            Itens.Clear();
             CALTARIX.Stored_Procedure objStored = new CALTARIX.Stored_Procedure("sp_clsProduto_Ficha_Tecnica_Carregar_Filhos");
             objStored.Adicionar_Parametro("@prmo_pkey", System.Data.SqlDbType.UniqueIdentifier, System.Guid.Parse(ID), false);
 

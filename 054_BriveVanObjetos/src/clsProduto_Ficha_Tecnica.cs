@@ -114,8 +114,8 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// Reads only the first row; items are loaded again on every call and added to Itens
-        /// without clearing it first, so loading twice on the same instance duplicates the items.
+        /// Reads only the first row; items are loaded again on every call and replace the
+        /// previous contents of Itens.
         /// </summary>
         void _Carregar_Campos(DataSet dsQry)
         {
@@ -134,6 +134,7 @@ namespace BriveVan.Objetos
 
         void _Carregar_Filhos()
         {
+            Itens.Clear();
             Stored_Procedure objSP = new Stored_Procedure("sp_clsProduto_Ficha_Tecnica_Carregar_Filhos");
             objSP.Adicionar_Parametro("@prmo_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(ID));
             myConexao.Carregar_Stored_Procedure(objSP);
