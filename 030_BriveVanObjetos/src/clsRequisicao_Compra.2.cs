@@ -872,14 +872,16 @@ namespace BriveVan.Objetos
       Produto_Avulso = dsQry.Tables[0].Rows[0]["requ_prod_desc_avulso"].ToString();
       myRequ_qtde = System.Convert.ToDecimal(dsQry.Tables[0].Rows[0]["requ_qtde"]);
 
-      // Status codes 1 to 3 map to their enum values. Any other code, including 4, is read as
-      // Aguardando_Atendimento, so Requisicao_Cancelada is never set here.
+      // Status codes 1 to 4 map to their enum values. Any other code is read as
+      // Aguardando_Atendimento.
       if (dsQry.Tables[0].Rows[0]["requ_stat"].ToString() == "1")
         Situacao = eSituacao.Aguardando_Atendimento;
       else if (dsQry.Tables[0].Rows[0]["requ_stat"].ToString() == "2")
         Situacao = eSituacao.Requisicao_Atendida;
       else if (dsQry.Tables[0].Rows[0]["requ_stat"].ToString() == "3")
         Situacao = eSituacao.Requisicao_Rejeitada;
+      else if (dsQry.Tables[0].Rows[0]["requ_stat"].ToString() == "4")
+        Situacao = eSituacao.Requisicao_Cancelada;
       else
         Situacao = eSituacao.Aguardando_Atendimento;
 

@@ -57,7 +57,7 @@ namespace BriveVan.Objetos
         {
             /// <summary>
             /// These numbers match the requ_stat column that _Carregar_Campos compares as text
-            /// ("1", "2", "3"), so changing a value breaks loading of rows already stored.
+            /// ("1" to "4"), so changing a value breaks loading of rows already stored.
             /// </summary>
             Aguardando_Atendimento = 1, Requisicao_Atendida = 2, Requisicao_Rejeitada = 3, Requisicao_Cancelada = 4
         }
@@ -665,7 +665,7 @@ namespace BriveVan.Objetos
             Produto_Avulso = dsQry.Tables[0].Rows[0]["requ_prod_desc_avulso"].ToString();
             Quantidade = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["requ_qtde"]);
             #region Situacao
-            // Any requ_stat value other than "1", "2" or "3" loads as Aguardando_Atendimento.
+            // Any requ_stat value other than "1" to "4" loads as Aguardando_Atendimento.
             if (dsQry.Tables[0].Rows[0]["requ_stat"].ToString() == "1")
             {
                 Situacao = eSituacao.Aguardando_Atendimento;
@@ -677,6 +677,10 @@ namespace BriveVan.Objetos
             else if (dsQry.Tables[0].Rows[0]["requ_stat"].ToString() == "3")
             {
                 Situacao = eSituacao.Requisicao_Rejeitada;
+            }
+            else if (dsQry.Tables[0].Rows[0]["requ_stat"].ToString() == "4")
+            {
+                Situacao = eSituacao.Requisicao_Cancelada;
             }
             else
             {

@@ -438,6 +438,8 @@ namespace BriveVan.Objetos
 				Situacao = eSituacao.Requisicao_Atendida;
 			else if (dsQry.Tables[0].Rows[0]["requ_stat"].ToString() == ((int) eSituacao.Requisicao_Rejeitada).ToString())
 				Situacao = eSituacao.Requisicao_Rejeitada;
+			else if (dsQry.Tables[0].Rows[0]["requ_stat"].ToString() == ((int) eSituacao.Requisicao_Cancelada).ToString())
+				Situacao = eSituacao.Requisicao_Cancelada;
 			else
 				Situacao = eSituacao.Aguardando_Atendimento;
 			
