@@ -202,7 +202,7 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@rcsit_quantidade", SqlDbType.Decimal, myQuantidade);
             objSP.Adicionar_Parametro("@rcsit_unitario", SqlDbType.Decimal, myUnitario);
             // Guid.Parse throws FormatException when the warehouse key is not a GUID.
-            objSP.Adicionar_Parametro("@rcsit_almx_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(myAlmoxarifado.Pkey));
+            objSP.Adicionar_Parametro("@rcsit_almx_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(Almoxarifado.Pkey));
 
             try
             {
