@@ -295,18 +295,16 @@ namespace BriveVan.Objetos
             {
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
-            // Refuses a second cancellation. This relies on the loaded state, so a movement that
-            // has not been loaded passes this check with an empty key and is loaded only
-            // afterwards.
+            // Loading is needed to read the kardex key before the reversing entry can be built,
+            // and the cancellation key checked below.
+            if (!this.Carregado) this.Carregar();
+            // Refuses a second cancellation.
             if (!string.IsNullOrWhiteSpace(this.myRcitm_id_Cancelamento))
             {
                 throw Erros.Traduzir_Erro(new ParametroInvalido_Exception("Movimento já cancelado"));
             }
             
             #endregion
-
-            // Loading is needed to read the kardex key before the reversing entry can be built.
-            if (!this.Carregado) this.Carregar();
 
             try
             {

@@ -289,15 +289,16 @@ namespace BriveVan.Objetos
             {
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(new CALTARIX.Exceptions.CampoNaoPreenchido_Exception("ID"));
             }
+            // Loading is needed for the kardex key, which drives the reversal, and for the
+            // cancellation key checked below.
+            if (!Carregado)
+            {
+                Carregar();
+            }
             // A movement that already has a cancellation cannot be cancelled twice.
             if (!String.IsNullOrWhiteSpace(myRcitm_id_Cancelamento))
             {
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(new CALTARIX.Exceptions.ParametroInvalido_Exception("Movimento já cancelado"));
-            }
-            // Loading is needed for the kardex key, which drives the reversal.
-            if (!Carregado)
-            {
-                Carregar();
             }
             try
             {

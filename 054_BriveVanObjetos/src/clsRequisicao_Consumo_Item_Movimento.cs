@@ -293,14 +293,14 @@ namespace BriveVan.Objetos
             {
                 throw Erros.Traduzir_Erro(new CALTARIX.Exceptions.CampoNaoPreenchido_Exception("ID"));
             }
-            if (!String.IsNullOrWhiteSpace(myRcitm_id_Cancelamento))
-            {
-                throw Erros.Traduzir_Erro(new CALTARIX.Exceptions.ParametroInvalido_Exception("Movimento já cancelado"));
-            }
             // Loading is needed because Kardex and Requisicao_Consumo_Item are resolved from the
             // keys that Carregar fills.
             if (!Carregado)
                 Carregar();
+            if (!String.IsNullOrWhiteSpace(myRcitm_id_Cancelamento))
+            {
+                throw Erros.Traduzir_Erro(new CALTARIX.Exceptions.ParametroInvalido_Exception("Movimento já cancelado"));
+            }
             #endregion
 
             try
@@ -323,6 +323,10 @@ namespace BriveVan.Objetos
                     // Commit comes only after both the stock entry and the movement row have been
                     // saved.
                     myConexao.Transacao_Commit(false);
+                }
+                else
+                {
+                    myConexao.Transacao_Rollback();
                 }
             }
             catch (Exception)
