@@ -255,9 +255,9 @@ namespace BriveVan.Objetos
                 objQuery.Adicionar_Parametro("@rqcsm_data_alteracao", SqlDbType.DateTime, DateTime.Now);
             }
 
-            // A branch object is required in both paths; after Carregar myFilial is null until
-            // Filial is read, so saving a loaded requisition unread throws here.
-            objQuery.Adicionar_Parametro("@rqcsm_site", SqlDbType.Char, myFilial.ID);
+            // The branch key comes from the branch object when set, otherwise from the key stored
+            // by Carregar.
+            objQuery.Adicionar_Parametro("@rqcsm_site", SqlDbType.Char, myFilial != null ? myFilial.ID : myRqcsm_site);
             objQuery.Adicionar_Parametro("@rqcsm_data_emissao", SqlDbType.DateTime, myData_Emissao);
             objQuery.Adicionar_Parametro("@rqcsm_total", SqlDbType.Decimal, myTotal);
             objQuery.Adicionar_Parametro("@rqcsm_observacoes", SqlDbType.VarChar, myObservacoes);
