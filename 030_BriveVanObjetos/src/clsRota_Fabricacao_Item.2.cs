@@ -109,9 +109,8 @@ namespace BriveVan.Objetos
             set 
             {
                 myEquipamento = value;
-                // Setting null also sets the key to null rather than string.Empty, and the
-                // getter's != string.Empty test then treats it as present.
-                myRotfi_ouqu_fkey = myEquipamento?.ID;
+                // Setting null clears the key to string.Empty, so the getter returns null.
+                myRotfi_ouqu_fkey = myEquipamento?.ID ?? string.Empty;
             }
         }
         public int Sequencia_Prioridade 
@@ -186,9 +185,8 @@ namespace BriveVan.Objetos
             set 
             {
                 myRota_Fabricacao = value;
-                // A null route leaves a null key, which also passes the != string.Empty test in
-                // the getter.
-                myRotfi_rotaf_id = myRota_Fabricacao?.ID;
+                // A null route clears the key to string.Empty, as Equipamento does.
+                myRotfi_rotaf_id = myRota_Fabricacao?.ID ?? string.Empty;
             }
         }
 

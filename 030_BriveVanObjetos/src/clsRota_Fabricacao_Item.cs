@@ -101,7 +101,7 @@ namespace BriveVan.Objetos
                 if (myEquipamento != null)
                     myRotfi_ouqu_fkey = myEquipamento.ID;
                 else
-                    myRotfi_ouqu_fkey = null;
+                    myRotfi_ouqu_fkey = string.Empty;
             }
         }
 
@@ -188,7 +188,7 @@ namespace BriveVan.Objetos
                 if (value != null)
                     myRotfi_rotaf_id = myRota_Fabricacao.ID;
                 else
-                    myRotfi_rotaf_id = null;
+                    myRotfi_rotaf_id = string.Empty;
             }
         }
 

@@ -85,7 +85,7 @@ namespace BriveVan.Objetos
             {
                 myEquipamento = value;
                 // Keeps the key paired with the object. Salvar writes the key, not the object.
-                myRotfi_ouqu_fkey = myEquipamento?.ID;
+                myRotfi_ouqu_fkey = myEquipamento?.ID ?? String.Empty;
             }
         }
         public Int32 Sequencia_Prioridade
@@ -174,7 +174,7 @@ namespace BriveVan.Objetos
             set
             {
                 myRota_Fabricacao = value;
-                myRotfi_rotaf_id = myRota_Fabricacao?.ID;
+                myRotfi_rotaf_id = myRota_Fabricacao?.ID ?? String.Empty;
             }
         }
         public Boolean Ignorar_Centro_Trabalho
