@@ -58,9 +58,9 @@ namespace BriveVan.Objetos
             set
             {
                 mySAC_Campanha_Pergunta_Grupo = value;
-                // Keeps the key in step with the object; assigning null clears the key to null,
-                // not to an empty string.
-                mySccpq_scpgr_id = mySAC_Campanha_Pergunta_Grupo?.ID;
+                // Keeps the key in step with the object; assigning null clears the key to an
+                // empty string, so the getter returns null.
+                mySccpq_scpgr_id = mySAC_Campanha_Pergunta_Grupo?.ID ?? string.Empty;
             }
         }
 
@@ -93,7 +93,7 @@ namespace BriveVan.Objetos
             set
             {
                 mySAC_Campanha = value;
-                mySccpq_saccp_id = mySAC_Campanha?.ID;
+                mySccpq_saccp_id = mySAC_Campanha?.ID ?? string.Empty;
             }
         }
 
@@ -251,6 +251,8 @@ namespace BriveVan.Objetos
         {
             var objConsulta = new Stored_Procedure("sp_clsSAC_Campanha_Pergunta_Carregar_Todos");
             objConsulta.Adicionar_Parametro("@sccpq_saccp_id", SqlDbType.Int, Saccp_id);
+            // A connection the caller already had open stays open.
+            bool bJa_Aberta = myConexao.Estado_Conexao == ConnectionState.Open;
             try
             {
                 myConexao.Executar_Stored_Procedure(objConsulta);
@@ -260,7 +262,8 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(err);
             }
             myConexao.Carregar_Stored_Procedure(objConsulta, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
-            myConexao.Fechar();
+            if (!bJa_Aberta)
+                myConexao.Fechar();
             return objConsulta.Retorno_DataSet.Tables[0];
         }
     }

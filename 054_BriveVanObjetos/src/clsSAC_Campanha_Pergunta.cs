@@ -56,7 +56,7 @@ namespace BriveVan.Objetos
                 	{
                 		mySAC_Campanha_Pergunta_Grupo				= value;
                 		// Setting the group also copies its ID into the key.
-                		mySccpq_scpgr_id                         	= mySAC_Campanha_Pergunta_Grupo?.ID;;
+                		mySccpq_scpgr_id                         	= mySAC_Campanha_Pergunta_Grupo?.ID ?? string.Empty;
                 	}
                 }
                 /// <summary>
@@ -87,7 +87,7 @@ namespace BriveVan.Objetos
                 	set
                 	{
                 		mySAC_Campanha				= value;
-                		mySccpq_saccp_id                         	= mySAC_Campanha?.ID;;
+                		mySccpq_saccp_id                         	= mySAC_Campanha?.ID ?? string.Empty;
                 	}
                 }
                 public string ID
@@ -223,6 +223,7 @@ namespace BriveVan.Objetos
 					EVRANO.Stored_Procedure objSP;
 					objSP = new EVRANO.Stored_Procedure("sp_clsSAC_Campanha_Pergunta_Carregar_Todos");
 					objSP.Adicionar_Parametro("@sccpq_saccp_id", SqlDbType.Int, Saccp_id, false);
+					bool bJa_Aberta = myConexao.Estado_Conexao == ConnectionState.Open;
 					try
 					{
 						myConexao.Executar_Stored_Procedure(objSP);
@@ -232,9 +233,10 @@ namespace BriveVan.Objetos
 						throw CALTARIX.Exceptions.Erros.Traduzir_Erro(ex);
 					}
 					myConexao.Carregar_Stored_Procedure(objSP, EVRANO.ConexaoSqlClient.eTipo_Retorno_SP.SomenteDataSet);
-					// The connection is closed before returning. The returned DataTable is already
+					// The connection is closed before returning unless it was already open. The returned DataTable is already
 					// held in memory, so it stays readable.
-					myConexao.Fechar();
+					if(!bJa_Aberta)
+						myConexao.Fechar();
 					return objSP.Retorno_DataSet.Tables[0];
 				}
 
