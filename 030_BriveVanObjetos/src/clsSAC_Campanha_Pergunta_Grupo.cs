@@ -64,8 +64,8 @@ namespace BriveVan.Objetos
             set
             {
                 mySAC_Campanha = value;
-                // Assigning null sets the key to null, which the getter then treats as present.
-                myScpgr_saccp_id = mySAC_Campanha?.ID;
+                // Assigning null clears the key to string.Empty, so the getter returns null.
+                myScpgr_saccp_id = mySAC_Campanha?.ID ?? string.Empty;
             }
         }
 

@@ -57,7 +57,7 @@ namespace BriveVan.Objetos
                 	{
                 		// Setting the campaign also copies its ID into the key.
                 		mySAC_Campanha				= value;
-                		myScpgr_saccp_id                         	= mySAC_Campanha?.ID;;
+                		myScpgr_saccp_id                         	= mySAC_Campanha?.ID ?? string.Empty;
                 	}
                 }
                 
