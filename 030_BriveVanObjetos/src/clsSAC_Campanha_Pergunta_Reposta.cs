@@ -66,9 +66,8 @@ namespace BriveVan.Objetos
             set
             {
                 mySAC_Campanha_Pergunta = value;
-                // A null question clears the key to null, and the getter then tries a load that
-                // throws on the blank ID.
-                myScprs_sccpq_id = mySAC_Campanha_Pergunta?.ID;
+                // A null question clears the key to empty, so the getter then returns null.
+                myScprs_sccpq_id = mySAC_Campanha_Pergunta?.ID ?? string.Empty;
             }
         }
 

@@ -38,7 +38,7 @@ namespace BriveVan.Objetos
             set
             {
                 mySAC_Campanha_Pergunta = value;
-                myScprs_sccpq_id = mySAC_Campanha_Pergunta?.ID;
+                myScprs_sccpq_id = mySAC_Campanha_Pergunta?.ID ?? string.Empty;
             }
         }
         public string ID { get => myID; set => myID = value; }
