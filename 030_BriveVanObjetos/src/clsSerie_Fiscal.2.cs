@@ -74,8 +74,8 @@ namespace BriveVan.Objetos
             set
             {
                 myFilial = value;
-                // A null branch stores a null key, unlike Modelo, which stores string.Empty.
-                mySeri_filial = myFilial?.ID;
+                // A null branch stores string.Empty, as Modelo does.
+                mySeri_filial = myFilial?.ID ?? string.Empty;
             }
         }
         /// <summary>

@@ -60,7 +60,7 @@ namespace BriveVan.Objetos
                 if (myFilial != null)
                     mySeri_filial = myFilial.ID;
                 else
-                    mySeri_filial = null;
+                    mySeri_filial = string.Empty;
             }
         }
 

@@ -50,7 +50,7 @@ namespace BriveVan.Objetos
 			set
 			{
 				myFilial = value;
-				mySeri_filial = myFilial?.ID;
+				mySeri_filial = myFilial?.ID ?? string.Empty;
 			}
 		}
 
@@ -123,7 +123,7 @@ namespace BriveVan.Objetos
 	      set
 	      {
 		      myModelo = value;
-		      mySeri_modelo = myModelo.ID;
+		      mySeri_modelo = myModelo?.ID ?? string.Empty;
 	      }
 	    }
 
