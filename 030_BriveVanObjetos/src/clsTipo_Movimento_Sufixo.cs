@@ -160,8 +160,7 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// Reads only the first row; the Descricao column is not read here, so it keeps its
-        /// previous value after a load.
+        /// Reads only the first row.
         /// </summary>
         private void _Carregar_Campos(DataSet dsQry)
         {
@@ -170,6 +169,7 @@ namespace BriveVan.Objetos
             myTipo_Movimento = null; // force lazy loading to reload it when needed
             this.myMttsf_moty_fkey = dsQry.Tables[0].Rows[0]["mttsf_moty_fkey"].ToString();
             this.Sufixo = dsQry.Tables[0].Rows[0]["mttsf_sufixo"].ToString();
+            this.Descricao = dsQry.Tables[0].Rows[0]["mttsf_desc"].ToString();
             this.Observacoes_01 = dsQry.Tables[0].Rows[0]["mttsf_memo_01"].ToString();
             this.Observacoes_02 = dsQry.Tables[0].Rows[0]["mttsf_memo_02"].ToString();
             this.Observacoes_03 = dsQry.Tables[0].Rows[0]["mttsf_memo_03"].ToString();

@@ -184,6 +184,8 @@ namespace BriveVan.Objetos
 			// next read.
 			myTipo_Movimento												= null;
 			myMttsf_moty_fkey 											= dsQry.Tables[0].Rows[0]["mttsf_moty_fkey"].ToString();
+			Descricao 													= dsQry.Tables[0].Rows[0]["mttsf_desc"].ToString();
+			Sufixo 														= dsQry.Tables[0].Rows[0]["mttsf_sufixo"].ToString();
 			Observacoes_01 												= dsQry.Tables[0].Rows[0]["mttsf_memo_01"].ToString();
 			Observacoes_02												= dsQry.Tables[0].Rows[0]["mttsf_memo_02"].ToString();
 			Observacoes_03												= dsQry.Tables[0].Rows[0]["mttsf_memo_03"].ToString();
