@@ -542,12 +542,15 @@ namespace BriveVan.Objetos
                 }
                 return myAcerto_Financeiro;
             }
-            // The value must not be null, and its ID must parse as a GUID, or Guid.Parse throws
-            // FormatException. Salvar never sends this key.
+            // A null value clears the key; otherwise its ID must parse as a GUID, or Guid.Parse
+            // throws FormatException. Salvar never sends this key.
             set
             {
                 myAcerto_Financeiro = value;
-                myTopa_acer_fkey = System.Guid.Parse(myAcerto_Financeiro.ID);
+                if (value != null)
+                    myTopa_acer_fkey = System.Guid.Parse(myAcerto_Financeiro.ID);
+                else
+                    myTopa_acer_fkey = System.Guid.Empty;
             }
         }
 

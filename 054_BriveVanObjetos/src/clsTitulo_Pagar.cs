@@ -465,7 +465,10 @@ namespace BriveVan.Objetos
             {
                 myAcerto_Financeiro = value;
                 // The settlement ID must be a Guid string, because it is parsed into the key.
-                myTopa_acer_fkey = Guid.Parse(myAcerto_Financeiro.ID);
+                if (value != null)
+                    myTopa_acer_fkey = Guid.Parse(myAcerto_Financeiro.ID);
+                else
+                    myTopa_acer_fkey = Guid.Empty;
             }
         }
 
@@ -689,8 +692,8 @@ namespace BriveVan.Objetos
             obj.Adicionar_Parametro("@Data_Emissao", SqlDbType.DateTime, Data_Emissao);
             obj.Adicionar_Parametro("@Data_Vencimento", SqlDbType.DateTime, Vencimento_Atual);
             obj.Adicionar_Parametro("@topa_sequ", SqlDbType.Int, Numero_Parcela);
-            // Optional references are written from the loaded objects, not from the stored keys. A
-            // reference that was never read or assigned goes out as NULL.
+            // Optional references are written from the loaded objects, or from the stored keys for
+            // those that Carregar fills. A reference with neither goes out as NULL.
             if (myNota_Fiscal_Terceiro != null)
                 obj.Adicionar_Parametro("@topa_fiin_fkey", SqlDbType.Char, myNota_Fiscal_Terceiro.Pkey);
             else
@@ -700,11 +703,11 @@ namespace BriveVan.Objetos
             obj.Adicionar_Parametro("@topa_regi_empl_fkey", SqlDbType.Char, myUsuario.Funcionario.ID);
             obj.Adicionar_Parametro("@topa_memo", SqlDbType.VarChar, Observacoes);
             obj.Adicionar_Parametro("@topa_mofi_fkey", SqlDbType.Char, myTipo_Movimento_Financeiro_Emissao.ID);
-            if (myBanco_Portador != null)
-                obj.Adicionar_Parametro("@topa_bank_fkey", SqlDbType.Char, myBanco_Portador.ID);
+            if (!myTopa_bank_fkey.IsNullOrWhiteSpace())
+                obj.Adicionar_Parametro("@topa_bank_fkey", SqlDbType.Char, myTopa_bank_fkey);
             else
                 obj.Adicionar_Parametro("@topa_bank_fkey", SqlDbType.Char, DBNull.Value);
-            obj.Adicionar_Parametro("@topa_cafl_fkey", SqlDbType.Char, myConta_Fluxo_Caixa.ID);
+            obj.Adicionar_Parametro("@topa_cafl_fkey", SqlDbType.Char, Conta_Fluxo_Caixa.ID);
             if (myCarteira != null)
                 obj.Adicionar_Parametro("@topa_acpo_fkey", SqlDbType.Char, myCarteira.ID);
             else
@@ -718,8 +721,8 @@ namespace BriveVan.Objetos
                 obj.Adicionar_Parametro("@topa_data_carteira", SqlDbType.DateTime, Data_Entrada_Carteira);
             else
                 obj.Adicionar_Parametro("@topa_data_carteira", SqlDbType.DateTime, DBNull.Value);
-            if (myBanco_de_Baixa != null)
-                obj.Adicionar_Parametro("@topa_baixa_bank_fkey", SqlDbType.Char, myBanco_de_Baixa.ID);
+            if (!myTopa_baixa_bank_fkey.IsNullOrWhiteSpace())
+                obj.Adicionar_Parametro("@topa_baixa_bank_fkey", SqlDbType.Char, myTopa_baixa_bank_fkey);
             else
                 obj.Adicionar_Parametro("@topa_baixa_bank_fkey", SqlDbType.Char, DBNull.Value);
             obj.Adicionar_Parametro("@topa_auditado", SqlDbType.Bit, Auditado);
@@ -727,12 +730,12 @@ namespace BriveVan.Objetos
                 obj.Adicionar_Parametro("@topa_acer_fkey", SqlDbType.UniqueIdentifier, myAcerto_Financeiro.ID);
             else
                 obj.Adicionar_Parametro("@topa_acer_fkey", SqlDbType.UniqueIdentifier, DBNull.Value);
-            if (myPedido_Compra != null)
-                obj.Adicionar_Parametro("@topa_buyo_id", SqlDbType.Int, myPedido_Compra.ID);
+            if (myTopa_buyo_id != int.MinValue)
+                obj.Adicionar_Parametro("@topa_buyo_id", SqlDbType.Int, myTopa_buyo_id);
             else
                 obj.Adicionar_Parametro("@topa_buyo_id", SqlDbType.Int, DBNull.Value);
-            if (myPedido_Compra_Item != null)
-                obj.Adicionar_Parametro("@topa_buoi_id", SqlDbType.Int, myPedido_Compra_Item.ID);
+            if (myTopa_buoi_id != int.MinValue)
+                obj.Adicionar_Parametro("@topa_buoi_id", SqlDbType.Int, myTopa_buoi_id);
             else
                 obj.Adicionar_Parametro("@topa_buoi_id", SqlDbType.Int, DBNull.Value);
 
