@@ -795,6 +795,10 @@ namespace BriveVan.Objetos
             // Only the update procedure receives this flag; the insert procedure is never sent it.
             if (!bInclusao) objSP.Adicionar_Parametro("@gravar_outros", SqlDbType.Bit, true);
 
+            string sPkey_Anterior = Pkey;
+            int iID_Anterior = ID;
+            bool bCarregado_Anterior = myCarregado;
+
             try
             {
                 // The insert, the ID lookup and the issue entry share one transaction, so a
@@ -838,6 +842,9 @@ namespace BriveVan.Objetos
             catch (Exception ex)
             {
                 myConexao.Transacao_Rollback();
+                Pkey = sPkey_Anterior;
+                ID = iID_Anterior;
+                myCarregado = bCarregado_Anterior;
                 throw Erros.Traduzir_Erro(ex);
             }
         }

@@ -824,6 +824,9 @@ namespace BriveVan.Objetos
 			}
 			#endregion
 			#endregion
+			string sPkey_Anterior = Pkey;
+			int iID_Anterior = ID;
+			bool bCarregado_Anterior = myCarregado;
 			try
 			{
 				#region Alterar
@@ -862,6 +865,9 @@ namespace BriveVan.Objetos
 				// Any failure, including one in the issue movement, rolls back the whole save and
 				// is rethrown as a translated error.
 				myConexao.Transacao_Rollback();
+				Pkey = sPkey_Anterior;
+				ID = iID_Anterior;
+				myCarregado = bCarregado_Anterior;
 				throw Erros.Traduzir_Erro(e);
 			}
 		}

@@ -615,9 +615,8 @@ namespace BriveVan.Objetos
             mySP.Adicionar_Parametro("@Data_Vencimento", SqlDbType.DateTime, Vencimento_Atual, false);
             mySP.Adicionar_Parametro("@tore_sequ", SqlDbType.Int, Numero_Parcela, false);
 
-            // Optional links are sent as DBNull when their cached object is null. A link that was
-            // loaded but never read is therefore sent as DBNull too.
-            if (myNota_Fiscal_Propria != null) mySP.Adicionar_Parametro("@tore_fiou_fkey", SqlDbType.Char, myNota_Fiscal_Propria.Pkey, false);
+            // Optional links are sent from their stored keys, as DBNull when the key is empty.
+            if (!String.IsNullOrEmpty(myTore_fiou_fkey)) mySP.Adicionar_Parametro("@tore_fiou_fkey", SqlDbType.Char, myTore_fiou_fkey, false);
             else mySP.Adicionar_Parametro("@tore_fiou_fkey", SqlDbType.Char, DBNull.Value, false);
 
             // The creator is always the current session user's employee, on insert and on update,
@@ -626,29 +625,32 @@ namespace BriveVan.Objetos
             mySP.Adicionar_Parametro("@tore_memo", SqlDbType.VarChar, this.Observacoes, false);
             mySP.Adicionar_Parametro("@tore_mofi_fkey", SqlDbType.Char, myTipo_Movimento_Financeiro_Emissao.ID, false);
 
-            if (myBanco_Portador != null) mySP.Adicionar_Parametro("@tore_bank_fkey", SqlDbType.Char, myBanco_Portador.ID, false);
+            if (!String.IsNullOrEmpty(myTore_bank_fkey)) mySP.Adicionar_Parametro("@tore_bank_fkey", SqlDbType.Char, myTore_bank_fkey, false);
             else mySP.Adicionar_Parametro("@tore_bank_fkey", SqlDbType.Char, DBNull.Value, false);
 
-            mySP.Adicionar_Parametro("@tore_cafl_fkey", SqlDbType.Char, myConta_Fluxo_Caixa.ID, false);
+            if (!String.IsNullOrEmpty(myTore_cafl_fkey)) mySP.Adicionar_Parametro("@tore_cafl_fkey", SqlDbType.Char, myTore_cafl_fkey, false);
+            else mySP.Adicionar_Parametro("@tore_cafl_fkey", SqlDbType.Char, DBNull.Value, false);
 
-            if (myCarteira != null) mySP.Adicionar_Parametro("@tore_acpo_fkey", SqlDbType.Char, myCarteira.ID, false);
+            if (!String.IsNullOrEmpty(myTore_acpo_fkey)) mySP.Adicionar_Parametro("@tore_acpo_fkey", SqlDbType.Char, myTore_acpo_fkey, false);
             else mySP.Adicionar_Parametro("@tore_acpo_fkey", SqlDbType.Char, DBNull.Value, false);
 
-            if (myTipo_Pagamento != null) mySP.Adicionar_Parametro("@tore_acpa_fkey", SqlDbType.Char, myTipo_Pagamento.ID, false);
+            if (!String.IsNullOrEmpty(myTore_acpa_fkey)) mySP.Adicionar_Parametro("@tore_acpa_fkey", SqlDbType.Char, myTore_acpa_fkey, false);
             else mySP.Adicionar_Parametro("@tore_acpa_fkey", SqlDbType.Char, DBNull.Value, false);
 
             if (Data_Entrada_Carteira != DateTime.MinValue) mySP.Adicionar_Parametro("@tore_data_carteira", SqlDbType.DateTime, Data_Entrada_Carteira, false);
             else mySP.Adicionar_Parametro("@tore_data_carteira", SqlDbType.DateTime, DBNull.Value, false);
 
-            if (myBanco_de_Baixa != null) mySP.Adicionar_Parametro("@tore_baixa_bank_fkey", SqlDbType.Char, myBanco_de_Baixa.ID, false);
+            if (!String.IsNullOrEmpty(myTore_baixa_bank_fkey)) mySP.Adicionar_Parametro("@tore_baixa_bank_fkey", SqlDbType.Char, myTore_baixa_bank_fkey, false);
             else mySP.Adicionar_Parametro("@tore_baixa_bank_fkey", SqlDbType.Char, DBNull.Value, false);
 
             mySP.Adicionar_Parametro("@tore_auditado", SqlDbType.Bit, Auditado, false);
 
-            // Acerto_Financeiro.ID must be in Guid text form here, or Guid.Parse throws before the
-            // transaction starts.
-            if (myAcerto_Financeiro != null) mySP.Adicionar_Parametro("@tore_acer_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(myAcerto_Financeiro.ID), false);
+            // The settlement key is sent as a Guid. Guid.Empty is sent as DBNull.
+            if (myTore_acer_fkey != Guid.Empty) mySP.Adicionar_Parametro("@tore_acer_fkey", SqlDbType.UniqueIdentifier, myTore_acer_fkey, false);
             else mySP.Adicionar_Parametro("@tore_acer_fkey", SqlDbType.UniqueIdentifier, DBNull.Value, false);
+
+            String sID_Anterior = ID;
+            Boolean bCarregado_Anterior = myCarregado;
 
             try
             {
@@ -689,6 +691,8 @@ namespace BriveVan.Objetos
             catch (Exception ex)
             {
                 myConexao.Transacao_Rollback();
+                ID = sID_Anterior;
+                myCarregado = bCarregado_Anterior;
                 throw Erros.Traduzir_Erro(ex);
             }
         }
