@@ -435,10 +435,26 @@ namespace BriveVan.Objetos
             Inativo = (dsQry.Tables[0].Rows[0]["cuse_stat"].ToString().Trim() == "1");
             Pode_Exportar_Dados_Grid = Convert.ToBoolean(dsQry.Tables[0].Rows[0]["cuse_exportacao_grid"]);
         }
+        private bool _PIN_Em_Uso(string sPIN)
+        {
+            CALTARIX.Stored_Procedure objSP = new CALTARIX.Stored_Procedure("sp_executesql");
+            objSP.Adicionar_Parametro("@stmt", SqlDbType.NVarChar, String.Format("SELECT cuse_pkey FROM CALTARIX_User WHERE CAST(DECRYPTBYPASSPHRASE ('{0}', cuse_pass_pin) AS VARCHAR(MAX)) = @pin AND cuse_pkey <> @id", cntPinKey));
+            objSP.Adicionar_Parametro("@params", SqlDbType.NVarChar, "@pin VARCHAR(6), @id CHAR(10)");
+            objSP.Adicionar_Parametro("@pin", SqlDbType.VarChar, sPIN);
+            objSP.Adicionar_Parametro("@id", SqlDbType.Char, ID ?? String.Empty);
+            myConexao.Carregar_Stored_Procedure(objSP);
+            bool bEm_Uso = objSP.Retorno_DataSet.Tables[0].Rows.Count > 0;
+            objSP.Retorno_DataSet.Dispose();
+            return bEm_Uso;
+        }
         public string Gerar_PIN()
         {
-            string sPIN = CALTARIX.Funcoes.Numeros.Gerar_Numero_Aleatorio(1, 999999).ToString();
-            sPIN = CALTARIX.Funcoes.Texto.Preencher_Zeros(sPIN, 6);
+            string sPIN;
+            do
+            {
+                sPIN = CALTARIX.Funcoes.Numeros.Gerar_Numero_Aleatorio(1, 999999).ToString();
+                sPIN = CALTARIX.Funcoes.Texto.Preencher_Zeros(sPIN, 6);
+            } while (_PIN_Em_Uso(sPIN));
 
             string sql = "UPDATE CALTARIX_User SET cuse_pass_pin = ENCRYPTBYPASSPHRASE('PIN_KEY_PLACEHOLDER', '" + sPIN + "') WHERE cuse_Pkey = '" + _Escapar_Sql(ID) + "'";
 

@@ -383,10 +383,27 @@ WHERE ISNULL(cuse_stat, '0') <> '1'
 			Pode_Exportar_Dados_Grid = Convert.ToBoolean(dsQry.Tables[0].Rows[0]["cuse_exportacao_grid"]);
 		}
 
+		private bool _PIN_Em_Uso(string sPIN)
+		{
+			Stored_Procedure objSP = new Stored_Procedure("sp_executesql");
+			objSP.Adicionar_Parametro("@stmt", SqlDbType.NVarChar, $"SELECT cuse_pkey FROM CALTARIX_User WHERE CAST(DECRYPTBYPASSPHRASE ('{cntPinKey}', cuse_pass_pin) AS VARCHAR(MAX)) = @pin AND cuse_pkey <> @id");
+			objSP.Adicionar_Parametro("@params", SqlDbType.NVarChar, "@pin VARCHAR(6), @id CHAR(10)");
+			objSP.Adicionar_Parametro("@pin", SqlDbType.VarChar, sPIN);
+			objSP.Adicionar_Parametro("@id", SqlDbType.Char, ID ?? string.Empty);
+			myConexao.Carregar_Stored_Procedure(objSP);
+			bool bEm_Uso = objSP.Retorno_DataSet.Tables[0].Rows.Count > 0;
+			objSP.Retorno_DataSet.Dispose();
+			return bEm_Uso;
+		}
+
 		public string Gerar_PIN()
 		{
-			string sPIN = Numeros.Gerar_Numero_Aleatorio(1, 999999).ToString();
-			sPIN = Texto.Preencher_Zeros(sPIN, 6);
+			string sPIN;
+			do
+			{
+				sPIN = Numeros.Gerar_Numero_Aleatorio(1, 999999).ToString();
+				sPIN = Texto.Preencher_Zeros(sPIN, 6);
+			} while (_PIN_Em_Uso(sPIN));
 
 			Stored_Procedure objSP = new Stored_Procedure("sp_executesql");
 			objSP.Adicionar_Parametro("@stmt", SqlDbType.NVarChar, $"UPDATE CALTARIX_User SET cuse_pass_pin = ENCRYPTBYPASSPHRASE('{cntPinKey}', @pin) WHERE cuse_Pkey = @id");

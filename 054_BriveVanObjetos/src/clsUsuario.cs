@@ -479,6 +479,21 @@ namespace BriveVan.Objetos
             return sValor.Replace("'", "''");
         }
 
+        private bool _PIN_Em_Uso(string sPIN)
+        {
+            Stored_Procedure sp = new Stored_Procedure("sp_executesql");
+            sp.Adicionar_Parametro("@stmt", SqlDbType.NVarChar, String.Format("SELECT cuse_pkey FROM CALTARIX_User WHERE CAST(DECRYPTBYPASSPHRASE ('{0}', cuse_pass_pin) AS VARCHAR(MAX)) = @pin AND cuse_pkey <> @id", cntPinKey));
+            sp.Adicionar_Parametro("@params", SqlDbType.NVarChar, "@pin VARCHAR(6), @id CHAR(10)");
+            sp.Adicionar_Parametro("@pin", SqlDbType.VarChar, sPIN);
+            sp.Adicionar_Parametro("@id", SqlDbType.Char, this.ID ?? string.Empty);
+
+            myConexao.Carregar_Stored_Procedure(sp);
+            bool ret = sp.Retorno_DataSet.Tables[0].Rows.Count > 0;
+            sp.Retorno_DataSet.Dispose();
+
+            return ret;
+        }
+
         private void _Carregar_Campos(DataSet dsQry)
         {
             myCarregado = true;
@@ -512,9 +527,13 @@ namespace BriveVan.Objetos
 
         public string Gerar_PIN()
         {
-            string myRet = EVRANO.Funcoes.Numeros.Gerar_Numero_Aleatorio(1, 999999).ToString();
+            string myRet;
+            do
+            {
+                myRet = EVRANO.Funcoes.Numeros.Gerar_Numero_Aleatorio(1, 999999).ToString();
 
-            myRet = Texto.Preencher_Zeros(myRet, 6);
+                myRet = Texto.Preencher_Zeros(myRet, 6);
+            } while (_PIN_Em_Uso(myRet));
             string sSQL = "UPDATE CALTARIX_User SET cuse_pass_pin = ENCRYPTBYPASSPHRASE('<PIN_KEY>', '" + myRet +
                 "') WHERE cuse_Pkey = '" + _Escapar_Sql(this.ID) + "'";
             this.myConexao.Executar_Sql(sSQL);
