@@ -197,7 +197,7 @@ namespace BriveVan.Objetos
                }
 
             }
-            return myUsuario;
+            return myUsuario_Alteracao;
          }
       }
 
@@ -336,9 +336,9 @@ namespace BriveVan.Objetos
          objSP.Adicionar_Parametro("@sein_complemento", SqlDbType.VarChar, Complemento);
          objSP.Adicionar_Parametro("@sein_objetivo", SqlDbType.VarChar, Objetivo);
          objSP.Adicionar_Parametro("@sein_efetivada", SqlDbType.Bit, myEfetivada);
-         // Contact, channel and project are sent only from their loaded objects; a key read by
-         // Carregar whose object was never accessed goes out as DBNull, not as the stored key.
-         if (myContato != null)
+         // Contact, channel and project are read through their properties, so a key read by
+         // Carregar is kept even when its object was never accessed.
+         if (Contato != null)
          {
             objSP.Adicionar_Parametro("@sein_cont_id", SqlDbType.Int, myContato.ID);
             objSP.Adicionar_Parametro("@sein_contato", SqlDbType.VarChar, myContato.Nome);
@@ -349,14 +349,14 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@sein_contato", SqlDbType.VarChar, string.Empty);
          }
 
-         if (myCanal_Atendimento != null)
+         if (Canal_Atendimento != null)
             objSP.Adicionar_Parametro("@sein_canat_id", SqlDbType.Int, myCanal_Atendimento.ID);
          else
             objSP.Adicionar_Parametro("@sein_canat_id", SqlDbType.Int, DBNull.Value);
 
          objSP.Adicionar_Parametro("@sein_atividade", SqlDbType.VarChar, Atividade);
 
-         if (myProjeto != null)
+         if (Projeto != null)
             objSP.Adicionar_Parametro("@sein_proj_fkey", SqlDbType.Int, myProjeto.ID);
          else
             objSP.Adicionar_Parametro("@sein_proj_fkey", SqlDbType.Int, DBNull.Value);
@@ -427,7 +427,7 @@ namespace BriveVan.Objetos
          Departamento = dsQry.Tables[0].Rows[0]["sein_departamento"].ToString();
          myData_Ult = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["sein_upda_date"]);
          myCuse_Fkey = (dsQry.Tables[0].Rows[0]["sein_cuse_fkey"].ToString());
-         myUsuario = null;
+         myUsuario_Alteracao = null;
          Telefone = dsQry.Tables[0].Rows[0]["sein_telefone"].ToString();
          Complemento = dsQry.Tables[0].Rows[0]["sein_complemento"].ToString();
          Objetivo = dsQry.Tables[0].Rows[0]["sein_objetivo"].ToString();

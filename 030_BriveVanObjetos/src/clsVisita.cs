@@ -183,7 +183,7 @@ namespace BriveVan.Objetos
                         myUsuario_Alteracao.Conexao.Fechar();
                     }
                 }
-                return myUsuario;
+                return myUsuario_Alteracao;
             }
         }
         public string ID { get; set; } = string.Empty;
@@ -380,9 +380,9 @@ namespace BriveVan.Objetos
             Sp.Adicionar_Parametro("@sein_complemento", SqlDbType.VarChar, Complemento);
             Sp.Adicionar_Parametro("@sein_objetivo", SqlDbType.VarChar, Objetivo);
             Sp.Adicionar_Parametro("@sein_efetivada", SqlDbType.Bit, myEfetivada);
-            // With no contact object, the id is sent as NULL and the name as an empty string, so
-            // the stored contact name is cleared too.
-            if (myContato != null)
+            // The links are read through their properties, so a loaded key is kept. With no
+            // contact, the id is sent as NULL and the name as an empty string.
+            if (Contato != null)
             {
                 Sp.Adicionar_Parametro("@sein_cont_id", SqlDbType.Int, myContato.ID);
                 Sp.Adicionar_Parametro("@sein_contato", SqlDbType.VarChar, myContato.Nome);
@@ -392,7 +392,7 @@ namespace BriveVan.Objetos
                 Sp.Adicionar_Parametro("@sein_cont_id", SqlDbType.Int, DBNull.Value);
                 Sp.Adicionar_Parametro("@sein_contato", SqlDbType.VarChar, string.Empty);
             }
-            if (myCanal_Atendimento != null)
+            if (Canal_Atendimento != null)
             {
                 Sp.Adicionar_Parametro("@sein_canat_id", SqlDbType.Int, myCanal_Atendimento.ID);
             }
@@ -402,7 +402,7 @@ namespace BriveVan.Objetos
             }
             Sp.Adicionar_Parametro("@sein_atividade", SqlDbType.VarChar, Atividade);
 
-            if (myProjeto != null)
+            if (Projeto != null)
             {
                 Sp.Adicionar_Parametro("@sein_proj_fkey", SqlDbType.Int, myProjeto.ID);
             }
@@ -484,7 +484,7 @@ namespace BriveVan.Objetos
             myData_Ult = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["sein_upda_date"]);
 
             myCuse_Fkey = dsQry.Tables[0].Rows[0]["sein_cuse_fkey"].ToString();
-            myUsuario = null;
+            myUsuario_Alteracao = null;
             Telefone = dsQry.Tables[0].Rows[0]["sein_telefone"].ToString();
             Complemento = dsQry.Tables[0].Rows[0]["sein_complemento"].ToString();
             Objetivo = dsQry.Tables[0].Rows[0]["sein_objetivo"].ToString();

@@ -228,7 +228,7 @@ namespace BriveVan.Objetos
             objProc.Adicionar_Parametro("@sein_efetivada", SqlDbType.Bit, this.myEfetivada);
 
             // With no contact object, the id goes as DBNull and the name as an empty string.
-            if (this.myContato != null)
+            if (this.Contato != null)
             {
                 objProc.Adicionar_Parametro("@sein_cont_id", SqlDbType.Int, this.myContato.ID);
                 objProc.Adicionar_Parametro("@sein_contato", SqlDbType.VarChar, this.myContato.Nome);
@@ -239,14 +239,14 @@ namespace BriveVan.Objetos
                 objProc.Adicionar_Parametro("@sein_contato", SqlDbType.VarChar, string.Empty);
             }
 
-            if (this.myCanal_Atendimento != null)
+            if (this.Canal_Atendimento != null)
                 objProc.Adicionar_Parametro("@sein_canat_id", SqlDbType.Int, this.myCanal_Atendimento.ID);
             else
                 objProc.Adicionar_Parametro("@sein_canat_id", SqlDbType.Int, DBNull.Value);
 
             objProc.Adicionar_Parametro("@sein_atividade", SqlDbType.VarChar, this.Atividade);
 
-            if (this.myProjeto != null)
+            if (this.Projeto != null)
                 objProc.Adicionar_Parametro("@sein_proj_fkey", SqlDbType.Int, this.myProjeto.ID);
             else
                 objProc.Adicionar_Parametro("@sein_proj_fkey", SqlDbType.Int, DBNull.Value);
@@ -340,7 +340,7 @@ namespace BriveVan.Objetos
             Departamento = dsQry.Tables[0].Rows[0]["sein_departamento"].ToString();
             myData_Ult = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["sein_upda_date"]);
             myCuse_Fkey = dsQry.Tables[0].Rows[0]["sein_cuse_fkey"].ToString();
-            myUsuario = null;
+            myUsuario_Alteracao = null;
             Telefone = dsQry.Tables[0].Rows[0]["sein_telefone"].ToString();
             Complemento = dsQry.Tables[0].Rows[0]["sein_complemento"].ToString();
             Objetivo = dsQry.Tables[0].Rows[0]["sein_objetivo"].ToString();
