@@ -554,14 +554,16 @@ namespace BriveVan.Objetos
          }
          objSP.Adicionar_Parametro("@siit_sein_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(Sein_fkey));
          objSP.Adicionar_Parametro("@siit_descricao", SqlDbType.VarChar, Descricao);
-         // DateTime.MinValue means unset and is saved as NULL; Data_Prevista has no such check, so
-         // it must be set before saving.
+         // DateTime.MinValue means unset and is saved as NULL.
          if (Data_Conclusao != DateTime.MinValue)
             objSP.Adicionar_Parametro("@siit_data_conclusao", SqlDbType.DateTime, Data_Conclusao);
          else
             objSP.Adicionar_Parametro("@siit_data_conclusao", SqlDbType.DateTime, DBNull.Value);
          objSP.Adicionar_Parametro("@siit_conclusao_memo", SqlDbType.Char, Conclusao);
-         objSP.Adicionar_Parametro("@siit_data_prevista", SqlDbType.DateTime, Data_Prevista);
+         if (Data_Prevista != DateTime.MinValue)
+            objSP.Adicionar_Parametro("@siit_data_prevista", SqlDbType.DateTime, Data_Prevista);
+         else
+            objSP.Adicionar_Parametro("@siit_data_prevista", SqlDbType.DateTime, DBNull.Value);
 
          if (Data_Lembrete != DateTime.MinValue)
             objSP.Adicionar_Parametro("@siit_data_lembrete", SqlDbType.DateTime, Data_Lembrete);
@@ -652,7 +654,8 @@ namespace BriveVan.Objetos
          if (!(dsQry.Tables[0].Rows[0]["siit_data_conclusao"] == DBNull.Value))
             Data_Conclusao = (DateTime)dsQry.Tables[0].Rows[0]["siit_data_conclusao"];
          Conclusao = dsQry.Tables[0].Rows[0]["siit_conclusao_memo"].ToString();
-         Data_Prevista = (DateTime)dsQry.Tables[0].Rows[0]["siit_data_prevista"];
+         if (!(dsQry.Tables[0].Rows[0]["siit_data_prevista"] == DBNull.Value))
+            Data_Prevista = (DateTime)dsQry.Tables[0].Rows[0]["siit_data_prevista"];
          // DBNull.ToString() is empty, so this test skips a NULL reminder date.
          if (!String.IsNullOrWhiteSpace(dsQry.Tables[0].Rows[0]["siit_data_lembrete"].ToString()))
             Data_Lembrete = (DateTime)dsQry.Tables[0].Rows[0]["siit_data_lembrete"];

@@ -626,10 +626,15 @@ namespace BriveVan.Objetos
                 Sp.Adicionar_Parametro("@siit_data_conclusao", SqlDbType.DateTime, DBNull.Value);
             }
             Sp.Adicionar_Parametro("@siit_conclusao_memo", SqlDbType.Char, Conclusao);
-            // Unlike the other item dates, this one is sent as is. A value left at
-            // DateTime.MinValue falls below the SQL datetime range, which starts in 1753, so a due
-            // date must be set before saving.
-            Sp.Adicionar_Parametro("@siit_data_prevista", SqlDbType.DateTime, Data_Prevista);
+            // Like the other item dates, MinValue means no due date and is stored as NULL.
+            if (Data_Prevista != DateTime.MinValue)
+            {
+                Sp.Adicionar_Parametro("@siit_data_prevista", SqlDbType.DateTime, Data_Prevista);
+            }
+            else
+            {
+                Sp.Adicionar_Parametro("@siit_data_prevista", SqlDbType.DateTime, DBNull.Value);
+            }
 
             // MinValue means no reminder and is stored as NULL.
             if (Data_Lembrete != DateTime.MinValue)
@@ -733,8 +738,7 @@ namespace BriveVan.Objetos
             // behaves the same way.
             if (dsQry.Tables[0].Rows[0]["siit_data_conclusao"] != DBNull.Value) Data_Conclusao = (DateTime)dsQry.Tables[0].Rows[0]["siit_data_conclusao"];
             Conclusao = dsQry.Tables[0].Rows[0]["siit_conclusao_memo"].ToString();
-            // This is a direct cast, so a NULL due date throws InvalidCastException.
-            Data_Prevista = (DateTime)dsQry.Tables[0].Rows[0]["siit_data_prevista"];
+            if (dsQry.Tables[0].Rows[0]["siit_data_prevista"] != DBNull.Value) Data_Prevista = (DateTime)dsQry.Tables[0].Rows[0]["siit_data_prevista"];
             // DBNull.ToString() is empty, so this skips the reminder when the column is NULL.
             if (!string.IsNullOrWhiteSpace(dsQry.Tables[0].Rows[0]["siit_data_lembrete"].ToString()))
             {

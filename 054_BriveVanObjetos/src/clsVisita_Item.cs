@@ -118,8 +118,11 @@ namespace BriveVan.Objetos
                 objSP.Adicionar_Parametro("@siit_data_conclusao", System.Data.SqlDbType.DateTime, DBNull.Value);
 
             objSP.Adicionar_Parametro("@siit_conclusao_memo", System.Data.SqlDbType.Char, this.Conclusao);
-            // Unlike the other dates, MinValue is sent as is here rather than converted to NULL.
-            objSP.Adicionar_Parametro("@siit_data_prevista", System.Data.SqlDbType.DateTime, this.Data_Prevista);
+            // Like the other dates, MinValue is converted to NULL.
+            if (this.Data_Prevista != DateTime.MinValue)
+                objSP.Adicionar_Parametro("@siit_data_prevista", System.Data.SqlDbType.DateTime, this.Data_Prevista);
+            else
+                objSP.Adicionar_Parametro("@siit_data_prevista", System.Data.SqlDbType.DateTime, DBNull.Value);
 
             if (this.Data_Lembrete != DateTime.MinValue)
                 objSP.Adicionar_Parametro("@siit_data_lembrete", System.Data.SqlDbType.DateTime, this.Data_Lembrete);
@@ -240,7 +243,8 @@ namespace BriveVan.Objetos
 
             this.Conclusao = dsQry.Tables[0].Rows[0]["siit_conclusao_memo"].ToString();
 
-            this.Data_Prevista = (DateTime)dsQry.Tables[0].Rows[0]["siit_data_prevista"];
+            if(!(dsQry.Tables[0].Rows[0]["siit_data_prevista"] == DBNull.Value))
+                this.Data_Prevista = (DateTime)dsQry.Tables[0].Rows[0]["siit_data_prevista"];
             
             // DBNull.ToString() returns an empty string, so this test skips NULL reminder dates.
             if(!string.IsNullOrWhiteSpace(dsQry.Tables[0].Rows[0]["siit_data_lembrete"].ToString()))
