@@ -178,11 +178,11 @@ namespace BriveVan.Objetos
                 objProcedure.Adicionar_Parametro("@vistt_id", SqlDbType.Int, myID);
             }
 
-            // Contato and Anfitriao must already be assigned. _Carregar_Campos sets only their key
-            // fields and never these objects, so a save after a load alone throws here.
-            objProcedure.Adicionar_Parametro("@vistt_cont_id", SqlDbType.Int, myContato.ID);
+            // An assigned Contato or Anfitriao is sent; otherwise the key read by _Carregar_Campos,
+            // which clears both objects.
+            objProcedure.Adicionar_Parametro("@vistt_cont_id", SqlDbType.Int, myContato != null ? myContato.ID : myVistt_cont_id);
             objProcedure.Adicionar_Parametro("@vistt_empresa", SqlDbType.VarChar, myEmpresa);
-            objProcedure.Adicionar_Parametro("@vistt_anfitriao_empl_fkey", SqlDbType.VarChar, myAnfitriao.ID);
+            objProcedure.Adicionar_Parametro("@vistt_anfitriao_empl_fkey", SqlDbType.VarChar, myAnfitriao != null ? myAnfitriao.ID : myVistt_anfitriao_empl_fkey);
             objProcedure.Adicionar_Parametro("@vistt_entrada", SqlDbType.DateTime, myEntrada);
             // MinValue marks a visit with no check-out yet and is stored as database NULL.
             if (mySaida != DateTime.MinValue) { objProcedure.Adicionar_Parametro("@vistt_saida", SqlDbType.DateTime, mySaida); } 
@@ -314,8 +314,10 @@ namespace BriveVan.Objetos
             myCarregado = true;
             myID = dsQry.Tables[0].Rows[0]["vistt_id"].ToString();
             myVistt_cont_id = dsQry.Tables[0].Rows[0]["vistt_cont_id"].ToString();
+            myContato = null;
             myEmpresa = dsQry.Tables[0].Rows[0]["vistt_empresa"].ToString();
             myVistt_anfitriao_empl_fkey = dsQry.Tables[0].Rows[0]["vistt_anfitriao_empl_fkey"].ToString();
+            myAnfitriao = null;
             myEntrada = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["vistt_entrada"]);
             if (dsQry.Tables[0].Rows[0]["vistt_saida"].ToString() != string.Empty)
             {
@@ -348,6 +350,7 @@ namespace BriveVan.Objetos
             try
             {
                 myConexao.Executar_Stored_Procedure(objProcedure);
+                mySaida = dData_Saida;
             }
             catch (Exception ex)
             {

@@ -301,11 +301,12 @@ namespace BriveVan.Objetos
 
         private void _Carregar_Campos(DataSet dsQry)
         {
-            // myContato is not reset here, so a contact cached before the load remains and
-            // Salvar prefers it over the loaded key.
+            // myAnfitriao and myContato are reset here, so objects cached before the load are
+            // dropped and Salvar uses the loaded keys.
             myCarregado = true;
             this.myID = dsQry.Tables[0].Rows[0]["vistt_id"].ToString();
             this.myVistt_cont_id = dsQry.Tables[0].Rows[0]["vistt_cont_id"].ToString();
+            this.myContato = null;
             this.myEmpresa = dsQry.Tables[0].Rows[0]["vistt_empresa"].ToString();
             this.myVistt_anfitriao_empl_fkey = dsQry.Tables[0].Rows[0]["vistt_anfitriao_empl_fkey"].ToString();
             this.myAnfitriao = null;
@@ -333,8 +334,8 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
 
-            // Writes the exit time only in the database. mySaida is not updated, so a later Salvar
-            // sends the earlier value.
+            // Writes the exit time in the database and updates mySaida, so a later Salvar
+            // sends the same value.
             Stored_Procedure spEncerrar = new Stored_Procedure("sp_clsPortaria_Visita_Encerrar_ID");
             spEncerrar.Adicionar_Parametro("@ID", System.Data.SqlDbType.Int, this.myID, false);
             spEncerrar.Adicionar_Parametro("@Data_Encerramento", System.Data.SqlDbType.DateTime, dData_Saida, false);
@@ -342,6 +343,7 @@ namespace BriveVan.Objetos
             try
             {
                 myConexao.Executar_Stored_Procedure(spEncerrar);
+                mySaida = dData_Saida;
             }
             catch (Exception E)
             {

@@ -296,6 +296,7 @@ namespace BriveVan
                 myCarregado = true;
                 myID = dsQry.Tables[0].Rows[0]["vistt_id"].ToString();
                 myVistt_cont_id = dsQry.Tables[0].Rows[0]["vistt_cont_id"].ToString();
+                myContato = null;
                 myEmpresa = dsQry.Tables[0].Rows[0]["vistt_empresa"].ToString();
                 myVistt_anfitriao_empl_fkey = dsQry.Tables[0].Rows[0]["vistt_anfitriao_empl_fkey"].ToString();
                 myAnfitriao = null;
@@ -316,7 +317,7 @@ namespace BriveVan
             }
 
             /// <summary>
-            /// Writes the exit only to the database. Saida in memory is not changed.
+            /// Writes the exit to the database and to Saida in memory.
             /// </summary>
             public void Concluir_Visita(DateTime dData_Saida)
             {
@@ -332,6 +333,7 @@ namespace BriveVan
                 try
                 {
                     myConexao.Executar_Stored_Procedure(objSP);
+                    mySaida = dData_Saida;
                 }
                 catch (Exception ex1)
                 {
