@@ -177,14 +177,17 @@ namespace BriveVan.Objetos
                 }
                 return myCliente;
             }
-            // Assigning null clears only the cached object, not the key, so the next read loads
-            // the client for the previous key again.
+            // Assigning null clears the key as well, so Salvar sends NULL.
             set
             {
                 myCliente = value;
                 if (value != null)
                 {
                     myProj_cust_fkey = myCliente.ID;
+                }
+                else
+                {
+                    myProj_cust_fkey = string.Empty;
                 }
             }
         }
@@ -220,6 +223,10 @@ namespace BriveVan.Objetos
                 {
                     myProj_tproj_id = myTipo_Projeto.ID;
                 }
+                else
+                {
+                    myProj_tproj_id = string.Empty;
+                }
             }
         }
 
@@ -253,6 +260,10 @@ namespace BriveVan.Objetos
                 if (value != null)
                 {
                     myProj_empl_fkey = myFuncionario.ID;
+                }
+                else
+                {
+                    myProj_empl_fkey = string.Empty;
                 }
             }
         }
@@ -405,11 +416,10 @@ namespace BriveVan.Objetos
         #region "Metodos Públicos"
 
         /// <summary>
-        /// Inserts when ID is blank and updates otherwise. Employee, client, culture, type and
-        /// status are sent from the cached objects, not from the keys read by Carregar. A key is
-        /// sent only if its object was assigned or read through its property; otherwise NULL (or
-        /// "pt-BR" for culture) is saved. The closing probability is the exception: it is sent from
-        /// its key.
+        /// Inserts when ID is blank and updates otherwise. Employee, client, culture, type, status
+        /// and closing probability are sent from their keys, so the values read by Carregar are
+        /// kept even when the properties were never read. An empty key saves NULL (or "pt-BR" for
+        /// culture).
         /// </summary>
         public void Salvar()
         {
@@ -429,9 +439,9 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@proj_nome", SqlDbType.VarChar, Nome);
             objSP.Adicionar_Parametro("@proj_descricao", SqlDbType.VarChar, Descricao);
 
-            if (myFuncionario != null)
+            if (!myProj_empl_fkey.IsNullOrWhiteSpace())
             {
-                objSP.Adicionar_Parametro("@proj_empl_fkey", SqlDbType.Char, myFuncionario.ID);
+                objSP.Adicionar_Parametro("@proj_empl_fkey", SqlDbType.Char, myProj_empl_fkey);
             }
             else
             {
@@ -457,9 +467,9 @@ namespace BriveVan.Objetos
                 objSP.Adicionar_Parametro("@proj_data_encerramento", SqlDbType.DateTime, System.DBNull.Value);
             }
 
-            if (myCliente != null)
+            if (!myProj_cust_fkey.IsNullOrWhiteSpace())
             {
-                objSP.Adicionar_Parametro("@proj_cust_fkey", SqlDbType.Char, myCliente.ID);
+                objSP.Adicionar_Parametro("@proj_cust_fkey", SqlDbType.Char, myProj_cust_fkey);
             }
             else
             {
@@ -475,20 +485,19 @@ namespace BriveVan.Objetos
                 objSP.Adicionar_Parametro("@proj_data_aprovacao", SqlDbType.DateTime, System.DBNull.Value);
             }
 
-            if (myCultura != null)
+            if (!myProj_cultura.IsNullOrWhiteSpace())
             {
-                objSP.Adicionar_Parametro("@proj_cultura", SqlDbType.VarChar, myCultura.ID);
+                objSP.Adicionar_Parametro("@proj_cultura", SqlDbType.VarChar, myProj_cultura);
             }
             else
             {
-                // With no culture object loaded, "pt-BR" is saved, even if the record was read
-                // with another culture.
+                // With no culture key, "pt-BR" is saved.
                 objSP.Adicionar_Parametro("@proj_cultura", SqlDbType.VarChar, "pt-BR");
             }
 
-            if (myTipo_Projeto != null)
+            if (!myProj_tproj_id.IsNullOrWhiteSpace())
             {
-                objSP.Adicionar_Parametro("@proj_tproj_id", SqlDbType.Int, myTipo_Projeto.ID);
+                objSP.Adicionar_Parametro("@proj_tproj_id", SqlDbType.Int, myProj_tproj_id);
             }
             else
             {
@@ -506,9 +515,9 @@ namespace BriveVan.Objetos
             // Always sent; an unset volume goes out as 0, not NULL.
             objSP.Adicionar_Parametro("@proj_volume_previsto", SqlDbType.Decimal, Volume_Previsto_Valor);
 
-            if (myStatus_Projeto != null)
+            if (!myProj_stprj_id.IsNullOrWhiteSpace())
             {
-                objSP.Adicionar_Parametro("@proj_stprj_id", SqlDbType.Int, myStatus_Projeto.ID);
+                objSP.Adicionar_Parametro("@proj_stprj_id", SqlDbType.Int, myProj_stprj_id);
             }
             else
             {
@@ -783,9 +792,8 @@ namespace BriveVan.Objetos
 
                 objProjeto.ID = string.Empty;
                 // These self-assignments force the lazy getters to load the objects. Salvar sends
-                // employee, client and type only from loaded objects, so without this the copy
-                // would be saved with those keys as NULL. Culture and status are not reassigned
-                // here.
+                // the stored keys, so every reference, culture and status included, is copied
+                // either way.
                 objProjeto.Responsavel = objProjeto.Responsavel;
                 objProjeto.Cliente = objProjeto.Cliente;
                 objProjeto.Tipo_Projeto = objProjeto.Tipo_Projeto;

@@ -141,10 +141,10 @@ namespace BriveVan.Objetos
             }
             set
             {
-                // Setting null leaves the stored key in place, so the next read loads the same
-                // client again from the database.
+                // Setting null clears the key as well, so Salvar sends NULL.
                 myCliente = value;
                 if (value != null) myProj_cust_fkey = myCliente.ID;
+                else myProj_cust_fkey = string.Empty;
             }
         }
 
@@ -175,8 +175,9 @@ namespace BriveVan.Objetos
             set
             {
                 myTipo_Projeto = value;
-                // As with Cliente, a null value keeps the old key and the next read reloads it.
+                // As with Cliente, a null value clears the key.
                 if (value != null) myProj_tproj_id = myTipo_Projeto.ID;
+                else myProj_tproj_id = string.Empty;
             }
         }
 
@@ -207,8 +208,9 @@ namespace BriveVan.Objetos
             set
             {
                 myFuncionario = value;
-                // As with Cliente, a null value keeps the old key and the next read reloads it.
+                // As with Cliente, a null value clears the key.
                 if (value != null) myProj_empl_fkey = myFuncionario.ID;
+                else myProj_empl_fkey = string.Empty;
             }
         }
 
@@ -359,10 +361,9 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// Inserts when ID is blank and updates otherwise. References are taken from the cached
-        /// objects, not from the keys read by Carregar. So Responsavel, Cliente, Tipo_Projeto,
-        /// Cultura and Status_Projeto reach the database only if their property was read or set
-        /// beforehand. The closing forecast is sent straight from its key.
+        /// Inserts when ID is blank and updates otherwise. References are sent from their keys,
+        /// so the values read by Carregar are kept even when the properties were never read.
+        /// The closing forecast is sent straight from its key as well.
         /// </summary>
         public void Salvar()
         {
@@ -382,7 +383,7 @@ namespace BriveVan.Objetos
             objSP_Salvar.Adicionar_Parametro("@sessa_id", SqlDbType.Int, this.mySessao.ID);
             objSP_Salvar.Adicionar_Parametro("@proj_nome", SqlDbType.VarChar, this.Nome);
             objSP_Salvar.Adicionar_Parametro("@proj_descricao", SqlDbType.VarChar, this.Descricao);
-            if (myFuncionario != null) objSP_Salvar.Adicionar_Parametro("@proj_empl_fkey", SqlDbType.Char, this.myFuncionario.ID);
+            if (!myProj_empl_fkey.IsNullOrWhiteSpace()) objSP_Salvar.Adicionar_Parametro("@proj_empl_fkey", SqlDbType.Char, this.myProj_empl_fkey);
             else objSP_Salvar.Adicionar_Parametro("@proj_empl_fkey", SqlDbType.Char, DBNull.Value);
             // DateTime.MinValue stands for "no date" and is stored as NULL. _Carregar_Campos maps
             // NULL back to MinValue.
@@ -390,21 +391,21 @@ namespace BriveVan.Objetos
             else objSP_Salvar.Adicionar_Parametro("@proj_data_inicio", SqlDbType.DateTime, DBNull.Value);
             if (Data_Conclusao != DateTime.MinValue) objSP_Salvar.Adicionar_Parametro("@proj_data_encerramento", SqlDbType.DateTime, this.Data_Conclusao);
             else objSP_Salvar.Adicionar_Parametro("@proj_data_encerramento", SqlDbType.DateTime, DBNull.Value);
-            if (myCliente != null) objSP_Salvar.Adicionar_Parametro("@proj_cust_fkey", SqlDbType.Char, myCliente.ID);
+            if (!myProj_cust_fkey.IsNullOrWhiteSpace()) objSP_Salvar.Adicionar_Parametro("@proj_cust_fkey", SqlDbType.Char, myProj_cust_fkey);
             else objSP_Salvar.Adicionar_Parametro("@proj_cust_fkey", SqlDbType.Char, DBNull.Value);
             if (Data_Aprovacao != DateTime.MinValue) objSP_Salvar.Adicionar_Parametro("@proj_data_aprovacao", SqlDbType.DateTime, Data_Aprovacao);
             else objSP_Salvar.Adicionar_Parametro("@proj_data_aprovacao", SqlDbType.DateTime, DBNull.Value);
-            // When no culture object is loaded, the literal "pt-BR" is sent instead of NULL.
-            if (myCultura != null) objSP_Salvar.Adicionar_Parametro("@proj_cultura", SqlDbType.VarChar, myCultura.ID);
+            // When no culture key is set, the literal "pt-BR" is sent instead of NULL.
+            if (!myProj_cultura.IsNullOrWhiteSpace()) objSP_Salvar.Adicionar_Parametro("@proj_cultura", SqlDbType.VarChar, myProj_cultura);
             else objSP_Salvar.Adicionar_Parametro("@proj_cultura", SqlDbType.VarChar, "pt-BR");
-            if (myTipo_Projeto != null) objSP_Salvar.Adicionar_Parametro("@proj_tproj_id", SqlDbType.Int, this.Tipo_Projeto.ID);
+            if (!myProj_tproj_id.IsNullOrWhiteSpace()) objSP_Salvar.Adicionar_Parametro("@proj_tproj_id", SqlDbType.Int, this.myProj_tproj_id);
             else objSP_Salvar.Adicionar_Parametro("@proj_tproj_id", SqlDbType.Int, DBNull.Value);
             if (!myProj_cpfpb_id.IsNullOrWhiteSpace()) objSP_Salvar.Adicionar_Parametro("@proj_cpfpb_id", SqlDbType.Int, myProj_cpfpb_id);
             else objSP_Salvar.Adicionar_Parametro("@proj_cpfpb_id", SqlDbType.Int, DBNull.Value);
             // The forecast volume is always sent; zero is stored as zero, not as NULL.
             objSP_Salvar.Adicionar_Parametro("@proj_volume_previsto", SqlDbType.Decimal, Volume_Previsto_Valor);
-            if (myStatus_Projeto != null)
-                objSP_Salvar.Adicionar_Parametro("@proj_stprj_id", SqlDbType.Int, myStatus_Projeto.ID);
+            if (!myProj_stprj_id.IsNullOrWhiteSpace())
+                objSP_Salvar.Adicionar_Parametro("@proj_stprj_id", SqlDbType.Int, myProj_stprj_id);
             else
                 objSP_Salvar.Adicionar_Parametro("@proj_stprj_id", SqlDbType.Int, DBNull.Value);
 
@@ -609,9 +610,8 @@ namespace BriveVan.Objetos
                 objAcoes = objProjetoBase.Acoes;
                 // A blank ID makes Salvar insert a new row instead of updating the source project.
                 objProjetoBase.ID = string.Empty;
-                // Reading each property and assigning it back forces the lazy load, because Salvar
-                // takes these three keys only from the loaded objects. Without this step the copy
-                // would be saved with no employee, client or project type.
+                // Reading each property and assigning it back forces the lazy load. Salvar sends
+                // the stored keys, so every reference is copied either way.
                 objProjetoBase.Responsavel = objProjetoBase.Responsavel;
                 objProjetoBase.Cliente = objProjetoBase.Cliente;
                 objProjetoBase.Tipo_Projeto = objProjetoBase.Tipo_Projeto;

@@ -90,9 +90,8 @@ namespace BriveVan
 				set
 				{
 					myCultura = value;
-					// Setting null here clears the key to null, not empty. The getter's comparison
-					// with string.Empty then still tries to load.
-					myProj_cultura = myCultura?.ID;
+					// Setting null clears the key to string.Empty, so the getter returns null.
+					myProj_cultura = myCultura?.ID ?? string.Empty;
 				}
 			}
 			private List<clsProjeto_Acao> myAcoes = new List<clsProjeto_Acao>();
