@@ -19,9 +19,9 @@ namespace BriveVan.Objetos.Disparador
         {
             get
             {
-                // The property loads lazily. A cleared setter leaves the ID null, and null differs
-                // from string.Empty, so the next read still tries to load with a null ID.
-                if (mySessao_Criacao == null && myDispr_criacao_sessa_id != string.Empty)
+                // The property loads lazily. A cleared setter leaves the ID null, and the next read
+                // then returns null without loading.
+                if (mySessao_Criacao == null && !string.IsNullOrEmpty(myDispr_criacao_sessa_id))
                 {
                     // An open connection is shared so the load joins the caller's work. Otherwise
                     // the session gets its own connection from the connection string, and that
@@ -53,7 +53,7 @@ namespace BriveVan.Objetos.Disparador
         {
             get
             {
-                if (mySessao_Alteracao == null && myDispr_alteracao_sessa_id != string.Empty)
+                if (mySessao_Alteracao == null && !string.IsNullOrEmpty(myDispr_alteracao_sessa_id))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -82,7 +82,7 @@ namespace BriveVan.Objetos.Disparador
             {
                 // An empty template ID means this trigger has no e-mail template, and the getter
                 // returns null.
-                if (myEmail_Template == null && myEmtpl_id != string.Empty)
+                if (myEmail_Template == null && !string.IsNullOrEmpty(myEmtpl_id))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -112,7 +112,7 @@ namespace BriveVan.Objetos.Disparador
             {
                 // Salvar requires this ID to be a GUID. An unset query makes Guid.Parse throw
                 // before any call to the database.
-                if (myConsulta_Sql == null && mySqlqr_id != string.Empty)
+                if (myConsulta_Sql == null && !string.IsNullOrEmpty(mySqlqr_id))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -137,7 +137,7 @@ namespace BriveVan.Objetos.Disparador
             get
             {
                 // An empty account ID means no account, and Salvar writes DBNull for it.
-                if (myEmail_Conta == null && myEmcon_id != string.Empty)
+                if (myEmail_Conta == null && !string.IsNullOrEmpty(myEmcon_id))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -199,7 +199,7 @@ namespace BriveVan.Objetos.Disparador
         public bool Registrar_Chaves { get; set; } = false;
         /// <summary>
         /// DateTime.MinValue means the trigger is active, and Salvar sends NULL for it. A loaded
-        /// NULL column leaves any earlier value in place.
+        /// NULL column resets it to DateTime.MinValue.
         /// </summary>
         public DateTime Data_Inativacao { get; set; } = DateTime.MinValue;
 
@@ -393,11 +393,16 @@ namespace BriveVan.Objetos.Disparador
             myDispr_alteracao_sessa_id = dsQry.Tables[0].Rows[0]["dispr_alteracao_sessa_id"].ToString();
             this.Registrar_Chaves = (bool)dsQry.Tables[0].Rows[0]["dispr_registrar_chaves"];
             if (!(dsQry.Tables[0].Rows[0]["dispr_data_inativacao"] == DBNull.Value)) Data_Inativacao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["dispr_data_inativacao"]);
-            // Nullable foreign keys keep their previous value when NULL, so reusing an instance
-            // for another row can carry over old IDs.
+            else Data_Inativacao = DateTime.MinValue;
+            // Nullable foreign keys are reset to empty when NULL, so reusing an instance for
+            // another row does not carry over old IDs, and the cached objects are reloaded.
+            myConsulta_Sql = null; myEmail_Template = null; myEmail_Conta = null;
             if (!(dsQry.Tables[0].Rows[0]["dispr_sqlqr_id"] == DBNull.Value)) mySqlqr_id = dsQry.Tables[0].Rows[0]["dispr_sqlqr_id"].ToString();
+            else mySqlqr_id = string.Empty;
             if (!(dsQry.Tables[0].Rows[0]["dispr_emtpl_id"] == DBNull.Value)) myEmtpl_id = dsQry.Tables[0].Rows[0]["dispr_emtpl_id"].ToString();
+            else myEmtpl_id = string.Empty;
             if (!(dsQry.Tables[0].Rows[0]["dispr_emcon_id"] == DBNull.Value)) myEmcon_id = dsQry.Tables[0].Rows[0]["dispr_emcon_id"].ToString();
+            else myEmcon_id = string.Empty;
             this.Execute_TSQL = (bool)dsQry.Tables[0].Rows[0]["dispr_tsql_execute"];
             // The cast does not check the value, so an unknown stored number yields an enum value
             // with no named member.

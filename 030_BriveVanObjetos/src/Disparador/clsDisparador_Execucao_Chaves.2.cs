@@ -17,7 +17,7 @@ namespace BriveVan.Objetos.Disparador
         {
             get
             {
-                if (myDisparador_Execucao == null && myDisparador_Execucao_ID != string.Empty)
+                if (myDisparador_Execucao == null && !string.IsNullOrEmpty(myDisparador_Execucao_ID))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {

@@ -46,7 +46,7 @@ namespace BriveVan.Objetos.Disparador
 				// Loads once, and only when an ID is known. With an open connection the session
 				// shares it; otherwise it gets its own connection from the connection string,
 				// closed right after loading so the read leaves no connection open.
-				if (mySessao_Criacao == null && myDispr_criacao_sessa_id != string.Empty)
+				if (mySessao_Criacao == null && !string.IsNullOrEmpty(myDispr_criacao_sessa_id))
 				{
 					if (myConexao.Estado_Conexao == ConnectionState.Open)
 					{
@@ -78,7 +78,7 @@ namespace BriveVan.Objetos.Disparador
 			get
 			{
 				// Same lazy load as Sessao_Criacao.
-				if (mySessao_Alteracao == null && myDispr_alteracao_sessa_id != string.Empty)
+				if (mySessao_Alteracao == null && !string.IsNullOrEmpty(myDispr_alteracao_sessa_id))
 				{
 					if (myConexao.Estado_Conexao == ConnectionState.Open)
 					{
@@ -108,7 +108,7 @@ namespace BriveVan.Objetos.Disparador
 			get
 			{
 				// Same lazy load as Sessao_Criacao.
-				if (myEmail_Conta == null && myEmcon_id != string.Empty)
+				if (myEmail_Conta == null && !string.IsNullOrEmpty(myEmcon_id))
 				{
 					if (myConexao.Estado_Conexao == ConnectionState.Open)
 					{
@@ -144,7 +144,7 @@ namespace BriveVan.Objetos.Disparador
 		{
 			get
 			{
-				if (myConsulta_Sql == null && mySqlqr_id != string.Empty)
+				if (myConsulta_Sql == null && !string.IsNullOrEmpty(mySqlqr_id))
 				{
 					if (myConexao.Estado_Conexao == ConnectionState.Open)
 					{
@@ -177,7 +177,7 @@ namespace BriveVan.Objetos.Disparador
 			get
 			{
 				// Same lazy load as Sessao_Criacao.
-				if (myEmail_Template == null && myEmtpl_id != string.Empty)
+				if (myEmail_Template == null && !string.IsNullOrEmpty(myEmtpl_id))
 				{
 					if (myConexao.Estado_Conexao == ConnectionState.Open)
 					{
@@ -364,16 +364,13 @@ namespace BriveVan.Objetos.Disparador
 			mySessao_Alteracao = null;
 			myDispr_alteracao_sessa_id = dsQry.Tables[0].Rows[0]["dispr_alteracao_sessa_id"].ToString();
 			Registrar_Chaves = (bool)dsQry.Tables[0].Rows[0]["dispr_registrar_chaves"];
-			// Nullable columns overwrite their field only when not NULL; on NULL the field keeps
-			// whatever it held before this load.
-			if (dsQry.Tables[0].Rows[0]["dispr_data_inativacao"] != DBNull.Value)
-				Data_Inativacao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["dispr_data_inativacao"]);
-			if (dsQry.Tables[0].Rows[0]["dispr_sqlqr_id"] != DBNull.Value)
-				mySqlqr_id = dsQry.Tables[0].Rows[0]["dispr_sqlqr_id"].ToString();
-			if (dsQry.Tables[0].Rows[0]["dispr_emtpl_id"] != DBNull.Value)
-				myEmtpl_id = dsQry.Tables[0].Rows[0]["dispr_emtpl_id"].ToString();
-			if (dsQry.Tables[0].Rows[0]["dispr_emcon_id"] != DBNull.Value)
-				myEmcon_id = dsQry.Tables[0].Rows[0]["dispr_emcon_id"].ToString();
+			// Nullable columns read as empty (DateTime.MinValue) when NULL, and the cached objects
+			// are reloaded for the new ids.
+			Data_Inativacao = dsQry.Tables[0].Rows[0]["dispr_data_inativacao"] != DBNull.Value ? Convert.ToDateTime(dsQry.Tables[0].Rows[0]["dispr_data_inativacao"]) : DateTime.MinValue;
+			myConsulta_Sql = null; myEmail_Template = null; myEmail_Conta = null;
+			mySqlqr_id = dsQry.Tables[0].Rows[0]["dispr_sqlqr_id"] != DBNull.Value ? dsQry.Tables[0].Rows[0]["dispr_sqlqr_id"].ToString() : string.Empty;
+			myEmtpl_id = dsQry.Tables[0].Rows[0]["dispr_emtpl_id"] != DBNull.Value ? dsQry.Tables[0].Rows[0]["dispr_emtpl_id"].ToString() : string.Empty;
+			myEmcon_id = dsQry.Tables[0].Rows[0]["dispr_emcon_id"] != DBNull.Value ? dsQry.Tables[0].Rows[0]["dispr_emcon_id"].ToString() : string.Empty;
 			Execute_TSQL = (bool)dsQry.Tables[0].Rows[0]["dispr_tsql_execute"];
 			// A number with no matching member casts without error and yields an unnamed enum
 			// value.
