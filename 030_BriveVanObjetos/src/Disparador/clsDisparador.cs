@@ -81,7 +81,7 @@ namespace BriveVan.Objetos.Disparador
                 // Keeps the id in step with the assigned object, so Salvar writes the id of
                 // whatever was set here.
                 mySessao_Criacao = value;
-                myDispr_criacao_sessa_id = (mySessao_Criacao != null ? mySessao_Criacao.ID : null);
+                myDispr_criacao_sessa_id = (mySessao_Criacao != null ? mySessao_Criacao.ID : string.Empty);
             }
         }
 
@@ -114,7 +114,7 @@ namespace BriveVan.Objetos.Disparador
             set
             {
                 mySessao_Alteracao = value;
-                myDispr_alteracao_sessa_id = (mySessao_Alteracao != null ? mySessao_Alteracao.ID : null);
+                myDispr_alteracao_sessa_id = (mySessao_Alteracao != null ? mySessao_Alteracao.ID : string.Empty);
             }
         }
 
@@ -158,7 +158,7 @@ namespace BriveVan.Objetos.Disparador
             set
             {
                 myEmail_Template = value;
-                myEmtpl_id = (myEmail_Template != null ? myEmail_Template.ID : null);
+                myEmtpl_id = (myEmail_Template != null ? myEmail_Template.ID : string.Empty);
             }
         }
 
@@ -188,7 +188,7 @@ namespace BriveVan.Objetos.Disparador
             set
             {
                 myConsulta_Sql = value;
-                mySqlqr_id = (myConsulta_Sql != null ? myConsulta_Sql.ID : null);
+                mySqlqr_id = (myConsulta_Sql != null ? myConsulta_Sql.ID : string.Empty);
             }
         }
 
@@ -218,7 +218,7 @@ namespace BriveVan.Objetos.Disparador
             set
             {
                 myEmail_Conta = value;
-                myEmcon_id = (myEmail_Conta != null ? myEmail_Conta.ID : null);
+                myEmcon_id = (myEmail_Conta != null ? myEmail_Conta.ID : string.Empty);
             }
         }
 
@@ -437,7 +437,7 @@ namespace BriveVan.Objetos.Disparador
         /// <summary>
         /// Reads only the first row. The creation and change dates and the two bit columns must be
         /// non-NULL, since Convert.ToDateTime and the bool casts throw on DBNull. Nullable id
-        /// columns that come back NULL keep the id already held.
+        /// columns that come back NULL are read as empty.
         /// </summary>
         private void _Carregar_Campos(DataSet dsQry)
         {
@@ -466,21 +466,28 @@ namespace BriveVan.Objetos.Disparador
             {
                 this.Data_Inativacao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["dispr_data_inativacao"]);
             }
+            else this.Data_Inativacao = DateTime.MinValue;
 
+            myConsulta_Sql = null;
             if (dsQry.Tables[0].Rows[0]["dispr_sqlqr_id"] != DBNull.Value)
             {
                 mySqlqr_id = dsQry.Tables[0].Rows[0]["dispr_sqlqr_id"].ToString();
             }
+            else mySqlqr_id = string.Empty;
 
+            myEmail_Template = null;
             if (dsQry.Tables[0].Rows[0]["dispr_emtpl_id"] != DBNull.Value)
             {
                 myEmtpl_id = dsQry.Tables[0].Rows[0]["dispr_emtpl_id"].ToString();
             }
+            else myEmtpl_id = string.Empty;
 
+            myEmail_Conta = null;
             if (dsQry.Tables[0].Rows[0]["dispr_emcon_id"] != DBNull.Value)
             {
                 myEmcon_id = dsQry.Tables[0].Rows[0]["dispr_emcon_id"].ToString();
             }
+            else myEmcon_id = string.Empty;
 
             this.Execute_TSQL = (bool)dsQry.Tables[0].Rows[0]["dispr_tsql_execute"]; 
 
