@@ -62,7 +62,7 @@ namespace BriveVan.Objetos.Disparador
             set
             {
                 myDisparador_Execucao = value;
-                myDisparador_Execucao_ID = (myDisparador_Execucao != null ? myDisparador_Execucao.ID : null);
+                myDisparador_Execucao_ID = (myDisparador_Execucao != null ? myDisparador_Execucao.ID : string.Empty);
             }
         }
 

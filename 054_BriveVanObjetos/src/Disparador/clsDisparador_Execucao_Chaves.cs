@@ -28,7 +28,7 @@ namespace BriveVan.Objetos.Disparador
 			{
 				// Same lazy load as the other entities: it shares an open connection, otherwise it
 				// uses its own and closes it.
-				if (myDisparador_Execucao == null && myDisparador_Execucao_ID != string.Empty)
+				if (myDisparador_Execucao == null && !string.IsNullOrEmpty(myDisparador_Execucao_ID))
 				{
 					if (myConexao.Estado_Conexao == ConnectionState.Open)
 					{
