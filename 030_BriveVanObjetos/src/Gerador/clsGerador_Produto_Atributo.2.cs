@@ -189,10 +189,9 @@ namespace BriveVan.Objetos.Gerador
             Ordem = Convert.ToInt32(dr["gratr_ordem"]);
             Tipo_Valor = (eTipoValor)Convert.ToInt32(dr["gratr_tipo_valor"]);
             Precisao_Decimais = Convert.ToInt32(dr["gratr_precisao_decimais"]);
-            // A NULL limit keeps the property's current value; on a fresh instance that is
-            // decimal.MinValue.
-            if (!dr["gratr_numero_minimo"].Equals(DBNull.Value)) Valor_Minimo = Convert.ToDecimal(dr["gratr_numero_minimo"]);
-            if (!dr["gratr_numero_maximo"].Equals(DBNull.Value)) Valor_Maximo = Convert.ToDecimal(dr["gratr_numero_maximo"]);
+            // A NULL limit is read as decimal.MinValue, meaning no limit.
+            Valor_Minimo = !dr["gratr_numero_minimo"].Equals(DBNull.Value) ? Convert.ToDecimal(dr["gratr_numero_minimo"]) : decimal.MinValue;
+            Valor_Maximo = !dr["gratr_numero_maximo"].Equals(DBNull.Value) ? Convert.ToDecimal(dr["gratr_numero_maximo"]) : decimal.MinValue;
         }
 
         /// <summary>

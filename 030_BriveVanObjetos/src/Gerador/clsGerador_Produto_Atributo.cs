@@ -262,11 +262,13 @@ namespace BriveVan.Objetos.Gerador
             {
                 Valor_Minimo = Convert.ToDecimal(dtrRegistro["gratr_numero_minimo"]);
             }
+            else Valor_Minimo = decimal.MinValue;
 
             if (!dtrRegistro["gratr_numero_maximo"].Equals(DBNull.Value))
             {
                 Valor_Maximo = Convert.ToDecimal(dtrRegistro["gratr_numero_maximo"]);
             }
+            else Valor_Maximo = decimal.MinValue;
 
             // These columns are optional in the result. A missing column or NULL reads as false.
             Omitir_Zero_Descricao_Tecnica = dtrRegistro.Table.Columns.Contains("gratr_omitir_zero_descricao_tecnica") && !dtrRegistro["gratr_omitir_zero_descricao_tecnica"].Equals(DBNull.Value) && Convert.ToBoolean(dtrRegistro["gratr_omitir_zero_descricao_tecnica"]);
