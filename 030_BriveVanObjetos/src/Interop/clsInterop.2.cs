@@ -538,7 +538,7 @@ namespace BriveVan.Objetos.Interop
 
                         //carrega o titulo no path passado na config
                         TituloPath = ba.Caminho_CNAB + ba.Prefixo_CNAB +
-                         DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                         DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                         BriveVan.Objetos.CNAB.SICOOB.C240.clsCnab_Sicoob_240 c240 = new BriveVan.Objetos.CNAB.SICOOB.C240.clsCnab_Sicoob_240();
                         string Arquivo_Remessa = c240.Montar_Arquivo_Remessa(myConexao, TituloPath, lstTituloAgrupado, ba);
@@ -572,7 +572,7 @@ namespace BriveVan.Objetos.Interop
 
                     //carrega o titulo no path passado na config
                     TituloPath = ba.Caminho_CNAB + ba.Prefixo_CNAB +
-                     DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                     DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                     BriveVan.Objetos.CNAB.SICOOB.C240.clsCnab_Sicoob_240 c240 = new BriveVan.Objetos.CNAB.SICOOB.C240.clsCnab_Sicoob_240();
                     string Arquivo_Remessa = c240.Montar_Arquivo_Remessa(myConexao, TituloPath, lstTituloAgrupado, ba);
@@ -804,7 +804,7 @@ namespace BriveVan.Objetos.Interop
 
                         //carrega o titulo no path passado na config
                         TituloPath = ba.Caminho_CNAB + ba.Prefixo_CNAB +
-                         DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                         DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                         BriveVan.Objetos.CNAB.SICREDI.C240.clsCnab_Sicredi_240 c240 = new BriveVan.Objetos.CNAB.SICREDI.C240.clsCnab_Sicredi_240();
                         string Arquivo_Remessa = c240.Montar_Arquivo_Remessa(myConexao, TituloPath, lstTituloAgrupado, ba);
@@ -831,7 +831,7 @@ namespace BriveVan.Objetos.Interop
 
                     //carrega o titulo no path passado na config
                     TituloPath = ba.Caminho_CNAB + ba.Prefixo_CNAB +
-                     DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                     DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                     BriveVan.Objetos.CNAB.SICREDI.C240.clsCnab_Sicredi_240 c240 = new BriveVan.Objetos.CNAB.SICREDI.C240.clsCnab_Sicredi_240();
                     string Arquivo_Remessa = c240.Montar_Arquivo_Remessa(myConexao, TituloPath, lstTituloAgrupado, ba);
@@ -1076,7 +1076,7 @@ namespace BriveVan.Objetos.Interop
 
                         //carrega o titulo no path passado na config
                         TituloPath = ba.Caminho_CNAB + ba.Prefixo_CNAB +
-                         DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                         DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                         BriveVan.Objetos.CNAB.CAIXA.C240.clsCnab_Caixa_240 c240 = new BriveVan.Objetos.CNAB.CAIXA.C240.clsCnab_Caixa_240();
                         string Arquivo_Remessa = c240.Montar_Arquivo_Remessa(myConexao, TituloPath, lstTituloAgrupado, ba);
@@ -1103,7 +1103,7 @@ namespace BriveVan.Objetos.Interop
 
                     //carrega o titulo no path passado na config
                     TituloPath = ba.Caminho_CNAB + ba.Prefixo_CNAB +
-                     DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                     DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                     BriveVan.Objetos.CNAB.CAIXA.C240.clsCnab_Caixa_240 c240 = new BriveVan.Objetos.CNAB.CAIXA.C240.clsCnab_Caixa_240();
                     string Arquivo_Remessa = c240.Montar_Arquivo_Remessa(myConexao, TituloPath, lstTituloAgrupado, ba);
@@ -1348,7 +1348,7 @@ namespace BriveVan.Objetos.Interop
                         if (ba.Prefixo_CNAB == "JQQ")
                             TituloPath = ba.Prefixo_CNAB + DateTime.Now.ToString("ddMM") + ba.Pegar_Sequencial_Diario_CNAB_File(ba.Pkey) + ".TXT";
                         else
-                            TituloPath = ba.Caminho_CNAB + ba.Prefixo_CNAB + DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                            TituloPath = ba.Caminho_CNAB + ba.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                         BriveVan.Objetos.CNAB.DAYCOVAL.C400.clsCnab_Daycoval_400 r400 = new BriveVan.Objetos.CNAB.DAYCOVAL.C400.clsCnab_Daycoval_400();
                         string Arquivo_Remessa = r400.Montar_Arquivo_Remessa(myConexao, TituloPath, lstTituloAgrupado, ba);
@@ -1374,10 +1374,10 @@ namespace BriveVan.Objetos.Interop
                     ba.Carregar();
 
                     //carrega o titulo no path passado na config
-                    if (ba.Prefixo_CNAB.Trim() != string.Empty)
+                    if (ba.Prefixo_CNAB == "JQQ")
                         TituloPath = ba.Prefixo_CNAB + DateTime.Now.ToString("ddMM") + ba.Pegar_Sequencial_Diario_CNAB_File(ba.Pkey) + ".TXT";
                     else
-                        TituloPath = ba.Caminho_CNAB + ba.Prefixo_CNAB + DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                        TituloPath = ba.Caminho_CNAB + ba.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                     BriveVan.Objetos.CNAB.DAYCOVAL.C400.clsCnab_Daycoval_400 r400 = new BriveVan.Objetos.CNAB.DAYCOVAL.C400.clsCnab_Daycoval_400();
                     string Arquivo_Remessa = r400.Montar_Arquivo_Remessa(myConexao, TituloPath, lstTituloAgrupado, ba);
@@ -1585,7 +1585,7 @@ namespace BriveVan.Objetos.Interop
                         ba.Carregar();
 
                         //carrega o titulo no path passado na config
-                        TituloPath = ba.Caminho_CNAB + ba.Prefixo_CNAB + DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                        TituloPath = ba.Caminho_CNAB + ba.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                         BriveVan.Objetos.CNAB.SOFISA.C240.clsCnab_Sofisa_240 c240 = new BriveVan.Objetos.CNAB.SOFISA.C240.clsCnab_Sofisa_240();
                         string Arquivo_Remessa = c240.Montar_Arquivo_Remessa(myConexao, TituloPath, lstTituloAgrupado, ba);
@@ -1611,7 +1611,7 @@ namespace BriveVan.Objetos.Interop
                     ba.Carregar();
 
                     //carrega o titulo no path passado na config
-                    TituloPath = ba.Caminho_CNAB + ba.Prefixo_CNAB + DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                    TituloPath = ba.Caminho_CNAB + ba.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                     BriveVan.Objetos.CNAB.SOFISA.C240.clsCnab_Sofisa_240 c240 = new BriveVan.Objetos.CNAB.SOFISA.C240.clsCnab_Sofisa_240();
                     string Arquivo_Remessa = c240.Montar_Arquivo_Remessa(myConexao, TituloPath, lstTituloAgrupado, ba);
@@ -1831,7 +1831,7 @@ namespace BriveVan.Objetos.Interop
                         ba.Carregar();
 
                         //carrega o titulo no path passado na config
-                        TituloPath = ba.Caminho_CNAB + ba.Prefixo_CNAB + DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                        TituloPath = ba.Caminho_CNAB + ba.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                         BriveVan.Objetos.CNAB.SOFISA.C444.clsCnab_Sofisa_444 c444 = new BriveVan.Objetos.CNAB.SOFISA.C444.clsCnab_Sofisa_444();
                         string Arquivo_Remessa = c444.Montar_Arquivo_Remessa(myConexao, TituloPath, lstTituloAgrupado, ba);
@@ -1857,7 +1857,7 @@ namespace BriveVan.Objetos.Interop
                     ba.Carregar();
 
                     //carrega o titulo no path passado na config
-                    TituloPath = ba.Caminho_CNAB + ba.Prefixo_CNAB + DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                    TituloPath = ba.Caminho_CNAB + ba.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                     BriveVan.Objetos.CNAB.SOFISA.C444.clsCnab_Sofisa_444 c444 = new BriveVan.Objetos.CNAB.SOFISA.C444.clsCnab_Sofisa_444();
                     string Arquivo_Remessa = c444.Montar_Arquivo_Remessa(myConexao, TituloPath, lstTituloAgrupado, ba);
@@ -1974,9 +1974,16 @@ namespace BriveVan.Objetos.Interop
                 {
                     // Realiza a impressão da NFC-e
                     iResultado = CALTARIX.SAT.Std.Elgin.E1_Impressora01.ImprimeXMLNFCe(sXMLAutorizado, 1, "0123456789", 4);                   
-                    CALTARIX.SAT.Std.Elgin.E1_Impressora01.AvancaPapel(5);
-                    CALTARIX.SAT.Std.Elgin.E1_Impressora01.Corte(3);
-                    Salvar_Retorno(objMensagem, true, "NFCE IMPRESSA COM SUCESSO!");
+                    if (iResultado >= 0)
+                    {
+                        CALTARIX.SAT.Std.Elgin.E1_Impressora01.AvancaPapel(5);
+                        CALTARIX.SAT.Std.Elgin.E1_Impressora01.Corte(3);
+                    }
+                    CALTARIX.SAT.Std.Elgin.E1_Impressora01.FechaConexaoImpressora();
+                    if (iResultado >= 0)
+                        Salvar_Retorno(objMensagem, true, "NFCE IMPRESSA COM SUCESSO!");
+                    else
+                        Salvar_Retorno(objMensagem, false, $"FALHA AO IMPRIMIR NFCE! CÓDIGO DE ERRO: {iResultado}");
                 }
                 else
                 {
@@ -2036,9 +2043,16 @@ namespace BriveVan.Objetos.Interop
                 {
                     // Realiza a impressão do cancelamento da NFC-e
                     iResultado = CALTARIX.SAT.Std.Elgin.E1_Impressora01.ImprimeXMLCancelamentoNFCe(sXMLAutorizado, 1, "0123456789", 0);
-                    CALTARIX.SAT.Std.Elgin.E1_Impressora01.AvancaPapel(5);
-                    CALTARIX.SAT.Std.Elgin.E1_Impressora01.Corte(3);
-                    Salvar_Retorno(objMensagem, true, "NFCE DE CANCELAMENTO IMPRESSA COM SUCESSO!");
+                    if (iResultado >= 0)
+                    {
+                        CALTARIX.SAT.Std.Elgin.E1_Impressora01.AvancaPapel(5);
+                        CALTARIX.SAT.Std.Elgin.E1_Impressora01.Corte(3);
+                    }
+                    CALTARIX.SAT.Std.Elgin.E1_Impressora01.FechaConexaoImpressora();
+                    if (iResultado >= 0)
+                        Salvar_Retorno(objMensagem, true, "NFCE DE CANCELAMENTO IMPRESSA COM SUCESSO!");
+                    else
+                        Salvar_Retorno(objMensagem, false, $"FALHA AO CANCELAMENTO IMPRIMIR NFCE! CÓDIGO DE ERRO: {iResultado}");
                 }
                 else
                 {
@@ -2933,7 +2947,7 @@ namespace BriveVan.Objetos.Interop
                         throw;
                     }
                 }
-                else if (objNota_Fiscal.Serie_Fiscal.Padrao_NFSE == "DSF_V203")
+                else if (objNota_Fiscal.Serie_Fiscal.Padrao_NFSE == "DSF_V203" || objNota_Fiscal.Serie_Fiscal.Padrao_NFSE == "DSF_v203")
                 {
                     BriveVan.Objetos.Nfse.clsNfse_Campinas_V203 Campinas_ReqConsultaLote = new BriveVan.Objetos.Nfse.clsNfse_Campinas_V203(mySessao, myConexao);
 

@@ -663,7 +663,7 @@ namespace BriveVan.Objetos.Interop
 
                         // The file name is built from the account's CNAB path and prefix plus the
                         // current time formatted with this pattern.
-                        caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                        caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                         BriveVan.Objetos.CNAB.SICOOB.C240.clsCnab_Sicoob_240 cnabClass = new BriveVan.Objetos.CNAB.SICOOB.C240.clsCnab_Sicoob_240();
                         string retorno = cnabClass.Montar_Arquivo_Remessa(myConexao, caminho_Arquivo, lstTitulo_Receber_Filial_Remessa, objConta);
@@ -694,7 +694,7 @@ namespace BriveVan.Objetos.Interop
                     objConta.Pkey = objTitulo_Receber_Cnab.Tore_Boleto_Bacc_Fkey;
                     objConta.Carregar();
 
-                    caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                    caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                     BriveVan.Objetos.CNAB.SICOOB.C240.clsCnab_Sicoob_240 cnabClass = new BriveVan.Objetos.CNAB.SICOOB.C240.clsCnab_Sicoob_240();
                     string retorno = cnabClass.Montar_Arquivo_Remessa(myConexao, caminho_Arquivo, lstTitulo_Receber_Filial_Remessa, objConta);
@@ -938,7 +938,7 @@ namespace BriveVan.Objetos.Interop
                         objConta.Pkey = objTitulo_Receber_Cnab.Tore_Boleto_Bacc_Fkey;
                         objConta.Carregar();
 
-                        caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                        caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                         BriveVan.Objetos.CNAB.SICREDI.C240.clsCnab_Sicredi_240 cnabClass = new BriveVan.Objetos.CNAB.SICREDI.C240.clsCnab_Sicredi_240();
                         string retorno = cnabClass.Montar_Arquivo_Remessa(myConexao, caminho_Arquivo, lstTitulo_Receber_Filial_Remessa, objConta);
@@ -965,7 +965,7 @@ namespace BriveVan.Objetos.Interop
                     objConta.Carregar();
 
 
-                    caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                    caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                     BriveVan.Objetos.CNAB.SICREDI.C240.clsCnab_Sicredi_240 cnabClass = new BriveVan.Objetos.CNAB.SICREDI.C240.clsCnab_Sicredi_240();
                     string retorno = cnabClass.Montar_Arquivo_Remessa(myConexao, caminho_Arquivo, lstTitulo_Receber_Filial_Remessa, objConta);
@@ -1245,7 +1245,7 @@ namespace BriveVan.Objetos.Interop
                         objConta.Pkey = objTitulo_Receber_Cnab.Tore_Boleto_Bacc_Fkey;
                         objConta.Carregar();
 
-                        caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                        caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                         BriveVan.Objetos.CNAB.CAIXA.C240.clsCnab_Caixa_240 cnabClass = new BriveVan.Objetos.CNAB.CAIXA.C240.clsCnab_Caixa_240();
                         string retorno = cnabClass.Montar_Arquivo_Remessa(myConexao, caminho_Arquivo, lstTitulo_Receber_Filial_Remessa, objConta);
@@ -1272,7 +1272,7 @@ namespace BriveVan.Objetos.Interop
                     objConta.Carregar();
 
 
-                    caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                    caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                     BriveVan.Objetos.CNAB.CAIXA.C240.clsCnab_Caixa_240 cnabClass = new BriveVan.Objetos.CNAB.CAIXA.C240.clsCnab_Caixa_240();
                     string retorno = cnabClass.Montar_Arquivo_Remessa(myConexao, caminho_Arquivo, lstTitulo_Receber_Filial_Remessa, objConta);
@@ -1533,7 +1533,7 @@ namespace BriveVan.Objetos.Interop
                         }
                         else
                         {
-                            caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                            caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("MMddyyyy") + ".CED";
                         }
 
                         BriveVan.Objetos.CNAB.DAYCOVAL.C400.clsCnab_Daycoval_400 cnabClass = new BriveVan.Objetos.CNAB.DAYCOVAL.C400.clsCnab_Daycoval_400();
@@ -1559,16 +1559,14 @@ namespace BriveVan.Objetos.Interop
                     objConta.Pkey = objTitulo_Receber_Cnab.Tore_Boleto_Bacc_Fkey;
                     objConta.Carregar();
 
-                    // For the last group, any non-blank prefix selects the short daily-sequence
-                    // name. So the last file can be named differently from files flushed inside
-                    // the loop for the same account.
-                    if (objConta.Prefixo_CNAB.Trim() != string.Empty)
+                    // The last group is named as the groups flushed inside the loop.
+                    if (objConta.Prefixo_CNAB == "JQQ")
                     {
                         caminho_Arquivo = objConta.Prefixo_CNAB + System.DateTime.Now.ToString("ddMM") + objConta.Pegar_Sequencial_Diario_CNAB_File(objConta.Pkey) + ".TXT";
                     }
                     else
                     {
-                        caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                        caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("MMddyyyy") + ".CED";
                     }
 
                     BriveVan.Objetos.CNAB.DAYCOVAL.C400.clsCnab_Daycoval_400 cnabClass = new BriveVan.Objetos.CNAB.DAYCOVAL.C400.clsCnab_Daycoval_400();
@@ -1784,7 +1782,7 @@ namespace BriveVan.Objetos.Interop
                         objConta.Pkey = objTitulo_Receber_Cnab.Tore_Boleto_Bacc_Fkey;
                         objConta.Carregar();
 
-                        caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                        caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                         BriveVan.Objetos.CNAB.SOFISA.C240.clsCnab_Sofisa_240 cnabClass = new BriveVan.Objetos.CNAB.SOFISA.C240.clsCnab_Sofisa_240();
                         string retorno = cnabClass.Montar_Arquivo_Remessa(myConexao, caminho_Arquivo, lstTitulo_Receber_Filial_Remessa, objConta);
@@ -1811,7 +1809,7 @@ namespace BriveVan.Objetos.Interop
                     objConta.Carregar();
 
 
-                    caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                    caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                     BriveVan.Objetos.CNAB.SOFISA.C240.clsCnab_Sofisa_240 cnabClass = new BriveVan.Objetos.CNAB.SOFISA.C240.clsCnab_Sofisa_240();
                     string retorno = cnabClass.Montar_Arquivo_Remessa(myConexao, caminho_Arquivo, lstTitulo_Receber_Filial_Remessa, objConta);
@@ -2046,7 +2044,7 @@ namespace BriveVan.Objetos.Interop
                         objConta.Pkey = objTitulo_Receber_Cnab.Tore_Boleto_Bacc_Fkey;
                         objConta.Carregar();
 
-                        caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                        caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                         BriveVan.Objetos.CNAB.SOFISA.C444.clsCnab_Sofisa_444 cnabClass = new BriveVan.Objetos.CNAB.SOFISA.C444.clsCnab_Sofisa_444();
                         string retorno = cnabClass.Montar_Arquivo_Remessa(myConexao, caminho_Arquivo, lstTitulo_Receber_Filial_Remessa, objConta);
@@ -2072,7 +2070,7 @@ namespace BriveVan.Objetos.Interop
                     objConta.Carregar();
 
 
-                    caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("mmDDyyyy") + ".CED";
+                    caminho_Arquivo = objConta.Caminho_CNAB + objConta.Prefixo_CNAB + System.DateTime.Now.ToString("MMddyyyy") + ".CED";
 
                     BriveVan.Objetos.CNAB.SOFISA.C444.clsCnab_Sofisa_444 cnabClass = new BriveVan.Objetos.CNAB.SOFISA.C444.clsCnab_Sofisa_444();
                     string retorno = cnabClass.Montar_Arquivo_Remessa(myConexao, caminho_Arquivo, lstTitulo_Receber_Filial_Remessa, objConta);
@@ -3186,7 +3184,7 @@ namespace BriveVan.Objetos.Interop
                         Salvar_Retorno(objMensagem, false, "FALHA! NÃO FOI POSSÍVEL GERAR O XML DA CONSULTA NFS-E (DSF)!"); throw;
                     }
                 }
-                else if (objNota_Fiscal.Serie_Fiscal.Padrao_NFSE == "DSF_V203")
+                else if (objNota_Fiscal.Serie_Fiscal.Padrao_NFSE == "DSF_V203" || objNota_Fiscal.Serie_Fiscal.Padrao_NFSE == "DSF_v203")
                 {
                     BriveVan.Objetos.Nfse.clsNfse_Campinas_V203 objNFSe = new BriveVan.Objetos.Nfse.clsNfse_Campinas_V203(mySessao, myConexao);
                     try

@@ -710,9 +710,16 @@ namespace BriveVan.Objetos.Interop
             if (iRetorno == 0)
             {
               iRetorno = EVRANO.SAT.Elgin.E1_Impressora01.ImprimeXMLNFCe(sXML_NFCe, 1, "0123456789", iAvanco_Pos_Logo);
-              EVRANO.SAT.Elgin.E1_Impressora01.AvancaPapel(5);
-              EVRANO.SAT.Elgin.E1_Impressora01.Corte(3);
-              Salvar_Retorno(objMensagem, true, "NFCE IMPRESSA COM SUCESSO!");
+              if (iRetorno >= 0)
+              {
+                EVRANO.SAT.Elgin.E1_Impressora01.AvancaPapel(5);
+                EVRANO.SAT.Elgin.E1_Impressora01.Corte(3);
+              }
+              EVRANO.SAT.Elgin.E1_Impressora01.FechaConexaoImpressora();
+              if (iRetorno >= 0)
+                Salvar_Retorno(objMensagem, true, "NFCE IMPRESSA COM SUCESSO!");
+              else
+                Salvar_Retorno(objMensagem, false, String.Format("FALHA AO IMPRIMIR NFCE! CÓDIGO DE ERRO: {0}", iRetorno.ToString()));
             }
             else
             {
@@ -758,9 +765,16 @@ namespace BriveVan.Objetos.Interop
             if (iRetorno == 0)
             {
               iRetorno = EVRANO.SAT.Elgin.E1_Impressora01.ImprimeXMLCancelamentoNFCe(sXML_NFCe, 1, "0123456789", iAvanco_Pos_Logo);
-              EVRANO.SAT.Elgin.E1_Impressora01.AvancaPapel(5);
-              EVRANO.SAT.Elgin.E1_Impressora01.Corte(3);
-              Salvar_Retorno(objMensagem, true, "NFCE DE CANCELAMENTO IMPRESSA COM SUCESSO!");
+              if (iRetorno >= 0)
+              {
+                EVRANO.SAT.Elgin.E1_Impressora01.AvancaPapel(5);
+                EVRANO.SAT.Elgin.E1_Impressora01.Corte(3);
+              }
+              EVRANO.SAT.Elgin.E1_Impressora01.FechaConexaoImpressora();
+              if (iRetorno >= 0)
+                Salvar_Retorno(objMensagem, true, "NFCE DE CANCELAMENTO IMPRESSA COM SUCESSO!");
+              else
+                Salvar_Retorno(objMensagem, false, String.Format("FALHA AO CANCELAMENTO IMPRIMIR NFCE! CÓDIGO DE ERRO: {0}", iRetorno.ToString()));
             }
             else
             {
@@ -1425,7 +1439,7 @@ namespace BriveVan.Objetos.Interop
             throw;
           }
         }
-        else if (objNota_Fiscal.Serie_Fiscal.Padrao_NFSE == "DSF_V203")
+        else if (objNota_Fiscal.Serie_Fiscal.Padrao_NFSE == "DSF_V203" || objNota_Fiscal.Serie_Fiscal.Padrao_NFSE == "DSF_v203")
         {
           Nfse.clsNfse_Campinas_V203 nfseCampinas = new Nfse.clsNfse_Campinas_V203(mySessao, myConexao);
           try
@@ -1788,7 +1802,7 @@ namespace BriveVan.Objetos.Interop
             // loop, and the same account is used for every branch group.
             objBancaria.Pkey = objTitulo.Tore_Boleto_Bacc_Fkey;
             objBancaria.Carregar();
-            sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("mmDDyyyy") + ".CED";
+            sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
             BriveVan.Objetos.CNAB.SICOOB.C240.clsCnab_Sicoob_240 objSicoob_arquivo = new BriveVan.Objetos.CNAB.SICOOB.C240.clsCnab_Sicoob_240();
             string sSaida = objSicoob_arquivo.Montar_Arquivo_Remessa(myConexao, sCaminho, listTitulosPorEmpresa, objBancaria);
 
@@ -1812,7 +1826,7 @@ namespace BriveVan.Objetos.Interop
           objBancaria = new clsConta_Bancaria(mySessao, myConexao);
           objBancaria.Pkey = objTitulo.Tore_Boleto_Bacc_Fkey;
           objBancaria.Carregar();
-          sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("mmDDyyyy") + ".CED";
+          sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
 
           BriveVan.Objetos.CNAB.SICOOB.C240.clsCnab_Sicoob_240 objSicoob_arquivo = new BriveVan.Objetos.CNAB.SICOOB.C240.clsCnab_Sicoob_240();
           string sSaida = objSicoob_arquivo.Montar_Arquivo_Remessa(myConexao, sCaminho, listTitulosPorEmpresa, objBancaria);
@@ -2047,7 +2061,7 @@ namespace BriveVan.Objetos.Interop
             objBancaria = new clsConta_Bancaria(mySessao, myConexao);
             objBancaria.Pkey = objTitulo.Tore_Boleto_Bacc_Fkey;
             objBancaria.Carregar();
-            sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("mmDDyyyy") + ".CED";
+            sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
             BriveVan.Objetos.CNAB.SICREDI.C240.clsCnab_Sicredi_240 objCaixa_arquivo = new BriveVan.Objetos.CNAB.SICREDI.C240.clsCnab_Sicredi_240();
             string sSaida = objCaixa_arquivo.Montar_Arquivo_Remessa(myConexao, sCaminho, listTitulosPorEmpresa, objBancaria);
 
@@ -2069,7 +2083,7 @@ namespace BriveVan.Objetos.Interop
           objBancaria = new clsConta_Bancaria(mySessao, myConexao);
           objBancaria.Pkey = objTitulo.Tore_Boleto_Bacc_Fkey;
           objBancaria.Carregar();
-          sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("mmDDyyyy") + ".CED";
+          sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
 
           BriveVan.Objetos.CNAB.SICREDI.C240.clsCnab_Sicredi_240 objCaixa_arquivo = new BriveVan.Objetos.CNAB.SICREDI.C240.clsCnab_Sicredi_240();
           string sSaida = objCaixa_arquivo.Montar_Arquivo_Remessa(myConexao, sCaminho, listTitulosPorEmpresa, objBancaria);
@@ -2307,7 +2321,7 @@ namespace BriveVan.Objetos.Interop
             objBancaria = new clsConta_Bancaria(mySessao, myConexao);
             objBancaria.Pkey = objTitulo.Tore_Boleto_Bacc_Fkey;
             objBancaria.Carregar();
-            sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("mmDDyyyy") + ".CED";
+            sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
             BriveVan.Objetos.CNAB.DAYCOVAL.C400.clsCnab_Daycoval_400 objDaycoval_arquivo = new BriveVan.Objetos.CNAB.DAYCOVAL.C400.clsCnab_Daycoval_400();
             string sSaida = objDaycoval_arquivo.Montar_Arquivo_Remessa(myConexao, sCaminho, listTitulosPorEmpresa, objBancaria);
 
@@ -2329,7 +2343,7 @@ namespace BriveVan.Objetos.Interop
           objBancaria = new clsConta_Bancaria(mySessao, myConexao);
           objBancaria.Pkey = objTitulo.Tore_Boleto_Bacc_Fkey;
           objBancaria.Carregar();
-          sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("mmDDyyyy") + ".CED";
+          sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
 
           BriveVan.Objetos.CNAB.DAYCOVAL.C400.clsCnab_Daycoval_400 objDaycoval_arquivo = new BriveVan.Objetos.CNAB.DAYCOVAL.C400.clsCnab_Daycoval_400();
           string sSaida = objDaycoval_arquivo.Montar_Arquivo_Remessa(myConexao, sCaminho, listTitulosPorEmpresa, objBancaria);
@@ -2538,7 +2552,7 @@ namespace BriveVan.Objetos.Interop
             objBancaria = new clsConta_Bancaria(mySessao, myConexao);
             objBancaria.Pkey = objTitulo.Tore_Boleto_Bacc_Fkey;
             objBancaria.Carregar();
-            sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("mmDDyyyy") + ".CED";
+            sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
             BriveVan.Objetos.CNAB.CAIXA.C240.clsCnab_Caixa_240 objCaixa_arquivo = new BriveVan.Objetos.CNAB.CAIXA.C240.clsCnab_Caixa_240();
             string sSaida = objCaixa_arquivo.Montar_Arquivo_Remessa(myConexao, sCaminho, listTitulosPorEmpresa, objBancaria);
 
@@ -2560,7 +2574,7 @@ namespace BriveVan.Objetos.Interop
           objBancaria = new clsConta_Bancaria(mySessao, myConexao);
           objBancaria.Pkey = objTitulo.Tore_Boleto_Bacc_Fkey;
           objBancaria.Carregar();
-          sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("mmDDyyyy") + ".CED";
+          sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
 
           BriveVan.Objetos.CNAB.CAIXA.C240.clsCnab_Caixa_240 objCaixa_arquivo = new BriveVan.Objetos.CNAB.CAIXA.C240.clsCnab_Caixa_240();
           string sSaida = objCaixa_arquivo.Montar_Arquivo_Remessa(myConexao, sCaminho, listTitulosPorEmpresa, objBancaria);
@@ -2776,7 +2790,7 @@ namespace BriveVan.Objetos.Interop
             objBancaria = new clsConta_Bancaria(mySessao, myConexao);
             objBancaria.Pkey = objTitulo.Tore_Boleto_Bacc_Fkey;
             objBancaria.Carregar();
-            sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("mmDDyyyy") + ".CED";
+            sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
             BriveVan.Objetos.CNAB.SOFISA.C240.clsCnab_Sofisa_240 objBBrasil_arquivo = new BriveVan.Objetos.CNAB.SOFISA.C240.clsCnab_Sofisa_240();
             string sSaida = objBBrasil_arquivo.Montar_Arquivo_Remessa(myConexao, sCaminho, listTitulosPorEmpresa, objBancaria);
 
@@ -2798,7 +2812,7 @@ namespace BriveVan.Objetos.Interop
           objBancaria = new clsConta_Bancaria(mySessao, myConexao);
           objBancaria.Pkey = objTitulo.Tore_Boleto_Bacc_Fkey;
           objBancaria.Carregar();
-          sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("mmDDyyyy") + ".CED";
+          sCaminho = objBancaria.Caminho_CNAB + objBancaria.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
 
           BriveVan.Objetos.CNAB.SOFISA.C240.clsCnab_Sofisa_240 objBBrasil_arquivo = new BriveVan.Objetos.CNAB.SOFISA.C240.clsCnab_Sofisa_240();
           string sSaida = objBBrasil_arquivo.Montar_Arquivo_Remessa(myConexao, sCaminho, listTitulosPorEmpresa, objBancaria);
