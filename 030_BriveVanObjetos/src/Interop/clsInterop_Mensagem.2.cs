@@ -312,16 +312,16 @@ namespace BriveVan.Objetos.Interop
                 objSPBanco.Adicionar_Parametro("@itms_type", SqlDbType.VarChar, "DESCONHECIDO", false);
 
             objSPBanco.Adicionar_Parametro("@itms_module_name", SqlDbType.VarChar, myNome_Modulo_Interop, false);
-            // Reads the cached user object, not myItms_cuse_fkey, so a record loaded from the
-            // database without the getter having been read throws NullReferenceException here.
-            objSPBanco.Adicionar_Parametro("@itms_cuse_fkey", SqlDbType.Char, myUsuario_Requisitante.ID, false);
+            // Reads the held key, not the cached user object, so a record loaded from the
+            // database keeps its user even when the getter has not been read.
+            objSPBanco.Adicionar_Parametro("@itms_cuse_fkey", SqlDbType.Char, myItms_cuse_fkey, false);
             objSPBanco.Adicionar_Parametro("@itms_sucess", SqlDbType.Bit, mySucesso, false);
 
-            // The branch is optional: with no cached object the column gets DBNull.
-            if (myFilial == null)
+            // The branch is optional: with no key the column gets DBNull.
+            if (string.IsNullOrEmpty(myItms_site))
                 objSPBanco.Adicionar_Parametro("@itms_site", SqlDbType.Char, DBNull.Value, false);
             else
-                objSPBanco.Adicionar_Parametro("@itms_site", SqlDbType.Char, myFilial.ID, false);
+                objSPBanco.Adicionar_Parametro("@itms_site", SqlDbType.Char, myItms_site, false);
 
             try
             {

@@ -212,15 +212,12 @@ namespace BriveVan.Objetos.Interop
             else if (myTipo_Mensagem == eInterop_Mensagem_Tipo.Resposta) cmdSP.Adicionar_Parametro("@itms_type", SqlDbType.VarChar, "RESPONSE");
             else cmdSP.Adicionar_Parametro("@itms_type", SqlDbType.VarChar, "DESCONHECIDO");
             cmdSP.Adicionar_Parametro("@itms_module_name", SqlDbType.VarChar, myNome_Modulo_Interop);
-            // This reads the ID from the cached user object, not from myItms_cuse_fkey. After a
-            // load, the object is null until Usuario_Requisitante has been read or assigned, and a
-            // null user throws here.
-            cmdSP.Adicionar_Parametro("@itms_cuse_fkey", SqlDbType.Char, myUsuario_Requisitante.ID);
+            // This reads the held key, which stays valid after a load clears the cached user object.
+            cmdSP.Adicionar_Parametro("@itms_cuse_fkey", SqlDbType.Char, myItms_cuse_fkey);
             cmdSP.Adicionar_Parametro("@itms_sucess", SqlDbType.Bit, mySucesso);
-            // With no branch object, the column is written as SQL NULL. As with the user, a key
-            // loaded without reading Filial is not what gets sent.
-            if (myFilial == null) cmdSP.Adicionar_Parametro("@itms_site", SqlDbType.Char, DBNull.Value);
-            else cmdSP.Adicionar_Parametro("@itms_site", SqlDbType.Char, myFilial.ID);
+            // With no branch key, the column is written as SQL NULL.
+            if (string.IsNullOrEmpty(myItms_site)) cmdSP.Adicionar_Parametro("@itms_site", SqlDbType.Char, DBNull.Value);
+            else cmdSP.Adicionar_Parametro("@itms_site", SqlDbType.Char, myItms_site);
 
             try
             {
