@@ -280,16 +280,14 @@ namespace BriveVan.Objetos.Interop
                 objStoredProcedure.Adicionar_Parametro("@itms_type", SqlDbType.VarChar, "DESCONHECIDO");
             
             objStoredProcedure.Adicionar_Parametro("@itms_module_name", SqlDbType.VarChar, myNome_Modulo_Interop);
-            // This reads the cached user object, not myItms_cuse_fkey. After a load that object is
-            // null until Usuario_Requisitante is read or set.
-            objStoredProcedure.Adicionar_Parametro("@itms_cuse_fkey", SqlDbType.Char, myUsuario_Requisitante.ID);
+            // This reads the held key, which stays valid after a load clears the cached user object.
+            objStoredProcedure.Adicionar_Parametro("@itms_cuse_fkey", SqlDbType.Char, myItms_cuse_fkey);
             objStoredProcedure.Adicionar_Parametro("@itms_sucess", SqlDbType.Bit, mySucesso);
-            // This also reads the cached object: a null branch object is sent as NULL, whatever
-            // key is held.
-            if(myFilial == null)
+            // This also reads the held key: an empty branch key is sent as NULL.
+            if(string.IsNullOrEmpty(myItms_site))
                 objStoredProcedure.Adicionar_Parametro("@itms_site", SqlDbType.Char, DBNull.Value);
             else
-                objStoredProcedure.Adicionar_Parametro("@itms_site", SqlDbType.Char, myFilial.ID);            
+                objStoredProcedure.Adicionar_Parametro("@itms_site", SqlDbType.Char, myItms_site);            
 
             try
             {
