@@ -42,10 +42,9 @@ namespace BriveVan.Objetos.Inventario
                 set
                 {
                     myInventario      = value;
-                    // Assigning null clears the key to null rather than to an empty string, and
-                    // the getter's check against String.Empty then lets a read try to load with a
-                    // null key.
-                    myIvt1_inve_fkey = myInventario?.Pkey;
+                    // Assigning null clears the key to an empty string, so the getter's check
+                    // against String.Empty then returns null without trying to load.
+                    myIvt1_inve_fkey = myInventario?.Pkey ?? String.Empty;
                 }
             }
 
@@ -79,7 +78,7 @@ namespace BriveVan.Objetos.Inventario
                 set
                 {
                     myProduto      = value;
-                    myIvt1_prod_fkey = myProduto?.Pkey;
+                    myIvt1_prod_fkey = myProduto?.Pkey ?? String.Empty;
                 }
             }
 
@@ -112,7 +111,7 @@ namespace BriveVan.Objetos.Inventario
                 set
                 {
                     myCliente        = value;
-                    myIvt1_cust_fkey = myCliente?.ID;
+                    myIvt1_cust_fkey = myCliente?.ID ?? String.Empty;
                 }
             }
 
@@ -145,7 +144,7 @@ namespace BriveVan.Objetos.Inventario
                 set
                 {
                     myFornecedor        = value;
-                    myIvt1_dist_fkey = myFornecedor?.ID;
+                    myIvt1_dist_fkey = myFornecedor?.ID ?? String.Empty;
                 }
             }
 
