@@ -73,9 +73,10 @@ namespace BriveVan.Objetos.NFe.Manifesto
             // that are already stored are not requested again.
             int _iNSU_Anterior = Convert.ToInt32(objManifesto.Buscar_Ultimo_NSU(objFilial.ID));
             Display($"[LOG] Ultimo_NSU buscado do banco: {_iNSU_Anterior}");
-            // The query file is written before the branch on NSU_Especifico, so in that mode the
-            // specific query is written into the same exchange folder right after it.
-            objschManisfesto.Gerar_Xml_Envio_De_Consulta_NSU(_iNSU_Anterior);
+            // The general query file is written only when no specific NSU was requested; in that
+            // mode only the specific query is written into the exchange folder.
+            if (NSU_Especifico <= 0)
+                objschManisfesto.Gerar_Xml_Envio_De_Consulta_NSU(_iNSU_Anterior);
             Display($"[LOG] XML de consulta NSU gerado com valor: {_iNSU_Anterior}");
             // A specific NSU is processed as one document and then returns without paging, so
             // ultNSU/maxNSU are never read in this mode.
@@ -574,7 +575,7 @@ namespace BriveVan.Objetos.NFe.Manifesto
                 byte[] xmlret = GZip.Decompress(_sBuffer);
 
                 // Transformar o array de bytes em string
-                string getString = Encoding.Default.GetString(xmlret);
+                string getString = Encoding.UTF8.GetString(xmlret);
                 // gerando xml a partir de strin
                 DataSet _oDS_XML_Tipo = new DataSet();
                 // carregando XML em um DataSet

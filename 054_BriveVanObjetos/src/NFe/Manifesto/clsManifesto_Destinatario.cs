@@ -102,9 +102,9 @@ namespace BriveVan.Objetos.NFe.Manifesto
             //Busca o útimo NSU,
             int NSU = Convert.ToInt32(objManifesto.Buscar_Ultimo_NSU(objFilial.ID));
 
-            // This request is always written from the last stored NSU, even when a specific NSU is
-            // asked for. The specific request is written after it into the same send folder.
-            objschManisfesto.Gerar_Xml_Envio_De_Consulta_NSU(NSU);
+            // This request is written from the last stored NSU only when no specific NSU is asked for.
+            if (NSU_Especifico <= 0)
+                objschManisfesto.Gerar_Xml_Envio_De_Consulta_NSU(NSU);
 
             // A value of 0 or less means a normal paged run from the last stored NSU. A positive
             // value reads a single answer and skips the paging loop.
@@ -466,9 +466,7 @@ namespace BriveVan.Objetos.NFe.Manifesto
                 Byte[] Retorno_Temp = Convert.FromBase64String(sChaveNFe);
 
                 Byte[] NFe_Bit = CALTARIX.Std.Funcoes.GZip.Decompress(Retorno_Temp);
-                // Encoding.Default is the machine's ANSI code page, so accented text depends on
-                // the host's regional settings.
-                string NFe_string = System.Text.Encoding.Default.GetString(NFe_Bit);
+                string NFe_string = System.Text.Encoding.UTF8.GetString(NFe_Bit);
 
                 DataSet dsLeitura_NFe = new DataSet();
                 dsLeitura_NFe.ReadXml(new StringReader(NFe_string), XmlReadMode.Auto);
