@@ -96,11 +96,14 @@ namespace BriveVan.Objetos.NFe.Manifesto
             int Nsu = System.Convert.ToInt32(objManifesto.Buscar_Ultimo_NSU(objFilial.ID));
             Display($"[LOG] Ultimo_NSU buscado do banco: {Nsu}");
 
-            objschManisfesto.Gerar_Xml_Envio_De_Consulta_NSU(Nsu);
-            Display($"[LOG] XML de consulta NSU gerado com valor: {Nsu}");
+            if (NSU_Especifico <= 0)
+            {
+                objschManisfesto.Gerar_Xml_Envio_De_Consulta_NSU(Nsu);
+                Display($"[LOG] XML de consulta NSU gerado com valor: {Nsu}");
+            }
 
-            // Specific-NSU mode reads a single response and returns without the paging loop. The
-            // query for the last stored NSU has already been written just above.
+            // Specific-NSU mode reads a single response and returns without the paging loop. No
+            // query for the last stored NSU is written in this mode.
             if (NSU_Especifico > 0)
             {
                 Display($"[LOG] Entrando em modo NSU_Especifico: {NSU_Especifico}");
@@ -703,10 +706,9 @@ namespace BriveVan.Objetos.NFe.Manifesto
 
                 // Throws FormatException if column 2 is not valid Base64.
                 byte[] xmlret = GZip.Decompress(Convert.FromBase64String(row[2].ToString()));
-                // Encoding.Default depends on the runtime (UTF-8 on .NET Core, the system ANSI
-                // code page on .NET Framework). This string is only parsed. The raw bytes in
-                // xmlret are what is written to disk.
-                string xmlDecompress = System.Text.Encoding.Default.GetString(xmlret);
+                // The decompressed document is UTF-8 XML. This string is only parsed. The raw
+                // bytes in xmlret are what is written to disk.
+                string xmlDecompress = System.Text.Encoding.UTF8.GetString(xmlret);
 
                 DataSet Dados_Docs = new DataSet();
                 Dados_Docs.ReadXml(new System.IO.StringReader(xmlDecompress), XmlReadMode.Auto);
