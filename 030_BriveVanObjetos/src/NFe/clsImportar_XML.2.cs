@@ -509,7 +509,7 @@ namespace BriveVan.Objetos.NFe
                         }
                         try
                         {
-                            sqlEdit.Fd("di_vAFRMM", drdi.vAFRMM, SQLEdit.eSQLEdit_DataType.Numeric);
+                            sqlEdit.Fd("di_vAFRMM", drdi.vAFRMM.Replace(".", ","), SQLEdit.eSQLEdit_DataType.Numeric);
                         }
                         catch
                         {

@@ -666,9 +666,9 @@ namespace BriveVan.Objetos.NFe
                         }
                         try
                         {
-                            // The AFRMM value is passed without the dot-to-comma replacement used
-                            // for other decimals.
-                            objSQLEdit.Fd("di_vAFRMM", rowDI.vAFRMM, SQLEdit.eSQLEdit_DataType.Numerico);
+                            // The AFRMM value gets the same dot-to-comma replacement used for
+                            // other decimals.
+                            objSQLEdit.Fd("di_vAFRMM", rowDI.vAFRMM.Replace(".", ","), SQLEdit.eSQLEdit_DataType.Numerico);
                         }
                         catch
                         {

@@ -775,7 +775,7 @@ namespace BriveVan.Objetos.NFe
 
                         try
                         {
-                            sql.Fd("di_vAFRMM", diR.vAFRMM, CALTARIX.SQLEdit.eSQLEdit_DataType.Number);
+                            sql.Fd("di_vAFRMM", diR.vAFRMM.Replace(".", ","), CALTARIX.SQLEdit.eSQLEdit_DataType.Number);
                         }
 
                         catch
