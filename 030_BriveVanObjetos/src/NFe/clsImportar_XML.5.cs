@@ -368,9 +368,9 @@ namespace BriveVan.Objetos.NFe
                     objProduto.CST_COFINS.ID = drwProduto["cofins_cst"].ToString();
                     objProduto.COFINS_Aliquota = Convert.ToDecimal(drwProduto["cofins_pCofins"]);
 
-                    // The price is taken from the taxable unit value, while the unit of measure
-                    // comes from the commercial unit column.
-                    objProduto.Preco_01 = Convert.ToDecimal(drwProduto["prod_vUnTrib"]);
+                    // The price is taken from the commercial unit value, matching the unit of
+                    // measure that comes from the commercial unit column.
+                    objProduto.Preco_01 = Convert.ToDecimal(drwProduto["prod_vUnCom"]);
                     objProduto.SPED_Codigo_Enquadramento_IPI = new BriveVan.Objetos.SPED.clsSPED_Codigo_Enquadramento_IPI(objSessao, objConexao);
                     // Every imported product gets the IPI classification code "999" regardless of
                     // the invoice data.
@@ -426,7 +426,7 @@ namespace BriveVan.Objetos.NFe
                             objProduto.CST_COFINS.ID = drwProduto["cofins_cst"].ToString();
                             objProduto.COFINS_Aliquota = Convert.ToDecimal(drwProduto["cofins_pCofins"]);
 
-                            objProduto.Preco_01 = Convert.ToDecimal(drwProduto["prod_vUnTrib"]);
+                            objProduto.Preco_01 = Convert.ToDecimal(drwProduto["prod_vUnCom"]);
                             objProduto.SPED_Codigo_Enquadramento_IPI = new BriveVan.Objetos.SPED.clsSPED_Codigo_Enquadramento_IPI(objSessao, objConexao);
                             objProduto.SPED_Codigo_Enquadramento_IPI.ID = "999";
 
