@@ -3703,6 +3703,7 @@ namespace pl_006s {
             private DataColumn columnorig;
             private DataColumn columnCST;
             private DataColumn columnmodBC;
+            private DataColumn columnvBC;
             private DataColumn columnpRedBC;
             private DataColumn columnpICMS;
             private DataColumn columnvICMS;
@@ -3718,6 +3719,7 @@ namespace pl_006s {
             public DataColumn origColumn => this.columnorig;
             public DataColumn CSTColumn => this.columnCST;
             public DataColumn modBCColumn => this.columnmodBC;
+            public DataColumn vBCColumn => this.columnvBC;
             public DataColumn pRedBCColumn => this.columnpRedBC;
             public DataColumn pICMSColumn => this.columnpICMS;
             public DataColumn vICMSColumn => this.columnvICMS;
@@ -3739,6 +3741,7 @@ namespace pl_006s {
                 this.columnorig = base.Columns["orig"];
                 this.columnCST = base.Columns["CST"];
                 this.columnmodBC = base.Columns["modBC"];
+                this.columnvBC = base.Columns["vBC"];
                 this.columnpRedBC = base.Columns["pRedBC"];
                 this.columnpICMS = base.Columns["pICMS"];
                 this.columnvICMS = base.Columns["vICMS"];
@@ -3757,6 +3760,8 @@ namespace pl_006s {
                 base.Columns.Add(this.columnCST);
                 this.columnmodBC = new DataColumn("modBC", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnmodBC);
+                this.columnvBC = new DataColumn("vBC", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnvBC);
                 this.columnpRedBC = new DataColumn("pRedBC", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnpRedBC);
                 this.columnpICMS = new DataColumn("pICMS", typeof(string), null, MappingType.Element);
@@ -3801,6 +3806,12 @@ namespace pl_006s {
             }
             public bool IsmodBCNull() => this.IsNull(this.tableICMS90.modBCColumn);
             public void SetmodBCNull() => this[this.tableICMS90.modBCColumn] = Convert.DBNull;
+            public string vBC {
+                get { try { return (string)this[this.tableICMS90.vBCColumn]; } catch (InvalidCastException e) { throw new StrongTypingException("The value for column 'vBC' in table 'ICMS90' is DBNull.", e); } }
+                set { this[this.tableICMS90.vBCColumn] = value; }
+            }
+            public bool IsvBCNull() => this.IsNull(this.tableICMS90.vBCColumn);
+            public void SetvBCNull() => this[this.tableICMS90.vBCColumn] = Convert.DBNull;
             public string pRedBC {
                 get { try { return (string)this[this.tableICMS90.pRedBCColumn]; } catch (InvalidCastException e) { throw new StrongTypingException("The value for column 'pRedBC' in table 'ICMS90' is DBNull.", e); } }
                 set { this[this.tableICMS90.pRedBCColumn] = value; }
@@ -6324,6 +6335,7 @@ namespace pl_006s {
         }
 
         public partial class transportaDataTable : TypedTableBase<transportaRow> {
+            private DataColumn columnCNPJ;
             private DataColumn columnCPF;
             private DataColumn columnIE;
             private DataColumn columnxNome;
@@ -6333,6 +6345,7 @@ namespace pl_006s {
             private DataColumn columntransp_Id;
             public transportaDataTable() { this.TableName = "transporta"; this.BeginInit(); this.InitClass(); this.EndInit(); }
             internal transportaDataTable(DataTable table) { this.TableName = table.TableName; this.Namespace = table.Namespace; this.Prefix = table.Prefix; }
+            public DataColumn CNPJColumn => this.columnCNPJ;
             public DataColumn CPFColumn => this.columnCPF;
             public DataColumn IEColumn => this.columnIE;
             public DataColumn xNomeColumn => this.columnxNome;
@@ -6348,6 +6361,7 @@ namespace pl_006s {
             protected override DataRow NewRowFromBuilder(DataRowBuilder builder) => new transportaRow(builder);
             protected override Type GetRowType() => typeof(transportaRow);
             internal void InitVars() {
+                this.columnCNPJ = base.Columns["CNPJ"];
                 this.columnCPF = base.Columns["CPF"];
                 this.columnIE = base.Columns["IE"];
                 this.columnxNome = base.Columns["xNome"];
@@ -6357,6 +6371,8 @@ namespace pl_006s {
                 this.columntransp_Id = base.Columns["transp_Id"];
             }
             private void InitClass() {
+                this.columnCNPJ = new DataColumn("CNPJ", typeof(string), null, MappingType.Element);
+                base.Columns.Add(this.columnCNPJ);
                 this.columnCPF = new DataColumn("CPF", typeof(string), null, MappingType.Element);
                 base.Columns.Add(this.columnCPF);
                 this.columnIE = new DataColumn("IE", typeof(string), null, MappingType.Element);
@@ -6377,6 +6393,12 @@ namespace pl_006s {
         public partial class transportaRow : DataRow {
             private transportaDataTable tabletransporta;
             internal transportaRow(DataRowBuilder rb) : base(rb) { this.tabletransporta = (transportaDataTable)this.Table; }
+            public string CNPJ {
+                get { try { return (string)this[this.tabletransporta.CNPJColumn]; } catch (InvalidCastException e) { throw new StrongTypingException("The value for column 'CNPJ' in table 'transporta' is DBNull.", e); } }
+                set { this[this.tabletransporta.CNPJColumn] = value; }
+            }
+            public bool IsCNPJNull() => this.IsNull(this.tabletransporta.CNPJColumn);
+            public void SetCNPJNull() => this[this.tabletransporta.CNPJColumn] = Convert.DBNull;
             public string CPF {
                 get { try { return (string)this[this.tabletransporta.CPFColumn]; } catch (InvalidCastException e) { throw new StrongTypingException("The value for column 'CPF' in table 'transporta' is DBNull.", e); } }
                 set { this[this.tabletransporta.CPFColumn] = value; }

@@ -1060,7 +1060,7 @@ namespace BriveVan.Objetos.NFe
 
                                 try
                                 {
-                                    oSQL.Fd("icms_vBc", "", SQLEdit.eSQLEdit_DataType.Monetario);
+                                    oSQL.Fd("icms_vBc", r_icms90.vBC.Replace(".", ","), SQLEdit.eSQLEdit_DataType.Monetario);
                                 }
                                 catch
                                 {
@@ -1892,7 +1892,14 @@ namespace BriveVan.Objetos.NFe
                     }
                     catch
                     {
-                        oSQL.Fd("transp_CNPJ_CPF", "", SQLEdit.eSQLEdit_DataType.String);
+                        try
+                        {
+                            oSQL.Fd("transp_CNPJ_CPF", r_transporta.CNPJ, SQLEdit.eSQLEdit_DataType.String);
+                        }
+                        catch
+                        {
+                            oSQL.Fd("transp_CNPJ_CPF", "", SQLEdit.eSQLEdit_DataType.String);
+                        }
                     }
 
                     try
