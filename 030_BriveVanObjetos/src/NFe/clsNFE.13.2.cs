@@ -50,7 +50,7 @@ namespace BriveVan.Objetos.NFe
                 // digit. For example, "-3" is negated to 3 and formatted as "-03:00". Any text
                 // that does not parse clears tmz, so the local offset is used instead.
                 try {
-                    tmz = $"-0{(int.Parse(tmz) * -1)}:00";
+                    tmz = $"-0{Math.Abs(int.Parse(tmz))}:00";
                 } catch {
                     tmz = string.Empty;
                 }
@@ -329,14 +329,13 @@ namespace BriveVan.Objetos.NFe
                     irIde.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
                 }
 
-                // Series "900" overrides the values above with a server timestamp that has no
-                // offset at all. This runs after the contingency block, so its values win.
+                // Series "900" overrides the values above with a server timestamp. This runs
+                // after the contingency block, so its values win.
                 if (objNota_Fiscal.Serie_Fiscal.Serie == "900")
                 {
                     DateTime tzNow = myConexao.Pegar_Data_Servidor();
-                    // Date and time are joined with a literal "T", with no "zzz" and no tmz
-                    // suffix.
-                    irIde.dhCont = $"{tzNow.ToString("yyyy-MM-dd")}T{tzNow.ToString("HH:mm:ss")}";
+                    // The offset follows the same rule as the contingency block above.
+                    irIde.dhCont = string.IsNullOrWhiteSpace(tmz) ? tzNow.ToString("yyyy-MM-ddTHH:mm:sszzz") : $"{tzNow.ToString("yyyy-MM-ddTHH:mm:ss")}{tmz}";
                     irIde.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
                 }
 
@@ -439,12 +438,12 @@ namespace BriveVan.Objetos.NFe
                                     // of the referenced note's issue date, for example "2403".
                                     nrnfr.AAMM = iReferencia.Nota_Fiscal_Terceiros.Data_Emissao.ToString("yyMM");
                                     nrnfr.mod = "01";
-                                    // Only digits are kept, and then every zero is removed, not
-                                    // only the leading ones. For example, series "010" becomes
-                                    // "1".
-                                    nrnfr.serie = Texto.Pegar_Numeros(iReferencia.Nota_Fiscal_Terceiros.Serie).Replace("0", string.Empty);
-                                    // The same rule applies to the number, so "1050" becomes "15".
-                                    nrnfr.nNF = Texto.Pegar_Numeros(iReferencia.Nota_Fiscal_Terceiros.Numero).Replace("0", string.Empty);
+                                    // Only digits are kept, and then the leading zeros are
+                                    // removed. For example, series "010" becomes
+                                    // "10".
+                                    nrnfr.serie = Texto.Pegar_Numeros(iReferencia.Nota_Fiscal_Terceiros.Serie).TrimStart('0');
+                                    // The same rule applies to the number, so "01050" becomes "1050".
+                                    nrnfr.nNF = Texto.Pegar_Numeros(iReferencia.Nota_Fiscal_Terceiros.Numero).TrimStart('0');
                                     nrnfr.NFrefRow = nrfef;
                                     xsd.refNF.AddrefNFRow(nrnfr);
                                 }
@@ -773,7 +772,7 @@ namespace BriveVan.Objetos.NFe
                         if (objNota_Fiscal.Destinatario.Endereco.Cidade.UF.Sigla.ToUpper() != "EX")
                         {
                             if (objNota_Fiscal.Destinatario.Telefone != string.Empty)
-                                irEnder.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 10).Trim();
+                                irEnder.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 14).Trim();
                             else
                                 irEnder.fone = string.Empty;
 
@@ -2549,7 +2548,7 @@ namespace BriveVan.Objetos.NFe
                         irTransporta.xMun = string.Empty;
                     }
                     // A missing city or a blank state code leaves UF empty.
-                    if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla))
+                    if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF?.Sigla))
                     {
                         if (objNota_Fiscal.Transporte.Endereco.Cidade.UF != null)
                         {
