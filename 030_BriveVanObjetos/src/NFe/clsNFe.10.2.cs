@@ -20,6 +20,8 @@ namespace BriveVan.Objetos.NFe
             // The writer creates or overwrites the file at sFile_Path and encodes it as UTF-8,
             // matching the encoding named in the XML declaration.
             System.Xml.XmlTextWriter xmlWriter = new System.Xml.XmlTextWriter(sFile_Path, System.Text.Encoding.UTF8);
+            try
+            {
             xmlWriter.WriteStartDocument();
             // Indentation is set after the declaration but before any element, so all element
             // content is indented.
@@ -1082,6 +1084,54 @@ namespace BriveVan.Objetos.NFe
                             xmlWriter.WriteElementString("vIOF", row_II.vIOF);
                             xmlWriter.WriteEndElement();
                         }
+                        //ISSQN
+                        foreach (pl_009_V4_NT_2018_005_v1_20.NewDataSet.ISSQNRow row_ISSQN in row_imposto.GetISSQNRows())
+                        {
+                            xmlWriter.WriteStartElement("ISSQN");
+                            xmlWriter.WriteElementString("vBC", row_ISSQN.vBC);
+                            xmlWriter.WriteElementString("vAliq", row_ISSQN.vAliq);
+                            xmlWriter.WriteElementString("vISSQN", row_ISSQN.vISSQN);
+                            xmlWriter.WriteElementString("cMunFG", row_ISSQN.cMunFG);
+                            xmlWriter.WriteElementString("cListServ", row_ISSQN.cListServ);
+                            // ISSQN optional amounts are written only when positive. vBC, vAliq,
+                            // vISSQN, cMunFG, cListServ, indISS and indIncentivo are always
+                            // written.
+                            if (Convert.ToDecimal(row_ISSQN.vDeducao) > 0.0m)
+                            {
+                                xmlWriter.WriteElementString("vDeducao", row_ISSQN.vDeducao);
+                            }
+                            if (Convert.ToDecimal(row_ISSQN.vOutro) > 0.0m)
+                            {
+                                xmlWriter.WriteElementString("vOutro", row_ISSQN.vOutro);
+                            }
+                            if (Convert.ToDecimal(row_ISSQN.vDescIncond) > 0.0m)
+                            {
+                                xmlWriter.WriteElementString("vDescIncond", row_ISSQN.vDescIncond);
+                            }
+                            if (Convert.ToDecimal(row_ISSQN.vISSRet) > 0.0m)
+                            {
+                                xmlWriter.WriteElementString("vISSRet", row_ISSQN.vISSRet);
+                            }
+                            xmlWriter.WriteElementString("indISS", row_ISSQN.indISS);
+                            if (!string.IsNullOrWhiteSpace(row_ISSQN.cServico))
+                            {
+                                xmlWriter.WriteElementString("cServico", row_ISSQN.cServico);
+                            }
+                            if (!string.IsNullOrWhiteSpace(row_ISSQN.cMun))
+                            {
+                                xmlWriter.WriteElementString("cMun", row_ISSQN.cMun);
+                            }
+                            if (!string.IsNullOrWhiteSpace(row_ISSQN.cPais))
+                            {
+                                xmlWriter.WriteElementString("cPais", row_ISSQN.cPais);
+                            }
+                            if (!string.IsNullOrWhiteSpace(row_ISSQN.nProcesso))
+                            {
+                                xmlWriter.WriteElementString("nProcesso", row_ISSQN.nProcesso);
+                            }
+                            xmlWriter.WriteElementString("indIncentivo", row_ISSQN.indIncentivo);
+                            xmlWriter.WriteEndElement();
+                        }
                         //PIS
                         foreach (pl_009_V4_NT_2018_005_v1_20.NewDataSet.PISRow row_PIS in row_imposto.GetPISRows())
                         {
@@ -1233,54 +1283,6 @@ namespace BriveVan.Objetos.NFe
                                 xmlWriter.WriteElementString("vAliqProd", row_COFINSST.vAliqProd);
                             }
                             xmlWriter.WriteElementString("vCOFINS", row_COFINSST.vCOFINS);
-                            xmlWriter.WriteEndElement();
-                        }
-                        //ISSQN
-                        foreach (pl_009_V4_NT_2018_005_v1_20.NewDataSet.ISSQNRow row_ISSQN in row_imposto.GetISSQNRows())
-                        {
-                            xmlWriter.WriteStartElement("ISSQN");
-                            xmlWriter.WriteElementString("vBC", row_ISSQN.vBC);
-                            xmlWriter.WriteElementString("vAliq", row_ISSQN.vAliq);
-                            xmlWriter.WriteElementString("vISSQN", row_ISSQN.vISSQN);
-                            xmlWriter.WriteElementString("cMunFG", row_ISSQN.cMunFG);
-                            xmlWriter.WriteElementString("cListServ", row_ISSQN.cListServ);
-                            // ISSQN optional amounts are written only when positive. vBC, vAliq,
-                            // vISSQN, cMunFG, cListServ, indISS and indIncentivo are always
-                            // written.
-                            if (Convert.ToDecimal(row_ISSQN.vDeducao) > 0.0m)
-                            {
-                                xmlWriter.WriteElementString("vDeducao", row_ISSQN.vDeducao);
-                            }
-                            if (Convert.ToDecimal(row_ISSQN.vOutro) > 0.0m)
-                            {
-                                xmlWriter.WriteElementString("vOutro", row_ISSQN.vOutro);
-                            }
-                            if (Convert.ToDecimal(row_ISSQN.vDescIncond) > 0.0m)
-                            {
-                                xmlWriter.WriteElementString("vDescIncond", row_ISSQN.vDescIncond);
-                            }
-                            if (Convert.ToDecimal(row_ISSQN.vISSRet) > 0.0m)
-                            {
-                                xmlWriter.WriteElementString("vISSRet", row_ISSQN.vISSRet);
-                            }
-                            xmlWriter.WriteElementString("indISS", row_ISSQN.indISS);
-                            if (!string.IsNullOrWhiteSpace(row_ISSQN.cServico))
-                            {
-                                xmlWriter.WriteElementString("cServico", row_ISSQN.cServico);
-                            }
-                            if (!string.IsNullOrWhiteSpace(row_ISSQN.cMun))
-                            {
-                                xmlWriter.WriteElementString("cMun", row_ISSQN.cMun);
-                            }
-                            if (!string.IsNullOrWhiteSpace(row_ISSQN.cPais))
-                            {
-                                xmlWriter.WriteElementString("cPais", row_ISSQN.cPais);
-                            }
-                            if (!string.IsNullOrWhiteSpace(row_ISSQN.nProcesso))
-                            {
-                                xmlWriter.WriteElementString("nProcesso", row_ISSQN.nProcesso);
-                            }
-                            xmlWriter.WriteElementString("indIncentivo", row_ISSQN.indIncentivo);
                             xmlWriter.WriteEndElement();
                         }
                         //ICMSUFDest
@@ -1727,12 +1729,20 @@ namespace BriveVan.Objetos.NFe
                     xmlWriter.WriteEndElement();
                 }
 
+                xmlWriter.WriteEndElement();
             }
 
             // This ends the innermost element that is still open. Close then ends any elements
             // left open and flushes the file. If Close were skipped, the file could stay
             // incomplete and locked.
             xmlWriter.WriteFullEndElement();
+            }
+            catch
+            {
+                xmlWriter.Close();
+                System.IO.File.Delete(sFile_Path);
+                throw;
+            }
             xmlWriter.Close();
             xmlWriter = null;
 
