@@ -39,11 +39,11 @@ namespace BriveVan.Objetos.NFe
             {
                 try
                 {
-                    // The parameter holds the UTC offset as a whole number of hours. It is negated
-                    // and placed after a "-0" prefix, so a stored value of -3 gives "-03:00". A
+                    // The parameter holds the UTC offset as a whole number of hours. Its absolute
+                    // value is placed after a "-0" prefix, so a stored value of -3 or 3 gives "-03:00". A
                     // value that is not an integer clears the offset, and the date fields then
                     // fall back to the machine's own offset through "zzz".
-                    TimeZone = string.Format("-0{0}:00", Int32.Parse(TimeZone) * -1);
+                    TimeZone = string.Format("-0{0}:00", Math.Abs(Int32.Parse(TimeZone)));
                 }
                 catch
                 {
@@ -273,7 +273,7 @@ namespace BriveVan.Objetos.NFe
             {
                 DateTime Data_Servidor = myConexao.Pegar_Data_Servidor();
 
-                objideRow.dhCont = string.Format("{0}T{1}", Data_Servidor.ToString("yyyy-MM-dd"), Data_Servidor.ToString("hh:mm:ss"));
+                objideRow.dhCont = string.IsNullOrWhiteSpace(TimeZone) ? Data_Servidor.ToString("yyyy-MM-ddTHH:mm:sszzz") : string.Format("{0}{1}", Data_Servidor.ToString("yyyy-MM-ddTHH:mm:ss"), TimeZone);
                 objideRow.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
             }
 
@@ -372,8 +372,8 @@ namespace BriveVan.Objetos.NFe
                             objrefNFRow.AAMM = objNota_Referenciada.Nota_Fiscal_Terceiros.Data_Emissao.ToString("yyMM");
                             objrefNFRow.mod = "01";
                             
-                            objrefNFRow.serie = Texto.Pegar_Numeros(objNota_Referenciada.Nota_Fiscal_Terceiros.Serie).Replace("0", string.Empty);
-                            objrefNFRow.nNF = Texto.Pegar_Numeros(objNota_Referenciada.Nota_Fiscal_Terceiros.Numero).Replace("0", string.Empty);
+                            objrefNFRow.serie = Texto.Pegar_Numeros(objNota_Referenciada.Nota_Fiscal_Terceiros.Serie).TrimStart('0');
+                            objrefNFRow.nNF = Texto.Pegar_Numeros(objNota_Referenciada.Nota_Fiscal_Terceiros.Numero).TrimStart('0');
 
                             objrefNFRow.NFrefRow = objNFrefRow;
                             objDataSet.refNF.AddrefNFRow(objrefNFRow);
@@ -741,8 +741,8 @@ namespace BriveVan.Objetos.NFe
                     {
                         if (objNota_Fiscal.Destinatario.Telefone != string.Empty)
                         {
-                            // The phone is cut to its first 10 characters.
-                            objenderDestRow.fone = Funcoes.Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 10).Trim();
+                            // The phone is cut to its first 14 characters.
+                            objenderDestRow.fone = Funcoes.Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 14).Trim();
                         }
                         else
                         {
@@ -2718,7 +2718,7 @@ namespace BriveVan.Objetos.NFe
                     objtransportaRow.xMun = string.Empty;
                 }
 
-                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla))
+                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF?.Sigla))
                 {
                     if (objNota_Fiscal.Transporte.Endereco.Cidade.UF != null)
                     {
