@@ -40,10 +40,10 @@ namespace BriveVan.Objetos.NFe
             {
                 try
                 {
-                    // The offset is written as "-0" plus the negated number. A stored "-3" becomes
+                    // The offset is written as "-0" plus the number without its sign. A stored "-3" becomes
                     // "-03:00". A value that is not an integer lands in the catch and clears tz,
                     // so the system offset ("zzz") is used instead.
-                    tz = string.Format("-0{0}:00", int.Parse(tz) * -1);
+                    tz = string.Format("-0{0}:00", Math.Abs(int.Parse(tz)));
                 }
                 catch 
                 { 
@@ -278,13 +278,13 @@ namespace BriveVan.Objetos.NFe
                     objNFe_400_ideRow.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
                 }
 
-                // For series 900 this runs after the block above and overwrites dhCont without any
-                // time-zone suffix, and also overwrites xJust, even when the emission type is
+                // For series 900 this runs after the block above and overwrites dhCont, with the
+                // same time-zone rule, and also overwrites xJust, even when the emission type is
                 // Normal.
                 if (objNota_Fiscal.Serie_Fiscal.Serie == "900")
                 {
                     DateTime data_contingencia = myConexao.Pegar_Data_Servidor();
-                    objNFe_400_ideRow.dhCont = string.Format("{0}T{1}", data_contingencia.ToString("yyyy-MM-dd"), data_contingencia.ToString("HH:mm:ss"));
+                    objNFe_400_ideRow.dhCont = string.IsNullOrWhiteSpace(tz) ? data_contingencia.ToString("yyyy-MM-ddTHH:mm:sszzz") : string.Format("{0}{1}", data_contingencia.ToString("yyyy-MM-ddTHH:mm:ss"), tz);
                     objNFe_400_ideRow.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
                 }
 
@@ -683,7 +683,7 @@ namespace BriveVan.Objetos.NFe
                         if (objNota_Fiscal.Destinatario.Endereco.Cidade.UF.Sigla.ToUpper() != "EX")
                         {
                             if (objNota_Fiscal.Destinatario.Telefone != string.Empty)
-                                objNFe_400_enderDestRow.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 10).Trim();
+                                objNFe_400_enderDestRow.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 14).Trim();
                             else
                                 objNFe_400_enderDestRow.fone = string.Empty;
                         }
@@ -2595,7 +2595,7 @@ namespace BriveVan.Objetos.NFe
                         newRow5.xMun = string.Empty;
                     }
 
-                    if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla))
+                    if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF?.Sigla))
                     {
                         if (objNota_Fiscal.Transporte.Endereco.Cidade.UF != null)
                         {
