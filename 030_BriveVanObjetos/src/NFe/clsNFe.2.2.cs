@@ -32,10 +32,10 @@ namespace BriveVan.Objetos.NFe
             {
                 try
                 {
-                    // The parameter holds an hour offset whose sign is flipped and which is
-                    // written with one leading zero. For example, "-3" gives "-03:00". If the
+                    // The parameter holds an hour offset that is written without its sign
+                    // and with one leading zero. For example, "-3" gives "-03:00". If the
                     // value does not parse, the local offset of the machine is used instead.
-                    strFuso = string.Format("-0{0}:00", (Int32.Parse(strFuso) * -1));
+                    strFuso = string.Format("-0{0}:00", Math.Abs(Int32.Parse(strFuso)));
                 }
                 catch
                 {
@@ -195,12 +195,12 @@ namespace BriveVan.Objetos.NFe
             }
 
             // This runs after the block above, so for series 900 its values replace any set there.
-            // This date has no offset, and it ignores NFE_TIME_ZONE.
+            // This date takes its offset from NFE_TIME_ZONE as above.
             if (objNota_Fiscal.Serie_Fiscal.Serie == "900")
             {
                 DateTime dtmAgora = this.myConexao.Pegar_Data_Servidor();
 
-                rowide_Novo.dhCont = string.Format("{0}T{1}", dtmAgora.ToString("yyyy-MM-dd"), dtmAgora.ToString("HH:mm:ss"));
+                rowide_Novo.dhCont = string.IsNullOrWhiteSpace(strFuso) ? dtmAgora.ToString("yyyy-MM-ddTHH:mm:sszzz") : string.Format("{0}{1}", dtmAgora.ToString("yyyy-MM-ddTHH:mm:ss"), strFuso);
                 rowide_Novo.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
             }
 
@@ -538,7 +538,7 @@ namespace BriveVan.Objetos.NFe
                     if (objNota_Fiscal.Destinatario.Endereco.Cidade.UF.Sigla.ToUpper() != "EX")
                     {
                         if (objNota_Fiscal.Destinatario.Telefone != string.Empty)
-                            rowEnderDest_Novo.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 10);
+                            rowEnderDest_Novo.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 14);
                         else
                             rowEnderDest_Novo.fone = string.Empty;
                     }
@@ -696,11 +696,16 @@ namespace BriveVan.Objetos.NFe
 
                 if (!string.IsNullOrWhiteSpace(objNota_Fiscal_Item.Posicao_Pedido_Compra_Cliente))
                 {
-                    // The per-customer mask parameter is keyed by the client ID, so this line
-                    // needs Destinatario.Cliente to be set whenever an item has an order position.
-                    string strMascaraItemPedido = string.Format("NFE_nItemPed_MASK_CUST_{0}", objNota_Fiscal.Destinatario.Cliente.ID);
+                    // The per-customer mask parameter is keyed by the client ID, so it is read
+                    // only when Destinatario.Cliente is set.
+                    string strMascaraItemPedido = string.Empty;
 
-                    strMascaraItemPedido = clsParametro.Pegar(this.myConexao, strMascaraItemPedido, string.Empty).Valor;
+                    if (objNota_Fiscal.Destinatario.Cliente != null)
+                    {
+                        strMascaraItemPedido = string.Format("NFE_nItemPed_MASK_CUST_{0}", objNota_Fiscal.Destinatario.Cliente.ID);
+
+                        strMascaraItemPedido = clsParametro.Pegar(this.myConexao, strMascaraItemPedido, string.Empty).Valor;
+                    }
 
                     if (!string.IsNullOrWhiteSpace(strMascaraItemPedido))
                     {
@@ -1195,7 +1200,7 @@ namespace BriveVan.Objetos.NFe
                             rowICMS70_Novo.pICMSST = Numeros.Formatar_Numero_SQL(objNota_Fiscal.Destinatario.Endereco.Cidade.UF.ICMS_Aliquota_Interna, 2);
                             rowICMS70_Novo.vICMSST = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_ST_Valor, 2);
                             rowICMS70_Novo.vICMSDeson = Numeros.Formatar_Numero_SQL(0m, 2);
-                            rowICMS70_Novo.motDesICMS = Numeros.Formatar_Numero_SQL(0m, 2);
+                            rowICMS70_Novo.motDesICMS = "9";
 
                             rowICMS70_Novo.ICMSRow = rowICMS_Novo;
 
@@ -1219,7 +1224,7 @@ namespace BriveVan.Objetos.NFe
                             rowICMS90_Novo.pICMSST = Numeros.Formatar_Numero_SQL(objNota_Fiscal.Destinatario.Endereco.Cidade.UF.ICMS_Aliquota_Interna, 2);
                             rowICMS90_Novo.vICMSST = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_ST_Valor, 2);
                             rowICMS90_Novo.vICMSDeson = Numeros.Formatar_Numero_SQL(0m, 2);
-                            rowICMS90_Novo.motDesICMS = Numeros.Formatar_Numero_SQL(0m, 2);
+                            rowICMS90_Novo.motDesICMS = "9";
 
                             rowICMS90_Novo.ICMSRow = rowICMS_Novo;
 
@@ -1864,8 +1869,8 @@ namespace BriveVan.Objetos.NFe
                 }
 
                 // The state is set only when the city and its UF abbreviation are present. This
-                // test reads UF.Sigla before the null check on UF inside it.
-                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla))
+                // test checks UF for null before reading UF.Sigla.
+                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && objNota_Fiscal.Transporte.Endereco.Cidade.UF != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla))
                 {
                     if (objNota_Fiscal.Transporte.Endereco.Cidade.UF != null)
                     {
