@@ -42,12 +42,12 @@ namespace BriveVan.Objetos.NFe
             {
                 try
                 {
-                    // The parameter holds a whole-hour offset, and its sign is flipped before it
-                    // is placed after "-0". Example: a stored "-3" becomes 3, then "-03:00". Only
+                    // The parameter holds a whole-hour offset, and its absolute value is placed
+                    // after "-0". Example: a stored "-3" becomes 3, then "-03:00". Only
                     // single-digit results give a two-digit hour. If parsing fails, the value is
                     // cleared, so the timestamps below fall back to the machine offset through
                     // "zzz".
-                    vTimeZone = string.Format("-0{0}:00", int.Parse(vTimeZone) * -1);
+                    vTimeZone = string.Format("-0{0}:00", Math.Abs(int.Parse(vTimeZone)));
                 }
                 catch
                 {
@@ -197,11 +197,11 @@ namespace BriveVan.Objetos.NFe
             }
 
             // Runs after the contingency block above, so for series "900" it overwrites dhCont and
-            // xJust whatever Tipo_Emissao is. The dhCont built here carries no offset suffix.
+            // xJust whatever Tipo_Emissao is. The dhCont built here follows the same offset rule.
             if (objNota_Fiscal.Serie_Fiscal.Serie == "900")
             {
                 DateTime myData = myConexao.Pegar_Data_Servidor();
-                myIdeRow.dhCont = string.Format("{0}T{1}", myData.ToString("yyyy-MM-dd"), myData.ToString("HH:mm:ss"));
+                myIdeRow.dhCont = string.IsNullOrWhiteSpace(vTimeZone) ? myData.ToString("yyyy-MM-ddTHH:mm:sszzz") : string.Format("{0}{1}", myData.ToString("yyyy-MM-ddTHH:mm:ss"), vTimeZone);
                 myIdeRow.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
             }
 
@@ -508,7 +508,7 @@ namespace BriveVan.Objetos.NFe
                     if (objNota_Fiscal.Destinatario.Endereco.Cidade.UF.Sigla.ToUpper() != "EX")
                     {
                         if (objNota_Fiscal.Destinatario.Telefone != string.Empty)
-                            myenderDestRow.fone = CALTARIX.Funcoes.Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 10);
+                            myenderDestRow.fone = CALTARIX.Funcoes.Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 14);
                         else
                             myenderDestRow.fone = string.Empty;
                     }
@@ -663,8 +663,9 @@ namespace BriveVan.Objetos.NFe
                 {
                     //327 - Item Número [Especificação Abril/Anfavea 2017, página 47 - item 3 da tabela, campo 402]
                     //327 - Item Número [Manual do Contribuinte, versão 6.00 fevereiro de 2016, página 291 - item 3 da tabela, campo 402]
-                    string vMascara_Texto = string.Format("NFE_nItemPed_MASK_CUST_{0}", objNota_Fiscal.Destinatario.Cliente.ID);
-                    vMascara_Texto = clsParametro.Pegar(myConexao, vMascara_Texto, "").Valor;
+                    string vMascara_Texto = string.Empty;
+                    if (objNota_Fiscal.Destinatario.Cliente != null)
+                        vMascara_Texto = clsParametro.Pegar(myConexao, string.Format("NFE_nItemPed_MASK_CUST_{0}", objNota_Fiscal.Destinatario.Cliente.ID), "").Valor;
 
                     if (!string.IsNullOrWhiteSpace(vMascara_Texto))
                     {
@@ -1110,7 +1111,7 @@ namespace BriveVan.Objetos.NFe
                             myICMS70Row.pICMSST = CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal.Destinatario.Endereco.Cidade.UF.ICMS_Aliquota_Interna, 2);
                             myICMS70Row.vICMSST = CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(myItem.ICMS_ST_Valor, 2);
                             myICMS70Row.vICMSDeson = CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(0, 2);
-                            myICMS70Row.motDesICMS = CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(0, 2);
+                            myICMS70Row.motDesICMS = "9";
                             myICMS70Row.ICMSRow = myICMSRow;
                             myDataSet.ICMS70.AddICMS70Row(myICMS70Row);
                             break;
@@ -1130,7 +1131,7 @@ namespace BriveVan.Objetos.NFe
                             myICMS90Row.pICMSST = CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal.Destinatario.Endereco.Cidade.UF.ICMS_Aliquota_Interna, 2);
                             myICMS90Row.vICMSST = CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(myItem.ICMS_ST_Valor, 2);
                             myICMS90Row.vICMSDeson = CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(0, 2);
-                            myICMS90Row.motDesICMS = CALTARIX.Funcoes.Numeros.Formatar_Numero_SQL(0, 2);
+                            myICMS90Row.motDesICMS = "9";
                             myICMS90Row.ICMSRow = myICMSRow;
                             myDataSet.ICMS90.AddICMS90Row(myICMS90Row);
                             break;
@@ -1671,7 +1672,7 @@ namespace BriveVan.Objetos.NFe
                     mytransportaRow.xMun = string.Empty;
 
 
-                if ((objNota_Fiscal.Transporte.Endereco.Cidade != null) && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla))
+                if ((objNota_Fiscal.Transporte.Endereco.Cidade != null) && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF?.Sigla))
                 {
                     if (objNota_Fiscal.Transporte.Endereco.Cidade.UF != null)
                         mytransportaRow.UF = Pegar_Texto_Acertado(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla);
