@@ -12,7 +12,7 @@ namespace BriveVan.Objetos.NFe
         /// the file; moving a call moves its element. Each child table is read through row index
         /// [0] wherever only one row is expected (ide, emit, dest, enderEmit, enderDest, total,
         /// transp), so an infNFe row without those rows raises IndexOutOfRangeException. The file
-        /// may then be left partly written, because nothing below closes the writer on an
+        /// may then be left partly written, although the writer is still closed on an
         /// exception.
         /// </summary>
         public bool Gerar_XML_v310_pl_008f(ref pl_008f.NewDataSet objNFe_Dataset, string sFile_Path)
@@ -22,9 +22,11 @@ namespace BriveVan.Objetos.NFe
             System.Text.Encoding encoding = System.Text.Encoding.UTF8;
 
             // The constructor creates the file, or overwrites it if it exists. The file stays open
-            // until Close further down, so any exception in between leaves it open and partly
-            // written.
+            // until Close further down, which runs even when an exception is thrown in between,
+            // though the file may then be partly written.
             objXMLWriter = new System.Xml.XmlTextWriter(sFile_Path, encoding);
+            try
+            {
 
             // The XML declaration is written before indentation is switched on. Formatting only
             // affects the elements written after it is set.
@@ -1012,6 +1014,56 @@ namespace BriveVan.Objetos.NFe
                             objXMLWriter.WriteEndElement();
                         }
 
+                        // ISSQN always writes vBC, vAliq, vISSQN, cMunFG, cListServ, indISS and
+                        // indIncentivo. The deduction and discount amounts are positive-only.
+                        // cServico, cMun, cPais and nProcesso are written when not blank.
+                        foreach (pl_008f.NewDataSet.ISSQNRow objISSQNRow in objImpostoRow.GetISSQNRows())
+                        {
+                            objXMLWriter.WriteStartElement("ISSQN");
+
+                            objXMLWriter.WriteElementString("vBC", objISSQNRow.vBC);
+                            objXMLWriter.WriteElementString("vAliq", objISSQNRow.vAliq);
+                            objXMLWriter.WriteElementString("vISSQN", objISSQNRow.vISSQN);
+                            objXMLWriter.WriteElementString("cMunFG", objISSQNRow.cMunFG);
+                            objXMLWriter.WriteElementString("cListServ", objISSQNRow.cListServ);
+                            if (Convert.ToDecimal(objISSQNRow.vDeducao) > Convert.ToDecimal(0.0))
+                            {
+                                objXMLWriter.WriteElementString("vDeducao", objISSQNRow.vDeducao);
+                            }
+                            if (Convert.ToDecimal(objISSQNRow.vOutro) > Convert.ToDecimal(0.0))
+                            {
+                                objXMLWriter.WriteElementString("vOutro", objISSQNRow.vOutro);
+                            }
+                            if (Convert.ToDecimal(objISSQNRow.vDescIncond) > Convert.ToDecimal(0.0))
+                            {
+                                objXMLWriter.WriteElementString("vDescIncond", objISSQNRow.vDescIncond);
+                            }
+                            if (Convert.ToDecimal(objISSQNRow.vISSRet) > Convert.ToDecimal(0.0))
+                            {
+                                objXMLWriter.WriteElementString("vISSRet", objISSQNRow.vISSRet);
+                            }
+                            objXMLWriter.WriteElementString("indISS", objISSQNRow.indISS);
+                            if (!string.IsNullOrWhiteSpace(objISSQNRow.cServico))
+                            {
+                                objXMLWriter.WriteElementString("cServico", objISSQNRow.cServico);
+                            }
+                            if (!string.IsNullOrWhiteSpace(objISSQNRow.cMun))
+                            {
+                                objXMLWriter.WriteElementString("cMun", objISSQNRow.cMun);
+                            }
+                            if (!string.IsNullOrWhiteSpace(objISSQNRow.cPais))
+                            {
+                                objXMLWriter.WriteElementString("cPais", objISSQNRow.cPais);
+                            }
+                            if (!string.IsNullOrWhiteSpace(objISSQNRow.nProcesso))
+                            {
+                                objXMLWriter.WriteElementString("nProcesso", objISSQNRow.nProcesso);
+                            }
+                            objXMLWriter.WriteElementString("indIncentivo", objISSQNRow.indIncentivo);
+
+                            objXMLWriter.WriteEndElement();
+                        }
+
                         foreach (pl_008f.NewDataSet.PISRow objPISRow in objImpostoRow.GetPISRows())
                         {
                             objXMLWriter.WriteStartElement("PIS");
@@ -1182,56 +1234,6 @@ namespace BriveVan.Objetos.NFe
                                 objXMLWriter.WriteElementString("vAliqProd", objCOFINSSTRow.vAliqProd);
                             }
                             objXMLWriter.WriteElementString("vCOFINS", objCOFINSSTRow.vCOFINS);
-
-                            objXMLWriter.WriteEndElement();
-                        }
-
-                        // ISSQN always writes vBC, vAliq, vISSQN, cMunFG, cListServ, indISS and
-                        // indIncentivo. The deduction and discount amounts are positive-only.
-                        // cServico, cMun, cPais and nProcesso are written when not blank.
-                        foreach (pl_008f.NewDataSet.ISSQNRow objISSQNRow in objImpostoRow.GetISSQNRows())
-                        {
-                            objXMLWriter.WriteStartElement("ISSQN");
-
-                            objXMLWriter.WriteElementString("vBC", objISSQNRow.vBC);
-                            objXMLWriter.WriteElementString("vAliq", objISSQNRow.vAliq);
-                            objXMLWriter.WriteElementString("vISSQN", objISSQNRow.vISSQN);
-                            objXMLWriter.WriteElementString("cMunFG", objISSQNRow.cMunFG);
-                            objXMLWriter.WriteElementString("cListServ", objISSQNRow.cListServ);
-                            if (Convert.ToDecimal(objISSQNRow.vDeducao) > Convert.ToDecimal(0.0))
-                            {
-                                objXMLWriter.WriteElementString("vDeducao", objISSQNRow.vDeducao);
-                            }
-                            if (Convert.ToDecimal(objISSQNRow.vOutro) > Convert.ToDecimal(0.0))
-                            {
-                                objXMLWriter.WriteElementString("vOutro", objISSQNRow.vOutro);
-                            }
-                            if (Convert.ToDecimal(objISSQNRow.vDescIncond) > Convert.ToDecimal(0.0))
-                            {
-                                objXMLWriter.WriteElementString("vDescIncond", objISSQNRow.vDescIncond);
-                            }
-                            if (Convert.ToDecimal(objISSQNRow.vISSRet) > Convert.ToDecimal(0.0))
-                            {
-                                objXMLWriter.WriteElementString("vISSRet", objISSQNRow.vISSRet);
-                            }
-                            objXMLWriter.WriteElementString("indISS", objISSQNRow.indISS);
-                            if (!string.IsNullOrWhiteSpace(objISSQNRow.cServico))
-                            {
-                                objXMLWriter.WriteElementString("cServico", objISSQNRow.cServico);
-                            }
-                            if (!string.IsNullOrWhiteSpace(objISSQNRow.cMun))
-                            {
-                                objXMLWriter.WriteElementString("cMun", objISSQNRow.cMun);
-                            }
-                            if (!string.IsNullOrWhiteSpace(objISSQNRow.cPais))
-                            {
-                                objXMLWriter.WriteElementString("cPais", objISSQNRow.cPais);
-                            }
-                            if (!string.IsNullOrWhiteSpace(objISSQNRow.nProcesso))
-                            {
-                                objXMLWriter.WriteElementString("nProcesso", objISSQNRow.nProcesso);
-                            }
-                            objXMLWriter.WriteElementString("indIncentivo", objISSQNRow.indIncentivo);
 
                             objXMLWriter.WriteEndElement();
                         }
@@ -1674,6 +1676,9 @@ namespace BriveVan.Objetos.NFe
 
                     objXMLWriter.WriteEndElement();
                 }
+
+                // Closes infNFe.
+                objXMLWriter.WriteEndElement();
                   
             }
 
@@ -1681,10 +1686,13 @@ namespace BriveVan.Objetos.NFe
             // Closes the NFe root element. Every infNFe element was already closed inside the
             // loop, so this is the only element still open at this point.
             objXMLWriter.WriteFullEndElement();
-
-            // Close flushes the pending output and releases the file. It is reached only when no
-            // exception was thrown above.
+            }
+            finally
+            {
+            // Close flushes the pending output and releases the file. It is reached whether or
+            // not an exception was thrown above.
             objXMLWriter.Close();
+            }
 
             objXMLWriter = null;
 
