@@ -54,7 +54,7 @@ namespace BriveVan.Objetos.NFe
                     // The parameter becomes a fixed offset appended to every date: a value of 3
                     // gives "-03:00". A value that does not parse as an integer falls back to an
                     // empty string.
-                    strNFe_Time_Zone = String.Format("-0{0}:00", int.Parse(strNFe_Time_Zone) * -1);
+                    strNFe_Time_Zone = String.Format("-0{0}:00", Math.Abs(int.Parse(strNFe_Time_Zone)));
                 }
                 catch
                 {
@@ -250,13 +250,11 @@ namespace BriveVan.Objetos.NFe
             if (objNota_Fiscal.Serie_Fiscal.Serie == "900")
             {
                 // This runs after the contingency block and overwrites its dhCont and xJust
-                // whenever the series is 900. Series 900 therefore always gets server time, and
-                // here it is written with no UTC offset.
+                // whenever the series is 900. Series 900 therefore always gets server time, with
+                // the same offset rule.
                 DateTime dtmDataHoraServidor = this.myConexao.Pegar_Data_Servidor();
 
-                objide.dhCont = string.Format("{0}T{1}",
-                    dtmDataHoraServidor.ToString("yyyy-MM-dd"),
-                    dtmDataHoraServidor.ToString("HH:mm:ss"));
+                objide.dhCont = string.IsNullOrWhiteSpace(strNFe_Time_Zone) ? dtmDataHoraServidor.ToString("yyyy-MM-ddTHH:mm:sszzz") : string.Format("{0}{1}", dtmDataHoraServidor.ToString("yyyy-MM-ddTHH:mm:ss"), strNFe_Time_Zone);
 
                 objide.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
             }
@@ -651,8 +649,8 @@ namespace BriveVan.Objetos.NFe
                     {
                         if (objNota_Fiscal.Destinatario.Telefone != string.Empty)
                         {
-                            // Only the first 10 characters of the phone are kept.
-                            objenderDest.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 10);
+                            // Only the first 14 characters of the phone are kept.
+                            objenderDest.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 14);
                         }
                         else
                         {
@@ -1442,7 +1440,7 @@ namespace BriveVan.Objetos.NFe
                                         objICMS70.pICMSST = Numeros.Formatar_Numero_SQL(objNota_Fiscal.Destinatario.Endereco.Cidade.UF.ICMS_Aliquota_Interna, 2);
                                         objICMS70.vICMSST = Numeros.Formatar_Numero_SQL(objItem.ICMS_ST_Valor, 2);
                                         objICMS70.vICMSDeson = Numeros.Formatar_Numero_SQL(0, 2);
-                                        objICMS70.motDesICMS = Numeros.Formatar_Numero_SQL(0, 2);
+                                        objICMS70.motDesICMS = "9";
                                         objICMS70.ICMSRow = objICMS;
                                         dsNFe_310_pl_008h2_New.ICMS70.AddICMS70Row(objICMS70);
                                         #endregion
@@ -1465,7 +1463,7 @@ namespace BriveVan.Objetos.NFe
                                         objICMS90.pICMSST = Numeros.Formatar_Numero_SQL(objNota_Fiscal.Destinatario.Endereco.Cidade.UF.ICMS_Aliquota_Interna, 2);
                                         objICMS90.vICMSST = Numeros.Formatar_Numero_SQL(objItem.ICMS_ST_Valor, 2);
                                         objICMS90.vICMSDeson = Numeros.Formatar_Numero_SQL(0, 2);
-                                        objICMS90.motDesICMS = Numeros.Formatar_Numero_SQL(0, 2);
+                                        objICMS90.motDesICMS = "9";
                                         objICMS90.ICMSRow = objICMS;
                                         dsNFe_310_pl_008h2_New.ICMS90.AddICMS90Row(objICMS90);
                                         #endregion
@@ -2264,7 +2262,7 @@ namespace BriveVan.Objetos.NFe
                     objtransporta.xMun = string.Empty;
                 }
 
-                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla))
+                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF?.Sigla))
                 {
                     if (objNota_Fiscal.Transporte.Endereco.Cidade.UF != null)
                     {
