@@ -27,6 +27,8 @@ namespace BriveVan.Objetos.NFe
         {
             //Abre (ou cria) o arquivo XML dest
             System.Xml.XmlTextWriter objXmlTxtWrt = new System.Xml.XmlTextWriter(sFile_Path, System.Text.Encoding.UTF8);
+            try
+            {
 
             //Inicia a sequência do XML
             objXmlTxtWrt.WriteStartDocument();
@@ -1021,6 +1023,66 @@ namespace BriveVan.Objetos.NFe
                         }
                         //Fim tratamento II
 
+                        //Tratamento de ISSQN
+                        foreach (pl_008f.NewDataSet.ISSQNRow ISSQN in imp.GetISSQNRows())
+                        {
+                            objXmlTxtWrt.WriteStartElement("ISSQN");
+                            // vBC, vAliq, vISSQN, cMunFG and cListServ are always written. The
+                            // deductions and retention that follow are dropped at zero.
+                            objXmlTxtWrt.WriteElementString("vBC", ISSQN.vBC);
+                            objXmlTxtWrt.WriteElementString("vAliq", ISSQN.vAliq);
+                            objXmlTxtWrt.WriteElementString("vISSQN", ISSQN.vISSQN);
+                            objXmlTxtWrt.WriteElementString("cMunFG", ISSQN.cMunFG);
+                            objXmlTxtWrt.WriteElementString("cListServ", ISSQN.cListServ);
+
+                            if (Convert.ToDecimal(ISSQN.vDeducao) > 0.0M)
+                            {
+                                objXmlTxtWrt.WriteElementString("vDeducao", ISSQN.vDeducao);
+                            }
+
+                            if (Convert.ToDecimal(ISSQN.vOutro) > 0.0M)
+                            {
+                                objXmlTxtWrt.WriteElementString("vOutro", ISSQN.vOutro);
+                            }
+
+                            if (Convert.ToDecimal(ISSQN.vDescIncond) > 0.0M)
+                            {
+                                objXmlTxtWrt.WriteElementString("vDescIncond", ISSQN.vDescIncond);
+                            }
+
+                            if (Convert.ToDecimal(ISSQN.vISSRet) > 0.0M)
+                            {
+                                objXmlTxtWrt.WriteElementString("vISSRet", ISSQN.vISSRet);
+                            }
+
+                            // indISS is always written. It separates the optional amounts from the
+                            // optional codes cServico, cMun, cPais and nProcesso.
+                            objXmlTxtWrt.WriteElementString("indISS", ISSQN.indISS);
+                            if (!string.IsNullOrWhiteSpace(ISSQN.cServico))
+                            {
+                                objXmlTxtWrt.WriteElementString("cServico", ISSQN.cServico);
+                            }
+
+                            if (!string.IsNullOrWhiteSpace(ISSQN.cMun))
+                            {
+                                objXmlTxtWrt.WriteElementString("cMun", ISSQN.cMun);
+                            }
+
+                            if (!string.IsNullOrWhiteSpace(ISSQN.cPais))
+                            {
+                                objXmlTxtWrt.WriteElementString("cPais", ISSQN.cPais);
+                            }
+
+                            if (!string.IsNullOrWhiteSpace(ISSQN.nProcesso))
+                            {
+                                objXmlTxtWrt.WriteElementString("nProcesso", ISSQN.nProcesso);
+                            }
+                            // indIncentivo is always written and closes ISSQN.
+                            objXmlTxtWrt.WriteElementString("indIncentivo", ISSQN.indIncentivo);
+                            objXmlTxtWrt.WriteEndElement();
+                        }
+                        //Fim tratamento ISSQN
+
                         //Tratamento de PIS
                         foreach (pl_008f.NewDataSet.PISRow PIS in imp.GetPISRows())
                         {
@@ -1186,66 +1248,6 @@ namespace BriveVan.Objetos.NFe
                             objXmlTxtWrt.WriteEndElement();
                         }
                         //Fim tratamento COFINS
-
-                        //Tratamento de ISSQN
-                        foreach (pl_008f.NewDataSet.ISSQNRow ISSQN in imp.GetISSQNRows())
-                        {
-                            objXmlTxtWrt.WriteStartElement("ISSQN");
-                            // vBC, vAliq, vISSQN, cMunFG and cListServ are always written. The
-                            // deductions and retention that follow are dropped at zero.
-                            objXmlTxtWrt.WriteElementString("vBC", ISSQN.vBC);
-                            objXmlTxtWrt.WriteElementString("vAliq", ISSQN.vAliq);
-                            objXmlTxtWrt.WriteElementString("vISSQN", ISSQN.vISSQN);
-                            objXmlTxtWrt.WriteElementString("cMunFG", ISSQN.cMunFG);
-                            objXmlTxtWrt.WriteElementString("cListServ", ISSQN.cListServ);
-
-                            if (Convert.ToDecimal(ISSQN.vDeducao) > 0.0M)
-                            {
-                                objXmlTxtWrt.WriteElementString("vDeducao", ISSQN.vDeducao);
-                            }
-
-                            if (Convert.ToDecimal(ISSQN.vOutro) > 0.0M)
-                            {
-                                objXmlTxtWrt.WriteElementString("vOutro", ISSQN.vOutro);
-                            }
-
-                            if (Convert.ToDecimal(ISSQN.vDescIncond) > 0.0M)
-                            {
-                                objXmlTxtWrt.WriteElementString("vDescIncond", ISSQN.vDescIncond);
-                            }
-
-                            if (Convert.ToDecimal(ISSQN.vISSRet) > 0.0M)
-                            {
-                                objXmlTxtWrt.WriteElementString("vISSRet", ISSQN.vISSRet);
-                            }
-
-                            // indISS is always written. It separates the optional amounts from the
-                            // optional codes cServico, cMun, cPais and nProcesso.
-                            objXmlTxtWrt.WriteElementString("indISS", ISSQN.indISS);
-                            if (!string.IsNullOrWhiteSpace(ISSQN.cServico))
-                            {
-                                objXmlTxtWrt.WriteElementString("cServico", ISSQN.cServico);
-                            }
-
-                            if (!string.IsNullOrWhiteSpace(ISSQN.cMun))
-                            {
-                                objXmlTxtWrt.WriteElementString("cMun", ISSQN.cMun);
-                            }
-
-                            if (!string.IsNullOrWhiteSpace(ISSQN.cPais))
-                            {
-                                objXmlTxtWrt.WriteElementString("cPais", ISSQN.cPais);
-                            }
-
-                            if (!string.IsNullOrWhiteSpace(ISSQN.nProcesso))
-                            {
-                                objXmlTxtWrt.WriteElementString("nProcesso", ISSQN.nProcesso);
-                            }
-                            // indIncentivo is always written and closes ISSQN.
-                            objXmlTxtWrt.WriteElementString("indIncentivo", ISSQN.indIncentivo);
-                            objXmlTxtWrt.WriteEndElement();
-                        }
-                        //Fim tratamento ISSQN
 
                         objXmlTxtWrt.WriteEndElement();
                     }
@@ -1686,6 +1688,9 @@ namespace BriveVan.Objetos.NFe
                     objXmlTxtWrt.WriteEndElement();
                 }
                 //Fim "Grupo Compras Governamentais"
+
+                objXmlTxtWrt.WriteEndElement();
+                //fim tag infNFe
             }
 
             // WriteFullEndElement always writes a separate end tag and never the short "/>" form.
@@ -1693,6 +1698,13 @@ namespace BriveVan.Objetos.NFe
             // xmlns="..."></NFe>.
             objXmlTxtWrt.WriteFullEndElement();
 
+            }
+            catch
+            {
+                objXmlTxtWrt.Close();
+                System.IO.File.Delete(sFile_Path);
+                throw;
+            }
             // Close flushes buffered output and releases the file. Until it runs, the content on
             // disk may be incomplete.
             objXmlTxtWrt.Close();
