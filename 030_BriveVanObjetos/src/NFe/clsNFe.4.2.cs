@@ -34,9 +34,9 @@ namespace BriveVan.Objetos.NFe
       {
         try
         {
-          // The parameter is read as whole hours and negated, so a stored "-3" becomes "-03:00".
+          // The parameter is read as whole hours without sign, so a stored "-3" becomes "-03:00".
           // The leading "0" is fixed, so only single-digit offsets give a two-digit hour.
-          tDifHora = $"-0{int.Parse(tDifHora) * -1}:00";
+          tDifHora = $"-0{Math.Abs(int.Parse(tDifHora))}:00";
         }
         catch
         {
@@ -204,13 +204,12 @@ namespace BriveVan.Objetos.NFe
         oRowIdentificacaoNFe.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
       }
 
-      // This runs after the block above and replaces its dhCont with one that has no offset
-      // suffix. Series 900 therefore always ends with this value, even when Tipo_Emissao is
-      // Normal.
+      // This runs after the block above and replaces its dhCont, with the same offset rule.
+      // Series 900 therefore always ends with this value, even when Tipo_Emissao is Normal.
       if (objNota_Fiscal.Serie_Fiscal.Serie == "900")
       {
         var dttempo = myConexao.Pegar_Data_Servidor();
-        oRowIdentificacaoNFe.dhCont = $"{dttempo:yyyy-MM-dd}T{dttempo:HH:mm:ss}";
+        oRowIdentificacaoNFe.dhCont = string.IsNullOrWhiteSpace(tDifHora) ? dttempo.ToString("yyyy-MM-ddTHH:mm:sszzz") : $"{dttempo:yyyy-MM-ddTHH:mm:ss}{tDifHora}";
         oRowIdentificacaoNFe.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
       }
 
@@ -298,10 +297,10 @@ namespace BriveVan.Objetos.NFe
               // AAMM is the two-digit year plus month, e.g. an issue in March 2015 gives "1503".
               objrefNF.AAMM = I.Nota_Fiscal_Terceiros.Data_Emissao.ToString("yyMM");
               objrefNF.mod = "01";
-              // Replace removes every zero, not only leading ones, e.g. series "010" becomes "1"
-              // and number "1020" becomes "12".
-              objrefNF.serie = Texto.Pegar_Numeros(I.Nota_Fiscal_Terceiros.Serie).Replace("0", string.Empty);
-              objrefNF.nNF = Texto.Pegar_Numeros(I.Nota_Fiscal_Terceiros.Numero).Replace("0", string.Empty);
+              // Only leading zeros are removed, e.g. series "010" becomes "10" and number "01020"
+              // becomes "1020".
+              objrefNF.serie = Texto.Pegar_Numeros(I.Nota_Fiscal_Terceiros.Serie).TrimStart('0');
+              objrefNF.nNF = Texto.Pegar_Numeros(I.Nota_Fiscal_Terceiros.Numero).TrimStart('0');
 
               objrefNF.NFrefRow = objNFref;
               objNFe.refNF.AddrefNFRow(objrefNF);
@@ -601,7 +600,7 @@ namespace BriveVan.Objetos.NFe
           if (objNota_Fiscal.Destinatario.Endereco.Cidade.UF.Sigla.ToUpper() != "EX")
           {
             if (objNota_Fiscal.Destinatario.Telefone != string.Empty)
-              oEnDestRow.fone = clsFuncoes_Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 10);
+              oEnDestRow.fone = clsFuncoes_Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 14);
             else
               oEnDestRow.fone = string.Empty;
           }
@@ -1319,7 +1318,7 @@ namespace BriveVan.Objetos.NFe
               oRowICMS70.pICMSST = Numeros_Classe.Formatar_Numero_SQL(objNota_Fiscal.Destinatario.Endereco.Cidade.UF.ICMS_Aliquota_Interna, 2);
               oRowICMS70.vICMSST = Numeros_Classe.Formatar_Numero_SQL(item.ICMS_ST_Valor, 2);
               oRowICMS70.vICMSDeson = Numeros_Classe.Formatar_Numero_SQL(0m, 2);
-              oRowICMS70.motDesICMS = Numeros_Classe.Formatar_Numero_SQL(0m, 2);
+              oRowICMS70.motDesICMS = "9";
               oRowICMS70.ICMSRow = oRowICMS;
               objNFe.ICMS70.AddICMS70Row(oRowICMS70);
               break;
@@ -1339,7 +1338,7 @@ namespace BriveVan.Objetos.NFe
               oRowICMS90.pICMSST = Numeros_Classe.Formatar_Numero_SQL(objNota_Fiscal.Destinatario.Endereco.Cidade.UF.ICMS_Aliquota_Interna, 2);
               oRowICMS90.vICMSST = Numeros_Classe.Formatar_Numero_SQL(item.ICMS_ST_Valor, 2);
               oRowICMS90.vICMSDeson = Numeros_Classe.Formatar_Numero_SQL(0m, 2);
-              oRowICMS90.motDesICMS = Numeros_Classe.Formatar_Numero_SQL(0m, 2);
+              oRowICMS90.motDesICMS = "9";
               oRowICMS90.ICMSRow = oRowICMS;
               objNFe.ICMS90.AddICMS90Row(oRowICMS90);
               break;
@@ -1969,9 +1968,8 @@ namespace BriveVan.Objetos.NFe
           oRowTransporta.xMun = string.Empty;
         }
 
-        // Cidade.UF.Sigla is read before the UF null check below, so a null UF throws on the first
-        // condition.
-        if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla))
+        // A null UF is treated like a blank sigla.
+        if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF?.Sigla))
         {
           if ((objNota_Fiscal.Transporte.Endereco.Cidade.UF != null))
           {
