@@ -37,10 +37,10 @@ namespace BriveVan.Objetos.NFe
             if (!String.IsNullOrWhiteSpace(ZoneTimeCurrent))
             {
                 try {
-                    // The stored parameter is an hour count whose sign is reversed and formatted
-                    // as "-0H:00". Example: 3 becomes "-03:00". Any value that cannot be parsed
+                    // The stored parameter is an hour count whose absolute value is formatted
+                    // as "-0H:00". Example: 3 or -3 becomes "-03:00". Any value that cannot be parsed
                     // clears the setting, so the machine's own offset ("zzz") is used instead.
-                    ZoneTimeCurrent = String.Format("-0{0}:00", (int.Parse(ZoneTimeCurrent) * -1));
+                    ZoneTimeCurrent = String.Format("-0{0}:00", Math.Abs(int.Parse(ZoneTimeCurrent)));
                 } catch {
                     ZoneTimeCurrent = String.Empty;
                 }
@@ -283,13 +283,11 @@ namespace BriveVan.Objetos.NFe
                     "Webservice padrao da SEFAZ esta indisponivel para uso.";
             }
 
-            // Series 900 overwrites the contingency time with server time that has no offset at
-            // all, even when an offset was set just above.
+            // Series 900 overwrites the contingency time with server time, with the same offset
+            // rule as above.
             if (objNota_Fiscal.Serie_Fiscal.Serie == "900") {
                 DateTime currentServerTime = myConexao.Pegar_Data_Servidor();
-                ide.dhCont = String.Format("{0}T{1}",
-                    currentServerTime.ToString("yyyy-MM-dd"),
-                    currentServerTime.ToString("HH:mm:ss"));
+                ide.dhCont = string.IsNullOrWhiteSpace(ZoneTimeCurrent) ? currentServerTime.ToString("yyyy-MM-ddTHH:mm:sszzz") : String.Format("{0}{1}", currentServerTime.ToString("yyyy-MM-ddTHH:mm:ss"), ZoneTimeCurrent);
                 ide.xJust =
                     "Webservice padrao da SEFAZ esta indisponivel para uso.";
             }
@@ -467,21 +465,21 @@ namespace BriveVan.Objetos.NFe
 
                                     NewrefNFRow.mod = "01";
 
-                                    // Every "0" character is removed, not only leading ones.
-                                    // Example: series "010" becomes "1" and number "1050" becomes
-                                    // "15".
+                                    // Only leading "0" characters are removed.
+                                    // Example: series "010" becomes "10" and number "01050" becomes
+                                    // "1050".
                                     NewrefNFRow.serie =
                                         Texto.Pegar_Numeros(
                                                 Nota_Fiscal_Ref.
                                                     Nota_Fiscal_Terceiros.Serie)
-                                            .Replace("0", string.Empty);
+                                            .TrimStart('0');
 
                                     NewrefNFRow.nNF =
                                         Texto.Pegar_Numeros(
                                                 Nota_Fiscal_Ref.
                                                     Nota_Fiscal_Terceiros.
                                                     Numero)
-                                            .Replace("0", string.Empty);
+                                            .TrimStart('0');
 
                                     NewrefNFRow.NFrefRow = NewNFrefRow;
 
@@ -3736,7 +3734,7 @@ namespace BriveVan.Objetos.NFe
                 if (objNota_Fiscal.Transporte.Endereco.Cidade != null &&
                     !string.IsNullOrWhiteSpace(
                         objNota_Fiscal.Transporte.Endereco.Cidade.
-                            UF.Sigla))
+                            UF?.Sigla))
                 {
                     // Checking UF for null comes after Sigla has already been read, so a null UF
                     // throws on the line before. A blank Sigla leaves transporta.UF unset.
