@@ -33,7 +33,7 @@ namespace BriveVan.Objetos.NFe
             {
                 try
                 {
-                    NFE_TIME_ZONE = string.Format("-0{0}:00", int.Parse(NFE_TIME_ZONE) * -1);
+                    NFE_TIME_ZONE = string.Format("-0{0}:00", Math.Abs(int.Parse(NFE_TIME_ZONE)));
                 }
                 catch
                 {
@@ -219,7 +219,7 @@ namespace BriveVan.Objetos.NFe
             {
                 DateTime dtHoraContingencia = myConexao.Pegar_Data_Servidor();
 
-                ideRow.dhCont = string.Format("{0}T{1}", dtHoraContingencia.ToString("yyyy-MM-dd"), dtHoraContingencia.ToString("hh:mm:ss"));
+                ideRow.dhCont = string.IsNullOrWhiteSpace(NFE_TIME_ZONE) ? dtHoraContingencia.ToString("yyyy-MM-ddTHH:mm:sszzz") : string.Format("{0}{1}", dtHoraContingencia.ToString("yyyy-MM-ddTHH:mm:ss"), NFE_TIME_ZONE);
                 ideRow.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
             }
 
@@ -304,8 +304,8 @@ namespace BriveVan.Objetos.NFe
 
                             NFrefRowNF.AAMM = objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Data_Emissao.ToString("yyMM");
                             NFrefRowNF.mod = "01";
-                            NFrefRowNF.serie = Texto.Pegar_Numeros(objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Serie).Replace("0", string.Empty);
-                            NFrefRowNF.nNF = Texto.Pegar_Numeros(objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Numero).Replace("0", string.Empty);
+                            NFrefRowNF.serie = Texto.Pegar_Numeros(objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Serie).TrimStart('0');
+                            NFrefRowNF.nNF = Texto.Pegar_Numeros(objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Numero).TrimStart('0');
                             NFrefRowNF.NFrefRow = NFrefRowChave;
 
                             NewDataSet.refNF.AddrefNFRow(NFrefRowNF);
@@ -612,7 +612,7 @@ namespace BriveVan.Objetos.NFe
                     {
                         if (objNota_Fiscal.Destinatario.Telefone != string.Empty)
                         {
-                            enderDestRow.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 10);
+                            enderDestRow.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 14);
                         }
                         else
                         {
@@ -2241,7 +2241,7 @@ namespace BriveVan.Objetos.NFe
                     transportaRow.xMun = string.Empty;
                 }
 
-                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla) == false)
+                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF?.Sigla) == false)
                 {
                     if (objNota_Fiscal.Transporte.Endereco.Cidade.UF != null)
                     {
