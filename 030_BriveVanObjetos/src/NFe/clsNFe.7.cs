@@ -17,6 +17,8 @@ namespace BriveVan.Objetos.NFe
             // The file at sFile_Path is created or overwritten. Encoding.UTF8 writes a byte order
             // mark before the declaration, and the declaration names utf-8.
             System.Xml.XmlTextWriter objWriter = new XmlTextWriter(sFile_Path, System.Text.Encoding.UTF8);
+            try
+            {
             objWriter.WriteStartDocument();
             // Formatting can be set after WriteStartDocument. It affects only the output written
             // from here on.
@@ -1086,6 +1088,54 @@ namespace BriveVan.Objetos.NFe
                             objWriter.WriteEndElement();
                         }
 
+                        // vBC, vAliq, vISSQN, cMunFG, cListServ, indISS and indIncentivo are
+                        // always written. The deductions and discounts need a positive value, and
+                        // the codes need visible text.
+                        foreach (var itemISSQN in itemImposto.GetISSQNRows())
+                        {
+                            objWriter.WriteStartElement("ISSQN");
+                            objWriter.WriteElementString("vBC", itemISSQN.vBC);
+                            objWriter.WriteElementString("vAliq", itemISSQN.vAliq);
+                            objWriter.WriteElementString("vISSQN", itemISSQN.vISSQN);
+                            objWriter.WriteElementString("cMunFG", itemISSQN.cMunFG);
+                            objWriter.WriteElementString("cListServ", itemISSQN.cListServ);
+                            if (Convert.ToDecimal(itemISSQN.vDeducao) > 0.0m)
+                            {
+                                objWriter.WriteElementString("vDeducao", itemISSQN.vDeducao);
+                            }
+                            if (Convert.ToDecimal(itemISSQN.vOutro) > 0.0m)
+                            {
+                                objWriter.WriteElementString("vOutro", itemISSQN.vOutro);
+                            }
+                            if (Convert.ToDecimal(itemISSQN.vDescIncond) > 0.0m)
+                            {
+                                objWriter.WriteElementString("vDescIncond", itemISSQN.vDescIncond);
+                            }
+                            if (Convert.ToDecimal(itemISSQN.vISSRet) > 0.0m)
+                            {
+                                objWriter.WriteElementString("vISSRet", itemISSQN.vISSRet);
+                            }
+                            objWriter.WriteElementString("indISS", itemISSQN.indISS);
+                            if (!string.IsNullOrWhiteSpace(itemISSQN.cServico))
+                            {
+                                objWriter.WriteElementString("cServico", itemISSQN.cServico);
+                            }
+                            if (!string.IsNullOrWhiteSpace(itemISSQN.cMun))
+                            {
+                                objWriter.WriteElementString("cMun", itemISSQN.cMun);
+                            }
+                            if (!string.IsNullOrWhiteSpace(itemISSQN.cPais))
+                            {
+                                objWriter.WriteElementString("cPais", itemISSQN.cPais);
+                            }
+                            if (!string.IsNullOrWhiteSpace(itemISSQN.nProcesso))
+                            {
+                                objWriter.WriteElementString("nProcesso", itemISSQN.nProcesso);
+                            }
+                            objWriter.WriteElementString("indIncentivo", itemISSQN.indIncentivo);
+                            objWriter.WriteEndElement();
+                        }
+
                         foreach (var itemPIS in itemImposto.GetPISRows())
                         {
                             objWriter.WriteStartElement("PIS");
@@ -1232,54 +1282,6 @@ namespace BriveVan.Objetos.NFe
                                 objWriter.WriteElementString("vAliqProd", itemCOFINSST.vAliqProd);
                             }
                             objWriter.WriteElementString("vCOFINS", itemCOFINSST.vCOFINS);
-                            objWriter.WriteEndElement();
-                        }
-
-                        // vBC, vAliq, vISSQN, cMunFG, cListServ, indISS and indIncentivo are
-                        // always written. The deductions and discounts need a positive value, and
-                        // the codes need visible text.
-                        foreach (var itemISSQN in itemImposto.GetISSQNRows())
-                        {
-                            objWriter.WriteStartElement("ISSQN");
-                            objWriter.WriteElementString("vBC", itemISSQN.vBC);
-                            objWriter.WriteElementString("vAliq", itemISSQN.vAliq);
-                            objWriter.WriteElementString("vISSQN", itemISSQN.vISSQN);
-                            objWriter.WriteElementString("cMunFG", itemISSQN.cMunFG);
-                            objWriter.WriteElementString("cListServ", itemISSQN.cListServ);
-                            if (Convert.ToDecimal(itemISSQN.vDeducao) > 0.0m)
-                            {
-                                objWriter.WriteElementString("vDeducao", itemISSQN.vDeducao);
-                            }
-                            if (Convert.ToDecimal(itemISSQN.vOutro) > 0.0m)
-                            {
-                                objWriter.WriteElementString("vOutro", itemISSQN.vOutro);
-                            }
-                            if (Convert.ToDecimal(itemISSQN.vDescIncond) > 0.0m)
-                            {
-                                objWriter.WriteElementString("vDescIncond", itemISSQN.vDescIncond);
-                            }
-                            if (Convert.ToDecimal(itemISSQN.vISSRet) > 0.0m)
-                            {
-                                objWriter.WriteElementString("vISSRet", itemISSQN.vISSRet);
-                            }
-                            objWriter.WriteElementString("indISS", itemISSQN.indISS);
-                            if (!string.IsNullOrWhiteSpace(itemISSQN.cServico))
-                            {
-                                objWriter.WriteElementString("cServico", itemISSQN.cServico);
-                            }
-                            if (!string.IsNullOrWhiteSpace(itemISSQN.cMun))
-                            {
-                                objWriter.WriteElementString("cMun", itemISSQN.cMun);
-                            }
-                            if (!string.IsNullOrWhiteSpace(itemISSQN.cPais))
-                            {
-                                objWriter.WriteElementString("cPais", itemISSQN.cPais);
-                            }
-                            if (!string.IsNullOrWhiteSpace(itemISSQN.nProcesso))
-                            {
-                                objWriter.WriteElementString("nProcesso", itemISSQN.nProcesso);
-                            }
-                            objWriter.WriteElementString("indIncentivo", itemISSQN.indIncentivo);
                             objWriter.WriteEndElement();
                         }
 
@@ -1751,17 +1753,25 @@ namespace BriveVan.Objetos.NFe
 
                     objWriter.WriteEndElement();
                 }
+                objWriter.WriteEndElement();
             }
             // WriteFullEndElement always writes a separate closing tag for NFe, even when there
             // were no infNFe rows and the root would otherwise self-close.
             objWriter.WriteFullEndElement();
+            }
+            catch
+            {
+                objWriter.Close();
+                System.IO.File.Delete(sFile_Path);
+                throw;
+            }
             // Close flushes pending output and releases the file. Before this call the file on
             // disk may be incomplete.
             objWriter.Close();
             objWriter = null;
 
             // Reaching the end always returns true. Failures leave by exception and never as
-            // false, and such an exit skips Close above.
+            // false, and such an exit first closes the writer and deletes the partial file.
             return true;
         }
     }
