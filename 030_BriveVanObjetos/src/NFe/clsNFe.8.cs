@@ -36,12 +36,12 @@ namespace BriveVan.Objetos.NFe
             {
                 try
                 {
-                    // The parameter holds an hour count. It is negated and written after "-0", so
-                    // "-3" becomes "-03:00". Only a single-digit negative hour count produces an
-                    // offset of that shape. A value that does not parse as Int32 lands in the
+                    // The parameter holds an hour count. Its absolute value is written after "-0",
+                    // so "-3" becomes "-03:00". Only a single-digit hour count produces an offset
+                    // of that shape. A value that does not parse as Int32 lands in the
                     // catch, which clears gTimeZone and sends every timestamp below back to the
                     // "zzz" form.
-                    gTimeZone = String.Format("-0{0}:00", Int32.Parse(gTimeZone) * -1);
+                    gTimeZone = String.Format("-0{0}:00", Math.Abs(Int32.Parse(gTimeZone)));
                 }
                 catch
                 {
@@ -246,7 +246,14 @@ namespace BriveVan.Objetos.NFe
             {
                 DateTime gDataHora_Servidor = this.myConexao.Pegar_Data_Servidor();
 
-                gNFe_Informacao_Dados.dhCont = gDataHora_Servidor.ToString("yyyy-MM-dd") + "T" + gDataHora_Servidor.ToString("HH:mm:ss");
+                if (String.IsNullOrWhiteSpace(gTimeZone))
+                {
+                    gNFe_Informacao_Dados.dhCont = gDataHora_Servidor.ToString("yyyy-MM-ddTHH:mm:sszzz");
+                }
+                else
+                {
+                    gNFe_Informacao_Dados.dhCont = String.Format("{0}{1}", gDataHora_Servidor.ToString("yyyy-MM-ddTHH:mm:ss"), gTimeZone);
+                }
                 gNFe_Informacao_Dados.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
             }
 
@@ -330,8 +337,8 @@ namespace BriveVan.Objetos.NFe
                             // Year and month of emission, two digits each.
                             gRef2.AAMM = gReferencia.Nota_Fiscal_Terceiros.Data_Emissao.ToString("yyMM");
                             gRef2.mod = "01";
-                            gRef2.serie = Texto.Pegar_Numeros(gReferencia.Nota_Fiscal_Terceiros.Serie).Replace("0", String.Empty);
-                            gRef2.nNF = Texto.Pegar_Numeros(gReferencia.Nota_Fiscal_Terceiros.Numero).Replace("0", String.Empty);
+                            gRef2.serie = Texto.Pegar_Numeros(gReferencia.Nota_Fiscal_Terceiros.Serie).TrimStart('0');
+                            gRef2.nNF = Texto.Pegar_Numeros(gReferencia.Nota_Fiscal_Terceiros.Numero).TrimStart('0');
                             gRef2.NFrefRow = gNFref2;
                             gDataSet.refNF.AddrefNFRow(gRef2);
                         }
@@ -640,9 +647,9 @@ namespace BriveVan.Objetos.NFe
                     {
                         if (objNota_Fiscal.Destinatario.Telefone != String.Empty)
                         {
-                            // The phone keeps its first 10 characters as stored. Any formatting
-                            // characters count toward those 10.
-                            gNFe_Destinatario_Endereco.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 10);
+                            // The phone keeps its first 14 characters as stored. Any formatting
+                            // characters count toward those 14.
+                            gNFe_Destinatario_Endereco.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 14);
                         }
                         else
                         {
@@ -2363,7 +2370,7 @@ namespace BriveVan.Objetos.NFe
                     gTransportadora_Transportadora.xMun = String.Empty;
                 }
 
-                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !String.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla))
+                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !String.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF?.Sigla))
                 {
                     if (objNota_Fiscal.Transporte.Endereco.Cidade.UF != null)
                     {
