@@ -58,7 +58,7 @@ namespace BriveVan.Objetos.NFe
             {
                 try
                 {
-                    gsNFE_TIME_ZONE = string.Format("-0{0}:00", System.Convert.ToInt32(gsNFE_TIME_ZONE) * -1);
+                    gsNFE_TIME_ZONE = string.Format("-0{0}:00", Math.Abs(System.Convert.ToInt32(gsNFE_TIME_ZONE)));
                 }
                 catch
                 {
@@ -217,7 +217,7 @@ namespace BriveVan.Objetos.NFe
             if (objNota_Fiscal.Serie_Fiscal.Serie == "900")
             {
                 DateTime agora = myConexao.Pegar_Data_Servidor();
-                ide.dhCont = string.Format("{0}T{1}", agora.ToString("yyyy-MM-dd"), agora.ToString("HH:mm:ss"));
+                ide.dhCont = string.IsNullOrWhiteSpace(gsNFE_TIME_ZONE) ? agora.ToString("yyyy-MM-ddTHH:mm:sszzz") : string.Format("{0}{1}", agora.ToString("yyyy-MM-ddTHH:mm:ss"), gsNFE_TIME_ZONE);
                 ide.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
             }
 
@@ -302,10 +302,10 @@ namespace BriveVan.Objetos.NFe
                             // 2019 gives "1903".
                             dsrefnf.AAMM = nota_fiscal_referenciada.Nota_Fiscal_Terceiros.Data_Emissao.ToString("yyMM");
                             dsrefnf.mod = "01";
-                            // Every "0" is removed, not only the leading ones. For example, a
-                            // series of "010" becomes "1" and a number of "1020" becomes "12".
-                            dsrefnf.serie = Funcoes.Texto.Pegar_Numeros(nota_fiscal_referenciada.Nota_Fiscal_Terceiros.Serie).Replace("0", string.Empty);
-                            dsrefnf.nNF = Funcoes.Texto.Pegar_Numeros(nota_fiscal_referenciada.Nota_Fiscal_Terceiros.Numero).Replace("0", string.Empty);
+                            // Only the leading zeros are removed. For example, a series of
+                            // "010" becomes "10" and a number of "01020" becomes "1020".
+                            dsrefnf.serie = Funcoes.Texto.Pegar_Numeros(nota_fiscal_referenciada.Nota_Fiscal_Terceiros.Serie).TrimStart('0');
+                            dsrefnf.nNF = Funcoes.Texto.Pegar_Numeros(nota_fiscal_referenciada.Nota_Fiscal_Terceiros.Numero).TrimStart('0');
                             dsrefnf.NFrefRow = nfref;
                             dsnfeproc.refNF.AddrefNFRow(dsrefnf);
                         }
@@ -615,7 +615,7 @@ namespace BriveVan.Objetos.NFe
                     if (objNota_Fiscal.Destinatario.Endereco.Cidade.UF.Sigla.ToUpper() != "EX")
                     {
                         if (objNota_Fiscal.Destinatario.Telefone != string.Empty)
-                            enderDest.fone = CALTARIX.Funcoes.Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 10);
+                            enderDest.fone = CALTARIX.Funcoes.Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 14);
                         else
                             enderDest.fone = string.Empty;
                     }
@@ -2179,7 +2179,7 @@ namespace BriveVan.Objetos.NFe
                     transpOra.xMun = string.Empty;
                 }
 
-                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla))
+                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF?.Sigla))
                 {
                     if (objNota_Fiscal.Transporte.Endereco.Cidade.UF != null)
                     {
