@@ -86,9 +86,10 @@ namespace BriveVan.Objetos.NFe
             objStored_Procedure.Adicionar_Parametro("@ninut_dhRecbto", System.Data.SqlDbType.DateTime, System.Convert.ToDateTime(objRetorno.dhRecbto.Replace("T", " ")), false);
             objStored_Procedure.Adicionar_Parametro("@ninut_nProt", System.Data.SqlDbType.VarChar, objRetorno.nProt, false);
             // The header row and all number rows share one transaction, so a failure leaves no
-            // partial range behind; no rollback is issued here, so an exception leaves the
-            // transaction open for the caller.
+            // partial range behind.
             myConexao.Transacao_Begin();
+            try
+            {
             myConexao.Executar_Stored_Procedure(objStored_Procedure);
             // The return parameter holds the key of the row just inserted; every voided number
             // below is stored under it.
@@ -107,6 +108,12 @@ namespace BriveVan.Objetos.NFe
                 myConexao.Executar_Stored_Procedure(objStored_Procedure);
             }
             myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         /// <summary>

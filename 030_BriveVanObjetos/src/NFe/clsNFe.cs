@@ -121,6 +121,8 @@ namespace BriveVan.Objetos.NFe
             // One transaction covers the header row and every number row. The commit below runs
             // only after the last number is written.
             myConexao.Transacao_Begin();
+            try
+            {
             myConexao.Executar_Stored_Procedure(stpGrava_inutilizacao);
             // The header procedure's return value is the id that links each number row to this
             // voiding.
@@ -146,6 +148,12 @@ namespace BriveVan.Objetos.NFe
             }
 
             myConexao.Transacao_Commit();
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
 

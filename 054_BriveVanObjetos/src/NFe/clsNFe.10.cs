@@ -185,9 +185,10 @@ namespace BriveVan.Objetos.NFe
             objStored_Procedure.Adicionar_Parametro("@ninut_nProt", SqlDbType.VarChar, objRetorno.nProt, false); //CAMPO 20
 
             // The header row and every number row share one transaction, so a failure partway
-            // leaves no header without its numbers; a throw here does not roll back in this
-            // method.
+            // leaves no header without its numbers.
             myConexao.Transacao_Begin();
+            try
+            {
             myConexao.Executar_Stored_Procedure(objStored_Procedure);
             // The id returned by the header procedure links every number row below to this
             // voiding.
@@ -214,6 +215,12 @@ namespace BriveVan.Objetos.NFe
             #endregion
 
             myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
 
         }
 
