@@ -21,6 +21,8 @@ namespace BriveVan.Objetos.NFe
             // file, ahead of the XML declaration that WriteStartDocument writes.
             var oXMLwriter = new XmlTextWriter(sFile_Path, Encoding.UTF8);
 
+            try
+            {
             oXMLwriter.WriteStartDocument();
             // Indentation is switched on right after the declaration, so it affects every element
             // that follows. It adds whitespace between elements but never inside text values.
@@ -1202,6 +1204,47 @@ namespace BriveVan.Objetos.NFe
                         }
                         #endregion
 
+                        #region ISSQN
+                        foreach (NewDataSet.ISSQNRow oISSQNRow in oImpostoRow.GetISSQNRows())
+                        {
+                            oXMLwriter.WriteStartElement("ISSQN");
+
+                            // vBC, vAliq, vISSQN, cMunFG, cListServ, indISS and indIncentivo are
+                            // always written. Values are optional only when positive, codes only
+                            // when non-blank.
+                            oXMLwriter.WriteElementString("vBC", oISSQNRow.vBC);
+                            oXMLwriter.WriteElementString("vAliq", oISSQNRow.vAliq);
+                            oXMLwriter.WriteElementString("vISSQN", oISSQNRow.vISSQN);
+                            oXMLwriter.WriteElementString("cMunFG", oISSQNRow.cMunFG);
+                            oXMLwriter.WriteElementString("cListServ", oISSQNRow.cListServ);
+                            if (Convert.ToDecimal(oISSQNRow.vDeducao) > 0.00M)
+                                oXMLwriter.WriteElementString("vDeducao", oISSQNRow.vDeducao);
+                            if (Convert.ToDecimal(oISSQNRow.vOutro) > 0.00M)
+                                oXMLwriter.WriteElementString("vOutro", oISSQNRow.vOutro);
+                            if (Convert.ToDecimal(oISSQNRow.vDescIncond) > 0.00M)
+                                oXMLwriter.WriteElementString("vDescIncond", oISSQNRow.vDescIncond);
+                            if (Convert.ToDecimal(oISSQNRow.vISSRet) > 0.00M)
+                                oXMLwriter.WriteElementString("vISSRet", oISSQNRow.vISSRet);
+                            oXMLwriter.WriteElementString("indISS", oISSQNRow.indISS);
+
+                            if (!string.IsNullOrWhiteSpace(oISSQNRow.cServico))
+                                oXMLwriter.WriteElementString("cServico", oISSQNRow.cServico);
+
+                            if (!string.IsNullOrWhiteSpace(oISSQNRow.cMun))
+                                oXMLwriter.WriteElementString("cMun", oISSQNRow.cMun);
+
+                            if (!string.IsNullOrWhiteSpace(oISSQNRow.cPais))
+                                oXMLwriter.WriteElementString("cPais", oISSQNRow.cPais);
+
+                            if (!string.IsNullOrWhiteSpace(oISSQNRow.nProcesso))
+                                oXMLwriter.WriteElementString("nProcesso", oISSQNRow.nProcesso);
+
+                            oXMLwriter.WriteElementString("indIncentivo", oISSQNRow.indIncentivo);
+
+                            oXMLwriter.WriteEndElement();
+                        }
+                        #endregion
+
                         #region PIS
                         foreach (NewDataSet.PISRow oPISRow in oImpostoRow.GetPISRows())
                         {
@@ -1388,47 +1431,6 @@ namespace BriveVan.Objetos.NFe
                             if (Convert.ToDecimal(oCOFINSSTRow.vAliqProd) > 0.00M)
                                 oXMLwriter.WriteElementString("vAliqProd", oCOFINSSTRow.vAliqProd);
                             oXMLwriter.WriteElementString("vCOFINS", oCOFINSSTRow.vCOFINS);
-
-                            oXMLwriter.WriteEndElement();
-                        }
-                        #endregion
-
-                        #region ISSQN
-                        foreach (NewDataSet.ISSQNRow oISSQNRow in oImpostoRow.GetISSQNRows())
-                        {
-                            oXMLwriter.WriteStartElement("ISSQN");
-
-                            // vBC, vAliq, vISSQN, cMunFG, cListServ, indISS and indIncentivo are
-                            // always written. Values are optional only when positive, codes only
-                            // when non-blank.
-                            oXMLwriter.WriteElementString("vBC", oISSQNRow.vBC);
-                            oXMLwriter.WriteElementString("vAliq", oISSQNRow.vAliq);
-                            oXMLwriter.WriteElementString("vISSQN", oISSQNRow.vISSQN);
-                            oXMLwriter.WriteElementString("cMunFG", oISSQNRow.cMunFG);
-                            oXMLwriter.WriteElementString("cListServ", oISSQNRow.cListServ);
-                            if (Convert.ToDecimal(oISSQNRow.vDeducao) > 0.00M)
-                                oXMLwriter.WriteElementString("vDeducao", oISSQNRow.vDeducao);
-                            if (Convert.ToDecimal(oISSQNRow.vOutro) > 0.00M)
-                                oXMLwriter.WriteElementString("vOutro", oISSQNRow.vOutro);
-                            if (Convert.ToDecimal(oISSQNRow.vDescIncond) > 0.00M)
-                                oXMLwriter.WriteElementString("vDescIncond", oISSQNRow.vDescIncond);
-                            if (Convert.ToDecimal(oISSQNRow.vISSRet) > 0.00M)
-                                oXMLwriter.WriteElementString("vISSRet", oISSQNRow.vISSRet);
-                            oXMLwriter.WriteElementString("indISS", oISSQNRow.indISS);
-
-                            if (!string.IsNullOrWhiteSpace(oISSQNRow.cServico))
-                                oXMLwriter.WriteElementString("cServico", oISSQNRow.cServico);
-
-                            if (!string.IsNullOrWhiteSpace(oISSQNRow.cMun))
-                                oXMLwriter.WriteElementString("cMun", oISSQNRow.cMun);
-
-                            if (!string.IsNullOrWhiteSpace(oISSQNRow.cPais))
-                                oXMLwriter.WriteElementString("cPais", oISSQNRow.cPais);
-
-                            if (!string.IsNullOrWhiteSpace(oISSQNRow.nProcesso))
-                                oXMLwriter.WriteElementString("nProcesso", oISSQNRow.nProcesso);
-
-                            oXMLwriter.WriteElementString("indIncentivo", oISSQNRow.indIncentivo);
 
                             oXMLwriter.WriteEndElement();
                         }
@@ -1889,10 +1891,13 @@ namespace BriveVan.Objetos.NFe
             // A full end tag closes the root, so with no infNFe rows the output is an explicit
             // open and close NFe pair rather than a self-closing tag.
             oXMLwriter.WriteFullEndElement();
-
+            }
+            finally
+            {
             // Close flushes the buffered output and releases the file. Nothing is guaranteed to
             // reach disk before this point.
             oXMLwriter.Close();
+            }
             oXMLwriter = null;
 
             return true;
