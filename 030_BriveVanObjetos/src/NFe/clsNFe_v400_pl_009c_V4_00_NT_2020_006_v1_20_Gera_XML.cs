@@ -19,6 +19,8 @@ namespace BriveVan.Objetos.NFe
             // This constructor creates the file, or overwrites it if it already exists.
             XmlTextWriter writer = new XmlTextWriter(sFile_Path, System.Text.Encoding.UTF8);
 
+            try
+            {
             writer.WriteStartDocument();
             // Formatting is set before the first element is written, so every element below is
             // indented. The indentation whitespace becomes part of the document text.
@@ -635,7 +637,7 @@ namespace BriveVan.Objetos.NFe
                     #region [ imposto ]
 
                     // Every tax group below is written inside the same imposto element, in the
-                    // order ICMS, IPI, II, PIS, PISST, COFINS, COFINSST, ISSQN, ICMSUFDest.
+                    // order ICMS, IPI, II, ISSQN, PIS, PISST, COFINS, COFINSST, ICMSUFDest.
                     foreach (CALTARIX.NFe.Schemas.Std.PL_009c_V4_00_NT_2020_006_v1_20.NewDataSet.impostoRow imposto in det.GetimpostoRows())
                     {
                         writer.WriteStartElement("imposto");
@@ -1157,6 +1159,59 @@ namespace BriveVan.Objetos.NFe
                         }
                         #endregion
 
+                        #region [ ISSQN ]
+
+                        foreach (CALTARIX.NFe.Schemas.Std.PL_009c_V4_00_NT_2020_006_v1_20.NewDataSet.ISSQNRow ISSQN in imposto.GetISSQNRows())
+                        {
+                            writer.WriteStartElement("ISSQN");
+                            writer.WriteElementString("vBC", ISSQN.vBC);
+                            writer.WriteElementString("vAliq", ISSQN.vAliq);
+                            writer.WriteElementString("vISSQN", ISSQN.vISSQN);
+                            writer.WriteElementString("cMunFG", ISSQN.cMunFG);
+                            writer.WriteElementString("cListServ", ISSQN.cListServ);
+
+                            // The four ISSQN amounts are each written only when positive. indISS
+                            // and indIncentivo are always written.
+                            if (Convert.ToDecimal(ISSQN.vDeducao) > 0.0M)
+                            {
+                                writer.WriteElementString("vDeducao", ISSQN.vDeducao);
+                            }
+                            if (Convert.ToDecimal(ISSQN.vOutro) > 0.0M)
+                            {
+                                writer.WriteElementString("vOutro", ISSQN.vOutro);
+                            }
+                            if (Convert.ToDecimal(ISSQN.vDescIncond) > 0.0M)
+                            {
+                                writer.WriteElementString("vDescIncond", ISSQN.vDescIncond);
+                            }
+                            if (Convert.ToDecimal(ISSQN.vISSRet) > 0.0M)
+                            {
+                                writer.WriteElementString("vISSRet", ISSQN.vISSRet);
+                            }
+
+                            writer.WriteElementString("indISS", ISSQN.indISS);
+                            if (!string.IsNullOrWhiteSpace(ISSQN.cServico))
+                            {
+                                writer.WriteElementString("cServico", ISSQN.cServico);
+                            }
+                            if (!string.IsNullOrWhiteSpace(ISSQN.cMun))
+                            {
+                                writer.WriteElementString("cMun", ISSQN.cMun);
+                            }
+                            if (!string.IsNullOrWhiteSpace(ISSQN.cPais))
+                            {
+                                writer.WriteElementString("cPais", ISSQN.cPais);
+                            }
+                            if (!string.IsNullOrWhiteSpace(ISSQN.nProcesso))
+                            {
+                                writer.WriteElementString("nProcesso", ISSQN.nProcesso);
+                            }
+                            writer.WriteElementString("indIncentivo", ISSQN.indIncentivo);
+
+                            writer.WriteEndElement();
+                        }
+                        #endregion
+
                         #region [ PIS ]
 
                         foreach (CALTARIX.NFe.Schemas.Std.PL_009c_V4_00_NT_2020_006_v1_20.NewDataSet.PISRow PIS in imposto.GetPISRows())
@@ -1337,59 +1392,6 @@ namespace BriveVan.Objetos.NFe
                                 writer.WriteElementString("vAliqProd", COFINSST.vAliqProd);
                             }
                             writer.WriteElementString("vCOFINS", COFINSST.vCOFINS);
-
-                            writer.WriteEndElement();
-                        }
-                        #endregion
-
-                        #region [ ISSQN ]
-
-                        foreach (CALTARIX.NFe.Schemas.Std.PL_009c_V4_00_NT_2020_006_v1_20.NewDataSet.ISSQNRow ISSQN in imposto.GetISSQNRows())
-                        {
-                            writer.WriteStartElement("ISSQN");
-                            writer.WriteElementString("vBC", ISSQN.vBC);
-                            writer.WriteElementString("vAliq", ISSQN.vAliq);
-                            writer.WriteElementString("vISSQN", ISSQN.vISSQN);
-                            writer.WriteElementString("cMunFG", ISSQN.cMunFG);
-                            writer.WriteElementString("cListServ", ISSQN.cListServ);
-
-                            // The four ISSQN amounts are each written only when positive. indISS
-                            // and indIncentivo are always written.
-                            if (Convert.ToDecimal(ISSQN.vDeducao) > 0.0M)
-                            {
-                                writer.WriteElementString("vDeducao", ISSQN.vDeducao);
-                            }
-                            if (Convert.ToDecimal(ISSQN.vOutro) > 0.0M)
-                            {
-                                writer.WriteElementString("vOutro", ISSQN.vOutro);
-                            }
-                            if (Convert.ToDecimal(ISSQN.vDescIncond) > 0.0M)
-                            {
-                                writer.WriteElementString("vDescIncond", ISSQN.vDescIncond);
-                            }
-                            if (Convert.ToDecimal(ISSQN.vISSRet) > 0.0M)
-                            {
-                                writer.WriteElementString("vISSRet", ISSQN.vISSRet);
-                            }
-
-                            writer.WriteElementString("indISS", ISSQN.indISS);
-                            if (!string.IsNullOrWhiteSpace(ISSQN.cServico))
-                            {
-                                writer.WriteElementString("cServico", ISSQN.cServico);
-                            }
-                            if (!string.IsNullOrWhiteSpace(ISSQN.cMun))
-                            {
-                                writer.WriteElementString("cMun", ISSQN.cMun);
-                            }
-                            if (!string.IsNullOrWhiteSpace(ISSQN.cPais))
-                            {
-                                writer.WriteElementString("cPais", ISSQN.cPais);
-                            }
-                            if (!string.IsNullOrWhiteSpace(ISSQN.nProcesso))
-                            {
-                                writer.WriteElementString("nProcesso", ISSQN.nProcesso);
-                            }
-                            writer.WriteElementString("indIncentivo", ISSQN.indIncentivo);
 
                             writer.WriteEndElement();
                         }
@@ -1917,6 +1919,7 @@ namespace BriveVan.Objetos.NFe
                     writer.WriteEndElement();
                 }
                 #endregion
+                writer.WriteEndElement();
             }
 
             // WriteFullEndElement closes NFe with an explicit end tag. With no infNFe rows the
@@ -1928,6 +1931,14 @@ namespace BriveVan.Objetos.NFe
             writer.Close();
             writer = null;
             return true;
+            }
+            finally
+            {
+                if (writer != null)
+                {
+                    writer.Close();
+                }
+            }
         }
     }
 }
