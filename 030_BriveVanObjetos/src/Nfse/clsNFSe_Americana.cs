@@ -84,6 +84,7 @@ namespace BriveVan.Objetos.Nfse
             // A single service object is shared by every item. Each pass overwrites its fields, so
             // the last item's values remain, while the description text collects every item.
             clsServico objServico = new clsServico();
+            objServico.ValorServicos = objNota_Fiscal.Total_Produtos_Servicos;
 
             // Itens
             foreach (BriveVan.Objetos.clsNota_Fiscal_Propria_Item objItem in objNota_Fiscal.Itens)
@@ -94,7 +95,7 @@ namespace BriveVan.Objetos.Nfse
                 objServico.CodigoMunicipio = objNota_Fiscal.Filial.Endereco.Cidade.Codigo_IBGE;
 
                 objServico.IssRetido = eSimNao.Nao;
-                objServico.BaseCalculo += objServico.ValorServicos;
+                objServico.BaseCalculo = objServico.ValorServicos;
                 objServico.Aliquota = objItem.ISS_Aliquota;
 
                 objServico.AliquotaPis = 0.65M;

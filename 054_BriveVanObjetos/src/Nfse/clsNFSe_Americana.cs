@@ -79,6 +79,7 @@ namespace BriveVan.Objetos.Nfse
             // One service entry holds all items; the per-item fields end up with the last item's
             // values.
             var objServico = new clsServico();
+            objServico.ValorServicos = objNota_Fiscal.Total_Produtos_Servicos;
 
             foreach (clsNota_Fiscal_Propria_Item item in objNota_Fiscal.Itens)
             {
@@ -86,9 +87,7 @@ namespace BriveVan.Objetos.Nfse
                 objServico.CodigoCnae = objNota_Fiscal.Filial.CNAE.Pegar_Numeros();
                 objServico.CodigoMunicipio = objNota_Fiscal.Filial.Endereco.Cidade.Codigo_IBGE;
                 objServico.IssRetido = eSimNao._2_Nao;
-                // ValorServicos is never set inside the loop, so it remains at the value
-                // clsServico starts with, and BaseCalculo and ValorIss build on that value.
-                objServico.BaseCalculo += objServico.ValorServicos;
+                objServico.BaseCalculo = objServico.ValorServicos;
                 objServico.Aliquota = item.ISS_Aliquota;
                 Descricao = Descricao + item.Descricao + " ";
                 Descricao = Descricao + item.Descricao_Tecnica.Remover_Acentos() + " ";
@@ -107,8 +106,7 @@ namespace BriveVan.Objetos.Nfse
                 objServico.ValorLiquidoNfse = objNota_Fiscal.Total_Servicos;
             }
 
-            // The service value is the products-and-services total of the invoice, set only after
-            // the loop.
+            // The service value is the products-and-services total of the invoice.
             objServico.ValorServicos = objNota_Fiscal.Total_Produtos_Servicos;
             // Instalments are joined with "| " and no line breaks in this layout.
             objServico.Discriminacao = objServico.Discriminacao + Descricao + objNota_Fiscal.Observacoes + "; " + this.Monta_Descricao_Duplicatas(objNota_Fiscal);
