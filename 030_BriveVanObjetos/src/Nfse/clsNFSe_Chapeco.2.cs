@@ -121,9 +121,9 @@ namespace BriveVan.Objetos.Nfse
                 // 130.00; it is replaced by the note total after the loop.
                 Servico.ValorServicos = Servico.ValorServicos + (Item_Atual.Valor_Unitario * Item_Atual.Quantidade);
                 Servico.IssRetido= CALTARIX.NFSe.Schemas.Std.Chapeco.eSimNao.NAO; 
-                // Adds the running service total on every pass, not the item value, so with two
-                // items of 100.00 the base ends at 100 + 200 = 300.00.
-                Servico.BaseCalculo = Servico.BaseCalculo + Servico.ValorServicos;
+                // Adds each item's value on every pass, so with two
+                // items of 100.00 the base ends at 100 + 100 = 200.00.
+                Servico.BaseCalculo = Servico.BaseCalculo + (Item_Atual.Valor_Unitario * Item_Atual.Quantidade);
                 Servico.Aliquota = Item_Atual.ISS_Aliquota;
                 Desc = Desc + Item_Atual.Descricao + " ";
                 Desc = Desc + Item_Atual.Descricao_Tecnica.Remover_Acentos() + " ";
