@@ -163,8 +163,8 @@ namespace BriveVan.Objetos.Nfse
             //Preenche o XML com os dados do tomador do serviço
             if (objNota_Fiscal.Destinatario.Endereco.Cidade.UF.Sigla == "EX")
             {
-                //Informar CNPJ da Emitente para NFSE exportação.
-                xEnvioLote.ListaRps[0].Tomador.CpfCnpj = "NL800502917B01";
+                //Informar o documento do tomador estrangeiro para NFSE exportação.
+                xEnvioLote.ListaRps[0].Tomador.CpfCnpj = objNota_Fiscal.Destinatario.ID_Estrangeiro;
                 // For foreign recipients, the country is looked up by the name stored on the
                 // recipient's address.
                 clsPais pais = new clsPais(mySessao, myConexao);
