@@ -101,6 +101,7 @@ namespace BriveVan.Objetos.Nfse
             NFSE.ListaRps[0].RazaoSocial = objNota_Fiscal.Destinatario.Razao_Social.Remover_Acentos();
             string Desc = "PED.CLIENTE: " + objNota_Fiscal.Pedido_Cliente + " - ";
             CALTARIX.NFSe.Schemas.Std.Jaguariuna.clsServico Servico = new CALTARIX.NFSe.Schemas.Std.Jaguariuna.clsServico();
+            Servico.ValorServicos = objNota_Fiscal.Total_Produtos_Servicos;
             // All items merge into one service entry; item codes and rate from the last item win.
             foreach (clsNota_Fiscal_Propria_Item Item_Atual in objNota_Fiscal.Itens)
             {
@@ -111,9 +112,8 @@ namespace BriveVan.Objetos.Nfse
                 Servico.IssRetido = CALTARIX.NFSe.Schemas.Std.Jaguariuna.eSimNao.NAO; //indica se o tomador do serviço é o responsável pela retenção do imposto
                 Servico.ResponsavelRetencao = CALTARIX.NFSe.Schemas.Std.Jaguariuna.eResponsavelRetencao.Tomador;
                 Servico.ExigibilidadeISS = CALTARIX.NFSe.Schemas.Std.Jaguariuna.eExigibilidadeISS.Exigivel;
-                // ValorServicos is never summed in this loop, so this adds its starting value each
-                // pass rather than item values.
-                Servico.BaseCalculo = Servico.BaseCalculo + Servico.ValorServicos;
+                // Tax base equals the service value set before the loop.
+                Servico.BaseCalculo = Servico.ValorServicos;
                 Servico.Aliquota = Item_Atual.ISS_Aliquota;
                 if (objNota_Fiscal.Filial.Regime_Tributario == clsFilial.eCodigo_Regime_Tributario.Simples_Nacional)
                     Servico.ValorIss = 0;
@@ -218,8 +218,8 @@ namespace BriveVan.Objetos.Nfse
             // Essa briridor tinha que ser adicionada
             NFSE.ListaRps.Add(new clsListaRps());
             NFSE.ListaRps[0].Numero_Rps = objNota_Fiscal.Nota_Fiscal_Eletronica.Numero_RPS;
-            // Series is the fixed text "NFSe" here, not the note's series.
-            NFSE.ListaRps[0].Serie = "NFSe";
+            // Series is the note's series without leading zeros, as sent in the batch.
+            NFSE.ListaRps[0].Serie = Convert.ToInt32(objNota_Fiscal.Serie_Fiscal.Serie).ToString("0");
             NFSE.ListaRps[0].Tipo = eTipoRps.RPS;
             NFSE.Gerar_Xml_ConsultarNfsePorRps();
         }
