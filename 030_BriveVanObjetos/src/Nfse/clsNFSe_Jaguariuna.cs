@@ -227,7 +227,7 @@ namespace BriveVan.Objetos.Nfse
             CALTARIX.NFSe.Schemas.Std.Jaguariuna.clsListaRps xRps = new CALTARIX.NFSe.Schemas.Std.Jaguariuna.clsListaRps();
             xConsultarNota.ListaRps.Add(xRps);
             xConsultarNota.ListaRps[0].Numero_Rps = objNota_Fiscal.Nota_Fiscal_Eletronica.Numero_RPS;
-            xConsultarNota.ListaRps[0].Serie = "NFSe";
+            xConsultarNota.ListaRps[0].Serie = Convert.ToInt32(objNota_Fiscal.Serie_Fiscal.Serie).ToString("0");
             xConsultarNota.ListaRps[0].Tipo = CALTARIX.NFSe.Schemas.Std.Jaguariuna.eTipoRps.Um;
             xConsultarNota.Gerar_Xml_ConsultarNfsePorRps();
         }
