@@ -373,9 +373,8 @@ namespace BriveVan.Objetos.Nfse
 
                     objEdit = new SQLEdit();
                     objEdit.Edit("Fiscal_Document_Out", "WHERE fiou_pkey = '" + Texto_Sql(objNota_Fiscal.Pkey) + "'", SQLEdit.eType.Edit);
-                    // The ISS withheld field receives the combined PIS + COFINS + CSLL amount
-                    // passed in.
-                    objEdit.Fd("fiou_iss_valor_retido_fonte", Valor_Retencao);
+                    // ISS is never withheld here (IssRetido is Nao), so the withheld ISS is zero.
+                    objEdit.Fd("fiou_iss_valor_retido_fonte", 0m);
                     objEdit.Fd("fiou_nsu_date", DateTime.Now);
                     objEdit.Fd("fiou_pis_valor_retido_fonte", objServico.ValorPis);
                     objEdit.Fd("fiou_cofins_valor_retido_fonte", objServico.ValorCofins);

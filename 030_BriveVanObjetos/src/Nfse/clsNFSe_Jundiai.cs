@@ -383,9 +383,8 @@ namespace BriveVan.Objetos.Nfse
 
             objSQL = new CALTARIX.SQLEdit();
             objSQL.Edit("Fiscal_Document_Out", string.Format("WHERE fiou_pkey = '{0}'", Escapar_Sql(objNota_Fiscal.Pkey)), CALTARIX.SQLEdit.eType.Update);
-            // This field receives the combined PIS, COFINS and CSLL amount passed in, not an ISS
-            // value.
-            objSQL.Fd("fiou_iss_valor_retido_fonte", Valor_Retencao, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric, 0, false);
+            // ISS is never withheld here (IssRetido is Nao), so the withheld ISS is zero.
+            objSQL.Fd("fiou_iss_valor_retido_fonte", 0m, CALTARIX.SQLEdit.eSQLEdit_DataType.Numeric, 0, false);
             // This is the date the guard above checks. It is written last, so an exception in an
             // earlier update leaves the guard empty. It uses the local clock, not the server date.
             objSQL.Fd("fiou_nsu_date", DateTime.Now, CALTARIX.SQLEdit.eSQLEdit_DataType.DateTime, 0, false);
