@@ -95,7 +95,7 @@ namespace BriveVan.Objetos.Nfse
             // city name matches the branch's city, compared case-insensitively. Otherwise it is
             // sent empty.
             if (!bEstrangeiro && (objNota_Fiscal.Destinatario.Endereco.Cidade.Nome.ToUpper() == objNota_Fiscal.Filial.Endereco.Cidade.Nome.ToUpper()))
-                objNFSe.Tomador.InscricaoMunicipal = objNota_Fiscal.Destinatario.Cliente.IM;
+                objNFSe.Tomador.InscricaoMunicipal = objNota_Fiscal.Destinatario.Cliente?.IM ?? string.Empty;
             else
                 objNFSe.Tomador.InscricaoMunicipal = string.Empty; 
             objNFSe.Tomador.Endereco = objNota_Fiscal.Destinatario.Endereco.Logradouro;
@@ -205,7 +205,7 @@ namespace BriveVan.Objetos.Nfse
                 objNFSe.Valores.Aliquota = objItem.ISS_Aliquota;
             else
                 objNFSe.Valores.Aliquota = objNota_Fiscal.Filial.Aliquota_ISSQN;
-            if (objNota_Fiscal.Destinatario.Cliente.ISSQN_Retido_Fonte)
+            if (objNota_Fiscal.Destinatario.Cliente?.ISSQN_Retido_Fonte == true)
                 objNFSe.Valores.TipoRetencaoISSQN = 2; // "2 - Retido pelo Tomador"
             else
                 objNFSe.Valores.TipoRetencaoISSQN = 1; // "1 - Não Retido"
@@ -427,8 +427,8 @@ namespace BriveVan.Objetos.Nfse
             objNFSe.NumeroDPS = Convert.ToInt32(objNota_Fiscal.Nota_Fiscal_Eletronica.Numero_RPS);
             // Preenche o código IBGE do município da filial
             objNFSe.CodigoMunicipio = objNota_Fiscal.Filial.Endereco.Cidade.Codigo_IBGE.ToString();
-            // Ambiente 2 = Homologação
-            objNFSe.Ambiente = 2;
+            // Ambiente 1 = Produção (o mesmo usado na emissão)
+            objNFSe.Ambiente = 1;
             // Versão do aplicativo emissor
             objNFSe.VersaoAplicativo = "20220719";
             // Preenche a chave da NFe retornada na emissão; sem ela, monta a partir do município, CNPJ e número da DPS
