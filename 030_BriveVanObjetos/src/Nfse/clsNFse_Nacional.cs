@@ -211,7 +211,7 @@ namespace BriveVan.Objetos.Nfse
             // filial's, compared case-insensitively.
             if (!bExterior && objNota_Fiscal.Destinatario.Endereco.Cidade.Nome.ToUpper() == objNota_Fiscal.Filial.Endereco.Cidade.Nome.ToUpper())
             {
-                objNFSe.Tomador.InscricaoMunicipal = objNota_Fiscal.Destinatario.Cliente.IM;
+                objNFSe.Tomador.InscricaoMunicipal = objNota_Fiscal.Destinatario.Cliente?.IM ?? string.Empty;
             }
             else
             {
@@ -354,7 +354,7 @@ namespace BriveVan.Objetos.Nfse
                 bool bMesmoMunicipio = !bExterior && objNota_Fiscal.Destinatario.Endereco.Cidade.Codigo_IBGE.ToString() == objNota_Fiscal.Filial.Endereco.Cidade.Codigo_IBGE.ToString();
                 // ISS is withheld only for a client flagged for it in the same municipality as the
                 // filial. A foreign taker never withholds ISS.
-                if (objNota_Fiscal.Destinatario.Cliente.ISSQN_Retido_Fonte & bMesmoMunicipio)
+                if ((objNota_Fiscal.Destinatario.Cliente?.ISSQN_Retido_Fonte == true) & bMesmoMunicipio)
                 {
                     objNFSe.Valores.TipoRetencaoISSQN = 2;
                 }
