@@ -406,10 +406,11 @@ namespace BriveVan.Objetos.Nfse
                         }
 
                         decimal Valor_Cancelamento_ISSRF = Total_Retencoes;
-                        // Unlike the JALRELIX branch, ISS at the activity rate is always added
-                        // here, whether or not ISS is withheld. For example, 110.00 of INSS on
-                        // 1000 plus 5% ISS gives 160.00.
-                        Valor_Cancelamento_ISSRF += (objLoteRps.Aliquota_Atividade * objNota_Fiscal.Total_Produtos_Servicos) / 100;
+                        // As in the JALRELIX branch, ISS at the activity rate is added only when
+                        // ISS is withheld. For example, 110.00 of INSS on 1000 plus 5% ISS gives
+                        // 160.00.
+                        if (objLoteRps.Tipo_Recolhimento == CALTARIX.NFSe.Schemas.Std.Campinas.eTipDeRecolhimento.Retido)
+                            Valor_Cancelamento_ISSRF += (objLoteRps.Aliquota_Atividade * objNota_Fiscal.Total_Produtos_Servicos) / 100;
 
                         Atualiza_Retencao_Valor_Titulo(objNota_Fiscal, Valor_Cancelamento_ISSRF, objLoteRps);
                         objNota_Fiscal.Carregar();
@@ -515,12 +516,9 @@ namespace BriveVan.Objetos.Nfse
 
                     objSQLEdit = new CALTARIX.SQLEdit();
                     objSQLEdit.Edit("Fiscal_Document_Out", string.Format("WHERE fiou_pkey = '{0}'", Convert.ToString(objNota_Fiscal.Pkey).Replace("'", "''")), CALTARIX.SQLEdit.eType.Update);
-                    // When INSS was withheld, the ISS retained at source is recorded as zero.
-                    // Otherwise the whole retention amount goes into that field.
-                    if(objLoteRps.Valor_INSS > 0)
-                        objSQLEdit.Fd("fiou_iss_valor_retido_fonte", 0, CALTARIX.SQLEdit.eSQLEdit_DataType.Decimal);
-                    else
-                        objSQLEdit.Fd("fiou_iss_valor_retido_fonte", Valor_Retencao, CALTARIX.SQLEdit.eSQLEdit_DataType.Decimal);
+                    // The ISS retained at source is the retention passed in less the federal
+                    // amounts.
+                    objSQLEdit.Fd("fiou_iss_valor_retido_fonte", Valor_Retencao - (objLoteRps.Valor_PIS + objLoteRps.Valor_COFINS + objLoteRps.Valor_INSS + objLoteRps.Valor_IR + objLoteRps.Valor_CSLL), CALTARIX.SQLEdit.eSQLEdit_DataType.Decimal);
                     objSQLEdit.Fd("fiou_nsu_date", DateTime.Now, CALTARIX.SQLEdit.eSQLEdit_DataType.DateTime);
                     objSQLEdit.Fd("fiou_pis_valor_retido_fonte", objLoteRps.Valor_PIS, CALTARIX.SQLEdit.eSQLEdit_DataType.Decimal);
                     objSQLEdit.Fd("fiou_cofins_valor_retido_fonte", objLoteRps.Valor_COFINS, CALTARIX.SQLEdit.eSQLEdit_DataType.Decimal);
@@ -641,16 +639,16 @@ namespace BriveVan.Objetos.Nfse
             if (Tipo_Consulta == CALTARIX.NFSe.Schemas.Std.Campinas.eTipo_Consulta.Por_NFSe)
             {
                 objLoteRps.Numero_NFSe = Convert.ToInt32(objNota_Fiscal.Numero);
-                // The provider registration here comes from the recipient, while the sequence and
-                // cancellation requests use the branch.
-                objLoteRps.Inscricao_Municipal_Prestador = objNota_Fiscal.Destinatario.IM;
+                // The provider registration here comes from the branch, as in the sequence and
+                // cancellation requests.
+                objLoteRps.Inscricao_Municipal_Prestador = objNota_Fiscal.Filial.IM;
                 objLoteRps.Codigo_Verificacao = objNota_Fiscal.Nota_Fiscal_Eletronica.Numero_Recibo_Lote;
                 objCabecalho.Lote_Rps.Add(objLoteRps);
             }
             else
             {
                 objLoteRps.Numero_RPS = Convert.ToInt32(objNota_Fiscal.Nota_Fiscal_Eletronica.Numero_RPS);
-                objLoteRps.Inscricao_Municipal_Prestador = objNota_Fiscal.Destinatario.IM;
+                objLoteRps.Inscricao_Municipal_Prestador = objNota_Fiscal.Filial.IM;
                 objCabecalho.Lote_Rps.Add(objLoteRps);
             }
 
@@ -667,7 +665,7 @@ namespace BriveVan.Objetos.Nfse
             objCabecalho.Data_Fim = DataFinal;
 
             CALTARIX.NFSe.Schemas.Std.Campinas.clsLoteRps objLoteRps = new CALTARIX.NFSe.Schemas.Std.Campinas.clsLoteRps();
-            objLoteRps.Inscricao_Municipal_Prestador = objNota_Fiscal.Destinatario.IM;
+            objLoteRps.Inscricao_Municipal_Prestador = objNota_Fiscal.Filial.IM;
             objLoteRps.Numero_NFSe = Convert.ToInt32(objNota_Fiscal.Numero);
             objCabecalho.Lote_Rps.Add(objLoteRps);
 
