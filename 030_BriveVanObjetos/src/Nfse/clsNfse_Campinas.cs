@@ -371,8 +371,9 @@ namespace BriveVan.Objetos.Nfse
                         texto = texto + " RETENCOES |";
                         texto = texto + " INSS 11% |";
                     }
-                    // In this branch the ISS is added without checking Tipo_Recolhimento.
-                    valorRetencao += objLoteRps.Aliquota_Atividade * objNota_Fiscal.Total_Produtos_Servicos / 100;
+                    // In this branch the ISS is added only when the taker pays it.
+                    if (objLoteRps.Tipo_Recolhimento == eTipDeRecolhimento.devedorPeloTomador)
+                        valorRetencao += objLoteRps.Aliquota_Atividade * objNota_Fiscal.Total_Produtos_Servicos / 100;
                     
                     Atualiza_Retencao_Valor_Titulo(objNota_Fiscal, valorRetencao, objLoteRps);
                     objNota_Fiscal.Carregar();
@@ -471,9 +472,9 @@ namespace BriveVan.Objetos.Nfse
 
                 myEdit = new SQLEdit();
                 myEdit.Edit("Fiscal_Document_Out", string.Format("WHERE fiou_pkey = '{0}'", Texto_Sql(objNota_Fiscal.Pkey)), SQLEdit.eType.Update);
-                // When INSS was withheld, this stores 0. Otherwise it stores the whole retention
-                // passed in, federal amounts included.
-                myEdit.Fd("fiou_iss_valor_retido_fonte", objLoteRps.Valor_INSS > 0 ? 0 : Valor_Retencao, SQLEdit.eSQLEdit_DataType.Number);
+                // This stores the retention passed in less the federal amounts, which leaves the
+                // ISS part.
+                myEdit.Fd("fiou_iss_valor_retido_fonte", Valor_Retencao - (objLoteRps.Valor_PIS + objLoteRps.Valor_COFINS + objLoteRps.Valor_INSS + objLoteRps.Valor_IR + objLoteRps.Valor_CSLL), SQLEdit.eSQLEdit_DataType.Number);
                 myEdit.Fd("fiou_nsu_date", DateTime.Now, SQLEdit.eSQLEdit_DataType.DateTime);
                 myEdit.Fd("fiou_pis_valor_retido_fonte", objLoteRps.Valor_PIS, SQLEdit.eSQLEdit_DataType.Number);
                 myEdit.Fd("fiou_cofins_valor_retido_fonte", objLoteRps.Valor_COFINS, SQLEdit.eSQLEdit_DataType.Number);
@@ -576,14 +577,14 @@ namespace BriveVan.Objetos.Nfse
             if (Tipo_Consulta == eTipo_Consulta.Por_Numero_NFSe)
             {
                 cLoteRps.Numero_NFSe = Convert.ToInt32(objNota_Fiscal.Numero);
-                cLoteRps.Inscricao_Municipal_Prestador = objNota_Fiscal.Destinatario.IM;
+                cLoteRps.Inscricao_Municipal_Prestador = objNota_Fiscal.Filial.IM;
                 cLoteRps.Codigo_Verificacao = objNota_Fiscal.Nota_Fiscal_Eletronica.Numero_Recibo_Lote;
                 cCabecalho.Lote_Rps.Add(cLoteRps);
             }
             else
             {
                 cLoteRps.Numero_RPS = Convert.ToInt32(objNota_Fiscal.Nota_Fiscal_Eletronica.Numero_RPS);
-                cLoteRps.Inscricao_Municipal_Prestador = objNota_Fiscal.Destinatario.IM;
+                cLoteRps.Inscricao_Municipal_Prestador = objNota_Fiscal.Filial.IM;
                 cCabecalho.Lote_Rps.Add(cLoteRps);
             }
 
@@ -598,7 +599,7 @@ namespace BriveVan.Objetos.Nfse
             cCabecalho.Data_Fim = DataFinal;
 
             clsLoteRps cLoteRps = new clsLoteRps();
-            cLoteRps.Inscricao_Municipal_Prestador = objNota_Fiscal.Destinatario.IM;
+            cLoteRps.Inscricao_Municipal_Prestador = objNota_Fiscal.Filial.IM;
             cLoteRps.Numero_NFSe = Convert.ToInt32(objNota_Fiscal.Numero);
             cCabecalho.Lote_Rps.Add(cLoteRps);
 

@@ -346,10 +346,10 @@ namespace BriveVan.Objetos.Nfse
                             Briridor_Impostos1 += " INSS 11% |";
                         }
 
-                        // ISS is always added here, whether or not ISS itself is withheld at
-                        // source.
+                        // ISS is added here only when ISS itself is withheld at source.
                         double valor_retencao = valor_retencao = Total_Retencoes;
-                        valor_retencao += objLoteRps.Aliquota_Atividade * objNota_Fiscal.Total_Produtos_Servicos / 100;
+                        if (objLoteRps.Tipo_Recolhimento == eTipDeRecolhimento.Retido_na_Fonte)
+                            valor_retencao += objLoteRps.Aliquota_Atividade * objNota_Fiscal.Total_Produtos_Servicos / 100;
 
                         Atualiza_Retencao_Valor_Titulo(objNota_Fiscal, valor_retencao, objLoteRps);
 
@@ -450,12 +450,8 @@ namespace BriveVan.Objetos.Nfse
 
                     objEdit = new SQLEdit();
                     objEdit.Edit("Fiscal_Document_Out", string.Format("WHERE fiou_pkey = '{0}'", Convert.ToString(objNota_Fiscal.Pkey).Replace("'", "''")), SQLEdit.eType.Edit);
-                    // When INSS is withheld, the ISS-withheld field is stored as zero rather than
-                    // the combined withholding amount.
-                    if (objLoteRps.Valor_INSS > 0)
-                        objEdit.Fd("fiou_iss_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.Currency);
-                    else
-                        objEdit.Fd("fiou_iss_valor_retido_fonte", Valor_Retencao, SQLEdit.eSQLEdit_DataType.Currency);
+                    // The ISS-withheld field is the withholding amount less the federal amounts.
+                    objEdit.Fd("fiou_iss_valor_retido_fonte", Valor_Retencao - (objLoteRps.Valor_PIS + objLoteRps.Valor_COFINS + objLoteRps.Valor_INSS + objLoteRps.Valor_IR + objLoteRps.Valor_CSLL), SQLEdit.eSQLEdit_DataType.Currency);
                     // Stamping this date is what marks the note as processed, and it happens in
                     // the same update as the withheld amounts.
                     objEdit.Fd("fiou_nsu_date", DateTime.Now, SQLEdit.eSQLEdit_DataType.DateTime);
@@ -579,14 +575,14 @@ namespace BriveVan.Objetos.Nfse
             if (Tipo_Consulta == eTipo_Consulta.NFSe)
             {
                 obj_LoteRps.Numero_NFSe = Convert.ToInt32(objNota_Fiscal.Numero);
-                obj_LoteRps.Inscricao_Municipal_Prestador = objNota_Fiscal.Destinatario.IM;
+                obj_LoteRps.Inscricao_Municipal_Prestador = objNota_Fiscal.Filial.IM;
                 obj_LoteRps.Codigo_Verificacao = objNota_Fiscal.Nota_Fiscal_Eletronica.Numero_Recibo_Lote;
                 obj_Cabecalho.Lote_Rps.Add(obj_LoteRps);
             }
             else
             {
                 obj_LoteRps.Numero_RPS = Convert.ToInt32(objNota_Fiscal.Nota_Fiscal_Eletronica.Numero_RPS);
-                obj_LoteRps.Inscricao_Municipal_Prestador = objNota_Fiscal.Destinatario.IM;
+                obj_LoteRps.Inscricao_Municipal_Prestador = objNota_Fiscal.Filial.IM;
                 obj_Cabecalho.Lote_Rps.Add(obj_LoteRps);
             }
             obj_Cabecalho.Gerar_Xml_ReqConsultaNFSeRPS(Tipo_Consulta);
@@ -601,7 +597,7 @@ namespace BriveVan.Objetos.Nfse
             obj_Cabecalho.Data_Fim = DataFinal;
 
             clsLoteRps obj_LoteRps = new clsLoteRps();
-            obj_LoteRps.Inscricao_Municipal_Prestador = objNota_Fiscal.Destinatario.IM;
+            obj_LoteRps.Inscricao_Municipal_Prestador = objNota_Fiscal.Filial.IM;
             obj_LoteRps.Numero_NFSe = Convert.ToInt32(objNota_Fiscal.Numero);
             obj_Cabecalho.Lote_Rps.Add(obj_LoteRps);
 
