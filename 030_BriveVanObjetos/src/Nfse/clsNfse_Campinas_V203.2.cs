@@ -496,12 +496,9 @@ namespace BriveVan.Objetos.Nfse
 
                     sqlTore = new SQLEdit();
                     sqlTore.Edit("Fiscal_Document_Out", "WHERE fiou_pkey = '" + Escapar_Sql(objNota_Fiscal.Pkey) + "'", SQLEdit.eType.Update);
-                    // When INSS was retained, the ISS retained field is written as zero. Otherwise
-                    // it receives the whole retention amount, including the federal taxes.
-                    if (objServico.Valor_INSS > 0)
-                        sqlTore.Fd("fiou_iss_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.decimal_);
-                    else
-                        sqlTore.Fd("fiou_iss_valor_retido_fonte", Valor_Retencao, SQLEdit.eSQLEdit_DataType.decimal_);
+                    // The ISS retained field receives the retention less the federal taxes, that
+                    // is the ISS part taken off the receivables.
+                    sqlTore.Fd("fiou_iss_valor_retido_fonte", Valor_Retencao - (objServico.Valor_PIS + objServico.Valor_COFINS + objServico.Valor_INSS + objServico.Valor_IR + objServico.Valor_CSLL), SQLEdit.eSQLEdit_DataType.decimal_);
                     // This stamp is what closes the check on line 402 for later calls, so it must
                     // be written in the same update as the retained values.
                     sqlTore.Fd("fiou_nsu_date", DateTime.Now, SQLEdit.eSQLEdit_DataType.data);
