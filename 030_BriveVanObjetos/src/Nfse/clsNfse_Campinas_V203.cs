@@ -531,17 +531,11 @@ namespace BriveVan.Objetos.Nfse
                         objSqlEdit = new SQLEdit();
                         objSqlEdit.Edit("Fiscal_Document_Out", string.Format("WHERE fiou_pkey = '{0}'", objNota_Fiscal.Pkey), SQLEdit.eType.Update);
 
-                        // When INSS was withheld the ISS column gets 0. Otherwise it receives the
-                        // whole Valor_Retencao passed in, which can include the federal amounts as
-                        // well as ISS.
-                        if (objServico.Valor_INSS > 0)
-                        {
-                            objSqlEdit.Fd("fiou_iss_valor_retido_fonte", 0, SQLEdit.eSQLEdit_DataType.Decimal, 0, false);
-                        }
-                        else
-                        {
-                            objSqlEdit.Fd("fiou_iss_valor_retido_fonte", Valor_Retencao, SQLEdit.eSQLEdit_DataType.Decimal, 0, false);
-                        }
+                        // The ISS column receives only the ISS part of Valor_Retencao, that is the
+                        // amount left after the federal taxes are taken out.
+                        decimal Valor_ISS_Retido = Valor_Retencao - (objServico.Valor_PIS + objServico.Valor_COFINS + objServico.Valor_INSS + objServico.Valor_IR + objServico.Valor_CSLL);
+
+                        objSqlEdit.Fd("fiou_iss_valor_retido_fonte", Valor_ISS_Retido, SQLEdit.eSQLEdit_DataType.Decimal, 0, false);
 
                         objSqlEdit.Fd("fiou_nsu_date", DateTime.Now, SQLEdit.eSQLEdit_DataType.DateTime, 0, false);
 

@@ -473,13 +473,9 @@ namespace BriveVan.Objetos.Nfse
                     mySQLEdit = new EVRANO.SQLEdit();
                     mySQLEdit.Edit("Fiscal_Document_Out", string.Format("WHERE fiou_pkey = '{0}'", Texto_Sql(objNota_Fiscal.Pkey)), EVRANO.SQLEdit.eType.Alterar);
 
-                    // When INSS was withheld, the ISS withheld-at-source column is zeroed.
-                    // Otherwise it receives the whole Valor_Retencao, which can also include PIS,
-                    // COFINS, IR and CSLL.
-                    if (objServico.Valor_INSS > 0)
-                        mySQLEdit.Fd("fiou_iss_valor_retido_fonte", 0, EVRANO.SQLEdit.eSQLEdit_DataType.Monetario, 0, false);
-                    else
-                        mySQLEdit.Fd("fiou_iss_valor_retido_fonte", Valor_Retencao, EVRANO.SQLEdit.eSQLEdit_DataType.Monetario, 0, false);
+                    // The ISS withheld-at-source column receives Valor_Retencao less PIS, COFINS,
+                    // INSS, IR and CSLL, which leaves the ISS part.
+                    mySQLEdit.Fd("fiou_iss_valor_retido_fonte", Valor_Retencao - (objServico.Valor_PIS + objServico.Valor_COFINS + objServico.Valor_INSS + objServico.Valor_IR + objServico.Valor_CSLL), EVRANO.SQLEdit.eSQLEdit_DataType.Monetario, 0, false);
 
                     // Stamping this date in the same update is what stops a later call from
                     // applying the withholding to the receivables a second time.
