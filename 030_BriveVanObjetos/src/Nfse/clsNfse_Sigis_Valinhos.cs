@@ -82,9 +82,8 @@ namespace BriveVan.Objetos.Nfse
 				objNFSe.Bairro_Destinatario = objNota_Fiscal.Destinatario.Endereco.Bairro;
 				objNFSe.CEP_Destinatario = Texto.Pegar_Numeros(objNota_Fiscal.Destinatario.Endereco.CEP);
 				objNFSe.Cidade_Destinatario = objNota_Fiscal.Destinatario.Endereco.Cidade.Nome;
-				// The state comes from the client's business address, while city and country come
-				// from the recipient address.
-				objNFSe.UF_Destinatario = objNota_Fiscal.Destinatario.Cliente.Endereco_Comercial.Cidade.UF.Sigla;
+				// The state, city and country all come from the recipient address.
+				objNFSe.UF_Destinatario = objNota_Fiscal.Destinatario.Endereco.Cidade.UF.Sigla;
 				objNFSe.Pais_Destinatario = objNota_Fiscal.Destinatario.Endereco.Cidade.Pais.Nome;
 				objNFSe.Fone_Destinatario = objNota_Fiscal.Destinatario.Telefone;
 				objNFSe.Email_Destinatario = objNota_Fiscal.Destinatario.Email_NFe;
