@@ -224,10 +224,10 @@ namespace BriveVan.Objetos.Nfse
 			{
 				if (xNotas_Nota.Name == "NOTA_FISCAL")
 				{
-					// The values are reset per note, but sCodigo is not, so a note without that
-					// tag reuses the previous value.
+					// The values are reset per note.
 					sNumero_Nota = string.Empty;
 					sRPS = string.Empty;
+					sCodigo = string.Empty;
 
 					xNota = xNotas_Nota;
 

@@ -267,10 +267,10 @@ namespace BriveVan.Objetos.Nfse
             {
                 if (Nfes.Name == "NOTA_FISCAL")
                 {
-                    // The number and code are reset for each note. Numero_RPS is not reset, so a
-                    // note without an "rps" element reuses the previous note's value.
+                    // The number, code and RPS are reset for each note.
                     Numero_Nota = string.Empty;
                     Codigo_Autenticacao = string.Empty;
+                    Numero_RPS = string.Empty;
                     XmlNode xNota_Fiscal = Nfes;
 
                     foreach (XmlNode xNota_Fiscal_Child in xNota_Fiscal.ChildNodes)
