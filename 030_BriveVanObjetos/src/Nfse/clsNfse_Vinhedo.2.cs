@@ -171,7 +171,7 @@ namespace BriveVan.Objetos.Nfse
 
                 objNFSe.CEP_Tomador = objNota_Fiscal.Destinatario.Endereco.CEP;
 
-                objNFSe.UF_Tomador = objNota_Fiscal.Destinatario.Cliente.Endereco_Comercial.Cidade.UF.Sigla;
+                objNFSe.UF_Tomador = objNota_Fiscal.Destinatario.Endereco.Cidade.UF.Sigla;
 
                 objNFSe.Email_Tomador = objNota_Fiscal.Destinatario.Email_NFe;
 

@@ -103,7 +103,7 @@ namespace BriveVan.Objetos.Nfse
                 objNfse.Bairro_Tomador = item.Destinatario.Endereco.Bairro;
                 objNfse.Cidade_Tomador_Descricao = item.Destinatario.Endereco.Cidade.Nome;
                 objNfse.CEP_Tomador = item.Destinatario.Endereco.CEP;
-                objNfse.UF_Tomador = item.Destinatario.Cliente.Endereco_Comercial.Cidade.UF.Sigla;
+                objNfse.UF_Tomador = item.Destinatario.Endereco.Cidade.UF.Sigla;
                 objNfse.Email_Tomador = item.Destinatario.Email_NFe;
                 objNfse.Complemento_Tomador = item.Destinatario.Endereco.Complemento;
                 Boolean bTributosEncontrado = false;

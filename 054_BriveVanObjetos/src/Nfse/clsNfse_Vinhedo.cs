@@ -100,7 +100,7 @@ namespace BriveVan.Objetos.Nfse
 				objNFSe.Bairro_Tomador = objNF.Destinatario.Endereco.Bairro;
 				objNFSe.Cidade_Tomador_Descricao = objNF.Destinatario.Endereco.Cidade.Nome;
 				objNFSe.CEP_Tomador = objNF.Destinatario.Endereco.CEP;
-				objNFSe.UF_Tomador = objNF.Destinatario.Cliente.Endereco_Comercial.Cidade.UF.Sigla;
+				objNFSe.UF_Tomador = objNF.Destinatario.Endereco.Cidade.UF.Sigla;
 				objNFSe.Email_Tomador = objNF.Destinatario.Email_NFe;
 				objNFSe.Complemento_Tomador = objNF.Destinatario.Endereco.Complemento;
 				bool Item = false;
