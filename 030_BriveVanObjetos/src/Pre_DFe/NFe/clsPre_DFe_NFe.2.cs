@@ -1082,24 +1082,32 @@ namespace BriveVan.Objetos.Pre_DFe.NFe
                 objPedido_Compra.Carregar();
             }
 
-            // This method has no rollback path; if Resetar_Centros_Custo or any Inserir throws,
-            // the transaction stays open on myConexao and the exception reaches the caller.
-            myConexao.Transacao_Begin();
-
-            // The reset runs inside the transaction, so the old cost centres and the imported ones
-            // are committed together.
-            Resetar_Centros_Custo();
-
-            foreach (clsCentro_Custo_Receita_Rateio objRateio in objPedido_Compra.Centros_Custo_Rateio)
+            // If Resetar_Centros_Custo or any Inserir throws, the transaction is rolled back and
+            // the exception reaches the caller.
+            try
             {
-                clsPre_DFe_NFe_Centro_Custo objRateio_DFe = new clsPre_DFe_NFe_Centro_Custo(mySessao, myConexao);
-                objRateio_DFe.Pre_DFe_NFe = this;
-                objRateio_DFe.Centro_Custo = objRateio.Centro_Custo_Receita;
-                objRateio_DFe.Percentual = objRateio.Percentual_Rateio;
-                objRateio_DFe.Inserir();
-            }
+                myConexao.Transacao_Begin();
 
-            myConexao.Transacao_Commit(false);
+                // The reset runs inside the transaction, so the old cost centres and the imported ones
+                // are committed together.
+                Resetar_Centros_Custo();
+
+                foreach (clsCentro_Custo_Receita_Rateio objRateio in objPedido_Compra.Centros_Custo_Rateio)
+                {
+                    clsPre_DFe_NFe_Centro_Custo objRateio_DFe = new clsPre_DFe_NFe_Centro_Custo(mySessao, myConexao);
+                    objRateio_DFe.Pre_DFe_NFe = this;
+                    objRateio_DFe.Centro_Custo = objRateio.Centro_Custo_Receita;
+                    objRateio_DFe.Percentual = objRateio.Percentual_Rateio;
+                    objRateio_DFe.Inserir();
+                }
+
+                myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         /// <summary>
