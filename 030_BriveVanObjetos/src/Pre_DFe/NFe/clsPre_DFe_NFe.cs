@@ -991,17 +991,25 @@ namespace BriveVan.Objetos.Pre_DFe.NFe
             }
             // Clears this record's cost centres, then copies each allocation of the order, with
             // its percentage, within one transaction on this connection.
-            myConexao.Transacao_Begin();
-            Resetar_Centros_Custo();
-            foreach (clsCentro_Custo_Receita_Rateio objCentro_Custo_Receita_Rateio in objPedido_Compra.Centros_Custo_Rateio)
+            try
             {
-                clsPre_DFe_NFe_Centro_Custo objCentro_Custo_Rateio = new clsPre_DFe_NFe_Centro_Custo(mySessao, myConexao);
-                objCentro_Custo_Rateio.Pre_DFe_NFe = this;
-                objCentro_Custo_Rateio.Centro_Custo = objCentro_Custo_Receita_Rateio.Centro_Custo_Receita;
-                objCentro_Custo_Rateio.Percentual = objCentro_Custo_Receita_Rateio.Percentual_Rateio;
-                objCentro_Custo_Rateio.Inserir();
+                myConexao.Transacao_Begin();
+                Resetar_Centros_Custo();
+                foreach (clsCentro_Custo_Receita_Rateio objCentro_Custo_Receita_Rateio in objPedido_Compra.Centros_Custo_Rateio)
+                {
+                    clsPre_DFe_NFe_Centro_Custo objCentro_Custo_Rateio = new clsPre_DFe_NFe_Centro_Custo(mySessao, myConexao);
+                    objCentro_Custo_Rateio.Pre_DFe_NFe = this;
+                    objCentro_Custo_Rateio.Centro_Custo = objCentro_Custo_Receita_Rateio.Centro_Custo_Receita;
+                    objCentro_Custo_Rateio.Percentual = objCentro_Custo_Receita_Rateio.Percentual_Rateio;
+                    objCentro_Custo_Rateio.Inserir();
+                }
+                myConexao.Transacao_Commit(false);
             }
-            myConexao.Transacao_Commit(false);
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         public void Importar_Parametros_de_Pedido_de_Compra_Tipo_Coleta(clsPedido_Compra objPedido_Compra)

@@ -798,19 +798,27 @@ namespace BriveVan.Objetos.Pre_DFe.NFe
             }
             // The reset and the inserts share one transaction, so the old cost-centre split and
             // the imported one are never stored together.
-            myConexao.Transacao_Begin();
-            Resetar_Centros_Custo();
-            // Each split line of the order becomes one cost-centre row here, keeping the order's
-            // centre and percentage.
-            foreach (clsCentro_Custo_Receita_Rateio objRateio in objPedido_Compra.Centros_Custo_Rateio)
+            try
             {
-                var objDestino = new clsPre_DFe_NFe_Centro_Custo(mySessao, myConexao);
-                objDestino.Pre_DFe_NFe = this;
-                objDestino.Centro_Custo = objRateio.Centro_Custo_Receita;
-                objDestino.Percentual = objRateio.Percentual_Rateio;
-                objDestino.Inserir();
+                myConexao.Transacao_Begin();
+                Resetar_Centros_Custo();
+                // Each split line of the order becomes one cost-centre row here, keeping the order's
+                // centre and percentage.
+                foreach (clsCentro_Custo_Receita_Rateio objRateio in objPedido_Compra.Centros_Custo_Rateio)
+                {
+                    var objDestino = new clsPre_DFe_NFe_Centro_Custo(mySessao, myConexao);
+                    objDestino.Pre_DFe_NFe = this;
+                    objDestino.Centro_Custo = objRateio.Centro_Custo_Receita;
+                    objDestino.Percentual = objRateio.Percentual_Rateio;
+                    objDestino.Inserir();
+                }
+                myConexao.Transacao_Commit();
             }
-            myConexao.Transacao_Commit();
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
         //-----------------------------------------------------------------------------
         public void Importar_Parametros_de_Pedido_de_Compra_Tipo_Coleta(clsPedido_Compra objPedido_Compra)
