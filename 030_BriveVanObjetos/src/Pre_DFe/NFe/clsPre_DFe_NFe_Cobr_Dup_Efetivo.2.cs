@@ -192,9 +192,9 @@ namespace BriveVan.Objetos.Pre_DFe.NFe
             cQry.Adicionar_Parametro("@pdnfe_dupef_pdnfe_id", System.Data.SqlDbType.Int, myPdnfe_dupef_pdnfe_id, false);
             cQry.Adicionar_Parametro("@pdnfe_dupef_vencimento", System.Data.SqlDbType.DateTime, Vencimento, false);
             cQry.Adicionar_Parametro("@pdnfe_dupef_valor", System.Data.SqlDbType.Money, Valor, false);
-            // This checks the cached field and doesn't trigger a load. A payment-type key read by
-            // Carregar but never materialised is sent as NULL.
-            if (myTipo_Pagamento != null)
+            // This reads through the property, which may load the payment type from the database
+            // first. Any key that resolves to an object is sent, and an empty key sends NULL.
+            if (Tipo_Pagamento != null)
                 cQry.Adicionar_Parametro("@pdnfe_dupef_acpa_fkey", System.Data.SqlDbType.Char, myPdnfe_dupef_acpa_fkey, false);
             else
                 cQry.Adicionar_Parametro("@pdnfe_dupef_acpa_fkey", System.Data.SqlDbType.Char, DBNull.Value, false);

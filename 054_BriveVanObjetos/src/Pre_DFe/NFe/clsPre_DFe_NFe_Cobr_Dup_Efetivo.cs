@@ -252,9 +252,9 @@ namespace BriveVan.Objetos.Pre_DFe.NFe
 			// datetime range of 1753-01-01, so it must be set before inserting.
 			sp.Adicionar_Parametro("@pdnfe_dupef_vencimento", SqlDbType.DateTime, Vencimento);
 			sp.Adicionar_Parametro("@pdnfe_dupef_valor", SqlDbType.Money, Valor);
-            // Checks the cached field, not the property; a payment type known only by key, as
-            // after Carregar, is sent as NULL.
-            if (myTipo_Pagamento != null)
+            // Reads through the property, so a payment type known only by key, as after
+            // Carregar, is loaded and its key is sent.
+            if (this.Tipo_Pagamento != null)
                 sp.Adicionar_Parametro("@pdnfe_dupef_acpa_fkey", SqlDbType.Char, myPdnfe_dupef_acpa_fkey);
             else
                 sp.Adicionar_Parametro("@pdnfe_dupef_acpa_fkey", SqlDbType.Char, DBNull.Value);
