@@ -211,9 +211,9 @@ namespace BriveVan.Objetos.Pre_DFe.NFe
             objSP.Adicionar_Parametro("@pdnfe_dupef_vencimento", SqlDbType.DateTime, Vencimento);
             // SQL money keeps four decimal places.
             objSP.Adicionar_Parametro("@pdnfe_dupef_valor", SqlDbType.Money, Valor);
-            // Only the cached field is tested, so no load runs here. A payment type known only by
-            // its key is sent as NULL.
-            if (myTipo_Pagamento != null)
+            // The property is read here, so a payment type known only by its key is loaded and
+            // its key is sent.
+            if (Tipo_Pagamento != null)
                 objSP.Adicionar_Parametro("@pdnfe_dupef_acpa_fkey", SqlDbType.Char, myPdnfe_dupef_acpa_fkey);
             else
                 objSP.Adicionar_Parametro("@pdnfe_dupef_acpa_fkey", SqlDbType.Char, DBNull.Value);
