@@ -265,10 +265,10 @@ namespace BriveVan.Objetos.Pre_DFe.NFe
             objSP.Adicionar_Parametro("@pdnfe_det_sped_cofins_credito_valor", System.Data.SqlDbType.Money, COFINS_Credito_Valor, false);
 
 
-            // The suffix key comes from the cached object, not the stored key; a key read by
-            // Carregar but never loaded through the property is sent as DBNull.
-            if (myTipo_Movimento_Sufixo != null)
-                objSP.Adicionar_Parametro("@pdnfe_det_sped_mttsf_id", System.Data.SqlDbType.Int, myTipo_Movimento_Sufixo.ID, false);
+            // The suffix key comes from the stored key, so a key read by Carregar is kept even
+            // when the object was never loaded through the property; an empty key is sent as DBNull.
+            if (!string.IsNullOrWhiteSpace(myPdnfe_det_sped_mttsf_id))
+                objSP.Adicionar_Parametro("@pdnfe_det_sped_mttsf_id", System.Data.SqlDbType.Int, myPdnfe_det_sped_mttsf_id, false);
             else
                 objSP.Adicionar_Parametro("@pdnfe_det_sped_mttsf_id", System.Data.SqlDbType.Int, DBNull.Value, false);
 
