@@ -172,8 +172,8 @@ namespace BriveVan.Objetos.Pre_DFe.NFe
             this.tpAmb = dsQry.Tables[0].Rows[0]["pdnfe_infProt_tpAmb"].ToString();
             this.verAplic = dsQry.Tables[0].Rows[0]["pdnfe_infProt_verAplic"].ToString();
             this.chNFe = dsQry.Tables[0].Rows[0]["pdnfe_infProt_chNFe"].ToString();
-            // dhRecbto has no DBNull check, so a null column throws here.
-            this.dhRecbto = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pdnfe_infProt_dhRecbto"]);
+            // A null dhRecbto column is loaded as DateTime.MinValue.
+            this.dhRecbto = dsQry.Tables[0].Rows[0]["pdnfe_infProt_dhRecbto"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pdnfe_infProt_dhRecbto"]);
             this.nProt = dsQry.Tables[0].Rows[0]["pdnfe_infProt_nProt"].ToString();
             this.digVal = dsQry.Tables[0].Rows[0]["pdnfe_infProt_digVal"].ToString();
             this.cStat = dsQry.Tables[0].Rows[0]["pdnfe_infProt_cStat"].ToString();
@@ -197,9 +197,9 @@ namespace BriveVan.Objetos.Pre_DFe.NFe
             objDB.Adicionar_Parametro("@pdnfe_infProt_tpAmb", SqlDbType.VarChar, this.tpAmb);
             objDB.Adicionar_Parametro("@pdnfe_infProt_verAplic", SqlDbType.VarChar, this.verAplic);
             objDB.Adicionar_Parametro("@pdnfe_infProt_chNFe", SqlDbType.VarChar, this.chNFe);
-            // dhRecbto is always sent, even when it still holds DateTime.MinValue. Nothing here
-            // maps MinValue to NULL the way the IDE class does.
-            objDB.Adicionar_Parametro("@pdnfe_infProt_dhRecbto", SqlDbType.DateTime, this.dhRecbto);
+            // dhRecbto is sent as NULL while it still holds DateTime.MinValue, the way the IDE
+            // class does.
+            objDB.Adicionar_Parametro("@pdnfe_infProt_dhRecbto", SqlDbType.DateTime, this.dhRecbto == DateTime.MinValue ? (object)DBNull.Value : this.dhRecbto);
             objDB.Adicionar_Parametro("@pdnfe_infProt_nProt", SqlDbType.VarChar, this.nProt);
             objDB.Adicionar_Parametro("@pdnfe_infProt_digVal", SqlDbType.VarChar, this.digVal);
             objDB.Adicionar_Parametro("@pdnfe_infProt_cStat", SqlDbType.VarChar, this.cStat);

@@ -110,9 +110,9 @@ namespace BriveVan.Objetos.Pre_DFe.NFe
             // Drops any cached parent so the next read of Pre_DFe_NFe reloads the one matching the
             // id just loaded.
             myPre_DFe_NFe = null;
-			// Text columns that are DBNull become empty strings through ToString, but a DBNull
-			// receipt time makes Convert.ToDateTime throw.
-			tpAmb = dsQry.Tables[0].Rows[0]["pdnfe_infProt_tpAmb"].ToString();			verAplic = dsQry.Tables[0].Rows[0]["pdnfe_infProt_verAplic"].ToString();			chNFe = dsQry.Tables[0].Rows[0]["pdnfe_infProt_chNFe"].ToString();			dhRecbto = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pdnfe_infProt_dhRecbto"]);			nProt = dsQry.Tables[0].Rows[0]["pdnfe_infProt_nProt"].ToString();			digVal = dsQry.Tables[0].Rows[0]["pdnfe_infProt_digVal"].ToString();			cStat = dsQry.Tables[0].Rows[0]["pdnfe_infProt_cStat"].ToString();			xMotivo = dsQry.Tables[0].Rows[0]["pdnfe_infProt_xMotivo"].ToString();		}
+			// Text columns that are DBNull become empty strings through ToString, and a DBNull
+			// receipt time becomes DateTime.MinValue.
+			tpAmb = dsQry.Tables[0].Rows[0]["pdnfe_infProt_tpAmb"].ToString();			verAplic = dsQry.Tables[0].Rows[0]["pdnfe_infProt_verAplic"].ToString();			chNFe = dsQry.Tables[0].Rows[0]["pdnfe_infProt_chNFe"].ToString();			dhRecbto = dsQry.Tables[0].Rows[0]["pdnfe_infProt_dhRecbto"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pdnfe_infProt_dhRecbto"]);			nProt = dsQry.Tables[0].Rows[0]["pdnfe_infProt_nProt"].ToString();			digVal = dsQry.Tables[0].Rows[0]["pdnfe_infProt_digVal"].ToString();			cStat = dsQry.Tables[0].Rows[0]["pdnfe_infProt_cStat"].ToString();			xMotivo = dsQry.Tables[0].Rows[0]["pdnfe_infProt_xMotivo"].ToString();		}
 
 		private void Salvar()
 		{
@@ -128,7 +128,7 @@ namespace BriveVan.Objetos.Pre_DFe.NFe
 
 			Stored_Procedure clsStored_Procedure = new Stored_Procedure("sp_clsPre_DFe_NFe_infProt_Inserir");
 				clsStored_Procedure.Adicionar_Parametro("@pdnfe_infProt_pdnfe_id", SqlDbType.Int, myPdnfe_infProt_pdnfe_id, false);
-			clsStored_Procedure.Adicionar_Parametro("@pdnfe_infProt_tpAmb", SqlDbType.VarChar, tpAmb, false);			clsStored_Procedure.Adicionar_Parametro("@pdnfe_infProt_verAplic", SqlDbType.VarChar, verAplic, false);			clsStored_Procedure.Adicionar_Parametro("@pdnfe_infProt_chNFe", SqlDbType.VarChar, chNFe, false);			clsStored_Procedure.Adicionar_Parametro("@pdnfe_infProt_dhRecbto", SqlDbType.DateTime, dhRecbto, false);			clsStored_Procedure.Adicionar_Parametro("@pdnfe_infProt_nProt", SqlDbType.VarChar, nProt, false);			clsStored_Procedure.Adicionar_Parametro("@pdnfe_infProt_digVal", SqlDbType.VarChar, digVal, false);			clsStored_Procedure.Adicionar_Parametro("@pdnfe_infProt_cStat", SqlDbType.VarChar, cStat, false);			clsStored_Procedure.Adicionar_Parametro("@pdnfe_infProt_xMotivo", SqlDbType.VarChar, xMotivo, false);	
+			clsStored_Procedure.Adicionar_Parametro("@pdnfe_infProt_tpAmb", SqlDbType.VarChar, tpAmb, false);			clsStored_Procedure.Adicionar_Parametro("@pdnfe_infProt_verAplic", SqlDbType.VarChar, verAplic, false);			clsStored_Procedure.Adicionar_Parametro("@pdnfe_infProt_chNFe", SqlDbType.VarChar, chNFe, false);			clsStored_Procedure.Adicionar_Parametro("@pdnfe_infProt_dhRecbto", SqlDbType.DateTime, dhRecbto == DateTime.MinValue ? (object)DBNull.Value : dhRecbto, false);			clsStored_Procedure.Adicionar_Parametro("@pdnfe_infProt_nProt", SqlDbType.VarChar, nProt, false);			clsStored_Procedure.Adicionar_Parametro("@pdnfe_infProt_digVal", SqlDbType.VarChar, digVal, false);			clsStored_Procedure.Adicionar_Parametro("@pdnfe_infProt_cStat", SqlDbType.VarChar, cStat, false);			clsStored_Procedure.Adicionar_Parametro("@pdnfe_infProt_xMotivo", SqlDbType.VarChar, xMotivo, false);	
 
 			try
 			{
