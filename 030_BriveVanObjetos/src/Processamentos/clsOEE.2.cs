@@ -329,15 +329,16 @@ namespace BriveVan.Objetos.Processamentos
                     else
                     {
                         // The record falls after today's shift has ended. It goes to today's shift
-                        // or the next scheduled one, whichever is nearer in minutes, and a tie
-                        // again favours the later shift.
-                        int iMus_Inicio = (int)dApontamento.Subtract(dTurno_Atual_Fim).TotalMinutes;
+                        // (or the earlier shift when today has none) or the next scheduled one,
+                        // whichever is nearer in minutes, and a tie again favours the later shift.
+                        bool bSem_Turno_Atual = sTurno_Atual_Pkey == String.Empty;
+                        int iMus_Inicio = (int)dApontamento.Subtract(bSem_Turno_Atual ? dTurno_Anterior_Fim : dTurno_Atual_Fim).TotalMinutes;
                         int iMus_Fim = (int)dTurno_Proximo_Inicio.Subtract(dApontamento).TotalMinutes;
 
                         if (iMus_Inicio < iMus_Fim)
                         {
-                            objDetalhe_Apontamento_Turno.Data_Inicio = dTurno_Atual_Inicio;
-                            objDetalhe_Apontamento_Turno.Turno_Pkey = sTurno_Atual_Pkey;
+                            objDetalhe_Apontamento_Turno.Data_Inicio = bSem_Turno_Atual ? dTurno_Anterior_Inicio : dTurno_Atual_Inicio;
+                            objDetalhe_Apontamento_Turno.Turno_Pkey = bSem_Turno_Atual ? sTurno_Anterior_Pkey : sTurno_Atual_Pkey;
                         }
                         else
                         {

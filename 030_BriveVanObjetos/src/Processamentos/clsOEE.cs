@@ -352,7 +352,9 @@ namespace BriveVan.Objetos.Processamentos
                 //   ZERO É INÍCIO DO TURNO
                 //   NEGATIVO SIGNIFICA QUE FIM DO TUROM ANTERIOR É MENOR QUE O APONTAMENTO, EXEMPLO: FIM DO TURNO FOI ÀS 23:35 E O APONTAMENTO FOI ÀS 21:15, DIFERENÇA = -140
                 //   POSITIVO SIGNIFICA QUE INÍCIO DO TURNO É MENOR QUE APONTAMENTO, EXEMPLO: INÍCIO DO TURNO FOI ÀS 23:35 E APONTAMENTO FOI ÀS 21:15, DIFERENÇA = 140
-                int iAtual = (int)dData_Apontamento.Subtract(dTurno_Atual_Fim).TotalMinutes;       //---Resultado irá variar, ou dará "positivo" para passado e futuro.
+                // With no current shift on the record's weekday, the previous shift stands in for it.
+                bool bSem_Turno_Atual = sTurno_Atual_Pkey == string.Empty;
+                int iAtual = (int)dData_Apontamento.Subtract(bSem_Turno_Atual ? dTurno_Anterior_Fim : dTurno_Atual_Fim).TotalMinutes;       //---Resultado irá variar, ou dará "positivo" para passado e futuro.
                 // Example: current end 06:00, next start 14:00 and a record at 11:00 give 300
                 // against 180, so the next shift is picked.
                 int iProximo = (int)dTurno_Proximo_Inicio.Subtract(dData_Apontamento).TotalMinutes;//---Resultado irá variar, ou dará "positivo" para passado e futuro.
@@ -360,8 +362,8 @@ namespace BriveVan.Objetos.Processamentos
                 // A tie goes to the next shift.
                 if (iAtual < iProximo)
                 {
-                    objDetalhe_Apontamento_Turno.Data_Inicio = dTurno_Atual_Inicio;
-                    objDetalhe_Apontamento_Turno.Turno_Pkey = sTurno_Atual_Pkey;
+                    objDetalhe_Apontamento_Turno.Data_Inicio = bSem_Turno_Atual ? dTurno_Anterior_Inicio : dTurno_Atual_Inicio;
+                    objDetalhe_Apontamento_Turno.Turno_Pkey = bSem_Turno_Atual ? sTurno_Anterior_Pkey : sTurno_Atual_Pkey;
                 }
                 else
                 {
