@@ -219,8 +219,7 @@ namespace BriveVan.Objetos.Repositorio
             if (string.IsNullOrWhiteSpace(Caminho_Origem) && Dado_Tipo == eDado_Tipo.Base64)
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("Caminho_Origem"));
 
-            // Checks the id, yet myArquivo.ID is read below, so the object itself must also be
-            // set.
+            // Checks the id, which is what is read below.
             if (string.IsNullOrWhiteSpace(myArqui_id))
             {
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("Arquivo"));
@@ -228,7 +227,7 @@ namespace BriveVan.Objetos.Repositorio
 
             Stored_Procedure objSP = new Stored_Procedure("_sp_clsArquivo_Meta_Dados_Inserir");
 
-            objSP.Adicionar_Parametro("@arqmt_arqui_id", SqlDbType.UniqueIdentifier, Guid.Parse(myArquivo.ID));
+            objSP.Adicionar_Parametro("@arqmt_arqui_id", SqlDbType.UniqueIdentifier, Guid.Parse(myArqui_id));
             objSP.Adicionar_Parametro("@arqmt_data_criacao", SqlDbType.DateTime, Data_Criacao);
             objSP.Adicionar_Parametro("@arqmt_data_alteracao", SqlDbType.DateTime, Data_Alteracao);
             objSP.Adicionar_Parametro("@arqmt_oculto", SqlDbType.Bit, Oculto);
@@ -271,8 +270,8 @@ namespace BriveVan.Objetos.Repositorio
         /// </summary>
         public bool Carregar(int Revisao, eTipo_Carregamento Tipo_Carregamento = eTipo_Carregamento.Completo)
         {
-            // Needs the cached object, not only myArqui_id, since its ID goes into the query.
-            if (myArquivo == null)
+            // Needs myArqui_id, since it goes into the query.
+            if (string.IsNullOrWhiteSpace(myArqui_id))
             {
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("Arquivo"));
             }
@@ -293,7 +292,7 @@ namespace BriveVan.Objetos.Repositorio
 
             Stored_Procedure objSP = new Stored_Procedure(sSP);
 
-            objSP.Adicionar_Parametro("@arqmt_arqui_id", SqlDbType.UniqueIdentifier, Guid.Parse(myArquivo.ID));
+            objSP.Adicionar_Parametro("@arqmt_arqui_id", SqlDbType.UniqueIdentifier, Guid.Parse(myArqui_id));
             objSP.Adicionar_Parametro("@arqmt_revisao", SqlDbType.Int, Revisao);
 
             try
@@ -456,9 +455,8 @@ namespace BriveVan.Objetos.Repositorio
                 objSP.Adicionar_Parametro("@arqmt_dado_base64", SqlDbType.VarChar, DBNull.Value);
                 objSP.Adicionar_Parametro("@arqmt_dado_html", SqlDbType.VarChar, DBNull.Value);
                 objSP.Adicionar_Parametro("@arqmt_dado_xml", SqlDbType.Xml, DBNull.Value);
-                // The Image object is passed as is, unlike Upload_Thumbnail, which converts it to
-                // JPEG bytes first.
-                objSP.Adicionar_Parametro("@arqmt_dado_image", SqlDbType.Image, objImage);
+                // The Image object is converted to JPEG bytes first, as in Upload_Thumbnail.
+                objSP.Adicionar_Parametro("@arqmt_dado_image", SqlDbType.Image, Imagens.Converter(objImage, ImageFormat.Jpeg));
             }
 
             // No try/catch here, so database errors reach the caller untranslated.

@@ -221,7 +221,7 @@ namespace BriveVan.Objetos.Repositorio
             Stored_Procedure spInserir_Arquivo_Meta_Dados = new Stored_Procedure("_sp_clsArquivo_Meta_Dados_Inserir");
             // Guid.Parse throws FormatException for an ID that is not a GUID, and it runs before
             // the try block, so the error is not translated.
-            spInserir_Arquivo_Meta_Dados.Adicionar_Parametro("@arqmt_arqui_id", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(myArquivo.ID), false);
+            spInserir_Arquivo_Meta_Dados.Adicionar_Parametro("@arqmt_arqui_id", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(myArqui_id), false);
             spInserir_Arquivo_Meta_Dados.Adicionar_Parametro("@arqmt_data_criacao", System.Data.SqlDbType.DateTime, Data_Criacao, false);
             spInserir_Arquivo_Meta_Dados.Adicionar_Parametro("@arqmt_data_alteracao", System.Data.SqlDbType.DateTime, Data_Alteracao, false);
             spInserir_Arquivo_Meta_Dados.Adicionar_Parametro("@arqmt_oculto", System.Data.SqlDbType.Bit, Oculto, false);
@@ -263,7 +263,7 @@ namespace BriveVan.Objetos.Repositorio
         /// </summary>
         public bool Carregar(int Revisao, eTipo_Carregamento Tipo_Carregamento = eTipo_Carregamento.Completo)
         {
-            if (myArquivo == null)
+            if (string.IsNullOrWhiteSpace(myArqui_id))
             {
                 throw Erros.Traduzir_Erro(new CALTARIX.Exceptions.CampoNaoPreenchido_Exception("Arquivo"));
             }
@@ -282,7 +282,7 @@ namespace BriveVan.Objetos.Repositorio
             }
 
             Stored_Procedure spCarregar_Arquivo_Meta_Dados = new Stored_Procedure(sSP);
-            spCarregar_Arquivo_Meta_Dados.Adicionar_Parametro("@arqmt_arqui_id", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(myArquivo.ID), false);
+            spCarregar_Arquivo_Meta_Dados.Adicionar_Parametro("@arqmt_arqui_id", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(myArqui_id), false);
             spCarregar_Arquivo_Meta_Dados.Adicionar_Parametro("@arqmt_revisao", System.Data.SqlDbType.Int, Revisao, false);
 
             try
@@ -436,7 +436,7 @@ namespace BriveVan.Objetos.Repositorio
                 spUpload_Dados.Adicionar_Parametro("@arqmt_dado_base64", System.Data.SqlDbType.VarChar, DBNull.Value, false);
                 spUpload_Dados.Adicionar_Parametro("@arqmt_dado_html", System.Data.SqlDbType.VarChar, DBNull.Value, false);
                 spUpload_Dados.Adicionar_Parametro("@arqmt_dado_xml", System.Data.SqlDbType.Xml, DBNull.Value, false);
-                spUpload_Dados.Adicionar_Parametro("@arqmt_dado_image", System.Data.SqlDbType.Image, objImage, false);
+                spUpload_Dados.Adicionar_Parametro("@arqmt_dado_image", System.Data.SqlDbType.Image, Imagens.Converter(objImage, System.Drawing.Imaging.ImageFormat.Jpeg), false);
             }
 
             myConexao.Executar_Stored_Procedure(spUpload_Dados);
