@@ -206,7 +206,7 @@ namespace BriveVan.Objetos.Repositorio
             var oSp = new CALTARIX.Stored_Procedure("_sp_clsArquivo_Meta_Dados_Inserir");
 
             // Guid.Parse throws FormatException when the file ID is not a GUID.
-            oSp.Adicionar_Parametro("@arqmt_arqui_id",              System.Data.SqlDbType.UniqueIdentifier,     Guid.Parse(myArquivo.ID));
+            oSp.Adicionar_Parametro("@arqmt_arqui_id",              System.Data.SqlDbType.UniqueIdentifier,     Guid.Parse(myArqui_id));
             oSp.Adicionar_Parametro("@arqmt_data_criacao",          System.Data.SqlDbType.DateTime,             Data_Criacao);
             oSp.Adicionar_Parametro("@arqmt_data_alteracao",        System.Data.SqlDbType.DateTime,             Data_Alteracao);
             oSp.Adicionar_Parametro("@arqmt_oculto",                System.Data.SqlDbType.Bit,                  Oculto);
@@ -252,9 +252,8 @@ namespace BriveVan.Objetos.Repositorio
         /// <param name="Tipo_Carregamento">Define se os campos com BLOBs (dados e thumbnail) serão carregados</param>
         public bool Carregar(int Revisao, eTipo_Carregamento Tipo_Carregamento = eTipo_Carregamento.Completo)
         {
-            // Requires the cached file object, because a file id on its own does not pass this
-            // check.
-            if (myArquivo == null) { throw CALTARIX.Exceptions.Erros.Traduzir_Erro(new CALTARIX.Exceptions.CampoNaoPreenchido_Exception("Arquivo")); }
+            // Requires the file id, which goes into the query.
+            if (myArqui_id.IsNullOrWhiteSpace()) { throw CALTARIX.Exceptions.Erros.Traduzir_Erro(new CALTARIX.Exceptions.CampoNaoPreenchido_Exception("Arquivo")); }
 
             string oStoredProcedure = string.Empty;
 
@@ -271,7 +270,7 @@ namespace BriveVan.Objetos.Repositorio
 
             var oSp = new CALTARIX.Stored_Procedure(oStoredProcedure);
 
-            oSp.Adicionar_Parametro("@arqmt_arqui_id",               System.Data.SqlDbType.UniqueIdentifier,    Guid.Parse(myArquivo.ID));
+            oSp.Adicionar_Parametro("@arqmt_arqui_id",               System.Data.SqlDbType.UniqueIdentifier,    Guid.Parse(myArqui_id));
             oSp.Adicionar_Parametro("@arqmt_revisao",                System.Data.SqlDbType.Int,                 Revisao);
             
             try
@@ -412,7 +411,7 @@ namespace BriveVan.Objetos.Repositorio
                 oSp.Adicionar_Parametro("@arqmt_dado_base64",       System.Data.SqlDbType.VarChar,               DBNull.Value);
                 oSp.Adicionar_Parametro("@arqmt_dado_html",         System.Data.SqlDbType.VarChar,               DBNull.Value);
                 oSp.Adicionar_Parametro("@arqmt_dado_xml",          System.Data.SqlDbType.Xml,                   DBNull.Value);
-                oSp.Adicionar_Parametro("@arqmt_dado_image",        System.Data.SqlDbType.Image,                 objImage);
+                oSp.Adicionar_Parametro("@arqmt_dado_image",        System.Data.SqlDbType.Image,                 CALTARIX.Funcoes.Imagens.Converter(objImage, System.Drawing.Imaging.ImageFormat.Png));
             }
 
             myConexao.Executar_Stored_Procedure(oSp);
