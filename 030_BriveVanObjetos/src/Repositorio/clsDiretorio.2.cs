@@ -61,9 +61,9 @@ namespace BriveVan.Objetos.Repositorio
             {
                 myDiretorio_Pai = value;
 
-                // Null parent leaves the id null, and the getter's string.Empty check treats null
-                // as set.
-                myDiret_pai_diret_id = myDiretorio_Pai?.ID;
+                // Null parent stores an empty id, which the getter's string.Empty check treats
+                // as no parent.
+                myDiret_pai_diret_id = myDiretorio_Pai?.ID ?? string.Empty;
             }
         }
 
