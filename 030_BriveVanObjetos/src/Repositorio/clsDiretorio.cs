@@ -34,7 +34,7 @@ namespace BriveVan.Objetos.Repositorio
         {
             get
             {
-                if (myDiretorio_Pai == null && myDiret_pai_diret_id != String.Empty)
+                if (myDiretorio_Pai == null && !String.IsNullOrEmpty(myDiret_pai_diret_id))
                 {
 
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
