@@ -63,9 +63,9 @@ namespace BriveVan.Objetos.Repositorio
             set
             {
                 this.mySessao_Criacao = value;
-                // Keeps the ID in step with the object; assigning null makes the ID null, not
-                // empty, so the getter's empty-string check still passes afterwards.
-                this.Sessao_Criacao_ID = this.mySessao_Criacao?.ID;
+                // Keeps the ID in step with the object; assigning null makes the ID empty, so the
+                // getter leaves the property null afterwards.
+                this.Sessao_Criacao_ID = this.mySessao_Criacao?.ID ?? string.Empty;
             }
         }
         private clsSessao mySessao_Criacao = null;
@@ -97,7 +97,7 @@ namespace BriveVan.Objetos.Repositorio
             set
             {
                 this.mySessao_Alteracao = value;
-                this.Sessao_Alteracao_ID = this.mySessao_Alteracao?.ID;
+                this.Sessao_Alteracao_ID = this.mySessao_Alteracao?.ID ?? string.Empty;
             }
         }
         private clsSessao mySessao_Alteracao = null;
@@ -277,7 +277,7 @@ namespace BriveVan.Objetos.Repositorio
             Stored_Procedure objStored_Procedure = new Stored_Procedure("sp_clsRepositorio_Local_Excluir_Acesso_Usuario");
             objStored_Procedure.Adicionar_Parametro("@passphrase", System.Data.SqlDbType.VarChar, this.ID.ToString());
             objStored_Procedure.Adicionar_Parametro("@cuse_pkey", System.Data.SqlDbType.Char, objUsuario.ID);
-            objStored_Procedure.Adicionar_Parametro("@dashb_id", System.Data.SqlDbType.Int, this.ID);
+            objStored_Procedure.Adicionar_Parametro("@rpool_id", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(this.ID));
 
             this.myConexao.Executar_Stored_Procedure(objStored_Procedure);
         }
@@ -286,7 +286,7 @@ namespace BriveVan.Objetos.Repositorio
             Stored_Procedure objStored_Procedure = new Stored_Procedure("sp_clsRepositorio_Local_Excluir_Acesso_Grupo");
             objStored_Procedure.Adicionar_Parametro("@passphrase", System.Data.SqlDbType.VarChar, this.ID.ToString());
             objStored_Procedure.Adicionar_Parametro("@cgrp_pkey", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(objGrupo.ID));
-            objStored_Procedure.Adicionar_Parametro("@dashb_id", System.Data.SqlDbType.Int, this.ID);
+            objStored_Procedure.Adicionar_Parametro("@rpool_id", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(this.ID));
 
             this.myConexao.Executar_Stored_Procedure(objStored_Procedure);
         }

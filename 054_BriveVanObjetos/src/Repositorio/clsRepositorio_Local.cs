@@ -63,11 +63,11 @@ namespace BriveVan.Objetos.Repositorio
                 }
                 return mySessao_Criacao;
             }
-            // Assigning null also sets the ID to null, which wipes any ID already held.
+            // Assigning null also sets the ID to empty, which wipes any ID already held.
             set
             {
                 mySessao_Criacao=value;
-                Sessao_Criacao_ID = mySessao_Criacao?.ID;
+                Sessao_Criacao_ID = mySessao_Criacao?.ID ?? string.Empty;
             }
         }
 		private string Sessao_Alteracao_ID { get; set; } = string.Empty;
@@ -97,7 +97,7 @@ namespace BriveVan.Objetos.Repositorio
             set
             {
                 mySessao_Alteracao = value;
-                Sessao_Alteracao_ID = mySessao_Alteracao?.ID;
+                Sessao_Alteracao_ID = mySessao_Alteracao?.ID ?? string.Empty;
             }
         }
         public clsRepositorio_Local(BriveVan.Objetos.clsSessao objSessao) : base(objSessao) { }
@@ -281,7 +281,7 @@ namespace BriveVan.Objetos.Repositorio
 
             Stored.Adicionar_Parametro("@passphrase", SqlDbType.VarChar, ID.ToString(), false);
             Stored.Adicionar_Parametro("@cuse_pkey", SqlDbType.Char, objUsuario.ID, false);
-            Stored.Adicionar_Parametro("@dashb_id", SqlDbType.Int, this.ID, false);
+            Stored.Adicionar_Parametro("@rpool_id", SqlDbType.UniqueIdentifier, Guid.Parse(ID), false);
 
             myConexao.Executar_Stored_Procedure(Stored);
         }
@@ -292,7 +292,7 @@ namespace BriveVan.Objetos.Repositorio
 
             Stored.Adicionar_Parametro("@passphrase", SqlDbType.VarChar, ID.ToString(), false);
             Stored.Adicionar_Parametro("@cgrp_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(objGrupo.ID), false);
-            Stored.Adicionar_Parametro("@dashb_id", SqlDbType.Int, ID, false);
+            Stored.Adicionar_Parametro("@rpool_id", SqlDbType.UniqueIdentifier, Guid.Parse(ID), false);
 
             myConexao.Executar_Stored_Procedure(Stored);
         }
