@@ -117,9 +117,9 @@ namespace BriveVan.Objetos.SAT
                         objXML_Impostos.ICMS00CST = objItem.CST_ICMS.ID;
                         if (objItem.CST_ICMS.ID == "20")
                         {
-                            // Same derivation as clsSAT: ICMS 18.00 on 100.00 gives 0.18 and then
-                            // 18.00. A zero total throws.
-                            objXML_Impostos.ICMS00pICMS = Math.Round(objItem.ICMS_Valor / objItem.Total_Produto_Servico,2 ) * 100.0M;
+                            // Derived rate: ICMS 18.00 on 100.00 gives 18.00, and 4.50 on 100.00
+                            // gives 4.50. A zero total throws.
+                            objXML_Impostos.ICMS00pICMS = Math.Round(objItem.ICMS_Valor / objItem.Total_Produto_Servico * 100.0M, 2);
 
                         }
                         else
@@ -209,7 +209,7 @@ namespace BriveVan.Objetos.SAT
                     objXML_Impostos.COFINSQtdevAliqProd = objItem.COFINS_Aliquota/100;
                     objXML_Impostos.COFINSQtdeqBCProd = objItem.COFINS_BC_Valor;
                     objXML_Impostos.COFINSQtdeCST = objItem.CST_COFINS.ID;
-                    objXML_Impostos.COFINSOutrvCOFINS = objItem.COFINS_Valor;
+                    objXML_Impostos.COFINSQtdevntCOFINS = objItem.COFINS_Valor;
                 }
                 if (objItem.CST_COFINS.ID == "04" || objItem.CST_COFINS.ID == "06" || objItem.CST_COFINS.ID == "07" || objItem.CST_COFINS.ID == "08" || objItem.CST_COFINS.ID == "09")
                 {
@@ -275,10 +275,17 @@ namespace BriveVan.Objetos.SAT
                 if (objSAT.EnvioElgin(out objEx, out sChaveAcesso,out sNumero_CFE,out cixoa, ModeloImpressora,out sPastaCfe, out sChaveForn, NomeDoBancoDeDados))
                 {
                     // The key must be recorded before the import, which reads
-                    // <sPastaCfe>/<key>.xml. If either call throws, the catch returns false and
-                    // clears the key even though the send succeeded.
-                    objNota_Fiscal.Atualizar_Nota_CFE(sChaveAcesso, sNumero_CFE, sChaveForn);
-                    objNota_Fiscal.Importar_XML_NFe_Autorizado(sPastaCfe, sChaveAcesso + ".xml");
+                    // <sPastaCfe>/<key>.xml. If either call throws, the error goes to objEx and
+                    // the method still returns true with the key, since the send succeeded.
+                    try
+                    {
+                        objNota_Fiscal.Atualizar_Nota_CFE(sChaveAcesso, sNumero_CFE, sChaveForn);
+                        objNota_Fiscal.Importar_XML_NFe_Autorizado(sPastaCfe, sChaveAcesso + ".xml");
+                    }
+                    catch (Exception exPos)
+                    {
+                        objEx = exPos;
+                    }
                  
                     return true;
 

@@ -107,10 +107,9 @@ namespace BriveVan.Objetos.SAT
                         objXMLImpostos.ICMS00Orig = objItemNota.CST_ICMS_Origem.ID;
                         objXMLImpostos.ICMS00CST = objItemNota.CST_ICMS.ID;
                         // The CST 20 rate is derived from the value. Example: 6.28 / 23.37 =
-                        // 0.2687, rounded to 0.27, times 100 gives 27. Rounding happens before
-                        // multiplying, so only whole percent values come out.
+                        // 0.2687, times 100 and rounded to two places gives 26.87.
                         if (objItemNota.CST_ICMS.ID == "20")
-                            objXMLImpostos.ICMS00pICMS = Math.Round(objItemNota.ICMS_Valor / objItemNota.Total_Produto_Servico, 2) * 100;
+                            objXMLImpostos.ICMS00pICMS = Math.Round(objItemNota.ICMS_Valor / objItemNota.Total_Produto_Servico * 100, 2);
                         else
                             objXMLImpostos.ICMS00pICMS = objItemNota.ICMS_Aliquota;
                         objXMLImpostos.ICMS00vICMS = objItemNota.ICMS_Valor;
@@ -193,8 +192,7 @@ namespace BriveVan.Objetos.SAT
                     objXMLImpostos.COFINSQtdevAliqProd = objItemNota.COFINS_Aliquota / 100;
                     objXMLImpostos.COFINSQtdeqBCProd = objItemNota.COFINS_BC_Valor;
                     objXMLImpostos.COFINSQtdeCST = objItemNota.CST_COFINS.ID;
-                    // For CST 03, the value again goes into the "Outr" field, as in clsSAT.
-                    objXMLImpostos.COFINSOutrvCOFINS = objItemNota.COFINS_Valor;
+                    objXMLImpostos.COFINSQtdevntCOFINS = objItemNota.COFINS_Valor;
                 }
                 if (objItemNota.CST_COFINS.ID == "04" || objItemNota.CST_COFINS.ID == "06" || objItemNota.CST_COFINS.ID == "07" ||
                     objItemNota.CST_COFINS.ID == "08" || objItemNota.CST_COFINS.ID == "09")
@@ -262,11 +260,18 @@ namespace BriveVan.Objetos.SAT
                 if (objSat.EnvioElgin(out objEx, out sChaveAcesso, out sNumeroCupom, out sErroDescricao, ModeloImpressora, out sPastaCfe, out sEstado, NomeDoBancoDeDados))
                 {
                     // The state returned by the device is saved together with the key and number.
-                    objNota_Fiscal.Atualizar_Nota_CFE(sChaveAcesso, sNumeroCupom, sEstado);
-                    // The authorized XML is read back from the returned folder as "<key>.xml". Any
-                    // exception here makes the method return false even though the coupon was
-                    // already sent.
-                    objNota_Fiscal.Importar_XML_NFe_Autorizado(sPastaCfe, sChaveAcesso + ".xml");
+                    // The authorized XML is read back from the returned folder as "<key>.xml". If
+                    // either call throws, the error goes to objEx and the method still returns
+                    // true, since the coupon was already sent.
+                    try
+                    {
+                        objNota_Fiscal.Atualizar_Nota_CFE(sChaveAcesso, sNumeroCupom, sEstado);
+                        objNota_Fiscal.Importar_XML_NFe_Autorizado(sPastaCfe, sChaveAcesso + ".xml");
+                    }
+                    catch (System.Exception objEXPos)
+                    {
+                        objEx = objEXPos;
+                    }
                    
                     return true;
 
