@@ -86,12 +86,12 @@ namespace BriveVan.Objetos.SAT
                         objICMS.ICMS00CST = objItem.CST_ICMS.ID;
                         if (objItem.CST_ICMS.ID == "20")
                         {
-                            // For CST 20 the rate is worked out from value over base, rounded to
-                            // two places first and then scaled. Example: 12.34 / 100 rounds to
-                            // 0.12, giving 12.00. A zero Total_Produto_Servico throws
+                            // For CST 20 the rate is worked out from value over base, scaled
+                            // first and then rounded to two places. Example: 12.34 / 100 gives
+                            // 12.34. A zero Total_Produto_Servico throws
                             // DivideByZeroException, which the caller catches only at the send
                             // step, so here it escapes the method.
-                            objICMS.ICMS00pICMS = Math.Round(objItem.ICMS_Valor / objItem.Total_Produto_Servico, 2) * 100.0m;
+                            objICMS.ICMS00pICMS = Math.Round(objItem.ICMS_Valor / objItem.Total_Produto_Servico * 100.0m, 2);
                         }
                         else
                         {
@@ -192,8 +192,7 @@ namespace BriveVan.Objetos.SAT
                     objICMS.COFINSQtdevAliqProd = objItem.COFINS_Aliquota;
                     objICMS.COFINSQtdeqBCProd = objItem.COFINS_BC_Valor;
                     objICMS.COFINSQtdeCST = objItem.CST_COFINS.ID;
-                    // For COFINS CST 03 the value goes into the COFINSOutr field, not a Qtde one.
-                    objICMS.COFINSOutrvCOFINS = objItem.COFINS_Valor;
+                    objICMS.COFINSQtdevntCOFINS = objItem.COFINS_Valor;
                 }
 
                 if ((objItem.CST_COFINS.ID == "04") || (objItem.CST_COFINS.ID == "06") || (objItem.CST_COFINS.ID == "07") || (objItem.CST_COFINS.ID == "08") || (objItem.CST_COFINS.ID == "09"))
@@ -257,8 +256,16 @@ namespace BriveVan.Objetos.SAT
                 if (objSat.Envio(NomeBancoDados, MesangemEnvioStatus, out objEx))
                 {
                     // On success the access key and receipt number are saved to the note. The
-                    // third argument is empty here, while the Elgin path passes its key there.
-                    objNota_Fiscal.Atualizar_Nota_CFE(objSat.ChaveAcesso, objSat.NumeroCupom, "");
+                    // third argument is empty here, while the Elgin path passes its key there. If
+                    // the update throws, the error goes to objEx and the method still returns true.
+                    try
+                    {
+                        objNota_Fiscal.Atualizar_Nota_CFE(objSat.ChaveAcesso, objSat.NumeroCupom, "");
+                    }
+                    catch (Exception exPos)
+                    {
+                        objEx = exPos;
+                    }
                     if (objNota_Fiscal.Conexao.Pegar_Nome_Banco_Dados_Servidor() == "GARTEBEX")
                     {
                     }
