@@ -70,11 +70,11 @@ namespace BriveVan.Objetos.SAT
                         objXML_Impostos.ICMS00CST = objItem.CST_ICMS.ID;
                         if (objItem.CST_ICMS.ID == "20")
                         {
-                            // For CST 20 the rate comes from value over product total, rounded to
-                            // two places before scaling. For example, 12.345 / 100.00 = 0.12345,
-                            // which becomes 0.12 and then 12.00. A zero Total_Produto_Servico
-                            // throws DivideByZeroException here, outside the try.
-                            objXML_Impostos.ICMS00pICMS = Math.Round(objItem.ICMS_Valor / objItem.Total_Produto_Servico, 2) * 100.0M;
+                            // For CST 20 the rate comes from value over product total, scaled
+                            // and then rounded to two places. For example, 12.34 / 100.00 gives
+                            // 12.34. A zero Total_Produto_Servico throws DivideByZeroException
+                            // here, outside the try.
+                            objXML_Impostos.ICMS00pICMS = Math.Round(objItem.ICMS_Valor / objItem.Total_Produto_Servico * 100.0M, 2);
 
                         }
                         else
@@ -173,7 +173,7 @@ namespace BriveVan.Objetos.SAT
                     objXML_Impostos.COFINSQtdevAliqProd = objItem.COFINS_Aliquota;
                     objXML_Impostos.COFINSQtdeqBCProd = objItem.COFINS_BC_Valor;
                     objXML_Impostos.COFINSQtdeCST = objItem.CST_COFINS.ID;
-                    objXML_Impostos.COFINSOutrvCOFINS = objItem.COFINS_Valor;
+                    objXML_Impostos.COFINSQtdevntCOFINS = objItem.COFINS_Valor;
                 }
                 if (objItem.CST_COFINS.ID == "04" || objItem.CST_COFINS.ID == "06" || objItem.CST_COFINS.ID == "07" || objItem.CST_COFINS.ID == "08" || objItem.CST_COFINS.ID == "09")
                 {
@@ -235,8 +235,17 @@ namespace BriveVan.Objetos.SAT
                 // Envio sets objEx; on false it is returned unchanged.
                 if (objSAT.Envio(NomeDoBancoDeDados, Valor, out objEx))
                 {
-                    // This path has no supplier key, so the third argument is empty.
-                    objNota_Fiscal.Atualizar_Nota_CFE(objSAT.ChaveAcesso, objSAT.NumeroCupom, "");
+                    // This path has no supplier key, so the third argument is empty. If the
+                    // update throws, the error goes to objEx and the method still returns true,
+                    // since the send succeeded.
+                    try
+                    {
+                        objNota_Fiscal.Atualizar_Nota_CFE(objSAT.ChaveAcesso, objSAT.NumeroCupom, "");
+                    }
+                    catch (Exception exPos)
+                    {
+                        objEx = exPos;
+                    }
                     return true;
 
                 }

@@ -102,12 +102,11 @@ namespace BriveVan.Objetos.SAT
                         objXMLImpostos.ICMS00Orig = objItemNota.CST_ICMS_Origem.ID;
                         objXMLImpostos.ICMS00CST = objItemNota.CST_ICMS.ID;
                         //// caso seja 20 devemos dividir o valor do icms pelo  objitemnota.total produto
-                        // 6,28 / 23.37 
-                        // o resultado = 0.2689 arredondar até 2 casa
-                        // valor =0.27
-                        // 27 % *100 nesse caso
+                        // 6,28 / 23.37 * 100
+                        // o resultado = 26.872 arredondar até 2 casa
+                        // valor = 26.87 % nesse caso
                         if (objItemNota.CST_ICMS.ID == "20")
-                            objXMLImpostos.ICMS00pICMS = Math.Round(objItemNota.ICMS_Valor / objItemNota.Total_Produto_Servico, 2) * 100;
+                            objXMLImpostos.ICMS00pICMS = Math.Round(objItemNota.ICMS_Valor / objItemNota.Total_Produto_Servico * 100, 2);
                         else
                             objXMLImpostos.ICMS00pICMS = objItemNota.ICMS_Aliquota;
                         // If Total_Produto_Servico is zero on a CST 20 item, the division above
@@ -208,7 +207,7 @@ namespace BriveVan.Objetos.SAT
                     objXMLImpostos.COFINSQtdevAliqProd = objItemNota.COFINS_Aliquota;
                     objXMLImpostos.COFINSQtdeqBCProd = objItemNota.COFINS_BC_Valor;
                     objXMLImpostos.COFINSQtdeCST = objItemNota.CST_COFINS.ID;
-                    objXMLImpostos.COFINSOutrvCOFINS = objItemNota.COFINS_Valor;
+                    objXMLImpostos.COFINSQtdevntCOFINS = objItemNota.COFINS_Valor;
                 }
                 if (objItemNota.CST_COFINS.ID == "04" || objItemNota.CST_COFINS.ID == "06" || objItemNota.CST_COFINS.ID == "07" ||
                     objItemNota.CST_COFINS.ID == "08" || objItemNota.CST_COFINS.ID == "09")
@@ -278,9 +277,16 @@ namespace BriveVan.Objetos.SAT
                 // with an empty state. On failure, objEx holds whatever Envio set.
                 if (objSat.Envio( sNomeDoBancoDados, sCampoDoValor, out objEx))
                 {
-                    // Atualizar_Nota_CFE runs inside the try. If it throws after the coupon was
-                    // sent, the method returns false even though the device accepted the coupon.
-                    objNota_Fiscal.Atualizar_Nota_CFE(objSat.ChaveAcesso, objSat.NumeroCupom, "");
+                    // If Atualizar_Nota_CFE throws after the coupon was sent, the error goes to
+                    // objEx and the method still returns true, since the device accepted the coupon.
+                    try
+                    {
+                        objNota_Fiscal.Atualizar_Nota_CFE(objSat.ChaveAcesso, objSat.NumeroCupom, "");
+                    }
+                    catch (System.Exception objEXPos)
+                    {
+                        objEx = objEXPos;
+                    }
                     if (objNota_Fiscal.Conexao.Pegar_Nome_Banco_Dados_Servidor() == "HBA")
                     {
 
