@@ -100,10 +100,10 @@ namespace BriveVan.Objetos.SAT
                         objICMS.ICMS00CST = objItem.CST_ICMS.ID;
                         if (objItem.CST_ICMS.ID == "20")
                         {
-                            // The same rounded rate as the generic path. Example: 18.00 / 100
-                            // gives 0.18, then 18.00. A zero product total makes this divide
-                            // throw.
-                            objICMS.ICMS00pICMS = Math.Round(objItem.ICMS_Valor / objItem.Total_Produto_Servico, 2) * 100.0m;
+                            // The same rate as the generic path, scaled and then rounded to two
+                            // places. Example: 4.50 / 100 gives 4.50. A zero product total makes
+                            // this divide throw.
+                            objICMS.ICMS00pICMS = Math.Round(objItem.ICMS_Valor / objItem.Total_Produto_Servico * 100.0m, 2);
                         }
                         else
                         {
@@ -196,7 +196,7 @@ namespace BriveVan.Objetos.SAT
                     objICMS.COFINSQtdevAliqProd = objItem.COFINS_Aliquota / Convert.ToDecimal(100);
                     objICMS.COFINSQtdeqBCProd = objItem.COFINS_BC_Valor;
                     objICMS.COFINSQtdeCST = objItem.CST_COFINS.ID;
-                    objICMS.COFINSOutrvCOFINS = objItem.COFINS_Valor;
+                    objICMS.COFINSQtdevntCOFINS = objItem.COFINS_Valor;
                 }
 
                 if ((objItem.CST_COFINS.ID == "04") || (objItem.CST_COFINS.ID == "06") || (objItem.CST_COFINS.ID == "07") || (objItem.CST_COFINS.ID == "08") || (objItem.CST_COFINS.ID == "09"))
@@ -253,11 +253,19 @@ namespace BriveVan.Objetos.SAT
             {
 
                 // Authorization data is written to the note only when EnvioElgin returns true. The
-                // XML file name is the access key plus ".xml" inside sPastaCfe.
+                // XML file name is the access key plus ".xml" inside sPastaCfe. If either call
+                // throws, the error goes to objEx and the method still returns true.
                 if (objSat.EnvioElgin(out objEx, out sChaveAcesso, out sImpressao, out sRetornandoXML, ModeloImpressora, out sPastaCfe, out sChave, NomeDoBancoDeDados))
                 {
-                    objNota_Fiscal.Atualizar_Nota_CFE(sChaveAcesso, sImpressao, sChave);
-                    objNota_Fiscal.Importar_XML_NFe_Autorizado(sPastaCfe, sChaveAcesso + ".xml");
+                    try
+                    {
+                        objNota_Fiscal.Atualizar_Nota_CFE(sChaveAcesso, sImpressao, sChave);
+                        objNota_Fiscal.Importar_XML_NFe_Autorizado(sPastaCfe, sChaveAcesso + ".xml");
+                    }
+                    catch (Exception exPos)
+                    {
+                        objEx = exPos;
+                    }
 
                     return true;
                 }
