@@ -1383,11 +1383,11 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
                     objRegistro_C170.ALIQ_PIS_QUANT = 0;
                     objRegistro_C170.VL_PIS = itmNota.PIS_CREDITO_Valor;
                     objRegistro_C170.CST_COFINS = itmNota.CST_COFINS.ID;
-                    objRegistro_C170.VL_BC_COFINS = itmNota.COFINS_BC;
+                    objRegistro_C170.VL_BC_COFINS = itmNota.COFINS_CREDITO_BC;
                     objRegistro_C170.ALIQ_COFINS = itmNota.COFINS_Aliquota;
                     objRegistro_C170.QUANT_BC_COFINS = 0;
                     objRegistro_C170.ALIQ_COFINS_QUANT = 0;
-                    objRegistro_C170.VL_COFINS = itmNota.COFINS_Valor;
+                    objRegistro_C170.VL_COFINS = itmNota.COFINS_CREDITO_Valor;
                     objRegistro_C170.COD_CTA = itmNota.CFOPP.Codigo_Conta_Contabil;
 
                     // Registro 0200
@@ -1831,8 +1831,8 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
                 objRegistro_D100.VL_BC_ICMS = Convert.ToDecimal(rxFiscalIN["Credito_ICMS_Base"]);
                 objRegistro_D100.VL_ICMS = Convert.ToDecimal(rxFiscalIN["Credito_ICMS"]);
                 objRegistro_D100.VL_NT = 0;
-                // COD_CTA receives the text of fiin_tax3_valu.
-                objRegistro_D100.COD_CTA = rxFiscalIN["fiin_tax3_valu"].ToString();
+                // No account code is available for incoming transport documents, so COD_CTA is empty.
+                objRegistro_D100.COD_CTA = "";
 
                 // D100 holds one COD_INF, so when a note has several complementary infos, the last
                 // one in the list wins.
