@@ -631,7 +631,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 				objRegistro_A100.VL_BC_COFINS = Convert.ToDecimal(iBriridor["fiin_valu"]);
 				objRegistro_A100.VL_COFINS = Convert.ToDecimal(iBriridor["Credito_COFINS"]);
 				objRegistro_A100.VL_PIS_RET = Convert.ToDecimal(iBriridor["Credito_PIS"]);
-				objRegistro_A100.VL_COFINS_RET = Convert.ToDecimal(iBriridor["Credito_PIS"]);
+				objRegistro_A100.VL_COFINS_RET = Convert.ToDecimal(iBriridor["Credito_COFINS"]);
 				objRegistro_A100.VL_ISS = Convert.ToDecimal(iBriridor["fiin_tax3_valu"]);
 
 				foreach (clsNota_Fiscal_Terceiros_Item iBriridorItem in objNota.Itens_Nota)
@@ -846,7 +846,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 				objRegistro_C100.IND_PGTO = (CALTARIX.SPED.Std.Util.eIND_PGTO)objNota.Pegar_Indicador_Forma_Pagamento();
 				objRegistro_C100.VL_DESC = objNota.Total_Desconto;
 				objRegistro_C100.VL_ABAT_NT = 0.00m;
-				objRegistro_C100.VL_MERC = objNota.Total_Produtos;
+				objRegistro_C100.VL_MERC = 0.00m;
 				// A Tipo_Frete of 0 means the emitter contracted the freight. Any value not
 				// matched below is written as no freight charged.
 				if (objNota.Tipo_Frete == 0)
@@ -1241,11 +1241,11 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 					objRegistro_C170.ALIQ_PIS_QUANT = 0.0000m;
 					objRegistro_C170.VL_PIS = iBriridorItem.PIS_CREDITO_Valor;
 					objRegistro_C170.CST_COFINS = iBriridorItem.CST_COFINS.ID;
-					objRegistro_C170.VL_BC_COFINS = iBriridorItem.COFINS_BC;
+					objRegistro_C170.VL_BC_COFINS = iBriridorItem.COFINS_CREDITO_BC;
 					objRegistro_C170.ALIQ_COFINS = iBriridorItem.COFINS_Aliquota;
 					objRegistro_C170.QUANT_BC_COFINS = 0.00m;
 					objRegistro_C170.ALIQ_COFINS_QUANT = 0.0000m;
-					objRegistro_C170.VL_COFINS = iBriridorItem.COFINS_Valor;
+					objRegistro_C170.VL_COFINS = iBriridorItem.COFINS_CREDITO_Valor;
 					objRegistro_C170.COD_CTA = iBriridorItem.CFOPP.Codigo_Conta_Contabil;
 
 					if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0200(iBriridorItem.Codigo))
@@ -1640,7 +1640,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 				objRegistro_D100.VL_BC_ICMS = Convert.ToDecimal(iBriridor["Credito_ICMS_Base"]);
 				objRegistro_D100.VL_ICMS = Convert.ToDecimal(iBriridor["Credito_ICMS"]);
 				objRegistro_D100.VL_NT = 0.00m;
-				objRegistro_D100.COD_CTA = iBriridor["fiin_tax3_valu"].ToString();
+				objRegistro_D100.COD_CTA = "";
 
 				foreach (clsNota_Fiscal_Terceiros_Info_Complementar objInformacao in objNota.Informacoes_Complementares)
 				{

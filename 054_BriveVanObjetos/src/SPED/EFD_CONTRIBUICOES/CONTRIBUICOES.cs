@@ -728,9 +728,8 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 
                 oRegistro_C100.VL_DESC = oNotaFiscal.Total_Desconto;
                 oRegistro_C100.VL_ABAT_NT = 0;
-                // VL_MERC starts from the note's product total. The item loop below then adds each
-                // item's value to it.
-                oRegistro_C100.VL_MERC = oNotaFiscal.Total_Produtos;
+                // VL_MERC starts at zero. The item loop below then adds each item's value to it.
+                oRegistro_C100.VL_MERC = 0;
 
                 // Freight types map one to one. Any value not listed falls back to no freight
                 // charge, the same as Sem_Frete.
@@ -801,7 +800,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
                     oRegistro_C170.VL_ITEM = oItem.Total_Produto_Servico;
 
                     // Adds each item's total to the note's VL_MERC. For example, items of 100 and
-                    // 200 add 300 to the starting value.
+                    // 200 give 300.
                     oRegistro_C100.VL_MERC = oRegistro_C100.VL_MERC + oRegistro_C170.VL_ITEM;
 
                     oRegistro_C170.VL_DESC = oItem.Desconto_Rateado;
@@ -1196,7 +1195,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
                 oRegistro_D100.VL_BC_ICMS = Convert.ToDouble(oRow["Credito_ICMS_Base"]);
                 oRegistro_D100.VL_ICMS = Convert.ToDouble(oRow["Credito_ICMS"]);
                 oRegistro_D100.VL_NT = 0;
-                oRegistro_D100.COD_CTA = oRow["fiin_tax3_valu"].ToString();
+                oRegistro_D100.COD_CTA = "";
 
                 #endregion
 
@@ -1571,13 +1570,12 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
                     oRegistro_C170.ALIQ_PIS_QUANT = 0;
                     oRegistro_C170.VL_PIS = oItem.PIS_CREDITO_Valor;
                     oRegistro_C170.CST_COFINS = oItem.CST_COFINS.ID;
-                    // COFINS base and value come from the item's tax fields, while PIS uses its
-                    // credit fields.
-                    oRegistro_C170.VL_BC_COFINS = oItem.COFINS_BC;
+                    // COFINS base and value come from the item's credit fields, the same as PIS.
+                    oRegistro_C170.VL_BC_COFINS = oItem.COFINS_CREDITO_BC;
                     oRegistro_C170.ALIQ_COFINS = oItem.COFINS_Aliquota;
                     oRegistro_C170.QUANT_BC_COFINS = 0;
                     oRegistro_C170.ALIQ_COFINS_QUANT = 0;
-                    oRegistro_C170.VL_COFINS = oItem.COFINS_Valor;
+                    oRegistro_C170.VL_COFINS = oItem.COFINS_CREDITO_Valor;
                     oRegistro_C170.COD_CTA = oItem.CFOPP.Codigo_Conta_Contabil;
 
                     #region "Registro 0200 - Tabela de Identificação do Item (Produtos e Serviços)"
@@ -2102,7 +2100,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
                 oRegistro_A100.VL_BC_COFINS = Convert.ToDouble(oRow["fiin_valu"]);
                 oRegistro_A100.VL_COFINS = Convert.ToDouble(oRow["Credito_COFINS"]);
                 oRegistro_A100.VL_PIS_RET = Convert.ToDouble(oRow["Credito_PIS"]);
-                oRegistro_A100.VL_COFINS_RET = Convert.ToDouble(oRow["Credito_PIS"]);
+                oRegistro_A100.VL_COFINS_RET = Convert.ToDouble(oRow["Credito_COFINS"]);
                 // ISS is read directly from the stored tax3 value of the document.
                 oRegistro_A100.VL_ISS = Convert.ToDouble(oRow["fiin_tax3_valu"]);
 
