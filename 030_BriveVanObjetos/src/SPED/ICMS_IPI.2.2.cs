@@ -366,21 +366,25 @@ namespace BriveVan.Objetos.SPED
 
 
                                 // With the CNPJ option, the referenced participant's code is
-                                // always taken from the CNPJ, even for a person. This differs from
-                                // the note's own participant, which uses the CPF for a person.
+                                // taken from the CNPJ for a company and from the CPF for a person,
+                                // the same as the note's own participant.
                                 if (objNFRef.Nota_Fiscal_Propria.Destinatario.Eh_Fornecedor)
                                 {
                                     if (!bUsar_CNPJ_Cod_Participante)
                                         sCOD_PART = string.Format("F{0}", objNFRef.Nota_Fiscal_Propria.Destinatario.Fornecedor.Codigo);
-                                    else
+                                    else if (objNFRef.Nota_Fiscal_Propria.Destinatario.Fornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Pessoa_Juridica)
                                         sCOD_PART = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNFRef.Nota_Fiscal_Propria.Destinatario.Fornecedor.CNPJ);
+                                    else
+                                        sCOD_PART = CALTARIX.Funcoes.Texto.Pegar_Numeros(objNFRef.Nota_Fiscal_Propria.Destinatario.Fornecedor.CPF);
                                 }
                                 else
                                 {
                                     if (!bUsar_CNPJ_Cod_Participante)
                                         sCOD_PART = string.Format("C{0}", objNFRef.Nota_Fiscal_Propria.Destinatario.Cliente.Codigo);
-                                    else
+                                    else if (objNFRef.Nota_Fiscal_Propria.Destinatario.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica)
                                         sCOD_PART = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNFRef.Nota_Fiscal_Propria.Destinatario.Cliente.CNPJ);
+                                    else
+                                        sCOD_PART = CALTARIX.Funcoes.Texto.Pegar_Numeros(objNFRef.Nota_Fiscal_Propria.Destinatario.Cliente.CPF);
                                 }
 
                                 objRegistro_C113.COD_PART = sCOD_PART;
@@ -501,15 +505,19 @@ namespace BriveVan.Objetos.SPED
                                 {
                                     if (!bUsar_CNPJ_Cod_Participante)
                                         sCOD_PART = string.Format("F{0}", objNFRef.Nota_Fiscal_Terceiros.Emitente.Fornecedor.Codigo);
-                                    else
+                                    else if (objNFRef.Nota_Fiscal_Terceiros.Emitente.Fornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Pessoa_Juridica)
                                         sCOD_PART = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNFRef.Nota_Fiscal_Terceiros.Emitente.Fornecedor.CNPJ);
+                                    else
+                                        sCOD_PART = CALTARIX.Funcoes.Texto.Pegar_Numeros(objNFRef.Nota_Fiscal_Terceiros.Emitente.Fornecedor.CPF);
                                 }
                                 else
                                 {
                                     if (!bUsar_CNPJ_Cod_Participante)
                                         sCOD_PART = string.Format("C{0}", objNFRef.Nota_Fiscal_Terceiros.Emitente.Cliente.Codigo);
-                                    else
+                                    else if (objNFRef.Nota_Fiscal_Terceiros.Emitente.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica)
                                         sCOD_PART = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNFRef.Nota_Fiscal_Terceiros.Emitente.Cliente.CNPJ);
+                                    else
+                                        sCOD_PART = CALTARIX.Funcoes.Texto.Pegar_Numeros(objNFRef.Nota_Fiscal_Terceiros.Emitente.Cliente.CPF);
                                 }
 
                                 objRegistro_C113.COD_PART = sCOD_PART;
@@ -731,9 +739,10 @@ namespace BriveVan.Objetos.SPED
                 objRegistro_C800.VL_DESC = objNota_Propria.Total_Desconto;
                 objRegistro_C800.VL_MERC = objNota_Propria.Total_Produtos;
                 objRegistro_C800.VL_OUT_DA = objNota_Propria.Total_Despesas_Acessorias;
-                // The ICMS of SAT receipts is written to the C800 but not added to the debit
+                // The ICMS of SAT receipts is written to the C800 and added to the debit
                 // totals.
                 objRegistro_C800.VL_ICMS = objNota_Propria.ICMS_Valor;
+                dDebitos_ICMS += objNota_Propria.ICMS_Valor;
                 objRegistro_C800.VL_PIS_ST = 0;
                 objRegistro_C800.VL_COFINS_ST = 0;
 

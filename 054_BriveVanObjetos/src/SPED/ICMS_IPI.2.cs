@@ -346,15 +346,19 @@ namespace BriveVan.Objetos.SPED
 								{
 									if (!bUsar_CNPJ_Cod_Participante)
 										sCOD_PART = string.Format("F{0}", item.Nota_Fiscal_Propria.Destinatario.Fornecedor.Codigo);
-									else
+									else if (item.Nota_Fiscal_Propria.Destinatario.Fornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Pessoa_Juridica)
 										sCOD_PART = Texto.Pegar_Numeros(item.Nota_Fiscal_Propria.Destinatario.Fornecedor.CNPJ);
+									else
+										sCOD_PART = Texto.Pegar_Numeros(item.Nota_Fiscal_Propria.Destinatario.Fornecedor.CPF);
 								}
 								else
 								{
 									if (!bUsar_CNPJ_Cod_Participante)
 										sCOD_PART = string.Format("C{0}", item.Nota_Fiscal_Propria.Destinatario.Cliente.Codigo);
-									else
+									else if (item.Nota_Fiscal_Propria.Destinatario.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica)
 										sCOD_PART = Texto.Pegar_Numeros(item.Nota_Fiscal_Propria.Destinatario.Cliente.CNPJ);
+									else
+										sCOD_PART = Texto.Pegar_Numeros(item.Nota_Fiscal_Propria.Destinatario.Cliente.CPF);
 								}
 
 								objRegistro_C113.COD_PART = sCOD_PART;
@@ -469,15 +473,19 @@ namespace BriveVan.Objetos.SPED
 								{
 									if (!bUsar_CNPJ_Cod_Participante)
 										sCOD_PART = string.Format("F{0}", item.Nota_Fiscal_Terceiros.Emitente.Fornecedor.Codigo);
-									else
+									else if (item.Nota_Fiscal_Terceiros.Emitente.Fornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Pessoa_Juridica)
 										sCOD_PART = Texto.Pegar_Numeros(item.Nota_Fiscal_Terceiros.Emitente.Fornecedor.CNPJ);
+									else
+										sCOD_PART = Texto.Pegar_Numeros(item.Nota_Fiscal_Terceiros.Emitente.Fornecedor.CPF);
 								}
 								else
 								{
 									if (!bUsar_CNPJ_Cod_Participante)
 										sCOD_PART = string.Format("C{0}", item.Nota_Fiscal_Terceiros.Emitente.Cliente.Codigo);
-									else
+									else if (item.Nota_Fiscal_Terceiros.Emitente.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica)
 										sCOD_PART = Texto.Pegar_Numeros(item.Nota_Fiscal_Terceiros.Emitente.Cliente.CNPJ);
+									else
+										sCOD_PART = Texto.Pegar_Numeros(item.Nota_Fiscal_Terceiros.Emitente.Cliente.CPF);
 								}
 
 								objRegistro_C113.COD_PART = sCOD_PART;
@@ -702,6 +710,7 @@ namespace BriveVan.Objetos.SPED
 				objRegistro_C800.VL_MERC = oNP.Total_Produtos;
 				objRegistro_C800.VL_OUT_DA = oNP.Total_Despesas_Acessorias;
 				objRegistro_C800.VL_ICMS = oNP.ICMS_Valor;
+				dDebitos_ICMS += oNP.ICMS_Valor;
 				objRegistro_C800.VL_PIS_ST = 0;
 				objRegistro_C800.VL_COFINS_ST = 0;
 
