@@ -392,9 +392,13 @@ namespace BriveVan.Objetos.SPED
                                     {
                                         strCOD_PART = $"F{objNotaFiscalReferenciada.Nota_Fiscal_Propria.Destinatario.Fornecedor.Codigo}";
                                     }
-                                    else
+                                    else if (objNotaFiscalReferenciada.Nota_Fiscal_Propria.Destinatario.Fornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Pessoa_Juridica)
                                     {
                                         strCOD_PART = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNotaFiscalReferenciada.Nota_Fiscal_Propria.Destinatario.Fornecedor.CNPJ);
+                                    }
+                                    else
+                                    {
+                                        strCOD_PART = CALTARIX.Funcoes.Texto.Pegar_Numeros(objNotaFiscalReferenciada.Nota_Fiscal_Propria.Destinatario.Fornecedor.CPF);
                                     }
                                 }
                                 else
@@ -403,9 +407,13 @@ namespace BriveVan.Objetos.SPED
                                     {
                                         strCOD_PART = $"C{objNotaFiscalReferenciada.Nota_Fiscal_Propria.Destinatario.Cliente.Codigo}";
                                     }
-                                    else
+                                    else if (objNotaFiscalReferenciada.Nota_Fiscal_Propria.Destinatario.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica)
                                     {
                                         strCOD_PART = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNotaFiscalReferenciada.Nota_Fiscal_Propria.Destinatario.Cliente.CNPJ);
+                                    }
+                                    else
+                                    {
+                                        strCOD_PART = CALTARIX.Funcoes.Texto.Pegar_Numeros(objNotaFiscalReferenciada.Nota_Fiscal_Propria.Destinatario.Cliente.CPF);
                                     }
                                 }
 
@@ -537,9 +545,13 @@ namespace BriveVan.Objetos.SPED
                                     {
                                         strCOD_PART = $"F{objNotaFiscalReferenciada.Nota_Fiscal_Terceiros.Emitente.Fornecedor.Codigo}";
                                     }
-                                    else
+                                    else if (objNotaFiscalReferenciada.Nota_Fiscal_Terceiros.Emitente.Fornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Pessoa_Juridica)
                                     {
                                         strCOD_PART = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNotaFiscalReferenciada.Nota_Fiscal_Terceiros.Emitente.Fornecedor.CNPJ);
+                                    }
+                                    else
+                                    {
+                                        strCOD_PART = CALTARIX.Funcoes.Texto.Pegar_Numeros(objNotaFiscalReferenciada.Nota_Fiscal_Terceiros.Emitente.Fornecedor.CPF);
                                     }
                                 }
                                 else
@@ -548,9 +560,13 @@ namespace BriveVan.Objetos.SPED
                                     {
                                         strCOD_PART = $"C{objNotaFiscalReferenciada.Nota_Fiscal_Terceiros.Emitente.Cliente.Codigo}";
                                     }
-                                    else
+                                    else if (objNotaFiscalReferenciada.Nota_Fiscal_Terceiros.Emitente.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica)
                                     {
                                         strCOD_PART = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNotaFiscalReferenciada.Nota_Fiscal_Terceiros.Emitente.Cliente.CNPJ);
+                                    }
+                                    else
+                                    {
+                                        strCOD_PART = CALTARIX.Funcoes.Texto.Pegar_Numeros(objNotaFiscalReferenciada.Nota_Fiscal_Terceiros.Emitente.Cliente.CPF);
                                     }
                                 }
 
@@ -799,8 +815,9 @@ namespace BriveVan.Objetos.SPED
                 objRegistroC800.VL_DESC = objNota.Total_Desconto;
                 objRegistroC800.VL_MERC = objNota.Total_Produtos;
                 objRegistroC800.VL_OUT_DA = objNota.Total_Despesas_Acessorias;
-                // Coupon ICMS is recorded in the C800 but never added to the debit total.
+                // Coupon ICMS is recorded in the C800 and added to the debit total.
                 objRegistroC800.VL_ICMS = objNota.ICMS_Valor;
+                dDebitos_ICMS += objNota.ICMS_Valor;
                 objRegistroC800.VL_PIS_ST = 0.00M;
                 objRegistroC800.VL_COFINS_ST = 0.00M;
 
