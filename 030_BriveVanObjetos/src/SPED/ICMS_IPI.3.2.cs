@@ -308,6 +308,8 @@ namespace BriveVan.Objetos.SPED
                     registroC170.DESCR_COMPL = objNota_Fiscal_Terceiros_Item.Descricao;
                     registroC170.QTD = objNota_Fiscal_Terceiros_Item.Quantidade;
                     registroC170.UNID = objNota_Fiscal_Terceiros_Item.Unidade_Medida.ID;
+                    if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0190(objNota_Fiscal_Terceiros_Item.Unidade_Medida.ID))
+                        objSped.Registro_0000.Registro_0001.Registros_0190.Add(new Registro_0190(objNota_Fiscal_Terceiros_Item.Unidade_Medida.ID, objNota_Fiscal_Terceiros_Item.Unidade_Medida.Nome));
 
                     // When IPI was charged but none of it is creditable, the IPI is added into the
                     // item value, because it becomes part of the cost. For example, a product of
@@ -375,13 +377,12 @@ namespace BriveVan.Objetos.SPED
                     registroC170.VL_PIS = objNota_Fiscal_Terceiros_Item.PIS_CREDITO_Valor;
 
                     registroC170.CST_COFINS = objNota_Fiscal_Terceiros_Item.CST_COFINS.ID;
-                    // COFINS takes COFINS_BC and COFINS_Valor, while PIS takes its _CREDITO_
-                    // fields. The rate, though, comes from COFINS_CREDITO_Aliquota.
-                    registroC170.VL_BC_COFINS = objNota_Fiscal_Terceiros_Item.COFINS_BC;
+                    // COFINS takes its _CREDITO_ fields, the same as PIS.
+                    registroC170.VL_BC_COFINS = objNota_Fiscal_Terceiros_Item.COFINS_CREDITO_BC;
                     registroC170.ALIQ_COFINS = objNota_Fiscal_Terceiros_Item.COFINS_CREDITO_Aliquota;
                     registroC170.QUANT_BC_COFINS = Decimal.Zero;
                     registroC170.ALIQ_COFINS_QUANT = Decimal.Zero;
-                    registroC170.VL_COFINS = objNota_Fiscal_Terceiros_Item.COFINS_Valor;
+                    registroC170.VL_COFINS = objNota_Fiscal_Terceiros_Item.COFINS_CREDITO_Valor;
                     registroC170.COD_CTA = objNota_Fiscal_Terceiros_Item.CFOPP.Codigo_Conta_Contabil;
 
                     //Registro 0200
@@ -471,15 +472,17 @@ namespace BriveVan.Objetos.SPED
 
                         if (objNota_Fiscal_Referenciada.Nota_Fiscal_Propria.Destinatario.Eh_Fornecedor)
                         {
-                            // With the CNPJ option, a person's CPF is read from the CNPJ property
-                            // here, which differs from the 0150 lookup above that uses docu_01.
+                            // With the CNPJ option, a company's code is read from the CNPJ property
+                            // and a person's from the CPF property.
                             if (!bUsar_CNPJ_Cod_Participante) sCOD_PART = string.Format("F{0}", objNota_Fiscal_Referenciada.Nota_Fiscal_Propria.Destinatario.Fornecedor.Codigo);
-                            else sCOD_PART = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNota_Fiscal_Referenciada.Nota_Fiscal_Propria.Destinatario.Fornecedor.CNPJ);
+                            else if (objNota_Fiscal_Referenciada.Nota_Fiscal_Propria.Destinatario.Fornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Pessoa_Juridica) sCOD_PART = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNota_Fiscal_Referenciada.Nota_Fiscal_Propria.Destinatario.Fornecedor.CNPJ);
+                            else sCOD_PART = CALTARIX.Funcoes.Texto.Pegar_Numeros(objNota_Fiscal_Referenciada.Nota_Fiscal_Propria.Destinatario.Fornecedor.CPF);
                         }
                         else
                         {
                             if (!bUsar_CNPJ_Cod_Participante) sCOD_PART = string.Format("C{0}", objNota_Fiscal_Referenciada.Nota_Fiscal_Propria.Destinatario.Cliente.Codigo);
-                            else sCOD_PART = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNota_Fiscal_Referenciada.Nota_Fiscal_Propria.Destinatario.Cliente.CNPJ);
+                            else if (objNota_Fiscal_Referenciada.Nota_Fiscal_Propria.Destinatario.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica) sCOD_PART = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNota_Fiscal_Referenciada.Nota_Fiscal_Propria.Destinatario.Cliente.CNPJ);
+                            else sCOD_PART = CALTARIX.Funcoes.Texto.Pegar_Numeros(objNota_Fiscal_Referenciada.Nota_Fiscal_Propria.Destinatario.Cliente.CPF);
                         }
 
                         objRegistro_C113.COD_PART = sCOD_PART;
@@ -597,12 +600,14 @@ namespace BriveVan.Objetos.SPED
                         if (objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Emitente.Eh_Fornecedor)
                         {
                             if (!bUsar_CNPJ_Cod_Participante) sCOD_PART = string.Format("F{0}", objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Emitente.Fornecedor.Codigo);
-                            else sCOD_PART = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Emitente.Fornecedor.CNPJ);
+                            else if (objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Emitente.Fornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Pessoa_Juridica) sCOD_PART = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Emitente.Fornecedor.CNPJ);
+                            else sCOD_PART = CALTARIX.Funcoes.Texto.Pegar_Numeros(objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Emitente.Fornecedor.CPF);
                         }
                         else
                         {
                             if (!bUsar_CNPJ_Cod_Participante) sCOD_PART = string.Format("C{0}", objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Emitente.Cliente.Codigo);
-                            else sCOD_PART = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Emitente.Cliente.CNPJ);
+                            else if (objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Emitente.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica) sCOD_PART = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Emitente.Cliente.CNPJ);
+                            else sCOD_PART = CALTARIX.Funcoes.Texto.Pegar_Numeros(objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Emitente.Cliente.CPF);
                         }
 
                         objRegistro_C113.COD_PART = sCOD_PART;
