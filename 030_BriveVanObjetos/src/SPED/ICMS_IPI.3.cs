@@ -260,6 +260,8 @@ namespace BriveVan.Objetos.SPED
                     // UNID is the unit on this line, which can differ from the product's inventory
                     // unit registered in 0190.
                     objC170.UNID = objItem.Unidade_Medida.ID;
+                    if (objSped.Registro_0000.Registro_0001.Existe_Registro_0190(objItem.Unidade_Medida.ID) == false)
+                        objSped.Registro_0000.Registro_0001.Registros_0190.Add(new Registro_0190(objItem.Unidade_Medida.ID, objItem.Unidade_Medida.Nome));
                     // IPI that was charged but not taken as credit becomes part of the item's
                     // cost. With product 1000.00, IPI 100.00 and IPI credit 0, VL_ITEM is 1100.00.
                     // With the 100.00 credited, it stays 1000.00. The sum into VL_MERC below
@@ -315,11 +317,11 @@ namespace BriveVan.Objetos.SPED
                     objC170.ALIQ_PIS_QUANT = 0;
                     objC170.VL_PIS = objItem.PIS_CREDITO_Valor;
                     objC170.CST_COFINS = objItem.CST_COFINS.ID;
-                    objC170.VL_BC_COFINS = objItem.COFINS_BC;
+                    objC170.VL_BC_COFINS = objItem.COFINS_CREDITO_BC;
                     objC170.ALIQ_COFINS = objItem.COFINS_CREDITO_Aliquota;
                     objC170.QUANT_BC_COFINS = 0;
                     objC170.ALIQ_COFINS_QUANT = 0;
-                    objC170.VL_COFINS = objItem.COFINS_Valor;
+                    objC170.VL_COFINS = objItem.COFINS_CREDITO_Valor;
 
                     // The account code comes from the item's CFOP.
                     objC170.COD_CTA = objItem.CFOPP.Codigo_Conta_Contabil;
@@ -405,19 +407,23 @@ namespace BriveVan.Objetos.SPED
                         objC113.IND_EMIT = Util.eIND_EMIT._0__Emissao_Propria;
                         if (objNotaReferenciada.Nota_Fiscal_Propria.Destinatario.Eh_Fornecedor)
                         {
-                            // In CNPJ mode the referenced party's code comes from its CNPJ field
-                            // only.
+                            // In CNPJ mode the referenced party's code comes from its CNPJ field,
+                            // or from its CPF for a person.
                             if (!bUsar_CNPJ_Cod_Participante)
                                 sCod_Participante = String.Format("F{0}", objNotaReferenciada.Nota_Fiscal_Propria.Destinatario.Fornecedor.Codigo);
-                            else
+                            else if (objNotaReferenciada.Nota_Fiscal_Propria.Destinatario.Fornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Pessoa_Juridica)
                                 sCod_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNotaReferenciada.Nota_Fiscal_Propria.Destinatario.Fornecedor.CNPJ);
+                            else
+                                sCod_Participante = CALTARIX.Funcoes.Texto.Pegar_Numeros(objNotaReferenciada.Nota_Fiscal_Propria.Destinatario.Fornecedor.CPF);
                         }
                         else
                         {
                             if (!bUsar_CNPJ_Cod_Participante)
                                 sCod_Participante = String.Format("C{0}", objNotaReferenciada.Nota_Fiscal_Propria.Destinatario.Cliente.Codigo);
-                            else
+                            else if (objNotaReferenciada.Nota_Fiscal_Propria.Destinatario.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica)
                                 sCod_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNotaReferenciada.Nota_Fiscal_Propria.Destinatario.Cliente.CNPJ);
+                            else
+                                sCod_Participante = CALTARIX.Funcoes.Texto.Pegar_Numeros(objNotaReferenciada.Nota_Fiscal_Propria.Destinatario.Cliente.CPF);
                         }
                         objC113.COD_PART = sCod_Participante;
                         objC113.COD_MOD = Texto.Preencher_Zeros(objNotaReferenciada.Nota_Fiscal_Propria.Serie_Fiscal.Modelo.ID, 2);
@@ -502,15 +508,19 @@ namespace BriveVan.Objetos.SPED
                         {
                             if (!bUsar_CNPJ_Cod_Participante)
                                 sCod_Participante = String.Format("F{0}", objNotaReferenciada.Nota_Fiscal_Terceiros.Emitente.Fornecedor.Codigo);
-                            else
+                            else if (objNotaReferenciada.Nota_Fiscal_Terceiros.Emitente.Fornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Pessoa_Juridica)
                                 sCod_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNotaReferenciada.Nota_Fiscal_Terceiros.Emitente.Fornecedor.CNPJ);
+                            else
+                                sCod_Participante = CALTARIX.Funcoes.Texto.Pegar_Numeros(objNotaReferenciada.Nota_Fiscal_Terceiros.Emitente.Fornecedor.CPF);
                         }
                         else
                         {
                             if (!bUsar_CNPJ_Cod_Participante)
                                 sCod_Participante = String.Format("C{0}", objNotaReferenciada.Nota_Fiscal_Terceiros.Emitente.Cliente.Codigo);
-                            else
+                            else if (objNotaReferenciada.Nota_Fiscal_Terceiros.Emitente.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica)
                                 sCod_Participante = CALTARIX.Funcoes.Documentos.Limpar_CNPJ_CPF(objNotaReferenciada.Nota_Fiscal_Terceiros.Emitente.Cliente.CNPJ);
+                            else
+                                sCod_Participante = CALTARIX.Funcoes.Texto.Pegar_Numeros(objNotaReferenciada.Nota_Fiscal_Terceiros.Emitente.Cliente.CPF);
                         }
                         objC113.COD_PART = sCod_Participante;
                         objC113.COD_MOD = Texto.Preencher_Zeros(objNotaReferenciada.Nota_Fiscal_Terceiros.Modelo.ID, 2);

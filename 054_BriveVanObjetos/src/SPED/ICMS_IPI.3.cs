@@ -311,6 +311,8 @@ namespace BriveVan.Objetos.SPED
                     Registro_C170.DESCR_COMPL = objItem.Descricao;
                     Registro_C170.QTD = objItem.Quantidade;
                     Registro_C170.UNID = objItem.Unidade_Medida.ID;
+                    if (!objSped.Registro_0000.Registro_0001.Existe_Registro_0190(objItem.Unidade_Medida.ID))
+                        objSped.Registro_0000.Registro_0001.Registros_0190.Add(new EVRANO.SPED.ICMS_IPI.Registro_0190(objItem.Unidade_Medida.ID, objItem.Unidade_Medida.Nome));
 
                     // When the item carries IPI that gave no credit (IPI value > 0 but IPI credit
                     // = 0), that IPI becomes part of the item's cost and is added to VL_ITEM. For
@@ -382,11 +384,11 @@ namespace BriveVan.Objetos.SPED
                     Registro_C170.ALIQ_PIS_QUANT = 0;
                     Registro_C170.VL_PIS = objItem.PIS_CREDITO_Valor;
                     Registro_C170.CST_COFINS = objItem.CST_COFINS.ID;
-                    Registro_C170.VL_BC_COFINS = objItem.COFINS_BC;
+                    Registro_C170.VL_BC_COFINS = objItem.COFINS_CREDITO_BC;
                     Registro_C170.ALIQ_COFINS = objItem.COFINS_CREDITO_Aliquota;
                     Registro_C170.QUANT_BC_COFINS = 0;
                     Registro_C170.ALIQ_COFINS_QUANT = 0;
-                    Registro_C170.VL_COFINS = objItem.COFINS_Valor;
+                    Registro_C170.VL_COFINS = objItem.COFINS_CREDITO_Valor;
                     Registro_C170.COD_CTA = objItem.CFOPP.Codigo_Conta_Contabil;
 
                     #region Inclusão de produtos e Unidade de Medida
@@ -496,15 +498,19 @@ namespace BriveVan.Objetos.SPED
                         {
                             if (!bUsar_CNPJ_Cod_Participante)
                                 strTipo_Pessoa = string.Format("F{0}", objNota_Ref.Nota_Fiscal_Propria.Destinatario.Fornecedor.Codigo);
-                            else
+                            else if (objNota_Ref.Nota_Fiscal_Propria.Destinatario.Fornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Pessoa_Juridica)
                                 strTipo_Pessoa = Funcoes.Texto.Pegar_Numeros(objNota_Ref.Nota_Fiscal_Propria.Destinatario.Fornecedor.CNPJ);
+                            else
+                                strTipo_Pessoa = Funcoes.Texto.Pegar_Numeros(objNota_Ref.Nota_Fiscal_Propria.Destinatario.Fornecedor.CPF);
                         }
                         else
                         {
                             if (!bUsar_CNPJ_Cod_Participante)
                                 strTipo_Pessoa = string.Format("C{0}", objNota_Ref.Nota_Fiscal_Propria.Destinatario.Cliente.Codigo);
-                            else
+                            else if (objNota_Ref.Nota_Fiscal_Propria.Destinatario.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica)
                                 strTipo_Pessoa = Funcoes.Texto.Pegar_Numeros(objNota_Ref.Nota_Fiscal_Propria.Destinatario.Cliente.CNPJ);
+                            else
+                                strTipo_Pessoa = Funcoes.Texto.Pegar_Numeros(objNota_Ref.Nota_Fiscal_Propria.Destinatario.Cliente.CPF);
                         }
 
                         Registro_C113.COD_PART = strTipo_Pessoa;
@@ -621,15 +627,19 @@ namespace BriveVan.Objetos.SPED
                         {
                             if (!bUsar_CNPJ_Cod_Participante)
                                 strTipo_Pessoa = string.Format("F{0}", objNota_Ref.Nota_Fiscal_Terceiros.Emitente.Fornecedor.Codigo);
-                            else
+                            else if (objNota_Ref.Nota_Fiscal_Terceiros.Emitente.Fornecedor.Tipo_Pessoa == clsFornecedor.eTipo_Pessoa.Pessoa_Juridica)
                                 strTipo_Pessoa = Funcoes.Texto.Pegar_Numeros(objNota_Ref.Nota_Fiscal_Terceiros.Emitente.Fornecedor.CNPJ);
+                            else
+                                strTipo_Pessoa = Funcoes.Texto.Pegar_Numeros(objNota_Ref.Nota_Fiscal_Terceiros.Emitente.Fornecedor.CPF);
                         }
                         else
                         {
                             if (!bUsar_CNPJ_Cod_Participante)
                                 strTipo_Pessoa = string.Format("C{0}", objNota_Ref.Nota_Fiscal_Terceiros.Emitente.Cliente.Codigo);
-                            else
+                            else if (objNota_Ref.Nota_Fiscal_Terceiros.Emitente.Cliente.Tipo_Pessoa == clsCliente.eTipo_Pessoa.Pessoa_Juridica)
                                 strTipo_Pessoa = Funcoes.Texto.Pegar_Numeros(objNota_Ref.Nota_Fiscal_Terceiros.Emitente.Cliente.CNPJ);
+                            else
+                                strTipo_Pessoa = Funcoes.Texto.Pegar_Numeros(objNota_Ref.Nota_Fiscal_Terceiros.Emitente.Cliente.CPF);
                         }
 
                         Registro_C113.COD_PART = strTipo_Pessoa;
