@@ -13,7 +13,7 @@ namespace BriveVan.Objetos.SPED
         /// <summary>
         /// Builds the D100/D190 transport records and the D500/D590 communication records for
         /// incoming documents of one branch, registering each participant once in 0150. Nothing
-        /// here runs unless bGerarEntradas is true, and only the D190 values are added to
+        /// here runs unless bGerarEntradas is true, and the D190 and D590 values are added to
         /// dCreditos_ICMS.
         /// </summary>
         private static void MontaSped_Bloco_D(ConexaoSqlClient objConexao, EFD_ICMS_IPI objSped, clsFilial objFilialEspecifica, DateTime dData_Inicio, DateTime dData_Final, bool bGerarEntradas, bool bGerarSaidas,
@@ -477,8 +477,9 @@ namespace BriveVan.Objetos.SPED
                         objReg0590.VL_OPR = Convert.ToDecimal(drDocumentos1["VL_OPR"]);
                         objReg0590.VL_BC_ICMS = Convert.ToDecimal(drDocumentos1["ICMS_BC"]);
                         objReg0590.VL_ICMS = Convert.ToDecimal(drDocumentos1["ICMS_Valor"]);
+                        dCreditos_ICMS += Convert.ToDecimal(drDocumentos1["ICMS_Valor"]);
                         // D590 always reports zero for the state-level base, the state-level ICMS
-                        // and the reduction in base. Its ICMS is not added to dCreditos_ICMS.
+                        // and the reduction in base.
                         objReg0590.VL_BC_ICMS_UF = 0.00M;
                         objReg0590.VL_ICMS_UF = 0.00M;
                         objReg0590.VL_RED_BC = 0.00M;

@@ -257,8 +257,8 @@ namespace BriveVan.Objetos.SPED
                         objSPED_Record_D190.VL_BC_ICMS = Convert.ToDecimal(drSituacaoTributaria["ICMS_BC"]);                               //Base de calculo do ICMS no documento
                         objSPED_Record_D190.VL_ICMS = Convert.ToDecimal(drSituacaoTributaria["ICMS_Valor"]);                               //Valor do ICMS no documento
                         // Adds every D190 ICMS value of every document to the caller's running
-                        // total. Only D190 rows add to it; the D590 loop for telephone documents
-                        // leaves it unchanged.
+                        // total. The D590 loop for telephone documents adds its rows the same
+                        // way.
                         dCreditos_ICMS += Convert.ToDecimal(drSituacaoTributaria["ICMS_Valor"]);                                            //Soma total de ICMS de credito
 
                         //Quando a base de calcular o ICMS for menor que o valor da operação (campo 6), reduz no campo 13 
@@ -509,6 +509,7 @@ namespace BriveVan.Objetos.SPED
                         objSPED_Record_D590.VL_OPR = Convert.ToDecimal(drSituacaoTributaria["VL_OPR"]);                                    //Valor do documento
                         objSPED_Record_D590.VL_BC_ICMS = Convert.ToDecimal(drSituacaoTributaria["ICMS_BC"]);                               //Base de calculo do ICMS no documento
                         objSPED_Record_D590.VL_ICMS = Convert.ToDecimal(drSituacaoTributaria["ICMS_Valor"]);                               //Valor do ICMS no documento
+                        dCreditos_ICMS += Convert.ToDecimal(drSituacaoTributaria["ICMS_Valor"]);                                            //Soma total de ICMS de credito
                         // D590 rows carry no UF share and no base reduction. The reduction rule
                         // used for D190 is not applied here.
                         objSPED_Record_D590.VL_BC_ICMS_UF = decimal.Zero;

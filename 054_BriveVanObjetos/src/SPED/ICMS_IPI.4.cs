@@ -9,8 +9,8 @@ namespace BriveVan.Objetos.SPED
     {
         /// <summary>
         /// This builds block D for one branch and period: D100 and D190 for transport, D500 and
-        /// D590 for communication, and 0150 for each new participant. It adds D190 ICMS credits to
-        /// dCreditos_ICMS.
+        /// D590 for communication, and 0150 for each new participant. It adds D190 and D590 ICMS
+        /// credits to dCreditos_ICMS.
         /// </summary>
         private static void MontaSped_Bloco_D(EVRANO.ConexaoSqlClient objConexao, EVRANO.SPED.EFD_ICMS_IPI objSped, clsFilial objFilialEspecifica, DateTime dData_Inicio, DateTime dData_Final, Boolean bGerarEntradas, Boolean bGerarSaidas, ref Double dCreditos_ICMS, ref Double dCreditos_IPI, Boolean bUsar_CNPJ_Cod_Participante, String sSPED_CODVER)
         {
@@ -462,6 +462,7 @@ namespace BriveVan.Objetos.SPED
                         oSped_D590.VL_OPR = Convert.ToDouble(DRowD590["VL_OPR"]);
                         oSped_D590.VL_BC_ICMS = Convert.ToDouble(DRowD590["ICMS_BC"]);
                         oSped_D590.VL_ICMS = Convert.ToDouble(DRowD590["ICMS_Valor"]);
+                        dCreditos_ICMS = dCreditos_ICMS + Convert.ToDouble(DRowD590["ICMS_Valor"]);
                         // The state-share and base-reduction fields are always zero in D590.
                         oSped_D590.VL_BC_ICMS_UF = 0;
                         oSped_D590.VL_ICMS_UF = 0;
