@@ -13,6 +13,19 @@ namespace BriveVan.Objetos.SPED
     public partial class ICMS_IPI
     {
         /// <summary>
+        /// Runs a query whose @site is the given branch's key.
+        /// </summary>
+        private static System.Data.DataSet Carregar_DataSet_Filial(ConexaoSqlClient objConexao, string sSql, clsFilial objFilial)
+        {
+            Stored_Procedure objSP = new Stored_Procedure("sp_executesql");
+            objSP.Adicionar_Parametro("@stmt", System.Data.SqlDbType.NVarChar, sSql);
+            objSP.Adicionar_Parametro("@params", System.Data.SqlDbType.NVarChar, "@site VARCHAR(MAX)");
+            objSP.Adicionar_Parametro("@site", System.Data.SqlDbType.VarChar, objFilial.ID);
+            objConexao.Carregar_Stored_Procedure(objSP);
+            return objSP.Retorno_DataSet;
+        }
+
+        /// <summary>
         /// Gera o Bloco E, referente a apuração do ICMS.
         /// </summary>
         private static void MontaSped_Bloco_E(ConexaoSqlClient objConexao, EFD_ICMS_IPI objSped, clsFilial objFilialEspecifica, DateTime dData_Inicio, DateTime dData_Final,
@@ -500,12 +513,13 @@ namespace BriveVan.Objetos.SPED
             // repeated in the per-state sum below and must stay identical to it.
             sbSQL.Append("    AND fiou_stat = '4'");
             sbSQL.Append("    AND moty_tipo = 'S'");
+            sbSQL.Append("    AND fiou_site = @site");
             sbSQL.Append("    AND fiot_icms_valor_subst_trib > 0 ");
             sbSQL.Append("UNION ");
             // The branch state is written as a literal so that it appears in the list regardless
             // of movement.
             sbSQL.AppendFormat("SELECT '{0}'", objFilialEspecifica.Endereco.Cidade.UF.Sigla);
-            DataSet dsUFs = objConexao.Carregar_DataSet(sbSQL.ToString());
+            DataSet dsUFs = Carregar_DataSet_Filial(objConexao, sbSQL.ToString(), objFilialEspecifica);
             foreach (DataRow drUF in dsUFs.Tables[0].Rows)
             {
                 sbSQL = new StringBuilder();
@@ -520,9 +534,10 @@ namespace BriveVan.Objetos.SPED
                 sbSQL.Append("    AND fiou_stat = '4'");
                 sbSQL.Append("    AND moty_tipo = 'S'");
                 sbSQL.Append("    AND fiot_icms_valor_subst_trib > 0");
+                sbSQL.Append("    AND fiou_site = @site");
                 // Each state in the list runs its own query over the same date range.
                 sbSQL.AppendFormat("    AND fiou_deli_stat = '{0}'", drUF["UF"]);
-                DataSet dsBase_Calculo = objConexao.Carregar_DataSet(sbSQL.ToString());
+                DataSet dsBase_Calculo = Carregar_DataSet_Filial(objConexao, sbSQL.ToString(), objFilialEspecifica);
 
                 if (dsBase_Calculo.Tables[0].Rows.Count > 0)
                 {
