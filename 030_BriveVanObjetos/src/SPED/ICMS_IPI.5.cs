@@ -11,6 +11,19 @@ namespace BriveVan.Objetos.SPED
     public partial class ICMS_IPI
     {
         /// <summary>
+        /// Runs a query whose @site is the given branch's key.
+        /// </summary>
+        private static System.Data.DataSet Carregar_DataSet_Filial(ConexaoSqlClient objConexao, string sSql, clsFilial objFilial)
+        {
+            Stored_Procedure objSP = new Stored_Procedure("sp_executesql");
+            objSP.Adicionar_Parametro("@stmt", System.Data.SqlDbType.NVarChar, sSql);
+            objSP.Adicionar_Parametro("@params", System.Data.SqlDbType.NVarChar, "@site VARCHAR(MAX)");
+            objSP.Adicionar_Parametro("@site", System.Data.SqlDbType.VarChar, objFilial.ID);
+            objConexao.Carregar_Stored_Procedure(objSP);
+            return objSP.Retorno_DataSet;
+        }
+
+        /// <summary>
         /// Builds block E into objSped for one branch and period. It produces one E100/E110 with
         /// its E111/E113 adjustments, one E200/E210 per state with its E220/E240 adjustments, and
         /// one E500/E520 with its E510 rows. Any participant (0150), item (0200) or unit (0190)
@@ -529,6 +542,7 @@ namespace BriveVan.Objetos.SPED
             objQuery.Append("    AND fiou_stat = '4'");
             objQuery.Append("    AND moty_tipo = 'S'");
             objQuery.Append("    AND fiot_icms_valor_subst_trib > 0 ");
+            objQuery.Append("    AND fiou_site = @site ");
             
             // caso não for encontrado nennhum registro de ST, deve-se gerar um Reg. E200 
             // com a UF da Filial logada.
@@ -537,7 +551,7 @@ namespace BriveVan.Objetos.SPED
             // the state abbreviation here with no null check.
             objQuery.AppendFormat("SELECT '{0}'", objFilialEspecifica.Endereco.Cidade.UF.Sigla);
 
-            foreach (System.Data.DataRow objRow in objConexao.Carregar_DataSet(objQuery.ToString()).Tables[0].Rows)
+            foreach (System.Data.DataRow objRow in Carregar_DataSet_Filial(objConexao, objQuery.ToString(), objFilialEspecifica).Tables[0].Rows)
             {
                 objQuery = new StringBuilder();
                 // An aggregate with no GROUP BY always returns exactly one row, and ISNULL turns
@@ -553,8 +567,9 @@ namespace BriveVan.Objetos.SPED
                 objQuery.Append("    AND moty_tipo = 'S'");
                 objQuery.Append("    AND fiot_icms_valor_subst_trib > 0");
                 objQuery.AppendFormat("    AND fiou_deli_stat = '{0}'", objRow["UF"]);
+                objQuery.Append("    AND fiou_site = @site");
 
-                System.Data.DataSet objDataSet = objConexao.Carregar_DataSet(objQuery.ToString());
+                System.Data.DataSet objDataSet = Carregar_DataSet_Filial(objConexao, objQuery.ToString(), objFilialEspecifica);
                 
                 if (objDataSet.Tables[0].Rows.Count > 0)
                 {

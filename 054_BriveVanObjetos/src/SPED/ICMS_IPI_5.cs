@@ -11,6 +11,19 @@ namespace BriveVan.Objetos.SPED
   public partial class ICMS_IPI
   {
     /// <summary>
+    /// Runs a query whose @site is the given branch's key.
+    /// </summary>
+    private static System.Data.DataSet Carregar_DataSet_Filial(ConexaoSqlClient objConexao, string sSql, clsFilial objFilial)
+    {
+        EVRANO.Stored_Procedure objSP = new EVRANO.Stored_Procedure("sp_executesql");
+        objSP.Adicionar_Parametro("@stmt", System.Data.SqlDbType.NVarChar, sSql);
+        objSP.Adicionar_Parametro("@params", System.Data.SqlDbType.NVarChar, "@site VARCHAR(MAX)");
+        objSP.Adicionar_Parametro("@site", System.Data.SqlDbType.VarChar, objFilial.ID);
+        objConexao.Carregar_Stored_Procedure(objSP);
+        return objSP.Retorno_DataSet;
+    }
+
+    /// <summary>
     /// Builds block E for one period: the E100/E110 state sales-tax balance with its E111/E113
     /// adjustments, one E200/E210 per destination state with E220/E240 adjustments, and the
     /// E500/E520 excise totals. The ref totals are only read here, never written back. Parties,
@@ -510,11 +523,12 @@ namespace BriveVan.Objetos.SPED
       objSql.Append("    AND fiou_stat = '4'");
       objSql.Append("    AND moty_tipo = 'S'");
       objSql.Append("    AND fiot_icms_valor_subst_trib > 0 ");
+      objSql.Append("    AND fiou_site = @site ");
 
       objSql.Append("UNION ");
       objSql.AppendFormat("SELECT '{0}'", objFilialEspecifica.Endereco.Cidade.UF.Sigla);
 
-      objDataSet = objConexao.Carregar_DataSet(objSql.ToString());
+      objDataSet = Carregar_DataSet_Filial(objConexao, objSql.ToString(), objFilialEspecifica);
       foreach (DataRow objRow in objDataSet.Tables[0].Rows)
       {
         objSql = new StringBuilder();
@@ -533,8 +547,9 @@ namespace BriveVan.Objetos.SPED
         // The state value comes from the previous query's result and is embedded straight into the
         // SQL text.
         objSql.AppendFormat("    AND fiou_deli_stat = '{0}'", objRow["UF"]);
+        objSql.Append("    AND fiou_site = @site");
 
-        DataSet objDataSetST = objConexao.Carregar_DataSet(objSql.ToString());
+        DataSet objDataSetST = Carregar_DataSet_Filial(objConexao, objSql.ToString(), objFilialEspecifica);
         if (objDataSetST.Tables[0].Rows.Count > 0)
         {
           // The branch's own state also yields a 0015 record with the branch IE. Since the state
