@@ -71,8 +71,7 @@ namespace BriveVan.Objetos.SPED
         }
 
         /// <summary>
-        /// Validates Sigla but passes ID as the only parameter, so the result depends on ID, not on
-        /// Sigla.
+        /// Validates Sigla and passes it as the only parameter, so the result depends on Sigla.
         /// </summary>
         public bool Carregar_Por_Sigla()
         {
@@ -82,7 +81,7 @@ namespace BriveVan.Objetos.SPED
             }
 
             var _cmd = new Stored_Procedure("sp_clsSPED_Tipo_Frete_Carregar_Por_Sigla");
-            _cmd.Adicionar_Parametro("@stfrt_id", SqlDbType.Int, ID);
+            _cmd.Adicionar_Parametro("@stfrt_sigla", SqlDbType.VarChar, Sigla);
 
             try
             {

@@ -69,8 +69,7 @@ namespace BriveVan.Objetos.SPED
             return bResultado;
         }
         /// <summary>
-        /// Requires a non-blank abbreviation, but the procedure is sent the numeric ID parameter,
-        /// not the abbreviation.
+        /// Requires a non-blank abbreviation and sends it to the procedure.
         /// </summary>
         public bool Carregar_Por_Sigla()
         {
@@ -81,7 +80,7 @@ namespace BriveVan.Objetos.SPED
 
             EVRANO.Stored_Procedure objStored = new EVRANO.Stored_Procedure("sp_clsSPED_Tipo_Frete_Carregar_Por_Sigla");
 
-            objStored.Adicionar_Parametro("@stfrt_id", SqlDbType.Int, ID);
+            objStored.Adicionar_Parametro("@stfrt_sigla", SqlDbType.VarChar, Sigla);
 
             try
             {
