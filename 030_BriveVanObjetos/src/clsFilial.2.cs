@@ -500,7 +500,7 @@ namespace BriveVan.Objetos
 			// return parameter, not a result set.
 			if (string.IsNullOrWhiteSpace(ID))
 			{
-				objSP = new CALTARIX.Stored_Procedure("sp_clsClasse_Salvar_Inserir");
+				objSP = new CALTARIX.Stored_Procedure("sp_clsFilial_Salvar_Inserir");
 				objSP.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
 			}
 			else

@@ -313,7 +313,7 @@ namespace BriveVan.Objetos
 
             if (string.IsNullOrWhiteSpace(ID))
             {
-                objSP = new Stored_Procedure("sp_clsClasse_Salvar_Inserir");
+                objSP = new Stored_Procedure("sp_clsFilial_Salvar_Inserir");
 
                 objSP.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
             }

@@ -289,7 +289,7 @@ namespace BriveVan.Objetos
             // key through @chave. Any other ID updates the row with that site_code.
             if (string.IsNullOrWhiteSpace(ID))
             {
-                spQry = new Stored_Procedure("sp_clsClasse_Salvar_Inserir");
+                spQry = new Stored_Procedure("sp_clsFilial_Salvar_Inserir");
                 spQry.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
             }
             else

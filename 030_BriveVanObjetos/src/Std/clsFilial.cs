@@ -299,7 +299,7 @@ namespace BriveVan.Objetos.Std
             Stored_Procedure spProcedure;
             if (string.IsNullOrWhiteSpace(ID))
             {
-                spProcedure = new Stored_Procedure("sp_clsClasse_Salvar_Inserir");
+                spProcedure = new Stored_Procedure("sp_clsFilial_Salvar_Inserir");
                 // The insert procedure hands back the new key through this return parameter; it is
                 // read after execution.
                 spProcedure.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
