@@ -36,7 +36,7 @@ namespace BriveVan.Objetos._Especifico.AZ
             // by this factor.
             objConexao.Executar_Sql("UPDATE Sell_Order_Iten SET seli_fator_liquidez = 1 WHERE seli_fator_liquidez = 0");
 
-            sbSql.Append("SELECT DISTINCT selo_regi_date, selo_pkey, selo_sell_fkey, selo_sell2_fkey, selo_sell3_fkey, selo_sell4_fkey, selo_cust_comissao_base_perc, selo_valu, seli_sell1_comi, seli_sell2_comi, seli_sell3_comi, seli_sell4_comi, seli_comi_base_perc, seli_comi_base_perc_v2, seli_comi_base_perc_v3, seli_comi_base_perc_v4, moty_calc_pis ");
+            sbSql.Append("SELECT selo_regi_date, selo_pkey, selo_sell_fkey, selo_sell2_fkey, selo_sell3_fkey, selo_sell4_fkey, selo_cust_comissao_base_perc, selo_valu, seli_sell1_comi, seli_sell2_comi, seli_sell3_comi, seli_sell4_comi, seli_comi_base_perc, seli_comi_base_perc_v2, seli_comi_base_perc_v3, seli_comi_base_perc_v4, moty_calc_pis, CAST(SUM((seli_unit_pric / seli_fator_liquidez) * (seli_qty - seli_qty_cancelado)) AS MONEY) AS total_liquido, CAST(SUM(seli_unit_pric * (seli_qty - seli_qty_cancelado)) AS MONEY) AS total_bruto, CAST(SUM(seli_prod_sell_price * (seli_qty - seli_qty_cancelado)) AS MONEY) AS total_sell_price ");
             sbSql.Append("FROM Sell_Order ");
             sbSql.Append("INNER JOIN Sell_Order_Iten ON selo_pkey = seli_selo_fkey ");
             sbSql.Append("INNER JOIN Moviment_Type ON selo_moty_fkey = moty_pkey ");
@@ -47,9 +47,10 @@ namespace BriveVan.Objetos._Especifico.AZ
             // The seller may occupy any of the four slots. If the same ID is in more than one
             // slot, the loop writes one row per matching slot.
             sbSql.Append("    AND (selo_sell_fkey = '" + sVendedor_ID + "' OR selo_sell2_fkey = '" + sVendedor_ID + "' OR selo_sell3_fkey = '" + sVendedor_ID + "' OR selo_sell4_fkey = '" + sVendedor_ID + "')");
+            sbSql.Append(" GROUP BY selo_regi_date, selo_pkey, selo_sell_fkey, selo_sell2_fkey, selo_sell3_fkey, selo_sell4_fkey, selo_cust_comissao_base_perc, selo_valu, seli_sell1_comi, seli_sell2_comi, seli_sell3_comi, seli_sell4_comi, seli_comi_base_perc, seli_comi_base_perc_v2, seli_comi_base_perc_v3, seli_comi_base_perc_v4, moty_calc_pis");
 
-            // The join with the items means the result has one row per distinct combination of
-            // order and item commission columns, not strictly one per order.
+            // One row per order and combination of item commission columns; its totals cover
+            // only the items of that combination.
             DataSet ds = objConexao.Carregar_DataSet(sbSql.ToString());
 
             // The four blocks below are the same except for the share column and the base-rate
@@ -71,10 +72,10 @@ namespace BriveVan.Objetos._Especifico.AZ
                     objSql.Fd("azrp_participacao", dVenda_Participacao, SQLEdit.eSQLEdit_DataType.Float, 0, false);
 
                     // Valores
-                    dTotal_Liquido = Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM((seli_unit_pric / seli_fator_liquidez) * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", dr["Selo_Pkey"].ToString()));
+                    dTotal_Liquido = Convert.ToDecimal(dr["total_liquido"]);
                     // Gross total with the same quantities but no factor. It is the base for the
                     // ICMS and PIS/COFINS figures.
-                    decimal dTotal_venda_bruta = Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM(seli_unit_pric * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", dr["Selo_Pkey"].ToString()));
+                    decimal dTotal_venda_bruta = Convert.ToDecimal(dr["total_bruto"]);
                     // The ICMS figure is what the liquidity factor takes off the gross total. For
                     // example, a gross of 1000.00 with factor 1.2 gives a net of 833.33 and an
                     // ICMS of 166.67, rounded to 2 places.
@@ -131,7 +132,7 @@ namespace BriveVan.Objetos._Especifico.AZ
 
                     // List-price total over the quantities left after cancellations. It is stored
                     // for comparison and plays no part in the commission.
-                    objSql.Fd("azrp_total_sell_price", Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM(seli_prod_sell_price * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", dr["Selo_Pkey"].ToString())), SQLEdit.eSQLEdit_DataType.Float, 0, false);
+                    objSql.Fd("azrp_total_sell_price", Convert.ToDecimal(dr["total_sell_price"]), SQLEdit.eSQLEdit_DataType.Float, 0, false);
 
                     // Tagging the row with the session lets the delete at the start clear it on
                     // the next run.
@@ -156,8 +157,8 @@ namespace BriveVan.Objetos._Especifico.AZ
                     objSql.Fd("azrp_participacao", dVenda_Participacao, SQLEdit.eSQLEdit_DataType.Float, 0, false);
 
                     // Valores
-                    dTotal_Liquido = Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM((seli_unit_pric / seli_fator_liquidez) * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", dr["Selo_Pkey"].ToString()));
-                    decimal dTotal_venda_bruta = Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM(seli_unit_pric * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", dr["Selo_Pkey"].ToString()));
+                    dTotal_Liquido = Convert.ToDecimal(dr["total_liquido"]);
+                    decimal dTotal_venda_bruta = Convert.ToDecimal(dr["total_bruto"]);
                     // ICMS is gross minus the factored net, rounded to 2 places, as in slot 1.
                     decimal dTotal_ICMS_Calculado = Math.Round(dTotal_venda_bruta - dTotal_Liquido, 2);
 
@@ -198,7 +199,7 @@ namespace BriveVan.Objetos._Especifico.AZ
                     objSql.Fd("azrp_comissao_perc", dComissao_Perc, SQLEdit.eSQLEdit_DataType.Float, 0, false);
                     objSql.Fd("azrp_comissao_valor", ((dComissao_Perc * dTotal_Liquido) / 100), SQLEdit.eSQLEdit_DataType.Float, 0, false);
 
-                    objSql.Fd("azrp_total_sell_price", Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM(seli_prod_sell_price * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", dr["Selo_Pkey"].ToString())), SQLEdit.eSQLEdit_DataType.Float, 0, false);
+                    objSql.Fd("azrp_total_sell_price", Convert.ToDecimal(dr["total_sell_price"]), SQLEdit.eSQLEdit_DataType.Float, 0, false);
 
                     objSql.Fd("azrp_sessa_id", objSessao.ID, SQLEdit.eSQLEdit_DataType.Float, 0, false);
 
@@ -221,8 +222,8 @@ namespace BriveVan.Objetos._Especifico.AZ
                     objSql.Fd("azrp_participacao", dVenda_Participacao, SQLEdit.eSQLEdit_DataType.Float, 0, false);
 
                     // Valores
-                    dTotal_Liquido = Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM((seli_unit_pric / seli_fator_liquidez) * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", dr["Selo_Pkey"].ToString()));
-                    decimal dTotal_venda_bruta = Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM(seli_unit_pric * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", dr["Selo_Pkey"].ToString()));
+                    dTotal_Liquido = Convert.ToDecimal(dr["total_liquido"]);
+                    decimal dTotal_venda_bruta = Convert.ToDecimal(dr["total_bruto"]);
                     decimal dTotal_ICMS_Calculado = Math.Round(dTotal_venda_bruta - dTotal_Liquido, 2);
 
                     if (objConexao.Pegar_Nome_Banco_Dados_Servidor().ToUpper() == "AZ")
@@ -261,7 +262,7 @@ namespace BriveVan.Objetos._Especifico.AZ
                     objSql.Fd("azrp_comissao_perc", dComissao_Perc, SQLEdit.eSQLEdit_DataType.Float, 0, false);
                     objSql.Fd("azrp_comissao_valor", ((dComissao_Perc * dTotal_Liquido) / 100), SQLEdit.eSQLEdit_DataType.Float, 0, false);
 
-                    objSql.Fd("azrp_total_sell_price", Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM(seli_prod_sell_price * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", dr["Selo_Pkey"].ToString())), SQLEdit.eSQLEdit_DataType.Float, 0, false);
+                    objSql.Fd("azrp_total_sell_price", Convert.ToDecimal(dr["total_sell_price"]), SQLEdit.eSQLEdit_DataType.Float, 0, false);
 
                     objSql.Fd("azrp_sessa_id", objSessao.ID, SQLEdit.eSQLEdit_DataType.Float, 0, false);
 
@@ -284,8 +285,8 @@ namespace BriveVan.Objetos._Especifico.AZ
                     objSql.Fd("azrp_participacao", dVenda_Participacao, SQLEdit.eSQLEdit_DataType.Float, 0, false);
 
                     // Valores
-                    dTotal_Liquido = Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM((seli_unit_pric / seli_fator_liquidez) * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", dr["Selo_Pkey"].ToString()));
-                    decimal dTotal_venda_bruta = Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM(seli_unit_pric * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", dr["Selo_Pkey"].ToString()));
+                    dTotal_Liquido = Convert.ToDecimal(dr["total_liquido"]);
+                    decimal dTotal_venda_bruta = Convert.ToDecimal(dr["total_bruto"]);
                     decimal dTotal_ICMS_Calculado = Math.Round(dTotal_venda_bruta - dTotal_Liquido, 2);
 
                     if (objConexao.Pegar_Nome_Banco_Dados_Servidor().ToUpper() == "AZ")
@@ -324,7 +325,7 @@ namespace BriveVan.Objetos._Especifico.AZ
                     objSql.Fd("azrp_comissao_perc", dComissao_Perc, SQLEdit.eSQLEdit_DataType.Float, 0, false);
                     objSql.Fd("azrp_comissao_valor", ((dComissao_Perc * dTotal_Liquido) / 100), SQLEdit.eSQLEdit_DataType.Float, 0, false);
 
-                    objSql.Fd("azrp_total_sell_price", Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM(seli_prod_sell_price * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", dr["Selo_Pkey"].ToString())), SQLEdit.eSQLEdit_DataType.Float, 0, false);
+                    objSql.Fd("azrp_total_sell_price", Convert.ToDecimal(dr["total_sell_price"]), SQLEdit.eSQLEdit_DataType.Float, 0, false);
 
                     objSql.Fd("azrp_sessa_id", objSessao.ID, SQLEdit.eSQLEdit_DataType.Float, 0, false);
 

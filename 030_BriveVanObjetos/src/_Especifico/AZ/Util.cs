@@ -44,7 +44,7 @@ namespace BriveVan.Objetos._Especifico.AZ
 
             #region Itens que contribuiu na venda de acordo com a comissão ou com a participação na venda.
 
-            objTabela.Append("SELECT DISTINCT ");
+            objTabela.Append("SELECT ");
             objTabela.Append("         selo_regi_date");
             objTabela.Append("         ,selo_pkey");
             objTabela.Append("         ,selo_sell_fkey");
@@ -62,6 +62,9 @@ namespace BriveVan.Objetos._Especifico.AZ
             objTabela.Append("         ,seli_comi_base_perc_v3");
             objTabela.Append("         ,seli_comi_base_perc_v4");
             objTabela.Append("         ,moty_calc_pis ");
+            objTabela.Append("         ,CAST(SUM((seli_unit_pric / seli_fator_liquidez) * (seli_qty - seli_qty_cancelado)) AS MONEY) AS total_liquido ");
+            objTabela.Append("         ,CAST(SUM(seli_unit_pric * (seli_qty - seli_qty_cancelado)) AS MONEY) AS total_bruto ");
+            objTabela.Append("         ,CAST(SUM(seli_prod_sell_price * (seli_qty - seli_qty_cancelado)) AS MONEY) AS total_sell_price ");
             objTabela.Append("FROM Sell_Order ");
             objTabela.Append("INNER JOIN Sell_Order_Iten ON selo_pkey = seli_selo_fkey ");
             objTabela.Append("INNER JOIN Moviment_Type ON selo_moty_fkey = moty_pkey ");
@@ -72,6 +75,7 @@ namespace BriveVan.Objetos._Especifico.AZ
             objTabela.Append("    AND selo_regi_date BETWEEN '" + dData_Inicial.ToString("yyyy-MM-dd 00:00:00") + "' AND '" + dData_Final.ToString("yyyy-MM-dd 23:59:59") + "'");
             // An order is included if the salesperson appears in any of the four seller slots.
             objTabela.Append("    AND (selo_sell_fkey = '" + sVendedorId + "' OR selo_sell2_fkey = '" + sVendedorId + "' OR selo_sell3_fkey = '" + sVendedorId + "' OR selo_sell4_fkey = '" + sVendedorId + "')");
+            objTabela.Append(" GROUP BY selo_regi_date, selo_pkey, selo_sell_fkey, selo_sell2_fkey, selo_sell3_fkey, selo_sell4_fkey, selo_cust_comissao_base_perc, selo_valu, seli_sell1_comi, seli_sell2_comi, seli_sell3_comi, seli_sell4_comi, seli_comi_base_perc, seli_comi_base_perc_v2, seli_comi_base_perc_v3, seli_comi_base_perc_v4, moty_calc_pis");
             #endregion
             
             // Each slot is tested on its own. A salesperson who fills more than one slot on the
@@ -92,10 +96,10 @@ namespace BriveVan.Objetos._Especifico.AZ
                     cmdSalvar.Fd("azrp_participacao", dParticipacao, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
 
                     //Busca o valor total dos produtos com a aliquota líquida.
-                    dTotalSemPisCofinsIcms = Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM((seli_unit_pric / seli_fator_liquidez) * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objBriridor["Selo_Pkey"].ToString()));
+                    dTotalSemPisCofinsIcms = Convert.ToDecimal(objBriridor["total_liquido"]);
                     // Same item set as the line above but without the factor. The difference
                     // between the two sums is what dIcms holds.
-                    dTotalComPisCofinsIcms = Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM(seli_unit_pric * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objBriridor["Selo_Pkey"].ToString()));
+                    dTotalComPisCofinsIcms = Convert.ToDecimal(objBriridor["total_bruto"]);
 
                     // Gross total minus the total divided by the factor, rounded to cents. For
                     // example, gross 1000.00 with factor 1.25 gives a net of 800.00, so dIcms is
@@ -158,9 +162,9 @@ namespace BriveVan.Objetos._Especifico.AZ
                     // The commission value is applied to the net total after PIS/COFINS, not to
                     // the gross or list-price total.
                     cmdSalvar.Fd("azrp_comissao_valor", (dPercentualComPisCofinsIcms * dTotalSemPisCofinsIcms) / 100.0M, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
-                    // List-price total of the order, excluding cancelled quantities. It is not
+                    // List-price total of this row's items, excluding cancelled quantities. It is not
                     // divided by the factor and nothing is deducted from it.
-                    cmdSalvar.Fd("azrp_total_sell_price", Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM(seli_prod_sell_price * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objBriridor["Selo_Pkey"].ToString())), CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
+                    cmdSalvar.Fd("azrp_total_sell_price", Convert.ToDecimal(objBriridor["total_sell_price"]), CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     // Stores the session ID so the delete at the start of the next run removes
                     // only this session's rows.
                     cmdSalvar.Fd("azrp_sessa_id", objSessao.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
@@ -182,8 +186,8 @@ namespace BriveVan.Objetos._Especifico.AZ
                     cmdSalvar.Fd("azrp_participacao", dParticipacao, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
 
                     //Busca o valor total dos produtos com a aliquota líquida.
-                    dTotalSemPisCofinsIcms = Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM((seli_unit_pric / seli_fator_liquidez) * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objBriridor["Selo_Pkey"].ToString()));
-                    dTotalComPisCofinsIcms = Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM(seli_unit_pric * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objBriridor["Selo_Pkey"].ToString()));
+                    dTotalSemPisCofinsIcms = Convert.ToDecimal(objBriridor["total_liquido"]);
+                    dTotalComPisCofinsIcms = Convert.ToDecimal(objBriridor["total_bruto"]);
                     
                     decimal dIcms = Math.Round(dTotalComPisCofinsIcms  - dTotalSemPisCofinsIcms , 2);
 
@@ -225,7 +229,7 @@ namespace BriveVan.Objetos._Especifico.AZ
                     dPercentualComPisCofinsIcms = (Convert.ToDecimal(objBriridor["seli_comi_base_perc_v2"]) * dParticipacao) / 100.0M;
                     cmdSalvar.Fd("azrp_comissao_perc", dPercentualComPisCofinsIcms, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.Fd("azrp_comissao_valor", (dPercentualComPisCofinsIcms * dTotalSemPisCofinsIcms) / 100.0M, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
-                    cmdSalvar.Fd("azrp_total_sell_price", Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM(seli_prod_sell_price * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objBriridor["Selo_Pkey"].ToString())), CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
+                    cmdSalvar.Fd("azrp_total_sell_price", Convert.ToDecimal(objBriridor["total_sell_price"]), CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.Fd("azrp_sessa_id", objSessao.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.CreateSQL();
 
@@ -245,8 +249,8 @@ namespace BriveVan.Objetos._Especifico.AZ
                     cmdSalvar.Fd("azrp_participacao", dParticipacao, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
 
                     //Busca o valor total dos produtos com a aliquota líquida.
-                    decimal dTotalLiquido = Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM((seli_unit_pric / seli_fator_liquidez) * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objBriridor["Selo_Pkey"].ToString()));
-                    dTotalComPisCofinsIcms = Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM(seli_unit_pric * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objBriridor["Selo_Pkey"].ToString()));
+                    decimal dTotalLiquido = Convert.ToDecimal(objBriridor["total_liquido"]);
+                    dTotalComPisCofinsIcms = Convert.ToDecimal(objBriridor["total_bruto"]);
 
                     decimal dIcms = Math.Round(dTotalComPisCofinsIcms - dTotalLiquido, 2);
 
@@ -290,7 +294,7 @@ namespace BriveVan.Objetos._Especifico.AZ
                     dPercentualComPisCofinsIcms = (Convert.ToDecimal(objBriridor["seli_comi_base_perc_v3"]) * dParticipacao) / 100.0M;
                     cmdSalvar.Fd("azrp_comissao_perc", dPercentualComPisCofinsIcms, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.Fd("azrp_comissao_valor", (dPercentualComPisCofinsIcms * dTotalSemPisCofinsIcms) / 100.0M, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
-                    cmdSalvar.Fd("azrp_total_sell_price", Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM(seli_prod_sell_price * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objBriridor["Selo_Pkey"].ToString())), CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
+                    cmdSalvar.Fd("azrp_total_sell_price", Convert.ToDecimal(objBriridor["total_sell_price"]), CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.Fd("azrp_sessa_id", objSessao.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.CreateSQL();
 
@@ -310,8 +314,8 @@ namespace BriveVan.Objetos._Especifico.AZ
                     cmdSalvar.Fd("azrp_participacao", dParticipacao, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
 
                     //Busca o valor total dos produtos com a aliquota líquida.
-                    dTotalSemPisCofinsIcms = Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM((seli_unit_pric / seli_fator_liquidez) * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objBriridor["Selo_Pkey"].ToString()));
-                    dTotalComPisCofinsIcms = Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM(seli_unit_pric * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objBriridor["Selo_Pkey"].ToString()));
+                    dTotalSemPisCofinsIcms = Convert.ToDecimal(objBriridor["total_liquido"]);
+                    dTotalComPisCofinsIcms = Convert.ToDecimal(objBriridor["total_bruto"]);
 
                     decimal dIcms = Math.Round(dTotalComPisCofinsIcms - dTotalSemPisCofinsIcms, 2);
 
@@ -353,7 +357,7 @@ namespace BriveVan.Objetos._Especifico.AZ
                     dPercentualComPisCofinsIcms = (Convert.ToDecimal(objBriridor["seli_comi_base_perc_v4"]) * dParticipacao) / 100.0M;
                     cmdSalvar.Fd("azrp_comissao_perc", dPercentualComPisCofinsIcms, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.Fd("azrp_comissao_valor", (dPercentualComPisCofinsIcms * dTotalSemPisCofinsIcms) / 100.0M, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
-                    cmdSalvar.Fd("azrp_total_sell_price", Convert.ToDecimal(objConexao.Pegar_Campo("CAST(SUM(seli_prod_sell_price * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objBriridor["Selo_Pkey"].ToString())), CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
+                    cmdSalvar.Fd("azrp_total_sell_price", Convert.ToDecimal(objBriridor["total_sell_price"]), CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.Fd("azrp_sessa_id", objSessao.ID, CALTARIX.SQLEdit.eSQLEdit_DataType.NUM);
                     cmdSalvar.CreateSQL();
 

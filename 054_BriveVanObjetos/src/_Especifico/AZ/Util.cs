@@ -36,7 +36,7 @@ namespace BriveVan.Objetos._Especifico.AZ
             // division.
             objConexao.Executar_Sql("UPDATE Sell_Order_Iten SET seli_fator_liquidez = 1 WHERE seli_fator_liquidez = 0");
 
-            stbQry.Append("SELECT DISTINCT selo_regi_date, selo_pkey, selo_sell_fkey, selo_sell2_fkey, selo_sell3_fkey, selo_sell4_fkey, selo_cust_comissao_base_perc, selo_valu, seli_sell1_comi, seli_sell2_comi, seli_sell3_comi, seli_sell4_comi, seli_comi_base_perc, seli_comi_base_perc_v2, seli_comi_base_perc_v3, seli_comi_base_perc_v4, moty_calc_pis ");
+            stbQry.Append("SELECT selo_regi_date, selo_pkey, selo_sell_fkey, selo_sell2_fkey, selo_sell3_fkey, selo_sell4_fkey, selo_cust_comissao_base_perc, selo_valu, seli_sell1_comi, seli_sell2_comi, seli_sell3_comi, seli_sell4_comi, seli_comi_base_perc, seli_comi_base_perc_v2, seli_comi_base_perc_v3, seli_comi_base_perc_v4, moty_calc_pis, CAST(SUM((seli_unit_pric / seli_fator_liquidez) * (seli_qty - seli_qty_cancelado)) AS MONEY) AS total_liquido, CAST(SUM(seli_unit_pric * (seli_qty - seli_qty_cancelado)) AS MONEY) AS total_bruto, CAST(SUM(seli_prod_sell_price * (seli_qty - seli_qty_cancelado)) AS MONEY) AS total_sell_price ");
             stbQry.Append("FROM Sell_Order ");
             stbQry.Append("INNER JOIN Sell_Order_Iten ON selo_pkey = seli_selo_fkey ");
             stbQry.Append("INNER JOIN Moviment_Type ON selo_moty_fkey = moty_pkey ");
@@ -45,9 +45,10 @@ namespace BriveVan.Objetos._Especifico.AZ
             // The start date is taken from midnight and the end date through 23:59:59, so both
             // whole days are included.
             stbQry.Append("    AND selo_regi_date BETWEEN '" + dData_Inicial.ToString("yyyy-MM-dd 00:00:00") + "' AND '" + dData_Final.ToString("yyyy-MM-dd 23:59:59") + "'");
-            // DISTINCT over item-level columns can still return several rows per order when items
-            // differ in share or rate. Each such row inserts its own report row.
+            // One row per order and combination of item share and rate; its totals cover only
+            // the items of that combination.
             stbQry.Append("    AND (selo_sell_fkey = '" + sVendedor_ID + "' OR selo_sell2_fkey = '" + sVendedor_ID + "' OR selo_sell3_fkey = '" + sVendedor_ID + "' OR selo_sell4_fkey = '" + sVendedor_ID + "')");
+            stbQry.Append(" GROUP BY selo_regi_date, selo_pkey, selo_sell_fkey, selo_sell2_fkey, selo_sell3_fkey, selo_sell4_fkey, selo_cust_comissao_base_perc, selo_valu, seli_sell1_comi, seli_sell2_comi, seli_sell3_comi, seli_sell4_comi, seli_comi_base_perc, seli_comi_base_perc_v2, seli_comi_base_perc_v3, seli_comi_base_perc_v4, moty_calc_pis");
 
             System.Data.DataSet dsQry = objConexao.Carregar_DataSet(stbQry.ToString());
 
@@ -71,10 +72,10 @@ namespace BriveVan.Objetos._Especifico.AZ
                     // the quantity less the cancelled quantity. This relies on the zero factors
                     // having been set to 1 above. Example: price 100 with factor 1.25 and 2 of 3
                     // units live gives 80 * 2 = 160.
-                    dTotalVenda = Convert.ToDouble(objConexao.Pegar_Campo("CAST(SUM((seli_unit_pric / seli_fator_liquidez) * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objRow["Selo_Pkey"].ToString(), string.Empty, true));
+                    dTotalVenda = Convert.ToDouble(objRow["total_liquido"]);
                     // Gross sale: the same quantity rule without the factor. With the numbers
                     // above it is 100 * 2 = 200.
-                    dTotalVenda_Original = Convert.ToDouble(objConexao.Pegar_Campo("CAST(SUM(seli_unit_pric * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objRow["Selo_Pkey"].ToString(), string.Empty, true));
+                    dTotalVenda_Original = Convert.ToDouble(objRow["total_bruto"]);
                     // The reducer is gross minus net, rounded to cents. In the example it is 200 -
                     // 160 = 40. It only takes part in the PIS/COFINS base for dates on or after
                     // the parameter date.
@@ -124,7 +125,7 @@ namespace BriveVan.Objetos._Especifico.AZ
                     objSQLEdit.Fd("azrp_comissao_valor", (dPCT_Comissao * dTotalVenda) / 100);
                     // The list-price total uses the product sell price with the same live-quantity
                     // rule, without the factor or the tax.
-                    objSQLEdit.Fd("azrp_total_sell_price", Convert.ToDouble(objConexao.Pegar_Campo("CAST(SUM(seli_prod_sell_price * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objRow["Selo_Pkey"].ToString(), string.Empty, true)));
+                    objSQLEdit.Fd("azrp_total_sell_price", Convert.ToDouble(objRow["total_sell_price"]));
                     objSQLEdit.Fd("azrp_sessa_id", objSessao.ID);
                     objSQLEdit.CreateSQL();
 
@@ -144,8 +145,8 @@ namespace BriveVan.Objetos._Especifico.AZ
                     dParticipacao = Convert.ToDouble(objRow["seli_sell2_comi"]);
                     objSQLEdit.Fd("azrp_participacao", dParticipacao);
 
-                    dTotalVenda = Convert.ToDouble(objConexao.Pegar_Campo("CAST(SUM((seli_unit_pric / seli_fator_liquidez) * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objRow["Selo_Pkey"].ToString(), string.Empty, true));
-                    dTotalVenda_Original = Convert.ToDouble(objConexao.Pegar_Campo("CAST(SUM(seli_unit_pric * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objRow["Selo_Pkey"].ToString(), string.Empty, true));
+                    dTotalVenda = Convert.ToDouble(objRow["total_liquido"]);
+                    dTotalVenda_Original = Convert.ToDouble(objRow["total_bruto"]);
                     double dRedutor = Math.Round(dTotalVenda_Original - dTotalVenda, 2);
 
                     if (objConexao.Pegar_Nome_Banco_Dados_Servidor().ToUpper() == "AZ")
@@ -176,7 +177,7 @@ namespace BriveVan.Objetos._Especifico.AZ
                     dPCT_Comissao = (dPCT_Comissao * dParticipacao) / 100; // Ajustando a participação do vendedor sobre a comissão.
                     objSQLEdit.Fd("azrp_comissao_perc", dPCT_Comissao);
                     objSQLEdit.Fd("azrp_comissao_valor", (dPCT_Comissao * dTotalVenda) / 100);
-                    objSQLEdit.Fd("azrp_total_sell_price", Convert.ToDouble(objConexao.Pegar_Campo("CAST(SUM(seli_prod_sell_price * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objRow["Selo_Pkey"].ToString(), string.Empty, true)));
+                    objSQLEdit.Fd("azrp_total_sell_price", Convert.ToDouble(objRow["total_sell_price"]));
                     objSQLEdit.Fd("azrp_sessa_id", objSessao.ID);
                     objSQLEdit.CreateSQL();
 
@@ -195,8 +196,8 @@ namespace BriveVan.Objetos._Especifico.AZ
                     dParticipacao = Convert.ToDouble(objRow["seli_sell3_comi"]);
                     objSQLEdit.Fd("azrp_participacao", dParticipacao);
 
-                    dTotalVenda = Convert.ToDouble(objConexao.Pegar_Campo("CAST(SUM((seli_unit_pric / seli_fator_liquidez) * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objRow["Selo_Pkey"].ToString(), string.Empty, true));
-                    dTotalVenda_Original = Convert.ToDouble(objConexao.Pegar_Campo("CAST(SUM(seli_unit_pric * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objRow["Selo_Pkey"].ToString(), string.Empty, true));
+                    dTotalVenda = Convert.ToDouble(objRow["total_liquido"]);
+                    dTotalVenda_Original = Convert.ToDouble(objRow["total_bruto"]);
                     double dRedutor = Math.Round(dTotalVenda_Original - dTotalVenda, 2);
 
                     if (objConexao.Pegar_Nome_Banco_Dados_Servidor().ToUpper() == "AZ")
@@ -227,7 +228,7 @@ namespace BriveVan.Objetos._Especifico.AZ
                     dPCT_Comissao = (dPCT_Comissao * dParticipacao) / 100; // Ajustando a participação do vendedor sobre a comissão.
                     objSQLEdit.Fd("azrp_comissao_perc", dPCT_Comissao);
                     objSQLEdit.Fd("azrp_comissao_valor", (dPCT_Comissao * dTotalVenda) / 100);
-                    objSQLEdit.Fd("azrp_total_sell_price", Convert.ToDouble(objConexao.Pegar_Campo("CAST(SUM(seli_prod_sell_price * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objRow["Selo_Pkey"].ToString(), string.Empty, true)));
+                    objSQLEdit.Fd("azrp_total_sell_price", Convert.ToDouble(objRow["total_sell_price"]));
                     objSQLEdit.Fd("azrp_sessa_id", objSessao.ID);
                     objSQLEdit.CreateSQL();
 
@@ -246,8 +247,8 @@ namespace BriveVan.Objetos._Especifico.AZ
                     dParticipacao = Convert.ToDouble(objRow["seli_sell4_comi"]);
                     objSQLEdit.Fd("azrp_participacao", dParticipacao);
 
-                    dTotalVenda = Convert.ToDouble(objConexao.Pegar_Campo("CAST(SUM((seli_unit_pric / seli_fator_liquidez) * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objRow["Selo_Pkey"].ToString(), string.Empty, true));
-                    dTotalVenda_Original = Convert.ToDouble(objConexao.Pegar_Campo("CAST(SUM(seli_unit_pric * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objRow["Selo_Pkey"].ToString(), string.Empty, true));
+                    dTotalVenda = Convert.ToDouble(objRow["total_liquido"]);
+                    dTotalVenda_Original = Convert.ToDouble(objRow["total_bruto"]);
                     double dRedutor = Math.Round(dTotalVenda_Original - dTotalVenda, 2);
 
                     if (objConexao.Pegar_Nome_Banco_Dados_Servidor().ToUpper() == "AZ")
@@ -278,7 +279,7 @@ namespace BriveVan.Objetos._Especifico.AZ
                     dPCT_Comissao = (dPCT_Comissao * dParticipacao) / 100; // Ajustando a participação do vendedor sobre a comissão.
                     objSQLEdit.Fd("azrp_comissao_perc", dPCT_Comissao);
                     objSQLEdit.Fd("azrp_comissao_valor", (dPCT_Comissao * dTotalVenda) / 100);
-                    objSQLEdit.Fd("azrp_total_sell_price", Convert.ToDouble(objConexao.Pegar_Campo("CAST(SUM(seli_prod_sell_price * (seli_qty - seli_qty_cancelado)) AS MONEY)", "Sell_Order_Iten", "seli_selo_fkey", objRow["Selo_Pkey"].ToString(), string.Empty, true)));
+                    objSQLEdit.Fd("azrp_total_sell_price", Convert.ToDouble(objRow["total_sell_price"]));
                     objSQLEdit.Fd("azrp_sessa_id", objSessao.ID);
                     objSQLEdit.CreateSQL();
 
