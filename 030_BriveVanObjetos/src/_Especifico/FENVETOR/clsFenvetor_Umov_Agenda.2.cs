@@ -690,19 +690,25 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
             myNota_Fiscal_Propria = null;
 
             // DBNull.ToString() gives an empty string, so a null column is skipped. When a column
-            // is skipped, the key keeps whatever value it had before this load.
+            // is skipped, the key is cleared to empty.
             if (!string.IsNullOrEmpty(dsQry.Tables[0].Rows[0]["auge_fiou_fkey"].ToString()))
                 myFiou_Fkey = dsQry.Tables[0].Rows[0]["auge_fiou_fkey"].ToString();
+            else
+                myFiou_Fkey = string.Empty;
 
             myPedido_Venda = null;
 
             if (!string.IsNullOrEmpty(dsQry.Tables[0].Rows[0]["auge_selo_fkey"].ToString()))
                 mySelo_Fkey = dsQry.Tables[0].Rows[0]["auge_selo_fkey"].ToString();
+            else
+                mySelo_Fkey = string.Empty;
 
             myOrdem_Servico = null;
 
             if (!string.IsNullOrEmpty(dsQry.Tables[0].Rows[0]["auge_oser_fkey"].ToString()))
                 myOser_Fkey = dsQry.Tables[0].Rows[0]["auge_oser_fkey"].ToString();
+            else
+                myOser_Fkey = string.Empty;
 
             // These columns are converted directly, so they must not be null.
             Data_Emissao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["auge_data_emissao"]);
@@ -729,11 +735,15 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
 
             if (!string.IsNullOrEmpty(dsQry.Tables[0].Rows[0]["auge_avulso_cust_fkey"].ToString()))
                 myCust_Fkey = dsQry.Tables[0].Rows[0]["auge_avulso_cust_fkey"].ToString();
+            else
+                myCust_Fkey = string.Empty;
 
             myFornecedor = null;
 
             if (!string.IsNullOrEmpty(dsQry.Tables[0].Rows[0]["auge_avulso_dist_fkey"].ToString()))
                 myDist_Fkey = dsQry.Tables[0].Rows[0]["auge_avulso_dist_fkey"].ToString();
+            else
+                myDist_Fkey = string.Empty;
 
             Tempo_Espera = dsQry.Tables[0].Rows[0]["auge_tempo_espera"].ToString();
             myData_Criacao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["auge_criacao_data"]);

@@ -646,23 +646,25 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
 			myCarregado = true;
 			ID = dsQry.Tables[0].Rows[0]["auge_id"].ToString();
 			myNota_Fiscal_Propria = null;
-			// DBNull.ToString() yields an empty string, so a null key column leaves the current
-			// key unchanged rather than clearing it. The cached object is reset first, so the
-			// getter loads again from whatever key remains.
+			// DBNull.ToString() yields an empty string, so a null key column clears the key. The
+			// cached object is reset first, so the getter loads again from the new key.
 			if (!string.IsNullOrEmpty(dsQry.Tables[0].Rows[0]["auge_fiou_fkey"].ToString()))
 			{
 				myFiou_Fkey = dsQry.Tables[0].Rows[0]["auge_fiou_fkey"].ToString();
 			}
+			else myFiou_Fkey = string.Empty;
 			myPedido_Venda = null;
 			if (!string.IsNullOrEmpty(dsQry.Tables[0].Rows[0]["auge_selo_fkey"].ToString()))
 			{
 				mySelo_Fkey = dsQry.Tables[0].Rows[0]["auge_selo_fkey"].ToString();
 			}
+			else mySelo_Fkey = string.Empty;
 			myOrdem_Servico = null;
 			if (!string.IsNullOrEmpty(dsQry.Tables[0].Rows[0]["auge_oser_fkey"].ToString()))
 			{
 				myOser_Fkey = dsQry.Tables[0].Rows[0]["auge_oser_fkey"].ToString();
 			}
+			else myOser_Fkey = string.Empty;
 			// These date columns are converted without a null check and must not be null.
 			// Convert.ToDateTime throws on DBNull.
 			Data_Emissao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["auge_data_emissao"]);
@@ -690,11 +692,13 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
 			{
 				myCust_Fkey = dsQry.Tables[0].Rows[0]["auge_avulso_cust_fkey"].ToString();
 			}
+			else myCust_Fkey = string.Empty;
 			myFornecedor = null;
 			if (!string.IsNullOrEmpty(dsQry.Tables[0].Rows[0]["auge_avulso_dist_fkey"].ToString()))
 			{
 				myDist_Fkey = dsQry.Tables[0].Rows[0]["auge_avulso_dist_fkey"].ToString();
 			}
+			else myDist_Fkey = string.Empty;
 			Tempo_Espera = dsQry.Tables[0].Rows[0]["auge_tempo_espera"].ToString();
 			myData_Criacao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["auge_criacao_data"]);
 			myAuge_Criacao_sessa_id = dsQry.Tables[0].Rows[0]["auge_criacao_sessa_id"].ToString();

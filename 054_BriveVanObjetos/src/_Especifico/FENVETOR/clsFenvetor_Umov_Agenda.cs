@@ -636,19 +636,23 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
             // Cached linked objects are dropped so the lazy getters reload them from the keys just
             // read.
             myNota_Fiscal_Propria = null;
-            // Foreign keys are only overwritten when the column is non-empty. A NULL column leaves
-            // the key that was in memory before the load, so loading into a reused instance can
-            // keep stale links.
+            // A NULL foreign key column clears the key, so a reused instance keeps no stale links.
             if(!String.IsNullOrEmpty(dsQry.Tables[0].Rows[0]["auge_fiou_fkey"].ToString()))
                 myFiou_Fkey = dsQry.Tables[0].Rows[0]["auge_fiou_fkey"].ToString();
+            else
+                myFiou_Fkey = string.Empty;
 
             myPedido_Venda = null;
             if(!String.IsNullOrEmpty(dsQry.Tables[0].Rows[0]["auge_selo_fkey"].ToString()))
                 mySelo_Fkey = dsQry.Tables[0].Rows[0]["auge_selo_fkey"].ToString();
+            else
+                mySelo_Fkey = string.Empty;
 
             myOrdem_Servico = null;
             if(!String.IsNullOrEmpty(dsQry.Tables[0].Rows[0]["auge_oser_fkey"].ToString()))
                 myOser_Fkey = dsQry.Tables[0].Rows[0]["auge_oser_fkey"].ToString();
+            else
+                myOser_Fkey = string.Empty;
 
 
             Data_Emissao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["auge_data_emissao"]);
@@ -674,9 +678,13 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
             myCliente = null;
             if(!String.IsNullOrEmpty(dsQry.Tables[0].Rows[0]["auge_avulso_cust_fkey"].ToString()))
                 myCust_Fkey = dsQry.Tables[0].Rows[0]["auge_avulso_cust_fkey"].ToString();
+            else
+                myCust_Fkey = string.Empty;
             myFornecedor = null;
             if(!String.IsNullOrEmpty(dsQry.Tables[0].Rows[0]["auge_avulso_dist_fkey"].ToString()))
                 myDist_Fkey = dsQry.Tables[0].Rows[0]["auge_avulso_dist_fkey"].ToString();
+            else
+                myDist_Fkey = string.Empty;
             Tempo_Espera = dsQry.Tables[0].Rows[0]["auge_tempo_espera"].ToString();
             // The creation and alteration dates are converted without a null check, so the row
             // must carry them or Convert.ToDateTime throws.
