@@ -240,9 +240,16 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
         public clsFenvetor_Umov_Agenda_Item(clsSessao objSessao, ConexaoSqlClient objConexao) : base(objSessao, objConexao)
         {
         }
+        private void _Carregar_Vinculos()
+        {
+            _ = Nota_Fiscal_Propria_Item;
+            _ = Pedido_Venda_Item;
+            _ = Ordem_Servico_Item;
+        }
         public void Salvar()
         {
             Stored_Procedure SP;
+            _Carregar_Vinculos();
 
             if (string.IsNullOrWhiteSpace(ID))
             {
@@ -311,11 +318,11 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
             }
             else SP.Adicionar_Parametro("@augi_oser_fkey", SqlDbType.UniqueIdentifier, DBNull.Value, false);
             // With no invoice, sales order or service order link, the item stands on the product
-            // alone. If Produto has not been set or loaded, myProduto is null and this line throws
+            // alone. If no product key is stored, Produto returns null and this line throws
             // NullReferenceException.
             if (myOrdem_Servico_Item == null && myPedido_Venda_Item == null && myNota_Fiscal_Propria_Item == null)
             {
-                SP.Adicionar_Parametro("@augi_prod_fkey", SqlDbType.VarChar, myProduto.Pkey, false);
+                SP.Adicionar_Parametro("@augi_prod_fkey", SqlDbType.VarChar, Produto.Pkey, false);
             }
 
 
@@ -368,6 +375,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
         public void Inserir()
         {
             Stored_Procedure SP;
+            _Carregar_Vinculos();
 
             SP = new Stored_Procedure("sp_FENVETOR_clsFenvetor_Umov_Agenda_Item_Salvar_Inserir");
             SP.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
@@ -420,7 +428,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
             else SP.Adicionar_Parametro("@augi_oser_fkey", SqlDbType.UniqueIdentifier, DBNull.Value, false);
             if (myOrdem_Servico_Item == null && myPedido_Venda_Item == null && myNota_Fiscal_Propria_Item == null)
             {
-                SP.Adicionar_Parametro("@augi_prod_fkey", SqlDbType.VarChar, myProduto.Pkey, false);
+                SP.Adicionar_Parametro("@augi_prod_fkey", SqlDbType.VarChar, Produto.Pkey, false);
             }
 
 
@@ -494,6 +502,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
             // The service order key comes from the column augi_osit_fkey, while it is saved
             // through @augi_oser_fkey.
             if (dsQry.Tables[0].Rows[0]["augi_osit_fkey"] != null) myOser_Fkey = dsQry.Tables[0].Rows[0]["augi_osit_fkey"].ToString();
+            myProduto = null;
             myProd_fkey = dsQry.Tables[0].Rows[0]["augi_prod_fkey"].ToString();
             // Convert.ToDecimal throws InvalidCastException if the quantity column is NULL.
             CF_quantidade = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["augi_cf_quantidade"]);
