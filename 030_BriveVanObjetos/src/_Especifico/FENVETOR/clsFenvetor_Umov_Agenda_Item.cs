@@ -321,7 +321,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
             // For each linked item an explicitly set Produto wins: the link is sent as NULL and
             // Produto's key is stored. Without Produto, the link key is sent together with the
             // linked item's own product.
-            if (this.myNota_Fiscal_Propria_Item != null)
+            if (this.Nota_Fiscal_Propria_Item != null)
             {
                 if (this.myProduto != null)
                 {
@@ -342,7 +342,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
                 objSP.Adicionar_Parametro("@augi_fiot_fkey", System.Data.SqlDbType.VarChar, System.DBNull.Value, false);
 
             }
-            if (this.myPedido_Venda_Item != null)
+            if (this.Pedido_Venda_Item != null)
             {
                 if (this.myProduto != null)
                 {
@@ -364,7 +364,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
                 objSP.Adicionar_Parametro("@augi_seli_fkey", System.Data.SqlDbType.UniqueIdentifier, System.DBNull.Value, false);
             }
 
-            if (this.myOrdem_Servico_Item != null)
+            if (this.Ordem_Servico_Item != null)
             {
                 if (this.myProduto != null)
                 {
@@ -383,11 +383,11 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
                 objSP.Adicionar_Parametro("@augi_oser_fkey", System.Data.SqlDbType.UniqueIdentifier, System.DBNull.Value, false);
             }
 
-            // With no link cached, the product key comes from Produto alone, so Produto must be
-            // set before saving.
+            // With no link present, the product key comes from Produto alone, so Produto must be
+            // set or loadable from its key before saving.
             if (this.myOrdem_Servico_Item == null && this.myPedido_Venda_Item == null && this.myNota_Fiscal_Propria_Item == null)
             {
-                objSP.Adicionar_Parametro("@augi_prod_fkey", System.Data.SqlDbType.VarChar, this.myProduto.Pkey, false);
+                objSP.Adicionar_Parametro("@augi_prod_fkey", System.Data.SqlDbType.VarChar, this.Produto.Pkey, false);
             }
 
             objSP.Adicionar_Parametro("@augi_cf_quantidade", System.Data.SqlDbType.Decimal, this.CF_quantidade, false);
@@ -448,7 +448,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
 
             objSP.Adicionar_Parametro("@augi_auge_id", System.Data.SqlDbType.Int, this.myAuge_id, false);
 
-            if (this.myNota_Fiscal_Propria_Item != null)
+            if (this.Nota_Fiscal_Propria_Item != null)
             {
                 if (this.myProduto != null)
                 {
@@ -467,7 +467,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
                 objSP.Adicionar_Parametro("@augi_fiot_fkey", System.Data.SqlDbType.VarChar, System.DBNull.Value, false);
 
             }
-            if (this.myPedido_Venda_Item != null)
+            if (this.Pedido_Venda_Item != null)
             {
                 if (this.myProduto != null)
                 {
@@ -487,7 +487,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
 
             }
 
-            if (this.myOrdem_Servico_Item != null)
+            if (this.Ordem_Servico_Item != null)
             {
                 if (this.myProduto != null)
                 {
@@ -508,7 +508,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
 
             if (this.myOrdem_Servico_Item == null && this.myPedido_Venda_Item == null && this.myNota_Fiscal_Propria_Item == null)
             {
-                objSP.Adicionar_Parametro("@augi_prod_fkey", System.Data.SqlDbType.VarChar, this.myProduto.Pkey, false);
+                objSP.Adicionar_Parametro("@augi_prod_fkey", System.Data.SqlDbType.VarChar, this.Produto.Pkey, false);
             }
 
             objSP.Adicionar_Parametro("@augi_cf_quantidade", System.Data.SqlDbType.Decimal, this.CF_quantidade, false);
@@ -595,6 +595,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
             {
                 this.myOser_Fkey = (string)dsQry.Tables[0].Rows[0]["augi_osit_fkey"].ToString();
             }
+            this.myProduto = null;
             this.myProd_fkey = (string)dsQry.Tables[0].Rows[0]["augi_prod_fkey"].ToString();
             // Convert.ToDecimal throws InvalidCastException on DBNull, so the quantity column must
             // not be NULL.

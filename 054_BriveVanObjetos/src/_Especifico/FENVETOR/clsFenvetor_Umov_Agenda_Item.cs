@@ -207,14 +207,20 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
         { }
         #endregion
         #region Metodos
+        private void _Carregar_Vinculos()
+        {
+            _ = Nota_Fiscal_Propria_Item;
+            _ = Pedido_Venda_Item;
+            _ = Ordem_Servico_Item;
+        }
         /// <summary>
-        /// Inserts when ID is blank and updates otherwise. Only the cached objects are read here,
-        /// so a link known only by its key (loaded but never read through its property) is sent as
-        /// null.
+        /// Inserts when ID is blank and updates otherwise. Links known only by their keys are
+        /// loaded first, so they are sent as loaded.
         /// </summary>
         public void Salvar()
         {
             Stored_Procedure objSP = null;
+            _Carregar_Vinculos();
             // The parent task key is sent only on insert. An update leaves the item attached to
             // its task.
             if (string.IsNullOrWhiteSpace(ID))
@@ -275,9 +281,9 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
                 objSP.Adicionar_Parametro("@augi_oser_fkey", SqlDbType.UniqueIdentifier, DBNull.Value);
 
             // With no linked document the product alone identifies the item, so Produto must be
-            // set here or this line throws.
+            // set or loadable from its key, or this line throws.
             if (myOrdem_Servico_Item == null && myPedido_Venda_Item == null && myNota_Fiscal_Propria_Item == null){
-                objSP.Adicionar_Parametro("@augi_prod_fkey", SqlDbType.VarChar, myProduto.ID);
+                objSP.Adicionar_Parametro("@augi_prod_fkey", SqlDbType.VarChar, Produto.ID);
             }
 
             objSP.Adicionar_Parametro("@augi_cf_quantidade", SqlDbType.Decimal, CF_quantidade);
@@ -327,6 +333,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
         /// </summary>
         public void Inserir()
         {
+            _Carregar_Vinculos();
             Stored_Procedure objSP = new Stored_Procedure("sp_FENVETOR_clsFenvetor_Umov_Agenda_Item_Salvar_Inserir");
             objSP.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
             objSP.Adicionar_Parametro("@augi_auge_id", SqlDbType.Int,myAuge_id);
@@ -378,7 +385,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
 
             if (myOrdem_Servico_Item == null && myPedido_Venda_Item == null && myNota_Fiscal_Propria_Item == null)
             {
-                objSP.Adicionar_Parametro("@augi_prod_fkey", SqlDbType.VarChar, myProduto.ID);
+                objSP.Adicionar_Parametro("@augi_prod_fkey", SqlDbType.VarChar, Produto.ID);
             }
 
             objSP.Adicionar_Parametro("@augi_cf_quantidade", SqlDbType.Decimal, CF_quantidade);
@@ -448,6 +455,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
             myOrdem_Servico_Item = null;
             if (dsQry.Tables[0].Rows[0]["augi_osit_fkey"] != null)
                 myOser_Fkey = dsQry.Tables[0].Rows[0]["augi_osit_fkey"].ToString();
+            myProduto = null;
             myProd_fkey = dsQry.Tables[0].Rows[0]["augi_prod_fkey"].ToString();
             CF_quantidade = Convert.ToDouble(dsQry.Tables[0].Rows[0]["augi_cf_quantidade"]);
             CF_observacao = dsQry.Tables[0].Rows[0]["augi_cf_observacao"].ToString();
