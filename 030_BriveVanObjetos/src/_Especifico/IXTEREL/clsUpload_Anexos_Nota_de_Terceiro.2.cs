@@ -48,7 +48,7 @@ namespace BriveVan.Objetos._Especifico.IXTEREL
                 myBusca_Referencia_Repo.Carregar();
 
                 myConexao_local = null;
-                myConexao_local.Transacao_Begin();
+                myConexao_local?.Transacao_Begin();
                 myConexao.Transacao_Begin();
 
                 // The path is the repository drive, then ANEXOS\NOTA FISCAL PROPRIA\, then the
@@ -72,7 +72,7 @@ namespace BriveVan.Objetos._Especifico.IXTEREL
                 Anexo.Caminho = diretorio;
                 Anexo.Inserir();
 
-                myConexao_local.Transacao_Commit(false);
+                myConexao_local?.Transacao_Commit(false);
                 myConexao.Transacao_Commit(false);
             }
             catch (Exception ex)
