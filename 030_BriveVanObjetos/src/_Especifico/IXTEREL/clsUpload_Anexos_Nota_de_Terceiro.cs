@@ -55,7 +55,7 @@ namespace BriveVan.Objetos._Especifico.IXTEREL
                 // Repositorio/ANEXOS/NOTA FISCAL PROPRIA/ID/
 
                 conn = null;
-                conn.Transacao_Begin();
+                conn?.Transacao_Begin();
                 myConexao.Transacao_Begin();
 
                 // The path is joined by plain concatenation, so Unidade_Completa must already end
@@ -77,12 +77,12 @@ namespace BriveVan.Objetos._Especifico.IXTEREL
                     _anexo.Caminho = repositorioFile;
                     _anexo.Inserir();
 
-                    conn.Transacao_Commit(false);
+                    conn?.Transacao_Commit(false);
                     myConexao.Transacao_Commit(false);
                 }
                 else
                 {
-                    conn.Transacao_Rollback();
+                    conn?.Transacao_Rollback();
                     myConexao.Transacao_Rollback();
                     throw Exerro;
                 }
