@@ -532,6 +532,8 @@ namespace BriveVan.Objetos
             objChave_Transferencia.Chave_Transferencia = Guid.NewGuid();
 
             myConexao.Transacao_Begin();
+            try
+            {
 
             var objKardexOrigem = new BriveVan.Objetos.Complexos.clsKardex(mySessao, myConexao);
             // The exit from this warehouse is posted first, and then the entry into the
@@ -546,6 +548,12 @@ namespace BriveVan.Objetos
             // Both Kardex entries are committed together. objChave_Transferencia hands both of
             // them back to the caller.
             myConexao.Transacao_Commit(false);
+            }
+            catch (System.Exception)
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
             return true;
         }
 

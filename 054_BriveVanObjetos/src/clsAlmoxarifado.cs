@@ -619,6 +619,8 @@ namespace BriveVan.Objetos
             // Both movements run inside one transaction so the outgoing and incoming records are
             // committed together.
             myConexao.Transacao_Begin();
+            try
+            {
 
             clsKardex objKardex = new clsKardex(mySessao, myConexao);
             // The outgoing movement is recorded first so that the origin record is filled before
@@ -631,6 +633,12 @@ namespace BriveVan.Objetos
             objChave_Transferencia.Kardex_Destino = objKardex2;
 
             myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
 
             return true;
         }
