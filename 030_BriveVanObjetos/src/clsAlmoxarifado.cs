@@ -569,6 +569,8 @@ namespace BriveVan.Objetos
 
             //Saida Almx Origem
             this.myConexao.Transacao_Begin();
+            try
+            {
             clsKardex objKardex1 = new clsKardex(mySessao, myConexao);
             // The instance created just above is replaced by the record that Movimentar returns
             // through its out parameter.
@@ -579,6 +581,12 @@ namespace BriveVan.Objetos
             objEstoque.Movimentar(dAgora, objMovimento_Entrada, objAlmoxarifado_Destino, objProduto, null, sDocumento, dQuantidade, dCusto, sObservacoes, objChave_Transferencia.Chave_Transferencia, objLote, out objKardex2);
             objChave_Transferencia.Kardex_Destino = objKardex2;
             myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
             // Every path that reaches here returns true; failures reach the caller only as
             // exceptions.
             return (true);
