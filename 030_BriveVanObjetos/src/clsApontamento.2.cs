@@ -633,7 +633,7 @@ namespace BriveVan.Objetos
 				Codigo_Atividade_Rota = dsQry.Tables[0].Rows[0]["prmd_oper_code"].ToString();
 
 			if (!string.IsNullOrWhiteSpace(dsQry.Tables[0].Rows[0]["prmd_tempo_producao_padrao"].ToString()))
-				Tempo_Producao_Padrao = Convert.ToInt32(dsQry.Tables[0].Rows[0]["prmd_tempo_producao_padrao"]);
+				Tempo_Producao_Padrao = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["prmd_tempo_producao_padrao"]);
 
 			if (!string.IsNullOrWhiteSpace(dsQry.Tables[0].Rows[0]["prmd_tempo_producao"].ToString()))
 				Tempo_Producao = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["prmd_tempo_producao"]);
@@ -719,6 +719,8 @@ namespace BriveVan.Objetos
 			// one transaction on the shared connection, so the details and the entry are committed
 			// together.
 			myConexao.Transacao_Begin();
+			try
+			{
 
 			var withBlock = new CALTARIX.Stored_Procedure("sp_clsApontamento_Concluir_Apontamento");
 			withBlock.Adicionar_Parametro("@prmd_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(ID));
@@ -743,6 +745,12 @@ namespace BriveVan.Objetos
 			Apurar_Tempo_Baseado_no_Detalhe_Apontado();
 
 			myConexao.Transacao_Commit();
+			}
+			catch
+			{
+				myConexao.Transacao_Rollback();
+				throw;
+			}
 		}
 
 		/// <summary>

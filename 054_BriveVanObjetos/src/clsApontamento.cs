@@ -479,7 +479,7 @@ namespace BriveVan.Objetos
                 Codigo_Atividade_Rota = dsQry.Tables[0].Rows[0]["prmd_oper_code"].ToString();
 
             if (!string.IsNullOrWhiteSpace(dsQry.Tables[0].Rows[0]["prmd_tempo_producao_padrao"].ToString()))
-                Tempo_Producao_Padrao = Convert.ToInt32(dsQry.Tables[0].Rows[0]["prmd_tempo_producao_padrao"]);
+                Tempo_Producao_Padrao = Convert.ToDouble(dsQry.Tables[0].Rows[0]["prmd_tempo_producao_padrao"]);
 
             if (!string.IsNullOrWhiteSpace(dsQry.Tables[0].Rows[0]["prmd_tempo_producao"].ToString()))
                 Tempo_Producao = Convert.ToDouble(dsQry.Tables[0].Rows[0]["prmd_tempo_producao"]);
@@ -555,6 +555,8 @@ namespace BriveVan.Objetos
             // The transaction starts only after the early return, so an already concluded entry
             // never opens one.
             myConexao.Transacao_Begin();
+            try
+            {
 
             //Concluindo o apontamento Principal
             Stored_Procedure objStored_Procedure = new Stored_Procedure("sp_clsApontamento_Concluir_Apontamento");
@@ -584,6 +586,12 @@ namespace BriveVan.Objetos
             Apurar_Tempo_Baseado_no_Detalhe_Apontado();
 
             myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         /// <summary>
