@@ -565,7 +565,7 @@ namespace BriveVan.Objetos
 
             if (!string.IsNullOrWhiteSpace(dsQry.Tables[0].Rows[0]["prmd_tempo_producao_padrao"].ToString()))
             {
-                this.Tempo_Producao_Padrao = Convert.ToInt32(dsQry.Tables[0].Rows[0]["prmd_tempo_producao_padrao"]);
+                this.Tempo_Producao_Padrao = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["prmd_tempo_producao_padrao"]);
             }
 
             if (!string.IsNullOrWhiteSpace(dsQry.Tables[0].Rows[0]["prmd_tempo_producao"].ToString()))
@@ -663,6 +663,8 @@ namespace BriveVan.Objetos
             // The transaction starts only after the ID check, the load and the already-concluded
             // check, so an entry that is already closed opens no transaction.
             myConexao.Transacao_Begin();
+            try
+            {
 
             // The entry is marked concluded first. Its detail lines are then fetched by a separate
             // procedure and each one is closed before the totals are recomputed from them.
@@ -685,6 +687,12 @@ namespace BriveVan.Objetos
             Apurar_Tempo_Baseado_no_Detalhe_Apontado();
 
             myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         /// <summary>
