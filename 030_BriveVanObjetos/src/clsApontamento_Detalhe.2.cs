@@ -220,9 +220,10 @@ namespace BriveVan.Objetos
 
             ID = dsQry.Tables[0].Rows[0]["pmdt_pkey"].ToString();
             myPrmd_Fkey = dsQry.Tables[0].Rows[0]["pmdt_prmd_fkey"].ToString();
-            // The start time is converted without a null check, so a row with NULL pmdt_inicio
-            // throws here.
-            Data_Inicio = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pmdt_inicio"]);
+            // A NULL start time maps back to DateTime.MinValue, matching what Inserir sends as
+            // NULL.
+            if (dsQry.Tables[0].Rows[0]["pmdt_inicio"] != DBNull.Value) Data_Inicio = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pmdt_inicio"]);
+            else Data_Inicio = DateTime.MinValue;
             // A NULL end time means the period is still open and maps back to DateTime.MinValue,
             // matching what Inserir sends as NULL.
             if (!dsQry.Tables[0].Rows[0]["pmdt_fim"].ToString().IsNullOrWhiteSpace()) Data_Fim = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pmdt_fim"].ToString());

@@ -208,8 +208,9 @@ namespace BriveVan.Objetos
 
             ID = dsQry.Tables[0].Rows[0]["pmdt_pkey"].ToString();
             myPrmd_Fkey = dsQry.Tables[0].Rows[0]["pmdt_prmd_fkey"].ToString();
-            // The start must be non-null in the row, because Convert.ToDateTime on DBNull throws.
-            Data_Inicio = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pmdt_inicio"]);
+            // A NULL start maps back to MinValue, the same "unset" value Inserir uses.
+            if (dsQry.Tables[0].Rows[0]["pmdt_inicio"] != DBNull.Value) Data_Inicio = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pmdt_inicio"]);
+            else Data_Inicio = DateTime.MinValue;
 
             // A NULL end reads as empty text, so it maps back to MinValue, the same "unset" value
             // Inserir uses.
