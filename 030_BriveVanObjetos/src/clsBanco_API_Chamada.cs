@@ -80,7 +80,7 @@ namespace BriveVan.Objetos
             Stored_Procedure objSP = new Stored_Procedure("sp_clsBanco_API_Chamada_Inserir");
 
             // Sent with its time part, unlike the dates in Listar.
-            objSP.Adicionar_Parametro("@bacl_data", SqlDbType.DateTime, this.Data, false);
+            objSP.Adicionar_Parametro("@bacl_data", SqlDbType.DateTime, this.Data == DateTime.MinValue ? DateTime.Now : this.Data, false);
             objSP.Adicionar_Parametro("@bacl_site", SqlDbType.Char, this.Filial_ID, false);
             objSP.Adicionar_Parametro("@bacl_banco", SqlDbType.Char, this.Banco, false);
             objSP.Adicionar_Parametro("@bacl_ambiente", SqlDbType.Char, this.Ambiente, false);
