@@ -209,7 +209,14 @@ namespace BriveVan.Objetos
             {
                 SP.Adicionar_Parametro("@batim_principal_id", SqlDbType.Int, myBatim_Principal_Id);
             }
-            SP.Adicionar_Parametro("@batim_plcta_id", SqlDbType.Int, myBatim_plcta_id);
+            if (String.IsNullOrWhiteSpace(myBatim_plcta_id))
+            {
+                SP.Adicionar_Parametro("@batim_plcta_id", SqlDbType.Int, DBNull.Value);
+            }
+            else
+            {
+                SP.Adicionar_Parametro("@batim_plcta_id", SqlDbType.Int, myBatim_plcta_id);
+            }
             SP.Adicionar_Parametro("@batim_numero_parcelas", SqlDbType.Int, myNumero_Parcelas);
             try
             {
