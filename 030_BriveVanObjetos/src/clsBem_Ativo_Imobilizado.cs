@@ -213,7 +213,14 @@ namespace BriveVan.Objetos
                 objSP.Adicionar_Parametro("@batim_principal_id", SqlDbType.Int,myBatim_Principal_Id);
             }
 
-            objSP.Adicionar_Parametro("@batim_plcta_id", SqlDbType.Int, myBatim_plcta_id);
+            if (string.IsNullOrWhiteSpace(myBatim_plcta_id))
+            {
+                objSP.Adicionar_Parametro("@batim_plcta_id", SqlDbType.Int, System.DBNull.Value);
+            }
+            else
+            {
+                objSP.Adicionar_Parametro("@batim_plcta_id", SqlDbType.Int, myBatim_plcta_id);
+            }
             objSP.Adicionar_Parametro("@batim_numero_parcelas", SqlDbType.Int, myNumero_Parcelas);
             
             try
