@@ -95,9 +95,9 @@ namespace BriveVan.Objetos
         {
             get
             {
-                // Same rule as Titulo_Pagar: an empty key, the default, is not treated as "no
+                // Unlike Titulo_Pagar: an empty key, the default, is treated as "no
                 // batch".
-                if ((myBordero == null && myBrti_bord_fkey != null))
+                if ((myBordero == null && !String.IsNullOrWhiteSpace(myBrti_bord_fkey)))
                 {
                     if ((myConexao.Estado_Conexao == ConnectionState.Open))
                     {

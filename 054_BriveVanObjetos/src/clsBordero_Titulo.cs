@@ -31,7 +31,7 @@ namespace BriveVan.Objetos
             {
                 // Lazy load: the batch is read once from the stored key and kept until the setter
                 // replaces it.
-                if (myBordero == null && myBrti_bord_fkey != null)
+                if (myBordero == null && !string.IsNullOrWhiteSpace(myBrti_bord_fkey))
                 {
                     // An open connection is shared so the load runs on it; otherwise the batch
                     // opens its own connection from the string and closes it after loading.
