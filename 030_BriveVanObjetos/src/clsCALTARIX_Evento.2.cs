@@ -229,6 +229,7 @@ namespace BriveVan.Objetos
 
             objCmd.Adicionar_Parametro("@cpdev_msg_id", SqlDbType.Int, this.Mensagem_ID);
 
+            bool bTransacao_Aberta = false;
             try
             {
                 // A transaction is opened only when a restrictions list is given. With null, the
@@ -236,6 +237,7 @@ namespace BriveVan.Objetos
                 if (Restricoes != null)
                 {
                     this.myConexao.Transacao_Begin();
+                    bTransacao_Aberta = true;
                 }
 
                 this.myConexao.Executar_Stored_Procedure(objCmd);
@@ -262,6 +264,7 @@ namespace BriveVan.Objetos
                     }
 
                     this.myConexao.Transacao_Commit(false);
+                    bTransacao_Aberta = false;
                 }
 
                 // The trace is written only when both snapshots are given and they differ (d not
@@ -283,6 +286,7 @@ namespace BriveVan.Objetos
             }
             catch (Exception ex)
             {
+                if (bTransacao_Aberta) { this.myConexao.Transacao_Rollback(); }
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(ex);
             }
         }

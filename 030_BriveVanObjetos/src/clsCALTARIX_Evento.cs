@@ -386,11 +386,12 @@ namespace BriveVan.Objetos
             // not well-formed XML.
             if (!string.IsNullOrWhiteSpace(Info_Observacoes_XML)) { objSP.Adicionar_Parametro("@cpdev_xml_memo", SqlDbType.Xml, Info_Observacoes_XML); } else { objSP.Adicionar_Parametro("@cpdev_xml_memo", SqlDbType.Xml, System.DBNull.Value); }
             objSP.Adicionar_Parametro("@cpdev_msg_id", SqlDbType.Int, Mensagem_ID);
+            bool bTransacao_Aberta = false;
             try
             {
                 // The transaction opens whenever a list is passed, even an empty one, and is then
                 // committed with only the event row.
-                if (Restricoes != null) { myConexao.Transacao_Begin(); }
+                if (Restricoes != null) { myConexao.Transacao_Begin(); bTransacao_Aberta = true; }
                 myConexao.Executar_Stored_Procedure(objSP);
                 // The procedure's return value becomes the event id. Restriction rows and the
                 // trace refer to this event, so it must be set before they are written.
@@ -412,6 +413,7 @@ namespace BriveVan.Objetos
                         }.Inserir();
                     }
                     myConexao.Transacao_Commit();
+                    bTransacao_Aberta = false;
                 }
 
                 // The trace runs after the restrictions commit, so it is not part of that
@@ -431,6 +433,7 @@ namespace BriveVan.Objetos
             }
             catch (Exception objErro)
             {
+                if (bTransacao_Aberta) { myConexao.Transacao_Rollback(); }
                 throw Erros.Traduzir_Erro(objErro);
             }
         }

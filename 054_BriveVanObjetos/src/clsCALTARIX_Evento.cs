@@ -203,6 +203,7 @@ namespace BriveVan.Objetos
 
             objComando.Adicionar_Parametro("@cpdev_msg_id", SqlDbType.Int, this.Mensagem_ID, false);
 
+            bool bTransacao_Aberta = false;
             try
             {
                 // The event row and its restriction rows are wrapped in one transaction only when
@@ -212,6 +213,7 @@ namespace BriveVan.Objetos
                 {
                     //inicia nested transaction
                     this.myConexao.Transacao_Begin();
+                    bTransacao_Aberta = true;
                 }
 
                 base.myConexao.Executar_Stored_Procedure(objComando);
@@ -237,6 +239,7 @@ namespace BriveVan.Objetos
 
                     // The trace below is written after this commit, outside the block begun above.
                     this.myConexao.Transacao_Commit(false);
+                    bTransacao_Aberta = false;
                 }
 
                 // A trace is written only when both snapshots are given. If only one is given,
@@ -257,6 +260,7 @@ namespace BriveVan.Objetos
             }
             catch (Exception eTeste)
             {
+                if (bTransacao_Aberta) { this.myConexao.Transacao_Rollback(); }
                 throw Erros.Traduzir_Erro(eTeste);
             }
         }
