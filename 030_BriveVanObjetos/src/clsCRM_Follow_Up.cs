@@ -29,7 +29,7 @@ namespace BriveVan.Objetos
       {
          get
          {
-            if(myTitulo_Receber == null && myCrmf_tore_fkey != string.Empty)
+            if(myTitulo_Receber == null && !string.IsNullOrEmpty(myCrmf_tore_fkey))
             {
                if(myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                {

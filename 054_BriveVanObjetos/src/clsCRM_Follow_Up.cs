@@ -46,7 +46,7 @@ public class clsCRM_Follow_Up : ClasseBase
     {
         get
         {
-            if (this.myTitulo_Receber == null && this.myCrmf_tore_fkey != string.Empty)
+            if (this.myTitulo_Receber == null && !string.IsNullOrEmpty(this.myCrmf_tore_fkey))
             {
                 if (this.myConexao.Estado_Conexao == ConnectionState.Open)
                 {
