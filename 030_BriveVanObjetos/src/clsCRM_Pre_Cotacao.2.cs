@@ -732,9 +732,8 @@ namespace BriveVan.Objetos
                 // below.
                 myConexao.Executar_Sql("DELETE FROM CRM_Pre_Cotacao_Vendedor WHERE cpcvd_crmpc_id = " + Convert.ToInt32(iChave));
 
-                // Slots are saved in order and the loop stops at the first empty slot. A
-                // salesperson in a later slot after a gap is not written, so callers must fill
-                // slots from index 0 upward.
+                // Slots are saved in order and an empty slot is skipped, so a salesperson in a
+                // later slot after a gap is still written.
                 for (var i = 0; i < iMaxVendedores; i++)
                 {
                     if (Vendedor[i].Vendedor != null)
@@ -750,7 +749,7 @@ namespace BriveVan.Objetos
                         myConexao.Executar_Stored_Procedure(objSPV);
                     }
                     else
-                        break;
+                        continue;
                 }
 
                 myConexao.Transacao_Commit(false);

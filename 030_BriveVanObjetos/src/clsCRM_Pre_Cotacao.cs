@@ -852,14 +852,13 @@ namespace BriveVan.Objetos
 				// transaction. The key is passed through Convert.ToInt32, so only an integer is
 				// concatenated into the statement.
 				myConexao.Executar_Sql("DELETE FROM CRM_Pre_Cotacao_Vendedor WHERE cpcvd_crmpc_id = " + Convert.ToInt32(text));
-				// Slots are written in order, and the loop stops at the first slot with no
-				// Vendedor. A seller placed after an empty slot is not saved. For example, if
-				// slots 1 and 3 are filled, only slot 1 is written.
+				// Slots are written in order, and a slot with no Vendedor is skipped. For
+				// example, if slots 1 and 3 are filled, both are written.
 				for (int i = 0; i < 4; i++)
 				{
 					if (Vendedor[i].Vendedor == null)
 					{
-						break;
+						continue;
 					}
 					Stored_Procedure stored_Procedure2 = new Stored_Procedure("sp_clsCRM_Pre_Cotacao_Salvar_Inserir_Vendedor");
 					stored_Procedure2.Adicionar_Parametro("@crmpc_id", SqlDbType.Int, Convert.ToInt32(text));

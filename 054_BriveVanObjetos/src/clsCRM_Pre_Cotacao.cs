@@ -501,8 +501,8 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// Always holds iMaxVendedores entries once built. Filled slots must come first, because
-        /// saving stops at the first slot whose Vendedor is null.
+        /// Always holds iMaxVendedores entries once built. Saving skips a slot whose Vendedor is
+        /// null.
         /// </summary>
         public List<Vendedor_N> Vendedor { get; private set; }
 
@@ -783,7 +783,7 @@ namespace BriveVan.Objetos
                         myConexao.Executar_Stored_Procedure(objSql2);
                     }
                     else
-                        break;
+                        continue;
                 }
                 myConexao.Transacao_Commit(false);
             }
