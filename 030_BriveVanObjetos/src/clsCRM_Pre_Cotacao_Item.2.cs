@@ -211,6 +211,11 @@ namespace BriveVan.Objetos
 					Extensao_Cadastral.CALTARIX_Setar_Valor_Numerico(i, Convert.ToDecimal(dsQry.Tables[0].Rows[0][$"pcixt_numeric_{i:00}"]));
 				else
 					Extensao_Cadastral.CALTARIX_Setar_Valor_Numerico(i, decimal.Zero);
+
+				if (!dsQry.Tables[0].Rows[0][$"pcixt_bit_{i:00}"].Equals(DBNull.Value))
+					Extensao_Cadastral.CALTARIX_Setar_Valor_Booleano(i, Convert.ToBoolean(dsQry.Tables[0].Rows[0][$"pcixt_bit_{i:00}"]));
+				else
+					Extensao_Cadastral.CALTARIX_Setar_Valor_Booleano(i, false);
 			}
 		}
 
@@ -251,6 +256,9 @@ namespace BriveVan.Objetos
 
 			sp.Adicionar_Parametro("@cpcit_observacoes", System.Data.SqlDbType.VarChar, Observacoes);
 
+			int idAnterior = ID;
+			bool carregadoAnterior = myCarregado;
+
 			try
 			{
 				// The item row and its extension row are written in one transaction. Any failure
@@ -262,15 +270,15 @@ namespace BriveVan.Objetos
 				if (ID == int.MinValue)
 				{
 					// ID is set before the extension call because the extension row is keyed by
-					// it. If the transaction later rolls back, ID keeps the value that was not
-					// committed, so a retry takes the update path.
+					// it. If the transaction later rolls back, ID is restored, so a retry takes
+					// the insert path again.
 					ID = Convert.ToInt32(sp.Retorno_Valor);
 
 					myCarregado = true;
 				}
 
 				// The extension procedure is called on both insert and update, with all twenty
-				// slots of each type. Unlike the reader, it also sends bit slots.
+				// slots of each type, including bit slots.
 				sp = new CALTARIX.Stored_Procedure("sp_clsCRM_Pre_Cotacao_Item_Salvar_Inserir_Extensao");
 
 				sp.Adicionar_Parametro("pcixt_cpcit_id", System.Data.SqlDbType.Int, ID);
@@ -297,6 +305,9 @@ namespace BriveVan.Objetos
 			catch (Exception ex)
 			{
 				myConexao.Transacao_Rollback();
+
+				ID = idAnterior;
+				myCarregado = carregadoAnterior;
 
 				throw Erros.Traduzir_Erro(ex);
 			}

@@ -359,7 +359,7 @@ namespace BriveVan.Objetos
             Extensao_Cadastral = new clsExtensao_Cadastral();
 
             // Extension slots are numbered 1 to 20. Column names use a two-digit suffix, so i = 7
-            // reads pcixt_varchar_07, pcixt_datetime_07 and pcixt_numeric_07.
+            // reads pcixt_varchar_07, pcixt_datetime_07, pcixt_numeric_07 and pcixt_bit_07.
             for (int i = 1; i <= cntMaxExtensaoCadastral; i++)
             {
                 Extensao_Cadastral.CALTARIX_Setar_Valor_Texto(i, dsQry.Tables[0].Rows[0][string.Format("pcixt_varchar_{0:00}", i)].ToString().Trim());
@@ -376,6 +376,11 @@ namespace BriveVan.Objetos
                     Extensao_Cadastral.CALTARIX_Setar_Valor_Numerico(i, Convert.ToDouble(dsQry.Tables[0].Rows[0][string.Format("pcixt_numeric_{0:00}", i)]));
                 else
                     Extensao_Cadastral.CALTARIX_Setar_Valor_Numerico(i, 0);
+
+                if (dsQry.Tables[0].Rows[0][string.Format("pcixt_bit_{0:00}", i)].Equals(DBNull.Value) == false)
+                    Extensao_Cadastral.CALTARIX_Setar_Valor_Booleano(i, Convert.ToBoolean(dsQry.Tables[0].Rows[0][string.Format("pcixt_bit_{0:00}", i)]));
+                else
+                    Extensao_Cadastral.CALTARIX_Setar_Valor_Booleano(i, false);
             }
         }
 
@@ -417,6 +422,8 @@ namespace BriveVan.Objetos
             stpSave.Adicionar_Parametro("@cpcit_desconto_perc", SqlDbType.Decimal, Desconto_Percentual);
             stpSave.Adicionar_Parametro("@cpcit_observacoes", SqlDbType.VarChar, Observacoes);
 
+            int iID_Anterior = ID;
+            bool bCarregado_Anterior = myCarregado;
             try
             {
                 // The item row and its extension row are written in one transaction. A failure in
@@ -461,6 +468,8 @@ namespace BriveVan.Objetos
             {
                 // Undoes the item write and the extension write before the error is translated and
                 // rethrown.
+                ID = iID_Anterior;
+                myCarregado = bCarregado_Anterior;
                 myConexao.Transacao_Rollback();
 
                 throw Erros.Traduzir_Erro(e);
