@@ -221,6 +221,15 @@ namespace BriveVan.Objetos
                     // missing value look the same.
                     Extensao_Cadastral.CALTARIX_Setar_Valor_Numerico(i, decimal.Zero);
                 }
+
+                if (!dsQry.Tables[0].Rows[0][$"pcixt_bit_{i:00}"].Equals(DBNull.Value))
+                {
+                    Extensao_Cadastral.CALTARIX_Setar_Valor_Booleano(i, Convert.ToBoolean(dsQry.Tables[0].Rows[0][$"pcixt_bit_{i:00}"]));
+                }
+                else
+                {
+                    Extensao_Cadastral.CALTARIX_Setar_Valor_Booleano(i, false);
+                }
             }
         }
 
@@ -267,6 +276,8 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@cpcit_desconto_perc", System.Data.SqlDbType.Decimal, Desconto_Percentual, false);
             objSP.Adicionar_Parametro("@cpcit_observacoes", System.Data.SqlDbType.VarChar, Observacoes, false);
 
+            var idAnterior = ID;
+            var carregadoAnterior = myCarregado;
             try
             {
                 myConexao.Transacao_Begin();
@@ -302,6 +313,8 @@ namespace BriveVan.Objetos
             }
             catch (Exception ex)
             {
+                ID = idAnterior;
+                myCarregado = carregadoAnterior;
                 myConexao.Transacao_Rollback();
                 throw Exceptions.Erros.Traduzir_Erro(ex);
             }
