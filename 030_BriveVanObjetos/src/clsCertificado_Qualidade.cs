@@ -116,9 +116,9 @@ namespace BriveVan.Objetos
 		{
 			get
 			{
-				// The setter can store a null key. Because null is not equal to String.Empty, a
-				// null key does not trigger a load and the getter returns null.
-				if (myNota_Fiscal_Propria_Item == null && myCerq_fiot_fkey != String.Empty)
+				// The setter can store a null key. A null or empty key does not trigger a load
+				// and the getter returns null.
+				if (myNota_Fiscal_Propria_Item == null && !String.IsNullOrEmpty(myCerq_fiot_fkey))
 				{
 					if (myConexao.Estado_Conexao == ConnectionState.Open)
 					{
@@ -162,7 +162,7 @@ namespace BriveVan.Objetos
 			{
 				// Session objects are created from myUsuario, not from mySessao as the other
 				// related objects are.
-				if (mySessao_Criacao == null && myCerq_sessa_id != string.Empty)
+				if (mySessao_Criacao == null && !string.IsNullOrEmpty(myCerq_sessa_id))
 				{
 					if (myConexao.Estado_Conexao == ConnectionState.Open)
 					{
@@ -191,7 +191,7 @@ namespace BriveVan.Objetos
 		{
 			get
 			{
-				if (mySessao_Alteracao == null && myCerq_alteracao_sessa_id != string.Empty)
+				if (mySessao_Alteracao == null && !string.IsNullOrEmpty(myCerq_alteracao_sessa_id))
 				{
 					if (myConexao.Estado_Conexao == ConnectionState.Open)
 					{

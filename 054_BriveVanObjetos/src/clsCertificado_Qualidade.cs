@@ -162,7 +162,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (myNota_Fiscal_Propria_Item == null && myCerq_fiot_fkey != string.Empty)
+                if (myNota_Fiscal_Propria_Item == null && !string.IsNullOrEmpty(myCerq_fiot_fkey))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -239,7 +239,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (mySessao_Criacao == null && myCerq_sessa_id != string.Empty)
+                if (mySessao_Criacao == null && !string.IsNullOrEmpty(myCerq_sessa_id))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -276,7 +276,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (mySessao_Alteracao == null && myCerq_alteracao_sessa_id != string.Empty)
+                if (mySessao_Alteracao == null && !string.IsNullOrEmpty(myCerq_alteracao_sessa_id))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
