@@ -142,7 +142,7 @@ namespace BriveVan.Objetos
 		}
 
 		/// <summary>
-		/// Especificacao is not read here, so it keeps its previous value after Carregar.
+		/// Copies the loaded row's fields, including Especificacao, into the object.
 		/// </summary>
 		private void _Carregar_Campos(DataSet dsQry)
 		{
@@ -153,6 +153,7 @@ namespace BriveVan.Objetos
 			Nome = dsQry.Tables[0].Rows[0]["ceat_nome"].ToString();
 			Formula_RPT = dsQry.Tables[0].Rows[0]["ceat_nome_formula_crystal"].ToString();
 			Valor = dsQry.Tables[0].Rows[0]["ceat_valor"].ToString();
+			Especificacao = dsQry.Tables[0].Rows[0]["ceat_especificacao"].ToString();
 		}
 		
 		#endregion

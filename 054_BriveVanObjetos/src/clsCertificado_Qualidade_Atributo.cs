@@ -197,6 +197,7 @@ namespace BriveVan.Objetos
 			this.Nome = dsQry.Tables[0].Rows[0]["ceat_nome"].ToString();
 			this.Formula_RPT = dsQry.Tables[0].Rows[0]["ceat_nome_formula_crystal"].ToString();
 			this.Valor = dsQry.Tables[0].Rows[0]["ceat_valor"].ToString();
+			this.Especificacao = dsQry.Tables[0].Rows[0]["ceat_especificacao"].ToString();
 		}
 	}
 }
