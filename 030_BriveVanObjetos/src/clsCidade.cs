@@ -208,7 +208,7 @@ namespace BriveVan.Objetos
         /// </summary>
         public bool Carregar_Por_SIAFI()
         {
-            if (string.IsNullOrWhiteSpace(myCodigo_IBGE))
+            if (myCodigo_SIAFI == 0)
             {
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("SIAFI"));
             }
