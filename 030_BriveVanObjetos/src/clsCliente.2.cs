@@ -972,15 +972,15 @@ namespace BriveVan.Objetos
             cmdStored.Adicionar_Parametro("@cust_email_cobranca", SqlDbType.VarChar, Email_Cobranca, false);
             cmdStored.Adicionar_Parametro("@cust_consumidor_final", SqlDbType.Bit, Nao_Contribuinte_ICMS, false);
 
-            // The key is taken from the cached object, and a null object is sent as NULL. The same
+            // The key is taken from the stored key string, and an empty key is sent as NULL. The same
             // applies to every related-record parameter that follows.
-            if (myTipo_Cliente != null)
-                cmdStored.Adicionar_Parametro("@cust_cuty_fkey", SqlDbType.VarChar, myTipo_Cliente.ID, false);
+            if (!Cust_cuty_fkey.IsNullOrWhiteSpace())
+                cmdStored.Adicionar_Parametro("@cust_cuty_fkey", SqlDbType.VarChar, Cust_cuty_fkey, false);
             else
                 cmdStored.Adicionar_Parametro("@cust_cuty_fkey", SqlDbType.VarChar, System.DBNull.Value, false);
 
-            if (myTransportadora != null)
-                cmdStored.Adicionar_Parametro("@cust_carr_fkey", SqlDbType.VarChar, myTransportadora.ID, false);
+            if (!myCust_Carr_Fkey.IsNullOrWhiteSpace())
+                cmdStored.Adicionar_Parametro("@cust_carr_fkey", SqlDbType.VarChar, myCust_Carr_Fkey, false);
             else
                 cmdStored.Adicionar_Parametro("@cust_carr_fkey", SqlDbType.VarChar, System.DBNull.Value, false);
 
@@ -989,8 +989,8 @@ namespace BriveVan.Objetos
             cmdStored.Adicionar_Parametro("@cust_mei", SqlDbType.Bit, MEI, false);
             cmdStored.Adicionar_Parametro("@cust_grupo_empresarial", SqlDbType.VarChar, Grupo_Empresarial, false);
 
-            if (myCRM_Canal != null)
-                cmdStored.Adicionar_Parametro("@cust_cana_fkey", SqlDbType.Char, myCRM_Canal.ID, false);
+            if (!Cust_cana_fkey.IsNullOrWhiteSpace())
+                cmdStored.Adicionar_Parametro("@cust_cana_fkey", SqlDbType.Char, Cust_cana_fkey, false);
             else
                 cmdStored.Adicionar_Parametro("@cust_cana_fkey", SqlDbType.Char, System.DBNull.Value, false);
 
@@ -1008,43 +1008,43 @@ namespace BriveVan.Objetos
             cmdStored.Adicionar_Parametro("@cust_postal_1", SqlDbType.Int, Caixa_Postal_1, false);
             cmdStored.Adicionar_Parametro("@cust_postal_2", SqlDbType.Int, Caixa_Postal_2, false);
 
-            if (myVendedor_1 != null)
-                cmdStored.Adicionar_Parametro("@cust_sell_fkey", SqlDbType.Char, myVendedor_1.ID, false);
+            if (!myCust_Sell_Fkey.IsNullOrWhiteSpace())
+                cmdStored.Adicionar_Parametro("@cust_sell_fkey", SqlDbType.Char, myCust_Sell_Fkey, false);
             else
                 cmdStored.Adicionar_Parametro("@cust_sell_fkey", SqlDbType.Char, System.DBNull.Value, false);
 
-            if (myVendedor_2 != null)
-                cmdStored.Adicionar_Parametro("@cust_sell2_fkey", SqlDbType.Char, myVendedor_2.ID, false);
+            if (!myCust_sell2_fkey.IsNullOrWhiteSpace())
+                cmdStored.Adicionar_Parametro("@cust_sell2_fkey", SqlDbType.Char, myCust_sell2_fkey, false);
             else
                 cmdStored.Adicionar_Parametro("@cust_sell2_fkey", SqlDbType.Char, System.DBNull.Value, false);
 
-            if (myVendedor_3 != null)
-                cmdStored.Adicionar_Parametro("@cust_sell3_fkey", SqlDbType.Char, myVendedor_3.ID, false);
+            if (!myCust_sell3_fkey.IsNullOrWhiteSpace())
+                cmdStored.Adicionar_Parametro("@cust_sell3_fkey", SqlDbType.Char, myCust_sell3_fkey, false);
             else
                 cmdStored.Adicionar_Parametro("@cust_sell3_fkey", SqlDbType.Char, System.DBNull.Value, false);
 
-            if (myVendedor_4 != null)
-                cmdStored.Adicionar_Parametro("@cust_sell4_fkey", SqlDbType.Char, myVendedor_4.ID, false);
+            if (!myCust_sell4_fkey.IsNullOrWhiteSpace())
+                cmdStored.Adicionar_Parametro("@cust_sell4_fkey", SqlDbType.Char, myCust_sell4_fkey, false);
             else
                 cmdStored.Adicionar_Parametro("@cust_sell4_fkey", SqlDbType.Char, System.DBNull.Value, false);
 
-            if (myRegiao != null)
-                cmdStored.Adicionar_Parametro("@cust_regi_fkey", SqlDbType.Char, myRegiao.ID, false);
+            if (!myCust_regi_fkey.IsNullOrWhiteSpace())
+                cmdStored.Adicionar_Parametro("@cust_regi_fkey", SqlDbType.Char, myCust_regi_fkey, false);
             else
                 cmdStored.Adicionar_Parametro("@cust_regi_fkey", SqlDbType.Char, System.DBNull.Value, false);
 
-            if (myRamo_Atividade != null)
-                cmdStored.Adicionar_Parametro("@cust_ramo_fkey", SqlDbType.Char, myRamo_Atividade.ID, false);
+            if (!myCust_ramo_fkey.IsNullOrWhiteSpace())
+                cmdStored.Adicionar_Parametro("@cust_ramo_fkey", SqlDbType.Char, myCust_ramo_fkey, false);
             else
                 cmdStored.Adicionar_Parametro("@cust_ramo_fkey", SqlDbType.Char, System.DBNull.Value, false);
 
-            if (myCondicao_Pagamento != null)
-                cmdStored.Adicionar_Parametro("@cust_tall_fkey", SqlDbType.Char, myCondicao_Pagamento.ID, false);
+            if (!myCust_tall_fkey.IsNullOrWhiteSpace())
+                cmdStored.Adicionar_Parametro("@cust_tall_fkey", SqlDbType.Char, myCust_tall_fkey, false);
             else
                 cmdStored.Adicionar_Parametro("@cust_tall_fkey", SqlDbType.Char, System.DBNull.Value, false);
 
-            if (myTipo_Movimento != null)
-                cmdStored.Adicionar_Parametro("@cust_moty_fkey", SqlDbType.Char, myTipo_Movimento.Pkey, false);
+            if (!myCust_moty_fkey.IsNullOrWhiteSpace())
+                cmdStored.Adicionar_Parametro("@cust_moty_fkey", SqlDbType.Char, myCust_moty_fkey, false);
             else
                 cmdStored.Adicionar_Parametro("@cust_moty_fkey", SqlDbType.Char, System.DBNull.Value, false);
 
@@ -1097,8 +1097,8 @@ namespace BriveVan.Objetos
             else
                 cmdStored.Adicionar_Parametro("@cust_frete_padrao", SqlDbType.VarChar, System.DBNull.Value, false);
 
-            if (myOrdem_Servico_Tipo_Padrao != null)
-                cmdStored.Adicionar_Parametro("@cust_osti_fkey", SqlDbType.VarChar, myOrdem_Servico_Tipo_Padrao.ID, false);
+            if (!myCust_osti_fkey.IsNullOrWhiteSpace())
+                cmdStored.Adicionar_Parametro("@cust_osti_fkey", SqlDbType.VarChar, myCust_osti_fkey, false);
             else
                 cmdStored.Adicionar_Parametro("@cust_osti_fkey", SqlDbType.VarChar, System.DBNull.Value, false);
 
@@ -1121,6 +1121,10 @@ namespace BriveVan.Objetos
                 cmdStored.Adicionar_Parametro("@cust_padrao_almx_fkey", SqlDbType.UniqueIdentifier, System.DBNull.Value, false);
 
             cmdStored.Adicionar_Parametro("@cust_desc_fin_perc", SqlDbType.Decimal, Desconto_Financeiro_Percentual, false);
+
+            string sID_Anterior = ID;
+            string sCodigo_Anterior = Codigo;
+            bool blnCarregado_Anterior = myCarregado;
 
             try
             {
@@ -1167,6 +1171,9 @@ namespace BriveVan.Objetos
             catch (System.Exception myErro)
             {
                 myConexao.Transacao_Rollback();
+                ID = sID_Anterior;
+                Codigo = sCodigo_Anterior;
+                myCarregado = blnCarregado_Anterior;
                 throw Erros.Traduzir_Erro(myErro);
             }
         }
