@@ -891,15 +891,15 @@ namespace BriveVan.Objetos {
             objSp.Adicionar_Parametro("@cust_inet_mail", SqlDbType.VarChar, this.Email_Comercial);
             objSp.Adicionar_Parametro("@cust_email_cobranca", SqlDbType.VarChar, this.Email_Cobranca);
             objSp.Adicionar_Parametro("@cust_consumidor_final", SqlDbType.Bit, this.Nao_Contribuinte_ICMS);
-            // The link columns are written from the cached related objects (myTipo_Cliente and the
-            // rest below), and a null object is sent as DBNull.
-            if (this.myTipo_Cliente != null) {
-                objSp.Adicionar_Parametro("@cust_cuty_fkey", SqlDbType.VarChar, this.myTipo_Cliente.ID);
+            // The link columns are written from the stored keys (Cust_cuty_fkey and the rest
+            // below), and a blank key is sent as DBNull.
+            if (!string.IsNullOrWhiteSpace(this.Cust_cuty_fkey)) {
+                objSp.Adicionar_Parametro("@cust_cuty_fkey", SqlDbType.VarChar, this.Cust_cuty_fkey);
             } else {
                 objSp.Adicionar_Parametro("@cust_cuty_fkey", SqlDbType.VarChar, System.DBNull.Value);
             }
-            if (this.myTransportadora != null) {
-                objSp.Adicionar_Parametro("@cust_carr_fkey", SqlDbType.VarChar, this.myTransportadora.ID);
+            if (!string.IsNullOrWhiteSpace(this.myCust_Carr_Fkey)) {
+                objSp.Adicionar_Parametro("@cust_carr_fkey", SqlDbType.VarChar, this.myCust_Carr_Fkey);
             } else {
                 objSp.Adicionar_Parametro("@cust_carr_fkey", SqlDbType.VarChar, System.DBNull.Value);
             }
@@ -907,8 +907,8 @@ namespace BriveVan.Objetos {
             objSp.Adicionar_Parametro("@cust_simples_nacional", SqlDbType.Bit, this.Simples_Nacional);
             objSp.Adicionar_Parametro("@cust_mei", SqlDbType.Bit, this.MEI);
             objSp.Adicionar_Parametro("@cust_grupo_empresarial", SqlDbType.VarChar, this.Grupo_Empresarial);
-            if (this.myCRM_Canal != null) {
-                objSp.Adicionar_Parametro("@cust_cana_fkey", SqlDbType.Char, myCRM_Canal.ID);
+            if (!string.IsNullOrWhiteSpace(this.Cust_cana_fkey)) {
+                objSp.Adicionar_Parametro("@cust_cana_fkey", SqlDbType.Char, this.Cust_cana_fkey);
             } else {
                 objSp.Adicionar_Parametro("@cust_cana_fkey", SqlDbType.Char, System.DBNull.Value);
             }
@@ -927,43 +927,43 @@ namespace BriveVan.Objetos {
             objSp.Adicionar_Parametro("@cust_inet_addr", SqlDbType.VarChar, this.Site);
             objSp.Adicionar_Parametro("@cust_postal_1", SqlDbType.Int, this.Caixa_Postal_1);
             objSp.Adicionar_Parametro("@cust_postal_2", SqlDbType.Int, this.Caixa_Postal_2);
-            if (this.myVendedor_1 != null) {
-                objSp.Adicionar_Parametro("@cust_sell_fkey", SqlDbType.Char, this.myVendedor_1.ID);
+            if (!string.IsNullOrWhiteSpace(this.myCust_Sell_Fkey)) {
+                objSp.Adicionar_Parametro("@cust_sell_fkey", SqlDbType.Char, this.myCust_Sell_Fkey);
             } else {
                 objSp.Adicionar_Parametro("@cust_sell_fkey", SqlDbType.Char, System.DBNull.Value);
             }
-            if (this.myVendedor_2 != null) {
-                objSp.Adicionar_Parametro("@cust_sell2_fkey", SqlDbType.Char, this.myVendedor_2.ID);
+            if (!string.IsNullOrWhiteSpace(this.myCust_sell2_fkey)) {
+                objSp.Adicionar_Parametro("@cust_sell2_fkey", SqlDbType.Char, this.myCust_sell2_fkey);
             } else {
                 objSp.Adicionar_Parametro("@cust_sell2_fkey", SqlDbType.Char, System.DBNull.Value);
             }
-            if (this.myVendedor_3 != null) {
-                objSp.Adicionar_Parametro("@cust_sell3_fkey", SqlDbType.Char, this.myVendedor_3.ID);
+            if (!string.IsNullOrWhiteSpace(this.myCust_sell3_fkey)) {
+                objSp.Adicionar_Parametro("@cust_sell3_fkey", SqlDbType.Char, this.myCust_sell3_fkey);
             } else {
                 objSp.Adicionar_Parametro("@cust_sell3_fkey", SqlDbType.Char, System.DBNull.Value);
             }
-            if (this.myVendedor_4 != null) {
-                objSp.Adicionar_Parametro("@cust_sell4_fkey", SqlDbType.Char, this.myVendedor_4.ID);
+            if (!string.IsNullOrWhiteSpace(this.myCust_sell4_fkey)) {
+                objSp.Adicionar_Parametro("@cust_sell4_fkey", SqlDbType.Char, this.myCust_sell4_fkey);
             } else {
                 objSp.Adicionar_Parametro("@cust_sell4_fkey", SqlDbType.Char, System.DBNull.Value);
             }
-            if (this.myRegiao != null) {
-                objSp.Adicionar_Parametro("@cust_regi_fkey", SqlDbType.Char, this.myRegiao.ID);
+            if (!string.IsNullOrWhiteSpace(this.myCust_regi_fkey)) {
+                objSp.Adicionar_Parametro("@cust_regi_fkey", SqlDbType.Char, this.myCust_regi_fkey);
             } else {
                 objSp.Adicionar_Parametro("@cust_regi_fkey", SqlDbType.Char, System.DBNull.Value);
             }
-            if (this.myRamo_Atividade != null) {
-                objSp.Adicionar_Parametro("@cust_ramo_fkey", SqlDbType.Char, this.myRamo_Atividade.ID);
+            if (!string.IsNullOrWhiteSpace(this.myCust_ramo_fkey)) {
+                objSp.Adicionar_Parametro("@cust_ramo_fkey", SqlDbType.Char, this.myCust_ramo_fkey);
             } else {
                 objSp.Adicionar_Parametro("@cust_ramo_fkey", SqlDbType.Char, System.DBNull.Value);
             }
-            if (this.myCondicao_Pagamento != null) {
-                objSp.Adicionar_Parametro("@cust_tall_fkey", SqlDbType.Char, this.myCondicao_Pagamento.ID);
+            if (!string.IsNullOrWhiteSpace(this.myCust_tall_fkey)) {
+                objSp.Adicionar_Parametro("@cust_tall_fkey", SqlDbType.Char, this.myCust_tall_fkey);
             } else {
                 objSp.Adicionar_Parametro("@cust_tall_fkey", SqlDbType.Char, System.DBNull.Value);
             }
-            if (this.myTipo_Movimento != null) {
-                objSp.Adicionar_Parametro("@cust_moty_fkey", SqlDbType.Char, this.myTipo_Movimento.Pkey);
+            if (!string.IsNullOrWhiteSpace(this.myCust_moty_fkey)) {
+                objSp.Adicionar_Parametro("@cust_moty_fkey", SqlDbType.Char, this.myCust_moty_fkey);
             } else {
                 objSp.Adicionar_Parametro("@cust_moty_fkey", SqlDbType.Char, System.DBNull.Value);
             }
@@ -1018,8 +1018,8 @@ namespace BriveVan.Objetos {
             } else {
                 objSp.Adicionar_Parametro("@cust_frete_padrao", SqlDbType.VarChar, System.DBNull.Value);
             }
-            if (this.myOrdem_Servico_Tipo_Padrao != null) {
-                objSp.Adicionar_Parametro("@cust_osti_fkey", SqlDbType.VarChar, this.myOrdem_Servico_Tipo_Padrao.ID);
+            if (!string.IsNullOrWhiteSpace(this.myCust_osti_fkey)) {
+                objSp.Adicionar_Parametro("@cust_osti_fkey", SqlDbType.VarChar, this.myCust_osti_fkey);
             } else {
                 objSp.Adicionar_Parametro("@cust_osti_fkey", SqlDbType.VarChar, System.DBNull.Value);
             }
@@ -1042,6 +1042,9 @@ namespace BriveVan.Objetos {
                 objSp.Adicionar_Parametro("@cust_padrao_almx_fkey", SqlDbType.UniqueIdentifier, DBNull.Value);
             }
             objSp.Adicionar_Parametro("@cust_desc_fin_perc", SqlDbType.Decimal, this.Desconto_Financeiro_Percentual);
+            var sID_Anterior = ID;
+            var sCodigo_Anterior = Codigo;
+            var blnCarregado_Anterior = myCarregado;
             // The main row and the extension row are written in one transaction. A failure in
             // either rolls back both and is rethrown through Traduzir_Erro.
             try {
@@ -1090,6 +1093,9 @@ namespace BriveVan.Objetos {
                 // Rollback runs for any failure after the transaction began, including the
                 // extension write. The original exception is translated and rethrown.
                 myConexao.Transacao_Rollback();
+                ID = sID_Anterior;
+                Codigo = sCodigo_Anterior;
+                myCarregado = blnCarregado_Anterior;
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(objErro);
             }
 

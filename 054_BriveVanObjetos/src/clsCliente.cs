@@ -47,7 +47,7 @@ namespace BriveVan.Objetos
             }
 
             // Keeps the key in step with the object. Null clears the key to an empty string, and
-            // since the cached object is then null, Salvar sends DBNull.
+            // Salvar sends an empty key as DBNull.
             set
             {
                 myCRM_Canal = value;
@@ -832,20 +832,20 @@ namespace BriveVan.Objetos
             spEVRANO.Adicionar_Parametro("@cust_inet_mail", SqlDbType.VarChar, Email_Comercial, false);
             spEVRANO.Adicionar_Parametro("@cust_email_cobranca", SqlDbType.VarChar, Email_Cobranca, false);
             spEVRANO.Adicionar_Parametro("@cust_consumidor_final", SqlDbType.Bit, Nao_Contribuinte_ICMS, false);
-            if (myTipo_Cliente != null)
-                spEVRANO.Adicionar_Parametro("@cust_cuty_fkey", SqlDbType.VarChar, myTipo_Cliente.ID, false);
+            if (!Cust_cuty_fkey.IsNullOrWhiteSpace())
+                spEVRANO.Adicionar_Parametro("@cust_cuty_fkey", SqlDbType.VarChar, Cust_cuty_fkey, false);
             else
                 spEVRANO.Adicionar_Parametro("@cust_cuty_fkey", SqlDbType.VarChar, System.DBNull.Value, false);
-            if (myTransportadora != null)
-                spEVRANO.Adicionar_Parametro("@cust_carr_fkey", SqlDbType.VarChar, myTransportadora.ID, false);
+            if (!myCust_Carr_Fkey.IsNullOrWhiteSpace())
+                spEVRANO.Adicionar_Parametro("@cust_carr_fkey", SqlDbType.VarChar, myCust_Carr_Fkey, false);
             else
                 spEVRANO.Adicionar_Parametro("@cust_carr_fkey", SqlDbType.VarChar, System.DBNull.Value, false);
             spEVRANO.Adicionar_Parametro("@cust_email_nfe", SqlDbType.VarChar, Email_Nfe, false);
             spEVRANO.Adicionar_Parametro("@cust_simples_nacional", SqlDbType.Bit, Simples_Nacional, false);
             spEVRANO.Adicionar_Parametro("@cust_mei", SqlDbType.Bit, MEI, false);
             spEVRANO.Adicionar_Parametro("@cust_grupo_empresarial", SqlDbType.VarChar, Grupo_Empresarial, false);
-            if (myCRM_Canal != null)
-                spEVRANO.Adicionar_Parametro("@cust_cana_fkey", SqlDbType.Char, myCRM_Canal.ID, false);
+            if (!Cust_cana_fkey.IsNullOrWhiteSpace())
+                spEVRANO.Adicionar_Parametro("@cust_cana_fkey", SqlDbType.Char, Cust_cana_fkey, false);
             else
                 spEVRANO.Adicionar_Parametro("@cust_cana_fkey", SqlDbType.Char, System.DBNull.Value, false);
             // DateTime.MinValue means no date and goes out as DBNull. The load maps a blank column
@@ -861,36 +861,36 @@ namespace BriveVan.Objetos
             spEVRANO.Adicionar_Parametro("@cust_inet_addr", SqlDbType.VarChar, Site, false);
             spEVRANO.Adicionar_Parametro("@cust_postal_1", SqlDbType.Int, Caixa_Postal_1, false);
             spEVRANO.Adicionar_Parametro("@cust_postal_2", SqlDbType.Int, Caixa_Postal_2, false);
-            if (myVendedor_1 != null)
-                spEVRANO.Adicionar_Parametro("@cust_sell_fkey", SqlDbType.Char, myVendedor_1.ID, false);
+            if (!myCust_Sell_Fkey.IsNullOrWhiteSpace())
+                spEVRANO.Adicionar_Parametro("@cust_sell_fkey", SqlDbType.Char, myCust_Sell_Fkey, false);
             else
                 spEVRANO.Adicionar_Parametro("@cust_sell_fkey", SqlDbType.Char, System.DBNull.Value, false);
-            if (myVendedor_2 != null)
-                spEVRANO.Adicionar_Parametro("@cust_sell2_fkey", SqlDbType.Char, myVendedor_2.ID, false);
+            if (!myCust_sell2_fkey.IsNullOrWhiteSpace())
+                spEVRANO.Adicionar_Parametro("@cust_sell2_fkey", SqlDbType.Char, myCust_sell2_fkey, false);
             else
                 spEVRANO.Adicionar_Parametro("@cust_sell2_fkey", SqlDbType.Char, System.DBNull.Value, false);
-            if (myVendedor_3 != null)
-                spEVRANO.Adicionar_Parametro("@cust_sell3_fkey", SqlDbType.Char, myVendedor_3.ID, false);
+            if (!myCust_sell3_fkey.IsNullOrWhiteSpace())
+                spEVRANO.Adicionar_Parametro("@cust_sell3_fkey", SqlDbType.Char, myCust_sell3_fkey, false);
             else
                 spEVRANO.Adicionar_Parametro("@cust_sell3_fkey", SqlDbType.Char, System.DBNull.Value, false);
-            if (myVendedor_4 != null)
-                spEVRANO.Adicionar_Parametro("@cust_sell4_fkey", SqlDbType.Char, myVendedor_4.ID, false);
+            if (!myCust_sell4_fkey.IsNullOrWhiteSpace())
+                spEVRANO.Adicionar_Parametro("@cust_sell4_fkey", SqlDbType.Char, myCust_sell4_fkey, false);
             else
                 spEVRANO.Adicionar_Parametro("@cust_sell4_fkey", SqlDbType.Char, System.DBNull.Value, false);
-            if (myRegiao != null)
-                spEVRANO.Adicionar_Parametro("@cust_regi_fkey", SqlDbType.Char, myRegiao.ID, false);
+            if (!myCust_regi_fkey.IsNullOrWhiteSpace())
+                spEVRANO.Adicionar_Parametro("@cust_regi_fkey", SqlDbType.Char, myCust_regi_fkey, false);
             else
                 spEVRANO.Adicionar_Parametro("@cust_regi_fkey", SqlDbType.Char, System.DBNull.Value, false);
-            if (myRamo_Atividade != null)
-                spEVRANO.Adicionar_Parametro("@cust_ramo_fkey", SqlDbType.Char, myRamo_Atividade.ID, false);
+            if (!myCust_ramo_fkey.IsNullOrWhiteSpace())
+                spEVRANO.Adicionar_Parametro("@cust_ramo_fkey", SqlDbType.Char, myCust_ramo_fkey, false);
             else
                 spEVRANO.Adicionar_Parametro("@cust_ramo_fkey", SqlDbType.Char, System.DBNull.Value, false);
-            if (myCondicao_Pagamento != null)
-                spEVRANO.Adicionar_Parametro("@cust_tall_fkey", SqlDbType.Char, myCondicao_Pagamento.ID, false);
+            if (!myCust_tall_fkey.IsNullOrWhiteSpace())
+                spEVRANO.Adicionar_Parametro("@cust_tall_fkey", SqlDbType.Char, myCust_tall_fkey, false);
             else
                 spEVRANO.Adicionar_Parametro("@cust_tall_fkey", SqlDbType.Char, System.DBNull.Value, false);
-            if (myTipo_Movimento != null)
-                spEVRANO.Adicionar_Parametro("@cust_moty_fkey", SqlDbType.Char, myTipo_Movimento.Pkey, false);
+            if (!myCust_moty_fkey.IsNullOrWhiteSpace())
+                spEVRANO.Adicionar_Parametro("@cust_moty_fkey", SqlDbType.Char, myCust_moty_fkey, false);
             else
                 spEVRANO.Adicionar_Parametro("@cust_moty_fkey", SqlDbType.Char, System.DBNull.Value, false);
             spEVRANO.Adicionar_Parametro("@cust_memo", SqlDbType.VarChar, Observacoes_Gerais, false);
@@ -931,8 +931,8 @@ namespace BriveVan.Objetos
                 spEVRANO.Adicionar_Parametro("@cust_frete_padrao", SqlDbType.VarChar, Convert.ToInt16(Frete_Padrao).ToString(), false);
             else
                 spEVRANO.Adicionar_Parametro("@cust_frete_padrao", SqlDbType.VarChar, System.DBNull.Value, false);
-            if (myOrdem_Servico_Tipo_Padrao != null)
-                spEVRANO.Adicionar_Parametro("@cust_osti_fkey", SqlDbType.VarChar, myOrdem_Servico_Tipo_Padrao.ID, false);
+            if (!myCust_osti_fkey.IsNullOrWhiteSpace())
+                spEVRANO.Adicionar_Parametro("@cust_osti_fkey", SqlDbType.VarChar, myCust_osti_fkey, false);
             else
                 spEVRANO.Adicionar_Parametro("@cust_osti_fkey", SqlDbType.VarChar, System.DBNull.Value, false);
             spEVRANO.Adicionar_Parametro("@cust_email_certificado", SqlDbType.VarChar, Email_Certificado, false);
@@ -949,6 +949,9 @@ namespace BriveVan.Objetos
             else
                 spEVRANO.Adicionar_Parametro("@cust_padrao_almx_fkey", SqlDbType.UniqueIdentifier, System.DBNull.Value, false);
 
+            string sID_Anterior = ID;
+            string sCodigo_Anterior = Codigo;
+            bool blnCarregado_Anterior = myCarregado;
             try
             {
                 // The main record and its extension row are written in one transaction. A failure
@@ -993,6 +996,9 @@ namespace BriveVan.Objetos
             catch (Exception ex)
             {
                 myConexao.Transacao_Rollback();
+                ID = sID_Anterior;
+                Codigo = sCodigo_Anterior;
+                myCarregado = blnCarregado_Anterior;
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(ex);
             }
         }
