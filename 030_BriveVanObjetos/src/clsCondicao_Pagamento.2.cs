@@ -128,6 +128,7 @@ namespace BriveVan.Objetos
         public bool Disponivel_Vendas { get; set; } = false;
 
         private List<clsCondicao_Pagamento_Parcela> myParcelas_Saldo = new List<clsCondicao_Pagamento_Parcela>();
+        private bool myParcelas_Saldo_Definidas = false;
         /// <summary>
         /// Parcelas do Saldo Restante encontrado nas tabelas Condição de pagamento parcela
         /// </summary>
@@ -139,10 +140,13 @@ namespace BriveVan.Objetos
                 // no installments queries again on every read. Reading this before an ID exists
                 // throws, so a new object should be given a list through the setter.
                 if (myParcelas_Saldo.Count == 0)
+                {
                     _Carregar_Parcelas_Saldo();
+                    myParcelas_Saldo_Definidas = true;
+                }
                 return myParcelas_Saldo;
             }
-            set { myParcelas_Saldo = value; }
+            set { myParcelas_Saldo = value; myParcelas_Saldo_Definidas = true; }
         }
 
         private List<clsCondicao_Pagamento_Parcela_Adiantamento> myParcelas_Adiantamento = new List<clsCondicao_Pagamento_Parcela_Adiantamento>();
@@ -200,14 +204,6 @@ namespace BriveVan.Objetos
             // que deve ser controlada pelo objeto.
             // Exclui as parcelas pq não existe uma chave para buscar as parcelas e comparar com as atuais
             // Ao invés disso, vamo apagar tudo e inserir do zero.
-            if (!string.IsNullOrWhiteSpace(ID))
-            {
-                // Only the table cleared by sp_clsCondicao_Pagamento_Parcela_Excluir is removed
-                // here. Advance and fixed installments are inserted again below without any delete
-                // in this class.
-                _Excluir_Parcelas();
-            }
-
             Stored_Procedure oSP;
             if (string.IsNullOrWhiteSpace(ID))
             {
@@ -245,10 +241,19 @@ namespace BriveVan.Objetos
             oSP.Adicionar_Parametro("@tall_disponivel_compras", SqlDbType.Bit, Disponivel_Compras, false);
             oSP.Adicionar_Parametro("@tall_disponivel_vendas", SqlDbType.Bit, Disponivel_Vendas, false);
 
+            bool bNovo = string.IsNullOrWhiteSpace(ID);
             try
             {
                 // Chama o Stored que Salvar os dados - Atualizando ou Inserindo
                 myConexao.Transacao_Begin();
+                if (!bNovo)
+                {
+                    // Only the table cleared by sp_clsCondicao_Pagamento_Parcela_Excluir is removed
+                    // here. Advance and fixed installments are inserted again below without any delete
+                    // in this class.
+                    if (!myParcelas_Saldo_Definidas) _Carregar_Parcelas_Saldo();
+                    _Excluir_Parcelas();
+                }
                 myConexao.Executar_Stored_Procedure(oSP);
 
                 // On insert, the key comes back in the @chave return parameter, which is declared
@@ -293,10 +298,9 @@ namespace BriveVan.Objetos
                 // Sequences are renumbered 01, 02 and so on in list order on every save. The order
                 // of the list decides the stored order.
                 int intCount = 0;
-                // The backing fields are read directly, not the properties, so nothing is
-                // lazy-loaded during the save. Lists that were never read are saved as they are,
-                // even if empty. Combined with the delete above, that removes the stored balance
-                // installments.
+                // The backing fields are read directly, not the properties. The balance list is
+                // loaded before the delete above when it was never read; the other lists are
+                // saved as they are, even if empty.
                 foreach (var oParcela in myParcelas_Saldo)
                 {
                     intCount++;
@@ -335,6 +339,11 @@ namespace BriveVan.Objetos
             catch (Exception exc)
             {
                 myConexao.Transacao_Rollback();
+                if (bNovo)
+                {
+                    ID = string.Empty;
+                    myCarregado = false;
+                }
                 // The error is re-thrown after translation, so callers never see a partial save
                 // reported as success.
                 throw Erros.Traduzir_Erro(exc);
@@ -513,8 +522,9 @@ namespace BriveVan.Objetos
             // Serie is trimmed because the column may pad it with blanks. ID and the other text
             // fields are kept untrimmed.
             Serie = dsQry.Tables[0].Rows[0]["tall_seri"].ToString().Trim();
-            // If the column is NULL, the previous key is left as it is rather than cleared.
+            // If the column is NULL, the key is cleared.
             if (!(dsQry.Tables[0].Rows[0]["tall_acpa_fkey"] is DBNull)) myAcpa_Fkey = dsQry.Tables[0].Rows[0]["tall_acpa_fkey"].ToString().Trim();
+            else myAcpa_Fkey = string.Empty;
             // The cached payment type is dropped so the next read resolves it from the key just
             // loaded.
             myTipo_Pagamento = null;
