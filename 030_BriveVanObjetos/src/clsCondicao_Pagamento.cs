@@ -18,6 +18,9 @@ namespace BriveVan.Objetos
         private List<clsCondicao_Pagamento_Parcela> myParcelas_Saldo = new List<clsCondicao_Pagamento_Parcela>();
         private List<clsCondicao_Pagamento_Parcela_Adiantamento> myParcelas_Adiantamento = new List<clsCondicao_Pagamento_Parcela_Adiantamento>();
         private List<clsCondicao_Pagamento_Parcela_Fixa> myParcelas_Fixa = new List<clsCondicao_Pagamento_Parcela_Fixa>();
+        private bool myParcelas_Saldo_Definidas;
+        private bool myParcelas_Adiantamento_Definidas;
+        private bool myParcelas_Fixa_Definidas;
 
         public string ID { get; set; } = string.Empty;
         public string Codigo { get; set; } = string.Empty;
@@ -71,7 +74,7 @@ namespace BriveVan.Objetos
                 // Loaded only once and only when a key is set. An open connection is reused.
                 // Otherwise a separate connection is opened from the connection string and closed
                 // right after the load.
-                if (myTipo_Pagamento == null && myAcpa_Fkey != string.Empty)
+                if (myTipo_Pagamento == null && !string.IsNullOrEmpty(myAcpa_Fkey))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -101,35 +104,44 @@ namespace BriveVan.Objetos
             get
             {
                 // An empty list triggers a database load. A condition with no stored rows
-                // therefore queries again on every read, and reading with an empty ID throws.
+                // therefore queries again on every read, and reading with an empty ID skips the load.
                 // Setting an empty list and then reading it also reloads from the database.
-                if (myParcelas_Saldo.Count == 0)
+                if (myParcelas_Saldo.Count == 0 && !string.IsNullOrWhiteSpace(ID))
+                {
                     _Carregar_Parcelas_Saldo();
+                    myParcelas_Saldo_Definidas = true;
+                }
                 return myParcelas_Saldo;
             }
-            set => myParcelas_Saldo = value;
+            set { myParcelas_Saldo = value; myParcelas_Saldo_Definidas = true; }
         }
 
         public List<clsCondicao_Pagamento_Parcela_Adiantamento> Parcelas_Adiantamento
         {
             get
             {
-                if (myParcelas_Adiantamento.Count == 0)
+                if (myParcelas_Adiantamento.Count == 0 && !string.IsNullOrWhiteSpace(ID))
+                {
                     _Carregar_Parcelas_Adiantamento();
+                    myParcelas_Adiantamento_Definidas = true;
+                }
                 return myParcelas_Adiantamento;
             }
-            set => myParcelas_Adiantamento = value;
+            set { myParcelas_Adiantamento = value; myParcelas_Adiantamento_Definidas = true; }
         }
 
         public List<clsCondicao_Pagamento_Parcela_Fixa> Parcelas_Fixa
         {
             get
             {
-                if (myParcelas_Fixa.Count == 0)
+                if (myParcelas_Fixa.Count == 0 && !string.IsNullOrWhiteSpace(ID))
+                {
                     _Carregar_Parcelas_Fixa();
+                    myParcelas_Fixa_Definidas = true;
+                }
                 return myParcelas_Fixa;
             }
-            set => myParcelas_Fixa = value;
+            set { myParcelas_Fixa = value; myParcelas_Fixa_Definidas = true; }
         }
 
         public clsExtensao_Cadastral Extensao_Cadastral { get; set; } = new clsExtensao_Cadastral();
@@ -149,10 +161,9 @@ namespace BriveVan.Objetos
         /// <exception cref="Exception">Mensagem da Exceção</exception>
         public void Salvar()
         {
-            // On update, the stored instalment rows are deleted before the transaction below
-            // begins, so every instalment in the three lists is later written again as a new row.
-            if (!string.IsNullOrWhiteSpace(ID))
-                _Excluir_Parcelas();
+            // On update, the stored instalment rows are deleted inside the transaction below, so
+            // every instalment in the three lists is later written again as a new row.
+            bool bInserir = string.IsNullOrWhiteSpace(ID);
 
             CALTARIX.Stored_Procedure objSP;
             if (string.IsNullOrWhiteSpace(ID))
@@ -200,6 +211,16 @@ namespace BriveVan.Objetos
             try
             {
                 myConexao.Transacao_Begin();
+                if (!bInserir)
+                {
+                    if (!myParcelas_Saldo_Definidas)
+                        _ = Parcelas_Saldo;
+                    if (!myParcelas_Adiantamento_Definidas)
+                        _ = Parcelas_Adiantamento;
+                    if (!myParcelas_Fixa_Definidas)
+                        _ = Parcelas_Fixa;
+                    _Excluir_Parcelas();
+                }
                 myConexao.Executar_Stored_Procedure(objSP);
                 if (string.IsNullOrWhiteSpace(ID))
                 {
@@ -229,8 +250,7 @@ namespace BriveVan.Objetos
 
                 var igParcela = 0;
                 // This loop reads the field, not the lazy property, so nothing is loaded here.
-                // Only instalments already in memory are written, so the lists must have been read
-                // or set before saving an existing condition.
+                // Lists never read or set were loaded before the stored rows were deleted above.
                 foreach (var item in myParcelas_Saldo)
                 {                  
                     igParcela++;
@@ -238,7 +258,7 @@ namespace BriveVan.Objetos
                     // so a failure rolls back the header and all instalments together.
                     item.Conexao = this.myConexao;
                     // The ID is cleared so the item inserts a fresh row, since the previous rows
-                    // were deleted at the start of Salvar.
+                    // were deleted earlier in this transaction.
                     item.ID = string.Empty;
                     // Sequence is renumbered from list order as "01", "02" and so on. Reordering
                     // the list changes the stored sequence.
@@ -267,6 +287,11 @@ namespace BriveVan.Objetos
             catch (Exception ex)
             {
                 myConexao.Transacao_Rollback();
+                if (bInserir)
+                {
+                    ID = string.Empty;
+                    myCarregado = false;
+                }
                 throw Erros.Traduzir_Erro(ex);
             }
         }
@@ -412,9 +437,11 @@ namespace BriveVan.Objetos
             // Series is trimmed, unlike the other text columns read above.
             Serie = dsQry.Tables[0].Rows[0]["tall_seri"].ToString().Trim();
 
-            // The key is only overwritten when the column is not NULL.
+            // A NULL column clears the key.
             if (dsQry.Tables[0].Rows[0]["tall_acpa_fkey"] != DBNull.Value)
                 myAcpa_Fkey = dsQry.Tables[0].Rows[0]["tall_acpa_fkey"].ToString().Trim();
+            else
+                myAcpa_Fkey = string.Empty;
             // Reset so that the next Tipo_Pagamento read loads the type for the key just read, not
             // a previously cached one.
             myTipo_Pagamento = null;

@@ -141,12 +141,16 @@ namespace BriveVan.Objetos
                 // The loader appends to the existing list, so it relies on the count being zero
                 // here to avoid duplicates.
                 if (myParcelas_Saldo.Count == 0)
+                {
                     _Carregar_Parcelas_Saldo();
+                    myParcelas_Saldo_Definidas = true;
+                }
                 return myParcelas_Saldo;
             }
             set
             {
                 myParcelas_Saldo = value;
+                myParcelas_Saldo_Definidas = true;
             }
         }
         private List<clsCondicao_Pagamento_Parcela> myParcelas_Saldo = new List<clsCondicao_Pagamento_Parcela>();
@@ -158,12 +162,16 @@ namespace BriveVan.Objetos
             get
             {
                 if (myParcelas_Adiantamento.Count == 0)
+                {
                     _Carregar_Parcelas_Adiantamento();
+                    myParcelas_Adiantamento_Definidas = true;
+                }
                 return myParcelas_Adiantamento;
             }
             set
             {
                 myParcelas_Adiantamento = value;
+                myParcelas_Adiantamento_Definidas = true;
             }
         }
         private List<clsCondicao_Pagamento_Parcela_Adiantamento> myParcelas_Adiantamento = new List<clsCondicao_Pagamento_Parcela_Adiantamento>();
@@ -175,15 +183,22 @@ namespace BriveVan.Objetos
             get
             {
                 if (myParcelas_Fixa.Count == 0)
+                {
                     _Carregar_Parcelas_Fixa();
+                    myParcelas_Fixa_Definidas = true;
+                }
                 return myParcelas_Fixa;
             }
             set
             {
                 myParcelas_Fixa = value;
+                myParcelas_Fixa_Definidas = true;
             }
         }
         private List<clsCondicao_Pagamento_Parcela_Fixa> myParcelas_Fixa = new List<clsCondicao_Pagamento_Parcela_Fixa>();
+        private bool myParcelas_Saldo_Definidas = false;
+        private bool myParcelas_Adiantamento_Definidas = false;
+        private bool myParcelas_Fixa_Definidas = false;
         public bool Habilitado_Para_Adiantamentos { get; set; } = false;
 
         #endregion
@@ -200,7 +215,11 @@ namespace BriveVan.Objetos
             if (!string.IsNullOrWhiteSpace(ID))
             {
                 // Deletion runs before the header save and outside the try, so if the header save
-                // then fails the installments are already gone.
+                // then fails the installments are already gone. Lists never read or set are loaded
+                // first, so they are written back below.
+                if (!myParcelas_Saldo_Definidas) _Carregar_Parcelas_Saldo();
+                if (!myParcelas_Adiantamento_Definidas) _Carregar_Parcelas_Adiantamento();
+                if (!myParcelas_Fixa_Definidas) _Carregar_Parcelas_Fixa();
                 _Excluir_Parcelas();
             } // fecha if
 
@@ -257,8 +276,8 @@ namespace BriveVan.Objetos
 
                 // faz um loop na propriedade Parcelas para poder salvar as parcelas da condição de pagamento
                 int i = 0;
-                // Iterates the backing fields, not the properties, so lists never read are saved
-                // as they are (possibly empty) without triggering a load.
+                // Iterates the backing fields, not the properties; lists never read were loaded
+                // before the delete above.
                 foreach (clsCondicao_Pagamento_Parcela parcela in myParcelas_Saldo)
                 {
                     i++;
@@ -437,9 +456,10 @@ namespace BriveVan.Objetos
             Embutir_ST = Convert.ToBoolean(dsQry.Tables[0].Rows[0]["tall_embutir_icmsst_parcela_1"]);
             Inativo = Convert.ToBoolean(dsQry.Tables[0].Rows[0]["tall_inativo"]);
             Serie = dsQry.Tables[0].Rows[0]["tall_seri"].ToString().Trim();
-            // A NULL key leaves any previous key in place; the cached payment type is then reset
-            // so the next read reloads it.
+            // A NULL key clears the key; the cached payment type is then reset so the next read
+            // reloads it.
             if (dsQry.Tables[0].Rows[0]["tall_acpa_fkey"] != DBNull.Value) myAcpa_Fkey = dsQry.Tables[0].Rows[0]["tall_acpa_fkey"].ToString().Trim();
+            else myAcpa_Fkey = string.Empty;
             myTipo_Pagamento = null;
             Habilitado_Para_Adiantamentos = Convert.ToBoolean(dsQry.Tables[0].Rows[0]["tall_habilitado_adiantamento"]);
         }
