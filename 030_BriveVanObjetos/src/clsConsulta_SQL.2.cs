@@ -573,9 +573,9 @@ namespace BriveVan.Objetos
                     }
                 }
 
-                myConexao.Transacao_Commit(false);
-
                 Criar_Procedure_Importada(sProcedure_Origem, sProcedure_Nova, sProcedure_Definicao);
+
+                myConexao.Transacao_Commit(false);
 
                 myID = objSQL.ID;
                 Carregar();

@@ -422,7 +422,7 @@ namespace BriveVan.Objetos
             objStored_Procedure.Adicionar_Parametro("@sqlqr_sys_default", SqlDbType.Bit, SYS_Default, false);
             objStored_Procedure.Adicionar_Parametro("@sessa_id", SqlDbType.Int, mySessao.ID, false);
 
-            if (myEmail_Conta != null && Email_Template != null)
+            if (Email_Conta != null && Email_Template != null)
             {
                 objStored_Procedure.Adicionar_Parametro("@sqlqr_emcon_id",SqlDbType.Int, mySqlqr_emcon_id, false);
                 objStored_Procedure.Adicionar_Parametro("@sqlqr_emtpl_id", SqlDbType.Int, mySqlqr_emtpl_id, false);
@@ -637,9 +637,9 @@ namespace BriveVan.Objetos
                     }
                 }
 
-                myConexao.Transacao_Commit(false);
-
                 Criar_Procedure_Importada(sProcedureOrigem, sProcedure_Nova, sDefinicao);
+
+                myConexao.Transacao_Commit(false);
 
                 myID = objConsulta.ID;
                 Carregar();
