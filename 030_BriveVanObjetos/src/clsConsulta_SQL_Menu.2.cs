@@ -43,8 +43,8 @@ namespace BriveVan.Objetos
             get
             {
                 // Loads on first read only; afterwards the cached parent is returned even if the
-                // parent ID changes. _Carregar_Campos never sets mySqlqm_pai_sqlqm_id, so a menu
-                // loaded from the database keeps the empty string and this returns null.
+                // parent ID changes. A menu with no parent keeps the empty string and this
+                // returns null.
                 if (myMenu_Pai == null && mySqlqm_pai_sqlqm_id != string.Empty)
                 {
                     // With the shared connection open, the parent loads on it and it is left open.
@@ -525,6 +525,7 @@ namespace BriveVan.Objetos
             // culture ID. A repeated culture ID would make Add throw.
             myID = dsQry.Tables[0].Rows[0]["sqlqm_id"].ToString();
             mySqlqm_sqles_id = dsQry.Tables[0].Rows[0]["sqlqm_sqles_id"].ToString();
+            mySqlqm_pai_sqlqm_id = dsQry.Tables[0].Rows[0]["sqlqm_pai_sqlqm_id"].ToString();
             // Clears the cached parent so Menu_Pai reads again after a reload.
             myMenu_Pai = null;
 
