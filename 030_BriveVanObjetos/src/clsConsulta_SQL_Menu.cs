@@ -341,6 +341,7 @@ namespace BriveVan.Objetos
 			myCarregado = true;
 			myID = dsQry.Tables[0].Rows[0]["sqlqm_id"].ToString(); 
 			mySqlqm_sqles_id = dsQry.Tables[0].Rows[0]["sqlqm_sqles_id"].ToString();
+			mySqlqm_pai_sqlqm_id = dsQry.Tables[0].Rows[0]["sqlqm_pai_sqlqm_id"].ToString();
 			
 			// Clears the cached parent so Menu_Pai is resolved again after a reload.
 			myMenu_Pai = null;

@@ -211,6 +211,7 @@ namespace BriveVan.Objetos
             myCarregado = true;
             myID = dsQry.Tables[0].Rows[0]["sqlqm_id"].ToString();
             mySqlqm_sqles_id = dsQry.Tables[0].Rows[0]["sqlqm_sqles_id"].ToString();
+            mySqlqm_pai_sqlqm_id = dsQry.Tables[0].Rows[0]["sqlqm_pai_sqlqm_id"].ToString();
             myMenu_Pai = null;
 
             // A fresh dictionary replaces the old one, so references taken earlier keep the old
