@@ -103,6 +103,8 @@ namespace BriveVan.Objetos
                 string myValor_Padrao_Calculo = Resolver_Formula(myConexao, myValor_Padrao);
                 if (sTipo == typeof(string))
                     return myValor_Padrao_Calculo;
+                else if (string.IsNullOrWhiteSpace(myValor_Padrao_Calculo) && sTipo != typeof(object))
+                    return null;
                 else if (sTipo == typeof(DateTime))
                     return Convert.ToDateTime(myValor_Padrao_Calculo);
                 else if (sTipo == typeof(int))

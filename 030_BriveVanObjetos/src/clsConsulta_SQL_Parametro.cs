@@ -174,6 +174,8 @@ namespace BriveVan.Objetos
 
                 if (tTipo == typeof(String))
                     return sValor;
+                else if (string.IsNullOrWhiteSpace(sValor) && tTipo != typeof(Object))
+                    return null;
                 else if (tTipo == typeof(DateTime))
                     return Convert.ToDateTime(sValor);
                 else if (tTipo == typeof(Int32))

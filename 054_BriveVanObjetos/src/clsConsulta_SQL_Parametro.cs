@@ -133,6 +133,8 @@ namespace BriveVan.Objetos
 
                 if (tType == typeof(string))
                     return sValor;
+                else if (string.IsNullOrWhiteSpace(sValor) && tType != typeof(object))
+                    return null;
                 else if (tType == typeof(DateTime))
                     return Convert.ToDateTime(sValor);
                 else if (tType == typeof(int))
