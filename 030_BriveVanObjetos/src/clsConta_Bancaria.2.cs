@@ -860,7 +860,9 @@ namespace BriveVan.Objetos
 
                 objMovimento_Destino_Bancario.Salvar();
 
-                objConta_Bancaria_Destino.Recalcular_Saldo(dData_Movimento);
+                clsConta_Bancaria objConta_Destino_Transacao = new clsConta_Bancaria(mySessao, myConexao);
+                objConta_Destino_Transacao.Pkey = objConta_Bancaria_Destino.Pkey;
+                objConta_Destino_Transacao.Recalcular_Saldo(dData_Movimento);
 
                 myConexao.Transacao_Commit(false);
             }

@@ -1061,7 +1061,9 @@ namespace BriveVan.Objetos
                 objMov_Banc.Movimento_Bancario_Importacao = objMovimento_Bancario_Importacao;
                 objMov_Banc.Chave_Transferencia = Chave_Transferencia;
                 objMov_Banc.Salvar();
-                objConta_Bancaria_Destino.Recalcular_Saldo(dData_Movimento);
+                clsConta_Bancaria objConta_Destino_Transacao = new clsConta_Bancaria(mySessao, myConexao);
+                objConta_Destino_Transacao.Pkey = objConta_Bancaria_Destino.Pkey;
+                objConta_Destino_Transacao.Recalcular_Saldo(dData_Movimento);
 
                 myConexao.Transacao_Commit(false);
             }

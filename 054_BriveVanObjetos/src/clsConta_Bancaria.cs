@@ -722,9 +722,11 @@ namespace BriveVan.Objetos
             objMovimento_Bancario_Entrada.Salvar();
 
 
-            // The destination is recalculated through its own connection, which may not be the one
-            // that holds the open transaction.
-            objConta_Bancaria_Destino.Recalcular_Saldo(dData_Movimento);
+            // The destination is recalculated on this account's connection, inside the open
+            // transaction.
+            clsConta_Bancaria objConta_Destino_Transacao = new clsConta_Bancaria(mySessao, myConexao);
+            objConta_Destino_Transacao.Pkey = objConta_Bancaria_Destino.Pkey;
+            objConta_Destino_Transacao.Recalcular_Saldo(dData_Movimento);
             myConexao.Transacao_Commit(false);
             return true;
         }
