@@ -296,7 +296,7 @@ namespace BriveVan.Objetos
 			this.myID = dsQry.Tables[0].Rows[0]["plcta_id"].ToString();
 			this.myData_Alteracao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["plcta_data_alteracao"]);
 			this.myPlcta_plcnt_id = dsQry.Tables[0].Rows[0]["plcta_plcnt_id"].ToString();
-			if (dsQry.Tables[0].Rows[0]["plcta_plcnt_id"].ToString() == "S")
+			if (dsQry.Tables[0].Rows[0]["plcta_analitico_sintetico"].ToString() == "S")
 			{
 				this.myTipo = eTipo_Conta_Contabil.Sintetico;
 			}

@@ -328,9 +328,9 @@ namespace BriveVan.Objetos
             // Convert.ToDateTime throws on a NULL column, so the row must carry a change date.
             myData_Alteracao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["plcta_data_alteracao"]);
             myPlcta_plcnt_id = dsQry.Tables[0].Rows[0]["plcta_plcnt_id"].ToString();
-            // Chooses Tipo from the value read into myPlcta_plcnt_id: "S" gives Sintetico,
-            // anything else Analitico.
-            if (dsQry.Tables[0].Rows[0]["plcta_plcnt_id"].ToString() == "S")
+            // Chooses Tipo from plcta_analitico_sintetico: "S" gives Sintetico, anything else
+            // Analitico.
+            if (dsQry.Tables[0].Rows[0]["plcta_analitico_sintetico"].ToString() == "S")
                 myTipo = eTipo_Conta_Contabil.Sintetico;
             else
                 myTipo = eTipo_Conta_Contabil.Analitico;
