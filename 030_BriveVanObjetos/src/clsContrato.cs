@@ -280,7 +280,7 @@ namespace BriveVan.Objetos
             Data_Assinatura = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["ctrto_data_assinatura"]);
             myCtrto_criacao_sessa_id = dsQry.Tables[0].Rows[0]["ctrto_criacao_sessa_id"].ToString();
             mySessao_Criacao = null;
-            myCtrto_alteracao_sessa_id = dsQry.Tables[0].Rows[0]["ctrto_criacao_sessa_id"].ToString();
+            myCtrto_alteracao_sessa_id = dsQry.Tables[0].Rows[0]["ctrto_alteracao_sessa_id"].ToString();
             mySessao_Alteracao = null;
         }
         #endregion

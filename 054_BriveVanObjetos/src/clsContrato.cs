@@ -262,7 +262,7 @@ namespace BriveVan.Objetos
             this.Data_Assinatura = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["ctrto_data_assinatura"]);
             this.myCtrto_criacao_sessa_id = dsQry.Tables[0].Rows[0]["ctrto_criacao_sessa_id"].ToString();
             this.mySessao_Criacao = null;
-            this.myCtrto_alteracao_sessa_id = dsQry.Tables[0].Rows[0]["ctrto_criacao_sessa_id"].ToString();
+            this.myCtrto_alteracao_sessa_id = dsQry.Tables[0].Rows[0]["ctrto_alteracao_sessa_id"].ToString();
             this.mySessao_Alteracao = null;
         }
         #endregion
