@@ -392,7 +392,10 @@ namespace BriveVan.Objetos
 			// Each cached related object is cleared next to its key. The lazy getters then fetch
 			// data that matches the reloaded key, not an object cached before the reload.
 			myVigencia = null;
-			myCvcsm_cvgcs_id = Convert.ToInt32(dsQry.Tables[0].Rows[0]["cvcsm_cvgcs_id"]);
+			if (!dsQry.Tables[0].Rows[0]["cvcsm_cvgcs_id"].Equals(DBNull.Value))
+				myCvcsm_cvgcs_id = Convert.ToInt32(dsQry.Tables[0].Rows[0]["cvcsm_cvgcs_id"]);
+			else
+				myCvcsm_cvgcs_id = int.MinValue;
 			myGrupo_Consumivel = null;
 			myCvcsm_criacao_sessa_id = dsQry.Tables[0].Rows[0]["cvcsm_criacao_sessa_id"].ToString();
 			mySessao_Criacao = null;
@@ -489,6 +492,9 @@ namespace BriveVan.Objetos
 
 			TAG_Gerada = Guid.NewGuid();
 
+			try
+			{
+
 			foreach (string cvcsm_id in listCvcsm_ID)
 			{
 				// Because of this check, only values that parsed as int reach the WHERE clause
@@ -505,6 +511,12 @@ namespace BriveVan.Objetos
 			}
 
 			objConexao.Transacao_Commit();
+			}
+			catch (Exception)
+			{
+				objConexao.Transacao_Rollback();
+				throw;
+			}
 		}
 
 		/// <summary>
