@@ -521,6 +521,9 @@ namespace BriveVan.Objetos
 		    objConexao.Transacao_Begin();
             TAG_Gerada = Guid.NewGuid();
 
+            try
+            {
+
             foreach (string sCvcsm_ID in listCvcsm_ID)
 		    {
 		        SQLEdit objEdit = new SQLEdit();
@@ -532,6 +535,12 @@ namespace BriveVan.Objetos
 		        objConexao.Executar_Sql(objEdit.SQL);
             }
 		    objConexao.Transacao_Commit();
+            }
+            catch
+            {
+                objConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
 		/// <summary>

@@ -490,6 +490,8 @@ namespace BriveVan.Objetos
 
             TAG_Gerada = Guid.NewGuid();
 
+            try
+            {
             foreach (var objContaConsumo_ID in listCvcsm_ID)
             {
                 SQLEdit objSQLEdit = new SQLEdit();
@@ -505,6 +507,12 @@ namespace BriveVan.Objetos
             }
 
             objConexao.Transacao_Commit();
+            }
+            catch
+            {
+                objConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         /// <summary>
