@@ -291,9 +291,9 @@ namespace BriveVan.Objetos
                 fechamento_item.Carregar();
                 // Reading Produto and its unit of measure here loads them while this connection is
                 // in use, so they are ready later without another query. An item with no product
-                // makes the second read throw.
+                // skips the second read.
                 _ = fechamento_item.Produto;
-                _ = fechamento_item.Produto.Unidade_Medida;
+                _ = fechamento_item.Produto?.Unidade_Medida;
                 Itens.Add(fechamento_item);
             }
         }
