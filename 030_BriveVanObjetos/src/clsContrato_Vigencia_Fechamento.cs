@@ -252,7 +252,7 @@ namespace BriveVan.Objetos
 				// Reading these makes the product and its unit of measure load now, over this
 				// connection.
 				_ = aux.Produto;
-				_ = aux.Produto.Unidade_Medida;
+				_ = aux.Produto?.Unidade_Medida;
 
 				Itens.Add(aux);
 			}

@@ -261,7 +261,7 @@ namespace BriveVan.Objetos
                 // first use. The same is done for its Unidade_Medida. The values read are
                 // discarded; only the loading matters.
                 var obj = objItem.Produto;
-                var obj2 = objItem.Produto.Unidade_Medida;
+                var obj2 = objItem.Produto?.Unidade_Medida;
                 this.Itens.Add(objItem);
             }
         }
