@@ -234,7 +234,7 @@ namespace BriveVan.Objetos
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
             Stored_Procedure spSalvar_Objeto = new Stored_Procedure("sp_clsContrato_Vigencia_Fechamento_Item_Excluir");
-            spSalvar_Objeto.Adicionar_Parametro("@cvcsi_id", SqlDbType.Int, this.ID);
+            spSalvar_Objeto.Adicionar_Parametro("@cvfit_id", SqlDbType.Int, this.ID);
 
             try
             {
