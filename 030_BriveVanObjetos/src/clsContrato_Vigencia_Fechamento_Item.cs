@@ -209,7 +209,7 @@ namespace BriveVan.Objetos
 			}
 
 			Stored_Procedure objSP = new Stored_Procedure("sp_clsContrato_Vigencia_Fechamento_Item_Excluir");
-			objSP.Adicionar_Parametro("@cvcsi_id", System.Data.SqlDbType.Int, ID);
+			objSP.Adicionar_Parametro("@cvfit_id", System.Data.SqlDbType.Int, ID);
 
 			try
 			{

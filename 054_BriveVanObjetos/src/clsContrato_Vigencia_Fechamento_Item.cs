@@ -220,7 +220,7 @@ namespace BriveVan.Objetos
             }
 
             Stored_Procedure objStored = new Stored_Procedure("sp_clsContrato_Vigencia_Fechamento_Item_Excluir");
-            objStored.Adicionar_Parametro("@cvcsi_id", SqlDbType.Int, this.ID);
+            objStored.Adicionar_Parametro("@cvfit_id", SqlDbType.Int, this.ID);
             try
             {
                 myConexao.Executar_Stored_Procedure(objStored);
