@@ -824,6 +824,7 @@ namespace BriveVan.Objetos.DOMINIO
                                 objRegistro.Campo_Alterado = campo;
                                 objRegistro.Valor_Anterior_Alteracao = "";
                                 objRegistro.Valor_Posterior_Alteracao = sValorPosterior;
+                                objRegistro_0020.Registros_0021.Add(objRegistro);
                             }
                         }
                     }

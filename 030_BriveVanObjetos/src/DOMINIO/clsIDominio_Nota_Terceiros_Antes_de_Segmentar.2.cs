@@ -282,8 +282,7 @@ namespace BriveVan.Objetos.DOMINIO
                             }
 
                             // Only non-blank fields qualify for a change record, and the previous
-                            // value is always sent empty. The obj0021 built below is never added
-                            // to any collection, so no 0021 record reaches the export.
+                            // value is always sent empty.
                             if (!string.IsNullOrWhiteSpace(valorCampo))
                             {
                                 CALTARIX.Dominio.Std.Blocos_Entrada.Registro_0021 obj0021 = new CALTARIX.Dominio.Std.Blocos_Entrada.Registro_0021();
@@ -291,6 +290,7 @@ namespace BriveVan.Objetos.DOMINIO
                                 obj0021.Campo_Alterado = campo;
                                 obj0021.Valor_Anterior_Alteracao = "";
                                 obj0021.Valor_Posterior_Alteracao = valorCampo;
+                                obj0020.Registros_0021.Add(obj0021);
                             }
                         }
                     }

@@ -280,6 +280,7 @@ namespace BriveVan.Objetos.DOMINIO
                                 briridor.Campo_Alterado = campo;
                                 briridor.Valor_Anterior_Alteracao = valorAnterior;
                                 briridor.Valor_Posterior_Alteracao = valorNovo;
+                                reg.Registros_0021.Add(briridor);
                             }
                         }
                     }
@@ -668,7 +669,7 @@ namespace BriveVan.Objetos.DOMINIO
                     objRegistro_1000.Chave_NFe = objBriridor["fiin_nfe_chave_acesso"].ToString();
 
                 objRegistro_1000.Modalidade_Frete = CALTARIX.Dominio.Std.Blocos_Entrada.Registro_1000.ModalidadeFrete.SemOcorrenciaDeTransporte;
-                objRegistro_1000.Emitente_Nota_Fiscal = CALTARIX.Dominio.Std.Blocos_Entrada.Registro_1000.EmitenteNotaFiscal.Emissao_Propria;
+                objRegistro_1000.Emitente_Nota_Fiscal = CALTARIX.Dominio.Std.Blocos_Entrada.Registro_1000.EmitenteNotaFiscal.Emissao_Terceiros;
 
                 objRegistro_1000.Situacao_Nota = CALTARIX.Dominio.Std.Blocos_Entrada.Registro_1000.SituacaoNota.Normal;
                 objRegistro_1000.Observacao = "Nota fiscal de entrada - Sistema DOMINIO";
