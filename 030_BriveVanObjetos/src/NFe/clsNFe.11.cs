@@ -33,6 +33,8 @@ namespace BriveVan.Objetos.NFe
             // XmlTextWriter creates the file or overwrites it. Encoding.UTF8 puts a byte-order
             // mark in front of the XML declaration.
             System.Xml.XmlTextWriter objWriter = new System.Xml.XmlTextWriter(sFile_Path, System.Text.Encoding.UTF8);
+            try
+            {
             objWriter.WriteStartDocument();
 
             // Indentation only adds whitespace between tags. Element text is written exactly as
@@ -1214,6 +1216,68 @@ namespace BriveVan.Objetos.NFe
 
                             #endregion Imposto II
 
+                            #region Imposto ISSQN
+
+                            foreach (CALTARIX.NFe.Schemas.Std.PL_010b_NT2025_002_v1_20.NewDataSet.ISSQNRow rowIssqn in rowImpo.GetISSQNRows())
+                            {
+                                objWriter.WriteStartElement("ISSQN");
+                                objWriter.WriteElementString("vBC", rowIssqn.vBC);
+                                objWriter.WriteElementString("vAliq", rowIssqn.vAliq);
+                                objWriter.WriteElementString("vISSQN", rowIssqn.vISSQN);
+                                objWriter.WriteElementString("cMunFG", rowIssqn.cMunFG);
+                                objWriter.WriteElementString("cListServ", rowIssqn.cListServ);
+
+                                // vDeducao, vOutro, vDescIncond and vISSRet are optional amounts.
+                                // The text fields after indISS are optional when blank, and
+                                // indIncentivo closes the group.
+                                if (System.Convert.ToDecimal(rowIssqn.vDeducao) > 0.0M)
+                                {
+                                    objWriter.WriteElementString("vDeducao", rowIssqn.vDeducao);
+                                }
+
+                                if (System.Convert.ToDecimal(rowIssqn.vOutro) > 0.0M)
+                                {
+                                    objWriter.WriteElementString("vOutro", rowIssqn.vOutro);
+                                }
+
+                                if (System.Convert.ToDecimal(rowIssqn.vDescIncond) > 0.0M)
+                                {
+                                    objWriter.WriteElementString("vDescIncond", rowIssqn.vDescIncond);
+                                }
+
+                                if (System.Convert.ToDecimal(rowIssqn.vISSRet) > 0.0M)
+                                {
+                                    objWriter.WriteElementString("vISSRet", rowIssqn.vISSRet);
+                                }
+
+                                objWriter.WriteElementString("indISS", rowIssqn.indISS);
+
+                                if (!string.IsNullOrWhiteSpace(rowIssqn.cServico))
+                                {
+                                    objWriter.WriteElementString("cServico", rowIssqn.cServico);
+                                }
+
+                                if (!string.IsNullOrWhiteSpace(rowIssqn.cMun))
+                                {
+                                    objWriter.WriteElementString("cMun", rowIssqn.cMun);
+                                }
+
+                                if (!string.IsNullOrWhiteSpace(rowIssqn.cPais))
+                                {
+                                    objWriter.WriteElementString("cPais", rowIssqn.cPais);
+                                }
+
+                                if (!string.IsNullOrWhiteSpace(rowIssqn.nProcesso))
+                                {
+                                    objWriter.WriteElementString("nProcesso", rowIssqn.nProcesso);
+                                }
+
+                                objWriter.WriteElementString("indIncentivo", rowIssqn.indIncentivo);
+                                objWriter.WriteEndElement();
+                            }
+
+                            #endregion Imposto ISSQN
+
                             #region Imposto PIS
 
                             foreach (CALTARIX.NFe.Schemas.Std.PL_010b_NT2025_002_v1_20.NewDataSet.PISRow rowPis in rowImpo.GetPISRows())
@@ -1399,68 +1463,6 @@ namespace BriveVan.Objetos.NFe
                             }
 
                             #endregion Imposto CONFINS ST
-
-                            #region Imposto ISSQN
-
-                            foreach (CALTARIX.NFe.Schemas.Std.PL_010b_NT2025_002_v1_20.NewDataSet.ISSQNRow rowIssqn in rowImpo.GetISSQNRows())
-                            {
-                                objWriter.WriteStartElement("ISSQN");
-                                objWriter.WriteElementString("vBC", rowIssqn.vBC);
-                                objWriter.WriteElementString("vAliq", rowIssqn.vAliq);
-                                objWriter.WriteElementString("vISSQN", rowIssqn.vISSQN);
-                                objWriter.WriteElementString("cMunFG", rowIssqn.cMunFG);
-                                objWriter.WriteElementString("cListServ", rowIssqn.cListServ);
-
-                                // vDeducao, vOutro, vDescIncond and vISSRet are optional amounts.
-                                // The text fields after indISS are optional when blank, and
-                                // indIncentivo closes the group.
-                                if (System.Convert.ToDecimal(rowIssqn.vDeducao) > 0.0M)
-                                {
-                                    objWriter.WriteElementString("vDeducao", rowIssqn.vDeducao);
-                                }
-
-                                if (System.Convert.ToDecimal(rowIssqn.vOutro) > 0.0M)
-                                {
-                                    objWriter.WriteElementString("vOutro", rowIssqn.vOutro);
-                                }
-
-                                if (System.Convert.ToDecimal(rowIssqn.vDescIncond) > 0.0M)
-                                {
-                                    objWriter.WriteElementString("vDescIncond", rowIssqn.vDescIncond);
-                                }
-
-                                if (System.Convert.ToDecimal(rowIssqn.vISSRet) > 0.0M)
-                                {
-                                    objWriter.WriteElementString("vISSRet", rowIssqn.vISSRet);
-                                }
-
-                                objWriter.WriteElementString("indISS", rowIssqn.indISS);
-
-                                if (!string.IsNullOrWhiteSpace(rowIssqn.cServico))
-                                {
-                                    objWriter.WriteElementString("cServico", rowIssqn.cServico);
-                                }
-
-                                if (!string.IsNullOrWhiteSpace(rowIssqn.cMun))
-                                {
-                                    objWriter.WriteElementString("cMun", rowIssqn.cMun);
-                                }
-
-                                if (!string.IsNullOrWhiteSpace(rowIssqn.cPais))
-                                {
-                                    objWriter.WriteElementString("cPais", rowIssqn.cPais);
-                                }
-
-                                if (!string.IsNullOrWhiteSpace(rowIssqn.nProcesso))
-                                {
-                                    objWriter.WriteElementString("nProcesso", rowIssqn.nProcesso);
-                                }
-
-                                objWriter.WriteElementString("indIncentivo", rowIssqn.indIncentivo);
-                                objWriter.WriteEndElement();
-                            }
-
-                            #endregion Imposto ISSQN
 
                             #region Imposto ICMSUFDest
 
@@ -2059,9 +2061,17 @@ namespace BriveVan.Objetos.NFe
                         objWriter.WriteElementString("idCSRT", rowinfRespTec.idCSRT);
                     objWriter.WriteEndElement();
                 }
+                objWriter.WriteEndElement();
             }
 
             objWriter.WriteFullEndElement();
+            }
+            catch
+            {
+                objWriter.Close();
+                System.IO.File.Delete(sFile_Path);
+                throw;
+            }
             // Close flushes the writer and releases the file handle.
             objWriter.Close();
             objWriter = null;

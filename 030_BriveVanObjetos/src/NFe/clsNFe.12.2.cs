@@ -16,6 +16,8 @@ namespace BriveVan.Objetos.NFe
         {
             //OBJETO DE CRIAÇÃO DO ARQUIVO
             XmlTextWriter writer = new XmlTextWriter(sFile_Path, Encoding.UTF8);
+            try
+            {
             // This emits the XML declaration first. Formatting is set just after, but still
             // applies to every element written from here on.
             writer.WriteStartDocument();
@@ -1326,6 +1328,59 @@ namespace BriveVan.Objetos.NFe
                                 writer.WriteEndElement();
                             }
 
+                            //ISSQN
+                            foreach (CALTARIX.NFe.Schemas.Std.PL_010b_NT2025_002_v1_20.NewDataSet.ISSQNRow row_ISSQN in row_item.GetISSQNRows())
+                            {
+                                writer.WriteStartElement("ISSQN");
+                                // The fixed ISSQN fields are always written. vDeducao, vOutro,
+                                // vDescIncond and vISSRet are written only when positive.
+                                writer.WriteElementString("vBC", row_ISSQN.vBC);
+                                writer.WriteElementString("vAliq", row_ISSQN.vAliq);
+                                writer.WriteElementString("vISSQN", row_ISSQN.vISSQN);
+                                writer.WriteElementString("cMunFG", row_ISSQN.cMunFG);
+                                writer.WriteElementString("cListServ", row_ISSQN.cListServ);
+                                if (Convert.ToDecimal(row_ISSQN.vDeducao) > 0.0m)
+                                {
+                                    writer.WriteElementString("vDeducao", row_ISSQN.vDeducao);
+                                }
+                                if (Convert.ToDecimal(row_ISSQN.vOutro) > 0.0m)
+                                {
+                                    writer.WriteElementString("vOutro", row_ISSQN.vOutro);
+
+                                }
+                                if (Convert.ToDecimal(row_ISSQN.vDescIncond) > 0.0m)
+                                {
+                                    writer.WriteElementString("vDescIncond", row_ISSQN.vDescIncond);
+                                }
+                                if (Convert.ToDecimal(row_ISSQN.vISSRet) > 0.0m)
+                                {
+                                    writer.WriteElementString("vISSRet", row_ISSQN.vISSRet);
+                                }
+                                // indISS and indIncentivo are always written. cServico, cMun,
+                                // cPais and nProcesso are each written only when filled.
+                                writer.WriteElementString("indISS", row_ISSQN.indISS);
+
+                                if (!string.IsNullOrWhiteSpace(row_ISSQN.cServico))
+                                {
+                                    writer.WriteElementString("cServico", row_ISSQN.cServico);
+                                }
+
+                                if (!string.IsNullOrWhiteSpace(row_ISSQN.cMun))
+                                {
+                                    writer.WriteElementString("cMun", row_ISSQN.cMun);
+                                }
+                                if (!string.IsNullOrWhiteSpace(row_ISSQN.cPais))
+                                {
+                                    writer.WriteElementString("cPais", row_ISSQN.cPais);
+                                }
+                                if (!string.IsNullOrWhiteSpace(row_ISSQN.nProcesso))
+                                {
+                                    writer.WriteElementString("nProcesso", row_ISSQN.nProcesso);
+                                }
+                                writer.WriteElementString("indIncentivo", row_ISSQN.indIncentivo);
+                                writer.WriteEndElement();
+                            }
+
                             //PIS
                             foreach (CALTARIX.NFe.Schemas.Std.PL_010b_NT2025_002_v1_20.NewDataSet.PISRow row_PIS in row_item.GetPISRows())
                             {
@@ -1505,59 +1560,6 @@ namespace BriveVan.Objetos.NFe
 
 
                                 writer.WriteElementString("vCOFINS", row_COFINSST.vCOFINS);
-                                writer.WriteEndElement();
-                            }
-
-                            //ISSQN
-                            foreach (CALTARIX.NFe.Schemas.Std.PL_010b_NT2025_002_v1_20.NewDataSet.ISSQNRow row_ISSQN in row_item.GetISSQNRows())
-                            {
-                                writer.WriteStartElement("ISSQN");
-                                // The fixed ISSQN fields are always written. vDeducao, vOutro,
-                                // vDescIncond and vISSRet are written only when positive.
-                                writer.WriteElementString("vBC", row_ISSQN.vBC);
-                                writer.WriteElementString("vAliq", row_ISSQN.vAliq);
-                                writer.WriteElementString("vISSQN", row_ISSQN.vISSQN);
-                                writer.WriteElementString("cMunFG", row_ISSQN.cMunFG);
-                                writer.WriteElementString("cListServ", row_ISSQN.cListServ);
-                                if (Convert.ToDecimal(row_ISSQN.vDeducao) > 0.0m)
-                                {
-                                    writer.WriteElementString("vDeducao", row_ISSQN.vDeducao);
-                                }
-                                if (Convert.ToDecimal(row_ISSQN.vOutro) > 0.0m)
-                                {
-                                    writer.WriteElementString("vOutro", row_ISSQN.vOutro);
-
-                                }
-                                if (Convert.ToDecimal(row_ISSQN.vDescIncond) > 0.0m)
-                                {
-                                    writer.WriteElementString("vDescIncond", row_ISSQN.vDescIncond);
-                                }
-                                if (Convert.ToDecimal(row_ISSQN.vISSRet) > 0.0m)
-                                {
-                                    writer.WriteElementString("vISSRet", row_ISSQN.vISSRet);
-                                }
-                                // indISS and indIncentivo are always written. cServico, cMun,
-                                // cPais and nProcesso are each written only when filled.
-                                writer.WriteElementString("indISS", row_ISSQN.indISS);
-
-                                if (!string.IsNullOrWhiteSpace(row_ISSQN.cServico))
-                                {
-                                    writer.WriteElementString("cServico", row_ISSQN.cServico);
-                                }
-
-                                if (!string.IsNullOrWhiteSpace(row_ISSQN.cMun))
-                                {
-                                    writer.WriteElementString("cMun", row_ISSQN.cMun);
-                                }
-                                if (!string.IsNullOrWhiteSpace(row_ISSQN.cPais))
-                                {
-                                    writer.WriteElementString("cPais", row_ISSQN.cPais);
-                                }
-                                if (!string.IsNullOrWhiteSpace(row_ISSQN.nProcesso))
-                                {
-                                    writer.WriteElementString("nProcesso", row_ISSQN.nProcesso);
-                                }
-                                writer.WriteElementString("indIncentivo", row_ISSQN.indIncentivo);
                                 writer.WriteEndElement();
                             }
 
@@ -2302,10 +2304,18 @@ namespace BriveVan.Objetos.NFe
                     writer.WriteEndElement();
                 }
 
+                writer.WriteEndElement();
             }
 
             //fim do arquivo XML
             writer.WriteFullEndElement();
+            }
+            catch
+            {
+                writer.Close();
+                System.IO.File.Delete(sFile_Path);
+                throw;
+            }
             // WriteFullEndElement closes the NFe root with an explicit end tag, even when no
             // infNFe rows were written. Close then flushes the output to the file and releases it.
             writer.Close();

@@ -36,11 +36,11 @@ namespace BriveVan.Objetos.NFe
             {
                 try
                 {
-                    // NFE_TIME_ZONE holds a whole-hour offset whose sign is flipped and then
+                    // NFE_TIME_ZONE holds a whole-hour offset whose absolute value is
                     // written after a fixed "-0" prefix. For example, a stored value of -3 gives
                     // "-03:00". A value that does not parse falls back to empty, and every
                     // timestamp then uses the machine's local offset through the "zzz" specifier.
-                    xTimeZone = string.Format("-0{0}:00", int.Parse(xTimeZone) * -1);
+                    xTimeZone = string.Format("-0{0}:00", Math.Abs(int.Parse(xTimeZone)));
                 }
                 catch
                 {
@@ -316,14 +316,12 @@ namespace BriveVan.Objetos.NFe
             }
 
             // Series 900 always replaces whatever dhCont and xJust the previous block set, even
-            // for normal emission. This timestamp is written without any offset suffix, unlike the
-            // other timestamps in this method.
+            // for normal emission. This timestamp gets the same offset as the other timestamps in
+            // this method.
             if (objNota_Fiscal.Serie_Fiscal.Serie == "900")
             {
                 DateTime wDhCont = myConexao.Pegar_Data_Servidor();
-                ideRow.dhCont = string.Format("{0}T{1}",
-                    wDhCont.ToString("yyyy-MM-dd"),
-                    wDhCont.ToString("HH:mm:ss"));
+                ideRow.dhCont = string.IsNullOrWhiteSpace(xTimeZone) ? wDhCont.ToString("yyyy-MM-ddTHH:mm:sszzz") : string.Format("{0}{1}", wDhCont.ToString("yyyy-MM-ddTHH:mm:ss"), xTimeZone);
                 ideRow.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
             }
 
@@ -2599,7 +2597,7 @@ namespace BriveVan.Objetos.NFe
                 {
                     transportaRow.xMun = string.Empty;
                 }
-                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla))
+                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF?.Sigla))
                 {
                     if (objNota_Fiscal.Transporte.Endereco.Cidade.UF != null)
                         transportaRow.UF = Pegar_Texto_Acertado(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla);

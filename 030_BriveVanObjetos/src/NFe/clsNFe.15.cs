@@ -41,6 +41,8 @@ namespace BriveVan.Objetos.NFe
             // encoding="utf-8" and the file starts with the byte order mark that Encoding.UTF8
             // emits.
             objFile_XMLNF = new XmlTextWriter(sFile_Path, System.Text.Encoding.UTF8);
+            try
+            {
 
             objFile_XMLNF.WriteStartDocument();
             // Formatting is set before the first element so the whole tree is indented; any
@@ -1325,6 +1327,53 @@ namespace BriveVan.Objetos.NFe
                                 objFile_XMLNF.WriteEndElement();
                             }
 
+                            // Check para ISSQN
+                            foreach (PL_010e_v1_02.NewDataSet.ISSQNRow objISSQN in objImposto.GetISSQNRows())
+                            {
+                                objFile_XMLNF.WriteStartElement("ISSQN");
+                                // The first five ISSQN fields are always written; the deduction
+                                // and discount amounts after them appear only when positive.
+                                objFile_XMLNF.WriteElementString("vBC", objISSQN.vBC);
+                                objFile_XMLNF.WriteElementString("vAliq", objISSQN.vAliq);
+                                objFile_XMLNF.WriteElementString("vISSQN", objISSQN.vISSQN);
+                                objFile_XMLNF.WriteElementString("cMunFG", objISSQN.cMunFG);
+                                objFile_XMLNF.WriteElementString("cListServ", objISSQN.cListServ);
+
+                                if (this.Pegar_Decimal_Invariante(objISSQN.vDeducao) > 0.0m)
+                                    objFile_XMLNF.WriteElementString("vDeducao", objISSQN.vDeducao);
+
+                                if (this.Pegar_Decimal_Invariante(objISSQN.vOutro) > 0.0m)
+                                    objFile_XMLNF.WriteElementString("vOutro", objISSQN.vOutro);
+
+                                if (this.Pegar_Decimal_Invariante(objISSQN.vDescIncond) > 0.0m)
+                                    objFile_XMLNF.WriteElementString("vDescIncond", objISSQN.vDescIncond);
+
+                                if (this.Pegar_Decimal_Invariante(objISSQN.vDescCond) > 0.0m)
+                                    objFile_XMLNF.WriteElementString("vDescCond", objISSQN.vDescCond);
+
+                                if (this.Pegar_Decimal_Invariante(objISSQN.vISSRet) > 0.0m)
+                                    objFile_XMLNF.WriteElementString("vISSRet", objISSQN.vISSRet);
+
+                                // indISS and indIncentivo are always written; the codes between
+                                // them are optional.
+                                objFile_XMLNF.WriteElementString("indISS", objISSQN.indISS);
+
+                                if (!string.IsNullOrWhiteSpace(objISSQN.cServico))
+                                    objFile_XMLNF.WriteElementString("cServico", objISSQN.cServico);
+
+                                if (!string.IsNullOrWhiteSpace(objISSQN.cMun))
+                                    objFile_XMLNF.WriteElementString("cMun", objISSQN.cMun);
+
+                                if (!string.IsNullOrWhiteSpace(objISSQN.cPais))
+                                    objFile_XMLNF.WriteElementString("cPais", objISSQN.cPais);
+
+                                if (!string.IsNullOrWhiteSpace(objISSQN.nProcesso))
+                                    objFile_XMLNF.WriteElementString("nProcesso", objISSQN.nProcesso);
+
+                                objFile_XMLNF.WriteElementString("indIncentivo", objISSQN.indIncentivo);
+                                objFile_XMLNF.WriteEndElement();
+                            }
+
                             // Check para PIS
                             foreach (PL_010e_v1_02.NewDataSet.PISRow objPIS in objImposto.GetPISRows())
                             {
@@ -1485,52 +1534,6 @@ namespace BriveVan.Objetos.NFe
                                 if (!string.IsNullOrWhiteSpace(objCOFINSST.indSomaCOFINSST))
                                     objFile_XMLNF.WriteElementString("indSomaCOFINSST", objCOFINSST.indSomaCOFINSST);
 
-                                objFile_XMLNF.WriteEndElement();
-                            }
-                            // Check para ISSQN
-                            foreach (PL_010e_v1_02.NewDataSet.ISSQNRow objISSQN in objImposto.GetISSQNRows())
-                            {
-                                objFile_XMLNF.WriteStartElement("ISSQN");
-                                // The first five ISSQN fields are always written; the deduction
-                                // and discount amounts after them appear only when positive.
-                                objFile_XMLNF.WriteElementString("vBC", objISSQN.vBC);
-                                objFile_XMLNF.WriteElementString("vAliq", objISSQN.vAliq);
-                                objFile_XMLNF.WriteElementString("vISSQN", objISSQN.vISSQN);
-                                objFile_XMLNF.WriteElementString("cMunFG", objISSQN.cMunFG);
-                                objFile_XMLNF.WriteElementString("cListServ", objISSQN.cListServ);
-
-                                if (this.Pegar_Decimal_Invariante(objISSQN.vDeducao) > 0.0m)
-                                    objFile_XMLNF.WriteElementString("vDeducao", objISSQN.vDeducao);
-
-                                if (this.Pegar_Decimal_Invariante(objISSQN.vOutro) > 0.0m)
-                                    objFile_XMLNF.WriteElementString("vOutro", objISSQN.vOutro);
-
-                                if (this.Pegar_Decimal_Invariante(objISSQN.vDescIncond) > 0.0m)
-                                    objFile_XMLNF.WriteElementString("vDescIncond", objISSQN.vDescIncond);
-
-                                if (this.Pegar_Decimal_Invariante(objISSQN.vDescCond) > 0.0m)
-                                    objFile_XMLNF.WriteElementString("vDescCond", objISSQN.vDescCond);
-
-                                if (this.Pegar_Decimal_Invariante(objISSQN.vISSRet) > 0.0m)
-                                    objFile_XMLNF.WriteElementString("vISSRet", objISSQN.vISSRet);
-
-                                // indISS and indIncentivo are always written; the codes between
-                                // them are optional.
-                                objFile_XMLNF.WriteElementString("indISS", objISSQN.indISS);
-
-                                if (!string.IsNullOrWhiteSpace(objISSQN.cServico))
-                                    objFile_XMLNF.WriteElementString("cServico", objISSQN.cServico);
-
-                                if (!string.IsNullOrWhiteSpace(objISSQN.cMun))
-                                    objFile_XMLNF.WriteElementString("cMun", objISSQN.cMun);
-
-                                if (!string.IsNullOrWhiteSpace(objISSQN.cPais))
-                                    objFile_XMLNF.WriteElementString("cPais", objISSQN.cPais);
-
-                                if (!string.IsNullOrWhiteSpace(objISSQN.nProcesso))
-                                    objFile_XMLNF.WriteElementString("nProcesso", objISSQN.nProcesso);
-
-                                objFile_XMLNF.WriteElementString("indIncentivo", objISSQN.indIncentivo);
                                 objFile_XMLNF.WriteEndElement();
                             }
 
@@ -2498,10 +2501,18 @@ namespace BriveVan.Objetos.NFe
 
 
 
+                objFile_XMLNF.WriteEndElement();
             }
             // WriteFullEndElement closes NFe with an explicit end tag even if no infNFe was
             // written, giving <NFe ...></NFe> instead of a self-closed element.
             objFile_XMLNF.WriteFullEndElement();
+            }
+            catch
+            {
+                objFile_XMLNF.Close();
+                System.IO.File.Delete(sFile_Path);
+                throw;
+            }
             // Close flushes the buffered output to the file and releases it; without it the file
             // may stay incomplete and locked.
             objFile_XMLNF.Close();

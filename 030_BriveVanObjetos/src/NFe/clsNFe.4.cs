@@ -30,6 +30,8 @@ namespace BriveVan.Objetos.NFe
             // The writer creates the file at sFile_Path, or truncates it if it exists.
             // Encoding.UTF8 makes the file start with a UTF-8 byte order mark.
             xml_tw = new System.Xml.XmlTextWriter(sFile_Path, System.Text.Encoding.UTF8);
+            try
+            {
 
             //Create a XML file
             xml_tw.WriteStartDocument();
@@ -994,6 +996,54 @@ namespace BriveVan.Objetos.NFe
                             xml_tw.WriteEndElement();
                         }
                         //EndElement - II-------------------
+                        //StartElement - ISSQN
+                        foreach (pl_008h2.NewDataSet.ISSQNRow objISSQNRow in objimpostoRow.GetISSQNRows())
+                        {
+                            xml_tw.WriteStartElement("ISSQN");
+                            xml_tw.WriteElementString("vBC", objISSQNRow.vBC);
+                            xml_tw.WriteElementString("vAliq", objISSQNRow.vAliq);
+                            xml_tw.WriteElementString("vISSQN", objISSQNRow.vISSQN);
+                            xml_tw.WriteElementString("cMunFG", objISSQNRow.cMunFG);
+                            xml_tw.WriteElementString("cListServ", objISSQNRow.cListServ);
+                            if (Convert.ToDecimal(objISSQNRow.vDeducao) > 0.0M)
+                            {
+                                xml_tw.WriteElementString("vDeducao", objISSQNRow.vDeducao);
+                            }
+                            if (Convert.ToDecimal(objISSQNRow.vOutro) > 0.0M)
+                            {
+                                xml_tw.WriteElementString("vOutro", objISSQNRow.vOutro);
+                            }
+                            if (Convert.ToDecimal(objISSQNRow.vDescIncond) > 0.0M)
+                            {
+                                xml_tw.WriteElementString("vDescIncond", objISSQNRow.vDescIncond);
+                            }
+                            if (Convert.ToDecimal(objISSQNRow.vISSRet) > 0.0M)
+                            {
+                                xml_tw.WriteElementString("vISSRet", objISSQNRow.vISSRet);
+                            }
+                            xml_tw.WriteElementString("indISS", objISSQNRow.indISS);
+                            if (!String.IsNullOrWhiteSpace(objISSQNRow.cServico))
+                            {
+                                xml_tw.WriteElementString("cServico", objISSQNRow.cServico);
+                            }
+                            if (!String.IsNullOrWhiteSpace(objISSQNRow.cMun))
+                            {
+                                xml_tw.WriteElementString("cMun", objISSQNRow.cMun);
+                            }
+                            if (!String.IsNullOrWhiteSpace(objISSQNRow.cPais))
+                            {
+                                xml_tw.WriteElementString("cPais", objISSQNRow.cPais);
+                            }
+                            if (!String.IsNullOrWhiteSpace(objISSQNRow.nProcesso))
+                            {
+                                xml_tw.WriteElementString("nProcesso", objISSQNRow.nProcesso);
+                            }
+                            // indISS and indIncentivo are always written. The deduction, discount
+                            // and retention values before them appear only when positive.
+                            xml_tw.WriteElementString("indIncentivo", objISSQNRow.indIncentivo);
+                            xml_tw.WriteEndElement();
+                        }
+                        //EndElement - ISSQN
                         //StartElement - PIS----------------
                         foreach (pl_008h2.NewDataSet.PISRow objPISRow in objimpostoRow.GetPISRows())
                         {
@@ -1167,54 +1217,6 @@ namespace BriveVan.Objetos.NFe
                             xml_tw.WriteEndElement();
                         }
                         //EndElement - COFINSST
-                        //StartElement - ISSQN
-                        foreach (pl_008h2.NewDataSet.ISSQNRow objISSQNRow in objimpostoRow.GetISSQNRows())
-                        {
-                            xml_tw.WriteStartElement("ISSQN");
-                            xml_tw.WriteElementString("vBC", objISSQNRow.vBC);
-                            xml_tw.WriteElementString("vAliq", objISSQNRow.vAliq);
-                            xml_tw.WriteElementString("vISSQN", objISSQNRow.vISSQN);
-                            xml_tw.WriteElementString("cMunFG", objISSQNRow.cMunFG);
-                            xml_tw.WriteElementString("cListServ", objISSQNRow.cListServ);
-                            if (Convert.ToDecimal(objISSQNRow.vDeducao) > 0.0M)
-                            {
-                                xml_tw.WriteElementString("vDeducao", objISSQNRow.vDeducao);
-                            }
-                            if (Convert.ToDecimal(objISSQNRow.vOutro) > 0.0M)
-                            {
-                                xml_tw.WriteElementString("vOutro", objISSQNRow.vOutro);
-                            }
-                            if (Convert.ToDecimal(objISSQNRow.vDescIncond) > 0.0M)
-                            {
-                                xml_tw.WriteElementString("vDescIncond", objISSQNRow.vDescIncond);
-                            }
-                            if (Convert.ToDecimal(objISSQNRow.vISSRet) > 0.0M)
-                            {
-                                xml_tw.WriteElementString("vISSRet", objISSQNRow.vISSRet);
-                            }
-                            xml_tw.WriteElementString("indISS", objISSQNRow.indISS);
-                            if (!String.IsNullOrWhiteSpace(objISSQNRow.cServico))
-                            {
-                                xml_tw.WriteElementString("cServico", objISSQNRow.cServico);
-                            }
-                            if (!String.IsNullOrWhiteSpace(objISSQNRow.cMun))
-                            {
-                                xml_tw.WriteElementString("cMun", objISSQNRow.cMun);
-                            }
-                            if (!String.IsNullOrWhiteSpace(objISSQNRow.cPais))
-                            {
-                                xml_tw.WriteElementString("cPais", objISSQNRow.cPais);
-                            }
-                            if (!String.IsNullOrWhiteSpace(objISSQNRow.nProcesso))
-                            {
-                                xml_tw.WriteElementString("nProcesso", objISSQNRow.nProcesso);
-                            }
-                            // indISS and indIncentivo are always written. The deduction, discount
-                            // and retention values before them appear only when positive.
-                            xml_tw.WriteElementString("indIncentivo", objISSQNRow.indIncentivo);
-                            xml_tw.WriteEndElement();
-                        }
-                        //EndElement - ISSQN
 
                         //StartElement - ICMSUFDest
                         foreach (pl_008h2.NewDataSet.ICMSUFDestRow objICMSUFDestRow in objimpostoRow.GetICMSUFDestRows())
@@ -1667,6 +1669,7 @@ namespace BriveVan.Objetos.NFe
                     xml_tw.WriteEndElement();
                 }
                 //EndElement - compra
+                xml_tw.WriteEndElement();
             }
 
             //EndElement - infNFe-----------------------------------------------------------------------------------------
@@ -1674,6 +1677,13 @@ namespace BriveVan.Objetos.NFe
             //Close NFe
             xml_tw.WriteFullEndElement();
 
+            }
+            catch
+            {
+                xml_tw.Close();
+                System.IO.File.Delete(sFile_Path);
+                throw;
+            }
             //Close tags and file
             xml_tw.Close();
 

@@ -10,8 +10,7 @@ namespace BriveVan.Objetos.NFe
         /// <summary>
         /// Writes every infNFe row of the dataset into one NFe root element at sFile_Path,
         /// overwriting that file. The return value is always true: any failure reaches the caller
-        /// as an exception, and the writer is then left open because there is no try/finally around
-        /// it.
+        /// as an exception, after the writer is closed and the partial file deleted.
         /// </summary>
         public bool Gerar_XML_v310_pl_008h2(ref pl_008h2.NewDataSet objNFe_Dataset, string sFile_Path)
         {
@@ -19,6 +18,8 @@ namespace BriveVan.Objetos.NFe
             System.Xml.XmlTextWriter oWriter;
 
             oWriter = new System.Xml.XmlTextWriter(sFile_Path, System.Text.Encoding.UTF8);
+            try
+            {
             oWriter.WriteStartDocument();
             // Setting Formatting after WriteStartDocument is still in time, because no element has
             // been written yet.
@@ -875,6 +876,54 @@ namespace BriveVan.Objetos.NFe
                             oWriter.WriteEndElement();
                         }
 
+                        foreach (pl_008h2.NewDataSet.ISSQNRow rowISSQN in rowimposto.GetISSQNRows())
+                        {
+                            oWriter.WriteStartElement("ISSQN");
+                            oWriter.WriteElementString("vBC", rowISSQN.vBC);
+                            oWriter.WriteElementString("vAliq", rowISSQN.vAliq);
+                            oWriter.WriteElementString("vISSQN", rowISSQN.vISSQN);
+                            oWriter.WriteElementString("cMunFG", rowISSQN.cMunFG);
+                            oWriter.WriteElementString("cListServ", rowISSQN.cListServ);
+                            if (Convert.ToDecimal(rowISSQN.vDeducao) > 0.0M)
+                            {
+                                oWriter.WriteElementString("vDeducao", rowISSQN.vDeducao);
+                            }
+                            if (Convert.ToDecimal(rowISSQN.vOutro) > 0.0M)
+                            {
+                                oWriter.WriteElementString("vOutro", rowISSQN.vOutro);
+                            }
+                            if (Convert.ToDecimal(rowISSQN.vDescIncond) > 0.0M)
+                            {
+                            oWriter.WriteElementString("vDescIncond", rowISSQN.vDescIncond);
+                            }
+                            if (Convert.ToDecimal(rowISSQN.vISSRet) > 0.0M)
+                            {
+                                oWriter.WriteElementString("vISSRet", rowISSQN.vISSRet);
+                            }
+                            // indISS and indIncentivo are always written. The optional service
+                            // codes and location fields between them are written only when they
+                            // are not blank.
+                            oWriter.WriteElementString("indISS", rowISSQN.indISS);
+                            if (!string.IsNullOrWhiteSpace(rowISSQN.cServico))
+                            {
+                                oWriter.WriteElementString("cServico", rowISSQN.cServico);
+                            }
+                            if (!string.IsNullOrWhiteSpace(rowISSQN.cMun))
+                            {
+                                oWriter.WriteElementString("cMun", rowISSQN.cMun);
+                            }
+                            if (!string.IsNullOrWhiteSpace(rowISSQN.cPais))
+                            {
+                                oWriter.WriteElementString("cPais", rowISSQN.cPais);
+                            }
+                            if (!string.IsNullOrWhiteSpace(rowISSQN.nProcesso))
+                            {
+                                oWriter.WriteElementString("nProcesso", rowISSQN.nProcesso);
+                            }
+                            oWriter.WriteElementString("indIncentivo", rowISSQN.indIncentivo);
+                            oWriter.WriteEndElement();
+                        }
+
                         foreach (pl_008h2.NewDataSet.PISRow rowPIS in rowimposto.GetPISRows())
                         {
                             oWriter.WriteStartElement("PIS");
@@ -1022,54 +1071,6 @@ namespace BriveVan.Objetos.NFe
                                 oWriter.WriteElementString("vAliqProd", rowCOFINSST.vAliqProd);
                             }
                             oWriter.WriteElementString("vCOFINS", rowCOFINSST.vCOFINS);
-                            oWriter.WriteEndElement();
-                        }
-
-                        foreach (pl_008h2.NewDataSet.ISSQNRow rowISSQN in rowimposto.GetISSQNRows())
-                        {
-                            oWriter.WriteStartElement("ISSQN");
-                            oWriter.WriteElementString("vBC", rowISSQN.vBC);
-                            oWriter.WriteElementString("vAliq", rowISSQN.vAliq);
-                            oWriter.WriteElementString("vISSQN", rowISSQN.vISSQN);
-                            oWriter.WriteElementString("cMunFG", rowISSQN.cMunFG);
-                            oWriter.WriteElementString("cListServ", rowISSQN.cListServ);
-                            if (Convert.ToDecimal(rowISSQN.vDeducao) > 0.0M)
-                            {
-                                oWriter.WriteElementString("vDeducao", rowISSQN.vDeducao);
-                            }
-                            if (Convert.ToDecimal(rowISSQN.vOutro) > 0.0M)
-                            {
-                                oWriter.WriteElementString("vOutro", rowISSQN.vOutro);
-                            }
-                            if (Convert.ToDecimal(rowISSQN.vDescIncond) > 0.0M)
-                            {
-                            oWriter.WriteElementString("vDescIncond", rowISSQN.vDescIncond);
-                            }
-                            if (Convert.ToDecimal(rowISSQN.vISSRet) > 0.0M)
-                            {
-                                oWriter.WriteElementString("vISSRet", rowISSQN.vISSRet);
-                            }
-                            // indISS and indIncentivo are always written. The optional service
-                            // codes and location fields between them are written only when they
-                            // are not blank.
-                            oWriter.WriteElementString("indISS", rowISSQN.indISS);
-                            if (!string.IsNullOrWhiteSpace(rowISSQN.cServico))
-                            {
-                                oWriter.WriteElementString("cServico", rowISSQN.cServico);
-                            }
-                            if (!string.IsNullOrWhiteSpace(rowISSQN.cMun))
-                            {
-                                oWriter.WriteElementString("cMun", rowISSQN.cMun);
-                            }
-                            if (!string.IsNullOrWhiteSpace(rowISSQN.cPais))
-                            {
-                                oWriter.WriteElementString("cPais", rowISSQN.cPais);
-                            }
-                            if (!string.IsNullOrWhiteSpace(rowISSQN.nProcesso))
-                            {
-                                oWriter.WriteElementString("nProcesso", rowISSQN.nProcesso);
-                            }
-                            oWriter.WriteElementString("indIncentivo", rowISSQN.indIncentivo);
                             oWriter.WriteEndElement();
                         }
 
@@ -1486,11 +1487,19 @@ namespace BriveVan.Objetos.NFe
                     }
                     oWriter.WriteEndElement();
                 }
+                oWriter.WriteEndElement();
             }
             // WriteFullEndElement closes the NFe root with an explicit end tag even when the
             // dataset has no infNFe rows, so an empty dataset still produces a well-formed file
             // with an empty NFe element.
             oWriter.WriteFullEndElement();
+            }
+            catch
+            {
+                oWriter.Close();
+                System.IO.File.Delete(sFile_Path);
+                throw;
+            }
             // Close flushes the buffered output and releases the file, so the XML is only complete
             // on disk after this call. Skipping it leaves the file truncated and locked.
             oWriter.Close();

@@ -34,10 +34,10 @@ namespace BriveVan.Objetos.NFe
             {
                 try
                 {
-                    // The parameter holds a whole-hour offset that is negated and prefixed with
-                    // "-0", so "-3" becomes "-03:00". Only single-digit negative offsets fit this
+                    // The parameter holds a whole-hour offset whose absolute value is prefixed
+                    // with "-0", so "-3" becomes "-03:00". Only single-digit offsets fit this
                     // pattern. An unparsable value clears it, and then the server offset is used.
-                    vDataTimeZone = string.Format("-0{0}:00", (int.Parse(vDataTimeZone) * -1));
+                    vDataTimeZone = string.Format("-0{0}:00", Math.Abs(int.Parse(vDataTimeZone)));
                 }
                 catch
                 {
@@ -198,9 +198,8 @@ namespace BriveVan.Objetos.NFe
             {
                 DateTime vDataServidor = myConexao.Pegar_Data_Servidor();
                 // This runs after the contingency block above, so for series "900" it overwrites
-                // dhCont and xJust. The date is written with no offset, whatever the time zone
-                // parameter says.
-                rowide.dhCont = String.Format("{0}T{1}", vDataServidor.ToString("yyyy-MM-dd"), vDataServidor.ToString("HH:mm:ss"));
+                // dhCont and xJust. The offset follows the same rule as above.
+                rowide.dhCont = string.IsNullOrWhiteSpace(vDataTimeZone) ? vDataServidor.ToString("yyyy-MM-ddTHH:mm:sszzz") : String.Format("{0}{1}", vDataServidor.ToString("yyyy-MM-ddTHH:mm:ss"), vDataTimeZone);
                 rowide.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
             }
 
@@ -566,7 +565,7 @@ namespace BriveVan.Objetos.NFe
                     {
                         if (objNota_Fiscal.Destinatario.Telefone != string.Empty)
                         {
-                            rowenderDest.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 10).Trim();
+                            rowenderDest.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 14).Trim();
                         }
                         else
                         {
@@ -2140,7 +2139,7 @@ namespace BriveVan.Objetos.NFe
                     rowtransporta.xMun = string.Empty;
                 }
 
-                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla))
+                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF?.Sigla))
                 {
                     if (objNota_Fiscal.Transporte.Endereco.Cidade.UF != null)
                         rowtransporta.UF = this.Pegar_Texto_Acertado(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla);

@@ -44,11 +44,11 @@ namespace BriveVan.Objetos.NFe
             {
                 try
                 {
-                    // The parameter holds the offset with the sign already flipped, so "-3" is
-                    // multiplied by -1 and gives "-03:00". A value that is not an integer lands in
+                    // The parameter holds the offset; its absolute value is used, so "-3"
+                    // gives "-03:00". A value that is not an integer lands in
                     // the catch, which clears it, and every date then falls back to the machine
                     // offset through "zzz".
-                    vFuso = string.Format("-0{0}:00", int.Parse(vFuso) * -1);
+                    vFuso = string.Format("-0{0}:00", Math.Abs(int.Parse(vFuso)));
                 }
                 catch (Exception)
                 {
@@ -220,14 +220,14 @@ namespace BriveVan.Objetos.NFe
                 oide.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
                 #endregion
             }
-            // This runs after the block above and overwrites dhCont for series 900. It uses no
-            // offset suffix, so the time has no zone, for example "2020-01-31T10:15:00".
+            // This runs after the block above and overwrites dhCont for series 900, with the same
+            // offset handling.
             if (objNota_Fiscal.Serie_Fiscal.Serie == "900")
             {
                 #region Se: SVC-AN,SVC-RS
 
                 DateTime vData_Servidor = myConexao.Pegar_Data_Servidor();
-                oide.dhCont = vData_Servidor.ToString(@"yyyy-MM-dd") + "T" + vData_Servidor.ToString(@"HH:mm:ss");
+                oide.dhCont = string.IsNullOrWhiteSpace(vFuso) ? vData_Servidor.ToString(@"yyyy-MM-ddTHH:mm:sszzz") : $"{vData_Servidor.ToString(@"yyyy-MM-ddTHH:mm:ss")}{vFuso}";
                 oide.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
                 #endregion
             }
@@ -623,9 +623,9 @@ namespace BriveVan.Objetos.NFe
                     oenderDest.xPais = Pegar_Texto_Acertado(objNota_Fiscal.Destinatario.Endereco.Cidade.Pais.Nome);
                     if (objNota_Fiscal.Destinatario.Endereco.Cidade.UF.Sigla.ToUpper() != "EX")
                     {
-                        // Only the first 10 characters of the phone are kept. Foreign recipients
+                        // Only the first 14 characters of the phone are kept. Foreign recipients
                         // never send a phone.
-                        if (objNota_Fiscal.Destinatario.Telefone != string.Empty) oenderDest.fone = Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 10); else oenderDest.fone = string.Empty;
+                        if (objNota_Fiscal.Destinatario.Telefone != string.Empty) oenderDest.fone = Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 14); else oenderDest.fone = string.Empty;
                     }
                     else
                     {
@@ -2185,7 +2185,7 @@ namespace BriveVan.Objetos.NFe
 
                 // When Cidade is set but its UF lacks a Sigla, the else branch runs and UF is
                 // cleared. When Sigla is present, UF is copied.
-                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla))
+                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF?.Sigla))
                 {
                     if (objNota_Fiscal.Transporte.Endereco.Cidade.UF != null)
                     {

@@ -24,12 +24,14 @@ namespace BriveVan.Objetos.NFe
             // repeated group is emitted by walking the child rows of its parent row, so an empty
             // child table just drops that group. Several groups index [0] directly (ide, emit,
             // enderEmit, total), so those rows must exist or an IndexOutOfRangeException escapes.
-            // The writer is not closed on that path, so the file can be left open and partial. The
+            // On that path the writer is closed and the partial file deleted. The
             // method always returns true when it gets to the end. A failure shows up only as an
             // exception, never as false.
             XmlTextWriter vrt_tw = new XmlTextWriter(
                     sFile_Path,
                     System.Text.Encoding.UTF8);
+            try
+            {
             // Opens the document
 
             //Gera o arquivo de XML
@@ -618,7 +620,7 @@ namespace BriveVan.Objetos.NFe
                     foreach (pl_009_V4_NT_2016_002_v1_50.NewDataSet.impostoRow rowimpostoRow in rowDet.GetimpostoRows())
                     {
                         // The imposto group follows prod. Its children come out in this order:
-                        // vTotTrib, ICMS, IPI, II, PIS, PISST, COFINS, COFINSST, ISSQN,
+                        // vTotTrib, ICMS, IPI, II, ISSQN, PIS, PISST, COFINS, COFINSST,
                         // ICMSUFDest.
                         vrt_tw.WriteStartElement("imposto");
 
@@ -1111,6 +1113,57 @@ namespace BriveVan.Objetos.NFe
                             vrt_tw.WriteElementString("vIOF", rowII.vIOF);
                             vrt_tw.WriteEndElement();
                         }
+                        foreach (pl_009_V4_NT_2016_002_v1_50.NewDataSet.ISSQNRow rowISSQN in rowimpostoRow.GetISSQNRows())
+                        {
+                            //4.00
+                            vrt_tw.WriteStartElement("ISSQN");
+                            // The required ISSQN fields are written unconditionally. The optional
+                            // values that follow are dropped at zero and the codes are dropped
+                            // when blank.
+                            vrt_tw.WriteElementString("vBC", rowISSQN.vBC);
+                            vrt_tw.WriteElementString("vAliq", rowISSQN.vAliq);
+                            vrt_tw.WriteElementString("vISSQN", rowISSQN.vISSQN);
+                            vrt_tw.WriteElementString("cMunFG", rowISSQN.cMunFG);
+                            vrt_tw.WriteElementString("cListServ", rowISSQN.cListServ);
+                            if (Convert.ToDecimal(rowISSQN.vDeducao) > (decimal)0.0)
+                            {
+                                vrt_tw.WriteElementString("vDeducao", rowISSQN.vDeducao);
+                            }
+                            if (Convert.ToDecimal(rowISSQN.vOutro) > (decimal)0.0)
+                            {
+                                vrt_tw.WriteElementString("vOutro", rowISSQN.vOutro);
+                            }
+                            if (Convert.ToDecimal(rowISSQN.vDescIncond) > (decimal)0.0)
+                            {
+                                vrt_tw.WriteElementString("vDescIncond", rowISSQN.vDescIncond);
+                            }
+                            if (Convert.ToDecimal(rowISSQN.vISSRet) > (decimal)0.0)
+                            {
+                                vrt_tw.WriteElementString("vISSRet", rowISSQN.vISSRet);
+                            }
+                            vrt_tw.WriteElementString("indISS", rowISSQN.indISS);
+                            if (!string.IsNullOrWhiteSpace(rowISSQN.cServico))
+                            {
+                                vrt_tw.WriteElementString("cServico", rowISSQN.cServico);
+                            }
+                            if (!string.IsNullOrWhiteSpace(rowISSQN.cMun))
+                            {
+                                vrt_tw.WriteElementString("cMun", rowISSQN.cMun);
+                            }
+                            if (!string.IsNullOrWhiteSpace(rowISSQN.cPais))
+                            {
+                                vrt_tw.WriteElementString("cPais", rowISSQN.cPais);
+                            }
+                            if (!string.IsNullOrWhiteSpace(rowISSQN.nProcesso))
+                            {
+                                vrt_tw.WriteElementString("nProcesso", rowISSQN.nProcesso);
+                            }
+                            // indIncentivo is always the last ISSQN child.
+                            vrt_tw.WriteElementString("indIncentivo", rowISSQN.indIncentivo);
+                            vrt_tw.WriteEndElement();
+
+
+                        }
                         foreach (pl_009_V4_NT_2016_002_v1_50.NewDataSet.PISRow rowPIS in rowimpostoRow.GetPISRows())
                         {
                             vrt_tw.WriteStartElement("PIS");
@@ -1256,58 +1309,6 @@ namespace BriveVan.Objetos.NFe
                             }
                             vrt_tw.WriteElementString("vCOFINS", rowCOFINSST.vCOFINS);
                             vrt_tw.WriteEndElement();
-                        }
-
-                        foreach (pl_009_V4_NT_2016_002_v1_50.NewDataSet.ISSQNRow rowISSQN in rowimpostoRow.GetISSQNRows())
-                        {
-                            //4.00
-                            vrt_tw.WriteStartElement("ISSQN");
-                            // The required ISSQN fields are written unconditionally. The optional
-                            // values that follow are dropped at zero and the codes are dropped
-                            // when blank.
-                            vrt_tw.WriteElementString("vBC", rowISSQN.vBC);
-                            vrt_tw.WriteElementString("vAliq", rowISSQN.vAliq);
-                            vrt_tw.WriteElementString("vISSQN", rowISSQN.vISSQN);
-                            vrt_tw.WriteElementString("cMunFG", rowISSQN.cMunFG);
-                            vrt_tw.WriteElementString("cListServ", rowISSQN.cListServ);
-                            if (Convert.ToDecimal(rowISSQN.vDeducao) > (decimal)0.0)
-                            {
-                                vrt_tw.WriteElementString("vDeducao", rowISSQN.vDeducao);
-                            }
-                            if (Convert.ToDecimal(rowISSQN.vOutro) > (decimal)0.0)
-                            {
-                                vrt_tw.WriteElementString("vOutro", rowISSQN.vOutro);
-                            }
-                            if (Convert.ToDecimal(rowISSQN.vDescIncond) > (decimal)0.0)
-                            {
-                                vrt_tw.WriteElementString("vDescIncond", rowISSQN.vDescIncond);
-                            }
-                            if (Convert.ToDecimal(rowISSQN.vISSRet) > (decimal)0.0)
-                            {
-                                vrt_tw.WriteElementString("vISSRet", rowISSQN.vISSRet);
-                            }
-                            vrt_tw.WriteElementString("indISS", rowISSQN.indISS);
-                            if (!string.IsNullOrWhiteSpace(rowISSQN.cServico))
-                            {
-                                vrt_tw.WriteElementString("cServico", rowISSQN.cServico);
-                            }
-                            if (!string.IsNullOrWhiteSpace(rowISSQN.cMun))
-                            {
-                                vrt_tw.WriteElementString("cMun", rowISSQN.cMun);
-                            }
-                            if (!string.IsNullOrWhiteSpace(rowISSQN.cPais))
-                            {
-                                vrt_tw.WriteElementString("cPais", rowISSQN.cPais);
-                            }
-                            if (!string.IsNullOrWhiteSpace(rowISSQN.nProcesso))
-                            {
-                                vrt_tw.WriteElementString("nProcesso", rowISSQN.nProcesso);
-                            }
-                            // indIncentivo is always the last ISSQN child.
-                            vrt_tw.WriteElementString("indIncentivo", rowISSQN.indIncentivo);
-                            vrt_tw.WriteEndElement();
-
-
                         }
 
 
@@ -1758,10 +1759,18 @@ namespace BriveVan.Objetos.NFe
                     vrt_tw.WriteEndElement();
                 }
                 //fim compra
+                vrt_tw.WriteEndElement();
             }
 
             //Fim do XML
             vrt_tw.WriteFullEndElement();
+            }
+            catch
+            {
+                vrt_tw.Close();
+                System.IO.File.Delete(sFile_Path);
+                throw;
+            }
             // WriteFullEndElement closes the NFe root. Close then flushes and releases the file,
             // so the file is complete only once this line runs.
             vrt_tw.Close();

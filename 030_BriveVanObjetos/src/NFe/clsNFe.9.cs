@@ -26,6 +26,8 @@ public partial class clsNFe : ClasseBase
         // Given a file path, XmlTextWriter creates the file or overwrites an existing one.
         // Encoding.UTF8 carries a preamble, so the file starts with a UTF-8 byte-order mark.
         XmlTextWriter xmlWriter = new XmlTextWriter(sFile_Path, System.Text.Encoding.UTF8);
+        try
+        {
         xmlWriter.WriteStartDocument();
         // Formatting takes effect for content written after it is set, so setting it after
         // WriteStartDocument still indents every element that follows. Indented output inserts
@@ -1126,6 +1128,55 @@ public partial class clsNFe : ClasseBase
                         xmlWriter.WriteElementString("vIOF", drII.vIOF);
                         xmlWriter.WriteEndElement();
                     }
+                    ///Grupo do ISSQN
+                    foreach(pl_009_V4_NT_2018_005_v1_20.NewDataSet.ISSQNRow drISSQN in drImposto.GetISSQNRows())
+                    {
+                        xmlWriter.WriteStartElement("ISSQN");
+                        // The base, rate, amount, municipality and service-list values are always
+                        // written. The deductions and retentions appear only when positive.
+                        xmlWriter.WriteElementString("vBC", drISSQN.vBC);
+                        xmlWriter.WriteElementString("vAliq", drISSQN.vAliq);
+                        xmlWriter.WriteElementString("vISSQN", drISSQN.vISSQN);
+                        xmlWriter.WriteElementString("cMunFG", drISSQN.cMunFG);
+                        xmlWriter.WriteElementString("cListServ", drISSQN.cListServ);
+                        if(Convert.ToDecimal(drISSQN.vDeducao) > 0.0M)
+                        {
+                            xmlWriter.WriteElementString("vDeducao", drISSQN.vDeducao);
+                        }
+                        if(Convert.ToDecimal(drISSQN.vOutro) > 0.0M)
+                        {
+                            xmlWriter.WriteElementString("vOutro", drISSQN.vOutro);
+                        }
+                        if(Convert.ToDecimal(drISSQN.vDescIncond) > 0.0M)
+                        {
+                            xmlWriter.WriteElementString("vDescIncond", drISSQN.vDescIncond);
+                        }
+                        if(Convert.ToDecimal(drISSQN.vISSRet) > 0.0M)
+                        {
+                            xmlWriter.WriteElementString("vISSRet", drISSQN.vISSRet);
+                        }
+                        // indISS and indIncentivo are always written. The optional codes between
+                        // them appear only when filled.
+                        xmlWriter.WriteElementString("indISS", drISSQN.indISS);
+                        if(!String.IsNullOrWhiteSpace(drISSQN.cServico))
+                        {
+                            xmlWriter.WriteElementString("cServico", drISSQN.cServico);
+                        }
+                        if(!String.IsNullOrWhiteSpace(drISSQN.cMun))
+                        {
+                            xmlWriter.WriteElementString("cMun", drISSQN.cMun);
+                        }
+                        if(!String.IsNullOrWhiteSpace(drISSQN.cPais))
+                        {
+                            xmlWriter.WriteElementString("cPais", drISSQN.cPais);
+                        }
+                        if(!String.IsNullOrWhiteSpace(drISSQN.nProcesso))
+                        {
+                            xmlWriter.WriteElementString("nProcesso", drISSQN.nProcesso);
+                        }
+                        xmlWriter.WriteElementString("indIncentivo", drISSQN.indIncentivo);
+                        xmlWriter.WriteEndElement();
+                    }
                     ///Grupo do PIS Normal
                     foreach(pl_009_V4_NT_2018_005_v1_20.NewDataSet.PISRow drPIS in drImposto.GetPISRows())
                     {
@@ -1274,55 +1325,6 @@ public partial class clsNFe : ClasseBase
                             xmlWriter.WriteElementString("vAliqProd", drCOFINSST.vAliqProd);
                         }
                         xmlWriter.WriteElementString("vCOFINS", drCOFINSST.vCOFINS);
-                        xmlWriter.WriteEndElement();
-                    }
-                    ///Grupo do ISSQN
-                    foreach(pl_009_V4_NT_2018_005_v1_20.NewDataSet.ISSQNRow drISSQN in drImposto.GetISSQNRows())
-                    {
-                        xmlWriter.WriteStartElement("ISSQN");
-                        // The base, rate, amount, municipality and service-list values are always
-                        // written. The deductions and retentions appear only when positive.
-                        xmlWriter.WriteElementString("vBC", drISSQN.vBC);
-                        xmlWriter.WriteElementString("vAliq", drISSQN.vAliq);
-                        xmlWriter.WriteElementString("vISSQN", drISSQN.vISSQN);
-                        xmlWriter.WriteElementString("cMunFG", drISSQN.cMunFG);
-                        xmlWriter.WriteElementString("cListServ", drISSQN.cListServ);
-                        if(Convert.ToDecimal(drISSQN.vDeducao) > 0.0M)
-                        {
-                            xmlWriter.WriteElementString("vDeducao", drISSQN.vDeducao);
-                        }
-                        if(Convert.ToDecimal(drISSQN.vOutro) > 0.0M)
-                        {
-                            xmlWriter.WriteElementString("vOutro", drISSQN.vOutro);
-                        }
-                        if(Convert.ToDecimal(drISSQN.vDescIncond) > 0.0M)
-                        {
-                            xmlWriter.WriteElementString("vDescIncond", drISSQN.vDescIncond);
-                        }
-                        if(Convert.ToDecimal(drISSQN.vISSRet) > 0.0M)
-                        {
-                            xmlWriter.WriteElementString("vISSRet", drISSQN.vISSRet);
-                        }
-                        // indISS and indIncentivo are always written. The optional codes between
-                        // them appear only when filled.
-                        xmlWriter.WriteElementString("indISS", drISSQN.indISS);
-                        if(!String.IsNullOrWhiteSpace(drISSQN.cServico))
-                        {
-                            xmlWriter.WriteElementString("cServico", drISSQN.cServico);
-                        }
-                        if(!String.IsNullOrWhiteSpace(drISSQN.cMun))
-                        {
-                            xmlWriter.WriteElementString("cMun", drISSQN.cMun);
-                        }
-                        if(!String.IsNullOrWhiteSpace(drISSQN.cPais))
-                        {
-                            xmlWriter.WriteElementString("cPais", drISSQN.cPais);
-                        }
-                        if(!String.IsNullOrWhiteSpace(drISSQN.nProcesso))
-                        {
-                            xmlWriter.WriteElementString("nProcesso", drISSQN.nProcesso);
-                        }
-                        xmlWriter.WriteElementString("indIncentivo", drISSQN.indIncentivo);
                         xmlWriter.WriteEndElement();
                     }
                     ///Grupo de Partilha do ICMS Interestadual
@@ -1801,11 +1803,19 @@ public partial class clsNFe : ClasseBase
                 }
                 xmlWriter.WriteEndElement();
             }
+            xmlWriter.WriteEndElement();
         }
         // WriteFullEndElement closes the innermost element still open and always writes a separate
         // end tag, never a self-closing one. Closing the XmlTextWriter then completes any elements
         // still open and closes the file.
         xmlWriter.WriteFullEndElement();
+        }
+        catch
+        {
+            xmlWriter.Close();
+            System.IO.File.Delete(sFile_Path);
+            throw;
+        }
         xmlWriter.Close();
         xmlWriter = null;
         return true;

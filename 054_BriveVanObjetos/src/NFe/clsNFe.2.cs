@@ -26,6 +26,8 @@ namespace BriveVan.Objetos.NFe
             // The writer creates or overwrites the file at sFile_Path. With Encoding.UTF8 it also
             // emits a byte order mark before the XML declaration.
             XmlTextWriter Xml_Gerado = new XmlTextWriter(sFile_Path, Encoding.UTF8);
+            try
+            {
 
             Xml_Gerado.WriteStartDocument();
 
@@ -1206,6 +1208,56 @@ namespace BriveVan.Objetos.NFe
                             Xml_Gerado.WriteEndElement();
                         }
                         #endregion
+                    #region ISSQN
+                        // ISSQN always writes its base, rate, value, cMunFG, cListServ, indISS and
+                        // indIncentivo. The remaining fields are written only when positive or
+                        // non-blank.
+                        foreach (NewDataSet.ISSQNRow Row_ISSQN_Atual in Row_imposto_Atual.GetISSQNRows())
+                        {
+                            Xml_Gerado.WriteStartElement("ISSQN");
+                            Xml_Gerado.WriteElementString("vBC", Row_ISSQN_Atual.vBC);
+                            Xml_Gerado.WriteElementString("vAliq", Row_ISSQN_Atual.vAliq);
+                            Xml_Gerado.WriteElementString("vISSQN", Row_ISSQN_Atual.vISSQN);
+                            Xml_Gerado.WriteElementString("cMunFG", Row_ISSQN_Atual.cMunFG);
+                            Xml_Gerado.WriteElementString("cListServ", Row_ISSQN_Atual.cListServ);
+                            if (Convert.ToDouble(Row_ISSQN_Atual.vDeducao) > 0)
+                            {
+                                Xml_Gerado.WriteElementString("vDeducao", Row_ISSQN_Atual.vDeducao);
+                            }
+                            if (Convert.ToDouble(Row_ISSQN_Atual.vOutro) > 0)
+                            {
+                                Xml_Gerado.WriteElementString("vOutro", Row_ISSQN_Atual.vOutro);
+                            }
+                            if (Convert.ToDouble(Row_ISSQN_Atual.vDescIncond) > 0)
+                            {
+                                Xml_Gerado.WriteElementString("vDescIncond", Row_ISSQN_Atual.vDescIncond);
+                            }
+                            if (Convert.ToDouble(Row_ISSQN_Atual.vISSRet) > 0)
+                            {
+                                Xml_Gerado.WriteElementString("vISSRet", Row_ISSQN_Atual.vISSRet);
+                            }
+                            Xml_Gerado.WriteElementString("indISS", Row_ISSQN_Atual.indISS);
+                            if (!string.IsNullOrWhiteSpace(Row_ISSQN_Atual.cServico))
+                            {
+                                Xml_Gerado.WriteElementString("cServico", Row_ISSQN_Atual.cServico);
+                            }
+                            if (!string.IsNullOrWhiteSpace(Row_ISSQN_Atual.cMun))
+                            {
+                                Xml_Gerado.WriteElementString("cMun", Row_ISSQN_Atual.cMun);
+                            }
+                            if (!string.IsNullOrWhiteSpace(Row_ISSQN_Atual.cPais))
+                            {
+                                Xml_Gerado.WriteElementString("cPais", Row_ISSQN_Atual.cPais);
+                            }
+                            if (!string.IsNullOrWhiteSpace(Row_ISSQN_Atual.nProcesso))
+                            {
+                                Xml_Gerado.WriteElementString("nProcesso", Row_ISSQN_Atual.nProcesso);
+                            }
+                            Xml_Gerado.WriteElementString("indIncentivo", Row_ISSQN_Atual.indIncentivo);
+
+                            Xml_Gerado.WriteEndElement();
+                        }
+                    #endregion                    
                     #region PIS
                         foreach (NewDataSet.PISRow Row_PIS_Atual in Row_imposto_Atual.GetPISRows())
                         {
@@ -1405,56 +1457,6 @@ namespace BriveVan.Objetos.NFe
                         }
                         #endregion
                         #endregion
-                    #region ISSQN
-                        // ISSQN always writes its base, rate, value, cMunFG, cListServ, indISS and
-                        // indIncentivo. The remaining fields are written only when positive or
-                        // non-blank.
-                        foreach (NewDataSet.ISSQNRow Row_ISSQN_Atual in Row_imposto_Atual.GetISSQNRows())
-                        {
-                            Xml_Gerado.WriteStartElement("ISSQN");
-                            Xml_Gerado.WriteElementString("vBC", Row_ISSQN_Atual.vBC);
-                            Xml_Gerado.WriteElementString("vAliq", Row_ISSQN_Atual.vAliq);
-                            Xml_Gerado.WriteElementString("vISSQN", Row_ISSQN_Atual.vISSQN);
-                            Xml_Gerado.WriteElementString("cMunFG", Row_ISSQN_Atual.cMunFG);
-                            Xml_Gerado.WriteElementString("cListServ", Row_ISSQN_Atual.cListServ);
-                            if (Convert.ToDouble(Row_ISSQN_Atual.vDeducao) > 0)
-                            {
-                                Xml_Gerado.WriteElementString("vDeducao", Row_ISSQN_Atual.vDeducao);
-                            }
-                            if (Convert.ToDouble(Row_ISSQN_Atual.vOutro) > 0)
-                            {
-                                Xml_Gerado.WriteElementString("vOutro", Row_ISSQN_Atual.vOutro);
-                            }
-                            if (Convert.ToDouble(Row_ISSQN_Atual.vDescIncond) > 0)
-                            {
-                                Xml_Gerado.WriteElementString("vDescIncond", Row_ISSQN_Atual.vDescIncond);
-                            }
-                            if (Convert.ToDouble(Row_ISSQN_Atual.vISSRet) > 0)
-                            {
-                                Xml_Gerado.WriteElementString("vISSRet", Row_ISSQN_Atual.vISSRet);
-                            }
-                            Xml_Gerado.WriteElementString("indISS", Row_ISSQN_Atual.indISS);
-                            if (!string.IsNullOrWhiteSpace(Row_ISSQN_Atual.cServico))
-                            {
-                                Xml_Gerado.WriteElementString("cServico", Row_ISSQN_Atual.cServico);
-                            }
-                            if (!string.IsNullOrWhiteSpace(Row_ISSQN_Atual.cMun))
-                            {
-                                Xml_Gerado.WriteElementString("cMun", Row_ISSQN_Atual.cMun);
-                            }
-                            if (!string.IsNullOrWhiteSpace(Row_ISSQN_Atual.cPais))
-                            {
-                                Xml_Gerado.WriteElementString("cPais", Row_ISSQN_Atual.cPais);
-                            }
-                            if (!string.IsNullOrWhiteSpace(Row_ISSQN_Atual.nProcesso))
-                            {
-                                Xml_Gerado.WriteElementString("nProcesso", Row_ISSQN_Atual.nProcesso);
-                            }
-                            Xml_Gerado.WriteElementString("indIncentivo", Row_ISSQN_Atual.indIncentivo);
-
-                            Xml_Gerado.WriteEndElement();
-                        }
-                    #endregion                    
                         #region ICMSUFDest
                         // vBCFCPUFDest, pFCPUFDest and vFCPUFDest are each gated separately. The
                         // rates and the two ICMS shares are always written.
@@ -1997,12 +1999,20 @@ namespace BriveVan.Objetos.NFe
                     Xml_Gerado.WriteEndElement();
                 }
                 #endregion
+                Xml_Gerado.WriteEndElement();
             }
 
             // WriteFullEndElement always writes an explicit closing tag, even for an element with
             // no content.
             Xml_Gerado.WriteFullEndElement();
 
+            }
+            catch
+            {
+                Xml_Gerado.Close();
+                System.IO.File.Delete(sFile_Path);
+                throw;
+            }
             // Close flushes the buffered output and releases the file. Until this line the file on
             // disk may be incomplete.
             Xml_Gerado.Close();

@@ -29,11 +29,11 @@ namespace BriveVan.Objetos.NFe
             {
                 try
                 {
-                    // NFE_TIME_ZONE holds a signed hour offset, and it is negated and prefixed
-                    // with "-0". A value of -3 becomes "-03:00". If the value does not parse as an
+                    // NFE_TIME_ZONE holds a signed hour offset, and its absolute value is
+                    // prefixed with "-0". A value of -3 becomes "-03:00". If the value does not parse as an
                     // integer, the string is cleared and the server's own offset ("zzz") is used
                     // instead.
-                    strTimezone = String.Format("-0{0}:00", Int32.Parse(strTimezone) * -1);
+                    strTimezone = String.Format("-0{0}:00", Math.Abs(Int32.Parse(strTimezone)));
                 }
                 catch
                 {
@@ -208,12 +208,12 @@ namespace BriveVan.Objetos.NFe
                 }
                 
                 // This runs after the contingency block and overwrites its dhCont for series 900.
-                // The value here has no offset, even when NFE_TIME_ZONE is set.
+                // The value here takes the same offset from NFE_TIME_ZONE.
                 if (objNota_Fiscal.Serie_Fiscal.Serie == "900")
                 {
                     DateTime dtServidor = myConexao.Pegar_Data_Servidor();
 
-                    drwIde.dhCont = String.Format("{0}T{1}", dtServidor.ToString("yyyy-MM-dd"), dtServidor.ToString("HH:mm:ss"));
+                    drwIde.dhCont = string.IsNullOrWhiteSpace(strTimezone) ? dtServidor.ToString("yyyy-MM-ddTHH:mm:sszzz") : String.Format("{0}{1}", dtServidor.ToString("yyyy-MM-ddTHH:mm:ss"), strTimezone);
                     drwIde.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
                 }
 
@@ -304,10 +304,10 @@ namespace BriveVan.Objetos.NFe
 
                                 drwRefNotaNS.AAMM = objNotaRef.Nota_Fiscal_Terceiros.Data_Emissao.ToString("yyMM");
                                 drwRefNotaNS.mod = "01";
-                                // Every '0' digit is removed, not only leading zeros, so a series
-                                // "010" becomes "1".
-                                drwRefNotaNS.serie = Texto.Pegar_Numeros(objNotaRef.Nota_Fiscal_Terceiros.Serie).Replace("0", String.Empty);
-                                drwRefNotaNS.nNF = Texto.Pegar_Numeros(objNotaRef.Nota_Fiscal_Terceiros.Numero).Replace("0", String.Empty);
+                                // Only leading '0' digits are removed, so a series "010" becomes
+                                // "10".
+                                drwRefNotaNS.serie = Texto.Pegar_Numeros(objNotaRef.Nota_Fiscal_Terceiros.Serie).TrimStart('0');
+                                drwRefNotaNS.nNF = Texto.Pegar_Numeros(objNotaRef.Nota_Fiscal_Terceiros.Numero).TrimStart('0');
 
                                 drwRefNotaNS.NFrefRow = drwNFRef;
 
@@ -605,7 +605,7 @@ namespace BriveVan.Objetos.NFe
                         if (objNota_Fiscal.Destinatario.Endereco.Cidade.UF.Sigla.ToUpper() != "EX")
                         {
                             if (objNota_Fiscal.Destinatario.Telefone != string.Empty)
-                                drwEnderDest.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 10);
+                                drwEnderDest.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 14);
                             else
                                 drwEnderDest.fone = String.Empty;
                         }
@@ -2217,7 +2217,7 @@ namespace BriveVan.Objetos.NFe
                         drwTransporta.xMun = String.Empty;
                     }
 
-                    if ((objNota_Fiscal.Transporte.Endereco.Cidade != null) && (!String.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla)))
+                    if ((objNota_Fiscal.Transporte.Endereco.Cidade != null) && (!String.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF?.Sigla)))
                     {
                         if (objNota_Fiscal.Transporte.Endereco.Cidade.UF != null)
                         {

@@ -24,6 +24,8 @@ namespace BriveVan.Objetos.NFe
             // UTF8 is passed as the encoding, so the XML declaration states UTF-8. Indented
             // formatting only adds whitespace between elements and does not change any text value.
             XmlTextWriter objXTW = new XmlTextWriter(sFile_Path, System.Text.Encoding.UTF8) { Formatting = System.Xml.Formatting.Indented };
+            try
+            {
 
             // Emits the XML declaration. It must come before the first element.
             objXTW.WriteStartDocument();
@@ -1162,6 +1164,56 @@ namespace BriveVan.Objetos.NFe
                             objXTW.WriteEndElement();
                         }
 
+                        #region Tag U - ISSQN
+                        // In ISSQN the first five fields and indISS are always written. The
+                        // deduction and retention values are written only when above zero, and the
+                        // code fields only when non-blank. indIncentivo always closes the element.
+                        foreach (NFeDados.NewDataSet.ISSQNRow issqnr in objimpostorow.GetISSQNRows())
+                        {
+                            objXTW.WriteStartElement("ISSQN");
+                            objXTW.WriteElementString("vBC", issqnr.vBC);
+                            objXTW.WriteElementString("vAliq", issqnr.vAliq);
+                            objXTW.WriteElementString("vISSQN", issqnr.vISSQN);
+                            objXTW.WriteElementString("cMunFG", issqnr.cMunFG);
+                            objXTW.WriteElementString("cListServ", issqnr.cListServ);
+                            if (Convert.ToDouble(issqnr.vDeducao) > 0)
+                            {
+                                objXTW.WriteElementString("vDeducao", issqnr.vDeducao);
+                            }
+                            if (Convert.ToDouble(issqnr.vOutro) > 0)
+                            {
+                                objXTW.WriteElementString("vOutro", issqnr.vOutro);
+                            }
+                            if (Convert.ToDouble(issqnr.vDescIncond) > 0)
+                            {
+                                objXTW.WriteElementString("vDescIncond", issqnr.vDescIncond);
+                            }
+                            if (Convert.ToDouble(issqnr.vISSRet) > 0)
+                            {
+                                objXTW.WriteElementString("vISSRet", issqnr.vISSRet);
+                            }
+                            objXTW.WriteElementString("indISS", issqnr.indISS);
+                            if (!string.IsNullOrWhiteSpace(issqnr.cServico))
+                            {
+                                objXTW.WriteElementString("cServico", issqnr.cServico);
+                            }
+                            if (!string.IsNullOrWhiteSpace(issqnr.cMun))
+                            {
+                                objXTW.WriteElementString("cMun", issqnr.cMun);
+                            }
+                            if (!string.IsNullOrWhiteSpace(issqnr.cPais))
+                            {
+                                objXTW.WriteElementString("cPais", issqnr.cPais);
+                            }
+                            if (!string.IsNullOrWhiteSpace(issqnr.nProcesso))
+                            {
+                                objXTW.WriteElementString("nProcesso", issqnr.nProcesso);
+                            }
+                            objXTW.WriteElementString("indIncentivo", issqnr.indIncentivo);
+                            objXTW.WriteEndElement();
+                        }
+                        #endregion
+
                         #region Tag Q - PIS
                         foreach (NFeDados.NewDataSet.PISRow objPISrow in objimpostorow.GetPISRows())
                         {
@@ -1335,56 +1387,6 @@ namespace BriveVan.Objetos.NFe
                                 objXTW.WriteElementString("vAliqProd", objcofinsr.vAliqProd);
                             }
                             objXTW.WriteElementString("vCOFINS", objcofinsr.vCOFINS);
-                            objXTW.WriteEndElement();
-                        }
-                        #endregion
-
-                        #region Tag U - ISSQN
-                        // In ISSQN the first five fields and indISS are always written. The
-                        // deduction and retention values are written only when above zero, and the
-                        // code fields only when non-blank. indIncentivo always closes the element.
-                        foreach (NFeDados.NewDataSet.ISSQNRow issqnr in objimpostorow.GetISSQNRows())
-                        {
-                            objXTW.WriteStartElement("ISSQN");
-                            objXTW.WriteElementString("vBC", issqnr.vBC);
-                            objXTW.WriteElementString("vAliq", issqnr.vAliq);
-                            objXTW.WriteElementString("vISSQN", issqnr.vISSQN);
-                            objXTW.WriteElementString("cMunFG", issqnr.cMunFG);
-                            objXTW.WriteElementString("cListServ", issqnr.cListServ);
-                            if (Convert.ToDouble(issqnr.vDeducao) > 0)
-                            {
-                                objXTW.WriteElementString("vDeducao", issqnr.vDeducao);
-                            }
-                            if (Convert.ToDouble(issqnr.vOutro) > 0)
-                            {
-                                objXTW.WriteElementString("vOutro", issqnr.vOutro);
-                            }
-                            if (Convert.ToDouble(issqnr.vDescIncond) > 0)
-                            {
-                                objXTW.WriteElementString("vDescIncond", issqnr.vDescIncond);
-                            }
-                            if (Convert.ToDouble(issqnr.vISSRet) > 0)
-                            {
-                                objXTW.WriteElementString("vISSRet", issqnr.vISSRet);
-                            }
-                            objXTW.WriteElementString("indISS", issqnr.indISS);
-                            if (!string.IsNullOrWhiteSpace(issqnr.cServico))
-                            {
-                                objXTW.WriteElementString("cServico", issqnr.cServico);
-                            }
-                            if (!string.IsNullOrWhiteSpace(issqnr.cMun))
-                            {
-                                objXTW.WriteElementString("cMun", issqnr.cMun);
-                            }
-                            if (!string.IsNullOrWhiteSpace(issqnr.cPais))
-                            {
-                                objXTW.WriteElementString("cPais", issqnr.cPais);
-                            }
-                            if (!string.IsNullOrWhiteSpace(issqnr.nProcesso))
-                            {
-                                objXTW.WriteElementString("nProcesso", issqnr.nProcesso);
-                            }
-                            objXTW.WriteElementString("indIncentivo", issqnr.indIncentivo);
                             objXTW.WriteEndElement();
                         }
                         #endregion
@@ -1870,11 +1872,19 @@ namespace BriveVan.Objetos.NFe
                     objXTW.WriteEndElement();
                 }
                 #endregion
+                objXTW.WriteEndElement();
             }
 
             // WriteFullEndElement closes the innermost open element with an explicit end tag, even
             // when that element has no content.
             objXTW.WriteFullEndElement();
+            }
+            catch
+            {
+                objXTW.Close();
+                System.IO.File.Delete(sFile_Path);
+                throw;
+            }
             // Close flushes any pending output and releases the file.
             objXTW.Close();
             objXTW = null;

@@ -70,10 +70,10 @@ namespace BriveVan.Objetos.NFe
             {
                 try
                 {
-                    // The parameter holds an hour offset whose sign is flipped to build the
+                    // The parameter holds an hour offset whose absolute value builds the
                     // suffix. Example: "-3" becomes "-03:00". If parsing fails, the value is
                     // cleared and the timestamps fall back to the machine offset through "zzz".
-                    stTime_Zone = string.Format("-0{0}:00", (int.Parse(stTime_Zone) * -1));
+                    stTime_Zone = string.Format("-0{0}:00", Math.Abs(int.Parse(stTime_Zone)));
                 }
                 catch
                 {
@@ -237,13 +237,13 @@ namespace BriveVan.Objetos.NFe
                 NFe_400_pl_009_V4_NT_2016_002_v1_50_ideRow.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
             }
 
-            // Series 900 overrides any contingency time and justification set above. Here dhCont
-            // has no offset suffix.
+            // Series 900 overrides any contingency time and justification set above, with the
+            // same offset rule.
             if (objNota_Fiscal.Serie_Fiscal.Serie == "900")
             {
                 DateTime dtmServidor = this.myConexao.Pegar_Data_Servidor();
 
-                NFe_400_pl_009_V4_NT_2016_002_v1_50_ideRow.dhCont = string.Format("{0}T{1}", dtmServidor.ToString("yyyy-MM-dd"), dtmServidor.ToString("HH:mm:ss"));
+                NFe_400_pl_009_V4_NT_2016_002_v1_50_ideRow.dhCont = string.IsNullOrWhiteSpace(stTime_Zone) ? dtmServidor.ToString("yyyy-MM-ddTHH:mm:sszzz") : string.Format("{0}{1}", dtmServidor.ToString("yyyy-MM-ddTHH:mm:ss"), stTime_Zone);
 
                 NFe_400_pl_009_V4_NT_2016_002_v1_50_ideRow.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
             }
@@ -323,8 +323,8 @@ namespace BriveVan.Objetos.NFe
                             // note's issue date.
                             NFref_400_pl_009_V4_NT_2016_002_v1_50_refNFRow.AAMM = objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Data_Emissao.ToString("yyMM");
                             NFref_400_pl_009_V4_NT_2016_002_v1_50_refNFRow.mod = "01";
-                            NFref_400_pl_009_V4_NT_2016_002_v1_50_refNFRow.serie = Texto.Pegar_Numeros(objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Serie).Replace("0", string.Empty);
-                            NFref_400_pl_009_V4_NT_2016_002_v1_50_refNFRow.nNF = Texto.Pegar_Numeros(objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Numero).Replace("0", string.Empty);
+                            NFref_400_pl_009_V4_NT_2016_002_v1_50_refNFRow.serie = Texto.Pegar_Numeros(objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Serie).TrimStart('0');
+                            NFref_400_pl_009_V4_NT_2016_002_v1_50_refNFRow.nNF = Texto.Pegar_Numeros(objNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Numero).TrimStart('0');
                             NFref_400_pl_009_V4_NT_2016_002_v1_50_refNFRow.NFrefRow = NFE_400_pl_009_V4_NT_2016_002_v1_50_NFrefRow;
                             NFe_400_pl_009_V4_NT_2016_002_v1_50.refNF.AddrefNFRow(NFref_400_pl_009_V4_NT_2016_002_v1_50_refNFRow);
                             //----</refNF>
@@ -613,7 +613,7 @@ namespace BriveVan.Objetos.NFe
                     if (objNota_Fiscal.Destinatario.Endereco.Cidade.UF.Sigla.ToUpper() != "EX")
                     {
                         if (objNota_Fiscal.Destinatario.Telefone != string.Empty)
-                            NFe_400_pl_009_V4_NT_2016_002_v1_50_enderDestRow.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 10);
+                            NFe_400_pl_009_V4_NT_2016_002_v1_50_enderDestRow.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 14);
                         else
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_enderDestRow.fone = string.Empty;
                     }
@@ -2060,7 +2060,7 @@ namespace BriveVan.Objetos.NFe
                 }
 
                 // The carrier UF is left unset when the city has a UF row but its code is blank.
-                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla))
+                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF?.Sigla))
                 {
                     if (objNota_Fiscal.Transporte.Endereco.Cidade.UF != null)
                     {

@@ -54,9 +54,9 @@ namespace BriveVan.Objetos.NFe
             {
                 try
                 {
-                    // The sign is flipped and a leading zero is added. For example, a stored "3"
+                    // The sign is dropped and a leading zero is added. For example, a stored "3"
                     // becomes "-03:00" and a stored "2" becomes "-02:00".
-                    strTime_Zone = string.Format("-0{0}:00", int.Parse(strTime_Zone) * -1);
+                    strTime_Zone = string.Format("-0{0}:00", Math.Abs(int.Parse(strTime_Zone)));
                 }
                 catch
                 {
@@ -237,11 +237,11 @@ namespace BriveVan.Objetos.NFe
                 }
 
                 // This block runs after the contingency block and replaces its values for series
-                // 900. Note that its dhCont has no offset, even when NFE_TIME_ZONE is set.
+                // 900. Its dhCont takes the same offset from NFE_TIME_ZONE.
                 if (objNota_Fiscal.Serie_Fiscal.Serie == "900") // SCAN
                 {
                     DateTime dataServidor_Contingencia = this.myConexao.Pegar_Data_Servidor();
-                    drwide.dhCont = string.Format("{0}T{1}", dataServidor_Contingencia.ToString("yyyy-MM-dd"), dataServidor_Contingencia.ToString("HH:mm:ss"));
+                    drwide.dhCont = string.IsNullOrWhiteSpace(strTime_Zone) ? dataServidor_Contingencia.ToString("yyyy-MM-ddTHH:mm:sszzz") : string.Format("{0}{1}", dataServidor_Contingencia.ToString("yyyy-MM-ddTHH:mm:ss"), strTime_Zone);
                     drwide.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
                 }
                 drwide.infNFeRow = drwinfNFe;
@@ -333,8 +333,8 @@ namespace BriveVan.Objetos.NFe
                                 // note's issue date. For example, March 2015 becomes "1503".
                                 drwRefNF.AAMM = ItemNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Data_Emissao.ToString("yyMM");
                                 drwRefNF.mod = "01"; // Nota fiscal de mercadorias
-                                drwRefNF.serie = Texto.Pegar_Numeros(ItemNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Serie).Replace("0", string.Empty);
-                                drwRefNF.nNF = Texto.Pegar_Numeros(ItemNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Numero).Replace("0", string.Empty);
+                                drwRefNF.serie = Texto.Pegar_Numeros(ItemNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Serie).TrimStart('0');
+                                drwRefNF.nNF = Texto.Pegar_Numeros(ItemNota_Fiscal_Referenciada.Nota_Fiscal_Terceiros.Numero).TrimStart('0');
                                 drwRefNF.NFrefRow = drwNFRef;
                                 objNFe.refNF.AddrefNFRow(drwRefNF);
                             }
@@ -645,7 +645,7 @@ namespace BriveVan.Objetos.NFe
                         if (objNota_Fiscal.Destinatario.Endereco.Cidade.UF.Sigla.ToUpper() != "EX")
                         {
                             if (objNota_Fiscal.Destinatario.Telefone != string.Empty)
-                                drwDestEnd.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone,10);
+                                drwDestEnd.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 14);
                             else
                                 drwDestEnd.fone = string.Empty;
                         }
@@ -1399,7 +1399,7 @@ namespace BriveVan.Objetos.NFe
                                 drwICMS70.pICMSST = objNota_Fiscal.Destinatario.Endereco.Cidade.UF.ICMS_Aliquota_Interna.Formatar_Numero_SQL(2);
                                 drwICMS70.vICMSST = ItemNota_Fiscal_Propria_Item.ICMS_ST_Valor.Formatar_Numero_SQL(2);
                                 drwICMS70.vICMSDeson = Numeros.Formatar_Numero_SQL(0, 2);
-                                drwICMS70.motDesICMS = Numeros.Formatar_Numero_SQL(0, 2);
+                                drwICMS70.motDesICMS = "9";
                                 drwICMS70.ICMSRow = drwICMS;
                                 objNFe.ICMS70.AddICMS70Row(drwICMS70);
                                 break;
@@ -1419,7 +1419,7 @@ namespace BriveVan.Objetos.NFe
                                 drwICMS90.pICMSST = objNota_Fiscal.Destinatario.Endereco.Cidade.UF.ICMS_Aliquota_Interna.Formatar_Numero_SQL(2);
                                 drwICMS90.vICMSST = ItemNota_Fiscal_Propria_Item.ICMS_ST_Valor.Formatar_Numero_SQL(2);
                                 drwICMS90.vICMSDeson = Numeros.Formatar_Numero_SQL(0, 2);
-                                drwICMS90.motDesICMS = Numeros.Formatar_Numero_SQL(0, 2);
+                                drwICMS90.motDesICMS = "9";
                                 drwICMS90.ICMSRow = drwICMS;
                                 objNFe.ICMS90.AddICMS90Row(drwICMS90);
                                 break;
@@ -2069,7 +2069,7 @@ namespace BriveVan.Objetos.NFe
                         drwTransportadora.xMun = string.Empty;
                     }
                 
-                    if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla))
+                    if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF?.Sigla))
                     {
                         if (objNota_Fiscal.Transporte.Endereco.Cidade.UF != null)
                         {

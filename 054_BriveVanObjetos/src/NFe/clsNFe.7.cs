@@ -30,8 +30,10 @@ namespace BriveVan.Objetos.NFe
         public bool Gerar_XML_v310_pl_008h2(ref pl_008h2.NewDataSet objNFe_Dataset, string sFile_Path)
         {
             // The writer creates or overwrites the file at once. If an exception is thrown later,
-            // Close is never reached and the file stays open and partly written.
+            // the writer is closed and the partly written file deleted.
             XmlTextWriter xmlTxtWriter = new XmlTextWriter(sFile_Path, System.Text.Encoding.UTF8);
+            try
+            {
 
             // The XML declaration must come before any element, so it is written first.
             xmlTxtWriter.WriteStartDocument();
@@ -56,8 +58,7 @@ namespace BriveVan.Objetos.NFe
                 xmlTxtWriter.WriteAttributeString("Id", infNFe_briridor.Id.ToString());
 
                 // The ide section reads GetideRows()[0] on every line. An infNFe with no ide row
-                // throws IndexOutOfRangeException here, leaving an unclosed ide element in the
-                // partly written file.
+                // throws IndexOutOfRangeException here.
                 xmlTxtWriter.WriteStartElement("ide");
                 #region Node IDE
 
@@ -1033,6 +1034,44 @@ namespace BriveVan.Objetos.NFe
                             xmlTxtWriter.WriteEndElement();
                         }
 
+                        foreach (pl_008h2.NewDataSet.ISSQNRow ISSQN_briridor in imposto_briridor.GetISSQNRows())
+                        {
+                            xmlTxtWriter.WriteStartElement("ISSQN");
+
+                            // vBC through cListServ, indISS and indIncentivo are always written.
+                            // The values in between are dropped when zero, and the codes when
+                            // blank.
+                            xmlTxtWriter.WriteElementString("vBC", ISSQN_briridor.vBC);
+                            xmlTxtWriter.WriteElementString("vAliq", ISSQN_briridor.vAliq);
+                            xmlTxtWriter.WriteElementString("vISSQN", ISSQN_briridor.vISSQN);
+                            xmlTxtWriter.WriteElementString("cMunFG", ISSQN_briridor.cMunFG);
+                            xmlTxtWriter.WriteElementString("cListServ", ISSQN_briridor.cListServ);
+
+                            if (Convert.ToDouble(ISSQN_briridor.vDeducao) > 0)
+                                xmlTxtWriter.WriteElementString("vDeducao", ISSQN_briridor.vDeducao);
+                            if (Convert.ToDouble(ISSQN_briridor.vOutro) > 0)
+                                xmlTxtWriter.WriteElementString("vOutro", ISSQN_briridor.vOutro);
+                            if (Convert.ToDouble(ISSQN_briridor.vDescIncond) > 0)
+                                xmlTxtWriter.WriteElementString("vDescIncond", ISSQN_briridor.vDescIncond);
+                            if (Convert.ToDouble(ISSQN_briridor.vISSRet) > 0)
+                                xmlTxtWriter.WriteElementString("vISSRet", ISSQN_briridor.vISSRet);
+
+                            xmlTxtWriter.WriteElementString("indISS", ISSQN_briridor.indISS);
+
+                            if (!string.IsNullOrWhiteSpace(ISSQN_briridor.cServico))
+                                xmlTxtWriter.WriteElementString("cServico", ISSQN_briridor.cServico);
+                            if (!string.IsNullOrWhiteSpace(ISSQN_briridor.cMun))
+                                xmlTxtWriter.WriteElementString("cMun", ISSQN_briridor.cMun);
+                            if (!string.IsNullOrWhiteSpace(ISSQN_briridor.cPais))
+                                xmlTxtWriter.WriteElementString("cPais", ISSQN_briridor.cPais);
+                            if (!string.IsNullOrWhiteSpace(ISSQN_briridor.nProcesso))
+                                xmlTxtWriter.WriteElementString("nProcesso", ISSQN_briridor.nProcesso);
+
+                            xmlTxtWriter.WriteElementString("indIncentivo", ISSQN_briridor.indIncentivo);
+
+                            xmlTxtWriter.WriteEndElement();
+                        }
+
                         // As with ICMS, every PIS group with rows is written inside the same PIS
                         // element.
                         foreach (pl_008h2.NewDataSet.PISRow PIS_briridor in imposto_briridor.GetPISRows())
@@ -1217,44 +1256,6 @@ namespace BriveVan.Objetos.NFe
                             }
 
                             xmlTxtWriter.WriteElementString("vCOFINS", COFINSST_briridor.vCOFINS);
-
-                            xmlTxtWriter.WriteEndElement();
-                        }
-
-                        foreach (pl_008h2.NewDataSet.ISSQNRow ISSQN_briridor in imposto_briridor.GetISSQNRows())
-                        {
-                            xmlTxtWriter.WriteStartElement("ISSQN");
-
-                            // vBC through cListServ, indISS and indIncentivo are always written.
-                            // The values in between are dropped when zero, and the codes when
-                            // blank.
-                            xmlTxtWriter.WriteElementString("vBC", ISSQN_briridor.vBC);
-                            xmlTxtWriter.WriteElementString("vAliq", ISSQN_briridor.vAliq);
-                            xmlTxtWriter.WriteElementString("vISSQN", ISSQN_briridor.vISSQN);
-                            xmlTxtWriter.WriteElementString("cMunFG", ISSQN_briridor.cMunFG);
-                            xmlTxtWriter.WriteElementString("cListServ", ISSQN_briridor.cListServ);
-
-                            if (Convert.ToDouble(ISSQN_briridor.vDeducao) > 0)
-                                xmlTxtWriter.WriteElementString("vDeducao", ISSQN_briridor.vDeducao);
-                            if (Convert.ToDouble(ISSQN_briridor.vOutro) > 0)
-                                xmlTxtWriter.WriteElementString("vOutro", ISSQN_briridor.vOutro);
-                            if (Convert.ToDouble(ISSQN_briridor.vDescIncond) > 0)
-                                xmlTxtWriter.WriteElementString("vDescIncond", ISSQN_briridor.vDescIncond);
-                            if (Convert.ToDouble(ISSQN_briridor.vISSRet) > 0)
-                                xmlTxtWriter.WriteElementString("vISSRet", ISSQN_briridor.vISSRet);
-
-                            xmlTxtWriter.WriteElementString("indISS", ISSQN_briridor.indISS);
-
-                            if (!string.IsNullOrWhiteSpace(ISSQN_briridor.cServico))
-                                xmlTxtWriter.WriteElementString("cServico", ISSQN_briridor.cServico);
-                            if (!string.IsNullOrWhiteSpace(ISSQN_briridor.cMun))
-                                xmlTxtWriter.WriteElementString("cMun", ISSQN_briridor.cMun);
-                            if (!string.IsNullOrWhiteSpace(ISSQN_briridor.cPais))
-                                xmlTxtWriter.WriteElementString("cPais", ISSQN_briridor.cPais);
-                            if (!string.IsNullOrWhiteSpace(ISSQN_briridor.nProcesso))
-                                xmlTxtWriter.WriteElementString("nProcesso", ISSQN_briridor.nProcesso);
-
-                            xmlTxtWriter.WriteElementString("indIncentivo", ISSQN_briridor.indIncentivo);
 
                             xmlTxtWriter.WriteEndElement();
                         }
@@ -1679,12 +1680,20 @@ namespace BriveVan.Objetos.NFe
                     xmlTxtWriter.WriteEndElement();
                 }
 
+                xmlTxtWriter.WriteEndElement();
             }
 
             // Closes the NFe root. WriteFullEndElement writes an explicit closing tag, so an NFe
             // with no infNFe rows becomes <NFe ...></NFe> rather than a self-closed tag.
             xmlTxtWriter.WriteFullEndElement();
 
+            }
+            catch
+            {
+                xmlTxtWriter.Close();
+                System.IO.File.Delete(sFile_Path);
+                throw;
+            }
             // Close flushes the buffered text to the file and releases it. Output is not complete
             // on disk until this call.
             xmlTxtWriter.Close();

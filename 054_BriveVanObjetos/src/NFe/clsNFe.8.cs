@@ -28,12 +28,12 @@ namespace BriveVan.Objetos.NFe
             {
                 try
                 {
-                    // The parameter is read as a whole number of hours and its sign is flipped
+                    // The parameter is read as a whole number of hours and its sign is dropped
                     // before a fixed "-0" prefix is added. For example, "-3" becomes 3, giving
                     // "-03:00". Text that is not a whole number throws, the parameter is cleared,
                     // and every timestamp below then falls back to the machine's own offset
                     // through the "zzz" format.
-                    xParam_Fuso_Horario = $"-0{(Convert.ToInt32(xParam_Fuso_Horario) * -1)}:00";
+                    xParam_Fuso_Horario = $"-0{Math.Abs(Convert.ToInt32(xParam_Fuso_Horario))}:00";
                 }
                 catch { xParam_Fuso_Horario = string.Empty; }
             }
@@ -179,15 +179,12 @@ namespace BriveVan.Objetos.NFe
             }
 
             // This block runs after the emission-type block and overwrites "dhCont" for series
-            // "900". It writes the time with no offset suffix, even when a time-zone parameter is
-            // set.
+            // "900". It writes the time with the same offset rule.
             if (objNota_Fiscal.Serie_Fiscal.Serie == "900")
             {
                 DateTime xDt;
                 xDt = myConexao.Pegar_Data_Servidor();
-                oIdeRow.dhCont = String.Format("{0}T{1}",
-                                                xDt.ToString("yyyy-MM-dd"),
-                                                xDt.ToString("HH:mm:ss"));
+                oIdeRow.dhCont = string.IsNullOrWhiteSpace(xParam_Fuso_Horario) ? xDt.ToString("yyyy-MM-ddTHH:mm:sszzz") : String.Format("{0}{1}", xDt.ToString("yyyy-MM-ddTHH:mm:ss"), xParam_Fuso_Horario);
                 oIdeRow.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
             }
 
@@ -512,7 +509,7 @@ namespace BriveVan.Objetos.NFe
                     if (objNota_Fiscal.Destinatario.Endereco.Cidade.UF.Sigla.ToUpper() != "EX")
                     {
                         if (objNota_Fiscal.Destinatario.Telefone != string.Empty)
-                            oenderDestRow.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 10);
+                            oenderDestRow.fone = Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 14);
                         else
                             oenderDestRow.fone = string.Empty;
                     }
@@ -661,10 +658,10 @@ namespace BriveVan.Objetos.NFe
                 if (!string.IsNullOrWhiteSpace(objItem.Posicao_Pedido_Compra_Cliente))
                 {
                     // The item-position format is looked up per customer by appending the customer
-                    // ID to the parameter name. This line assumes the recipient is a customer
-                    // whenever a position is present.
-                    string xMask = $"NFE_nItemPed_MASK_CUST_{objNota_Fiscal.Destinatario.Cliente.ID}";
-                    xMask = clsParametro.Pegar(myConexao, xMask, "").Valor;
+                    // ID to the parameter name. A recipient that is not a customer gets no mask.
+                    string xMask = string.Empty;
+                    if (objNota_Fiscal.Destinatario.Cliente != null)
+                        xMask = clsParametro.Pegar(myConexao, $"NFE_nItemPed_MASK_CUST_{objNota_Fiscal.Destinatario.Cliente.ID}", "").Valor;
                     if (!string.IsNullOrWhiteSpace(xMask))
                     {
                         try
@@ -1088,7 +1085,7 @@ namespace BriveVan.Objetos.NFe
                             oICMS70Row.pICMSST = Numeros.Formatar_Numero_SQL(objNota_Fiscal.Destinatario.Endereco.Cidade.UF.ICMS_Aliquota_Interna, 2);
                             oICMS70Row.vICMSST = Numeros.Formatar_Numero_SQL(objItem.ICMS_ST_Valor, 2);
                             oICMS70Row.vICMSDeson = Numeros.Formatar_Numero_SQL(0, 2);
-                            oICMS70Row.motDesICMS = Numeros.Formatar_Numero_SQL(0, 2);
+                            oICMS70Row.motDesICMS = "9";
                             oICMS70Row.ICMSRow = oICMSRow;
                             ds.ICMS70.AddICMS70Row(oICMS70Row);
                             break;
@@ -1109,7 +1106,7 @@ namespace BriveVan.Objetos.NFe
                             oICMS90Row.pICMSST = Numeros.Formatar_Numero_SQL(objNota_Fiscal.Destinatario.Endereco.Cidade.UF.ICMS_Aliquota_Interna, 2);
                             oICMS90Row.vICMSST = Numeros.Formatar_Numero_SQL(objItem.ICMS_ST_Valor, 2);
                             oICMS90Row.vICMSDeson = Numeros.Formatar_Numero_SQL(0, 2);
-                            oICMS90Row.motDesICMS = Numeros.Formatar_Numero_SQL(0, 2);
+                            oICMS90Row.motDesICMS = "9";
                             oICMS90Row.ICMSRow = oICMSRow;
                             ds.ICMS90.AddICMS90Row(oICMS90Row);
                             break;
@@ -1695,9 +1692,7 @@ namespace BriveVan.Objetos.NFe
                 {
                     otransportaRow.xMun = string.Empty;
                 }
-                // The state's "Sigla" is read before the null check on "UF", so a city with a null
-                // state throws here.
-                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla))
+                if (objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF?.Sigla))
                 {
                     if (objNota_Fiscal.Transporte.Endereco.Cidade.UF != null)
                     {

@@ -19,6 +19,8 @@ namespace BriveVan.Objetos.NFe
         {
             // The XmlTextWriter creates or overwrites the file at sFile_Path and writes UTF-8.
             XmlTextWriter xmlWriter = new XmlTextWriter(sFile_Path, Encoding.UTF8);
+            try
+            {
             xmlWriter.WriteStartDocument();
             // Formatting is set after the declaration and applies to everything written from here
             // on. Indentation only adds whitespace between elements and does not change element
@@ -977,6 +979,59 @@ namespace BriveVan.Objetos.NFe
                         }
 
                         //----------------------------------
+                        //Detalhe - Imposto - ISSQN
+                        //----------------------------------
+                        foreach (NewDataSet.ISSQNRow dr_ISSQN in dr_imposto.GetISSQNRows())
+                        {
+                            xmlWriter.WriteStartElement("ISSQN");
+                            // vBC, vAliq, vISSQN, cMunFG and cListServ are always written. The
+                            // deductions and retentions that follow are written only when
+                            // positive.
+                            xmlWriter.WriteElementString("vBC", dr_ISSQN.vBC);
+                            xmlWriter.WriteElementString("vAliq", dr_ISSQN.vAliq);
+                            xmlWriter.WriteElementString("vISSQN", dr_ISSQN.vISSQN);
+                            xmlWriter.WriteElementString("cMunFG", dr_ISSQN.cMunFG);
+                            xmlWriter.WriteElementString("cListServ", dr_ISSQN.cListServ);
+                            if (Convert.ToDouble(dr_ISSQN.vDeducao) > 0)
+                            {
+                                xmlWriter.WriteElementString("vDeducao", dr_ISSQN.vDeducao);
+                            }
+                            if (Convert.ToDouble(dr_ISSQN.vOutro) > 0)
+                            {
+                                xmlWriter.WriteElementString("vOutro", dr_ISSQN.vOutro);
+                            }
+                            if (Convert.ToDouble(dr_ISSQN.vDescIncond) > 0)
+                            {
+                                xmlWriter.WriteElementString("vDescIncond", dr_ISSQN.vDescIncond);
+                            }
+                            if (Convert.ToDouble(dr_ISSQN.vISSRet) > 0)
+                            {
+                                xmlWriter.WriteElementString("vISSRet", dr_ISSQN.vISSRet);
+                            }
+                            // indISS and indIncentivo are always written. cServico, cMun, cPais
+                            // and nProcesso in between are written only when filled.
+                            xmlWriter.WriteElementString("indISS", dr_ISSQN.indISS);
+                            if (!string.IsNullOrWhiteSpace(dr_ISSQN.cServico))
+                            {
+                                xmlWriter.WriteElementString("cServico", dr_ISSQN.cServico);
+                            }
+                            if (!string.IsNullOrWhiteSpace(dr_ISSQN.cMun))
+                            {
+                                xmlWriter.WriteElementString("cMun", dr_ISSQN.cMun);
+                            }
+                            if (!string.IsNullOrWhiteSpace(dr_ISSQN.cPais))
+                            {
+                                xmlWriter.WriteElementString("cPais", dr_ISSQN.cPais);
+                            }
+                            if (!string.IsNullOrWhiteSpace(dr_ISSQN.nProcesso))
+                            {
+                                xmlWriter.WriteElementString("nProcesso", dr_ISSQN.nProcesso);
+                            }
+                            xmlWriter.WriteElementString("indIncentivo", dr_ISSQN.indIncentivo);
+                            xmlWriter.WriteEndElement();
+                        }
+
+                        //----------------------------------
                         //Detalhe - Imposto - PIS
                         //----------------------------------
                         foreach (NewDataSet.PISRow dr_PIS in dr_imposto.GetPISRows())
@@ -1131,58 +1186,6 @@ namespace BriveVan.Objetos.NFe
                         }
 
 
-                        //----------------------------------
-                        //Detalhe - Imposto - ISSQN
-                        //----------------------------------
-                        foreach (NewDataSet.ISSQNRow dr_ISSQN in dr_imposto.GetISSQNRows())
-                        {
-                            xmlWriter.WriteStartElement("ISSQN");
-                            // vBC, vAliq, vISSQN, cMunFG and cListServ are always written. The
-                            // deductions and retentions that follow are written only when
-                            // positive.
-                            xmlWriter.WriteElementString("vBC", dr_ISSQN.vBC);
-                            xmlWriter.WriteElementString("vAliq", dr_ISSQN.vAliq);
-                            xmlWriter.WriteElementString("vISSQN", dr_ISSQN.vISSQN);
-                            xmlWriter.WriteElementString("cMunFG", dr_ISSQN.cMunFG);
-                            xmlWriter.WriteElementString("cListServ", dr_ISSQN.cListServ);
-                            if (Convert.ToDouble(dr_ISSQN.vDeducao) > 0)
-                            {
-                                xmlWriter.WriteElementString("vDeducao", dr_ISSQN.vDeducao);
-                            }
-                            if (Convert.ToDouble(dr_ISSQN.vOutro) > 0)
-                            {
-                                xmlWriter.WriteElementString("vOutro", dr_ISSQN.vOutro);
-                            }
-                            if (Convert.ToDouble(dr_ISSQN.vDescIncond) > 0)
-                            {
-                                xmlWriter.WriteElementString("vDescIncond", dr_ISSQN.vDescIncond);
-                            }
-                            if (Convert.ToDouble(dr_ISSQN.vISSRet) > 0)
-                            {
-                                xmlWriter.WriteElementString("vISSRet", dr_ISSQN.vISSRet);
-                            }
-                            // indISS and indIncentivo are always written. cServico, cMun, cPais
-                            // and nProcesso in between are written only when filled.
-                            xmlWriter.WriteElementString("indISS", dr_ISSQN.indISS);
-                            if (!string.IsNullOrWhiteSpace(dr_ISSQN.cServico))
-                            {
-                                xmlWriter.WriteElementString("cServico", dr_ISSQN.cServico);
-                            }
-                            if (!string.IsNullOrWhiteSpace(dr_ISSQN.cMun))
-                            {
-                                xmlWriter.WriteElementString("cMun", dr_ISSQN.cMun);
-                            }
-                            if (!string.IsNullOrWhiteSpace(dr_ISSQN.cPais))
-                            {
-                                xmlWriter.WriteElementString("cPais", dr_ISSQN.cPais);
-                            }
-                            if (!string.IsNullOrWhiteSpace(dr_ISSQN.nProcesso))
-                            {
-                                xmlWriter.WriteElementString("nProcesso", dr_ISSQN.nProcesso);
-                            }
-                            xmlWriter.WriteElementString("indIncentivo", dr_ISSQN.indIncentivo);
-                            xmlWriter.WriteEndElement();
-                        }
                         // Closes imposto.
                         xmlWriter.WriteEndElement();
                     }
@@ -1600,10 +1603,18 @@ namespace BriveVan.Objetos.NFe
                     }
                     xmlWriter.WriteEndElement();
                 }
+                xmlWriter.WriteEndElement();
             }
             // WriteFullEndElement closes the innermost element still open and always emits a
             // separate end tag. Close then ends the document, flushes it and releases the file.
             xmlWriter.WriteFullEndElement();
+            }
+            catch
+            {
+                xmlWriter.Close();
+                System.IO.File.Delete(sFile_Path);
+                throw;
+            }
             xmlWriter.Close();
             xmlWriter = null;
             // The method returns true on every path that reaches this line. Any failure surfaces

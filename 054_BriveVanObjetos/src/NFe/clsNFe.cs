@@ -29,9 +29,9 @@ namespace BriveVan.Objetos.NFe
             {
                 try
                 {
-                    // This pattern assumes a single-digit offset that gives a negative result. A
+                    // This pattern assumes a single-digit offset. A
                     // stored value of -10 would produce "-010:00".
-                    NFE_TIME_ZONE = string.Format("-0{0}:00", int.Parse(NFE_TIME_ZONE) * -1);
+                    NFE_TIME_ZONE = string.Format("-0{0}:00", Math.Abs(int.Parse(NFE_TIME_ZONE)));
                 }
                 catch
                 {
@@ -170,12 +170,12 @@ namespace BriveVan.Objetos.NFe
                 objideRow.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
             }
 
-            // Series 900 overwrites the contingency time with server time in plain form, with no
-            // offset. This replaces the value set above.
+            // Series 900 overwrites the contingency time with server time, with the same offset
+            // rule. This replaces the value set above.
             if (objNota_Fiscal.Serie_Fiscal.Serie == "900")
             {
                 DateTime objDate = myConexao.Pegar_Data_Servidor();
-                objideRow.dhCont = string.Format("{0}T{1}", objDate.ToString("yyyy-MM-dd"), objDate.ToString("HH:mm:ss"));
+                objideRow.dhCont = string.IsNullOrWhiteSpace(NFE_TIME_ZONE) ? objDate.ToString("yyyy-MM-ddTHH:mm:sszzz") : string.Format("{0}{1}", objDate.ToString("yyyy-MM-ddTHH:mm:ss"), NFE_TIME_ZONE);
                 objideRow.xJust = "Webservice padrao da SEFAZ esta indisponivel para uso.";
             }
 
@@ -561,9 +561,9 @@ namespace BriveVan.Objetos.NFe
 
                     if (objNota_Fiscal.Destinatario.Endereco.Cidade.UF.Sigla.ToUpper() != "EX")
                     {
-                        // The phone is cut to the first 10 characters.
+                        // The phone is cut to the first 14 characters.
                         if (objNota_Fiscal.Destinatario.Telefone != string.Empty)
-                            objenderDestRow.fone = Funcoes.Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 10).Trim();
+                            objenderDestRow.fone = Funcoes.Texto.Pegar_Esquerda(objNota_Fiscal.Destinatario.Telefone, 14).Trim();
                         else
                             objenderDestRow.fone = string.Empty;
                     }
@@ -2129,9 +2129,8 @@ namespace BriveVan.Objetos.NFe
                     objtransportaRow.xMun = string.Empty;
                 }
 
-                // This reads Cidade.UF.Sigla before checking UF for null. When the sigla is blank,
-                // UF is set to empty.
-                if(objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF.Sigla))
+                // When the UF or its sigla is blank, UF is set to empty.
+                if(objNota_Fiscal.Transporte.Endereco.Cidade != null && !string.IsNullOrWhiteSpace(objNota_Fiscal.Transporte.Endereco.Cidade.UF?.Sigla))
                 {
                     if (objNota_Fiscal.Transporte.Endereco.Cidade.UF != null)
                     {
