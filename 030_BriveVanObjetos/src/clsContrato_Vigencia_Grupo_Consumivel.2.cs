@@ -11,7 +11,7 @@ namespace BriveVan.Objetos
     /// int.MinValue in ID means not yet inserted.
     /// </summary>
     [CALTARIX_TabelaMetadado("Contrato_Vigencia_Grupo_Consumivel", "cvgcs_id", false)]
-    public class clsContrato_Vigencia_Grupo_Consumivel : ClasseBaseV2<clsContrato_Vigencia_Grupo_Consumivel>
+    public partial class clsContrato_Vigencia_Grupo_Consumivel : ClasseBaseV2<clsContrato_Vigencia_Grupo_Consumivel>
     {
 
         #region Propriedades
