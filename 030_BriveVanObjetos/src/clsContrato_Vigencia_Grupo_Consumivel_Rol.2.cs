@@ -259,7 +259,7 @@ namespace BriveVan.Objetos
             }
             Stored_Procedure objSP = new Stored_Procedure("sp_clsContrato_Vigencia_Grupo_Consumivel_Rol_Carregar_ID");
 
-            objSP.Adicionar_Parametro("@cvgcr_id", SqlDbType.Char, ID);
+            objSP.Adicionar_Parametro("@cvgcr_id", SqlDbType.Int, ID);
 
             try
             {

@@ -302,7 +302,7 @@ namespace BriveVan.Objetos
 
             Stored_Procedure sp_Fn1 = new Stored_Procedure("sp_clsContrato_Vigencia_Grupo_Consumivel_Rol_Carregar_ID");
 
-            sp_Fn1.Adicionar_Parametro("@cvgcr_id", System.Data.SqlDbType.Char, this.ID);
+            sp_Fn1.Adicionar_Parametro("@cvgcr_id", System.Data.SqlDbType.Int, this.ID);
 
             try
             {

@@ -186,7 +186,7 @@ namespace BriveVan.Objetos
             }
 
             Stored_Procedure myProcedure = new Stored_Procedure("sp_clsContrato_Vigencia_Grupo_Consumivel_Rol_Carregar_ID");
-            myProcedure.Adicionar_Parametro("@cvgcr_id", SqlDbType.Char, ID, false);
+            myProcedure.Adicionar_Parametro("@cvgcr_id", SqlDbType.Int, ID, false);
 
             try
             {
