@@ -225,8 +225,8 @@ namespace BriveVan.Objetos
         private void _Carregar_Campos(DataSet dsQry)
         {
             myCarregado = true;
-            // The key is read from the ctrvg_id column, not ctrsv_id.
-            ID = Convert.ToInt32(dsQry.Tables[0].Rows[0]["ctrvg_id"]);
+            // The key is read from the ctrsv_id column.
+            ID = Convert.ToInt32(dsQry.Tables[0].Rows[0]["ctrsv_id"]);
             myCtrsv_ctrvg_id = Convert.ToInt32(dsQry.Tables[0].Rows[0]["ctrsv_ctrvg_id"]);
             // Clears the cached period so the next Vigencia read loads the one matching the new
             // key.
