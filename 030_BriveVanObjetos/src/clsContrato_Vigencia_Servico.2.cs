@@ -233,6 +233,7 @@ namespace BriveVan.Objetos
             myVigencia = null;
             Ordem = Convert.ToInt32(dsQry.Tables[0].Rows[0]["ctrsv_ordem"]);
             myCtrsv_prod_fkey = dsQry.Tables[0].Rows[0]["ctrsv_prod_fkey"].ToString();
+            myServico = null;
             Valor_Recorrente = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["ctrsv_valor_recorrente"]);
             Observacoes = dsQry.Tables[0].Rows[0]["ctrsv_observacoes"].ToString();
         }

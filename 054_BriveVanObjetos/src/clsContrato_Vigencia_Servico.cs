@@ -240,15 +240,16 @@ namespace BriveVan.Objetos
 
         private void _Carregar_Campos(DataSet dsQry)
         {
-            // The cached period is cleared with its key so the next read reloads it. The cached
-            // service object is kept as is.
+            // The cached period and service are cleared with their keys so the next read reloads
+            // them.
             myCarregado = true;
 
-            ID = Convert.ToInt32(dsQry.Tables[0].Rows[0]["ctrvg_id"]);
+            ID = Convert.ToInt32(dsQry.Tables[0].Rows[0]["ctrsv_id"]);
             myCtrsv_ctrvg_id = Convert.ToInt32(dsQry.Tables[0].Rows[0]["ctrsv_ctrvg_id"]);
             myVigencia = null;
             Ordem = Convert.ToInt32(dsQry.Tables[0].Rows[0]["ctrsv_ordem"]);
             myCtrsv_prod_fkey = dsQry.Tables[0].Rows[0]["ctrsv_prod_fkey"].ToString();
+            this.myServico = null;
             Valor_Recorrente = Convert.ToDouble(dsQry.Tables[0].Rows[0]["ctrsv_valor_recorrente"]);
             Observacoes = dsQry.Tables[0].Rows[0]["ctrsv_observacoes"].ToString();
         }
