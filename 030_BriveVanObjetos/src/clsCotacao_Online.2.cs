@@ -374,8 +374,8 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// Runs the procedure twice, once executed and once loaded, then closes the shared
-        /// connection, which later calls on this object will also use.
+        /// Runs the procedure twice, once executed and once loaded, then closes the connection
+        /// only when this object created it; a connection shared with the caller stays open.
         /// </summary>
         public DataTable Carregar_Data_ID()
         {
@@ -397,7 +397,8 @@ namespace BriveVan.Objetos
             }
 
             myConexao.Carregar_Stored_Procedure(clsComm, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
-            myConexao.Fechar();
+            if (myFechar_Conexao)
+                myConexao.Fechar();
             
             return clsComm.Retorno_DataSet.Tables[0];
         }

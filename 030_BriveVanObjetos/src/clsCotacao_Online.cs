@@ -432,9 +432,12 @@ namespace BriveVan.Objetos
 
             myConexao.Carregar_Stored_Procedure(cSQL, ConexaoSqlClient.eTipo_Retorno_SP.DATASET);
 
-            // This closes myConexao before returning, even when that connection is shared with the
-            // caller.
-            myConexao.Fechar();
+            // This closes myConexao before returning only when this object created it; a
+            // connection shared with the caller stays open.
+            if (myFechar_Conexao)
+            {
+                myConexao.Fechar();
+            }
             return cSQL.Retorno_DataSet.Tables[0];
         }
 

@@ -304,8 +304,9 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(ex);
             }
             myConexao.Carregar_Stored_Procedure(SP, EVRANO.ConexaoSqlClient.eTipo_Retorno_SP.ECSP_DataSet);
-            // Closes the shared connection after reading the table.
-            myConexao.Fechar();
+            // Closes the connection after reading the table, only when this object created it.
+            if (myFechar_Conexao)
+                myConexao.Fechar();
             return SP.Retorno_DataSet.Tables[0];
         }
 
