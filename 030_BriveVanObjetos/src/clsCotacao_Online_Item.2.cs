@@ -232,15 +232,14 @@ namespace BriveVan.Objetos
                 objStoredProcedure.Adicionar_Parametro("@conit_id", SqlDbType.Int, ID);
             }
 
-            // Only the cached object is checked, not the key, so a product that was never read or
-            // assigned since the last load is sent as DBNull even when myConit_prod_fkey holds a
-            // value.
-            if (myProduto != null) objStoredProcedure.Adicionar_Parametro("@conit_prod_fkey", SqlDbType.Char, myProduto.Pkey);
+            // The stored key is sent, so a product that was never read since the last load keeps
+            // its link; a blank key is sent as DBNull.
+            if (!myConit_prod_fkey.IsNullOrWhiteSpace()) objStoredProcedure.Adicionar_Parametro("@conit_prod_fkey", SqlDbType.Char, myConit_prod_fkey);
             else objStoredProcedure.Adicionar_Parametro("@conit_prod_fkey", SqlDbType.Char, DBNull.Value);
 
-            // Same rule as the product: the type ID is taken from the cached object, so it is sent
-            // as DBNull when that object has not been materialised.
-            if (myCotacao_Online_Tipo != null) objStoredProcedure.Adicionar_Parametro("@conit_contp_id", SqlDbType.Int, myCotacao_Online_Tipo.ID);
+            // Same rule as the product: the type ID is taken from the stored key, so it is sent
+            // as DBNull only when that key is blank.
+            if (!myConit_contp_id.IsNullOrWhiteSpace()) objStoredProcedure.Adicionar_Parametro("@conit_contp_id", SqlDbType.Int, myConit_contp_id);
             else objStoredProcedure.Adicionar_Parametro("@conit_contp_id", SqlDbType.Int, DBNull.Value);
 
             objStoredProcedure.Adicionar_Parametro("@conit_prod_codigo", SqlDbType.VarChar, Produto_Codigo);
@@ -354,13 +353,12 @@ namespace BriveVan.Objetos
 
         public DataTable Carregar_Todos()
         {
-            // Reads the cached myCotacao_Online field directly rather than the lazy property, so
-            // the parent quotation must be assigned or already loaded, otherwise this dereferences
-            // null.
-            if (string.IsNullOrWhiteSpace(myCotacao_Online.ID)) throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
+            // Reads the parent quotation through the lazy property, so it is loaded from the key
+            // when needed; with no quotation the ID check below throws.
+            if (string.IsNullOrWhiteSpace(Cotacao_Online?.ID)) throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
 
             Stored_Procedure objStoredProcedure = new Stored_Procedure("sp_clsCotacao_Online_Itens_Carregar_Todos");
-            objStoredProcedure.Adicionar_Parametro("@ctonl_id", SqlDbType.VarChar, myCotacao_Online.ID);
+            objStoredProcedure.Adicionar_Parametro("@ctonl_id", SqlDbType.VarChar, Cotacao_Online.ID);
 
             try
             {
