@@ -370,9 +370,9 @@ namespace BriveVan.Objetos
             }
 
             myConexao.Carregar_Stored_Procedure(objStoredProcedure);
-            // The shared connection is closed after the load, so later calls on this object rely
-            // on the connection reopening itself.
-            myConexao.Fechar();
+            // The connection is closed after the load only when this object created it; a
+            // connection shared with the caller stays open.
+            if (myFechar_Conexao) myConexao.Fechar();
 
             return objStoredProcedure.Retorno_DataSet.Tables[0];
         }

@@ -251,15 +251,15 @@ namespace BriveVan.Objetos
                 objSql.Adicionar_Parametro("@conit_id", SqlDbType.Int, this.ID);
             }
 
-            // The product key is taken from the cached object; with no object cached, the column
-            // is sent as null.
-            if (this.myProduto != null)
-                objSql.Adicionar_Parametro("@conit_prod_fkey", SqlDbType.Char, this.myProduto.Pkey, false);
+            // The product key is taken from the stored key; with no key set, the column is sent
+            // as null.
+            if (!this.myConit_prod_fkey.IsNullOrWhiteSpace())
+                objSql.Adicionar_Parametro("@conit_prod_fkey", SqlDbType.Char, this.myConit_prod_fkey, false);
             else
                 objSql.Adicionar_Parametro("@conit_prod_fkey", SqlDbType.Char, DBNull.Value, false);
 
-            if (this.myCotacao_Online_Tipo != null)
-                objSql.Adicionar_Parametro("@conit_contp_id", SqlDbType.Int, this.myCotacao_Online_Tipo.ID, false);
+            if (!this.myConit_contp_id.IsNullOrWhiteSpace())
+                objSql.Adicionar_Parametro("@conit_contp_id", SqlDbType.Int, this.myConit_contp_id, false);
             else
                 objSql.Adicionar_Parametro("@conit_contp_id", SqlDbType.Int, DBNull.Value, false);
 
@@ -371,13 +371,13 @@ namespace BriveVan.Objetos
 
         public DataTable Carregar_Todos()
         {
-            // Reads the cached quotation field, not the property, so the quotation must already be
-            // assigned or loaded; the lazy getter does not run here.
-            if (string.IsNullOrWhiteSpace(myCotacao_Online.ID))
+            // Reads the stored quotation key, not the property, so the lazy getter does not run
+            // here.
+            if (string.IsNullOrWhiteSpace(myConit_ctonl_id))
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception(nameof(this.ID)));
 
             Stored_Procedure objSql = new Stored_Procedure("sp_clsCotacao_Online_Itens_Carregar_Todos");
-            objSql.Adicionar_Parametro("@ctonl_id", SqlDbType.VarChar, myCotacao_Online.ID);
+            objSql.Adicionar_Parametro("@ctonl_id", SqlDbType.VarChar, myConit_ctonl_id);
             try
             {
                 this.myConexao.Executar_Stored_Procedure(objSql);
@@ -387,8 +387,10 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(ex);
             }
             this.myConexao.Carregar_Stored_Procedure(objSql, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
-            // Closes this object's connection after loading, whoever opened it.
-            this.myConexao.Fechar();
+            // Closes this object's connection after loading only when this object created it; a
+            // connection shared with the caller stays open.
+            if (this.myFechar_Conexao)
+                this.myConexao.Fechar();
 
             return objSql.Retorno_DataSet.Tables[0];
         }

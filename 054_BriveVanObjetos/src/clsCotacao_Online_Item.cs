@@ -232,14 +232,14 @@ namespace BriveVan.Objetos
                 sp = new EVRANO.Stored_Procedure("sp_clsCotacao_Online_Item_Salvar_Atualizar");
                 sp.Adicionar_Parametro("@conit_id", SqlDbType.Int, ID);
             }
-            // Product and type are taken from the cached objects. When none is set, DBNull is
+            // Product and type are taken from the stored keys. When a key is blank, DBNull is
             // sent.
-            if (myProduto != null)
-                sp.Adicionar_Parametro("@conit_prod_fkey", SqlDbType.Char, myProduto.ID);
+            if (!myConit_prod_fkey.IsNullOrWhiteSpace())
+                sp.Adicionar_Parametro("@conit_prod_fkey", SqlDbType.Char, myConit_prod_fkey);
             else
                 sp.Adicionar_Parametro("@conit_prod_fkey", SqlDbType.Char, DBNull.Value);
-            if (myCotacao_Online_Tipo != null)
-                sp.Adicionar_Parametro("@conit_contp_id", SqlDbType.Int, myCotacao_Online_Tipo.ID);
+            if (!myConit_contp_id.IsNullOrWhiteSpace())
+                sp.Adicionar_Parametro("@conit_contp_id", SqlDbType.Int, myConit_contp_id);
             else
                 sp.Adicionar_Parametro("@conit_contp_id", SqlDbType.Int, DBNull.Value);
             sp.Adicionar_Parametro("@conit_prod_codigo", SqlDbType.VarChar, Produto_Codigo);
@@ -298,18 +298,17 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// Reads the cached parent quotation object directly, without the lazy getter, so
-        /// Cotacao_Online must already be populated.
+        /// Reads the stored parent quotation key, without the lazy getter.
         /// </summary>
         public DataTable Carregar_Todos()
         {
-            if (string.IsNullOrWhiteSpace(myCotacao_Online!.ID))
+            if (string.IsNullOrWhiteSpace(myConit_ctonl_id))
             {
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
 
             EVRANO.Stored_Procedure SP = new EVRANO.Stored_Procedure("sp_clsCotacao_Online_Itens_Carregar_Todos");
-            SP.Adicionar_Parametro("@ctonl_id", SqlDbType.VarChar, myCotacao_Online.ID);
+            SP.Adicionar_Parametro("@ctonl_id", SqlDbType.VarChar, myConit_ctonl_id);
             try
             {
                 myConexao.Executar_Stored_Procedure(SP);
@@ -319,9 +318,10 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(ex);
             }
             myConexao.Carregar_Stored_Procedure(SP, EVRANO.ConexaoSqlClient.eTipo_Retorno_SP.ECSP_DataSet);
-            // Closes the shared connection after reading, which also affects the other objects
-            // that hold it.
-            myConexao.Fechar();
+            // Closes the connection after reading only when this object created it; a shared
+            // connection stays open for the other objects that hold it.
+            if (myFechar_Conexao)
+                myConexao.Fechar();
             return SP.Retorno_DataSet.Tables[0];
         }
 
