@@ -130,7 +130,7 @@ namespace BriveVan.Objetos
             }
             else
             {
-                myProc = new CALTARIX.Stored_Procedure("sp_clsCotacao_Online_Resposta_Anexos_Salvar_Atualizar");
+                myProc = new CALTARIX.Stored_Procedure("sp_clsCotacao_Online_Itens_Anexos_Salvar_Atualizar");
                 myProc.Adicionar_Parametro("@coiax_id", System.Data.SqlDbType.Int, ID, false);
             }
 
