@@ -150,7 +150,7 @@ namespace BriveVan.Objetos
             }
             else
             {
-                myQuery = new Stored_Procedure("sp_clsCotacao_Online_Resposta_Anexos_Salvar_Atualizar");
+                myQuery = new Stored_Procedure("sp_clsCotacao_Online_Itens_Anexos_Salvar_Atualizar");
                 myQuery.Adicionar_Parametro("@coiax_id", System.Data.SqlDbType.Int, ID, false);
             }
 

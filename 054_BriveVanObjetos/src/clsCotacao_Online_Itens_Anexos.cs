@@ -130,7 +130,7 @@ namespace BriveVan.Objetos
             }
             else
             {
-                myQuery = new Stored_Procedure("sp_clsCotacao_Online_Resposta_Anexos_Salvar_Atualizar");
+                myQuery = new Stored_Procedure("sp_clsCotacao_Online_Itens_Anexos_Salvar_Atualizar");
                 myQuery.Adicionar_Parametro("@coiax_id", SqlDbType.Int, ID, false);
             }
 
