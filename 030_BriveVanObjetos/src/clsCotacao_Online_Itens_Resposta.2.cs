@@ -211,6 +211,7 @@ namespace BriveVan.Objetos
             myProc.Adicionar_Parametro("@coirs_prazo_dias", System.Data.SqlDbType.Int, Produto_Prazo_Dias, false);
             myProc.Adicionar_Parametro("@coirs_numero_orcamento", System.Data.SqlDbType.VarChar, Numero_Orcamento, false);
             myProc.Adicionar_Parametro("@coirs_validade", System.Data.SqlDbType.DateTime, Data_Validade, false);
+            bool bInserindo = string.IsNullOrWhiteSpace(ID);
 
             try
             {
@@ -255,6 +256,11 @@ namespace BriveVan.Objetos
                 // Any failure in either procedure rolls back both; the translated exception is
                 // thrown, not the original.
                 myConexao.Transacao_Rollback();
+                if (bInserindo)
+                {
+                    ID = string.Empty;
+                    myCarregado = false;
+                }
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(ex);
             }
         }
@@ -311,7 +317,7 @@ namespace BriveVan.Objetos
 
             CALTARIX.Stored_Procedure myProc = new CALTARIX.Stored_Procedure("sp_clsCotacao_Online_Itens_Resposta_Carregar_Fonecedor");
             myProc.Adicionar_Parametro("@ID", System.Data.SqlDbType.Int, myConit_ID, false);
-            myProc.Adicionar_Parametro("@Dist_Fkey", System.Data.SqlDbType.Int, myDist_Fkey, false);
+            myProc.Adicionar_Parametro("@Dist_Fkey", System.Data.SqlDbType.VarChar, myDist_Fkey, false);
 
             try
             {

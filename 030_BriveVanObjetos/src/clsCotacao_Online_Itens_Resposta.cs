@@ -132,7 +132,7 @@ namespace BriveVan.Objetos
                 myCotacao_Online_Item = value;
                 // Keeps the key in step with the object, so Salvar and Carregar_Por_Fornecedor use
                 // the item just assigned.
-                myConit_ID = myCotacao_Online_Item?.ID;
+                myConit_ID = myCotacao_Online_Item?.ID ?? string.Empty;
             }
         }
         /// <summary>
@@ -166,7 +166,7 @@ namespace BriveVan.Objetos
             {
                 myFornecedor = value;
                 // Keeps the supplier key in step with the object.
-                myDist_Fkey = myFornecedor?.ID;
+                myDist_Fkey = myFornecedor?.ID ?? string.Empty;
             }
         }
 
@@ -227,6 +227,7 @@ namespace BriveVan.Objetos
             myQuery.Adicionar_Parametro("@coirs_prazo_dias", System.Data.SqlDbType.Int, Produto_Prazo_Dias, false);
             myQuery.Adicionar_Parametro("@coirs_numero_orcamento", System.Data.SqlDbType.VarChar, Numero_Orcamento, false);
             myQuery.Adicionar_Parametro("@coirs_validade", System.Data.SqlDbType.DateTime, Data_Validade, false);
+            bool bInserindo = string.IsNullOrWhiteSpace(ID);
 
             try
             {
@@ -275,6 +276,11 @@ namespace BriveVan.Objetos
                 // A failure in either procedure undoes both writes before the translated error is
                 // rethrown.
                 myConexao.Transacao_Rollback();
+                if (bInserindo)
+                {
+                    ID = string.Empty;
+                    myCarregado = false;
+                }
 
                 throw Erros.Traduzir_Erro(ErroGeral);
             }
@@ -334,7 +340,7 @@ namespace BriveVan.Objetos
 
             Stored_Procedure myQuery = new Stored_Procedure("sp_clsCotacao_Online_Itens_Resposta_Carregar_Fonecedor");
             myQuery.Adicionar_Parametro("@ID", System.Data.SqlDbType.Int, myConit_ID, false);
-            myQuery.Adicionar_Parametro("@Dist_Fkey", System.Data.SqlDbType.Int, myDist_Fkey, false);
+            myQuery.Adicionar_Parametro("@Dist_Fkey", System.Data.SqlDbType.VarChar, myDist_Fkey, false);
 
             try
             {

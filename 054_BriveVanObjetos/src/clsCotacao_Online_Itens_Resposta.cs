@@ -50,7 +50,7 @@ namespace BriveVan.Objetos
       set
       {
         myCotacao_Online_Item = value;
-        myConit_ID = myCotacao_Online_Item == null ? null : myCotacao_Online_Item.ID;
+        myConit_ID = myCotacao_Online_Item == null ? string.Empty : myCotacao_Online_Item.ID;
       }
     }
     public clsFornecedor Fornecedor
@@ -78,7 +78,7 @@ namespace BriveVan.Objetos
       set
       {
         myFornecedor = value;
-        myDist_Fkey = myFornecedor == null ? null : myFornecedor.ID;
+        myDist_Fkey = myFornecedor == null ? string.Empty : myFornecedor.ID;
       }
     }
     public clsExtensao_Cadastral Extensao_Cadastral { get; set; } = new clsExtensao_Cadastral();
@@ -243,7 +243,7 @@ namespace BriveVan.Objetos
       }
       Stored_Procedure cmdQry = new Stored_Procedure("sp_clsCotacao_Online_Itens_Resposta_Carregar_Fonecedor");
       cmdQry.Adicionar_Parametro("@ID", SqlDbType.Int, myConit_ID, false);
-      cmdQry.Adicionar_Parametro("@Dist_Fkey", SqlDbType.Int, myDist_Fkey, false);
+      cmdQry.Adicionar_Parametro("@Dist_Fkey", SqlDbType.VarChar, myDist_Fkey, false);
       try
       {
         myConexao.Carregar_Stored_Procedure(cmdQry, ConexaoSqlClient.eTipo_Retorno_SP.dsRetorno);
