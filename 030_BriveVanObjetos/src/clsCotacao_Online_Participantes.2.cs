@@ -17,9 +17,9 @@ namespace BriveVan.Objetos
         {
             get
             {
-                // Loads once and caches. A null ID, left by the setter when given null, still
-                // passes the empty-string check, so Carregar is then called with no ID and throws.
-                if (myCotacao_Online == null && myCtonl_ID != string.Empty)
+                // Loads once and caches. A null ID, left by the setter when given null, skips the
+                // load like an empty one, so the property then returns null.
+                if (myCotacao_Online == null && !string.IsNullOrEmpty(myCtonl_ID))
                 {
                     // An open connection is shared, so the load runs inside the caller's
                     // connection or transaction. Otherwise the object gets its own connection and
@@ -55,7 +55,7 @@ namespace BriveVan.Objetos
             {
                 // Same lazy-load rule as Cotacao_Online: loaded at most once until
                 // _Carregar_Campos clears the cache.
-                if (myFornecedor == null && myDist_Fkey != string.Empty)
+                if (myFornecedor == null && !string.IsNullOrEmpty(myDist_Fkey))
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {

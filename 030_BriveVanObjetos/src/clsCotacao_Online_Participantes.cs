@@ -55,7 +55,7 @@ namespace BriveVan.Objetos
                 // Loaded on first read, and only while nothing is cached and a key is known. An
                 // open shared connection is reused. Otherwise the quotation gets its own
                 // connection from the same connection string, closed right after loading.
-                if (myCotacao_Online == null && myCtonl_ID != string.Empty)
+                if (myCotacao_Online == null && !string.IsNullOrEmpty(myCtonl_ID))
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
@@ -89,7 +89,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (myFornecedor == null && myDist_Fkey != string.Empty)
+                if (myFornecedor == null && !string.IsNullOrEmpty(myDist_Fkey))
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {

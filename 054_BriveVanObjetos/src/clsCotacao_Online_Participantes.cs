@@ -23,7 +23,7 @@ namespace BriveVan.Objetos
             {
                 if (myCotacao_Online == null)
                 {
-                    if (myCtonl_ID != string.Empty)
+                    if (!string.IsNullOrEmpty(myCtonl_ID))
                     {
                         if (myConexao.Estado_Conexao == ConnectionState.Open)
                         {
@@ -60,7 +60,7 @@ namespace BriveVan.Objetos
             {
                 if (myFornecedor == null)
                 {
-                    if (myDist_Fkey != string.Empty)
+                    if (!string.IsNullOrEmpty(myDist_Fkey))
                     {
                         if (myConexao.Estado_Conexao == ConnectionState.Open)
                         {
