@@ -199,7 +199,7 @@ namespace BriveVan.Objetos
 
             Stored_Procedure objSp = new Stored_Procedure("sp_clsCotacao_Online_Resposta_Carregar_Fonecedor");
             objSp.Adicionar_Parametro("@ID", System.Data.SqlDbType.Int, myCtonl_ID, false);
-            objSp.Adicionar_Parametro("@Dist_Fkey", System.Data.SqlDbType.Int, myDist_Fkey, false);
+            objSp.Adicionar_Parametro("@Dist_Fkey", System.Data.SqlDbType.Char, myDist_Fkey, false);
             try { myConexao.Carregar_Stored_Procedure(objSp, CALTARIX.ConexaoSqlClient.eTipo_Retorno_SP.tDataSet); } catch (Exception e) { throw CALTARIX.Exceptions.Erros.Traduzir_Erro(e); }
             if (objSp.Retorno_DataSet.Tables[0].Rows.Count > 0)
             {

@@ -218,7 +218,7 @@ namespace BriveVan.Objetos
       }
       Stored_Procedure cmdQry = new Stored_Procedure("sp_clsCotacao_Online_Resposta_Carregar_Fonecedor");
       cmdQry.Adicionar_Parametro("@ID", SqlDbType.Int, myCtonl_ID, false);
-      cmdQry.Adicionar_Parametro("@Dist_Fkey", SqlDbType.Int, myDist_Fkey, false);
+      cmdQry.Adicionar_Parametro("@Dist_Fkey", SqlDbType.Char, myDist_Fkey, false);
       try
       {
         myConexao.Carregar_Stored_Procedure(cmdQry, ConexaoSqlClient.eTipo_Retorno_SP.dsRetorno);
