@@ -127,7 +127,7 @@ public class clsCotacao_Online_Resposta_Anexos : ClasseBase
 		if( string.IsNullOrWhiteSpace(ID)) 
 		{
 			objSP_Operacao = new Stored_Procedure("sp_clsCotacao_Online_Resposta_Anexos_Salvar_Inserir");
-			objSP_Operacao.Adicionar_Parametro( "@corax_corsp_id ", SqlDbType.Int, myCorsp_ID, false);
+			objSP_Operacao.Adicionar_Parametro( "@corax_corsp_id", SqlDbType.Int, myCorsp_ID, false);
 			objSP_Operacao.Adicionar_Parametro_Retorno( "@chave", SqlDbType.Int);
 		}
 		else 

@@ -119,7 +119,7 @@ namespace BriveVan.Objetos
             if (string.IsNullOrWhiteSpace(ID))
             {
                 myQuery = new Stored_Procedure("sp_clsCotacao_Online_Resposta_Anexos_Salvar_Inserir");
-                myQuery.Adicionar_Parametro("@corax_corsp_id ", SqlDbType.Int, myCorsp_ID, false);
+                myQuery.Adicionar_Parametro("@corax_corsp_id", SqlDbType.Int, myCorsp_ID, false);
                 myQuery.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
             }
             else
