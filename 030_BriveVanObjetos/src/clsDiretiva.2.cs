@@ -169,9 +169,9 @@ namespace BriveVan.Objetos
             Stored_Procedure oSP = new Stored_Procedure("sp_clsDiretiva_Inserir");
             oSP.Adicionar_Parametro("@diret_id", SqlDbType.VarChar, myID, false);
             oSP.Adicionar_Parametro("@diret_nome", SqlDbType.VarChar, myNome, false);
-            // The menu is sent only if the object is already loaded or was assigned. A menu known
-            // only by its stored ID is sent as DBNull.
-            if (myMenu != null) oSP.Adicionar_Parametro("@diret_awrmn_id", SqlDbType.UniqueIdentifier, Menu.ID, false); else oSP.Adicionar_Parametro("@diret_awrmn_id", SqlDbType.UniqueIdentifier, DBNull.Value, false);
+            // The menu is sent if the object is already loaded or was assigned, or by its stored
+            // ID when only that is known.
+            if (myMenu != null || !string.IsNullOrEmpty(myDiret_awrmn_id)) oSP.Adicionar_Parametro("@diret_awrmn_id", SqlDbType.UniqueIdentifier, myMenu != null ? myMenu.ID : Guid.Parse(myDiret_awrmn_id), false); else oSP.Adicionar_Parametro("@diret_awrmn_id", SqlDbType.UniqueIdentifier, DBNull.Value, false);
             oSP.Adicionar_Parametro("@diret_descricao", SqlDbType.VarChar, myDescricao, false);
 
             try

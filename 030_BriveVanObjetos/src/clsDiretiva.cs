@@ -177,11 +177,11 @@ namespace BriveVan.Objetos
 
             cmm.Adicionar_Parametro("@diret_id", SqlDbType.VarChar, myID, false);
             cmm.Adicionar_Parametro("@diret_nome", SqlDbType.VarChar, myNome, false);
-            // The menu ID is sent only when a menu object is held. After Carregar, myMenu stays
-            // null until Menu is read.
-            if (myMenu != null)
+            // The menu ID is sent when a menu object is held or a menu ID is stored. After
+            // Carregar, myMenu stays null until Menu is read, so the stored ID is used.
+            if (myMenu != null || !string.IsNullOrEmpty(myDiret_awrmn_id))
             {
-                cmm.Adicionar_Parametro("@diret_awrmn_id", SqlDbType.UniqueIdentifier, Menu.ID, false);
+                cmm.Adicionar_Parametro("@diret_awrmn_id", SqlDbType.UniqueIdentifier, myMenu != null ? myMenu.ID : Guid.Parse(myDiret_awrmn_id), false);
             }
             else
             {

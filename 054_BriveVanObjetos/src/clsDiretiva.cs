@@ -202,10 +202,10 @@ namespace BriveVan.Objetos
             // Carregar, by contrast, rejects blank IDs.
             spQry.Adicionar_Parametro("@diret_id", SqlDbType.VarChar, myID, false);
             spQry.Adicionar_Parametro("@diret_nome", SqlDbType.VarChar, myNome, false);
-            // This depends on the cached menu object, not on the stored menu id. A loaded diretiva
-            // whose Menu was never read is inserted with a NULL menu.
-            if (myMenu != null)
-                spQry.Adicionar_Parametro("@diret_awrmn_id", SqlDbType.UniqueIdentifier, Menu.ID, false);
+            // The cached menu object is used when held, otherwise the stored menu id, so a loaded
+            // diretiva whose Menu was never read keeps its menu.
+            if (myMenu != null || !string.IsNullOrEmpty(myDiret_awrmn_id))
+                spQry.Adicionar_Parametro("@diret_awrmn_id", SqlDbType.UniqueIdentifier, myMenu != null ? myMenu.ID : Guid.Parse(myDiret_awrmn_id), false);
             else
                 spQry.Adicionar_Parametro("@diret_awrmn_id", SqlDbType.UniqueIdentifier, System.DBNull.Value, false);
             spQry.Adicionar_Parametro("@diret_descricao", SqlDbType.VarChar, myDescricao, false);
