@@ -166,23 +166,28 @@ public class clsDominio_Acumulador: ClasseBase
 	}
 
 	/// <summary>
-	/// The key is trimmed because the stored value may carry padding. Every numeric column goes
-	/// through Convert.ToInt32, so a NULL saved from a zero property makes loading throw.
+	/// The key is trimmed because the stored value may carry padding. A NULL numeric column,
+	/// saved from a zero property, loads as zero.
 	/// </summary>
 	private void _Carregar_Campos( DataSet dsQry)
 	{
 		myCarregado = true;
 		ID						= dsQry.Tables[0].Rows[0]["doac_id"].ToString().Trim();
-		Empresa					= Convert.ToInt32( dsQry.Tables[0].Rows[0]["doac_empresa"]);
-		CFOP					= Convert.ToInt32( dsQry.Tables[0].Rows[0]["doac_cfop"]);
-		Sufixo					= Convert.ToInt32( dsQry.Tables[0].Rows[0]["doac_sufixo"]);
+		Empresa					= _Ler_Int( dsQry.Tables[0].Rows[0]["doac_empresa"]);
+		CFOP					= _Ler_Int( dsQry.Tables[0].Rows[0]["doac_cfop"]);
+		Sufixo					= _Ler_Int( dsQry.Tables[0].Rows[0]["doac_sufixo"]);
 		// The accumulator, account and history columns use the doacc_ prefix, unlike the other
 		// columns, so the procedures are expected to return both sets in one row.
-		Codigo_Acumulador		= Convert.ToInt32( dsQry.Tables[0].Rows[0]["doacc_codigo_acumulador"]);
-		Conta_Contabil_Credito	= Convert.ToInt32( dsQry.Tables[0].Rows[0]["doacc_conta_credito"]);
-		Conta_Contabil_Debito	= Convert.ToInt32( dsQry.Tables[0].Rows[0]["doacc_conta_debito"]);
-		doca_reg_100_codigo_grupo = Convert.ToInt32( dsQry.Tables[0].Rows[0]["doac_reg_100_codigo_grupo"]);
-		Codigo_historico		= Convert.ToInt32( dsQry.Tables[0].Rows[0]["doacc_codigo_historico"]);
+		Codigo_Acumulador		= _Ler_Int( dsQry.Tables[0].Rows[0]["doacc_codigo_acumulador"]);
+		Conta_Contabil_Credito	= _Ler_Int( dsQry.Tables[0].Rows[0]["doacc_conta_credito"]);
+		Conta_Contabil_Debito	= _Ler_Int( dsQry.Tables[0].Rows[0]["doacc_conta_debito"]);
+		doca_reg_100_codigo_grupo = _Ler_Int( dsQry.Tables[0].Rows[0]["doac_reg_100_codigo_grupo"]);
+		Codigo_historico		= _Ler_Int( dsQry.Tables[0].Rows[0]["doacc_codigo_historico"]);
+	}
+
+	private static int _Ler_Int( object oValor)
+	{
+		return oValor == null || oValor == DBNull.Value ? 0 : Convert.ToInt32( oValor);
 	}
 
 	#endregion

@@ -171,8 +171,8 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// Only the first row of the first table is read. Each int column must be non-NULL, because
-        /// Convert.ToInt32 throws on DBNull. Several column names use the doacc_ prefix and must
+        /// Only the first row of the first table is read. A NULL int column loads as zero, the
+        /// value Salvar sends as NULL. Several column names use the doacc_ prefix and must
         /// match what both load procedures return.
         /// </summary>
         private void _Carregar_Campos(DataSet dsQry)
@@ -180,14 +180,19 @@ namespace BriveVan.Objetos
             this.myCarregado = true;
 
             this.ID = dsQry.Tables[0].Rows[0]["doac_id"].ToString().Trim();
-            this.Empresa = Convert.ToInt32(dsQry.Tables[0].Rows[0]["doac_empresa"]);
-            this.CFOP = Convert.ToInt32(dsQry.Tables[0].Rows[0]["doac_cfop"]);
-            this.Sufixo = Convert.ToInt32(dsQry.Tables[0].Rows[0]["doac_sufixo"]);
-            this.Codigo_Acumulador = Convert.ToInt32(dsQry.Tables[0].Rows[0]["doacc_codigo_acumulador"]);
-            this.Conta_Contabil_Credito = Convert.ToInt32(dsQry.Tables[0].Rows[0]["doacc_conta_credito"]);
-            this.Conta_Contabil_Debito = Convert.ToInt32(dsQry.Tables[0].Rows[0]["doacc_conta_debito"]);
-            this.doca_reg_100_codigo_grupo = Convert.ToInt32(dsQry.Tables[0].Rows[0]["doac_reg_100_codigo_grupo"]);
-            this.Codigo_historico = Convert.ToInt32(dsQry.Tables[0].Rows[0]["doacc_codigo_historico"]);
+            this.Empresa = _Ler_Int(dsQry.Tables[0].Rows[0]["doac_empresa"]);
+            this.CFOP = _Ler_Int(dsQry.Tables[0].Rows[0]["doac_cfop"]);
+            this.Sufixo = _Ler_Int(dsQry.Tables[0].Rows[0]["doac_sufixo"]);
+            this.Codigo_Acumulador = _Ler_Int(dsQry.Tables[0].Rows[0]["doacc_codigo_acumulador"]);
+            this.Conta_Contabil_Credito = _Ler_Int(dsQry.Tables[0].Rows[0]["doacc_conta_credito"]);
+            this.Conta_Contabil_Debito = _Ler_Int(dsQry.Tables[0].Rows[0]["doacc_conta_debito"]);
+            this.doca_reg_100_codigo_grupo = _Ler_Int(dsQry.Tables[0].Rows[0]["doac_reg_100_codigo_grupo"]);
+            this.Codigo_historico = _Ler_Int(dsQry.Tables[0].Rows[0]["doacc_codigo_historico"]);
+        }
+
+        private static int _Ler_Int(object oValor)
+        {
+            return oValor == null || oValor == DBNull.Value ? 0 : Convert.ToInt32(oValor);
         }
 
 
