@@ -27,9 +27,8 @@ namespace BriveVan.Objetos
             get
             {
                 // Loads the template on first read only when an id is known. Clearing the template
-                // through the setter leaves the id null, and null is not equal to string.Empty, so
-                // the getter will then try to load with a null id.
-                if (myTemplate_Email == null && myEmail_emtpl_id != string.Empty)
+                // through the setter leaves the id null, which counts as no id.
+                if (myTemplate_Email == null && !string.IsNullOrEmpty(myEmail_emtpl_id))
                 {
                     // When the shared connection is already open, the template reuses it and it
                     // stays open. Otherwise the template gets its own connection from the

@@ -69,7 +69,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (myTemplate_Email == null && this.myEmail_emtpl_id != string.Empty)
+                if (myTemplate_Email == null && !string.IsNullOrEmpty(this.myEmail_emtpl_id))
                 {
                     if (this.myConexao.Estado_Conexao == ConnectionState.Open)
                     {

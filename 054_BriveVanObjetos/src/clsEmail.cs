@@ -43,7 +43,7 @@ namespace BriveVan.Objetos
             {
                 // Loads the account on first read only. With no account ID it returns null. The
                 // cached object is cleared whenever the box is reloaded.
-                if (myEmail_Conta == null && myEmcai_emcon_id != "")
+                if (myEmail_Conta == null && !string.IsNullOrEmpty(myEmcai_emcon_id))
                 {
                     // Reuses the box's connection while it is open. Otherwise the account opens
                     // its own connection and closes it after loading, so the box's closed
@@ -323,7 +323,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (myTemplate_Email == null && myEmail_emtpl_id != "")
+                if (myTemplate_Email == null && !string.IsNullOrEmpty(myEmail_emtpl_id))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
