@@ -81,7 +81,7 @@ namespace BriveVan.Objetos
 
         /// <summary>
         /// Always inserts, even when ID is already filled. The e-mail id parameter is read from the
-        /// assigned Email object, so Email must have been set on this instance.
+        /// stored e-mail id, so Email must have been set or loaded on this instance.
         /// </summary>
         public void Inserir()
         {
@@ -93,7 +93,7 @@ namespace BriveVan.Objetos
             Stored_Procedure objProcedure = new Stored_Procedure("sp_clsEmail_Anexo_Inserir");
 
             objProcedure.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
-            objProcedure.Adicionar_Parametro("@emanx_email_id", SqlDbType.Int, this.myEmail.ID);
+            objProcedure.Adicionar_Parametro("@emanx_email_id", SqlDbType.Int, this.myEmanx_email_id);
             objProcedure.Adicionar_Parametro("@emanx_arquivo_nome", SqlDbType.VarChar, this.Arquivo_Nome);
             objProcedure.Adicionar_Parametro("@emanx_arquivo_extensao", SqlDbType.VarChar, this.Arquivo_Extensao);
             objProcedure.Adicionar_Parametro("@emanx_caminho", SqlDbType.VarChar, this.Arquivo_Caminho);
