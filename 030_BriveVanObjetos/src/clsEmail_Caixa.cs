@@ -49,9 +49,8 @@ namespace BriveVan.Objetos
             get
             {
                 // Open connections are reused for the lazy load, and a fresh one is opened and
-                // closed otherwise. Setting null stores a null id, which still passes the
-                // string.Empty check here.
-                if (myEmail_Conta == null && myEmcai_emcon_id != string.Empty)
+                // closed otherwise. Setting null stores a null id, which skips the load here.
+                if (myEmail_Conta == null && !string.IsNullOrEmpty(myEmcai_emcon_id))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
