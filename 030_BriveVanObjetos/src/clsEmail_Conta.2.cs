@@ -38,8 +38,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                Criptografia objCriptografia = new Criptografia(From.Trim().ToLower()); //Chave = Email
-                return objCriptografia.Descriptografar(myPassword, System.Security.Cryptography.CipherMode.ECB);
+                return myPassword;
             }
             set
             {
@@ -148,7 +147,7 @@ namespace BriveVan.Objetos
 
             User = dsQry.Tables[0].Rows[0]["emcon_user"].ToString();
 
-            myPassword = dsQry.Tables[0].Rows[0]["emcon_pass"].ToString();
+            myPassword = new Criptografia(From.Trim().ToLower()).Descriptografar(dsQry.Tables[0].Rows[0]["emcon_pass"].ToString(), System.Security.Cryptography.CipherMode.ECB); //Chave = Email
 
             IsBodyHTML = Convert.ToBoolean(dsQry.Tables[0].Rows[0]["emcon_is_body_html"].ToString());
 
