@@ -44,7 +44,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (myEmail_Conta is null && myEmcai_emcon_id != string.Empty)
+                if (myEmail_Conta is null && !string.IsNullOrEmpty(myEmcai_emcon_id))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -339,7 +339,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                return new Criptografia(From.Trim().ToLower()).Descriptografar(myPassword, System.Security.Cryptography.CipherMode.ECB);
+                return myPassword;
             }
             set
             {
@@ -456,7 +456,7 @@ namespace BriveVan.Objetos
                 Porta_IMAP = 0;
 
             User = dsQry.Tables[0].Rows[0]["emcon_user"].ToString();
-            myPassword = dsQry.Tables[0].Rows[0]["emcon_pass"].ToString();
+            myPassword = new Criptografia(From.Trim().ToLower()).Descriptografar(dsQry.Tables[0].Rows[0]["emcon_pass"].ToString(), System.Security.Cryptography.CipherMode.ECB);
             IsBodyHTML = Convert.ToBoolean(dsQry.Tables[0].Rows[0]["emcon_is_body_html"].ToString());
             UseSSL = Convert.ToBoolean(dsQry.Tables[0].Rows[0]["emcon_use_ssl"]);
             StartTLS = Convert.ToBoolean(dsQry.Tables[0].Rows[0]["emcon_use_starttls"]);
@@ -510,8 +510,8 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@emcon_host_imap", SqlDbType.VarChar, Host_IMAP);
             objSP.Adicionar_Parametro("@emcon_port_imap", SqlDbType.VarChar, Porta_IMAP);
 
-            if (myRepositorio_Anexos != null)
-                objSP.Adicionar_Parametro("@emcon_rpool_id", SqlDbType.UniqueIdentifier, Guid.Parse(myRepositorio_Anexos.ID));
+            if (!string.IsNullOrWhiteSpace(myEmcon_rpool_id))
+                objSP.Adicionar_Parametro("@emcon_rpool_id", SqlDbType.UniqueIdentifier, Guid.Parse(myEmcon_rpool_id));
             else
                 objSP.Adicionar_Parametro("@emcon_rpool_id", SqlDbType.UniqueIdentifier, DBNull.Value);
 

@@ -52,8 +52,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                Criptografia objCript = new Criptografia(From.Trim().ToLower());
-                return objCript.Descriptografar(myPassword);
+                return myPassword;
             }
             set
             {
@@ -267,8 +266,8 @@ namespace BriveVan.Objetos
 
             // Login e Senha
             User = dsQry.Tables[0].Rows[0]["emcon_user"].ToString();
-            // The password is kept as stored, and only the Password getter decrypts it.
-            myPassword = dsQry.Tables[0].Rows[0]["emcon_pass"].ToString();
+            // The password is decrypted on load, so the Password getter returns plain text.
+            myPassword = new Criptografia(From.Trim().ToLower()).Descriptografar(dsQry.Tables[0].Rows[0]["emcon_pass"].ToString());
 
             // Se o corpo do e-mail será HTML
             IsBodyHTML = Convert.ToBoolean(dsQry.Tables[0].Rows[0]["emcon_is_body_html"].ToString());
@@ -339,7 +338,7 @@ namespace BriveVan.Objetos
 
             // Login e Senha
             spQry.Adicionar_Parametro("@emcon_user", SqlDbType.VarChar, User, false);
-            // The same key rule as the Password getter, taken from From at save time.
+            // The same key rule as the load, taken from From at save time.
             Criptografia objCript = new Criptografia(From.Trim().ToLower());
             spQry.Adicionar_Parametro("@emcon_pass", SqlDbType.VarChar, objCript.Criptografar(myPassword), false);
 
@@ -355,8 +354,8 @@ namespace BriveVan.Objetos
             spQry.Adicionar_Parametro("@emcon_port_imap", SqlDbType.VarChar, Porta_IMAP, false);
 
             // Repositorio_Anexos
-            if (myRepositorio_Anexos != null)
-                spQry.Adicionar_Parametro("@emcon_rpool_id", SqlDbType.UniqueIdentifier, Guid.Parse(myRepositorio_Anexos.ID), false);
+            if (!string.IsNullOrWhiteSpace(myEmcon_rpool_id))
+                spQry.Adicionar_Parametro("@emcon_rpool_id", SqlDbType.UniqueIdentifier, Guid.Parse(myEmcon_rpool_id), false);
             else
                 spQry.Adicionar_Parametro("@emcon_rpool_id", SqlDbType.UniqueIdentifier, System.DBNull.Value, false);
 
