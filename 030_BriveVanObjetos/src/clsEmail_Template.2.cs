@@ -3,6 +3,7 @@ using CALTARIX;
 using CALTARIX.Exceptions;
 using System;
 using System.Data;
+using System.Linq;
 using System.Net;
 using System.Text.RegularExpressions;
 
@@ -297,7 +298,7 @@ namespace BriveVan.Objetos
             string newAssunto = myAssunto;
 
             // Resolve fórmulas da briridor
-            foreach (DataColumn dc in drItem.Table.Columns)
+            foreach (DataColumn dc in drItem.Table.Columns.Cast<DataColumn>().OrderByDescending(c => c.ColumnName.Length))
             {
                 Resolver_Formula(ref newCorpo, "@" + dc.ColumnName, WebUtility.HtmlEncode(drItem[dc].ToString())); 
                 Resolver_Formula(ref newAssunto, "@" + dc.ColumnName, drItem[dc].ToString());
@@ -382,7 +383,7 @@ namespace BriveVan.Objetos
                 {
                     string sBriridorMontada = sTemplateBase;
 
-                    foreach(DataColumn dc in dsResultado.Tables[0].Columns)
+                    foreach(DataColumn dc in dsResultado.Tables[0].Columns.Cast<DataColumn>().OrderByDescending(c => c.ColumnName.Length))
                     {
                         sBriridorMontada = sBriridorMontada.Replace("@" + dc.ColumnName, WebUtility.HtmlEncode(dr[dc].ToString()));
                     }
@@ -390,7 +391,7 @@ namespace BriveVan.Objetos
                     sTemplateMontado += "<tr>" + sBriridorMontada + "</tr>";
                 }
 
-                strTEMPLATE = strTEMPLATE.Replace(sTemplateBase, sTemplateMontado);
+                strTEMPLATE = strTEMPLATE.Substring(0, reMatchTemplate.Groups[2].Index - "<tr>".Length) + sTemplateMontado + strTEMPLATE.Substring(reMatchTemplate.Index + reMatchTemplate.Length);
             }
 
             return strTEMPLATE;

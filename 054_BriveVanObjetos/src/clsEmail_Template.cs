@@ -227,7 +227,7 @@ namespace BriveVan.Objetos
             string strCorpo = myCorpo_HTML;
             string strAssunto = myAssunto;
 
-            foreach (DataColumn drColuna in drItem.Table.Columns)
+            foreach (DataColumn drColuna in drItem.Table.Columns.Cast<DataColumn>().OrderByDescending(c => c.ColumnName.Length))
             {
                 Resolver_Formula(ref strCorpo, "@" + drColuna.ColumnName, drItem[drColuna].ToString());
                 Resolver_Formula(ref strAssunto, "@" + drColuna.ColumnName, drItem[drColuna].ToString());
@@ -289,13 +289,13 @@ namespace BriveVan.Objetos
                 foreach (DataRow dr in dsBI.Tables[0].Rows)
                 {
                     string sColumnsResult = sColumns;
-                    foreach (DataColumn dc in dsBI.Tables[0].Columns)
+                    foreach (DataColumn dc in dsBI.Tables[0].Columns.Cast<DataColumn>().OrderByDescending(c => c.ColumnName.Length))
                     {
                         sColumnsResult = sColumnsResult.Replace("@" + dc.ColumnName, dr[dc].ToString());
                     }
                     sColumnsFix += "<tr>" + sColumnsResult + "</tr>";
                 }
-                strCorpo = strCorpo.Replace(sColumns, sColumnsFix);
+                strCorpo = strCorpo.Substring(0, mResult.Groups[2].Index - "<tr>".Length) + sColumnsFix + strCorpo.Substring(mResult.Index + mResult.Length);
             }
 
             return strCorpo;
