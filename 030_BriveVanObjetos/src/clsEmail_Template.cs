@@ -289,7 +289,7 @@ namespace BriveVan.Objetos
             Email_Body = myCorpo_HTML;
             Email_Subject = myAssunto;
 
-            foreach (DataColumn colDR in drItem.Table.Columns)
+            foreach (DataColumn colDR in drItem.Table.Columns.Cast<DataColumn>().OrderByDescending(c => c.ColumnName.Length))
             {
                 Resolver_Formula(ref Email_Body, "@" + colDR.ColumnName, drItem[colDR].ToString());
                 Resolver_Formula(ref Email_Subject, "@" + colDR.ColumnName, drItem[colDR].ToString());
@@ -321,7 +321,7 @@ namespace BriveVan.Objetos
                                 clsEmail_Template objTemplate;
 
                                 Template_BiTable_TransactSQL = objBI_Info.Transact_SQL;
-                                Template_BiTable_TransactSQL = Template_BiTable_TransactSQL.Replace(fParametroEmail, drItem[fParametroBI].ToString());
+                                Template_BiTable_TransactSQL = Template_BiTable_TransactSQL.Replace(fParametroEmail, drItem[fParametroBI].ToString().Replace("'", "''"));
 
                                 objTemplate = new clsEmail_Template(mySessao, myConexao);
                                 objTemplate.ID = matchTpl_ID.Groups[1].Value;
@@ -371,7 +371,7 @@ namespace BriveVan.Objetos
                 {
                     string trEscrever = trModelo;
 
-                    foreach (DataColumn collDR in dsBI.Tables[0].Columns)
+                    foreach (DataColumn collDR in dsBI.Tables[0].Columns.Cast<DataColumn>().OrderByDescending(c => c.ColumnName.Length))
                     {
                         trEscrever = trEscrever.Replace("@" + collDR.ColumnName, drRow[collDR].ToString());
                     }
@@ -379,7 +379,7 @@ namespace BriveVan.Objetos
                     trResultado = (trResultado + "<tr>" + trEscrever + "</tr>");
                 }
 
-                Template_Body = Template_Body.Replace(trModelo, trResultado);
+                Template_Body = Template_Body.Substring(0, match.Groups[2].Index - "<tr>".Length) + trResultado + Template_Body.Substring(match.Index + match.Length);
             }
 
             return Template_Body;
