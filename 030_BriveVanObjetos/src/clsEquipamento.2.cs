@@ -19,15 +19,14 @@ namespace BriveVan.Objetos
 
         /// <summary>
         /// Key of the work centre as read from the row or set through Centro_Trabalho. It becomes
-        /// null when the property is set to null, and that also passes the non-empty test in the
-        /// getter.
+        /// empty when the property is set to null, which the getter treats as no related record.
         /// </summary>
         string myOuqu_centr_id = string.Empty;
         clsCentro_Trabalho myCentro_Trabalho = null;
 
         /// <summary>
         /// Each weekday has a key string and a cached shift object. The object stays null until its
-        /// property is first read, and Salvar writes the key only from the object.
+        /// property is first read, and Salvar writes the object's ID when it exists, else the key.
         /// </summary>
         string myOuqu_seg_turn_fkey = string.Empty;
         clsTurno myTurno_Segunda = null;
@@ -92,7 +91,7 @@ namespace BriveVan.Objetos
                 myCentro_Trabalho = value;
                 // Setting the object also replaces the stored key, so the next Salvar writes the
                 // new work centre. Setting null clears both.
-                myOuqu_centr_id = myCentro_Trabalho?.ID;
+                myOuqu_centr_id = myCentro_Trabalho?.ID ?? string.Empty;
             }
         }
 
@@ -129,8 +128,8 @@ namespace BriveVan.Objetos
             {
                 myTurno_Segunda = value;
                 // Keeps the key in step with the assigned shift. Salvar sends the shift object's
-                // ID, not this key.
-                myOuqu_seg_turn_fkey = myTurno_Segunda?.ID;
+                // ID when it exists, else this key.
+                myOuqu_seg_turn_fkey = myTurno_Segunda?.ID ?? string.Empty;
             }
         }
         public clsTurno Turno_Terca
@@ -161,7 +160,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Terca = value;
-                myOuqu_ter_turn_fkey = myTurno_Terca?.ID;
+                myOuqu_ter_turn_fkey = myTurno_Terca?.ID ?? string.Empty;
             }
         }
         public clsTurno Turno_Quarta
@@ -192,7 +191,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Quarta = value;
-                myOuqu_qua_turn_fkey = myTurno_Quarta?.ID;
+                myOuqu_qua_turn_fkey = myTurno_Quarta?.ID ?? string.Empty;
             }
         }
         public clsTurno Turno_Quinta
@@ -223,7 +222,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Quinta = value;
-                myOuqu_qui_turn_fkey = myTurno_Quinta?.ID;
+                myOuqu_qui_turn_fkey = myTurno_Quinta?.ID ?? string.Empty;
             }
         }
 
@@ -255,7 +254,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Sexta = value;
-                myOuqu_sex_turn_fkey = myTurno_Sexta?.ID;
+                myOuqu_sex_turn_fkey = myTurno_Sexta?.ID ?? string.Empty;
             }
         }
         public clsTurno Turno_Sabado
@@ -286,7 +285,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Sabado = value;
-                myOuqu_sab_turn_fkey = myTurno_Sabado?.ID;
+                myOuqu_sab_turn_fkey = myTurno_Sabado?.ID ?? string.Empty;
             }
         }
 
@@ -318,7 +317,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Domingo = value;
-                myOuqu_dom_turn_fkey = myTurno_Domingo?.ID;
+                myOuqu_dom_turn_fkey = myTurno_Domingo?.ID ?? string.Empty;
             }
         }
         #endregion
@@ -358,41 +357,40 @@ namespace BriveVan.Objetos
             stpSP.Adicionar_Parametro("@ouqu_inativo", System.Data.SqlDbType.Bit, Inativo, false);
             stpSP.Adicionar_Parametro("@ouqu_tripulacao", System.Data.SqlDbType.Int, Tripulacao, false);
 
-            // Only shifts that exist as objects are sent. A shift that was loaded by key but never
-            // read through its property still has a null object, so it is sent as NULL even though
-            // its key is set.
-            if (myTurno_Segunda != null)
-                stpSP.Adicionar_Parametro("@ouqu_seg_turn_fkey", System.Data.SqlDbType.Char, myTurno_Segunda.ID, false);
+            // A shift object's ID is sent when it exists. A shift that was loaded by key but never
+            // read through its property still has a null object, so its stored key is sent.
+            if (myTurno_Segunda != null || !string.IsNullOrEmpty(myOuqu_seg_turn_fkey))
+                stpSP.Adicionar_Parametro("@ouqu_seg_turn_fkey", System.Data.SqlDbType.Char, myTurno_Segunda?.ID ?? myOuqu_seg_turn_fkey, false);
             else
                 stpSP.Adicionar_Parametro("@ouqu_seg_turn_fkey", System.Data.SqlDbType.Char, System.DBNull.Value, false);
 
-            if (myTurno_Terca != null)
-                stpSP.Adicionar_Parametro("@ouqu_ter_turn_fkey", System.Data.SqlDbType.Char, myTurno_Terca.ID, false);
+            if (myTurno_Terca != null || !string.IsNullOrEmpty(myOuqu_ter_turn_fkey))
+                stpSP.Adicionar_Parametro("@ouqu_ter_turn_fkey", System.Data.SqlDbType.Char, myTurno_Terca?.ID ?? myOuqu_ter_turn_fkey, false);
             else
                 stpSP.Adicionar_Parametro("@ouqu_ter_turn_fkey", System.Data.SqlDbType.Char, System.DBNull.Value, false);
 
-            if (myTurno_Quarta != null)
-                stpSP.Adicionar_Parametro("@ouqu_qua_turn_fkey", System.Data.SqlDbType.Char, myTurno_Quarta.ID, false);
+            if (myTurno_Quarta != null || !string.IsNullOrEmpty(myOuqu_qua_turn_fkey))
+                stpSP.Adicionar_Parametro("@ouqu_qua_turn_fkey", System.Data.SqlDbType.Char, myTurno_Quarta?.ID ?? myOuqu_qua_turn_fkey, false);
             else
                 stpSP.Adicionar_Parametro("@ouqu_qua_turn_fkey", System.Data.SqlDbType.Char, System.DBNull.Value, false);
 
-            if (myTurno_Quinta != null)
-                stpSP.Adicionar_Parametro("@ouqu_qui_turn_fkey", System.Data.SqlDbType.Char, myTurno_Quinta.ID, false);
+            if (myTurno_Quinta != null || !string.IsNullOrEmpty(myOuqu_qui_turn_fkey))
+                stpSP.Adicionar_Parametro("@ouqu_qui_turn_fkey", System.Data.SqlDbType.Char, myTurno_Quinta?.ID ?? myOuqu_qui_turn_fkey, false);
             else
                 stpSP.Adicionar_Parametro("@ouqu_qui_turn_fkey", System.Data.SqlDbType.Char, System.DBNull.Value, false);
 
-            if (myTurno_Sexta != null)
-                stpSP.Adicionar_Parametro("@ouqu_sex_turn_fkey", System.Data.SqlDbType.Char, myTurno_Sexta.ID, false);
+            if (myTurno_Sexta != null || !string.IsNullOrEmpty(myOuqu_sex_turn_fkey))
+                stpSP.Adicionar_Parametro("@ouqu_sex_turn_fkey", System.Data.SqlDbType.Char, myTurno_Sexta?.ID ?? myOuqu_sex_turn_fkey, false);
             else
                 stpSP.Adicionar_Parametro("@ouqu_sex_turn_fkey", System.Data.SqlDbType.Char, System.DBNull.Value, false);
 
-            if (myTurno_Sabado != null)
-                stpSP.Adicionar_Parametro("@ouqu_sab_turn_fkey", System.Data.SqlDbType.Char, myTurno_Sabado.ID, false);
+            if (myTurno_Sabado != null || !string.IsNullOrEmpty(myOuqu_sab_turn_fkey))
+                stpSP.Adicionar_Parametro("@ouqu_sab_turn_fkey", System.Data.SqlDbType.Char, myTurno_Sabado?.ID ?? myOuqu_sab_turn_fkey, false);
             else
                 stpSP.Adicionar_Parametro("@ouqu_sab_turn_fkey", System.Data.SqlDbType.Char, System.DBNull.Value, false);
 
-            if (myTurno_Domingo != null)
-                stpSP.Adicionar_Parametro("@ouqu_dom_turn_fkey", System.Data.SqlDbType.Char, myTurno_Domingo.ID, false);
+            if (myTurno_Domingo != null || !string.IsNullOrEmpty(myOuqu_dom_turn_fkey))
+                stpSP.Adicionar_Parametro("@ouqu_dom_turn_fkey", System.Data.SqlDbType.Char, myTurno_Domingo?.ID ?? myOuqu_dom_turn_fkey, false);
             else
                 stpSP.Adicionar_Parametro("@ouqu_dom_turn_fkey", System.Data.SqlDbType.Char, System.DBNull.Value, false);
 
