@@ -64,7 +64,7 @@ namespace BriveVan.Objetos
                 myCentro_Trabalho = value;
                 // Keeps the key in step with the object, so Salvar sends the key of whatever was
                 // assigned.
-                myOuqu_centr_id = myCentro_Trabalho?.ID;
+                myOuqu_centr_id = myCentro_Trabalho?.ID ?? string.Empty;
             }
         }
         private clsCentro_Trabalho myCentro_Trabalho;
@@ -97,7 +97,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Segunda = value;
-                myOuqu_seg_turn_fkey = myTurno_Segunda?.ID;
+                myOuqu_seg_turn_fkey = myTurno_Segunda?.ID ?? string.Empty;
             }
         }
         private clsTurno myTurno_Segunda;
@@ -126,7 +126,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Terca = value;
-                myOuqu_ter_turn_fkey = myTurno_Terca?.ID;
+                myOuqu_ter_turn_fkey = myTurno_Terca?.ID ?? string.Empty;
             }
         }
         private clsTurno myTurno_Terca;
@@ -155,7 +155,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Quarta = value;
-                myOuqu_qua_turn_fkey = myTurno_Quarta?.ID;
+                myOuqu_qua_turn_fkey = myTurno_Quarta?.ID ?? string.Empty;
             }
         }
         private clsTurno myTurno_Quarta;
@@ -184,7 +184,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Quinta = value;
-                myOuqu_qui_turn_fkey = myTurno_Quinta?.ID;
+                myOuqu_qui_turn_fkey = myTurno_Quinta?.ID ?? string.Empty;
             }
         }
         private clsTurno myTurno_Quinta;
@@ -213,7 +213,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Sexta = value;
-                myOuqu_sex_turn_fkey = myTurno_Sexta?.ID;
+                myOuqu_sex_turn_fkey = myTurno_Sexta?.ID ?? string.Empty;
             }
         }
         private clsTurno myTurno_Sexta;
@@ -242,7 +242,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Sabado = value;
-                myOuqu_sab_turn_fkey = myTurno_Sabado?.ID;
+                myOuqu_sab_turn_fkey = myTurno_Sabado?.ID ?? string.Empty;
             }
         }
         private clsTurno myTurno_Sabado;
@@ -271,7 +271,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Domingo = value;
-                myOuqu_dom_turn_fkey = myTurno_Domingo?.ID;
+                myOuqu_dom_turn_fkey = myTurno_Domingo?.ID ?? string.Empty;
             }
         }
         private clsTurno myTurno_Domingo;
@@ -348,63 +348,63 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@ouqu_inativo", SqlDbType.Bit, Inativo, false);
             objSP.Adicionar_Parametro("@ouqu_tripulacao", SqlDbType.Int, Tripulacao, false);
 
-            if (myTurno_Segunda != null)
+            if (!string.IsNullOrWhiteSpace(myOuqu_seg_turn_fkey))
             {
-                objSP.Adicionar_Parametro("@ouqu_seg_turn_fkey", SqlDbType.Char, myTurno_Segunda.ID, false);
+                objSP.Adicionar_Parametro("@ouqu_seg_turn_fkey", SqlDbType.Char, myOuqu_seg_turn_fkey, false);
             }
             else
             {
                 objSP.Adicionar_Parametro("@ouqu_seg_turn_fkey", SqlDbType.Char, DBNull.Value, false);
             }
 
-            if (myTurno_Terca != null)
+            if (!string.IsNullOrWhiteSpace(myOuqu_ter_turn_fkey))
             {
-                objSP.Adicionar_Parametro("@ouqu_ter_turn_fkey", SqlDbType.Char, myTurno_Terca.ID, false);
+                objSP.Adicionar_Parametro("@ouqu_ter_turn_fkey", SqlDbType.Char, myOuqu_ter_turn_fkey, false);
             }
             else
             {
                 objSP.Adicionar_Parametro("@ouqu_ter_turn_fkey", SqlDbType.Char, DBNull.Value, false);
             }
 
-            if (myTurno_Quarta != null)
+            if (!string.IsNullOrWhiteSpace(myOuqu_qua_turn_fkey))
             {
-                objSP.Adicionar_Parametro("@ouqu_qua_turn_fkey", SqlDbType.Char, myTurno_Quarta.ID, false);
+                objSP.Adicionar_Parametro("@ouqu_qua_turn_fkey", SqlDbType.Char, myOuqu_qua_turn_fkey, false);
             }
             else
             {
                 objSP.Adicionar_Parametro("@ouqu_qua_turn_fkey", SqlDbType.Char, DBNull.Value, false);
             }
 
-            if (myTurno_Quinta != null)
+            if (!string.IsNullOrWhiteSpace(myOuqu_qui_turn_fkey))
             {
-                objSP.Adicionar_Parametro("@ouqu_qui_turn_fkey", SqlDbType.Char, myTurno_Quinta.ID, false);
+                objSP.Adicionar_Parametro("@ouqu_qui_turn_fkey", SqlDbType.Char, myOuqu_qui_turn_fkey, false);
             }
             else
             {
                 objSP.Adicionar_Parametro("@ouqu_qui_turn_fkey", SqlDbType.Char, DBNull.Value, false);
             }
 
-            if (myTurno_Sexta != null)
+            if (!string.IsNullOrWhiteSpace(myOuqu_sex_turn_fkey))
             {
-                objSP.Adicionar_Parametro("@ouqu_sex_turn_fkey", SqlDbType.Char, myTurno_Sexta.ID, false);
+                objSP.Adicionar_Parametro("@ouqu_sex_turn_fkey", SqlDbType.Char, myOuqu_sex_turn_fkey, false);
             }
             else
             {
                 objSP.Adicionar_Parametro("@ouqu_sex_turn_fkey", SqlDbType.Char, DBNull.Value, false);
             }
 
-            if (myTurno_Sabado != null)
+            if (!string.IsNullOrWhiteSpace(myOuqu_sab_turn_fkey))
             {
-                objSP.Adicionar_Parametro("@ouqu_sab_turn_fkey", SqlDbType.Char, myTurno_Sabado.ID, false);
+                objSP.Adicionar_Parametro("@ouqu_sab_turn_fkey", SqlDbType.Char, myOuqu_sab_turn_fkey, false);
             }
             else
             {
                 objSP.Adicionar_Parametro("@ouqu_sab_turn_fkey", SqlDbType.Char, DBNull.Value, false);
             }
 
-            if (myTurno_Domingo != null)
+            if (!string.IsNullOrWhiteSpace(myOuqu_dom_turn_fkey))
             {
-                objSP.Adicionar_Parametro("@ouqu_dom_turn_fkey", SqlDbType.Char, myTurno_Domingo.ID, false);
+                objSP.Adicionar_Parametro("@ouqu_dom_turn_fkey", SqlDbType.Char, myOuqu_dom_turn_fkey, false);
             }
             else
             {

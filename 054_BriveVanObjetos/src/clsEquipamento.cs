@@ -51,7 +51,7 @@ namespace BriveVan.Objetos
                 myCentro_Trabalho = value;
                 // Keeps the key in step with the object, so Salvar writes whatever centre was
                 // assigned last, even if it was never read back.
-                myOuqu_centr_id = myCentro_Trabalho == null ? null : myCentro_Trabalho.ID;
+                myOuqu_centr_id = myCentro_Trabalho == null ? string.Empty : myCentro_Trabalho.ID;
             }
         }
 
@@ -84,7 +84,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Segunda = value;
-                myOuqu_seg_turn_fkey = myTurno_Segunda == null ? null : myTurno_Segunda.ID;
+                myOuqu_seg_turn_fkey = myTurno_Segunda == null ? string.Empty : myTurno_Segunda.ID;
             }
         }
         private string myOuqu_ter_turn_fkey = String.Empty;
@@ -114,7 +114,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Terca = value;
-                myOuqu_ter_turn_fkey = myTurno_Terca == null ? null : myTurno_Terca.ID;
+                myOuqu_ter_turn_fkey = myTurno_Terca == null ? string.Empty : myTurno_Terca.ID;
             }
         }
         private string myOuqu_qua_turn_fkey = String.Empty;
@@ -144,7 +144,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Quarta = value;
-                myOuqu_qua_turn_fkey = myTurno_Quarta == null ? null : myTurno_Quarta.ID;
+                myOuqu_qua_turn_fkey = myTurno_Quarta == null ? string.Empty : myTurno_Quarta.ID;
             }
         }
         private string myOuqu_qui_turn_fkey = String.Empty;
@@ -174,7 +174,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Quinta = value;
-                myOuqu_qui_turn_fkey = myTurno_Quinta == null ? null : myTurno_Quinta.ID;
+                myOuqu_qui_turn_fkey = myTurno_Quinta == null ? string.Empty : myTurno_Quinta.ID;
             }
         }
         private string myOuqu_sex_turn_fkey = String.Empty;
@@ -204,7 +204,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Sexta = value;
-                myOuqu_sex_turn_fkey = myTurno_Sexta == null ? null : myTurno_Sexta.ID;
+                myOuqu_sex_turn_fkey = myTurno_Sexta == null ? string.Empty : myTurno_Sexta.ID;
             }
         }
         private string myOuqu_sab_turn_fkey = String.Empty;
@@ -234,7 +234,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Sabado = value;
-                myOuqu_sab_turn_fkey = myTurno_Sabado == null ? null : myTurno_Sabado.ID;
+                myOuqu_sab_turn_fkey = myTurno_Sabado == null ? string.Empty : myTurno_Sabado.ID;
             }
         }
         private string myOuqu_dom_turn_fkey = String.Empty;
@@ -264,7 +264,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Domingo = value;
-                myOuqu_dom_turn_fkey = myTurno_Domingo == null ? null : myTurno_Domingo.ID;
+                myOuqu_dom_turn_fkey = myTurno_Domingo == null ? string.Empty : myTurno_Domingo.ID;
             }
         }
         #endregion
@@ -308,8 +308,8 @@ namespace BriveVan.Objetos
                 stpQry.Adicionar_Parametro("@ouqu_centr_id", System.Data.SqlDbType.Int, DBNull.Value, false);
             stpQry.Adicionar_Parametro("@ouqu_inativo", System.Data.SqlDbType.Bit, Inativo, false);
             stpQry.Adicionar_Parametro("@ouqu_tripulacao", System.Data.SqlDbType.Int, Tripulacao, false);
-            // A shift key that is empty, whitespace or null (the setter stores null when cleared)
-            // goes to the procedure as SQL NULL, so that weekday ends up with no shift.
+            // A shift key that is empty or whitespace (the setter stores empty when cleared) goes
+            // to the procedure as SQL NULL, so that weekday ends up with no shift.
             if (!String.IsNullOrWhiteSpace(myOuqu_seg_turn_fkey))
                 stpQry.Adicionar_Parametro("@ouqu_seg_turn_fkey", System.Data.SqlDbType.Char, myOuqu_seg_turn_fkey, false);
             else
