@@ -195,8 +195,8 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// Every date column, including the deletion date, goes through Convert.ToDateTime, so a
-        /// NULL deletion date for a rate that is not deleted throws here.
+        /// Every date column goes through Convert.ToDateTime, except that a NULL deletion date,
+        /// for a rate that is not deleted, is read as DateTime.MinValue.
         /// </summary>
         private void _Carregar_Campos(System.Data.DataSet dsQry)
         {
@@ -212,7 +212,7 @@ namespace BriveVan.Objetos
             Data_Criacao = System.Convert.ToDateTime(dsQry.Tables[0].Rows[0]["eqptx_criacao_data"]);
             myEqptx_criacao_sessa_id = dsQry.Tables[0].Rows[0]["eqptx_criacao_sessa_id"].ToString();
             mySessao_Criacao = null;
-            Data_Exclusao =System.Convert.ToDateTime( dsQry.Tables[0].Rows[0]["eqptx_exclusao_data"]);
+            Data_Exclusao = dsQry.Tables[0].Rows[0]["eqptx_exclusao_data"] == DBNull.Value ? DateTime.MinValue : System.Convert.ToDateTime(dsQry.Tables[0].Rows[0]["eqptx_exclusao_data"]);
             myEqptx_exclusao_sessa_id = dsQry.Tables[0].Rows[0]["eqptx_exclusao_sessa_id"].ToString();
             mySessao_Exclusao = null;
         }

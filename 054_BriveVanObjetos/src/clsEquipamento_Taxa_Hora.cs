@@ -216,8 +216,8 @@ namespace BriveVan.Objetos
             ID = dsQry.Tables[0].Rows[0]["eqptx_id"].ToString();
             myEqptx_ouqu_fkey = dsQry.Tables[0].Rows[0]["eqptx_ouqu_fkey"].ToString();
             myEquipamento = null;
-            // Every Convert call below throws on DBNull. The exclusion date has to come back
-            // non-null even for a record that was never deleted.
+            // Every Convert call below throws on DBNull, except the exclusion date, which reads a
+            // NULL (a record that was never deleted) as DateTime.MinValue.
             Excluido = Convert.ToBoolean(dsQry.Tables[0].Rows[0]["eqptx_excluido"]);
             Vigencia_Inicio = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["eqptx_vigencia_inicio"]);
             Vigencia_Fim = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["eqptx_vigencia_fim"]);
@@ -227,7 +227,7 @@ namespace BriveVan.Objetos
             myEqptx_criacao_sessa_id = dsQry.Tables[0].Rows[0]["eqptx_criacao_sessa_id"].ToString();
             // Each cached related object is reset next to its ID so a later read reloads it.
             mySessao_Criacao = null;
-            Data_Exclusao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["eqptx_exclusao_data"]);
+            Data_Exclusao = dsQry.Tables[0].Rows[0]["eqptx_exclusao_data"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dsQry.Tables[0].Rows[0]["eqptx_exclusao_data"]);
             myEqptx_exclusao_sessa_id = dsQry.Tables[0].Rows[0]["eqptx_exclusao_sessa_id"].ToString();
             mySessao_Exclusao = null;
         }
