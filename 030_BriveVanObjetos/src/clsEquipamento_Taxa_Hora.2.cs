@@ -219,9 +219,8 @@ namespace BriveVan.Objetos
         #endregion
 
         /// <summary>
-        /// Needs an equipment key. The parameter, however, is taken from myEquipamento.ID, so the
-        /// equipment object must be assigned or already loaded, or a NullReferenceException
-        /// follows.
+        /// Needs an equipment key, which is also the value sent, so an equipment assigned or loaded
+        /// by key is enough.
         /// </summary>
         public void Inserir()
         {
@@ -233,7 +232,7 @@ namespace BriveVan.Objetos
             stpSP = new CALTARIX.Stored_Procedure("sp_clsEquipamento_Taxa_Hora_Inserir");
             stpSP.Adicionar_Parametro_Retorno("@chave", System.Data.SqlDbType.Int);
 
-            stpSP.Adicionar_Parametro("@eqptx_ouqu_fkey", System.Data.SqlDbType.Char, myEquipamento.ID, false);
+            stpSP.Adicionar_Parametro("@eqptx_ouqu_fkey", System.Data.SqlDbType.Char, myEqptx_ouqu_fkey, false);
             stpSP.Adicionar_Parametro("@eqptx_vigencia_inicio", System.Data.SqlDbType.DateTime, Vigencia_Inicio, false);
             stpSP.Adicionar_Parametro("@eqptx_vigencia_fim", System.Data.SqlDbType.DateTime, Vigencia_Fim, false);
             stpSP.Adicionar_Parametro("@eqptx_valor", System.Data.SqlDbType.Decimal, Valor, false);

@@ -224,7 +224,7 @@ namespace BriveVan.Objetos
             myEqptx_criacao_sessa_id = dsQry.Tables[0].Rows[0]["eqptx_criacao_sessa_id"].ToString();
             mySessao_Criacao = null;
 
-            Data_Exclusao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["eqptx_exclusao_data"]);
+            Data_Exclusao = dsQry.Tables[0].Rows[0]["eqptx_exclusao_data"] == DBNull.Value ? DateTime.MinValue : Convert.ToDateTime(dsQry.Tables[0].Rows[0]["eqptx_exclusao_data"]);
             myEqptx_exclusao_sessa_id = dsQry.Tables[0].Rows[0]["eqptx_exclusao_sessa_id"].ToString();
             mySessao_Exclusao = null;
         }
@@ -242,7 +242,7 @@ namespace BriveVan.Objetos
 
             var objSP = new Stored_Procedure("sp_clsEquipamento_Taxa_Hora_Inserir");
             objSP.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
-            objSP.Adicionar_Parametro("@eqptx_ouqu_fkey", SqlDbType.Char, myEquipamento.ID, false);
+            objSP.Adicionar_Parametro("@eqptx_ouqu_fkey", SqlDbType.Char, myEqptx_ouqu_fkey, false);
             objSP.Adicionar_Parametro("@eqptx_vigencia_inicio", SqlDbType.DateTime, Vigencia_Inicio, false);
             objSP.Adicionar_Parametro("@eqptx_vigencia_fim", SqlDbType.DateTime, Vigencia_Fim, false);
             objSP.Adicionar_Parametro("@eqptx_valor", SqlDbType.Decimal, Valor, false);
