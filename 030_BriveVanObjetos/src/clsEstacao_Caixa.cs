@@ -22,9 +22,8 @@ namespace BriveVan.Objetos
         {
             get
             {
-                // Lazy load: runs only when nothing is cached and a key is stored. A null key
-                // (after setting the property to null) is not equal to string.Empty, so it passes
-                // this check and a load is attempted with a null ID.
+                // Lazy load: runs only when nothing is cached and a key is stored. Setting the
+                // property to null stores string.Empty as the key, so no load is attempted.
                 if (myEquipamento_SAT == null && myCsac_esat_id != string.Empty)
                 {
                     // When the shared connection is already open it is reused, so the load joins
@@ -52,8 +51,8 @@ namespace BriveVan.Objetos
             set
             {
                 myEquipamento_SAT = value;
-                // Setting null also clears the stored key to null, not to string.Empty.
-                myCsac_esat_id = myEquipamento_SAT?.ID;
+                // Setting null also clears the stored key to string.Empty.
+                myCsac_esat_id = myEquipamento_SAT?.ID ?? string.Empty;
             }
         }
 
@@ -85,8 +84,8 @@ namespace BriveVan.Objetos
             {
                 myConta_Corrente_Vinculada = value;
                 // Keeps the foreign key in step with the assigned account; assigning null makes
-                // the key null.
-                myCsac_bacc_fkey = myConta_Corrente_Vinculada?.Pkey;
+                // the key string.Empty.
+                myCsac_bacc_fkey = myConta_Corrente_Vinculada?.Pkey ?? string.Empty;
             }
         }
 

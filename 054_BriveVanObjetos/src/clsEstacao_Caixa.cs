@@ -52,7 +52,7 @@ namespace BriveVan.Objetos
                 myEquipamento_SAT = value;
                 // Keeps the stored key in step with the assigned object, so a later reload or save
                 // sees the same link.
-                myCsac_esat_id = myEquipamento_SAT?.ID;
+                myCsac_esat_id = myEquipamento_SAT?.ID ?? String.Empty;
             }
         }
 
@@ -83,7 +83,7 @@ namespace BriveVan.Objetos
             set
             {
                 myConta_Corrente_Vinculada = value;
-                myCsac_bacc_fkey = myConta_Corrente_Vinculada?.Pkey;
+                myCsac_bacc_fkey = myConta_Corrente_Vinculada?.Pkey ?? String.Empty;
             }
         }
 
