@@ -634,16 +634,17 @@ namespace BriveVan.Objetos
         public void Salvar()
         {
             CALTARIX.Stored_Procedure Sp_Qry;
+            string sNova_Pkey = string.Empty;
             // A record counts as new only when both Pkey is blank and ID is int.MinValue. The GUID
             // is created here, before any parameter is built, so the insert and the later lookup
             // by crmf_pkey both use the same key. If either identifier is already set, the record
             // is sent to the update procedure instead.
             if (string.IsNullOrWhiteSpace(this.Pkey) && this.ID == int.MinValue)
             {
-                this.Pkey = Guid.NewGuid().ToString();
+                sNova_Pkey = Guid.NewGuid().ToString();
                 Sp_Qry = new CALTARIX.Stored_Procedure("sp_clsEvento_FollowUp_Salvar_Inserir");
                 Sp_Qry.Adicionar_Parametro_Retorno("@chave", System.Data.SqlDbType.Int);
-                Sp_Qry.Adicionar_Parametro("@crmf_pkey", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(Pkey), false);
+                Sp_Qry.Adicionar_Parametro("@crmf_pkey", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(sNova_Pkey), false);
                 // The owner is only set on insert. If none has been given, the current session
                 // user becomes the owner. An update never sends an owner, so ownership cannot
                 // change through Salvar.
@@ -724,9 +725,10 @@ namespace BriveVan.Objetos
             {
                 // The main row and the extension row are written inside one transaction. A failure
                 // in either one rolls both back, so an event is never left without its extension
-                // row because of this method. The GUID set in Pkey above stays on the object even
-                // after a rollback.
+                // row because of this method. The new GUID goes into Pkey only here, and a rollback
+                // clears it again.
                 this.myConexao.Transacao_Begin();
+                if (sNova_Pkey != string.Empty) this.Pkey = sNova_Pkey;
                 this.myConexao.Executar_Stored_Procedure(Sp_Qry);
                 // The insert procedure returns the new crmf_id through @chave. If that value is 0,
                 // the row is looked up again by crmf_pkey so that ID is filled in before the
@@ -773,6 +775,11 @@ namespace BriveVan.Objetos
             catch (Exception ex)
             {
                 this.myConexao.Transacao_Rollback();
+                if (sNova_Pkey != string.Empty)
+                {
+                    this.Pkey = string.Empty;
+                    this.ID = int.MinValue;
+                }
                 throw Traduzir_Erro_Evento(ex);
             }
         }

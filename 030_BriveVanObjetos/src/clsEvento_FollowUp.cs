@@ -692,16 +692,17 @@ namespace BriveVan.Objetos
         {
 
             Stored_Procedure clsSp;
+            String sNova_Pkey = String.Empty;
             // A new event has neither a Pkey nor an ID. Supplying either one switches Salvar to
             // the update procedure.
             if (String.IsNullOrWhiteSpace(Pkey) && ID == Int32.MinValue)
             {
                 // The GUID is generated on the client and assigned to Pkey before the procedure
                 // runs.
-                Pkey = System.Guid.NewGuid().ToString();
+                sNova_Pkey = System.Guid.NewGuid().ToString();
                 clsSp = new Stored_Procedure("sp_clsEvento_FollowUp_Salvar_Inserir");
                 clsSp.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
-                clsSp.Adicionar_Parametro("@crmf_pkey", SqlDbType.UniqueIdentifier, System.Guid.Parse(Pkey), false);
+                clsSp.Adicionar_Parametro("@crmf_pkey", SqlDbType.UniqueIdentifier, System.Guid.Parse(sNova_Pkey), false);
                 // The owner is sent only on insert and falls back to the current user. The update
                 // path never sends an owner, so Salvar cannot change it afterwards.
                 if (!string.IsNullOrEmpty(myCrmf_owner_cuse_fkey))
@@ -840,6 +841,8 @@ namespace BriveVan.Objetos
                 // The main row and the extension row share one transaction. Both commit together,
                 // or the catch rolls both back.
                 myConexao.Transacao_Begin();
+                if (sNova_Pkey != String.Empty)
+                    Pkey = sNova_Pkey;
                 myConexao.Executar_Stored_Procedure(clsSp);
                 // This block runs whenever ID is still Int32.MinValue. That covers a fresh insert
                 // and also an update keyed only by Pkey. A non-zero return value is taken as the
@@ -883,6 +886,11 @@ namespace BriveVan.Objetos
                 // Rollback comes before translation, so the connection leaves no open transaction
                 // when the exception propagates.
                 myConexao.Transacao_Rollback();
+                if (sNova_Pkey != String.Empty)
+                {
+                    Pkey = String.Empty;
+                    ID = Int32.MinValue;
+                }
                 throw Traduzir_Erro_Evento(ex);
             }
         }

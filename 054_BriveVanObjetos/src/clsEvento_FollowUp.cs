@@ -588,18 +588,18 @@ namespace BriveVan.Objetos
         public void Salvar()
         {
             EVRANO.Stored_Procedure sp;
+            string sNova_Pkey = string.Empty;
 
             // A record counts as new only when both Pkey is blank and ID is int.MinValue. Either
             // key alone sends the save to the update procedure.
             if ((Pkey.IsNullOrWhiteSpace()) && (ID == int.MinValue))
             {
-                // The GUID is created here, before the procedure runs, and the rollback does not
-                // clear it. If the save fails, Pkey keeps the new value, so a second Salvar on the
-                // same object takes the update branch.
-                Pkey = Guid.NewGuid().ToString();
+                // The GUID is created here and goes into Pkey only when the procedure runs. If the
+                // save fails, the rollback clears Pkey again, so a second Salvar still inserts.
+                sNova_Pkey = Guid.NewGuid().ToString();
                 sp = new Stored_Procedure("sp_clsEvento_FollowUp_Salvar_Inserir");
                 sp.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
-                sp.Adicionar_Parametro("@crmf_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(Pkey));
+                sp.Adicionar_Parametro("@crmf_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(sNova_Pkey));
                 // The owner is sent only on insert and falls back to the session user when no
                 // owner was set. The update procedure never receives an owner, so changing
                 // Proprietario after the first save does not reach the database through Salvar.
@@ -711,6 +711,7 @@ namespace BriveVan.Objetos
             try
             {
                 myConexao.Transacao_Begin();
+                if (sNova_Pkey != string.Empty) Pkey = sNova_Pkey;
                 myConexao.Executar_Stored_Procedure(sp);
                 // The procedure's return value becomes the ID only while ID is still unset and the
                 // value is nonzero. If it returns 0, the ID is read back by Pkey instead. This
@@ -756,6 +757,11 @@ namespace BriveVan.Objetos
             catch (Exception e)
             {
                 myConexao.Transacao_Rollback();
+                if (sNova_Pkey != string.Empty)
+                {
+                    Pkey = string.Empty;
+                    ID = int.MinValue;
+                }
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(e);
             }
         }
