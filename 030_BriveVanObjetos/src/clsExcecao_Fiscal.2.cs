@@ -535,13 +535,12 @@ namespace BriveVan.Objetos
                 }
                 return this.myMapa_Fiscal_Formula_DIFAL;
             }
-            // Unlike the CST setters, null leaves the key null instead of empty. The getter's
-            // comparison with String.Empty then lets a load be attempted, and Salvar treats a null
-            // key as blank.
+            // Like the CST setters, null clears the key to empty, so the getter does not try to
+            // load a formula.
             set
             {
                 this.myMapa_Fiscal_Formula_DIFAL = value;
-                this.myHifs_mpfor_id = this.myMapa_Fiscal_Formula_DIFAL?.ID;
+                this.myHifs_mpfor_id = this.myMapa_Fiscal_Formula_DIFAL?.ID ?? String.Empty;
             }
         }
 
@@ -572,7 +571,7 @@ namespace BriveVan.Objetos
             set
             {
                 this.myMapa_Fiscal_Formula_ST_IVA = value;
-                this.myHifs_st_mpfor_id = this.myMapa_Fiscal_Formula_ST_IVA?.ID;
+                this.myHifs_st_mpfor_id = this.myMapa_Fiscal_Formula_ST_IVA?.ID ?? String.Empty;
             }
         }
 
@@ -603,7 +602,7 @@ namespace BriveVan.Objetos
             set
             {
                 this.myMapa_Fiscal_Formula_IPI = value;
-                this.myHifs_ipi_mpfor_id = this.myMapa_Fiscal_Formula_IPI?.ID;
+                this.myHifs_ipi_mpfor_id = this.myMapa_Fiscal_Formula_IPI?.ID ?? String.Empty;
             }
         }
 
@@ -634,7 +633,7 @@ namespace BriveVan.Objetos
             set
             {
                 this.myMapa_Fiscal_Formula_PIS = value;
-                this.myHifs_pis_mpfor_id = this.myMapa_Fiscal_Formula_PIS?.ID;
+                this.myHifs_pis_mpfor_id = this.myMapa_Fiscal_Formula_PIS?.ID ?? String.Empty;
             }
         }
 
@@ -665,7 +664,7 @@ namespace BriveVan.Objetos
             set
             {
                 this.myMapa_Fiscal_Formula_COFINS = value;
-                this.myHifs_cofins_mpfor_id = this.myMapa_Fiscal_Formula_COFINS?.ID;
+                this.myHifs_cofins_mpfor_id = this.myMapa_Fiscal_Formula_COFINS?.ID ?? String.Empty;
             }
         }
         #endregion
