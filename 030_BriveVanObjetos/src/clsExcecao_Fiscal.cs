@@ -73,8 +73,8 @@ namespace BriveVan.Objetos
             {
                 myMapa_Fiscal_Formula_COFINS = value;
                 // The cache and the ID change together, so Salvar, which tests the ID, sees the
-                // assignment. Assigning null sets the ID to null, not to an empty string.
-                myHifs_cofins_mpfor_id = myMapa_Fiscal_Formula_COFINS?.ID;
+                // assignment. Assigning null sets the ID to an empty string.
+                myHifs_cofins_mpfor_id = myMapa_Fiscal_Formula_COFINS?.ID ?? string.Empty;
             }
         }
         public clsMapa_Fiscal_Formula Mapa_Fiscal_Formula_PIS
@@ -106,7 +106,7 @@ namespace BriveVan.Objetos
             set
             {
                 myMapa_Fiscal_Formula_PIS = value;
-                myHifs_pis_mpfor_id = myMapa_Fiscal_Formula_PIS?.ID;
+                myHifs_pis_mpfor_id = myMapa_Fiscal_Formula_PIS?.ID ?? string.Empty;
             }
         }
         public clsMapa_Fiscal_Formula Mapa_Fiscal_Formula_IPI
@@ -138,7 +138,7 @@ namespace BriveVan.Objetos
             set
             {
                 myMapa_Fiscal_Formula_IPI = value;
-                myHifs_ipi_mpfor_id = myMapa_Fiscal_Formula_IPI?.ID;
+                myHifs_ipi_mpfor_id = myMapa_Fiscal_Formula_IPI?.ID ?? string.Empty;
             }
         }
         public clsMapa_Fiscal_Formula Mapa_Fiscal_Formula_ST_IVA
@@ -171,7 +171,7 @@ namespace BriveVan.Objetos
             set
             {
                 myMapa_Fiscal_Formula_ST_IVA = value;
-                myHifs_st_mpfor_id = myMapa_Fiscal_Formula_ST_IVA?.ID;
+                myHifs_st_mpfor_id = myMapa_Fiscal_Formula_ST_IVA?.ID ?? string.Empty;
             }
         }
         public clsMapa_Fiscal_Formula Mapa_Fiscal_Formula_DIFAL
@@ -204,7 +204,7 @@ namespace BriveVan.Objetos
             set
             {
                 myMapa_Fiscal_Formula_DIFAL = value;
-                myHifs_mpfor_id = myMapa_Fiscal_Formula_DIFAL?.ID;
+                myHifs_mpfor_id = myMapa_Fiscal_Formula_DIFAL?.ID ?? string.Empty;
             }
         }
 
@@ -731,7 +731,7 @@ namespace BriveVan.Objetos
                     }
                 }
             }
-            // The stored ID is checked with IsNullOrWhiteSpace, so an ID cleared to null by the
+            // The stored ID is checked with IsNullOrWhiteSpace, so an ID cleared to empty by the
             // setter saves as DBNull. When the ID is set, the getter loads the formula if it is
             // not cached, and its ID must parse as a Guid.
             if (!string.IsNullOrWhiteSpace(myHifs_ipi_mpfor_id))

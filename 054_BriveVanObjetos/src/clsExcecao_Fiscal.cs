@@ -134,11 +134,10 @@ namespace BriveVan.Objetos
             {
                 myMapa_Fiscal_Formula_COFINS = value;
 
-                // Setting null stores a null id, not string.Empty. The getter's != string.Empty
-                // test then still passes, so a later read builds a formula with a null ID, while
+                // Setting null stores string.Empty, so the getter does not load a formula and
                 // Salvar's IsNullOrWhiteSpace sends NULL.
                 if(myMapa_Fiscal_Formula_COFINS == null)
-                    myHifs_cofins_mpfor_id = null;
+                    myHifs_cofins_mpfor_id = string.Empty;
                 else
                     myHifs_cofins_mpfor_id = myMapa_Fiscal_Formula_COFINS.ID;
             }
@@ -178,7 +177,7 @@ namespace BriveVan.Objetos
                 myMapa_Fiscal_Formula_PIS = value;
 
                 if(myMapa_Fiscal_Formula_PIS == null)
-                    myHifs_pis_mpfor_id = null;
+                    myHifs_pis_mpfor_id = string.Empty;
                 else
                     myHifs_pis_mpfor_id = myMapa_Fiscal_Formula_PIS.ID;
             }
@@ -218,7 +217,7 @@ namespace BriveVan.Objetos
                 myMapa_Fiscal_Formula_IPI = value;
 
                 if(myMapa_Fiscal_Formula_IPI == null)
-                    myHifs_ipi_mpfor_id = null;
+                    myHifs_ipi_mpfor_id = string.Empty;
                 else
                     myHifs_ipi_mpfor_id = myMapa_Fiscal_Formula_IPI.ID;
             }
@@ -258,7 +257,7 @@ namespace BriveVan.Objetos
                 myMapa_Fiscal_Formula_ST_IVA = value;
 
                 if(myMapa_Fiscal_Formula_ST_IVA == null)
-                    myHifs_st_mpfor_id = null;
+                    myHifs_st_mpfor_id = string.Empty;
                 else
                     myHifs_st_mpfor_id = myMapa_Fiscal_Formula_ST_IVA.ID;
             }
@@ -298,7 +297,7 @@ namespace BriveVan.Objetos
                 myMapa_Fiscal_Formula_DIFAL = value;
 
                 if(myMapa_Fiscal_Formula_DIFAL == null)
-                    myHifs_mpfor_id = null;
+                    myHifs_mpfor_id = string.Empty;
                 else
                     myHifs_mpfor_id = myMapa_Fiscal_Formula_DIFAL.ID;
             }
