@@ -31,7 +31,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (myUnidade_Medida == null && myFci__unidade != null)
+                if (myUnidade_Medida == null && myFci__unidade != string.Empty)
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
@@ -395,12 +395,14 @@ namespace BriveVan.Objetos
             Data_Apuracao = (DateTime)dsQry.Tables[0].Rows[0]["fci__data_apuracao"];
 
             #region [PRODUTO]
+            myProduto = null;
             myFci__prod_fkey = dsQry.Tables[0].Rows[0]["fci__prod_fkey"].ToString();
             Codigo_Produto = dsQry.Tables[0].Rows[0]["fci__prod_bar__code"].ToString();
             Descricao_Produto = dsQry.Tables[0].Rows[0]["fci__prod_desc"].ToString();
             NCM = dsQry.Tables[0].Rows[0]["fci__prod_ncm"].ToString();
             // Only the digits of the GTIN are kept when loading.
             Codigo_GTIN = CALTARIX.Funcoes.Texto.Pegar_Numeros(dsQry.Tables[0].Rows[0]["fci__prod_gtin"].ToString());
+            myUnidade_Medida = null;
             myFci__unidade = dsQry.Tables[0].Rows[0]["fci__unidade"].ToString();
             #endregion
 

@@ -116,9 +116,8 @@ namespace BriveVan.Objetos
         {
             get
             {
-                // The key starts as empty, not null, so this check passes even when no unit is
-                // set. A load by an empty ID is then attempted.
-                if (this.myUnidade_Medida == null && this.myFci__unidade != null)
+                // The key starts as empty, so no load is attempted when no unit is set.
+                if (this.myUnidade_Medida == null && this.myFci__unidade != string.Empty)
                 {
                     if (this.myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -476,8 +475,8 @@ namespace BriveVan.Objetos
 
         /// <summary>
         /// Expects at least one row in the first table and reads only the first row. The cached
-        /// filial and send objects are cleared, so the next read of those properties loads them by
-        /// the new keys. The cached product and unit are kept.
+        /// filial, send, product and unit objects are cleared, so the next read of those properties
+        /// loads them by the new keys.
         /// </summary>
         private void _Carregar_Campos(DataSet dsQry)
         {
@@ -491,12 +490,14 @@ namespace BriveVan.Objetos
             // A direct cast, which throws InvalidCastException when the column is DBNull.
             this.Data_Apuracao = (DateTime)dsQry.Tables[0].Rows[0]["fci__data_apuracao"];
             
+            this.myProduto = null;
             this.myFci__prod_fkey = dsQry.Tables[0].Rows[0]["fci__prod_fkey"].ToString();
             this.Codigo_Produto = dsQry.Tables[0].Rows[0]["fci__prod_bar__code"].ToString();
             this.Descricao_Produto = dsQry.Tables[0].Rows[0]["fci__prod_desc"].ToString();
             this.NCM = dsQry.Tables[0].Rows[0]["fci__prod_ncm"].ToString();
             this.Codigo_GTIN = dsQry.Tables[0].Rows[0]["fci__prod_gtin"].ToString().Pegar_Numeros();
 
+            this.myUnidade_Medida = null;
             this.myFci__unidade = dsQry.Tables[0].Rows[0]["fci__unidade"].ToString();
             
             this.Valor_Saida_Interestadual = Convert.ToDouble(dsQry.Tables[0].Rows[0]["fci__valor_saida_interestadual"]);
