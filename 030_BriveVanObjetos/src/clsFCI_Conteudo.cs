@@ -172,10 +172,10 @@ namespace BriveVan.Objetos
                 stpSave.Adicionar_Parametro("@fcic_pkey", SqlDbType.Int, myID, false);
             }
 
-            stpSave.Adicionar_Parametro("@fcic_fci__fkey", SqlDbType.Int, myFCI.ID, false);
-            stpSave.Adicionar_Parametro("@fcic_prod_fkey", SqlDbType.Char, myProduto.Pkey, false);
+            stpSave.Adicionar_Parametro("@fcic_fci__fkey", SqlDbType.Int, myFcic_fci__fkey, false);
+            stpSave.Adicionar_Parametro("@fcic_prod_fkey", SqlDbType.Char, myFcic_prod_fkey, false);
             stpSave.Adicionar_Parametro("@fcic_qtde", SqlDbType.Decimal, myQuantidade, false);
-            stpSave.Adicionar_Parametro("@fcic_cst_origem_icms", SqlDbType.VarChar, myCST_ICMS_Origem.ID, false);
+            stpSave.Adicionar_Parametro("@fcic_cst_origem_icms", SqlDbType.VarChar, myFcic_cst_origem_icms, false);
             stpSave.Adicionar_Parametro("@fcic_media_ponderada_parcela_importada", SqlDbType.Money, myMedia_Ponderada_Parcela_Importada, false);
 
             stpSave.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
