@@ -203,7 +203,15 @@ namespace BriveVan.Objetos
 
                             // Each form is saved inside the transaction; if a later form has no
                             // match, the rollback undoes the forms already saved.
-                            objFCI.Salvar();
+                            try
+                            {
+                                objFCI.Salvar();
+                            }
+                            catch
+                            {
+                                myConexao.Transacao_Rollback();
+                                throw;
+                            }
 
                             boAchado = true;
                             break;

@@ -227,14 +227,21 @@ namespace BriveVan.Objetos
                             && objBriridor.VALOR_SAIDA_MERCADORIA_INTERESTADUAL == objFicha.Valor_Saida_Interestadual && objBriridor.NOME_MERCADORIA == objFicha.Descricao_Produto)
                         {
                             objFicha.Numero_Controle_FCI = objBriridor.CODIGO_FCI;
-                            objFicha.Salvar();
+                            try
+                            {
+                                objFicha.Salvar();
+                            }
+                            catch
+                            {
+                                myConexao.Transacao_Rollback();
+                                throw;
+                            }
                             bEncontrado = true;
                             break;
                         }
                     }
                     // A sheet with no matching record rolls back the whole transaction, including
-                    // sheets already saved in this loop. Any other exception escapes without a
-                    // rollback.
+                    // sheets already saved in this loop, as does a failed save above.
                     if (bEncontrado == false) 
                     { 
                         //A ficha faz parte do envio mas não faz parte do retorno: desfazer a transação
