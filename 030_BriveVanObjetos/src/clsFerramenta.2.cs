@@ -85,6 +85,7 @@ namespace BriveVan.Objetos
 				objComando.Adicionar_Parametro("@ferra_observacoes", SqlDbType.VarChar, Observacoes);
 			}
 
+			bool bInserir = string.IsNullOrWhiteSpace(ID);
 			try
 			{
 				// The main row and the extra fields are written in one transaction, so a failure
@@ -124,6 +125,8 @@ namespace BriveVan.Objetos
 			catch (Exception ex)
 			{
 				myConexao.Transacao_Rollback();
+				if (bInserir)
+					ID = string.Empty;
 				throw Erros.Traduzir_Erro(ex);
 			}
 
