@@ -86,6 +86,7 @@ namespace BriveVan.Objetos
             // Adiciona Parametros
             SP_Salvar.Adicionar_Parametro("@ferra_nome", SqlDbType.VarChar, Nome);
             SP_Salvar.Adicionar_Parametro("@ferra_observacoes", SqlDbType.VarChar, Observacoes);
+            string sID_Anterior = ID;
             // Executa SP
             try
             {
@@ -129,6 +130,7 @@ namespace BriveVan.Objetos
                 // Rolls back before translating the error, so the connection is not left inside
                 // the open transaction.
                 myConexao.Transacao_Rollback();
+                ID = sID_Anterior;
                 throw (Erros.Traduzir_Erro(ex));
             }
             // Registra que carregou

@@ -75,6 +75,7 @@ namespace BriveVan.Objetos
             }
             spQry.Adicionar_Parametro("@ferra_nome", System.Data.SqlDbType.VarChar, this.Nome, false);
             spQry.Adicionar_Parametro("@ferra_observacoes", System.Data.SqlDbType.VarChar, this.Observacoes, false);
+            string sID_Anterior = this.ID;
 
             try
             {
@@ -114,6 +115,7 @@ namespace BriveVan.Objetos
             catch (Exception e)
             {
                 this.myConexao.Transacao_Rollback();
+                this.ID = sID_Anterior;
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(e);
             }
 
