@@ -38,9 +38,8 @@ namespace BriveVan.Objetos
 			set
 			{
 				myFerramenta = value;
-				// Assigning null sets the id to null, not empty, so the lazy load's empty check no
-				// longer matches.
-				Ferramenta_ID = myFerramenta?.ID;
+				// Assigning null sets the id to empty, so the lazy load is skipped.
+				Ferramenta_ID = myFerramenta?.ID ?? string.Empty;
 			}
 		}
 		private string Ferramenta_ID { get; set; } = string.Empty;
@@ -77,7 +76,7 @@ namespace BriveVan.Objetos
 			set
 			{
 				mySessao_Criacao = value;
-				Sessao_Criacao_ID = mySessao_Criacao?.ID;
+				Sessao_Criacao_ID = mySessao_Criacao?.ID ?? string.Empty;
 			}
 		}
 
@@ -231,10 +230,11 @@ namespace BriveVan.Objetos
 			ID = dsQry.Tables[0].Rows[0]["frind_id"].ToString();
 			Ferramenta_ID = dsQry.Tables[0].Rows[0]["frind_ferra_id"].ToString();
 			Data_Inicio = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["frind_inicio"]);
-			// A null end leaves Data_Fim at its current value, so reusing an object can keep an
-			// earlier end date.
+			// A null end sets Data_Fim to MinValue.
 			if (!dsQry.Tables[0].Rows[0]["frind_fim"].Equals(System.DBNull.Value))
 				Data_Fim = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["frind_fim"]);
+			else
+				Data_Fim = DateTime.MinValue;
 			Observacao = dsQry.Tables[0].Rows[0]["frind_observacoes"].ToString();
 			Bloqueio = Convert.ToBoolean(dsQry.Tables[0].Rows[0]["frind_gera_bloqueio"]);
 			mySessao_Criacao = null;

@@ -53,7 +53,7 @@ namespace BriveVan.Objetos
                 this.myFerramenta = value;
                 // Keeps the stored ID in step with the assigned object, so later saves use the
                 // tool that was just set.
-                this.myFerramenta_ID = this.myFerramenta?.ID;
+                this.myFerramenta_ID = this.myFerramenta?.ID ?? String.Empty;
             }
         }
         private clsSessao mySessao_Criacao = null;
@@ -85,7 +85,7 @@ namespace BriveVan.Objetos
             set
             {
                 this.mySessao_Criacao = value;
-                this.mySessao_Criacao_ID = this.mySessao_Criacao?.ID;
+                this.mySessao_Criacao_ID = this.mySessao_Criacao?.ID ?? String.Empty;
             }
         }
         //Campos
@@ -239,10 +239,11 @@ namespace BriveVan.Objetos
             this.ID = dsQry.Tables[0].Rows[0]["frind_id"].ToString();
             this.myFerramenta_ID = dsQry.Tables[0].Rows[0]["frind_ferra_id"].ToString();
             this.Data_Inicio = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["frind_inicio"]);
-            // A NULL end date leaves Data_Fim untouched, which is MinValue on a freshly built
-            // object.
+            // A NULL end date sets Data_Fim to MinValue.
             if (dsQry.Tables[0].Rows[0]["frind_fim"] != DBNull.Value)
                 this.Data_Fim = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["frind_fim"]);
+            else
+                this.Data_Fim = DateTime.MinValue;
             this.Observacao = dsQry.Tables[0].Rows[0]["frind_observacoes"].ToString();
             this.Bloqueio = Convert.ToBoolean(dsQry.Tables[0].Rows[0]["frind_gera_bloqueio"]);
             // Drops any cached session so that the Sessao_Criacao getter reloads the one recorded
