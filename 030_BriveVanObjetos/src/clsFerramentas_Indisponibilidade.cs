@@ -59,7 +59,7 @@ namespace BriveVan.Objetos
         public DateTime Data_Inicio { get; set; } = DateTime.MinValue;
         /// <summary>
         /// DateTime.MinValue means no end date. Salvar sends it as NULL, and a NULL from the
-        /// database leaves this property unchanged.
+        /// database sets this property to MinValue.
         /// </summary>
         public DateTime Data_Fim { get; set; } = DateTime.MinValue;
         public string Observacao { get; set; } = string.Empty;
@@ -268,10 +268,14 @@ namespace BriveVan.Objetos
             ID = dsQry.Tables[0].Rows[0]["frind_id"].ToString();
             Ferramenta_ID = dsQry.Tables[0].Rows[0]["frind_ferra_id"].ToString();
             Data_Inicio = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["frind_inicio"]);
-            // A NULL end date leaves Data_Fim as it is, which is MinValue on a new object.
+            // A NULL end date sets Data_Fim to MinValue.
             if (dsQry.Tables[0].Rows[0]["frind_fim"] != DBNull.Value)
             {
                 Data_Fim = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["frind_fim"]);
+            }
+            else
+            {
+                Data_Fim = DateTime.MinValue;
             }
             Observacao = dsQry.Tables[0].Rows[0]["frind_observacoes"].ToString();
             Bloqueio = Convert.ToBoolean(dsQry.Tables[0].Rows[0]["frind_gera_bloqueio"]);
