@@ -1267,6 +1267,9 @@ namespace BriveVan.Objetos
             if (SPED_CRT == eSPED_CRT.Desconhecido) objStored_Procedure.Adicionar_Parametro("@dist_sped_crt", SqlDbType.Int, DBNull.Value, false);
             else objStored_Procedure.Adicionar_Parametro("@dist_sped_crt", SqlDbType.Int, Convert.ToInt16(SPED_CRT), false);
 
+            string sID_Anterior = ID;
+            string sCodigo_Anterior = Codigo;
+            var booCarregado_Anterior = myCarregado;
             try
             {
                 myConexao.Transacao_Begin();
@@ -1317,6 +1320,9 @@ namespace BriveVan.Objetos
             catch (Exception excErro)
             {
                 myConexao.Transacao_Rollback();
+                ID = sID_Anterior;
+                Codigo = sCodigo_Anterior;
+                myCarregado = booCarregado_Anterior;
                 throw Erros.Traduzir_Erro(excErro);
 
             }
