@@ -1212,6 +1212,9 @@ namespace BriveVan.Objetos
             else
                 objSP.Adicionar_Parametro("@dist_sped_crt", System.Data.SqlDbType.Int, System.Convert.ToInt16(SPED_CRT), false);
 
+            string sID_Anterior = ID;
+            string sCodigo_Anterior = Codigo;
+            var blnCarregado_Anterior = myCarregado;
             try
             {
                 // The transaction opens inside the try, so an error thrown by Transacao_Begin
@@ -1286,6 +1289,9 @@ namespace BriveVan.Objetos
             catch (Exception e)
             {
                 myConexao.Transacao_Rollback();
+                ID = sID_Anterior;
+                Codigo = sCodigo_Anterior;
+                myCarregado = blnCarregado_Anterior;
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(e);
             }
         }

@@ -1129,6 +1129,7 @@ namespace BriveVan.Objetos
             catch (Exception ex)
             {
                 myConexao.Transacao_Rollback();
+                if (bNovo) myID = string.Empty;
                 throw Erros.Traduzir_Erro(ex);
             }
 
