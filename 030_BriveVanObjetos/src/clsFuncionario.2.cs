@@ -588,8 +588,8 @@ namespace BriveVan.Objetos
                 storedProcedure.Adicionar_Parametro("@empl_comp", System.Data.SqlDbType.VarChar, Endereco_Pessoal.Complemento);
                 storedProcedure.Adicionar_Parametro("@empl_zip", System.Data.SqlDbType.VarChar, Endereco_Pessoal.CEP);
                 storedProcedure.Adicionar_Parametro("@empl_neib", System.Data.SqlDbType.VarChar, Endereco_Pessoal.Bairro);
-                // The state is taken from Endereco_Pessoal.UF. Loading, however, fills
-                // Cidade.UF.Sigla, so the two sides use different members.
+                // The state is taken from Endereco_Pessoal.UF, which returns Cidade.UF.Sigla, the
+                // member that loading fills.
                 storedProcedure.Adicionar_Parametro("@empl_stat", System.Data.SqlDbType.VarChar, Endereco_Pessoal.UF);
 
                 // The city name and its country are sent only when a city is set. Cidade.Pais is
@@ -675,6 +675,8 @@ namespace BriveVan.Objetos
 
             // The insert or update and the extension write share one transaction. Any exception
             // rolls both back and is rethrown in translated form.
+            var sID_Anterior = this.ID;
+            var xCarregado_Anterior = this.myCarregado;
             try
             {
                 this.myConexao.Transacao_Begin();
@@ -715,6 +717,8 @@ namespace BriveVan.Objetos
             catch (System.Exception ex)
             {
                 this.myConexao.Transacao_Rollback();
+                this.ID = sID_Anterior;
+                this.myCarregado = xCarregado_Anterior;
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(ex);
             }
 
@@ -801,7 +805,7 @@ namespace BriveVan.Objetos
             Endereco_Pessoal.CEP = dsQry.Tables[0].Rows[0]["empl_zip"].ToString();
             Endereco_Pessoal.Bairro = dsQry.Tables[0].Rows[0]["empl_neib"].ToString();
             Endereco_Pessoal.Cidade = new clsCidade(null);
-            // The state is placed under Cidade.UF.Sigla, while Salvar reads Endereco_Pessoal.UF.
+            // The state is placed under Cidade.UF.Sigla, which Salvar reads back.
             Endereco_Pessoal.Cidade.Nome = dsQry.Tables[0].Rows[0]["empl_city"].ToString(); Endereco_Pessoal.Cidade.UF = new clsUF(null);
             Endereco_Pessoal.Cidade.UF.Sigla = dsQry.Tables[0].Rows[0]["empl_stat"].ToString();
             Endereco_Pessoal.Cidade.Pais = new clsPais(null);
