@@ -828,6 +828,9 @@ namespace BriveVan.Objetos
 
             // The main row and the extension row are written in one transaction, so a failure in
             // either procedure rolls back both.
+            var sID_Anterior = this.ID;
+            var xCarregado_Anterior = this.myCarregado;
+
             try
             {
                 this.myConexao.Transacao_Begin();
@@ -870,6 +873,8 @@ namespace BriveVan.Objetos
             catch (Exception ex)
             {
                 this.myConexao.Transacao_Rollback();
+                this.ID = sID_Anterior;
+                this.myCarregado = xCarregado_Anterior;
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(ex);
             }
 
