@@ -124,19 +124,19 @@ namespace BriveVan.Objetos
         public void Salvar()
         {
             Stored_Procedure objSP;
+            string sCaminho = string.Empty;
 
             // Checa se é um registro novo.
             if (ID == int.MinValue)
             {
-                // The path is the parent path plus this name and a backslash. Parent "A\" with
-                // name "B" gives "A\B\".
-                string sCaminho = string.Empty;
+                // The path is the parent path plus this trimmed name and a backslash. Parent "A\"
+                // with name "B" gives "A\B\".
 
                 // Checa se tem Grupo Pai para carregar o campo TREEVIEW CAMINHO_LOGICO
                 if (Grupo_Pai != null)
-                    sCaminho = Grupo_Pai.Caminho_Logico + Nome + "\\";
+                    sCaminho = Grupo_Pai.Caminho_Logico + Nome.Trim() + "\\";
                 else
-                    sCaminho = Nome + "\\";
+                    sCaminho = Nome.Trim() + "\\";
 
                 // Checa se já existe o caminho calculado
                 if (Existe(sCaminho))
@@ -177,17 +177,25 @@ namespace BriveVan.Objetos
                     // Checa se mudou o nome do grupo.
                     string sNome_Db = myConexao.Pegar_Campo($"SELECT grprd_nome FROM Grupo_Produto WHERE grprd_id = {ID}").ToString().Trim();
 
-                    // The stored name is trimmed but Nome is not, so a name that differs only by
-                    // surrounding spaces still goes through Renomear.
-                    if (sNome_Db == Nome)
+                    // The stored name is trimmed and so is Nome here, so a name that differs only
+                    // by surrounding spaces does not go through Renomear.
+                    if (sNome_Db == Nome.Trim())
                         myConexao.Executar_Stored_Procedure(objSP);
                     else
                     {
                         // The procedure update and the path rename run under one transaction, so a
                         // failing rename does not leave the changes half done.
                         myConexao.Transacao_Begin();
-                        myConexao.Executar_Stored_Procedure(objSP);
-                        Renomear(Nome);
+                        try
+                        {
+                            myConexao.Executar_Stored_Procedure(objSP);
+                            Renomear(Nome);
+                        }
+                        catch
+                        {
+                            myConexao.Fechar_e_Rollback();
+                            throw;
+                        }
                         myConexao.Transacao_Commit();
                     }
                 }
@@ -202,6 +210,7 @@ namespace BriveVan.Objetos
             if (ID == int.MinValue)
             {
                 ID = Convert.ToInt32(objSP.Retorno_Valor);
+                Caminho_Logico = sCaminho;
                 myCarregado = true;
             }
         }
@@ -332,9 +341,9 @@ namespace BriveVan.Objetos
             // The new path is rebuilt from the parent path. A top-level group gets just its name
             // and a backslash.
             if (Grupo_Pai != null)
-                sCaminho_Novo = Grupo_Pai.Caminho_Logico + Nome + "\\";
+                sCaminho_Novo = Grupo_Pai.Caminho_Logico + sNovo_Nome + "\\";
             else
-                sCaminho_Novo = Nome + "\\";
+                sCaminho_Novo = sNovo_Nome + "\\";
 
             // Checa se já existe o caminho calculado
             if (Existe(sCaminho_Novo))
@@ -353,9 +362,9 @@ namespace BriveVan.Objetos
             strSql.AppendLine("            LEN('" + Texto_Sql(Caminho_Logico) + "'),");
             strSql.AppendLine("            '" + Texto_Sql(sCaminho_Novo) + "'");
             strSql.AppendLine("        )");
-            // The LIKE prefix limits the update to this group and its descendants. The path is
+            // The prefix test limits the update to this group and its descendants. The path is
             // rewritten before the name so both changes commit together.
-            strSql.AppendLine("WHERE grprd_caminho_logico LIKE '" + Texto_Sql(Caminho_Logico) + "%'");
+            strSql.AppendLine("WHERE LEFT(grprd_caminho_logico, LEN('" + Texto_Sql(Caminho_Logico) + "')) = '" + Texto_Sql(Caminho_Logico) + "'");
 
             try
             {
@@ -373,6 +382,7 @@ namespace BriveVan.Objetos
                 myConexao.Executar_Sql(strSql.ToString());
 
                 myConexao.Transacao_Commit();
+                Caminho_Logico = sCaminho_Novo;
             }
             catch
             {
