@@ -88,8 +88,7 @@ namespace BriveVan.Objetos
         } = string.Empty;
 
         /// <summary>
-        /// Read-only outside this class because only a database load sets it, so a new or renamed
-        /// group shows the old or empty path until it is loaded again.
+        /// Read-only outside this class; a load, an insert or a rename sets it.
         /// </summary>
         public string Caminho_Logico
         {
@@ -140,21 +139,21 @@ namespace BriveVan.Objetos
         public void Salvar()
         {
             Stored_Procedure objSP;
+            string sCaminho = string.Empty;
 
 
             //Inserindo_____________________________________________________________________________________________
             if(ID == int.MinValue)
             {
-                // Here the path is built only for the duplicate check; the procedure receives the
-                // name and the parent ID, not the path.
-                string sCaminho = string.Empty;
+                // Here the path is built for the duplicate check and kept as Caminho_Logico after
+                // the insert; the procedure receives the name and the parent ID, not the path.
                 if(Grupo_Pai != null)
                 {
-                    sCaminho = Grupo_Pai.Caminho_Logico + Nome + "\\";
+                    sCaminho = Grupo_Pai.Caminho_Logico + Nome.Trim() + "\\";
                 }
                 else
                 {
-                    sCaminho = Nome + "\\";
+                    sCaminho = Nome.Trim() + "\\";
                 }
 
                 if(Existe(sCaminho))
@@ -202,17 +201,25 @@ namespace BriveVan.Objetos
                 {
                     // Renomeando se necessario 
                     string sNome_Salvo = myConexao.Pegar_Campo("SELECT grprd_nome FROM Grupo_Produto WHERE grprd_id = " + ID, null).ToString().Trim();
-                    // The stored name is trimmed and compared with Nome case-sensitively, so a
-                    // change of case alone also goes through the rename path.
-                    if(sNome_Salvo == Nome)
+                    // The stored name is trimmed and compared with the trimmed Nome case-sensitively,
+                    // so a change of case alone also goes through the rename path.
+                    if(sNome_Salvo == Nome.Trim())
                     {
                         myConexao.Executar_Stored_Procedure(objSP);
                     }
                     else
                     {
                         myConexao.Transacao_Begin();
-                        myConexao.Executar_Stored_Procedure(objSP);
-                        this.Renomear(Nome);
+                        try
+                        {
+                            myConexao.Executar_Stored_Procedure(objSP);
+                            this.Renomear(Nome);
+                        }
+                        catch
+                        {
+                            myConexao.Fechar_e_Rollback();
+                            throw;
+                        }
                         myConexao.Transacao_Commit(false);
                     }
                 }
@@ -227,6 +234,7 @@ namespace BriveVan.Objetos
             if(ID == int.MinValue)
             {
                 ID = Convert.ToInt32(objSP.Retorno_Valor);
+                Caminho_Logico = sCaminho;
                 myCarregado = true;
             }
         }
@@ -334,11 +342,11 @@ namespace BriveVan.Objetos
             string sCaminho = string.Empty;
             if (Grupo_Pai != null)
             {
-                sCaminho = Grupo_Pai.Caminho_Logico + Nome + "\\";
+                sCaminho = Grupo_Pai.Caminho_Logico + sNovo_Nome + "\\";
             }
             else
             {
-                sCaminho = Nome + "\\";
+                sCaminho = sNovo_Nome + "\\";
             }
             
             if(Existe(sCaminho))
@@ -361,7 +369,7 @@ namespace BriveVan.Objetos
             sb.AppendLine("            LEN('" + sCaminho_Atual_Sql + "'),");
             sb.AppendLine("            '" + sCaminho.Replace("'", "''") +"'");
             sb.AppendLine("        )");
-            sb.AppendLine("WHERE grprd_caminho_logico LIKE '" + sCaminho_Atual_Sql + "%'");
+            sb.AppendLine("WHERE LEFT(grprd_caminho_logico, LEN('" + sCaminho_Atual_Sql + "')) = '" + sCaminho_Atual_Sql + "'");
 
             try
             {
@@ -374,6 +382,7 @@ namespace BriveVan.Objetos
                 sb.AppendLine("WHERE grprd_id = " + ID);
                 myConexao.Executar_Sql(sb.ToString());
                 myConexao.Transacao_Commit(false);
+                Caminho_Logico = sCaminho;
             }
             catch
             {
