@@ -234,7 +234,7 @@ namespace BriveVan.Objetos
             }
             else
             {
-                cmdTemp = new Stored_Procedure("sp_clsClasse_Salvar_Atualizar");
+                cmdTemp = new Stored_Procedure("sp_clsImportador_SQL_Salvar_Atualizar");
 
                 // Criação de um update de um registro (existente) em tabela
             }

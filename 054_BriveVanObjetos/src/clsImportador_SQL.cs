@@ -267,7 +267,7 @@ namespace BriveVan.Objetos
             }
             else
             {
-                objStored = new Stored_Procedure("sp_clsClasse_Salvar_Atualizar");
+                objStored = new Stored_Procedure("sp_clsImportador_SQL_Salvar_Atualizar");
             }
             objStored.Adicionar_Parametro("@simpo_id", SqlDbType.UniqueIdentifier, Guid.Parse(ID), false);
             objStored.Adicionar_Parametro("@simpo_nome", SqlDbType.VarChar, Nome, false);
