@@ -43,8 +43,7 @@ namespace BriveVan.Objetos
             get
             {
                 // Lazy load runs only while the cached object is null and a key is set. After a
-                // setter receives null the key becomes null rather than empty, so this test passes
-                // and Carregar is reached with no ID and throws.
+                // setter receives null the key becomes empty, so no load is attempted.
                 if (myStatus == null && myKaize_kaist_id != string.Empty)
                 {
                     // An open shared connection is reused as is; otherwise a separate connection
@@ -70,7 +69,7 @@ namespace BriveVan.Objetos
                 myStatus = value;
                 // Keeps the key in step with the object, since Salvar writes the key and never
                 // reads the object.
-                myKaize_kaist_id = myStatus?.ID;
+                myKaize_kaist_id = myStatus?.ID ?? string.Empty;
             }
         }
         public clsKaizen_Tipo_Retorno Tipo_Retorno
@@ -98,9 +97,9 @@ namespace BriveVan.Objetos
             set
             {
                 myTipo_Retorno = value;
-                // Salvar sends DBNull for this key only when it is exactly empty; a null here from
-                // a null value is passed on as it is.
-                myKaize_kaitp_id = myTipo_Retorno?.ID;
+                // Salvar sends DBNull for this key only when it is exactly empty; a null value
+                // leaves the key empty.
+                myKaize_kaitp_id = myTipo_Retorno?.ID ?? string.Empty;
             }
         }
         public clsDepartamento Departamento
@@ -129,7 +128,7 @@ namespace BriveVan.Objetos
             {
                 myDepartamento = value;
                 // Same key sync as Status; an empty key is saved as DBNull.
-                myKaize_dept_fkey = myDepartamento?.ID;
+                myKaize_dept_fkey = myDepartamento?.ID ?? string.Empty;
             }
         }
         public clsFuncionario Piloto
@@ -159,7 +158,7 @@ namespace BriveVan.Objetos
                 myPiloto = value;
                 // Salvar passes this key with no empty check, so a proposal without a leader is
                 // sent with whatever the key holds.
-                myKaize_piloto_empl_fkey = myPiloto?.ID;
+                myKaize_piloto_empl_fkey = myPiloto?.ID ?? string.Empty;
             }
         }
         public string ID { get => myID; set => myID = value; }

@@ -72,7 +72,7 @@ namespace BriveVan.Objetos
                 myStatus = value;
                 // The object and its key are kept in step, so Salvar sends the ID of whatever
                 // object was assigned.
-                myKaize_kaist_id = (myStatus != null) ? myStatus.ID : null;
+                myKaize_kaist_id = (myStatus != null) ? myStatus.ID : string.Empty;
             }
 
         }
@@ -105,7 +105,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTipo_Retorno = value;
-                myKaize_kaitp_id = (myTipo_Retorno != null) ? myTipo_Retorno.ID : null;
+                myKaize_kaitp_id = (myTipo_Retorno != null) ? myTipo_Retorno.ID : string.Empty;
             }
 
         }
@@ -137,7 +137,7 @@ namespace BriveVan.Objetos
             set
             {
                 myDepartamento = value;
-                myKaize_dept_fkey = (myDepartamento != null) ? myDepartamento.ID : null;
+                myKaize_dept_fkey = (myDepartamento != null) ? myDepartamento.ID : string.Empty;
             }
         }
 
@@ -168,7 +168,7 @@ namespace BriveVan.Objetos
             set
             {
                 myPiloto = value;
-                myKaize_piloto_empl_fkey = (myPiloto != null) ? myPiloto.ID : null;
+                myKaize_piloto_empl_fkey = (myPiloto != null) ? myPiloto.ID : string.Empty;
             }
         }
 
