@@ -188,7 +188,7 @@ namespace BriveVan.Objetos
             if (!Directory.Exists(sCaminho)) { throw new Exception("Caminho não existe"); };
             // Adds a trailing backslash so the folder and the file name join into one path.
             if (Texto.Pegar_Direita(sCaminho, 1) != "\\") sCaminho += "\\";
-            Util.Converter_Base64_Para_Arquivo(myBase64, sCaminho + myNome + "." + myExtensao);
+            Util.Converter_Base64_Para_Arquivo(myBase64, sCaminho + myNome + "." + myExtensao.TrimStart('.'));
         }
         #endregion
     }

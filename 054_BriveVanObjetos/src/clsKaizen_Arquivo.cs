@@ -244,7 +244,7 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// Writes the decoded file into the folder as Nome + "." + Extensao.
+        /// Writes the decoded file into the folder as Nome + "." + Extensao, without a doubled dot.
         /// </summary>
         public void Serializar(String sCaminho)
         {
@@ -263,7 +263,7 @@ namespace BriveVan.Objetos
             if (EVRANO.Funcoes.Texto.Pegar_Direita(sCaminho, 1) != @"\")
                 sCaminho += @"\";
 
-            Util.Converter_Base64_Para_Arquivo(myBase64, sCaminho + myNome + "." + myExtensao);
+            Util.Converter_Base64_Para_Arquivo(myBase64, sCaminho + myNome + "." + myExtensao.TrimStart('.'));
         }
 
     }
