@@ -234,7 +234,7 @@ namespace BriveVan.Objetos
             }
 
             var oSp = new Stored_Procedure("sp_clsLancamento_Contabil_Carregar_ID");
-            oSp.Adicionar_Parametro("@ID", SqlDbType.VarChar, Guid.Parse(ID));
+            oSp.Adicionar_Parametro("@ID", SqlDbType.VarChar, ID);
 
             try
             {
