@@ -221,7 +221,7 @@ namespace BriveVan.Objetos
             }
 
             Stored_Procedure objStored_Procedure = new Stored_Procedure("sp_clsLancamento_Contabil_Carregar_ID");
-            objStored_Procedure.Adicionar_Parametro("@ID", SqlDbType.VarChar, System.Guid.Parse(ID));
+            objStored_Procedure.Adicionar_Parametro("@ID", SqlDbType.VarChar, ID);
 
             try
             {

@@ -219,7 +219,7 @@ namespace BriveVan.Objetos
 
             var objQuery = new Stored_Procedure("sp_clsLancamento_Contabil_Carregar_ID");
 
-            objQuery.Adicionar_Parametro("@ID", SqlDbType.VarChar, Guid.Parse(ID), false);
+            objQuery.Adicionar_Parametro("@ID", SqlDbType.VarChar, ID, false);
 
             try
             {
