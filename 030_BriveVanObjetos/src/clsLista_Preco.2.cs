@@ -174,6 +174,7 @@ namespace BriveVan.Objetos
             else
                 oSp.Adicionar_Parametro("@prolp_filial", SqlDbType.VarChar, DBNull.Value);
             oSp.Adicionar_Parametro("@prolp_observacoes", SqlDbType.VarChar, Observacoes);
+            bool bNovo = (ID == int.MinValue);
 
             try
             {
@@ -220,6 +221,8 @@ namespace BriveVan.Objetos
             {
                 // Any failure rolls back both writes before the translated error is rethrown.
                 myConexao.Transacao_Rollback();
+                if (bNovo)
+                    ID = int.MinValue;
                 throw Erros.Traduzir_Erro(l);
             }
 
