@@ -141,6 +141,7 @@ namespace BriveVan.Objetos
         public void Salvar()
         {
             Stored_Procedure objStored_Procedure;
+            bool bNovo = (ID == int.MinValue);
 
             if (ID == int.MinValue)
             {
@@ -214,6 +215,12 @@ namespace BriveVan.Objetos
             catch (Exception err)
             {
                 myConexao.Transacao_Rollback();
+
+                // The insert was rolled back, so the key it returned no longer exists.
+                if (bNovo)
+                {
+                    ID = int.MinValue;
+                }
 
                 throw Erros.Traduzir_Erro(err);
             }

@@ -112,6 +112,7 @@ namespace BriveVan.Objetos
         public void Salvar()
         {
             Stored_Procedure objSP;
+            bool bNovo = (this.ID == int.MinValue);
             // ID int.MinValue selects the insert procedure, which returns the new key in @chave
             // and records the creating user. Any other ID updates that row.
             if (this.ID == int.MinValue) {
@@ -160,6 +161,9 @@ namespace BriveVan.Objetos
             }
             catch (Exception objException) {
                 myConexao.Transacao_Rollback();
+                // The insert was rolled back, so the key it returned no longer exists.
+                if (bNovo)
+                    ID = int.MinValue;
                 throw Erros.Traduzir_Erro(objException);
             }
 
