@@ -169,7 +169,7 @@ namespace BriveVan.Objetos
             else
             {
                 objSP = new CALTARIX.Stored_Procedure("sp_clsMapa_Fiscal_Salvar_Atualizar");
-                objSP.Adicionar_Parametro("@prprf_id", SqlDbType.Int, ID);
+                objSP.Adicionar_Parametro("@mpfis_id", SqlDbType.Int, ID);
             }
 
             // Every condition that is empty or unset is sent as DBNull, so no empty strings or
@@ -276,9 +276,9 @@ namespace BriveVan.Objetos
             myMpfis_condicao_filial = objDR["mpfis_condicao_filial"].ToString();
             // Cached related objects are dropped so the getters reload them for the new keys.
             myCondicao_Filial = null;
-            // Convert.ToInt32 throws on DBNull, so a rule saved without a movement type cannot be
-            // loaded here, even though Salvar writes NULL for it.
-            myMpfis_moty_id = System.Convert.ToInt32(objDR["mpfis_moty_id"]);
+            // A NULL movement type, which Salvar writes when none is set, reads back as
+            // int.MinValue.
+            myMpfis_moty_id = objDR["mpfis_moty_id"] == System.DBNull.Value ? int.MinValue : System.Convert.ToInt32(objDR["mpfis_moty_id"]);
             myCondicao_Tipo_Movimento = null;
         }
     }
