@@ -185,7 +185,7 @@ namespace BriveVan.Objetos
             else
             {
                 objSP = new Stored_Procedure("sp_clsMapa_Fiscal_Salvar_Atualizar");
-                objSP.Adicionar_Parametro("@prprf_id", SqlDbType.Int, ID);
+                objSP.Adicionar_Parametro("@mpfis_id", SqlDbType.Int, ID);
             }
 
 
