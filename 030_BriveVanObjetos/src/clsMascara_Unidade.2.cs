@@ -53,10 +53,9 @@ namespace BriveVan.Objetos
             set
             {
                 myUnidade_Medida_Origem = value;
-                // Setting null leaves the key null rather than empty, and the getter's check
-                // against string.Empty is still true, so a later read tries to load a unit with a
-                // null ID.
-                myPumc_orig_unme_fkey = myUnidade_Medida_Origem?.ID;
+                // Setting null leaves the key empty, so a later read returns null without trying
+                // to load a unit.
+                myPumc_orig_unme_fkey = myUnidade_Medida_Origem?.ID ?? string.Empty;
             }
         }
 
@@ -87,7 +86,7 @@ namespace BriveVan.Objetos
             set
             {
                 myUnidade_Medida_Destino = value;
-                myPumc_dest_unme_fkey = myUnidade_Medida_Destino?.ID;
+                myPumc_dest_unme_fkey = myUnidade_Medida_Destino?.ID ?? string.Empty;
             }
         }
 

@@ -67,7 +67,7 @@ namespace BriveVan.Objetos
             set
             {
                 myUnidade_Medida_Destino = value;
-                myPumc_dest_unme_fkey = myUnidade_Medida_Destino?.ID;
+                myPumc_dest_unme_fkey = myUnidade_Medida_Destino?.ID ?? string.Empty;
             }
         }
         public clsUnidade_Medida Unidade_Medida_Origem
@@ -95,7 +95,7 @@ namespace BriveVan.Objetos
             set
             {
                 myUnidade_Medida_Origem = value;
-                myPumc_orig_unme_fkey = myUnidade_Medida_Origem?.ID;
+                myPumc_orig_unme_fkey = myUnidade_Medida_Origem?.ID ?? string.Empty;
             }
         }
         public string ID

@@ -45,7 +45,7 @@ namespace BriveVan.Objetos
             }
             // Assigning a unit also sets the key from its ID, so the key always matches the
             // assigned object.
-            set { myUnidade_Medida_Origem = value; myPumc_orig_unme_fkey = myUnidade_Medida_Origem?.ID; }
+            set { myUnidade_Medida_Origem = value; myPumc_orig_unme_fkey = myUnidade_Medida_Origem?.ID ?? string.Empty; }
         }
 
         private string myPumc_dest_unme_fkey = string.Empty;
@@ -67,7 +67,7 @@ namespace BriveVan.Objetos
                 }
                 return myUnidade_Medida_Destino;
             }
-            set { myUnidade_Medida_Destino = value; myPumc_dest_unme_fkey = myUnidade_Medida_Destino?.ID; }
+            set { myUnidade_Medida_Destino = value; myPumc_dest_unme_fkey = myUnidade_Medida_Destino?.ID ?? string.Empty; }
         }
 
         private double myQuantidade_Origem = 0.00;
