@@ -269,6 +269,7 @@ namespace BriveVan.Objetos
             // at least one row.
             myID = Guid.Parse(dsQry.Tables[0].Rows[0]["awrmn_id"].ToString());
             myAwrmn_menes_id = dsQry.Tables[0].Rows[0]["awrmn_menes_id"].ToString();
+            myMenu_Esquema = null;
             myClassificacao = dsQry.Tables[0].Rows[0]["awrmn_classificacao"].ToString();
             myAwrmn_awrpg_id = dsQry.Tables[0].Rows[0]["awrmn_awrpg_id"].ToString();
             myPagina_Alvo = null;
