@@ -38,9 +38,8 @@ namespace BriveVan.Objetos
       get
       {
         // Lazy load happens only once per key; an empty key means no account, and a null key (set
-        // through a null assignment) also skips the load because null is not equal to
-        // string.Empty.
-        if ((myConta_Bancaria == null) && (myBamo_bacc_fkey != string.Empty))
+        // through a null assignment) also skips the load.
+        if ((myConta_Bancaria == null) && !string.IsNullOrEmpty(myBamo_bacc_fkey))
         {
           // Reuses an open connection so the load joins any transaction on it; otherwise a
           // separate connection is opened from the connection string and closed right after
@@ -213,7 +212,7 @@ namespace BriveVan.Objetos
       {
         // Same lazy rule as Conta_Bancaria: load once per non-empty key, on the shared connection
         // when it is open.
-        if ((myHistorico_Bancario == null) && (myBamo_hifn_fkey != string.Empty))
+        if ((myHistorico_Bancario == null) && !string.IsNullOrEmpty(myBamo_hifn_fkey))
         {
           if (myConexao.Estado_Conexao == ConnectionState.Open)
           {
@@ -249,7 +248,7 @@ namespace BriveVan.Objetos
       {
         // Same lazy rule as Conta_Bancaria; this key is only read on load and is never sent by
         // Salvar.
-        if ((myTipo_Pagamento == null) && (myBamo_acpa_fkey != string.Empty))
+        if ((myTipo_Pagamento == null) && !string.IsNullOrEmpty(myBamo_acpa_fkey))
         {
           if (myConexao.Estado_Conexao == ConnectionState.Open)
           {
@@ -284,7 +283,7 @@ namespace BriveVan.Objetos
       get
       {
         // Same lazy rule as Conta_Bancaria, keyed by the import record ID.
-        if ((myMovimento_Bancario_Importacao == null) && (myBamo_bamoi_id != String.Empty))
+        if ((myMovimento_Bancario_Importacao == null) && !string.IsNullOrEmpty(myBamo_bamoi_id))
         {
           if (myConexao.Estado_Conexao == ConnectionState.Open)
           {
@@ -354,11 +353,11 @@ namespace BriveVan.Objetos
       objStored_Procedure.Adicionar_Parametro("@bamo_conc", SqlDbType.Int, Convert.ToInt16(myCompensado));
       objStored_Procedure.Adicionar_Parametro("@bamo_hist", SqlDbType.VarChar, myHistorico);
       objStored_Procedure.Adicionar_Parametro("@bamo_docu_numb", SqlDbType.VarChar, myDocumento);
-      // Checks the loaded object, not the key, so an import set only by key on load is sent as
-      // null unless the property was read or assigned first.
-      if (myMovimento_Bancario_Importacao != null)
+      // Checks the key, so an import set only by key on load is still sent; an empty or null key
+      // is sent as database null.
+      if (!string.IsNullOrEmpty(myBamo_bamoi_id))
       {
-        objStored_Procedure.Adicionar_Parametro("@bamo_bamoi_id", SqlDbType.Int, myMovimento_Bancario_Importacao.ID);
+        objStored_Procedure.Adicionar_Parametro("@bamo_bamoi_id", SqlDbType.Int, myBamo_bamoi_id);
       }
       else
       {

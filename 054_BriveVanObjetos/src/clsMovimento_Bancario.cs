@@ -52,9 +52,9 @@ namespace BriveVan.Objetos
             set
             {
                 myTipo_Pagamento = value;
-                // Setting null clears the key to null rather than empty, so the getter's
-                // empty-string test then passes and a later read would try to load with a null ID.
-                myBamo_acpa_fkey = myTipo_Pagamento?.ID;
+                // Setting null clears the key to empty, so a later read returns null without
+                // trying to load.
+                myBamo_acpa_fkey = myTipo_Pagamento?.ID ?? String.Empty;
             }
         }
         #endregion
@@ -92,7 +92,7 @@ namespace BriveVan.Objetos
             set
             {
                 myHistorico_Bancario = value;
-                myBamo_hifn_fkey = myHistorico_Bancario?.ID;
+                myBamo_hifn_fkey = myHistorico_Bancario?.ID ?? String.Empty;
             }
         }
         #endregion
@@ -129,9 +129,8 @@ namespace BriveVan.Objetos
             set
             {
                 myMovimento_Bancario_Importacao = value;
-                // Same rule as the other setters: assigning null stores a null key, not an empty
-                // string.
-                myBamo_bamoi_id = myMovimento_Bancario_Importacao == null ? null : myMovimento_Bancario_Importacao.ID;
+                // Same rule as the other setters: assigning null stores an empty key.
+                myBamo_bamoi_id = myMovimento_Bancario_Importacao == null ? String.Empty : myMovimento_Bancario_Importacao.ID;
             }
         }
         #endregion
@@ -171,7 +170,7 @@ namespace BriveVan.Objetos
             set
             {
                 myConta_Bancaria = value;
-                myBamo_bacc_fkey = myConta_Bancaria?.Pkey;
+                myBamo_bacc_fkey = myConta_Bancaria?.Pkey ?? String.Empty;
             }
         }
         #endregion
@@ -335,11 +334,10 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@bamo_conc", SqlDbType.Int, Convert.ToInt16(myCompensado));
             objSP.Adicionar_Parametro("@bamo_hist", SqlDbType.VarChar, myHistorico);
             objSP.Adicionar_Parametro("@bamo_docu_numb", SqlDbType.VarChar, myDocumento);
-            // Only the loaded import object is checked, not its stored key; after Carregar the
-            // object is null until read, so saving a reloaded entry sends NULL unless
-            // Movimento_Bancario_Importacao was read first.
-            if (myMovimento_Bancario_Importacao != null)
-                objSP.Adicionar_Parametro("@bamo_bamoi_id", System.Data.SqlDbType.Int, myMovimento_Bancario_Importacao.ID);
+            // The stored key is checked, so an import set only by key on load is still sent; an
+            // empty or null key is sent as NULL.
+            if (!string.IsNullOrEmpty(myBamo_bamoi_id))
+                objSP.Adicionar_Parametro("@bamo_bamoi_id", System.Data.SqlDbType.Int, myBamo_bamoi_id);
             else
                 objSP.Adicionar_Parametro("@bamo_bamoi_id", System.Data.SqlDbType.Int, DBNull.Value);
 
