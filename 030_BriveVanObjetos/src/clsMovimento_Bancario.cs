@@ -71,7 +71,7 @@ namespace BriveVan.Objetos
             {
                 myTipo_Pagamento = value;
                 // Keeps the stored key in step with the object. Assigning null clears the key.
-                if (myTipo_Pagamento != null) myBamo_acpa_fkey = myTipo_Pagamento.ID; else myBamo_acpa_fkey = null;
+                if (myTipo_Pagamento != null) myBamo_acpa_fkey = myTipo_Pagamento.ID; else myBamo_acpa_fkey = String.Empty;
             }
         }
         public clsHistorico_Bancario Historico_Bancario
@@ -99,7 +99,7 @@ namespace BriveVan.Objetos
             set
             {
                 myHistorico_Bancario = value;
-                if (myHistorico_Bancario != null) myBamo_hifn_fkey = myHistorico_Bancario.ID; else myBamo_hifn_fkey = null;
+                if (myHistorico_Bancario != null) myBamo_hifn_fkey = myHistorico_Bancario.ID; else myBamo_hifn_fkey = String.Empty;
             }
         }
         public clsMovimento_Bancario_Importacao Movimento_Bancario_Importacao
@@ -127,7 +127,7 @@ namespace BriveVan.Objetos
             set
             {
                 myMovimento_Bancario_Importacao = value;
-                if (myMovimento_Bancario_Importacao != null) myBamo_bamoi_id = myMovimento_Bancario_Importacao.ID; else myBamo_bamoi_id = null;
+                if (myMovimento_Bancario_Importacao != null) myBamo_bamoi_id = myMovimento_Bancario_Importacao.ID; else myBamo_bamoi_id = string.Empty;
             }
         }
         public clsConta_Bancaria Conta_Bancaria
@@ -155,7 +155,7 @@ namespace BriveVan.Objetos
             set
             {
                 myConta_Bancaria = value;
-                if (myConta_Bancaria != null) myBamo_bacc_fkey = myConta_Bancaria.Pkey; else myBamo_bacc_fkey = null;
+                if (myConta_Bancaria != null) myBamo_bacc_fkey = myConta_Bancaria.Pkey; else myBamo_bacc_fkey = String.Empty;
             }
         }
         public String ID
@@ -248,12 +248,11 @@ namespace BriveVan.Objetos
             oSP.Adicionar_Parametro("@bamo_conc", SqlDbType.Int, Convert.ToInt16(myCompensado));
             oSP.Adicionar_Parametro("@bamo_hist", SqlDbType.VarChar, myHistorico);
             oSP.Adicionar_Parametro("@bamo_docu_numb", SqlDbType.VarChar, myDocumento);
-            // The import link is taken from the held object, not from the stored key. It is sent
-            // only after the Movimento_Bancario_Importacao property was assigned or read, and
-            // otherwise goes as null.
-            if (myMovimento_Bancario_Importacao != null)
+            // The import link is taken from the stored key, so an import set only by key on load
+            // is still sent; an empty or null key goes as null.
+            if (!string.IsNullOrEmpty(myBamo_bamoi_id))
             {
-                oSP.Adicionar_Parametro("@bamo_bamoi_id", SqlDbType.Int, myMovimento_Bancario_Importacao.ID);
+                oSP.Adicionar_Parametro("@bamo_bamoi_id", SqlDbType.Int, myBamo_bamoi_id);
             }
             else
             {
