@@ -172,8 +172,8 @@ namespace BriveVan.Objetos
             }
             else
             {
-                oSP = new Stored_Procedure("sp_clsClasse_Salvar_Atualizar");
-                oSP.Adicionar_Parametro("@campo_id", SqlDbType.Int, myID);
+                oSP = new Stored_Procedure("sp_clsMovimento_Bancario_Importacao_Salvar_Atualizar");
+                oSP.Adicionar_Parametro("@bamoi_id", SqlDbType.Int, myID);
             }
             // The current session is sent on both insert and update.
             oSP.Adicionar_Parametro("@bamoi_sessa_id", SqlDbType.Int, mySessao.ID);

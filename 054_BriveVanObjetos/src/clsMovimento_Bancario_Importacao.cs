@@ -208,8 +208,8 @@ namespace BriveVan.Objetos
             }
             else
             {
-                objStored_Procedure = new Stored_Procedure("sp_clsClasse_Salvar_Atualizar");
-                objStored_Procedure.Adicionar_Parametro("@campo_id", SqlDbType.Int, myID, false);
+                objStored_Procedure = new Stored_Procedure("sp_clsMovimento_Bancario_Importacao_Salvar_Atualizar");
+                objStored_Procedure.Adicionar_Parametro("@bamoi_id", SqlDbType.Int, myID, false);
             }
 
             objStored_Procedure.Adicionar_Parametro("@bamoi_sessa_id", SqlDbType.Int, mySessao.ID, false);
