@@ -56,14 +56,14 @@ namespace BriveVan.Objetos
         /// <exception cref="Exception">Exceção genérica é lançada quando ocorre erros não tratados pela biblioteca.</exception>
         public bool Carregar()
         {
-            // A blank ID is rejected; anything else must parse as a GUID, even though the
-            // parameter is sent as VarChar.
+            // A blank ID is rejected; anything else is sent as is in a VarChar
+            // parameter.
             if (string.IsNullOrWhiteSpace(myID))
             {
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
             Stored_Procedure objStoreProcedure = new Stored_Procedure("sp_EVRANO_clsNCM_Carregar_ID");
-            objStoreProcedure.Adicionar_Parametro("@ID", SqlDbType.VarChar, Guid.Parse(myID));
+            objStoreProcedure.Adicionar_Parametro("@ID", SqlDbType.VarChar, myID);
             try { myConexao.Carregar_Stored_Procedure(objStoreProcedure, ConexaoSqlClient.eTipo_Retorno_SP.DATASET); }
             catch (Exception ex) { throw Erros.Traduzir_Erro(ex); }
             if (objStoreProcedure.Retorno_DataSet.Tables[0].Rows.Count > 0)
@@ -79,8 +79,8 @@ namespace BriveVan.Objetos
         private void _Carregar_Campos(DataSet dsQry)
         {
             myCarregado = true;
-            // The ID is replaced by the clfi_clas value, so after loading it may no longer be a
-            // GUID and a second Carregar would fail in Guid.Parse.
+            // The ID is replaced by the clfi_clas value, which a second Carregar
+            // sends as is.
             myID = dsQry.Tables[0].Rows[0]["clfi_clas"].ToString();
             // Descricao is not filled from the row and keeps whatever value it held before.
             myCodigo_CEST = dsQry.Tables[0].Rows[0]["clfi_cest"].ToString();

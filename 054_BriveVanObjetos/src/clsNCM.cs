@@ -87,7 +87,7 @@ namespace BriveVan.Objetos
             }
 
             Stored_Procedure objStored_Procedure = new Stored_Procedure("sp_EVRANO_clsNCM_Carregar_ID");
-            objStored_Procedure.Adicionar_Parametro("@ID", SqlDbType.VarChar, System.Guid.Parse(myID), false);
+            objStored_Procedure.Adicionar_Parametro("@ID", SqlDbType.VarChar, myID, false);
             try
             {
                 myConexao.Carregar_Stored_Procedure(objStored_Procedure, ConexaoSqlClient.eTipo_Retorno_SP.DataSet_Tabela);
