@@ -266,7 +266,7 @@ namespace BriveVan.Objetos
                 objsp = new Stored_Procedure("sp_clsNota_Fiscal_Propria_Salvar_Inserir");
                 objsp.Adicionar_Parametro_Retorno("@chave", SqlDbType.VarChar, 18);
                 objsp.Adicionar_Parametro("@fiou_site", SqlDbType.Char, Filial_ID, false);
-                objsp.Adicionar_Parametro("@fiou_site", SqlDbType.Char, Serie_Fiscal_ID, false);
+                objsp.Adicionar_Parametro("@fiou_seri", SqlDbType.Char, Serie_Fiscal_ID, false);
                 
                 // A supplier recipient takes precedence over a client. The customer key is then
                 // sent as a fixed value, and the supplier goes in the distributor key.
