@@ -362,7 +362,7 @@ namespace BriveVan.Objetos
                 objSP.Adicionar_Parametro_Retorno("@chave", SqlDbType.VarChar, 18);
 
                 objSP.Adicionar_Parametro("@fiou_site", SqlDbType.Char, Filial_ID);
-                objSP.Adicionar_Parametro("@fiou_site", SqlDbType.Char, Serie_Fiscal_ID);
+                objSP.Adicionar_Parametro("@fiou_seri", SqlDbType.Char, Serie_Fiscal_ID);
 
                 if (Destinatario.Fornecedor != null)
                 {
