@@ -163,9 +163,9 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
 
-            Stored_Procedure sp = new Stored_Procedure("sp_clsNota_Fiscal_Propria_Volume_Excluir");
+            Stored_Procedure sp = new Stored_Procedure("sp_clsNota_Fiscal_Propria_Evento_Excluir");
 
-            sp.Adicionar_Parametro("@fiov_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(ID), false);
+            sp.Adicionar_Parametro("@fdov_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(ID), false);
 
             try
             {
