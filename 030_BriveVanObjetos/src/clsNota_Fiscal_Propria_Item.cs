@@ -754,7 +754,7 @@ namespace BriveVan.Objetos
             ICMS_Aliquota = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["fiot_tax1_rate"]);
             ICMS_Valor = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["fiot_icms_valor"]);
             ICMS_ST_BC_Valor = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["fiot_icms_valor_base_subst_trib"]);
-            ICMS_ST_Aliquota = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["fiot_perc_iva"]);
+            ICMS_ST_Aliquota = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["fiot_icms_pICMSST"]);
             ICMS_ST_Valor = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["fiot_icms_valor_subst_trib"]);
             if (Convert.ToDecimal(dsQry.Tables[0].Rows[0]["fiot_ipi_valor"]) > 0 && Convert.ToDecimal(dsQry.Tables[0].Rows[0]["fiot_ipi_valor_bc"]) == 0)
             {

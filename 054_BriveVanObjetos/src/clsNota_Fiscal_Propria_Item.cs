@@ -1240,7 +1240,7 @@ namespace BriveVan.Objetos {
             myICMS_Valor = Convert.ToDouble(dsQry.Tables[0].Rows[0]["fiot_icms_valor"]);
 
             myICMS_ST_BC_Valor = Convert.ToDouble(dsQry.Tables[0].Rows[0]["fiot_icms_valor_base_subst_trib"]);
-            myICMS_ST_Aliquota = Convert.ToDouble(dsQry.Tables[0].Rows[0]["fiot_perc_iva"]);
+            myICMS_ST_Aliquota = Convert.ToDouble(dsQry.Tables[0].Rows[0]["fiot_icms_pICMSST"]);
             myICMS_ST_Valor = Convert.ToDouble(dsQry.Tables[0].Rows[0]["fiot_icms_valor_subst_trib"]);
 
             //condição que atribui quantidade * valor unitário para ipi_vBC quando ipi for maior que zero e a base estiver zerada
