@@ -339,6 +339,8 @@ namespace BriveVan.Objetos
             this.ID = dsQry.Tables[0].Rows[0]["fiov_pkey"].ToString();
             this.Nome = dsQry.Tables[0].Rows[0]["fiov_desc"].ToString();
             this.Observacoes = dsQry.Tables[0].Rows[0]["fiov_memo"].ToString();
+            this.Peso = dsQry.Tables[0].Rows[0]["fiov_peso"] == System.DBNull.Value ? 0 : System.Convert.ToDecimal(dsQry.Tables[0].Rows[0]["fiov_peso"]);
+            this.Dimensao = dsQry.Tables[0].Rows[0]["fiov_dimensao"].ToString();
             // A database null becomes an empty string via ToString, matching the "no link" value
             // the getters test.
             myFiov_fiou_fkey = dsQry.Tables[0].Rows[0]["fiov_fiou_fkey"].ToString();

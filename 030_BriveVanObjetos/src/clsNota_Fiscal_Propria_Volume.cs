@@ -387,6 +387,8 @@ namespace BriveVan.Objetos
             this.ID = dsQry.Tables[0].Rows[0]["fiov_pkey"].ToString();
             this.Nome = dsQry.Tables[0].Rows[0]["fiov_desc"].ToString();
             this.Observacoes = dsQry.Tables[0].Rows[0]["fiov_memo"].ToString();
+            this.Peso = dsQry.Tables[0].Rows[0]["fiov_peso"] == DBNull.Value ? 0 : Convert.ToDecimal(dsQry.Tables[0].Rows[0]["fiov_peso"]);
+            this.Dimensao = dsQry.Tables[0].Rows[0]["fiov_dimensao"].ToString();
             this.myFiov_fiou_fkey = dsQry.Tables[0].Rows[0]["fiov_fiou_fkey"].ToString();
             this.myNota_Fiscal_Propria = null;
             // A null programming ID maps back to the int.MinValue value.

@@ -351,6 +351,8 @@ namespace BriveVan.Objetos
             ID = dsQry.Tables[0].Rows[0]["fiov_pkey"].ToString();
             Nome = dsQry.Tables[0].Rows[0]["fiov_desc"].ToString();
             Observacoes = dsQry.Tables[0].Rows[0]["fiov_memo"].ToString();
+            Peso = dsQry.Tables[0].Rows[0]["fiov_peso"] == DBNull.Value ? 0 : Convert.ToDouble(dsQry.Tables[0].Rows[0]["fiov_peso"]);
+            Dimensao = dsQry.Tables[0].Rows[0]["fiov_dimensao"].ToString();
             myFiov_fiou_fkey = dsQry.Tables[0].Rows[0]["fiov_fiou_fkey"].ToString();
             myNota_Fiscal_Propria = null;
             // DBNull maps back to int.MinValue so the getter and Inserir read it as "no schedule".
