@@ -265,9 +265,9 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
 
-            Stored_Procedure SP = new Stored_Procedure("sp_clsNota_Fiscal_Propria_Volume_Excluir");
+            Stored_Procedure SP = new Stored_Procedure("sp_clsNota_Fiscal_Propria_Volume_Item_Excluir");
 
-            SP.Adicionar_Parametro("@fiov_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(this.ID), false);
+            SP.Adicionar_Parametro("@fivd_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(this.ID), false);
 
             try
             {
@@ -332,7 +332,7 @@ namespace BriveVan.Objetos
             this.myNota_Fiscal_Propria_Item = null;
             this.myFivd_prhy_id = dsQry.Tables[0].Rows[0]["fivd_prhy_id"].ToString();
             this.myOrdem_Producao_Alocacao = null;
-            this.myFivd_solbi_id = dsQry.Tables[0].Rows[0]["fivd_prhy_id"].ToString();
+            this.myFivd_solbi_id = dsQry.Tables[0].Rows[0]["fivd_solbi_id"].ToString();
             this.myInvoice = null;
 
         }
