@@ -338,8 +338,8 @@ namespace BriveVan.Objetos
             {
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
-            stp = new Stored_Procedure("sp_clsNota_Fiscal_Propria_Volume_Excluir");
-            stp.Adicionar_Parametro("@fiov_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(ID), false);
+            stp = new Stored_Procedure("sp_clsNota_Fiscal_Propria_Volume_Item_Excluir");
+            stp.Adicionar_Parametro("@fivd_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(ID), false);
 
             try
             {
@@ -421,7 +421,7 @@ namespace BriveVan.Objetos
             myFivd_prhy_id = dsQry.Tables[0].Rows[0]["fivd_prhy_id"].ToString();
             myOrdem_Producao_Alocacao = null;
 
-            myFivd_solbi_id = dsQry.Tables[0].Rows[0]["fivd_prhy_id"].ToString();
+            myFivd_solbi_id = dsQry.Tables[0].Rows[0]["fivd_solbi_id"].ToString();
             myInvoice = null;
         }
         /// <summary>

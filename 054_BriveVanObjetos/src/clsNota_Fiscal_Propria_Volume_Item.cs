@@ -269,11 +269,9 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
 
-            // This calls the volume delete procedure with the ID as @fiov_pkey, not an item
-            // procedure.
-            Stored_Procedure objStored_Procedure = new Stored_Procedure("sp_clsNota_Fiscal_Propria_Volume_Excluir");
+            Stored_Procedure objStored_Procedure = new Stored_Procedure("sp_clsNota_Fiscal_Propria_Volume_Item_Excluir");
 
-            objStored_Procedure.Adicionar_Parametro("@fiov_pkey", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(ID), false);
+            objStored_Procedure.Adicionar_Parametro("@fivd_pkey", System.Data.SqlDbType.UniqueIdentifier, Guid.Parse(ID), false);
 
             //4- Executar a SP
             try
@@ -345,8 +343,7 @@ namespace BriveVan.Objetos
             myNota_Fiscal_Propria_Item = null;
             myFivd_prhy_id = dsQry.Tables[0].Rows[0]["fivd_prhy_id"].ToString();
             myOrdem_Producao_Alocacao = null;
-            // This reads fivd_prhy_id, so the sales release key receives the allocation value.
-            myFivd_solbi_id = dsQry.Tables[0].Rows[0]["fivd_prhy_id"].ToString();
+            myFivd_solbi_id = dsQry.Tables[0].Rows[0]["fivd_solbi_id"].ToString();
             myInvoice = null;
         }
 
