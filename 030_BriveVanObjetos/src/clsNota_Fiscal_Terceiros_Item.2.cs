@@ -30,7 +30,7 @@ namespace BriveVan.Objetos
                 // Lazy load. When this item's connection is open, the unit is read on that same
                 // connection. Otherwise it opens its own connection from the connection string and
                 // closes it after loading.
-                if (myUnidade_Medida == null && myFiit_prod_unit != null)
+                if (myUnidade_Medida == null && myFiit_prod_unit != string.Empty)
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {

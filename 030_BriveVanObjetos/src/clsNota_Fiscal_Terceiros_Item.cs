@@ -141,7 +141,7 @@ namespace BriveVan.Objetos
             {
                  if (myUnidade_Medida == null)
                  {
-                     if (myFiit_prod_unit != null)
+                     if (!string.IsNullOrEmpty(myFiit_prod_unit))
                      {
                          if (myConexao.Estado_Conexao == ConnectionState.Open)
                          {
