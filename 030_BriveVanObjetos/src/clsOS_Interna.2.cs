@@ -271,8 +271,8 @@ namespace BriveVan.Objetos
                 objSP = new Stored_Procedure("sp_clsOS_Interna_Salvar_Atualizar");
                 objSP.Adicionar_Parametro("@osin_id", SqlDbType.Int, myID);
             }
-            // An empty type key is stored as NULL. The other keys are sent as they are, even when
-            // empty.
+            // An empty type or area key is stored as NULL. The other keys are sent as they are,
+            // even when empty.
             if (myTosi_Fkey != string.Empty) objSP.Adicionar_Parametro("@osin_tosi_fkey", SqlDbType.Char, myTosi_Fkey);else objSP.Adicionar_Parametro("@osin_tosi_fkey", System.Data.SqlDbType.Char, DBNull.Value);
             objSP.Adicionar_Parametro("@osin_ouqu_fkey", SqlDbType.Char, myOuqu_Fkey);
             objSP.Adicionar_Parametro("@osin_data_hora_abertura", SqlDbType.DateTime, myData_Abertura);
@@ -281,7 +281,7 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@osin_descricao_problema", SqlDbType.VarChar, myDescricao_Problema);
             objSP.Adicionar_Parametro("@osin_acao_tomada", SqlDbType.VarChar, myAcao_Tomada);
             objSP.Adicionar_Parametro("@osin_natureza", SqlDbType.VarChar, myNatureza);
-            objSP.Adicionar_Parametro("@osin_arfab_id", SqlDbType.Int, myArfab_fkey);
+            if (myArfab_fkey != string.Empty) objSP.Adicionar_Parametro("@osin_arfab_id", SqlDbType.Int, myArfab_fkey); else objSP.Adicionar_Parametro("@osin_arfab_id", SqlDbType.Int, DBNull.Value);
             objSP.Adicionar_Parametro("@osin_emitente_empl_fkey", SqlDbType.Char, myEmpl_Fkey);
 
             try
@@ -344,9 +344,8 @@ namespace BriveVan.Objetos
             myOuqu_Fkey = dsQry.Tables[0].Rows[0]["osin_ouqu_fkey"].ToString();
             myData_Emissao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["osin_regi_date"]);
             myData_Abertura = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["osin_data_hora_abertura"]);
-            // A NULL closing date leaves the field as it was, not reset to MinValue, when an
-            // already-used object is reloaded.
-            if(dsQry.Tables[0].Rows[0]["osin_data_hora_fechamento"] != System.DBNull.Value) myData_Fechamento = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["osin_data_hora_fechamento"]);
+            // A NULL closing date resets the field to MinValue, the in-memory marker for "not closed".
+            if(dsQry.Tables[0].Rows[0]["osin_data_hora_fechamento"] != System.DBNull.Value) myData_Fechamento = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["osin_data_hora_fechamento"]); else myData_Fechamento = DateTime.MinValue;
             myDescricao_Problema = dsQry.Tables[0].Rows[0]["osin_descricao_problema"].ToString();
             myAcao_Tomada = dsQry.Tables[0].Rows[0]["osin_acao_tomada"].ToString();
             myNatureza = dsQry.Tables[0].Rows[0]["osin_natureza"].ToString();

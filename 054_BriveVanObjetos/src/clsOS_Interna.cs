@@ -207,7 +207,7 @@ namespace BriveVan.Objetos
                 objQry = new Stored_Procedure("sp_clsOS_Interna_Salvar_Atualizar");
                 objQry.Adicionar_Parametro("@osin_id", SqlDbType.Int, myID);
             }
-            // A blank type key is stored as NULL. The other keys are passed exactly as held.
+            // A blank type or area key is stored as NULL. The other keys are passed exactly as held.
             if (myTosi_Fkey != string.Empty)
                 objQry.Adicionar_Parametro("@osin_tosi_fkey", SqlDbType.Char, myTosi_Fkey);
             else
@@ -223,7 +223,10 @@ namespace BriveVan.Objetos
             objQry.Adicionar_Parametro("@osin_descricao_problema", SqlDbType.VarChar, myDescricao_Problema);
             objQry.Adicionar_Parametro("@osin_acao_tomada", SqlDbType.VarChar, myAcao_Tomada);
             objQry.Adicionar_Parametro("@osin_natureza", SqlDbType.VarChar, myNatureza);
-            objQry.Adicionar_Parametro("@osin_arfab_id", SqlDbType.Int, myArfab_fkey);
+            if (myArfab_fkey != string.Empty)
+                objQry.Adicionar_Parametro("@osin_arfab_id", SqlDbType.Int, myArfab_fkey);
+            else
+                objQry.Adicionar_Parametro("@osin_arfab_id", SqlDbType.Int, System.DBNull.Value);
             objQry.Adicionar_Parametro("@osin_emitente_empl_fkey", SqlDbType.Char, myEmpl_Fkey);
             try
             {
@@ -281,9 +284,11 @@ namespace BriveVan.Objetos
             myOuqu_Fkey = dsQry.Tables[0].Rows[0]["osin_ouqu_fkey"].ToString();
             myData_Emissao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["osin_regi_date"]);
             myData_Abertura = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["osin_data_hora_abertura"]);
-            // A NULL close date leaves the field unchanged, which is MinValue on a new object.
+            // A NULL close date resets the field to MinValue, the marker for "not closed".
             if (dsQry.Tables[0].Rows[0]["osin_data_hora_fechamento"] != System.DBNull.Value)
                 myData_Fechamento = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["osin_data_hora_fechamento"]);
+            else
+                myData_Fechamento = DateTime.MinValue;
             myDescricao_Problema = dsQry.Tables[0].Rows[0]["osin_descricao_problema"].ToString();
             myAcao_Tomada = dsQry.Tables[0].Rows[0]["osin_acao_tomada"].ToString();
             myNatureza = dsQry.Tables[0].Rows[0]["osin_natureza"].ToString();
