@@ -268,7 +268,7 @@ namespace BriveVan.Objetos
             sp.Adicionar_Parametro("@osin_ouqu_fkey", SqlDbType.Char, this.myOuqu_Fkey);                        
             sp.Adicionar_Parametro("@osin_data_hora_abertura", SqlDbType.DateTime, this.myData_Abertura);
             // DateTime.MinValue means "not closed" and is stored as NULL. _Carregar_Campos maps
-            // NULL back by leaving the field untouched.
+            // NULL back to MinValue.
             if (myData_Fechamento != DateTime.MinValue)
             {
                 sp.Adicionar_Parametro("@osin_data_hora_fechamento", SqlDbType.DateTime, this.myData_Fechamento);
@@ -280,7 +280,7 @@ namespace BriveVan.Objetos
             sp.Adicionar_Parametro("@osin_descricao_problema", SqlDbType.VarChar, this.myDescricao_Problema);
             sp.Adicionar_Parametro("@osin_acao_tomada", SqlDbType.VarChar, this.myAcao_Tomada);
             sp.Adicionar_Parametro("@osin_natureza", SqlDbType.VarChar, this.myNatureza);
-            sp.Adicionar_Parametro("@osin_arfab_id", SqlDbType.Int, this.myArfab_fkey);
+            sp.Adicionar_Parametro("@osin_arfab_id", SqlDbType.Int, this.myArfab_fkey != string.Empty ? (object)this.myArfab_fkey : DBNull.Value);
             sp.Adicionar_Parametro("@osin_emitente_empl_fkey", SqlDbType.Char, this.myEmpl_Fkey);
 
             try
@@ -342,11 +342,14 @@ namespace BriveVan.Objetos
             myOuqu_Fkey = dsQry.Tables[0].Rows[0]["osin_ouqu_fkey"].ToString();
             myData_Emissao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["osin_regi_date"]);
             myData_Abertura = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["osin_data_hora_abertura"]);
-            // A NULL closing date leaves the current value in place, which is MinValue on a fresh
-            // object.
+            // A NULL closing date resets the field to MinValue, the marker for "not closed".
             if (dsQry.Tables[0].Rows[0]["osin_data_hora_fechamento"] != DBNull.Value)
             {
                 myData_Fechamento = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["osin_data_hora_fechamento"]);
+            }
+            else
+            {
+                myData_Fechamento = DateTime.MinValue;
             }
             myDescricao_Problema = dsQry.Tables[0].Rows[0]["osin_descricao_problema"].ToString();
             myAcao_Tomada = dsQry.Tables[0].Rows[0]["osin_acao_tomada"].ToString();
