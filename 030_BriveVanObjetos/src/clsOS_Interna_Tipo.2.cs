@@ -61,9 +61,7 @@ namespace BriveVan.Objetos
             else
             {
                 objSP = new Stored_Procedure("sp_clsOS_Interna_Tipo_Salvar_Atualizar");
-                // On update the key is typed UniqueIdentifier, but Carregar sends it as Char. The
-                // string must therefore parse as a GUID here.
-                objSP.Adicionar_Parametro("@tosi_pkey", SqlDbType.UniqueIdentifier, myID);
+                objSP.Adicionar_Parametro("@tosi_pkey", SqlDbType.Char, myID);
             }
             objSP.Adicionar_Parametro("@tosi_code", SqlDbType.VarChar, myCodigo);
             objSP.Adicionar_Parametro("@tosi_desc", SqlDbType.VarChar, myNome);

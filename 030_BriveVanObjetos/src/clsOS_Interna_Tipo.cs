@@ -57,7 +57,7 @@ namespace BriveVan.Objetos
             else
             {
                 sp = new Stored_Procedure("sp_clsOS_Interna_Tipo_Salvar_Atualizar");
-                sp.Adicionar_Parametro("@tosi_pkey", SqlDbType.UniqueIdentifier, myID);
+                sp.Adicionar_Parametro("@tosi_pkey", SqlDbType.Char, myID);
             }
 
             sp.Adicionar_Parametro("@tosi_code", SqlDbType.VarChar, this.myCodigo);

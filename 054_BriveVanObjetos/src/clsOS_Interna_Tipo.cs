@@ -74,7 +74,7 @@ namespace BriveVan.Objetos
             else
             {
                 objStored_Procedure = new Stored_Procedure("sp_clsOS_Interna_Tipo_Salvar_Atualizar");
-                objStored_Procedure.Adicionar_Parametro("@tosi_pkey", System.Data.SqlDbType.UniqueIdentifier, myID, false);
+                objStored_Procedure.Adicionar_Parametro("@tosi_pkey", System.Data.SqlDbType.Char, myID, false);
             }
 
             //adicionar parametros
