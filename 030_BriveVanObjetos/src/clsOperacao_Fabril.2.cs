@@ -269,9 +269,9 @@ namespace BriveVan.Objetos
             Inativo = Convert.ToBoolean(briridor["oper_inativo"]);
             Nome = briridor["oper_desc"].ToString();
             Classificacao = briridor["oper_classification"].ToString();
-            // Loading clears the parent link and any cached parent object, so Operacao_Pai returns
-            // null after a load.
-            myOper_parent_id = int.MinValue;
+            // Loading reads the parent link from the row and clears any cached parent object, so
+            // Operacao_Pai reloads the parent on its next read.
+            myOper_parent_id = briridor["oper_parent_id"] == DBNull.Value ? int.MinValue : Convert.ToInt32(briridor["oper_parent_id"]);
             myOperacao_Pai = null;
             Observacoes = briridor["oper_memo"].ToString();
             Coletor_Uso_Interrupcao_Apontamento = Convert.ToBoolean(briridor["oper_coletor"]);
@@ -344,7 +344,7 @@ namespace BriveVan.Objetos
             Stored_Procedure conSQL = new Stored_Procedure("sp_clsOperacao_Fabril_Excluir_Acesso_Grupo");
             conSQL.Adicionar_Parametro("@passphrase", SqlDbType.VarChar, ID.ToString());
             conSQL.Adicionar_Parametro("@cgrp_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(objGrupo.ID));
-            conSQL.Adicionar_Parametro("@sqlqr_id", SqlDbType.Int, ID);
+            conSQL.Adicionar_Parametro("@oper_id", SqlDbType.Int, ID);
             myConexao.Executar_Stored_Procedure(conSQL);
         }
 
