@@ -319,9 +319,9 @@ namespace BriveVan.Objetos
             this.Inativo = Convert.ToBoolean(dr["oper_inativo"]);
             this.Nome = dr["oper_desc"].ToString();
             this.Classificacao = dr["oper_classification"].ToString();
-            // The parent is reset here and not read from the row, so after a load Operacao_Pai
-            // returns null until it is assigned again.
-            this.myOper_parent_id = int.MinValue;
+            // The parent id is read from the row, and a NULL column means no parent. The cached
+            // parent is cleared so Operacao_Pai loads it again when read.
+            this.myOper_parent_id = dr["oper_parent_id"] == DBNull.Value ? int.MinValue : Convert.ToInt32(dr["oper_parent_id"]);
             this.myOperacao_Pai = null;
             this.Observacoes = dr["oper_memo"].ToString();
             this.Coletor_Uso_Interrupcao_Apontamento = Convert.ToBoolean(dr["oper_coletor"]);
@@ -408,7 +408,7 @@ namespace BriveVan.Objetos
 
             sp.Adicionar_Parametro("@passphrase", SqlDbType.VarChar, ID.ToString(), false);
             sp.Adicionar_Parametro("@cgrp_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(objGrupo.ID), false);
-            sp.Adicionar_Parametro("@sqlqr_id", SqlDbType.Int, this.ID, false);
+            sp.Adicionar_Parametro("@oper_id", SqlDbType.Int, this.ID, false);
 
             myConexao.Executar_Stored_Procedure(sp);
         }
