@@ -82,10 +82,9 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Segunda = value;
-                // Assigning null clears the key as well. The key then becomes null rather than
-                // empty, so the getter's string.Empty check passes and a load would be attempted
-                // with a null ID.
-                myTcpr_seg_turn_fkey = myTurno_Segunda?.ID;
+                // Assigning null clears the key as well. The key then becomes empty, so the getter
+                // treats it as "no shift".
+                myTcpr_seg_turn_fkey = myTurno_Segunda?.ID ?? string.Empty;
             }
         } 
         private string myTcpr_seg_turn_fkey = string.Empty;
@@ -115,7 +114,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Terca = value;
-                myTcpr_ter_turn_fkey = myTurno_Terca?.ID;
+                myTcpr_ter_turn_fkey = myTurno_Terca?.ID ?? string.Empty;
             }
         } 
         private string myTcpr_ter_turn_fkey = string.Empty;
@@ -145,7 +144,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Quarta = value;
-                myTcpr_qua_turn_fkey = myTurno_Quarta?.ID;
+                myTcpr_qua_turn_fkey = myTurno_Quarta?.ID ?? string.Empty;
             }
         }
         private string myTcpr_qua_turn_fkey = string.Empty;
@@ -175,7 +174,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Quinta = value;
-                myTcpr_qui_turn_fkey = myTurno_Quinta?.ID;
+                myTcpr_qui_turn_fkey = myTurno_Quinta?.ID ?? string.Empty;
             }
         } 
         private string myTcpr_qui_turn_fkey = string.Empty;
@@ -205,7 +204,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Sexta = value;
-                myTcpr_sex_turn_fkey = myTurno_Sexta?.ID;
+                myTcpr_sex_turn_fkey = myTurno_Sexta?.ID ?? string.Empty;
             }
         } 
         private string myTcpr_sex_turn_fkey = string.Empty;
@@ -235,7 +234,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Sabado = value;
-                myTcpr_sab_turn_fkey = myTurno_Sabado?.ID;
+                myTcpr_sab_turn_fkey = myTurno_Sabado?.ID ?? string.Empty;
             }
         } 
         private string myTcpr_sab_turn_fkey = string.Empty;
@@ -265,7 +264,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTurno_Domingo = value;
-                myTcpr_dom_turn_fkey = myTurno_Domingo?.ID;
+                myTcpr_dom_turn_fkey = myTurno_Domingo?.ID ?? string.Empty;
             }
         }
         private string myTcpr_dom_turn_fkey = string.Empty;
@@ -304,43 +303,42 @@ namespace BriveVan.Objetos
             SP.Adicionar_Parametro("@tcpr_chave_coletor", SqlDbType.Char, Chave_Coletor, false);
             SP.Adicionar_Parametro("@tcpr_inativo", SqlDbType.Bit, Inativo, false);
             SP.Adicionar_Parametro("@tcpr_valor_hora", SqlDbType.Decimal, Valor_Hora, false);
-            // Only shifts that are already in memory are sent. A key read by Carregar but never
-            // resolved through the Turno_ getter leaves the field null, and that day is saved as
-            // DBNull. Read each shift property before Salvar to keep its stored value.
+            // Shifts in memory send their own ID. A key read by Carregar but never resolved
+            // through the Turno_ getter is sent as stored, and an empty key is saved as DBNull.
             if (myTurno_Segunda != null)
                 SP.Adicionar_Parametro("@tcpr_seg_turn_fkey", SqlDbType.Char, myTurno_Segunda.ID, false);
             else
-                SP.Adicionar_Parametro("@tcpr_seg_turn_fkey", SqlDbType.Char, DBNull.Value, false);
+                SP.Adicionar_Parametro("@tcpr_seg_turn_fkey", SqlDbType.Char, string.IsNullOrEmpty(myTcpr_seg_turn_fkey) ? (object)DBNull.Value : myTcpr_seg_turn_fkey, false);
 
             if (myTurno_Terca != null)
                 SP.Adicionar_Parametro("@tcpr_ter_turn_fkey", SqlDbType.Char, myTurno_Terca.ID, false);
             else
-                SP.Adicionar_Parametro("@tcpr_ter_turn_fkey", SqlDbType.Char, DBNull.Value, false);
+                SP.Adicionar_Parametro("@tcpr_ter_turn_fkey", SqlDbType.Char, string.IsNullOrEmpty(myTcpr_ter_turn_fkey) ? (object)DBNull.Value : myTcpr_ter_turn_fkey, false);
 
             if (myTurno_Quarta != null)
                 SP.Adicionar_Parametro("@tcpr_qua_turn_fkey", SqlDbType.Char, myTurno_Quarta.ID, false);
             else
-                SP.Adicionar_Parametro("@tcpr_qua_turn_fkey", SqlDbType.Char, DBNull.Value, false);
+                SP.Adicionar_Parametro("@tcpr_qua_turn_fkey", SqlDbType.Char, string.IsNullOrEmpty(myTcpr_qua_turn_fkey) ? (object)DBNull.Value : myTcpr_qua_turn_fkey, false);
 
             if (myTurno_Quinta != null)
                 SP.Adicionar_Parametro("@tcpr_qui_turn_fkey", SqlDbType.Char, myTurno_Quinta.ID, false);
             else
-                SP.Adicionar_Parametro("@tcpr_qui_turn_fkey", SqlDbType.Char, DBNull.Value, false);
+                SP.Adicionar_Parametro("@tcpr_qui_turn_fkey", SqlDbType.Char, string.IsNullOrEmpty(myTcpr_qui_turn_fkey) ? (object)DBNull.Value : myTcpr_qui_turn_fkey, false);
 
             if (myTurno_Sexta != null)
                 SP.Adicionar_Parametro("@tcpr_sex_turn_fkey", SqlDbType.Char, myTurno_Sexta.ID, false);
             else
-                SP.Adicionar_Parametro("@tcpr_sex_turn_fkey", SqlDbType.Char, DBNull.Value, false);
+                SP.Adicionar_Parametro("@tcpr_sex_turn_fkey", SqlDbType.Char, string.IsNullOrEmpty(myTcpr_sex_turn_fkey) ? (object)DBNull.Value : myTcpr_sex_turn_fkey, false);
 
             if (myTurno_Sabado != null)
                 SP.Adicionar_Parametro("@tcpr_sab_turn_fkey", SqlDbType.Char, myTurno_Sabado.ID, false);
             else
-                SP.Adicionar_Parametro("@tcpr_sab_turn_fkey", SqlDbType.Char, DBNull.Value, false);
+                SP.Adicionar_Parametro("@tcpr_sab_turn_fkey", SqlDbType.Char, string.IsNullOrEmpty(myTcpr_sab_turn_fkey) ? (object)DBNull.Value : myTcpr_sab_turn_fkey, false);
 
             if (myTurno_Domingo != null)
                 SP.Adicionar_Parametro("@tcpr_dom_turn_fkey", SqlDbType.Char, myTurno_Domingo.ID, false);
             else
-                SP.Adicionar_Parametro("@tcpr_dom_turn_fkey", SqlDbType.Char, DBNull.Value, false);
+                SP.Adicionar_Parametro("@tcpr_dom_turn_fkey", SqlDbType.Char, string.IsNullOrEmpty(myTcpr_dom_turn_fkey) ? (object)DBNull.Value : myTcpr_dom_turn_fkey, false);
 
             try
             {

@@ -87,7 +87,7 @@ namespace BriveVan.Objetos
 			set
 			{
 				myTurno_Segunda = value;
-				myTcpr_seg_turn_fkey = myTurno_Segunda?.ID;
+				myTcpr_seg_turn_fkey = myTurno_Segunda?.ID ?? string.Empty;
 			}
 		}
 		private clsTurno myTurno_Terca = null;
@@ -118,7 +118,7 @@ namespace BriveVan.Objetos
 			set
 			{
 				myTurno_Terca = value;
-				myTcpr_ter_turn_fkey = myTurno_Terca?.ID;
+				myTcpr_ter_turn_fkey = myTurno_Terca?.ID ?? string.Empty;
 			}
 		}
 		private clsTurno myTurno_Quarta = null;
@@ -149,7 +149,7 @@ namespace BriveVan.Objetos
 			set
 			{
 				myTurno_Quarta = value;
-				myTcpr_qua_turn_fkey = myTurno_Quarta?.ID;
+				myTcpr_qua_turn_fkey = myTurno_Quarta?.ID ?? string.Empty;
 			}
 		}
 		private clsTurno myTurno_Quinta = null;
@@ -180,7 +180,7 @@ namespace BriveVan.Objetos
 			set
 			{
 				myTurno_Quinta = value;
-				myTcpr_qui_turn_fkey = myTurno_Quinta?.ID;
+				myTcpr_qui_turn_fkey = myTurno_Quinta?.ID ?? string.Empty;
 			}
 		}
 		private clsTurno myTurno_Sexta = null;
@@ -211,7 +211,7 @@ namespace BriveVan.Objetos
 			set
 			{
 				myTurno_Sexta = value;
-				myTcpr_sex_turn_fkey = myTurno_Sexta?.ID;
+				myTcpr_sex_turn_fkey = myTurno_Sexta?.ID ?? string.Empty;
 			}
 		}
 		private clsTurno myTurno_Sabado = null;
@@ -242,7 +242,7 @@ namespace BriveVan.Objetos
 			set
 			{
 				myTurno_Sabado = value;
-				myTcpr_sab_turn_fkey = myTurno_Sabado?.ID;
+				myTcpr_sab_turn_fkey = myTurno_Sabado?.ID ?? string.Empty;
 			}
 		}
 		private clsTurno myTurno_Domingo = null;
@@ -273,7 +273,7 @@ namespace BriveVan.Objetos
 			set
 			{
 				myTurno_Domingo = value;
-				myTcpr_dom_turn_fkey = myTurno_Domingo?.ID;
+				myTcpr_dom_turn_fkey = myTurno_Domingo?.ID ?? string.Empty;
 			}
 		}
 		public clsOperadores(clsSessao objSessao) : base(objSessao)
@@ -312,36 +312,36 @@ namespace BriveVan.Objetos
 			// The double is passed as Decimal, so the value goes through the provider's
 			// double-to-decimal conversion.
 			objSP.Adicionar_Parametro("@tcpr_valor_hora", SqlDbType.Decimal, Valor_Hora, false);
-			// Parameters are built from the cached shift objects, not from the key fields. A day
-			// with no shift object held goes as DBNull.
+			// A cached shift object sends its own ID. Otherwise the key field is sent as loaded, and
+			// an empty key goes as DBNull.
 			if (myTurno_Segunda != null)
 				objSP.Adicionar_Parametro("@tcpr_seg_turn_fkey", SqlDbType.Char, myTurno_Segunda.ID, false);
 			else
-				objSP.Adicionar_Parametro("@tcpr_seg_turn_fkey", SqlDbType.Char, DBNull.Value, false);
+				objSP.Adicionar_Parametro("@tcpr_seg_turn_fkey", SqlDbType.Char, string.IsNullOrEmpty(myTcpr_seg_turn_fkey) ? (object)DBNull.Value : myTcpr_seg_turn_fkey, false);
 			if (myTurno_Terca != null)
 				objSP.Adicionar_Parametro("@tcpr_ter_turn_fkey", SqlDbType.Char, myTurno_Terca.ID, false);
 			else
-				objSP.Adicionar_Parametro("@tcpr_ter_turn_fkey", SqlDbType.Char, DBNull.Value, false);
+				objSP.Adicionar_Parametro("@tcpr_ter_turn_fkey", SqlDbType.Char, string.IsNullOrEmpty(myTcpr_ter_turn_fkey) ? (object)DBNull.Value : myTcpr_ter_turn_fkey, false);
 			if (myTurno_Quarta != null)
 				objSP.Adicionar_Parametro("@tcpr_qua_turn_fkey", SqlDbType.Char, myTurno_Quarta.ID, false);
 			else
-				objSP.Adicionar_Parametro("@tcpr_qua_turn_fkey", SqlDbType.Char, DBNull.Value, false);
+				objSP.Adicionar_Parametro("@tcpr_qua_turn_fkey", SqlDbType.Char, string.IsNullOrEmpty(myTcpr_qua_turn_fkey) ? (object)DBNull.Value : myTcpr_qua_turn_fkey, false);
 			if (myTurno_Quinta != null)
 				objSP.Adicionar_Parametro("@tcpr_qui_turn_fkey", SqlDbType.Char, myTurno_Quinta.ID, false);
 			else
-				objSP.Adicionar_Parametro("@tcpr_qui_turn_fkey", SqlDbType.Char, DBNull.Value, false);
+				objSP.Adicionar_Parametro("@tcpr_qui_turn_fkey", SqlDbType.Char, string.IsNullOrEmpty(myTcpr_qui_turn_fkey) ? (object)DBNull.Value : myTcpr_qui_turn_fkey, false);
 			if (myTurno_Sexta != null)
 				objSP.Adicionar_Parametro("@tcpr_sex_turn_fkey", SqlDbType.Char, myTurno_Sexta.ID, false);
 			else
-				objSP.Adicionar_Parametro("@tcpr_sex_turn_fkey", SqlDbType.Char, DBNull.Value, false);
+				objSP.Adicionar_Parametro("@tcpr_sex_turn_fkey", SqlDbType.Char, string.IsNullOrEmpty(myTcpr_sex_turn_fkey) ? (object)DBNull.Value : myTcpr_sex_turn_fkey, false);
 			if (myTurno_Sabado != null)
 				objSP.Adicionar_Parametro("@tcpr_sab_turn_fkey", SqlDbType.Char, myTurno_Sabado.ID, false);
 			else
-				objSP.Adicionar_Parametro("@tcpr_sab_turn_fkey", SqlDbType.Char, DBNull.Value, false);
+				objSP.Adicionar_Parametro("@tcpr_sab_turn_fkey", SqlDbType.Char, string.IsNullOrEmpty(myTcpr_sab_turn_fkey) ? (object)DBNull.Value : myTcpr_sab_turn_fkey, false);
 			if (myTurno_Domingo != null)
 				objSP.Adicionar_Parametro("@tcpr_dom_turn_fkey", SqlDbType.Char, myTurno_Domingo.ID, false);
 			else
-				objSP.Adicionar_Parametro("@tcpr_dom_turn_fkey", SqlDbType.Char, DBNull.Value, false);
+				objSP.Adicionar_Parametro("@tcpr_dom_turn_fkey", SqlDbType.Char, string.IsNullOrEmpty(myTcpr_dom_turn_fkey) ? (object)DBNull.Value : myTcpr_dom_turn_fkey, false);
 
 			try
 			{
