@@ -128,7 +128,7 @@ namespace BriveVan.Objetos
 				myTurno_Segunda = value;
 
 				// Assigning null clears the stored key along with the cached shift.
-				myTcpr_seg_turn_fkey = myTurno_Segunda?.ID;
+				myTcpr_seg_turn_fkey = myTurno_Segunda?.ID ?? string.Empty;
 			}
 		}
 
@@ -164,7 +164,7 @@ namespace BriveVan.Objetos
 			{
 				myTurno_Terca = value;
 
-				myTcpr_ter_turn_fkey = myTurno_Terca?.ID;
+				myTcpr_ter_turn_fkey = myTurno_Terca?.ID ?? string.Empty;
 			}
 		}
 
@@ -200,7 +200,7 @@ namespace BriveVan.Objetos
 			{
 				myTurno_Quarta = value;
 
-				myTcpr_qua_turn_fkey = myTurno_Quarta?.ID;
+				myTcpr_qua_turn_fkey = myTurno_Quarta?.ID ?? string.Empty;
 			}
 		}
 
@@ -236,7 +236,7 @@ namespace BriveVan.Objetos
 			{
 				myTurno_Quinta = value;
 
-				myTcpr_qui_turn_fkey = myTurno_Quinta?.ID;
+				myTcpr_qui_turn_fkey = myTurno_Quinta?.ID ?? string.Empty;
 			}
 		}
 
@@ -272,7 +272,7 @@ namespace BriveVan.Objetos
 			{
 				myTurno_Sexta = value;
 
-				myTcpr_sex_turn_fkey = myTurno_Sexta?.ID;
+				myTcpr_sex_turn_fkey = myTurno_Sexta?.ID ?? string.Empty;
 			}
 		}
 
@@ -308,7 +308,7 @@ namespace BriveVan.Objetos
 			{
 				myTurno_Sabado = value;
 
-				myTcpr_sab_turn_fkey = myTurno_Sabado?.ID;
+				myTcpr_sab_turn_fkey = myTurno_Sabado?.ID ?? string.Empty;
 			}
 		}
 
@@ -344,7 +344,7 @@ namespace BriveVan.Objetos
 			{
 				myTurno_Domingo = value;
 
-				myTcpr_dom_turn_fkey = myTurno_Domingo?.ID;
+				myTcpr_dom_turn_fkey = myTurno_Domingo?.ID ?? string.Empty;
 			}
 		}
 
@@ -374,65 +374,65 @@ namespace BriveVan.Objetos
 			objSP.Adicionar_Parametro("@tcpr_inativo", System.Data.SqlDbType.Bit, Inativo, false);
 			objSP.Adicionar_Parametro("@tcpr_valor_hora", System.Data.SqlDbType.Decimal, Valor_Hora, false);
 
-			// Each day sends the ID of the shift object held in memory, or DBNull when none is
-			// held. The stored key fields are not sent.
-			if (myTurno_Segunda != null)
+			// Each day sends its stored shift key, which the setters keep in step with the shift
+			// object, or DBNull when the key is empty.
+			if (!String.IsNullOrEmpty(myTcpr_seg_turn_fkey))
 			{
-				objSP.Adicionar_Parametro("@tcpr_seg_turn_fkey", System.Data.SqlDbType.Char, myTurno_Segunda.ID, false);
+				objSP.Adicionar_Parametro("@tcpr_seg_turn_fkey", System.Data.SqlDbType.Char, myTcpr_seg_turn_fkey, false);
 			}
 			else
 			{
 				objSP.Adicionar_Parametro("@tcpr_seg_turn_fkey", System.Data.SqlDbType.Char, DBNull.Value, false);
 			}
 
-			if (myTurno_Terca != null)
+			if (!String.IsNullOrEmpty(myTcpr_ter_turn_fkey))
 			{
-				objSP.Adicionar_Parametro("@tcpr_ter_turn_fkey", System.Data.SqlDbType.Char, myTurno_Terca.ID, false);
+				objSP.Adicionar_Parametro("@tcpr_ter_turn_fkey", System.Data.SqlDbType.Char, myTcpr_ter_turn_fkey, false);
 			}
 			else
 			{
 				objSP.Adicionar_Parametro("@tcpr_ter_turn_fkey", System.Data.SqlDbType.Char, DBNull.Value, false);
 			}
 
-			if (myTurno_Quarta != null)
+			if (!String.IsNullOrEmpty(myTcpr_qua_turn_fkey))
 			{
-				objSP.Adicionar_Parametro("@tcpr_qua_turn_fkey", System.Data.SqlDbType.Char, myTurno_Quarta.ID, false);
+				objSP.Adicionar_Parametro("@tcpr_qua_turn_fkey", System.Data.SqlDbType.Char, myTcpr_qua_turn_fkey, false);
 			}
 			else
 			{
 				objSP.Adicionar_Parametro("@tcpr_qua_turn_fkey", System.Data.SqlDbType.Char, DBNull.Value, false);
 			}
 
-			if (myTurno_Quinta != null)
+			if (!String.IsNullOrEmpty(myTcpr_qui_turn_fkey))
 			{
-				objSP.Adicionar_Parametro("@tcpr_qui_turn_fkey", System.Data.SqlDbType.Char, myTurno_Quinta.ID, false);
+				objSP.Adicionar_Parametro("@tcpr_qui_turn_fkey", System.Data.SqlDbType.Char, myTcpr_qui_turn_fkey, false);
 			}
 			else
 			{
 				objSP.Adicionar_Parametro("@tcpr_qui_turn_fkey", System.Data.SqlDbType.Char, DBNull.Value, false);
 			}
 
-			if (myTurno_Sexta != null)
+			if (!String.IsNullOrEmpty(myTcpr_sex_turn_fkey))
 			{
-				objSP.Adicionar_Parametro("@tcpr_sex_turn_fkey", System.Data.SqlDbType.Char, myTurno_Sexta.ID, false);
+				objSP.Adicionar_Parametro("@tcpr_sex_turn_fkey", System.Data.SqlDbType.Char, myTcpr_sex_turn_fkey, false);
 			}
 			else
 			{
 				objSP.Adicionar_Parametro("@tcpr_sex_turn_fkey", System.Data.SqlDbType.Char, DBNull.Value, false);
 			}
 
-			if (myTurno_Sabado != null)
+			if (!String.IsNullOrEmpty(myTcpr_sab_turn_fkey))
 			{
-				objSP.Adicionar_Parametro("@tcpr_sab_turn_fkey", System.Data.SqlDbType.Char, myTurno_Sabado.ID, false);
+				objSP.Adicionar_Parametro("@tcpr_sab_turn_fkey", System.Data.SqlDbType.Char, myTcpr_sab_turn_fkey, false);
 			}
 			else
 			{
 				objSP.Adicionar_Parametro("@tcpr_sab_turn_fkey", System.Data.SqlDbType.Char, DBNull.Value, false);
 			}
 
-			if (myTurno_Domingo != null)
+			if (!String.IsNullOrEmpty(myTcpr_dom_turn_fkey))
 			{
-				objSP.Adicionar_Parametro("@tcpr_dom_turn_fkey", System.Data.SqlDbType.Char, myTurno_Domingo.ID, false);
+				objSP.Adicionar_Parametro("@tcpr_dom_turn_fkey", System.Data.SqlDbType.Char, myTcpr_dom_turn_fkey, false);
 			}
 			else
 			{
