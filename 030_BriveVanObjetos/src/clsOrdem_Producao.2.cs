@@ -43,9 +43,9 @@ namespace BriveVan.Objetos
             set
             {
                 myPedido_Venda_Vinculado = value;
-                // Assigning null sets the key to null, not string.Empty, so the getter's !=
-                // string.Empty check then passes.
-                myPodp_selo_fkey = myPedido_Venda_Vinculado?.Pkey;
+                // Assigning null sets the key to string.Empty, so the getter's !=
+                // string.Empty check then fails and nothing is loaded.
+                myPodp_selo_fkey = myPedido_Venda_Vinculado?.Pkey ?? string.Empty;
             }
         }
 
@@ -858,7 +858,7 @@ namespace BriveVan.Objetos
             {
                 // The transaction opened here stays open after a successful execute and spans
                 // classification, structure registration and reservation. It is committed only at
-                // the end, so a failure in those later steps leaves it uncommitted.
+                // the end, and a failure in those later steps rolls it back.
                 myConexao.Transacao_Begin();
                 myConexao.Executar_Stored_Procedure(myRotina);
             }
@@ -870,6 +870,8 @@ namespace BriveVan.Objetos
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(err);
             }
 
+            try
+            {
             // An empty Pkey here means the insert path ran. The new ID comes from the procedure's
             // return value, and Pkey is reloaded from it.
             if (string.IsNullOrWhiteSpace(Pkey))
@@ -902,6 +904,12 @@ namespace BriveVan.Objetos
                 {
                     Ajustar_Empenho();
                 }
+            }
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
             }
 
             myConexao.Transacao_Commit(false);
@@ -1389,7 +1397,7 @@ namespace BriveVan.Objetos
         /// <param name="bCascata_Integral">Cascata gera ordens com base apenas na estrutura do produto ODR.</param>
         public void Registrar_Estrutura(bool bForcar_Cascata = false, bool bCascata_Integral = false)
         {
-            _Adicionar_Itens_Recursivo(this, myProduto, string.Empty, Quantidade, 1, bForcar_Cascata, bCascata_Integral);
+            _Adicionar_Itens_Recursivo(this, Produto, string.Empty, Quantidade, 1, bForcar_Cascata, bCascata_Integral);
             Ajustar_Empenho();
         }
 
@@ -1704,15 +1712,15 @@ namespace BriveVan.Objetos
             // Pegando os itens da ordem.
             myRotina.Adicionar_Parametro("@pror_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(Pkey));
             myConexao.Carregar_Stored_Procedure(myRotina, CALTARIX.ConexaoSqlClient.eTipo_Retorno_SP.Retorna_DataSet);
-            // All four costs are read from the pror_apuracao_custo_medio_retroativo column.
+            // Each cost is read from its own pror_apuracao_* column.
             Apuracao_Custo_Medio_Retroativo =
                 Convert.ToDecimal(myRotina.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_medio_retroativo"]);
             Apuracao_Custo_Medio_Atual =
-                Convert.ToDecimal(myRotina.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_medio_retroativo"]);
+                Convert.ToDecimal(myRotina.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_medio_atual"]);
             Apuracao_Custo_Reposicao_Atual =
-                Convert.ToDecimal(myRotina.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_medio_retroativo"]);
+                Convert.ToDecimal(myRotina.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_reposicao_atual"]);
             Apuracao_Custo_Ultima_Entrada =
-                Convert.ToDecimal(myRotina.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_medio_retroativo"]);
+                Convert.ToDecimal(myRotina.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_ultima_entrada"]);
             #endregion
         }
 
