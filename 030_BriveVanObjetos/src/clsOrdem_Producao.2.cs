@@ -742,11 +742,12 @@ namespace BriveVan.Objetos
         public void Salvar(bool bEmpenhar_Estrutura = true, bool bForcar_Cascata = false, bool bCascata_Integral = false)
         {
             CALTARIX.Stored_Procedure myRotina;
+            bool bInserir = string.IsNullOrWhiteSpace(Pkey) && ID == Int32.MinValue;
 
             #region Criar SP
             // An order counts as new only when both Pkey and ID are unset. Anything else goes to
             // the update procedure.
-            if (string.IsNullOrWhiteSpace(Pkey) && ID == Int32.MinValue)
+            if (bInserir)
             {
                 myRotina = new CALTARIX.Stored_Procedure("sp_clsOrdem_Producao_Salvar_Inserir");
                 myRotina.Adicionar_Parametro_Retorno("@chave", System.Data.SqlDbType.Int);
@@ -872,9 +873,9 @@ namespace BriveVan.Objetos
 
             try
             {
-            // An empty Pkey here means the insert path ran. The new ID comes from the procedure's
+            // bInserir means the insert path ran. The new ID comes from the procedure's
             // return value, and Pkey is reloaded from it.
-            if (string.IsNullOrWhiteSpace(Pkey))
+            if (bInserir)
             {
                 ID = Convert.ToInt32(myRotina.Retorno_Valor);
 
@@ -996,6 +997,7 @@ namespace BriveVan.Objetos
 
             Data_Criacao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pror_data_criacao"]);
 
+            myProduto = null;
             myPror_prod_fkey = dsQry.Tables[0].Rows[0]["pror_prod_fkey"].ToString();
 
             Quantidade = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["pror_qty"]);
@@ -1157,7 +1159,7 @@ namespace BriveVan.Objetos
             // order's own ID. At the top level the item list is therefore read by order ID rather
             // than by product structure; nested calls fall back to the product path because they
             // omit the ID.
-            _Adicionar_Itens_Recursivo(this, myProduto, string.Empty, Quantidade, 1, true, bCascata_Integral, ID);
+            _Adicionar_Itens_Recursivo(this, Produto, string.Empty, Quantidade, 1, true, bCascata_Integral, ID);
         }
 
         /// <summary>
@@ -1510,6 +1512,8 @@ namespace BriveVan.Objetos
 
                 #region Criar SP
                 CALTARIX.Stored_Procedure myRotina;
+                try
+                {
                 myRotina = new CALTARIX.Stored_Procedure("sp_clsOrdem_Producao_Item_Levantar_Pendencia");
                 myRotina.Adicionar_Parametro("@pror_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(Pkey));
 
@@ -1552,6 +1556,12 @@ namespace BriveVan.Objetos
 
                     if (dEmpenhar_Almx_WIP > 0)
                         objEstoque.Empenhar(Almx_WIP, objOpItem.Produto, dEmpenhar_Almx_WIP, objOpItem);
+                }
+                }
+                catch
+                {
+                    myConexao.Transacao_Rollback();
+                    throw;
                 }
 
                 // Committing before the follow-up procedure means the derived-order adjustment and

@@ -67,7 +67,7 @@ namespace BriveVan.Objetos
             set
             {
                 myPedido_Venda_Vinculado = value;
-                myPodp_selo_fkey = myPedido_Venda_Vinculado?.Pkey;
+                myPodp_selo_fkey = myPedido_Venda_Vinculado?.Pkey ?? string.Empty;
             }
         }
 
@@ -633,6 +633,7 @@ namespace BriveVan.Objetos
 		public void Salvar(bool bEmpenhar_Estrutura = true, bool bForcar_Cascata = false, bool bCascata_Integral = false, bool bInibir_Cascata_Automatica = false)
 		{
 			Stored_Procedure objSP;
+			bool bInserir = string.IsNullOrWhiteSpace(Pkey) && ID == int.MinValue;
 
 			if (string.IsNullOrWhiteSpace(Pkey)
 				&& ID == int.MinValue)
@@ -910,8 +911,9 @@ namespace BriveVan.Objetos
 			try
 			{
 				// The transaction opened here stays open until Transacao_Commit at the end, so
-				// numbering, classification and structure registration below run inside it. Only a
-				// failure of the save procedure itself is rolled back in this catch.
+				// numbering, classification and structure registration below run inside it. A
+				// failure of the save procedure itself is rolled back in this catch; later steps
+				// are rolled back by the catch around them.
 				myConexao.Transacao_Begin();
 
 				myConexao.Executar_Stored_Procedure(objSP);
@@ -922,9 +924,11 @@ namespace BriveVan.Objetos
 				throw Erros.Traduzir_Erro(ex);
 			}
 
-			// A blank Pkey at this point can only mean the insert branch ran, since updates
-			// require a Pkey or an ID.
-			if (string.IsNullOrWhiteSpace(Pkey))
+			try
+			{
+			// Whether the insert branch ran is taken from the keys as they were before the save
+			// procedure ran.
+			if (bInserir)
 			{
 				// The insert procedure returns only the integer ID; the GUID Pkey is read back
 				// separately. The Pkey is needed for numbering, classification and item
@@ -969,6 +973,12 @@ namespace BriveVan.Objetos
 			}
 
 			myConexao.Transacao_Commit();
+			}
+			catch
+			{
+				myConexao.Transacao_Rollback();
+				throw;
+			}
 		}
 
 		/// <summary>
@@ -1037,6 +1047,7 @@ namespace BriveVan.Objetos
 			Data_Final = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pror_prev_date"]);
 			Data_Criacao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pror_data_criacao"]);
 
+			myProduto = null;
 			myPror_prod_fkey = dsQry.Tables[0].Rows[0]["pror_prod_fkey"].ToString();
 			
 			Quantidade = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["pror_qty"]);
@@ -1179,7 +1190,7 @@ namespace BriveVan.Objetos
 		/// </summary>
 		public void Gerar_Cascata(bool bCascata_Integral)
 		{
-			_Adicionar_Itens_Recursivo(this, myProduto, string.Empty, Quantidade, 1, true, bCascata_Integral, ID);
+			_Adicionar_Itens_Recursivo(this, Produto, string.Empty, Quantidade, 1, true, bCascata_Integral, ID);
 		}
 
         private string _AZ_Nome_Banco()
@@ -1532,7 +1543,7 @@ namespace BriveVan.Objetos
 		public void Registrar_Estrutura(bool bForcar_Cascata = false, bool bCascata_Integral = false, bool bInibir_Cascata_Automatica = false)
 		{
             //Método para adicionar itens na OP a partir da estrutura do produto
-            _Adicionar_Itens_Recursivo(this, myProduto, string.Empty, Quantidade, 1, bForcar_Cascata, bCascata_Integral, int.MinValue, bInibir_Cascata_Automatica: bInibir_Cascata_Automatica);
+            _Adicionar_Itens_Recursivo(this, Produto, string.Empty, Quantidade, 1, bForcar_Cascata, bCascata_Integral, int.MinValue, bInibir_Cascata_Automatica: bInibir_Cascata_Automatica);
 
             Ajustar_Empenho();
 		}
@@ -1667,6 +1678,9 @@ namespace BriveVan.Objetos
 
 			Stored_Procedure objSP = new Stored_Procedure("sp_clsOrdem_Producao_Item_Levantar_Pendencia");
 
+			try
+			{
+
 			objSP.Adicionar_Parametro("@pror_pkey",
 				System.Data.SqlDbType.UniqueIdentifier,
 				Guid.Parse(Pkey),
@@ -1748,6 +1762,12 @@ namespace BriveVan.Objetos
 			}
 
 			myConexao.Transacao_Commit();
+			}
+			catch
+			{
+				myConexao.Transacao_Rollback();
+				throw;
+			}
 
 			#endregion
 
@@ -1985,9 +2005,9 @@ namespace BriveVan.Objetos
 			myConexao.Carregar_Stored_Procedure(objSP, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
 
 			Apuracao_Custo_Medio_Retroativo = Convert.ToDecimal(objSP.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_medio_retroativo"]);
-			Apuracao_Custo_Medio_Atual = Convert.ToDecimal(objSP.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_medio_retroativo"]);
-			Apuracao_Custo_Reposicao_Atual = Convert.ToDecimal(objSP.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_medio_retroativo"]);
-			Apuracao_Custo_Ultima_Entrada = Convert.ToDecimal(objSP.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_medio_retroativo"]);
+			Apuracao_Custo_Medio_Atual = Convert.ToDecimal(objSP.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_medio_atual"]);
+			Apuracao_Custo_Reposicao_Atual = Convert.ToDecimal(objSP.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_reposicao_atual"]);
+			Apuracao_Custo_Ultima_Entrada = Convert.ToDecimal(objSP.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_ultima_entrada"]);
 
 		}
 

@@ -108,7 +108,7 @@ namespace BriveVan.Objetos
                 myPedido_Venda_Vinculado = value;
                 // Setting null leaves the key as null rather than String.Empty, so the getter's
                 // non-empty check passes and a load is attempted with a null key.
-                myPodp_selo_fkey = myPedido_Venda_Vinculado?.Pkey;
+                myPodp_selo_fkey = myPedido_Venda_Vinculado?.Pkey ?? string.Empty;
             }
         }
         public string Produto_ID
@@ -445,8 +445,9 @@ namespace BriveVan.Objetos
             // types), so these must be set through their properties beforehand or the insert
             // throws a NullReferenceException.
             Stored_Procedure objFuncao;
+            bool bInserir = String.IsNullOrWhiteSpace(Pkey) && ID == int.MinValue;
 
-            if (String.IsNullOrWhiteSpace(Pkey) && ID == int.MinValue)
+            if (bInserir)
             {
                 objFuncao = new Stored_Procedure("sp_clsOrdem_Producao_Salvar_Inserir");
                 objFuncao.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
@@ -567,12 +568,15 @@ namespace BriveVan.Objetos
             }
             catch(Exception e)
             {
+                myConexao.Transacao_Rollback();
                 throw Erros.Traduzir_Erro(e);
             }
 
-            // A blank Pkey here still means this was an insert. ID comes from the procedure's
+            try
+            {
+            // bInserir means this was an insert. ID comes from the procedure's
             // return value and Pkey is then read back by ID.
-            if (String.IsNullOrWhiteSpace(Pkey))
+            if (bInserir)
             {
                 ID = Convert.ToInt32(objFuncao.Retorno_Valor);
                 Carregar_Atributo(this,new string[]{"Pkey"});
@@ -607,6 +611,12 @@ namespace BriveVan.Objetos
             }
 
             myConexao.Transacao_Commit();
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
         #endregion
         #region Carregar
@@ -666,6 +676,7 @@ namespace BriveVan.Objetos
             Numero = dsQry.Tables[0].Rows[0]["pror_docu_numb"].ToString();
             Data_Emissao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pror_regi_date"]);
             Data_Final = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pror_prev_date"]);
+            myProduto = null;
             myPror_prod_fkey = dsQry.Tables[0].Rows[0]["pror_prod_fkey"].ToString();
             Quantidade = Convert.ToDouble(dsQry.Tables[0].Rows[0]["pror_qty"]);
             
@@ -969,6 +980,8 @@ namespace BriveVan.Objetos
 			myConexao.Transacao_Begin();
 
 			Stored_Procedure objFuncao;
+			try
+			{
 
             objFuncao = new Stored_Procedure("sp_clsOrdem_Producao_Item_Levantar_Pendencia");
             objFuncao.Adicionar_Parametro("@pror_pkey", SqlDbType.UniqueIdentifier, Guid.Parse(Pkey));
@@ -1023,6 +1036,12 @@ namespace BriveVan.Objetos
 			// This commit covers only the cancel-and-reserve loop. The romaneio adjustment and the
 			// pending-balance refresh that follow run outside it.
 			myConexao.Transacao_Commit();
+			}
+			catch
+			{
+				myConexao.Transacao_Rollback();
+				throw;
+			}
 
 			// This procedure receives no order key, so its effect is not limited to this order.
 			objFuncao = new Stored_Procedure("sp_clsOrdem_Producao_Ajustar_Empenho_Romaneio_Concluido");
@@ -1165,10 +1184,10 @@ namespace BriveVan.Objetos
             myConexao.Carregar_Stored_Procedure(objFuncao, ConexaoSqlClient.eTipo_Retorno_SP.Retorno_DataSet);
 
             Apuracao_Custo_Medio_Retroativo = Convert.ToDouble(objFuncao.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_medio_retroativo"]);
-            // All four cost totals are read from the retroactive average column.
-            Apuracao_Custo_Medio_Atual = Convert.ToDouble(objFuncao.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_medio_retroativo"]);
-            Apuracao_Custo_Reposicao_Atual = Convert.ToDouble(objFuncao.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_medio_retroativo"]);
-            Apuracao_Custo_Ultima_Entrada = Convert.ToDouble(objFuncao.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_medio_retroativo"]);
+            // Each cost total is read from its own pror_apuracao_* column.
+            Apuracao_Custo_Medio_Atual = Convert.ToDouble(objFuncao.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_medio_atual"]);
+            Apuracao_Custo_Reposicao_Atual = Convert.ToDouble(objFuncao.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_reposicao_atual"]);
+            Apuracao_Custo_Ultima_Entrada = Convert.ToDouble(objFuncao.Retorno_DataSet.Tables[0].Rows[0]["pror_apuracao_custo_ultima_entrada"]);
 
         }
         #endregion
