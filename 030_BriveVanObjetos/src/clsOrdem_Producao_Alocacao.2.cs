@@ -63,10 +63,9 @@ namespace BriveVan.Objetos
             set
             {
                 myOrdem_Producao_Item = value;
-                // Keeps the key in step with the object; assigning null clears the key to null,
-                // and the getter then never lazy-loads because null is not equal to the empty
-                // string.
-                myPrhy_poit_fkey = myOrdem_Producao_Item?.ID;
+                // Keeps the key in step with the object; assigning null clears the key to the
+                // empty string, so the getter then does not lazy-load.
+                myPrhy_poit_fkey = myOrdem_Producao_Item?.ID ?? string.Empty;
             }
         }
 
@@ -95,7 +94,7 @@ namespace BriveVan.Objetos
             set
             {
                 myProduto = value;
-                myPrhy_prod_fkey = myProduto?.Pkey;
+                myPrhy_prod_fkey = myProduto?.Pkey ?? string.Empty;
             }
         }
 

@@ -54,7 +54,7 @@ namespace BriveVan.Objetos
             {
                 myOrdem_Producao_Item = value;
                 // The key follows the assigned object, so a later reload reads the matching item.
-                myPrhy_poit_fkey = myOrdem_Producao_Item?.ID;
+                myPrhy_poit_fkey = myOrdem_Producao_Item?.ID ?? string.Empty;
             }
         }
 
@@ -89,7 +89,7 @@ namespace BriveVan.Objetos
             set
             {
                 myProduto = value;
-                myPrhy_prod_fkey = myProduto?.Pkey;
+                myPrhy_prod_fkey = myProduto?.Pkey ?? string.Empty;
             }
         }
 

@@ -54,9 +54,8 @@ namespace BriveVan.Objetos
             set
             {
                 myOrdem_Producao_Item  =  value;
-                // Setting null clears the key to null, not to empty, so the null check in the
-                // getter is skipped and the later "!= string.Empty" test would pass.
-                myPrhy_poit_fkey  =  myOrdem_Producao_Item?.ID;
+                // Setting null clears the key to empty, so the getter does not lazy-load.
+                myPrhy_poit_fkey  =  myOrdem_Producao_Item?.ID ?? string.Empty;
             }
         }
 
@@ -86,9 +85,8 @@ namespace BriveVan.Objetos
             set
             {
                 myProduto        =  value;
-                // Same rule as the item setter: a null product leaves the key null rather than
-                // empty.
-                myPrhy_prod_fkey  =  myProduto?.ID;
+                // Same rule as the item setter: a null product clears the key to empty.
+                myPrhy_prod_fkey  =  myProduto?.ID ?? string.Empty;
             }
         }
 
