@@ -112,7 +112,7 @@ namespace BriveVan.Objetos
 
             Stored_Procedure mySP = new Stored_Procedure("sp_clsOrdem_Producao_Alocacao_Conferencia_Carregar_ID");
 
-            mySP.Adicionar_Parametro("@ID", SqlDbType.VarChar, Guid.Parse(ID), false);
+            mySP.Adicionar_Parametro("@ID", SqlDbType.VarChar, ID, false);
 
             try
             {

@@ -91,10 +91,7 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
             Stored_Procedure spInsert = new Stored_Procedure("sp_clsOrdem_Producao_Alocacao_Conferencia_Carregar_ID");
-            // ID must parse as a GUID, otherwise Guid.Parse throws a FormatException before the
-            // query runs and outside the translated catch. This clashes with the Int return key
-            // stored by Inserir.
-            spInsert.Adicionar_Parametro("@ID", SqlDbType.VarChar, Guid.Parse(ID), false);
+            spInsert.Adicionar_Parametro("@ID", SqlDbType.VarChar, ID, false);
 
             try
             {
