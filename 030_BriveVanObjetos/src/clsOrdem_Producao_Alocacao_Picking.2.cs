@@ -121,6 +121,7 @@ namespace BriveVan.Objetos
             objStored_Procedure.Adicionar_Parametro("@pomhp_localizacao", SqlDbType.VarChar, Localizacao);
             objStored_Procedure.Adicionar_Parametro("@pomhp_lote", SqlDbType.VarChar, Lote);
 
+            bool bTransacao = false;
             try
             {
                 clsLote objLote = null;
@@ -137,6 +138,7 @@ namespace BriveVan.Objetos
                 // nothing half-written. The picking row, the stock transfer and the ledger link
                 // are committed together.
                 myConexao.Transacao_Begin();
+                bTransacao = true;
                 myConexao.Executar_Stored_Procedure(objStored_Procedure);
                 // ID must be set before _Transferir, which links the ledger entries to this ID.
                 ID = objStored_Procedure.Retorno_Valor.ToString();
@@ -149,14 +151,18 @@ namespace BriveVan.Objetos
                         _Transferir(Ordem_Producao_Alocacao.Ordem_Producao_Programacao.Ordem_Producao.Almoxarifado_WIP, Ordem_Producao_Alocacao.Ordem_Producao_Programacao.Ordem_Producao.Almoxarifado_MP, Quantidade * -1, objLote);
                 }
 
-                // No rollback is called in the catch block, so on failure the open transaction is
-                // left to the connection object.
+                // On failure the catch block rolls the open transaction back.
                 myConexao.Transacao_Commit(false);
+                bTransacao = false;
 
                 myCarregado = true;
             }
             catch (Exception ex)
             {
+                if (bTransacao)
+                {
+                    myConexao.Transacao_Rollback();
+                }
                 throw Erros.Traduzir_Erro(ex);
             }
         }
@@ -191,7 +197,7 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// Lot and allocation link are not read back, so Lote stays empty after Carregar.
+        /// Lot is not read back, so Lote stays empty after Carregar.
         /// </summary>
         private void _Carregar_Campos(DataSet dsQry)
         {
@@ -200,6 +206,7 @@ namespace BriveVan.Objetos
             Data = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pomhp_data"]);
             Quantidade = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["pomhp_qtde"]);
             Localizacao = dsQry.Tables[0].Rows[0]["pomhp_localizacao"].ToString();
+            myPomhp_prhy_id = dsQry.Tables[0].Rows[0]["pomhp_prhy_id"].ToString();
         }
 
         /// <summary>
@@ -248,8 +255,7 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
 
-            // Loads first so the allocation link is available; if it was never assigned,
-            // Ordem_Producao_Alocacao is null here.
+            // Loads first so the allocation link is available.
             if (!Carregado)
                 Carregar();
 
