@@ -93,6 +93,7 @@ namespace BriveVan.Objetos
             mySP.Adicionar_Parametro("@pomhp_localizacao", SqlDbType.VarChar, Localizacao, false);
             mySP.Adicionar_Parametro("@pomhp_lote", SqlDbType.VarChar, Lote, false);
 
+            bool bTransacao = false;
             try
             {
                 clsLote lote = null;
@@ -106,6 +107,7 @@ namespace BriveVan.Objetos
                     lote.Carregar();
                 }
                 myConexao.Transacao_Begin();
+                bTransacao = true;
                 myConexao.Executar_Stored_Procedure(mySP);
                 // ID must be set before _Transferir, because the ledger entries are linked to the
                 // picking through it.
@@ -133,11 +135,16 @@ namespace BriveVan.Objetos
                 // Commit comes only after the transfer, the ledger link and the commitment
                 // adjustment, so they are saved together with the picking row.
                 myConexao.Transacao_Commit(false);
+                bTransacao = false;
                 myCarregado = true;
 
             }
             catch (Exception ex)
             {
+                if (bTransacao)
+                {
+                    myConexao.Transacao_Rollback();
+                }
                 throw Erros.Traduzir_Erro(ex);
             }
         }
@@ -151,7 +158,7 @@ namespace BriveVan.Objetos
 
             Stored_Procedure mySP = new Stored_Procedure("sp_clsOrdem_Producao_Alocacao_Picking_Carregar_ID");
 
-            mySP.Adicionar_Parametro("@ID", SqlDbType.VarChar, Guid.Parse(ID), false);
+            mySP.Adicionar_Parametro("@ID", SqlDbType.VarChar, ID, false);
 
             try
             {
@@ -185,6 +192,7 @@ namespace BriveVan.Objetos
             Data = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pomhp_data"]);
             Quantidade = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["pomhp_qtde"]);
             Localizacao = dsQry.Tables[0].Rows[0]["pomhp_localizacao"].ToString();
+            myPomhp_prhy_id = dsQry.Tables[0].Rows[0]["pomhp_prhy_id"].ToString();
         }
 
         /// <summary>

@@ -68,10 +68,12 @@ namespace BriveVan.Objetos {
 			objProcedure.Adicionar_Parametro("@pomhp_qtde", SqlDbType.Decimal, Quantidade, false);
 			objProcedure.Adicionar_Parametro("@pomhp_localizacao", SqlDbType.VarChar, Localizacao, false);
 
+			bool bTransacao = false;
 			try {
 				// The insert, the transfer and the Kardex link all run between this begin and the
 				// commit below.
 				myConexao.Transacao_Begin();
+				bTransacao = true;
 				myConexao.Executar_Stored_Procedure(objProcedure);
 				// ID must be assigned before _Transferir runs, because _Transferir passes it to
 				// link the Kardex entries to this picking.
@@ -88,9 +90,11 @@ namespace BriveVan.Objetos {
 				}
 
 				myConexao.Transacao_Commit(false);
+				bTransacao = false;
 				myCarregado = true;
 			}
 			catch (Exception ex) {
+				if (bTransacao) myConexao.Transacao_Rollback();
 				throw ex.Traduzir_Erro();
 			}
 		}
@@ -99,7 +103,7 @@ namespace BriveVan.Objetos {
 			if (string.IsNullOrWhiteSpace(ID)) { throw (new CampoNaoPreenchido_Exception("ID")).Traduzir_Erro(); }
 
 			Stored_Procedure objProcedure = new Stored_Procedure("sp_clsOrdem_Producao_Alocacao_Picking_Carregar_ID");
-			objProcedure.Adicionar_Parametro("@ID", SqlDbType.VarChar, Guid.Parse(ID), false);
+			objProcedure.Adicionar_Parametro("@ID", SqlDbType.VarChar, ID, false);
 			try { myConexao.Carregar_Stored_Procedure(objProcedure, ConexaoSqlClient.eTipo_Retorno_SP.DataSet); }
 			catch (Exception ex) { throw ex.Traduzir_Erro(); }
 
@@ -121,6 +125,7 @@ namespace BriveVan.Objetos {
 			this.Data = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pomhp_data"]);
 			this.Quantidade = Convert.ToDouble(dsQry.Tables[0].Rows[0]["pomhp_qtde"]);
 			this.Localizacao = dsQry.Tables[0].Rows[0]["pomhp_localizacao"].ToString();
+			myPomhp_prhy_id = dsQry.Tables[0].Rows[0]["pomhp_prhy_id"].ToString();
 		}
 
 		/// <summary>
