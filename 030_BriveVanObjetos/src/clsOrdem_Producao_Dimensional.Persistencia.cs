@@ -3,6 +3,7 @@ namespace BriveVan.Objetos
     using System;
     using System.Collections.Generic;
     using System.Data;
+    using System.Linq;
     using CALTARIX;
     using CALTARIX.Exceptions;
 
@@ -189,7 +190,7 @@ namespace BriveVan.Objetos
                     // Reloads dimensions so the message shows the stored measurements, not any
                     // list the caller changed.
                     _Carregar_Cotas();
-                    foreach (var objCota in Cotas)
+                    foreach (var objCota in Cotas.OrderByDescending(c => c.Cota.Length))
                     {
                         // Each @COTA_<name> placeholder gets that dimension's measured value with
                         // two decimals in the current culture, e.g. 12.5 becomes "12.50" under an
