@@ -47,12 +47,11 @@ namespace BriveVan.Objetos
 
                 return myOrdem_Producao_Programacao;
             }
-            // Unlike the other setters, this one reads Pkey without a null check, so assigning
-            // null throws.
+            // Assigning null clears the link and stores an empty key.
             set
             {
                 myOrdem_Producao_Programacao = value;
-                myPromd_prom_fkey = myOrdem_Producao_Programacao.Pkey;
+                myPromd_prom_fkey = myOrdem_Producao_Programacao?.Pkey ?? string.Empty;
             }
         }
 
@@ -85,9 +84,8 @@ namespace BriveVan.Objetos
             set
             {
                 myModelo = value;
-                // Assigning null stores a null key, which differs from string.Empty, so the getter
-                // would then try to load with a null ID.
-                myPromd_model_id = myModelo?.ID;
+                // Assigning null stores an empty key, so the getter does not try to load.
+                myPromd_model_id = myModelo?.ID ?? string.Empty;
             }
         }
 
@@ -149,9 +147,8 @@ namespace BriveVan.Objetos
             set
             {
                 myOperador = value;
-                // Same null behaviour as Modelo: a null operator leaves a null key rather than an
-                // empty one.
-                myPromd_coleta_tcpr_fkey = myOperador?.ID;
+                // Same null behaviour as Modelo: a null operator leaves an empty key.
+                myPromd_coleta_tcpr_fkey = myOperador?.ID ?? string.Empty;
             }
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 using EVRANO;
 using CALTARIX.Exceptions;
 
@@ -57,7 +58,7 @@ namespace BriveVan.Objetos {
 
             set {
                 myOperador = value;
-                myPromd_coleta_tcpr_fkey = myOperador?.ID;
+                myPromd_coleta_tcpr_fkey = myOperador?.ID ?? string.Empty;
             }
         }
         public clsModelo Modelo {
@@ -81,7 +82,7 @@ namespace BriveVan.Objetos {
 
             set {
                 myModelo = value;
-                myPromd_model_id = myModelo?.ID;
+                myPromd_model_id = myModelo?.ID ?? string.Empty;
             }
         }
         public clsOrdem_Producao_Programacao Programacao_Ordem_Producao {
@@ -104,8 +105,8 @@ namespace BriveVan.Objetos {
 
             set {
                 myOrdem_Producao_Programacao = value;
-                // The value must not be null, because its Pkey is read directly.
-                myPromd_prom_fkey = myOrdem_Producao_Programacao.Pkey;
+                // Assigning null clears the link and stores an empty key.
+                myPromd_prom_fkey = myOrdem_Producao_Programacao?.Pkey ?? string.Empty;
             }
         }
         public string ID { get => myID; set => myID = value; }
@@ -307,7 +308,7 @@ namespace BriveVan.Objetos {
                     // Refetched so the body uses the stored measurements, not edits made to Cotas
                     // in memory.
                     _Carregar_Cotas();
-                    foreach (var objCota in Cotas) {
+                    foreach (var objCota in Cotas.OrderByDescending(c => c.Cota.Length)) {
                         // N2 uses the current culture. In an English culture, 12.5 becomes "12.50"
                         // and 1234.5 becomes "1,234.50".
                         sCorpo = sCorpo.Replace("@COTA_" + objCota.Cota, objCota.Medida_Referencia_Encontrada.ToString("N2"));
