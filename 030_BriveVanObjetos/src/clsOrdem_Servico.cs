@@ -733,6 +733,7 @@ namespace BriveVan.Objetos
             // Both procedures run inside one transaction. If either one throws, the order row and
             // its extension row are rolled back together, and the caller receives the error
             // translated by Erros.Traduzir_Erro.
+            bool bInserir = this.ID == int.MinValue;
             try
             {
                 this.myConexao.Transacao_Begin();
@@ -771,6 +772,8 @@ namespace BriveVan.Objetos
             catch (Exception err)
             {
                 this.myConexao.Transacao_Rollback();
+                if (bInserir)
+                    this.ID = int.MinValue;
                 throw Erros.Traduzir_Erro(err);
             }
 
