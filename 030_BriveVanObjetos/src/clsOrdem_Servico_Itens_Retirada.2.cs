@@ -164,10 +164,9 @@ namespace BriveVan.Objetos
         /// <param name="dQuantidade">Quantidade a ser separada para aquele item(PKEY1)</param>
         public void Registrar_Separacao(string sProd_Pkey, decimal dQuantidade, string sLocalizacao = "", string sObservacoes = "")
         {
-            // This reads the backing field and not the lazy property. The item object must have
-            // been assigned through Ordem_Servico_Item first, otherwise this line throws a null
-            // reference before the ID check runs.
-            if (myOrdem_Servico_Item.ID.Trim() == string.Empty)
+            // This reads the lazy property, so the item can be loaded from Osit_Fkey when only
+            // the key was set. The field used below is filled by that read.
+            if (Ordem_Servico_Item.ID.Trim() == string.Empty)
             {
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
@@ -210,7 +209,7 @@ namespace BriveVan.Objetos
         /// </summary>
         public void Inserir_Item_Retirada()
         {
-            if(myOrdem_Servico_Item.ID == string.Empty)
+            if(Ordem_Servico_Item.ID == string.Empty)
             {
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
@@ -219,7 +218,7 @@ namespace BriveVan.Objetos
 
             sp.Adicionar_Parametro_Retorno("@chave", SqlDbType.UniqueIdentifier);
             // This goes through the Ordem_Servico property, so the order can be lazily loaded from
-            // myOser_Fkey. The item check above reads the field directly and has no such fallback.
+            // myOser_Fkey. The item check above does the same for the item through Osit_Fkey.
             sp.Adicionar_Parametro("@osrt_oser_fkey", SqlDbType.UniqueIdentifier, Guid.Parse(Ordem_Servico.Pkey));
             sp.Adicionar_Parametro("@osrt_prod_fkey", SqlDbType.Char, myProd_Fkey);
             sp.Adicionar_Parametro("@osrt_qtde", SqlDbType.Decimal, myQuantidade);

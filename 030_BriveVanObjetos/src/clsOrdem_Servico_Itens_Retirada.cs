@@ -226,9 +226,10 @@ namespace BriveVan.Objetos
 
         public void Registrar_Separacao(String sProd_Pkey, decimal dQuantidade, String sLocalizacao = "", String sObservacoes = "")
         {
-            // The item object must already be set and have a non-blank ID. Because of the Trim, an
-            // ID of only spaces is rejected here rather than failing later in Guid.Parse.
-            if (myOrdem_Servico_Item.ID.Trim() == String.Empty)
+            // The item is read through the property, so it is loaded from Osit_Fkey when only the
+            // key was set. Because of the Trim, an ID of only spaces is rejected here rather than
+            // failing later in Guid.Parse.
+            if (Ordem_Servico_Item.ID.Trim() == String.Empty)
             {
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(new CALTARIX.Exceptions.CampoNaoPreenchido_Exception("ID"));
             }
@@ -264,7 +265,7 @@ namespace BriveVan.Objetos
         {
             // Only an exactly empty item ID is rejected here. Any other value that is not a GUID
             // throws in Guid.Parse further down.
-            if (myOrdem_Servico_Item.ID == String.Empty)
+            if (Ordem_Servico_Item.ID == String.Empty)
             {
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(new CALTARIX.Exceptions.CampoNaoPreenchido_Exception("ID"));
             }

@@ -241,14 +241,14 @@ namespace BriveVan.Objetos
         #region .: Registrar_Separacao :..
 
         /// <summary>
-        /// Records a separation for this withdrawal. myOrdem_Servico and myOrdem_Servico_Item are
-        /// read as fields, not through the lazy getters, so both must already be assigned or
-        /// loaded. myID, the order key and the item ID must be GUID strings. Guid.Parse throws
+        /// Records a separation for this withdrawal. The item is read through its lazy getter, so it
+        /// may be loaded from its key; myOrdem_Servico is read as a field and must already be
+        /// assigned or loaded. myID, the order key and the item ID must be GUID strings. Guid.Parse throws
         /// FormatException on anything else, including an empty string.
         /// </summary>
         public void Registrar_Separacao(string sProd_Pkey, double dQuantidade, string sLocalizacao = "", string sObservacoes = "")
         {
-            if (myOrdem_Servico_Item.ID.Trim() == string.Empty)
+            if (Ordem_Servico_Item.ID.Trim() == string.Empty)
             {
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
@@ -293,11 +293,11 @@ namespace BriveVan.Objetos
 
         /// <summary>
         /// Inserts the withdrawal. The order is read through the Ordem_Servico getter, so it may be
-        /// loaded from its key. The item, however, must be assigned directly.
+        /// loaded from its key. The item is read through its getter in the same way.
         /// </summary>
         public void Inserir_Item_Retirada()
         {
-            if (myOrdem_Servico_Item.ID == string.Empty)
+            if (Ordem_Servico_Item.ID == string.Empty)
             {
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
