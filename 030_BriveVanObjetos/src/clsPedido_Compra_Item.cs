@@ -536,6 +536,8 @@ namespace BriveVan.Objetos
             this.Valor_Seguro_Rateado = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["buoi_seguro"]);
             this.Valor_Desconto_Rateado = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["buoi_desconto_rateado"]);
             this.Buoi_indicador_buoi_fkey = dsQry.Tables[0].Rows[0]["buoi_indicador_buoi_fkey"].ToString();
+            this.myBuoi_seli_fkey = dsQry.Tables[0].Rows[0]["buoi_seli_fkey"].ToString();
+            this.myPedido_Venda_Item = null;
             this.Buoi_indicador_unitario = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["buoi_indicador_unitario"]);
             this.myBuoi_proj_id = dsQry.Tables[0].Rows[0]["buoi_proj_id"].ToString();
             this.myProjeto_Vinculado = null;
