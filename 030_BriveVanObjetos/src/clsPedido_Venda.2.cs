@@ -812,6 +812,7 @@ namespace BriveVan.Objetos
 			DataRow drwBaseDados = dsQry.Tables[0].Rows[0];
 			this.ID = System.Convert.ToInt32(drwBaseDados["selo_id"]);
 			this.Pkey = drwBaseDados["selo_pkey"].ToString();
+			this.myParticipantes = null;
 			this.Emissao = System.Convert.ToDateTime(drwBaseDados["selo_regi_date"]);
 			this.mySelo_cust_fkey = drwBaseDados["selo_cust_fkey"].ToString();
 			this.myCliente = null;
