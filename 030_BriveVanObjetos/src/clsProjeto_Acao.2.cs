@@ -211,6 +211,7 @@ namespace BriveVan.Objetos
         private void _Salvar(string sClassificacao_Pai)
         {
             Stored_Procedure objSP;
+            string sClassificacao = string.Empty;
             if (string.IsNullOrWhiteSpace(myID))
             {
                 objSP = new Stored_Procedure("sp_clsProjeto_Acao_Salvar_Inserir");
@@ -218,7 +219,8 @@ namespace BriveVan.Objetos
                 objSP.Adicionar_Parametro("@prja_proj_fkey", SqlDbType.Int, myPrja_proj_fkey);
                 // This makes an extra database call before the insert runs, and that call throws
                 // when no project is set.
-                objSP.Adicionar_Parametro("@prja_classificacao", SqlDbType.VarChar, Pegar_Classificacao(sClassificacao_Pai));
+                sClassificacao = Pegar_Classificacao(sClassificacao_Pai);
+                objSP.Adicionar_Parametro("@prja_classificacao", SqlDbType.VarChar, sClassificacao);
             }
             else
             {
@@ -267,6 +269,7 @@ namespace BriveVan.Objetos
             if (string.IsNullOrWhiteSpace(myID))
             {
                 myID = objSP.Retorno_Valor.ToString();                
+                myClassificacao = sClassificacao;
                 myCarregado = true;
             }
         }

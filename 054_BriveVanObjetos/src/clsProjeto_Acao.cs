@@ -238,6 +238,7 @@ namespace BriveVan.Objetos
         private void _Salvar(string sClassificacao_Pai)
         {
             EVRANO.Stored_Procedure objSP;
+            string sClassificacao = string.Empty;
 
             // Project key and classification are sent only on insert. An update never moves the
             // action to another project or branch.
@@ -248,7 +249,8 @@ namespace BriveVan.Objetos
                 objSP.Adicionar_Parametro("@prja_proj_fkey", System.Data.SqlDbType.Int, myPrja_proj_fkey);
                 // This makes a separate procedure call before the insert runs. It throws if no
                 // project key is set.
-                objSP.Adicionar_Parametro("@prja_classificacao", System.Data.SqlDbType.VarChar, Pegar_Classificacao(sClassificacao_Pai));
+                sClassificacao = Pegar_Classificacao(sClassificacao_Pai);
+                objSP.Adicionar_Parametro("@prja_classificacao", System.Data.SqlDbType.VarChar, sClassificacao);
                 
             }
             else
@@ -302,6 +304,7 @@ namespace BriveVan.Objetos
             if (String.IsNullOrWhiteSpace(myID))
             {
                 myID = objSP.Retorno_Valor.ToString();
+                myClassificacao = sClassificacao;
                 myCarregado = true;
             }
         }
@@ -385,6 +388,7 @@ namespace BriveVan.Objetos
 
             // Limpar entidades dependentes
             myProjeto = null;
+            myAcoes = new List<clsProjeto_Acao>();
         }
 
         /// <summary>
