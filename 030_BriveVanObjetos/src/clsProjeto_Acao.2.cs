@@ -355,6 +355,8 @@ namespace BriveVan.Objetos
             // The project cache is cleared because the key may have changed. The next access to
             // Projeto reloads it.
             myProjeto = null;
+            // The child actions of the previous record are dropped, so Acoes loads them again.
+            myAcoes = new List<clsProjeto_Acao>();
         }
 
         /// <summary>

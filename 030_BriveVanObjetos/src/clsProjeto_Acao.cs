@@ -415,6 +415,7 @@ namespace BriveVan.Objetos
         private void _Salvar(string sClassificacao_Pai)
         {
             Stored_Procedure sp;
+            string sClassificacao = string.Empty;
             // A blank ID chooses insert; otherwise the record is updated. Project key and
             // classification are sent only on insert, so an update never moves the action to
             // another project or to another place in the hierarchy.
@@ -425,7 +426,8 @@ namespace BriveVan.Objetos
                 sp.Adicionar_Parametro("@prja_proj_fkey", SqlDbType.Int, myPrja_proj_fkey, false);
                 // Pegar_Classificacao runs its own procedure while these parameters are built. A
                 // missing project key therefore fails here, before the insert is attempted.
-                sp.Adicionar_Parametro("@prja_classificacao", SqlDbType.VarChar, Pegar_Classificacao(sClassificacao_Pai), false);
+                sClassificacao = Pegar_Classificacao(sClassificacao_Pai);
+                sp.Adicionar_Parametro("@prja_classificacao", SqlDbType.VarChar, sClassificacao, false);
             }
             else
             {
@@ -463,6 +465,7 @@ namespace BriveVan.Objetos
             if (string.IsNullOrWhiteSpace(myID))
             {
                 myID = sp.Retorno_Valor.ToString();
+                myClassificacao = sClassificacao;
                 myCarregado = true;
             }
         }
@@ -535,6 +538,8 @@ namespace BriveVan.Objetos
             // The cached project is dropped so the Projeto getter reloads from the key just read.
             // Otherwise it could keep a project from an earlier record.
             myProjeto = null;
+            // Child actions belong to the previous record as well, so the Acoes getter loads them again.
+            myAcoes = new List<clsProjeto_Acao>();
         }
         #endregion
 
