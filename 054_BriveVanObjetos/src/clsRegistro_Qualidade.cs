@@ -613,6 +613,10 @@ namespace BriveVan.Objetos
 	        myRrqd_ncon_fkey = dsQry.Tables[ 0 ].Rows[ 0 ][ "rrqd_ncon_fkey" ].ToString();
             Area_Fabril = null;
 	        myRrqd_arfab_id = dsQry.Tables[ 0 ].Rows[ 0 ][ "rrqd_arfab_id" ].ToString();
+            Causas_Defeito = null;
+	        if ( !dsQry.Tables[ 0 ].Rows[ 0 ][ "rrqd_cadef_id" ].Equals( DBNull.Value ) )
+		        myrrqd_cadef_id = Convert.ToInt32( dsQry.Tables[ 0 ].Rows[ 0 ][ "rrqd_cadef_id" ] );
+	        else myrrqd_cadef_id = Int32.MinValue;
             Origem_Pedido_Venda_Item = null;
 	        // Integer origins need an explicit DBNull test because Convert.ToInt32 throws on
 	        // DBNull. NULL maps back to the Int32.MinValue sentinel.
