@@ -766,6 +766,11 @@ namespace BriveVan.Objetos
             myRrqd_ncon_fkey = dsQry.Tables[0].Rows[0]["rrqd_ncon_fkey"].ToString();
             Area_Fabril = null;
             myRrqd_arfab_id = dsQry.Tables[0].Rows[0]["rrqd_arfab_id"].ToString();
+            Causas_Defeito = null;
+            if (!dsQry.Tables[0].Rows[0]["rrqd_cadef_id"].Equals(DBNull.Value))
+                myrrqd_cadef_id = Convert.ToInt32(dsQry.Tables[0].Rows[0]["rrqd_cadef_id"]);
+            else
+                myrrqd_cadef_id = int.MinValue;
 
             Origem_Pedido_Venda_Item = null;
             // A NULL origin column maps back to the same "not set" value Salvar tests for, so
