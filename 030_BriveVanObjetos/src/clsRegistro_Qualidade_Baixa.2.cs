@@ -202,7 +202,7 @@ namespace BriveVan.Objetos
                 // "with movement" needs both the outgoing warehouse and the movement type. If only
                 // one is set, the closure falls through to scrap without movement. This getter
                 // reads the linked quality record, so it can trigger a database load.
-                if (Registro_Qualidade.Registro_Ocorrencia)
+                if (Registro_Qualidade != null && Registro_Qualidade.Registro_Ocorrencia)
                     return eTipo_Baixa.Registro_Ocorrencia_Simples;
                 else if (!myRqdd_fiot_fkey.IsNullOrWhiteSpace())
                     return eTipo_Baixa.NF_Devolucao;
