@@ -329,7 +329,7 @@ namespace BriveVan.Objetos
             {
                 // Reading Registro_Qualidade here may load the linked quality record from the
                 // database on first access.
-                if (this.Registro_Qualidade.Registro_Ocorrencia)
+                if (this.Registro_Qualidade != null && this.Registro_Qualidade.Registro_Ocorrencia)
                 {
                     return eTipo_Baixa.Registro_Ocorrencia_Simples;
                 }                

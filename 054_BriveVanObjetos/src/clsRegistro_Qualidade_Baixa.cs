@@ -242,7 +242,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (Registro_Qualidade.Registro_Ocorrencia)
+                if (Registro_Qualidade != null && Registro_Qualidade.Registro_Ocorrencia)
                     return eTipo_Baixa.Registro_Ocorrencia_Simples;
                 else if (!myRqdd_fiot_fkey.IsNullOrWhiteSpace())
                     return eTipo_Baixa.NF_Devolucao;
