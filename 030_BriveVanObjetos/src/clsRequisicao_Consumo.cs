@@ -445,6 +445,7 @@ namespace BriveVan.Objetos
             myObservacoes = dsQry.Tables[0].Rows[0]["rqcsm_observacoes"].ToString();
             myRqcsm_aprovacao_cuse_fkey = dsQry.Tables[0].Rows[0]["rqcsm_aprovacao_cuse_fkey"].ToString();
             myUsuario_Aprovacao = null;
+            Entrega_Direta = dsQry.Tables[0].Rows[0]["rqcsm_entrega_direta"] != DBNull.Value && Convert.ToBoolean(dsQry.Tables[0].Rows[0]["rqcsm_entrega_direta"]);
 
             //Verifica os itens
             _Carregar_Itens();
