@@ -448,9 +448,9 @@ namespace BriveVan.Objetos
             // is computed.
             this.Carregar();
 
-            // Rejects everything not yet consumed and sets the approved quantity to zero. Example:
-            // Quantidade 10 with 4 consumed records 0 approved and 6 rejected.
-            this.Registrar_Aprovacao(objUsuario, 0, this.Quantidade - this.Quantidade_Consumida);
+            // Rejects everything not yet consumed and sets the approved quantity to the consumed one. Example:
+            // Quantidade 10 with 4 consumed records 4 approved and 6 rejected.
+            this.Registrar_Aprovacao(objUsuario, this.Quantidade_Consumida, this.Quantidade - this.Quantidade_Consumida);
         }
 
         public void Atualizar_Observacoes(string sObservacoes)

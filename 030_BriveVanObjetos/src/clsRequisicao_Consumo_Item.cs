@@ -392,8 +392,9 @@ namespace BriveVan.Objetos
             myConexao.Executar_Stored_Procedure(oSP);
         }
         /// <summary>
-        /// Reloads first so the consumed quantity is current, then approves zero and rejects what
-        /// is left. Example: 10 requested and 4 consumed gives approved 0 and rejected 6.
+        /// Reloads first so the consumed quantity is current, then approves the consumed quantity
+        /// and rejects what is left. Example: 10 requested and 4 consumed gives approved 4 and
+        /// rejected 6.
         /// </summary>
         public void Cancelar_Saldo_Pendente(clsUsuario objUsuario)
         {
@@ -402,7 +403,7 @@ namespace BriveVan.Objetos
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(new CALTARIX.Exceptions.CampoNaoPreenchido_Exception("ID"));
             }
             Carregar();
-            Registrar_Aprovacao(objUsuario, Decimal.Zero, Quantidade - Quantidade_Consumida);
+            Registrar_Aprovacao(objUsuario, Quantidade_Consumida, Quantidade - Quantidade_Consumida);
         }
         /// <summary>
         /// Like Registrar_Aprovacao, this does not update Observacoes in memory.

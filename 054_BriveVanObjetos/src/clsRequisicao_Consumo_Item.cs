@@ -388,11 +388,11 @@ namespace BriveVan.Objetos
             }
 
             // Reloads first, so the pending balance uses the consumed quantity now in the
-            // database. Example: 10 requested, 4 consumed, so 6 are recorded as rejected and 0 as
+            // database. Example: 10 requested, 4 consumed, so 6 are recorded as rejected and 4 as
             // approved.
             Carregar();
 
-            Registrar_Aprovacao(objUsuario, 0, Quantidade - Quantidade_Consumida);
+            Registrar_Aprovacao(objUsuario, Quantidade_Consumida, Quantidade - Quantidade_Consumida);
         }
 
         public void Substituir_Item(clsProduto objNovo_Produto)
