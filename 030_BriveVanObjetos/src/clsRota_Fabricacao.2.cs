@@ -338,8 +338,8 @@ namespace BriveVan.Objetos
             }
             catch (Exception xError)
             {
-                // The error is translated and rethrown. This method never rolls back the
-                // transaction itself.
+                // The transaction is rolled back and the error is translated and rethrown.
+                myConexao.Transacao_Rollback();
                 throw Erros.Traduzir_Erro(xError);
             }
             myCarregado = true;
@@ -585,6 +585,8 @@ namespace BriveVan.Objetos
             DuplicaRotaFabricacao.ID = myID;
             DuplicaRotaFabricacao.Carregar();
             myConexao.Transacao_Begin();
+            try
+            {
 
             // Clearing the id makes Salvar insert a new route that carries the same header and
             // extension values.
@@ -625,6 +627,12 @@ namespace BriveVan.Objetos
             myConexao.Executar_Stored_Procedure(cmd);
 
             myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
             return DuplicaRotaFabricacao;
         }
 
@@ -643,6 +651,8 @@ namespace BriveVan.Objetos
 
 
             myConexao.Transacao_Begin();
+            try
+            {
             // Duplicar opens its own transaction inside this one. Its copy starts with reset
             // revision data, and linking then connects the source and the copy as previous and
             // next revisions.
@@ -654,6 +664,12 @@ namespace BriveVan.Objetos
             myConexao.Executar_Stored_Procedure(cmd);
             myConexao.Transacao_Commit(false);
             return objRota_Duplicada;
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         /// <summary>
@@ -664,19 +680,27 @@ namespace BriveVan.Objetos
         public void Inserir_Atributos(List<clsProduto_Atributo_Valor_Atributo> objAtributo_Valor_Atributo)
         {
             myConexao.Transacao_Begin();
+            try
+            {
             this.Excluir_Atributos();
             foreach (var tmpItem in objAtributo_Valor_Atributo)
             {
                 var cmd = new Stored_Procedure("sp_Rota_Fabricacao_Inserir_Atributos");
                 cmd.Adicionar_Parametro("@rfatr_rotaf_id", SqlDbType.Int, myID, false);
                 // The Atributo and Valor_Atributo ids must parse as GUIDs. Otherwise the Guid
-                // constructor throws after the delete has run, while the transaction is still
-                // open.
+                // constructor throws after the delete has run, and the transaction is rolled
+                // back.
                 cmd.Adicionar_Parametro("@rfatr_patd_fkey", SqlDbType.UniqueIdentifier, new System.Guid(tmpItem.Atributo.ID), false);
                 cmd.Adicionar_Parametro("@rfatr_padv_fkey", SqlDbType.UniqueIdentifier, new System.Guid(tmpItem.Valor_Atributo.ID), false);
                 myConexao.Executar_Stored_Procedure(cmd);
             }
             myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         public void Excluir_Atributos()
