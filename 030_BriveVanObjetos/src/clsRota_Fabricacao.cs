@@ -158,6 +158,7 @@ namespace BriveVan.Objetos
             }
             catch (Exception Ex)
             {
+                myConexao.Transacao_Rollback();
                 throw Erros.Traduzir_Erro(Ex);
             }
 
@@ -522,6 +523,8 @@ namespace BriveVan.Objetos
 
 
             myConexao.Transacao_Begin();
+            try
+            {
 
             // Clearing the ID makes Salvar insert a new route instead of updating the source. The
             // copy keeps the loaded name, group, notes, type and extension fields.
@@ -575,6 +578,12 @@ namespace BriveVan.Objetos
             #endregion
 
             myConexao.Transacao_Commit();
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
             return Retorno;
         }
 
@@ -599,6 +608,8 @@ namespace BriveVan.Objetos
             }
 
             myConexao.Transacao_Begin();
+            try
+            {
 
             // Duplicar builds the new route. The link procedure below then ties it to this route
             // as its revision, so the copy must exist before the link is made.
@@ -612,6 +623,12 @@ namespace BriveVan.Objetos
 
             myConexao.Transacao_Commit();
             return Retorno;
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         /// <summary>
@@ -624,6 +641,8 @@ namespace BriveVan.Objetos
             // empty list leaves the route with none. Each attribute and value ID must parse as a
             // GUID, or Guid.Parse throws a FormatException.
             myConexao.Transacao_Begin();
+            try
+            {
             Excluir_Atributos();
             foreach (clsProduto_Atributo_Valor_Atributo objAtributo in objAtributo_Valor_Atributo)
             {
@@ -635,6 +654,12 @@ namespace BriveVan.Objetos
                 myConexao.Executar_Stored_Procedure(SP);
             }
             myConexao.Transacao_Commit();
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         /// <summary>

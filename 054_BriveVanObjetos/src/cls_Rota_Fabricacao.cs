@@ -256,7 +256,7 @@ namespace BriveVan.Objetos
             }
             catch (Exception ex)
             {
-
+                myConexao.Transacao_Rollback();
                 throw Erros.Traduzir_Erro(ex);
             }
 
@@ -547,6 +547,8 @@ namespace BriveVan.Objetos
             objNova.ID = myID;
             objNova.Carregar();
             myConexao.Transacao_Begin();
+            try
+            {
 
             // Clearing the ID makes Salvar take the insert path, so objNova gets a new row. Its
             // Itens list still holds the source route's items, which Carregar loaded just before.
@@ -588,6 +590,12 @@ namespace BriveVan.Objetos
             myConexao.Executar_Stored_Procedure(Pasta);
 
             myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
 
             return objNova;
         }
@@ -609,6 +617,8 @@ namespace BriveVan.Objetos
                 throw new Exception("Esta rota já possui uma revisão à frente, não podendo ser novamente revisada.");
                         
             myConexao.Transacao_Begin();
+            try
+            {
             // Duplicar is called with its default, so a revision does not inherit the source
             // route's product links. The source and the new route are then linked as previous and
             // next revision.
@@ -621,6 +631,12 @@ namespace BriveVan.Objetos
             myConexao.Transacao_Commit(false);
 
             return objNova;
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
         /// <summary>
         /// Replaces the whole attribute set: existing rows are deleted first, then each entry is
@@ -630,6 +646,8 @@ namespace BriveVan.Objetos
         public void Inserir_Atributos(List<clsProduto_Atributo_Valor_Atributo> objAtributo_Valor_Atributo)
         {
             myConexao.Transacao_Begin();
+            try
+            {
             Excluir_Atributos();
 
             EVRANO.Stored_Procedure Stored_Proc;
@@ -643,6 +661,12 @@ namespace BriveVan.Objetos
             }
 
             myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
         /// <summary>
         /// Removes every attribute row of this route. No ID check is made here, unlike the other
