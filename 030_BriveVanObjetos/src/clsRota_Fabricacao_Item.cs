@@ -72,7 +72,7 @@ namespace BriveVan.Objetos
                 // cached object until loading or the setter replaces it.
                 if (myEquipamento == null)
                 {
-                    if (!(myRotfi_ouqu_fkey==string.Empty))
+                    if (!string.IsNullOrEmpty(myRotfi_ouqu_fkey))
                     {
                         // When the shared connection is open, the load reuses it. Otherwise a
                         // separate connection is opened from the connection string and closed
@@ -163,7 +163,7 @@ namespace BriveVan.Objetos
             {
                 if (myRota_Fabricacao == null)
                 {
-                    if (myRotfi_rotaf_id != string.Empty)
+                    if (!string.IsNullOrEmpty(myRotfi_rotaf_id))
                     {
                         if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                         {
