@@ -32,6 +32,7 @@ namespace BriveVan.Objetos
         private DateTime myResposta_Data = DateTime.MinValue;
         private string myResposta_IP = string.Empty;
         private clsSAC_Campanha_Pergunta_Grupo mySAC_Campanha_Pergunta_Grupo = null;
+        private string mySacce_grupo_id = string.Empty;
         #endregion
 
         #region "Propriedades"
@@ -40,22 +41,20 @@ namespace BriveVan.Objetos
         {
             get
             {
-                // Uses the same stored id as SAC_Campanha, so the question group is loaded with
-                // the campaign's id.
-                if (mySAC_Campanha_Pergunta_Grupo == null && mySacce_saccp_id != string.Empty)
+                if (mySAC_Campanha_Pergunta_Grupo == null && mySacce_grupo_id != string.Empty)
                 {
                     // An open shared connection is reused. Otherwise a private connection is
                     // opened and then closed once loading is done.
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
                         mySAC_Campanha_Pergunta_Grupo = new clsSAC_Campanha_Pergunta_Grupo(mySessao, myConexao);
-                        mySAC_Campanha_Pergunta_Grupo.ID = mySacce_saccp_id;
+                        mySAC_Campanha_Pergunta_Grupo.ID = mySacce_grupo_id;
                         mySAC_Campanha_Pergunta_Grupo.Carregar();
                     }
                     else
                     {
                         mySAC_Campanha_Pergunta_Grupo = new clsSAC_Campanha_Pergunta_Grupo(mySessao, myConexao.String_Conexao);
-                        mySAC_Campanha_Pergunta_Grupo.ID = mySacce_saccp_id;
+                        mySAC_Campanha_Pergunta_Grupo.ID = mySacce_grupo_id;
                         mySAC_Campanha_Pergunta_Grupo.Carregar();
                         mySAC_Campanha_Pergunta_Grupo.Conexao.Fechar();
                     }
@@ -68,9 +67,7 @@ namespace BriveVan.Objetos
             set
             {
                 mySAC_Campanha_Pergunta_Grupo = value;
-                // This overwrites the same id that SAC_Campanha uses, so setting one relation
-                // changes which object the other one loads.
-                mySacce_saccp_id = (mySAC_Campanha_Pergunta_Grupo == null ? null : mySAC_Campanha_Pergunta_Grupo.ID);
+                mySacce_grupo_id = (mySAC_Campanha_Pergunta_Grupo == null ? null : mySAC_Campanha_Pergunta_Grupo.ID);
             }
         }
 

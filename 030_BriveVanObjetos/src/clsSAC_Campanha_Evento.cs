@@ -33,6 +33,7 @@ namespace BriveVan.Objetos
         private DateTime myResposta_Data = DateTime.MinValue;
         private String myResposta_IP = String.Empty;
         private clsSAC_Campanha_Pergunta_Grupo mySAC_Campanha_Pergunta_Grupo = null;
+        private String mySacce_grupo_id = String.Empty;
         #endregion
 
         #region "Propriedades"
@@ -43,18 +44,18 @@ namespace BriveVan.Objetos
             {
                 if (mySAC_Campanha_Pergunta_Grupo == null)
                 {
-                    if (mySacce_saccp_id != String.Empty)
+                    if (mySacce_grupo_id != String.Empty)
                     {
                         if (myConexao.Estado_Conexao == ConnectionState.Open)
                         {
                             mySAC_Campanha_Pergunta_Grupo = new clsSAC_Campanha_Pergunta_Grupo(mySessao, myConexao);
-                            mySAC_Campanha_Pergunta_Grupo.ID = mySacce_saccp_id;
+                            mySAC_Campanha_Pergunta_Grupo.ID = mySacce_grupo_id;
                             mySAC_Campanha_Pergunta_Grupo.Carregar();
                         }
                         else
                         {
                             mySAC_Campanha_Pergunta_Grupo = new clsSAC_Campanha_Pergunta_Grupo(mySessao, myConexao.String_Conexao);
-                            mySAC_Campanha_Pergunta_Grupo.ID = mySacce_saccp_id;
+                            mySAC_Campanha_Pergunta_Grupo.ID = mySacce_grupo_id;
                             mySAC_Campanha_Pergunta_Grupo.Carregar();
                             mySAC_Campanha_Pergunta_Grupo.Conexao.Fechar();
                         }
@@ -65,7 +66,7 @@ namespace BriveVan.Objetos
             set
             {
                 mySAC_Campanha_Pergunta_Grupo = value;
-                mySacce_saccp_id = mySAC_Campanha_Pergunta_Grupo?.ID;
+                mySacce_grupo_id = mySAC_Campanha_Pergunta_Grupo?.ID;
             }
         }
 

@@ -30,16 +30,17 @@ namespace BriveVan.Objetos
                 private DateTime myResposta_Data         			= DateTime.MinValue;
                 private string myResposta_IP         				= string.Empty;
                 private clsSAC_Campanha_Pergunta_Grupo mySAC_Campanha_Pergunta_Grupo         	= null;
+                private string mySacce_grupo_id         			= string.Empty;
                 
                 /// <summary>
-                /// Lazily loads the question group from mySacce_saccp_id on first read and caches
+                /// Lazily loads the question group from mySacce_grupo_id on first read and caches
                 /// it. It returns null while that key is empty.
                 /// </summary>
                 public clsSAC_Campanha_Pergunta_Grupo SAC_Campanha_Pergunta_Grupo
                 {
                 	get
                 	{
-                		if(mySAC_Campanha_Pergunta_Grupo == null && mySacce_saccp_id != string.Empty)
+                		if(mySAC_Campanha_Pergunta_Grupo == null && mySacce_grupo_id != string.Empty)
                 		{
                 			// An open shared connection is reused and left open. Otherwise a
                 			// separate connection is built from the connection string and closed
@@ -47,13 +48,13 @@ namespace BriveVan.Objetos
                 			if(myConexao.Estado_Conexao == ConnectionState.Open)
                 			{
                 				mySAC_Campanha_Pergunta_Grupo					= new clsSAC_Campanha_Pergunta_Grupo(mySessao, myConexao);
-                				mySAC_Campanha_Pergunta_Grupo.ID				= mySacce_saccp_id;
+                				mySAC_Campanha_Pergunta_Grupo.ID				= mySacce_grupo_id;
                 				mySAC_Campanha_Pergunta_Grupo.Carregar();
                 			}
                 			else
                 			{
                 				mySAC_Campanha_Pergunta_Grupo					= new clsSAC_Campanha_Pergunta_Grupo(mySessao, myConexao.String_Conexao);
-                				mySAC_Campanha_Pergunta_Grupo.ID				= mySacce_saccp_id;
+                				mySAC_Campanha_Pergunta_Grupo.ID				= mySacce_grupo_id;
                 				mySAC_Campanha_Pergunta_Grupo.Carregar();
                 				mySAC_Campanha_Pergunta_Grupo.Conexao.Fechar();
                 			}
@@ -65,7 +66,7 @@ namespace BriveVan.Objetos
                 		// Setting the object also copies its ID into the key, so the next getter
                 		// call does not reload it.
                 		mySAC_Campanha_Pergunta_Grupo				= value;
-                		mySacce_saccp_id                         	= mySAC_Campanha_Pergunta_Grupo?.ID;;
+                		mySacce_grupo_id                         	= mySAC_Campanha_Pergunta_Grupo?.ID;;
                 	}
                 }
                 /// <summary>
