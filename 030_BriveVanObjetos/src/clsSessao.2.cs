@@ -175,6 +175,7 @@ namespace BriveVan.Objetos
                 // The new key from @chave becomes the session ID, after which Inserir refuses to
                 // run again.
                 myID = objCmd.Retorno_Valor.ToString();
+                myLogon_Inicio = vData;
                 myCarregado = true;
             }
         }

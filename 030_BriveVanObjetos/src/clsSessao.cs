@@ -194,8 +194,8 @@ namespace BriveVan.Objetos
             // The constructor's user must not be null, since its ID is read here.
             objSP.Adicionar_Parametro("@sessa_cuse_fkey", SqlDbType.Char, myUsuario.ID);
 
-            // The start time comes from the database server clock, not the station, and is not
-            // copied back into Logon_Inicio.
+            // The start time comes from the database server clock, not the station, and is
+            // copied back into Logon_Inicio once the insert succeeds.
             DateTime dtmBase = myConexao.Pegar_Data_Servidor();
 
             objSP.Adicionar_Parametro("@sessa_logon_inicio", SqlDbType.DateTime, dtmBase);
@@ -219,6 +219,7 @@ namespace BriveVan.Objetos
             if (string.IsNullOrWhiteSpace(myID))
             {
                 myID = objSP.Retorno_Valor.ToString();
+                myLogon_Inicio = dtmBase;
                 myCarregado = true;
             }
         }

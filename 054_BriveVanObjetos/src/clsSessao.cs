@@ -147,6 +147,7 @@ namespace BriveVan.Objetos
             // call.
             if (string.IsNullOrWhiteSpace(myID)) {
                 myID = objQuery.Retorno_Valor.ToString();
+                myLogon_Inicio = myTempo;
                 myCarregado = true;
             }
         }
