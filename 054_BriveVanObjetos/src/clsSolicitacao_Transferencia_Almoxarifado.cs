@@ -308,12 +308,16 @@ namespace BriveVan.Objetos
             this.myTipo_Movimento_Entrada = null;
             this.myDocumento = dsQry.Tables[0].Rows[0]["stral_documento"].ToString();
             this.myStral_origem_almx_fkey = dsQry.Tables[0].Rows[0]["stral_origem_almx_fkey"].ToString();
+            this.myAlmoxarifado_Origem = null;
             this.myStral_destino_almx_fkey = dsQry.Tables[0].Rows[0]["stral_destino_almx_fkey"].ToString();
+            this.myAlmoxarifado_Destino = null;
             this.myStral_prod_fkey = dsQry.Tables[0].Rows[0]["stral_prod_fkey"].ToString();
+            this.myProduto = null;
             this.myQuantidade = Convert.ToDouble(dsQry.Tables[0].Rows[0]["stral_quantidade"]);
             // An empty closing date loads as MinValue instead of throwing in Convert.ToDateTime.
             if (dsQry.Tables[0].Rows[0]["stral_data_baixa"].ToString() != string.Empty) this.myData_da_Baixa = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["stral_data_baixa"]); else this.myData_da_Baixa = DateTime.MinValue;
             this.myStral_baixa_cuse_fkey = dsQry.Tables[0].Rows[0]["stral_baixa_cuse_fkey"].ToString();
+            this.myUsuario_da_Baixa = null;
         }
 
         /// <summary>
