@@ -377,6 +377,9 @@ namespace BriveVan.Objetos
             myStral_origem_almx_fkey = dsQry.Tables[0].Rows[0]["stral_origem_almx_fkey"].ToString();
             myStral_destino_almx_fkey = dsQry.Tables[0].Rows[0]["stral_destino_almx_fkey"].ToString();
             myStral_prod_fkey = dsQry.Tables[0].Rows[0]["stral_prod_fkey"].ToString();
+            myAlmoxarifado_Origem = null;
+            myAlmoxarifado_Destino = null;
+            myProduto = null;
             myQuantidade = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["stral_quantidade"]);
 
             // DBNull.ToString() yields an empty string, so a null close date becomes
@@ -391,6 +394,7 @@ namespace BriveVan.Objetos
             }
             
             myStral_baixa_cuse_fkey = dsQry.Tables[0].Rows[0]["stral_baixa_cuse_fkey"].ToString();
+            myUsuario_da_Baixa = null;
         }
         #endregion
         
