@@ -372,8 +372,8 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
 
             Stored_Procedure objSP =
-                new Stored_Procedure("sp_clsStatus_Pedido_Venda_Excluir");
-            objSP.Adicionar_Parametro("@slost_id", SqlDbType.Int, ID);
+                new Stored_Procedure("sp_clsSolicitacao_Tratativa_Fiscal_Excluir");
+            objSP.Adicionar_Parametro("@stfis_id", SqlDbType.Int, ID);
 
             try {
                 myConexao.Executar_Stored_Procedure(objSP);
