@@ -971,6 +971,7 @@ namespace BriveVan.Objetos
             {
                 cmdInc.Adicionar_Parametro("@gravar_outros", SqlDbType.Bit, true, false);
             }
+            bool bInserindo = Pkey.IsNullOrWhiteSpace() && ID == int.MinValue;
             try
             {
                 // Opened before the main procedure so the insert, the issue movement and the
@@ -1031,6 +1032,11 @@ namespace BriveVan.Objetos
                 // Any failure, including one from the issue movement or a cost-centre row, undoes
                 // the insert or update too.
                 myConexao.Transacao_Rollback();
+                if (bInserindo)
+                {
+                    Pkey = string.Empty;
+                    ID = int.MinValue;
+                }
                 throw Erros.Traduzir_Erro(ex);
             }
         }

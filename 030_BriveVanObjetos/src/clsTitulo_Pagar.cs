@@ -994,6 +994,8 @@ namespace BriveVan.Objetos
                 objSPR.Adicionar_Parametro("@gravar_outros", SqlDbType.Bit, true);
             }
 
+            bool bInserindo = string.IsNullOrWhiteSpace(Pkey) && ID == int.MinValue;
+
             try
             {
                 myConexao.Transacao_Begin();
@@ -1065,6 +1067,11 @@ namespace BriveVan.Objetos
                 // Any failure rolls back every write made since Transacao_Begin and is rethrown
                 // through Erros.Traduzir_Erro.
                 myConexao.Transacao_Rollback();
+                if (bInserindo)
+                {
+                    Pkey = String.Empty;
+                    ID = int.MinValue;
+                }
                 throw Erros.Traduzir_Erro(e);
             }
         }

@@ -739,6 +739,7 @@ namespace BriveVan.Objetos
             else
                 obj.Adicionar_Parametro("@topa_buoi_id", SqlDbType.Int, DBNull.Value);
 
+            bool bInserindo = string.IsNullOrWhiteSpace(ID);
             try
             {
                 myConexao.Transacao_Begin();
@@ -795,6 +796,8 @@ namespace BriveVan.Objetos
                 // The rollback also covers the emission movement, so a failed split insert leaves
                 // no half-created bill.
                 myConexao.Transacao_Rollback();
+                if (bInserindo)
+                    ID = string.Empty;
                 throw Erros.Traduzir_Erro(erro);
             }
         }
