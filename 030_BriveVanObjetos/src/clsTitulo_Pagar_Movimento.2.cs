@@ -171,7 +171,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTipo_Pagamento = value;
-                myPamo_Acpa_Fkey = myTipo_Pagamento?.ID;
+                myPamo_Acpa_Fkey = myTipo_Pagamento?.ID ?? string.Empty;
             }
         }
         #endregion

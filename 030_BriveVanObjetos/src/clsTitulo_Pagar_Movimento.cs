@@ -187,7 +187,7 @@ namespace BriveVan.Objetos
             set
             {
                 myTipo_Pagamento = value;
-                myPamo_Acpa_Fkey = myTipo_Pagamento?.ID;
+                myPamo_Acpa_Fkey = myTipo_Pagamento?.ID ?? string.Empty;
             }
         }
         private clsTipo_Pagamento myTipo_Pagamento = null;
