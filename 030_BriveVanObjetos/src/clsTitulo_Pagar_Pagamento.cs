@@ -164,7 +164,7 @@ namespace BriveVan.Objetos
             #endregion
             #region ' Terceira consulta '
             // Supplier data is optional: the third result set may be missing or empty. In that
-            // case the supplier properties keep whatever they held before.
+            // case the supplier properties are reset to their defaults.
             if (myStored_Procedure.Retorno_DataSet.Tables.Count > 2 && myStored_Procedure.Retorno_DataSet.Tables[2].Rows.Count > 0)
             {
                 DataRow myRow3 = myStored_Procedure.Retorno_DataSet.Tables[2].Rows[0];
@@ -175,6 +175,16 @@ namespace BriveVan.Objetos
                 Fornecedor_Banco = myRow3["Banco"].ToString().Trim();
                 Fornecedor_Agencia = myRow3["Agencia"].ToString().Trim();
                 Fornecedor_Conta = myRow3["Conta"].ToString().Trim();
+            }
+            else
+            {
+                Fornecedor_ID = string.Empty;
+                Documento_Fornecedor = string.Empty;
+                Fornecedor_Pix_Tipo = 0;
+                Fornecedor_Pix_Chave = string.Empty;
+                Fornecedor_Banco = string.Empty;
+                Fornecedor_Agencia = string.Empty;
+                Fornecedor_Conta = string.Empty;
             }
             #endregion
 
