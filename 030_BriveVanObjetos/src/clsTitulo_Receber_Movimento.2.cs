@@ -81,7 +81,7 @@ namespace BriveVan.Objetos {
 			set {
 				myMovimento_Bancario_Importacao = value;
 				// Unlike the other setters, assigning null here also clears the stored key.
-				myRemo_bamoi_id = myMovimento_Bancario_Importacao?.ID;
+				myRemo_bamoi_id = myMovimento_Bancario_Importacao?.ID ?? string.Empty;
 			}
 		}
 
