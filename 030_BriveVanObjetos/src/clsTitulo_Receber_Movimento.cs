@@ -75,7 +75,7 @@ namespace BriveVan.Objetos
 
                 myMovimento_Bancario_Importacao = value;
                 // Assigning null clears the stored key as well, unlike the other related setters.
-                myRemo_bamoi_id = myMovimento_Bancario_Importacao?.ID;
+                myRemo_bamoi_id = myMovimento_Bancario_Importacao?.ID ?? String.Empty;
 
             }
         }
