@@ -26,11 +26,15 @@ namespace CALTARIX.D4Sign.API
             request.AddParameter("cryptKey", sCryptKey);
 
             var response = client.Execute(request);
+            if (response.ResponseStatus != ResponseStatus.Completed)
+            {
+                safes = null;
+                return response.ErrorException ?? new Exception(response.ErrorMessage);
+            }
 
             try
             {
-                // A transport failure leaves Content empty, which deserializes to null without
-                // throwing, so a null list can come back with a null error.
+                // Transport failures are returned above, before the content is deserialized.
                 safes = JsonConvert.DeserializeObject<List<Safe>>(response.Content);
                 return null;
             }
