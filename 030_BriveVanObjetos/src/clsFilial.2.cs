@@ -465,6 +465,8 @@ namespace BriveVan.Objetos
         /// <param name="objSessao">Recebe a sessão relacionada ao usuário</param>
         public clsFilial(clsSessao objSessao) : base(objSessao)
 		{
+			myEndereco = new clsEndereco(objSessao, myConexao);
+			myContabilista = new clsContabilista(objSessao, myConexao);
         } //New
 
 		/// <summary>
@@ -473,8 +475,7 @@ namespace BriveVan.Objetos
 		/// <param name="sString_Conexao">Recebe a string de conexão</param>
 		public clsFilial(clsSessao objSessao, string sString_Conexao) : base(objSessao, sString_Conexao)
 		{
-			// Only the two constructors that take a connection create Endereco and Contabilista.
-			// An instance built from the session alone has both null, and Salvar and _Carregar
+			// Every constructor creates Endereco and Contabilista, since Salvar and _Carregar
 			// dereference them.
 			myEndereco = new clsEndereco(objSessao, myConexao);
 			myContabilista = new clsContabilista(objSessao, myConexao);
@@ -583,8 +584,7 @@ namespace BriveVan.Objetos
 			}
 			catch (Exception ex)
 			{
-				// No rollback is issued here. The exception is translated and rethrown, and any
-				// open transaction is left for the connection wrapper to deal with.
+				myConexao.Transacao_Rollback();
 				throw CALTARIX.Exceptions.Erros.Traduzir_Erro(ex);
 			}
 

@@ -276,8 +276,13 @@ namespace BriveVan.Objetos
         ///     objeto de conexao na sua instanciacao.
         /// </summary>
         /// <param name="objSessao"></param>
-        public clsFilial() : base((clsSessao)null) { }
-        public clsFilial(clsSessao objSessao) : base(objSessao) { }
+        public clsFilial() : this((clsSessao)null) { }
+        public clsFilial(clsSessao objSessao) : base(objSessao)
+        {
+            myEndereco = new clsEndereco(objSessao, myConexao);
+
+            myContabilista = new clsContabilista(objSessao, myConexao);
+        }
         #endregion
 
         /// <summary>
@@ -431,6 +436,8 @@ namespace BriveVan.Objetos
             }
             catch (Exception ex)
             {
+                myConexao.Transacao_Rollback();
+
                 throw EX.Erros.Traduzir_Erro(ex);
             }
 

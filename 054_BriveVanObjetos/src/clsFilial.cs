@@ -252,12 +252,13 @@ namespace BriveVan.Objetos
         public double Aliquota_COFINS { get; set; } = 0.0d;
 
         /// <summary>
-        /// This constructor leaves Endereco and Contabilista null, so one of them must be assigned
-        /// before Salvar or Carregar, which read both without checks.
+        /// Endereco and Contabilista are created here too, since Salvar and Carregar read both
+        /// without checks.
         /// </summary>
         public clsFilial(clsSessao objSessao) : base(objSessao)
         {
-            //Nada no momento
+            myEndereco = new clsEndereco(objSessao, myConexao);
+            myContabilista = new clsContabilista(objSessao, myConexao);
         }
 
         /// <summary>
@@ -385,8 +386,9 @@ namespace BriveVan.Objetos
             }
             catch (Exception e)
             {
-                // Any failure, from either procedure or the commit, comes back as the translated
-                // error and not the raw exception.
+                // Any failure, from either procedure or the commit, rolls back and comes back as
+                // the translated error and not the raw exception.
+                myConexao.Transacao_Rollback();
                 throw Erros.Traduzir_Erro(e);
             }
 
