@@ -742,6 +742,7 @@ namespace BriveVan.Objetos
                 procedure_store.Adicionar_Parametro("@oser_dept_fkey", SqlDbType.Char, DBNull.Value);
             // The main row and the extension row are written in one transaction, so a failure in
             // either rolls back both and the order is never left without its extension fields.
+            bool bInserir = this.ID == Int32.MinValue;
             try
             {
                 this.myConexao.Transacao_Begin();
@@ -778,6 +779,7 @@ namespace BriveVan.Objetos
             catch (Exception erro)
             {
                 this.myConexao.Transacao_Rollback();
+                if (bInserir) this.ID = Int32.MinValue;
                 throw Erros.Traduzir_Erro(erro);
             }
 

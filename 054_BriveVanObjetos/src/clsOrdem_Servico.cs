@@ -625,14 +625,14 @@ namespace BriveVan.Objetos
                 objSP.Adicionar_Parametro("@oser_dept_fkey", SqlDbType.Char, DBNull.Value);
             // The main row and the extension row are written in one transaction. If the extension
             // call fails, the order row is rolled back too.
+            bool bInserir = ID == int.MinValue;
             try
             {
                 myConexao.Transacao_Begin();
                 myConexao.Executar_Stored_Procedure(objSP);
                 // The ID is set from the return value inside the transaction, before the extension
                 // call, because the extension procedure needs the key of a row that was just
-                // inserted. If the commit later fails, ID keeps the new value even though the row
-                // was rolled back.
+                // inserted. If a later step fails, the catch resets ID after the rollback.
                 if (ID == int.MinValue)
                 {
                     ID = Convert.ToInt32(objSP.Retorno_Valor);
@@ -665,6 +665,7 @@ namespace BriveVan.Objetos
                 // Rollback happens before the error is translated, so the caller never sees a
                 // half-written order. The original exception is rethrown in translated form.
                 myConexao.Transacao_Rollback();
+                if (bInserir) ID = int.MinValue;
                 throw Erros.Traduzir_Erro(ex);
             }
             if (ID == int.MinValue)
