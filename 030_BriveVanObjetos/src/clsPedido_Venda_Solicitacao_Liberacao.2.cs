@@ -239,6 +239,8 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@solbp_tipo_transporte", SqlDbType.VarChar, Tipo_Transporte);
             objSP.Adicionar_Parametro("@solbp_local_partida", SqlDbType.VarChar, Local_Partida);
 
+            string sID_Anterior = ID;
+            bool bCarregado_Anterior = myCarregado;
             try
             {
                 // On insert, the header, its items, the first log entry and the configured flow
@@ -301,6 +303,8 @@ namespace BriveVan.Objetos
             }
             catch (Exception ex)
             {
+                ID = sID_Anterior;
+                myCarregado = bCarregado_Anterior;
                 myConexao.Transacao_Rollback();
                 throw Erros.Traduzir_Erro(ex);
             }
@@ -601,6 +605,7 @@ namespace BriveVan.Objetos
             {
                 if (objRow["prod_fisc_clas"].ToString().CALTARIX_Pegar_Numeros() != sNCM)
                 {
+                    sNCM = objRow["prod_fisc_clas"].ToString().CALTARIX_Pegar_Numeros();
                     if (sProcessando.Length > 1)
                         sProcessando = sProcessando.Replace("#", " - " + objRow["prod_fisc_clas"].ToString().CALTARIX_Pegar_Numeros() + " Item ");
                     else

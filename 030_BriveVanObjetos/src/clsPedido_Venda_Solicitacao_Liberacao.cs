@@ -247,6 +247,8 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@solbp_local_partida", SqlDbType.VarChar, Local_Partida, false);
 
             //Tenta salvar
+            string sID_Anterior = ID;
+            bool bCarregado_Anterior = myCarregado;
             try
             {
                 // The request, its items, its log and the follow-up procedure share one
@@ -306,6 +308,8 @@ namespace BriveVan.Objetos
             }
             catch (Exception ex)
             {
+                ID = sID_Anterior;
+                myCarregado = bCarregado_Anterior;
                 myConexao.Transacao_Rollback();
                 throw Exceptions.Erros.Traduzir_Erro(ex);
             }

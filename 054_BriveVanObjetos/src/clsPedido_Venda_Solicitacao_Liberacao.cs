@@ -226,6 +226,8 @@ namespace BriveVan.Objetos
             Procedure.Adicionar_Parametro("@solbp_tipo_transporte", System.Data.SqlDbType.VarChar, (object)Tipo_Transporte, false);
             Procedure.Adicionar_Parametro("@solbp_local_partida", System.Data.SqlDbType.VarChar, (object)Local_Partida, false);
 
+            string sID_Anterior = ID;
+            bool bCarregado_Anterior = myCarregado;
             try
             {
                 myConexao.Transacao_Begin();
@@ -261,8 +263,10 @@ namespace BriveVan.Objetos
             catch (Exception EE)
             {
                 // The rollback undoes the header, the items and the log together, so a failed
-                // insert leaves nothing behind. Note that ID and myCarregado may already have been
-                // set in memory by that point.
+                // insert leaves nothing behind. ID and myCarregado get back their values from
+                // before the save.
+                ID = sID_Anterior;
+                myCarregado = bCarregado_Anterior;
                 myConexao.Transacao_Rollback();
                 throw Erros.Traduzir_Erro(EE);
             }
