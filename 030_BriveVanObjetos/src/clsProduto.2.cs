@@ -1948,6 +1948,7 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@prod_peso_bruto", SqlDbType.Decimal, Peso_Bruto);
             objSP.Adicionar_Parametro("@prod_peso_liquido", SqlDbType.Decimal, Peso_Liquido);
 
+            bool bInserir = Pkey.IsNullOrWhiteSpace();
             try
             {
                 // The main save and the extension save share one transaction, so they commit
@@ -1987,7 +1988,9 @@ namespace BriveVan.Objetos
             }
             catch (Exception err)
             {
-                // On error this rethrows a translated exception. No rollback is called here.
+                // On error the transaction is rolled back and a translated exception is rethrown.
+                myConexao.Transacao_Rollback();
+                if (bInserir) Pkey = string.Empty;
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(err);
             }
 
@@ -2264,7 +2267,10 @@ namespace BriveVan.Objetos
             {
                 myCarregado = true;
                 Pkey = objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_pkey"].ToString();
-                Codigo_Resumido = Convert.ToInt32(objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_codigo_resumido"]);
+                if (!string.IsNullOrWhiteSpace(objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_codigo_resumido"].ToString()))
+                    Codigo_Resumido = Convert.ToInt32(objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_codigo_resumido"]);
+                else
+                    Codigo_Resumido = Int32.MinValue;
                 Codigo = objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_bar__code"].ToString().Trim();
                 Descricao = objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_desc"].ToString().Trim();                
                 Ativo = objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_type"].ToString().Trim() == "2";
@@ -2627,8 +2633,10 @@ namespace BriveVan.Objetos
             myGrupo_Produto = null;
 
             myProd_IBSCBS_cstic_id = dsQry.Tables[0].Rows[0]["prod_IBSCBS_cstic_id"].ToString();
+            myCST_IBS_CBS = null;
 
             myProd_IBSCBS_cClassTrib = dsQry.Tables[0].Rows[0]["prod_IBSCBS_cClassTrib"].ToString();
+            myIBS_CBS_cClassTrib = null;
 
             Validade_Padrao = Convert.ToInt32(dsQry.Tables[0].Rows[0]["prod_dias_validade"]);
 
@@ -2667,6 +2675,8 @@ namespace BriveVan.Objetos
             // session are written inside one transaction. An empty list therefore leaves the
             // product with no attributes. The attribute and value IDs must parse as GUIDs.
             myConexao.Transacao_Begin();
+            try
+            {
 
             Excluir_Atributos();
 
@@ -2692,6 +2702,12 @@ namespace BriveVan.Objetos
             myConexao.Executar_Stored_Procedure(objSP);
 
             myConexao.Transacao_Commit();
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         /// <summary>

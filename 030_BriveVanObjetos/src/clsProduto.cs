@@ -1494,6 +1494,7 @@ namespace BriveVan.Objetos
 			objSP.Adicionar_Parametro("@prod_peso_bruto", SqlDbType.Decimal, Peso_Bruto, false);
 			objSP.Adicionar_Parametro("@prod_peso_liquido", SqlDbType.Decimal, Peso_Liquido, false);
 			
+			bool bInserir = string.IsNullOrWhiteSpace(Pkey);
 			try
 			{
 				// The product row and its extension row are written inside one transaction. The
@@ -1535,6 +1536,8 @@ namespace BriveVan.Objetos
 				
 			catch(Exception err)
 			{
+				myConexao.Transacao_Rollback();
+				if(bInserir) Pkey = string.Empty;
 				throw Erros.Traduzir_Erro(err);
 			}
 
@@ -1689,7 +1692,7 @@ namespace BriveVan.Objetos
 				// will treat the remaining fields as loaded.
 				myCarregado = true;
 				Pkey = objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_pkey"].ToString();
-				Codigo_Resumido = Convert.ToInt32(objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_codigo_resumido"]);
+				Codigo_Resumido = objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_codigo_resumido"].Equals(DBNull.Value) ? int.MinValue : Convert.ToInt32(objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_codigo_resumido"]);
 				Codigo = objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_bar__code"].ToString().Trim();
 				Descricao = objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_desc"].ToString().Trim();
 				Ativo = (objSP.Retorno_DataSet.Tables[0].Rows[0]["prod_type"].ToString().Trim() == "2");
@@ -2031,7 +2034,9 @@ namespace BriveVan.Objetos
 			myGrupo_Produto = null;
 
 			myProd_IBSCBS_cstic_id = dsQry.Tables[0].Rows[0]["prod_IBSCBS_cstic_id"].ToString();
+			myCST_IBS_CBS = null;
 			myProd_IBSCBS_cClassTrib = dsQry.Tables[0].Rows[0]["prod_IBSCBS_cClassTrib"].ToString();
+			myIBS_CBS_cClassTrib = null;
 
 			Validade_Padrao = Convert.ToInt32(dsQry.Tables[0].Rows[0]["prod_dias_validade"]);
 
@@ -2076,6 +2081,8 @@ namespace BriveVan.Objetos
 			// The delete, every insert and the date stamp run in one transaction. The commit
 			// happens only after the last call.
 			myConexao.Transacao_Begin();
+			try
+			{
 
 			// The attribute set is replaced as a whole, not merged. An empty list removes every
 			// attribute but still stamps the update date, the lock flag and the session.
@@ -2104,6 +2111,12 @@ namespace BriveVan.Objetos
 			myConexao.Executar_Stored_Procedure(objCMD);
 
 			myConexao.Transacao_Commit(false);
+			}
+			catch
+			{
+				myConexao.Transacao_Rollback();
+				throw;
+			}
 		}
 
 		public void Excluir_Atributos()

@@ -1750,6 +1750,8 @@ namespace BriveVan.Objetos
             // The transaction must start before the delete, so that the delete and the inserts are
             // committed together.
             this.myConexao.Transacao_Begin();
+            try
+            {
 
             // The delete runs on the same connection and so inside the transaction opened above.
             Excluir_Atributos();
@@ -1780,9 +1782,15 @@ namespace BriveVan.Objetos
 
             myConexao.Executar_Stored_Procedure(spAtributoData);
 
-            // Commit is reached only if every call above succeeds; this method itself contains no
-            // rollback path.
+            // Commit is reached only if every call above succeeds; any failure rolls the
+            // transaction back.
             this.myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                this.myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         public void Excluir_Atributos()
