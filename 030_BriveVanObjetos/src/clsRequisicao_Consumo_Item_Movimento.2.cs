@@ -339,6 +339,7 @@ namespace BriveVan.Objetos
                         Kardex = objKardex,
                     };
                     objCancelamento.Salvar();
+                    this.Movimento_Cancelamento = objCancelamento;
                 }
 
                 // The stock reversal and the compensating row commit together, or both roll back

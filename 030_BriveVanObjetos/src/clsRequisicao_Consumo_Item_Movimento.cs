@@ -311,8 +311,10 @@ namespace BriveVan.Objetos
                     "SISTEMA: CANCELAMENTO DE BAIXA DE REQUISIÇÃO DE CONSUMO INTERNO", (Guid?)null, out objKardex_Baixa))
                 {
                     // Example: an original kardex quantity of 5 gives a new row of -5. This
-                    // object's own cancellation key is not updated in memory; reload to see it.
-                    new clsRequisicao_Consumo_Item_Movimento(this.mySessao, myConexao) { Requisicao_Consumo_Item = this.Requisicao_Consumo_Item, Quantidade = (Kardex.Quantidade * -1.0m), Movimento_Cancelado = this, Kardex = objKardex_Baixa }.Salvar();
+                    // object is then linked to its cancellation, so a second call is refused.
+                    clsRequisicao_Consumo_Item_Movimento objCancelamento = new clsRequisicao_Consumo_Item_Movimento(this.mySessao, myConexao) { Requisicao_Consumo_Item = this.Requisicao_Consumo_Item, Quantidade = (Kardex.Quantidade * -1.0m), Movimento_Cancelado = this, Kardex = objKardex_Baixa };
+                    objCancelamento.Salvar();
+                    Movimento_Cancelamento = objCancelamento;
                 }
                 // This commit is also reached when Movimentar returns false, which commits without
                 // a new movement row.

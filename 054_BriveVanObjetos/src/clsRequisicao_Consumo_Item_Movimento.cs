@@ -320,6 +320,7 @@ namespace BriveVan.Objetos
                     movimento.Movimento_Cancelado = this;
                     movimento.Kardex = objKardex;
                     movimento.Salvar();
+                    Movimento_Cancelamento = movimento;
                     // Commit comes only after both the stock entry and the movement row have been
                     // saved.
                     myConexao.Transacao_Commit(false);
