@@ -61,9 +61,9 @@ namespace BriveVan.Objetos
                      foreach (DataRow dr in dtVisita_Item.Rows)
                      {
                         objVisita_Item = new clsVisita_Item(mySessao, myConexao);
-                        // Each item is loaded by the value of column siit_sein_fkey, so one detail
+                        // Each item is loaded by the value of column siit_pkey, so one detail
                         // query runs per row returned by Carregar_Itens.
-                        objVisita_Item.ID = dr["siit_sein_fkey"].ToString();
+                        objVisita_Item.ID = dr["siit_pkey"].ToString();
                         objVisita_Item.Carregar();
                         myVisita_Item.Add(objVisita_Item);
                      }
@@ -80,8 +80,9 @@ namespace BriveVan.Objetos
                      foreach (DataRow dr in dtVisita_Item.Rows)
                      {
                         objVisita_Item = new clsVisita_Item(mySessao, myConexao.String_Conexao);
-                        objVisita_Item.ID = dr["siit_sein_fkey"].ToString();
+                        objVisita_Item.ID = dr["siit_pkey"].ToString();
                         objVisita_Item.Carregar();
+                        objVisita_Item.Conexao.Fechar();
                         myVisita_Item.Add(objVisita_Item);
                      }
                   }
@@ -622,7 +623,7 @@ namespace BriveVan.Objetos
 
       /// <summary>
       /// Returns the item rows of the visit given by Sein_fkey and closes the connection
-      /// afterwards, including one passed in by the caller.
+      /// afterwards, unless it was passed in by the caller.
       /// </summary>
       public DataTable Carregar_Itens()
       {
@@ -638,7 +639,8 @@ namespace BriveVan.Objetos
             throw Erros.Traduzir_Erro(err);
          }
          myConexao.Carregar_Stored_Procedure(objSP);
-         myConexao.Fechar();
+         if (myFechar_Conexao)
+            myConexao.Fechar();
          return objSP.Retorno_DataSet.Tables[0];
       }
 

@@ -55,7 +55,7 @@ namespace BriveVan.Objetos
                         foreach (DataRow briridor in tmpVisita_Item.Carregar_Itens().Rows)
                         {
                             tmpVisita_Item = new clsVisita_Item(mySessao, myConexao);
-                            tmpVisita_Item.ID = briridor["siit_sein_fkey"].ToString();
+                            tmpVisita_Item.ID = briridor["siit_pkey"].ToString();
                             tmpVisita_Item.Carregar();
                             myVisita_Item.Add(tmpVisita_Item);
                         }
@@ -67,8 +67,9 @@ namespace BriveVan.Objetos
                         foreach (DataRow briridor in tmpVisita_Item.Carregar_Itens().Rows)
                         {
                             tmpVisita_Item = new clsVisita_Item(mySessao, myConexao.String_Conexao);
-                            tmpVisita_Item.ID = briridor["siit_sein_fkey"].ToString();
+                            tmpVisita_Item.ID = briridor["siit_pkey"].ToString();
                             tmpVisita_Item.Carregar();
+                            tmpVisita_Item.Conexao.Fechar();
                             myVisita_Item.Add(tmpVisita_Item);
                         }
                     }
@@ -712,8 +713,8 @@ namespace BriveVan.Objetos
         public DataTable Carregar_Itens()
         {
             Stored_Procedure Sp = new Stored_Procedure("sp_clsVisitas_Itens_Carregar");
-            // Sein_fkey must parse as a Guid, and the rows returned are that visit's items. The
-            // connection is closed before the table is returned.
+            // Sein_fkey must parse as a Guid, and the rows returned are that visit's items. A
+            // connection this object opened itself is closed before the table is returned.
             Sp.Adicionar_Parametro("@ID", SqlDbType.UniqueIdentifier, Guid.Parse(Sein_fkey));
             try
             {
@@ -724,7 +725,8 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(ex);
             }
             myConexao.Carregar_Stored_Procedure(Sp, ConexaoSqlClient.eTipo_Retorno_SP.Retorno_DataSet);
-            myConexao.Fechar();
+            if (myFechar_Conexao)
+                myConexao.Fechar();
             return Sp.Retorno_DataSet.Tables[0];
         }
         private void _Carregar_Campos(DataSet dsQry)

@@ -426,7 +426,7 @@ namespace BriveVan.Objetos
                             foreach (DataRow dtr in dtb.Rows)
                             {
                                 objItem = new clsVisita_Item(this.mySessao, this.myConexao);
-                                objItem.ID = dtr["siit_sein_fkey"].ToString();
+                                objItem.ID = dtr["siit_pkey"].ToString();
                                 objItem.Carregar();
 
                                 this.myVisita_Item.Add(objItem);
@@ -443,8 +443,9 @@ namespace BriveVan.Objetos
                             foreach (DataRow dtr in dtb.Rows)
                             {
                                 objItem = new clsVisita_Item(this.mySessao, this.myConexao.String_Conexao);
-                                objItem.ID = dtr["siit_sein_fkey"].ToString();
+                                objItem.ID = dtr["siit_pkey"].ToString();
                                 objItem.Carregar();
+                                objItem.Conexao.Fechar();
 
                                 this.myVisita_Item.Add(objItem);
                             }

@@ -198,8 +198,8 @@ namespace BriveVan.Objetos
 
 
         /// <summary>
-        /// Runs the procedure, loads it again into the DataSet, then closes the shared connection,
-        /// so later calls on the same connection need it reopened.
+        /// Runs the procedure, loads it again into the DataSet, then closes the connection when
+        /// this object opened it; a connection passed in by the caller stays open.
         /// </summary>
         public DataTable Carregar_Itens()
         {
@@ -219,7 +219,8 @@ namespace BriveVan.Objetos
 
             myConexao.Carregar_Stored_Procedure(objSP);
 
-            myConexao.Fechar();
+            if (myFechar_Conexao)
+                myConexao.Fechar();
 
             return objSP.Retorno_DataSet.Tables[0];
 
