@@ -30,9 +30,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                // The load runs only once per cached object; an empty group key leaves this null,
-                // and a null key from the setter fails the comparison and triggers a load that
-                // throws because the ID is blank.
+                // The load runs only once per cached object; an empty group key leaves this null.
                 if (mySAC_Campanha_Pergunta_Grupo == null
                         && mySccpq_scpgr_id != string.Empty)
                 {
