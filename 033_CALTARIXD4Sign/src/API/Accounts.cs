@@ -21,6 +21,8 @@ namespace CALTARIX.D4Sign.API
             try
             {
                 accounts = JsonConvert.DeserializeObject<List<Account>>(response.Content);
+                if (accounts == null)
+                    return Erro.Tratar_Erro(response.Content, null);
                 return null;
             }
             catch (Exception ex)

@@ -22,6 +22,8 @@ namespace CALTARIX.D4Sign.API
             try
             {
                 batches = JsonConvert.DeserializeObject<List<Batche>>(response.Content);
+                if (batches == null)
+                    return Erro.Tratar_Erro(response.Content, null);
                 return null;
             }
             catch (Exception ex)

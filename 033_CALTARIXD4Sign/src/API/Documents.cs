@@ -56,6 +56,8 @@ namespace CALTARIX.D4Sign.API
             try
             {
                 documents = JsonConvert.DeserializeObject<List<Document>>(response.Content);
+                if (documents == null)
+                    return Erro.Tratar_Erro(response.Content, null);
                 return null;
             }
             catch (Exception ex)

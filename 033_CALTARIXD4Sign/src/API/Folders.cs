@@ -22,6 +22,8 @@ namespace CALTARIX.D4Sign.API
             try
             {
                 folders = JsonConvert.DeserializeObject<List<Folder>>(response.Content);
+                if (folders == null)
+                    return Erro.Tratar_Erro(response.Content, null);
                 return null;
             }
             catch (Exception ex)

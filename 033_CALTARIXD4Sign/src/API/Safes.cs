@@ -36,6 +36,8 @@ namespace CALTARIX.D4Sign.API
             {
                 // Transport failures are returned above, before the content is deserialized.
                 safes = JsonConvert.DeserializeObject<List<Safe>>(response.Content);
+                if (safes == null)
+                    return Erro.Tratar_Erro(response.Content, null);
                 return null;
             }
             catch (Exception ex)

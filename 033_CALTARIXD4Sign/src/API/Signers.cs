@@ -31,9 +31,11 @@ namespace CALTARIX.D4Sign.API
 
             try
             {
-                // Success is judged only by whether the body parses; the HTTP status is not
+                // Success is judged only by whether the body parses into a list; the HTTP status is not
                 // checked in this method.
                 signers = JsonConvert.DeserializeObject<List<Signer>>(response.Content);
+                if (signers == null)
+                    return Erro.Tratar_Erro(response.Content, null);
                 return null;
             }
             catch (Exception ex)
@@ -282,8 +284,10 @@ namespace CALTARIX.D4Sign.API
             var response = client.Execute(request);
             try
             {
-                // The HTTP status is not checked; any reply that parses is treated as success.
+                // Only a successful HTTP status with a reply that parses is treated as success.
                 var signerResended = JsonConvert.DeserializeObject<Signer_Resended>(response.Content);
+                if (!response.IsSuccessful)
+                    return Erro.Tratar_Erro(response.Content, null);
                 // The service message is stored in the caller's Situacao, so a successful resend
                 // changes the object passed in.
                 signatario.Situacao = signerResended.message;

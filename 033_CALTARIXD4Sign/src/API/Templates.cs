@@ -27,6 +27,8 @@ namespace CALTARIX.D4Sign.API
                 // The reply is read as a list of Template objects, and each one wraps its own list
                 // of templates.
                 templates = JsonConvert.DeserializeObject<List<Template>>(response.Content);
+                if (templates == null)
+                    return Erro.Tratar_Erro(response.Content, null);
                 return null;
             }
             catch (Exception ex)

@@ -38,6 +38,8 @@ namespace CALTARIX.D4Sign.API
                 // A response that is not an array (for example an error object) throws here and is
                 // routed to Erro.Tratar_Erro with users set to null.
                 users = JsonConvert.DeserializeObject<List<User>>(oRest_Response.Content);
+                if (users == null)
+                    return Erro.Tratar_Erro(oRest_Response.Content, null);
                 return null;
             }
             catch (Exception e)
