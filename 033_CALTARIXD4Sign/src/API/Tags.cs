@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 using RestSharp;
 using RestSharp.Deserializers;
 using System;
@@ -28,10 +29,15 @@ namespace CALTARIX.D4Sign.API
 
             try
             {
-                // The reply is wrapped into a JSON array by replacing every brace, so a single
-                // object becomes a one-element list. Any nested object would also be wrapped, for
-                // example {"a":{"b":1}} becomes [{"a":[{"b":1}]}].
-                tags = JsonConvert.DeserializeObject<List<Tag>>(response.Content.Replace("{","[{").Replace("}","}]"));
+                if (!response.IsSuccessful)
+                {
+                    tags = null;
+                    return Erro.Tratar_Erro(response.Content, null);
+                }
+                // The reply may be an array of tags or a single object; a single object becomes a
+                // one-element list.
+                var token = JToken.Parse(response.Content);
+                tags = token.Type == JTokenType.Array ? token.ToObject<List<Tag>>() : new List<Tag> { token.ToObject<Tag>() };
                 return null;
             }
             catch (Exception ex)
