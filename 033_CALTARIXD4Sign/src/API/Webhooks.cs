@@ -23,6 +23,8 @@ namespace CALTARIX.D4Sign.API
             try
             {
                 webhooks = JsonConvert.DeserializeObject<List<Webhook>>(oRestResponse.Content);
+                if (webhooks == null)
+                    return Erro.Tratar_Erro(oRestResponse.Content, null);
                 return null;
             }
             catch(Exception e)
@@ -53,8 +55,16 @@ namespace CALTARIX.D4Sign.API
 
             IRestResponse oRestResponse = oRestClient.Execute(oRestRequest);
             // Square brackets are stripped so a reply that comes as an array can be read as one
-            // object; this call is outside any try, so a malformed body throws to the caller.
-            Webhook_Created oWebhookCreated = JsonConvert.DeserializeObject<Webhook_Created>(oRestResponse.Content.Replace("[","").Replace("]",""));
+            // object; a malformed body is returned as an error object.
+            try
+            {
+                Webhook_Created oWebhookCreated = JsonConvert.DeserializeObject<Webhook_Created>(oRestResponse.Content.Replace("[","").Replace("]",""));
+            }
+            catch (Exception e)
+            {
+                webhook = null;
+                return Erro.Tratar_Erro(oRestResponse.Content, e);
+            }
             
             if (oRestResponse.IsSuccessful)
             {
@@ -83,6 +93,8 @@ namespace CALTARIX.D4Sign.API
             try
             {
                 webhooks = JsonConvert.DeserializeObject<List<Webhook>>(oRestResponse.Content);
+                if (webhooks == null)
+                    return Erro.Tratar_Erro(oRestResponse.Content, null);
                 return null;
             }
             catch (Exception e)
