@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace CALTARIX.Dominio.Std.Blocos_Entrada
 {
@@ -274,10 +275,9 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             registro += (Natureza_Juridica.HasValue ? ((int)Natureza_Juridica.Value).ToString() : "") + "|";
             registro += ConverterRegimeApuracaoParaString(Regime_Apuracao) + "|";
             registro += ConverterBooleanParaString(Contribuinte_ICMS) + "|";
-            // The rate is formatted with two decimals under the current culture, and any comma is
-            // then removed. Under a comma-decimal culture, 12.5 becomes "12,50" and then "1250".
-            // Under a dot-decimal culture it stays "12.50".
-            registro += (Aliquota_ICMS.HasValue ? Aliquota_ICMS.Value.ToString("0.00").Replace(",", "") : "") + "|";
+            // The rate is formatted with two decimals under the invariant culture, and the decimal
+            // point is then removed, so 12.5 becomes "12.50" and then "1250" under any culture.
+            registro += (Aliquota_ICMS.HasValue ? Aliquota_ICMS.Value.ToString("0.00", CultureInfo.InvariantCulture).Replace(".", "") : "") + "|";
             // The category is written as its three-letter code, not its enum number. For example,
             // Distribuidor is written as "DIS".
             registro += ConverterCategoriaEstabelecimentoParaString(Categoria_Estabelecimento) + "|";
