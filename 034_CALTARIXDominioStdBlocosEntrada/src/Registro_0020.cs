@@ -60,9 +60,8 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         public TipoRegimeApuracao? Regime_Apuracao { get; set; } // 428 a 428 - ALFA TAMANHO FIXO: 1 (N, M, E, O, U, I ou vazio)
         public bool? Contribuinte_ICMS { get; set; } // 429 a 429 - ALFA - UM CARACTERE - S ou N
         /// <summary>
-        /// Written as ToString("0.00") in the current culture with commas removed. Under a
-        /// comma-decimal culture, 5.1 becomes "5,10" and then "510". Under a dot-decimal culture,
-        /// it stays "5.10".
+        /// Written as ToString("0.00") in the invariant culture with the dot removed, so 5.1
+        /// becomes "5.10" and then "510" whatever the current culture.
         /// </summary>
         public decimal? Aliquota_ICMS { get; set; } // 430 a 433 - ALFANUMÉRICO - ATÉ 4 POSIÇÕES - Ex: 510 referente à 5,10%
         public TipoCategoriaEstabelecimento? Categoria_Estabelecimento { get; set; } // 434 a 437 - ALFANUMÉRICO - ATÉ 4 POSIÇÕES (nulo, ARM, CNF, CPQ, DIS, FOR, IMP, PRV, REF, TRR, USI ou VGL)
@@ -257,7 +256,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             briridor += ConverterBooleanParaString(Contribuinte_ICMS) + "|";
             // The null-conditional makes a null rate an empty field, and the "|" is still
             // appended.
-            briridor += Aliquota_ICMS?.ToString("0.00").Replace(",", "") + "|";
+            briridor += Aliquota_ICMS?.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture).Replace(".", "") + "|";
             briridor += ConverterCategoriaEstabelecimentoParaString(Categoria_Estabelecimento) + "|";
             briridor += Inscricao_Estadual_ST + "|";
             briridor += Email + "|";
