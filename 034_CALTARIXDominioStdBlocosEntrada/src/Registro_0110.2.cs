@@ -113,19 +113,19 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         }
 
         /// <summary>
-        /// Formats with the current culture and then strips every comma. The pattern has no
-        /// grouping, so a comma can only be the decimal separator. Under a comma-decimal culture,
-        /// 1.65 at 4 places gives "1,6500" and is written as "16500", with the decimals implied.
-        /// Under a dot-decimal culture the dot stays, giving "1.6500". Null gives an empty field.
+        /// Formats with the invariant culture and then strips the dot. The pattern has no
+        /// grouping, so a dot can only be the decimal separator. 1.65 at 4 places gives "1.6500"
+        /// and is written as "16500", with the decimals implied, under any culture. Null gives an
+        /// empty field.
         /// </summary>
         private string FormatarDecimal(decimal? valor, int casasDecimais)
         {
             if (valor == null) return "";
 
             // For casasDecimais = 4 this builds "0.0000". A value of 0.5 still gets a leading
-            // digit, giving "0.5000" before the comma is removed.
+            // digit, giving "0.5000" before the dot is removed.
             var format = "0." + new string('0', casasDecimais);
-            return valor.Value.ToString(format).Replace(",", "");
+            return valor.Value.ToString(format, CultureInfo.InvariantCulture).Replace(".", "");
         }
 
         /// <summary>

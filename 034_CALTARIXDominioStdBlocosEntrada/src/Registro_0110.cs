@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace CALTARIX.Dominio.Std.Blocos_Entrada
 {
@@ -156,12 +157,11 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             // Builds a fixed-places pattern, e.g. 4 gives "0.0000". Extra digits are rounded away
             // and missing ones are zero-padded.
             string formatoDeCasasDecimaisDoRegistro = "0." + new string('0', casasDecimais);
-            // The number is formatted with the current culture and then any comma is removed. A
-            // comma can only be the decimal separator here, because the format has no grouping.
-            // Under a comma-decimal culture such as pt-BR, 1.65 with 4 places becomes "1,6500" and
-            // then "16500", with an implied decimal point. Under a dot-decimal culture it stays
-            // "1.6500".
-            return valor.Value.ToString(formatoDeCasasDecimaisDoRegistro).Replace(",", "");
+            // The number is formatted with the invariant culture and then the dot is removed. A
+            // dot can only be the decimal separator here, because the format has no grouping.
+            // 1.65 with 4 places becomes "1.6500" and then "16500", with an implied decimal
+            // point, whatever the current culture.
+            return valor.Value.ToString(formatoDeCasasDecimaisDoRegistro, CultureInfo.InvariantCulture).Replace(".", "");
         }
         /// <summary>
         /// Always the first column of the line. The private setter keeps it fixed at "0110" outside
