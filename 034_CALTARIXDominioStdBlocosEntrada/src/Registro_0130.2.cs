@@ -32,14 +32,14 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         }
 
         /// <summary>
-        /// Formats with the current culture, then removes commas. Under a comma-decimal culture,
-        /// 1.25 with 3 places becomes "1250". Under a period culture it stays "1.250".
+        /// Formats with the invariant culture, then removes the dot: 1.25 with 3 places becomes
+        /// "1.250" and then "1250" under any culture.
         /// </summary>
         private string FormatarDecimal(decimal? valor, int casasDecimais)
         {
             if (!valor.HasValue) return "";
             string f = "0." + new string('0', casasDecimais);
-            return valor.Value.ToString(f).Replace(",", "");
+            return valor.Value.ToString(f, System.Globalization.CultureInfo.InvariantCulture).Replace(".", "");
         }
 
         /// <summary>

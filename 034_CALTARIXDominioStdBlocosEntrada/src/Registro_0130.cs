@@ -31,7 +31,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             if (!valor.HasValue)
                 return ""; // Retornar vazio se o valor for nulo
             var format = "0." + new string('0', casasDecimais); // Define o formato com base no número de casas decimais
-            return valor.Value.ToString(format).Replace(",", ""); // Remove a vírgula como separador decimal
+            return valor.Value.ToString(format, System.Globalization.CultureInfo.InvariantCulture).Replace(".", ""); // Remove o separador decimal
         }
         public string Identificacao_Registro { get; private set; } = "0130";
 
