@@ -441,8 +441,8 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             strret += Numero_Documento_Final + "|";
             // The day comes first and the year has four digits, for example "05/03/2024". A null
             // date gives an empty field.
-            strret += Data_Entrada?.ToString("dd/MM/yyyy") + "|";
-            strret += Data_Emissao?.ToString("dd/MM/yyyy") + "|";
+            strret += Data_Entrada?.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "|";
+            strret += Data_Emissao?.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "|";
             strret += FormatarDecimal(Valor_Contabil, 2) + "|";
             strret += FormatarDecimal(Valor_Exclusao_DIEF, 2) + "|";
             strret += Observacao + "|";
@@ -453,7 +453,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             strret += Codigo_Recolhimento_ISS_Retido + "|";
             strret += Codigo_Recolhimento_IRRF + "|";
             strret += Codigo_Observacao + "|";
-            strret += Data_Visto_Transferencia_Credito?.ToString("dd/MM/yyyy") + "|";
+            strret += Data_Visto_Transferencia_Credito?.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "|";
             strret += ConverterFatoGeradorParaString(Fato_Gerador_CRF) + "|";
             strret += ConverterFatoGeradorParaString(Fato_Gerador_IRRF) + "|";
             // With a nullable decimal, null != 0 is true, so a missing freight value goes through
@@ -493,10 +493,10 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             strret += Inscricao_Municipal_Fornecedor + "|";
             strret += Codigo_Operacao_Prestacao + "|";
             strret += FormatarDecimal(Valor_Deduzido_Receita_Tributavel, 2) + "|";
-            strret += Competencia?.ToString("dd/MM/yyyy") + "|";
+            strret += Competencia?.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "|";
             strret += Operacao + "|";
             strret += Numero_Parecer_Fiscal + "|";
-            strret += Data_Parecer_Fiscal?.ToString("dd/MM/yyyy") + "|";
+            strret += Data_Parecer_Fiscal?.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "|";
             strret += Numero_Declaracao_Importacao + "|";
             // The flag is written as "S" or "N", or left empty when unknown.
             strret += ConverterBooleanParaString(Possui_Beneficio_Fiscal) + "|";
@@ -528,7 +528,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             strret += Chave_NFSe + "|";
             strret += Numero_Processo_Ato + "|";
             strret += (int?)Origem_Processo + "|";
-            strret += Data_Escrituracao?.ToString("dd/MM/yyyy") + "|";
+            strret += Data_Escrituracao?.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) + "|";
             strret += CFPS + "|";
             strret += Natureza_Receita_PIS_COFINS + "|";
             strret += (int?)CST_IPI + "|";

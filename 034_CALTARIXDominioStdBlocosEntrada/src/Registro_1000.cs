@@ -866,11 +866,11 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             briridor += (Numero_Documento?.ToString() ?? "") + "|";
             briridor += Serie + "|";
             briridor += (Numero_Documento_Final?.ToString() ?? "") + "|";
-            // In a custom date format, "/" stands for the current culture's date separator. These
-            // date fields therefore follow the thread culture, unlike the amounts, which are fixed
-            // to pt-BR. The same applies to every other "dd/MM/yyyy" field in this method.
-            briridor += (Data_Entrada?.ToString("dd/MM/yyyy") ?? "") + "|";
-            briridor += (Data_Emissao?.ToString("dd/MM/yyyy") ?? "") + "|";
+            // In a custom date format, "/" stands for the culture's date separator, so the dates
+            // are written under the invariant culture to keep the slashes whatever the thread
+            // culture. The same applies to every other "dd/MM/yyyy" field in this method.
+            briridor += (Data_Entrada?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) ?? "") + "|";
+            briridor += (Data_Emissao?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) ?? "") + "|";
             briridor += FormatarDecimal(Valor_Contabil, 2) + "|";
             briridor += FormatarDecimal(Valor_Exclusao_DIEF, 2) + "|";
             briridor += Observacao + "|";
@@ -883,7 +883,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             briridor += Codigo_Recolhimento_ISS_Retido + "|";
             briridor += Codigo_Recolhimento_IRRF + "|";
             briridor += (Codigo_Observacao?.ToString() ?? "") + "|";
-            briridor += (Data_Visto_Transferencia_Credito?.ToString("dd/MM/yyyy") ?? "") + "|";
+            briridor += (Data_Visto_Transferencia_Credito?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) ?? "") + "|";
             briridor += ConverterFatoGeradorParaString(Fato_Gerador_CRF) + "|";
             briridor += ConverterFatoGeradorParaString(Fato_Gerador_IRRF) + "|";
             // A value of exactly zero is written as a bare "0" instead of "0,00". Only frete,
@@ -921,10 +921,10 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             briridor += Inscricao_Municipal_Fornecedor + "|";
             briridor += Codigo_Operacao_Prestacao + "|";
             briridor += FormatarDecimal(Valor_Deduzido_Receita_Tributavel, 2) + "|";
-            briridor += (Competencia?.ToString("dd/MM/yyyy") ?? "") + "|";
+            briridor += (Competencia?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) ?? "") + "|";
             briridor += (Operacao?.ToString() ?? "") + "|";
             briridor += Numero_Parecer_Fiscal + "|";
-            briridor += (Data_Parecer_Fiscal?.ToString("dd/MM/yyyy") ?? "") + "|";
+            briridor += (Data_Parecer_Fiscal?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) ?? "") + "|";
             briridor += Numero_Declaracao_Importacao + "|";
             // Written as "S", "N" or an empty field.
             briridor += ConverterBooleanParaString(Possui_Beneficio_Fiscal) + "|";
@@ -956,7 +956,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             briridor += Chave_NFSe + "|";
             briridor += Numero_Processo_Ato + "|";
             briridor += (((int?)Origem_Processo)?.ToString() ?? "") + "|";
-            briridor += (Data_Escrituracao?.ToString("dd/MM/yyyy") ?? "") + "|";
+            briridor += (Data_Escrituracao?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) ?? "") + "|";
             briridor += (CFPS?.ToString() ?? "") + "|";
             briridor += (Natureza_Receita_PIS_COFINS?.ToString() ?? "") + "|";
             briridor += (((int?)CST_IPI)?.ToString() ?? "") + "|";
