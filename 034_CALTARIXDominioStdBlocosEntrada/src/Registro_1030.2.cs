@@ -898,8 +898,8 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             // A null CFOP prints as an empty field.
             registro += this.CFOP?.ToString() + "|";
             registro += this.Serie_Fabricacao_ECF + "|";
-            // PIS and COFINS rates use four decimals, as do the monophasic ICMS values further
-            // down; the other rates use two.
+            // PIS and COFINS rates use four decimals, as do the anticipation ST rate and the
+            // monophasic ICMS values further down; the other rates use two.
             registro += this.FormatarDecimal(Aliquota_PIS, 4) + "|";
             registro += this.FormatarDecimal(Valor_PIS, 2) + "|";
             registro += this.FormatarDecimal(Aliquota_COFINS, 4) + "|";
@@ -956,7 +956,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             registro += this.FormatarDecimal(Credito_Presumido_PIS, 2) + "|";
             registro += this.FormatarDecimal(Credito_Presumido_COFINS, 2) + "|";
             registro += this.FormatarDecimal(ICMS_ST_Antecipacao_Total_Base_Calculo, 2) + "|";
-            registro += this.FormatarDecimal(ICMS_ST_Antecipacao_Total_Aliquota, 2) + "|";
+            registro += this.FormatarDecimal(ICMS_ST_Antecipacao_Total_Aliquota, 4) + "|";
             registro += this.FormatarDecimal(ICMS_ST_Antecipacao_Total_Valor, 2) + "|";
             registro += this.Codigo_Recolhimento_IPI + "|";
             registro += this.Codigo_CEST + "|";
