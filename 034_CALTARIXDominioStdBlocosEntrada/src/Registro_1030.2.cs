@@ -866,7 +866,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             registro += (int?)this.Tipo_Lancamento + "|";
             // Dates are written as day/month/year, for example 05/03/2024, with the format fixed
             // here. A null date leaves an empty field.
-            registro += (this.Data != null ? this.Data.Value.ToString("dd/MM/yyyy") : null) + "|";
+            registro += (this.Data != null ? this.Data.Value.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) : null) + "|";
             registro += this.Numero_DI + "|";
             registro += this.Codigo_Situacao_Tributaria + "|";
             registro += this.FormatarDecimal(Valor_Bruto_Produto, 2) + "|";
@@ -913,8 +913,8 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             registro += (int?)this.Tipo_Operacao_Veiculo + "|";
             registro += this.Lote_Medicamento + "|";
             registro += this.Quantidade_Item_Lote_Medicamento + "|";
-            registro += (this.Data_Validade != null ? this.Data_Validade.Value.ToString("dd/MM/yyyy") : null) + "|";
-            registro += (this.Data_Fabricacao_Medicamento != null ? this.Data_Fabricacao_Medicamento.Value.ToString("dd/MM/yyyy") : null) + "|";
+            registro += (this.Data_Validade != null ? this.Data_Validade.Value.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) : null) + "|";
+            registro += (this.Data_Fabricacao_Medicamento != null ? this.Data_Fabricacao_Medicamento.Value.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture) : null) + "|";
             registro += (int?)this.Referencia_Base_Calculo + "|";
             registro += this.FormatarDecimal(Valor_Tabelado_Maximo, 2) + "|";
             registro += this.Numero_Serie_Arma + "|";

@@ -158,7 +158,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 				$"{FormatarDecimal(Valor_IPI, 2)}|" +
 				$"{FormatarDecimal(Base_Calculo, 2)}|" +
 				$"{(int?)Tipo_Lancamento}|" +
-				$"{Data?.ToString("dd/MM/yyyy")}|" +
+				$"{Data?.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture)}|" +
 				$"{Numero_DI}|" +
 				$"{Codigo_Situacao_Tributaria}|" +
 				$"{FormatarDecimal(Valor_Bruto_Produto, 2)}|" +
@@ -199,8 +199,8 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 				$"{(int?)Tipo_Operacao_Veiculo}|" +
 				$"{Lote_Medicamento}|" +
 				$"{Quantidade_Item_Lote_Medicamento}|" +
-				$"{Data_Validade?.ToString("dd/MM/yyyy")}|" +
-				$"{Data_Fabricacao_Medicamento?.ToString("dd/MM/yyyy")}|" +
+				$"{Data_Validade?.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture)}|" +
+				$"{Data_Fabricacao_Medicamento?.ToString("dd/MM/yyyy", CultureInfo.InvariantCulture)}|" +
 				$"{(int?)Referencia_Base_Calculo}|" +
 				$"{FormatarDecimal(Valor_Tabelado_Maximo, 2)}|" +
 				$"{Numero_Serie_Arma}|" +
@@ -238,7 +238,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 				$"{FormatarDecimal(Credito_Presumido_PIS, 2)}|" +
 				$"{FormatarDecimal(Credito_Presumido_COFINS, 2)}|" +
 				$"{FormatarDecimal(ICMS_ST_Antecipacao_Total_Base_Calculo, 2)}|" +
-				$"{FormatarDecimal(ICMS_ST_Antecipacao_Total_Aliquota, 2)}|" +
+				$"{FormatarDecimal(ICMS_ST_Antecipacao_Total_Aliquota, 4)}|" +
 				$"{FormatarDecimal(ICMS_ST_Antecipacao_Total_Valor, 2)}|" +
 				$"{Codigo_Recolhimento_IPI}|" +
 				$"{Codigo_CEST}|" +
