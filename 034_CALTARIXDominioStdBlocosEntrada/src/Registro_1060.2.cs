@@ -17,15 +17,14 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         public decimal? Receitas_Atividade_ICMS_ST { get; set; }
 
         /// <summary>
-        /// The format runs under the current culture, then every comma is removed. Under a
-        /// comma-decimal culture, 1234.5 with 2 places gives "1234,50" and then "123450". Under a
-        /// period-decimal culture the result stays "1234.50".
+        /// The format runs under the invariant culture, then the dot is removed: 1234.5 with 2
+        /// places gives "1234.50" and then "123450" under any culture.
         /// </summary>
         private string FormatarDecimal(decimal? valor, int casasDecimais)
         {
             if (!valor.HasValue) return "";
             var format = "0." + new string('0', casasDecimais);
-            return valor.Value.ToString(format).Replace(",", "");
+            return valor.Value.ToString(format, System.Globalization.CultureInfo.InvariantCulture).Replace(".", "");
         }
 
         public Registro_1060() { }

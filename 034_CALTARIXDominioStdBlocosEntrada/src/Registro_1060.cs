@@ -11,16 +11,16 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 		public decimal? Receitas_Atividade_ICMS_ST { get; set; }
 
 		/// <summary>
-		/// Formats with the current culture, then strips commas. With a comma decimal separator,
-		/// 1234.5 becomes "1234,50" and then "123450". With a dot separator, "1234.50" is kept. The
-		/// pattern adds no grouping, so only the decimal separator can be removed.
+		/// Formats with the invariant culture, then strips the dot, so 1234.5 becomes "1234.50"
+		/// and then "123450" on every machine. The pattern adds no grouping, so only the decimal
+		/// separator can be removed.
 		/// </summary>
 		private string FormatarDecimal(decimal? valor, int casasDecimais)
 		{
 			if (valor == null)
 				return "";
 			string formato = "0." + new string('0', casasDecimais);
-			return valor.Value.ToString(formato).Replace(",", "");
+			return valor.Value.ToString(formato, System.Globalization.CultureInfo.InvariantCulture).Replace(".", "");
 		}
 
 		public override string ToString()
