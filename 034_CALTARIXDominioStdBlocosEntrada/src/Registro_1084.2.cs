@@ -20,14 +20,14 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         public decimal? Valor_Credito_Utilizado { get; set; }
 
         /// <summary>
-        /// Commas are stripped after current-culture formatting. For example, 250 with 2 places
-        /// gives "25000" under a comma-decimal culture.
+        /// Formatted with the invariant culture and the dot removed. For example, 250 with 2
+        /// places gives "25000" under any current culture.
         /// </summary>
         private string FormatarDecimal(decimal? valor, int casasDecimais)
         {
             if (!valor.HasValue) return "";
             var format = "0." + new string('0', casasDecimais);
-            return valor.Value.ToString(format).Replace(",", "");
+            return valor.Value.ToString(format, System.Globalization.CultureInfo.InvariantCulture).Replace(".", "");
         }
 
         public Registro_1084() { }
