@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace CALTARIX.Dominio.Std.Blocos_Entrada
 {
@@ -54,8 +55,8 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 
         /// <summary>
         /// A null gives an empty string. Otherwise the value is padded to exactly casasDecimais
-        /// places with the current thread culture, and then every comma is removed. At 2 places,
-        /// 12.5 becomes "12.50" where the culture's decimal separator is a point.
+        /// places with the invariant culture, and then the dot is removed. At 2 places,
+        /// 12.5 becomes "12.50" and then "1250".
         /// </summary>
         private string FormatarDecimal(decimal? valor, int casasDecimais)
         {
@@ -63,7 +64,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
                 return "";
             
             string formato = "0." + new string('0', casasDecimais);
-            return valor.Value.ToString(formato).Replace(",", "");
+            return valor.Value.ToString(formato, CultureInfo.InvariantCulture).Replace(".", "");
         }
 
         #region Atributo Campo 01 - REG
