@@ -30,7 +30,18 @@ namespace BriveVan.CRM.FollowUp
         /// <summary>
         /// Participantes sugeridos a aplicar em todos os eventos.
         /// </summary>
-        public System.Collections.Generic.List<BriveVan.Objetos.clsEvento_FollowUp.EventoParticipantes> Participantes_Sugeridos { get; set; }
+        public System.Collections.Generic.List<BriveVan.Objetos.clsEvento_FollowUp.EventoParticipantes> Participantes_Sugeridos
+        {
+            get { return this.myParticipantes_Sugeridos; }
+            set
+            {
+                this.myParticipantes_Sugeridos = value;
+                if (value != null && this.myUscEvento_FollowUp != null)
+                    this.myUscEvento_FollowUp.Participantes = value;
+            }
+        }
+
+        private System.Collections.Generic.List<BriveVan.Objetos.clsEvento_FollowUp.EventoParticipantes> myParticipantes_Sugeridos;
 
         private System.ComponentModel.IContainer components = null;
 
