@@ -41,7 +41,19 @@ namespace BriveVan.CRM.FollowUp
         /// <summary>
         /// Participantes pré-preenchidos
         /// </summary>
-        public List<EventoParticipantes> Participantes_Sugeridos { get; set; }
+        public List<EventoParticipantes> Participantes_Sugeridos
+        {
+            get { return myParticipantes_Sugeridos; }
+            set
+            {
+                myParticipantes_Sugeridos = value;
+                if (value != null)
+                {
+                    myUscEvento_FollowUp.Participantes = value;
+                }
+            }
+        }
+        private List<EventoParticipantes> myParticipantes_Sugeridos;
 
         /// <summary>
         /// Multiplos eventos dos clientes
