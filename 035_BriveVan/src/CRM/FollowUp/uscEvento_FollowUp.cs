@@ -320,8 +320,10 @@ namespace BriveVan.CRM.FollowUp
             timeSpanEdit_Termino.TimeSpan = new TimeSpan(myEvento.Data_Hora_Termino.Hour, myEvento.Data_Hora_Termino.Minute, myEvento.Data_Hora_Termino.Second);
 
             // An event counts as full-day when both loaded times are exactly 00:00; setting this
-            // raises CheckedChanged, which runs Ajustar_FullTime and may move the end date.
+            // raises CheckedChanged, which runs Ajustar_FullTime and may move the end date, so the
+            // loaded end date is set again afterwards.
             checkEdit_Evento_FullTime.Checked = timeSpanEdit_Inicio.TimeSpan.TotalMinutes == 0 && timeSpanEdit_Termino.TimeSpan.TotalMinutes == 0;
+            dateEdit_Termino.DateTime = myEvento.Data_Hora_Termino;
 
             if (myEvento.Categoria != null) ExtComboBoxEdit.CALTARIX_Posicionar_Item(comboBoxEdit_Categoria, myEvento.Categoria.ID);
             else comboBoxEdit_Categoria.SelectedIndex = 0;
