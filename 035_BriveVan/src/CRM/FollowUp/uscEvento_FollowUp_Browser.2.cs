@@ -733,10 +733,9 @@ namespace BriveVan.CRM.FollowUp
 
         private void _Carregar(CALTARIX.Stored_Procedure objSP)
         {
-            // The first procedure passed is kept for the life of the control and later calls only
-            // clear its tables and run it again, so the parameters given on the first load are the
-            // ones used on every reload, including the reload after a delete.
-            if (this.mySP == null)
+            // The latest procedure passed is kept; a null argument clears its tables and runs it
+            // again, as on the reload after a delete.
+            if (objSP != null)
                 this.mySP = objSP;
             else
                 this.mySP.Retorno_DataSet.Tables.Clear();
