@@ -315,7 +315,7 @@ namespace BriveVan.CRM.FollowUp
                 else
                 {
                     // The reload checks the records in a different order than the relation chain
-                    // above, and a client or supplier panel is not reloaded here.
+                    // above.
                     if (this.myPedido_Compra != null)
                         this.Carregar(this.myPedido_Compra);
                     else if (this.myPedido_Venda != null)
@@ -334,6 +334,10 @@ namespace BriveVan.CRM.FollowUp
                         this.Carregar(this.myTitulo_Pagar);
                     else if (this.myTitulo_Receber != null)
                         this.Carregar(this.myTitulo_Receber);
+                    else if (this.myCliente != null)
+                        this.Carregar(this.myCliente);
+                    else if (this.myFornecedor != null)
+                        this.Carregar(this.myFornecedor);
                 }
 
             }

@@ -380,6 +380,14 @@ namespace BriveVan.CRM.FollowUp
 				{
 					Carregar(myTitulo_Receber);
 				}
+				else if (myCliente != null)
+				{
+					Carregar(myCliente);
+				}
+				else if (myFornecedor != null)
+				{
+					Carregar(myFornecedor);
+				}
 			}
 		}
 
@@ -762,14 +770,14 @@ namespace BriveVan.CRM.FollowUp
 		}
 
 		/// <summary>
-		/// Only the first procedure passed in is ever kept. Later calls clear its old result tables
-		/// and run it again, ignoring objSP, so a null argument works only after one Carregar
-		/// overload has run. Excluir relies on that when it passes null. The result set must carry
-		/// a crmf_pkey column, because Carregar_Evento reads it.
+		/// The latest procedure passed in is kept. A null argument clears its old result tables
+		/// and runs it again, so it works only after one Carregar overload has run. Excluir relies
+		/// on that when it passes null. The result set must carry a crmf_pkey column, because
+		/// Carregar_Evento reads it.
 		/// </summary>
 		private void _Carregar(Stored_Procedure objSP)
 		{
-			if (mySP == null)
+			if (objSP != null)
 			{
 				mySP = objSP;
 			}
