@@ -273,7 +273,8 @@ namespace BriveVan.CRM.Lembretes
                 // query off instance state.
                 DataTable dtLembretes = await Task.Run(() => Consultar(sFuncionario_ID, sString_Conexao));
 
-                if (!this.IsDisposed) Exibir(dtLembretes, iAssinatura_Carregando);
+                // A result read for an older signature is not shown over data already current.
+                if (!this.IsDisposed && (Desatualizado || iAssinatura_Carregando == myAssinatura_Pedida)) Exibir(dtLembretes, iAssinatura_Carregando);
             }
             catch (Exception ex)
             {

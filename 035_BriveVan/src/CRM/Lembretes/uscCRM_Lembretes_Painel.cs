@@ -257,7 +257,8 @@ namespace BriveVan.CRM.Lembretes
                 // Fazendo a busca dos dados em background pra não travar a UI
                 DataTable dtLembretes = await Task.Run(() => Consultar(sFuncionario_ID, sString_Conexao, null));
 
-                if (!this.IsDisposed)
+                // A result read for an older signature is not shown over data already current.
+                if (!this.IsDisposed && (this.Desatualizado || iAssinatura_Carregando == myAssinatura_Pedida))
                     this.Exibir(dtLembretes, iAssinatura_Carregando);
             }
             catch (Exception ex)
