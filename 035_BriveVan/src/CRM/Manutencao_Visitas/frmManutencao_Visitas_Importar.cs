@@ -260,9 +260,12 @@ namespace BriveVan.CRM.Manutencao_Visitas
                         objConexao.Executar_Sql(Query.SQL);
 
                         // Remembers the id of the visit just inserted so that continuation rows
-                        // can append to it. MAX(simvs_id) reads the whole table, not just this
-                        // session's rows.
-                        sSimvs_id = objConexao.Carregar_DataSet("SELECT MAX(simvs_id) AS Ultimo FROM Seller_Inspection_Imp_Minha_Visita").Tables[0].Rows[0]["Ultimo"].ToString();
+                        // can append to it. MAX(simvs_id) reads only this session's rows.
+                        using (var objComando = new Microsoft.Data.SqlClient.SqlCommand("SELECT MAX(simvs_id) AS Ultimo FROM Seller_Inspection_Imp_Minha_Visita WHERE simvs_sessa_id = @simvs_sessa_id", objConexao.Conexao, objConexao.Transacao))
+                        {
+                            objComando.Parameters.Add("@simvs_sessa_id", SqlDbType.Int).Value = Util.Sessao.Sessao_Atual.ID;
+                            sSimvs_id = objComando.ExecuteScalar().ToString();
+                        }
                     }
                     else
                     {
