@@ -71,6 +71,7 @@ namespace BriveVan.CRM
         {
             // Handlers are attached here, not in InitializeComponent, so settings made during
             // initialization do not trigger a reload before Inicializar_Campos has run.
+            this.radioGroup_Exibir.SelectedIndex = 0;
             barButtonItem_Novo.ItemClick += new ItemClickEventHandler(this.barButtonItem_Novo_ItemClick);
             barButtonItem_Atualizar_Grid.ItemClick += new ItemClickEventHandler(this.barButtonItem_Atualizar_Grid_ItemClick);
             barButtonItem_Cracha.ItemClick += new ItemClickEventHandler(this.barButtonItem_Cracha_ItemClick);
