@@ -233,9 +233,10 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Cargos
             }
             finally
             {
-                // If the connection constructor threw, myConexao is still null here and this call
-                // throws from finally.
-                myConexao.Fechar();
+                // If the connection constructor threw, myConexao is still null here and there is
+                // nothing to close.
+                if (myConexao != null)
+                    myConexao.Fechar();
                 this.gridControl_Sintetico.CALTARIX_Trabalho_Descansar();
             }
         }
