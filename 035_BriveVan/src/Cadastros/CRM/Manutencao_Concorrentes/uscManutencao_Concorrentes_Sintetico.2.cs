@@ -171,6 +171,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Concorrentes
             {
                 objConexao.Transacao_Commit(false);
             }
+            objConexao.Fechar();
 
             Atualizar_Grid();
             Trabalho.Descansar();

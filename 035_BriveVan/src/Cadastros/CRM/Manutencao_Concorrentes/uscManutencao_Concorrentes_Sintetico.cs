@@ -163,6 +163,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Concorrentes
 			{
 				LConexao.Transacao_Commit(false);
 			}
+			LConexao.Fechar();
 
 			this.Atualizar_Grid();
 
