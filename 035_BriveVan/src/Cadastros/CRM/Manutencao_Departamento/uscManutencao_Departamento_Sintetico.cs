@@ -223,7 +223,8 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Departamento
             }
             finally
             {
-                objConexao.Fechar();
+                if (objConexao != null)
+                    objConexao.Fechar();
                 ExtControl.CALTARIX_Trabalho_Descansar(gridControl_Sintetico);
             }
         }
