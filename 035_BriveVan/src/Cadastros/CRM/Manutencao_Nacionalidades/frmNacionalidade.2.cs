@@ -75,7 +75,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Nacionalidades
             }
             finally
             {
-                conexao.Fechar();
+                conexao?.Fechar();
             }
         }
 
