@@ -327,14 +327,28 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Nacionalidades
 
                 Trabalho.Iniciar();
 
-                var sID = gridView_Sintetico.GetFocusedRowCellValue("nati_pkey").ToString();
+                string sID;
+                frmNacionalidade objFormulario;
 
-                var objFormulario = new frmNacionalidade
+                try
                 {
-                    ID = sID
-                };
+                    sID = gridView_Sintetico.GetFocusedRowCellValue("nati_pkey").ToString();
 
-                objFormulario.Carregar();
+                    objFormulario = new frmNacionalidade
+                    {
+                        ID = sID
+                    };
+
+                    objFormulario.Carregar();
+                }
+                catch (Exception ex)
+                {
+                    Trabalho.Descansar();
+
+                    Erros.Processar_Erro(ex);
+
+                    return;
+                }
 
                 // The wait indicator ends before ShowDialog, which blocks until the dialog closes.
                 Trabalho.Descansar();
