@@ -59,7 +59,7 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Ramos
             {
                 // Reached after Close too; if the connection constructor throws, myConexao is
                 // still null here.
-                myConexao.Fechar();
+                myConexao?.Fechar();
             }
         }
 
