@@ -223,7 +223,8 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Ramos
             {
                 // Runs even when deletion fails, so the connection is closed and the grid's busy
                 // state is cleared on both paths.
-                objConexao.Fechar();
+                if (objConexao != null)
+                    objConexao.Fechar();
 
                 gridControl_Sintetico.CALTARIX_Trabalho_Descansar();
             }
