@@ -251,7 +251,8 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Status_Projeto
             {
                 // Runs even when the delete fails, so the connection is closed and the busy state
                 // of the grid always ends.
-                Conexao.Fechar();
+                if (Conexao != null)
+                    Conexao.Fechar();
                 gridControl_Sintetico.CALTARIX_Trabalho_Descansar();
             }
         }
