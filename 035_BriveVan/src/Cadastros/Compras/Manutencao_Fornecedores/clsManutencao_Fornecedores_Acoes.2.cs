@@ -103,8 +103,8 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
         private static Control Criar_Combo(Action<ConexaoSqlClient, ComboBoxEdit> carregar)
         {
             ComboBoxEdit objCombo = new ComboBoxEdit();
-            // Hides the text editor so the combo only accepts listed items.
-            objCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.HideTextEditor;
+            // Disables text editing so the combo only accepts listed items.
+            objCombo.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
             Com_Conexao(objConexao => { carregar(objConexao, objCombo); return true; });
             return objCombo;
         }
