@@ -194,7 +194,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
         {
             //Validando o acesso.
             clsRestricoes objRestricoes = new clsRestricoes();
-            // Buttons with no case here, such as search or duplicate, add no rule, so Count stays
+            // Buttons with no case here, such as search, add no rule, so Count stays
             // 0 and no permission check is made.
             switch (e.Botao_Pressionado)
             {
@@ -205,8 +205,9 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
                     break;
           
 
-                // Novo_P requires the same creation right as Novo.
+                // Novo_P and Duplicar require the same creation right as Novo.
                 case CALTARIXCadastroCRUD.eBotao.Novo_P:
+                case CALTARIXCadastroCRUD.eBotao.Duplicar:
                     objRestricoes.Adicionar(global::BriveVan._Util.Seguranca.clsRestricoes.eTipo_Informativo.Permissao_Para_Criacao, "DRTV_CADFOR_NOVO");
 
                     break;
