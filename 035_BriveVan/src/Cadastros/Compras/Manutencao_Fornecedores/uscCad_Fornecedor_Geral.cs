@@ -252,7 +252,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Fornecedores
             // both save as Nenhum.
             if (comboBoxEdit_Criticidade.SelectedIndex <= 0)
                 myFornecedor.Criticidade = clsFornecedor.eCriticidade.Nenhum;
-            else if (comboBoxEdit_Criticidade.SelectedIndex == 0)
+            else if (comboBoxEdit_Criticidade.SelectedIndex == 1)
                 myFornecedor.Criticidade = clsFornecedor.eCriticidade.Produdo_Servico_1;
             else
                 myFornecedor.Criticidade = clsFornecedor.eCriticidade.Produdo_Servico_2;
