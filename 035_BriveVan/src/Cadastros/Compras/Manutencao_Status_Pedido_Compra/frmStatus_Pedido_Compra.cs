@@ -63,7 +63,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Status_Pedido_Compra
             }
             finally
             {
-                Conexao.Fechar();
+                Conexao?.Fechar();
             }
         }
 
