@@ -188,7 +188,7 @@ namespace BriveVan.Cadastros.Compras.Manutencao_Status_Pedido_Compra
             }
             finally
             {
-                Conexao.Fechar();
+                Conexao?.Fechar();
                 this.gridControl_Sintetico.CALTARIX_Trabalho_Descansar();
             }
         }
