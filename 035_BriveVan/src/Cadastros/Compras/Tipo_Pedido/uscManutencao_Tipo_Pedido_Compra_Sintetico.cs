@@ -98,7 +98,8 @@ namespace BriveVan.Cadastros.Compras.Tipo_Pedido
         {
             try
             {
-                int iCor = Convert.ToInt32(gridView_Sintetico.GetRowCellValue(e.RowHandle, "buypo_color"));
+                object objCor = gridView_Sintetico.GetRowCellValue(e.RowHandle, "buypo_color");
+                int iCor = (objCor == DBNull.Value) ? 0 : Convert.ToInt32(objCor);
 
                 if ((e.Column.FieldName == "buypo_color") && (iCor > 0))
                 {
