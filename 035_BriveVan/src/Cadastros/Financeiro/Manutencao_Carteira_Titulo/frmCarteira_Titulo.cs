@@ -96,7 +96,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Carteira_Titulo
 
                     // If the finance company is not found, the filter stays empty. Saving would
                     // then write an empty Financeira_ID.
-                    if (objFinanceira.Carregar_Para_Persistencia(BriveVan.Objetos.ClasseBase.eCarregar_Persistencia_Por.Codigo)) caltarixFiltro_Financeira.CALTARIX_Fornecedor = objFinanceira;
+                    if (objFinanceira.Carregar_Para_Persistencia(BriveVan.Objetos.ClasseBase.eCarregar_Persistencia_Por.ID)) caltarixFiltro_Financeira.CALTARIX_Fornecedor = objFinanceira;
                 }
 
                 checkEdit_Isolada.Checked = objCarteira.Isolada;
