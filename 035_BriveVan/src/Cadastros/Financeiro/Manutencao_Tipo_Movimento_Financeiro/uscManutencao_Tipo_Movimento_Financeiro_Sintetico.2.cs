@@ -67,7 +67,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Movimento_Financeiro {
             caltarixOpcoesGridView_Principal.CALTARIX_Exibir_Botao_Recolher       = true;
 
             gridView_Sintetico.CALTARIX_Ajustar_UI (new ExtGridView.GridView_Atributos () {
-                Editavel                        = DefaultBoolean.True,
+                Editavel                        = DefaultBoolean.False,
                 Quebrar_Briridor_Header            = DefaultBoolean.False,
                 Quebrar_Briridor_Row               = false,
 

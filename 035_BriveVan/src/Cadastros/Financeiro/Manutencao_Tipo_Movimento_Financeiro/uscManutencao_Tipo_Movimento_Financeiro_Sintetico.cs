@@ -72,7 +72,7 @@ namespace BriveVan.Cadastros.Financeiro.Manutencao_Tipo_Movimento_Financeiro
 			caltarixOpcoesGridView_Principal.CALTARIX_Exibir_Botao_Recolher = true;
 			gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
 			{
-				Editavel = DevExpress.Utils.DefaultBoolean.True,
+				Editavel = DevExpress.Utils.DefaultBoolean.False,
 				Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
 				Quebrar_Briridor_Row = false,
 				Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
