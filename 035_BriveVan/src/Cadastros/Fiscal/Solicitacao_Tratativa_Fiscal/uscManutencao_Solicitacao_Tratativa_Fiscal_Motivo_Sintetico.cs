@@ -119,10 +119,10 @@ namespace BriveVan.Cadastros.Fiscal.Solicitacao_Tratativa_Fiscal
             {
                 // This walks the row handles in display order and focuses the first row whose ID
                 // matches, ignoring case. With no match, focus stays where the rebinding left it.
-                for(int i = 0; i < this.gridView_Sintetico.RowCount; i++)
+                for(int i = 0; i < this.gridView_Sintetico.DataRowCount; i++)
                 {
                     // Identificar a Briridor Desejada.
-                    if(this.gridView_Sintetico.GetRowCellValue(i, "stfmt_id").ToString().ToUpper() == sID_Item_Selecionado.ToUpper())
+                    if(Convert.ToString(this.gridView_Sintetico.GetRowCellValue(i, "stfmt_id")).ToUpper() == sID_Item_Selecionado.ToUpper())
                     {
                         this.gridView_Sintetico.FocusedRowHandle = i;
                         break;

@@ -109,7 +109,7 @@ namespace BriveVan.Cadastros.Fiscal.Solicitacao_Tratativa_Fiscal
             // An empty or blank ID leaves focus wherever the new data source puts it.
             if (!string.IsNullOrWhiteSpace(sID_Item_Selecionado))
             {
-                for (int i = 0; i < this.gridView_Sintetico.RowCount; i++)
+                for (int i = 0; i < this.gridView_Sintetico.DataRowCount; i++)
                 {
                     object oValorCelula = this.gridView_Sintetico.GetRowCellValue(i, "stftp_id");
 
