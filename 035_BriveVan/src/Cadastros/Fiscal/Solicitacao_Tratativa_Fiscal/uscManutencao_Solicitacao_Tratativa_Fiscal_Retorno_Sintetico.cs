@@ -98,7 +98,7 @@ namespace BriveVan.Cadastros.Fiscal.Solicitacao_Tratativa_Fiscal
 
             if (!string.IsNullOrWhiteSpace(sID_Item_Selecionado))
             {
-                for (int i = 0; i < gridView_Sintetico.RowCount; i++)
+                for (int i = 0; i < gridView_Sintetico.DataRowCount; i++)
                 {
                     // IDs are compared as text, ignoring case. The first matching row gets focus.
                     if (gridView_Sintetico.GetRowCellValue(i, "stfsr_id").ToString().ToUpper() == sID_Item_Selecionado.ToUpper())
@@ -186,7 +186,7 @@ namespace BriveVan.Cadastros.Fiscal.Solicitacao_Tratativa_Fiscal
             {
                 // Runs on success and on error, always pairing the connection close and the end of
                 // the busy state with the start above.
-                objCon.Fechar();
+                objCon?.Fechar();
                 gridControl_Sintetico.CALTARIX_Trabalho_Descansar();
             }
         }
