@@ -137,7 +137,10 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Embalagem_Despacho
         {
             Util.Trabalho.Iniciar(true);
 
-            ConexaoSqlClient objConexao = new ConexaoSqlClient(Logon.String_Conexao);
+            ConexaoSqlClient objConexao = null;
+            try
+            {
+            objConexao = new ConexaoSqlClient(Logon.String_Conexao);
             Stored_Procedure objDados = new Stored_Procedure("sp_uscManutencao_Embalagem_Despacho_Sintetico_Atualizar_Grid");
             objConexao.Carregar_Stored_Procedure(objDados);
             
@@ -164,8 +167,12 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Embalagem_Despacho
             // The focus and selection may have changed with the new data, so the button states are
             // recalculated after binding.
             Gerenciar_Ribbon();
-
-            Util.Trabalho.Descansar();
+            }
+            finally
+            {
+                if (objConexao != null && objConexao.Estado_Conexao == ConnectionState.Open) objConexao.Fechar();
+                Util.Trabalho.Descansar();
+            }
         }
         /// <summary>
         /// Detalhes is enabled when at least one embds_id key is selected, and Lista Preço only
