@@ -148,6 +148,8 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
             //> Iniciar conexao
             ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
+            try
+            {
             //> Iniciar instancia da classe quer controla para fazer a consultado no banco de dados
             Stored_Procedure objSP = new Stored_Procedure("sp_uscManutencao_Fabricantes_Atualizar_Grid");
             // Runs the procedure before binding; the grid takes the first table of the returned
@@ -178,6 +180,9 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
                 }
             }
 
+            }
+            finally
+            {
             // Fechamento
             objConexao.Fechar();
             // Closes this method's own connection; callers that open another one close it
@@ -186,6 +191,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
 
             // Fazer UI desbloqueada
             Util.Trabalho.Descansar();
+            }
         }
 
         #endregion
@@ -235,6 +241,8 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
             Util.Trabalho.Iniciar(bExibir_WaitForm: true);
 
             ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
+            try
+            {
             // The entity uses this connection, which stays open until the grid has reloaded and is
             // closed at the end of the handler.
             clsFabricante objEntity = new clsFabricante(Util.Sessao.Sessao_Atual, objConexao);
@@ -243,6 +251,13 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Fabricantes
             // focused row, not the selection, that is removed.
             objEntity.ID = this.gridView_Fabricante.GetFocusedRowCellValue("fact_pkey").ToString();
             objEntity.Excluir();
+            }
+            catch
+            {
+                Util.Trabalho.Descansar();
+                objConexao.Fechar();
+                throw;
+            }
 
             // Fazer UI desbloqueada
             Util.Trabalho.Descansar();
