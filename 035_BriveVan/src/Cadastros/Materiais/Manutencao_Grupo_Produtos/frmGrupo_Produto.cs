@@ -220,7 +220,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Grupo_Produtos
             }
             catch (System.Exception exc)
             {
-                myConexao.Fechar_e_Rollback();
+                if (myConexao != null) myConexao.Fechar_e_Rollback();
                 Util.Erros.Processar_Erro(exc, null);
             }
             finally
