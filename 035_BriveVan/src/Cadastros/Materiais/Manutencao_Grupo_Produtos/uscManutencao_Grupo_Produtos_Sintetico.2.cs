@@ -142,11 +142,11 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Grupo_Produtos
 
             frmGrupo_Produto frmGrupo = new frmGrupo_Produto();
             // A group node passes its own ID as the new group's parent. A root has a blank
-            // Parent_ID and creates with null. The group ID must be numeric text, or
-            // Convert.ToInt32 throws.
+            // Parent_ID and creates with null. The node Id carries the "G" prefix, which is
+            // dropped before the conversion.
             if (!mySelectedItem.Parent_ID.IsNullOrWhiteSpace())
             {
-                frmGrupo.Novo(new clsGrupo_Produto() { ID = Convert.ToInt32(mySelectedItem.ID) });
+                frmGrupo.Novo(new clsGrupo_Produto() { ID = Convert.ToInt32(mySelectedItem.ID.Substring(1)) });
             }
             else
                 frmGrupo.Novo(null);
@@ -161,9 +161,9 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Grupo_Produtos
             Item mySelectedItem = (sender as DevExpress.Utils.Menu.DXMenuItem).Tag as Item;
 
             frmGrupo_Produto frmGrupo = new frmGrupo_Produto();
-            // ID must be numeric text for Convert.ToInt32. The root's empty ID never reaches here,
+            // The "G" prefix of the node Id is dropped. The root's empty ID never reaches here,
             // because roots get no edit item.
-            frmGrupo.ID = Convert.ToInt32(mySelectedItem.ID);
+            frmGrupo.ID = Convert.ToInt32(mySelectedItem.ID.Substring(1));
             frmGrupo.Carregar();
             if (frmGrupo.ShowDialog() == DialogResult.OK)
                 PreserveTreeListState(this.treeList, Recarregar_Grid);

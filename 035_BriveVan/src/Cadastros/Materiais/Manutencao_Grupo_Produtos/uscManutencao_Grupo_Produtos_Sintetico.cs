@@ -176,7 +176,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Grupo_Produtos {
             // Parent_ID is empty only for the root, so the root calls Novo(null). A group passes
             // an object carrying the clicked group's ID.
             if (!item.Parent_ID.IsNullOrWhiteSpace()) {
-                frm_Grupo_Produto.Novo(new clsGrupo_Produto((clsSessao)null) { ID = Convert.ToInt32( item.ID) });
+                frm_Grupo_Produto.Novo(new clsGrupo_Produto((clsSessao)null) { ID = Convert.ToInt32( item.ID.Substring(1)) });
             } else {
                 frm_Grupo_Produto.Novo(null);
             }
@@ -198,7 +198,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Grupo_Produtos {
             var frm_Grupo_Produto = new frmGrupo_Produto();
             // This handler is reached only from group nodes, so item.ID always comes from a group
             // node here.
-            frm_Grupo_Produto.ID = Convert.ToInt32(item.ID);
+            frm_Grupo_Produto.ID = Convert.ToInt32(item.ID.Substring(1));
             frm_Grupo_Produto.Carregar();
 
             //------------------------------------------------------------
