@@ -193,6 +193,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Importador_Anexos
             {
                 Util.Trabalho.Iniciar("Analisando o local dos arquivos, aguarde.", false);
                 Exibir_Progresso(true);
+                Habilitar_Comandos(false);
 
                 Atualizar_Progresso("Varrendo a pasta selecionada...", 0, 0);
 
@@ -272,6 +273,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Importador_Anexos
             {
                 Exibir_Progresso(false);
                 Util.Trabalho.Descansar();
+                Habilitar_Comandos(true);
                 if (objConexao is {Estado_Conexao: ConnectionState.Open}) objConexao.Fechar();
             }
         }
@@ -508,6 +510,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Importador_Anexos
         {
             simpleButton_Browse.Enabled = bHabilitar;
             layoutControlGroup_Parametros.Enabled = bHabilitar;
+            layoutControlGroup_Arquivos.Enabled = bHabilitar && myArquivos.Count > 0;
 
             barButtonItem_Processar.Enabled = bHabilitar && !string.IsNullOrWhiteSpace(textEdit_Caminho.Text);
             // Importar stays off until an analysis has produced at least one file.
