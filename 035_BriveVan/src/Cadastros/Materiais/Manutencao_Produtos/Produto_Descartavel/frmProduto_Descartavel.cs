@@ -191,6 +191,11 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Produto_Descartavel
                     // default. Otherwise the manual-entry item stays selected.
                     comboBoxEdit_Padrao_Codigo.SelectedIndex = 1;
                 }
+                else
+                {
+                    layoutControlItem_Codigo.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+                    caltarixValidacao.CALTARIX_Adicionar_Controle(textEdit_Codigo, "Código");
+                }
 
                 comboBoxEdit_Padrao_Codigo.Properties.EndUpdate();
 
@@ -546,7 +551,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Produto_Descartavel
             {
                 // A failure before Transacao_Begin has no transaction to roll back, so the
                 // rollback is skipped.
-                if (objConexao.Em_Transacao)
+                if (objConexao != null && objConexao.Em_Transacao)
                     objConexao.Transacao_Rollback();
 
                 Util.Trabalho.Descansar();
@@ -598,6 +603,9 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos.Produto_Descartavel
             using (frmProduto_Descartavel frm = new frmProduto_Descartavel())
             {
                 frm.myProduto_Alteracao = objProduto;
+                // An altered disposable keeps its code, so the typed-code field is not shown nor required.
+                frm.layoutControlItem_Codigo.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
+                frm.caltarixValidacao.CALTARIX_Remover_Controle(frm.textEdit_Codigo);
                 frm.textEdit_Descricao.Text = objProduto.Descricao;
                 frm.memoEdit_Descricao_Tecnica.Text = objProduto.Descricao_Tecnica_PT;
                 frm.textEdit_NCM.Text = objProduto.NCM;
