@@ -230,6 +230,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
         private void Atualizar_Campos(EDI_Validar_EventArgs row)
         {
             string vReferencia = string.Empty;
+            bool bTransacao_Aberta = false;
 
             try
             {
@@ -358,10 +359,12 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
                         // The update and its audit event are committed together, so a failure in
                         // either one leaves no partial change from this row.
                         myConexao.Transacao_Begin();
+                        bTransacao_Aberta = true;
                         myConexao.Executar_Sql(vSQLEdit.SQL);
 
                         GlobalUtil.Seguranca.Registrar_Evento(myConexao, eEventos.Produto_Alterado_via_Importador, this.GetType().FullName + "." + MethodInfo.GetCurrentMethod().Name + "()", sProduto_Codigo, sProduto_Pkey, vSQLEdit.SQL);
                         myConexao.Transacao_Commit();
+                        bTransacao_Aberta = false;
 
                         //Passar como processado
                         row.Sucesso = true;
@@ -372,6 +375,13 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Produtos
             }
             catch (Exception vExept)
             {
+                // The uncommitted transaction is rolled back and the connection closed; the next rows use a new one.
+                if (bTransacao_Aberta)
+                {
+                    myConexao.Fechar_e_Rollback();
+                    myConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
+                }
+
                 //Passar como não processado
                 row.Sucesso = false;
                 row.Mensagem_Erro = $"Briridor {vReferencia}{row.Briridor.Numero + 1} Coluna {vReferencia}: {vExept.Message}";
