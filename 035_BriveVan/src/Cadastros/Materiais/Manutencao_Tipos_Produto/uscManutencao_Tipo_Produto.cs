@@ -68,6 +68,7 @@ namespace BriveVan.Cadastros.Materiais.Manutencao_Tipos_Produto
             };
             ExtGridView.CALTARIX_Ajustar_UI((DevExpress.XtraGrid.Views.Grid.GridView)this.gridView_Tipo_Produto, objGridView_Atributos);
             // Double-clicking a row opens the same details as the Detalhar button.
+            this.gridView_Tipo_Produto.DoubleClick -= new System.EventHandler(this.GridView_Ferramenta_DoubleClick);
             this.gridView_Tipo_Produto.DoubleClick += new System.EventHandler(this.GridView_Ferramenta_DoubleClick);
         }
 
