@@ -295,7 +295,7 @@ ATENÇÃO: Se o campo já foi utilizado em alguma coleta essa informação será
 
                 string myMax = myConn.Pegar_Campo(mySB.ToString()).ToString().CALTARIX_Preencher_Zeros(3);
 
-                // Probes for a free code: while the padded number is already used as a
+                // Probes for a free code: while the resulting code is already used as a
                 // classification anywhere, the last three digits go up by one and any leading
                 // prefix is kept. Example: a count of 4 pads to "005"; if "005" is taken it tries
                 // "006", and so on.
@@ -304,10 +304,10 @@ ATENÇÃO: Se o campo já foi utilizado em alguma coleta essa informação será
                     string myNumero;
                     string myPrefixo;
 
-                    // The lookup compares the bare padded number, not the parent-prefixed code
-                    // that ends up in the text box, and it is not restricted to the parent's
-                    // children.
-                    if (Convert.ToInt32(myConn.Pegar_Campo(@"SELECT COUNT(0) FROM Operations_and_Activities WHERE oper_classification = '" + myMax + "'")) > 0)
+                    // The lookup compares the full code that ends up in the text box, including
+                    // the parent's classification prefix when there is a parent.
+                    string myCodigo = this.myOperacao_Pai == null ? myMax : this.myOperacao_Pai.Classificacao + "." + myMax;
+                    if (Convert.ToInt32(myConn.Pegar_Campo(@"SELECT COUNT(0) FROM Operations_and_Activities WHERE oper_classification = '" + myCodigo.Replace("'", "''") + "'")) > 0)
                     {
                         myNumero = myMax.Substring(myMax.Length - 3);
                         myPrefixo = myMax.Substring(0, myMax.Length - 3);
@@ -438,7 +438,8 @@ ATENÇÃO: Se o campo já foi utilizado em alguma coleta essa informação será
             }
             catch (Exception ex)
             {
-                myConn.Fechar_e_Rollback();
+                if (myConn != null)
+                    myConn.Fechar_e_Rollback();
                 Util.Erros.Processar_Erro(ex);
             }
             finally
