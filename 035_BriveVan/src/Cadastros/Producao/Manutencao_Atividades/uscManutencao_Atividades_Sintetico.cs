@@ -168,7 +168,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Atividades
             // parent of the new activity, while the root menu passes null.
             if (item.Parent_ID.IsNullOrWhiteSpace() == false)
             {
-                frm.Novo(new clsOperacao_Fabril(null) { ID = Convert.ToInt32(item.ID) });
+                frm.Novo(new clsOperacao_Fabril(null) { ID = Convert.ToInt32(item.ID.TrimStart('G')) });
             }
             else
             {
@@ -186,7 +186,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Atividades
         {
             var item = (sender as DXMenuItem).Tag as Item;
 
-            frmAtividade frm = new frmAtividade() { ID = Convert.ToInt32(item.ID) };
+            frmAtividade frm = new frmAtividade() { ID = Convert.ToInt32(item.ID.TrimStart('G')) };
 
             frm.Carregar();
 
