@@ -32,6 +32,8 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Regras_Atribuicao_MP
             InitializeComponent();
 
             Inicializar_Componentes();
+
+            Exibir_Regra();
         }
 
         private void Inicializar_Componentes()
