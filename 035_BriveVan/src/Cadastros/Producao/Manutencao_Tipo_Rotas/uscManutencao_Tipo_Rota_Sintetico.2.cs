@@ -202,7 +202,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipo_Rotas
             }
             finally
             {
-                objConexao.Fechar();
+                if (objConexao != null) objConexao.Fechar();
                 gridControl_Sintetico.CALTARIX_Trabalho_Descansar();
             }
         }

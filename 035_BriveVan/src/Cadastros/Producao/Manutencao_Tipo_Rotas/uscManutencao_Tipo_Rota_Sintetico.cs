@@ -205,7 +205,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipo_Rotas
             catch (Exception ex) { Util.Erros.Processar_Erro(ex); }
             finally
             {
-                objConexao.Fechar();
+                if (objConexao != null) objConexao.Fechar();
 
                 gridControl_Sintetico.CALTARIX_Trabalho_Descansar();
             }
