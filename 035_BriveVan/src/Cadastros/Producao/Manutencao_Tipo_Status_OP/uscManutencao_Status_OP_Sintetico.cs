@@ -99,7 +99,7 @@ namespace BriveVan.Cadastros.Producao.Manutencao_Tipo_Status_OP
 
             ExtGridView.GridView_Atributos objGridViewAtributos = new ExtGridView.GridView_Atributos()
             {
-                Editavel = DefaultBoolean.True,
+                Editavel = DefaultBoolean.False,
                 Quebrar_Briridor_Header = DefaultBoolean.False,
                 Quebrar_Briridor_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
