@@ -53,6 +53,11 @@ namespace BriveVan.Cadastros.Produto
         /// </summary>
         private bool myOnde_Usado_Pendente = false;
 
+        /// <summary>
+        /// Key of the product being duplicated, passed to the duplication procedure.
+        /// </summary>
+        private string myPkey_Origem_Duplicacao = "";
+
         #endregion
 
         public frmCad_Produto()
@@ -185,7 +190,7 @@ namespace BriveVan.Cadastros.Produto
 
                 Stored_Procedure spAply = new Stored_Procedure(param_fluxo.Valor);
                 spAply.Adicionar_Parametro("@sessa_id", System.Data.SqlDbType.Int, Util.Sessao.Sessao_Atual.ID, false);
-                spAply.Adicionar_Parametro("@prod_pkey", System.Data.SqlDbType.VarChar, myProduto.Pkey, false);
+                spAply.Adicionar_Parametro("@prod_pkey", System.Data.SqlDbType.VarChar, myPkey_Origem_Duplicacao, false);
 
                 banco.Carregar_Stored_Procedure(spAply);
 
@@ -224,10 +229,6 @@ namespace BriveVan.Cadastros.Produto
             {
                 // Duplicating creates a record, so it needs the creation permission.
                 restricoes.Adicionar(clsRestricoes.eTipo_Informativo.Permissao_Para_Criacao, "DRTV_CADPROD_NOVO");
-                // The copy must not keep the source's key or code. This clearing happens in the
-                // before-state event, so it is done by the time the duplicate handler runs.
-                myProduto.Pkey = "";
-                myCad_Produto_Fixo.Codigo = "";
             }
             else if (e.Botao_Pressionado == CALTARIXCadastroCRUD.eBotao.Editar)
                 restricoes.Adicionar(clsRestricoes.eTipo_Informativo.Permissao_Para_Edicao, "DRTV_CADPROD_EDITAR");
@@ -241,6 +242,14 @@ namespace BriveVan.Cadastros.Produto
                 {
                     // Cancelling keeps the form in its current state.
                     e.Cancelar = true;
+                }
+                else if (e.Botao_Pressionado == CALTARIXCadastroCRUD.eBotao.Duplicar)
+                {
+                    // The copy must not keep the source's key or code. This clearing happens in the
+                    // before-state event, so it is done by the time the duplicate handler runs.
+                    myPkey_Origem_Duplicacao = myProduto.Pkey;
+                    myProduto.Pkey = "";
+                    myCad_Produto_Fixo.Codigo = "";
                 }
             }
         }
@@ -290,12 +299,16 @@ namespace BriveVan.Cadastros.Produto
                 else if (!string.IsNullOrWhiteSpace(e.Codigo_2))
                 {
                     // The short code is numeric and is converted to int before the lookup.
-                    objProduto.Codigo_Resumido = Convert.ToInt32(e.Codigo_2);
-
-                    if (objProduto.Carregar_Por_Codigo_Resumido())
+                    int codigo_resumido;
+                    if (int.TryParse(e.Codigo_2, out codigo_resumido))
                     {
-                        myProduto = objProduto;
-                        e.Carregado_Com_Sucesso = true;
+                        objProduto.Codigo_Resumido = codigo_resumido;
+
+                        if (objProduto.Carregar_Por_Codigo_Resumido())
+                        {
+                            myProduto = objProduto;
+                            e.Carregado_Com_Sucesso = true;
+                        }
                     }
                 }
                 else if (!string.IsNullOrWhiteSpace(e.Codigo_3))

@@ -223,7 +223,7 @@ namespace BriveVan.Cadastros.Produto
 
                 Stored_Procedure objSP = new Stored_Procedure(sSomente_Executar_Stored_Procedure);
                 objSP.Adicionar_Parametro("@sessa_id", SqlDbType.Int, Util.Sessao.Sessao_Atual.ID);
-                objSP.Adicionar_Parametro("@prod_pkey", SqlDbType.VarChar, myProduto.Pkey);
+                objSP.Adicionar_Parametro("@prod_pkey", SqlDbType.VarChar, myPkey_Origem_Duplicacao);
 
                 objConexao.Carregar_Stored_Procedure(objSP);
 
@@ -257,12 +257,6 @@ namespace BriveVan.Cadastros.Produto
             if (e.Botao_Pressionado == CALTARIXCadastroCRUD.eBotao.Duplicar)
             {
                 objRestricao.Adicionar(clsRestricoes.eTipo_Informativo.Permissao_Para_Criacao, "DRTV_CADPROD_NOVO");
-                // Clearing the key and the code before the CRUD switches state makes the loaded
-                // record save as a new product, while every other field keeps the values copied
-                // from the source. Because this runs before the permission check, a cancelled
-                // duplicate still leaves Pkey and Codigo empty.
-                myProduto.Pkey = string.Empty;
-                myCad_Produto_Fixo.Codigo = string.Empty;
             }
             else if (e.Botao_Pressionado == CALTARIXCadastroCRUD.eBotao.Editar)
             {
@@ -280,6 +274,15 @@ namespace BriveVan.Cadastros.Produto
                 if (!objRestricao.Validar(myProduto.Codigo, myProduto.Pkey, this.GetType().FullName + "." + MethodBase.GetCurrentMethod().Name + "()", myNome_Cadastro))
                 {
                     e.Cancelar = true;
+                }
+                else if (e.Botao_Pressionado == CALTARIXCadastroCRUD.eBotao.Duplicar)
+                {
+                    // Clearing the key and the code before the CRUD switches state makes the loaded
+                    // record save as a new product, while every other field keeps the values copied
+                    // from the source. The source key is kept for the duplication procedure.
+                    myPkey_Origem_Duplicacao = myProduto.Pkey;
+                    myProduto.Pkey = string.Empty;
+                    myCad_Produto_Fixo.Codigo = string.Empty;
                 }
             }
         }
@@ -327,13 +330,15 @@ namespace BriveVan.Cadastros.Produto
                 }
                 else if (!string.IsNullOrWhiteSpace(e.Codigo_2))
                 {
-                    // Codigo_2 must be a numeric string within Int32 range, because
-                    // Convert.ToInt32 throws otherwise.
-                    o.Codigo_Resumido = Convert.ToInt32(e.Codigo_2);
-                    if (o.Carregar_Por_Codigo_Resumido())
+                    // A short code that is not a number within Int32 range finds nothing.
+                    if (int.TryParse(e.Codigo_2, out int iCodigo_Resumido))
                     {
-                        myProduto = o;
-                        e.Carregado_Com_Sucesso = true;
+                        o.Codigo_Resumido = iCodigo_Resumido;
+                        if (o.Carregar_Por_Codigo_Resumido())
+                        {
+                            myProduto = o;
+                            e.Carregado_Com_Sucesso = true;
+                        }
                     }
                 }
                 else if (!string.IsNullOrWhiteSpace(e.Codigo_3))
@@ -1109,6 +1114,11 @@ namespace BriveVan.Cadastros.Produto
         }
 
         private bool myOnde_Usado_Pendente = false;
+
+        /// <summary>
+        /// Key of the product being duplicated, passed to the duplication procedure.
+        /// </summary>
+        private string myPkey_Origem_Duplicacao = "";
 
         private void Carregar_Onde_Usado_Se_Pendente()
         {
