@@ -489,30 +489,29 @@ namespace BriveVan.Cadastros.Produto
 				myProduto.Percentual_Nacionalizacao = evranoTextEditNumero_Nacionalizacao.Valor;
 			}
 			
-			// Markups are written by position, not by ID. With an inactive list the row at index 0
-			// may be "#2", yet its markup lands in Mark_Up_Lista_01; Carregar reads by ID. Prices
+			// Markups are written by ID, matching how Carregar reads them. Prices
 			// are not written back here.
-			if (myListas_Preco.Count >= 1)
-				myProduto.Mark_Up_Lista_01 = myListas_Preco[0].Mark_Up;
+			if (myListas_Preco.Exists(x => x.ID == "#1"))
+				myProduto.Mark_Up_Lista_01 = myListas_Preco.Find(x => x.ID == "#1").Mark_Up;
 			
-			if (myListas_Preco.Count >= 2)
-				myProduto.Mark_Up_Lista_02 = myListas_Preco[1].Mark_Up;
-			if (myListas_Preco.Count >= 3)
-				myProduto.Mark_Up_Lista_03 = myListas_Preco[2].Mark_Up;
-			if (myListas_Preco.Count >= 4)
-				myProduto.Mark_Up_Lista_04 = myListas_Preco[3].Mark_Up;
-			if (myListas_Preco.Count >= 5)
-				myProduto.Mark_Up_Lista_05 = myListas_Preco[4].Mark_Up;
-			if (myListas_Preco.Count >= 6)
-				myProduto.Mark_Up_Lista_06 = myListas_Preco[5].Mark_Up;
-			if (myListas_Preco.Count >= 7)
-				myProduto.Mark_Up_Lista_07 = myListas_Preco[6].Mark_Up;
-			if (myListas_Preco.Count >= 8)
-				myProduto.Mark_Up_Lista_08 = myListas_Preco[7].Mark_Up;
-			if (myListas_Preco.Count >= 9)
-				myProduto.Mark_Up_Lista_09 = myListas_Preco[8].Mark_Up;
-			if (myListas_Preco.Count >= 10)
-				myProduto.Mark_Up_Lista_10 = myListas_Preco[9].Mark_Up;
+			if (myListas_Preco.Exists(x => x.ID == "#2"))
+				myProduto.Mark_Up_Lista_02 = myListas_Preco.Find(x => x.ID == "#2").Mark_Up;
+			if (myListas_Preco.Exists(x => x.ID == "#3"))
+				myProduto.Mark_Up_Lista_03 = myListas_Preco.Find(x => x.ID == "#3").Mark_Up;
+			if (myListas_Preco.Exists(x => x.ID == "#4"))
+				myProduto.Mark_Up_Lista_04 = myListas_Preco.Find(x => x.ID == "#4").Mark_Up;
+			if (myListas_Preco.Exists(x => x.ID == "#5"))
+				myProduto.Mark_Up_Lista_05 = myListas_Preco.Find(x => x.ID == "#5").Mark_Up;
+			if (myListas_Preco.Exists(x => x.ID == "#6"))
+				myProduto.Mark_Up_Lista_06 = myListas_Preco.Find(x => x.ID == "#6").Mark_Up;
+			if (myListas_Preco.Exists(x => x.ID == "#7"))
+				myProduto.Mark_Up_Lista_07 = myListas_Preco.Find(x => x.ID == "#7").Mark_Up;
+			if (myListas_Preco.Exists(x => x.ID == "#8"))
+				myProduto.Mark_Up_Lista_08 = myListas_Preco.Find(x => x.ID == "#8").Mark_Up;
+			if (myListas_Preco.Exists(x => x.ID == "#9"))
+				myProduto.Mark_Up_Lista_09 = myListas_Preco.Find(x => x.ID == "#9").Mark_Up;
+			if (myListas_Preco.Exists(x => x.ID == "#10"))
+				myProduto.Mark_Up_Lista_10 = myListas_Preco.Find(x => x.ID == "#10").Mark_Up;
 		}
 		#endregion
 		
