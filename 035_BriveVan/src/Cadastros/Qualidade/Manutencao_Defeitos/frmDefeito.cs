@@ -57,12 +57,13 @@ namespace BriveVan.Cadastros.Qualidade.Manutencao_Defeitos
                 DialogResult = DialogResult.OK;
                 Close();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                // Closes only a connection that was created and is still open; the exception is
-                // swallowed, so the user keeps the entered values.
+                // Closes only a connection that was created and is still open; the error is
+                // shown, and the user keeps the entered values.
                 if (myConexao != null && myConexao.Estado_Conexao == System.Data.ConnectionState.Open) myConexao.Fechar();
                 this.CALTARIX_Trabalho_Descansar();
+                Util.Erros.Processar_Erro(ex);
             }
         }
 
@@ -86,9 +87,10 @@ namespace BriveVan.Cadastros.Qualidade.Manutencao_Defeitos
                 }
                 myConexao.Fechar();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 if (myConexao != null && myConexao.Estado_Conexao == System.Data.ConnectionState.Open) myConexao.Fechar();
+                Util.Erros.Processar_Erro(ex);
             }
         }
 
