@@ -115,39 +115,45 @@ namespace BriveVan.Cadastros.Qualidade.Manutencao_Defeitos
             // path has to reach that call.
             this.gridControl_Sintetico.CALTARIX_Trabalho_Iniciar();
 
-            CALTARIX.ConexaoSqlClient myConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
-            CALTARIX.Stored_Procedure mySP = new CALTARIX.Stored_Procedure("sp_uscManutencao_Defeitos_Sintetico_Atualizar_Grid");
-            myConexao.Carregar_Stored_Procedure(mySP);
-            // Only the first table of the procedure's result set is shown; the grid columns expect
-            // ncon_pkey, ncon_codigo, ncon_desc, ncon_memo and ncon_origem.
-            this.gridControl_Sintetico.DataSource = mySP.Retorno_DataSet.Tables[0];
-
-            if (!string.IsNullOrWhiteSpace(sID_Item_Selecionado))
+            CALTARIX.ConexaoSqlClient? myConexao = null;
+            try
             {
-                // Runs after the new DataSource is bound, so row handles refer to the reloaded
-                // table.
-                for (int i = 0; i < this.gridView_Sintetico!.RowCount; i++)
+                myConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+                CALTARIX.Stored_Procedure mySP = new CALTARIX.Stored_Procedure("sp_uscManutencao_Defeitos_Sintetico_Atualizar_Grid");
+                myConexao.Carregar_Stored_Procedure(mySP);
+                // Only the first table of the procedure's result set is shown; the grid columns expect
+                // ncon_pkey, ncon_codigo, ncon_desc, ncon_memo and ncon_origem.
+                this.gridControl_Sintetico.DataSource = mySP.Retorno_DataSet.Tables[0];
+
+                if (!string.IsNullOrWhiteSpace(sID_Item_Selecionado))
                 {
-                    // Keys are compared as upper-case strings, so the match ignores case. The loop
-                    // stops at the first match; if none matches, focus stays where the rebind left
-                    // it.
-                    if (this.gridView_Sintetico!.GetRowCellValue(i, "ncon_pkey").ToString().ToUpper() == sID_Item_Selecionado.ToUpper())
+                    // Runs after the new DataSource is bound, so row handles refer to the reloaded
+                    // table.
+                    for (int i = 0; i < this.gridView_Sintetico!.RowCount; i++)
                     {
-                        this.gridView_Sintetico!.FocusedRowHandle = i;
-                        break;
+                        // Keys are compared as upper-case strings, so the match ignores case. The loop
+                        // stops at the first match; if none matches, focus stays where the rebind left
+                        // it.
+                        if (this.gridView_Sintetico!.GetRowCellValue(i, "ncon_pkey").ToString().ToUpper() == sID_Item_Selecionado.ToUpper())
+                        {
+                            this.gridView_Sintetico!.FocusedRowHandle = i;
+                            break;
+                        }
                     }
                 }
+
+                // Focus may have moved during the reload, so button states are recomputed from the new
+                // rows.
+                Gerenciar_Ribbon();
             }
+            finally
+            {
+                // The connection is closed and the busy state ended here, so an exception earlier in
+                // the method still reaches both calls.
+                myConexao?.Fechar();
 
-            // The connection is closed only on this path; an exception earlier in the method skips
-            // both this and the matching Trabalho_Descansar call.
-            myConexao.Fechar();
-
-            // Focus may have moved during the reload, so button states are recomputed from the new
-            // rows.
-            Gerenciar_Ribbon();
-
-            this.gridControl_Sintetico.CALTARIX_Trabalho_Descansar();
+                this.gridControl_Sintetico.CALTARIX_Trabalho_Descansar();
+            }
         }
         private void Gerenciar_Ribbon()
         {
