@@ -78,7 +78,7 @@ namespace BriveVan.Cadastros.Veiculos.Tabelas
 
             var attrs = new Componentes.Extensoes.ExtGridView.GridView_Atributos
             {
-                Editavel = DefaultBoolean.True,
+                Editavel = DefaultBoolean.False,
                 Quebrar_Briridor_Header = DefaultBoolean.False,
                 Quebrar_Briridor_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,

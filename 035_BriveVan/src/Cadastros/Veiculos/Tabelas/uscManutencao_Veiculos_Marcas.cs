@@ -43,7 +43,7 @@ namespace BriveVan.Cadastros.Veiculos.Tabelas {
 			this.caltarixOpcoesGridView_Principal.CALTARIX_Exibir_Botao_Processar = false;
 			this.caltarixOpcoesGridView_Principal.CALTARIX_Exibir_Botao_Recolher = false;
 			var atributos_grid = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos() {
-				Editavel = DevExpress.Utils.DefaultBoolean.True,
+				Editavel = DevExpress.Utils.DefaultBoolean.False,
 				Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
 				Quebrar_Briridor_Row = false,
 				Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
