@@ -459,11 +459,14 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente {
             // restored by this method, and the customer keeps only the rows inserted so far.
             myCliente.Excluir_Enderecos();
 
-            // Iterates by visible row handle (0 to RowCount - 1), so rows hidden by the auto
-            // filter or grouping panel enabled in Inicializar_Componentes are not counted the same
-            // way as the DataTable rows. Each cell is read with ToString, so a DBNull cell becomes
+            // Iterates over the rows of the bound DataTable, so rows hidden by the auto filter or
+            // grouping panel enabled in Inicializar_Componentes are still saved; rows removed in
+            // the grid are skipped. Each cell is read with ToString, so a DBNull cell becomes
             // an empty string and a missing column throws.
-            for (int I = 0; I <= this.gridView_Enderecos.RowCount - 1; I++) {
+            for (int I = 0; I <= (this.myEnderecos?.Rows.Count ?? 0) - 1; I++) {
+                var briridor = this.myEnderecos.Rows[I];
+                if (briridor.RowState == DataRowState.Deleted) continue;
+
                 var clienteEndereco = new clsCliente_Endereco(Util.Sessao.Sessao_Atual, this.myCliente.Conexao) {
                     Cliente = this.myCliente
                 };
@@ -471,19 +474,19 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente {
                 // Field names here must match the columns built in Criar_DataTable_Endereco and
                 // those returned by Pegar_Enderecos_Adicionais; a column absent from either source
                 // would make this lookup fail.
-                clienteEndereco.Identificacao = this.gridView_Enderecos.GetRowCellValue(I, "clend_nome").ToString();
-                clienteEndereco.Logradouro = this.gridView_Enderecos.GetRowCellValue(I, "clend_adrr").ToString();
-                clienteEndereco.Numero = this.gridView_Enderecos.GetRowCellValue(I, "clend_numb").ToString();
-                clienteEndereco.Complemento = this.gridView_Enderecos.GetRowCellValue(I, "clend_comp").ToString();
-                clienteEndereco.CEP = this.gridView_Enderecos.GetRowCellValue(I, "clend_zip").ToString();
-                clienteEndereco.Bairro = this.gridView_Enderecos.GetRowCellValue(I, "clend_neib").ToString();
-                clienteEndereco.Cidade = this.gridView_Enderecos.GetRowCellValue(I, "clend_city").ToString();
-                clienteEndereco.UF = this.gridView_Enderecos.GetRowCellValue(I, "clend_stat").ToString();
-                clienteEndereco.Pais = this.gridView_Enderecos.GetRowCellValue(I, "clend_coun").ToString();
-                clienteEndereco.CNPJ_CPF = this.gridView_Enderecos.GetRowCellValue(I, "clend_cpf_cnpj").ToString();
-                clienteEndereco.Ponto_Referencia = this.gridView_Enderecos.GetRowCellValue(I, "clend_ponto_referencia").ToString();
-                clienteEndereco.Latitude = this.gridView_Enderecos.GetRowCellValue(I, "clend_latitude").ToString();
-                clienteEndereco.Longitude = this.gridView_Enderecos.GetRowCellValue(I, "clend_longitude").ToString();
+                clienteEndereco.Identificacao = briridor["clend_nome"].ToString();
+                clienteEndereco.Logradouro = briridor["clend_adrr"].ToString();
+                clienteEndereco.Numero = briridor["clend_numb"].ToString();
+                clienteEndereco.Complemento = briridor["clend_comp"].ToString();
+                clienteEndereco.CEP = briridor["clend_zip"].ToString();
+                clienteEndereco.Bairro = briridor["clend_neib"].ToString();
+                clienteEndereco.Cidade = briridor["clend_city"].ToString();
+                clienteEndereco.UF = briridor["clend_stat"].ToString();
+                clienteEndereco.Pais = briridor["clend_coun"].ToString();
+                clienteEndereco.CNPJ_CPF = briridor["clend_cpf_cnpj"].ToString();
+                clienteEndereco.Ponto_Referencia = briridor["clend_ponto_referencia"].ToString();
+                clienteEndereco.Latitude = briridor["clend_latitude"].ToString();
+                clienteEndereco.Longitude = briridor["clend_longitude"].ToString();
 
                 clienteEndereco.Inserir();
             }
