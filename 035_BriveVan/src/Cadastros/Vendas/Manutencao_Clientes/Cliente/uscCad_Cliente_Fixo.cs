@@ -117,6 +117,7 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
             radioGroup_Pessoa.EditValueChanged += delegate
             {
                 Ajustar_Labels_Pessoa_Juridica_Fisica();
+                Ajustar_Obrigatoriedades();
 
                 // While viewing or editing, switching person type forces the ICMS non-contributor
                 // flag: FISICA checks it and JURIDICA clears it. In Novo and Indefinido the flag
@@ -264,6 +265,10 @@ namespace BriveVan.Cadastros.Vendas.Manutencao_Clientes.Cliente
                     {
                         caltarixValidacao.CALTARIX_Remover_Controle(textEdit_IE_RG);
                     }
+                }
+                else
+                {
+                    caltarixValidacao.CALTARIX_Remover_Controle(textEdit_IE_RG);
                 }
             }
             else
