@@ -111,9 +111,10 @@ namespace BriveVan.Cadastros.Vendas.Posicao_Item_Pedido_Venda
             try
             {
                 // The colour is read for every cell of the row even though it is only applied to
-                // the colour column; a null or non-numeric value throws here and goes to
-                // Processar_Erro.
-                int sCor = Convert.ToInt32(this.gridView_Sintetico.GetRowCellValue(e.RowHandle, "selip_cor_win32"));
+                // the colour column; a database null counts as no colour, and a non-numeric value
+                // throws here and goes to Processar_Erro.
+                object oCor = this.gridView_Sintetico.GetRowCellValue(e.RowHandle, "selip_cor_win32");
+                int sCor = Convert.IsDBNull(oCor) ? 0 : Convert.ToInt32(oCor);
 
 
                 if (e.Column.FieldName == "selip_cor_win32")

@@ -67,7 +67,8 @@ namespace BriveVan.Cadastros.Vendas.Posicao_Item_Pedido_Venda
                 // The colour is read for every cell, not just the colour column, so a failed
                 // conversion in any row goes to Processar_Erro instead of being thrown from the
                 // paint event.
-                int cor = Convert.ToInt32(gridView_Sintetico.GetRowCellValue(e.RowHandle, "selip_cor_win32"));
+                object valorCor = gridView_Sintetico.GetRowCellValue(e.RowHandle, "selip_cor_win32");
+                int cor = Convert.IsDBNull(valorCor) ? 0 : Convert.ToInt32(valorCor);
 
                 // Only values above zero are painted. Zero, which Win32 reads as black, and
                 // negative values keep the grid's default background. Win32 colours are
