@@ -85,7 +85,16 @@ namespace BriveVan.Cadastros.Vendas.Status_Pedido_Venda
         {
             try
             {
-                int num_cor = System.Convert.ToInt32(gridView_Sintetico.GetRowCellValue(e.RowHandle, "slost_cor_win32"));
+                if (e.Column.FieldName != "slost_cor_win32")
+                {
+                    return;
+                }
+                object obj_cor = gridView_Sintetico.GetRowCellValue(e.RowHandle, "slost_cor_win32");
+                if (obj_cor == null || obj_cor == System.DBNull.Value || string.IsNullOrWhiteSpace(obj_cor.ToString()))
+                {
+                    return;
+                }
+                int num_cor = System.Convert.ToInt32(obj_cor);
                 if (e.Column.FieldName == "slost_cor_win32" && num_cor > 0)
                 {
                     e.Appearance.BackColor = System.Drawing.ColorTranslator.FromWin32(num_cor);
