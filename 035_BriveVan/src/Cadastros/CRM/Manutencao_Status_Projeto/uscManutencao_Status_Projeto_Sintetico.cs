@@ -98,8 +98,9 @@ namespace BriveVan.Cadastros.CRM.Manutencao_Status_Projeto
             try
             {
                 // The colour value is read for every cell, but it is applied only to the colour
-                // column itself.
-                int cor = Convert.ToInt32(gridView_Sintetico.GetRowCellValue(e.RowHandle, "stprj_cor_win32"));
+                // column itself. A null or DBNull cell gives 0, which leaves the default background.
+                object oCor = gridView_Sintetico.GetRowCellValue(e.RowHandle, "stprj_cor_win32");
+                int cor = (oCor == null || oCor == DBNull.Value) ? 0 : Convert.ToInt32(oCor);
                 if (e.Column.FieldName == "stprj_cor_win32")
                 {
                     // Zero or negative values leave the default background; FromWin32 expects a

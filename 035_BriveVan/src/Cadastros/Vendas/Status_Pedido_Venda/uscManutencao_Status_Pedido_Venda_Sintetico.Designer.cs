@@ -199,7 +199,10 @@ namespace BriveVan.Cadastros.Vendas.Status_Pedido_Venda
             }
             finally
             {
-                objConexao.Fechar();
+                if (objConexao != null)
+                {
+                    objConexao.Fechar();
+                }
                 Componentes.Extensoes.ExtControl.CALTARIX_Trabalho_Descansar(gridControl_Sintetico);
             }
         }

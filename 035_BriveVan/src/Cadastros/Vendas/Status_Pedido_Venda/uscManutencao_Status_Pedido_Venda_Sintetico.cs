@@ -74,7 +74,8 @@ namespace BriveVan.Cadastros.Vendas.Status_Pedido_Venda
             {
                 // Read for every cell, not only the colour column; a null or DBNull cell converts
                 // to 0, which leaves the default background.
-                int iCor_Win32 = Convert.ToInt32(gridView_Sintetico.GetRowCellValue(e.RowHandle, "slost_cor_win32"));
+                object oCor_Win32 = gridView_Sintetico.GetRowCellValue(e.RowHandle, "slost_cor_win32");
+                int iCor_Win32 = (oCor_Win32 == null || oCor_Win32 == DBNull.Value) ? 0 : Convert.ToInt32(oCor_Win32);
 
                 if (e.Column.FieldName == "slost_cor_win32")
                 {
@@ -226,7 +227,8 @@ namespace BriveVan.Cadastros.Vendas.Status_Pedido_Venda
             {
                 // If the ConexaoSqlClient constructor throws, myConexao is still null when this
                 // line runs.
-                myConexao.Fechar();
+                if (myConexao != null)
+                    myConexao.Fechar();
                 gridControl_Sintetico.CALTARIX_Trabalho_Descansar();
             }
         }

@@ -231,9 +231,12 @@ namespace BriveVan._Especifico.Dorvevia.Gestao_PV
     {
       try
       {
-        int iCor = Convert.ToInt32(this.gridView_Sintetico.GetRowCellValue(e.RowHandle, "selip_cor_win32"));
-        int iCorBriridor = Convert.ToInt32(this.gridView_Sintetico.GetRowCellValue(e.RowHandle, "Posicao_Cor"));
-        int iCorStatus = Convert.ToInt32(this.gridView_Sintetico.GetRowCellValue(e.RowHandle, "slost_cor_argb"));
+        object oCor = this.gridView_Sintetico.GetRowCellValue(e.RowHandle, "selip_cor_win32");
+        object oCorBriridor = this.gridView_Sintetico.GetRowCellValue(e.RowHandle, "Posicao_Cor");
+        object oCorStatus = this.gridView_Sintetico.GetRowCellValue(e.RowHandle, "slost_cor_argb");
+        int iCor = (oCor == null || oCor == DBNull.Value) ? 0 : Convert.ToInt32(oCor);
+        int iCorBriridor = (oCorBriridor == null || oCorBriridor == DBNull.Value) ? 0 : Convert.ToInt32(oCorBriridor);
+        int iCorStatus = (oCorStatus == null || oCorStatus == DBNull.Value) ? 0 : Convert.ToInt32(oCorStatus);
 
         if (e.Column.FieldName == "selip_nome")
         {
