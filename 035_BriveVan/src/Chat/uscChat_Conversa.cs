@@ -172,7 +172,7 @@ namespace BriveVan.Chat
             myParticipantes = new List<Negocios.Chat.Chat_Participante>();
             myParticipa = true;
             myDestaque_ID = 0;
-            myRespondendo = null;
+            Cancelar_Resposta();
             // Pending files from the previous conversation are deleted from the temp folder, not
             // carried over.
             Limpar_Arquivos();
@@ -226,8 +226,10 @@ namespace BriveVan.Chat
             }
             finally
             {
-                // Cleared on every exit, including the early returns above.
-                myCarregando = false;
+                // Cleared on every exit, including the early returns above, unless a newer
+                // Abrir has taken over the load.
+                if (myAlvo == objAlvo)
+                    myCarregando = false;
             }
             if (myAlvo != objAlvo)
                 return;
@@ -365,7 +367,9 @@ namespace BriveVan.Chat
             }
             finally
             {
-                myCarregando = false;
+                // A newer Abrir owns the flag once it has replaced myAlvo.
+                if (myAlvo == objAlvo)
+                    myCarregando = false;
             }
             // Runs after the finally has cleared myCarregando. Otherwise the repeated call would
             // only set the flag again and return.
@@ -1200,7 +1204,9 @@ namespace BriveVan.Chat
                 }
                 finally
                 {
-                    myCarregando = false;
+                    // A newer Abrir owns the flag once it has replaced myAlvo.
+                    if (myAlvo == objAlvo)
+                        myCarregando = false;
                 }
                 // Deferred new-message fetch, started without waiting for it.
                 if (myBuscar_De_Novo)
