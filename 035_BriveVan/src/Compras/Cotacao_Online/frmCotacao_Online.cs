@@ -77,6 +77,7 @@ namespace BriveVan.Compras.Cotacao_Online
                 // The dictionary is built in Inicializar_Componentes from the same list as the
                 // combo, so every name the combo offers is found.
                 view.SetRowCellValue(e.RowHandle, "Tipo_ID", myDicionatio_Tipos[e.Value.ToString()]);
+                myItem.Alterado = true;
             }
         }
         void TabbedControlGroup_Tabs_SelectedPageChanged(object sender, DevExpress.XtraLayout.LayoutTabPageChangedEventArgs e)
@@ -492,9 +493,6 @@ namespace BriveVan.Compras.Cotacao_Online
                 myCon.Transacao_Begin();
 
                 myObj.Salvar();
-                // The ID is taken back right after the header save, so a second save from this
-                // same form updates that header instead of creating another.
-                this.ID = myObj.ID;
 
                 // Excluir os itens removidos da lista
                 foreach (string myID in myItens_Exclusao)
@@ -561,6 +559,9 @@ namespace BriveVan.Compras.Cotacao_Online
                 }
 
                 myCon.Transacao_Commit(false);
+                // The ID is taken back only after the commit, so a second save from this
+                // same form updates that header instead of creating another.
+                this.ID = myObj.ID;
                 myCon.Fechar();
 
                 // Parar espera
