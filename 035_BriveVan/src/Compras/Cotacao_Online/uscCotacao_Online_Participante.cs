@@ -222,8 +222,11 @@ namespace BriveVan.Compras.Cotacao_Online
                             {
                                objParticipanteRegistrar.Inserir();
                             }
-                            catch 
-                            {}
+                            catch (Exception excErro)
+                            {
+                               myParticipantes.Remove(objParticipante);
+                               Erros.Processar_Erro(excErro, null);
+                            }
                         }
                     }
                   }
