@@ -191,6 +191,10 @@ namespace BriveVan.Compras.Cotacao_Online
         /// Quotation id of the current load, used by the detail query on click.
         /// </summary>
         string myCtonl_ID = string.Empty;
+        /// <summary>
+        /// True when the current load runs in anonymous mode.
+        /// </summary>
+        bool myAnonimo = false;
 
         /// <summary>
         /// Labels shown for -1 and 0 cells.
@@ -380,10 +384,13 @@ namespace BriveVan.Compras.Cotacao_Online
                     {
                         dr = ds.Tables[0].Rows[0];
                         textEdit_Retorno_Fornecedor.Text = dr["dist_alia"].ToString();
-                        textEdit_Retorno_UF.Text = dr["dist_stat"].ToString();
-                        textEdit_Retorno_Contato.Text = dr["corsp_contato_nome"].ToString();
-                        textEdit_Retorno_Fone.Text = dr["corsp_contato_telefone"].ToString();
-                        textEdit_Retorno_Email.Text = dr["corsp_contato_email"].ToString();
+                        if (!myAnonimo)
+                        {
+                            textEdit_Retorno_UF.Text = dr["dist_stat"].ToString();
+                            textEdit_Retorno_Contato.Text = dr["corsp_contato_nome"].ToString();
+                            textEdit_Retorno_Fone.Text = dr["corsp_contato_telefone"].ToString();
+                            textEdit_Retorno_Email.Text = dr["corsp_contato_email"].ToString();
+                        }
                         textEdit_Retorno_Condicao.Text = dr["corsp_condicao_pagto"].ToString();
                         textEdit_Retorno_Frete.Text = dr["corsp_tipo_frete"].ToString();
 
@@ -475,6 +482,7 @@ namespace BriveVan.Compras.Cotacao_Online
                 }
             }
 
+            myAnonimo = bChecar_Parametro_Anonimo;
             CALTARIX.Stored_Procedure myStored_Procedure = new CALTARIX.Stored_Procedure("sp_uscCotacao_Online_Resposta_Tabulada_Carregar");
             myStored_Procedure.Adicionar_Parametro("@ctonl_id", SqlDbType.Int, sID, false);
             myStored_Procedure.Adicionar_Parametro("@Anonimizar", SqlDbType.Bit, bChecar_Parametro_Anonimo, false);
