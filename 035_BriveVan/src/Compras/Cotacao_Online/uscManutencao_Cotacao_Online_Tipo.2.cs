@@ -289,14 +289,26 @@ namespace BriveVan.Compras.Cotacao_Online
             if (this.gridView_Sintetico.FocusedRowHandle < 0 || this.gridView_Relacao.FocusedRowHandle < 0) return;
             if (Util.Mensagem.Exibir_Pergunta_Sim_Nao(Compartilhado.RES_LBL_00024) == DialogResult.No) return;
             Util.Trabalho.Iniciar(true);
-            ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
-            clsFornecedor objFornecedor = new clsFornecedor(Util.Sessao.Sessao_Atual, objConexao);
-            objFornecedor.ID = this.gridView_Relacao.GetFocusedRowCellValue("dist_pkey").ToString();
-            clsCotacao_Online_Tipo objCotacao_Online_Tipo = new clsCotacao_Online_Tipo(Util.Sessao.Sessao_Atual, objConexao);
-            objCotacao_Online_Tipo.ID = this.gridView_Sintetico.GetFocusedRowCellValue("contp_id").ToString();
-            objCotacao_Online_Tipo.Remover_Fornecedor(objFornecedor);
-            // Only the supplier grid is reloaded, because the category list does not change here.
-            this.Carregar_Relacao_Tipo_Fornecedor();
+            ConexaoSqlClient objConexao = null;
+            try
+            {
+                objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
+                clsFornecedor objFornecedor = new clsFornecedor(Util.Sessao.Sessao_Atual, objConexao);
+                objFornecedor.ID = this.gridView_Relacao.GetFocusedRowCellValue("dist_pkey").ToString();
+                clsCotacao_Online_Tipo objCotacao_Online_Tipo = new clsCotacao_Online_Tipo(Util.Sessao.Sessao_Atual, objConexao);
+                objCotacao_Online_Tipo.ID = this.gridView_Sintetico.GetFocusedRowCellValue("contp_id").ToString();
+                objCotacao_Online_Tipo.Remover_Fornecedor(objFornecedor);
+                // Only the supplier grid is reloaded, because the category list does not change here.
+                this.Carregar_Relacao_Tipo_Fornecedor();
+            }
+            catch (Exception ex)
+            {
+                Util.Erros.Processar_Erro(ex);
+            }
+            finally
+            {
+                if (objConexao != null) objConexao.Fechar();
+            }
             Util.Trabalho.Descansar();
         }
 
@@ -358,9 +370,10 @@ namespace BriveVan.Compras.Cotacao_Online
             if (this.gridView_Sintetico.FocusedRowHandle < 0) return;
             if (Util.Mensagem.Exibir_Pergunta_Sim_Nao(Compartilhado.RES_LBL_00024) == DialogResult.No) return;
             Util.Trabalho.Iniciar(true);
+            ConexaoSqlClient objConexao = null;
             try
             {
-                ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
+                objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
                 clsCotacao_Online_Tipo objCotacao_Online_Tipo = new clsCotacao_Online_Tipo(Util.Sessao.Sessao_Atual, objConexao);
                 objCotacao_Online_Tipo.ID = this.gridView_Sintetico.GetFocusedRowCellValue("contp_id").ToString();
                 objCotacao_Online_Tipo.Excluir();
@@ -371,6 +384,10 @@ namespace BriveVan.Compras.Cotacao_Online
             catch (Exception ex)
             {
                 Util.Erros.Processar_Erro(ex);
+            }
+            finally
+            {
+                if (objConexao != null) objConexao.Fechar();
             }
             Util.Trabalho.Descansar();
         }
