@@ -400,24 +400,35 @@ namespace BriveVan.Compras.Cotacao_Online
             if (this.gridView_Sintetico.FocusedRowHandle < 0) return;
             Util.Trabalho.Iniciar(true);
 
-            ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
-            clsCotacao_Online_Tipo objCotacao_Online_Tipo = new clsCotacao_Online_Tipo(Util.Sessao.Sessao_Atual, objConexao);
-            objCotacao_Online_Tipo.ID = this.gridView_Sintetico.GetFocusedRowCellValue("contp_id").ToString();
-            if (objCotacao_Online_Tipo.Carregar())
+            ConexaoSqlClient objConexao = null;
+            try
             {
-                var sText = objCotacao_Online_Tipo.Nome;
-                // Busy state is off while the text window is open and back on only when the user
-                // accepts it.
-                Util.Trabalho.Descansar();
-                if (caltarixFormularios.CALTARIX_Exibir_Janela_TextEdit("Tipo", string.Empty, true, ref sText))
+                objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
+                clsCotacao_Online_Tipo objCotacao_Online_Tipo = new clsCotacao_Online_Tipo(Util.Sessao.Sessao_Atual, objConexao);
+                objCotacao_Online_Tipo.ID = this.gridView_Sintetico.GetFocusedRowCellValue("contp_id").ToString();
+                if (objCotacao_Online_Tipo.Carregar())
                 {
-                    Util.Trabalho.Iniciar(true);
-                    objCotacao_Online_Tipo.Nome = sText;
-                    objCotacao_Online_Tipo.Salvar();
-                    this.Atualizar_Grid();
+                    var sText = objCotacao_Online_Tipo.Nome;
+                    // Busy state is off while the text window is open and back on only when the user
+                    // accepts it.
+                    Util.Trabalho.Descansar();
+                    if (caltarixFormularios.CALTARIX_Exibir_Janela_TextEdit("Tipo", string.Empty, true, ref sText))
+                    {
+                        Util.Trabalho.Iniciar(true);
+                        objCotacao_Online_Tipo.Nome = sText;
+                        objCotacao_Online_Tipo.Salvar();
+                        this.Atualizar_Grid();
+                    }
                 }
             }
-            objConexao.Fechar();
+            catch (Exception ex)
+            {
+                Util.Erros.Processar_Erro(ex);
+            }
+            finally
+            {
+                if (objConexao != null) objConexao.Fechar();
+            }
             Util.Trabalho.Descansar();
         }
 

@@ -400,6 +400,11 @@ namespace BriveVan.Compras.Cotacao_Online
 
                 Util.Trabalho.Descansar();
             }
+            catch( Exception ex )
+            {
+                Util.Erros.Processar_Erro( ex );
+                Util.Trabalho.Descansar();
+            }
             finally
             {
                 // The connection is closed only if it is still open, whether the removal succeeded
@@ -547,7 +552,10 @@ namespace BriveVan.Compras.Cotacao_Online
 
             //--> Obtendo dados.
             //
-            ConexaoSqlClient objConexao = new ConexaoSqlClient( Util.Logon.String_Conexao );
+            ConexaoSqlClient objConexao = null;
+            try
+            {
+            objConexao = new ConexaoSqlClient( Util.Logon.String_Conexao );
             BriveVan.Objetos.clsCotacao_Online_Tipo objTipo = new global::BriveVan.Objetos.clsCotacao_Online_Tipo( Util.Sessao.Sessao_Atual, objConexao );
             objTipo.ID = this.gridView_Sintetico.GetFocusedRowCellValue( "contp_id" ).ToString();
 
@@ -580,9 +588,20 @@ namespace BriveVan.Compras.Cotacao_Online
                 }
             }
 
-            // This runs whether or not the type loaded or the user confirmed.
-            objConexao.Fechar();
-            Util.Trabalho.Descansar();
+            }
+            catch( Exception ex )
+            {
+                Util.Erros.Processar_Erro( ex );
+            }
+            finally
+            {
+                // This runs whether or not the type loaded or the user confirmed.
+                if( objConexao != null && objConexao.Estado_Conexao == ConnectionState.Open )
+                {
+                    objConexao.Fechar();
+                }
+                Util.Trabalho.Descansar();
+            }
         }
 
         private void ObjBotao_Novo_ItemClick( object sender, DevExpress.XtraBars.ItemClickEventArgs e )
