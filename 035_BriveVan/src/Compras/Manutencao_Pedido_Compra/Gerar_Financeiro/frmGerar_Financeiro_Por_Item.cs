@@ -1,5 +1,6 @@
 using DevExpress.Data.Filtering;
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
@@ -14,6 +15,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra.Gerar_Financeiro
     {
         private clsPedido_Compra myPedido;
         private bool _suprimirEventos = false;
+        private readonly HashSet<System.Data.DataRow> _linhasSalvas = new HashSet<System.Data.DataRow>();
 
         #region Construtores
 
@@ -220,6 +222,8 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra.Gerar_Financeiro
                 // before it are not undone by this method.
                 foreach (System.Data.DataRow dr in dt.Rows)
                 {
+                    if (_linhasSalvas.Contains(dr)) continue;
+
                     clsTitulo_Pagar _titulo = new clsTitulo_Pagar(Util.Sessao.Sessao_Atual, _Conexao);
 
                     _titulo.Auditado = false;
@@ -244,6 +248,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra.Gerar_Financeiro
                     _titulo.Pedido_Compra_Item = new clsPedido_Compra_Item(null) { ID = Convert.ToInt32(dr["buoi_id"]) };
 
                     _titulo.Salvar();
+                    _linhasSalvas.Add(dr);
                 }
 
                 this.DialogResult = DialogResult.OK;
