@@ -80,7 +80,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                         Lista_PDFs_Mesclar.Add(Arquivo);
 
                 string Arquivo_Nome_Final;
-                if (Lista_PDFs_Mesclar.Count > 0)
+                if (Lista_PDFs_Mesclar.Count > 0 && Formato == CrystalDecisions.Shared.ExportFormatType.PortableDocFormat)
                     Arquivo_Nome_Final = sArquivo_Nome_Sem_Extensao + "___MESCLAR";
                 else
                     Arquivo_Nome_Final = sArquivo_Nome_Sem_Extensao;
@@ -102,7 +102,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                 // empty value merges all configured attachments.
                 string SP_Flux = Objetos.clsParametro.Pegar(Cnx, "ERP_CPRS_EMAIL_PDF_MERGE_SP_FLUXO", "").Valor.ToString();
 
-                if (Exportacao_Sucesso && Lista_PDFs_Mesclar.Count > 0)
+                if (Exportacao_Sucesso && Lista_PDFs_Mesclar.Count > 0 && Formato == CrystalDecisions.Shared.ExportFormatType.PortableDocFormat)
                 {
                     using (DevExpress.Pdf.PdfDocumentProcessor Processador = new DevExpress.Pdf.PdfDocumentProcessor())
                     {
