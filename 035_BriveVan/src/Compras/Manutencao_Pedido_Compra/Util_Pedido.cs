@@ -83,7 +83,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                 // The parameter holds a pipe-separated list, and blank entries are dropped:
                 // "a.pdf||b.pdf|" gives two attachments.
                 string[] arParam = ((string)parametroPDFMergeAnexosEN.Valor).Split('|');
-                if (arParam.Length > 0)
+                if (arParam.Length > 0 && Formato == ExportFormatType.PortableDocFormat)
                 {
                     foreach (string item in arParam)
                     {
