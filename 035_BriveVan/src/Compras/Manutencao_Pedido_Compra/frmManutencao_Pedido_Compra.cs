@@ -217,6 +217,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                 // exception rather than throwing. Code after the await resumes on the UI thread,
                 // which the grid updates below rely on.
                 Exception? ex = await Task.Run(() => myPedidos_Compra_Sintetico.Atualizar_Grid(token), token);
+                if (IsDisposed) return;
                 if (ex == null)
                 {
                     mySintetico.Atualizar_Grid(myPedidos_Compra_Sintetico, sID_Item_Selecionado);
@@ -229,6 +230,9 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                 {
                     Util.Erros.Processar_Erro(ex);
                 }
+            }
+            catch (OperationCanceledException)
+            {
             }
             finally
             {
@@ -296,6 +300,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                 // non-null result goes to the shared error handler, and the grids are touched only
                 // on success.
                 Exception? ex = await Task.Run(() => myPedidos_Compra_Analitico.Atualizar_Grid(token), token);
+                if (IsDisposed) return;
                 if (ex == null)
                 {
                     myAnalitico.Atualizar_Grid(myPedidos_Compra_Analitico, sID_Item_Selecionado);
@@ -307,6 +312,9 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                 {
                     Util.Erros.Processar_Erro(ex);
                 }
+            }
+            catch (OperationCanceledException)
+            {
             }
             finally
             {
@@ -324,6 +332,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
         /// </summary>
         protected override void Dispose(bool disposing)
         {
+            if (disposing) cts?.Cancel();
             if (disposing && components != null)
             {
                 components.Dispose();
