@@ -337,6 +337,9 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                 // One connection is shared by the attachment, requisition attachment and log
                 // controls, then closed after them. It is opened only on the success path.
                 CALTARIX.ConexaoSqlClient oCon = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+                while (this.xtraUserControl_Anexo.Controls.Count > 0) this.xtraUserControl_Anexo.Controls[0].Dispose();
+                while (this.xtraUserControl_Anexo_Requisicao.Controls.Count > 0) this.xtraUserControl_Anexo_Requisicao.Controls[0].Dispose();
+                while (this.xtraUserControl_Log.Controls.Count > 0) this.xtraUserControl_Log.Controls[0].Dispose();
                 uscPedido_Compra_Anexos oAnexos = new uscPedido_Compra_Anexos();
                 oAnexos.Dock = System.Windows.Forms.DockStyle.Fill;
                 oAnexos.Carregar(oCon, myPedido);

@@ -363,6 +363,9 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
 
                 //Anexos do pedido
                 ConexaoSqlClient cx = new ConexaoSqlClient(Util.Logon.String_Conexao);
+                while (this.xtraUserControl_Anexo.Controls.Count > 0) this.xtraUserControl_Anexo.Controls[0].Dispose();
+                while (this.xtraUserControl_Anexo_Requisicao.Controls.Count > 0) this.xtraUserControl_Anexo_Requisicao.Controls[0].Dispose();
+                while (this.xtraUserControl_Log.Controls.Count > 0) this.xtraUserControl_Log.Controls[0].Dispose();
 
                 uscPedido_Compra_Anexos uscA = new uscPedido_Compra_Anexos();
                 uscA.Dock = DockStyle.Fill;
