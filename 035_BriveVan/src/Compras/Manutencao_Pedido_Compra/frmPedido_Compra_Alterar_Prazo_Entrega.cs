@@ -53,6 +53,8 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                 // count without the day count then rewriting the date.
                 if (bEditando) return;
                 bEditando = true;
+                try
+                {
 
                 // The server clock is read on every cell change, so every workstation counts days
                 // from the same date.
@@ -106,8 +108,11 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                     bandedGridView_Itens.SetFocusedRowCellValue("Novo_buoi_data_entrega_orig_forn",
                         dtHoje.AddDays(Convert.ToInt32(e.Value)));
                 }
-
-                bEditando = false;
+                }
+                finally
+                {
+                    bEditando = false;
+                }
             };
         }
 
