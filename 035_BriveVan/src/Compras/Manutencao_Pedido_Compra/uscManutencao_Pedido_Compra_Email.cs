@@ -104,14 +104,14 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                     clsPedido_Compra myPedido = new clsPedido_Compra(null);
                     myPedido.ID = Convert.ToInt32(gridView_Email.GetRowCellValue(e.FocusedRowHandle, "buyo_id"));
 
-                    // This shadows the field with a local that refers to the same instance.
-                    // Setting Conexao therefore changes the shared object that Processar also
-                    // uses.
-                    Pedido_Compra_Email_Interno myPedido_Email = this.myPedido_Email;
-                    myPedido_Email.Conexao = myConexao;
+                    // A separate instance on its own connection, so the shared object that
+                    // Processar also uses is not changed here.
+                    Pedido_Compra_Email_Interno myPedido_Email = new Pedido_Compra_Email_Interno(Util.Sessao.Sessao_Atual, myConexao);
 
-                    clsEmail myEmail;
-                    Exception myErro = myPedido_Email.Gerar_Email(myPedido, out myEmail);
+                    clsEmail myEmail = null;
+                    Exception myErro = myPedido_Email.Carregar();
+                    if (myErro == null)
+                        myErro = myPedido_Email.Gerar_Email(myPedido, out myEmail);
                     if (myErro == null)
                     {
                         textEdit_Assunto.Text = myEmail.Assunto;
@@ -268,8 +268,8 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                         if(myPathArquivo.CALTARIX_Pegar_Direita(1) != @"\")
                             myPathArquivo += @"\";
                         
-                        // When the export returns false and throws nothing, myErro stays null, so
-                        // the row is treated as sent and removed from the grid.
+                        // When the export returns false and throws nothing, the row is recorded
+                        // as failed and stays in the grid.
                         if (Util_Pedido.Exportar_Pedido(myPedido, myPathArquivo, myNomeArquivo, ExportFormatType.PortableDocFormat))
                         {
                             clsEmail myEmail;
@@ -334,6 +334,8 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                                 }
                             }
                         }
+                        else
+                            myErro = new Exception("Não foi possível exportar o pedido.");
                     }
                     catch (Exception exx)
                     {
