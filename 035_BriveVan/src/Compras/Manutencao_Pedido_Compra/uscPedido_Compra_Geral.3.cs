@@ -341,7 +341,8 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                     myPedido_Compra.Cabecalho.Pedido.Cotacao_Moeda = 0;
                 }
 
-                if (myPedido_Compra.Cabecalho.Pedido.Tipo_Pedido_Compra != null)
+                // Index 0 is the "<NÃO DEFINIDO>" placeholder (key "-1"), saved as no type.
+                if (comboBoxEdit_Tipo_Pedido_Compra.SelectedIndex > 0)
                     myPedido_Compra.Cabecalho.Pedido.Tipo_Pedido_Compra = new BriveVan.Objetos.clsTipo_Pedido_Compra(Util.Sessao.Sessao_Atual) { ID = comboBoxEdit_Tipo_Pedido_Compra.CALTARIX_Pegar_Item().Chave };
                 else
                     myPedido_Compra.Cabecalho.Pedido.Tipo_Pedido_Compra = null;
@@ -441,7 +442,7 @@ namespace BriveVan.Compras.Manutencao_Pedido_Compra
                             // before applying it to the item value.
                             decimal valor_rateio = Math.Round((rateio.Percentual_Rateio / 100) * valor_item_total, 2, MidpointRounding.AwayFromZero);
 
-                            var existing = acumuladosPorCentrocusto.FirstOrDefault(x => x.centro.ID == rateio.ID);
+                            var existing = acumuladosPorCentrocusto.FirstOrDefault(x => x.centro.ID == rateio.Centro_Custo_Receita.ID);
 
                             if (existing != null)
                             {
