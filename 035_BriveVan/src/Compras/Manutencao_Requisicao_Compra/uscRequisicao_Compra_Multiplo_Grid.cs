@@ -129,11 +129,11 @@ namespace BriveVan.Compras.Manutencao_Requisicao_Compra
         private void Inicializar_Componentes()
         {
 
-            // Editavel is true here, so until CALTARIX_Habilitar_Edicao narrows the editable
-            // fields, every column can be edited in the grid.
+            // Editavel is false here, so the grid stays read-only until CALTARIX_Habilitar_Edicao
+            // enables editing for the allowed fields.
             ExtGridView.GridView_Atributos extGridView_Atributos = new ExtGridView.GridView_Atributos
             {
-                Editavel = DevExpress.Utils.DefaultBoolean.True,
+                Editavel = DevExpress.Utils.DefaultBoolean.False,
                 Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
                 Quebrar_Briridor_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.True,
@@ -177,9 +177,9 @@ namespace BriveVan.Compras.Manutencao_Requisicao_Compra
         public void CALTARIX_Habilitar_Edicao()
         {
 
-            // The view is already made editable in Inicializar_Componentes; the line below limits
-            // editing to the Quantidade and Entrega fields, which must match the Item property
-            // names.
+            // The view starts read-only in Inicializar_Componentes; the lines below make it editable
+            // and limit editing to the Quantidade and Entrega fields, which must match the Item
+            // property names.
             gridView_Itens.OptionsBehavior.Editable = true;
 
             // These strings are column FieldNames and stop matching silently if the Item
