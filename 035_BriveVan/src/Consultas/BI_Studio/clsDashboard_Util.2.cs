@@ -39,7 +39,7 @@ namespace BriveVan.Consultas.BI_Studio
                 connectionParameters.DatabaseName = BriveVan.Util.Logon.SQL_Banco_Dados;
                 connectionParameters.UserName = BriveVan.Util.Logon.SQL_Usuario;
                 connectionParameters.Password = BriveVan.Util.Logon.SQL_Senha;
-                connectionParameters.TrustServerCertificate = DevExpress.Utils.DefaultBoolean.True;
+                connectionParameters.TrustServerCertificate = DevExpress.Utils.DefaultBoolean.False;
             }
             else
             {
@@ -51,7 +51,7 @@ namespace BriveVan.Consultas.BI_Studio
                     DatabaseName = BriveVan.Util.Logon.SQL_Banco_Dados,
                     UserName = BriveVan.Util.Logon.SQL_Usuario,
                     Password = BriveVan.Util.Logon.SQL_Senha,
-                    TrustServerCertificate = DevExpress.Utils.DefaultBoolean.True
+                    TrustServerCertificate = DevExpress.Utils.DefaultBoolean.False
                 };
 
                 // Declare a new data source.
