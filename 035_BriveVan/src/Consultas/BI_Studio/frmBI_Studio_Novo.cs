@@ -59,6 +59,8 @@ namespace BriveVan.Consultas.BI_Studio
         {
             CALTARIX.ConexaoSqlClient myConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
             myConexao.Transacao_Begin();
+            try
+            {
 
             // The dashboard shares this connection, so the insert and the source links run inside
             // the transaction opened above.
@@ -80,9 +82,14 @@ namespace BriveVan.Consultas.BI_Studio
             }
 
             // The transaction is committed only after every source is added; an exception before
-            // this line skips the commit and the close.
+            // this line skips the commit; the transaction is rolled back and the connection
+            // closed below (Fechar alone refuses to close with a transaction open).
             myConexao.Transacao_Commit(false);
-            myConexao.Fechar();
+            }
+            finally
+            {
+                myConexao.Fechar_e_Rollback();
+            }
 
             this.DialogResult = DialogResult.OK;
             Close();
