@@ -26,7 +26,7 @@ namespace BriveVan.Consultas.BI_Studio
 
             // A double-click on a row goes through the same path as the designer button, so it
             // gets the same focused-row check and the same permission check.
-            gridView_Sintetico.DoubleClick += (s, ee) => { ObjBotao_Designer_ItemClick(s, null); };
+            gridView_Sintetico.DoubleClick += (s, ee) => { if (!myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Designer").Enabled) return; ObjBotao_Designer_ItemClick(s, null); };
 
             // The focus, selection and filter events all re-run Gerenciar_Ribbon, so the button
             // states always match the rows the user can currently act on.
