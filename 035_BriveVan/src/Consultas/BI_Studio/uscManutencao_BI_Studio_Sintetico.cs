@@ -43,9 +43,10 @@ namespace BriveVan.Consultas.BI_Studio
         {
             InitializeComponent();
 
-            // A double click opens the designer, with the same permission check as the ribbon
-            // button; null is passed because that handler never reads its event arguments.
-            gridView_Sintetico.DoubleClick += (s, ee) => { ObjBotao_Designer_ItemClick(s, null); };
+            // A double click opens the designer only when its ribbon button is enabled, with the
+            // same permission check as that button; null is passed because that handler never
+            // reads its event arguments.
+            gridView_Sintetico.DoubleClick += (s, ee) => { if (myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Designer", false).Enabled) ObjBotao_Designer_ItemClick(s, null); };
             // Focus, selection and filter changes all change which rows count as selected, so the
             // ribbon buttons are re-evaluated on each.
             gridView_Sintetico.FocusedRowChanged += (s, e) => { Gerenciar_Ribbon(); };
