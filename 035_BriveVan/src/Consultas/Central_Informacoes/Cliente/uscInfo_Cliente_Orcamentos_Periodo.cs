@@ -63,19 +63,29 @@ namespace BriveVan.Consultas.Central_Informacoes.Cliente
                 if (gridView_Consulta.FocusedRowHandle < 0) return;
 
                 // The busy indicator is turned off again before the modal dialog opens, so it
-                // covers only the loading of the quote. If Carregar throws, Descansar is never
-                // reached.
+                // covers only the loading of the quote. If loading throws, the indicator is turned
+                // off and the error is shown.
                 Util.Trabalho.Iniciar();
 
-                // The quote is identified by the hidden sebu_id column of the focused row.
-                // Convert.ToInt32 throws if that cell is DBNull.
-                clsOrcamento myORC = new clsOrcamento()
+                frmInfo_ORC frm;
+                try
                 {
-                    ID = Convert.ToInt32(gridView_Consulta.GetFocusedRowCellValue(gridColumn_sebu_id.FieldName))
-                };
+                    // The quote is identified by the hidden sebu_id column of the focused row.
+                    // Convert.ToInt32 throws if that cell is DBNull.
+                    clsOrcamento myORC = new clsOrcamento()
+                    {
+                        ID = Convert.ToInt32(gridView_Consulta.GetFocusedRowCellValue(gridColumn_sebu_id.FieldName))
+                    };
 
-                frmInfo_ORC frm = new frmInfo_ORC();
-                frm.Carregar(myORC);
+                    frm = new frmInfo_ORC();
+                    frm.Carregar(myORC);
+                }
+                catch (Exception ex)
+                {
+                    Util.Trabalho.Descansar();
+                    Util.Erros.Processar_Erro(ex);
+                    return;
+                }
 
                 Util.Trabalho.Descansar();
 
