@@ -98,10 +98,24 @@ namespace BriveVan.Consultas.Central_Informacoes.Cliente
 
             Carregar_Periodo(periodo);
 
-            // Returning here leaves the history fields as they are. Only the period block is
-            // blanked on every load.
+            // Without a history the history fields are blanked before returning, so no earlier
+            // customer's figures remain.
             if (dado_pv == null)
+            {
+                textEdit_Col_Qtde_Pedidos.Text = string.Empty;
+                textEdit_Col_Dias_Maior_Intervalo_Sem_Compra.Text = string.Empty;
+                textEdit_Col_Maior_Intervalo_Sem_Compra.Text = string.Empty;
+                textEdit_Col_Media_Dias_Entre_Compras.Text = string.Empty;
+                textEdit_Col_Data_Primeira_Compra.Text = string.Empty;
+                textEdit_Col_Dias_Primeira_Compra.Text = string.Empty;
+                textEdit_Col_Valor_Primeira_Compra.Text = string.Empty;
+                textEdit_Col_Data_Ultima_Compra.Text = string.Empty;
+                textEdit_Col_Dias_Ultima_Compra.Text = string.Empty;
+                textEdit_Col_Valor_Ultima_Compra.Text = string.Empty;
+                textEdit_Col_Valor_Total_Comprado.Text = string.Empty;
+                textEdit_Col_Ticket_Medio_PV.Text = string.Empty;
                 return;
+            }
 
             textEdit_Col_Qtde_Pedidos.Text = string.Format("{0} pedidos", dado_pv.Col_Qtde_Pedidos);
             textEdit_Col_Dias_Maior_Intervalo_Sem_Compra.Text = dado_pv.Col_Dias_Maior_Intervalo_Sem_Compra != null ? string.Format("{0} dias", dado_pv.Col_Dias_Maior_Intervalo_Sem_Compra) : "N/A";
