@@ -88,23 +88,28 @@ namespace BriveVan.Consultas.Central_Informacoes.Pedido_Venda
             ExtControl.CALTARIX_Trabalho_Iniciar(this);
 
             CALTARIX.ConexaoSqlClient atmos = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
-            CALTARIX.Stored_Procedure sp = new CALTARIX.Stored_Procedure("sp_uscInfo_PV_OP_Carregar");
+            try
+            {
+                CALTARIX.Stored_Procedure sp = new CALTARIX.Stored_Procedure("sp_uscInfo_PV_OP_Carregar");
 
-            // Only the product key is sent, so every order item for the same product shows the
-            // same list.
-            sp.Adicionar_Parametro("@pror_prod_fkey", SqlDbType.Char, row["seli_prod_fkey"].ToString());
+                // Only the product key is sent, so every order item for the same product shows the
+                // same list.
+                sp.Adicionar_Parametro("@pror_prod_fkey", SqlDbType.Char, row["seli_prod_fkey"].ToString());
 
-            atmos.Carregar_Stored_Procedure(sp);
+                atmos.Carregar_Stored_Procedure(sp);
 
-            // Columns bind by FieldName. A result column the procedure renames shows as blank,
-            // with no error.
-            gridControl_Consulta.DataSource = sp.Retorno_DataSet.Tables[0];
+                // Columns bind by FieldName. A result column the procedure renames shows as blank,
+                // with no error.
+                gridControl_Consulta.DataSource = sp.Retorno_DataSet.Tables[0];
+            }
+            finally
+            {
+                // These run even if the procedure call throws, so the connection is closed and the
+                // panel leaves its busy state.
+                atmos.Fechar();
 
-            // If the procedure call throws, this line and CALTARIX_Trabalho_Descansar never run, so the
-            // connection stays open and the panel stays in its busy state.
-            atmos.Fechar();
-
-            ExtControl.CALTARIX_Trabalho_Descansar(this);
+                ExtControl.CALTARIX_Trabalho_Descansar(this);
+            }
         } // public void Carregar(DataRow row)
 
         #endregion
