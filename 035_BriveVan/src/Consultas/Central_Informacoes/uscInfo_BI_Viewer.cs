@@ -143,6 +143,10 @@ namespace BriveVan.Consultas.Central_Informacoes
             if (myCarregado)
                 return;
 
+            // Set before the async loader starts, not once it ends, so a second call during a
+            // load does nothing; a loader that fails clears it again, even when it fails at once.
+            myCarregado = true;
+
             if (myCliente != null)
                 Carregar_Cliente();
             else if (myPedido != null)
@@ -153,19 +157,19 @@ namespace BriveVan.Consultas.Central_Informacoes
                 Carregar_Vendedor();
             else if (myProduto != null)
                 Carregar_Produto();
-
-            // Set right after the async loader starts, not once it ends, so a second call during a
-            // load does nothing.
-            myCarregado = true;
         }
 
         /// <summary>
-        /// async void: the caller cannot await it, and the returned exception is stored but never
-        /// read.
+        /// async void: the caller cannot await it; a returned exception is shown to the user.
         /// </summary>
         private async void Carregar_Cliente()
         {
             Exception exErro = await SQLQuery_Util.Processar_Consulta_Resumo_Cliente(mySqlqr_id, myCliente.ID, caltarixPeriodo.CALTARIX_Data_Inicial, caltarixPeriodo.CALTARIX_Data_Final, myCALTARIXPivotTable);
+            if (exErro != null)
+            {
+                myCarregado = false;
+                Util.Erros.Processar_Erro(exErro);
+            }
         }
 
         /// <summary>
@@ -174,6 +178,11 @@ namespace BriveVan.Consultas.Central_Informacoes
         private async void Carregar_Pedido_Venda()
         {
             Exception exErro = await SQLQuery_Util.Processar_Consulta_Resumo_PV(mySqlqr_id, myPedido.ID, myCALTARIXPivotTable);
+            if (exErro != null)
+            {
+                myCarregado = false;
+                Util.Erros.Processar_Erro(exErro);
+            }
         }
 
         /// <summary>
@@ -182,17 +191,32 @@ namespace BriveVan.Consultas.Central_Informacoes
         private async void Carregar_Orcamento()
         {
             Exception exErro = await SQLQuery_Util.Processar_Consulta_Resumo_Orcamento(mySqlqr_id, myOrcamento.ID, myCALTARIXPivotTable);
+            if (exErro != null)
+            {
+                myCarregado = false;
+                Util.Erros.Processar_Erro(exErro);
+            }
         }
 
         private async void Carregar_Vendedor()
         {
             Exception exErro = await SQLQuery_Util.Processar_Consulta_Resumo_Vendedor(mySqlqr_id, myVendedor.ID, caltarixPeriodo.CALTARIX_Data_Inicial, caltarixPeriodo.CALTARIX_Data_Final, myCALTARIXPivotTable);
+            if (exErro != null)
+            {
+                myCarregado = false;
+                Util.Erros.Processar_Erro(exErro);
+            }
         }
 
         private async void Carregar_Produto()
         {
             // Products are looked up by Pkey, unlike the other entities, which use ID.
             Exception exErro = await SQLQuery_Util.Processar_Consulta_Resumo_Produto(mySqlqr_id, myProduto.Pkey, caltarixPeriodo.CALTARIX_Data_Inicial, caltarixPeriodo.CALTARIX_Data_Final, myCALTARIXPivotTable);
+            if (exErro != null)
+            {
+                myCarregado = false;
+                Util.Erros.Processar_Erro(exErro);
+            }
         }
 
         /// Clean up any resources being used.
