@@ -250,7 +250,7 @@ namespace BriveVan.Consultas.Compras
             this.gridColumn6.FieldName = "Qtde_Total";
             this.gridColumn6.Name = "gridColumn6";
             this.gridColumn6.Summary.AddRange(new GridSummaryItem[] {
-            new GridColumnSummaryItem(SummaryItemType.Sum, "Acumulado", "{0:N2}")});
+            new GridColumnSummaryItem(SummaryItemType.Sum, "Qtde_Total", "{0:N2}")});
             this.gridColumn6.Visible = true;
             this.gridColumn6.VisibleIndex = 5;
             this.gridColumn6.Width = 167;
