@@ -64,7 +64,17 @@ namespace BriveVan.Consultas.Faturamento
                 this.simpleButton_Processar.Enabled = false;
                 this.simpleButton_Cancelar.Enabled = false;
 
-                Apurar();
+                try
+                {
+                    Apurar();
+                }
+                catch
+                {
+                    Trabalho.Descansar();
+                    this.simpleButton_Processar.Enabled = true;
+                    this.simpleButton_Cancelar.Enabled = true;
+                    throw;
+                }
 
                 DialogResult = DialogResult.OK;
                 this.Close();
@@ -84,7 +94,7 @@ namespace BriveVan.Consultas.Faturamento
 
             // Only the Data_Inicial setter sets this Tag, so a caller-supplied start date keeps
             // the designer's end date instead of replacing it with the current time.
-            if (String.IsNullOrWhiteSpace(evranoPeriodo_Emissao.Tag.ToString()))
+            if (String.IsNullOrWhiteSpace(Convert.ToString(evranoPeriodo_Emissao.Tag)))
                 evranoPeriodo_Emissao.CALTARIX_Data_Final = DateTime.Now;
 
             evranoPeriodo_Emissao.CALTARIX_Exibir_CheckEdit = false;
