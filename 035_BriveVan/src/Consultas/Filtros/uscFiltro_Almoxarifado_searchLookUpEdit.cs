@@ -223,7 +223,7 @@ namespace BriveVan.Consultas.Filtros
             // searchLookUpEdit_Almoxarifado
             // 
             this.searchLookUpEdit_Almoxarifado.Dock = System.Windows.Forms.DockStyle.Top;
-            this.searchLookUpEdit_Almoxarifado.EditValue = "[Todos]";
+            this.searchLookUpEdit_Almoxarifado.EditValue = null;
             this.searchLookUpEdit_Almoxarifado.Location = new System.Drawing.Point(0, 0);
             this.searchLookUpEdit_Almoxarifado.Margin = new System.Windows.Forms.Padding(2);
             this.searchLookUpEdit_Almoxarifado.Name = "searchLookUpEdit_Almoxarifado";
