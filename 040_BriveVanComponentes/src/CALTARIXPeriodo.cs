@@ -119,11 +119,10 @@ namespace BriveVan.Componentes
                     if (checkEdit_Data_Preenchida.Checked)
                     {
                         System.Globalization.CultureInfo elCulture = new System.Globalization.CultureInfo("pt-BR");
-                        // The short date string is produced in the current culture but parsed as
-                        // pt-BR. Day and month survive the round trip only when the thread culture
-                        // writes short dates the way pt-BR does. The time of day is always
-                        // dropped, so a day 5 at 14:30 reads back as day 5 at 00:00:00.
-                        DateTime Valor_Data_Inicial = DateTime.Parse((dateEdit_Inicial.DateTime.ToShortDateString() + " " + "00:00:00"), elCulture);
+                        // The date is written and read back as pt-BR, so day and month survive the
+                        // round trip under any culture. The time of day is always dropped, so a day
+                        // 5 at 14:30 reads back as day 5 at 00:00:00.
+                        DateTime Valor_Data_Inicial = DateTime.Parse((dateEdit_Inicial.DateTime.ToString("dd/MM/yyyy", elCulture) + " " + "00:00:00"), elCulture);
 
                         //Ajusta Data Inicial e Final com horas certas
                         return Valor_Data_Inicial;
@@ -156,7 +155,7 @@ namespace BriveVan.Componentes
                         // The end is moved to 23:59:59 so that a "<=" comparison includes the
                         // whole last day. A value later than that second on the same day falls
                         // outside.
-                        DateTime Valor_Data_Final = DateTime.Parse((dateEdit_Final.DateTime.ToShortDateString() + " " + "23:59:59"), elCulture);
+                        DateTime Valor_Data_Final = DateTime.Parse((dateEdit_Final.DateTime.ToString("dd/MM/yyyy", elCulture) + " " + "23:59:59"), elCulture);
 
                         //Ajusta Data Inicial e Final com horas certas
                         return Valor_Data_Final;

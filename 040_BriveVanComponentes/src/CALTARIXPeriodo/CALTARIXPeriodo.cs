@@ -279,7 +279,7 @@ namespace BriveVan.Componentes.CALTARIXPeriodo {
                 if (checkEdit_Data_Preenchida.Checked) {
                     CultureInfo ci = new CultureInfo("pt-BR");
                     // The time is forced to 00:00:00, so the start covers the whole first day.
-                    return DateTime.Parse(string.Format("{0} {1}", dateEdit_Inicial.DateTime.ToShortDateString(), "00:00:00"), ci);
+                    return DateTime.Parse(string.Format("{0} {1}", dateEdit_Inicial.DateTime.ToString("dd/MM/yyyy", ci), "00:00:00"), ci);
                 } else {
                     return new DateTime();
                 }
@@ -297,7 +297,7 @@ namespace BriveVan.Componentes.CALTARIXPeriodo {
                     CultureInfo ci = new CultureInfo("pt-BR");
                     // The time is forced to 23:59:59, so a range from today to today spans the
                     // whole day.
-                    return DateTime.Parse(string.Format("{0} {1}", dateEdit_Final.DateTime.ToShortDateString(), "23:59:59"), ci);
+                    return DateTime.Parse(string.Format("{0} {1}", dateEdit_Final.DateTime.ToString("dd/MM/yyyy", ci), "23:59:59"), ci);
                 } else {
                     return new DateTime();
                 }

@@ -21,10 +21,10 @@ namespace BriveVan.Consultas.Filtros
             {
                 System.Globalization.CultureInfo pt = new System.Globalization.CultureInfo("pt-BR");
                 DateTime Data;
-                if (dateEdit_Inicial.DateTime.ToShortDateString() == "01/01/0001")
+                if (dateEdit_Inicial.DateTime.ToString("dd/MM/yyyy", pt) == "01/01/0001")
                     Data = DateTime.Parse("1900-01-01 00:00:00.000", pt);
                 else
-                    Data = DateTime.Parse(string.Format("{0} {1}", dateEdit_Inicial.DateTime.ToShortDateString(), (string)"00:00:00"), pt);
+                    Data = DateTime.Parse(string.Format("{0} {1}", dateEdit_Inicial.DateTime.ToString("dd/MM/yyyy", pt), (string)"00:00:00"), pt);
                 return Data;
             }
             set
@@ -41,10 +41,10 @@ namespace BriveVan.Consultas.Filtros
                 DateTime Data;
                 // As with Data_Inicial, an empty editor yields 1900-01-01. A chosen day D yields D
                 // 23:59:59, so the last day is covered to the second.
-                if (dateEdit_Final.DateTime.ToShortDateString() == "01/01/0001")
+                if (dateEdit_Final.DateTime.ToString("dd/MM/yyyy", pt) == "01/01/0001")
                     Data = DateTime.Parse("1900-01-01 00:00:00.000", pt);
                 else
-                    Data = DateTime.Parse(string.Format("{0} {1}", dateEdit_Final.DateTime.ToShortDateString(), (string)"23:59:59"), pt);
+                    Data = DateTime.Parse(string.Format("{0} {1}", dateEdit_Final.DateTime.ToString("dd/MM/yyyy", pt), (string)"23:59:59"), pt);
                 return Data;
 
             }
