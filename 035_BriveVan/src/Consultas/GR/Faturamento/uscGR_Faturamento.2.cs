@@ -79,14 +79,17 @@ namespace BriveVan.Consultas.GR.Faturamento {
             // The overall-management account is recognised by this fixed seller ID; it switches
             // the panel from one salesperson's views to consolidated views per sales group.
             tDefinirGrupos = Vendedor.ID == "CCCCCCCCCCCC";
-            // Every exit after this point must reach Descansar; an exception from any view's
-            // Processar leaves the indicator running, the menu hidden and the connection open.
+            // Every exit after this point must reach Descansar; the finally block below stops the
+            // indicator, shows the menu and closes the connection even when a view's Processar throws.
             Util.Trabalho.Iniciar(true);
+            CALTARIX.ConexaoSqlClient con = null;
+            var tEm_Atualizacao = false;
+            try {
             caltarixMenu_Navegacao.CALTARIX_Limpar();
             caltarixMenu_Navegacao.Visible = false;
             // One connection is shared by every view built below and closed at the end; a view
             // that keeps it for later queries would find it closed.
-            CALTARIX.ConexaoSqlClient con = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+            con = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
             // GR_Meta must be assigned before Processar is called; it is never null-checked here
             // and each view receives the same loaded instance. Its connection is cleared again
             // before the connection closes.
@@ -96,6 +99,7 @@ namespace BriveVan.Consultas.GR.Faturamento {
             // any new item must be added inside that pair.
             if(!tDefinirGrupos) {
                 caltarixMenu_Navegacao.CALTARIX_BeginUpdate();
+                tEm_Atualizacao = true;
                 caltarixMenu_Navegacao.CALTARIX_Adicionar_Grupo("Geral",null,true);
                 Util.Trabalho.Atualizar_Aviso("Recuperando informações - Geral: Faturamento",true);
 
@@ -207,11 +211,13 @@ namespace BriveVan.Consultas.GR.Faturamento {
                 caltarixMenu_Navegacao.CALTARIX_Adicionar_Item("Despesas por Competência",myGR_Financeiro_Competencia_Evolucao_Mensal,true);
 
                 caltarixMenu_Navegacao.CALTARIX_EndUpdate();
+                tEm_Atualizacao = false;
                 // Opens on the monthly goal evolution rather than the first item in the menu.
                 caltarixMenu_Navegacao.CALTARIX_Selecionar_Item(myGR_Faturamento_Metas_Evolucao_Mensal);
             }
             else {
                 caltarixMenu_Navegacao.CALTARIX_BeginUpdate();
+                tEm_Atualizacao = true;
                 caltarixMenu_Navegacao.CALTARIX_Adicionar_Grupo("GERÊNCIA GERAL",CALTARIX.Resources.Icones_16.Filial,true);
 
                 uscGR_Consolidado_Meta_Faturamento tuscGR_Consolidado_Meta_Faturamento = new uscGR_Consolidado_Meta_Faturamento();
@@ -243,13 +249,22 @@ namespace BriveVan.Consultas.GR.Faturamento {
                 }
 
                 caltarixMenu_Navegacao.CALTARIX_EndUpdate();
+                tEm_Atualizacao = false;
                 // Opens on the overall sales goal, not on a group entry.
                 caltarixMenu_Navegacao.CALTARIX_Selecionar_Item(tuscGR_Consolidado_Meta_Faturamento);
             }
-            GR_Meta.Conexao = null;
-            con.Fechar();
-            caltarixMenu_Navegacao.Visible = true;
-            Util.Trabalho.Descansar();
+            }
+            finally {
+                if(tEm_Atualizacao) {
+                    caltarixMenu_Navegacao.CALTARIX_EndUpdate();
+                }
+                if(GR_Meta != null) {
+                    GR_Meta.Conexao = null;
+                }
+                con?.Fechar();
+                caltarixMenu_Navegacao.Visible = true;
+                Util.Trabalho.Descansar();
+            }
         }
 
         /// <summary>
