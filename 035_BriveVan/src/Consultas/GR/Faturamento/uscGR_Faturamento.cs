@@ -74,6 +74,10 @@ namespace BriveVan.Consultas.GR.Faturamento
 
             // Paired with Util.Trabalho.Descansar at the end of the method.
             Util.Trabalho.Iniciar(true);
+            bool Em_Atualizacao = false;
+            ConexaoSqlClient Conexao = null;
+            try
+            {
 
             // The menu is emptied and hidden while it is rebuilt, and shown again only after the
             // connection is closed.
@@ -82,7 +86,7 @@ namespace BriveVan.Consultas.GR.Faturamento
 
             // One connection serves GR_Meta and every panel built below, and it is closed only at
             // the end of the method.
-            ConexaoSqlClient Conexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
+            Conexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
             this.GR_Meta.Conexao = Conexao;
             // GR_Meta must be set before Processar is called and is loaded before any panel, since
             // most panels receive it already filled. A null GR_Meta throws here.
@@ -92,6 +96,7 @@ namespace BriveVan.Consultas.GR.Faturamento
             {
                 // Every group and item below is added between BeginUpdate and EndUpdate.
                 this.caltarixMenu_Navegacao.CALTARIX_BeginUpdate();
+                Em_Atualizacao = true;
 
                 this.caltarixMenu_Navegacao.CALTARIX_Adicionar_Grupo("Geral", null, true);
                 Util.Trabalho.Atualizar_Aviso("Recuperando informações - Geral: Faturamento", true);
@@ -191,12 +196,14 @@ namespace BriveVan.Consultas.GR.Faturamento
 
 
                 this.caltarixMenu_Navegacao.CALTARIX_EndUpdate();
+                Em_Atualizacao = false;
                 // Opens on the monthly goal evolution panel once the menu is complete.
                 this.caltarixMenu_Navegacao.CALTARIX_Selecionar_Item(this.myGR_Faturamento_Metas_Evolucao_Mensal);
             }
             else
             {
                 this.caltarixMenu_Navegacao.CALTARIX_BeginUpdate();
+                Em_Atualizacao = true;
 
 
                 // The consolidated view starts with the overall goal and client activation panels,
@@ -228,17 +235,26 @@ namespace BriveVan.Consultas.GR.Faturamento
                 }
 
                 this.caltarixMenu_Navegacao.CALTARIX_EndUpdate();
+                Em_Atualizacao = false;
                 // Opens on the overall Meta de Vendas panel, not on a manager group.
                 this.caltarixMenu_Navegacao.CALTARIX_Selecionar_Item(myGR_Consolidado_Meta_Faturamento);
             }
 
            
-            // GR_Meta is detached before the close so it does not keep a reference to the closed
-            // connection.
-            this.GR_Meta.Conexao = null;
-            Conexao.Fechar();
-            this.caltarixMenu_Navegacao.Visible = true;
-            Util.Trabalho.Descansar();
+            }
+            finally
+            {
+                if (Em_Atualizacao)
+                    this.caltarixMenu_Navegacao.CALTARIX_EndUpdate();
+                // GR_Meta is detached before the close so it does not keep a reference to the closed
+                // connection.
+                if (this.GR_Meta != null)
+                    this.GR_Meta.Conexao = null;
+                if (Conexao != null)
+                    Conexao.Fechar();
+                this.caltarixMenu_Navegacao.Visible = true;
+                Util.Trabalho.Descansar();
+            }
         }
 
         #endregion
