@@ -95,7 +95,11 @@ namespace BriveVan.Consultas.GR.Vendas
             this.caltarixMenu_Navegacao.Visible = false;
             // One connection serves every section in this run and is closed only after the last
             // section has loaded.
-            CALTARIX.ConexaoSqlClient conn = new CALTARIX.ConexaoSqlClient(Logon.String_Conexao);
+            CALTARIX.ConexaoSqlClient conn = null;
+            bool Em_Atualizacao = false;
+            try
+            {
+            conn = new CALTARIX.ConexaoSqlClient(Logon.String_Conexao);
             // `GR_Meta` borrows the connection and is loaded before any section, because every
             // section below receives the loaded `GR_Meta` object. `GR_Meta` must be set before
             // `Processar` is called, since it is dereferenced here without a check.
@@ -107,6 +111,7 @@ namespace BriveVan.Consultas.GR.Vendas
                 // before it. That is why each `CALTARIX_Adicionar_Grupo` call must come before the
                 // items meant to sit under it.
                 this.caltarixMenu_Navegacao.CALTARIX_BeginUpdate();
+                Em_Atualizacao = true;
 
                 this.caltarixMenu_Navegacao.CALTARIX_Adicionar_Grupo("Listagens", (System.Drawing.Image)null, true);
 
@@ -246,6 +251,7 @@ namespace BriveVan.Consultas.GR.Vendas
                 // Closes the batch opened by `CALTARIX_BeginUpdate`. Selecting an item only after
                 // this call makes sure the menu already holds the complete list.
                 this.caltarixMenu_Navegacao.CALTARIX_EndUpdate();
+                Em_Atualizacao = false;
 
                 // The per-seller panel opens on the monthly target progress rather than on the
                 // first listed item.
@@ -257,6 +263,7 @@ namespace BriveVan.Consultas.GR.Vendas
                 // rendered at 16×16 for the group headers.
                 System.Drawing.Image img_vazio = CALTARIX.Resources.Icones_16.Vazio;
                 this.caltarixMenu_Navegacao.CALTARIX_BeginUpdate();
+                Em_Atualizacao = true;
                 #region "Gerência"
                 Trabalho.Atualizar_Aviso("Recuperando informações - GERÊNCIA GERAL", true);
                 this.caltarixMenu_Navegacao.CALTARIX_Adicionar_Grupo("GERÊNCIA GERAL", img_vazio.CALTARIX_FromSVG(this.svgImageCollection["bo_address"], 16, 16), true);
@@ -327,19 +334,28 @@ namespace BriveVan.Consultas.GR.Vendas
                 #endregion
 
                 this.caltarixMenu_Navegacao.CALTARIX_EndUpdate();
+                Em_Atualizacao = false;
 
                 // The management view opens on the overall sales target.
                 this.caltarixMenu_Navegacao.CALTARIX_Selecionar_Item(usc_meta_vendas);
             }
 
 
+            }
+            finally
+            {
+            if (Em_Atualizacao)
+                this.caltarixMenu_Navegacao.CALTARIX_EndUpdate();
             // The borrowed connection is detached from `GR_Meta` before it is closed, so `GR_Meta`
             // is not left holding a closed connection after `Processar` returns.
-            this.GR_Meta.Conexao = null;
-            conn.Fechar();
+            if (this.GR_Meta != null)
+                this.GR_Meta.Conexao = null;
+            if (conn != null)
+                conn.Fechar();
 
             this.caltarixMenu_Navegacao.Visible = true;
             Trabalho.Descansar();
+            }
         }
         #endregion
         #region "Método gerado pelo Designer"
