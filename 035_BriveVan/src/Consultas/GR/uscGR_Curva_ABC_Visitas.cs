@@ -234,7 +234,7 @@ namespace BriveVan.Consultas.GR
         {
             // Adicionar colunas necessárias ao DataTable
             myFonte_Dados.Columns.Add("Participacao", typeof(double));
-            // Ranking is 1-based and follows the row order of the loop, not the sort of the view.
+            // Ranking is 1-based and follows Ocorrencias descending, the order of the loop below.
             myFonte_Dados.Columns.Add("Ranking", typeof(int));
             myFonte_Dados.Columns.Add("Ocorrencias_Acumulado", typeof(double));
             myFonte_Dados.Columns.Add("Percentual_Acumulado", typeof(double));
@@ -256,7 +256,7 @@ namespace BriveVan.Consultas.GR
                 decimal dTotalOcorrencias = Convert.ToInt32(myFonte_Dados.Compute("SUM(Ocorrencias)", string.Empty));
 
                 // Laço de repetição para percorrer cada briridor do DataTable
-                foreach (DataRow objRowCabecalho in myFonte_Dados.Rows)
+                foreach (DataRow objRowCabecalho in myFonte_Dados.Select(string.Empty, "Ocorrencias DESC"))
                 {
                     // Calcular Participacao
                     if (dTotalOcorrencias > 0)
@@ -287,9 +287,8 @@ namespace BriveVan.Consultas.GR
         private void Calcular_ABC()
         {
             decimal dPercentualAtualAcumulado = 0;
-            // Walks Rows in insertion order, not DefaultView, so the ranking and the class only
-            // follow Ocorrencias when the incoming table is already sorted descending.
-            foreach (DataRow objRowCabecalho in myFonte_Dados.Rows)
+            // Walks the rows by Ocorrencias descending, the same order used for the ranking.
+            foreach (DataRow objRowCabecalho in myFonte_Dados.Select(string.Empty, "Ocorrencias DESC"))
             {
                 // A row's class is decided by the share accumulated before it, so the first row is
                 // always A and a row that crosses a limit stays in the lower class. Example with
