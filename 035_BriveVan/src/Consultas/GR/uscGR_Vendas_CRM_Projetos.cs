@@ -47,10 +47,10 @@ namespace BriveVan.Consultas.GR
 
             //--------------------------------------
             BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos myGridView_Sintetico_Attr = new BriveVan.Componentes.Extensoes.ExtGridView.GridView_Atributos();
-            // Setting this to True overrides the designer's OptionsBehavior.Editable = false, so
+            // This setting overrides the designer's OptionsBehavior.Editable, so
             // the runtime setting is the one that holds. The same applies to the auto-filter row,
             // which the designer turns on and this code turns off below.
-            myGridView_Sintetico_Attr.Editavel = DevExpress.Utils.DefaultBoolean.True;
+            myGridView_Sintetico_Attr.Editavel = DevExpress.Utils.DefaultBoolean.False;
             myGridView_Sintetico_Attr.Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False;
             myGridView_Sintetico_Attr.Quebrar_Briridor_Row = false;
             myGridView_Sintetico_Attr.Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False;
