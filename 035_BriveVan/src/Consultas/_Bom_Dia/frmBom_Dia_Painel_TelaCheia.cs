@@ -49,9 +49,10 @@ namespace BriveVan.Consultas._Bom_Dia
 
             // Refresh automático do painel
             timer_Refresh.Tick += (s, ev) => {
-                // This uses the panel that Carregar creates, so Carregar must have succeeded
-                // before auto refresh is switched on. It reloads with the same period that was set
-                // before loading.
+                // This uses the panel that Carregar creates; until it exists a tick does nothing.
+                // It reloads with the same period that was set before loading.
+                if (myPainel == null)
+                    return;
                 myPainel.Atualizar_Parametros_Periodo(Data_Inicial, Data_Final);
                 this.Text = string.Format(cntMsg, DateTime.Now.ToString("HH:mm:ss"));
             };
