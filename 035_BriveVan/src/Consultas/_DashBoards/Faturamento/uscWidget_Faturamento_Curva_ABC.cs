@@ -15,6 +15,8 @@ namespace BriveVan.Consultas._DashBoards.Faturamento
         /// </summary>
         private eTipo_Consulta myTipo_Consulta = eTipo_Consulta.Curva_ABC_Cliente;
         private Boolean myInicializando = false;
+        private Boolean myRecarregar_Consulta = false;
+        private Boolean myRecarregar_Detalhe = false;
         private clsFilial myFilial = null;
         /// <summary>
         /// The dates stay at MinValue until the host sets them, and they are sent to every
@@ -202,7 +204,11 @@ namespace BriveVan.Consultas._DashBoards.Faturamento
             Tipo_Consulta = (eTipo_Consulta)comboBoxEdit_Consulta.SelectedIndex;
             // While myInicializando is true, no query runs, so loading does not start until
             // Carregar_Widget is called or the user picks another query.
-            if (!myInicializando) Carregar_Widget();
+            if (!myInicializando)
+            {
+                if (backgroundWorker_Consulta.IsBusy) myRecarregar_Consulta = true;
+                else Carregar_Widget();
+            }
         }
         private void gridView_Consulta_FocusedRowChanged(object sender, DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventArgs e)
         {
@@ -210,9 +216,13 @@ namespace BriveVan.Consultas._DashBoards.Faturamento
             // to query.
             if (e.FocusedRowHandle >= 0)
             {
-                // If a detail query is still running, this row change is dropped rather than
-                // queued, and the detail grid keeps the earlier row's invoices.
-                if (!backgroundWorker_Detalhe.IsBusy)
+                // If a detail query is still running, this row change is queued and the focused
+                // row is loaded when that query finishes.
+                if (backgroundWorker_Detalhe.IsBusy)
+                {
+                    myRecarregar_Detalhe = true;
+                }
+                else
                 {
                     progressPanel_Progresso_Detalhe.Visible = true;
                     progressPanel_Progresso_Detalhe.Refresh();
@@ -283,6 +293,11 @@ namespace BriveVan.Consultas._DashBoards.Faturamento
         {
             // RunWorkerCompleted runs on the UI thread, so the panel can be hidden here directly.
             progressPanel_Progresso.Visible = false;
+            if (myRecarregar_Consulta)
+            {
+                myRecarregar_Consulta = false;
+                Carregar_Widget();
+            }
         }
         /// <summary>
         /// This runs on a worker thread, so grid and chart updates go through Invoke on the UI
@@ -309,6 +324,15 @@ namespace BriveVan.Consultas._DashBoards.Faturamento
         private void backgroundWorker_Detalhe_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             progressPanel_Progresso_Detalhe.Visible = false;
+            if (myRecarregar_Detalhe)
+            {
+                myRecarregar_Detalhe = false;
+                if (gridView_Consulta.FocusedRowHandle >= 0)
+                {
+                    progressPanel_Progresso_Detalhe.Visible = true;
+                    backgroundWorker_Detalhe.RunWorkerAsync(gridView_Consulta.GetRowCellValue(gridView_Consulta.FocusedRowHandle, "chave").ToString());
+                }
+            }
         }
         private void backgroundWorker_Detalhe_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
