@@ -198,6 +198,8 @@ namespace BriveVan.Consultas._PivotGrid
 
 		private void Carregar_User_Control(System.Windows.Forms.UserControl objControle)
 		{
+			if (this.myUser_Control is System.IDisposable)
+				((System.IDisposable)this.myUser_Control).Dispose();
 			// This is kept in step with the panel so refresh always targets the visible report.
 			this.myUser_Control = objControle;
 			// The panel holds one report at a time. The previous one is removed before the new one
