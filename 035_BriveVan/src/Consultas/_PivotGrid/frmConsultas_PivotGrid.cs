@@ -270,7 +270,13 @@ namespace BriveVan.Consultas._PivotGrid
 
             // The panel holds only one report at a time. The previous one is removed before the
             // new one is added.
+            Control[] objAnteriores = new Control[this.panelControl_Consulta.Controls.Count];
+            this.panelControl_Consulta.Controls.CopyTo(objAnteriores, 0);
             this.panelControl_Consulta.Controls.Clear();
+            foreach (Control objAnterior in objAnteriores)
+            {
+                objAnterior.Dispose();
+            }
             this.panelControl_Consulta.Controls.Add(objControle);
             objControle.Dock = DockStyle.Fill;
         }
