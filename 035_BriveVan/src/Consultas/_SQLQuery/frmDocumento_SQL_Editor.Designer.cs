@@ -730,7 +730,7 @@ namespace BriveVan.Consultas._SQLQuery;
                       sqlEdit.Arquivo_RPT = this.textEdit_RPT.Text;
                       if (Util.Logon.IS_CALTARIX_Admin) sqlEdit.SYS_Default = checkEdit_SYS_Default.Checked; else sqlEdit.SYS_Default = false;
 
-                      if (caltarixFiltro_Email_Conta_searchLookUpEdit.Email_Conta != null && caltarixFiltro_Email_Template_searchLookUpEdit.Email_Template != null)
+                      if (checkEdit_Mala_Direta.Checked && caltarixFiltro_Email_Conta_searchLookUpEdit.Email_Conta != null && caltarixFiltro_Email_Template_searchLookUpEdit.Email_Template != null)
                       {
                           sqlEdit.Email_Conta = caltarixFiltro_Email_Conta_searchLookUpEdit.Email_Conta;
                           sqlEdit.Email_Template = caltarixFiltro_Email_Template_searchLookUpEdit.Email_Template;
