@@ -162,6 +162,7 @@ namespace BriveVan.Consultas._SQLQuery {
                 else {
                     this.textEdit_Valor_Padrao.ReadOnly = false;
                     this.simpleButton_Preencher.Enabled = false;
+                    this.simpleButton_Formula.Enabled = false;
                 }
             }
         }
