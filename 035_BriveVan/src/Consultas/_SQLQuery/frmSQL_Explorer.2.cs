@@ -488,9 +488,12 @@ namespace BriveVan.Consultas._SQLQuery
                 myCarregando_Explorer = false;
                 progressPanel_Explorer.Visible = false;
             }
-            // The selection is restored only after the flag is cleared. The focus change it raises
-            // then loads the queries of the restored node.
+            // The selection is restored only after the flag is cleared. A focus change it raises
+            // then loads the queries of the restored node; if focus does not change, they are
+            // loaded here.
+            TreeListNode objFocado_Reconstrucao = treeList_Explorer.FocusedNode;
             Restaurar_No_Selecionado();
+            if (treeList_Explorer.FocusedNode == objFocado_Reconstrucao) Carregar_Consultas();
         }
         private void Guardar_No_Selecionado()
         {

@@ -551,8 +551,12 @@ namespace BriveVan.Consultas._SQLQuery
                 progressPanel_Explorer.Visible = false;
             }
             // This is skipped when the worker reported an error, because of the early return
-            // above. It still runs after an exception while the tree is being applied.
+            // above. It still runs after an exception while the tree is being applied. If it does
+            // not change the focus, the focused node's queries are loaded here.
+            TreeListNode objFocado_Reconstrucao = treeList_Explorer.FocusedNode;
             Restaurar_No_Selecionado();
+            if (treeList_Explorer.FocusedNode == objFocado_Reconstrucao)
+                Carregar_Consultas();
 
         }
         private void Guardar_No_Selecionado()
