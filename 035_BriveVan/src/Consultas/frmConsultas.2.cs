@@ -29,7 +29,7 @@ namespace BriveVan.Consultas {
         private void treeList_Consultas_Click(object sender, EventArgs e) {
             // Only leaf nodes carry a Type in Tag; group nodes have none, so clicking a group
             // header does nothing.
-            if (treeList_Consultas.FocusedNode.Tag != null) {
+            if (treeList_Consultas.FocusedNode != null && treeList_Consultas.FocusedNode.Tag != null) {
                 Util.Trabalho.Iniciar(true);
                 try {
                     // The report ID is the display text before the first "-", trimmed: "E10.1 -
