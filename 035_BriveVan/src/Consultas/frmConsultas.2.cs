@@ -115,7 +115,9 @@ namespace BriveVan.Consultas {
             // the type matches one of the branches in the click handler.
             myUser_Control = objControle;
 
-            // Clear removes the previous report from the panel but does not dispose it.
+            // The previous report is removed from the panel and disposed once the new one is in.
+            System.Windows.Forms.Control[] objAnteriores = new System.Windows.Forms.Control[panelControl_Consulta.Controls.Count];
+            panelControl_Consulta.Controls.CopyTo(objAnteriores, 0);
             panelControl_Consulta.Controls.Clear();
             panelControl_Consulta.Controls.Add(objControle);
             objControle.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -149,6 +151,10 @@ namespace BriveVan.Consultas {
                 // main ribbon reflects the current grid's buttons.
                 mdiPrincipal TelaPrincipal = (mdiPrincipal)this.ParentForm;
                 TelaPrincipal.Atualizar_Merge(ribbon_Consultas);
+            }
+
+            foreach (System.Windows.Forms.Control objAnterior in objAnteriores) {
+                objAnterior.Dispose();
             }
         }
 

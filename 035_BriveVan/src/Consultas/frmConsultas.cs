@@ -215,6 +215,8 @@ namespace BriveVan.Consultas
             // Stored so the refresh button acts on the report now shown.
             myUser_Control = objControle;
 
+            Control[] objAnteriores = new Control[panelControl_Consulta.Controls.Count];
+            panelControl_Consulta.Controls.CopyTo(objAnteriores, 0);
             panelControl_Consulta.Controls.Clear();
             panelControl_Consulta.Controls.Add(objControle);
             objControle.Dock = DockStyle.Fill;
@@ -244,6 +246,11 @@ namespace BriveVan.Consultas
                 }
 
                 ((mdiPrincipal)this.ParentForm).Atualizar_Merge(ribbon_Consultas);
+            }
+
+            foreach (Control objAnterior in objAnteriores)
+            {
+                objAnterior.Dispose();
             }
         }
 
