@@ -63,9 +63,6 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem.Detalhes
             myAccordionControlElement_Diferenca_EmAberto = caltarixMenu_Navegacao.CALTARIX_Adicionar_Item("Apurar Diferenças", myUscContagem_Detalhe_Diferenca_EmAberto, svgImageCollection["weather_lightning"].CALTARIX_GetImage(20, 20));
             caltarixMenu_Navegacao.CALTARIX_EndUpdate();
 
-            // Runs from the constructor, before Carregar has given the differences view an
-            // inventory.
-            caltarixMenu_Navegacao.CALTARIX_Selecionar_Item(myUscContagem_Detalhe_Diferenca_EmAberto);
             caltarixMenu_Navegacao.CALTARIX_Exibir_Menu = true;
             caltarixMenu_Navegacao.CALTARIX_Exibir_Titulo = false;
             
@@ -120,10 +117,12 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem.Detalhes
                 {
                     myUscContagem_Detalhe_Diferenca_EmAberto.Inventario = myInventario;
                     myAccordionControlElement_Diferenca_EmAberto.Visible = true;
+                    caltarixMenu_Navegacao.CALTARIX_Selecionar_Item(myUscContagem_Detalhe_Diferenca_EmAberto);
                 }
                 else
                 {
                     myAccordionControlElement_Diferenca_EmAberto.Visible = false;
+                    caltarixMenu_Navegacao.CALTARIX_Selecionar_Item(myUscContagem_Detalhe_Itens);
                 }
 
             }
