@@ -108,7 +108,7 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem.Detalhes
         {
             if (myCarregado == false)
             {
-                Inicializar_Componentes();
+                Atualizar_Grid();
             }
 
             myCarregado = true;
