@@ -584,6 +584,10 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
                 labelControl_Situacao.Text = " ";
 
                 Util.Erros.Processar_Erro(e, null);
+
+                // Reloading picks up the open run, so the parameters become locked and the resume
+                // message appears.
+                Carregar(myInventario);
             }
             finally
             {
