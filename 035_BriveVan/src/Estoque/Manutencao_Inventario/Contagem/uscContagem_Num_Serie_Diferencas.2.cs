@@ -142,7 +142,7 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
                     sb.AppendLine("LEFT JOIN Product AS Produto_Estoque ON Inventario.ivt1_prod_fkey = Produto_Estoque.prod_pkey ");
                     sb.AppendLine("LEFT JOIN FamilyL3 AS Fal3_Estoque ON Produto_Estoque.prod_fal3_fkey = Fal3_Estoque.fal3_pkey");
                     sb.AppendLine("LEFT JOIN FamilyL2 AS Fal2_Estoque ON Fal3_Estoque.fal3_fal2_fkey = Fal2_Estoque.fal2_pkey");
-                    sb.AppendLine("WHERE");
+                    sb.AppendLine("WHERE 1 = 1");
 
                     if (!Inventario.Restricao_WHERE.IsNullOrWhiteSpace())
                     {
@@ -161,7 +161,7 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
                             restricao_where = restricao_where.Replace("fal2_fal1_fkey", "ISNULL(Fal2_Retroativo.fal2_fal1_fkey, Fal2_Estoque.fal2_fal1_fkey)");
                         }
 
-                        sb.AppendLine(restricao_where);
+                        sb.AppendLine("    AND (" + restricao_where + ")");
                     }
 
                     if (this.radioGroup_Filtro.EditValue.ToString() == "DIFERENCA")
