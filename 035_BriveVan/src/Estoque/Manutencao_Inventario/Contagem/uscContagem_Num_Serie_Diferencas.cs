@@ -193,6 +193,10 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
 
                         sbSQL.AppendLine(strRestricao);
                     }
+                    else
+                    {
+                        sbSQL.AppendLine("    1 = 1");
+                    }
 
                     if (radioGroup_Filtro.EditValue.ToString() == "DIFERENCA") { sbSQL.AppendLine("    AND ISNULL(Inventario.ivt1l_lote_saldo, 0) <> ISNULL(Estoque_Retroativo.estoque_retr_saldo, 0)"); }
                 }
