@@ -229,7 +229,7 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
             catch (Exception ex)
             {
                 Util.Trabalho.Descansar();
-                objConexao.Transacao_Rollback();
+                objConexao?.Transacao_Rollback();
                 Util.Erros.Processar_Erro(ex, null);
             }
             finally
