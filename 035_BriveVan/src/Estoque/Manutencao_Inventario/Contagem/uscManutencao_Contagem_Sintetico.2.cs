@@ -130,7 +130,7 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
                 {
                     try
                     {
-                        sID_Item_Selecionado = gridView_Sintetico.GetFocusedRowCellValue("ID").ToString();
+                        sID_Item_Selecionado = gridView_Sintetico.GetFocusedRowCellValue("inve_pkey").ToString();
                     }
                     catch
                     {
@@ -149,7 +149,7 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
                 {
                     // IDs are compared in upper case, so a key returned with different casing
                     // still matches. The search stops at the first match.
-                    if (gridView_Sintetico.GetRowCellValue(i, "ID").ToString().ToUpper() == sID_Item_Selecionado.ToUpper())
+                    if (gridView_Sintetico.GetRowCellValue(i, "inve_pkey").ToString().ToUpper() == sID_Item_Selecionado.ToUpper())
                     {
                         gridView_Sintetico.FocusedRowHandle = i;
                         break;

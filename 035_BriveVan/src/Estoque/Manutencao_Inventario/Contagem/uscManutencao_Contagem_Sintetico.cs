@@ -191,7 +191,7 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
             if (CALTARIX.Extensions.Extensoes.IsNullOrWhiteSpace(sID_Item_Selecionado))
                 if (gridView_Sintetico.FocusedRowHandle >= 0)
                 {
-                    try { sID_Item_Selecionado = gridView_Sintetico.GetFocusedRowCellValue("ID").ToString(); }
+                    try { sID_Item_Selecionado = gridView_Sintetico.GetFocusedRowCellValue("inve_pkey").ToString(); }
                     catch { sID_Item_Selecionado = string.Empty; }
                 }
 
@@ -201,7 +201,7 @@ namespace BriveVan.Estoque.Manutencao_Inventario.Contagem
             if (!string.IsNullOrWhiteSpace(sID_Item_Selecionado))
             {
                 for (int i = 0; i < gridView_Sintetico.RowCount; i++)
-                    if (gridView_Sintetico.GetRowCellValue(i, "ID").ToString().ToUpper() == sID_Item_Selecionado.ToUpper())
+                    if (gridView_Sintetico.GetRowCellValue(i, "inve_pkey").ToString().ToUpper() == sID_Item_Selecionado.ToUpper())
                     {
                         gridView_Sintetico.FocusedRowHandle = i;
                         break;
