@@ -371,24 +371,24 @@ namespace BriveVan.Estoque.Requisicao_Consumo
 				// the header fields are saved, and its items are left as they are.
 				if (string.IsNullOrWhiteSpace(myID))
 				{
-					for (int i = 0; i < gridView_Itens.DataRowCount; i++)
+					for (int i = 0; i < myDt_Produtos.Rows.Count; i++)
 					{
 						BriveVan.Objetos.clsRequisicao_Consumo_Item objConsumo_Item = new clsRequisicao_Consumo_Item(Util.Sessao.Sessao_Atual, objConexao);
 						objConsumo_Item.Requisicao_Consumo = objConsumo;
 						objConsumo_Item.Produto = new clsProduto(Util.Sessao.Sessao_Atual);
-						objConsumo_Item.Produto.Pkey = gridView_Itens.GetRowCellValue(i, "prod_pkey").ToString();
+						objConsumo_Item.Produto.Pkey = myDt_Produtos.Rows[i]["prod_pkey"].ToString();
 						// The DataTable stores doubles, while the item takes decimals, so the
 						// values are converted through their string form.
-						objConsumo_Item.Quantidade = Convert.ToDecimal(gridView_Itens.GetRowCellValue(i, "Quantidade").ToString());
-						objConsumo_Item.Unitario = Convert.ToDecimal(gridView_Itens.GetRowCellValue(i, "Unitario").ToString());
+						objConsumo_Item.Quantidade = Convert.ToDecimal(myDt_Produtos.Rows[i]["Quantidade"].ToString());
+						objConsumo_Item.Unitario = Convert.ToDecimal(myDt_Produtos.Rows[i]["Unitario"].ToString());
 						objConsumo_Item.Almoxarifado = new clsAlmoxarifado(Util.Sessao.Sessao_Atual);
-						objConsumo_Item.Almoxarifado.Pkey = gridView_Itens.GetRowCellValue(i, "almx_pkey").ToString();
+						objConsumo_Item.Almoxarifado.Pkey = myDt_Produtos.Rows[i]["almx_pkey"].ToString();
 						objConsumo_Item.Salvar();
 
 						// Observations typed on unsaved rows stay only in the DataTable until this
 						// point. They are written after the item has been saved, inside the same
 						// transaction.
-						string observacoes = Convert.ToString(gridView_Itens.GetRowCellValue(i, "rcsit_observacoes"));
+						string observacoes = Convert.ToString(myDt_Produtos.Rows[i]["rcsit_observacoes"]);
 						if (!string.IsNullOrWhiteSpace(observacoes))
 							objConsumo_Item.Atualizar_Observacoes(observacoes);
 					}
@@ -465,6 +465,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
 					{
 						// An empty Departamento_ID clears the filter instead of pointing it at a
 						// department with no ID.
+						caltarixFiltro_Funcionario_searchLookUpEdit.Funcionario = objConsumo.Requisitante;
 						caltarixFiltro_Departamento.CALTARIX_Departamento = objConsumo.Departamento_ID == string.Empty ? null :
 							new clsDepartamento(Util.Sessao.Sessao_Atual) { ID = objConsumo.Departamento_ID };
 					}
