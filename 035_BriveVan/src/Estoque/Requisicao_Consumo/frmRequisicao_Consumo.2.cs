@@ -1309,7 +1309,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             this.gridColumn14.AppearanceHeader.Options.UseTextOptions = true;
             this.gridColumn14.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.gridColumn14.Caption = "Quantidade";
-            this.gridColumn14.DisplayFormat.FormatString = "{N:2}";
+            this.gridColumn14.DisplayFormat.FormatString = "{0:N2}";
             this.gridColumn14.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.gridColumn14.FieldName = "rcitm_quantidade";
             this.gridColumn14.Name = "gridColumn14";
@@ -1322,7 +1322,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             this.gridColumn15.AppearanceHeader.Options.UseTextOptions = true;
             this.gridColumn15.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.gridColumn15.Caption = "Custo";
-            this.gridColumn15.DisplayFormat.FormatString = "{C:2}";
+            this.gridColumn15.DisplayFormat.FormatString = "{0:C2}";
             this.gridColumn15.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.gridColumn15.FieldName = "kard_custo";
             this.gridColumn15.Name = "gridColumn15";
@@ -1335,12 +1335,12 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             this.gridColumn16.AppearanceHeader.Options.UseTextOptions = true;
             this.gridColumn16.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             this.gridColumn16.Caption = "Total";
-            this.gridColumn16.DisplayFormat.FormatString = "{C:2}";
+            this.gridColumn16.DisplayFormat.FormatString = "{0:C2}";
             this.gridColumn16.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             this.gridColumn16.FieldName = "Total";
             this.gridColumn16.Name = "gridColumn16";
             this.gridColumn16.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Total", "{C:2}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Total", "{0:C2}")});
             this.gridColumn16.Visible = true;
             this.gridColumn16.VisibleIndex = 7;
             this.gridColumn16.Width = 133;

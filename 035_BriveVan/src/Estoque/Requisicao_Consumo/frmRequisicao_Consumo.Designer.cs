@@ -485,7 +485,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             gridColumn14.AppearanceHeader.Options.UseTextOptions = true;
             gridColumn14.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             gridColumn14.Caption = "Quantidade";
-            gridColumn14.DisplayFormat.FormatString = "{N:2}";
+            gridColumn14.DisplayFormat.FormatString = "{0:N2}";
             gridColumn14.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             gridColumn14.FieldName = "rcitm_quantidade";
             gridColumn14.Name = "gridColumn14";
@@ -498,7 +498,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             gridColumn15.AppearanceHeader.Options.UseTextOptions = true;
             gridColumn15.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             gridColumn15.Caption = "Custo";
-            gridColumn15.DisplayFormat.FormatString = "{C:2}";
+            gridColumn15.DisplayFormat.FormatString = "{0:C2}";
             gridColumn15.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             gridColumn15.FieldName = "kard_custo";
             gridColumn15.Name = "gridColumn15";
@@ -511,11 +511,11 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             gridColumn16.AppearanceHeader.Options.UseTextOptions = true;
             gridColumn16.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Far;
             gridColumn16.Caption = "Total";
-            gridColumn16.DisplayFormat.FormatString = "{C:2}";
+            gridColumn16.DisplayFormat.FormatString = "{0:C2}";
             gridColumn16.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
             gridColumn16.FieldName = "Total";
             gridColumn16.Name = "gridColumn16";
-            gridColumn16.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Total", "{C:2}") });
+            gridColumn16.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] { new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Total", "{0:C2}") });
             gridColumn16.Visible = true;
             gridColumn16.VisibleIndex = 7;
             gridColumn16.Width = 133;
