@@ -297,25 +297,25 @@ namespace BriveVan.Estoque.Requisicao_Consumo
                     // Items are inserted only for a new request. For an existing one only the
                     // header is saved, which matches Carregar disabling Adicionar and Remover.
                     if (string.IsNullOrWhiteSpace(myID))
-                        for (int i = 0; i < gridView_Itens.DataRowCount; i++)
+                        for (int i = 0; i < myDt_Produtos.Rows.Count; i++)
                         {
                             clsRequisicao_Consumo_Item objItem = new clsRequisicao_Consumo_Item(Util.Sessao.Sessao_Atual, objConexao);
                             objItem.Requisicao_Consumo = objRequisicao_Consumo;
                             objItem.Produto = new clsProduto(Util.Sessao.Sessao_Atual)
                             {
-                                Pkey = gridView_Itens.GetRowCellValue(i, "prod_pkey").ToString()
+                                Pkey = myDt_Produtos.Rows[i]["prod_pkey"].ToString()
                             };
-                            objItem.Quantidade = Convert.ToDecimal(gridView_Itens.GetRowCellValue(i, "Quantidade").ToString());
-                            objItem.Unitario = Convert.ToDecimal(gridView_Itens.GetRowCellValue(i, "Unitario").ToString());
+                            objItem.Quantidade = Convert.ToDecimal(myDt_Produtos.Rows[i]["Quantidade"].ToString());
+                            objItem.Unitario = Convert.ToDecimal(myDt_Produtos.Rows[i]["Unitario"].ToString());
                             objItem.Almoxarifado = new clsAlmoxarifado(Util.Sessao.Sessao_Atual)
                             {
-                                Pkey = gridView_Itens.GetRowCellValue(i, "almx_pkey").ToString()
+                                Pkey = myDt_Produtos.Rows[i]["almx_pkey"].ToString()
                             };
                             objItem.Salvar();
 
                             // Observations typed on lines that are not yet saved stay in the table
                             // and are written here, after the item exists.
-                            string rcsit_observacoes = Convert.ToString(gridView_Itens.GetRowCellValue(i, "rcsit_observacoes"));
+                            string rcsit_observacoes = Convert.ToString(myDt_Produtos.Rows[i]["rcsit_observacoes"]);
                             if (!string.IsNullOrWhiteSpace(rcsit_observacoes))
                                 objItem.Atualizar_Observacoes(rcsit_observacoes);
                         }
@@ -663,7 +663,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
                         // cannot leave Sugerir_Departamento muted.
                         myCarregando = true;
                         // An empty department ID clears the field.
-                        try { caltarixFiltro_Departamento.CALTARIX_Departamento = objRequisicao_Consumo.Departamento_ID == string.Empty ? null : new clsDepartamento(Util.Sessao.Sessao_Atual) { ID = objRequisicao_Consumo.Departamento_ID }; }
+                        try { caltarixFiltro_Funcionario_searchLookUpEdit.Funcionario = objRequisicao_Consumo.Requisitante; caltarixFiltro_Departamento.CALTARIX_Departamento = objRequisicao_Consumo.Departamento_ID == string.Empty ? null : new clsDepartamento(Util.Sessao.Sessao_Atual) { ID = objRequisicao_Consumo.Departamento_ID }; }
                         finally { myCarregando = false; }
 
                         textEdit_Numero.Text = objRequisicao_Consumo.Numero;
