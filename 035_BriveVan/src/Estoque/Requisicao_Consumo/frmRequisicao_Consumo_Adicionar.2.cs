@@ -78,11 +78,13 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             InitializeComponent();
             Inicializar_Componentes();
 
-            // Total is recalculated only when the quantity text changes. When the unit cost is set
-            // later by a product change, Total keeps the old product. For example, qty 3 with a
-            // unit cost of 0, then a product costing 12.50, leaves Total at 0 until the quantity
-            // is edited.
+            // Total is recalculated when the quantity text or the unit cost text changes, so a unit
+            // cost set later by a product change also updates Total.
             this.caltarixTextEditNumero_Qtde.Controle_TextEdit.TextChanged += (s, e) =>
+            {
+                this.caltarixTextEditNumero_Total.Valor = this.caltarixTextEditNumero_Qtde.Valor * this.caltarixTextEditNumero_Unitario.Valor;
+            };
+            this.caltarixTextEditNumero_Unitario.Controle_TextEdit.TextChanged += (s, e) =>
             {
                 this.caltarixTextEditNumero_Total.Valor = this.caltarixTextEditNumero_Qtde.Valor * this.caltarixTextEditNumero_Unitario.Valor;
             };
