@@ -80,8 +80,12 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             Inicializar_Componentes();
             caltarixTextEditNumero_Qtde.Controle_TextEdit.TextChanged += (s, e) =>
                 {
-                    // Unit price is read-only, so quantity is the only input that recomputes the
-                    // total, e.g. 3 × 2.50 = 7.50.
+                    // Unit price is read-only, so quantity is the only user input that recomputes
+                    // the total, e.g. 3 × 2.50 = 7.50.
+                    caltarixTextEditNumero_Total.Valor = caltarixTextEditNumero_Qtde.Valor * caltarixTextEditNumero_Unitario.Valor;
+                };
+            caltarixTextEditNumero_Unitario.Controle_TextEdit.TextChanged += (s, e) =>
+                {
                     caltarixTextEditNumero_Total.Valor = caltarixTextEditNumero_Qtde.Valor * caltarixTextEditNumero_Unitario.Valor;
                 };
             caltarixFiltro_Produto_Consumo_searchLookUpEdit.CALTARIX_Controle_SearchLookUpEdit.EditValueChanged += CALTARIX_Controle_SearchLookUpEdit_EditValueChanged;
