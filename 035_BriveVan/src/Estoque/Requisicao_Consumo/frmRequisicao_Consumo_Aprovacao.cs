@@ -114,7 +114,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             int iBriridor = iGridView.FocusedRowHandle;
 
             decimal iQtde_Pendente = Convert.ToDecimal(gridView_Itens.GetRowCellValue(iBriridor, "Qtde_Pendente"));
-            decimal iQtde_EditAtual = Convert.ToDecimal(e.Value);
+            decimal iQtde_EditAtual = 0;
 
             // Only the two quantity columns are range-checked. Each may be at most the pending
             // quantity, which keeps the remainder from going below zero.
@@ -128,6 +128,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
                 }
                 else
                 {
+                    iQtde_EditAtual = Convert.ToDecimal(e.Value);
                     if (iQtde_EditAtual > iQtde_Pendente)
                     {
                         e.ErrorText = "A quantidade Aprovada + Reprovada não pode superar a quantidade pendente.";
@@ -349,8 +350,10 @@ namespace BriveVan.Estoque.Requisicao_Consumo
 
                 for (int i = 0; i <= gridView_Itens.DataRowCount - 1; i++)
                 {
-                    decimal iQtde_Aprovada = Convert.ToDecimal(gridView_Itens.GetRowCellValue(i, "rcsit_quantidade_aprovada"));
-                    decimal iQtde_Rejeitada = Convert.ToDecimal(gridView_Itens.GetRowCellValue(i, "rcsit_quantidade_rejeitada"));
+                    object iValorAprovada = gridView_Itens.GetRowCellValue(i, "rcsit_quantidade_aprovada");
+                    object iValorRejeitada = gridView_Itens.GetRowCellValue(i, "rcsit_quantidade_rejeitada");
+                    decimal iQtde_Aprovada = (iValorAprovada != DBNull.Value && iValorAprovada != null) ? Convert.ToDecimal(iValorAprovada) : 0;
+                    decimal iQtde_Rejeitada = (iValorRejeitada != DBNull.Value && iValorRejeitada != null) ? Convert.ToDecimal(iValorRejeitada) : 0;
 
                     clsRequisicao_Consumo_Item iConsumo_Item = new clsRequisicao_Consumo_Item(Util.Sessao.Sessao_Atual, dbEVRANO);
                     iConsumo_Item.ID = gridView_Itens.GetRowCellValue(i, "rcsit_id").ToString();
