@@ -120,7 +120,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             // quantity, which keeps the remainder from going below zero.
             if ((iGridView.FocusedColumn.FieldName == "rcsit_quantidade_aprovada" || iGridView.FocusedColumn.FieldName == "rcsit_quantidade_rejeitada"))
             {
-                if (!CALTARIX.Funcoes.Numeros.Eh_Numero(e.Value.ToString()))
+                if (e.Value == null || !CALTARIX.Funcoes.Numeros.Eh_Numero(e.Value.ToString()))
                 {
                     //Valor inválido
                     e.ErrorText = CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00027;

@@ -102,7 +102,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
             {
                 // Negative and non-numeric values are rejected. Zero is accepted and means the row
                 // is not delivered.
-                if (!Numeros.Eh_Numero(e.Value.ToString()) || Convert.ToDecimal(e.Value) < 0.000M)
+                if (e.Value == null || !Numeros.Eh_Numero(e.Value.ToString()) || Convert.ToDecimal(e.Value) < 0.000M)
                 {
                     e.ErrorText = Compartilhado.RES_LBL_00027;
                     e.Valid = false;

@@ -85,7 +85,7 @@ namespace BriveVan.Estoque.Requisicao_Consumo
                 // Eh_Numero runs first so that Convert.ToDecimal is never reached with non-numeric
                 // text. Zero is accepted and means the row is skipped when saving; negatives are
                 // rejected.
-                if (CALTARIX.Funcoes.Numeros.Eh_Numero(e.Value.ToString()) == false || Convert.ToDecimal(e.Value) < 0)
+                if (e.Value == null || CALTARIX.Funcoes.Numeros.Eh_Numero(e.Value.ToString()) == false || Convert.ToDecimal(e.Value) < 0)
                 {
                     e.ErrorText = CALTARIX.Resources.Idiomas.Compartilhado.RES_LBL_00027;
                     e.Valid = false;
