@@ -262,7 +262,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
                         // A quantity of -1 means "unparsed", so a literal -1 in the sheet is also
                         // rejected. Zero passes only when CALTARIX_Permitir_Quantidade_Zero is
                         // set, and negatives are always rejected.
-                        if (pontuacao != -1 && (pontuacao > 0 || CALTARIX_Permitir_Quantidade_Zero))
+                        if (pontuacao != -1 && (pontuacao > 0 || (pontuacao == 0 && CALTARIX_Permitir_Quantidade_Zero)))
                         {
                             obj.Quantidade = pontuacao;
                         }
