@@ -227,7 +227,7 @@ namespace BriveVan.Estoque.Transacao_Estoque
                         // CALTARIX_Permitir_Quantidade_Zero is set. For example, "0" fails by
                         // default and "2,5" passes wherever the culture's decimal separator is a
                         // comma.
-                        if (QTD != decimal.MinValue && (QTD > 0 || this.CALTARIX_Permitir_Quantidade_Zero))
+                        if (QTD != decimal.MinValue && (QTD > 0 || (QTD == 0 && this.CALTARIX_Permitir_Quantidade_Zero)))
                         {
                             myItem.Quantidade = QTD;
                         }
