@@ -109,30 +109,34 @@ namespace BriveVan.Estoque.Transferencia_Almoxarifados {
         private void Atualizar_Grid(string sID_Item_Selecionado) {
             Util.Trabalho.Iniciar(true);
 
-            //Mapeia campos com SQL
-            ConexaoSqlClient Cx = new ConexaoSqlClient(Util.Logon.String_Conexao);
-            Stored_Procedure SP = new Stored_Procedure("sp_uscManutencao_XXXXX_Sintetico_Atualizar_Grid");
-            Cx.Carregar_Stored_Procedure(SP);
+            ConexaoSqlClient Cx = null;
+            try {
+                //Mapeia campos com SQL
+                Cx = new ConexaoSqlClient(Util.Logon.String_Conexao);
+                Stored_Procedure SP = new Stored_Procedure("sp_uscManutencao_XXXXX_Sintetico_Atualizar_Grid");
+                Cx.Carregar_Stored_Procedure(SP);
 
-            // Only the first table returned by the procedure is shown, and it replaces the
-            // previous data source.
-            this.gridControl_Sintetico.DataSource = SP.Retorno_DataSet.Tables[0];
+                // Only the first table returned by the procedure is shown, and it replaces the
+                // previous data source.
+                this.gridControl_Sintetico.DataSource = SP.Retorno_DataSet.Tables[0];
 
-            if (!string.IsNullOrWhiteSpace(sID_Item_Selecionado)) {
-                for (int i = 0; i < gridView_Sintetico.RowCount; i++) {
-                    if (gridView_Sintetico.GetRowCellValue(i, "ID").ToString().ToUpper().Equals(sID_Item_Selecionado.ToUpper())) {
-                        gridView_Sintetico.FocusedRowHandle = i;
-                        break;
+                if (!string.IsNullOrWhiteSpace(sID_Item_Selecionado)) {
+                    for (int i = 0; i < gridView_Sintetico.RowCount; i++) {
+                        if (gridView_Sintetico.GetRowCellValue(i, "ID").ToString().ToUpper().Equals(sID_Item_Selecionado.ToUpper())) {
+                            gridView_Sintetico.FocusedRowHandle = i;
+                            break;
+                        }
                     }
                 }
             }
+            finally {
+                if (Cx != null) Cx.Fechar();
+                Cx = null;
 
-            Cx.Fechar();
-            Cx = null;
+                Gerenciar_Ribbon();
 
-            Gerenciar_Ribbon();
-
-            Util.Trabalho.Descansar();
+                Util.Trabalho.Descansar();
+            }
         }
 
         /// <summary>
