@@ -458,6 +458,12 @@ namespace BriveVan.Estoque
 
         private void barButtonItem_Apurar_Diferencas_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            if (searchLookUpEdit_Inventario.EditValue == null)
+            {
+                Util.Mensagem.Exibir_Aviso("Selecione o inventário primeiro.");
+                return;
+            }
+
             System.Text.StringBuilder objStr = new System.Text.StringBuilder();
             objStr.Append("Confirma cálculo das diferenças de saldo e custo entre o que foi contado e o existente atualmente em estoque?\n\n");
             objStr.Append("ATENÇÃO: Dependendo do número de itens esse cálculo pode demorar vários minutos.");
