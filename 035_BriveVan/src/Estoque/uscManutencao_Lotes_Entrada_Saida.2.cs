@@ -244,7 +244,7 @@ namespace BriveVan.Estoque
                         // The next number is the highest numeric lot number of this product plus
                         // one. Lot numbers that are not numeric are ignored. When the product has
                         // no numeric lot, the result is 1.
-                        sLote = objConexao.Pegar_Campo($"SELECT ISNULL(MAX(lote_numero), 0)+1 AS Proximo FROM Lote WHERE lote_prod_fkey = '{objFormulario.Produto.Pkey?.Replace("'", "''")}' AND ISNUMERIC(lote_numero) = 1").ToString();
+                        sLote = objConexao.Pegar_Campo($"SELECT ISNULL(MAX(TRY_CAST(lote_numero AS BIGINT)), 0)+1 AS Proximo FROM Lote WHERE lote_prod_fkey = '{objFormulario.Produto.Pkey?.Replace("'", "''")}' AND ISNUMERIC(lote_numero) = 1").ToString();
                     }
 
                     // A blank lot number skips the write without a message. The loop still honours
