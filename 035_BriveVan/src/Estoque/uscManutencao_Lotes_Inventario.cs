@@ -314,6 +314,7 @@ public partial class uscManutencao_Lotes_Inventario : UserControl {
         decimal dQuantidade_Estoque_Atual = 0;
         decimal dSaldoAjuste = 0;
         ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
+        try {
         clsAlmoxarifado objAlmoxarifado = new clsAlmoxarifado(Util.Sessao.Sessao_Atual, objConexao);
         objAlmoxarifado.Pkey = this.uscFiltro_Almoxarifado_searchLookUpEdit_Almoxarifado.Almoxarifado.Pkey;
         dQuantidade_Estoque_Atual = objAlmoxarifado.Pegar_Saldo_Físico(this.uscFiltro_Produto_Persistencia_Simples_Produto.CALTARIX_Produto);
@@ -440,15 +441,22 @@ public partial class uscManutencao_Lotes_Inventario : UserControl {
             }
         }
         objConexao.Transacao_Commit(false);
-        objConexao.Fechar();
+        } catch {
+        objConexao.Fechar_e_Rollback();
+        throw;
+        } finally {
+        if (objConexao.Estado_Conexao == ConnectionState.Open) {
+            objConexao.Fechar();
+        }
         objConexao = null;
         Util.Trabalho.Descansar();
+        }
     }
 
     /// <summary>
     /// Replaces the grid rows with the rows of the sheet named LOTES in the chosen workbook. The
     /// layout is: column 1 lot number, column 2 length, column 3 width, column 4 location. Column 0
-    /// is ignored. The rows must already have the columns that Inserir_Registro writes.
+    /// is ignored. If the table has no columns yet, the columns that Inserir_Registro writes are added.
     /// </summary>
     private void Importar_XLS(string sArquivo) {
         // HDR=NO makes the header row come back as data, which is why the first row is removed
@@ -466,6 +474,13 @@ public partial class uscManutencao_Lotes_Inventario : UserControl {
         try {
             objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
             this.myData_Source.Rows.Clear();
+            if (this.myData_Source.Columns.Count == 0) {
+                this.myData_Source.Columns.Add("loax_numero", typeof(string));
+                this.myData_Source.Columns.Add("lote_comprimento", typeof(decimal));
+                this.myData_Source.Columns.Add("lote_largura", typeof(decimal));
+                this.myData_Source.Columns.Add("loax_saldo", typeof(decimal));
+                this.myData_Source.Columns.Add("lote_localizacao", typeof(string));
+            }
             output.Tables[0].Rows.RemoveAt(0);
             Util.Trabalho.Progresso.Iniciar(output.Tables[0].Rows.Count, false);
             foreach (DataRow objRow in output.Tables[0].Rows) {
@@ -548,6 +563,10 @@ public partial class uscManutencao_Lotes_Inventario : UserControl {
             clsProduto objProduto = new clsProduto(Util.Sessao.Sessao_Atual, Util.Logon.String_Conexao);
             objProduto.Codigo = Path.GetFileNameWithoutExtension(this.xtraOpenFileDialog_Abrir.FileName);
             if (objProduto.Carregar_Por_Codigo()) {
+                if (this.uscFiltro_Almoxarifado_searchLookUpEdit_Almoxarifado.Almoxarifado == null) {
+                    Util.Mensagem.Exibir_Aviso("Selecione um almoxarifado primeiro.");
+                    return;
+                }
                 this.uscFiltro_Produto_Persistencia_Simples_Produto.CALTARIX_Produto = objProduto;
                 this.Atualizar_Grid();
             }
