@@ -146,6 +146,8 @@ namespace BriveVan.Faturamento.Invoice
         /// </summary>
         private void Novo_Contato()
         {
+            if (Solicitacoes == null || Solicitacoes.Count == 0) return;
+
             BriveVan.CRM.Manutencao_Contatos.frmContato myFrm = new CRM.Manutencao_Contatos.frmContato(false, false);
             myFrm.Carregar_Cliente(Solicitacoes[0].Pedido_Venda.Cliente);
 
