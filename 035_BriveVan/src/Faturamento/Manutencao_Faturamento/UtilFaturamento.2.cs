@@ -195,6 +195,8 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
                 {
                     //Cancelar Nota, pois um evento de cancelamento foi gerado anteriormente pela SEFAZ
                     var ex = LegacyUiRunner.Cancelar_Document_Fiscal(myOwner, Convert.ToInt32(dr["fiou_id"]), out bool bCancelou);
+                    if (ex != null) return ex;
+                    if (!bCancelou) continue;
 
                     #region Atualizar Documento Fiscal - Foi cancelada pela SEFAZ
 
