@@ -194,7 +194,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             XElement objElemento = this._Montar_Elemento(this.treeList_XML.Nodes[0]);
 
             // XElement.ToString leaves out the XML declaration, so it is prefixed by hand.
-            return ("<?xml version=\"1.0\" encoding=\"utf-8\"?>" + System.Environment.NewLine + objElemento.ToString());
+            return ("<?xml version=\"1.0\" encoding=\"utf-8\"?>" + System.Environment.NewLine + objElemento.ToString(SaveOptions.DisableFormatting));
         }
 
         /// <summary>Monta um elemento do XML a partir do no e dos nos que estao dentro dele.</summary>
