@@ -1134,7 +1134,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             btnImprimir_DANFSE.Buttons[0].Caption = cntBotao_Imprimir_DANFSE;
             btnImprimir_DANFSE.Buttons[0].Kind = ButtonPredefines.Glyph;
             btnNenhum.Buttons.Clear();
-            gridControl_Sintetico.RepositoryItems.AddRange(new RepositoryItem[]{ btnVer_Espelho, btnConsultar_RPS, btnAbrir_Link, btnConsultar_DPS, btnNenhum });
+            gridControl_Sintetico.RepositoryItems.AddRange(new RepositoryItem[]{ btnVer_Espelho, btnConsultar_RPS, btnAbrir_Link, btnConsultar_DPS, btnConsultar_CHAVE, btnImprimir_DANFSE, btnNenhum });
 
             // This is only the default editor. GridView_Sintetico_CustomRowCellEdit replaces it
             // row by row.
@@ -1426,6 +1426,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             }
             catch (Exception ex)
             {
+                CALTARIX_Trabalhando = false;
                 Util.Erros.Processar_Erro(ex);
             }
         }
