@@ -445,6 +445,7 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento
             {
                 Trabalho.Iniciar(true);
                 await Atualizar_Grid();
+                Trabalho.Descansar();
                 CALTARIX_Pedido_Liberado?.Invoke(this, new CALTARIX_PedidoLiberadoEventArgs()
                 {
                     Selo_ID_Liberado = chaves
