@@ -402,11 +402,13 @@ namespace BriveVan.Faturamento.Manutencao_Faturamento {
 
             int iID_Limpo = Convert.ToInt32(this.gridView_Sintetico.GetFocusedRowCellValue("selo_id"));
             if (iID_Limpo == -1) {
+                Util.Trabalho.Descansar();
                 return;
             }
 
             // Variáveis:
             Exception objError = Util.Navegacao_Rapida.Detalhar_Tela_Pedido_Venda(myOwner, iID_Limpo, false, out _);
+            Util.Trabalho.Descansar();
             if (objError != null) {
                 Util.Erros.Processar_Erro(objError);
             }
