@@ -220,19 +220,28 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria.Inclusao
         private void OnDestinatarioMudou(BriveVan.Objetos.clsCliente cliente, BriveVan.Objetos.clsFornecedor fornecedor)
         {
             // Atualiza referência compartilhada
-            if (cliente != null)
+            try
             {
-                // clsDestinatario has no catch, so a load failure propagates out of this handler
-                // and myDestinatario keeps its previous value.
-                myDestinatario = new clsDestinatario(cliente);
+                if (cliente != null)
+                {
+                    // clsDestinatario has no catch, so a load failure is reported here and the
+                    // recipient is cleared.
+                    myDestinatario = new clsDestinatario(cliente);
+                }
+                else if (fornecedor != null)
+                {
+                    myDestinatario = new clsDestinatario(fornecedor);
+                }
+                else
+                {
+                    myDestinatario = null;
+                }
             }
-            else if (fornecedor != null)
-            {
-                myDestinatario = new clsDestinatario(fornecedor);
-            }
-            else
+            catch (Exception erro)
             {
                 myDestinatario = null;
+                BriveVan.Componentes.CALTARIXErro.caltarixErro oCpdlErro = new BriveVan.Componentes.CALTARIXErro.caltarixErro();
+                oCpdlErro.CALTARIX_Processar_Erro(erro, this);
             }
 
             myUscNota_Fiscal_Propria_Geral.Destinatario = myDestinatario;
