@@ -146,7 +146,8 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
         /// <summary>Valor de campo que aceita null como 0.</summary>
         public static decimal Valor_Campo(TextEdit objCampo)
         {
-            return System.Convert.ToDecimal(objCampo.EditValue ?? 0);
+            return objCampo.EditValue == null || objCampo.EditValue == DBNull.Value
+                || Convert.ToString(objCampo.EditValue).Trim() == string.Empty ? 0 : System.Convert.ToDecimal(objCampo.EditValue);
         }
 
         /// <summary>Manda o texto do campo para a área de transferência. Campo vazio não toca na área de transferência, para não apagar o que o operador copiou antes.</summary>
