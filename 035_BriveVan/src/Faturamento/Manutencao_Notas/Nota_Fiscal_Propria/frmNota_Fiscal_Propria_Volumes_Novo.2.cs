@@ -405,6 +405,9 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             // than updated in place. The volume then gets a new identity.
             if (myNota_Fiscal_Propria_Volume != null)
             {
+                var sID_Volume = myNota_Fiscal_Propria_Volume.ID;
+                myNota_Fiscal_Propria_Volume = new clsNota_Fiscal_Propria_Volume(Util.Sessao.Sessao_Atual, objConexao);
+                myNota_Fiscal_Propria_Volume.ID = sID_Volume;
                 myNota_Fiscal_Propria_Volume.Excluir();
             }
             // The new volume and every item share objConexao, so they are inserted inside the
