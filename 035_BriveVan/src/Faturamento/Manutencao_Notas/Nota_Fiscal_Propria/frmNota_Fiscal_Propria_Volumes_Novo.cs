@@ -500,7 +500,9 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             // Its items are then written again from the grid.
             if (this.myNota_Fiscal_Propria_Volume != null)
             {
-                this.myNota_Fiscal_Propria_Volume.Excluir();
+                BriveVan.Objetos.clsNota_Fiscal_Propria_Volume objVolume_Anterior = new BriveVan.Objetos.clsNota_Fiscal_Propria_Volume(Util.Sessao.Sessao_Atual, objConexao);
+                objVolume_Anterior.ID = this.myNota_Fiscal_Propria_Volume.ID;
+                objVolume_Anterior.Excluir();
             }
 
             this.myNota_Fiscal_Propria_Volume = new BriveVan.Objetos.clsNota_Fiscal_Propria_Volume(Util.Sessao.Sessao_Atual, objConexao);
