@@ -146,7 +146,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 			objEntrega_Gravado.Cidade          = this.textEdit_Cidade.Text;
 			// With no UF selected, an empty string is stored and the combo item is never read.
 			objEntrega_Gravado.UF              = this.comboBoxEdit_UF.SelectedIndex >= 0 ? this.comboBoxEdit_UF.CALTARIX_Pegar_Item().Chave : string.Empty;
-			objEntrega_Gravado.Documento       = this.textEdit_Documento.Text;
+			objEntrega_Gravado.Documento       = UtilNota_Fiscal_Propria.Eh_Estrangeiro(objEntrega_Gravado.UF, this.textEdit_Pais.Text) ? this.textEdit_Documento.Text : CALTARIX.Funcoes.Texto.Pegar_Alfanumericos(this.textEdit_Documento.Text);
 			objEntrega_Gravado.Pais            = this.textEdit_Pais.Text;
 			objEntrega_Gravado.IE              = this.textEdit_IE.Text;
 			objEntrega_Gravado.Telefone        = this.textEdit_Telefone.Text;
@@ -236,7 +236,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 			this.textEdit_Cidade.Text                = objEntrega_Gravado.Cidade;
 			UtilNota_Fiscal_Propria.Posicionar_Ou_Incluir(this.comboBoxEdit_UF, objEntrega_Gravado.UF, objEntrega_Gravado.UF);
 			// The document is formatted from the saved UF and Pais rather than the screen values.
-			// Atualizar_Objeto saves it back exactly as displayed.
+			// Atualizar_Objeto removes the domestic formatting again before saving it back.
 			this.textEdit_Documento.Text             = UtilNota_Fiscal_Propria.Formatar_Documento(objEntrega_Gravado.Documento, UtilNota_Fiscal_Propria.Eh_Estrangeiro(objEntrega_Gravado.UF, objEntrega_Gravado.Pais));
 			this.textEdit_Pais.Text                  = objEntrega_Gravado.Pais;
 			this.textEdit_IE.Text                    = objEntrega_Gravado.IE;
