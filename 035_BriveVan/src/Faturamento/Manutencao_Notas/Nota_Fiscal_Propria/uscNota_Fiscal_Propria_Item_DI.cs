@@ -196,6 +196,12 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
             else
             {
                 // A new declaration starts with a freight fee of 0 rather than an empty field.
+                textEdit_Numero.Text = string.Empty;
+                dateEdit_Registro.EditValue = null;
+                textEdit_Exportador.Text = string.Empty;
+                dateEdit_Desembaraco.EditValue = null;
+                textEdit_Local.Text = string.Empty;
+                comboBoxEdit_Forma.SelectedIndex = 0;
                 textEdit_AFRMM.EditValue = 0M;
             }
 
