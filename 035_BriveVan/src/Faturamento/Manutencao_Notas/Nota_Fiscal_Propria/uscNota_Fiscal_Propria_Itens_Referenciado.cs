@@ -19,6 +19,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
         private BriveVan.Negocios.DFe.Nota_Fiscal_Propria.Nota_Fiscal_Propria myNota_Fiscal = null;
         private decimal myFalta = 0;
         private bool myDiretiva_Conferida = false;
+        private string myDiretiva_Metodo = string.Empty;
         private string myItem_Pkey = string.Empty;
 
         #endregion
@@ -215,14 +216,15 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
 
         private bool Conferir_Diretiva(string sMetodo)
         {
-            if (myDiretiva_Conferida)
+            if (myDiretiva_Conferida && myDiretiva_Metodo == sMetodo)
                 return true;
 
-            // Only a granted check is cached, so after the first success Adicionar, Remover and
-            // Referenciar_FIFO skip it for the rest of this control's life. A refusal leaves the
+            // Only a granted check is cached, and only for the method last checked, so repeating
+            // that same action skips it while another action is checked again. A refusal leaves the
             // flag false and asks again on the next action. The method name is appended to the
             // full type name to form the key that is checked.
             myDiretiva_Conferida = UtilNota_Fiscal_Propria.Conferir_Diretiva_Alteracao(GetType().FullName + "." + sMetodo + "()");
+            myDiretiva_Metodo = sMetodo;
             return myDiretiva_Conferida;
         }
 
