@@ -16,6 +16,7 @@ public partial class uscNota_Fiscal_Propria_Transporte_Volumes : XtraUserControl
 
     private bool myLista_UF_Carregada;
     private int myFiou_ID = int.MinValue;
+    private ComboBoxEdit myCombo_Ja_Usados;
 
     #endregion
 
@@ -39,8 +40,8 @@ public partial class uscNota_Fiscal_Propria_Transporte_Volumes : XtraUserControl
         comboBoxEdit_Especie.Properties.MaxLength = 60;
         textEdit_Numeros.Properties.MaxLength = 60;
 
-        simpleButton_Marca_Ja_Usados.Click += (s, e) => { Carregar_Ja_Usados(); };
-        simpleButton_Especie_Ja_Usados.Click += (s, e) => { Carregar_Ja_Usados(); };
+        simpleButton_Marca_Ja_Usados.Click += (s, e) => { myCombo_Ja_Usados = comboBoxEdit_Marca; Carregar_Ja_Usados(); };
+        simpleButton_Especie_Ja_Usados.Click += (s, e) => { myCombo_Ja_Usados = comboBoxEdit_Especie; Carregar_Ja_Usados(); };
         simpleButton_Buscar_Veiculo.Click += (s, e) => { Buscar_Veiculo(); };
         simpleButton_Calcular_Pesos.Click += (s, e) => { Calcular_Pesos(); };
 
@@ -87,11 +88,11 @@ public partial class uscNota_Fiscal_Propria_Transporte_Volumes : XtraUserControl
     private void Carregar_Ja_Usados()
     {
         // Both lists are filled by one procedure call, so once either has items the database is
-        // not queried again and the brand popup is shown instead.
+        // not queried again and the popup of the clicked list is shown instead.
         if (comboBoxEdit_Marca.Properties.Items.Count > 0 ||
             comboBoxEdit_Especie.Properties.Items.Count > 0)
         {
-            comboBoxEdit_Marca.ShowPopup();
+            (myCombo_Ja_Usados ?? comboBoxEdit_Marca).ShowPopup();
             return;
         }
 
