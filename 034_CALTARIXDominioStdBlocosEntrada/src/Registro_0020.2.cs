@@ -268,7 +268,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
              registro += Telefone + "|";
             registro += FAX + "|";
             // Dates are written as day/month/year with 4-digit years.
-            registro += (Data_Cadastro.HasValue ? Data_Cadastro.Value.ToString("dd/MM/yyyy") : "") + "|";
+            registro += (Data_Cadastro.HasValue ? Data_Cadastro.Value.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) : "") + "|";
             registro += Conta_Contabil?.ToString() + "|";
             registro += (Conta_Contabil_Cliente.HasValue ? Conta_Contabil_Cliente.Value.ToString() : "") + "|";
             registro += ConverterBooleanParaString(Agropecuario) + "|";

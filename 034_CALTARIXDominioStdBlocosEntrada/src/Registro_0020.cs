@@ -243,9 +243,9 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             briridor += DDD + "|";
             briridor += Telefone + "|";
             briridor += FAX + "|";
-            // In a custom date format, "/" is replaced by the current culture's date separator.
+            // The invariant culture keeps the "/" of the date format whatever the current culture.
             // Null gives an empty field.
-            briridor += (Data_Cadastro?.ToString("dd/MM/yyyy")) + "|";
+            briridor += (Data_Cadastro?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)) + "|";
             briridor += Conta_Contabil + "|";
             briridor += Conta_Contabil_Cliente + "|";
             briridor += ConverterBooleanParaString(Agropecuario) + "|";

@@ -62,7 +62,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             var registro = "|";
             registro += Identificacao_Registro + "|";
             // Dates use the dd/MM/yyyy format, the same as the 0020 registration date.
-            registro += (Data_Alteracao.HasValue ? Data_Alteracao.Value.ToString("dd/MM/yyyy") : "") + "|";
+            registro += (Data_Alteracao.HasValue ? Data_Alteracao.Value.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) : "") + "|";
             registro += (Campo_Alterado.HasValue ? ((int)Campo_Alterado.Value).ToString() : "") + "|";
             registro += Valor_Anterior_Alteracao + "|";
             registro += Valor_Posterior_Alteracao + "|";

@@ -72,7 +72,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         public override string ToString()
         {
             string briridor = "|" + Identificacao_Registro + "|";
-            briridor += Data_Alteracao?.ToString("dd/MM/yyyy") + "|";
+            briridor += Data_Alteracao?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
             briridor += (int?)Campo_Alterado + "|";
             briridor += Valor_Anterior_Alteracao + "|";
             briridor += Valor_Posterior_Alteracao + "|";

@@ -357,9 +357,9 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             saida += this.ConverterBooleanParaString(this.AM_Cesta_Basica) + "|";
             saida += this.AM_Codigo_Produto_DAM + "|";
             saida += this.RS_Produto_Incluido_Substituicao_Tributaria + "|";
-            // The date uses an explicit dd/MM/yyyy pattern, but "/" is the current culture's date
-            // separator, since no culture is passed; a null date prints as an empty field.
-            saida += this.RS_Data_Inicio_Substituicao_Tributaria?.ToString("dd/MM/yyyy") + "|";
+            // The date uses an explicit dd/MM/yyyy pattern under the invariant culture, so "/"
+            // stays whatever the current culture; a null date prints as an empty field.
+            saida += this.RS_Data_Inicio_Substituicao_Tributaria?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
             saida += this.ConverterBooleanParaString(this.RS_Produto_Preco_Tabelado) + "|";
             saida += this.FormatarDecimal(this.RS_Valor_Unitario_Substituicao_Tributaria, 2) + "|";
             saida += this.FormatarDecimal(this.RS_MVA_Substituicao_Tributaria, 2) + "|";
@@ -371,7 +371,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             saida += this.DF_Item_Padrao_Regime_Especial + "|";
             saida += (int?)this.PE_Tipo_Produto + "|";
             saida += this.ConverterBooleanParaString(this.SP_Controla_Ressarcimento_Cat_17_99) + "|";
-            saida += this.SP_Data_Saldo_Inicial_Controle_Cat_17_99?.ToString("dd/MM/yyyy") + "|";
+            saida += this.SP_Data_Saldo_Inicial_Controle_Cat_17_99?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
             // Of the three SP values, the unit value and quantity use 3 decimal places and the
             // final value uses 2.
             saida += this.FormatarDecimal(this.SP_Valor_Unitarios_Controle_Cat_17_99, 3) + "|";
@@ -388,7 +388,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             saida += this.SPED_Conta_Contabil_Estoque_Terceiros_Em_Seu_Poder + "|";
             saida += (int?)this.SPED_Tipo_Receita + "|";
             saida += this.SPED_Energia_Eletrica_Gas_Canalizado + "|";
-            saida += this.Data_Cadastro?.ToString("dd/MM/yyyy") + "|";
+            saida += this.Data_Cadastro?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
             saida += this.ConverterBooleanParaString(this.Produto_Escriturado_LMC) + "|";
             saida += this.Codigo_Combustivel_Tabela_DF + "|";
             saida += this.Codigo_Combustivel_Tabela_ANP + "|";

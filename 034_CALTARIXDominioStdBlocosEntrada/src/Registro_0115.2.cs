@@ -408,18 +408,17 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         }
 
         /// <summary>
-        /// Formats with the current culture and then strips every comma. Under a culture whose
-        /// decimal separator is a comma, the decimals become implied: 1.5 with 4 places gives
-        /// "1,5000" and then "15000". Under a culture using a period, the result keeps the
-        /// separator: "1.5000". Extra digits are rounded to the given number of places.
+        /// Formats with the invariant culture and then strips the dot, so the decimals become
+        /// implied under any culture: 1.5 with 4 places gives "1.5000" and then "15000". Extra
+        /// digits are rounded to the given number of places.
         /// </summary>
         private string FormatarDecimal(decimal? valor, int casasDecimais)
         {
             if (!valor.HasValue) return "";
             // Example: 6 places gives the format "0.000000". The leading "0" keeps at least one
-            // integer digit, so 0.25 becomes "0.250000" before commas are removed.
+            // integer digit, so 0.25 becomes "0.250000" before the dot is removed.
             string formato = "0." + new string('0', casasDecimais);
-            return valor.Value.ToString(formato).Replace(",", "");
+            return valor.Value.ToString(formato, System.Globalization.CultureInfo.InvariantCulture).Replace(".", "");
         }
 
         /// <summary>
@@ -432,9 +431,9 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             string briridor = "|";
 
             briridor += $"{Identificacao_Registro}|";
-            // "/" in a custom date format is the culture's date separator, so the output depends
-            // on the current culture. Null gives an empty field.
-            briridor += $"{Vigencia?.ToString("dd/MM/yyyy")}|";
+            // The invariant culture keeps the "/" of the date format whatever the current
+            // culture. Null gives an empty field.
+            briridor += $"{Vigencia?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)}|";
             briridor += $"{Descricao}|";
             briridor += $"{ConverterTipoContribuicaoPISCOFINSParaString(PIS_COFINS_Tipo_Contribuicao)}|";
             briridor += $"{ConverterBooleanParaString(PIS_Incidencia_Cumulativa_Lei_12693)}|";
@@ -508,8 +507,8 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             briridor += $"{FormatarDecimal(Substituicao_Tributaria_Valor_Unitario, 2)}|";
             briridor += $"{Substituicao_Tributaria_Codigo_Recolhimento}|";
             briridor += $"{Substituicao_Tributaria_Produto_Incluido}|";
-            // Same culture-dependent date separator as Vigencia.
-            briridor += $"{Substituicao_Tributaria_Data_Inicio?.ToString("dd/MM/yyyy")}|";
+            // Same date format as Vigencia.
+            briridor += $"{Substituicao_Tributaria_Data_Inicio?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)}|";
             briridor += $"{(int?)Substituicao_Tributaria_Grupo}|";
             briridor += $"{Substituicao_Tributaria_Codigo_Tipo_Mercadoria}|";
             briridor += $"{ConverterBooleanParaString(RS_Detalhamento_Anexo_VA_VB)}|";

@@ -314,16 +314,15 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 		// Método auxiliar para formatar valores decimais
 		private string FormatarDecimal(decimal? valor, int casasDecimais) 
 		{
-		    // The pattern has no group separator, so the only comma can be the current culture's
-		    // decimal separator. Removing it leaves an implied decimal point: under pt-BR, 1.5
-		    // with 4 places becomes "1,5000" and then "15000". Under a culture with a dot
-		    // separator the dot stays, giving "1.5000". The value is rounded to casasDecimais
-		    // places.
+		    // The pattern has no group separator, so the only dot is the invariant culture's
+		    // decimal separator. Removing it leaves an implied decimal point under any culture:
+		    // 1.5 with 4 places becomes "1.5000" and then "15000". The value is rounded to
+		    // casasDecimais places.
 		    if (!valor.HasValue) return "";
 			// Criar formato com as casas decimais necessárias
 			string formato = "0." + new string('0', casasDecimais);
             // Formatar o valor e remover vírgulas 
-            return valor.Value.ToString(formato).Replace(",", "");
+            return valor.Value.ToString(formato, System.Globalization.CultureInfo.InvariantCulture).Replace(".", "");
         }
 		// Método para converter periodicidade do 0110 para 0115
 		public static PeriodicidadeIPI? ConverterPeriodicidadeIPIDo0110(Registro_0110.PeriodicidadeIPI? periodicidade)
@@ -348,9 +347,9 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 			// Fields are positional, so adding, removing or moving a line shifts every later
 			// column. Text fields are written unescaped, so they must not contain a pipe.
 			string registro = "|" + Identificacao_Registro + "|";
-			// A null date concatenates as an empty string. The slash in the pattern is the current
-			// culture's date separator.
-			registro += Vigencia?.ToString("dd/MM/yyyy") + "|";
+			// A null date concatenates as an empty string. The slash in the pattern stays under the
+			// invariant culture.
+			registro += Vigencia?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
 			registro += Descricao + "|";
 			registro += ConverterTipoContribuicaoPISCOFINSParaString(PIS_COFINS_Tipo_Contribuicao) + "|";
 			registro += ConverterBooleanParaString(PIS_Incidencia_Cumulativa_Lei_12693) + "|";
@@ -424,7 +423,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 			registro += FormatarDecimal(Substituicao_Tributaria_Valor_Unitario, 2) + "|";
 			registro += (Substituicao_Tributaria_Codigo_Recolhimento?.ToString() ?? "") + "|";
 			registro += Substituicao_Tributaria_Produto_Incluido + "|";
-			registro += Substituicao_Tributaria_Data_Inicio?.ToString("dd/MM/yyyy") + "|";
+			registro += Substituicao_Tributaria_Data_Inicio?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
 			// The cast makes a null group concatenate as empty and a set one as its number, e.g.
 			// Racoes as "2".
 			registro += (int?)Substituicao_Tributaria_Grupo + "|";

@@ -43,8 +43,8 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         }
 
         /// <summary>
-        /// The column order is fixed. Quantity uses 3 decimal places and loss 2. The dates use the
-        /// culture's date separator.
+        /// The column order is fixed. Quantity uses 3 decimal places and loss 2. The dates keep the "/"
+        /// whatever the current culture.
         /// </summary>
         public override string ToString()
         {
@@ -55,8 +55,8 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             r += $"{FormatarDecimal(Quantidade, 3)}|";
             r += $"{Sigla_Unidade_Medida}|";
             r += $"{FormatarDecimal(Percentual_Perda, 2)}|";
-            r += $"{Inicio_Vigencia?.ToString("dd/MM/yyyy")}|";
-            r += $"{Fim_Vigencia?.ToString("dd/MM/yyyy")}|";
+            r += $"{Inicio_Vigencia?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)}|";
+            r += $"{Fim_Vigencia?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)}|";
             r += $"{Identificador}|";
 
             return r;

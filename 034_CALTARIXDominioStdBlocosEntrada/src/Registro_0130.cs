@@ -44,8 +44,8 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
          FormatarDecimal(Quantidade, 3) + "|" +
          Sigla_Unidade_Medida + "|" +
          FormatarDecimal(Percentual_Perda, 2) + "|" +
-         Inicio_Vigencia?.ToString("dd/MM/yyyy") + "|" +
-         Fim_Vigencia?.ToString("dd/MM/yyyy") + "|" +
+         Inicio_Vigencia?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|" +
+         Fim_Vigencia?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|" +
          Identificador + "|";
         }
     }

@@ -87,11 +87,11 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             briridor += this.Classificacao_Contabil + "|";
             briridor += ConverterTipoContaParaString(this.Tipo) + "|";
             briridor += this.Descricao + "|";
-            // "/" in the format takes the current culture's date separator. Under a culture using
-            // "/", 5 March 2021 becomes "05/03/2021".
-            briridor += this.Data_Cadastro?.ToString("dd/MM/yyyy") + "|";
+            // The invariant culture keeps the "/" of the format, so 5 March 2021 becomes
+            // "05/03/2021" under any culture.
+            briridor += this.Data_Cadastro?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
             briridor += ConverterSituacaoContaParaString(this.Situacao) + "|";
-            briridor += this.Data_Inativacao?.ToString("dd/MM/yyyy") + "|";
+            briridor += this.Data_Inativacao?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
             // The four statement link codes are written as plain integers. A null code leaves its
             // slot empty.
             briridor += this.Codigo_Relacionamento_DLPA?.ToString() + "|";

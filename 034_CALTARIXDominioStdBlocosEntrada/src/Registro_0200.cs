@@ -62,9 +62,9 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
                 Classificacao_Contabil + "|" +
                 ConverterTipoContaParaString(Tipo) + "|" +
                 Descricao + "|" +
-                Data_Cadastro?.ToString("dd/MM/yyyy") + "|" +
+                Data_Cadastro?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|" +
                 ConverterSituacaoContaParaString(Situacao) + "|" +
-                Data_Inativacao?.ToString("dd/MM/yyyy") + "|" +
+                Data_Inativacao?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|" +
                 Codigo_Relacionamento_DLPA?.ToString() + "|" +
                 Codigo_Relacionamento_DOAR?.ToString() + "|" +
                 Codigo_Relacionamento_DRE?.ToString() + "|" +

@@ -26,9 +26,9 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             briridor += this.Codigo?.ToString() + "|";
             briridor += this.Descricao + "|";
             briridor += this.Codigo_Departamento?.ToString() + "|";
-            // The date uses dd/MM/yyyy with the culture's separator. A null date leaves the last
+            // The date uses dd/MM/yyyy with "/" under any culture. A null date leaves the last
             // field empty, giving "...|Codigo_Departamento||".
-            briridor += this.Data_Cadastro?.ToString("dd/MM/yyyy") + "|";
+            briridor += this.Data_Cadastro?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
             return briridor;
         }
     }

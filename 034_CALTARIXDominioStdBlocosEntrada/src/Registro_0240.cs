@@ -25,7 +25,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
                 Codigo + "|" +
                 Descricao + "|" +
                 Codigo_Departamento + "|" +
-                Data_Cadastro?.ToString("dd/MM/yyyy") + "|";
+                Data_Cadastro?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
       
         }
     }

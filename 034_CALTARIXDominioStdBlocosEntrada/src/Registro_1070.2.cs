@@ -29,14 +29,14 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         public decimal? Valor_Nao_Retido { get; set; }
 
         /// <summary>
-        /// Removing commas after current-culture formatting makes 10.5 print as "1050" under a
-        /// comma-decimal culture.
+        /// Removing the dot after invariant-culture formatting makes 10.5 print as "1050" under
+        /// any culture.
         /// </summary>
         private string FormatarDecimal(decimal? valor, int casasDecimais)
         {
             if (!valor.HasValue) return "";
             var format = "0." + new string('0', casasDecimais);
-            return valor.Value.ToString(format).Replace(",", "");
+            return valor.Value.ToString(format, System.Globalization.CultureInfo.InvariantCulture).Replace(".", "");
         }
 
         public Registro_1070() { }

@@ -22,15 +22,15 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 		public decimal? Valor_Nao_Retido { get; set; }
 
 		/// <summary>
-		/// As in Registro_1060, the current culture decides whether the separator is dropped:
-		/// "150,00" becomes "15000", but "150.00" stays.
+		/// As in Registro_1060, the value is written in the invariant culture and the dot is
+		/// dropped, so 150 becomes "15000" whatever the current culture.
 		/// </summary>
 		private string FormatarDecimal(decimal? valor, int casasDecimais)
 		{
 			if (valor == null)
 				return "";
 			string formato = "0." + new string('0', casasDecimais);
-			return valor.Value.ToString(formato).Replace(",", "");
+			return valor.Value.ToString(formato, System.Globalization.CultureInfo.InvariantCulture).Replace(".", "");
 		}
 
 		public override string ToString()

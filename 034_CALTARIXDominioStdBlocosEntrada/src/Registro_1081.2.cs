@@ -34,9 +34,9 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             // NotaFiscalEletronica therefore prints 55, so changing any value here changes the
             // output.
             str += ((int?)Modelo + "|");
-            // In a custom format string, "/" is the culture's date separator, so the output
-            // follows the current culture. A null date gives an empty field.
-            str += (Data_Emissao?.ToString("dd/MM/yyyy") + "|");
+            // The invariant culture keeps the "/" of the format whatever the current culture.
+            // A null date gives an empty field.
+            str += (Data_Emissao?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|");
             str += ((Serie) + "|");
             str += (Sub_Serie?.ToString() + "|");
             str += ((int?)Emitente + "|");

@@ -83,8 +83,8 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         public override string ToString()
         {
             // Client name, series and key are appended unchanged, so a '|' inside them would split
-            // the column. In the "dd/MM/yyyy" pattern, '/' is replaced by the current culture's
-            // date separator.
+            // the column. The "dd/MM/yyyy" pattern keeps its '/' under the invariant
+            // culture.
             string lvarString = "";
 
             // Identificador do Registro
@@ -109,7 +109,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 
 
             // Data de emissão - Formato "dd/MM/yyyy"
-            lvarString += Data_Emissao?.ToString("dd/MM/yyyy") + "|";
+            lvarString += Data_Emissao?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
 
 
 

@@ -28,9 +28,9 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             str += ((Maquina_ECF?.ToString()) + "|");
             str += ((Caixa?.ToString()) + "|");
             str += ((Documento?.ToString()) + "|");
-            // The date uses day/month/year with the current culture's separator. Null leaves the
-            // field empty.
-            str += ((Emissao?.ToString("dd/MM/yyyy")) + "|");
+            // The date uses day/month/year with "/" under any culture. Null leaves the field
+            // empty.
+            str += ((Emissao?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)) + "|");
             str += ((Numero_SAT) + "|");
             str += ((Chave_CFe) + "|");
             return str;

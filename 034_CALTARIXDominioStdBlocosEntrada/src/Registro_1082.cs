@@ -100,7 +100,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 
 
             // Data de emissão - Formato "dd/MM/yyyy"
-            lvarString += Emissao?.ToString("dd/MM/yyyy") + "|";
+            lvarString += Emissao?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
 
 
 

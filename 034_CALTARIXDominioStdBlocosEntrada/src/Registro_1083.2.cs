@@ -30,7 +30,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             str += ((Vara) + "|");
             // The number is cast straight into the field. For example, OutrosProcessos prints 99.
             str += ((int?)Codigo_Natureza_Acao_Judicial + "|");
-            str += ((Data_Sentenca_Despacho?.ToString("dd/MM/yyyy")) + "|");
+            str += ((Data_Sentenca_Despacho?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)) + "|");
             str += ((Descricao_Processo) + "|");
             return str;
         }

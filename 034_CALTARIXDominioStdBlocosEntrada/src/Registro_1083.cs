@@ -89,7 +89,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             lvarString += (int?)Codigo_Natureza_Acao_Judicial + "|";
 
             // Data da sentença/despacho - Formato "dd/MM/yyyy"
-            lvarString += Data_Sentenca_Despacho?.ToString("dd/MM/yyyy") + "|";
+            lvarString += Data_Sentenca_Despacho?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
 
             // Descrição do processo
             lvarString += Descricao_Processo + "|";

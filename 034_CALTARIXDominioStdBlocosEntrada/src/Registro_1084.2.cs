@@ -42,8 +42,8 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             str += ((Numero?.ToString()) + "|");
             str += ((Autenticacao) + "|");
             // Both dates use the dd/MM/yyyy pattern, and a null date gives an empty field.
-            str += ((Vencimento?.ToString("dd/MM/yyyy")) + "|");
-            str += ((Pagamento?.ToString("dd/MM/yyyy")) + "|");
+            str += ((Vencimento?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)) + "|");
+            str += ((Pagamento?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)) + "|");
             str += FormatarDecimal(Valor, 2) + "|";
             str += (Numero_Autorizacao_Compensacao?.ToString() + "|");
             str += FormatarDecimal(Valor_Credito_Utilizado, 2) + "|";

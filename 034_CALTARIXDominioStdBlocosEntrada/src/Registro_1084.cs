@@ -89,8 +89,8 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 
         /// <summary>
         /// The columns in order are type, state, number, authentication, due date, payment date,
-        /// value, authorization number and credit used. Dates follow the current culture's
-        /// separator.
+        /// value, authorization number and credit used. Dates keep the "/" whatever the
+        /// current culture.
         /// </summary>
         public override string ToString()
         {
@@ -116,12 +116,12 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 
 
             // Vencimento - Formato "dd/MM/yyyy"
-            lvarString += Vencimento?.ToString("dd/MM/yyyy") + "|";
+            lvarString += Vencimento?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
 
 
 
             // Pagamento - Formato "dd/MM/yyyy"
-            lvarString += Pagamento?.ToString("dd/MM/yyyy") + "|";
+            lvarString += Pagamento?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
 
             // Valor
             lvarString += FormatarDecimal(Valor, 2) + "|";

@@ -97,14 +97,14 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         }
 
         /// <summary>
-        /// Commas are stripped after current-culture formatting. For example, 12.5 kg with 3 places
-        /// gives "12500" under a comma-decimal culture and "12.500" under a period-decimal culture.
+        /// The dot is stripped after invariant-culture formatting. For example, 12.5 kg with 3
+        /// places gives "12500" under any culture.
         /// </summary>
         private string FormatarDecimal(decimal? valor, int casasDecimais)
         {
             if (!valor.HasValue) return "";
             var format = "0." + new string('0', casasDecimais);
-            return valor.Value.ToString(format).Replace(",", "");
+            return valor.Value.ToString(format, System.Globalization.CultureInfo.InvariantCulture).Replace(".", "");
         }
 
         public Registro_1097() { }

@@ -257,8 +257,8 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 
         /// <summary>
         /// A null gives an empty string. Otherwise the value is padded to exactly casasDecimais
-        /// places with the current thread culture, and then commas are removed. Weights use 3
-        /// places, so 12.5 becomes "12.500" where the decimal separator is a point.
+        /// places with the invariant culture, and then the dot is removed. Weights use 3
+        /// places, so 12.5 becomes "12.500" and then "12500".
         /// </summary>
         private string FormatarDecimal(decimal? valor, int casasDecimais)
         {
@@ -269,7 +269,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
             string formatoBase = "0." + new string('0', casasDecimais);
 
             // Converte o número para string forçando o formato com casas exatas
-            return valor.Value.ToString(formatoBase).Replace(",", "");
+            return valor.Value.ToString(formatoBase, System.Globalization.CultureInfo.InvariantCulture).Replace(".", "");
         }
 
         #region Atributo Campo 01 - REG

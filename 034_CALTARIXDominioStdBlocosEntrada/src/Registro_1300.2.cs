@@ -51,7 +51,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         {
             string briridor = "|";
             briridor += $"{this.Identificacao_Registro}|";
-            briridor += $"{this.Data_Lancamento?.ToString("dd/MM/yyyy")}|";
+            briridor += $"{this.Data_Lancamento?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)}|";
             briridor += $"{this.Conta_Contabil_Debito}|";
             briridor += $"{this.Conta_Contabil_Credito}|";
             briridor += $"{FormatarDecimal(this.Valor_Lancamento, 2)}|";

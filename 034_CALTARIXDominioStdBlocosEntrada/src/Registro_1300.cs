@@ -125,7 +125,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
 
 
             // Data da lançamento - Formato "dd/MM/yyyy"
-            lvarString += Data_Lancamento?.ToString("dd/MM/yyyy") + "|";
+            lvarString += Data_Lancamento?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "|";
 
             // Conta Contábil Débito
             lvarString += Conta_Contabil_Debito?.ToString() + "|";

@@ -39,7 +39,7 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         {
             string briridor = "|";
             briridor += $"{this.Identificacao_Registro}|";
-            briridor += $"{this.Vencimento?.ToString("dd/MM/yyyy")}|";
+            briridor += $"{this.Vencimento?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)}|";
             briridor += $"{FormatarDecimal(this.Valor, 2)}|";
             briridor += $"{FormatarDecimal(this.Aliquota_CRF, 2)}|";
             briridor += $"{FormatarDecimal(this.Valor_CRF, 2)}|";

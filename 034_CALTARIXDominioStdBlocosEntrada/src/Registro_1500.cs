@@ -92,9 +92,8 @@ namespace CALTARIX.Dominio.Std.Blocos_Entrada
         public override string ToString()
         {
             var registro = $"|{Identificacao_Registro}|";
-            // Day/month/four-digit year. No culture is passed, so the "/" comes from the current
-            // culture's date separator.
-            registro += $"{Vencimento?.ToString("dd/MM/yyyy")}|";
+            // Day/month/four-digit year, with the "/" kept by the invariant culture.
+            registro += $"{Vencimento?.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture)}|";
             registro += $"{FormatarDecimal(Valor, 2)}" + "|";
             // The rate is written with two places, the same as the amounts.
             registro += $"{FormatarDecimal(Aliquota_CRF, 2)}" + "|";
