@@ -43,6 +43,21 @@ namespace BriveVan.Tests
         }
 
         [Fact]
+        public void Entrega_Grava_O_Documento_Nacional_Sem_A_Mascara_Da_Tela()
+        {
+            var objNota = new clsNota_Fiscal_Propria((clsSessao)null);
+            using (var usc = new uscNota_Fiscal_Propria_Geral_Entrega())
+            {
+                // Carregar shows a stored CNPJ with its mask (UtilNota_Fiscal_Propria.Formatar_Documento).
+                usc.Controls.Find("textEdit_Documento", true).OfType<TextEdit>().Single().Text = "12.345.678/0001-95";
+
+                usc.Atualizar_Objeto(objNota);
+
+                Assert.Equal("12345678000195", objNota.Entrega_Gravado.Documento);
+            }
+        }
+
+        [Fact]
         public void Auxilio_ICMS_ST_Calcula_Base_E_Valor()
         {
             using (var frm = new frmICMS_ST { Total_Produtos = 1000m, Aliquota_ICMS_Origem = 12m, IVA = 40m })

@@ -97,6 +97,29 @@ namespace CALTARIX.D4Sign.Tests
         }
 
         [Fact]
+        public void Signer_list_with_an_empty_reply_is_returned_as_the_exception()
+        {
+            using (var server = new LocalServer())
+            {
+                server.Reply("");
+                Assert.NotNull(new clsD4Sign(server.Url, "tok", "key").Pegar_Signatarios("d1", out List<clsSignatario> signatarios));
+                Assert.Null(signatarios);
+            }
+        }
+
+        [Fact]
+        public void Tags_error_reply_is_returned_as_the_exception()
+        {
+            using (var server = new LocalServer())
+            {
+                server.Reply("{\"message\":\"Documento nao encontrado\"}", 404);
+                var erro = new clsD4Sign(server.Url, "tok", "key").Pegar_Tags(new clsDocumento { ID = "d1" }, out List<clsEtiqueta> etiquetas);
+                Assert.Equal("Documento nao encontrado", erro?.Message);
+                Assert.Null(etiquetas);
+            }
+        }
+
+        [Fact]
         public void Folders_are_created_in_the_safe_and_listed()
         {
             using (var server = new LocalServer())

@@ -45,6 +45,34 @@ namespace CALTARIX.Dominio.Std.BlocosEntrada.Tests
             Assert.Equal(6, oDominio.TotalLinhas);
         }
 
+        // The rates and amounts without a fixed pt-BR format are written with implied decimals, as
+        // a pt-BR machine writes them, whatever the machine's culture.
+        [Fact]
+        public void GerarArquivo_writes_implied_decimals_under_a_dot_decimal_culture()
+        {
+            var cultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                var oDominio = new BLC_Dominio();
+                oDominio.Registro_0000.Inscricao_Empresa = "11222333000181";
+                oDominio.Registro_0000.Registros_0020.Add(new Registro_0020 { Inscricao = "11444777000161", Aliquota_ICMS = 5.1m });
+                var nota = new Registro_1000 { Inscricao_Fornecedor = "11444777000161", Numero_Documento = 123 };
+                nota.Registros_1060.Add(new Registro_1060 { Receitas_Atividade_Codigo = 1, Receitas_Atividade_Receita_Bruta = 1234.5m });
+                oDominio.Registro_0000.Registros_1000.Add(nota);
+
+                Assert.True(oDominio.GerarArquivo(mPasta));
+
+                string[] linhas = File.ReadAllLines(mPasta + "DOMINIO_ENTRADA.TXT");
+                Assert.Contains("|510|", Array.Find(linhas, l => l.StartsWith("|0020|")));
+                Assert.StartsWith("|1060|1|123450|", Array.Find(linhas, l => l.StartsWith("|1060|")));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
         [Fact]
         public void Missing_header_data_is_refused()
         {
