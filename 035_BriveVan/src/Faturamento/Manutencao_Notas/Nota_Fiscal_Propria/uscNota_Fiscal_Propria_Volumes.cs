@@ -271,7 +271,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas.Nota_Fiscal_Propria
                 Util.Trabalho.Iniciar();
 
                 BriveVan.Componentes.CALTARIXCrystalReports.CALTARIXCrystalReports objRelatorio = new Componentes.CALTARIXCrystalReports.CALTARIXCrystalReports();
-                objRelatorio.CALTARIX_SelectionFormula = "{Invoice.fiov_id} = '" + Invoice.ID + "'";
+                objRelatorio.CALTARIX_SelectionFormula = "{Invoice.invoi_id} = " + Invoice.ID;
 
                 Exception er = objRelatorio.CALTARIX_Renderizar_e_Exibir("Etiqueta_Volumes_Invoice.rpt", "");
                 Util.Trabalho.Descansar();
