@@ -92,11 +92,13 @@ namespace BriveVan.Faturamento.Manutencao_Notas
                         // needs to undo it.
                         Util.Trabalho.Iniciar(true);
 
-                        // bCancelou comes from the runner; its returned exception is not passed to
+                        // bCancelou comes from the runner; its returned exception is passed to
                         // the caller.
                         Exception exLegacy = LegacyUiRunner.Cancelar_Document_Fiscal(myOwner, iFiou_ID, out bCancelou);
 
                         Util.Trabalho.Descansar();
+                        if (exLegacy != null)
+                            return exLegacy;
                     }
                     // Both branches count as success even if the user declined.
                     return null;
