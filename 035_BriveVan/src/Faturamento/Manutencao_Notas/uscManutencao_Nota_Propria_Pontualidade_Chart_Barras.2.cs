@@ -328,6 +328,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
             }
 
             XYDiagram objXYDiagram = chartControl_Consulta.Diagram as XYDiagram;
+            if (objXYDiagram == null) return;
 
             // Unlike layouts 01 to 03, the axis uses the same format as the labels, so occurrences
             // show as whole numbers.
