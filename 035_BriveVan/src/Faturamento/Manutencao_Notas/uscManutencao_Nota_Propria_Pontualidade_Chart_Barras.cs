@@ -288,6 +288,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas {
 
             //Node: Ajustando o Eixo Y 
             XYDiagram objDiagrama = chartControl_Consulta.Diagram as XYDiagram;
+            if (objDiagrama == null) { return; }
             // The axis uses the same number format as the bar labels: two decimals for units, none
             // for occurrences.
             objDiagrama.AxisY.Label.TextPattern = sLabelTextPattern;
