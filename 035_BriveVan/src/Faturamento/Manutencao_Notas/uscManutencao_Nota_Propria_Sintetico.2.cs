@@ -426,8 +426,9 @@ namespace BriveVan.Faturamento.Manutencao_Notas
         //---------------------------------------------------------------------
         private async void ObjBotao_Cancelar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (gridView_Consulta.FocusedRowHandle < 0) return;
-            var iFiou_ID = Convert.ToInt32(gridView_Consulta.GetFocusedRowCellValue("GridCol_fiou_id"));
+            var lstHandles = gridView_Consulta.CALTARIX_Pegar_RowHandles();
+            if (lstHandles.Count == 0) return;
+            var iFiou_ID = Convert.ToInt32(gridView_Consulta.GetRowCellValue(lstHandles[0], "GridCol_fiou_id"));
             var bCancelou = false;
             // The grid reloads only when the dialog reports an actual cancellation, not when the
             // user backs out.

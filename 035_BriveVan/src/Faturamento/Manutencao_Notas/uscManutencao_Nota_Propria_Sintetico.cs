@@ -916,13 +916,15 @@ namespace BriveVan.Faturamento.Manutencao_Notas
             return sModelo;
         }
         /// <summary>
-        /// Cancels the focused document after a generic permission check. The grid is reloaded only
+        /// Cancels the selected document after a generic permission check. The grid is reloaded only
         /// when Cancelar_Nota reports that something changed.
         /// </summary>
         private async void ObjBotao_Cancelar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            List<int> listRowHandles = gridView_Consulta.CALTARIX_Pegar_RowHandles();
+
             //  Nenhum registro selecionado
-            if (this.gridView_Consulta.FocusedRowHandle < 0)
+            if (listRowHandles.Count == 0)
             {
                 return;
             }
@@ -939,7 +941,7 @@ namespace BriveVan.Faturamento.Manutencao_Notas
             }
 
             //  Carrega chave do registro
-            int iFIOU_ID = Convert.ToInt32(this.gridView_Consulta.GetFocusedRowCellValue("GridCol_fiou_id"));
+            int iFIOU_ID = Convert.ToInt32(this.gridView_Consulta.GetRowCellValue(listRowHandles[0], "GridCol_fiou_id"));
 
             bool bAtualizar;
 
