@@ -72,6 +72,8 @@ namespace BriveVan.Faturamento.Manutencao_Romaneio_Embarque
             }
             catch (Exception Ex)
             {
+                gridControl_Itens_Consolidado.CALTARIX_Trabalho_Descansar();
+                Util.Trabalho.Descansar();
                 if (objConexao != null && objConexao.Estado_Conexao == System.Data.ConnectionState.Open) objConexao.Fechar();
                 Util.Erros.Processar_Erro(Ex);
             }
@@ -115,6 +117,8 @@ namespace BriveVan.Faturamento.Manutencao_Romaneio_Embarque
             }
             catch (Exception Ex)
             {
+                gridControl_Itens_Consolidado.CALTARIX_Trabalho_Descansar();
+                Util.Trabalho.Descansar();
                 if (objConexao != null && objConexao.Estado_Conexao == System.Data.ConnectionState.Open) objConexao.Fechar();
                 Util.Erros.Processar_Erro(Ex);
             }
