@@ -89,7 +89,7 @@ namespace BriveVan.Faturamento.Vale
             // entries are skipped.
             foreach (string sTexto_Guid in listVales)
             {
-                if (Guid.TryParse(Convert.ToString(sTexto_Guid).Trim(), out Guid gID))
+                if (Guid.TryParse(Convert.ToString((object)sTexto_Guid).Trim(), out Guid gID))
                 {
                     aGuid.Add(gID);
                 }
