@@ -182,9 +182,9 @@ namespace BriveVan.Faturamento.Vale
             //Se existir o Item Selecionado, destaco ele
             if (!sID_Item_Selecionado.IsNullOrWhiteSpace())
             {
-                // Row handles 0..RowCount-1 are scanned and the first matching Pkey wins. If none
+                // Row handles 0..DataRowCount-1 are scanned and the first matching Pkey wins. If none
                 // matches, focus stays where the grid puts it.
-                for (int i = 0; i < gridView_Vale_Analitico.RowCount; i++)
+                for (int i = 0; i < gridView_Vale_Analitico.DataRowCount; i++)
                 {
                     if (gridView_Vale_Analitico.GetRowCellValue(i, "GridCol_Pkey").ToString() == sID_Item_Selecionado)
                     {
