@@ -425,9 +425,10 @@ WHERE
                 // any row rolls all of them back.
                 objConexao.Transacao_Begin();
                 foreach (Item row in myItens) {
-                    // Only rows with a positive quantity are written. Each written row gets the
+                    // Only rows with a positive quantity, or a negative quantity on a negative
+                    // pending balance, are written. Each written row gets the
                     // same value in both the checked and the to-invoice columns.
-                    if (row.Quantidade_Liberada > 0) {
+                    if (row.Quantidade_Liberada > 0 || (row.Quantidade_Pendente < 0 && row.Quantidade_Liberada < 0)) {
                         SQLEdit sql_Edit = new SQLEdit();
                         sql_Edit.Edit("Sell_Order_Iten", $"WHERE seli_id = {row.Seli_ID}", SQLEdit.eType.Update);
                         sql_Edit.Fd("seli_qty_conferido", row.Quantidade_Liberada, SQLEdit.eSQLEdit_DataType.Valor);
