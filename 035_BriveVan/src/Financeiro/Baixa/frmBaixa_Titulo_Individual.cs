@@ -116,9 +116,9 @@ namespace BriveVan.Financeiro.Baixa
 
                 comboBoxEdit_Movimento_Financeiro.Properties.Items.Clear();
                 clsTipo_Movimento_Financeiro.FT F = new clsTipo_Movimento_Financeiro.FT() { Mov_de_Emissao = clsTipo_Movimento_Financeiro.FT.eTp.Sim, Mov_de_Credito = clsTipo_Movimento_Financeiro.FT.eTp.Sim };
-                // For a new title the list offers no settlement movements but does offer
-                // reversals, on top of the emission and credit ones.
-                if (myBaixa.Titulo_Novo) { F.Mov_de_Quitacao = clsTipo_Movimento_Financeiro.FT.eTp.Nao; F.Mov_de_Estorno = clsTipo_Movimento_Financeiro.FT.eTp.Sim; }
+                // For a new title the list offers settlement movements but no reversals, on top
+                // of the emission and credit ones.
+                if (myBaixa.Titulo_Novo) { F.Mov_de_Quitacao = clsTipo_Movimento_Financeiro.FT.eTp.Sim; F.Mov_de_Estorno = clsTipo_Movimento_Financeiro.FT.eTp.Nao; }
                 comboBoxEdit_Movimento_Financeiro.CALTARIX_Carregar_Movimento_Financeiro(objConexao, F, false, "<NÃO DEFINIDO>");
                 comboBoxEdit_Tipo_Pagamento.CALTARIX_Carregar_Tipo_Pagamento(objConexao, myBaixa.Natureza == eNatureza_Titulo.Receber ? clsTipo_Pagamento.eCarregar_Uso.Receber : clsTipo_Pagamento.eCarregar_Uso.Pagar);
                 comboBoxEdit_Tipo_Pagamento.CALTARIX_Posicionar_Item(myBaixa.Tipo_Pagamento_ID, 0);
