@@ -418,7 +418,7 @@ namespace BriveVan.Financeiro.Bordero
             this.gridColumn_Valor_Liquido.OptionsColumn.AllowEdit = false;
             this.gridColumn_Valor_Liquido.OptionsColumn.FixedWidth = true;
             this.gridColumn_Valor_Liquido.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, DevExpress.Data.SummaryMode.Selection, "GridCol_Valor_Liquido", "{0:C2}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, DevExpress.Data.SummaryMode.AllRows, "GridCol_Valor_Liquido", "{0:C2}")});
             this.gridColumn_Valor_Liquido.Visible = true;
             this.gridColumn_Valor_Liquido.VisibleIndex = 3;
             this.gridColumn_Valor_Liquido.Width = 120;
@@ -433,7 +433,7 @@ namespace BriveVan.Financeiro.Bordero
             this.gridColumn_Valor_Liberado.Name = "gridColumn_Valor_Liberado";
             this.gridColumn_Valor_Liberado.OptionsColumn.FixedWidth = true;
             this.gridColumn_Valor_Liberado.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, DevExpress.Data.SummaryMode.Selection, "GridCol_Valor_Liberado", "{0:C2}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, DevExpress.Data.SummaryMode.AllRows, "GridCol_Valor_Liberado", "{0:C2}")});
             this.gridColumn_Valor_Liberado.Visible = true;
             this.gridColumn_Valor_Liberado.VisibleIndex = 4;
             this.gridColumn_Valor_Liberado.Width = 120;
