@@ -103,7 +103,7 @@ namespace BriveVan.Financeiro.Bordero
 
             ExtGridView.GridView_Atributos Atributos = new ExtGridView.GridView_Atributos()
             {
-                Editavel = DevExpress.Utils.DefaultBoolean.False,
+                Editavel = DevExpress.Utils.DefaultBoolean.True,
                 Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
                 Quebrar_Briridor_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
