@@ -208,7 +208,7 @@ namespace BriveVan.Financeiro.Bordero
 
             if (!sID_Item_Selecionado.IsNullOrWhiteSpace())
             {
-                for (int i = 0; i < gridView_Bordero_Sintetico.RowCount; i++)
+                for (int i = 0; i < gridView_Bordero_Sintetico.DataRowCount; i++)
                 {
                     if (gridView_Bordero_Sintetico.GetRowCellValue(i, "GridCol_ID").ToString() == sID_Item_Selecionado) { gridView_Bordero_Sintetico.FocusedRowHandle = i; break; }
                 }
