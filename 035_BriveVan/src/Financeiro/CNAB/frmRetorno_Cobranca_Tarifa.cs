@@ -94,13 +94,13 @@ namespace BriveVan.Financeiro.CNAB
                 //== Carrega os tipos de pagamento (com o item "(nenhum)") ==
                 this.comboBoxEdit_Tipo_Pagamento.CALTARIX_Carregar_Tipo_Pagamento(Conexao, clsTipo_Pagamento.eCarregar_Uso.Tudo, true, "(nenhum)");
 
-                //== Carrega os movimentos de baixa que nao geram movimento bancario ==
+                //== Carrega os movimentos de baixa: quitacao que gera movimento bancario, como a liquidacao do retorno ==
                 this.comboBoxEdit_Movimento_Baixa.CALTARIX_Carregar_Movimento_Financeiro(Conexao, new clsTipo_Movimento_Financeiro.FT()
                 {
-                    Mov_de_Quitacao = clsTipo_Movimento_Financeiro.FT.eTp.Nao,
-                    Gera_Movimento_Bancario = clsTipo_Movimento_Financeiro.FT.eTp.Nao,
-                    Mov_de_Estorno = clsTipo_Movimento_Financeiro.FT.eTp.Sim,
-                    Mov_de_Credito = clsTipo_Movimento_Financeiro.FT.eTp.Sim,
+                    Mov_de_Quitacao = clsTipo_Movimento_Financeiro.FT.eTp.Sim,
+                    Gera_Movimento_Bancario = clsTipo_Movimento_Financeiro.FT.eTp.Sim,
+                    Mov_de_Estorno = clsTipo_Movimento_Financeiro.FT.eTp.Nao,
+                    Mov_de_Credito = clsTipo_Movimento_Financeiro.FT.eTp.Nao,
                     Valor_Liquido = clsTipo_Movimento_Financeiro.FT.eSm.Subtrai
                 }, true, "(nenhum)");
 
