@@ -310,6 +310,7 @@ namespace BriveVan.Financeiro.Carteira_Inadimplencia
             List<int> lista = gridView_Sintetico.CALTARIX_Pegar_RowHandles(false);
             if (!(lista.Count > 0))
             {
+                Util.Trabalho.Descansar();
                 Mensagem.Exibir_Aviso("Marque um ou mais títulos primeiro.", this);
                 return;
             }
