@@ -316,7 +316,7 @@ namespace BriveVan.Financeiro.Controle_Credito
             // An empty history is described as null, the same as a position without a limit.
             if (dtHistorico.Rows.Count == 0) return Descrever_Valor_Limite(null);
             // This relies on the history arriving with the limit in force in its first row.
-            return Descrever_Valor_Limite(Convert.ToDecimal(dtHistorico.Rows[0]["GridCol_Valor"]));
+            return Descrever_Valor_Limite(dtHistorico.Rows[0]["GridCol_Valor"] == DBNull.Value ? (decimal?)null : Convert.ToDecimal(dtHistorico.Rows[0]["GridCol_Valor"]));
         }
 
         private void GridView_Historico_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
