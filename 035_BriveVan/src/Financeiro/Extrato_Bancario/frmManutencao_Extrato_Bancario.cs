@@ -149,6 +149,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario {
 				return null;
 
 			} catch(Exception objException) {
+				this.myCredito_Restrito = true;
 				return objException;
 			} finally {
 				// Closes only a connection that actually opened; a failed constructor leaves it
