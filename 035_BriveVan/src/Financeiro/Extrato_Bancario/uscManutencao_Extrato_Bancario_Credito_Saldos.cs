@@ -99,7 +99,7 @@ namespace BriveVan.Financeiro.Extrato_Bancario
         {
             ExtGridView.GridView_Atributos objAtributos = new ExtGridView.GridView_Atributos()
             {
-                Editavel = DevExpress.Utils.DefaultBoolean.True,
+                Editavel = DevExpress.Utils.DefaultBoolean.False,
                 Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
                 Quebrar_Briridor_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
