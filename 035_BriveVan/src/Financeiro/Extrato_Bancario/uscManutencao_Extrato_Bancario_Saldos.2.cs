@@ -250,7 +250,8 @@ namespace BriveVan.Financeiro.Extrato_Bancario
         {
             // Abrir o Extrato da conta selecionada
             if (gridView_Saldos.FocusedRowHandle < 0) return;
-            int iTipoID = Convert.ToInt32(gridView_Saldos.GetFocusedRowCellValue("GridCol_Tipo_ID"));
+            object objTipoID = gridView_Saldos.GetFocusedRowCellValue("GridCol_Tipo_ID");
+            int iTipoID = (objTipoID == null || objTipoID == DBNull.Value) ? 0 : Convert.ToInt32(objTipoID);
             object objContaID = gridView_Saldos.GetFocusedRowCellValue("GridCol_Conta_ID");
             // A row without an account ID is passed on as int.MinValue, so handlers can tell it
             // apart from a real ID.

@@ -339,7 +339,8 @@ namespace BriveVan.Financeiro.Extrato_Bancario
             }
 
             // Capturar o 'tipo' de grupo
-            var nTipo = Convert.ToInt32(gridView_Saldos.GetFocusedRowCellValue("GridCol_Tipo_ID"));
+            var vTipoId = gridView_Saldos.GetFocusedRowCellValue("GridCol_Tipo_ID");
+            var nTipo = (vTipoId == null || vTipoId == DBNull.Value) ? 0 : Convert.ToInt32(vTipoId);
 
             // Capturar o 'conta_id' de grupo: pode ser nulo
             var vContaId = gridView_Saldos.GetFocusedRowCellValue("GridCol_Conta_ID");
