@@ -140,41 +140,47 @@ namespace BriveVan.Financeiro
         {
             Util.Trabalho.Iniciar(true);
 
-            var myCon = new ConexaoSqlClient(Util.Logon.String_Conexao);
-            var SP = new Stored_Procedure("sp_EVRANO_frmManutencao_Borderos_Atualizar_Grid");
-
-            // SelectedIndex is sent as the period type, so the item order in radioGroup_Periodo
-            // must match ePeriodo (0 = issue, 1 = validation). Reordering the radio items changes
-            // which date the procedure filters on.
-            SP.Adicionar_Parametro("@Tipo_Periodo", System.Data.SqlDbType.TinyInt, radioGroup_Periodo.SelectedIndex);
-            // Same rule for status: item order in radioGroup_Status must match eStatus (0 = all, 1
-            // = validated, 2 = not validated).
-            SP.Adicionar_Parametro("@Situacao", System.Data.SqlDbType.TinyInt, radioGroup_Status.SelectedIndex);
-
-            if (evranoPeriodo_Periodo.CALTARIX_Data_Preenchida)
+            ConexaoSqlClient myCon = null;
+            try
             {
-                SP.Adicionar_Parametro("@Data_Inicial", System.Data.SqlDbType.DateTime, evranoPeriodo_Periodo.CALTARIX_Data_Inicial);
-                SP.Adicionar_Parametro("@Data_Final", System.Data.SqlDbType.DateTime, evranoPeriodo_Periodo.CALTARIX_Data_Final);
+                myCon = new ConexaoSqlClient(Util.Logon.String_Conexao);
+                var SP = new Stored_Procedure("sp_EVRANO_frmManutencao_Borderos_Atualizar_Grid");
+
+                // SelectedIndex is sent as the period type, so the item order in radioGroup_Periodo
+                // must match ePeriodo (0 = issue, 1 = validation). Reordering the radio items changes
+                // which date the procedure filters on.
+                SP.Adicionar_Parametro("@Tipo_Periodo", System.Data.SqlDbType.TinyInt, radioGroup_Periodo.SelectedIndex);
+                // Same rule for status: item order in radioGroup_Status must match eStatus (0 = all, 1
+                // = validated, 2 = not validated).
+                SP.Adicionar_Parametro("@Situacao", System.Data.SqlDbType.TinyInt, radioGroup_Status.SelectedIndex);
+
+                if (evranoPeriodo_Periodo.CALTARIX_Data_Preenchida)
+                {
+                    SP.Adicionar_Parametro("@Data_Inicial", System.Data.SqlDbType.DateTime, evranoPeriodo_Periodo.CALTARIX_Data_Inicial);
+                    SP.Adicionar_Parametro("@Data_Final", System.Data.SqlDbType.DateTime, evranoPeriodo_Periodo.CALTARIX_Data_Final);
+                }
+                else
+                {
+                    SP.Adicionar_Parametro("@Data_Inicial", SqlDbType.DateTime, DBNull.Value);
+                    SP.Adicionar_Parametro("@Data_Final", SqlDbType.DateTime, DBNull.Value);
+                }
+
+                myCon.Carregar_Stored_Procedure(SP, ConexaoSqlClient.eTipo_Retorno_SP.T_DataSet);
+
+                // Only the first result table is bound. Replacing the source drops the current focus,
+                // so the selected batch is lost after a refresh.
+                gridControl_Bordero.DataSource = SP.Retorno_DataSet.Tables[0];
+
+                SP = null;
             }
-            else
+            finally
             {
-                SP.Adicionar_Parametro("@Data_Inicial", SqlDbType.DateTime, DBNull.Value);
-                SP.Adicionar_Parametro("@Data_Final", SqlDbType.DateTime, DBNull.Value);
+                // The connection is closed and the busy state cleared whether or not the load succeeds.
+                if (myCon != null)
+                    myCon.Fechar();
+
+                Util.Trabalho.Descansar();
             }
-
-            myCon.Carregar_Stored_Procedure(SP, ConexaoSqlClient.eTipo_Retorno_SP.T_DataSet);
-
-            // Only the first result table is bound. Replacing the source drops the current focus,
-            // so the selected batch is lost after a refresh.
-            gridControl_Bordero.DataSource = SP.Retorno_DataSet.Tables[0];
-
-            // The connection is closed only after a successful load. An exception before this line
-            // leaves it open and skips Descansar, so the busy state stays on.
-            myCon.Fechar();
-
-            SP = null;
-
-            Util.Trabalho.Descansar();
         }
 
         private void Limpar_Filtros()
