@@ -241,14 +241,25 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
         }
 
         /// <summary>
-        /// The cached views are not in components; they are disposed only while they sit in the
-        /// container's Controls at close time.
+        /// The cached views are not in components; they are disposed here whether or not they
+        /// sit in the container's Controls at close time.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                myVisualizacao_Trimestral?.Dispose();
+                myVisualizacao_Mensal?.Dispose();
+                myVisualizacao_Semanal?.Dispose();
+                myVisualizacao_Diario?.Dispose();
+                myVisualizacao_Previsto_Analitico?.Dispose();
+                myVisualizacao_Realizado_Analitico?.Dispose();
+                myVisualizacao_Graficos?.Dispose();
+                myVisualizacao_Centro_Custo?.Dispose();
             }
             base.Dispose(disposing);
         }
