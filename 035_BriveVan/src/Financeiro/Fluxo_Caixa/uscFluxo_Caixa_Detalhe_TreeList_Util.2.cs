@@ -124,6 +124,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             bool bRealizado;
             bool bVencido;
 
+            myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Ingressos_ContaFluxo, eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo };
             foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
             {
                 sTAG_Chave = dtrBriridor["flxdt_cafl_fkey"].ToString();
@@ -141,6 +142,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objSql.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, this.myFluxo_Caixa.ID);
             objConexao.Carregar_Stored_Procedure(objSql);
 
+            myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente };
             foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
             {
                 sTAG_Chave = dtrBriridor["selo_cust_fkey"].ToString();
@@ -158,6 +160,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objSql.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, this.myFluxo_Caixa.ID);
             objConexao.Carregar_Stored_Procedure(objSql);
 
+            myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor };
             foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
             {
                 sTAG_Chave = dtrBriridor["buyo_dist_fkey"].ToString();
@@ -175,6 +178,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objSql.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, this.myFluxo_Caixa.ID);
             objConexao.Carregar_Stored_Procedure(objSql);
 
+            myTipos_Movimento_Alvo = new[] { eTipoRow.Duplicatas_Descontadas };
             foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
             {
                 sTAG_Chave = dtrBriridor["cust_pkey"].ToString();
@@ -296,11 +300,12 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                 eTipoRow Tipo = (eTipoRow)Convert.ToInt32(node["Tipo"]);
                 string sTAG_Chave = node["TAG_Chave"].ToString();
 
-                if (Tipo == eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo
+                if ((Tipo == eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo
                     || Tipo == eTipoRow.MovimentoTitulos_Ingressos_ContaFluxo
                     || Tipo == eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor
                     || Tipo == eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente
                     || Tipo == eTipoRow.Duplicatas_Descontadas)
+                    && myTipos_Movimento_Alvo.Contains(Tipo))
                 {
                     if (sTAG_Chave == sRowChaveAlvo)
                     {
@@ -432,6 +437,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             bool bRealizado;
             bool bVencido;
 
+            myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Ingressos_ContaFluxo, eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo };
             foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
             {
                 sTAG_Chave = dtrBriridor["flxdt_cafl_fkey"].ToString();
@@ -448,6 +454,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objSql.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, this.myFluxo_Caixa.ID);
             objConexao.Carregar_Stored_Procedure(objSql);
 
+            myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente };
             foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
             {
                 sTAG_Chave = dtrBriridor["selo_cust_fkey"].ToString();
@@ -464,6 +471,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objSql.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, this.myFluxo_Caixa.ID);
             objConexao.Carregar_Stored_Procedure(objSql);
 
+            myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor };
             foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
             {
                 sTAG_Chave = dtrBriridor["buyo_dist_fkey"].ToString();
@@ -480,6 +488,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objSql.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, this.myFluxo_Caixa.ID);
             objConexao.Carregar_Stored_Procedure(objSql);
 
+            myTipos_Movimento_Alvo = new[] { eTipoRow.Duplicatas_Descontadas };
             foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
             {
                 sTAG_Chave = dtrBriridor["cust_pkey"].ToString();
@@ -597,11 +606,12 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                 eTipoRow Tipo = (eTipoRow)Convert.ToInt32(node["Tipo"]);
                 string sTAG_Chave = node["TAG_Chave"].ToString();
 
-                if (Tipo == eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo
+                if ((Tipo == eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo
                     || Tipo == eTipoRow.MovimentoTitulos_Ingressos_ContaFluxo
                     || Tipo == eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor
                     || Tipo == eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente
                     || Tipo == eTipoRow.Duplicatas_Descontadas)
+                    && myTipos_Movimento_Alvo.Contains(Tipo))
                 {
                     if (sTAG_Chave == sRowChaveAlvo)
                     {
@@ -764,6 +774,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objSql.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, this.myFluxo_Caixa.ID);
             objConexao.Carregar_Stored_Procedure(objSql);
 
+            myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Ingressos_ContaFluxo, eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo };
             foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
             {
                 this.Plotar_Dados_Por_Intervalo_Movimento_Titulos(dtrBriridor["flxdt_cafl_fkey"].ToString(), this.Pegar_Data_Briridor_Diaria(dtrBriridor), Convert.ToBoolean(dtrBriridor["flxdt_realizado"]), Convert.ToBoolean(dtrBriridor["Vencido"]), Convert.ToDecimal(dtrBriridor["Valor"]));
@@ -773,6 +784,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objSql.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, this.myFluxo_Caixa.ID);
             objConexao.Carregar_Stored_Procedure(objSql);
 
+            myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente };
             foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
             {
                 this.Plotar_Dados_Por_Intervalo_Movimento_Titulos(dtrBriridor["selo_cust_fkey"].ToString(), this.Pegar_Data_Briridor_Diaria(dtrBriridor), false, Convert.ToBoolean(dtrBriridor["Vencido"]), Convert.ToDecimal(dtrBriridor["Valor"]));
@@ -782,6 +794,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objSql.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, this.myFluxo_Caixa.ID);
             objConexao.Carregar_Stored_Procedure(objSql);
 
+            myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor };
             foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
             {
                 this.Plotar_Dados_Por_Intervalo_Movimento_Titulos(dtrBriridor["buyo_dist_fkey"].ToString(), this.Pegar_Data_Briridor_Diaria(dtrBriridor), false, Convert.ToBoolean(dtrBriridor["Vencido"]), Convert.ToDecimal(dtrBriridor["Valor"]));
@@ -791,6 +804,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             objSql.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, this.myFluxo_Caixa.ID);
             objConexao.Carregar_Stored_Procedure(objSql);
 
+            myTipos_Movimento_Alvo = new[] { eTipoRow.Duplicatas_Descontadas };
             foreach (DataRow dtrBriridor in objSql.Retorno_DataSet.Tables[0].Rows)
             {
                 this.Plotar_Dados_Por_Intervalo_Movimento_Titulos(dtrBriridor["cust_pkey"].ToString(), this.Pegar_Data_Briridor_Diaria(dtrBriridor), false, Convert.ToBoolean(dtrBriridor["Vencido"]), Convert.ToDecimal(dtrBriridor["Valor"]));
@@ -906,11 +920,12 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
                 eTipoRow Tipo = (eTipoRow)Convert.ToInt32(node["Tipo"]);
                 string sTAG_Chave = node["TAG_Chave"].ToString();
 
-                if (Tipo == eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo
+                if ((Tipo == eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo
                     || Tipo == eTipoRow.MovimentoTitulos_Ingressos_ContaFluxo
                     || Tipo == eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor
                     || Tipo == eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente
                     || Tipo == eTipoRow.Duplicatas_Descontadas)
+                    && myTipos_Movimento_Alvo.Contains(Tipo))
                 {
                     if (sTAG_Chave == sRowChaveAlvo)
                     {
@@ -1021,6 +1036,10 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
         }
 
         private List<TreeListNode> myNodes = new List<TreeListNode>();
+        /// <summary>
+        /// Row types that the movement loader being read may write into.
+        /// </summary>
+        private eTipoRow[] myTipos_Movimento_Alvo = new eTipoRow[0];
 
         public uscFluxo_Caixa_Detalhe_TreeList_Util(TreeList treeList, BriveVan.Objetos.clsFluxo_Caixa objFluxo_Caixa)
         {

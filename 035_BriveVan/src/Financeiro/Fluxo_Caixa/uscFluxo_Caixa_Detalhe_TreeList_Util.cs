@@ -86,6 +86,10 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
       /// </summary>
       private Dictionary<string, TreeListNode> myNodes_Diferencas = new Dictionary<string, TreeListNode>();
       private List<TreeListNode> myNodes = new List<TreeListNode>();
+      /// <summary>
+      /// Row types that the movement loader being read may write into.
+      /// </summary>
+      private eTipoRow[] myTipos_Movimento_Alvo = new eTipoRow[0];
 
       #endregion
 
@@ -1473,6 +1477,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          spDados.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, myFluxo_Caixa.ID);
          objConexao.Carregar_Stored_Procedure(spDados);
 
+         myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Ingressos_ContaFluxo, eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo };
          foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
          {
             Plotar_Dados_Diario_Movimento_Titulos(dr["flxdt_cafl_fkey"].ToString(),
@@ -1488,6 +1493,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          spDados.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, myFluxo_Caixa.ID);
          objConexao.Carregar_Stored_Procedure(spDados);
 
+         myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente };
          foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
          {
             Plotar_Dados_Diario_Movimento_Titulos(dr["selo_cust_fkey"].ToString(),
@@ -1503,6 +1509,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          spDados.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, myFluxo_Caixa.ID);
          objConexao.Carregar_Stored_Procedure(spDados);
 
+         myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor };
          foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
          {
             Plotar_Dados_Diario_Movimento_Titulos(dr["buyo_dist_fkey"].ToString(),
@@ -1518,6 +1525,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          spDados.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, myFluxo_Caixa.ID);
          objConexao.Carregar_Stored_Procedure(spDados);
 
+         myTipos_Movimento_Alvo = new[] { eTipoRow.Duplicatas_Descontadas };
          foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
          {
             Plotar_Dados_Diario_Movimento_Titulos(dr["cust_pkey"].ToString(),
@@ -1664,11 +1672,12 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             eTipoRow tipoRow = (eTipoRow)Convert.ToInt32(objNode["Tipo"]);
             string sChave = objNode["TAG_Chave"].ToString();
 
-            if (tipoRow == eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo
+            if ((tipoRow == eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo
                 || tipoRow == eTipoRow.MovimentoTitulos_Ingressos_ContaFluxo
                 || tipoRow == eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor
                 || tipoRow == eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente
                 || tipoRow == eTipoRow.Duplicatas_Descontadas)
+                && myTipos_Movimento_Alvo.Contains(tipoRow))
             {
                if (sChave == sRowChaveAlvo)
                {
@@ -1819,6 +1828,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          spDados.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, myFluxo_Caixa.ID);
          objConexao.Carregar_Stored_Procedure(spDados);
 
+         myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Ingressos_ContaFluxo, eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo };
          foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
          {
             Plotar_Dados_Mensal_Movimento_Titulos(dr["flxdt_cafl_fkey"].ToString(),
@@ -1833,6 +1843,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          spDados.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, myFluxo_Caixa.ID);
          objConexao.Carregar_Stored_Procedure(spDados);
 
+         myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente };
          foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
          {
             Plotar_Dados_Mensal_Movimento_Titulos(dr["selo_cust_fkey"].ToString(),
@@ -1847,6 +1858,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          spDados.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, myFluxo_Caixa.ID);
          objConexao.Carregar_Stored_Procedure(spDados);
 
+         myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor };
          foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
          {
             Plotar_Dados_Mensal_Movimento_Titulos(dr["buyo_dist_fkey"].ToString(),
@@ -1861,6 +1873,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          spDados.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, myFluxo_Caixa.ID);
          objConexao.Carregar_Stored_Procedure(spDados);
 
+         myTipos_Movimento_Alvo = new[] { eTipoRow.Duplicatas_Descontadas };
          foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
          {
             Plotar_Dados_Mensal_Movimento_Titulos(dr["cust_pkey"].ToString(),
@@ -1986,11 +1999,12 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             eTipoRow tipoRow = (eTipoRow)Convert.ToInt32(objNode["Tipo"]);
             string sChave = objNode["TAG_Chave"].ToString();
 
-            if (tipoRow == eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo
+            if ((tipoRow == eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo
                 || tipoRow == eTipoRow.MovimentoTitulos_Ingressos_ContaFluxo
                 || tipoRow == eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor
                 || tipoRow == eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente
                 || tipoRow == eTipoRow.Duplicatas_Descontadas)
+                && myTipos_Movimento_Alvo.Contains(tipoRow))
             {
                if (sChave == sRowChaveAlvo)
                {
@@ -2199,6 +2213,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          spDados.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, myFluxo_Caixa.ID);
          objConexao.Carregar_Stored_Procedure(spDados);
 
+         myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Ingressos_ContaFluxo, eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo };
          foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
          {
             Plotar_Dados_Por_Intervalo_Movimento_Titulos(dr["flxdt_cafl_fkey"].ToString(),
@@ -2212,6 +2227,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          spDados.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, myFluxo_Caixa.ID);
          objConexao.Carregar_Stored_Procedure(spDados);
 
+         myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente };
          foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
          {
             Plotar_Dados_Por_Intervalo_Movimento_Titulos(dr["selo_cust_fkey"].ToString(),
@@ -2225,6 +2241,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          spDados.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, myFluxo_Caixa.ID);
          objConexao.Carregar_Stored_Procedure(spDados);
 
+         myTipos_Movimento_Alvo = new[] { eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor };
          foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
          {
             Plotar_Dados_Por_Intervalo_Movimento_Titulos(dr["buyo_dist_fkey"].ToString(),
@@ -2238,6 +2255,7 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
          spDados.Adicionar_Parametro("@flxcx_id", SqlDbType.Int, myFluxo_Caixa.ID);
          objConexao.Carregar_Stored_Procedure(spDados);
 
+         myTipos_Movimento_Alvo = new[] { eTipoRow.Duplicatas_Descontadas };
          foreach (DataRow dr in spDados.Retorno_DataSet.Tables[0].Rows)
          {
             Plotar_Dados_Por_Intervalo_Movimento_Titulos(dr["cust_pkey"].ToString(),
@@ -2379,11 +2397,12 @@ namespace BriveVan.Financeiro.Fluxo_Caixa
             eTipoRow tipoRow = (eTipoRow)Convert.ToInt32(objNode["Tipo"]);
             string sChave = objNode["TAG_Chave"].ToString();
 
-            if (tipoRow == eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo
+            if ((tipoRow == eTipoRow.MovimentoTitulos_Desembolsos_ContaFluxo
                 || tipoRow == eTipoRow.MovimentoTitulos_Ingressos_ContaFluxo
                 || tipoRow == eTipoRow.MovimentoTitulos_Desembolsos_PC_Previsto_Fornecedor
                 || tipoRow == eTipoRow.MovimentoTitulos_Ingressos_PV_Previsto_Cliente
                 || tipoRow == eTipoRow.Duplicatas_Descontadas)
+                && myTipos_Movimento_Alvo.Contains(tipoRow))
             {
                if (sChave == sRowChaveAlvo)
                {
