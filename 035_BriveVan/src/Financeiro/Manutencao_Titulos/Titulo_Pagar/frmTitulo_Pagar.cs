@@ -340,6 +340,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
             layoutControlItem_ID.Visibility = LayoutVisibility.Never;
             layoutControlGroup_Log.Visibility = LayoutVisibility.Never;
             layoutControlGroup_Movimento.Visibility = LayoutVisibility.Never;
+            layoutControlGroup_Pagamento.Visibility = LayoutVisibility.Never;
 
             // Renegociação do título origem não é herdada pelo duplicado.
             layoutControlGroup_Renegociacao.Visibility = LayoutVisibility.Never;
@@ -554,25 +555,30 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Pagar
                     return false;
             }
 
-            // This runs before the bank confirmation. A pending payment is written even if the
-            // user then refuses the code or the main save fails.
-            if (!myUscTitulo_Pagar_Pagamento.Gravar_Pendente())
-                return false;
-
             if (!Confirmar_Alteracao_No_Banco())
                 return false;
 
             Trabalho.Iniciar();
             // Busy state is started here and must be ended on every path, including when _Salvar
             // throws through the error dialog.
-            var Erro = _Salvar(bRecarregar);
+            var Erro = _Salvar(false);
             if (Erro != null)
             {
                 Trabalho.Descansar();
                 Erros.Processar_Erro(Erro);
             }
             Trabalho.Descansar();
-            return Erro == null;
+            if (Erro != null)
+                return false;
+
+            // The pending payment is written only after the title itself was saved, and only for
+            // a loaded title whose Payment tab is shown.
+            bool bPendente = true;
+            if (layoutControlGroup_Pagamento.Visibility == LayoutVisibility.Always)
+                bPendente = myUscTitulo_Pagar_Pagamento.Gravar_Pendente();
+            if (bRecarregar)
+                Carregar(myTitulo.Cabecalho.Titulo);
+            return bPendente;
         }
 
         /// <summary>
