@@ -86,7 +86,8 @@ namespace BriveVan.Financeiro.Manutencao_Titulos.Titulo_Receber
                 // the print button stays, so a slip can still be generated from here; the
                 // "Sem_Boleto" label takes the place of the rest.
                 foreach (Control objControl in tableLayoutPanel_Boleto.Controls)
-                    objControl.Visible = bTem_Boleto || ReferenceEquals(objControl, simpleButton_Imprimir);
+                    if (!ReferenceEquals(objControl, simpleButton_Imprimir))
+                        objControl.Visible = bTem_Boleto;
 
                 textEdit_Conta.Text = bTem_Boleto ? _Conta(objConexao, objTitulo.Tore_Boleto_Bacc_Fkey) : string.Empty;
                 textEdit_Carteira.Text = objTitulo.Carteira_Boleto;
