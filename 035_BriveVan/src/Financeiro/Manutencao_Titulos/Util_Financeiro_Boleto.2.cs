@@ -63,7 +63,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             {
                 //Antes de tudo, vejo se o numero do referencia do boleto já foi gerado, caso sim, nem precisa fazer nada.
                 objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
-                string sRET_Bacc_Pkey = string.Empty;
+                string sRET_Bacc_Pkey = sForcar_Bacc_Pkey ?? string.Empty;
 
                 StringBuilder sbCommand = new StringBuilder();
                 sbCommand.AppendLine("SELECT");
