@@ -359,9 +359,10 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
                 {
                     // The search runs in view order over visible rows, so a row hidden by the
                     // current filter is not refocused.
-                    if (gridView_Sintetico.GetRowCellValue(i, "GridCol_Pkey").ToString() == sID_Item_Selecionado)
+                    int iHandle = gridView_Sintetico.GetVisibleRowHandle(i);
+                    if (Convert.ToString(gridView_Sintetico.GetRowCellValue(iHandle, "GridCol_Pkey")) == sID_Item_Selecionado)
                     {
-                        gridView_Sintetico.FocusedRowHandle = i;
+                        gridView_Sintetico.FocusedRowHandle = iHandle;
                         break;
                     }
                 }

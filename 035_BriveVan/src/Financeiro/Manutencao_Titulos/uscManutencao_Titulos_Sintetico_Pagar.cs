@@ -395,7 +395,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             if (!sID_Item_Selecionado.IsNullOrWhiteSpace())
             {
                 // This is a linear scan that stops at the first matching Pkey.
-                for (Int32 i = 0; i < gridView_Sintetico.RowCount; i++)
+                for (Int32 i = 0; i < gridView_Sintetico.DataRowCount; i++)
                 {
                     if (gridView_Sintetico.GetRowCellValue(i, "GridCol_Pkey").ToString() == sID_Item_Selecionado)
                     {
