@@ -901,6 +901,7 @@ namespace BriveVan.Financeiro.Manutencao_Titulos
             }
             else
             {
+                Util.Trabalho.Descansar();
                 if (varPkey.Count == 1)
                 {
                     // This is a Crystal record selection for exactly one key. For example, ID 42
