@@ -95,6 +95,8 @@ namespace BriveVan.Financeiro
             Util.Trabalho.Atualizar_Aviso("Gerando hierarquia de contas...", true);
 
             myTreeList_Control.BeginUpdate();
+            try
+            {
             myTreeList_Control.Nodes.Clear();
             myTreeList_Control.SelectImageList = CALTARIX.Winforms.Util.Criar_ImageCollection_16();
 
@@ -119,7 +121,7 @@ namespace BriveVan.Financeiro
             objNode_Despesa.StateImageIndex = 42;
 
             objSP = new CALTARIX.Stored_Procedure("sp_EVRANO_clsApuracao_Financeira_Plano_Centro_Processar_Pegar_Plano");
-            objSP.Adicionar_Parametro("@Tipo", SqlDbType.Char, "E", false);
+            objSP.Adicionar_Parametro("@Tipo", SqlDbType.Char, eTipo_Apuracao == eTipo_Apuracao.Baixa ? "Q" : (eTipo_Apuracao == eTipo_Apuracao.Vencimento ? "V" : "E"), false);
             objSP.Adicionar_Parametro("@Inicio", SqlDbType.DateTime, dInicio, false);
             objSP.Adicionar_Parametro("@Fim", SqlDbType.DateTime, dFinal, false);
 
@@ -171,7 +173,11 @@ namespace BriveVan.Financeiro
 
             }
 
-            myTreeList_Control.EndUpdate();
+            }
+            finally
+            {
+                myTreeList_Control.EndUpdate();
+            }
             myTreeList_Control.CollapseAll();
 
         }
