@@ -95,6 +95,7 @@ namespace BriveVan.Financeiro
         public void Processar(DateTime dInicio, DateTime dFinal, eTipo_Apuracao eTipo_Apuracao)
         {
             CALTARIX.ConexaoSqlClient objConexao = null;
+            bool bEm_Atualizacao = false;
 
             // The connection is closed in finally, and only when it was created and is open.
             try
@@ -110,6 +111,7 @@ namespace BriveVan.Financeiro
                 BriveVan.Util.Trabalho.Atualizar_Aviso("Gerando hierarquia de contas...", true);
 
                 myTreeList_Control.BeginUpdate(); //desabilita o controle até que seja feito o EndUpdate            
+                bEm_Atualizacao = true;
                 myTreeList_Control.Nodes.Clear(); //limpa os nodes pai
                 myTreeList_Control.SelectImageList = CALTARIX.Winforms.Util.Criar_ImageCollection_16();
 
@@ -134,7 +136,7 @@ namespace BriveVan.Financeiro
                 objNodePai_Despesa.StateImageIndex = 42;
 
                 objSP_Centro_Custo_Receita = new CALTARIX.Stored_Procedure("sp_EVRANO_clsApuracao_Financeira_Plano_Centro_Processar_Pegar_Plano");
-                objSP_Centro_Custo_Receita.Adicionar_Parametro("@Tipo", System.Data.SqlDbType.Char, "E");
+                objSP_Centro_Custo_Receita.Adicionar_Parametro("@Tipo", System.Data.SqlDbType.Char, eTipo_Apuracao == eTipo_Apuracao.Baixa ? "Q" : (eTipo_Apuracao == eTipo_Apuracao.Vencimento ? "V" : "E"));
                 objSP_Centro_Custo_Receita.Adicionar_Parametro("@Inicio", System.Data.SqlDbType.DateTime, dInicio);
                 objSP_Centro_Custo_Receita.Adicionar_Parametro("@Fim", System.Data.SqlDbType.DateTime, dFinal);
                 objConexao.Carregar_Stored_Procedure(objSP_Centro_Custo_Receita);
@@ -196,10 +198,16 @@ namespace BriveVan.Financeiro
                 }
 
                 myTreeList_Control.EndUpdate(); //fecha o desabilita
+                bEm_Atualizacao = false;
                 myTreeList_Control.CollapseAll();
             }
             finally
             {
+                if (bEm_Atualizacao)
+                {
+                    myTreeList_Control.EndUpdate();
+                }
+
                 if (objConexao != null && objConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                 {
                     objConexao.Fechar();
