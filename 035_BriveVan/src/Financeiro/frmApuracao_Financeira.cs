@@ -50,6 +50,8 @@ namespace BriveVan.Financeiro
                 // The cell indexes depend on the tree's column order. Here column 5 holds the key
                 // passed as Acco_Pkey and column 3 holds the value. Reordering the columns changes
                 // what the detail window receives.
+                if (treeList_Centro_Plano.FocusedNode == null || treeList_Centro_Plano.FocusedNode[5] == null)
+                    return;
                 myConsulta.Acco_Pkey = treeList_Centro_Plano.FocusedNode[5].ToString();
                 // Convert.ToDecimal turns a null cell into 0, but throws on text that cannot be
                 // parsed as a number.
@@ -65,6 +67,8 @@ namespace BriveVan.Financeiro
             {
                 // In this tree, column 4 gives Cfgr_Pkey, column 3 gives Cafl_Pkey and column 1
                 // gives the value, so the order here also depends on the column layout.
+                if (treeList_Plano_Centro.FocusedNode == null || treeList_Plano_Centro.FocusedNode[4] == null)
+                    return;
                 myConsulta.Cfgr_Pkey = treeList_Plano_Centro.FocusedNode[4].ToString();
                 myConsulta.Cafl_Pkey = treeList_Plano_Centro.FocusedNode[3].ToString();
                 myConsulta.Valor = Convert.ToDecimal(treeList_Plano_Centro.FocusedNode[1]);
@@ -87,7 +91,7 @@ namespace BriveVan.Financeiro
                         barButtonItem_Detalhar.Enabled = false;
                     else
                     {
-                        if (treeList_Plano_Centro.FocusedNode[3].ToString() != string.Empty || treeList_Centro_Plano.FocusedNode[4].ToString() != string.Empty)
+                        if (treeList_Plano_Centro.FocusedNode[3].ToString() != string.Empty || treeList_Plano_Centro.FocusedNode[4].ToString() != string.Empty)
                         {
                             barButtonItem_Detalhar.Enabled = treeList_Plano_Centro.FocusedNode[4].ToString() != string.Empty;
                         }
