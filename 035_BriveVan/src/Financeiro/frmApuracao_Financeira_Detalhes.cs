@@ -121,10 +121,9 @@ namespace BriveVan.Financeiro
             foreach (DataRow dtrow in objStored_Procedure.Retorno_DataSet.Tables[0].Rows)
             {
                 // A change in cafl_cfgr_fkey from the previous row opens a new group node. The
-                // first row always opens one, because strClassificacao starts empty; a row whose
-                // key is itself empty would instead hang under objNode_Pai_Grupo while it is still
-                // null, which is the root level.
-                if (strClassificacao != dtrow["cafl_cfgr_fkey"].ToString())
+                // first row always opens one, because objNode_Pai_Grupo starts null, even when
+                // its key is itself empty.
+                if (objNode_Pai_Grupo == null || strClassificacao != dtrow["cafl_cfgr_fkey"].ToString())
                 {
                     objNode_Pai_Grupo = treeList_Dados.AppendNode(new object[] { dtrow["cfgr_desc"].ToString() }, objNode_Pai);
 
