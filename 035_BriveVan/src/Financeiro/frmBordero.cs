@@ -93,11 +93,10 @@ namespace BriveVan.Financeiro {
                 if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma Alteração?") == System.Windows.Forms.DialogResult.Yes) {
                     Aprovar_Desaprovar_Titulos(usuAprovador);
                     Atualizar_Grid();
+                    this.Close();
                 }
 
             }
-            Salvar(usuAprovador);
-            this.Close();
         }
 
         private void repositoryItemCheckEdit_Sel_EditValueChanged( object sender, EventArgs e ) {
