@@ -77,6 +77,8 @@ namespace BriveVan.Financeiro
             // both this button and the inflow button.
             barButtonItem_Remover_Pagamentos.ItemClick += (s, e) =>
             {
+                if (myExtrato == null)
+                    return;
                 Limpar_Painel();
                 myExtrato.Lancamentos.RemoveAll(x => x.Valor < 0);
                 Carregar_Proximmo_Lancamento();
@@ -84,6 +86,8 @@ namespace BriveVan.Financeiro
 
             barButtonItem_Remover_Recebimentos.ItemClick += (s, e) =>
             {
+                if (myExtrato == null)
+                    return;
                 Limpar_Painel();
                 myExtrato.Lancamentos.RemoveAll(x => x.Valor > 0);
                 Carregar_Proximmo_Lancamento();
@@ -91,6 +95,8 @@ namespace BriveVan.Financeiro
 
             barButtonItem_Remover_Ja_Importados.ItemClick += (s, e) =>
             {
+                if (myExtrato == null)
+                    return;
                 Limpar_Painel();
                 // After bulk removal the count can drop sharply, and the status position jumps to
                 // match.
