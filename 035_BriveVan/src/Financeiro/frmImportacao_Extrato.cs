@@ -85,6 +85,7 @@ namespace BriveVan.Financeiro
                 // Clears any open action panel first, since it was bound to the entry that may be
                 // removed.
                 this.Limpar_Painel();
+                if (this.myExtrato == null) { return; }
                 this.myExtrato.Lancamentos.RemoveAll(x => x.Valor < 0);
                 // Refresh only: the next entry is whatever is now at index 0.
                 this.Carregar_Proximmo_Lancamento();
@@ -93,6 +94,7 @@ namespace BriveVan.Financeiro
             barButtonItem_Remover_Recebimentos.ItemClick += delegate
             {
                 this.Limpar_Painel();
+                if (this.myExtrato == null) { return; }
                 this.myExtrato.Lancamentos.RemoveAll(x => x.Valor > 0);
                 this.Carregar_Proximmo_Lancamento();
             };
@@ -100,6 +102,7 @@ namespace BriveVan.Financeiro
             barButtonItem_Remover_Ja_Importados.ItemClick += delegate
             {
                 this.Limpar_Painel();
+                if (this.myExtrato == null) { return; }
                 this.myExtrato.Lancamentos.RemoveAll(x => x.Importado);
                 this.Carregar_Proximmo_Lancamento();
             };
@@ -108,6 +111,7 @@ namespace BriveVan.Financeiro
             barButtonItem_Remover_Pagos_API.ItemClick += delegate
             {
                 this.Limpar_Painel();
+                if (this.myExtrato == null) { return; }
                 this.myExtrato.Lancamentos.RemoveAll(x => x.Pago_API);
                 this.Carregar_Proximmo_Lancamento();
             };
