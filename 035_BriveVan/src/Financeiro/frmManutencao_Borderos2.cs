@@ -37,12 +37,15 @@ namespace BriveVan.Financeiro
 
             myFiltros.CALTARIX_Atualizar_Grid += (s, e) =>
             {
-                // Filter changes only refresh when one of the two batch views is active. Both
-                // cases call the summary refresh with no item to reselect.
-                if (caltarixMenu_Navegacao.CALTARIX_UserControl_Selecionado is uscManutencao_Borderos_Sintetico ||
-                    caltarixMenu_Navegacao.CALTARIX_UserControl_Selecionado is uscManutencao_Borderos_Analitico)
+                // Filter changes only refresh when one of the two batch views is active. Each
+                // case refreshes its own view with no item to reselect.
+                if (caltarixMenu_Navegacao.CALTARIX_UserControl_Selecionado is uscManutencao_Borderos_Sintetico)
                 {
                     Atualizar_Dados_Sintetico(String.Empty);
+                }
+                else if (caltarixMenu_Navegacao.CALTARIX_UserControl_Selecionado is uscManutencao_Borderos_Analitico)
+                {
+                    Atualizar_Dados_Analitico(String.Empty);
                 }
             };
 
