@@ -156,6 +156,10 @@ namespace BriveVan.Financeiro
                 Util.Erros.Processar_Erro(ex);
                 return false;
             }
+            finally
+            {
+                tConexao.Fechar_e_Rollback();
+            }
         }
     }
 }
