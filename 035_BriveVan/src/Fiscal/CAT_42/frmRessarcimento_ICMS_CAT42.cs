@@ -262,11 +262,11 @@ namespace BriveVan.Fiscal.CAT_42
  
 					objRelatorio.CALTARIX_Adicionar_Formula("f_Periodo", ("'Período: " + Data_Inicial.ToString("dd/MM/yyyy") + " a " + Data_Final.ToString("dd/MM/yyyy") + "'"));
 					
-					// Dates go in as dd/MM/yyyy inside DateTime('...'), so the range spans
-					// Data_Inicial at 00:00:01 to Data_Final at 23:59:59.
+					// Dates go in inside DateTime('...'), so the range spans midnight of
+					// Data_Inicial's day to Data_Final at 23:59:59.
 					objRelatorio.CALTARIX_SelectionFormula = String.Format(@"({{Ressarcimento_ICMS_CAT42.rict_data}} >= DateTime ('{0}') and {{Ressarcimento_ICMS_CAT42.rict_data}} <=DateTime('{1}')) and {{Ressarcimento_ICMS_CAT42.rict_exclusao_relatorio}}<>true and {{Ressarcimento_ICMS_CAT42.rict_periodo}}<> ('{2}') {3}",
                                                                        Data_Inicial.ToString("dd/MM/yyyy"),
-                                                                       Data_Final.ToString("dd/MM/yyyy"),
+                                                                       Data_Final.ToString("dd/MM/yyyy HH:mm:ss"),
                                                                        Celula_Inicial,
                                                                        StringConsulta_Produtos);
 
@@ -412,8 +412,8 @@ namespace BriveVan.Fiscal.CAT_42
 					// kept whole. The first item that overdraws is kept only for what was left,
 					// followed by a marker with an empty Chave that carries the counted quantity,
 					// and the loop stops. Example: a count of 10 against items of 6 and 7 gives
-					// slices of 6 and 4, then the marker. A single covered item gets its marker
-					// right after it; when several items are all covered, no marker is added.
+					// slices of 6 and 4, then the marker. When the last item is still covered,
+					// the marker follows it.
 					foreach (DataRow dr_Item in dt_Itens_Nota.Rows)
 					{
                         clsNota_Fiscal_Terceiros_Item objNota_Fiscal_Terceiros_Item = new clsNota_Fiscal_Terceiros_Item(null, objConexao);
@@ -434,7 +434,7 @@ namespace BriveVan.Fiscal.CAT_42
 							objItemNota.Quantidade = objNota_Fiscal_Terceiros_Item.Quantidade;
 							List_ItemNota.Add(objItemNota);
 							
-							if (dt_Itens_Nota.Rows.Count == 1)
+							if (dr_Item == dt_Itens_Nota.Rows[dt_Itens_Nota.Rows.Count - 1])
 							{
 								objItemNota = new ItemNota();
 						
@@ -810,7 +810,7 @@ namespace BriveVan.Fiscal.CAT_42
 
 							decimal Icms_Proprio = objNota_Fiscal_Propria_Item.Quantidade * objNota_Fiscal_Propria_Item.Valor_Unitario * objNota_Fiscal_Propria_Item.ICMS_Aliquota / 100;
 
-							decimal Icms_DifST   = Valor_Unit_ST * Aliq_Interna / 100 - Icms_Proprio;
+							decimal Icms_DifST   = objNota_Fiscal_Propria_Item.Quantidade * Valor_Unit_ST * Aliq_Interna / 100 - Icms_Proprio;
 
 							objRessarcimento_ICMS_CAT42.Entrada_Total_Icms_Suportado_C12 = (Icms_Proprio + Icms_DifST) * EstoqueSiamFlag;
 
@@ -868,11 +868,12 @@ namespace BriveVan.Fiscal.CAT_42
 								}
 
 								C14 = 0;
+								C19 = 0;
+								C21 = 0;
 								// C14, C19 and C21 are read from the record of the original sale
 								// item, found through the referenced own note, and are stored
-								// negated on this return. Only C14 is reset before the call, so
-								// C19 and C21 keep their previous values when the lookup returns
-								// no row.
+								// negated on this return. All three are reset before the call, so
+								// they stay zero when the lookup returns no row.
 								Consulta_C14_Valor_Unitario_Suportado_Venda_Original(Chave_Nota_Fiscal_Propria_Item, ref C14, ref C19, ref C21);
 								objRessarcimento_ICMS_CAT42.Saida_Unit_Icms_Suportado_C14 = C14 * -1;
 
@@ -1053,10 +1054,12 @@ namespace BriveVan.Fiscal.CAT_42
 							}
 						}
 
-						// This needs at least one consumption row with a non-zero quantity. With
-						// no rows, Estoque_Esperado stays 0 and the decimal division throws
-						// DivideByZeroException.
-						Media_Unit_icms = Total_Valor_UN_ICMS / Estoque_Esperado;
+						// With no rows, or only zero quantities, Estoque_Esperado stays 0 and the
+						// average is left at 0.
+						if (Estoque_Esperado != 0)
+						{
+							Media_Unit_icms = Total_Valor_UN_ICMS / Estoque_Esperado;
+						}
 						
 						foreach (DataRow dr_Consumo_ICMS in dt_Consumo_ICMS.Rows)
 						{
