@@ -176,6 +176,7 @@ namespace BriveVan.Fiscal.Entrada_Documentos
                 myTotal_Informado = null;
                 myTotal_Calculado = 0M;
                 myTotal_Exibido = 0M;
+                myRateio_Do_XML = false;
 
                 layoutControlItem_Total_Nota.Text = Rotulo_Total_Nota(false);
             }
