@@ -175,6 +175,12 @@ namespace BriveVan.Fiscal.Entrada_Documentos
 
             // The remittance-return button is shown only here. Exibir_Botoes does not touch it.
             simpleButton_Retorno_Remessa.Visible = true;
+
+            // A saved note is read-only: leave inclusion mode.
+            myEm_Inclusao = false;
+            Exibir_Botoes(false);
+            textEdit_Total_Nota.Properties.ReadOnly = true;
+            textEdit_Total_Nota.TabStop = false;
         }
 
         /// <summary>
