@@ -126,6 +126,7 @@ public class uscLivro_Fiscal_Entrada :
   /// </summary>
   private void _Carregar(ConexaoSqlClient objConexao)
   {
+    ((System.Windows.Forms.Control) this.layoutControl_Principal).Visible = true;
     ((System.Windows.Forms.Control) this.textEdit_Emitente_Tipo).Text = this.myLivro.Emitente_Tipo;
     ((System.Windows.Forms.Control) this.textEdit_Emitente).Text = this.myLivro.Emitente_Rzs;
     ((System.Windows.Forms.Control) this.textEdit_Numero).Text = this.myLivro.Numero;
@@ -135,6 +136,10 @@ public class uscLivro_Fiscal_Entrada :
     ((BaseEdit) this.textEdit_Modelo).ReadOnly = true;
     // Each child is docked to fill the empty XtraUserControl that the designer placed in its tab
     // or pane, and it is only added to that host after loading.
+    this.myUscLivro_Fiscal_Entrada_Itens?.Dispose();
+    this.myUscLivro_Fiscal_Entrada_Validacao?.Dispose();
+    this.myUscLivro_Fiscal_Entrada_SPED?.Dispose();
+    this.myUscLivro_Fiscal_Entrada_Info?.Dispose();
     this.myUscLivro_Fiscal_Entrada_Itens = new uscLivro_Fiscal_Entrada_Itens();
     this.myUscLivro_Fiscal_Entrada_Itens.Dock = DockStyle.Fill;
     this.myUscLivro_Fiscal_Entrada_Itens.Carregar(this.myLivro);
