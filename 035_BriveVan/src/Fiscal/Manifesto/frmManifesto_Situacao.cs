@@ -153,6 +153,7 @@ namespace BriveVan.Fiscal.Manifesto
             manifesto.Motivo = "Evento Registrado Manualmente";
 
             manifesto.Nome_Evento = this.comboBoxEdit_Tipo_Evento.Text;
+            manifesto.Protocolo = this.textEdit_Protocolo.Text;
             // The stored code is the key of the selected item, and the name is its display text.
             // The keys come from the constants above, so a new event type needs both a constant
             // and an item.
