@@ -148,6 +148,8 @@ namespace BriveVan.Fiscal.Manifesto
     {
       Util.Trabalho.Iniciar(true);
       CALTARIX.ConexaoSqlClient objCon = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+      try
+      {
       CALTARIX.Stored_Procedure objQuery = new CALTARIX.Stored_Procedure("sp_uscManutencao_Manifesto_Documentos_Sintetico_Atualizar_Grid");
 
       // When the period is not filled in, both dates are sent as DBNull, so the procedure receives
@@ -185,10 +187,14 @@ namespace BriveVan.Fiscal.Manifesto
         }
       }
 
-      objCon.Fechar();
       // A new data source changes the selection, so the ribbon state is recomputed.
       Gerenciar_Ribbon();
-      Util.Trabalho.Descansar();
+      }
+      finally
+      {
+        if (objCon.Estado_Conexao == System.Data.ConnectionState.Open) objCon.Fechar();
+        Util.Trabalho.Descansar();
+      }
     }
     #endregion
 
