@@ -107,10 +107,10 @@ namespace BriveVan.Fiscal.Manutencao_Nota_Terceiros
                 await Atualizar_Dados_Sintetico(e.ID_Item_Selecionado);
             };
 
-            // The summary pivot triggers the detailed load, not the summary one.
+            // The summary pivot triggers the summary load.
             mySintetico_Pivot.CALTARIX_Atualizar_Grid += async (s, e) =>
             {
-                await Atualizar_Dados_Analitico(e.ID_Item_Selecionado);
+                await Atualizar_Dados_Sintetico(e.ID_Item_Selecionado);
             };
 
             myAnalitico.CALTARIX_Atualizar_Grid += async (s, e) =>
