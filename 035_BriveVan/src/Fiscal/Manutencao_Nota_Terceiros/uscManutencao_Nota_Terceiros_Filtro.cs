@@ -260,6 +260,7 @@ namespace BriveVan.Fiscal.Manutencao_Nota_Terceiros
             caltarixFiltro_Tipo_Movimento_searchLookUpEdit.CALTARIX_Tipo_Movimento = null;
             radioGroup_Emitente.EditValue = "FORNECEDOR";
             caltarixFiltro_Fornecedor_Persistencia_Multi.CALTARIX_Limpar();
+            caltarixFiltro_Cliente_Persistencia_Multi.CALTARIX_Limpar();
             caltarixFiltro_Produto_Persistencia_Multi.CALTARIX_Limpar();
             radioGroup_Periodo_Tipo.EditValue = "EMISSAO";
             this.caltarixPeriodo.CALTARIX_Data_Inicial = DateTime.Now;
