@@ -189,6 +189,7 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
             this.comboBoxEdit_Tipo_Coleta.ReadOnly = true;
             this.memoEdit_Portaria.ReadOnly = true;
             this.memoEdit_Recebimento.ReadOnly = true;
+            this.checkEdit_Critico.ReadOnly = true;
             this.comboBoxEdit_Etiqueta_Atencao_N1.ReadOnly = true;
             this.comboBoxEdit_Etiqueta_Atencao_N2.ReadOnly = true;
             this.comboBoxEdit_Etiqueta_Atencao_N3.ReadOnly = true;
