@@ -155,6 +155,12 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
                 if(Logon.Empresa.ID_Customizacao == "FENVETOR_CAMBUI")
                 {
                     oExcecao_Processamento = BriveVan._Especifico.FENVETOR.UtilFenvetor.Baixar_Titulos_Previsao_PC(oNota_Fiscal_Terceiros);
+                    if (oExcecao_Processamento != null)
+                    {
+                        Trabalho.Descansar();
+                        Erros.Processar_Erro(oExcecao_Processamento);
+                        return;
+                    }
                 }
 
                 // The grid is refreshed only when every step has succeeded.
