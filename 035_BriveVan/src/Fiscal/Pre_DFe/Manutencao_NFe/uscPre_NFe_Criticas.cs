@@ -162,14 +162,13 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
                         {
                             for (int i = 0; i < selRow.Length; i++)
                             {
-                                // A finding is included only when its list index equals one of the
-                                // selected row handles. This works only because sorting is
-                                // disabled, so handle 0 is the first finding, handle 1 the second,
-                                // and so on. With three findings and rows 0 and 2 selected, only
-                                // the first and third findings are written.
-                                if (selRow[i].ToString() == rowHandle.ToString())
+                                // A finding is included only when its list index equals the data
+                                // source index of one of the selected row handles, so filtering
+                                // and grouping in the grid do not change which findings are
+                                // written.
+                                if (gridView_Criticas.GetDataSourceRowIndex(selRow[i]) == rowHandle)
                                 {
-                                    nItem = gridView_Criticas.GetRowCellValue(rowHandle, gridView_Criticas.Columns["GridCol_nItem"]).ToString();
+                                    nItem = gridView_Criticas.GetRowCellValue(selRow[i], gridView_Criticas.Columns["GridCol_nItem"]).ToString();
 
                                     myCorpoMsg = myCorpoMsg + "<tr>";
                                     myCorpoMsg = myCorpoMsg + "<th> " + x.GridCol_Severidade.ToString() + " </th>";
@@ -267,8 +266,9 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
 
                 oMailItem.Display(oMailItem);
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                Util.Erros.Processar_Erro(ex, null);
             }
         }
 
@@ -363,8 +363,8 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
             ExtGridView.CALTARIX_Ajustar_UI(this.gridView_Criticas, myGridView_Atributos);
 
             // Sorting is turned off so that each grid row handle stays equal to that finding's
-            // index in Criticas. The e-mail handler depends on this when it matches selected row
-            // handles against a counter that walks the list in order.
+            // index in Criticas. The e-mail handler maps selected row handles back to list indexes
+            // through the grid before matching them against a counter that walks the list in order.
             this.gridView_Criticas.OptionsCustomization.AllowSort = false;
             this.gridView_Criticas.OptionsView.RowAutoHeight = true;
 
