@@ -199,7 +199,8 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
 				}
 				catch (Exception ex)
 				{
-					objCon.Fechar_e_Rollback();
+					if (objCon != null)
+						objCon.Fechar_e_Rollback();
 					Util.Erros.Processar_Erro(ex);
 				}
 				finally

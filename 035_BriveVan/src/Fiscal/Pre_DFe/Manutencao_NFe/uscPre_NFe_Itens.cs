@@ -252,7 +252,8 @@ namespace BriveVan.Fiscal.Pre_DFe.Manutencao_NFe
 				}
 				catch (Exception ex)
 				{
-					conexaoSqlClient.Fechar_e_Rollback();
+					if (conexaoSqlClient != null)
+						conexaoSqlClient.Fechar_e_Rollback();
 					Erros.Processar_Erro(ex, null);
 				}
 				finally
