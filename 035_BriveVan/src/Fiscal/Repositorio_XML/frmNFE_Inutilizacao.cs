@@ -282,6 +282,12 @@ namespace BriveVan.Fiscal.Repositorio_XML
                     this.simpleButton_Fechar.Enabled = true;
                 }
             }
+            catch (Exception ex)
+            {
+                this.memoEdit_Retorno.Text = "ERRO: " + ex.Message;
+                this.simpleButton_Inutilizar.Enabled = true;
+                this.simpleButton_Fechar.Enabled = true;
+            }
             finally
             {
                 if ((xConn != null) && (xConn.Estado_Conexao == ConnectionState.Open))
