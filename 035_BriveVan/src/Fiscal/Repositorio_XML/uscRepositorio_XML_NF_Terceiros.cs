@@ -428,6 +428,8 @@ namespace BriveVan.Fiscal.Repositorio_XML
             try
             {
                 ((DataTable)objDS.infNFe).ReadXml(sArquivo_XML);
+
+                sNFE_Protocolo = CALTARIX.NFe.Schemas.Std.Util.Pegar_Protocolo(sArquivo_XML);
             }
             catch 
             {
