@@ -75,10 +75,20 @@ namespace BriveVan.Fiscal
             if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma geração do arquivo?") == DialogResult.Yes)
             {
                 // Descansar is called on both the success and failure paths so the working state
-                // is cleared either way. An exception thrown inside Gerar_SPED skips both calls.
+                // is cleared either way. An exception thrown inside Gerar_SPED counts as a failure.
                 Util.Trabalho.Iniciar(true);
 
-                if (Gerar_SPED())
+                bool bGerado;
+                try
+                {
+                    bGerado = Gerar_SPED();
+                }
+                catch (Exception)
+                {
+                    bGerado = false;
+                }
+
+                if (bGerado)
                 {
                     Util.Trabalho.Descansar();
                     Util.Mensagem.Exibir_Informacao("Arquivo EFD CONTRIBUIÇÕES gerado com sucesso.");
@@ -208,17 +218,24 @@ namespace BriveVan.Fiscal
             // rejects a null branch while the Contribuições tab is selected, and that tab is the
             // only page and the one selected by default. If another tab is added, that guard no
             // longer covers this line.
-            filial.ID = uscFiltro_Filial_searchLookUpEdit_Filial.Filial.ID;
-            // The handler is subscribed on every generation and never removed. After N runs, each
-            // status message reaches CONTRIBUICOES_Status_MontaSped N times.
-            BriveVan.Objetos.SPED.EFD_CONTRIBUICOES.CONTRIBUICOES.Status_MontaSped += CONTRIBUICOES_Status_MontaSped;
-            BriveVan.Objetos.SPED.EFD_CONTRIBUICOES.CONTRIBUICOES.Montar_SPED(dbHelper, sped, filial, evranoPeriodo_Periodo.CALTARIX_Data_Inicial, evranoPeriodo_Periodo.CALTARIX_Data_Final,
-                                                             temFilter_ICMS_IPI_Entrada, temFilter_ICMS_IPI_Saida, checkEdit_ICMS_IPI_Vendas.Checked, checkEdit_ICMS_IPI_DOC_Cod_Participante.Checked);
+            try
+            {
+                filial.ID = uscFiltro_Filial_searchLookUpEdit_Filial.Filial.ID;
+                // The handler is subscribed for this generation and removed when it ends.
+                BriveVan.Objetos.SPED.EFD_CONTRIBUICOES.CONTRIBUICOES.Status_MontaSped += CONTRIBUICOES_Status_MontaSped;
+                BriveVan.Objetos.SPED.EFD_CONTRIBUICOES.CONTRIBUICOES.Montar_SPED(dbHelper, sped, filial, evranoPeriodo_Periodo.CALTARIX_Data_Inicial, evranoPeriodo_Periodo.CALTARIX_Data_Final,
+                                                                 temFilter_ICMS_IPI_Entrada, temFilter_ICMS_IPI_Saida, checkEdit_ICMS_IPI_Vendas.Checked, checkEdit_ICMS_IPI_DOC_Cod_Participante.Checked);
 
 
-            // The folder path is passed as is. When it comes from the folder dialog it ends in a
-            // backslash. A path loaded from the registry is used as stored.
-            return sped.GerarArquivo(textEdit_Local.Text, true);
+                // The folder path is passed as is. When it comes from the folder dialog it ends in a
+                // backslash. A path loaded from the registry is used as stored.
+                return sped.GerarArquivo(textEdit_Local.Text, true);
+            }
+            finally
+            {
+                BriveVan.Objetos.SPED.EFD_CONTRIBUICOES.CONTRIBUICOES.Status_MontaSped -= CONTRIBUICOES_Status_MontaSped;
+                dbHelper.Fechar();
+            }
         }
 
         /// <summary>
