@@ -67,9 +67,9 @@ namespace BriveVan.Fiscal
             }
             else 
             {
-                if (radioGroup_Origem.SelectedIndex == 0)
+                if (radioGroup_Origem.SelectedIndex == 1)
                     stp = new Stored_Procedure("");
-                else if (radioGroup_Origem.SelectedIndex == 0)
+                else if (radioGroup_Origem.SelectedIndex == 2)
                     stp = new Stored_Procedure("");
             }
 
