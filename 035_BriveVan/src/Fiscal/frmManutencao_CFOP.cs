@@ -51,7 +51,7 @@ namespace BriveVan.Fiscal
             {
                 var CN = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
-                clsCFOP.Atualizar_Conta_Contabil(CN, this.gridView_Consulta.GetFocusedRowCellValue("clas_pkey").ToString(), e.Value.ToString());
+                clsCFOP.Atualizar_Conta_Contabil(CN, this.gridView_Consulta.GetFocusedRowCellValue("clas_pkey").ToString(), Convert.ToString(e.Value));
 
                 CN.Fechar();
             }
