@@ -90,7 +90,11 @@ namespace BriveVan.Fiscal
                     string[] lines = data.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
                     foreach (var line in lines)
                     {
-                        listBoxControl_NCM.Items.Add(line);
+                        string sNCM = CALTARIX.Funcoes.Texto.Pegar_Numeros(line);
+                        if (sNCM.Length == 8 && !listBoxControl_NCM.Items.Contains(sNCM))
+                        {
+                            listBoxControl_NCM.Items.Add(sNCM);
+                        }
                     }
                 }
                 return;
@@ -128,7 +132,7 @@ namespace BriveVan.Fiscal
             // processed, so an exception thrown partway skips the commit.
             objConexao.Transacao_Begin();
             // Every item in the list is copied, whether or not it is selected. Pasted lines are
-            // not checked for eight digits and may repeat.
+            // kept only when they have eight digits and are not already listed.
             foreach (string NCM in listBoxControl_NCM.Items)
             {
                 _Duplicar(objConexao, NCM);
