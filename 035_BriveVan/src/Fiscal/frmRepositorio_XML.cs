@@ -446,6 +446,7 @@ namespace BriveVan.Fiscal
       try
       {
         myConjunto.infNFe.ReadXml(sArquivo_XML);
+        sNFE_Protocolo = CALTARIX.NFe.Schemas.Std.Util.Pegar_Protocolo(sArquivo_XML);
       }
       catch
       {
