@@ -230,16 +230,17 @@ namespace BriveVan
                     lista2.Add(item);
                 }else
                 {
-                    if (TituloReceber.Filial.ID == "001")
+                    if (Filial == "001")
                         ContaBancaria.Pkey = "011041987-0";
 
-                    if (TituloReceber.Filial.ID == "004")
+                    if (Filial == "004")
                         ContaBancaria.Pkey = "011042164-6";
 
                     ContaBancaria.Carregar();
                     NomeArquivo = ContaBancaria.Caminho_CNAB + ContaBancaria.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
                     BriveVan.Objetos.CNAB.CAIXA.C240.clsCnab_Caixa_240 obj = new BriveVan.Objetos.CNAB.CAIXA.C240.clsCnab_Caixa_240();
                     string str = obj.Montar_Arquivo_Remessa(conexao, NomeArquivo, lista2, ContaBancaria);
+                    System.IO.File.WriteAllText(NomeArquivo, str);
                     lista2 = new List<BriveVan.Objetos.clsTitulo_Receber>();
                     lista2.Add(item);
 
@@ -263,7 +264,7 @@ namespace BriveVan
                 if (TituloReceber.Filial.ID == "004")
                     ContaBancaria.Pkey = "011042164-6";
                 ContaBancaria.Pkey = "011045779004273";
-                ContaBancaria.Pkey = TituloReceber.Tore_Boleto_Bacc_Fkey;
+                ContaBancaria.Pkey = lista2[0].Tore_Boleto_Bacc_Fkey;
                 ContaBancaria.Carregar();
                 // The name carries an eight-digit month-day-year stamp, so a second run on the
                 // same day overwrites the file written below.
@@ -610,7 +611,7 @@ namespace BriveVan
             var FileName = @"D:\Clientes\Ralnetra\Importacao\A RECEBER_Ultimo_31122021.xls";
             // HDR=YES makes the first sheet row the column headers, so it never comes back as
             // data.
-            var connectionString = string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\"Excel 12.0 Xml;HDR=YES;\"", FileName); //for above excel 2007  
+            var connectionString = string.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\"Excel 8.0;HDR=YES;\"", FileName); //for excel 97-2003 .xls  
             var sheetName = "REL107";
             string query = string.Format("select * from [{0}$]", sheetName);
 
