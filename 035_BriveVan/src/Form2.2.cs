@@ -150,12 +150,12 @@ namespace BriveVan
                 }
                 else
                 {
-                    if (Titulo.Filial.ID == "001")
+                    if (vFilialAlteracao == "001")
                     {
                         ContaBancaria.Pkey = "011041987-0";
                     }
 
-                    if (Titulo.Filial.ID == "004")
+                    if (vFilialAlteracao == "004")
                     {
                         ContaBancaria.Pkey = "011042164-6";
                     }
@@ -164,6 +164,7 @@ namespace BriveVan
                     PkeyArquivo = ContaBancaria.Caminho_CNAB + ContaBancaria.Prefixo_CNAB + DateTime.Now.ToString("MMddyyyy") + ".CED";
                     BriveVan.Objetos.CNAB.CAIXA.C240.clsCnab_Caixa_240 CNAB_Caixa = new BriveVan.Objetos.CNAB.CAIXA.C240.clsCnab_Caixa_240();
                     string Texto_Arquivo = CNAB_Caixa.Montar_Arquivo_Remessa(Conexao, PkeyArquivo, Titulos_Ordem, ContaBancaria);
+                    File.WriteAllText(PkeyArquivo, Texto_Arquivo);
 
                     // The title that changed the branch starts the next group.
                     Titulos_Ordem = new List<BriveVan.Objetos.clsTitulo_Receber>();
@@ -183,17 +184,17 @@ namespace BriveVan
             if (Titulos_Ordem.Count > 0)
             {
                 // The loop never emits the last group, so it is built and written here.
-                if (Titulo.Filial.ID == "001")
+                if (vFilialAlteracao == "001")
                 {
                     ContaBancaria.Pkey = "011041987-0";
                 }
 
-                if (Titulo.Filial.ID == "004")
+                if (vFilialAlteracao == "004")
                 {
                     ContaBancaria.Pkey = "011042164-6";
                 }
                 ContaBancaria.Pkey = "011045779004273";
-                ContaBancaria.Pkey = Titulo.Tore_Boleto_Bacc_Fkey;
+                ContaBancaria.Pkey = Titulos_Ordem[0].Tore_Boleto_Bacc_Fkey;
 
                 ContaBancaria.Carregar();
 
@@ -507,7 +508,7 @@ namespace BriveVan
 
             // The ACE OLE DB 12.0 provider must be installed with the same bitness as the process.
             // HDR=YES takes the first row as column names, so data starts on the second row.
-            string _ArquivConex = String.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\"Excel 12.0 Xml;HDR=YES;\"", PlanilhaXLS);
+            string _ArquivConex = String.Format("Provider=Microsoft.ACE.OLEDB.12.0;Data Source={0};Extended Properties=\"Excel 8.0;HDR=YES;\"", PlanilhaXLS);
             OleDbDataAdapter oleda = new OleDbDataAdapter(String.Format("select * from [{0}$]", "REL107"), _ArquivConex);
             DataSet ds = new DataSet();
 
