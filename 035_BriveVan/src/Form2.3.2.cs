@@ -194,6 +194,9 @@ namespace BriveVan
                     objSQLEdit_Processo_Fluxo.Fd("prfl_upda_date", dData_Registro, CALTARIX.SQLEdit.eSQLEdit_DataType.DATE);
                     objSQLEdit_Processo_Fluxo.Fd("prfl_tempo_ociosidade", 0, CALTARIX.SQLEdit.eSQLEdit_DataType.INT);
                     objSQLEdit_Processo_Fluxo.Fd("prfl_ignorar_centro_trabalho", 0, CALTARIX.SQLEdit.eSQLEdit_DataType.BIT);
+
+                    objSQLEdit_Processo_Fluxo.CreateSQL();
+                    objConexao.Executar_Sql(objSQLEdit_Processo_Fluxo.SQL);
                 }
             }
 
