@@ -229,6 +229,8 @@ namespace BriveVan
                 objEdit.Fd("prfl_upda_date", dataAtual, SQLEdit.eSQLEdit_DataType.Data);
                 objEdit.Fd("prfl_tempo_ociosidade", 0, SQLEdit.eSQLEdit_DataType.Numero_Inteiro);
                 objEdit.Fd("prfl_ignorar_centro_trabalho", 0, SQLEdit.eSQLEdit_DataType.Booleano);
+                objEdit.CreateSQL();
+                conn.Executar_Sql(objEdit.SQL);
             }
 
             // The count covers only rows that passed the existence check.
