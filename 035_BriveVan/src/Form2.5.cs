@@ -122,7 +122,7 @@ namespace BriveVan
 				// free, at 56.69 per mm, gives 3000 / 56.69 − 1.5 ≈ 51.4 mm.
 				float fAltura_Adicional = (objTabela_Puts_Layout.Bounds.Height + iSobra) / fPoi - 1.5F;
 				DevExpress.XtraRichEdit.API.Native.TableRow objBriridor_Puts = objTabela_Puts.FirstRow;
-				objBriridor_Puts.HeightType = DevExpress.XtraRichEdit.API.Native.HeightType.Auto;
+				objBriridor_Puts.HeightType = DevExpress.XtraRichEdit.API.Native.HeightType.Exact;
 				objBriridor_Puts.Height = fAltura_Adicional;
 				// The page count is read again after the height change. If the stretch pushed
 				// content onto a second page, the row stops being held to the computed height.
