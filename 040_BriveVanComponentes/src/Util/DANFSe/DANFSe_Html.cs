@@ -812,10 +812,11 @@ namespace BriveVan.Componentes.Util.DANFSe
                 if (char.IsWhiteSpace(sTexto[i]))
                     continue;
 
-                // Each char is decomposed alone and its accent marks dropped; every char that
-                // is kept records the same source index i, so the map always has one entry per
-                // normalized char.
-                string s = sTexto[i].ToString().Normalize(NormalizationForm.FormD);
+                // Each char, or surrogate pair, is decomposed alone and its accent marks
+                // dropped; every char that is kept records its source index, so the map always
+                // has one entry per normalized char.
+                int iTam = char.IsSurrogatePair(sTexto, i) ? 2 : 1;
+                string s = sTexto.Substring(i, iTam).Normalize(NormalizationForm.FormD);
                 for (int j = 0; j < s.Length; j++)
                 {
                     char c = s[j];
@@ -823,8 +824,9 @@ namespace BriveVan.Componentes.Util.DANFSe
                         continue;
 
                     sb.Append(char.ToUpperInvariant(c));
-                    lstPosicao?.Add(i);
+                    lstPosicao?.Add(char.IsLowSurrogate(c) ? i + iTam - 1 : i);
                 }
+                i += iTam - 1;
             }
         }
         static string Xml_Ou_Banco(string sXml, string sBanco, string sPadrao = "")
