@@ -81,13 +81,22 @@ namespace BriveVan
 
 			var _Padroes = new[] { "*.jpg", "*.png", "*.gif" };
 
-			string[] files2 = _Padroes
-				.SelectMany(f => System.IO.Directory.GetFiles(this.textEdit_Path.Text, f))
-				.ToArray();
+			string[] files2;
+			try
+			{
+				files2 = _Padroes
+					.SelectMany(f => System.IO.Directory.GetFiles(this.textEdit_Path.Text, f))
+					.ToArray();
+			}
+			catch (Exception ex)
+			{
+				this.listBoxControl1.Items.Add(ex.ToString());
+				return;
+			}
 
 			// Clearing here throws away the recursive listing above. Only the top-level jpg, png
-			// and gif files are left. This second search is outside the try, so a bad path raises
-			// an exception to the caller.
+			// and gif files are left. An error in this second search is shown as a list entry,
+			// like the first.
 			this.listBoxControl1.Items.Clear();
 			foreach (string _Nome_Arquivo in files2)
 			{
