@@ -156,9 +156,10 @@ namespace BriveVan
         {
             AdicionarLog($"▼ [{DateTime.Now:HH:mm:ss}] Iniciando busca...");
 
+            ConexaoSqlClient Conexao = null;
             try
             {
-                ConexaoSqlClient Conexao = new ConexaoSqlClient(Logon.String_Conexao);
+                Conexao = new ConexaoSqlClient(Logon.String_Conexao);
 
                 // Parâmetros
                 int NSU_Inicial = 283730;
@@ -181,7 +182,7 @@ namespace BriveVan
                 // LEFT JOIN plus IS NULL keeps only numbers with no Manifestacao row. DESC makes
                 // the highest ones be tried first.
                 SQL_Faltantes.Append("LEFT JOIN Manifestacao m ON m.manif_nsu = RIGHT('000000000000000' + CAST(s.NSU_Numero AS VARCHAR(15)), 15) ");
-                SQL_Faltantes.Append("WHERE m.manif_nsu IS NULL ORDER BY s.NSU_Numero DESC OPTION (MAXRECURSION 100.0m); ");
+                SQL_Faltantes.Append("WHERE m.manif_nsu IS NULL ORDER BY s.NSU_Numero DESC OPTION (MAXRECURSION " + (NSU_Final - NSU_Inicial).ToString() + "); ");
 
                 DataSet Ds_NSU = Conexao.Carregar_DataSet(SQL_Faltantes.ToString());
                 int Total_Faltantes = Ds_NSU.Tables[0].Rows.Count;
@@ -239,6 +240,7 @@ namespace BriveVan
             catch (Exception ex)
             {
                 // The timer keeps running, so the next tick retries.
+                if (Conexao != null) Conexao.Fechar();
                 AdicionarLog($"❌ ERRO: {ex.Message}\n");
                 AtualizarStatus("● Erro", Color.Orange);
             }
