@@ -268,7 +268,7 @@ namespace BriveVan.Integracoes.Drummer
 
             Stored_Procedure objStored_Procedure = null;
 
-            if (xtraTabControl_Main.SelectedTabPage == xtraTabPage_Drummer)
+            if (xtraTabControl_Main.SelectedTabPage == xtraTabPage_Drummer && radioGroup_Lista.EditValue.ToString() == "ATUAL")
             {
                 objStored_Procedure = new Stored_Procedure("sp_uscDrummer_APS_PC_Atualizar_Grid");
                 objConexao.Carregar_Stored_Procedure(objStored_Procedure);
@@ -356,6 +356,7 @@ namespace BriveVan.Integracoes.Drummer
                     myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Alterar_Fornecedor").Enabled = false;
                     myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Salvar").Enabled = false;
                     myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Calcular").Enabled = false;
+                    myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Excluir").Enabled = false;
 
                     List<string> objSelecionados = gridView_Gerados.CALTARIX_Pegar_Chaves("buyo_id");
 
