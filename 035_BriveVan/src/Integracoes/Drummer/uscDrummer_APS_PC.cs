@@ -370,7 +370,7 @@ namespace BriveVan.Integracoes.Drummer
 
             Stored_Procedure objStoredProcedure = null;
 
-            if (xtraTabControl_Main.SelectedTabPage == xtraTabPage_Drummer)
+            if (xtraTabControl_Main.SelectedTabPage == xtraTabPage_Drummer && radioGroup_Lista.EditValue.ToString() == "ATUAL")
             {
                 objStoredProcedure = new Stored_Procedure("sp_uscDrummer_APS_PC_Atualizar_Grid");
                 conexao.Carregar_Stored_Procedure(objStoredProcedure);
@@ -459,6 +459,7 @@ namespace BriveVan.Integracoes.Drummer
                     myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Alterar_Fornecedor").Enabled = false;
                     myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Salvar").Enabled = false;
                     myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Calcular").Enabled = false;
+                    myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Excluir").Enabled = false;
 
                     List<String> pkeys = gridView_Gerados.CALTARIX_Pegar_Chaves("buyo_id");
 
