@@ -72,6 +72,8 @@ namespace BriveVan.Integracoes.FastCommerce
             // Pegar_Registros then parses this string.
             System.IO.StreamReader reader = new System.IO.StreamReader(dataStream, Encoding.GetEncoding("iso-8859-1"));
             string responseFromServer = reader.ReadToEnd();
+            reader.Close();
+            response.Close();
                         
             return responseFromServer;
            
@@ -127,6 +129,8 @@ namespace BriveVan.Integracoes.FastCommerce
 
             System.IO.StreamReader reader = new System.IO.StreamReader(dataStream, Encoding.GetEncoding("iso-8859-1"));
             string responseFromServer = reader.ReadToEnd();
+            reader.Close();
+            response.Close();
 
             return responseFromServer;
         }
@@ -178,6 +182,8 @@ namespace BriveVan.Integracoes.FastCommerce
 
             System.IO.StreamReader reader = new System.IO.StreamReader(dataStream, Encoding.GetEncoding("iso-8859-1"));
             string responseFromServer = reader.ReadToEnd();
+            reader.Close();
+            response.Close();
 
             return responseFromServer;
         }

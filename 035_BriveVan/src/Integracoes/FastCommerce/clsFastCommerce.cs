@@ -66,7 +66,9 @@ namespace BriveVan.Integracoes.FastCommerce
             // while the request body went out as UTF-8.
             StreamReader reader = new StreamReader(response.GetResponseStream(), System.Text.Encoding.GetEncoding("iso-8859-1"));
 
-            return reader.ReadToEnd();
+            using (response)
+            using (reader)
+                return reader.ReadToEnd();
         }
 
         /// <summary>
@@ -110,7 +112,9 @@ namespace BriveVan.Integracoes.FastCommerce
 
             StreamReader reader = new StreamReader(response.GetResponseStream(), System.Text.Encoding.GetEncoding("iso-8859-1"));
 
-            return reader.ReadToEnd();
+            using (response)
+            using (reader)
+                return reader.ReadToEnd();
         }
 
         /// <summary>
@@ -151,7 +155,9 @@ namespace BriveVan.Integracoes.FastCommerce
 
             StreamReader reader = new StreamReader(response.GetResponseStream(), System.Text.Encoding.GetEncoding("iso-8859-1"));
 
-            return reader.ReadToEnd();
+            using (response)
+            using (reader)
+                return reader.ReadToEnd();
         }
 
         /// <summary>
