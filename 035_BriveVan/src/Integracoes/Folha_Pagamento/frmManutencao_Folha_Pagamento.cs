@@ -27,6 +27,7 @@ namespace BriveVan.Integracoes.Folha_Pagamento
 
         #region  Variáveis Locais
         private bool myCarregando_Filtros = false;
+        private bool myAtualizacao_Pendente = false;
         #endregion
 
         #region  Controles
@@ -264,8 +265,13 @@ namespace BriveVan.Integracoes.Folha_Pagamento
         private async void Atualizar_Grid(int iID_Focado = int.MinValue)
         {
             // A load is already running when the progress panel is up. Returning here stops a
-            // second overlapping load from replacing the data source mid-way.
-            if (this.CALTARIX_Trabalhando) return;
+            // second overlapping load from replacing the data source mid-way; the request is kept
+            // and runs once the current load ends.
+            if (this.CALTARIX_Trabalhando)
+            {
+                myAtualizacao_Pendente = true;
+                return;
+            }
 
             // Selection is captured by ifpa_id before the data source is replaced, because row
             // handles are only positions and change with the new table. Negative handles are group
@@ -331,6 +337,11 @@ namespace BriveVan.Integracoes.Folha_Pagamento
                 // Runs on every path, so the panel never stays up and block later refreshes
                 // through the guard above.
                 this.CALTARIX_Trabalhando = false;
+                if (myAtualizacao_Pendente)
+                {
+                    myAtualizacao_Pendente = false;
+                    Atualizar_Grid(iID_Focado);
+                }
             }
         }
 
