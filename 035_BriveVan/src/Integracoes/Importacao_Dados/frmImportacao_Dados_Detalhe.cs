@@ -30,6 +30,9 @@ namespace BriveVan.Integracoes.Importacao_Dados
 
 			Util.Trabalho.Iniciar();
 			string nomTabela = CALTARIX.Dicionario.Pegar_Chave(this.comboBoxEdit_Tabela.SelectedItem);
+			if (this.myMapeamento != null)
+				this.myMapeamento.Dispose();
+			this.xtraUserControl_Mapeamento.Controls.Clear();
 			// Builds a new mapping for the chosen table, keyed by this.ID.
 			this.myMapeamento = new uscMapeamento();
 			this.myMapeamento.Carregar(this.ID, nomTabela);
