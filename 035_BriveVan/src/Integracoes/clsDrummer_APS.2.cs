@@ -50,6 +50,8 @@ namespace BriveVan.Integracoes
             if (bInterativo) Util.Trabalho.Progresso.Iniciar("Integração ATMOS x DRUMMER APS", "Abrindo conexão...", 22);
 
             ConexaoSqlClient objConexao = new ConexaoSqlClient(BriveVan.Global.Util.Logon.String_Conexao);
+            try
+            {
 
             //Registra o início do Log de Operações
             Stored_Procedure objSP_Log = new Stored_Procedure("sp_Drummer_LOG_Adicionar");
@@ -110,9 +112,9 @@ namespace BriveVan.Integracoes
                     decimal final = Convert.ToDecimal(item["dritn_temperatura_maxima"]);
 
                     // Each class spans 10 degrees, counting both ends. Example: minimum 20 and
-                    // maximum 45 gives (25/10)=2.5, which rounds to 2, plus 1, so 3 classes at 20,
+                    // maximum 45 gives (25/10)=2.5, which is truncated to 2, plus 1, so 3 classes at 20,
                     // 30 and 40.
-                    int intervalos = Convert.ToInt16((final - inicio) / 10) + 1;
+                    int intervalos = Convert.ToInt16(Math.Truncate((final - inicio) / 10)) + 1;
 
                     // A maximum more than 10 below the minimum gives zero or fewer intervals, and
                     // the row is skipped without being updated.
@@ -163,7 +165,7 @@ namespace BriveVan.Integracoes
 
                     // Uses the same 10-degree rule as the operations loop, so both tables produce
                     // matching class keys for the same material and range.
-                    int intervalos = Convert.ToInt16((final - inicio) / 10) + 1;
+                    int intervalos = Convert.ToInt16(Math.Truncate((final - inicio) / 10)) + 1;
 
                     if (intervalos > 0)
                     {
@@ -224,10 +226,14 @@ namespace BriveVan.Integracoes
 
             #endregion
 
-            objConexao.Fechar();
-            objConexao = null;
+            }
+            finally
+            {
+                objConexao.Fechar();
+                objConexao = null;
 
-            if (bInterativo) Util.Trabalho.Descansar();
+                if (bInterativo) Util.Trabalho.Descansar();
+            }
         }
 
         /// <summary>
