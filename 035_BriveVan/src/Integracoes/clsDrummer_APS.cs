@@ -47,7 +47,10 @@ namespace BriveVan.Integracoes
             }
 
 
-            ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
+            ConexaoSqlClient objConexao = null;
+            try
+            {
+            objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
             Stored_Procedure objLOG = new Stored_Procedure("sp_Drummer_LOG_Adicionar");
             objLOG.Adicionar_Parametro("@drlog_sessa_id", SqlDbType.Int, objSessao.ID);
@@ -108,12 +111,12 @@ namespace BriveVan.Integracoes
                     // message and rethrows, ending the export.
                     decimal dTemperatura_Minima = Convert.ToDecimal(dtrRegistro["dritn_temperatura_minima"]);
                     decimal dTemperatura_Maxima = Convert.ToDecimal(dtrRegistro["dritn_temperatura_maxima"]);
-                    // One batch class per 10-degree step, both ends included. Convert.ToInt16
-                    // rounds halves to the nearest even value and throws OverflowException outside
-                    // the Int16 range. For example, 20 to 60 gives 40 / 10 = 4, plus 1, so 5
-                    // classes (20, 30, 40, 50, 60). 20 to 45 gives 2.5, which rounds to 2, plus 1,
-                    // so 3 classes (20, 30, 40). 40 to 20 gives -1 and the row is skipped.
-                    int iQte_Materiais = (Convert.ToInt16((dTemperatura_Maxima - dTemperatura_Minima) / 10m) + 1);
+                    // One batch class per 10-degree step, both ends included. The step count is
+                    // truncated, and Convert.ToInt16 throws OverflowException outside the Int16
+                    // range. For example, 20 to 60 gives 40 / 10 = 4, plus 1, so 5 classes (20,
+                    // 30, 40, 50, 60). 20 to 55 gives 3.5, truncated to 3, plus 1, so 4 classes
+                    // (20, 30, 40, 50). 40 to 20 gives -1 and the row is skipped.
+                    int iQte_Materiais = (Convert.ToInt16(Math.Truncate((dTemperatura_Maxima - dTemperatura_Minima) / 10m)) + 1);
 
                     if (iQte_Materiais > 0)
                     {
@@ -172,7 +175,7 @@ namespace BriveVan.Integracoes
 
                     decimal dTemperatura_Minima = Convert.ToDecimal(dtrRegistro["dritn_temperatura_minima"]);
                     decimal dTemperatura_Maxima = Convert.ToDecimal(dtrRegistro["dritn_temperatura_maxima"]);
-                    int iQte_Materiais = (Convert.ToInt16((dTemperatura_Maxima - dTemperatura_Minima) / 10m) + 1);
+                    int iQte_Materiais = (Convert.ToInt16(Math.Truncate((dTemperatura_Maxima - dTemperatura_Minima) / 10m)) + 1);
 
                     if (iQte_Materiais > 0)
                     {
@@ -250,12 +253,16 @@ namespace BriveVan.Integracoes
 
             #endregion
 
-            objConexao.Fechar();
-            objConexao = null;
-
-            if (bInterativo == true)
+            }
+            finally
             {
-                Util.Trabalho.Descansar();
+                if (objConexao?.Estado_Conexao == ConnectionState.Open) objConexao.Fechar();
+                objConexao = null;
+
+                if (bInterativo == true)
+                {
+                    Util.Trabalho.Descansar();
+                }
             }
         }
 
