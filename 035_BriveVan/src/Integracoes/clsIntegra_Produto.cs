@@ -42,6 +42,8 @@ namespace BriveVan.Integracoes
         {
             this.myProduto = myProduto;
             this.myCentralizador = myCentralizador;
+            objRF = new BriveVan.RFDProdutoWS.RFDProdutoWS();
+            objRF.IncluirProdutoLoteCompleted += new BriveVan.RFDProdutoWS.IncluirProdutoLoteCompletedEventHandler(RF_IncluirProdutoLoteCompleted);
         }
 
         public string MensagemErro { get { return myMensagemErro; } }
@@ -78,6 +80,7 @@ namespace BriveVan.Integracoes
 
         public void Enviar_Xml_Produto_Lote()
         {
+            _Proximo_Numero_Lote();
             _Abertura_Lote();
         }
 
@@ -152,6 +155,7 @@ namespace BriveVan.Integracoes
             myCon.CommandTimeout = 240;
             myCon.Carregar_Stored_Procedure(mySP, EVRANO.ConexaoSqlClient.eTipo_Retorno_SP.WithParametersDataSet);
             myDataTable_Retorno = mySP.Retorno_DataSet.Tables[0];
+            myCon.Fechar();
             // The next batch number is read from the first row of the procedure's first result
             // table. A result with no rows throws here.
             myNumeroLote = Convert.ToInt32(myDataTable_Retorno.Rows[0]["itwit_numero_lote"]);
