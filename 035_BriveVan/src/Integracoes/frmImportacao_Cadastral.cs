@@ -160,8 +160,13 @@ namespace BriveVan.Integracoes
 		private void barButtonItem_Importar_ItemClick(object sender, ItemClickEventArgs e)
 		{
 			// The first two characters of the chosen type item select the routine: "30" runs the
-			// spreadsheet import, anything else only previews the file as CSV. An item must be
-			// chosen first, because Substring(0, 2) throws on a text shorter than two characters.
+			// spreadsheet import, anything else only previews the file as CSV. Nothing runs until
+			// an item is chosen, because Substring(0, 2) needs at least two characters.
+			if (this.comboBoxEdit_Tipo_Arquivo.Text.Length < 2)
+			{
+				Util.Mensagem.Exibir_Informacao("Selecione o tipo de arquivo.");
+				return;
+			}
 			if (this.comboBoxEdit_Tipo_Arquivo.Text.Substring(0, 2) == "30")
 			{
 				this.Importar_RalneRel(this.textEdit_Outros_Caminho.Text);
