@@ -1049,7 +1049,15 @@ public static class LegacyUiRunner
             GlobalUtil.Trabalho.Descansar();
             // Start comes after AllowSetForegroundWindow so the permission is already granted when
             // the child shows its first window.
-            if (!p.Start()) throw new InvalidOperationException("Falha ao iniciar o processo legado.");
+            try
+            {
+                if (!p.Start()) throw new InvalidOperationException("Falha ao iniciar o processo legado.");
+            }
+            catch
+            {
+                BriveVan.Util.FormularioMDI.Bloquear_UI_Chamada_LegacyuiRunner(false);
+                throw;
+            }
             
             // WaitForInputIdle throws InvalidOperationException for a process without a message
             // loop, such as a console application. That case, and a false return after 10 s, both
@@ -1079,7 +1087,11 @@ public static class LegacyUiRunner
                 // If the child already exited during the search, there is nothing to wait for.
                 // Otherwise timeoutMs bounds the wait for a process without a main window.
                 if (!p.HasExited && !p.WaitForExit(timeoutMs))
+                {
+                    BriveVan.Util.FormularioMDI.Bloquear_UI_Chamada_LegacyuiRunner(false);
+                    GlobalUtil.Trabalho.Descansar();
                     throw new TimeoutException("Tempo excedido aguardando o fechamento do processo legado.");
+                }
                 
                 BriveVan.Util.FormularioMDI.Bloquear_UI_Chamada_LegacyuiRunner(false);
                 GlobalUtil.Trabalho.Descansar();
