@@ -478,8 +478,8 @@ WHERE ";
                     else if (drItem_Dados["patd_pkey"].ToString().ToUpper() == cntTipo_Valvula_patd_pkey.ToUpper())
                     {
                         // A non-empty code prefixes the text only if it appears in this letter
-                        // list. An empty code gives IndexOf 0, so it also counts as found.
-                        if (!"BCDEGHIJKLMNPQRSTU".IndexOf(drItem_Dados["Cod"].ToString()).Equals(-1))
+                        // list. An empty code prefixes nothing.
+                        if (!drItem_Dados["Cod"].ToString().IsNullOrWhiteSpace() && !"BCDEGHIJKLMNPQRSTU".IndexOf(drItem_Dados["Cod"].ToString()).Equals(-1))
                         {
                             // Compares the first seven characters, the length of "VÁLVULA",
                             // ignoring case.

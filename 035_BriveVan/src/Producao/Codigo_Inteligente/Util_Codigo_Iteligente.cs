@@ -443,7 +443,7 @@ namespace BriveVan.Producao.Codigo_Inteligente
                     {
                         //Garantir que algo do tipo "Bucket" não venha como válvula.
 
-                        if ("BCDEGHIJKLMNPQRSTU".IndexOf(drItem_Dados["Cod"].ToString()) >= 0 && sDescricao.CALTARIX_Pegar_Esquerda(7).ToUpper() != "VÁLVULA")
+                        if (!drItem_Dados["Cod"].ToString().IsNullOrWhiteSpace() && "BCDEGHIJKLMNPQRSTU".IndexOf(drItem_Dados["Cod"].ToString()) >= 0 && sDescricao.CALTARIX_Pegar_Esquerda(7).ToUpper() != "VÁLVULA")
                         {
                             sDescricao = "Válvula " + sDescricao;
                         }
