@@ -178,7 +178,7 @@ namespace BriveVan.Producao.Codigo_Inteligente
 
       // The same attribute can appear in several groups. The chosen value is copied to every other
       // row with the same patd_pkey.
-      Duplicar_Row(gridView_Atributos.FocusedRowHandle);
+      Duplicar_Row(gridView_Atributos.GetRowHandle(iIndex_DataSource_Origem));
     }
 
     private void Duplicar_Row(int iRowHandle_Origem)
