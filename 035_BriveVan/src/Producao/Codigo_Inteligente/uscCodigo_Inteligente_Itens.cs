@@ -334,7 +334,8 @@ namespace BriveVan.Producao.Codigo_Inteligente
             barButtonItem_Adicionar_Avulso.Enabled = bHabilitar;
             // This sub-item exists only when Criar_BarItem_Grupos found parameter groups and the
             // control is in complete mode. Otherwise, the lookup may return nothing.
-            ribbonControl_Composicao.CALTARIX_FindBarSubItemByName("barSubItem_Gerar_Grade_Parcial", false).Enabled = bHabilitar;
+            var objSubItem_Gerar_Grade_Parcial = ribbonControl_Composicao.CALTARIX_FindBarSubItemByName("barSubItem_Gerar_Grade_Parcial", false);
+            if (objSubItem_Gerar_Grade_Parcial != null) objSubItem_Gerar_Grade_Parcial.Enabled = bHabilitar;
             gridView_Itens.OptionsBehavior.Editable = bHabilitar;
             barButtonItem_Atualizar_Custo.Enabled = bHabilitar;
             barButtonItem_Atualizar_Preco.Enabled = bHabilitar;
