@@ -63,9 +63,6 @@ namespace BriveVan.Producao.Ficha_Tecnica
             objProduto_Ficha_Tecnica_Item.Produto_Ficha_Tecnica = objProduto.Ficha_Tecnica;
             objProduto_Ficha_Tecnica_Item.Produto_Ativo = objProduto.Ativo;
 
-            if (!objProduto.Ativo)
-                this.Quantidade_Itens_Inativos++;
-
             // A multiplier of 1 makes the root's required quantity equal to dQuantidade.
             _Carregar_TreeList_Recursivo(null, objProduto_Ficha_Tecnica_Item, 1);
         }

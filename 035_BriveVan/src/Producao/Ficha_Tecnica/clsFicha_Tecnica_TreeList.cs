@@ -69,10 +69,6 @@ namespace BriveVan.Producao.Ficha_Tecnica {
             objProduto_Ficha_Tecnica_Item.Produto_Ficha_Tecnica = objProduto.Ficha_Tecnica;
             objProduto_Ficha_Tecnica_Item.Produto_Ativo = objProduto.Ativo;
 
-            if (!objProduto.Ativo) {
-                Quantidade_Itens_Inativos++;
-            }
-
             bool bFechar_Conexao = false;
 
             if (Carregar_Qtde_Rotas) {
