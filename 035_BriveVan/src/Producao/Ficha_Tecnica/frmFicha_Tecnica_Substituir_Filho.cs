@@ -297,6 +297,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                 {
                     //Para Substituição
                     List<ItemAdd> itemsAdd = new List<ItemAdd>();
+                    bool inseriuItem = false;
                     // In mode "1", the quantity typed for item 01 is used when it is positive.
                     // Otherwise each row keeps its own Qtde_Ligacao. Example: with the field blank
                     // or 0, a row linked at 2.5 gets the new item at 2.5, and another row linked
@@ -374,6 +375,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
                             myItems.Quantidade = itemAdd.Quantidade;
                             myItems.Produto = new clsProduto((clsSessao)null) { Pkey = itemAdd.Prod_Pkey };
                             myItems.Inserir();
+                            inseriuItem = true;
 
                             StringBuilder Detalhes = new StringBuilder();
                             Detalhes.AppendFormat("Inseriu o item [{0}] - [{1}] com quantidade {2} via Tela de Substituição e Inclusão de Itens na Ficha Técnica em Massa",
@@ -400,8 +402,9 @@ namespace BriveVan.Producao.Ficha_Tecnica
                     }
 
                     // The old link is removed only after the new items are inserted, and in the
-                    // same transaction. A failure during removal also undoes those inserts.
-                    if (checkEdit_Substituir.Checked)
+                    // same transaction, and only if at least one was inserted. A failure during
+                    // removal also undoes those inserts.
+                    if (checkEdit_Substituir.Checked && inseriuItem)
                     {
                         //Remover Item Antigo
                         var filho_pkey = item.Filho_Prod_Pkey;
