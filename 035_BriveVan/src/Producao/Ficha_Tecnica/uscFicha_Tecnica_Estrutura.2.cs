@@ -121,7 +121,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             //Expande os itens selecaionados do combo...
             this.evranoOpcoesGridView_Opcoes.CALTARIX_Apos_Clique_Botao += (s, e) =>
             {
-                if (e.Botao_Clicado == CALTARIXOpcoesGridView_Clique_BotaoEventArgs.eBotao.Expandir)
+                if (e.Botao_Clicado == CALTARIXOpcoesGridView_Clique_BotaoEventArgs.eBotao.Expandir && this.treeList_Ficha.Nodes.Count > 0)
                     this.treeList_Ficha.Nodes[0].Expanded = true;
             };
         }
@@ -325,7 +325,8 @@ namespace BriveVan.Producao.Ficha_Tecnica
             this.treeList_Ficha.FocusedNode = null;
             // Nulling the focus first makes this assignment a real focus change, so the handler
             // runs even if the root was already focused.
-            this.treeList_Ficha.FocusedNode = treeList_Ficha.Nodes[0];
+            if (treeList_Ficha.Nodes.Count > 0)
+                this.treeList_Ficha.FocusedNode = treeList_Ficha.Nodes[0];
 
             this.CALTARIX_Trabalho_Descansar();
         }
