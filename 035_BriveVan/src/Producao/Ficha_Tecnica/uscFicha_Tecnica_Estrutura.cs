@@ -175,7 +175,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             evranoOpcoesGridView_Opcoes.CALTARIX_Apos_Clique_Botao += (s, e) =>
             {
                 // Expands only the root level, not the whole tree.
-                if (e.Botao_Clicado == Componentes.CALTARIXOpcoesGridView_Clique_BotaoEventArgs.eBotao.Expandir)
+                if (e.Botao_Clicado == Componentes.CALTARIXOpcoesGridView_Clique_BotaoEventArgs.eBotao.Expandir && treeList_Ficha.Nodes.Count > 0)
                     treeList_Ficha.Nodes[0].Expanded = true;
             };
         }
@@ -365,7 +365,8 @@ namespace BriveVan.Producao.Ficha_Tecnica
             // Clearing the focus first forces FocusedNodeChanged even when the root was already
             // focused, so the items panel always reloads after a refresh.
             treeList_Ficha.FocusedNode = null;
-            treeList_Ficha.FocusedNode = treeList_Ficha.Nodes[0];
+            if (treeList_Ficha.Nodes.Count > 0)
+                treeList_Ficha.FocusedNode = treeList_Ficha.Nodes[0];
             this.CALTARIX_Trabalho_Descansar();
 
             CALTARIX_Estrutura_Carregada?.Invoke(this, EventArgs.Empty);
