@@ -248,7 +248,9 @@ namespace BriveVan.Producao.Ficha_Tecnica
                 myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhes_Pai").Enabled           = listaPai.Count == 1;
                 myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhes_Filho").Enabled         = listaPai.Count == 1;
                 myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhar_Estrutura").Enabled     = listaPai.Count == 1;
-                myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Substituir_Filho").Enabled       = listaPai.Count >= 1;
+                var objBotao_Substituir = myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Substituir_Filho");
+                if (objBotao_Substituir != null)
+                    objBotao_Substituir.Enabled = listaPai.Count >= 1;
                 myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Excluir").Enabled                = listaPai.Count >= 1;
             }
             catch
@@ -260,7 +262,9 @@ namespace BriveVan.Producao.Ficha_Tecnica
                     myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhes_Pai").Enabled           = false;
                     myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhes_Filho").Enabled         = false;
                     myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhar_Estrutura").Enabled     = false;
-                    myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Substituir_Filho").Enabled       = false;
+                    var objBotao_Substituir = myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Substituir_Filho");
+                    if (objBotao_Substituir != null)
+                        objBotao_Substituir.Enabled = false;
                     myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Excluir").Enabled                = false;
                 }
                 catch
