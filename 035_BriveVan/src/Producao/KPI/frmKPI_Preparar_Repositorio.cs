@@ -91,7 +91,10 @@ namespace BriveVan.Producao.KPI
             //------------------------------------------------------------------
             Util.Trabalho.Iniciar(true);
             //------------------------------------------------------------------
-            ConexaoSqlClient Conexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
+            ConexaoSqlClient Conexao = null;
+            try
+            {
+            Conexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
             // The progress handler is attached before Processar is called, so progress notices
             // during the run reach the waiting message.
             clsKPI oKPI = new clsKPI(Util.Sessao.Sessao_Atual, Conexao);
@@ -121,9 +124,13 @@ namespace BriveVan.Producao.KPI
             // Runs on the UI thread and blocks until the whole period is processed. The connection
             // is closed only after this returns.
             oKPI.Processar(evranoPeriodo_Periodo.CALTARIX_Data_Inicial, evranoPeriodo_Periodo.CALTARIX_Data_Final, oParams);
-            Conexao.Fechar();
+            }
+            finally
+            {
+            if (Conexao != null) Conexao.Fechar();
             //------------------------------------------------------------------
             Util.Trabalho.Descansar();
+            }
             //------------------------------------------------------------------
             this.DialogResult = DialogResult.OK;
             //------------------------------------------------------------------
