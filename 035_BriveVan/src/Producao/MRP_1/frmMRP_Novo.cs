@@ -218,6 +218,8 @@ namespace BriveVan.Producao.MRP_1
             myParametros.Filial = Util.Logon.Filial_Atual?.ID ?? String.Empty;
 
             var myConn = new ConexaoSqlClient(Util.Logon.String_Conexao);
+            try
+            {
             BriveVan.Objetos.Processamentos.MRP.clsMRP myProcessamento = new BriveVan.Objetos.Processamentos.MRP.clsMRP(Util.Sessao.Sessao_Atual, myConn);
             myProcessamento.CALTARIX_Profundidade_Ficha_Tecnica_Progresso += (object s, clsMRP_Progresso_EventArgs e) =>
             {
@@ -240,11 +242,26 @@ namespace BriveVan.Producao.MRP_1
             // ID is only set after Processar returns; the caller reads it only when DialogResult
             // is OK, which is assigned last.
             ID = myParametros.ID_MRP_Processo;
+            }
+            catch
+            {
+                layoutControlItem_Nome.Enabled = true;
+                layoutControlGroup_Alvo.Enabled = true;
+                layoutControlGroup_Almox.Enabled = true;
+                layoutControlGroup_Param.Enabled = true;
+                layoutControlGroup_PV.Enabled = true;
+                layoutControlGroup_Demanda.Enabled = true;
+                ((DevExpress.XtraEditors.SimpleButton)Controls.Find("simpleButton_Confirmar", true)[0]).Enabled = true;
+                ((DevExpress.XtraEditors.SimpleButton)Controls.Find("simpleButton_Desistir", true)[0]).Enabled = true;
+                throw;
+            }
+            finally
+            {
+                myConn.Fechar();
+                myConn = null;
 
-            myConn.Fechar();
-            myConn = null;
-
-            Util.Trabalho.Descansar();
+                Util.Trabalho.Descansar();
+            }
             DialogResult = DialogResult.OK;
         }
 
