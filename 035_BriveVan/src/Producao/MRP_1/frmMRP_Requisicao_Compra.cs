@@ -50,31 +50,37 @@ namespace BriveVan.Producao.MRP_1
             Util.Trabalho.Iniciar(true);
 
             var Conexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
-            Conexao.Transacao_Begin();
-
-            // Read once, so every requisition in this batch gets the same server emission date.
-            var Data_Servidor = Conexao.Pegar_Data_Servidor();
-
-            // One requisition per grid item, all on the shared connection so they commit together;
-            // an empty grid commits nothing.
-            foreach (var Req in Requisicao_Compra_Multiplo_Grid.Itens)
+            try
             {
-                var Compra = new clsRequisicao_Compra(Util.Sessao.Sessao_Atual, Conexao);
-                Compra.Data_Entrega = Req.Entrega;
-                Compra.Emissao = Data_Servidor;
-                Compra.Observacoes = memoEdit_Observacoes.Text;
-                // Only the key is set on the product.
-                Compra.Produto = new clsProduto(null) { Pkey = Req.Prod_Pkey };
-                Compra.Quantidade = Req.Quantidade;
-                // The same reference goes on every requisition as Lote_Grupo.
-                Compra.Lote_Grupo = textEdit_Referencia.Text;
-                Compra.Salvar();
+                Conexao.Transacao_Begin();
+
+                // Read once, so every requisition in this batch gets the same server emission date.
+                var Data_Servidor = Conexao.Pegar_Data_Servidor();
+
+                // One requisition per grid item, all on the shared connection so they commit together;
+                // an empty grid commits nothing.
+                foreach (var Req in Requisicao_Compra_Multiplo_Grid.Itens)
+                {
+                    var Compra = new clsRequisicao_Compra(Util.Sessao.Sessao_Atual, Conexao);
+                    Compra.Data_Entrega = Req.Entrega;
+                    Compra.Emissao = Data_Servidor;
+                    Compra.Observacoes = memoEdit_Observacoes.Text;
+                    // Only the key is set on the product.
+                    Compra.Produto = new clsProduto(null) { Pkey = Req.Prod_Pkey };
+                    Compra.Quantidade = Req.Quantidade;
+                    // The same reference goes on every requisition as Lote_Grupo.
+                    Compra.Lote_Grupo = textEdit_Referencia.Text;
+                    Compra.Salvar();
+                }
+
+                Conexao.Transacao_Commit(false);
             }
+            finally
+            {
+                Conexao.Fechar_e_Rollback();
 
-            Conexao.Transacao_Commit(false);
-            Conexao.Fechar();
-
-            Util.Trabalho.Descansar();
+                Util.Trabalho.Descansar();
+            }
 
             System_Windows_Forms__Control_Toast.CALTARIX_Exibir_Toast(this, "Requisições geradas com sucesso!");
             DialogResult = DialogResult.OK;
