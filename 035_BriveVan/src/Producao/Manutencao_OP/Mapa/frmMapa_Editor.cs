@@ -59,7 +59,10 @@ namespace BriveVan.Producao.Manutencao_OP.Mapa
 
                 // The previous editor is removed before a new one is added, so at most one map is
                 // shown at a time.
+                Control[] anteriores = this.xtraUserControl_Mapa.Controls.Cast<Control>().ToArray();
                 this.xtraUserControl_Mapa.Controls.Clear();
+                foreach (Control anterior in anteriores)
+                    anterior.Dispose();
 
                 // A negative handle, such as no rows or a group row, leaves the panel empty. The
                 // busy state is still ended on this path.
