@@ -44,8 +44,9 @@ namespace BriveVan.Producao.Manutencao_OP.Ordem_Producao
                 {
                     foreach (NovaProgramacaoRomaneio.MP item in myNovaProgramacao.Materias_Prima)
                     {
-                        // Rows with no positive pending balance are left as they are.
-                        if (item.GridCol_Qtde_Pendente > 0)
+                        // Rows with no positive pending balance, or with an inactive product, are
+                        // left as they are.
+                        if (item.GridCol_Qtde_Pendente > 0 && Convert.ToBoolean(item.GridCol_Produto_Ativo))
                         {
                             // The opposite column is cleared first, so that load plus cancel
                             // equals the pending amount exactly.
