@@ -28,6 +28,7 @@ namespace BriveVan.Producao.Manutencao_OP
         public static Exception Imprimir_OP_PDF_Consolidado(List<string> listChaves)
         {
             Exception objErro = null;
+            Exception objErroFluxo = null;
             string sRPT = "Production_Order.rpt";
 
             ConexaoSqlClient objConexaoFluxo = null;
@@ -79,7 +80,7 @@ namespace BriveVan.Producao.Manutencao_OP
                         {
                             // Recorded, not rethrown: the report for this order is still rendered
                             // afterwards.
-                            objErro = ex;
+                            objErroFluxo = ex;
                         }
                     }
                     crReport.CALTARIX_SelectionFormula = "{Production_Order.pror_pkey} = '" + sPror_pkey + "'";
@@ -162,7 +163,7 @@ namespace BriveVan.Producao.Manutencao_OP
                     objErro = new FileNotFoundException("Arquivo pdf consolidado não encontrado: " + sCaminhoDocFinal);
                 }
 
-                return objErro;
+                return objErro ?? objErroFluxo;
 
             }
             catch (Exception)
@@ -190,6 +191,7 @@ namespace BriveVan.Producao.Manutencao_OP
         public static Exception Imprimir_OP_PDF_Anexos(List<string> listChaves)
         {
             Exception objErro = null;
+            Exception objErroFluxo = null;
             string sRPT = "Production_Order.rpt";
 
             ConexaoSqlClient objConexaoEmpresa = null;
@@ -273,7 +275,7 @@ namespace BriveVan.Producao.Manutencao_OP
                         }
                         catch (Exception ex)
                         {
-                            objErro = ex;
+                            objErroFluxo = ex;
                         }
                     }
 
@@ -357,7 +359,7 @@ namespace BriveVan.Producao.Manutencao_OP
                     objErro = new FileNotFoundException("Arquivo pdf consolidado não encontrado: " + sCaminhoDocFinal);
                 }
 
-                return objErro;
+                return objErro ?? objErroFluxo;
             }
             catch (Exception)
             {
