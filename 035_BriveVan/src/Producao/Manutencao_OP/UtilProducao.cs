@@ -67,6 +67,7 @@ namespace BriveVan.Producao.Manutencao_OP
                         catch (Exception e)
                         {
                             myException = e;
+                            break;
                         }
                     }
 
@@ -83,8 +84,8 @@ namespace BriveVan.Producao.Manutencao_OP
                         myCrystalReports.CALTARIX_Adicionar_Formula("f_id_sessao", Util.Sessao.Sessao_Atual.ID.ToString()); //Parâmetro para recuperar a sessão do usuário.
                     }
 
-                    // This assignment overwrites any exception the validation procedure set above,
-                    // so a failed procedure only stops the run if rendering also fails.
+                    // A failed validation procedure has already stopped the loop above, so this
+                    // assignment only records the render result.
                     myException = myCrystalReports.CALTARIX_Renderizar_e_Exportar(myCALTARIXImprimirEventArgs.RPT, options);
 
                     if (myException == null)
@@ -257,9 +258,10 @@ namespace BriveVan.Producao.Manutencao_OP
                         }
                         catch (Exception e)
                         {
-                            // As in the consolidated print, this is overwritten by the render
-                            // result below.
+                            // As in the consolidated print, a failed validation stops the loop
+                            // before rendering.
                             myException = e;
+                            break;
                         }
                     }
 
