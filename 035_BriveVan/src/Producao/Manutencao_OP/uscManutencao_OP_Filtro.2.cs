@@ -291,7 +291,7 @@ namespace BriveVan.Producao.Manutencao_OP
             comboBoxEdit_Rota.Properties.BeginUpdate();
             comboBoxEdit_Rota.CALTARIX_Adicionar_Item("0", "<AMBOS>");
             comboBoxEdit_Rota.CALTARIX_Adicionar_Item("1", "SIM");
-            comboBoxEdit_Rota.CALTARIX_Adicionar_Item("1", "NÃO");
+            comboBoxEdit_Rota.CALTARIX_Adicionar_Item("2", "NÃO");
             comboBoxEdit_Rota.Properties.EndUpdate();
 
             // The term list only accepts entries through the add button, never by typing into it.
