@@ -164,9 +164,9 @@ namespace BriveVan.Producao.Manutencao_OP
                             foreach (String item in comboBoxEdit_Descricao_Parcial.Properties.Items)
                             {
                                 if (!item.IsNullOrWhiteSpace())
-                                    myResultado.Append("prod_desc NOT LIKE '%" + item.Replace("'", "''") + "%' AND ");
+                                    myResultado.Append("prod_desc LIKE '%" + item.Replace("'", "''") + "%' OR ");
                             }
-                            myResultado.Remove(myResultado.Length - 5, 5).Append(") )>0 AND ");
+                            myResultado.Remove(myResultado.Length - 4, 4).Append(") )=0 AND ");
                         }
                     }
                     else if (eRequisitante.Manut_Componentes == requisitante)

@@ -278,12 +278,12 @@ namespace BriveVan.Producao.Manutencao_OP
                         else // NOT LIKE
                         {
                             foreach (String s in comboBoxEdit_Descricao_Parcial.Properties.Items)
-                                if (!s.IsNullOrWhiteSpace()) sSQL.Append("prod_desc NOT LIKE '%" + s.Replace("'", "''") + "%' AND ");
+                                if (!s.IsNullOrWhiteSpace()) sSQL.Append("prod_desc LIKE '%" + s.Replace("'", "''") + "%' OR ");
 
                             // In NOT LIKE mode, the subquery counts items whose description
-                            // contains none of the terms. The order is kept when one such item
-                            // exists, even if other items match a term.
-                            sSQL.Remove(sSQL.Length - 5, 5).Append(") )>0 AND ");
+                            // contains any of the terms. The order is kept only when no such item
+                            // exists.
+                            sSQL.Remove(sSQL.Length - 4, 4).Append(") )=0 AND ");
                         }
                         break;
                     case uscManutencao_OP_Filtro.eRequisitante.Manut_Componentes:
@@ -525,7 +525,7 @@ namespace BriveVan.Producao.Manutencao_OP
             comboBoxEdit_Rota.Properties.BeginUpdate();
             comboBoxEdit_Rota.CALTARIX_Adicionar_Item("0", "<AMBOS>");
             comboBoxEdit_Rota.CALTARIX_Adicionar_Item("1", "SIM");
-            comboBoxEdit_Rota.CALTARIX_Adicionar_Item("1", "NÃO");            
+            comboBoxEdit_Rota.CALTARIX_Adicionar_Item("2", "NÃO");            
             comboBoxEdit_Rota.Properties.EndUpdate();
 
             comboBoxEdit_Descricao_Parcial.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
