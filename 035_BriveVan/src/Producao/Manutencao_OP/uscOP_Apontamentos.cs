@@ -62,9 +62,9 @@ namespace BriveVan.Producao.Manutencao_OP
             this.myUscOP_Apontamentos_Rota.CALTARIX_Atualizar_Grid += async (_, ee) => { await this.Atualizar_Grids(); };
             this.xtraTabPage_Rota.Controls.Add(this.myUscOP_Apontamentos_Rota);
 
-            // The analytic view gets the inverse flag, so exactly one of the two views is
-            // editable: the route view when Editavel is true, the analytic view otherwise.
-            myUscOP_Apontamentos_Analitico = new uscOP_Apontamentos_Analitico(!this.myEditavel);
+            // The analytic view gets the same flag, so both views are editable only when
+            // Editavel is true.
+            myUscOP_Apontamentos_Analitico = new uscOP_Apontamentos_Analitico(this.myEditavel);
             this.myUscOP_Apontamentos_Analitico.Dock = System.Windows.Forms.DockStyle.Fill;
             this.myUscOP_Apontamentos_Analitico.CALTARIX_Atualizar_Grid += async (_, ee) => { await this.Atualizar_Grids(); };
             this.xtraTabPage_Apontamentos.Controls.Add(this.myUscOP_Apontamentos_Analitico);
