@@ -388,8 +388,8 @@ namespace BriveVan.Producao.Manutencao_Rotas
             {
                 // Rollback happens only if the transaction is still open, since the failure may
                 // come after the commit, for example while opening the new revision.
-                if (objConexaoSqlClient.Em_Transacao) objConexaoSqlClient.Transacao_Rollback();
-                objConexaoSqlClient.Fechar();
+                if (objConexaoSqlClient?.Em_Transacao == true) objConexaoSqlClient.Transacao_Rollback();
+                objConexaoSqlClient?.Fechar();
                 objConexaoSqlClient = null;
 
                 Erros.Processar_Erro(ex, "Não foi possível duplicar esta rota devido ao erro abaixo");
@@ -429,8 +429,8 @@ namespace BriveVan.Producao.Manutencao_Rotas
             {
                 // Rollback is conditional here too. This path opens no transaction itself, so
                 // Em_Transacao reflects whatever Duplicar left behind.
-                if (objConexaoSqlClient.Em_Transacao) objConexaoSqlClient.Transacao_Rollback();
-                objConexaoSqlClient.Fechar();
+                if (objConexaoSqlClient?.Em_Transacao == true) objConexaoSqlClient.Transacao_Rollback();
+                objConexaoSqlClient?.Fechar();
                 objConexaoSqlClient = null;
 
                 Erros.Processar_Erro(ex, "Não foi possível duplicar esta rota devido ao erro abaixo");

@@ -417,12 +417,12 @@ namespace BriveVan.Producao.Manutencao_Rotas
             }
             catch (Exception ex)
             {
-                if (objConexao.Em_Transacao)
+                if (objConexao?.Em_Transacao == true)
                 {
                     objConexao.Transacao_Rollback();
                 }
 
-                objConexao.Fechar();
+                objConexao?.Fechar();
                 objConexao = null;
 
                 Util.Erros.Processar_Erro(ex, "Não foi possível duplicar esta rota devido ao erro abaixo");
@@ -581,12 +581,12 @@ namespace BriveVan.Producao.Manutencao_Rotas
             }
             catch (Exception ex)
             {
-                if (objConexao.Em_Transacao)
+                if (objConexao?.Em_Transacao == true)
                 {
                     objConexao.Transacao_Rollback();
                 }
 
-                objConexao.Fechar();
+                objConexao?.Fechar();
                 objConexao = null;
 
                 Util.Erros.Processar_Erro(ex, "Não foi possível duplicar esta rota devido ao erro abaixo");
