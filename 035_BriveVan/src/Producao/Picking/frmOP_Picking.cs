@@ -44,19 +44,19 @@ namespace BriveVan.Producao.Picking
             if (e.KeyCode == Keys.Enter)
             {
                 // Only the digits of the typed text are kept. Text with no digits falls to the
-                // invalid message, and a digit run too large for an Int32 makes Convert.ToInt32
-                // throw.
+                // invalid message, and so does a digit run too large for an Int32.
                 string cIDENTIFICACAO = CALTARIX.Funcoes.Texto.Pegar_Numeros(textEdit_Identificacao.Text.Trim());
+                int nID;
 
                 Util.Trabalho.Iniciar(true);
 
-                if (!string.IsNullOrWhiteSpace(cIDENTIFICACAO))
+                if (int.TryParse(cIDENTIFICACAO, out nID))
                 {
                     CALTARIX.ConexaoSqlClient myConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
                     myProgramacao = new BriveVan.Objetos.clsOrdem_Producao_Programacao(Util.Sessao.Sessao_Atual, myConexao)
                     {
-                        ID = Convert.ToInt32(cIDENTIFICACAO)
+                        ID = nID
                     };
 
                     if (myProgramacao.Carregar())
@@ -138,8 +138,8 @@ namespace BriveVan.Producao.Picking
 
         private void Limpar_Tela()
         {
-            panelControl_Detalhes.Controls.Clear();
-            panelControl_Main.Controls.Clear();
+            while (panelControl_Detalhes.Controls.Count > 0) panelControl_Detalhes.Controls[0].Dispose();
+            while (panelControl_Main.Controls.Count > 0) panelControl_Main.Controls[0].Dispose();
 
             simpleButton_Limpar.Enabled = false;
         }
@@ -150,6 +150,7 @@ namespace BriveVan.Producao.Picking
         /// </summary>
         private void Exibir_Mensagem(string sMensagem)
         {
+            Limpar_Tela();
             myPicking_Mensagem = new uscPicking_Mensagem();
             myPicking_Mensagem.Exibir_Mensagem(sMensagem, 3);
             Carregar_Painel(panelControl_Detalhes, myPicking_Mensagem);
