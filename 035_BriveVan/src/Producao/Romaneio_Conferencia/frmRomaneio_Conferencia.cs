@@ -170,7 +170,7 @@ namespace BriveVan.Producao.Romaneio_Conferencia
         {
             if (e.KeyCode == System.Windows.Forms.Keys.F2)
             {
-                Novo();
+                if (this.barButtonItem_Novo.Enabled) Novo();
             }
             else if (e.KeyCode == System.Windows.Forms.Keys.F12)
             {
