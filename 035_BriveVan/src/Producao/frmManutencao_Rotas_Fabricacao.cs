@@ -155,9 +155,9 @@ namespace BriveVan.Producao
             {
                 // Checks Em_Transacao first, so no rollback is attempted when the failure happened
                 // before Begin or after Commit.
-                if (Lc.Em_Transacao) Lc.Transacao_Rollback();
+                if (Lc != null && Lc.Em_Transacao) Lc.Transacao_Rollback();
 
-                Lc.Fechar();
+                if (Lc != null) Lc.Fechar();
                 Lc = null;
 
                 Util.Erros.Processar_Erro(Ex, "Não foi possível duplicar esta rota devido ao erro abaixo");
@@ -200,9 +200,9 @@ namespace BriveVan.Producao
             }
             catch (Exception Ex)
             {
-                if (Lc.Em_Transacao) Lc.Transacao_Rollback();
+                if (Lc != null && Lc.Em_Transacao) Lc.Transacao_Rollback();
 
-                Lc.Fechar();
+                if (Lc != null) Lc.Fechar();
                 Lc = null;
 
                 Util.Erros.Processar_Erro(Ex, "Não foi possível duplicar esta rota devido ao erro abaixo");
