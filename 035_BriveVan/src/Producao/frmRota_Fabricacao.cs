@@ -226,7 +226,7 @@ namespace BriveVan.Producao
                                      dtlRow["prfl_orientacao_fabricacao"].ToString(),
                                      Convert.ToBoolean(dtlRow["prfl_ignorar_centro_trabalho"]),
                                      Convert.ToDecimal(dtlRow["ouqu_custo_hora"]),
-                                     (Convert.ToDecimal(dtlRow["prfl_tempo_padrao"]) + Convert.ToDecimal(dtlRow["prfl_tempo_padrao_setup"])) * (Convert.ToDecimal(dtlRow["ouqu_custo_hora"]) / 60),
+                                     (Convert.ToDecimal(dtlRow["prfl_tempo_padrao_alter_1"]) + Convert.ToDecimal(dtlRow["prfl_tempo_padrao_setup"])) * (Convert.ToDecimal(dtlRow["ouqu_custo_hora"]) / 60),
                                      Convert.ToDecimal(dtlRow["prfl_tempo_ociosidade"]));
                         }
                         if (!string.IsNullOrWhiteSpace(dtlRow["prfl_ouqu_alter_2_fkey"].ToString()))
@@ -242,7 +242,7 @@ namespace BriveVan.Producao
                                      dtlRow["prfl_orientacao_fabricacao"].ToString(),
                                      Convert.ToBoolean(dtlRow["prfl_ignorar_centro_trabalho"]),
                                      Convert.ToDecimal(dtlRow["ouqu_custo_hora"]),
-                                     (Convert.ToDecimal(dtlRow["prfl_tempo_padrao"]) + Convert.ToDecimal(dtlRow["prfl_tempo_padrao_setup"])) * (Convert.ToDecimal(dtlRow["ouqu_custo_hora"]) / 60),
+                                     (Convert.ToDecimal(dtlRow["prfl_tempo_padrao_alter_2"]) + Convert.ToDecimal(dtlRow["prfl_tempo_padrao_setup"])) * (Convert.ToDecimal(dtlRow["ouqu_custo_hora"]) / 60),
                                      Convert.ToDecimal(dtlRow["prfl_tempo_ociosidade"]));
                         }
                         if (!string.IsNullOrWhiteSpace(dtlRow["prfl_ouqu_alter_3_fkey"].ToString()))
@@ -258,7 +258,7 @@ namespace BriveVan.Producao
                                      dtlRow["prfl_orientacao_fabricacao"].ToString(),
                                      Convert.ToBoolean(dtlRow["prfl_ignorar_centro_trabalho"]),
                                      Convert.ToDecimal(dtlRow["ouqu_custo_hora"]),
-                                     (Convert.ToDecimal(dtlRow["prfl_tempo_padrao"]) + Convert.ToDecimal(dtlRow["prfl_tempo_padrao_setup"])) * (Convert.ToDecimal(dtlRow["ouqu_custo_hora"]) / 60),
+                                     (Convert.ToDecimal(dtlRow["prfl_tempo_padrao_alter_3"]) + Convert.ToDecimal(dtlRow["prfl_tempo_padrao_setup"])) * (Convert.ToDecimal(dtlRow["ouqu_custo_hora"]) / 60),
                                      Convert.ToDecimal(dtlRow["prfl_tempo_ociosidade"]));
                         }
                         if (!string.IsNullOrWhiteSpace(dtlRow["prfl_ouqu_alter_4_fkey"].ToString()))
@@ -274,7 +274,7 @@ namespace BriveVan.Producao
                                      dtlRow["prfl_orientacao_fabricacao"].ToString(),
                                      Convert.ToBoolean(dtlRow["prfl_ignorar_centro_trabalho"]),
                                      Convert.ToDecimal(dtlRow["ouqu_custo_hora"]),
-                                     (Convert.ToDecimal(dtlRow["prfl_tempo_padrao"]) + Convert.ToDecimal(dtlRow["prfl_tempo_padrao_setup"])) * (Convert.ToDecimal(dtlRow["ouqu_custo_hora"]) / 60),
+                                     (Convert.ToDecimal(dtlRow["prfl_tempo_padrao_alter_4"]) + Convert.ToDecimal(dtlRow["prfl_tempo_padrao_setup"])) * (Convert.ToDecimal(dtlRow["ouqu_custo_hora"]) / 60),
                                      Convert.ToDecimal(dtlRow["prfl_tempo_ociosidade"]));
                         }
                         if (!string.IsNullOrWhiteSpace(dtlRow["prfl_ouqu_alter_5_fkey"].ToString()))
@@ -290,7 +290,7 @@ namespace BriveVan.Producao
                                      dtlRow["prfl_orientacao_fabricacao"].ToString(),
                                      Convert.ToBoolean(dtlRow["prfl_ignorar_centro_trabalho"]),
                                      Convert.ToDecimal(dtlRow["ouqu_custo_hora"]),
-                                     (Convert.ToDecimal(dtlRow["prfl_tempo_padrao"]) + Convert.ToDecimal(dtlRow["prfl_tempo_padrao_setup"])) * (Convert.ToDecimal(dtlRow["ouqu_custo_hora"]) / 60),
+                                     (Convert.ToDecimal(dtlRow["prfl_tempo_padrao_alter_5"]) + Convert.ToDecimal(dtlRow["prfl_tempo_padrao_setup"])) * (Convert.ToDecimal(dtlRow["ouqu_custo_hora"]) / 60),
                                      Convert.ToDecimal(dtlRow["prfl_tempo_ociosidade"]));
                         }
                     }
@@ -379,6 +379,7 @@ namespace BriveVan.Producao
         {
             int iFocus = gridView_Item.FocusedRowHandle;
             if (iFocus < 0) return;
+            iFocus = gridView_Item.GetDataSourceRowIndex(iFocus);
 
             frmRota_Fabricacao_Item objFormulario = new frmRota_Fabricacao_Item();
 
@@ -399,8 +400,8 @@ namespace BriveVan.Producao
             objFormulario.ShowDialog();
             if (objFormulario.DialogResult == System.Windows.Forms.DialogResult.OK)
             {
-                // The grid row handle is used as the DataTable index. This holds only while grid
-                // order matches table order. The edited row is removed and then re-added through
+                // The grid row handle is mapped to its DataTable index, whatever the grid
+                // order or filter. The edited row is removed and then re-added through
                 // Adicionar_Item, which re-sorts it into place instead of updating it in place.
                 myItens.Rows.RemoveAt(iFocus);
 
@@ -434,9 +435,9 @@ namespace BriveVan.Producao
             if (iFocus < 0) return;
 
             if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma exclusão do item selecionado?") == System.Windows.Forms.DialogResult.No) return;
-            // The focused grid row handle is used directly as the DataTable row index, the same as
+            // The focused grid row handle is mapped to its DataTable row index, the same as
             // in the edit handler.
-            myItens.Rows.RemoveAt(iFocus);
+            myItens.Rows.RemoveAt(gridView_Item.GetDataSourceRowIndex(iFocus));
             this.Atualizar_Grid_Itens();
         }
         private void SimpleButton_Adicionar_Click(Object sender, EventArgs e)
@@ -651,12 +652,12 @@ namespace BriveVan.Producao
                 this.uscSessao_Detalhe_Alteracao.CALTARIX_Sessao = objRota.Alteracao_Sessao;
                 this.uscSessao_Detalhe_Alteracao.CALTARIX_Data = objRota.Data_Alteracao;
 
-                // DateTime.MinValue means the field has no value. Those dates are skipped so the
-                // editor stays empty instead of showing the minimum date.
-                if (objRota.Dicionario_Personalizado.Campo_Datetime_01 != DateTime.MinValue) this.dateEdit_DateEdit_01.DateTime = objRota.Dicionario_Personalizado.Campo_Datetime_01;
-                if (objRota.Dicionario_Personalizado.Campo_Datetime_02 != DateTime.MinValue) this.dateEdit_DateEdit_02.DateTime = objRota.Dicionario_Personalizado.Campo_Datetime_02;
-                if (objRota.Dicionario_Personalizado.Campo_Datetime_03 != DateTime.MinValue) this.dateEdit_DateEdit_03.DateTime = objRota.Dicionario_Personalizado.Campo_Datetime_03;
-                if (objRota.Dicionario_Personalizado.Campo_Datetime_04 != DateTime.MinValue) this.dateEdit_DateEdit_04.DateTime = objRota.Dicionario_Personalizado.Campo_Datetime_04;
+                // DateTime.MinValue means the field has no value. Those dates clear the
+                // editor instead of showing the minimum date.
+                if (objRota.Dicionario_Personalizado.Campo_Datetime_01 != DateTime.MinValue) this.dateEdit_DateEdit_01.DateTime = objRota.Dicionario_Personalizado.Campo_Datetime_01; else this.dateEdit_DateEdit_01.EditValue = null;
+                if (objRota.Dicionario_Personalizado.Campo_Datetime_02 != DateTime.MinValue) this.dateEdit_DateEdit_02.DateTime = objRota.Dicionario_Personalizado.Campo_Datetime_02; else this.dateEdit_DateEdit_02.EditValue = null;
+                if (objRota.Dicionario_Personalizado.Campo_Datetime_03 != DateTime.MinValue) this.dateEdit_DateEdit_03.DateTime = objRota.Dicionario_Personalizado.Campo_Datetime_03; else this.dateEdit_DateEdit_03.EditValue = null;
+                if (objRota.Dicionario_Personalizado.Campo_Datetime_04 != DateTime.MinValue) this.dateEdit_DateEdit_04.DateTime = objRota.Dicionario_Personalizado.Campo_Datetime_04; else this.dateEdit_DateEdit_04.EditValue = null;
 
                 this.caltarixTextEditNumero_Numeric_01.Valor = objRota.Dicionario_Personalizado.Campo_Numeric_01;
                 this.caltarixTextEditNumero_Numeric_02.Valor = objRota.Dicionario_Personalizado.Campo_Numeric_02;
