@@ -140,6 +140,8 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 
             CALTARIX.ConexaoSqlClient myConexao = new CALTARIX.ConexaoSqlClient(Logon.String_Conexao);
 
+            try
+            {
             CALTARIX.Stored_Procedure mySP = new CALTARIX.Stored_Procedure("sp_uscManutencao_Projetos_Sintetico_Atualizar_Grid");
 
             // All three date parameters are sent either together or as DBNull. The procedure
@@ -221,7 +223,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                 // This matches by proj_pkey text, case-insensitively, across the visible rows. If
                 // the project no longer passes the filters, the focus stays wherever the grid puts
                 // it after rebinding.
-                for (Int32 y = 0; y < gridView_Sintetico.RowCount; y++)
+                for (Int32 y = 0; y < gridView_Sintetico.DataRowCount; y++)
                 {
 
                     if ((gridView_Sintetico.GetRowCellValue(y, "proj_pkey")).ToString().ToUpper() ==
@@ -232,12 +234,16 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                     }
                 }
             }
+            }
+            finally
+            {
             // The connection is closed only after the result table has been bound and the focus
             // restored.
             myConexao.Fechar();
             Gerenciar_Ribbon();
 
             gridControl_Sintetico.CALTARIX_Trabalho_Descansar();
+            }
 
         }
 
