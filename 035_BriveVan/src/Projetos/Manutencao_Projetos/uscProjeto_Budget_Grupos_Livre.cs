@@ -49,6 +49,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                 ConexaoSqlClient Db = new ConexaoSqlClient(Logon.String_Conexao);
                 string sql = string.Format("DELETE FROM Projetos_Budget_Lancamento_Livre WHERE pbdll_id = {0}", gridView_Livre.GetFocusedRowCellValue("pbdll_id"));
                 Db.Executar_Sql(sql);
+                Db.Fechar();
                 Carregar();
                 CALTARIX_Atualizou_Valores?.Invoke(this, new EventArgs());
                 gridControl_Livre.CALTARIX_Trabalho_Descansar();
