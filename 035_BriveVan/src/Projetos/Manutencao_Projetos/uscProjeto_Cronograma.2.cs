@@ -278,12 +278,12 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                 }
                 else if (e.Column.FieldName == "Previsão Início")
                 {
-                    objAcao.Data_Prevista_Inicio = Convert.ToDateTime(e.Value.ToString());
+                    objAcao.Data_Prevista_Inicio = DateTime.ParseExact(e.Value.ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture);
                     objAcao.Atualizar_Data_Prevista_Inicio();
                 }
                 else if (e.Column.FieldName == "Previsão Fim")
                 {
-                    objAcao.Data_Prevista_Fim = Convert.ToDateTime(e.Value.ToString());
+                    objAcao.Data_Prevista_Fim = DateTime.ParseExact(e.Value.ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture);
                     objAcao.Atualizar_Data_Prevista_Fim();
                 }
                 else if (e.Column.FieldName == "Real Início")
@@ -293,7 +293,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                     if (e.Value.ToString() == String.Empty)
                         objAcao.Data_Real_Inicio = DateTime.MinValue;
                     else
-                        objAcao.Data_Real_Inicio = Convert.ToDateTime(e.Value.ToString());
+                        objAcao.Data_Real_Inicio = DateTime.ParseExact(e.Value.ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture);
 
                     objAcao.Atualizar_Data_Real_Inicio();
                 }
@@ -302,7 +302,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                     if (e.Value.ToString() == String.Empty)
                         objAcao.Data_Real_Fim = DateTime.MinValue;
                     else
-                        objAcao.Data_Real_Fim = Convert.ToDateTime(e.Value.ToString());
+                        objAcao.Data_Real_Fim = DateTime.ParseExact(e.Value.ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture);
 
                     objAcao.Atualizar_Data_Real_Fim();
                 }
@@ -570,8 +570,8 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                 {
                     objPoint_Planejado = new DevExpress.XtraCharts.SeriesPoint(n["Ação"].ToString(),
                                              new DateTime[] {
-                                                 DateTime.Parse(n["Previsão Início"].ToString()),
-                                                 DateTime.Parse(n["Previsão Fim"].ToString())});
+                                                 DateTime.ParseExact(n["Previsão Início"].ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture),
+                                                 DateTime.ParseExact(n["Previsão Fim"].ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture)});
                     objSerie_Planejado.Points.Add(objPoint_Planejado);
                     if (objPoint_Planejado_Pai!=null) objPoint_Planejado.Relations.Add(objPoint_Planejado_Pai);
                 }
@@ -580,8 +580,8 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                 {
                     objPoint_Realizado = new DevExpress.XtraCharts.SeriesPoint(n["Ação"].ToString(),
                                              new DateTime[] {
-                                                 DateTime.Parse(n["Real Início"].ToString()),
-                                                 DateTime.Parse(n["Real Fim"].ToString())});
+                                                 DateTime.ParseExact(n["Real Início"].ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture),
+                                                 DateTime.ParseExact(n["Real Fim"].ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture)});
                     objSerie_Realizado.Points.Add(objPoint_Realizado);
                 }
 
@@ -592,7 +592,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                 {
                     objPoint_Realizado = new DevExpress.XtraCharts.SeriesPoint(n["Ação"].ToString(),
                                              new DateTime[] {
-                                                 DateTime.Parse(n["Real Início"].ToString()),
+                                                 DateTime.ParseExact(n["Real Início"].ToString(), "dd/MM/yyyy", System.Globalization.CultureInfo.CurrentCulture),
                                                  DateTime.Now});
                     objSerie_Realizado.Points.Add(objPoint_Realizado);
                 }
