@@ -19,6 +19,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
+    using System.Globalization;
     using System.Windows.Forms;
     using System.Xml.Linq;
     using CALTARIX.Resources.Idiomas;
@@ -354,13 +355,13 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                     else if (e.Column.FieldName == "Previsão Início")
                     {
                         // The validator has already set the cell to dd/MM/yyyy text; it is read
-                        // back here with the current culture.
-                        myAcao.Data_Prevista_Inicio = Convert.ToDateTime(e.Value.ToString());
+                        // back here in that same format.
+                        myAcao.Data_Prevista_Inicio = DateTime.ParseExact(e.Value.ToString(), "dd/MM/yyyy", CultureInfo.CurrentCulture);
                         myAcao.Atualizar_Data_Prevista_Inicio();
                     }
                     else if (e.Column.FieldName == "Previsão Fim")
                     {
-                        myAcao.Data_Prevista_Fim = Convert.ToDateTime(e.Value.ToString());
+                        myAcao.Data_Prevista_Fim = DateTime.ParseExact(e.Value.ToString(), "dd/MM/yyyy", CultureInfo.CurrentCulture);
                         myAcao.Atualizar_Data_Prevista_Fim();
                     }
                     else if (e.Column.FieldName == "Real Início")
@@ -370,7 +371,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                         if (e.Value.ToString() == String.Empty)
                             myAcao.Data_Real_Inicio = DateTime.MinValue;
                         else
-                            myAcao.Data_Real_Inicio = Convert.ToDateTime(e.Value.ToString());
+                            myAcao.Data_Real_Inicio = DateTime.ParseExact(e.Value.ToString(), "dd/MM/yyyy", CultureInfo.CurrentCulture);
                         myAcao.Atualizar_Data_Real_Inicio();
                     }
                     else if (e.Column.FieldName == "Real Fim")
@@ -378,7 +379,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                         if (e.Value.ToString() == String.Empty)
                             myAcao.Data_Real_Fim = DateTime.MinValue;
                         else
-                            myAcao.Data_Real_Fim = Convert.ToDateTime(e.Value.ToString());
+                            myAcao.Data_Real_Fim = DateTime.ParseExact(e.Value.ToString(), "dd/MM/yyyy", CultureInfo.CurrentCulture);
                         myAcao.Atualizar_Data_Real_Fim();
                     }
                     else if (e.Column.FieldName == "Observações")
@@ -713,7 +714,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 
                 if ((myNodo["Previsão Início"]).ToString() != String.Empty && (myNodo["Previsão Fim"]).ToString() != String.Empty)
                 {
-                    myPoint_Planejado = new SeriesPoint((myNodo["Ação"]).ToString(), new DateTime[] { DateTime.Parse((myNodo["Previsão Início"]).ToString()), DateTime.Parse((myNodo["Previsão Fim"]).ToString()) });
+                    myPoint_Planejado = new SeriesPoint((myNodo["Ação"]).ToString(), new DateTime[] { DateTime.ParseExact((myNodo["Previsão Início"]).ToString(), "dd/MM/yyyy", CultureInfo.CurrentCulture), DateTime.ParseExact((myNodo["Previsão Fim"]).ToString(), "dd/MM/yyyy", CultureInfo.CurrentCulture) });
                     objSerie_Planejado.Points.Add(myPoint_Planejado);
 
                     // Links the child's planned bar to its parent's planned bar. When the parent
@@ -727,7 +728,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 
                 if ((myNodo["Real Início"]).ToString() != String.Empty && (myNodo["Real Fim"]).ToString() != String.Empty)
                 {
-                    myPoint_Realizado = new SeriesPoint((myNodo["Ação"]).ToString(), new DateTime[] { DateTime.Parse((myNodo["Real Início"]).ToString()), DateTime.Parse((myNodo["Real Fim"]).ToString()) });
+                    myPoint_Realizado = new SeriesPoint((myNodo["Ação"]).ToString(), new DateTime[] { DateTime.ParseExact((myNodo["Real Início"]).ToString(), "dd/MM/yyyy", CultureInfo.CurrentCulture), DateTime.ParseExact((myNodo["Real Fim"]).ToString(), "dd/MM/yyyy", CultureInfo.CurrentCulture) });
                     objSerie_Realizado.Points.Add(myPoint_Realizado);
                 }
 
@@ -735,7 +736,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
                 {
                     // An action still in progress: the bar ends at the moment of the rebuild, so
                     // it grows each time Carregar_Grafico runs.
-                    myPoint_Realizado = new SeriesPoint((myNodo["Ação"]).ToString(), new DateTime[] { DateTime.Parse((myNodo["Real Início"]).ToString()), DateTime.Now });
+                    myPoint_Realizado = new SeriesPoint((myNodo["Ação"]).ToString(), new DateTime[] { DateTime.ParseExact((myNodo["Real Início"]).ToString(), "dd/MM/yyyy", CultureInfo.CurrentCulture), DateTime.Now });
                     objSerie_Realizado.Points.Add(myPoint_Realizado);
                 }
 
