@@ -1923,7 +1923,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
             barButtonItem_Descartar.Enabled = false;
 
             // recarrega para pegar os IDs das ações novas e a numeração refeita no banco
-            if (Visible && Parent != null) Carregar();
+            if ((Visible && Parent != null) || myAcoes.Any(a => a.ID.StartsWith("N"))) Carregar();
         }
 
         #endregion

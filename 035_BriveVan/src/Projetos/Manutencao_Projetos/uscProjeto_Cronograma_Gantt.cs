@@ -1251,7 +1251,7 @@ namespace BriveVan.Projetos.Manutencao_Projetos
 
 			this.barButtonItem_Descartar.Enabled = false;
 
-			if (this.Visible && this.Parent != null)
+			if ((this.Visible && this.Parent != null) || this.myAcoes.Any(a => a.ID.StartsWith("N")))
 			{
 				this.Carregar();
 			}
