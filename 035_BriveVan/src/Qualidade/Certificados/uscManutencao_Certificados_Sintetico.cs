@@ -98,11 +98,14 @@ namespace BriveVan.Qualidade.Certificados
 
         private void Atualizar_Grid()
         {
-            // Iniciar and Descansar bracket the load. If anything between them throws, Descansar
-            // is not reached.
+            // Iniciar and Descansar bracket the load. The finally block closes the connection and
+            // calls Descansar even if the load throws.
             Trabalho.Iniciar(true);
 
-            var objConexao = new ConexaoSqlClient(Logon.String_Conexao);
+            ConexaoSqlClient objConexao = null;
+            try
+            {
+            objConexao = new ConexaoSqlClient(Logon.String_Conexao);
             var objSP = new Stored_Procedure("sp_uscManutencao_Certificados_Sintetico_Atualizar_Grid");
 
             // When no period is filled in, both dates are sent as DBNull. The stored procedure
@@ -130,15 +133,23 @@ namespace BriveVan.Qualidade.Certificados
             // Replacing the data source can drop or move the selection, so the ribbon state is
             // recomputed after every reload.
             Gerenciar_Ribbon();
+            }
+            finally
+            {
+                if (objConexao != null)
+                    objConexao.Fechar();
 
-            Trabalho.Descansar();
+                Trabalho.Descansar();
+            }
         }
 
         private void Gerenciar_Ribbon()
         {
-            // If the ribbon has not been attached yet, or a key lookup throws, the catch disables
-            // both buttons. The catch uses the same ribbon lookups, so it can throw again if
-            // myRibbonControl is still null.
+            // If the ribbon has not been attached yet, nothing is done. If a key lookup throws,
+            // the catch disables both buttons.
+            if (this.myRibbonControl == null)
+                return;
+
             try
             {
                 var xChaves = this.gridView_Sintetico.CALTARIX_Pegar_Chaves("cerq_id");
