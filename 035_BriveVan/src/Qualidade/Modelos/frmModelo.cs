@@ -132,7 +132,7 @@ namespace BriveVan.Qualidade.Modelos
                 }
             }
 
-            if (bValido)
+            if (bValido && myDt_Midias.Rows.Find(Path.GetFileName(sMidia)) == null)
             {
                 var dr_Nova_Midia = myDt_Midias.NewRow();
                 dr_Nova_Midia["Arquivo"] = Path.GetFileName(sMidia);
@@ -142,9 +142,8 @@ namespace BriveVan.Qualidade.Modelos
                 dr_Nova_Midia["EXT"] = Path.GetExtension(sMidia);
                 dr_Nova_Midia["Caminho"] = Path.GetFullPath(sMidia);
                 dr_Nova_Midia["ID"] = string.Empty;
-                // Because "Arquivo" is the primary key, Rows.Add throws a ConstraintException when
-                // a file with the same name is already listed, even if it comes from another
-                // folder.
+                // Because "Arquivo" is the primary key, a file with the same name as one already
+                // listed is skipped, even if it comes from another folder.
                 myDt_Midias.Rows.Add(dr_Nova_Midia);
 
                 gridControl_Midias.DataSource = myDt_Midias;
@@ -185,8 +184,21 @@ namespace BriveVan.Qualidade.Modelos
             {
                 // The id is a letter picked by the current row count: 0 rows gives "A", 3 rows
                 // gives "D". From 26 rows on the key is missing, so the catch uses count + 1
-                // instead, e.g. 26 rows gives "27".
-                myRow["id"] = myDicionario_ID_Cotas[myDt_Cotas.Rows.Count];
+                // instead, e.g. 26 rows gives "27". Ids already in use are skipped.
+                int iIndice = myDt_Cotas.Rows.Count;
+                do
+                {
+                    try
+                    {
+                        myRow["id"] = myDicionario_ID_Cotas[iIndice];
+                    }
+                    catch
+                    {
+                        myRow["id"] = (iIndice + 1).ToString();
+                    }
+                    iIndice++;
+                }
+                while (myDt_Cotas.Rows.Find(myRow["id"]) != null);
             }
             catch
             {
@@ -354,7 +366,7 @@ namespace BriveVan.Qualidade.Modelos
                         var myCota = new clsModelo_Cota(Sessao.Sessao_Atual, myConexao);
                         // This clsModelo carries only the ID, which is enough to link the quota to
                         // its model.
-                        myCota.Modelo = new clsModelo(null) { ID = myID };
+                        myCota.Modelo = new clsModelo(null) { ID = myModelo.ID };
                         myCota.ID = gridView_Cota.GetRowCellValue(i, "id").ToString();
                         // The grid stores limits as double and they are converted to decimal here.
                         // For example, 0.1 typed in the grid is saved as 0.1m.
@@ -370,7 +382,7 @@ namespace BriveVan.Qualidade.Modelos
                         // The full path is passed to the constructor, so the file must still exist
                         // at that path when saving.
                         var myMidia = new clsModelo_Midia(Sessao.Sessao_Atual, myConexao, gridView_Midias.GetRowCellValue(i, "Caminho").ToString());
-                        myMidia.Modelo = new clsModelo(null) { ID = myID };
+                        myMidia.Modelo = new clsModelo(null) { ID = myModelo.ID };
                         myMidia.Grupo = gridView_Midias.GetRowCellValue(i, "Grupo").ToString();
                         myMidia.Descricao = gridView_Midias.GetRowCellValue(i, "Nome").ToString();
                         myMidia.Inserir();
