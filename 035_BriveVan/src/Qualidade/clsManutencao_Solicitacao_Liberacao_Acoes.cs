@@ -829,6 +829,7 @@ namespace BriveVan.Qualidade
                     {
                         sResumo_NCM = sResumo_NCM.Replace("#", ", ");
                     }
+                    sNCM_ant = sNCM_cur;
                     sResumo_NCM = $"{sResumo_NCM}{dr["seli_orde"]}#";
                 }
                 return sResumo_NCM.Replace("#", string.Empty);
