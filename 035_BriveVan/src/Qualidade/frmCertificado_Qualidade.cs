@@ -169,10 +169,16 @@ namespace BriveVan.Qualidade
                     if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma Geração do Certificado?") == DialogResult.Yes)
                     {
                         Util.Trabalho.Iniciar(true);
-                        this.Salvar();
-                        // OK tells the caller that a certificate was written.
-                        this.DialogResult = DialogResult.OK;
-                        Util.Trabalho.Descansar();
+                        try
+                        {
+                            this.Salvar();
+                            // OK tells the caller that a certificate was written.
+                            this.DialogResult = DialogResult.OK;
+                        }
+                        finally
+                        {
+                            Util.Trabalho.Descansar();
+                        }
                         this.Close();
                     }
                 }
@@ -293,6 +299,8 @@ namespace BriveVan.Qualidade
                 // this one transaction on the same connection. Every attribute object receives
                 // pconGeral so that it takes part in it.
                 pconGeral.Transacao_Begin();
+                try
+                {
                 pCertificado_Quali.Salvar();
 
 
@@ -315,6 +323,13 @@ namespace BriveVan.Qualidade
                 }
 
                 pconGeral.Transacao_Commit(false);
+                }
+                catch
+                {
+                    // The open transaction is rolled back and the connection closed.
+                    pconGeral.Fechar_e_Rollback();
+                    throw;
+                }
                 // The connection is closed through the certificate object, which holds pconGeral.
                 pCertificado_Quali.Conexao.Fechar();
             }
