@@ -292,9 +292,9 @@ namespace BriveVan.Qualidade
             clsKaizen objKaizen = new clsKaizen(Sessao.Sessao_Atual, Logon.String_Conexao);
             objKaizen.ID = myID;
 
-            // The status combo is locked for every record that is loaded, whatever the completion
-            // check below decides.
-            comboBoxEdit_Situacao.Enabled = false;
+            // The status combo stays editable for every record that is loaded, unless the completion
+            // check below locks it.
+            comboBoxEdit_Situacao.Enabled = true;
             if (objKaizen.Carregar())
             {
                 textEdit_Documento.Text = objKaizen.ID;
