@@ -85,6 +85,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
         public void Carregar(Contrato_Vigencia_Grupo_Consumo grupo_consumo)
         {
             myGrupo_Consumo = grupo_consumo;
+            myProdutos_No_Rol = null;
             this.Text = "Importar Itens para o Rol - " + myGrupo_Consumo.GridCol_Nome;
         }
         void Inicializar_Componente_Importador()
@@ -99,12 +100,15 @@ namespace BriveVan.Servicos.Manutencao_Contratos
                 myAtualizados = 0;
                 myIgnorados = 0;
                 myErros = 0;
-                myProdutos_No_Rol = new Dictionary<string, int>();
-                foreach (Contrato_Vigencia_Grupo_Consumo_Rol _rol in myGrupo_Consumo.Grupo_Consumo_Rol)
+                if (myProdutos_No_Rol == null)
                 {
-                    // Keys are trimmed here and at every lookup so padded keys from the database
-                    // still match.
-                    myProdutos_No_Rol[_rol.GridCol_Prod_Pkey.Trim()] = _rol.GridCol_ID;
+                    myProdutos_No_Rol = new Dictionary<string, int>();
+                    foreach (Contrato_Vigencia_Grupo_Consumo_Rol _rol in myGrupo_Consumo.Grupo_Consumo_Rol)
+                    {
+                        // Keys are trimmed here and at every lookup so padded keys from the database
+                        // still match.
+                        myProdutos_No_Rol[_rol.GridCol_Prod_Pkey.Trim()] = _rol.GridCol_ID;
+                    }
                 }
                 myCodigos_Clientes = null;
                 myProdutos_Nesta_Importacao = new Dictionary<string, string>();

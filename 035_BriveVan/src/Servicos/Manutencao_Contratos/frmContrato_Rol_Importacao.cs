@@ -113,6 +113,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
         {
             // Must be called before a run starts, since Iniciar reads the group's rol.
             myGrupo_Consumo = grupo_consumo;
+            myProdutos_No_Rol = null;
 
             this.Text = "Importar Itens para o Rol - " + myGrupo_Consumo.GridCol_Nome;
         }
@@ -141,10 +142,13 @@ namespace BriveVan.Servicos.Manutencao_Contratos
 
                 // Keys are trimmed here and at every lookup, so padding on either side does not
                 // break matches.
-                myProdutos_No_Rol = new Dictionary<String, Int32>();
-                foreach (Contrato_Vigencia_Grupo_Consumo_Rol Item in myGrupo_Consumo.Grupo_Consumo_Rol)
+                if (myProdutos_No_Rol == null)
                 {
-                    myProdutos_No_Rol[Item.GridCol_Prod_Pkey.Trim()] = Item.GridCol_ID;
+                    myProdutos_No_Rol = new Dictionary<String, Int32>();
+                    foreach (Contrato_Vigencia_Grupo_Consumo_Rol Item in myGrupo_Consumo.Grupo_Consumo_Rol)
+                    {
+                        myProdutos_No_Rol[Item.GridCol_Prod_Pkey.Trim()] = Item.GridCol_ID;
+                    }
                 }
 
                 //Carregado sob demanda: o rol pode nao usar "Código do cliente" e nao ha por que pesa-lo.
