@@ -33,6 +33,9 @@ namespace BriveVan.Servicos.Manutencao_Contratos
         public void Carregar(Negocios.Servicos.Contrato.Contrato contrato)
         {
             this.myContrato = contrato;
+            myContrato_Geral.Tag = null;
+            myContrato_Vigencias.Tag = null;
+            myContrato_Anexos.Tag = null;
             // Selecting the element only marks it in the menu; Carregar_Painel is still called so
             // the validity periods panel is shown.
             this.accordionControl.SelectedElement = this.accordionControlElement_Vigencia;
@@ -56,7 +59,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
                 {
                     myContrato_Geral.Carregar(this.myContrato);
                     // Tag works as a "loaded" flag: once non-null, later clicks reuse the panel
-                    // without calling Carregar again, so it keeps the first contract it was given.
+                    // without calling Carregar again, so it keeps its contract until Carregar is called again.
                     myContrato_Geral.Tag = String.Empty;
                 }
             }
