@@ -425,7 +425,7 @@ namespace BriveVan.Servicos.Manutencao_Contratos
         {
             if (bandedGridView_Sintetico.FocusedRowHandle < 0)
                 return;
-            // The wait indicator covers loading the consumption form and is ended on both branches
+            // The wait indicator covers loading the consumption form and is ended on every branch
             // before any dialog appears.
             Util.Trabalho.Iniciar();
             int iID_Contrato = Convert.ToInt32(bandedGridView_Sintetico.GetFocusedRowCellValue("ctrto_id"));
@@ -437,6 +437,11 @@ namespace BriveVan.Servicos.Manutencao_Contratos
             {
                 Util.Trabalho.Descansar();
                 Util.Mensagem.Exibir_Informacao("Este contrato não possui vigência ativa e não pode ser consumido.");
+            }
+            else if (objRE != null)
+            {
+                Util.Trabalho.Descansar();
+                Util.Erros.Processar_Erro(objRE);
             }
             else
             {
