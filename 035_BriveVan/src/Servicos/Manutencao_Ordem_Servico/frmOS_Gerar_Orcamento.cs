@@ -216,6 +216,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
                 // from it.
                 uscItens.Descarregar();
                 uscCabecalho.Descarregar(myProposta);
+                myProposta.Observacoes = memoEdit_Obs.Text;
 
                 // Installments are rebuilt from the control on every attempt, so a retry after a
                 // failed validation does not add duplicates.
