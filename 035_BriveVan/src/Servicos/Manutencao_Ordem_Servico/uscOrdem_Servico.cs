@@ -207,7 +207,9 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
                     if (!bFechar_Form)
                     {
                         // Reloads from the saved header so every tab shows the stored state.
-                        this.Carregar(this.myOrdem_Servico.Cabecalho.Ordem_Servico);
+                        erro = this.Carregar(this.myOrdem_Servico.Cabecalho.Ordem_Servico);
+                        if (erro != null)
+                            Util.Erros.Processar_Erro(erro, null);
                     }
                     else
                     {
