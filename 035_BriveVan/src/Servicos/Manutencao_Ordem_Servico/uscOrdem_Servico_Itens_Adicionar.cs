@@ -225,7 +225,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
             comboBoxEdit_Garantia.CALTARIX_Adicionar_Item("1", "SIM");
             comboBoxEdit_Garantia.CALTARIX_Adicionar_Item("0", "NÃO");
             comboBoxEdit_Garantia.Properties.EndUpdate();
-            comboBoxEdit_Garantia.SelectedIndex = 1;
+            comboBoxEdit_Garantia.SelectedIndex = myGarantia ? 0 : 1;
 
             var cn = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
             caltarixFiltro_Lista_Preco_comboBoxEdit.CALTARIX_Carregar(cn, true, false, true);
@@ -253,6 +253,7 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
             {
                 var cn = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
                 preco = lista.CALTARIX_Pegar_Preco(cn, caltarixFiltro_Produto_Persistencia_Single.CALTARIX_Produto, myCliente);
+                cn.Fechar();
             }
 
             textEdit_Unitario.EditValue = preco;
@@ -288,9 +289,9 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
                 Quantidade_Real = textEdit_Quantidade.CALTARIX_ToDecimal(decimal.Zero),
                 Unitario_Previsto = textEdit_Unitario.CALTARIX_ToDecimal(decimal.Zero),
                 Unitario_Real = textEdit_Unitario.CALTARIX_ToDecimal(decimal.Zero),
-                Movimenta_Estoque = comboBoxEdit_Estoque.SelectedIndex == 1,
-                Sai_Impresso = comboBoxEdit_Impresso.SelectedIndex == 1,
-                Em_Garantia = comboBoxEdit_Garantia.SelectedIndex == 1,
+                Movimenta_Estoque = comboBoxEdit_Estoque.SelectedIndex == 0,
+                Sai_Impresso = comboBoxEdit_Impresso.SelectedIndex == 0,
+                Em_Garantia = comboBoxEdit_Garantia.SelectedIndex == 0,
                 Observacoes = textEdit_Memo.Text.Trim()
             };
 
@@ -321,19 +322,19 @@ namespace BriveVan.Servicos.Manutencao_Ordem_Servico
             textEdit_Unitario.EditValue = item.GridCol_Unitario_Real;
 
             if (item.GridCol_Movimenta_Estoque)
-                comboBoxEdit_Estoque.SelectedIndex = 1;
-            else
                 comboBoxEdit_Estoque.SelectedIndex = 0;
+            else
+                comboBoxEdit_Estoque.SelectedIndex = 1;
 
             if (item.GridCol_Sai_Impresso)
-                comboBoxEdit_Impresso.SelectedIndex = 1;
-            else
                 comboBoxEdit_Impresso.SelectedIndex = 0;
+            else
+                comboBoxEdit_Impresso.SelectedIndex = 1;
 
             if (item.GridCol_Garantia)
-                comboBoxEdit_Garantia.SelectedIndex = 1;
-            else
                 comboBoxEdit_Garantia.SelectedIndex = 0;
+            else
+                comboBoxEdit_Garantia.SelectedIndex = 1;
 
             // Observations are trimmed only when the line is read back in Pegar_Item.
             textEdit_Memo.Text = item.GridCol_Observacoes;
