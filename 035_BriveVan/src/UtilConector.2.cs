@@ -165,8 +165,8 @@ namespace BriveVan
                 else if (!sSebu_Pkey.IsNullOrWhiteSpace()) sMeuPedido = loConexao.Pegar_Campo($"SELECT sebu_docu_numb FROM Sell_Order_Budget WHERE sebu_pkey = '{sSebu_Pkey.Replace("'", "''")}'").ToString();
 
                 // Only the text before the first '-' is kept. A document number with no '-'
-                // becomes empty, so the folders are then created directly under the root path.
-                sMeuPedido = sMeuPedido.Contains("-") ? sMeuPedido.Split('-')[0] : String.Empty;
+                // is kept whole.
+                sMeuPedido = sMeuPedido.Contains("-") ? sMeuPedido.Split('-')[0] : sMeuPedido;
 
                 String sDiretorio_Pedido = @"#10:\" + sMeuPedido + @"\";
 

@@ -193,8 +193,8 @@ namespace BriveVan
                     sDocuNumb = objCon.Pegar_Campo("SELECT sebu_docu_numb FROM Sell_Order_Budget WHERE sebu_pkey = '" + sSebu_Pkey.Replace("'", "''") + "'", null).ToString();
                 }
                 // Only the part before the first hyphen is kept: "1234-02-A" gives "1234". A
-                // number without a hyphen gives an empty segment.
-                sDocuNumb = sDocuNumb.Contains("-") ? sDocuNumb.Split('-')[0] : string.Empty;
+                // number without a hyphen is kept whole.
+                sDocuNumb = sDocuNumb.Contains("-") ? sDocuNumb.Split('-')[0] : sDocuNumb;
                 string sDirBase = "#10:\\" + sDocuNumb + "\\";
                 // The two-digit prefixes make name order match this list order. Every folder is
                 // requested on each call.
