@@ -64,9 +64,8 @@ namespace BriveVan.Utilitario.Bacen_SGS
                         sgs.dataRow = myRow_Pacote;
                         CALTARIX_Adicionar_Item(objElementoGrupo, myRow_Pacote["bcsgs_nome"].ToString(), sgs);
 
-                        // Convert.ToBoolean throws on a DBNull bcsgs_favorito, which aborts the
-                        // rest of the load through the catch.
-                        if (Convert.ToBoolean(myRow_Pacote["bcsgs_favorito"]))
+                        // A DBNull bcsgs_favorito counts as not favourite.
+                        if (myRow_Pacote["bcsgs_favorito"] != DBNull.Value && Convert.ToBoolean(myRow_Pacote["bcsgs_favorito"]))
                         {
                             CALTARIX_Adicionar_Item(objElementoGrupo_Favorito, myRow_Pacote["bcsgs_nome"].ToString(), sgs);
                         }

@@ -52,9 +52,8 @@ namespace BriveVan.Utilitario.Bacen_SGS
 
                         CALTARIX_Adicionar_Item(objGrupo, drSGS["bcsgs_nome"].ToString(), sgs_Elemento);
 
-                        // A DBNull flag makes Convert.ToBoolean throw, which ends loading through
-                        // the catch below.
-                        if ((Convert.ToBoolean(drSGS["bcsgs_favorito"])))
+                        // A DBNull flag counts as not favourite.
+                        if (drSGS["bcsgs_favorito"] != DBNull.Value && (Convert.ToBoolean(drSGS["bcsgs_favorito"])))
                         {
                             CALTARIX_Adicionar_Item(objGrupo_Favoritos, drSGS["bcsgs_nome"].ToString(), sgs_Elemento);
                         }
