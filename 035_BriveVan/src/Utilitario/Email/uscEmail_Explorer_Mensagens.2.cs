@@ -578,6 +578,7 @@ namespace BriveVan.Utilitario.Email
             // querying.
             if( oEmail_Id == null || oEmail_Id == DBNull.Value )
             {
+                Descansar_ProgressPanel( xtraUserControl_Email );
                 Exibir_Email( null );
                 return;
             }

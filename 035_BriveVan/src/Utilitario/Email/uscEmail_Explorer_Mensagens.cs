@@ -541,6 +541,7 @@ namespace BriveVan.Utilitario.Email {
             // A negative row handle (no rows, or a group row) or a row with no id clears the
             // preview instead of loading.
             if ((objEmail_ID == null) || (objEmail_ID == DBNull.Value)) {
+                Descansar_ProgressPanel(xtraUserControl_Email);
                 Exibir_Email(null);
                 return;
             }
