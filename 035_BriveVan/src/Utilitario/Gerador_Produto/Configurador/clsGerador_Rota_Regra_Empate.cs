@@ -168,10 +168,15 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
         {
             List<BriveVan.Objetos.Gerador.clsGerador_Produto_Rota_Regra_Condicao> listRetorno = new List<BriveVan.Objetos.Gerador.clsGerador_Produto_Rota_Regra_Condicao>();
 
-            // Unlike Montar_Exemplo, rows are not grouped by attribute: each region row becomes
-            // one condition.
+            // As in Montar_Exemplo, rows are grouped by attribute: only the first region row of
+            // each attribute becomes a condition.
+            HashSet<int> setAdicionados = new HashSet<int>();
             foreach (DataRow dr in Regiao)
             {
+                if (!setAdicionados.Add(Convert.ToInt32(dr["gratr_id"])))
+                {
+                    continue;
+                }
                 BriveVan.Objetos.Gerador.clsGerador_Produto_Rota_Regra_Condicao objCondicao = new BriveVan.Objetos.Gerador.clsGerador_Produto_Rota_Regra_Condicao();
                 objCondicao.Atributo_ID = Convert.ToInt32(dr["gratr_id"]);
                 objCondicao.Tipo_Valor = (BriveVan.Objetos.Gerador.clsGerador_Produto_Atributo.eTipoValor)Convert.ToInt32(dr["gratr_tipo_valor"]);
