@@ -722,6 +722,7 @@ namespace DevExpress.XtraGrid.Views.Base
     {
         internal ViewDataController(IList list) { ListSource = list; }
         public IList ListSource { get; }
+        public int ListSourceRowCount { get { return ListSource == null ? 0 : ListSource.Count; } }
     }
 
     public partial class ViewAppearances

@@ -680,9 +680,9 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
 
 		private bool Existe_Produto_No_Grid(string sProd_Pkey)
 		{
-			for (int i = 0; i < gridView_Itens.RowCount; i++)
+			for (int i = 0; i < gridView_Itens.DataController.ListSourceRowCount; i++)
 			{
-				if (Convert.ToString(gridView_Itens.GetRowCellValue(i, "gratv_prod_fkey")).Trim() == sProd_Pkey.Trim())
+				if (Convert.ToString(gridView_Itens.GetListSourceRowCellValue(i, "gratv_prod_fkey")).Trim() == sProd_Pkey.Trim())
 				{
 					return true;
 				}
