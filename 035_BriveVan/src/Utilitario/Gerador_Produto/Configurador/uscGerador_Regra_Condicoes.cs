@@ -175,9 +175,9 @@ namespace BriveVan.Utilitario.Gerador_Produto.Configurador
             RepositoryItemCheckEdit oChkExceto = new RepositoryItemCheckEdit();
             oChkExceto.ValueChecked = true;
             oChkExceto.ValueUnchecked = false;
-            // The check value is posted to the row, raising CellValueChanged, when the editor
-            // closes rather than on every click.
-            oChkExceto.InplaceModeImmediatePostChanges = DefaultBoolean.False;
+            // The check value is posted to the row, raising CellValueChanged, on every click
+            // rather than when the editor closes.
+            oChkExceto.InplaceModeImmediatePostChanges = DefaultBoolean.True;
             gridControl_Modos.RepositoryItems.Add(oChkExceto);
             gridColumn_Modo_Exceto.ColumnEdit = oChkExceto;
         }
