@@ -62,12 +62,12 @@ namespace BriveVan.Utilitario.Repositorio.Editor_HTML
                 Salvar(clsArquivo.eAcao_Arquivo_Duplicado.Incrementar);
             };
 
-            // Close runs even when Salvar fails, because Salvar reports the error and returns
-            // without throwing, so unsaved edits are lost.
+            // Close runs only when Salvar succeeded; Salvar reports the error and returns
+            // without throwing, leaving myEm_Edicao set so the edits are kept.
             barButtonItem_Salvar_Fechar.ItemClick += (s, e) =>
             {
                 Salvar(clsArquivo.eAcao_Arquivo_Duplicado.Incrementar);
-                Close();
+                if (!myEm_Edicao) Close();
             };
 
             // Asks first because this save creates a new revision of the document instead of
@@ -88,7 +88,7 @@ namespace BriveVan.Utilitario.Repositorio.Editor_HTML
                     else
                     {
                         Salvar(clsArquivo.eAcao_Arquivo_Duplicado.Incrementar);
-                        Close();
+                        if (!myEm_Edicao) Close();
                     }
                 }
                 else Close();

@@ -45,7 +45,7 @@ namespace BriveVan.Utilitario.Repositorio.Editor_HTML
 			// Salvar and Salvar e Fechar both overwrite the file and all its revisions. Only
 			// Salvar como Revisão keeps the history, and it asks for confirmation first.
 			this.barButtonItem_Salvar.ItemClick += (s, e) => this.Salvar(BriveVan.Objetos.Repositorio.clsArquivo.eAcao_Arquivo_Duplicado.Sobrescrever);
-			this.barButtonItem_Salvar_Fechar.ItemClick += (s, e) => { this.Salvar(BriveVan.Objetos.Repositorio.clsArquivo.eAcao_Arquivo_Duplicado.Sobrescrever); this.Close(); };
+			this.barButtonItem_Salvar_Fechar.ItemClick += (s, e) => { this.Salvar(BriveVan.Objetos.Repositorio.clsArquivo.eAcao_Arquivo_Duplicado.Sobrescrever); if(!this.myEm_Edicao) this.Close(); };
 			this.barButtonItem_Salvar_Revisao.ItemClick += (s, e) => 
 			{
 				if(Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma alteração gerando uma nova revisão deste documento?") == System.Windows.Forms.DialogResult.No)
@@ -71,7 +71,7 @@ namespace BriveVan.Utilitario.Repositorio.Editor_HTML
 					{
 						// Salva e depois fecha
 						this.Salvar(BriveVan.Objetos.Repositorio.clsArquivo.eAcao_Arquivo_Duplicado.Sobrescrever);
-						this.Close();
+						if(!this.myEm_Edicao) this.Close();
 						return;
 					}
 				}
