@@ -339,6 +339,7 @@ namespace BriveVan.Vendas.Fechamento
 
 			// The new value goes to the business object while the edit is being validated. A
 			// returned exception rejects the edit and its message is shown as the cell error.
+			dValor = System.Math.Round(dValor, 2, System.MidpointRounding.AwayFromZero);
 			Exception? ex = myFechamento!.Alterar_Valor(Parcela_Selecionada!, dValor);
 
 			if (ex != null)
