@@ -562,6 +562,13 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
             {
                 // With no unsaved edits, the whole quote is reread so the saved history shows
                 // everywhere. Otherwise only the CRM tab reloads, so the edits on screen are kept.
+                if (this.myEditavel)
+                {
+                    this.myUscOrcamento_Duplicatas?.Aplicar();
+                    this.myUscOrcamento_Transporte_Obs?.Aplicar();
+                    this.myUscOrcamento_Outros?.Aplicar();
+                }
+
                 if (!this.myOrcamento.Alterado)
                 {
                     this.Recarregar();
@@ -1007,8 +1014,8 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
         // refaz as duplicatas pelos itens, sem pergunta. false só se a regra recusou
         private bool Refazer_Parcelas_Pendentes()
         {
-            // The flag is cleared before the attempt, so after a refusal the next call returns
-            // true without refitting.
+            // The flag is cleared before the attempt and set again after a refusal, so the next
+            // call refits again.
             if (!this.myParcelas_Pendentes)
             {
                 return true;
@@ -1035,6 +1042,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
 
             if (ex != null)
             {
+                this.myParcelas_Pendentes = true;
                 Exibir_Erro(ex);
                 return false;
             }
