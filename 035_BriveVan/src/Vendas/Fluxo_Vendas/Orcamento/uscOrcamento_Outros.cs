@@ -112,6 +112,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Orcamento
             myEndereco.Leave += (s, e) => Aplicar();
             checkEdit_Entrega_XML.CheckedChanged += (s, e) => Aplicar();
             simpleButton_Buscar_Endereco.Click   += (s, e) => Buscar_Endereco();
+            simpleButton_Buscar_Endereco.Enabled = true;
         }
 
         /// <summary>
