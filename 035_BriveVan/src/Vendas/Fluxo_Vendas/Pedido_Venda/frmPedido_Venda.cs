@@ -972,6 +972,7 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
 			Util.Trabalho.Descansar();
 			if (ex != null)
 			{
+				this.myParcelas_Pendentes = true;
 				frmPedido_Venda.Exibir_Erro(ex);
 				return false;
 			}
