@@ -103,5 +103,37 @@ namespace BriveVan.Tests
             Assert.Equal(120, ((string)itens[1].Element("Descricao")).Length);
             Assert.Equal("Parafuso", (string)itens[0].Element("DescricaoFiscal"));
         }
+
+        [Fact]
+        public void Importar_outros_sem_tipo_de_arquivo_avisa_e_nao_cai()
+        {
+            List<string> mensagens = new List<string>();
+            // The program's message box is answered (closed) as it appears; its text is kept.
+            Timer fechar = new Timer { Interval = 200 };
+            fechar.Tick += (s, e) =>
+            {
+                foreach (Form aberto in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (!aberto.GetType().FullName.Contains("MessageBox"))
+                        continue;
+                    FieldInfo texto = aberto.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                    mensagens.Add(texto != null ? (string)texto.GetValue(aberto) : aberto.Text);
+                    aberto.Close();
+                }
+            };
+
+            using (var frm = new frmImportacao_Cadastral())
+            {
+                frm.Show();
+                Application.DoEvents();
+
+                // "Importar" of the other-sources tab, clicked before a file type is chosen.
+                fechar.Start();
+                typeof(frmImportacao_Cadastral).GetMethod("barButtonItem_Importar_ItemClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, null });
+                fechar.Stop();
+
+                Assert.Single(mensagens);
+            }
+        }
     }
 }

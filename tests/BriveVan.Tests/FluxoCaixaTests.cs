@@ -19,6 +19,21 @@ namespace BriveVan.Tests
     /// </summary>
     public class FluxoCaixaTests
     {
+        [Fact]
+        public void Apuracao_financeira_detalhar_sem_no_focado_na_aba_nao_quebra()
+        {
+            using (var frm = new BriveVan.Financeiro.frmApuracao_Financeira())
+            {
+                var flags = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+                var abas = (DevExpress.XtraTab.XtraTabControl)frm.GetType().GetField("xtraTabControl_Apuracao", flags).GetValue(frm);
+                foreach (string sAba in new[] { "xtraTabPage_Centro_Plano", "xtraTabPage_Plano_Centro" })
+                {
+                    abas.SelectedTabPage = (DevExpress.XtraTab.XtraTabPage)frm.GetType().GetField(sAba, flags).GetValue(frm);
+                    frm.GetType().GetMethod("barButtonItem_Detalhar_ItemClick", flags).Invoke(frm, new object[] { null, null });
+                }
+            }
+        }
+
         static clsFluxo_Caixa Processo()
         {
             var objFluxo = new clsFluxo_Caixa((clsSessao)null)

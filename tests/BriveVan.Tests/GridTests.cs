@@ -43,5 +43,58 @@ namespace BriveVan.Tests
                 Assert.Equal(105, frm.Numero_Escolhido);
             }
         }
+
+        [Fact]
+        public void Bordero_novo_deixa_zerar_o_valor_a_liquidar_de_um_titulo()
+        {
+            DataTable dt = new DataTable();
+            foreach (string sColuna in new[] { "GridCol_Pkey", "GridCol_Documento", "GridCol_Beneficiario", "GridCol_Conflito_Bordero" }) dt.Columns.Add(sColuna, typeof(string));
+            dt.Columns.Add("GridCol_Vencimento", typeof(System.DateTime));
+            dt.Columns.Add("GridCol_Valor_Liquido", typeof(decimal));
+            dt.Columns.Add("GridCol_Conflito_Emissao", typeof(System.DateTime));
+            dt.Columns.Add("GridCol_Conflito_Aprovado", typeof(bool));
+            dt.Rows.Add("P1", "NF 10", "Fornecedor", "", new System.DateTime(2027, 1, 15), 250m, System.DBNull.Value, false);
+
+            var objBordero = new BriveVan.Negocios.Financeiro.Bordero.Bordero((BriveVan.Objetos.clsSessao)null);
+            var objTitulo = new BriveVan.Negocios.Financeiro.Bordero.Bordero_Titulo();
+            objTitulo.Carregar_Candidato(dt.Rows[0]);
+            objBordero.Itens.Add(objTitulo);
+
+            using (var frm = new BriveVan.Financeiro.Bordero.frmBordero_Novo(objBordero))
+            {
+                frm.Show();
+                Application.DoEvents();
+                var tabela = frm.Controls.Find("gridControl_Bordero", true).Single().Controls.OfType<DataGridView>().Single();
+                var coluna = tabela.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Valor a Liquidar");
+
+                tabela.CurrentCell = tabela.Rows[0].Cells[coluna.Index];
+                Assert.True(tabela.BeginEdit(true));
+                tabela.EditingControl.Text = "0";
+                tabela.EndEdit();
+                Assert.Equal(0m, objTitulo.GridCol_Valor_Liberado);
+            }
+        }
+
+        [Fact]
+        public void Saldo_sem_tipo_abre_o_extrato_da_conta_corrente()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("GridCol_Tipo_ID", typeof(int));
+            dt.Columns.Add("GridCol_Conta_ID", typeof(int));
+            dt.Rows.Add(System.DBNull.Value, 12);
+
+            using (var objPainel = new BriveVan.Financeiro.Extrato_Bancario.uscManutencao_Extrato_Bancario_Saldos())
+            {
+                BriveVan.Financeiro.Extrato_Bancario.Abrir_Extrato_Saldos_EventArgs objAberto = null;
+                objPainel.CALTARIX_Abrir_Extrato += (s, e) => objAberto = e;
+                var grade = (GridControl)objPainel.Controls.Find("gridControl_Saldos", true).Single();
+                grade.DataSource = dt;
+                ((DevExpress.XtraGrid.Views.Grid.GridView)grade.MainView).FocusedRowHandle = 0;
+
+                typeof(Control).GetMethod("OnDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grade, new object[] { System.EventArgs.Empty });
+                Assert.Equal(0, objAberto.Tipo_ID);
+                Assert.Equal(12, objAberto.Conta_ID);
+            }
+        }
     }
 }

@@ -1,7 +1,9 @@
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using BriveVan.Componentes.Extensoes;
 using BriveVan.Qualidade.Certificados;
+using BriveVan.Qualidade.Modelos;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
@@ -52,6 +54,27 @@ namespace BriveVan.Tests
                 objView.SelectRow(2);
                 Assert.False(objImprimir.Enabled);
                 Assert.True(objDetalhes.Enabled);
+            }
+        }
+
+        [Fact]
+        public void Modelo_nova_cota_apos_remover_uma_toma_letra_livre()
+        {
+            using (var frm = new frmModelo())
+            {
+                frm.Show();
+                MethodInfo adicionar = typeof(frmModelo).GetMethod("SimpleButton_Adicionar_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                MethodInfo remover = typeof(frmModelo).GetMethod("SimpleButton_Remover_Click", BindingFlags.Instance | BindingFlags.NonPublic);
+                var dtCotas = Campo<DataTable>(frm, "myDt_Cotas");
+
+                adicionar.Invoke(frm, new object[] { null, System.EventArgs.Empty });   // A
+                adicionar.Invoke(frm, new object[] { null, System.EventArgs.Empty });   // B
+                adicionar.Invoke(frm, new object[] { null, System.EventArgs.Empty });   // C
+                Campo<GridView>(frm, "gridView_Cota").FocusedRowHandle = 1;
+                remover.Invoke(frm, new object[] { null, System.EventArgs.Empty });     // B goes
+                adicionar.Invoke(frm, new object[] { null, System.EventArgs.Empty });
+
+                Assert.Equal(new[] { "A", "C", "D" }, dtCotas.Rows.Cast<DataRow>().Select(r => (string)r["id"]).ToArray());
             }
         }
     }
