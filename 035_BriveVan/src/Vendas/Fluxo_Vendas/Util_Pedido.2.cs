@@ -100,9 +100,10 @@ namespace BriveVan.Vendas.Fluxo_Vendas
 
         private static bool _Pegar_Dados_Pedido(clsPedido_Venda objPedido, ref CALTARIXCustomRPT.CALTARIXImprimirEventArgs evt)
         {
+            CALTARIX.ConexaoSqlClient conn = null;
             try
             {
-                var conn = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+                conn = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
                 // Any non-empty sebu_mone_fkey on the budget row switches the report file; an
                 // empty value keeps the one set by the caller.
                 if (!conn.Pegar_Campo(
@@ -131,6 +132,11 @@ namespace BriveVan.Vendas.Fluxo_Vendas
             catch
             {
                 throw;
+            }
+            finally
+            {
+                if (conn != null && conn.Estado_Conexao == ConnectionState.Open)
+                    conn.Fechar();
             }
         }
 
