@@ -514,9 +514,9 @@ namespace BriveVan.Vendas.Fluxo_Vendas {
             }
 
             // Falls back to the first remaining row when the branch has no default or no row
-            // matches it exactly.
+            // matches it.
             DataRow pAlmoxarifado = objTable.Rows.Cast<DataRow>()
-                                               .FirstOrDefault((r) => r["almx_pkey"].ToString() == sPadrao) ?? objTable.Rows[0];
+                                               .FirstOrDefault((r) => r["almx_pkey"].ToString().Trim().ToUpper() == sPadrao) ?? objTable.Rows[0];
 
             myAlmoxarifado_Inicial = pAlmoxarifado["almx_pkey"].ToString();
         }
