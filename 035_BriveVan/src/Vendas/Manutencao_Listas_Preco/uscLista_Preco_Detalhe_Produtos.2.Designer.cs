@@ -316,6 +316,7 @@ namespace BriveVan.Vendas.Manutencao_Listas_Preco
                 else
                 {
                     dbConexao.Transacao_Rollback();
+                    Util.Trabalho.Descansar();
                     Util.Erros.Processar_Erro(exProcesso);
                 }
             }
@@ -370,6 +371,7 @@ namespace BriveVan.Vendas.Manutencao_Listas_Preco
                 else
                 {
                     dbConexao.Transacao_Rollback();
+                    Util.Trabalho.Descansar();
                     Util.Erros.Processar_Erro(exProcesso);
                 }
             }
