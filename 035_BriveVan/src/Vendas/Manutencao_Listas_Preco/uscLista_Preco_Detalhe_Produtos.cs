@@ -372,6 +372,7 @@ namespace BriveVan.Vendas.Manutencao_Listas_Preco
                 else
                 {
                     con.Transacao_Rollback();
+                    Util.Trabalho.Descansar();
                     Util.Erros.Processar_Erro(culprit, null);
                 }
             }
@@ -442,6 +443,7 @@ namespace BriveVan.Vendas.Manutencao_Listas_Preco
                 else
                 {
                     con.Transacao_Rollback();
+                    Util.Trabalho.Descansar();
                     Util.Erros.Processar_Erro(culprit, null);
                 }
 
