@@ -161,7 +161,7 @@ namespace BriveVan.Vendas.Manutencao_Listas_Preco
 
             if (!string.IsNullOrWhiteSpace(sID_Item_Selecionado))
             {
-                for (int iContador = 0, loopTo = gridView_Sintetico.RowCount - 1; iContador <= loopTo; iContador++)
+                for (int iContador = 0, loopTo = gridView_Sintetico.DataRowCount - 1; iContador <= loopTo; iContador++)
                 {
                     // Match on prolp_id ignoring letter case. The first match gets focus, and if
                     // nothing matches, focus is left where the rebinding put it.
