@@ -203,8 +203,8 @@ namespace BriveVan.Vendas
             this.radioGroup1.Name = "radioGroup1";
             this.radioGroup1.Properties.Items.AddRange(new DevExpress.XtraEditors.Controls.RadioGroupItem[] {
             new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Todas"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Ativas"),
-            new DevExpress.XtraEditors.Controls.RadioGroupItem(null, "Inativas")});
+            new DevExpress.XtraEditors.Controls.RadioGroupItem("Ativas", "Ativas"),
+            new DevExpress.XtraEditors.Controls.RadioGroupItem("Inativas", "Inativas")});
             this.radioGroup1.Size = new System.Drawing.Size(356, 26);
             this.radioGroup1.TabIndex = 0;
             // 
