@@ -55,8 +55,8 @@ namespace VtexSamples.REST
 
         public void UpdateInventory_By_Sku()
         {
-            // itemId is concatenated into the path, so itemId 1 gives ".../skus/{{1}}/...".
-            string Resource = "/logistics/pvt/inventory/skus/{{" + itemId.ToString() + "}}/warehouses/{{1_1}}?an={{fenvetor}};";
+            // itemId and wareHouseId are concatenated into the path, so itemId 1 gives ".../skus/1/...".
+            string Resource = "/logistics/pvt/inventory/skus/" + itemId.ToString() + "/warehouses/" + wareHouseId;
 
             // Fixed body. The quantity property is not used here.
             var body = @"{
