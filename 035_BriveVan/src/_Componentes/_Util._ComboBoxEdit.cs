@@ -268,9 +268,8 @@ namespace BriveVan._Componentes
 
                 foreach (DataRow dr in ds.Tables[0].Rows)
                 {
-                    // The text reads a tosi_desc column, so the query result must include that
-                    // column or the indexer throws.
-                    comboBoxEdit.Properties.Items.Add(new Dicionario(dr["simpo_id"].ToString(), dr["simpo_nome"].ToString() + " - " + dr["tosi_desc"].ToString()));
+                    // Shown by name, with the id kept as the value.
+                    comboBoxEdit.Properties.Items.Add(new Dicionario(dr["simpo_id"].ToString(), dr["simpo_nome"].ToString()));
                 }
 
                 comboBoxEdit.Properties.EndUpdate();
