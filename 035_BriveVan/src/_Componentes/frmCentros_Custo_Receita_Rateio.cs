@@ -115,9 +115,17 @@ namespace BriveVan._Componentes
 
             this.Atualizar_Total_Distribuido(out dTotal_Distribuido);
 
-            // The running total arrives already rounded to a whole percent. So existing shares of
-            // 33.33 + 33.33 count as 67, and adding 33.34 gives 100.34, which is rejected.
-            if (evranoTextEditNumero_Participacao.Valor + Math.Round(dTotal_Distribuido, 4) > 100)
+            // A centre that is already listed will be replaced, so its old share is left out of
+            // the total.
+            foreach (BriveVan.Objetos.clsCentro_Custo_Receita_Rateio item in myCentros_Custo_Rateio)
+            {
+                if (item.Centro_Custo_Receita.ID == textEdit_Centro_Custo.Tag.ToString())
+                    dTotal_Distribuido -= Math.Round(item.Percentual_Rateio, 4);
+            }
+
+            // The running total arrives rounded to 2 places, as displayed, and the new total is
+            // rounded the same way.
+            if (Math.Round(evranoTextEditNumero_Participacao.Valor + dTotal_Distribuido, 2) > 100)
             {
                 Util.Mensagem.Exibir_Aviso("O total distribuído não pode exceder 100%.");
                 return false;
@@ -156,8 +164,7 @@ namespace BriveVan._Componentes
 
         /// <summary>
         /// Shows the sum of shares, each rounded to 4 places, with 2 decimals. It hands back that
-        /// sum rounded to a whole number with banker's rounding: 99.6 gives 100, 99.5 gives 100,
-        /// 100.5 gives 100.
+        /// sum rounded to 2 places, as displayed.
         /// </summary>
         private void Atualizar_Total_Distribuido(out decimal dTotal_Distribuido)
         {
@@ -170,9 +177,9 @@ namespace BriveVan._Componentes
 
             this.textEdit_Total_Distribuido.Text = string.Format("{0}%", CALTARIX.Funcoes.Numeros.Formatar_Numero(dTotal, 2, true, "pt-BR"));
 
-            // Both the Save check and the add check use this whole-number value, not the displayed
+            // Both the Save check and the add check use this value, rounded as the displayed
             // sum.
-            dTotal_Distribuido = Math.Round(dTotal);
+            dTotal_Distribuido = Math.Round(dTotal, 2);
         }
 
         private void Limpar()

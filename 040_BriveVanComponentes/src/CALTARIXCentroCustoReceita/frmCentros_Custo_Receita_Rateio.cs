@@ -119,8 +119,8 @@ namespace BriveVan.Componentes.CALTARIXCentroCustoReceita
             decimal _Total_Distribuido;
 
             Atualizar_Total_Distribuido(out _Total_Distribuido);
-            // This compares the whole-number total from Atualizar_Total_Distribuido, so any sum
-            // that rounds to 100 is accepted here.
+            // This compares the total from Atualizar_Total_Distribuido, rounded to 2 places as
+            // displayed.
             if (_Total_Distribuido != 100.0000m)
             {
                 GlobalUtil.Mensagem.Exibir_Aviso(Componentes.Idiomas.Idioma.frmCentros_Custo_Receita_Rateio__Msg_001);
@@ -205,17 +205,24 @@ namespace BriveVan.Componentes.CALTARIXCentroCustoReceita
             }
 
             Atualizar_Total_Distribuido(out _Total_Distribuido);
-            // The new share is added to a total that is already a whole number, so the limit is
-            // checked against the rounded sum. With 60.4 already distributed, the total counts as
-            // 60, and a new share of 40 passes.
-            if ((Convert.ToDecimal(this.textEditNumero_Participacao.EditValue) + Math.Round(_Total_Distribuido, 4)) > 100.0000m)
+            // An entry for the same centre is replaced below, so its old share is left out of the
+            // total.
+            foreach (clsCentro_Custo_Receita_Rateio Rateio in myCentros_Custo_Rateio)
+            {
+                if (Rateio.Centro_Custo_Receita.ID == this.textEdit_Centro_Custo.Tag.ToString())
+                    _Total_Distribuido -= Math.Round(Rateio.Percentual_Rateio, 4);
+            }
+
+            // The total arrives rounded to 2 places, as displayed, and the new total is rounded
+            // the same way.
+            if (Math.Round(Convert.ToDecimal(this.textEditNumero_Participacao.EditValue) + _Total_Distribuido, 2) > 100.0000m)
             {
                 GlobalUtil.Mensagem.Exibir_Aviso(Componentes.Idiomas.Idioma.frmCentros_Custo_Receita_Rateio__Msg_004);
                 return false;
             }
 
             // An entry for the same centre is replaced only after the user confirms; declining
-            // rejects the add. The total checked above still includes the old entry's share.
+            // rejects the add. The total checked above leaves the old entry's share out.
             foreach (clsCentro_Custo_Receita_Rateio Rateio in myCentros_Custo_Rateio)
             {
                 if (Rateio.Centro_Custo_Receita.ID == this.textEdit_Centro_Custo.Tag.ToString())
@@ -317,11 +324,10 @@ namespace BriveVan.Componentes.CALTARIXCentroCustoReceita
             }
 
             this.textEdit_Total_Distribuido.Text = string.Format("{0}%", Numeros.Formatar_Numero(_Total, 2, true, "pt-BR"));
-            // The returned total is rounded to a whole number with Math.Round's default to-even
-            // rule, while the text box shows two decimals of the unrounded sum. Shares of 33.3333
-            // three times sum to 99.9999, which rounds to 100 and lets Save pass; a sum of 99.4
-            // rounds to 99 and blocks it.
-            dTotal_Distribuido = Math.Round(_Total);
+            // The returned total is rounded to 2 places, as the text box shows it. Shares of
+            // 33.3333 three times sum to 99.9999, which rounds to 100 and lets Save pass; a sum of
+            // 99.6 stays 99.6 and blocks it.
+            dTotal_Distribuido = Math.Round(_Total, 2);
         }
 
         private void Atualizar_Total_Faltante()
@@ -330,7 +336,7 @@ namespace BriveVan.Componentes.CALTARIXCentroCustoReceita
 
             Atualizar_Total_Distribuido(out _Total);
             // The share box is pre-filled with what is left to reach 100%. For example, 70 already
-            // distributed leaves 30. Because the total is rounded, a distributed 69.6 leaves 30.
+            // distributed leaves 30, and a distributed 69.6 leaves 30.4.
             this.textEditNumero_Participacao.EditValue = (100.0m - _Total);
         }
 
