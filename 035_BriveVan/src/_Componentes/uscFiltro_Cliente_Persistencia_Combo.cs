@@ -104,7 +104,7 @@ namespace BriveVan._Componentes
                 CALTARIX.ConexaoSqlClient Con_Local = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
                 BriveVan.Objetos.clsCliente Objcliente = new BriveVan.Objetos.clsCliente(null, Con_Local);
-                Objcliente.ID = e.Codigo_Digitado;
+                Objcliente.Codigo = e.Codigo_Digitado;
 
                 // A key is added only when loading succeeds, so an unknown code leaves the
                 // selection unchanged.

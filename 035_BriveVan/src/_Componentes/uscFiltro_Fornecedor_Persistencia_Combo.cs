@@ -103,8 +103,8 @@ namespace BriveVan._Componentes
                 // A connection is opened just for this typed-code lookup and closed afterwards.
                 CALTARIX.ConexaoSqlClient Con_Local = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
-                BriveVan.Objetos.clsCliente Objfornecedor = new BriveVan.Objetos.clsCliente(null, Con_Local);
-                Objfornecedor.ID = e.Codigo_Digitado;
+                BriveVan.Objetos.clsFornecedor Objfornecedor = new BriveVan.Objetos.clsFornecedor(null, Con_Local);
+                Objfornecedor.Codigo = e.Codigo_Digitado;
 
                 // A key is added only when loading succeeds, so a code that matches nothing leaves
                 // the selection unchanged.
