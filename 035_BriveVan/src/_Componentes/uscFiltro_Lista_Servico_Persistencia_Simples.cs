@@ -76,7 +76,7 @@ namespace BriveVan._Componentes {
 
 			CALTARIX.ConexaoSqlClient myConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
 
-			Objetos.clsCliente myCliente = new Objetos.clsCliente(null, myConexao);
+			Objetos.clsLista_Servicos myCliente = new Objetos.clsLista_Servicos(Util.Sessao.Sessao_Atual, myConexao);
 
 			if (e.Origem_Solicitacao == CALTARIX.Winforms.Componentes.CALTARIXPesistencia_Simples_ProcurarEventArgs.eOrigem_Solicitacao.Origem_Tecla_F3) {
 
@@ -100,8 +100,8 @@ namespace BriveVan._Componentes {
 					if (myCliente.Carregar()) {
 
 						e.Chave_Primaria = myCliente.ID;
-						e.Codigo = myCliente.Codigo;
-						e.Descricao = myCliente.Fantasia;
+						e.Codigo = myCliente.ID;
+						e.Descricao = myCliente.Descricao;
 
 					}
 
