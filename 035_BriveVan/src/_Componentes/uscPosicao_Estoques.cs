@@ -140,7 +140,10 @@ namespace BriveVan._Componentes
         /// </summary>
         public void CALTARIX_Carregar_Async(BriveVan.Objetos.clsProduto objProduto, clsAlmoxarifado objAlmoxarifado = null)
         {
-            this.backgroundWorker_Load.DoWork += (s, e) =>
+            System.ComponentModel.DoWorkEventHandler doWork = null;
+            System.ComponentModel.RunWorkerCompletedEventHandler completed = null;
+
+            doWork = (s, e) =>
             {
                 CALTARIX.ConexaoSqlClient conexao = null;
 
@@ -184,8 +187,12 @@ namespace BriveVan._Componentes
 
             // RunWorkerCompleted is raised on the thread that started the worker, so the labels
             // are updated there.
-            this.backgroundWorker_Load.RunWorkerCompleted += (s, e) =>
+            completed = (s, e) =>
             {
+                // Detach both handlers so the next call runs only its own.
+                this.backgroundWorker_Load.DoWork -= doWork;
+                this.backgroundWorker_Load.RunWorkerCompleted -= completed;
+
                 if (e.Result is Resumo_Saldos)
                 {
                     Atualizar_Indicadores(e.Result as Resumo_Saldos);
@@ -197,6 +204,9 @@ namespace BriveVan._Componentes
                     CALTARIX_Limpar();
                 }
             };
+
+            this.backgroundWorker_Load.DoWork += doWork;
+            this.backgroundWorker_Load.RunWorkerCompleted += completed;
 
             // Inicia o processo
             this.backgroundWorker_Load.RunWorkerAsync();
