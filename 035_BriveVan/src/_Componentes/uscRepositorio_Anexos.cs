@@ -355,10 +355,12 @@ namespace BriveVan._Componentes
             }
 
             treeList_Pastas.ClearNodes();
+            bool myCarga_Aberta = false;
 
             try
             {
                 this.treeList_Pastas.BeginUnboundLoad();
+                myCarga_Aberta = true;
 
                 // The root node shows the full path as its text and also stores it as its path
                 // value, so selecting the root lists the files at the repository root.
@@ -426,6 +428,7 @@ namespace BriveVan._Componentes
                 // Only the root is expanded, not its descendants.
                 myNodePai.Expand(false);
                 this.treeList_Pastas.EndUnboundLoad();
+                myCarga_Aberta = false;
 
                 // Node IDs follow insertion order, so after the rebuild the same ID points to the
                 // node in the same position. That may be a different folder if folders were added
@@ -442,6 +445,9 @@ namespace BriveVan._Componentes
             }
             catch (Exception ex)
             {
+                if (myCarga_Aberta)
+                    this.treeList_Pastas.EndUnboundLoad();
+
                 Util.Mensagem.Exibir_Erro($"Não foi possível inicializar a estrutura de pastas.\n\n{ex.Message}");
             }
         }
