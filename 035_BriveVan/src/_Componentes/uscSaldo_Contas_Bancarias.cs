@@ -26,6 +26,11 @@ namespace BriveVan._Componentes
         private void BackgroundWorker_Refresh_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             progressPanel_Aguarde.Visible = false;
+
+            if (e.Error != null)
+            {
+                Util.Erros.Processar_Erro(e.Error);
+            }
         }
 
         private void BackgroundWorker_Refresh_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
