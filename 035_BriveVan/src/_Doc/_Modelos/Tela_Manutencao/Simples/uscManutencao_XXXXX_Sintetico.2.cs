@@ -318,9 +318,20 @@ namespace BriveVan._Doc._Modelos.Tela_Manutencao.Simples
       // modal dialog opens.
       Trabalho.Iniciar(true);
       frmXXXXX objForm = new frmXXXXX();
-      objForm.ID       = gridView_Sintetico.GetFocusedRowCellValue("campo_ID").ToString();
-      objForm.Carregar();
-      Trabalho.Descansar();
+      try
+        {
+        objForm.ID       = gridView_Sintetico.GetFocusedRowCellValue("campo_ID").ToString();
+        objForm.Carregar();
+        }
+      catch(Exception erro)
+        {
+        Erros.Processar_Erro(erro);
+        return;
+        }
+      finally
+        {
+        Trabalho.Descansar();
+        }
 
       // Only an OK result triggers a refresh, which then keeps the focused row by its "ID".
       if (objForm.ShowDialog() == DialogResult.OK) await Atualizar_Grid();

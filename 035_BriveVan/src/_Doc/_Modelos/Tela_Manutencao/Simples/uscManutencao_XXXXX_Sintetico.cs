@@ -315,12 +315,24 @@ namespace BriveVan._Doc._Modelos.Tela_Manutencao.Simples
             // The busy indicator covers only the form's loading and is cleared before the modal
             // dialog opens.
             Util.Trabalho.Iniciar(true);
-            frmXXXXX objFormEdicao = new frmXXXXX()
+            frmXXXXX objFormEdicao;
+            try
             {
-                ID = gridView_Sintetico.GetFocusedRowCellValue("campo_ID").ToString(),
-            };
-            objFormEdicao.Carregar();
-            Util.Trabalho.Descansar();
+                objFormEdicao = new frmXXXXX()
+                {
+                    ID = gridView_Sintetico.GetFocusedRowCellValue("campo_ID").ToString(),
+                };
+                objFormEdicao.Carregar();
+            }
+            catch (Exception ex)
+            {
+                Util.Erros.Processar_Erro(ex);
+                return;
+            }
+            finally
+            {
+                Util.Trabalho.Descansar();
+            }
             // The grid is reloaded only when the dialog returns OK, and the reload keeps the
             // focused row.
             if (objFormEdicao.ShowDialog() == DialogResult.OK)
