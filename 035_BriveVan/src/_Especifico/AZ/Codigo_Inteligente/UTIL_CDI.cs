@@ -30,6 +30,8 @@ namespace BriveVan._Especifico.AZ.Codigo_Inteligente
         public static void Calcular_Custo_PV(string sPrmap_id, string sTAG)
         {
             ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
+            try
+            {
             objConexao.Transacao_Begin();
 
             // Clearing the preset's earlier mapping inside the same transaction means a rerun
@@ -74,8 +76,11 @@ namespace BriveVan._Especifico.AZ.Codigo_Inteligente
             usc.Preencher_Por_Preset_TAG(sTAG);
             usc.Gerar_Grade(string.Empty, false, "");
             objConexao.Transacao_Commit(false);
-
-            objConexao.Fechar();
+            }
+            finally
+            {
+            objConexao.Fechar_e_Rollback();
+            }
         }
 
 
@@ -107,10 +112,13 @@ namespace BriveVan._Especifico.AZ.Codigo_Inteligente
             // Each pass expands only rows that have no children yet; inserted components that are
             // themselves phantoms are picked up by the next query, so nesting is resolved level by
             // level until none remain.
+            HashSet<string> processados = new HashSet<string>();
             while(iLinhas > 0)
             {
                 foreach(DataRow briridorMapeItem in ds.Tables[0].Rows)
                 {
+                    if (!processados.Add(briridorMapeItem["pqsft_id"].ToString()))
+                        continue;
                     // Loads the components registered for the phantom's mount; a mount with none
                     // adds nothing.
                     string sqlItens = string.Format("SELECT * FROM Product_Mount_Iten WHERE prmi_prmo_fkey = '{0}'", briridorMapeItem["prmo_pkey"].ToString().Replace("'", "''"));
@@ -139,7 +147,7 @@ namespace BriveVan._Especifico.AZ.Codigo_Inteligente
                 }
 
                 ds = objConexao.Carregar_DataSet(sql.ToString());
-                iLinhas = ds.Tables[0].Rows.Count;
+                iLinhas = ds.Tables[0].Rows.Cast<DataRow>().Count(r => !processados.Contains(r["pqsft_id"].ToString()));
             }
 
             objConexao.Fechar();
