@@ -203,6 +203,12 @@ namespace BriveVan._Especifico.AZ.Dominio
             if (_dtLog == null)
                 return;
 
+            if (gridControl_Log.InvokeRequired)
+            {
+                gridControl_Log.Invoke(new Action(() => AdicionarLog(status, notaFiscal, mensagem)));
+                return;
+            }
+
             DataRow dr = _dtLog.NewRow();
             dr["Status"] = status;
             dr["NotaFiscal"] = notaFiscal;
