@@ -177,7 +177,7 @@ namespace BriveVan._Especifico.AZ.Dominio
 
         /// <summary>
         /// Checks the branch and the target folder, asks for confirmation, then runs generation and
-        /// reports the outcome. Exceptions from Gerar_DOMINIO are not caught here.
+        /// reports the outcome. Exceptions from Gerar_DOMINIO end the busy state and are reported as an error.
         /// </summary>
         private void barButtonItem_Gerar_ItemClick(object sender, ItemClickEventArgs e)
         {
@@ -201,7 +201,17 @@ namespace BriveVan._Especifico.AZ.Dominio
                 // The busy state starts before generation. It is ended in both branches before the
                 // dialog, so the message is not shown while the form still looks busy.
                 Util.Trabalho.Iniciar(true);
-                var oResultado = Gerar_DOMINIO();
+                bool oResultado;
+                try
+                {
+                    oResultado = Gerar_DOMINIO();
+                }
+                catch (Exception ex)
+                {
+                    Util.Trabalho.Descansar();
+                    Util.Mensagem.Exibir_Erro("Não foi possível gerar o arquivo DOMÍNIO. " + ex.Message);
+                    return;
+                }
                 if (oResultado == true)
                 {
                     Util.Trabalho.Descansar();
