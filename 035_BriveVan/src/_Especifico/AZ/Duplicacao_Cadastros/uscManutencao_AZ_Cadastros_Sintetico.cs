@@ -90,10 +90,7 @@ namespace BriveVan._Especifico.AZ.Duplicacao_Cadastros
                     if (repositoryItemSearchLookUpEdit_Avulso_Vendedor_Local.DataSource != null) return;
                     try
                     {
-                        string sCurrentLocal = Convert.ToString(gridView_GR_Avulso.GetFocusedRowCellValue("azdpgr_local_sell_fkey"));
-
-                        DevExpress.XtraEditors.SearchLookUpEdit editor = (DevExpress.XtraEditors.SearchLookUpEdit)s;
-                        Update_Registro_Avulso(editor, sBanco, "Vendedor_Local", sCurrentLocal);
+                        Carregar_RepositoryItemSearchLookUpEdit();
                     }
                     catch (Exception ex)
                     {
@@ -125,10 +122,7 @@ namespace BriveVan._Especifico.AZ.Duplicacao_Cadastros
                     if (repositoryItemSearchLookUpEdit_Avulso_Vendedor_Destino.DataSource != null) return;
                     try
                     {
-                        string sCurrentDest = Convert.ToString(gridView_GR_Avulso.GetFocusedRowCellValue("azdpgr_destino_sell_fkey"));
-
-                        DevExpress.XtraEditors.SearchLookUpEdit editor = (DevExpress.XtraEditors.SearchLookUpEdit)s;
-                        Update_Registro_Avulso(editor, sBanco, "Vendedor_Destino", sCurrentDest);
+                        Carregar_RepositoryItemSearchLookUpEdit();
                     }
                     catch (Exception ex)
                     {
@@ -161,10 +155,7 @@ namespace BriveVan._Especifico.AZ.Duplicacao_Cadastros
                     if (repositoryItemSearchLookUpEdit_Avulso_Cliente_Destino.DataSource != null) return;
                     try
                     {
-                        string sCurrentDest = Convert.ToString(gridView_GR_Avulso.GetFocusedRowCellValue("azdpgr_destino_cust_fkey"));
-
-                        DevExpress.XtraEditors.SearchLookUpEdit editor = (DevExpress.XtraEditors.SearchLookUpEdit)s;
-                        Update_Registro_Avulso(editor, sBanco, "Cliente_Destino", sCurrentDest);
+                        Carregar_RepositoryItemSearchLookUpEdit();
                     }
                     catch (Exception ex)
                     {
@@ -825,9 +816,10 @@ namespace BriveVan._Especifico.AZ.Duplicacao_Cadastros
                 connector.Executar_Sql(sqlEdit.SQL);
                 connector.Fechar();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 connector.Fechar();
+                Util.Erros.Processar_Erro(ex);
             }
         }
 
@@ -838,8 +830,7 @@ namespace BriveVan._Especifico.AZ.Duplicacao_Cadastros
             // Writes one field of a one-off mapping row. The row is found by its origin and
             // destination databases plus the field's previous value (idAnterior), or IS NULL when
             // it had none, so the previous value must be read before the grid cell is posted. A
-            // blank new value leaves the field as it was and only refreshes the update time and
-            // session.
+            // blank new value stores NULL in the field.
             var editValueObj = editor.EditValue;
             string EditValue = editValueObj?.ToString();
 
@@ -905,6 +896,10 @@ namespace BriveVan._Especifico.AZ.Duplicacao_Cadastros
                     {
                         sqlEdit.Fd("azdpgr_local_sell_fkey", "'" + sqlValue + "'", CALTARIX.SQLEdit.eSQLEdit_DataType.CALTARIX_SQL);
                     }
+                    else
+                    {
+                        sqlEdit.Fd("azdpgr_local_sell_fkey", "NULL", CALTARIX.SQLEdit.eSQLEdit_DataType.CALTARIX_SQL);
+                    }
                 }
 
                 if (Tipo == "Vendedor_Destino")
@@ -913,6 +908,10 @@ namespace BriveVan._Especifico.AZ.Duplicacao_Cadastros
                     if (!string.IsNullOrWhiteSpace(sqlValue))
                     {
                         sqlEdit.Fd("azdpgr_destino_sell_fkey", "'" + sqlValue + "'", CALTARIX.SQLEdit.eSQLEdit_DataType.CALTARIX_SQL);
+                    }
+                    else
+                    {
+                        sqlEdit.Fd("azdpgr_destino_sell_fkey", "NULL", CALTARIX.SQLEdit.eSQLEdit_DataType.CALTARIX_SQL);
                     }
                 }
 
@@ -923,6 +922,10 @@ namespace BriveVan._Especifico.AZ.Duplicacao_Cadastros
                     {
                         sqlEdit.Fd("azdpgr_destino_cust_fkey", "'" + sqlValue + "'", CALTARIX.SQLEdit.eSQLEdit_DataType.CALTARIX_SQL);
                     }
+                    else
+                    {
+                        sqlEdit.Fd("azdpgr_destino_cust_fkey", "NULL", CALTARIX.SQLEdit.eSQLEdit_DataType.CALTARIX_SQL);
+                    }
                 }
 
                 sqlEdit.Fd("azdpgr_data_atualizacao", (DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") ?? ""), CALTARIX.SQLEdit.eSQLEdit_DataType.Date);
@@ -932,9 +935,10 @@ namespace BriveVan._Especifico.AZ.Duplicacao_Cadastros
                 connector.Executar_Sql(sqlEdit.SQL);
                 connector.Fechar();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
                 connector.Fechar();
+                Util.Erros.Processar_Erro(ex);
             }
         }
 
