@@ -25,7 +25,7 @@ namespace BriveVan._Especifico.AZ.IDFace
 			_settings = new clsIDFace_Settings
 			{
 				Host     = BriveVan.Objetos.clsParametro.Pegar(conexaoSqlClient, "ERP_CONTROLID_HOST", "").Valor,
-				Port     = System.Convert.ToInt32(BriveVan.Objetos.clsParametro.Pegar(conexaoSqlClient, "ERP_CONTROLID_PORT", "").Valor),
+				Port     = int.TryParse(BriveVan.Objetos.clsParametro.Pegar(conexaoSqlClient, "ERP_CONTROLID_PORT", "").Valor, out int iPorta) ? iPorta : _settings.Port,
 				Username = BriveVan.Objetos.clsParametro.Pegar(conexaoSqlClient, "ERP_CONTROLID_USER", "").Valor,
 				Password = BriveVan.Objetos.clsParametro.Pegar(conexaoSqlClient, "ERP_CONTROLID_PASS", "").Valor,
 			};

@@ -33,13 +33,13 @@ namespace BriveVan._Especifico.AZ.IDFace {
 				_cnProc = new CALTARIX.ConexaoSqlClient(BriveVan.Global.GlobalUtil.Logon.String_Conexao);
 				_settings = new clsIDFace_Settings {
 					Host = clsParametro.Pegar(_cnProc, "ERP_CONTROLID_HOST", "").Valor,
-					Port = Convert.ToInt32(clsParametro.Pegar(_cnProc, "ERP_CONTROLID_PORT", "").Valor),
+					Port = int.TryParse(clsParametro.Pegar(_cnProc, "ERP_CONTROLID_PORT", "").Valor, out int _porta) ? _porta : _settings.Port,
 					Username = clsParametro.Pegar(_cnProc, "ERP_CONTROLID_USER", "").Valor,
 					Password = clsParametro.Pegar(_cnProc, "ERP_CONTROLID_PASS", "").Valor
 				};
 			} finally {
-				// Runs even when reading a parameter throws, for example a non-numeric port value
-				// in Convert.ToInt32. The connection is closed only if it was opened.
+				// Runs even when reading a parameter throws. The connection is closed only if it
+				// was opened.
 				if (_cnProc != null && _cnProc.Estado_Conexao == System.Data.ConnectionState.Open)
 					_cnProc.Fechar();
 			}
