@@ -142,8 +142,9 @@ namespace BriveVan._Especifico.AZ.IDFace
                 try
                 {
                     using (var ms = new MemoryStream(photoBytes))
+                    using (var img = Image.FromStream(ms))
                     {
-                        this.pictureEdit_Foto.Image = Image.FromStream(ms);
+                        this.pictureEdit_Foto.Image = new Bitmap(img);
                     }
                 }
                 catch
