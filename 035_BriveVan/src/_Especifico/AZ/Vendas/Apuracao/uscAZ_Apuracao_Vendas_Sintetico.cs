@@ -474,6 +474,11 @@ namespace BriveVan._Especifico.AZ.Vendas.Apuracao
                 return;
             }
 
+            if (gridView_Sintetico.FocusedRowHandle < 0)
+            {
+                return;
+            }
+
             string sID = gridView_Sintetico.GetFocusedRowCellValue("azavd_id").ToString();
 
             frmAZ_Apuracao_Vendas_Avulso_Novo frm = new frmAZ_Apuracao_Vendas_Avulso_Novo();
