@@ -1259,7 +1259,8 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
             if (!myParcelas_Pendentes)
                 return true;
 
-            // Cleared before the work, so a failure here is not retried by the next call.
+            // Cleared before the work. A failed recalculation below marks it pending again, so the
+            // next call retries.
             myParcelas_Pendentes = false;
 
             // With the Duplicatas tab open, the tab redoes the installments itself. Otherwise the
@@ -1279,6 +1280,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Orcamento
 
             if (exErro != null)
             {
+                myParcelas_Pendentes = true;
                 Exibir_Erro(exErro);
                 return false;
             }
