@@ -1207,6 +1207,8 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
 
 			if (erro != null)
 			{
+				myParcelas_Pendentes = true;
+
 				Exibir_Erro(erro);
 
 				return false;
