@@ -510,12 +510,17 @@ namespace BriveVan.Vendas.Fluxo_Vendas.Pedido_Venda
             if (myPedido == null)
                 return;
             
-            // The currency columns are only hidden here. Loading an order with a foreign currency
-            // after one without does not show them again.
+            // The currency columns are hidden for an order without a foreign currency and shown
+            // again for one with it.
             if (string.IsNullOrWhiteSpace(myPedido.Cabecalho.Pedido.Moeda_Estrangeira_ID))
             {
                 gridColumn_Preco_Moeda_Estrangeira.Visible = false;
                 gridColumn_Cotacao_Moeda.Visible = false;
+            }
+            else
+            {
+                gridColumn_Preco_Moeda_Estrangeira.Visible = true;
+                gridColumn_Cotacao_Moeda.Visible = true;
             }
 
             Renlatra_Grade_Itens.Ligar_Subtotal_Custo_NET(gridView_Itens);

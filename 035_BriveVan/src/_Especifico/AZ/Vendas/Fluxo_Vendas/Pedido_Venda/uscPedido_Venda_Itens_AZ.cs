@@ -576,9 +576,12 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
             if (this.myPedido == null) { return; }
 
             // An order without a foreign currency hides the four currency columns; one with a
-            // currency hides Pre_Preco and Ajuste_Percentual. This branch only hides columns.
+            // currency hides Pre_Preco and Ajuste_Percentual. Each branch shows the columns the
+            // other branch hides.
             if (string.IsNullOrWhiteSpace(this.myPedido.Cabecalho.Pedido.Moeda_Estrangeira_ID))
             {
+                this.gridColumn_Pre_Preco.Visible = true;
+                this.gridColumn_Ajuste_Percentual.Visible = true;
                 this.gridColumn_Preco_Moeda_Lista.Visible = false;
                 this.gridColumn_Desconto_Moeda_Percentual.Visible = false;
                 this.gridColumn_Preco_Moeda_Estrangeira.Visible = false;
@@ -586,6 +589,10 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
             }
             else
             {
+                this.gridColumn_Preco_Moeda_Lista.Visible = true;
+                this.gridColumn_Desconto_Moeda_Percentual.Visible = true;
+                this.gridColumn_Preco_Moeda_Estrangeira.Visible = true;
+                this.gridColumn_Cotacao_Moeda.Visible = true;
                 this.gridColumn_Pre_Preco.Visible = false;
                 this.gridColumn_Ajuste_Percentual.Visible = false;
             }
@@ -1828,7 +1835,7 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pedido_Venda
             // barButtonItem_Importar_Itens
             // 
             barButtonItem_Importar_Itens.ActAsDropDown = true;
-            barButtonItem_Importar_Itens.ButtonStyle = BarButtonStyle.Check;
+            barButtonItem_Importar_Itens.ButtonStyle = BarButtonStyle.DropDown;
             barButtonItem_Importar_Itens.Caption = "Importar Itens";
             barButtonItem_Importar_Itens.DropDownControl = popupMenu_Importar;
             barButtonItem_Importar_Itens.Enabled = false;
