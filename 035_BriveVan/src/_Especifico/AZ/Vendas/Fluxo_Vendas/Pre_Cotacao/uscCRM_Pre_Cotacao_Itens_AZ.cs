@@ -384,8 +384,8 @@ namespace BriveVan._Especifico.AZ.Vendas.Fluxo_Vendas.Pre_Cotacao
                 item.Item_QS_TAG = objRow["cpcit_tag_partnumber"].ToString();
                 item.Item_Descritivo_Texto = objRow["cpcit_descritivo_texto"].ToString();
                 item.Item_Descritivo_HTML = objRow["cpcit_descritivo_html"].ToString();
-                item.Quantidade = System.Convert.ToInt32(objRow["cpcit_quantidade"]);
-                item.Desconto_Perc = System.Convert.ToInt32(objRow["cpcit_desconto_perc"]);
+                item.Quantidade = System.Convert.ToDecimal(objRow["cpcit_quantidade"]);
+                item.Desconto_Perc = System.Convert.ToDecimal(objRow["cpcit_desconto_perc"]);
                 item.Observacoes = objRow["cpcit_observacoes"].ToString();
                 // Process data lives in the generic extension table. Columns 01 to 06 map to the
                 // API fields and 07 to 09 to the quick-system fields. A row with no extension
