@@ -152,6 +152,9 @@ namespace BriveVan._Especifico.AZ
             // Processar_Alteracao_Multipla use this field in between.
             myConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
+            try
+            {
+
             if (e.CALTARIX_Info_Adicional_Livre.IsNullOrWhiteSpace()) //Processar
             {
                 myUscCodigo_Inteligente_Atributos.Gerar_Grade(string.Empty);
@@ -224,9 +227,13 @@ namespace BriveVan._Especifico.AZ
                 bool bExcluirOriginal = e.CALTARIX_Info_Adicional_Livre == "MULTIPLO_ALTERAR";
                 Processar_Alteracao_Multipla(bExcluirOriginal, e.CALTARIX_TAG);
             }
-
-            myConexao.Fechar();
-            Util.Trabalho.Descansar();
+            }
+            finally
+            {
+                // Undoes a transaction an error left open, then closes the connection.
+                myConexao.Fechar_e_Rollback();
+                Util.Trabalho.Descansar();
+            }
         }
 
         private void Processar_Alteracao_Multipla(bool bExcluir_Anteriores, string sTAG_Parcial)
@@ -350,6 +357,9 @@ namespace BriveVan._Especifico.AZ
                 {
                     if (bExcluir_Anteriores)
                     {
+                        sSql = $"DELETE FROM Preset_CDI_Mapeamento_Ficha_Tecnica WHERE pqsft_prmap_id IN (SELECT prmap_id FROM Preset_CDI_Mapeamento WHERE prmap_tag_completa = '{Texto_Sql(i)}')";
+                        myConexao.Executar_Sql(sSql);
+
                         sSql = $"DELETE FROM Preset_CDI_Mapeamento_Pares WHERE pcmpr_prmap_id IN (SELECT prmap_id FROM Preset_CDI_Mapeamento WHERE prmap_tag_completa = '{Texto_Sql(i)}')";
                         myConexao.Executar_Sql(sSql);
 
