@@ -904,6 +904,8 @@ namespace BriveVan._Especifico.AZ
 			// All replacement-cost updates run in one transaction on this connection, so they are
 			// committed together at the end.
 			myConexao.Transacao_Begin();
+			try
+			{
 			for (var i = 0; i <= this.gridView_Produto.DataRowCount - 1; i++)
 			{
 				Util.Trabalho.Progresso.Atualizar(string.Format("Atualizando custo do item {0} de {1}, por favor aguarde...", i.ToString(), this.gridView_Produto.DataRowCount.ToString()), i);
@@ -923,8 +925,16 @@ namespace BriveVan._Especifico.AZ
 			}
 
 			myConexao.Transacao_Commit(false);
+			}
+			finally
+			{
+				// Fechar_e_Rollback undoes a transaction an error left open before the commit,
+				// so no partial update stays behind, and then closes the connection.
+				myConexao.Fechar_e_Rollback();
+				myConexao = null;
 
-			Util.Trabalho.Descansar();
+				Util.Trabalho.Descansar();
+			}
 		}
 
 		/// <summary>
