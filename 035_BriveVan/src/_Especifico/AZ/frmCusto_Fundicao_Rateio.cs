@@ -536,8 +536,9 @@ namespace BriveVan._Especifico.AZ
                 dr["Rateio_Custo_Fixo"] = Convert.ToDecimal(d_Fator_Rateio);
                 dr["Rateio_Custo_Variavel"] = d_Fator_Rateio_Unitario;
                 dr["Custo_Total"] = d_Fator_Rateio + d_Fator_Rateio_Unitario;
-                // Unit cost divides the item's total share by the quantity produced in the period.
-                dr["Custo_Unitario"] = (d_Fator_Rateio + d_Fator_Rateio_Unitario) / d_Qtde_Produzida;
+                // Unit cost divides the item's total share by the quantity produced in the period,
+                // and stays 0 when the quantity is 0.
+                if (d_Qtde_Produzida != 0) dr["Custo_Unitario"] = (d_Fator_Rateio + d_Fator_Rateio_Unitario) / d_Qtde_Produzida;
             }
         }
 
@@ -590,7 +591,7 @@ namespace BriveVan._Especifico.AZ
                 gridView_Produtos.SetRowCellValue(i, "Rateio_Custo_Fixo", Convert.ToDecimal(d_Fator_Rateio));
                 gridView_Produtos.SetRowCellValue(i, "Rateio_Custo_Variavel", d_Fator_Rateio_Unitario);
                 gridView_Produtos.SetRowCellValue(i, "Custo_Total", d_Fator_Rateio + d_Fator_Rateio_Unitario);
-                gridView_Produtos.SetRowCellValue(i, "Custo_Unitario", (d_Fator_Rateio + d_Fator_Rateio_Unitario) / d_Qtde_Produzida);
+                if (d_Qtde_Produzida != 0) gridView_Produtos.SetRowCellValue(i, "Custo_Unitario", (d_Fator_Rateio + d_Fator_Rateio_Unitario) / d_Qtde_Produzida);
             }
 
             Util.Trabalho.Descansar();
@@ -740,12 +741,12 @@ namespace BriveVan._Especifico.AZ
             evranoTextEditNumero_Custo_Total_Simulado.Controle_TextEdit.Properties.ReadOnly = true;
             evranoTextEditNumero_Custo_Total_Simulado_Rendimento.Controle_TextEdit.Properties.ReadOnly = true;
 
-            // The start date change loads expenses once. The flag then blocks a second load when
-            // the final date is set to the same month.
-            dateEdit_Periodo_Inicial.DateTime = DateTime.Now;
+            // The flag blocks a load while the final date is set first. The start date change
+            // then loads expenses once, with both dates in the same month.
             myCarregando = true;
             dateEdit_Periodo_Final.DateTime = DateTime.Now;
             myCarregando = false;
+            dateEdit_Periodo_Inicial.DateTime = DateTime.Now;
 
             comboBoxEdit_Material.Properties.TextEditStyle = TextEditStyles.HideTextEditor;
 
@@ -842,9 +843,9 @@ namespace BriveVan._Especifico.AZ
 
             DataSet dsQry;
 
-            // Last day of the start month. The logged minutes subquery covers only that month,
-            // while the outer query covers the whole range.
-            dt_Ate = DateTime.Parse(dateEdit_Periodo_Inicial.DateTime.ToString("yyyy-MM-01 00:00:00")).AddMonths(1).AddDays(-1);
+            // Last day of the final month. The logged minutes subquery covers the same range as
+            // the outer query.
+            dt_Ate = CALTARIX.Funcoes.Datas.Pegar_Dia_Final(dateEdit_Periodo_Final.DateTime);
 
             sbQry.Append(@"SELECT");
             sbQry.Append(@"    MAX(RTRIM(LTRIM(prod_bar__code))) AS prod_bar__code,");
