@@ -159,11 +159,21 @@ namespace BriveVan._Especifico.AZ
             this.evranoTextEditNumero_Custo_Ligas_Simulado.Valor = this.evranoTextEditNumero_Custo_Kg_Metal.Valor * this.evranoTextEditNumero_Total_Produzido_Simulado.Valor;
             // The period cost is scaled by simulated weight over period weight. Example: 10,000 in
             // the period with 5,000 of energy and 12,000 simulated gives 6,000. A period weight of
-            // zero makes the decimal division throw DivideByZeroException.
-            this.evranoTextEditNumero_Energia_Eletrica_Simulado.Valor = (this.evranoTextEditNumero_Total_Produzido_Simulado.Valor * this.evranoTextEditNumero_Energia_Eletrica_Periodo.Valor) / this.evranoTextEditNumero_Total_Produzido_Periodo.Valor;
-            this.evranoTextEditNumero_Materia_Prima_Simulado.Valor = (this.evranoTextEditNumero_Total_Produzido_Simulado.Valor * this.evranoTextEditNumero_Materia_Prima_Periodo.Valor) / this.evranoTextEditNumero_Total_Produzido_Periodo.Valor;
-            this.evranoTextEditNumero_Gas_Rendimento_Simulado.Valor = (this.evranoTextEditNumero_Total_Produzido_Simulado.Valor * this.evranoTextEditNumero_Gas_Rendimento_Periodo.Valor) / this.evranoTextEditNumero_Total_Produzido_Periodo.Valor;
-            this.evranoTextEditNumero_Gas_Tratamento_Simulado.Valor = (this.evranoTextEditNumero_Total_Produzido_Simulado.Valor * this.evranoTextEditNumero_Gas_Tratamento_Periodo.Valor) / this.evranoTextEditNumero_Total_Produzido_Periodo.Valor;
+            // zero sets these simulated values to zero.
+            if (this.evranoTextEditNumero_Total_Produzido_Periodo.Valor != 0)
+            {
+                this.evranoTextEditNumero_Energia_Eletrica_Simulado.Valor = (this.evranoTextEditNumero_Total_Produzido_Simulado.Valor * this.evranoTextEditNumero_Energia_Eletrica_Periodo.Valor) / this.evranoTextEditNumero_Total_Produzido_Periodo.Valor;
+                this.evranoTextEditNumero_Materia_Prima_Simulado.Valor = (this.evranoTextEditNumero_Total_Produzido_Simulado.Valor * this.evranoTextEditNumero_Materia_Prima_Periodo.Valor) / this.evranoTextEditNumero_Total_Produzido_Periodo.Valor;
+                this.evranoTextEditNumero_Gas_Rendimento_Simulado.Valor = (this.evranoTextEditNumero_Total_Produzido_Simulado.Valor * this.evranoTextEditNumero_Gas_Rendimento_Periodo.Valor) / this.evranoTextEditNumero_Total_Produzido_Periodo.Valor;
+                this.evranoTextEditNumero_Gas_Tratamento_Simulado.Valor = (this.evranoTextEditNumero_Total_Produzido_Simulado.Valor * this.evranoTextEditNumero_Gas_Tratamento_Periodo.Valor) / this.evranoTextEditNumero_Total_Produzido_Periodo.Valor;
+            }
+            else
+            {
+                this.evranoTextEditNumero_Energia_Eletrica_Simulado.Valor = 0;
+                this.evranoTextEditNumero_Materia_Prima_Simulado.Valor = 0;
+                this.evranoTextEditNumero_Gas_Rendimento_Simulado.Valor = 0;
+                this.evranoTextEditNumero_Gas_Tratamento_Simulado.Valor = 0;
+            }
 
             // Starts from the full period total and swaps the five variable items for their
             // simulated values. Fixed parcels and every other expense therefore carry over at
@@ -293,9 +303,8 @@ namespace BriveVan._Especifico.AZ
                 rw["Rateio_Custo_Fixo"] = Convert.ToDecimal(inRateio_Custo_Fixo);
                 rw["Rateio_Custo_Variavel"] = inRateio_Custo_Variavel;
                 rw["Custo_Total"] = inRateio_Custo_Fixo + inRateio_Custo_Variavel;
-                // Requires prom_qty_produzido to be non-zero, because decimal division by zero
-                // throws.
-                rw["Custo_Unitario"] = (inRateio_Custo_Fixo + inRateio_Custo_Variavel) / inProduzido;
+                // A zero prom_qty_produzido gives a unit cost of zero.
+                rw["Custo_Unitario"] = inProduzido != 0 ? (inRateio_Custo_Fixo + inRateio_Custo_Variavel) / inProduzido : 0m;
             }
         }
 
@@ -350,8 +359,11 @@ namespace BriveVan._Especifico.AZ
                 gridView_Produtos.SetRowCellValue(i, "Rateio_Custo_Fixo", Convert.ToDecimal(inRateio_Custo_Fixo));
                 gridView_Produtos.SetRowCellValue(i, "Rateio_Custo_Variavel", inRateio_Custo_Variavel);
                 gridView_Produtos.SetRowCellValue(i, "Custo_Total", inRateio_Custo_Fixo + inRateio_Custo_Variavel);
-                // Requires prom_qty_produzido to be non-zero.
-                gridView_Produtos.SetRowCellValue(i, "Custo_Unitario", (inRateio_Custo_Fixo + inRateio_Custo_Variavel) / inProduzido);
+                // A zero prom_qty_produzido gives a unit cost of zero.
+                if (inProduzido != 0)
+                    gridView_Produtos.SetRowCellValue(i, "Custo_Unitario", (inRateio_Custo_Fixo + inRateio_Custo_Variavel) / inProduzido);
+                else
+                    gridView_Produtos.SetRowCellValue(i, "Custo_Unitario", 0m);
             }
 
             Util.Trabalho.Descansar();
@@ -507,12 +519,12 @@ namespace BriveVan._Especifico.AZ
             this.evranoTextEditNumero_Custo_Total_Simulado_Rendimento.Controle_TextEdit.Properties.ReadOnly = true;
             
 
-            dateEdit_Periodo_Inicial.DateTime = DateTime.Now;
             // The flag wraps only the final-date assignment, so that change does not reload
-            // expenses.
+            // expenses. The start date is set after it and loads them once for the current month.
             myCarregando = true;
             dateEdit_Periodo_Final.DateTime = DateTime.Now;
             myCarregando = false;
+            dateEdit_Periodo_Inicial.DateTime = DateTime.Now;
 
             this.evranoPeriodo_Apontamento.CALTARIX_Data_Inicial = DateTime.Now;
             this.evranoPeriodo_Apontamento.CALTARIX_Data_Final = DateTime.Now;
