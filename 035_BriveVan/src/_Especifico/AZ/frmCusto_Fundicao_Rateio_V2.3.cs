@@ -27,12 +27,9 @@ namespace BriveVan._Especifico.AZ {
             gridControl_Produtos.DataSource = null;
 
             DataSet dsProdutos;
-            // The subquery's period ends on the last day of the start date's month. For a
-            // mid-month date, the first of that month plus one month minus one day gives that
-            // month's last day.
-            dtPeriodo_Final = dateEdit_Periodo_Inicial.DateTime;
-            dtPeriodo_Final = DateTime.Parse(dtPeriodo_Final.ToString("yyyy-MM-01 00:00:00")).AddMonths(1);
-            dtPeriodo_Final = dtPeriodo_Final.AddDays(-1);
+            // The subquery's period ends on the last day of the end date's month, as the outer
+            // filter below does.
+            dtPeriodo_Final = Datas.Pegar_Dia_Final(dateEdit_Periodo_Final.DateTime);
 
             sbComando.Append("SELECT");
             sbComando.Append("    MAX(RTRIM(LTRIM(prod_bar__code))) AS prod_bar__code,");
@@ -51,8 +48,6 @@ namespace BriveVan._Especifico.AZ {
             sbComando.Append("    \tINNER JOIN Production_Order ON prom_pror_fkey = pror_pkey");
             sbComando.Append("    \tINNER JOIN Product_Quotation ON pror_prod_fkey = proq_prod_fkey AND proq_dist_fkey = '01001043' AND proq_preferencial = 1");
             sbComando.Append("    \tWHERE ");
-            // This range always uses the start month, while the outer filter below runs to the end
-            // date's month.
             sbComando.AppendFormat("     prom_end__date BETWEEN '{0}' AND '{1}'", dateEdit_Periodo_Inicial.DateTime.ToString("yyyy-MM-01 00:00:00"), dtPeriodo_Final.ToString("yyyy-MM-dd 23:59:59"));
             sbComando.Append("    \t\tAND pror_prod_fkey = Pror_Principal.pror_prod_fkey");
             sbComando.Append("    ) AS Minutos_Apontamento,");
@@ -107,8 +102,9 @@ namespace BriveVan._Especifico.AZ {
 
             gridControl_Produtos.DataSource = dsProdutos.Tables[0];
             // This must run after binding, because the divisor is the grid's Tonnage summary. A
-            // zero total makes the decimal division throw.
-            evranoTextEditNumero_Rendimento_Medio_Periodo.Valor = (dRendimento_Medio / Convert.ToDecimal(gridView_Produtos.Columns["Tonelagem"].SummaryItem.SummaryValue));
+            // zero total gives 0.
+            decimal dTonelagem_Total = Convert.ToDecimal(gridView_Produtos.Columns["Tonelagem"].SummaryItem.SummaryValue);
+            evranoTextEditNumero_Rendimento_Medio_Periodo.Valor = (dTonelagem_Total == 0 ? 0m : dRendimento_Medio / dTonelagem_Total);
 
 
             // The connection is closed here, so the caller cannot reuse it afterwards.
