@@ -273,9 +273,12 @@ namespace BriveVan._Especifico.AZ
                     if (mClsProduto.Carregar_Por_Codigo())
                     {
                         // F5 is converted only after the product is found. A non-numeric price
-                        // throws here, outside the try below, so it is not counted as a failed row
-                        // and the exception escapes the whole import.
-                        myValor = Convert.ToDecimal(row["F5"].ToString());
+                        // is counted as not processed and the row is left in the grid.
+                        if (!decimal.TryParse(row["F5"].ToString(), out myValor))
+                        {
+                            myNao_Processado++;
+                            continue;
+                        }
                         //Atualizando no banco de dados o preço do produto...
                         string myProdBarCool = row["F1"].ToString().Trim();
                         try
