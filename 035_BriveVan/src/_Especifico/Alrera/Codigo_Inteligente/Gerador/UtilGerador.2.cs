@@ -285,11 +285,13 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente.Gerador
 
                     // Gerar o código sequencial
                     string sPrefixoCodigo = sCodigo;
-                    // The prefix is everything before "[SEQ(". The next number is the count of
-                    // codes that start with that prefix, plus 1, padded to the width given in the
-                    // marker. Example: with 41 matches and [SEQ(5)] the sequence is "00042".
+                    // The prefix is everything before "[SEQ(". The next number is the highest
+                    // numeric suffix among codes with that prefix and the marker's width, plus 1,
+                    // padded to that width. Example: with 00041 as highest and [SEQ(5)] the sequence is "00042".
                     sPrefixoCodigo = sPrefixoCodigo.CALTARIX_Pegar_Esquerda(sPrefixoCodigo.IndexOf("[SEQ("));
-                    string sSQL = "(SELECT COUNT(0) FROM Product WHERE prod_bar__code LIKE '" + _Escapar_Aspas(sPrefixoCodigo) + "%')";
+                    objConexao.Transacao_Begin();
+                    int iLarguraSEQ = Enumerable.Range(4, 5).FirstOrDefault(n => sCodigo.IndexOf("[SEQ(" + n + ")]") >= 0);
+                    string sSQL = "(SELECT ISNULL(MAX(TRY_CAST(SUBSTRING(prod_bar__code, " + (sPrefixoCodigo.Length + 1) + ", " + iLarguraSEQ + ") AS INT)), 0) FROM Product WITH (UPDLOCK, HOLDLOCK) WHERE prod_bar__code LIKE '" + _Escapar_Aspas(sPrefixoCodigo) + "%' AND LEN(prod_bar__code) = " + (sPrefixoCodigo.Length + iLarguraSEQ) + ")";
                     int iSEQ_Atual = Convert.ToInt32(objConexao.Pegar_Campo(sSQL)) + 1;
 
                     string sSEQ = string.Empty;
@@ -308,9 +310,8 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente.Gerador
 
                     objProduto.Codigo = sCodigo;
 
-                    // The counter query runs before the transaction, so the product save and the
+                    // The counter query runs inside the transaction, so the product save and the
                     // tag rows commit or roll back together.
-                    objConexao.Transacao_Begin();
                     objProduto.Salvar();
 
                     if (bEh_ItemEspecial)

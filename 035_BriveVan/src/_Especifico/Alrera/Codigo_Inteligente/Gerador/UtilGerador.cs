@@ -320,16 +320,23 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente.Gerador
                     objProduto.Dimensoes_Largura = dLargura;
                     objProduto.Dimensoes_Unidade_Medida = new clsUnidade_Medida(null) { ID = "MM" };
 
+                    // The transaction starts here, so the counter read below, the new product, its
+                    // Alrera_Product row and its attribute rows are committed together or rolled
+                    // back together by the catch.
+                    objConexao.Transacao_Begin();
+
                     {
                         // The code template is the prefix before "[SEQ(" followed by a counter.
-                        // The counter is the number of existing bar codes that start with that
-                        // prefix, plus one, zero-padded to the width in the token. For example,
-                        // "CT1020[SEQ(4)]" with 12 matches gives "CT10200013". Only widths 4 to 8
-                        // add a counter, and any text after the token is dropped.
+                        // The counter is the highest counter among existing bar codes made of that
+                        // prefix and a counter of the token's width, plus one, zero-padded to that
+                        // width. For example, "CT1020[SEQ(4)]" with CT10200012 as highest gives
+                        // "CT10200013". Only widths 4 to 8 add a counter, and any text after the
+                        // token is dropped.
                         string sPrefixo = sCodigo;
 
                         sPrefixo = sPrefixo.CALTARIX_Pegar_Esquerda(sPrefixo.IndexOf("[SEQ("));
-                        string sSQL = $"(SELECT COUNT(0) FROM Product WHERE prod_bar__code LIKE '{_Texto_SQL(sPrefixo)}%')";
+                        int iLargura = Enumerable.Range(4, 5).FirstOrDefault(n => sCodigo.IndexOf($"[SEQ({n})]") >= 0);
+                        string sSQL = $"(SELECT ISNULL(MAX(TRY_CAST(SUBSTRING(prod_bar__code, {sPrefixo.Length + 1}, {iLargura}) AS INT)), 0) FROM Product WITH (UPDLOCK, HOLDLOCK) WHERE prod_bar__code LIKE '{_Texto_SQL(sPrefixo)}%' AND LEN(prod_bar__code) = {sPrefixo.Length + iLargura})";
                         int iProx = Convert.ToInt32(objConexao.Pegar_Campo(sSQL));
                         string valor_final = string.Empty;
                         if (sCodigo.IndexOf("[SEQ(4)]") >= 0)
@@ -357,10 +364,6 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente.Gerador
                         objProduto.Codigo = sPrefixo;
                     }
 
-                    // The transaction starts here, so the new product, its Alrera_Product row and
-                    // its attribute rows are committed together or rolled back together by the
-                    // catch.
-                    objConexao.Transacao_Begin();
                     objProduto.Salvar();
 
                     if (bEh_ItemEspecial)
