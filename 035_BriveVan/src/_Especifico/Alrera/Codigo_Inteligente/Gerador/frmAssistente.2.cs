@@ -337,6 +337,11 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente.Gerador
                         // Passes a null EventArgs. When the confirmation prompt runs, it is
                         // skipped only if Novo was called with silent mode.
                         this.SimpleButton_Proximo_Click(this, null);
+                        if (this.DialogResult != System.Windows.Forms.DialogResult.OK)
+                        {
+                            oCronometro.Stop();
+                            return new Exception("Item não foi criado.");
+                        }
                         break;
                     }
                     else if (oCronometro.ElapsedMilliseconds > 5000)

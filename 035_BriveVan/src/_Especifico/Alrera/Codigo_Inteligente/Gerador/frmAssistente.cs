@@ -278,6 +278,11 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente.Gerador
                     if (xtraUserControl_Step.Controls[0] is uscStep_Final)
                     {
                         this.SimpleButton_Proximo_Click(this, null);
+                        if (DialogResult != DialogResult.OK)
+                        {
+                            sw.Stop();
+                            return new Exception("Item não foi criado.");
+                        }
                         break;
                     }
                     else if (sw.ElapsedMilliseconds > 5000)
