@@ -63,6 +63,13 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente.Gerador
         /// </summary>
         private void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                myWaitPanel.Visible = false;
+                Util.Mensagem.Exibir_Aviso(e.Error.Message, this);
+                return;
+            }
+
             gridView_Valores.ViewCaption = CALTARIX_ListItensSelecionados[myStepIndex].Selecionado_scatr_nome;
 
             gridControl_Valores.DataSource = e.Result;
@@ -94,7 +101,8 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente.Gerador
                 for (int i = 0; i <= gridView_Valores.DataRowCount - 1; i++)
                 {
 
-                    dLarguraAux = Convert.ToDecimal(gridView_Valores.GetRowCellValue(i, "scatv_nome_numeral"));
+                    object oNumeral = gridView_Valores.GetRowCellValue(i, "scatv_nome_numeral");
+                    dLarguraAux = (oNumeral is DBNull) ? 0 : Convert.ToDecimal(oNumeral);
 
                     if (dLarguraAux > dLarguraMaxima)
                     {
