@@ -204,6 +204,13 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente.Gerador
         /// </summary>
         private void BackgroundWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                myWaitPanel.Visible = false;
+                this.gridControl_Valores.Visible = true;
+                Util.Mensagem.Exibir_Aviso(e.Error.Message, this);
+                return;
+            }
             this.gridView_Valores.ViewCaption = CALTARIX_ListItensSelecionados[myStepIndex].Selecionado_scatr_nome;
             this.gridControl_Valores.DataSource = e.Result;
             string Atributo_Fatherd = CALTARIX_ListItensSelecionados[myStepIndex].Selecionado_scatr_id;
@@ -230,7 +237,8 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente.Gerador
                 gridView_Valores.ClearFindFilter();//precisa ser necessáriamente antes do for dos itens
                 for (int v = 0; v <= gridView_Valores.DataRowCount - 1; v++)
                 {
-                    temp = Convert.ToDecimal(gridView_Valores.GetRowCellValue(v, "scatv_nome_numeral"));
+                    object valorNumeral = gridView_Valores.GetRowCellValue(v, "scatv_nome_numeral");
+                    temp = Convert.IsDBNull(valorNumeral) ? 0 : Convert.ToDecimal(valorNumeral);
                     if (temp > Largura_Maxima)//permite apenas o maior ser atribuido 
                     {
                         Largura_Maxima = temp;
