@@ -71,9 +71,10 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
                 if (Con != null && Con.Estado_Conexao == System.Data.ConnectionState.Open)
                     Con.Fechar();
                 Util.Erros.Processar_Erro(Erro_Catastrofico);
+                return;
             }
 
-            // Reached after a failed save as well, so the caller still receives OK.
+            // Reached only after a successful save, so the caller receives OK.
             this.DialogResult = DialogResult.OK;
             this.Close();
         }
