@@ -72,6 +72,7 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
                 // later, so it is closed here only when still open.
                 if (cn != null && cn.Estado_Conexao == System.Data.ConnectionState.Open) cn.Fechar();
                 Util.Erros.Processar_Erro(ex);
+                return;
             }
 
             DialogResult = System.Windows.Forms.DialogResult.OK;
