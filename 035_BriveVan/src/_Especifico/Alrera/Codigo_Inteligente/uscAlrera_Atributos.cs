@@ -403,6 +403,7 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
             //Pegar...
             ConexaoSqlClient con_SqlClient = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
+            sTAG = sTAG.Replace(".", string.Empty);
             int ini = 0;
             foreach (DataColumn myColuna in myDados.Columns)
             {
@@ -411,7 +412,7 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
                     int iTAG_Tamanho = Convert.ToInt16(gridView_Preset.Columns[myColuna.ColumnName].Tag);
                     string myTAG_Parcial = sTAG.Substring(ini, iTAG_Tamanho);
                     string sID = myColuna.ColumnName.Replace("ID", string.Empty);
-                    string sID_Selecao = con_SqlClient.Pegar_Campo("SELECT prsav_id FROM Preset_CDI_Atributo_Valores WHERE prsav_prsat_id = " + sID + " AND scatv_tag_parcial = '" + myTAG_Parcial.Replace("'", "''") + "'", null).ToString();
+                    string sID_Selecao = con_SqlClient.Pegar_Campo("SELECT scatv_id FROM Alrera_Atributos_Valores WHERE scatv_scatr_id = " + sID + " AND scatv_tag_parcial = '" + myTAG_Parcial.Replace("'", "''") + "'", null).ToString();
 
                     if (!string.IsNullOrWhiteSpace(sID_Selecao))
                     {
