@@ -267,6 +267,9 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
             if (iPasso <= 0)
                 return;
 
+            if (gridView_Tipo_Correia.FocusedRowHandle < 0)
+                return;
+
             if (Mensagem.Exibir_Pergunta_Sim_Nao(
                 string.Format("Confirma? Próximo: {0} | Máximo: {1} | Passo: {2}", iNext, iFim, iPasso)) == System.Windows.Forms.DialogResult.No)
                 return;
@@ -274,8 +277,7 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
             Util.Trabalho.Iniciar(true);
 
             string sScatr_id = System.Convert.ToInt64(Atributo_Scatr_ID).ToString();
-            // This requires a focused belt type. With no row focused, the cell value is null,
-            // Convert.ToInt64 returns 0, and the values are stored under type 0.
+            // This requires a focused belt type. With no row focused, nothing is generated.
             string sEspecifico_Scatv_id = System.Convert.ToInt64(gridView_Tipo_Correia.GetFocusedRowCellValue("scatv_id")).ToString();
 
             ConexaoSqlClient cn = new ConexaoSqlClient(Logon.String_Conexao);
