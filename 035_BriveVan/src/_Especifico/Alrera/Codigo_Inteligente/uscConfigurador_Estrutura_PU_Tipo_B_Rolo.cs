@@ -169,6 +169,8 @@ namespace BriveVan._Especifico.Alrera.Codigo_Inteligente
                     // Each roll is handled on its own. A failure inside Criar_Produto_Acabado is
                     // caught there and does not stop the remaining rows.
                     Exception resultado = Criar_Produto_Acabado(objConexao, dr, out BriveVan.Objetos.clsProduto objProduto_Acabado);
+                    if (resultado != null)
+                        Util.Erros.Processar_Erro(resultado);
                 }
 
                 // The open connection is passed in, so Carregar does not close it. It is closed on
