@@ -437,6 +437,8 @@ namespace BriveVan._Especifico.Alrera.Drummer
                 _Registrar_LOG(objConexao, iID_Log, sEtapa, ex.Message);
 
                 objConexao.Fechar();
+
+                throw;
             }
         }
 

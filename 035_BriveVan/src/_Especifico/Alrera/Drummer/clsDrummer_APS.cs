@@ -540,6 +540,8 @@ namespace BriveVan._Especifico.Alrera.Drummer
                 _Registrar_LOG(objConexao, iID_Log, sEtapa, ex.Message);
 
                 objConexao.Fechar();
+
+                throw;
             }
         }
 
