@@ -134,6 +134,8 @@ namespace BriveVan._Especifico.Alrera.Importador_Estrutura
             if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma Importação?") == DialogResult.No) { return; }
             CALTARIX.ConexaoSqlClient myBanco = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
             Util.Trabalho.Progresso.Iniciar(this.myItens.Count, true);
+            try
+            {
             foreach (clsRow itens in myItens)
             {
                 if (!string.IsNullOrWhiteSpace(itens.Codigo_Pai) &&
@@ -202,10 +204,15 @@ namespace BriveVan._Especifico.Alrera.Importador_Estrutura
                 }
                 Util.Trabalho.Progresso.Incrementar();
             }
-            // The database connection is closed once after all rows, after the progress indicator
-            // is stopped.
+            }
+            finally
+            {
+            // The database connection is closed once after all rows, or when a row fails, after
+            // the progress indicator is stopped. Fechar_e_Rollback first undoes the transaction a
+            // failed row left open.
             Util.Trabalho.Descansar();
-            myBanco.Fechar();
+            myBanco.Fechar_e_Rollback();
+            }
         }
         private void Inicializar_Componentes()
         {
