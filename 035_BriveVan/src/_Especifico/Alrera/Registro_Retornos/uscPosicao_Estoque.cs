@@ -158,14 +158,15 @@ namespace BriveVan._Especifico.Alrera.Registro_Retornos
 
                 clsAlmoxarifado myAlmox = new clsAlmoxarifado(Util.Sessao.Sessao_Atual, myConexao);
                 myAlmox.Pkey = caltarixFiltro_Almoxarifado_searchLookUpEdit.Almoxarifado.Pkey;
-                myAlmox.Carregar();
-
-                // The balance is read outside the try, so an error here reaches the caller without
-                // calling Descansar.
-                decimal mySaldo = myAlmox.Pegar_Saldo_Físico(produto);
 
                 try
                 {
+                    myAlmox.Carregar();
+
+                    // The balance is read inside the try, so an error here is processed and
+                    // Descansar is called.
+                    decimal mySaldo = myAlmox.Pegar_Saldo_Físico(produto);
+
                     clsTipo_Movimento myTipo_Saida = new clsTipo_Movimento(Util.Sessao.Sessao_Atual, myConexao);
                     myTipo_Saida.Pkey = myMoty_Saida;
                     myTipo_Saida.Carregar();
@@ -197,7 +198,7 @@ namespace BriveVan._Especifico.Alrera.Registro_Retornos
                     }
                     else if (mySaldo < 0)
                     {
-                        myEstoque.Movimentar(false, myDataHora, myTipo_Entrada, myAlmox, produto, myID, mySaldo, 0, myHistorioco_Padrao,
+                        myEstoque.Movimentar(false, myDataHora, myTipo_Entrada, myAlmox, produto, myID, -mySaldo, 0, myHistorioco_Padrao,
                             default, out myKardex);
                     }
 
@@ -221,6 +222,7 @@ namespace BriveVan._Especifico.Alrera.Registro_Retornos
                     // reported.
                     try { myConexao.Transacao_Rollback(); }
                     catch { }
+                    myConexao.Fechar_e_Rollback();
                     Util.Trabalho.Descansar();
                     Util.Erros.Processar_Erro(ex);
                 }
