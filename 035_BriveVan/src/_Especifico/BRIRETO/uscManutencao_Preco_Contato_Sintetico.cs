@@ -404,12 +404,18 @@ namespace BriveVan._Especifico.BRIRETO
             // An unknown product code or supplier code skips the row and writes nothing. No
             // transaction has been opened at that point.
             if (!objProduto.Carregar_Por_Codigo())
+            {
+                con.Fechar();
                 return;
+            }
 
             objFornecedor.Codigo = Forn;
 
             if (!objFornecedor.Carregar_Por_Codigo())
+            {
+                con.Fechar();
                 return;
+            }
 
             // This is always true here, because an empty Forn already returned above.
             if (Forn != string.Empty)
