@@ -58,8 +58,9 @@ namespace BriveVan._Especifico.Bebedouro
         {
             this.evranoCadastro_Produto.Setar_Form_Controlado(this);
 
-            // Only the branch lookup is registered for validation.
+            // The branch lookup and the file path are registered for validation.
             this.evranoCadastro_Produto.Adicionar_Controle_Validado(this.uscFiltro_Filial_searchLookUpEdit_Preferencial.Controle_SearchLookUpEdit);
+            this.evranoCadastro_Produto.Adicionar_Controle_Validado(this.textEdit_Caminho);
 
             this.evranoCadastro_Produto.Executar_Validar_Cadastro(false);
 
