@@ -2,6 +2,7 @@ using BriveVan.Global;
 using BriveVan.Objetos;
 using DevExpress.XtraEditors;
 using System;
+using System.Collections.Generic;
 using System.Threading.Tasks;
 using WooCommerceNET;
 
@@ -76,12 +77,12 @@ namespace BriveVan._Especifico.Brivovo
 
             var objWoo_Produtc = new Integracao_Product();
 
-            // Building the product runs outside the try, so a failure there is not recorded as a
-            // status.
-            objWoo_Produtc.Monta_Produto(p, myProd_pkey);
-
             try
             {
+                // Building the product runs inside the try, so a failure there is recorded as a
+                // status.
+                objWoo_Produtc.Monta_Produto(p, myProd_pkey);
+
                 // Looks the product up by SKU; when none matches, the empty ID makes
                 // Convert.ToUInt64 throw, and that is recorded as a failure.
                 var ID = await this.Get_Product_ID(p.sku);
@@ -106,9 +107,9 @@ namespace BriveVan._Especifico.Brivovo
 
             var objWoo_Produtc= new Integracao_Product();
 
-            objWoo_Produtc.Monta_Produto(p, myProd_pkey);
             try
             {
+                objWoo_Produtc.Monta_Produto(p, myProd_pkey);
                 await wc.Product.Add(p);
                 objWoo_Produtc.Atualiza_Situacao(myProd_pkey, "", true);
             }
@@ -127,9 +128,8 @@ namespace BriveVan._Especifico.Brivovo
             var rest = new WooCommerceNET.RestAPI(this.consumer_Host + "/wp-json/wc/v3", this.consumer_Key, this.consumer_Secret);
             var wc = new WooCommerceNET.WooCommerce.v3.WCObject(rest);
 
-           // GetAll is called without paging parameters, so only the products in the first page
-           // the API returns are searched.
-           var ListProd = await  wc.Product.GetAll();
+           // GetAll is filtered by SKU, so the matching product is returned whatever page it is on.
+           var ListProd = await  wc.Product.GetAll(new Dictionary<string, string>() { { "sku", sku } });
 
             string valor="";
             foreach (var item in ListProd)
