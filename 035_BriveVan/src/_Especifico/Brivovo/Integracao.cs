@@ -54,8 +54,8 @@ namespace BriveVan._Especifico.Brivovo
 
         /// <summary>
         /// async void: the caller regains control at the first await and cannot await or catch
-        /// anything here. The result is visible only through Atualiza_Situacao. Monta_Produto runs
-        /// before the try. Only the lookup and the update are inside it.
+        /// anything here. The result is visible only through Atualiza_Situacao. Monta_Produto, the
+        /// lookup and the update all run inside the try.
         /// </summary>
         public async void Product_Update(string myProd_pkey)
         {
@@ -66,10 +66,10 @@ namespace BriveVan._Especifico.Brivovo
 
             Integracao_Product objWoo_Produtc = new Integracao_Product();
 
-            objWoo_Produtc.Monta_Produto(p, myProd_pkey);
-            
             try
             {
+                objWoo_Produtc.Monta_Produto(p, myProd_pkey);
+
                 // The store item is found by SKU, which Monta_Produto sets from Codigo_Resumido.
                 // When no item matches, the id is "". Convert.ToUInt64("") then throws
                 // FormatException, and that message is stored as the failure.
@@ -102,9 +102,9 @@ namespace BriveVan._Especifico.Brivovo
 
             Integracao_Product objWoo_Produtc = new Integracao_Product();
 
-            objWoo_Produtc.Monta_Produto(p, myProd_pkey);
             try
             {
+                objWoo_Produtc.Monta_Produto(p, myProd_pkey);
                 await wc.Product.Add(p);
                 objWoo_Produtc.Atualiza_Situacao(myProd_pkey, "", true);
             }
@@ -127,7 +127,7 @@ namespace BriveVan._Especifico.Brivovo
             var restAPI = new RestAPI(consumer_Host + "/wp-json/wc/v3", consumer_Key, consumer_Secret);
             var wc = new WCObject(restAPI);
 
-            var lista_Produtos = await wc.Product.GetAll();
+            var lista_Produtos = await wc.Product.GetAll(new Dictionary<string, string> { { "sku", sku } });
 
             foreach (Product item in lista_Produtos)
             {
@@ -250,6 +250,7 @@ namespace BriveVan._Especifico.Brivovo
         {
 
             CALTARIX.ConexaoSqlClient myBanco = null;
+            CALTARIX.ConexaoSqlClient myConexao = null;
 
             try
             {
@@ -268,7 +269,7 @@ namespace BriveVan._Especifico.Brivovo
                 string myPath = System.IO.Path.GetTempPath();
 
                 string myReposPkey = BriveVan.Objetos.clsParametro.Pegar(myBanco, "ERP_REPOS_ANEXO_PRODUTO_WOOCOMMERCE", "").Valor;
-                CALTARIX.ConexaoSqlClient myConexao = CALTARIX.IO.Repositorio.Pegar_Conexao_Por_ID(myBanco, myReposPkey);
+                myConexao = CALTARIX.IO.Repositorio.Pegar_Conexao_Por_ID(myBanco, myReposPkey);
 
                 BriveVan.Objetos.Repositorio.clsDiretorio myDiretorio1 = (new BriveVan.Objetos.Repositorio.clsDiretorio(Util.Sessao.Sessao_Atual, myConexao));
 
@@ -312,6 +313,7 @@ namespace BriveVan._Especifico.Brivovo
                         myBanco.Fechar();
                     }
                 } 
+                if (myConexao != null) myConexao.Fechar();
             }
         }
 
@@ -446,8 +448,8 @@ namespace BriveVan._Especifico.Brivovo
 
         /// <summary>
         /// Uploads one local file into /woo/ on the FTP host set by the EQUIPA_WOO_FTP_*
-        /// parameters, keeping its name. Every failure just returns, so the caller never learns of
-        /// it.
+        /// parameters, keeping its name. A failure throws with the FTP error text, so the caller
+        /// sends no picture list for it.
         /// </summary>
         public void Upload_Documento_Telnevia_Info(FileInfo info)
         {
@@ -474,9 +476,8 @@ namespace BriveVan._Especifico.Brivovo
             bool bConnected = ftp.Connect();
             if (!bConnected)
             {
-               _ = ftp.LastErrorText;
                 myBanco.Fechar();
-                return;
+                throw new Exception(ftp.LastErrorText);
             }
 
             // Absolute remote folder. Files land here under the same name that Monta_Produto
@@ -484,9 +485,8 @@ namespace BriveVan._Especifico.Brivovo
             bool success = ftp.ChangeRemoteDir("/woo/");
             if (!success)
             {
-                _ = ftp.LastErrorText;
                 myBanco.Fechar();
-                return;
+                throw new Exception(ftp.LastErrorText);
             }
 
             FullFile = info.FullName;
@@ -495,9 +495,8 @@ namespace BriveVan._Especifico.Brivovo
             bool bUploaded = ftp.PutFile(FullFile, Filename);
             if (!bUploaded)
             {
-                _ = ftp.LastErrorText;
                 myBanco.Fechar();
-                return;
+                throw new Exception(ftp.LastErrorText);
             }
 
             ftp.Disconnect();
