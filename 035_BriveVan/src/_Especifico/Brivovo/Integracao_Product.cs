@@ -188,6 +188,8 @@ namespace BriveVan._Especifico.Brivovo
 
             string sArquivos_Nomes = "";
 
+            try
+            {
             foreach (DataRow item in dsEnviados.Tables[0].Rows)
             {
 
@@ -205,8 +207,7 @@ namespace BriveVan._Especifico.Brivovo
 
                         sArquivos_Nomes = sArquivos_Nomes + info.Name + ";";
 
-                        // Upload errors are not reported back; the name is already added to the
-                        // list, so a picture URL is sent even when the upload failed.
+                        // A failed upload throws, so no picture list is returned for it.
                         Upload_Documento_Telnevia_Info(info);
 
                     }
@@ -219,6 +220,12 @@ namespace BriveVan._Especifico.Brivovo
                 {
                     break;
                 }
+            }
+            }
+            finally
+            {
+                cn.Fechar();
+                if (cnReposDestino != null) cnReposDestino.Fechar();
             }
 
             return sArquivos_Nomes;
@@ -398,14 +405,20 @@ namespace BriveVan._Especifico.Brivovo
                     else
                     {
 
-                        success = ftp.Disconnect();
+                        ftp.Disconnect();
 
                         sMensagem = "File Uploaded!";
 
-                        // The connection is closed only on this success path.
+                        // The connection is closed here on the success path.
                         cn.Fechar();
                     }
                 }
+            }
+
+            if (success != true)
+            {
+                cn.Fechar();
+                throw new Exception(sMensagem);
             }
         }
 
