@@ -140,7 +140,7 @@ namespace BriveVan._Especifico.CALTARIX_EVRANO
         {
             ExtGridView.GridView_Atributos pGridView_Atributos = new ExtGridView.GridView_Atributos()
             {
-                Editavel = DevExpress.Utils.DefaultBoolean.False,
+                Editavel = DevExpress.Utils.DefaultBoolean.True,
                 Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
                 Quebrar_Briridor_Row = false,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
