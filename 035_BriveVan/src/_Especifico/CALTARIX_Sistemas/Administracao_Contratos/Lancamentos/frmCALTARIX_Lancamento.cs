@@ -382,9 +382,11 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Lancame
         private void Carregar_Locais(ConexaoSqlClient objConexao)
         {
             string sLocal = Local_Escolhido();
+            // "No location" chosen while real locations were offered is kept as a choice.
+            bool lSem_Local = comboBoxEdit_Local.SelectedIndex == 0 && comboBoxEdit_Local.Properties.Items.Count > 1;
             // On the first load nothing is selected yet, so an existing entry falls back to its
             // stored location.
-            if (string.IsNullOrWhiteSpace(sLocal) && !myCadastro.Inclusao)
+            if (string.IsNullOrWhiteSpace(sLocal) && !myCadastro.Inclusao && !lSem_Local)
                 sLocal = myCadastro.Lancamento.Local_ID;
 
             comboBoxEdit_Local.Properties.Items.Clear();
@@ -401,9 +403,9 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Lancame
                 }
             }
 
-            // Defaults to the first real location when the contract has any, otherwise to "no
-            // location". A remembered choice then overrides this.
-            comboBoxEdit_Local.SelectedIndex = (comboBoxEdit_Local.Properties.Items.Count > 1) ? 1 : 0;
+            // Defaults to the first real location when the contract has any and "no location" was
+            // not chosen, otherwise to "no location". A remembered choice then overrides this.
+            comboBoxEdit_Local.SelectedIndex = (comboBoxEdit_Local.Properties.Items.Count > 1 && !lSem_Local) ? 1 : 0;
             if (!string.IsNullOrWhiteSpace(sLocal))
                 comboBoxEdit_Local.CALTARIX_Posicionar_Item(sLocal);
         }
