@@ -93,7 +93,7 @@ namespace BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Lancame
 
             gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos()
             {
-                Editavel = DefaultBoolean.True,
+                Editavel = DefaultBoolean.False,
                 Quebrar_Briridor_Header = DefaultBoolean.False,
                 Quebrar_Briridor_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.False,
