@@ -328,12 +328,12 @@ namespace BriveVan._Especifico.Calvorio.Paletes_Devolvidos
        }
 
        /// <summary>
-       /// Sets the open pallet quantity to qtd for the receipt in the Numero property.
+       /// Sets the open pallet quantity to qtd for receipt sNumero.
        /// </summary>
        public void Update_Qtd_Palete_Pendente(string sNumero, int qtd)
        {
            Stored_Procedure oSP = new Stored_Procedure("sp_clsCalvorio_Paletes_Dev_Salvar_Update_Qtd_Pentende");
-           oSP.Adicionar_Parametro("@tcpad_numero", System.Data.SqlDbType.Int, this.myNumero, false);
+           oSP.Adicionar_Parametro("@tcpad_numero", System.Data.SqlDbType.Int, sNumero, false);
            oSP.Adicionar_Parametro("@tcpad_qtd_palete_aberto", System.Data.SqlDbType.Int, qtd, false);
 
            try

@@ -302,15 +302,14 @@ namespace BriveVan._Especifico.Calvorio.Paletes_Devolvidos
         }
 
         /// <summary>
-        /// The sNumero argument is not passed on; the receipt number comes from the Numero
-        /// property, so set it before calling.
+        /// Sets the open pallet quantity to qtd for receipt sNumero.
         /// </summary>
         public void Update_Qtd_Palete_Pendente(string sNumero, int qtd)
         {
             Stored_Procedure oSP;
 
             oSP = new Stored_Procedure("sp_clsCalvorio_Paletes_Dev_Salvar_Update_Qtd_Pentende");
-            oSP.Adicionar_Parametro("@tcpad_numero", SqlDbType.Int, myNumero, false);
+            oSP.Adicionar_Parametro("@tcpad_numero", SqlDbType.Int, sNumero, false);
             oSP.Adicionar_Parametro("@tcpad_qtd_palete_aberto", SqlDbType.Int, qtd, false);
 
             try
