@@ -257,6 +257,7 @@ namespace BriveVan._Especifico.Calvorio.Paletes_Devolvidos
                 else
                 {
                     this.gridControl_Titulo.DataSource = objCalvorio_Paletes_Devolvidos.Carregar_Titulos_Paletes(sIDCliente, sIDMotorista, entrada, "OC");                
+                    this.textEdit_OC_Numero.Enabled=true;
                 }
             }
             if (this.uscFiltro_Transportadora_Persistencia_Simples1.Transportadora != null)
