@@ -123,7 +123,7 @@ namespace BriveVan._Especifico.Calvorio.Pedido_Venda {
             // total changes by -3 × 12.50 = -37.50.
             decimal dQuantidade = (decimal)-1 * Convert.ToDecimal(gridView_Itens_Pedido.GetFocusedRowCellValue("seli_qty").ToString());
 
-            decimal dValor_Item = dPreco_Palete;
+            decimal dValor_Item = Convert.ToDecimal(gridView_Itens_Pedido.GetFocusedRowCellValue("seli_unit_pric") ?? dPreco_Palete);
 
             // Stock release, row delete and total update share one transaction, so on any
             // exception all three roll back together and the total stays consistent with the item
@@ -131,9 +131,9 @@ namespace BriveVan._Especifico.Calvorio.Pedido_Venda {
             objConexao.Transacao_Begin();
             try {
                 Remover_Item(objConexao, gridView_Itens_Pedido.GetFocusedRowCellValue("seli_pkey").ToString());
-                // The amount is quantity × the current CALVORIO_VALOR_PALETE setting, not the
-                // price stored on the row. The subtraction only matches the original addition
-                // while that setting is unchanged.
+                // The amount is quantity × the unit price stored on the row (the current
+                // CALVORIO_VALOR_PALETE when the grid holds no price), so the subtraction matches
+                // the original addition even if that setting has changed since.
                 Atualiza_Pedido(objConexao, ID, dQuantidade * dValor_Item);
                 objConexao.Transacao_Commit();
             } catch (Exception ex) {
