@@ -274,7 +274,7 @@
                             // Buscar dados da OC...
                             dValor_ICMS_ST = Convert.ToDecimal(objConexao.Pegar_Campo("selo_desp_acce", "sell_order", "selo_pkey", dr["tore_selo_fkey"].ToString()));
                             Decimal valorPalete = Convert.ToDecimal(objConexao.Pegar_Campo("sett_valu", "CALTARIX_Setting", "sett_pkey", "CALVORIO_VALOR_PALETE"));
-                            String sTemp1 = "ISNULL(SUM(seli_qty * " + valorPalete.ToString() + "), 0)";
+                            String sTemp1 = "ISNULL(SUM(seli_qty * " + valorPalete.ToString(System.Globalization.CultureInfo.InvariantCulture) + "), 0)";
                             dValor_Palete = Convert.ToDecimal(objConexao.Pegar_Campo(sTemp1,
                                                                                     "Sell_Order_Iten",
                                                                                     "seli_selo_fkey",
@@ -341,7 +341,7 @@
                                                                                         "selo_pkey",
                                                                                         drRenego["tore_selo_fkey"].ToString()));
                                 Decimal valorPalete = Convert.ToDecimal(objConexao.Pegar_Campo("sett_valu", "CALTARIX_Setting", "sett_pkey", "CALVORIO_VALOR_PALETE"));
-                                String sTemp1 = "ISNULL(SUM(seli_qty * " + valorPalete.ToString() + "), 0)";
+                                String sTemp1 = "ISNULL(SUM(seli_qty * " + valorPalete.ToString(System.Globalization.CultureInfo.InvariantCulture) + "), 0)";
                                 dValor_Palete = Convert.ToDecimal(objConexao.Pegar_Campo(sTemp1,
                                                                                         "Sell_Order_Iten",
                                                                                         "seli_selo_fkey",
@@ -351,6 +351,7 @@
                                                                                         "Account_ToReceive",
                                                                                         "tore_selo_fkey",
                                                                                         drRenego["tore_selo_fkey"].ToString()));
+                                dValor_Base_Comissao = 0;
                                 try
                                 {
                                     dValor_Base_Comissao = Convert.ToDecimal(objConexao.Pegar_Campo("SUM(seli_qty * seli_unit_pric)",
