@@ -123,6 +123,8 @@ namespace BriveVan._Especifico.Calvorio
             
             ConexaoSqlClient con = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
+            try
+            {
             // Drops the first sheet row, which with HDR=NO holds the header titles; an empty sheet
             // throws here.
             ds.Tables[0].Rows.RemoveAt(0);
@@ -240,11 +242,14 @@ namespace BriveVan._Especifico.Calvorio
 			// Marks the whole table as consolidated, including rows inserted by this import.
 			sp = "UPDATE Calvorio_Planilha_Producao SET tbrpp_final = 1";//foi consolidada
 			con.Executar_Sql(sp);
-
+            }
+            finally
+            {
 			con.Fechar();
 			con = null;
 
 			Util.Trabalho.Descansar();        
+            }
 
 			Util.Mensagem.Exibir_Informacao("Importação concluída.");
         }
