@@ -481,8 +481,7 @@ namespace BriveVan._Especifico.DalriZo.Gerador
     }
     /// <summary>
     /// Replaces any earlier creation record for the product, so there is at most one
-    /// HP_Gerador_Produto row per product. The sTAG argument is not written. hpgerador_tag receives
-    /// the product key instead.
+    /// HP_Gerador_Produto row per product. The sTAG argument is written to hpgerador_tag.
     /// </summary>
     private static void _Registrar_Criacao(ConexaoSqlClient objConexao, eTipo tipo, clsProduto produto, string sTAG)
     {
@@ -493,7 +492,7 @@ namespace BriveVan._Especifico.DalriZo.Gerador
       obj.Fd("hpgerador_sessa_id", BriveVan.Global.GlobalUtil.Sessao.Sessao_Atual.ID, SQLEdit.eSQLEdit_DataType.Inteiro);
       obj.Fd("hpgerador_data", "GETDATE()", SQLEdit.eSQLEdit_DataType.Expressao);
       obj.Fd("hpgerador_tipo", System.Convert.ToInt16(tipo), SQLEdit.eSQLEdit_DataType.Inteiro);
-      obj.Fd("hpgerador_tag", produto.Pkey);
+      obj.Fd("hpgerador_tag", sTAG);
       obj.CreateSQL();
       objConexao.Executar_Sql(obj.SQL);
     }
