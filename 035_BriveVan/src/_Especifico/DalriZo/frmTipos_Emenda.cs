@@ -211,6 +211,7 @@ namespace BriveVan._Especifico.DalriZo
                 sql.Fd("cfcte_grupo", e.Value.ToString());
                 sql.CreateSQL();
                 c.Executar_Sql(sql.SQL);
+                c.Fechar();
             }
 
             if (e.Column.FieldName == "cfcte_nome")
@@ -225,6 +226,7 @@ namespace BriveVan._Especifico.DalriZo
                 sql.Fd("cfcte_nome", e.Value.ToString());
                 sql.CreateSQL();
                 c.Executar_Sql(sql.SQL);
+                c.Fechar();
             }
 
             if (e.Column.FieldName == "cfcte_sigla")
@@ -239,6 +241,7 @@ namespace BriveVan._Especifico.DalriZo
                 sql.Fd("cfcte_sigla", e.Value.ToString());
                 sql.CreateSQL();
                 c.Executar_Sql(sql.SQL);
+                c.Fechar();
             }
 
             if (e.Column.FieldName == "cfcte_descricao")
@@ -253,6 +256,7 @@ namespace BriveVan._Especifico.DalriZo
                 sql.Fd("cfcte_descricao", e.Value.ToString());
                 sql.CreateSQL();
                 c.Executar_Sql(sql.SQL);
+                c.Fechar();
             }
             if (e.Column.FieldName == "cfcte_adicao_comprimento")
             {
@@ -269,6 +273,7 @@ namespace BriveVan._Especifico.DalriZo
                     CALTARIX.SQLEdit.eSQLEdit_DataType.Decimal);
                 sql.CreateSQL();
                 c.Executar_Sql(sql.SQL);
+                c.Fechar();
             }
         }
 
