@@ -61,10 +61,11 @@ namespace BriveVan._Especifico.Dalsalin
                 sqlEdit.CreateSQL();
 
                 cxConexao.Transacao_Begin();
+                cxConexao.Executar_Sql("SELECT 1 FROM Meat_Lote_Fabricacao_PA WITH (TABLOCKX) WHERE 1 = 0");
                 cxConexao.Executar_Sql(sqlEdit.SQL);
 
-                // The id is taken as the table's highest mlfpa_id after the insert; it only
-                // matches the row just written if no other insert landed in between.
+                // The id is taken as the table's highest mlfpa_id after the insert; the table lock
+                // held until commit keeps other inserts from landing in between.
                 Int32 iMlfpa = Convert.ToInt32(cxConexao.Pegar_Campo("SELECT MAX(mlfpa_id) FROM Meat_Lote_Fabricacao_PA"));
 
                 StringBuilder sb = new StringBuilder();
@@ -112,6 +113,7 @@ namespace BriveVan._Especifico.Dalsalin
             {
                 cxConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
                 cxConexao.Transacao_Begin();
+                cxConexao.Executar_Sql("SELECT 1 FROM Meat_Lote_Fabricacao_PA WITH (TABLOCKX) WHERE 1 = 0");
 
                 //Cada etiqueta deve ter um registro, por essa razão para cada iteração deve-se criar um novo registro
                 for (Int32 qty = 0; qty < evtArgs.Quantidade; qty++)
@@ -127,8 +129,8 @@ namespace BriveVan._Especifico.Dalsalin
 
                     cxConexao.Executar_Sql(sqlEdit.SQL);
 
-                    // The new id is read as the table's highest mlfpa_id right after the insert,
-                    // so consumption rows attach to whatever row is newest at that moment.
+                    // The new id is read as the table's highest mlfpa_id right after the insert;
+                    // the table lock held until commit keeps other inserts from landing in between.
                     Int32 iMlfpa = Convert.ToInt32(cxConexao.Pegar_Campo("SELECT MAX(mlfpa_id) FROM Meat_Lote_Fabricacao_PA"));
 
                     StringBuilder sb = new StringBuilder();
