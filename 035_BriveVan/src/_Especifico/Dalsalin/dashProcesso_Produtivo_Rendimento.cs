@@ -82,6 +82,8 @@ namespace BriveVan._Especifico.Dalsalin {
 			DevExpress.DashboardCommon.Dimension dimension9 = new DevExpress.DashboardCommon.Dimension();
 			DevExpress.DashboardCommon.Measure measure5 = new DevExpress.DashboardCommon.Measure();
 			DevExpress.DashboardCommon.Measure measure6 = new DevExpress.DashboardCommon.Measure();
+			DevExpress.DashboardCommon.Dimension dimension32 = new DevExpress.DashboardCommon.Dimension();
+			DevExpress.DashboardCommon.Dimension dimension33 = new DevExpress.DashboardCommon.Dimension();
 			DevExpress.DashboardCommon.ChartPane chartPane2 = new DevExpress.DashboardCommon.ChartPane();
 			DevExpress.DashboardCommon.SimpleSeries simpleSeries3 = new DevExpress.DashboardCommon.SimpleSeries();
 			DevExpress.DashboardCommon.SimpleSeries simpleSeries4 = new DevExpress.DashboardCommon.SimpleSeries();
@@ -186,6 +188,8 @@ namespace BriveVan._Especifico.Dalsalin {
 			((System.ComponentModel.ISupportInitialize)(dimension9)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(measure5)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(measure6)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(dimension32)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(dimension33)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(this.cardDashboardItem3)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(measure7)).BeginInit();
 			((System.ComponentModel.ISupportInitialize)(dimension10)).BeginInit();
@@ -464,14 +468,28 @@ namespace BriveVan._Especifico.Dalsalin {
 			// 
 			measure6.DataMember = "Saldo";
 			// 
+			// dimension32
+			// 
+			dimension32.DataMember = "Briridor_Total_Geral";
+			// 
+			// dimension33
+			// 
+			dimension33.DataMember = "Briridor_Total_Osso";
+			// 
 			// chartDashboardItem2.DataItemRepository
 			// 
 			this.chartDashboardItem2.DataItemRepository.Clear();
 			this.chartDashboardItem2.DataItemRepository.Add(measure5, "DataItem1");
 			this.chartDashboardItem2.DataItemRepository.Add(dimension9, "DataItem2");
 			this.chartDashboardItem2.DataItemRepository.Add(measure6, "DataItem3");
+			this.chartDashboardItem2.DataItemRepository.Add(dimension32, "DataItem0");
+			this.chartDashboardItem2.DataItemRepository.Add(dimension33, "DataItem4");
 			this.chartDashboardItem2.DataMember = "Query";
 			this.chartDashboardItem2.DataSource = this.dashboardSqlDataSource1;
+			this.chartDashboardItem2.FilterString = "[DataItem0] = 0 And [DataItem4] = 0";
+			this.chartDashboardItem2.HiddenDimensions.AddRange(new DevExpress.DashboardCommon.Dimension[] {
+            dimension32,
+            dimension33});
 			this.chartDashboardItem2.InteractivityOptions.IgnoreMasterFilters = false;
 			this.chartDashboardItem2.Name = "Pendente x Produzido (Em Percentual)";
 			// 
@@ -1157,6 +1175,8 @@ namespace BriveVan._Especifico.Dalsalin {
 			((System.ComponentModel.ISupportInitialize)(dimension9)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(measure5)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(measure6)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(dimension32)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(dimension33)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.chartDashboardItem2)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(measure7)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(dimension10)).EndInit();
