@@ -138,10 +138,10 @@ namespace BriveVan._Especifico.Dorvevia.Financeiro
                                 iImportado++;
                             }                            
                         }
-                        // Segment B creates the payable whatever the extension is, so B lines in a
-                        // return file still add payables. The document number and value both come
+                        // Segment B creates the payable only when the file is not a return file.
+                        // The document number and value both come
                         // from the last segment A, not from segment B.
-                        if (sl.Substring(13, 1) == "B")
+                        if (sl.Substring(13, 1) == "B" && sTipoArquivo.ToUpper() != ".RET")
                         {
                             objRemessa_Segmento_B = new();
                             objRemessa_Segmento_B.FromLine(sl);
