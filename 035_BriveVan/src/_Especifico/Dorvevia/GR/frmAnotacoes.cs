@@ -127,7 +127,7 @@ namespace BriveVan._Especifico.Dorvevia.GR
                 {
                     clsEvento_FollowUp Obj = new clsEvento_FollowUp(Util.Sessao.Sessao_Atual, Util.Logon.String_Conexao);
                     Obj.Pkey = myID;
-                    Obj.Data_Hora_Inicio = Obj.Data_Hora_Inicio;
+                    Obj.Data_Hora_Inicio = dateEdit_Data.DateTime;
                     Obj.Assunto = "Anotações de Fechamento";
                     Obj.Anotacoes = memoEdit_Anotacao.Text.Trim();
                     // These fixed values mark every note as a low-priority, zero-value event that
