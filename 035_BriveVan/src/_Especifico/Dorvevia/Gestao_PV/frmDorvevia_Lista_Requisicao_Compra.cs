@@ -68,6 +68,8 @@ namespace BriveVan._Especifico.Dorvevia.Gestao_PV
             Util.Trabalho.Iniciar(true);
 
             ConexaoSqlClient Conexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
+            try
+            {
             // Every record below saves through this one connection, so all requisitions commit
             // together.
             Conexao.Transacao_Begin();
@@ -96,8 +98,12 @@ namespace BriveVan._Especifico.Dorvevia.Gestao_PV
             // Reached only after every item has saved. With an empty grid it commits nothing and
             // still reports success.
             Conexao.Transacao_Commit(false);
-            Conexao.Fechar();
+            }
+            finally
+            {
+            Conexao.Fechar_e_Rollback();
             Util.Trabalho.Descansar();
+            }
 
             Util.Mensagem.Exibir_Informacao("Requisições geradas com sucesso!");
 
