@@ -122,7 +122,7 @@ namespace BriveVan._Especifico.Dorvevia.Gestao_PV
 
         /// <summary>
         /// Fills the route steps of the production order. The step count that Salvar compares
-        /// against is the row count of this lookup's view.
+        /// against is the row count of this lookup's data source.
         /// </summary>
         private void Carregar_Atividades_GridLookUp()
         {
@@ -225,7 +225,7 @@ namespace BriveVan._Especifico.Dorvevia.Gestao_PV
                     // Route step count taken from the lookup's data rows. Example: 4 steps in the
                     // route, 3 logged before this save plus this one gives 4 >= 4, so the item is
                     // completed. With 3 logged it stays open.
-                    int numeroAtividades = searchLookUpEdit_Atividades.Properties.View.DataRowCount;
+                    int numeroAtividades = ((DataTable)searchLookUpEdit_Atividades.Properties.DataSource).Rows.Count;
 
                     if (retvalEsperado80 >= numeroAtividades)
                     {
