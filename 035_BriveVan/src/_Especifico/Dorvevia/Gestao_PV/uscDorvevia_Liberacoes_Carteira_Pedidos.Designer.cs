@@ -464,7 +464,7 @@ namespace BriveVan._Especifico.Dorvevia.Gestao_PV
             {
               Dock = System.Windows.Forms.DockStyle.Fill
             };
-            this.xtraUserControl_OP.Controls.Clear();
+            this.Limpar_Painel_OP();
 
             this.xtraUserControl_OP.Controls.Add(objDorvevia_OP_Componentes);
 
@@ -472,13 +472,13 @@ namespace BriveVan._Especifico.Dorvevia.Gestao_PV
           }
           else
           {
-            this.xtraUserControl_OP.Controls.Clear();
+            this.Limpar_Painel_OP();
           }
         }
         else
         {
           this.myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhar_OP").Enabled = false;
-          this.xtraUserControl_OP.Controls.Clear();
+          this.Limpar_Painel_OP();
         }
       }
       catch
@@ -495,6 +495,16 @@ namespace BriveVan._Especifico.Dorvevia.Gestao_PV
         {
           // Nao faz nada
         }
+      }
+    }
+
+    private void Limpar_Painel_OP()
+    {
+      var lstControles = this.xtraUserControl_OP.Controls.Cast<System.Windows.Forms.Control>().ToList();
+      this.xtraUserControl_OP.Controls.Clear();
+      foreach (var objControle in lstControles)
+      {
+        objControle.Dispose();
       }
     }
 
@@ -755,10 +765,10 @@ namespace BriveVan._Especifico.Dorvevia.Gestao_PV
     async private void ObjBotao_Alterar_Posicao_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
       var chaves = this.gridView_Sintetico.CALTARIX_Pegar_Chaves("seli_pkey");
-      var sPosicaoItemPV = this.gridView_Sintetico.GetFocusedRowCellValue("seli_selip_id").ToString();
 
       if (chaves.Count > 0)
       {
+        var sPosicaoItemPV = this.gridView_Sintetico.GetFocusedRowCellValue("seli_selip_id")?.ToString();
         var frm = new frmPosicao_Item_Pedido_Venda(chaves)
         {
           myItens = chaves,

@@ -39,6 +39,8 @@ namespace BriveVan._Especifico.Dorvevia.Gestao_PV
             System.Exception objErro = await Task.Run(() => objOrdem_Producao.Carregar());
             if (objErro != null)
                 throw objErro;
+            // The panel may have been cleared and disposed while the order loaded.
+            if (IsDisposed) return;
             myComponentes.Carregar(objOrdem_Producao);
         }
     }
