@@ -256,6 +256,9 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
                 // Every row of one save gets the same timestamp.
                 var dtNow = DateTime.Now;
 
+                // The delete and the inserts run as one unit: either all take effect or none do.
+                using (var scope_Loc = new System.Transactions.TransactionScope())
+                {
                 var conexao_Loc = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
                 // Apaga todos os lançamentos antigos desta nota
@@ -290,6 +293,8 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
 
                 // The connection is closed only after all inserts have been sent.
                 conexao_Loc.Fechar(); conexao_Loc = null;
+                scope_Loc.Complete();
+                }
 
                 Util.Mensagem.Exibir_Informacao("Lançamento salvo com sucesso!");
                 // OK tells the caller that the entries were saved; Fechar reports Cancel.

@@ -314,6 +314,9 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
                 // Every entry in one save gets the same timestamp.
                 DateTime dataAtual = DateTime.Now;
 
+                // The delete and the inserts run as one unit: either all take effect or none do.
+                using (var scope = new System.Transactions.TransactionScope())
+                {
                 CALTARIX.ConexaoSqlClient conexao = new CALTARIX.ConexaoSqlClient(
                     Util.Logon.String_Conexao);
 
@@ -365,6 +368,8 @@ namespace BriveVan._Especifico.Dorvevia.NFe_Importacao
 
                 conexao.Fechar();
                 conexao = null;
+                scope.Complete();
+                }
 
                 Util.Mensagem.Exibir_Informacao("Lançamento salvo com sucesso!");
 
