@@ -270,6 +270,7 @@ namespace BriveVan._Especifico.Dorvevia
                     sql.Fd("cfcte_grupo", e.Value.ToString());
                     sql.CreateSQL();
                     cxn.Executar_Sql(sql.SQL);
+                    cxn.Fechar();
                 }
 
                 if (e.Column.FieldName == "cfcte_nome")
@@ -281,6 +282,7 @@ namespace BriveVan._Especifico.Dorvevia
                     sql.Fd("cfcte_nome", e.Value.ToString());
                     sql.CreateSQL();
                     cxn.Executar_Sql(sql.SQL);
+                    cxn.Fechar();
                 }
 
                 if (e.Column.FieldName == "cfcte_sigla")
@@ -292,6 +294,7 @@ namespace BriveVan._Especifico.Dorvevia
                     sql.Fd("cfcte_sigla", e.Value.ToString());
                     sql.CreateSQL();
                     cxn.Executar_Sql(sql.SQL);
+                    cxn.Fechar();
                 }
 
                 if (e.Column.FieldName == "cfcte_descricao")
@@ -303,6 +306,7 @@ namespace BriveVan._Especifico.Dorvevia
                     sql.Fd("cfcte_descricao", e.Value.ToString());
                     sql.CreateSQL();
                     cxn.Executar_Sql(sql.SQL);
+                    cxn.Fechar();
                 }
 
                 if (e.Column.FieldName == "cfcte_adicao_comprimento")
@@ -316,6 +320,7 @@ namespace BriveVan._Especifico.Dorvevia
                     sql.Fd("cfcte_adicao_comprimento", Convert.ToDecimal(e.Value), CALTARIX.SQLEdit.eSQLEdit_DataType.Decimal);
                     sql.CreateSQL();
                     cxn.Executar_Sql(sql.SQL);
+                    cxn.Fechar();
                 }
             }
         }
