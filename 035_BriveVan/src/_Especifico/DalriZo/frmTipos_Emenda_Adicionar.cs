@@ -131,10 +131,10 @@ namespace BriveVan._Especifico.DalriZo
                 CALTARIX.SQLEdit sql = new CALTARIX.SQLEdit();
                 sql.AddNew("confeccao_Tipo_Emenda", CALTARIX.SQLEdit.eType._Update);
                 sql.Fd("cfcte_id", myID.ToString(), CALTARIX.SQLEdit.eSQLEdit_DataType._String);
-                sql.Fd("cfcte_nome", textEdit_Nome.EditValue.ToString(), CALTARIX.SQLEdit.eSQLEdit_DataType._String);
-                sql.Fd("cfcte_grupo", textEdit_Grupo.EditValue.ToString(), CALTARIX.SQLEdit.eSQLEdit_DataType._String);
-                sql.Fd("cfcte_sigla", textEdit_Sigla.EditValue.ToString(), CALTARIX.SQLEdit.eSQLEdit_DataType._String);
-                sql.Fd("cfcte_descricao", memoEdit_Descricao.EditValue.ToString(), CALTARIX.SQLEdit.eSQLEdit_DataType._String);
+                sql.Fd("cfcte_nome", Convert.ToString(textEdit_Nome.EditValue), CALTARIX.SQLEdit.eSQLEdit_DataType._String);
+                sql.Fd("cfcte_grupo", Convert.ToString(textEdit_Grupo.EditValue), CALTARIX.SQLEdit.eSQLEdit_DataType._String);
+                sql.Fd("cfcte_sigla", Convert.ToString(textEdit_Sigla.EditValue), CALTARIX.SQLEdit.eSQLEdit_DataType._String);
+                sql.Fd("cfcte_descricao", Convert.ToString(memoEdit_Descricao.EditValue), CALTARIX.SQLEdit.eSQLEdit_DataType._String);
                 sql.Fd("cfcte_adicao_comprimento", evranoTextEditNumero_Adicao.Valor, CALTARIX.SQLEdit.eSQLEdit_DataType._Dec_2);
                 sql.CreateSQL();
 

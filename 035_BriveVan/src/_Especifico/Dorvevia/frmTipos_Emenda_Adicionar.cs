@@ -141,10 +141,10 @@ namespace BriveVan._Especifico.Dorvevia
                 ed.AddNew("confeccao_Tipo_Emenda", SQLEdit.eType.SQL_Gravar);
 
                 ed.Fd("cfcte_id", myID.ToString());
-                ed.Fd("cfcte_nome", textEdit_Nome.EditValue.ToString());
-                ed.Fd("cfcte_grupo", textEdit_Grupo.EditValue.ToString());
-                ed.Fd("cfcte_sigla", textEdit_Sigla.EditValue.ToString());
-                ed.Fd("cfcte_descricao", memoEdit_Descricao.EditValue.ToString());
+                ed.Fd("cfcte_nome", Convert.ToString(textEdit_Nome.EditValue));
+                ed.Fd("cfcte_grupo", Convert.ToString(textEdit_Grupo.EditValue));
+                ed.Fd("cfcte_sigla", Convert.ToString(textEdit_Sigla.EditValue));
+                ed.Fd("cfcte_descricao", Convert.ToString(memoEdit_Descricao.EditValue));
 				ed.Fd("cfcte_adicao_comprimento", evranoTextEditNumero_Adicao.Valor, SQLEdit.eSQLEdit_DataType.SQL_Numerico);
 
                 ed.CreateSQL();
