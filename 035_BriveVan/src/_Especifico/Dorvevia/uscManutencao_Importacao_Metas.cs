@@ -86,7 +86,7 @@ namespace BriveVan._Especifico.Dorvevia
                         // With HDR=NO the first sheet row comes back as data, so it must hold the
                         // header text "Cód. Cliente" in column F1. This check is what identifies
                         // the expected layout.
-                        if (this.Excel_DataSet.Tables[0].Rows[0]["F1"].ToString() != "Cód. Cliente")
+                        if (this.Excel_DataSet.Tables[0].Rows.Count == 0 || this.Excel_DataSet.Tables[0].Rows[0]["F1"].ToString() != "Cód. Cliente")
                         {
                             Mensagem.Exibir_Aviso("Não é reconhecido o padrão de arquivo!");
                             this.gridControl_Metas.DataSource = null;
@@ -199,8 +199,11 @@ namespace BriveVan._Especifico.Dorvevia
             foreach (DataRow Excel_DataRow in this.Excel_DataSet.Tables[0].Select())
             {
                 // Pads the code to six digits, e.g. "123" becomes "000123". A blank or non-numeric
-                // code throws here and aborts the whole load.
-                Codigo_Cliente = Convert.ToInt32((Excel_DataRow["F1"].ToString().Trim())).ToString("000000");
+                // code is skipped and keeps its raw value and an empty Nome.
+                int Codigo_Numerico;
+                if (!int.TryParse(Excel_DataRow["F1"].ToString().Trim(), out Codigo_Numerico))
+                    continue;
+                Codigo_Cliente = Codigo_Numerico.ToString("000000");
 
                 sbSQL = new StringBuilder();
                 sbSQL.Append(string.Format("select cust_desc from Customer where cust_code='{0}'", Codigo_Cliente));
