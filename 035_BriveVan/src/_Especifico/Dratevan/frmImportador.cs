@@ -51,9 +51,10 @@ namespace BriveVan._Especifico.Dratevan
 
             Util.Trabalho.Iniciar(true);
 
+            ConexaoSqlClient objConexao = null;
             try
             {
-                ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
+                objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
                 // Only rows without a title key and with a user code are imported. Stamping
                 // tore_pkey below is what keeps a row from being imported twice when the button is
                 // pressed again.
@@ -95,14 +96,16 @@ namespace BriveVan._Especifico.Dratevan
                     objConexao.Transacao_Commit(false);
                 }
 
-                // Descansar and the grid refresh run only when every row succeeds. On an exception
-                // the catch reports the error but does not call Descansar.
+                // The grid refresh runs only when every row succeeds. On an exception the catch
+                // rolls back the open transaction, closes the connection and calls Descansar.
                 Util.Trabalho.Descansar();
                 Atualizar_Grid();
                 Util.Mensagem.Exibir_Informacao("Registros importados");
             }
             catch (Exception exc)
             {
+                if (objConexao != null) objConexao.Fechar_e_Rollback();
+                Util.Trabalho.Descansar();
                 Util.Erros.Processar_Erro(exc);
             }
         }
@@ -113,9 +116,10 @@ namespace BriveVan._Especifico.Dratevan
 
             Util.Trabalho.Iniciar(true);
 
+            ConexaoSqlClient objConexao = null;
             try
             {
-                ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
+                objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
                 // Same filter as the receivable import: no topa_pkey yet and a non-empty
                 // usuario_codigo. Rows without a user code stay pending until one is typed in the
                 // grid.
@@ -170,6 +174,8 @@ namespace BriveVan._Especifico.Dratevan
             }
             catch (Exception exc)
             {
+                if (objConexao != null) objConexao.Fechar_e_Rollback();
+                Util.Trabalho.Descansar();
                 Util.Erros.Processar_Erro(exc);
             }
         }
