@@ -680,7 +680,7 @@ namespace BriveVan._Especifico.FENVETOR.Compras
             {
                 // Entries already saved in this attempt are undone, so a retry does not start from
                 // a partial save.
-                if (conexao.Em_Transacao)
+                if (conexao != null && conexao.Em_Transacao)
                 {
                     conexao.Transacao_Rollback();
                 }
