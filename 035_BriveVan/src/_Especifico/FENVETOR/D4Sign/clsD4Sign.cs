@@ -35,8 +35,8 @@ namespace BriveVan._Especifico.FENVETOR.D4Sign
         /// <param name="signatario"></param>
         public static void Adicionar_Signatario(clsSignatario signatario)
         {
-            // The list is static. Signers added here stay for every later Enviar_Pedido call in
-            // the same process, and nothing shown clears them.
+            // The list is static. Signers added here are used by the next Enviar_Pedido call,
+            // which then clears the list.
             clsD4Sign.mySignatarios.Add(signatario);
         }
 
@@ -49,6 +49,8 @@ namespace BriveVan._Especifico.FENVETOR.D4Sign
         {
             // Failures come back as a returned Exception and are not thrown, so callers must check
             // the return value.
+            var vSignatarios = new List<clsSignatario>(clsD4Sign.mySignatarios);
+            clsD4Sign.mySignatarios.Clear();
             if (!Util.Logon.Registrar_Logon_Conector(sSQL_Banco_Dados,
                                                      sSQL_Servidor,
                                                      sSQL_Usuario,
@@ -259,9 +261,9 @@ namespace BriveVan._Especifico.FENVETOR.D4Sign
 
                     var _msg = @"Olá! Estamos muito felizes por você escolher a Fenvetor. Para que possamos efetivar o seu pedido, pedimos, por gentileza, para que providencie a assinatura do nosso Contrato de Compra e Venda, disponível no link a seguir. Ah, não se esqueça de ler todos os nossos termos com atenção 😉! Quaisquer dúvidas, só nos chamar! Até breve!";
 
-                    // The static list is added after the salesperson, customer, treasury and
-                    // participant signers.
-                    oD4Sign.Adicionar_Signatarios(clsD4Sign.mySignatarios);
+                    // The signers taken from the static list are added after the salesperson,
+                    // customer, treasury and participant signers.
+                    oD4Sign.Adicionar_Signatarios(vSignatarios);
 
                     //Agora envia diretamente para o Wrapper
                     clsDocumento poDocumento;
