@@ -296,8 +296,8 @@ namespace BriveVan._Especifico.FENVETOR.Disponivel_Entrega
                     if (item.Quantidade > 0 || item.Quantidade < 0)
                     {
                         // The last item in the list closes the final group. If that last item has
-                        // zero quantity, the final group is never flushed by this branch, and its
-                        // items are not saved.
+                        // zero quantity, the final group is never flushed by this branch, and the
+                        // check after the loop saves it.
                         if (ultimoSeloPkey != item.Selo_Pkey || myItens.IndexOf(item) + 1 == myItens.Count)
                         {
                             listaItensPV.Add(item);
@@ -320,6 +320,9 @@ namespace BriveVan._Especifico.FENVETOR.Disponivel_Entrega
                     // two runs of the same order still marks a boundary.
                     ultimoSeloPkey = item.Selo_Pkey; // Guarda o último Selo_Pkey processado
                 }
+
+                if (listaItensPV.Count > 0)
+                    InserirListaPV(listaItensPV);
 
 
                 // The form closes after every group has been tried, whether each insert succeeded,
@@ -481,8 +484,11 @@ namespace BriveVan._Especifico.FENVETOR.Disponivel_Entrega
             {
                 // A failure anywhere in the group rolls back the schedule, its items and the date
                 // updates together.
-                objConexao.Transacao_Rollback();
-                objConexao.Fechar();
+                if (objConexao != null)
+                {
+                    objConexao.Transacao_Rollback();
+                    objConexao.Fechar();
+                }
                 Util.Erros.Processar_Erro(ex, null);
             }
         }
@@ -760,8 +766,8 @@ namespace BriveVan._Especifico.FENVETOR.Disponivel_Entrega
             }
             catch (Exception ex)
             {
-                // The error is rethrown after the commit, so it reaches the caller's catch and
-                // triggers a rollback on an already committed connection.
+                // The error is rethrown after the commit, so it reaches the caller's catch, which
+                // only reports it because the connection is already closed.
                 throw Erros.Traduzir_Erro(ex);
             }
         }
