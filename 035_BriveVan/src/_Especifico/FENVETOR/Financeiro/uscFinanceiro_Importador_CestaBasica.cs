@@ -124,7 +124,7 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro
                     exTemp = ex;
                 }
 
-                objConexao.Fechar_e_Rollback();
+                objConexao?.Fechar_e_Rollback();
 
                 Util.Trabalho.Descansar();
                 Util.Erros.Processar_Erro(exTemp);
@@ -296,7 +296,8 @@ namespace BriveVan._Especifico.FENVETOR.Financeiro
                         }
                         catch
                         {
-                            //nada
+                            //descarta rateio parcial
+                            item.Centro_Custo = null;
                         }
                         // Site_Code must exist among the codes loaded from Site. Otherwise this
                         // indexer throws, and the outer catch ends the whole import.
