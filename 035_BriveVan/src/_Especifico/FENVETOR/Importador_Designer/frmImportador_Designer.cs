@@ -99,6 +99,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Designer
 
         private void BarButtonItem_Importar_Arquivo_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            CALTARIX.ConexaoSqlClient objConexao = null;
             try
             {
                 Util.Trabalho.Iniciar();
@@ -132,7 +133,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Designer
                     // Já prepara a conexão para gravação ao banco
                     Util.Trabalho.Iniciar();
 
-                    CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+                    objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
                     objConexao.Transacao_Begin();
 
                     // An empty name makes Excluir delete every row of FENVETOR_Designer, so the
@@ -155,7 +156,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Designer
                     {
                         // The workbook is opened only to read the name of its first sheet. The
                         // sheet data itself comes from ExcelDataSource.
-                        workbook.LoadDocument(file, DocumentFormat.OpenXml);
+                        workbook.LoadDocument(file, Path.GetExtension(openFileDialog.FileName).Equals(".xls", StringComparison.OrdinalIgnoreCase) ? DocumentFormat.Xls : DocumentFormat.OpenXml);
                     }
 
                     // Define a primeira planilha como a utilizada
@@ -192,6 +193,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Designer
 
                     objConexao.Transacao_Commit(false);
                     objConexao.Fechar();
+                    objConexao = null;
 
                     Util.Trabalho.Descansar();
 
@@ -203,6 +205,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Designer
             }
             catch (Exception ex)
             {
+                if (objConexao != null) objConexao.Fechar_e_Rollback();
+                Util.Trabalho.Descansar();
                 Util.Erros.Processar_Erro(ex);
             }
         }
@@ -358,9 +362,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Designer
 
                 objConexao.Executar_Sql(objSQL.SQL);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                Util.Erros.Processar_Erro(ex);
+                throw;
             }
         }
 
