@@ -54,11 +54,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Localizacao
             CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
             try
             {
-                // Each value is cast to string. A numeric or empty CODIGO cell makes the cast
-                // throw, and the catch below handles it. Updates already sent before that row are
-                // not undone.
-                foreach (string xCodigo in lLista)
+                // Each value is converted to text, so numeric CODIGO cells are accepted and empty
+                // cells are skipped. A failing call is handled by the catch below. Updates already
+                // sent before that row are not undone.
+                foreach (object oCodigo in lLista)
                 {
+                    string xCodigo = Convert.ToString(oCodigo, System.Globalization.CultureInfo.InvariantCulture);
+                    if (string.IsNullOrEmpty(xCodigo)) continue;
                     Atualizar_Localizacao(objConexao, myLocalizacao, xCodigo);
                 }
             }
