@@ -248,10 +248,16 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private static List<clsMedida> Separar_Medidas(string sTexto)
         {
             var listMedidas = new List<clsMedida>();
-            // Each '/'-separated part is parsed on its own. A part with too few numbers, such as
-            // "Ped." alone, adds nothing.
-            foreach (string sParte in sTexto.Split('/'))
-                listMedidas.AddRange(Ler_Medidas(sParte));
+            // The sizes are read from the part before the first '/'. The rest of the text, such as
+            // "Ped. 70x110 Cub. (15x15x80)", joins the complement of those sizes.
+            string[] vPartes = sTexto.Split(new[] { '/' }, 2);
+            listMedidas.AddRange(Ler_Medidas(vPartes[0]));
+            string sResto = vPartes.Length > 1 ? Regex.Replace(vPartes[1], @"\s+", " ").Trim().ToUpper() : string.Empty;
+            if (sResto.Length > 0)
+            {
+                foreach (clsMedida objMedida in listMedidas)
+                    objMedida.Complemento = string.IsNullOrEmpty(objMedida.Complemento) ? sResto : objMedida.Complemento + " / " + sResto;
+            }
 
             return listMedidas;
         }
@@ -388,8 +394,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /// <summary>
-        /// The value is read as metres and returned in centimetres, rounded to whole numbers. For
-        /// example, "1,10" gives 110. A comma is treated as the decimal point.
+        /// The value is read as centimetres, as this schema's sheet holds, rounded to whole numbers.
+        /// For example, "110" gives 110. A comma is treated as the decimal point.
         /// </summary>
         private static double? Converter_Metro_Centimetro(string sValor)
         {
@@ -397,7 +403,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             if (!double.TryParse(sValor.Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture, out dValor))
                 return null;
 
-            return Math.Round(dValor * 100.0);
+            return Math.Round(dValor);
         }
 
         /// <summary>

@@ -28,8 +28,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// </summary>
         private const double cntAltura_Padrao = 75;
         /// <summary>
-        /// Range step in centimetres, applied after conversion. "1,20 a 1,60" gives 120, 130, 140,
-        /// 150, 160.
+        /// Range step in centimetres, applied after conversion. "180 a 220" gives 180, 190, 200,
+        /// 210, 220.
         /// </summary>
         private const double cntPasso_Faixa = 10;
 
@@ -316,11 +316,18 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private static List<clsMedida> Separar_Medidas(string sTexto)
         {
             List<clsMedida> listSaida = new List<clsMedida>();
-            // Each "/" part is read on its own. Parts with too few numbers add nothing, and an
-            // empty result produces no rows for the line.
-            foreach (string sItem in sTexto.Split('/'))
+            // The sizes are read from the part before the first "/". The rest of the text, such as
+            // "Ped. 70x110 Cub. (15x15x80)", joins the complement of those sizes. An empty result
+            // produces no rows for the line.
+            string[] vPartes = sTexto.Split(new char[] { '/' }, 2);
+            listSaida.AddRange(Ler_Medidas(vPartes[0]));
+            string sResto = (vPartes.Length > 1) ? Regex.Replace(vPartes[1], @"\s+", " ").Trim().ToUpper() : string.Empty;
+            if (sResto.Length > 0)
             {
-                listSaida.AddRange(Ler_Medidas(sItem));
+                foreach (clsMedida objMedida in listSaida)
+                {
+                    objMedida.Complemento = string.IsNullOrEmpty(objMedida.Complemento) ? sResto : objMedida.Complemento + " / " + sResto;
+                }
             }
 
             return listSaida;
@@ -384,7 +391,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
             Match objMatch_Ultimo = objMatches_Numeros[iUltimo_Numero];
             // iInicio is added back because match positions are relative to the substring.
-            // Example: "1,60 x 0,90 x 0,75 m (vidro)" gives 160, 90, 75 and complement "VIDRO".
+            // Example: "110 x 70 x 80 mm (vidro)" gives 110, 70, 80 and complement "VIDRO".
             string sComplemento = Limpar_Complemento(sTexto.Substring(iInicio + objMatch_Ultimo.Index + objMatch_Ultimo.Length));
 
             foreach (double dLargura in listTamanhos)
@@ -415,7 +422,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 return listSaida;
             }
 
-            // A missing end, or an end below the start, keeps only the start: "2,00 a 1,60" gives
+            // A missing end, or an end below the start, keeps only the start: "200 a 160" gives
             // 200 alone.
             if (!dFim.HasValue || dFim.Value < dInicio.Value)
             {
@@ -424,7 +431,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             }
 
             // Values are whole centimetres after rounding, so the step adds exactly. An end not on
-            // the step is not reached: "1,20 a 1,65" stops at 160.
+            // the step is not reached: "120 a 165" stops at 160.
             for (double dTamanho = dInicio.Value; dTamanho <= dFim.Value; dTamanho += cntPasso_Faixa)
             {
                 listSaida.Add(dTamanho);
@@ -466,14 +473,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             double dValor;
             // The comma becomes a dot so both decimal styles parse under the invariant culture. On
             // failure it returns null and the dimension stays empty. Every value is taken as
-            // metres, so "0,9" becomes 90.
+            // centimetres, as this schema's sheet holds them, so "90" stays 90.
             if (!double.TryParse(sValor.Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture, out dValor))
             {
                 return null;
             }
 
-            // Medida em metro (1.25 m) vira centímetro (125).
-            return Math.Round(dValor * 100);
+            return Math.Round(dValor);
         }
 
         private static string Normalizar(string sTexto)
