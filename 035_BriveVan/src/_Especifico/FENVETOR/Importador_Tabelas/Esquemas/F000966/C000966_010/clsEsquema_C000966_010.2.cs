@@ -285,11 +285,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private static double? Converter_Metro_Centimetro(string sValor)
         {
             double myValor;
-            // "1,35" returns 135; null when the text does not parse.
+            // The text is already in centimetres: "225" returns 225; null when the text does not parse.
             if (!double.TryParse(sValor.Replace(',', '.'), NumberStyles.Any, CultureInfo.InvariantCulture, out myValor))
                 return null;
 
-            return Math.Round(myValor * 100);
+            return Math.Round(myValor);
         }
 
         // compara a forma decomposta (NFD sem marcas) em caixa alta, ignorando acentos.

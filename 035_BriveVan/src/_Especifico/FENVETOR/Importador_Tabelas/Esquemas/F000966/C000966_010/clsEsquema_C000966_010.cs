@@ -36,7 +36,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private static readonly Regex myRegex_Numero = new Regex(@"\d+(?:[.,]\d+)?");
 
         /// <summary>
-        /// Needs an "x" between two numbers, e.g. "1,80 x 0,90". A lone diameter or number does not
+        /// Needs an "x" between two numbers, e.g. "225 X 54". A lone diameter or number does not
         /// mark a size row.
         /// </summary>
         private static readonly Regex myRegex_Medida = new Regex(@"\d+(?:[.,]\d+)?\s*[Xx]\s*\d+(?:[.,]\d+)?");
@@ -247,7 +247,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         /// <summary>
         /// Reads every number in the cell: the first is width, the second depth, and an optional
-        /// third height. Example: "1,80 x 0,90" gives 180, 90 and the default 75.
+        /// third height. Example: "225 X 54" gives 225, 54 and the default 75.
         /// </summary>
         private static clsMedida Ler_Medida(string sTexto)
         {
@@ -285,8 +285,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         }
 
         /// <summary>
-        /// Metres to whole centimetres, e.g. "0,90" gives 90. Returns null when the text does not
-        /// parse.
+        /// The text is already in centimetres and is rounded to whole centimetres, e.g. "92" gives
+        /// 92. Returns null when the text does not parse.
         /// </summary>
         private static double? Converter_Metro_Centimetro(string sValor)
         {
@@ -296,7 +296,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 return null;
             }
 
-            return Math.Round(_Valor * 100.0);
+            return Math.Round(_Valor);
         }
 
         /// <summary>
