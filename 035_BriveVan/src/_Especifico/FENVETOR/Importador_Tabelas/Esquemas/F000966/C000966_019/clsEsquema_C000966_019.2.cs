@@ -91,7 +91,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 {
                     sGrupo = sTexto_Grupo;
                     sSistema = string.Empty;
-                    bBase = Normalizar(sGrupo).StartsWith(cntRotulo_Base);
+                    bBase = Normalizar(sGrupo).StartsWith(cntRotulo_Base) && !myBlocos.ContainsKey(Normalizar(sGrupo));
                 }
 
                 string sConteudo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Medidas);

@@ -76,8 +76,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // o rótulo do grupo fica na coluna dos rótulos
                 string sGrupo = Pegar_Texto(objPlanilha, iBriridor, iColuna_Rotulo);
                 // A non-empty label starts a new group and clears the system. Only labels starting
-                // with "BASE " after normalisation open a base block.
-                if (sGrupo.Length > 0) { sGrupo_Atual = sGrupo; sSistema_Atual = string.Empty; pbBlocoBase = Normalizar(sGrupo_Atual).StartsWith(cntRotulo_Base); }
+                // with "BASE " after normalisation open a base block, unless the label is a table
+                // block of myBlocos.
+                if (sGrupo.Length > 0) { sGrupo_Atual = sGrupo; sSistema_Atual = string.Empty; pbBlocoBase = Normalizar(sGrupo_Atual).StartsWith(cntRotulo_Base) && !myBlocos.ContainsKey(Normalizar(sGrupo_Atual)); }
 
                 // a coluna das medidas traz o sistema giratório, a medida ou nada
                 string sPainel = Pegar_Texto(objPlanilha, iBriridor, iColuna_Medidas);
