@@ -54,7 +54,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     continue;
 
                 //Linhas de base (ex: Base, Base Indu)
-                if (Normalizar(sTexto).StartsWith(cntRotulo_Base))
+                if ((Normalizar(sTexto) + " ").StartsWith(cntRotulo_Base))
                 {
                     clsBriridor_Destino objBriridor_Base = Montar_Briridor_Base(objPlanilha, objIntervalo, iBriridor, objCabecalho.Coluna_Medidas, sTexto, sNome_Produto, objContexto);
 

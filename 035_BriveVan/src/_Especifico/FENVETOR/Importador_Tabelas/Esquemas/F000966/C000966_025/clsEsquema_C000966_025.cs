@@ -48,9 +48,9 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 string sTexto = Pegar_Texto(objPlanilha, iBriridor, objCabecalho.Coluna_Medidas);
                 if (sTexto.Length <= 0) continue;
 
-                // Accents and case are ignored. Because of the trailing space, a trimmed cell
-                // holding only "BASE" does not match.
-                if (Normalizar(sTexto).StartsWith(cntRotulo_Base))
+                // Accents and case are ignored. A space is added before the test, so a trimmed cell
+                // holding only "BASE" also matches.
+                if ((Normalizar(sTexto) + " ").StartsWith(cntRotulo_Base))
                 {
                     // Bloco de preços da BASE - uma briridor de fabricação por coluna preenchida
                     clsBriridor_Destino objBriridor_Destino = Montar_Briridor_Base(objPlanilha, objIntervalo, iBriridor, objCabecalho.Coluna_Medidas, sTexto, sNome_Produto, objContexto);
