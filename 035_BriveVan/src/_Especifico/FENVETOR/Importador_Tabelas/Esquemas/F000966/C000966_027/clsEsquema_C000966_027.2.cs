@@ -91,6 +91,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         string sGrupo_Briridor = Pegar_Texto(objPlanilha,iBriridor,iColuna_Nome);
 
+        // When names and measures share a column, a diameter or system cell is not a group name.
+        if(iColuna_Nome == iColuna_Medidas && (myRegex_Diametro.IsMatch(sGrupo_Briridor) || myRegex_Sistema.IsMatch(sGrupo_Briridor)))
+          sGrupo_Briridor = string.Empty;
+
         // A new group clears the rotating system, so later diameters in this group are described
         // as fixed tops.
         if(sGrupo_Briridor.Length > 0)

@@ -64,6 +64,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             {
                 string sDescricao = Pegar_Texto(objPlanilha, iBriridor, iColuna_Rotulo);
 
+                // When labels and measures share a column, a diameter or system cell is not a
+                // group label.
+                if (iColuna_Rotulo == iColuna_Medidas && (myRegex_Diametro.IsMatch(sDescricao) || myRegex_Sistema.IsMatch(sDescricao)))
+                {
+                    sDescricao = String.Empty;
+                }
+
                 // A new label resets the rotating system but keeps sBase_Giratorio, which only the
                 // next system row replaces.
                 if (sDescricao.Length > 0)
