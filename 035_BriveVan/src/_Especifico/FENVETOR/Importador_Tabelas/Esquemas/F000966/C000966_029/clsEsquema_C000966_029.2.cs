@@ -314,7 +314,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Width and depth need an "x" between them; the "x" before height is optional, so
         /// "1,60x0,90 0,75" also matches. Values are read as metres.
         /// </summary>
-        private static readonly Regex myRegex_Medida = new Regex("^(?<largura>\\d+(?:[.,]\\d+)?)\\s*[Xx]\\s*(?<profundidade>\\d+(?:[.,]\\d+)?)\\s*[Xx]?\\s*(?<altura>\\d+(?:[.,]\\d+)?)$");
+        private static readonly Regex myRegex_Medida = new Regex("^(?<largura>\\d+(?:[.,]\\d+)?)\\s*[Xx]\\s*(?<profundidade>\\d+(?:[.,]\\d+)?)(?:\\s*[Xx]\\s*|\\s+)(?<altura>\\d+(?:[.,]\\d+)?)$");
 
         private class clsCabecalho
         {

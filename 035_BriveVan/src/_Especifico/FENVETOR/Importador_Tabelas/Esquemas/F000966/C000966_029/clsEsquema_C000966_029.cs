@@ -30,11 +30,11 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const string cntFormato_Quadrado = "QUADRADO";
 
         /// <summary>
-        /// Requires exactly three numbers: width X depth, then height, with the second X optional.
+        /// Requires exactly three numbers: width X depth, then height after an X or a space.
         /// Nothing may follow them, so a size with no height, a unit or trailing text is dropped.
         /// Example: "1,60 x 0,90 x 0,75" gives 160, 90 and 75 cm.
         /// </summary>
-        private static readonly Regex myRegex_Medida = new Regex(@"^(?<largura>\d+(?:[.,]\d+)?)\s*[Xx]\s*(?<profundidade>\d+(?:[.,]\d+)?)\s*[Xx]?\s*(?<altura>\d+(?:[.,]\d+)?)$");
+        private static readonly Regex myRegex_Medida = new Regex(@"^(?<largura>\d+(?:[.,]\d+)?)\s*[Xx]\s*(?<profundidade>\d+(?:[.,]\d+)?)(?:\s*[Xx]\s*|\s+)(?<altura>\d+(?:[.,]\d+)?)$");
 
         public string Codigo
         {
