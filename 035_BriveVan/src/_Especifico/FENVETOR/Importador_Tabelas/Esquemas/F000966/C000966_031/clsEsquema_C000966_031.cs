@@ -44,10 +44,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
 		#region Propriedades Constantes
 		/// <summary>
-		/// Width X depth, then an optional height with an optional X, an optional "m" or "mts", and
-		/// the rest as observation.
+		/// Width X depth, then an optional height after an X (or after a space when it has decimals,
+		/// as in "1,60 X 0,90 0,75"), an optional "m" or "mts", and the rest as observation.
 		/// </summary>
-		private static readonly Regex myRegex_Medida = new Regex(@"^(?<largura>\d+(?:[.,]\d+)?)\s*[Xx]\s*(?<profundidade>\d+(?:[.,]\d+)?)(?:\s*[Xx]?\s*(?<altura>\d+(?:[.,]\d+)?))?\s*(?:mts|m)?\b\s*(?<observacao>.*)$");
+		private static readonly Regex myRegex_Medida = new Regex(@"^(?<largura>\d+(?:[.,]\d+)?)\s*[Xx]\s*(?<profundidade>\d+(?:[.,]\d+)?)(?:(?:\s*[Xx]\s*|\s+(?=\d+[.,]\d))(?<altura>\d+(?:[.,]\d+)?))?\s*(?:mts|m)?\b\s*(?<observacao>.*)$");
 		#endregion
 
 		/// <summary>
