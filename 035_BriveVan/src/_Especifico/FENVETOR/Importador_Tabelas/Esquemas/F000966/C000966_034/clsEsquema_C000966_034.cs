@@ -50,7 +50,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // 2.60 x 1,00 x 0.75 M/SOB ENCOMENDA
         // 2.20 x 1,00 x 0.75mts/ SOB ENCOMENDA
         private static readonly Regex myRegex_Medida = new Regex(
-            @"^(?<largura>\d+(?:[.,]\d+)?)\s*[Xx]\s*(?<profundidade>\d+(?:[.,]\d+)?)(?:\s*[Xx]?\s*(?<altura>\d+(?:[.,]\d+)?))?\s*(?:mts|m)?\b\s*(?<observacao>.*)$");
+            @"^(?<largura>\d+(?:[.,]\d+)?)\s*[Xx]\s*(?<profundidade>\d+(?:[.,]\d+)?)(?:\s*[Xx]?\s*(?<altura>\d+(?:[.,]\d+)?))?\s*(?i:mts|m)?\b\s*(?<observacao>.*)$");
 
         public string Codigo
         {
