@@ -48,7 +48,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         // Extrai largura x profundidade (x altura) e demais informações de observação de uma medida.
         // Exemplos: "0,8 X 0,8 X 0,75 MTS MESA...", "2,00 X 1,00 X 0,75 MTS MESA...", "1,2 X 1,00 X 1,00 MTS MESA..."
-        private static readonly Regex myRegex_Medida = new Regex(@"^(?<largura>\d+(?:[.,]\d+)?)\s*[Xx]\s*(?<profundidade>\d+(?:[.,]\d+)?)(?:\s*[Xx]?\s*(?<altura>\d+(?:[.,]\d+)?))?\s*(?:mts|m)?\b\s*(?<observacao>.*)$");
+        private static readonly Regex myRegex_Medida = new Regex(@"^(?<largura>\d+(?:[.,]\d+)?)\s*[Xx]\s*(?<profundidade>\d+(?:[.,]\d+)?)(?:\s*[Xx]?\s*(?<altura>\d+(?:[.,]\d+)?))?\s*(?:mts|m)?\b\s*(?<observacao>.*)$", RegexOptions.IgnoreCase);
 
         // Descrição de base + tampo associada a cada acabamento do cabeçalho.
         private static readonly Dictionary<string, string> myAcabamentos = new Dictionary<string, string>()
