@@ -46,7 +46,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 		/// optional "m" or "mts", then free text kept as the observation. "1,60 x 0,90 m redonda"
 		/// gives 160 and 90, no height, and the observation "redonda".
 		/// </summary>
-		private static readonly Regex myRegex_Medida = new Regex( @"^(?<largura>\d+(?:[.,]\d+)?)\s*[Xx]\s*(?<profundidade>\d+(?:[.,]\d+)?)(?:\s*[Xx]?\s*(?<altura>\d+(?:[.,]\d+)?))?\s*(?:mts|m)?\b\s*(?<observacao>.*)$" );
+		private static readonly Regex myRegex_Medida = new Regex( @"^(?<largura>\d+(?:[.,]\d+)?)\s*[Xx]\s*(?<profundidade>\d+(?:[.,]\d+)?)(?:\s*[Xx]?\s*(?<altura>\d+(?:[.,]\d+)?))?\s*(?:mts|m)?\b\s*(?<observacao>.*)$", RegexOptions.IgnoreCase );
 
 		public String Codigo
 		{
