@@ -45,7 +45,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Reads metre sizes with comma or dot decimals. "1,60 x 0,90 x 0,75" yields width, depth
         /// and height. Anything after the optional "m" or "mts" becomes the note.
         /// </summary>
-        private static readonly Regex myRegex_Medida = new Regex(@"^(?<largura>\d+(?:[.,]\d+)?)\s*[Xx]\s*(?<profundidade>\d+(?:[.,]\d+)?)(?:\s*[Xx]?\s*(?<altura>\d+(?:[.,]\d+)?))?\s*(?:mts|m)?\b\s*(?<observacao>.*)$");
+        private static readonly Regex myRegex_Medida = new Regex(@"^(?<largura>\d+(?:[.,]\d+)?)\s*[Xx]\s*(?<profundidade>\d+(?:[.,]\d+)?)(?:(?:\s*[Xx]\s*|\s+(?=\d+[.,]\d))(?<altura>\d+(?:[.,]\d+)?))?\s*(?:mts|m)?\b\s*(?<observacao>.*)$", RegexOptions.IgnoreCase);
         #endregion Regex
 
         #region Implementação_IEsquema
