@@ -233,7 +233,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
             // text itself.
             for (int iColuna = iColuna_Preco - 1; iColuna >= objIntervalo.LeftColumnIndex; iColuna--) {
                 string sTexto = Pegar_Texto(objPlanilha, iBriridor, iColuna);
-                if (Regex.IsMatch(sTexto, @"\p{L}"))
+                if (Regex.IsMatch(sTexto, @"\p{L}") && Normalizar(sTexto) != "N/C")
                     return sTexto;
             }
 

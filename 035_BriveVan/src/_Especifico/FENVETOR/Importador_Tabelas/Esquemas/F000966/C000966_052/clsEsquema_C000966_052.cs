@@ -318,7 +318,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 // The nearest text to the left that has at least one letter is taken. Text made
                 // only of digits or symbols is passed over. Numeric cells read as empty here. The
                 // search is not limited to the block and can run to the first used column.
-                if (Regex.IsMatch(sTexto, "\\p{L}"))
+                if (Regex.IsMatch(sTexto, "\\p{L}") && Normalizar(sTexto) != "N/C")
                     return sTexto;
             }
 
