@@ -46,8 +46,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         {
             { "CABECEIRAS P/ PAREDE", new clsRotulo(cntTipo_Cabeceira, "FIXA PAREDE") },
             { "CABECEIRA P/ PAREDE", new clsRotulo(cntTipo_Cabeceira, "FIXA PAREDE") },
-            { "CABECEIRA EM ACO CARBONO 4X4 / ESTOFADO", new clsRotulo(cntTipo_Cabeceira, "ESTOFADA, TUBO 4X4") },
-            { "CABECEIRA EM ACO INOX 4X4 / ESTOFADO", new clsRotulo(cntTipo_Cabeceira, "ESTOFADA, TUBO 4X4") },
+            { "CABECEIRA EM ACO CARBONO 4X4 / ESTOFADO", new clsRotulo(cntTipo_Cabeceira, "ESTOFADA, TUBO 4X4 ACO CARBONO") },
+            { "CABECEIRA EM ACO INOX 4X4 / ESTOFADO", new clsRotulo(cntTipo_Cabeceira, "ESTOFADA, TUBO 4X4 ACO INOX") },
             { "CAMA SEM PESEIRA", new clsRotulo(cntTipo_Cama, "S/PESEIRA") },
             { "CAMA COM PESEIRA", new clsRotulo(cntTipo_Cama, "C/PESEIRA") },
             { "CAMA COMPLETA COM PESEIRA E DOSSEL", new clsRotulo(cntTipo_Cama, "COMPLETA C/PESEIRA E DOSSEL") }
