@@ -37,7 +37,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// The lazy match stops before a parenthesis, Ø, a digit, lowercase text or a qualifier
         /// word. For example, "NERO CENTRO 1,00 X ..." gives the name "NERO".
         /// </summary>
-        private static readonly Regex myRegex_Nome = new Regex(@"^(?<nome>[A-ZÀ-Ú]+(?:\s+[A-ZÀ-Ú]+)*?)(?=\s*(?:\(|Ø|\d|[a-z]|CENTRO|APOIO|DUPLA|$))");
+        private static readonly Regex myRegex_Nome = new Regex(@"^(?<nome>[A-ZÀ-Ú]+(?:\s+[A-ZÀ-Ú]+)*?)(?=\s*(?:\(|Ø|\d|[a-z]|CENTRO|LATERAL|APOIO|DUPLA|$))");
         private static readonly Regex myRegex_Puff = new Regex(@"^(?:MESA PUFF|M\. P\.)\s+");
         private static readonly string[] myQualificadores = new string[] { "LATERAL", "APOIO", "CENTRO", "DUPLA", "REDONDA" };
         private const string cntNumero = @"\d+,\d+";
@@ -379,7 +379,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                 var diametros = new List<string>();
                 foreach (clsItem item in itens) diametros.Add(Convert.ToString(item.Profundidade, CultureInfo.InvariantCulture));
                 acabamentos.Add("Ø " + string.Join("/", diametros) + " CM");
-                itens = new List<clsItem> { new clsItem(null, null, null) };
+                itens = new List<clsItem> { new clsItem(null, null, itens[0].Altura) };
             }
 
             foreach (string trecho in new string[] { nota, sMaterial })
