@@ -216,10 +216,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
         /// <summary>
         /// The lazy match stops the name before "(", "Ø", a digit, a lowercase letter, or
-        /// CENTRO/APOIO/DUPLA. Example: "NERO CENTRO 1,20x0,60m" gives "NERO", and the rest is left
-        /// for the measurement and qualifiers.
+        /// CENTRO/LATERAL/APOIO/DUPLA. Example: "NERO CENTRO 1,20x0,60m" gives "NERO", and the rest
+        /// is left for the measurement and qualifiers.
         /// </summary>
-        private static readonly Regex myRegex_Nome = new Regex(@"^(?<nome>[A-ZÀ-Ú]+(?:\s+[A-ZÀ-Ú]+)*?)(?=\s*(?:\(|Ø|\d|[a-z]|CENTRO|APOIO|DUPLA|$))");
+        private static readonly Regex myRegex_Nome = new Regex(@"^(?<nome>[A-ZÀ-Ú]+(?:\s+[A-ZÀ-Ú]+)*?)(?=\s*(?:\(|Ø|\d|[a-z]|CENTRO|LATERAL|APOIO|DUPLA|$))");
         private static readonly Regex myRegex_Puff = new Regex(@"^(?:MESA PUFF|M\. P\.)\s+");
         private static readonly string[] myQualificadores = new string[] { "LATERAL", "APOIO", "CENTRO", "DUPLA", "REDONDA" };
 
@@ -405,7 +405,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
                 listItens = new List<clsItem>
                 {
-                    new clsItem(null, null, null)
+                    new clsItem(null, null, listItens[0].Altura)
                 };
             }
 
