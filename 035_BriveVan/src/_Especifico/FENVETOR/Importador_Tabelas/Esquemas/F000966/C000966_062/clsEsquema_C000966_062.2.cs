@@ -28,7 +28,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
 
     private static readonly Regex myRegex_Retangular = new Regex(@"(?<larguras>\d+[.,]\d+(?:\s*(?:/|OU)\s*\d+[.,]\d+)*)\s*X\s*(?<profundidade>\d+[.,]\d+)\s*X\s*(?<altura>\d+[.,]\d+)(?:\s*M\b)?");
 
-    private static readonly Regex myRegex_Diametro_Antes = new Regex(@"(?<diametros>\d+[.,]\d+)\s*(?:M\s*)?DIAMETRO\s*X\s*(?<altura>\d+(?:[.,]\d+)?)\s*(?:M\s*)?(?:DE\s+)?ALTURA");
+    private static readonly Regex myRegex_Diametro_Antes = new Regex(@"(?<diametros>\d+[.,]\d+(?:\s*(?:/|OU)\s*\d+[.,]\d+)*)\s*(?:M\s*)?DIAMETRO\s*X\s*(?<altura>\d+(?:[.,]\d+)?)\s*(?:M\s*)?(?:DE\s+)?ALTURA");
 
     private static readonly Regex myRegex_Diametro_Depois = new Regex(@"DIAMETRO\s+DE\s+(?<diametros>\d+[.,]\d+(?:\s*(?:/|OU)\s*\d+[.,]\d+)*)(?:\s*M\b)?(?:\s*X\s*(?<altura>\d+(?:[.,]\d+)?)\s*(?:M\s*)?(?:DE\s+)?ALTURA)?");
 
@@ -231,7 +231,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         // The name stops at the first material word, so "HORUS INOX POLIDO" yields the name
         // "HORUS" and the rest is read as finishes.
         if (Array.IndexOf(myFim_Nome, sNome_Parte) >= 0) break;
-        oNome_Partes.Add(sNome_Parte);
+        // A category glued to the end of the word ends the name: "VANCOUVERCÔMODAS".
+        string sSem_Categoria = Regex.Replace(sNome_Parte, @"(?<=\p{Lu})C[ÔO]MODAS?$", string.Empty);
+        oNome_Partes.Add(sSem_Categoria);
+        if (sSem_Categoria.Length < sNome_Parte.Length) break;
       }
 
       clsModelo objModelo = new clsModelo();
