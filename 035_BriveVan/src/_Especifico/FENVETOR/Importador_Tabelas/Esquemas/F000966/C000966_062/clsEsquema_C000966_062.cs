@@ -239,7 +239,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     break;
                 }
 
-                objPalavras_Nome.Add(sPalavra);
+                // Uma categoria colada ao fim da palavra encerra o nome
+                string sSem_Categoria = Regex.Replace(sPalavra, @"(?<=\p{Lu})C[ÔO]MODAS?$", string.Empty);
+
+                objPalavras_Nome.Add(sSem_Categoria);
+
+                if (sSem_Categoria.Length < sPalavra.Length)
+                {
+                    break;
+                }
             }
 
             clsModelo objModelo = new clsModelo();
@@ -550,7 +558,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// Reads text like "1,20 M DIAMETRO X 0,80 M DE ALTURA". The height may be a whole number,
         /// which Converter_Centimetro keeps as centimetres when above 3.
         /// </summary>
-        private static readonly Regex myRegex_Diametro_Antes = new Regex(@"(?<diametros>\d+[.,]\d+)\s*(?:M\s*)?DIAMETRO\s*X\s*(?<altura>\d+(?:[.,]\d+)?)\s*(?:M\s*)?(?:DE\s+)?ALTURA");
+        private static readonly Regex myRegex_Diametro_Antes = new Regex(@"(?<diametros>\d+[.,]\d+(?:\s*(?:/|OU)\s*\d+[.,]\d+)*)\s*(?:M\s*)?DIAMETRO\s*X\s*(?<altura>\d+(?:[.,]\d+)?)\s*(?:M\s*)?(?:DE\s+)?ALTURA");
         private static readonly Regex myRegex_Diametro_Depois = new Regex(@"DIAMETRO\s+DE\s+(?<diametros>\d+[.,]\d+(?:\s*(?:/|OU)\s*\d+[.,]\d+)*)(?:\s*M\b)?(?:\s*X\s*(?<altura>\d+(?:[.,]\d+)?)\s*(?:M\s*)?(?:DE\s+)?ALTURA)?");
 
         // Modelo: uma palavra em maiúscula, mais palavras em maiúscula ou numerais romanos
