@@ -28,12 +28,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private const double cntPasso_Faixa = 10;            // Passo das larguras intermediárias de um intervalo
 
         private static readonly System.Text.RegularExpressions.Regex myRegex_Tipo = new System.Text.RegularExpressions.Regex(@"^(?<tipo>ESCRIVANINHA|PENTEADEIRA|BANQUETA)\s+");
-        private static readonly System.Text.RegularExpressions.Regex myRegex_Nome = new System.Text.RegularExpressions.Regex(@"(?<nome>\b\p{Lu}[\p{Lu}\-]+(?:\s+(?:I{1,3}|IV|\p{Lu}{2,}))*)\b");
+        private static readonly System.Text.RegularExpressions.Regex myRegex_Nome = new System.Text.RegularExpressions.Regex(@"(?<nome>\b\p{Lu}[\p{Lu}\-]+(?:\s+(?:I{1,3}|IV))*)\b");
         /// <summary>
         /// Widths accept "A" ranges, but depths accept only "OU" and "/". The "M" suffix is
         /// optional. Height is a single value and is only recognised after a depth.
         /// </summary>
-        private static readonly System.Text.RegularExpressions.Regex myRegex_Medida = new System.Text.RegularExpressions.Regex(@"(?<larguras>\d+,\d+(?:\s*(?:A|OU|/)\s*\d+,\d+)*)(?:\s*M\b)?(?:\s*X\s*(?<profundidades>\d+,\d+(?:\s*(?:OU|/)\s*\d+,\d+)*)(?:\s*M\b)?(?:\s*X\s*(?<altura>\d+,\d+)(?:\s*M\b)?)?)?");
+        private static readonly System.Text.RegularExpressions.Regex myRegex_Medida = new System.Text.RegularExpressions.Regex(@"(?<larguras>\d+,\d+(?:\s*M\b)?(?:\s*(?:A|OU|/)\s*\d+,\d+(?:\s*M\b)?)*)(?:\s*M\b)?(?:\s*X\s*(?<profundidades>\d+,\d+(?:\s*(?:OU|/)\s*\d+,\d+)*)(?:\s*M\b)?(?:\s*X\s*(?<altura>\d+,\d+)(?:\s*M\b)?)?)?");
         private static readonly string[] myFim_Nome = new string[] { "INOX", "AÇO", "ACO" };
         /// <summary>
         /// A slash right after a single C or S (for example "C/" or "S/") is not a separator, so
@@ -361,7 +361,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     continue;
                 }
 
-                double? nValor = Converter_Centimetro(sValor);
+                double? nValor = Converter_Centimetro(sValor.TrimEnd('M', ' '));
 
                 // Both ends must have parsed. Otherwise the null is added as it is, with no
                 // intermediate widths.
