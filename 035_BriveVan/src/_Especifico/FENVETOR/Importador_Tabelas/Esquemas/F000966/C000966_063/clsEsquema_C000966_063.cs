@@ -49,15 +49,15 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         private static readonly Regex myRegex_Tipo =
             new Regex("^(?<tipo>ESCRIVANINHA|PENTEADEIRA|BANQUETA)\\s+");
 
-        // Nome do modelo em caixa alta. Aceita sufixo romano ("DECO II"); o marcador de material
-        // no fim ("... INOX") é cortado depois com myFim_Nome.
+        // Nome do modelo em caixa alta. Aceita sufixo romano ("DECO II"); as palavras seguintes
+        // (como o marcador de material "INOX") ficam na descrição.
         private static readonly Regex myRegex_Nome =
-            new Regex("(?<nome>\\b\\p{Lu}[\\p{Lu}\\-]+(?:\\s+(?:I{1,3}|IV|\\p{Lu}{2,}))*)\\b");
+            new Regex("(?<nome>\\b\\p{Lu}[\\p{Lu}\\-]+(?:\\s+(?:I{1,3}|IV))*)\\b");
         private static readonly string[] myFim_Nome = new string[] { "INOX", "AÇO", "ACO" };
 
         // Medida da briridor: faixa(s) de largura, dimensões x profundidade [x altura].
         private static readonly Regex myRegex_Medida =
-            new Regex("(?<larguras>\\d+,\\d+(?:\\s*(?:A|OU|/)\\s*\\d+,\\d+)*)(?:\\s*M\\b)?" +
+            new Regex("(?<larguras>\\d+,\\d+(?:\\s*M\\b)?(?:\\s*(?:A|OU|/)\\s*\\d+,\\d+(?:\\s*M\\b)?)*)(?:\\s*M\\b)?" +
                 "(?:\\s*X\\s*(?<profundidades>\\d+,\\d+(?:\\s*(?:OU|/)\\s*\\d+,\\d+)*)(?:\\s*M\\b)?" +
                 "(?:\\s*X\\s*(?<altura>\\d+,\\d+)(?:\\s*M\\b)?)?)?");
 
@@ -413,7 +413,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
                     continue;
                 }
 
-                double? nValor = Converter_Centimetro(sToken);
+                double? nValor = Converter_Centimetro(sToken.TrimEnd('M', ' '));
 
                 if (sSeparador == "A" && nAnterior.HasValue && nValor.HasValue)
                 {
