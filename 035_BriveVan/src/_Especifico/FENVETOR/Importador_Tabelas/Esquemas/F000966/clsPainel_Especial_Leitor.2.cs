@@ -266,9 +266,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
                     continue;
 
                 // OBJETIVO DO BLOCO: o número na coluna vizinha ao "m²" é o preço por metro quadrado
-                if (!objTabela.Metro_Quadrado.HasValue && Tem_Metro_Ao_Lado(listCelulas, objCelula))
+                if (Tem_Metro_Ao_Lado(listCelulas, objCelula))
                 {
-                    objNova.Preco_Metro = objCelula.Numero;
+                    if (!objTabela.Metro_Quadrado.HasValue)
+                        objNova.Preco_Metro = objCelula.Numero;
                     continue;
                 }
 

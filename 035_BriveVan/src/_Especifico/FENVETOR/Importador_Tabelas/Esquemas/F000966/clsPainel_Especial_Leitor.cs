@@ -413,10 +413,13 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966
 
                 // A number followed by an m² label is taken as this variant's per-metre price only
                 // while no table-wide price exists. Once Metro_Quadrado is set, the same cell is
-                // treated as a mattress price.
-                if (objTabela.Metro_Quadrado == null && Tem_Metro_Ao_Lado(listCelulas, objCelula))
+                // skipped.
+                if (Tem_Metro_Ao_Lado(listCelulas, objCelula))
                 {
-                    objNova.Preco_Metro = objCelula.Numero;
+                    if (objTabela.Metro_Quadrado == null)
+                    {
+                        objNova.Preco_Metro = objCelula.Numero;
+                    }
                     continue;
                 }
 
