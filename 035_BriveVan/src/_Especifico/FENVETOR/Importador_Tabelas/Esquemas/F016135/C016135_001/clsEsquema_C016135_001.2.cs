@@ -168,7 +168,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
                 {
                     // A name row replaces sNome even partway through a block. Rows are then built
                     // under the last name in the block.
-                    if (Eh_Nome(sTexto_Nome))
+                    if (Eh_Nome(sTexto_Nome) && Ler_Medida(iBriridor, sTexto_Nome) == null)
                         sNome = sTexto_Nome;
                     else if (Ler_Medida(iBriridor, sTexto_Nome) == null)
                         listTextos.Add(sTexto_Nome);

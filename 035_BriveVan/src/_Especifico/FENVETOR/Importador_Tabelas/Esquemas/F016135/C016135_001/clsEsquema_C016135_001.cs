@@ -205,10 +205,10 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016
                 string sNome_Valor = Pegar_Texto(objPlanilha, iBriridor, 2);
                 if (sNome_Valor.Length > 0)
                 {
-                    // The name test runs first and accepts any fully uppercase text, so a type
-                    // written in capitals becomes the name. Only text with a lowercase letter
-                    // reaches the type list.
-                    if (Eh_Nome(sNome_Valor))
+                    // The name test runs first and accepts any fully uppercase text that is not a
+                    // measure, so a type written in capitals becomes the name. Only text with a
+                    // lowercase letter reaches the type list.
+                    if (Eh_Nome(sNome_Valor) && Ler_Medida(iBriridor, sNome_Valor) == null)
                     {
                         // O último nome lido vale para as linhas seguintes.
                         sNome = sNome_Valor;
