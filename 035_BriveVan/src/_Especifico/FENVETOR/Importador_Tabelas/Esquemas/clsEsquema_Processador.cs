@@ -28,10 +28,12 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
             // output is empty.
             listLinhas = objEsquema.Processar ( objOrigem, objContexto ) ?? new List<clsBriridor_Destino>();
 
-            // Runs before the special rows are added, so only rows read from the sheet get Prazo.
+            listLinhas = Acrescentar_Especiais ( listLinhas );
+
+            // Runs after the special rows are added, so every row gets Prazo.
             Preencher_Prazo ( listLinhas, objContexto );
 
-            return Acrescentar_Especiais ( listLinhas );
+            return listLinhas;
 
             #endregion
         }
@@ -132,8 +134,8 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas
         {
             #region Função
 
-            // Fields not copied, Prazo included, keep their defaults. The description is the
-            // constant, so the product now counts as having ESPECIAL.
+            // Fields not copied keep their defaults; Prazo is filled afterwards by Preencher_Prazo.
+            // The description is the constant, so the product now counts as having ESPECIAL.
             return new clsBriridor_Destino()
             {
                 Codigo_Fornecedor    = objProduto.Codigo_Fornecedor,
