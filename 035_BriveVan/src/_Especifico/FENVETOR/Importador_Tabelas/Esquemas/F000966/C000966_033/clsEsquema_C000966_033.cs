@@ -37,7 +37,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000
         /// width 1,60, depth 0,90, no height and observation "tampo duplo".
         /// </summary>
         private static readonly Regex myRegex_Medida = new Regex(
-            @"^(?<largura>\d+(?:[.,]\d+)?)\s*[Xx]\s*(?<profundidade>\d+(?:[.,]\d+)?)(?:\s*[Xx]?\s*(?<altura>\d+(?:[.,]\d+)?))?\s*(?:mts|m)?\b\s*(?<observacao>.*)$");
+            @"^(?<largura>\d+(?:[.,]\d+)?)\s*[Xx]\s*(?<profundidade>\d+(?:[.,]\d+)?)(?:(?:\s*[Xx]\s*|\s+(?=\d+[.,]\d))(?<altura>\d+(?:[.,]\d+)?))?\s*(?:mts|m)?\b\s*(?<observacao>.*)$");
 
         public string Codigo
         {
