@@ -31,7 +31,7 @@ namespace BriveVan._Especifico.FENVETOR.Importador_Tabelas
 			};
 
 			// Aceita: 220X60mts, 220X60 m, 220 x 60 x 70 mts e 220.0X60.0 mts.
-			private static readonly Regex myRegex_Medida = new Regex(@"^(?<largura>\d+(?:[.,]\d+)?)\s*[Xx]\s*(?<profundidade>\d+(?:[.,]\d+)?)(?:\s*[Xx]?\s*(?<altura>\d+(?:[.,]\d+)?))?\s*(?:mts|m)?\b\s*(?<observacao>.*)$");
+			private static readonly Regex myRegex_Medida = new Regex(@"^(?<largura>\d+(?:[.,]\d+)?)\s*[Xx]\s*(?<profundidade>\d+(?:[.,]\d+)?)(?:\s*[Xx]?\s*(?<altura>\d+(?:[.,]\d+)?))?\s*(?:[Mm][Tt][Ss]|[Mm])?\b\s*(?<observacao>.*)$");
 
 			public string Codigo
 			{
