@@ -525,7 +525,7 @@ namespace BriveVan._Especifico.FENVETOR.Manutencao_Demonstracoes
             this.gridColumn11.Name = "gridColumn11";
             this.gridColumn11.OptionsColumn.FixedWidth = true;
             this.gridColumn11.Summary.AddRange(new DevExpress.XtraGrid.GridSummaryItem[] {
-            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Total_Pendente", "{0:C2}")});
+            new DevExpress.XtraGrid.GridColumnSummaryItem(DevExpress.Data.SummaryItemType.Sum, "Total_Retornado", "{0:C2}")});
             this.gridColumn11.Visible = true;
             this.gridColumn11.VisibleIndex = 11;
             this.gridColumn11.Width = 95;
