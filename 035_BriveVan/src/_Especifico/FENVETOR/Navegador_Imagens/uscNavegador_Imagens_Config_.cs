@@ -34,6 +34,8 @@ namespace BriveVan._Especifico.FENVETOR.Navegador_Imagens
             layoutControlItem_Progresso.Text = "Recuperando relação de imagens...";
 
             Util.Trabalho.Iniciar(true);
+            try
+            {
 
             var sCaminho_Base = textEdit_Caminho.Text;
 
@@ -84,9 +86,13 @@ namespace BriveVan._Especifico.FENVETOR.Navegador_Imagens
                 iContador++;
             }
 
-            Util.Trabalho.Descansar();
+            }
+            finally
+            {
+                Util.Trabalho.Descansar();
 
-            layoutControlItem_Progresso.Text = "Aguardando";
+                layoutControlItem_Progresso.Text = "Aguardando";
+            }
         }
     }
 }
