@@ -161,7 +161,7 @@ namespace BriveVan._Especifico.FENVETOR.Produto_Encomenda
                 else if (myMoty_Pkey == "0062")
                 {
                     layoutControlItem_IPI.Visibility = LayoutVisibility.Always;
-                    caltarixValidacao.CALTARIX_Adicionar_Controle(evranoTextEditNumero_Custo, "IPI");
+                    caltarixValidacao.CALTARIX_Adicionar_Controle(evranoTextEditNumero_IPI, "IPI");
                 }
             } 
         }
