@@ -35,7 +35,7 @@ namespace BriveVan._Especifico.FENVETOR
             // Sales and purchase orders are linked by prefix. The purchase document number starts
             // with the sales document number, so a purchase order such as a royalty order with a
             // suffix still matches its sales order.
-            sbSql.AppendLine("INNER JOIN Sell_Order ON selo_docu_numb = LEFT(buyo_docu_numb, LEN(selo_docu_numb))");
+            sbSql.AppendLine("INNER JOIN Sell_Order ON selo_docu_numb = LEFT(buyo_docu_numb, LEN(selo_docu_numb)) AND SUBSTRING(buyo_docu_numb, LEN(selo_docu_numb) + 1, 1) NOT LIKE '[0-9]'");
             sbSql.AppendLine("INNER JOIN Sell_Order_Iten ON seli_selo_fkey = selo_pkey AND seli_prod_fkey = pdnfe_det_prod_fkey");
             sbSql.AppendLine("WHERE pdnfe_det_pdnfe_id = " + objPre_DFe_NFe.ID);
             // Items already in one of these positions, or with no position, are left alone. ISNULL
@@ -67,7 +67,7 @@ namespace BriveVan._Especifico.FENVETOR
             // a sales item for the same product get a new date. No position filter applies here. A
             // purchase item joined to several sales items comes back once per match and is updated
             // more than once.
-            sbSql.AppendLine("INNER JOIN Sell_Order ON selo_docu_numb = LEFT(buyo_docu_numb, LEN(selo_docu_numb))");
+            sbSql.AppendLine("INNER JOIN Sell_Order ON selo_docu_numb = LEFT(buyo_docu_numb, LEN(selo_docu_numb)) AND SUBSTRING(buyo_docu_numb, LEN(selo_docu_numb) + 1, 1) NOT LIKE '[0-9]'");
             sbSql.AppendLine("INNER JOIN Sell_Order_Iten ON seli_selo_fkey = selo_pkey AND seli_prod_fkey = pdnfe_det_prod_fkey");
             sbSql.AppendLine("WHERE pdnfe_det_pdnfe_id = " + objPre_DFe_NFe.ID);
 

@@ -30,7 +30,7 @@ namespace BriveVan._Especifico.FENVETOR
             // Matches the sales order whose number is a prefix of the purchase order number, so
             // sales order 1234 links purchase order 1234-01. The item must also be for the same
             // product.
-            sbSQL.AppendLine("INNER JOIN Sell_Order ON selo_docu_numb = LEFT(buyo_docu_numb, LEN(selo_docu_numb))");
+            sbSQL.AppendLine("INNER JOIN Sell_Order ON selo_docu_numb = LEFT(buyo_docu_numb, LEN(selo_docu_numb)) AND SUBSTRING(buyo_docu_numb, LEN(selo_docu_numb) + 1, 1) NOT LIKE '[0-9]'");
             sbSQL.AppendLine("INNER JOIN Sell_Order_Iten ON seli_selo_fkey = selo_pkey AND seli_prod_fkey = pdnfe_det_prod_fkey");
             sbSQL.AppendLine("WHERE pdnfe_det_pdnfe_id = " + objPre_DFe_NFe.ID);
             // ISNULL maps a missing position to -1 so those items still pass the NOT IN test. A
@@ -64,7 +64,7 @@ namespace BriveVan._Especifico.FENVETOR
             sbSQL.AppendLine("INNER JOIN Buy_Order ON buoi_buyo_fkey = buyo_pkey");
             // This uses the same join chain as the status update. Purchase items with no matching
             // sales order item of the same product get no new date.
-            sbSQL.AppendLine("INNER JOIN Sell_Order ON selo_docu_numb = LEFT(buyo_docu_numb, LEN(selo_docu_numb))");
+            sbSQL.AppendLine("INNER JOIN Sell_Order ON selo_docu_numb = LEFT(buyo_docu_numb, LEN(selo_docu_numb)) AND SUBSTRING(buyo_docu_numb, LEN(selo_docu_numb) + 1, 1) NOT LIKE '[0-9]'");
             sbSQL.AppendLine("INNER JOIN Sell_Order_Iten ON seli_selo_fkey = selo_pkey AND seli_prod_fkey = pdnfe_det_prod_fkey");
             sbSQL.AppendLine("WHERE pdnfe_det_pdnfe_id = " + objPre_DFe_NFe.ID);
 

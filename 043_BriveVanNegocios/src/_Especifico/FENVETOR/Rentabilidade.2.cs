@@ -282,8 +282,10 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                 myText.AppendLine("LEFT JOIN Sell_Order ON seli_selo_fkey = selo_pkey ");
                 myText.AppendLine(string.Format("WHERE buoi_prod_fkey = '{0}'", Texto_Sql(r["seli_prod_fkey"])));                
                 // A purchase order is linked when its number starts with the sale document number
-                // and it carries the same product. Only the first returned row is used.
+                // and it carries the same product, and no digit follows that number, so order 12 does not
+                // take the purchase order 123/1. Only the first returned row is used.
                 myText.AppendLine(string.Format("    AND LEFT(buyo_docu_numb, {0:N0}) = '{1}'", r["selo_docu_numb"].ToString().Length, Texto_Sql(r["selo_docu_numb"])));
+                myText.AppendLine(string.Format("    AND SUBSTRING(buyo_docu_numb, {0}, 1) NOT LIKE '[0-9]'", r["selo_docu_numb"].ToString().Length + 1));
 
                 DataSet dts = myConexao.Carregar_DataSet(myText.ToString());                
                 if (dts.Tables[0].Rows.Count > 0)

@@ -321,6 +321,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                 // The purchase item must be for the same product, and its buy document number must
                 // start with the sale's document number.
                 sb.AppendLine(String.Format("    AND LEFT(buyo_docu_numb, {0:N0}) = '{1}'", drProd["selo_docu_numb"].ToString().Length, Sql_Texto(drProd["selo_docu_numb"])));
+                sb.AppendLine(String.Format("    AND SUBSTRING(buyo_docu_numb, {0}, 1) NOT LIKE '[0-9]'", drProd["selo_docu_numb"].ToString().Length + 1));
 
                 #endregion Comandos SQL
 

@@ -148,6 +148,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                 // A purchase order is linked to the sale when its document number starts with the
                 // sale's document number. Only the first row returned is used.
                 strSQL.AppendLine(string.Format("    AND LEFT(buyo_docu_numb, {0:N0}) = '{1}'", rwVenda["selo_docu_numb"].ToString().Length, Texto_Sql(rwVenda["selo_docu_numb"])));
+                strSQL.AppendLine(string.Format("    AND SUBSTRING(buyo_docu_numb, {0}, 1) NOT LIKE '[0-9]'", rwVenda["selo_docu_numb"].ToString().Length + 1));
                 DataSet dsItemCompra = this.myConexao.Carregar_DataSet(strSQL.ToString());
 
                 // existe buoi
