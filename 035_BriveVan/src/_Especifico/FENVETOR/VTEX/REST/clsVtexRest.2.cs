@@ -303,10 +303,17 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.REST
             if (!Directory.Exists(sCaminho))
                 return new Exception($"Diretório de imagens não encontrado: {sCaminho}");
 
-            // The pattern matches any file whose name begins with the code digits. For code 12,
-            // files for code 123 such as "123_P.jpg" also match and are sent to SKU 12.
+            // The pattern matches any file whose name begins with the code digits. Names where
+            // another digit follows the code, such as "123_P.jpg" for code 12, are skipped.
+            string sCodigo = iCodigoResumido.ToString();
             string[] cArquivos = Directory.GetFiles(sCaminho,
-                                                    $"{iCodigoResumido}*.jpg");
+                                                    $"{iCodigoResumido}*.jpg")
+                                          .Where(f =>
+                                          {
+                                              string sNome = Path.GetFileName(f);
+                                              return sNome.Length > sCodigo.Length && !char.IsDigit(sNome[sCodigo.Length]);
+                                          })
+                                          .ToArray();
 
             // With no matching files the method returns before touching the store, so the images
             // already registered stay in place.
@@ -423,10 +430,9 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.REST
                 return new Exception($"FTP chdir falhou: {objFtp.LastErrorText}");
             }
 
-            // The local path is built by plain concatenation, so sCaminhoLocal has to end with a
-            // directory separator. For example, "C:\img" and "12_P.jpg" give "C:\img12_P.jpg",
-            // which is not the file in the folder.
-            string sArquivoLocal = sCaminhoLocal + info.Name;
+            // The local path is built with Path.Combine, so sCaminhoLocal may end with a directory
+            // separator or not.
+            string sArquivoLocal = Path.Combine(sCaminhoLocal, info.Name);
 
             if (!objFtp.PutFile(sArquivoLocal, info.Name))
             {
