@@ -364,7 +364,10 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.REST
                 return new Exception("Diretório de imagens não encontrado: " + sCaminho);
             }
 
-            var arquivos = Directory.GetFiles(sCaminho, $"{iCodigoResumido}*.jpg");
+            // Names where another digit follows the code, such as "123_P.jpg" for code 12, are skipped.
+            var arquivos = Directory.GetFiles(sCaminho, $"{iCodigoResumido}*.jpg")
+                                    .Where(f => { var nome = Path.GetFileName(f); return nome.Length > iCodigoResumido.ToString().Length && !char.IsDigit(nome[iCodigoResumido.ToString().Length]); })
+                                    .ToArray();
             // No matching files returns success without listing or deleting anything, so the
             // images already on the platform stay as they are.
             if (arquivos.Length == 0)
@@ -459,10 +462,9 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.REST
                 return new Exception("FTP chdir falhou: " + ftp.LastErrorText);
             }
 
-            // The name is appended without a separator, so the configured image folder must end
-            // with one. Directory.GetFiles finds files either way, but PutFile needs the joined
-            // path.
-            var caminhoArq = sCaminhoLocal + info.Name;
+            // The name is joined to the configured image folder with Path.Combine, so the folder
+            // may end with a separator or not.
+            var caminhoArq = Path.Combine(sCaminhoLocal, info.Name);
             if (!ftp.PutFile(caminhoArq, info.Name))
             {
                 ftp.Disconnect();
