@@ -233,6 +233,9 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.SOAP
                         string[] files = System.IO.Directory.GetFiles(caminho_foto, id_sku + "*.jpg");
                         foreach (string file in files)
                         {
+                            // Names where another digit follows the SKU code, such as "123_P.jpg" for SKU 12, are skipped.
+                            string nome = System.IO.Path.GetFileName(file);
+                            if (nome.Length <= id_sku.ToString().Length || char.IsDigit(nome[id_sku.ToString().Length])) continue;
                             BriveVan._Especifico.FENVETOR.Vtex.Util_Vtex objFunLabes = new Util_Vtex();
                             System.IO.FileInfo info = new System.IO.FileInfo(file);
                             // The file is sent to the web server before the store is given its
@@ -308,6 +311,9 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.SOAP
                         string[] files = System.IO.Directory.GetFiles(caminho_foto, id_sku + "*.jpg");
                         foreach (string file in files)
                         {
+                            // Names where another digit follows the SKU code, such as "123_P.jpg" for SKU 12, are skipped.
+                            string nome = System.IO.Path.GetFileName(file);
+                            if (nome.Length <= id_sku.ToString().Length || char.IsDigit(nome[id_sku.ToString().Length])) continue;
                             BriveVan._Especifico.FENVETOR.Vtex.Util_Vtex objFunLabes = new Util_Vtex();
                             System.IO.FileInfo info = new System.IO.FileInfo(file);
                             Upload_Documento(info);
@@ -384,8 +390,8 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.SOAP
 
 
         /// <summary>
-        /// Returns without throwing when connect, directory change or upload fails. The caller then
-        /// goes on to register the image anyway.
+        /// Throws with the FTP error text when connect, directory change or upload fails, so the
+        /// caller does not register the image.
         /// </summary>
         public void Upload_Documento_Telnevia_Info(System.IO.FileInfo info)
         {
@@ -411,13 +417,13 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.SOAP
             if (ftp.Connect() != true)
             {
                 string lastMessage = ftp.LastErrorText;
-                return;
+                throw new Exception(lastMessage);
             }
 
             if (ftp.ChangeRemoteDir("/vtex/") != true)
             {
                 string lastMessage = ftp.LastErrorText;
-                return;
+                throw new Exception(lastMessage);
             }
 
             string remoteFilepath = caminho_foto + info.Name  ;
@@ -425,7 +431,7 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.SOAP
             if (ftp.PutFile(remoteFilepath, localFilepath) != true)
             {
                 string lastMessage = ftp.LastErrorText;
-                return;
+                throw new Exception(lastMessage);
             }
             ftp.Disconnect();
                 
