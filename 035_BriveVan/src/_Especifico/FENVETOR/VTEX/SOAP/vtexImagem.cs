@@ -74,6 +74,8 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.SOAP
 
                         foreach (var myDireitorio in myDiretorios)
                         {
+                            if (!Pertence_Ao_Sku(myDireitorio, idSku))
+                                continue;
                             BriveVan._Especifico.FENVETOR.Vtex.Util_Vtex util_vtex = new Util_Vtex();
                             FileInfo info = new FileInfo(myDireitorio);
 
@@ -165,6 +167,8 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.SOAP
 
                         foreach (var myDireitorio in myDiretorios)
                         {
+                            if (!Pertence_Ao_Sku(myDireitorio, idSku))
+                                continue;
                             BriveVan._Especifico.FENVETOR.Vtex.Util_Vtex util_vtex = new Util_Vtex();
                             FileInfo info = new FileInfo(myDireitorio);
 
@@ -297,6 +301,16 @@ namespace BriveVan._Especifico.FENVETOR.Vtex.SOAP
             }
 
             objConexao.Fechar();
+
+            if (erroMsg != "File Uploaded!")
+                throw new Exception(erroMsg);
+        }
+
+        private static bool Pertence_Ao_Sku(string caminho, int codigo)
+        {
+            string nome = Path.GetFileName(caminho);
+            string prefixo = codigo.ToString();
+            return nome.Length > prefixo.Length && !char.IsDigit(nome[prefixo.Length]);
         }
 
     }
