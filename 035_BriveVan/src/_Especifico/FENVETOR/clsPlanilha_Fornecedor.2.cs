@@ -82,10 +82,9 @@ namespace BriveVan._Especifico.FENVETOR
 
                         if (!string.IsNullOrWhiteSpace(designer)) //designer informado precisa estar cadastrado entre os autorizados
                         {
-                            // The lookup uses the raw cell, not the normalized value, so a name
-                            // with a non-breaking space or padding fails the check even though the
-                            // normalized name would be stored.
-                            string sSQLVerificarDesignerNaTabelaAutorizados = $"SELECT artdes_nome FROM FENVETOR_Designer WHERE artdes_nome = '{row[11].ToString().Replace("'", "''")}'";
+                            // The lookup uses the normalized value, the same name that would be
+                            // stored.
+                            string sSQLVerificarDesignerNaTabelaAutorizados = $"SELECT artdes_nome FROM FENVETOR_Designer WHERE artdes_nome = '{designer.Replace("'", "''")}'";
 
                             if ((string.IsNullOrEmpty((conexao.Pegar_Campo(sSQLVerificarDesignerNaTabelaAutorizados, conexao)).ToString())))
                             {
