@@ -121,7 +121,7 @@ namespace BriveVan._Especifico.FENVETOR
 
 						if (!string.IsNullOrWhiteSpace(sDesigner))
 						{
-							string sQuery = "SELECT artdes_nome FROM FENVETOR_Designer WHERE artdes_nome = '" + oDataRow[11].ToString().Replace("'", "''") + "'";
+							string sQuery = "SELECT artdes_nome FROM FENVETOR_Designer WHERE artdes_nome = '" + sDesigner.Replace("'", "''") + "'";
 
 							// An empty result means the designer is not registered. The throw is
 							// caught by the outer catch, which aborts the whole import.
