@@ -806,6 +806,7 @@ namespace BriveVan._Especifico.FENVETOR
 
             //Parametro que contem o caminho das imagens
             string sImagepath = BriveVan.Objetos.clsParametro.Pegar(objConexao, "FENVETOR_VTEX_PASTA_IMAGE").Valor;
+            objConexao.Fechar();
 
             if (System.IO.Directory.Exists(sImagepath))
             {
