@@ -11,6 +11,7 @@ namespace BriveVan._Especifico.FENVETOR
     public partial class frmInventario_Fiscal : DevExpress.XtraBars.Ribbon.RibbonForm
     {
         private IContainer components = null;
+        private string sProd_pkey_Kardex = string.Empty;
         public frmInventario_Fiscal ()
         {
             this.InitializeComponent();
@@ -64,7 +65,8 @@ namespace BriveVan._Especifico.FENVETOR
 
                     // The ledger is keyed by prod_pkey, a column bound but not visible in the
                     // grid. The labels show the readable Produto code and description instead.
-                    this.Atualizar_Grid_Itens(gridView_Consulta_Inventario.GetRowCellValue(gridView_Consulta_Inventario.FocusedRowHandle, "prod_pkey").ToString());
+                    this.sProd_pkey_Kardex = gridView_Consulta_Inventario.GetRowCellValue(gridView_Consulta_Inventario.FocusedRowHandle, "prod_pkey").ToString();
+                    this.Atualizar_Grid_Itens(this.sProd_pkey_Kardex);
                 }
             }
         }
@@ -97,7 +99,7 @@ namespace BriveVan._Especifico.FENVETOR
                     }
                     else if (this.xtraTabControl_Inventario.SelectedTabPage == this.xtraTabPage_Kardex)
                     {
-                        this.Atualizar_Grid_Itens(this.lblCodProduto.Text);
+                        this.Atualizar_Grid_Itens(this.sProd_pkey_Kardex);
                     }
             }
         }
