@@ -440,12 +440,11 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
                         // string concatenation treats as empty.
                         Item.Anotacoes += sAnotacoes;
 
-                        // The event for an order is saved only when the last list element differs
-                        // from the new date; if the last item already has that date, the notes
-                        // gathered for earlier items are never saved. IndexOf works on value
-                        // equality of the struct, so two identical items resolve to the first
-                        // match.
-                        if (itens.IndexOf(stItem) + 1 == itens.Count)
+                        // The event for an order is saved on the last list element whose date
+                        // differs from the new date, so the notes gathered for earlier items are
+                        // kept. IndexOf works on value equality of the struct, so two identical
+                        // items resolve to the first match.
+                        if (!itens.Skip(itens.IndexOf(stItem) + 1).Any(i => i.Data_Entrega_Atual.ToShortDateString() != dData_Entrega_Nova.ToShortDateString()))
                         {
 
                             objEvento = new clsEvento_FollowUp(Util.Sessao.Sessao_Atual, objConexao);
@@ -515,7 +514,7 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
                             objConexao.Executar_Sql(sql.SQL);
                             // Item becomes null after the event is written, so any later changed
                             // item in the same list would fail with a null reference; this path is
-                            // only reached on the last element.
+                            // only reached on the last changed element.
                             Item = null;
 
                         }
