@@ -347,6 +347,10 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
                             // its ID and links before saving, and an empty "augi_id" is left to
                             // Salvar to handle.
                             nagendaitem.ID = dr["augi_id"].ToString();
+                            nagendaitem.Produto = null;
+                            nagendaitem.Pedido_Venda_Item = null;
+                            nagendaitem.Ordem_Servico_Item = null;
+                            nagendaitem.Nota_Fiscal_Propria_Item = null;
                             nagendaitem.Fenvetor_Umov_Agenda = nagenda;
 
                             if (Tipo_Documento == "PV")
@@ -383,10 +387,12 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
                                             nitem.Cliente = dr["selo_cust_desc"].ToString();
                                             nitem.Cliente_ID = dr["selo_cust_fkey"].ToString();
                                             nitem.Codigo = dr["prod_bar__code"].ToString();
-                                            // In this shape "seli_deli_date" is converted without
-                                            // a DBNull check, so a row without a delivery date
-                                            // throws and rolls back the whole save.
-                                            nitem.Data_Entrega_Atual = Convert.ToDateTime(dr["seli_deli_date"].ToString());
+                                            // In this shape a row without "seli_deli_date" takes
+                                            // the delivery date from the loaded order item.
+                                            if (dr["seli_deli_date"] != DBNull.Value)
+                                                nitem.Data_Entrega_Atual = Convert.ToDateTime(dr["seli_deli_date"]);
+                                            else
+                                                nitem.Data_Entrega_Atual = npedidoitem.Data_Entrega_Atual;
                                             nitem.Vendedor_1 = dr["selo_sell_fkey"].ToString();
                                             nitem.Pedido_Item_ID = dr["chave_item"].ToString();
                                         }
