@@ -293,11 +293,12 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
                             Trabalho.Descansar();
                             return;
                         }
-                        // Only the first row whose chave_item matches is removed. The loop stops
-                        // at the break even if later rows share the key.
+                        // Only the focused row is removed. The loop stops at the break even if
+                        // other rows share the key.
+                        var focused_row = gridView_Itens.GetFocusedDataRow();
                         foreach (DataRow row in tab_itens.Rows)
                         {
-                            if (row["chave_item"].ToString() == prod_id)
+                            if (row["chave_item"].ToString() == prod_id && row == focused_row)
                             {
                                 // An empty augi_id marks a row that exists only in the grid, so
                                 // nothing is deleted in the database. Rows added before the agenda
@@ -340,7 +341,7 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
                 // A non-empty ID means the agenda is already stored. The item is inserted directly
                 // and the grid is reloaded from the database, replacing whatever local table it
                 // held.
-                if (id != string.Empty)
+                if (!string.IsNullOrEmpty(id))
                 {
                     var con = new CALTARIX.ConexaoSqlClient(Logon.String_Conexao);
                     var obj_produto = new clsProduto(Sessao.Sessao_Atual, con);
@@ -384,7 +385,7 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
                     row["Tipo"] = "AV";
                     // In this branch ID is empty, so the new row carries an empty augi_id.
                     // Removing it later therefore never touches the database.
-                    row["augi_id"] = ID;
+                    row["augi_id"] = ID ?? string.Empty;
                     // For OS and PV documents the row key is the linked document's key, not the
                     // product. Every product added under the same document then shares one
                     // chave_item.
