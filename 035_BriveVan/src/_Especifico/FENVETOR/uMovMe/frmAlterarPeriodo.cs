@@ -539,12 +539,13 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
                         // dd/MM/yyyy para dd/MM/yyyy".
                         string anotacoes = "\r\n" + item.Codigo.Trim() + " - " + "Alterado de: " + item.Data_Entrega_Atual.ToString("dd/MM/yyyy") + " para " + dData_Entrega_Nova.ToString("dd/MM/yyyy");
                         sItemEvento.Anotacoes += anotacoes;
+                    }
 
                         // The event is built only while handling the last item of the list.
                         // IndexOf finds the item itself because clsItemPV does not override
-                        // Equals. Annotations from every changed item before it are already
+                        // Equals. Annotations from every changed item are already
                         // accumulated.
-                        if (itens.IndexOf(item) + 1 == itens.Count)
+                        if (itens.IndexOf(item) + 1 == itens.Count && !string.IsNullOrEmpty(sItemEvento.Anotacoes))
                         {
                             clsEvento_FollowUp objEventos = new clsEvento_FollowUp(Util.Sessao.Sessao_Atual, objConexao);
 
@@ -601,7 +602,6 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
 
                             sItemEvento = null;
                         }
-                    }
                 }
             }
             catch (Exception ex)
