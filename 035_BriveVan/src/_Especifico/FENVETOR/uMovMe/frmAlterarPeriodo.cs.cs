@@ -557,11 +557,10 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
                         objItem.Anotacoes += Briridor;
 
                         // The follow-up event is saved only when the current item is the last one
-                        // in the list. Annotation lines from earlier items with a changed date
+                        // in the list with a changed date. Annotation lines from earlier items with a changed date
                         // build up in objItem until then, so all changes for the agenda go into
-                        // one event. If the last item's delivery day already matches the new day,
-                        // this block is not reached.
-                        if(itens.IndexOf(item) + 1 == itens.Count)
+                        // one event.
+                        if(!itens.Skip(itens.IndexOf(item) + 1).Any(x => x.Data_Entrega_Atual.ToShortDateString() != dData_Entrega_Nova.ToShortDateString()))
                         {
                             clsEvento_FollowUp objEvento = new clsEvento_FollowUp(Util.Sessao.Sessao_Atual, objConexao);
                             objEvento.Pkey = "";
