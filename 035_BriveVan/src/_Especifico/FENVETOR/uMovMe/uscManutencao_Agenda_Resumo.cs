@@ -217,9 +217,11 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
 
         private void Atualizar_Grid()
         {
-            // The busy indicator is started before the date check, but Descansar is only reached
-            // on the valid-date path.
+            // The busy indicator is started before the date check, and Descansar runs in the
+            // finally block on every path.
             Util.Trabalho.Iniciar(true);
+            try
+            {
             // The problem list and every grid are cleared before reloading, so pressing Atualizar
             // twice does not duplicate rows.
             this.myDocumentos.Clear();
@@ -246,6 +248,7 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
                 DateTime date = Convert.ToDateTime(this.dateEdit_Dia.EditValue).Date;
                 storedProcedure.Adicionar_Parametro("@Data_Referencia", System.Data.SqlDbType.Date, date.ToString("yyyy-MM-dd"), false);
                 objConexaoSqlClient.Carregar_Stored_Procedure(storedProcedure);
+                objConexaoSqlClient.Fechar();
 
                 DataTable Lista_Agendamentos = storedProcedure.Retorno_DataSet.Tables[0];
 
@@ -337,6 +340,10 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
                     }
                 }
 
+            }
+            }
+            finally
+            {
                 Util.Trabalho.Descansar();
             }
         }
