@@ -219,6 +219,11 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
 
                 DateTime myDat = (DateTime)dateEdit_Dia.EditValue;
 
+                // A date not viewed yet has no row: Pegar_Quantidade_Motoristas_Dia creates it and
+                // shows its count, so the typed count is put back before the update.
+                Pegar_Quantidade_Motoristas_Dia();
+                textEdit_Qtde_Recursos.Text = num.ToString();
+
                 // Only updates an existing row. Pegar_Quantidade_Motoristas_Dia creates that row
                 // the first time a date is viewed.
                 string mySQL = @"UPDATE Fenvetor_Umov_Agenda_Recursos SET augr_qty = "
@@ -368,6 +373,7 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
 
                 if (dateEdit_Dia.EditValue == null)
                 {
+                    Util.Trabalho.Descansar();
                     Util.Mensagem.Exibir_Aviso("Data Inválida");
                     return;
                 }
@@ -529,6 +535,7 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
             }
             catch (Exception ex)
             {
+                Util.Trabalho.Descansar();
                 Util.Erros.Processar_Erro(ex);
             }
         }
