@@ -2042,11 +2042,12 @@ namespace BriveVan
             {
                 if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma a Importação do arquivo ?") == DialogResult.No) return;
 
+                ConexaoSqlClient objConexao = null;
                 try
                 {
                     Util.Trabalho.Iniciar();
 
-                    var objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
+                    objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
                     foreach (var Retorno in retornos)
                     {
                         var objFenvetor_Umov_Agenda = new clsFenvetor_Umov_Agenda(Util.Sessao.Sessao_Atual, objConexao);
@@ -2059,6 +2060,8 @@ namespace BriveVan
                 }
                 catch (Exception ex)
                 {
+                    objConexao?.Fechar();
+                    Util.Trabalho.Descansar();
                     Util.Erros.Processar_Erro(ex);
                 }
             }

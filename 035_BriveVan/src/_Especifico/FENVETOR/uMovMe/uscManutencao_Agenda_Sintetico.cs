@@ -1576,10 +1576,11 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
         private void Processar_Retorno(List<Umovme_Retorno> retornos)
         {
             if (Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma a Importação do arquivo ?") == DialogResult.No) return;
+            ConexaoSqlClient objConexao = null;
             try
             {
                 Util.Trabalho.Iniciar(true);
-                ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
+                objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
                 foreach (Umovme_Retorno retorno in retornos)
                 {
@@ -1595,6 +1596,8 @@ namespace BriveVan._Especifico.FENVETOR.uMovMe
             }
             catch (Exception erro)
             {
+                objConexao?.Fechar();
+                Util.Trabalho.Descansar();
                 Util.Erros.Processar_Erro(erro);
             }
         }
