@@ -148,7 +148,7 @@ namespace BriveVan._Especifico.FenbeVo.Gerador
 					}
 					else if (myDataRow["crpgmp_qtde_sugerida"].ToString() == "ALTURA_2")
 					{
-						this.Quantidade = this.Altura_01;
+						this.Quantidade = this.Altura_02;
 					}
 					else if (myDataRow["crpgmp_qtde_sugerida"].ToString() == "M2")
 					{
@@ -486,7 +486,7 @@ namespace BriveVan._Especifico.FenbeVo.Gerador
 			}
 			else if (this.myCrpgmp_tag_unidade == "CHAPA_2_MAN")
 			{
-				this.UND = Math.Round((this.Altura_01 / (decimal)0.1), 0);
+				this.UND = Math.Round((this.Altura_02 / (decimal)0.1), 0);
 				this.MTS = this.Comprimento_02 ;
 			}
 			else if (this.myCrpgmp_tag_unidade == "CHAPA_AUTO")
