@@ -479,7 +479,7 @@ namespace BriveVan._Especifico.FenbeVo.Gerador
                     }
                     else if (dr["crpgmp_qtde_sugerida"].ToString() == "ALTURA_2")
                     {
-                        this.Quantidade = Altura_01;
+                        this.Quantidade = Altura_02;
                     }
                     else if (dr["crpgmp_qtde_sugerida"].ToString() == "M2")
                     {
@@ -713,7 +713,7 @@ namespace BriveVan._Especifico.FenbeVo.Gerador
             }
             else if (myCrpgmp_tag_unidade == "CHAPA_2_MAN")
             {
-                UND = Math.Round(Altura_01 / 0.1m);
+                UND = Math.Round(Altura_02 / 0.1m);
                 MTS = Comprimento_02;
             }
             else if (myCrpgmp_tag_unidade == "CHAPA_AUTO")
