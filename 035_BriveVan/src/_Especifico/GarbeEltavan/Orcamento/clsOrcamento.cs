@@ -483,6 +483,12 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento
             myValor_Lucro_Liquido = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["mforc_valor_lucro_liquido"].ToString());
             myValor_Imposto = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["mforc_valor_imposto"].ToString());
 
+            myItens_Servicos = new List<clsOrcamento_Itens_Servicos>();
+            myItens_Produtos = new List<clsOrcamento_Itens_Materiais>();
+            myCusto_Servicos = 0;
+            myCusto_Insumos = 0;
+            myCusto_Materiais = 0;
+
             // Runs after myID is set from the row, because both item queries filter on it.
             _Carregar_Itens_Servicos();
             _Carregar_Itens_Produtos();
