@@ -43,7 +43,7 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento {
                 // Lazily loaded on first read when the quote ID is not empty. It uses the shared
                 // connection if open; otherwise a private connection is opened and closed around
                 // the load.
-                if (myOrcamento == null && myMfori_Mforc_ID != string.Empty) {
+                if (myOrcamento == null && !string.IsNullOrEmpty(myMfori_Mforc_ID)) {
                     if (this.myConexao.Estado_Conexao == ConnectionState.Open) {
                         this.myOrcamento = new clsOrcamento(this.mySessao, this.myConexao);
                         this.myOrcamento.ID = myMfori_Mforc_ID;
@@ -75,7 +75,7 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento {
             get {
                 // The price table row is loaded on demand by mfpmp ID, following the same
                 // connection rule as Orcamento.
-                if (myTipos_Materiais_Precos == null && myMfori_Mfpmp_ID != string.Empty) {
+                if (myTipos_Materiais_Precos == null && !string.IsNullOrEmpty(myMfori_Mfpmp_ID)) {
                     if (this.myConexao.Estado_Conexao == ConnectionState.Open) {
                         this.myTipos_Materiais_Precos = new clsProd_Tipos_Materiais_Precos(this.mySessao, this.myConexao);
                         this.myTipos_Materiais_Precos.ID = myMfori_Mfpmp_ID;
@@ -105,7 +105,7 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento {
             get {
                 // The material property row, which holds the density, is loaded on demand by mfptp
                 // ID, following the same connection rule.
-                if (myTipos_Tipos_Propriedades == null && myMfori_Mfptp_ID != string.Empty) {
+                if (myTipos_Tipos_Propriedades == null && !string.IsNullOrEmpty(myMfori_Mfptp_ID)) {
                     if (this.myConexao.Estado_Conexao == ConnectionState.Open) {
                         this.myTipos_Tipos_Propriedades = new clsProd_Tipos_Propriedades(this.mySessao, this.myConexao);
                         this.myTipos_Tipos_Propriedades.ID = myMfori_Mfptp_ID;
