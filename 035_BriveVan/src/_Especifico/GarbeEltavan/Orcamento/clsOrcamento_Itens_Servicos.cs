@@ -32,9 +32,9 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento {
         public BriveVan.Objetos.clsProduto Produtos {
             get {
                 // Lazy load: the product is fetched only when first read and the key is not empty.
-                // A key set to null by the setter passes this test, so a null key still attempts a
+                // A key set to null by the setter fails this test, so a null key attempts no
                 // load.
-                if (myProduto == null && myMfors_Prod_Fkey != string.Empty) {
+                if (myProduto == null && !string.IsNullOrEmpty(myMfors_Prod_Fkey)) {
                     // With an open shared connection the product reuses it. Otherwise the product
                     // opens its own connection from the connection string and closes it after
                     // loading, so the caller's connection state is left unchanged.
@@ -59,7 +59,7 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento {
                     myMfors_Prod_Fkey = myProduto.Pkey;
                 } else {
                     // Clearing the product sets the key to null, not to an empty string. Salvar
-                    // then sends a null foreign key, and the getter no longer treats the key as
+                    // then sends a null foreign key, and the getter treats the null key as
                     // empty.
                     myMfors_Prod_Fkey = null;
                 }
@@ -70,7 +70,7 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento {
             get {
                 // Loaded on demand in the same way as Produtos. The quote is fetched by ID, using
                 // the shared connection when open or a private connection otherwise.
-                if (myOrcamento == null && myMfori_Mforc_ID != string.Empty) {
+                if (myOrcamento == null && !string.IsNullOrEmpty(myMfori_Mforc_ID)) {
                     if (this.myConexao.Estado_Conexao == ConnectionState.Open) {
                         this.myOrcamento = new clsOrcamento(this.mySessao, this.myConexao);
                         this.myOrcamento.ID = myMfori_Mforc_ID;
