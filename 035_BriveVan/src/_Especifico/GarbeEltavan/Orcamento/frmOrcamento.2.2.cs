@@ -507,10 +507,11 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento
                 caltarixConexao.Fechar();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
 
                 caltarixConexao.Fechar();
+                XtraMessageBox.Show(ex.Message);
             }
         }
 
@@ -527,6 +528,8 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento
                 caltarixConexao.Carregar_Stored_Procedure(sp);
 
                 GridControl_Produto.DataSource = sp.Retorno_DataSet.Tables[0];
+
+                caltarixConexao.Fechar();
 
                 // An empty id skips the search and leaves focus where the reload puts it.
                 if (!string.IsNullOrWhiteSpace(sID_Item_Selecionado))
