@@ -137,10 +137,10 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento
 			clsOrcamento objOrcamento = new clsOrcamento(Sessao.Sessao_Atual, oConexao);
 			clsOrcamento_Tipo objTipoOrcamento = new clsOrcamento_Tipo(Sessao.Sessao_Atual, oConexao);
 
-			objOrcamento.Cliente = uscFiltro_Cliente_Persistencia_Simples1.CALTARIX_Cliente;
 			objOrcamento.ID = textEdit_Numero.Text;
 			// An existing quote is loaded first, so fields not set below keep their stored values.
 			if (objOrcamento.ID != string.Empty) objOrcamento.Carregar();
+			objOrcamento.Cliente = uscFiltro_Cliente_Persistencia_Simples1.CALTARIX_Cliente;
 
 			objOrcamento.Data_Emissao = dateEdit_Emissao.DateTime;
 			objOrcamento.Data_Entrega = dateEdit_Entrega.DateTime;
@@ -331,14 +331,14 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento
 
 			// The three profit percentages are over cost, not over sale price: cost 1000 at 30%
 			// gives 1300, tax 10% gives 130, commission 5% gives 65, profit 105, which is 10.5%. A
-			// total cost of zero makes the decimal division throw DivideByZeroException.
-			caltarixTextEditNumero_Perc_Lucro_Desejavel.Valor = ((caltarixTextEditNumero_Valor_Lucro_Desejavel.Valor /
+			// total cost of zero gives zero percentages.
+			caltarixTextEditNumero_Perc_Lucro_Desejavel.Valor = evranoTextEdit_Custo_Total.Valor == 0 ? 0 : ((caltarixTextEditNumero_Valor_Lucro_Desejavel.Valor /
 													evranoTextEdit_Custo_Total.Valor) * 100);
 
-			caltarixTextEditNumero_Perc_Lucro_Bom.Valor = ((caltarixTextEditNumero_Valor_Lucro_Bom.Valor /
+			caltarixTextEditNumero_Perc_Lucro_Bom.Valor = evranoTextEdit_Custo_Total.Valor == 0 ? 0 : ((caltarixTextEditNumero_Valor_Lucro_Bom.Valor /
 													evranoTextEdit_Custo_Total.Valor) * 100);
 
-			caltarixTextEditNumero_Perc_Lucro_Aceitavel.Valor = ((caltarixTextEditNumero_Valor_Lucro_Aceitavel.Valor /
+			caltarixTextEditNumero_Perc_Lucro_Aceitavel.Valor = evranoTextEdit_Custo_Total.Valor == 0 ? 0 : ((caltarixTextEditNumero_Valor_Lucro_Aceitavel.Valor /
 													evranoTextEdit_Custo_Total.Valor) * 100);
 
 			#region Calculo de atribuição de Targets
@@ -350,7 +350,7 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento
 			if (radioGroup_Tipo_Target.EditValue.ToString() == "Desejável")
 			{
 				// Commission is left out, so this is the sale price minus commission. Zero here
-				// throws in the share divisions below.
+				// leaves all shares below at zero.
 				Valor_Target_Total = evranoTextEdit_Custo_Total.Valor + caltarixTextEditNumero_Valor_Lucro_Desejavel.Valor + caltarixTextEditNumero_Valor_Imp_Desejavel.Valor;
 				Valor_Target_Lucro = caltarixTextEditNumero_Valor_Lucro_Desejavel.Valor;
 				Valor_Target_Imposto = caltarixTextEditNumero_Valor_Imp_Desejavel.Valor;
@@ -379,11 +379,14 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento
 			// and materials at 600, a target of 1500 gives materials 600 / 1235 * 1500 ≈ 728.74.
 			// The five shares add up to the target only when the three cost groups sum to the
 			// total cost.
-			Valor_Target_Material = (evranoTextEdit_Custo_Materiais.Valor / Valor_Target_Total) * evranoTextEdit_Target_Total.Valor;
-			Valor_Target_Servico = (evranoTextEdit_Custo_Servicos.Valor / Valor_Target_Total) * evranoTextEdit_Target_Total.Valor;
-			Valor_Target_Insumo = (evranoTextEdit_Custos_Insumos.Valor / Valor_Target_Total) * evranoTextEdit_Target_Total.Valor;
-			Valor_Target_Lucro_Util = (Valor_Target_Lucro / Valor_Target_Total) * evranoTextEdit_Target_Total.Valor;
-			Valor_Target_Imposto_Util = (Valor_Target_Imposto / Valor_Target_Total) * evranoTextEdit_Target_Total.Valor;
+			if (Valor_Target_Total != 0)
+			{
+				Valor_Target_Material = (evranoTextEdit_Custo_Materiais.Valor / Valor_Target_Total) * evranoTextEdit_Target_Total.Valor;
+				Valor_Target_Servico = (evranoTextEdit_Custo_Servicos.Valor / Valor_Target_Total) * evranoTextEdit_Target_Total.Valor;
+				Valor_Target_Insumo = (evranoTextEdit_Custos_Insumos.Valor / Valor_Target_Total) * evranoTextEdit_Target_Total.Valor;
+				Valor_Target_Lucro_Util = (Valor_Target_Lucro / Valor_Target_Total) * evranoTextEdit_Target_Total.Valor;
+				Valor_Target_Imposto_Util = (Valor_Target_Imposto / Valor_Target_Total) * evranoTextEdit_Target_Total.Valor;
+			}
 
 			caltarixTextEditNumero_Target_Material.Valor = Valor_Target_Material;
 			caltarixTextEditNumero_Target_Servico.Valor = Valor_Target_Servico;
