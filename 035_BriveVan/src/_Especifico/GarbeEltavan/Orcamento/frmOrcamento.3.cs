@@ -132,11 +132,11 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento
             clsOrcamento objOrcamento = new clsOrcamento(Util.Sessao.Sessao_Atual, objConexao);
             clsOrcamento_Tipo objOrcamento_Tipo = new clsOrcamento_Tipo(Util.Sessao.Sessao_Atual, objConexao);
 
-            objOrcamento.Cliente = uscFiltro_Cliente_Persistencia_Simples1.CALTARIX_Cliente;
             objOrcamento.ID = textEdit_Numero.Text;
             // An existing quote is loaded first, so fields this form does not set keep their
             // stored values.
             if(objOrcamento.ID != string.Empty) objOrcamento.Carregar();
+            objOrcamento.Cliente = uscFiltro_Cliente_Persistencia_Simples1.CALTARIX_Cliente;
             objOrcamento.Data_Emissao = dateEdit_Emissao.DateTime;
             objOrcamento.Data_Entrega = dateEdit_Entrega.DateTime;
             objOrcamento_Tipo.ID = BriveVan.Componentes.Extensoes.ExtComboBoxEdit.CALTARIX_Pegar_Item(comboBoxEdit_Tipo_Orcamento).Chave.ToString();
