@@ -558,9 +558,10 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento
             }
             catch (Exception _erro)
             {
-                // Any error ends the edit here with only the connection closed. No message is
-                // shown and the grid is not reloaded.
+                // Any error ends the edit here with the connection closed and the message shown.
+                // The grid is not reloaded.
                 _cn.Fechar();
+                XtraMessageBox.Show(_erro.Message);
             }
         }
         /// <summary>
@@ -591,6 +592,8 @@ namespace BriveVan._Especifico.GarbeEltavan.Orcamento
                         }
                     }
                 }
+
+                _cn.Fechar();
             }
 
             if (Tipo == "Servico")
