@@ -42,7 +42,7 @@ namespace BriveVan._Especifico.IXTEREL.Devolucao
                 // invoice; assign through this property to keep the key and object in step.
                 if (myNota_Fiscal_Propria == null)
                 {
-                    if (myFiou_Fkey != string.Empty)
+                    if (!string.IsNullOrEmpty(myFiou_Fkey))
                     {
                         // An open connection is shared; otherwise a separate one is opened from
                         // the same string and closed after the load.
@@ -79,7 +79,7 @@ namespace BriveVan._Especifico.IXTEREL.Devolucao
                 // Cached after first load; changing Fiin_Fkey later does not reload it.
                 if (myNota_Fiscal_Terceiros == null)
                 {
-                    if (myFiin_Fkey != string.Empty)
+                    if (!string.IsNullOrEmpty(myFiin_Fkey))
                     {
                         if (this.myConexao.Estado_Conexao == ConnectionState.Open)
                         {
