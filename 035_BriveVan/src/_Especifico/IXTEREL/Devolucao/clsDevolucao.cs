@@ -49,7 +49,7 @@ namespace BriveVan._Especifico.IXTEREL.Devolucao
 		{
 			get 
 			{
-				if( myNota_Fiscal_Propria == null && myFiou_Fkey != string.Empty ) 
+				if( myNota_Fiscal_Propria == null && !string.IsNullOrEmpty( myFiou_Fkey ) ) 
 				{
 					if( myConexao.Estado_Conexao == ConnectionState.Open ) 
 					{
@@ -89,7 +89,7 @@ namespace BriveVan._Especifico.IXTEREL.Devolucao
 		{
 			get 
 			{
-				if( myNota_Fiscal_Terceiros == null && myFiin_Fkey != string.Empty ) 
+				if( myNota_Fiscal_Terceiros == null && !string.IsNullOrEmpty( myFiin_Fkey ) ) 
 				{
 					if( myConexao.Estado_Conexao == ConnectionState.Open ) 
 					{
