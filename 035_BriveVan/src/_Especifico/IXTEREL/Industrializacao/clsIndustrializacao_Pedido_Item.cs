@@ -147,8 +147,17 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
         /// </summary>
         private void _Travar_Item_Livre(Guid gItem, string sAcao)
         {
+            // Every row of the item is locked first, free or not, so a shipment waits for this
+            // transaction before it can link any of them.
+            using (var objTrava = myConexao.Conexao.CreateCommand())
+            {
+                objTrava.Transaction = myConexao.Transacao;
+                objTrava.CommandText = "SELECT COUNT(*) FROM IXTEREL_Industrializacao_Pedido_Item WITH (UPDLOCK, ROWLOCK) WHERE agii_seli_fkey = @agii_seli_fkey";
+                objTrava.Parameters.Add("@agii_seli_fkey", SqlDbType.Char).Value = gItem.ToString();
+                objTrava.ExecuteScalar();
+            }
             object oVinculo = myConexao.Pegar_Campo("SELECT TOP 1 RTRIM(indu_docu_numb) FROM IXTEREL_Industrializacao_Pedido_Item WITH (UPDLOCK, ROWLOCK) INNER JOIN Industrialization ON indu_pkey = agii_indu_fkey " +
-                "WHERE agii_seli_fkey = '" + gItem + "' AND indu_stat <> 4", null);
+                "WHERE agii_seli_fkey = '" + gItem + "' AND indu_stat <> 4");
             if (oVinculo != null && oVinculo != DBNull.Value && oVinculo.ToString() != string.Empty)
             {
                 throw new MensagemInformativa_Exception("Este item já saiu na remessa do processo " + oVinculo +
@@ -298,7 +307,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
                 {
                     // The branch is read inside the transaction. A missing row means the item was
                     // deleted after the order was searched.
-                    object oFilial = myConexao.Pegar_Campo("SELECT selo_site FROM Sell_Order_Iten INNER JOIN Sell_Order ON seli_selo_fkey = selo_pkey WHERE seli_pkey = '" + gItem + "'", null);
+                    object oFilial = myConexao.Pegar_Campo("SELECT selo_site FROM Sell_Order_Iten INNER JOIN Sell_Order ON seli_selo_fkey = selo_pkey WHERE seli_pkey = '" + gItem + "'");
                     if (oFilial == null || oFilial == DBNull.Value)
                     {
                         throw new MensagemInformativa_Exception("O item do pedido de venda não foi encontrado. Ele pode ter sido excluído. Para resolver, busque o pedido de novo.");
@@ -468,7 +477,7 @@ namespace BriveVan._Especifico.IXTEREL.Industrializacao
                     // values, and rows already sent out no longer pass the filter. If either
                     // happened since the list was loaded, this locked count falls below IDs.Count
                     // and the whole batch is aborted before any process is saved.
-                    int iBloqueados = Convert.ToInt32(myConexao.Pegar_Campo("SELECT COUNT(*) FROM IXTEREL_Industrializacao_Pedido_Item WITH (UPDLOCK, ROWLOCK) WHERE agii_id IN (" + sIDs + ") AND (agii_indu_fkey IS NULL OR NOT EXISTS (SELECT 1 FROM Industrialization WHERE indu_pkey = agii_indu_fkey AND indu_stat <> 4))", null));
+                    int iBloqueados = Convert.ToInt32(myConexao.Pegar_Campo("SELECT COUNT(*) FROM IXTEREL_Industrializacao_Pedido_Item WITH (UPDLOCK, ROWLOCK) WHERE agii_id IN (" + sIDs + ") AND (agii_indu_fkey IS NULL OR NOT EXISTS (SELECT 1 FROM Industrialization WHERE indu_pkey = agii_indu_fkey AND indu_stat <> 4))"));
                     if (iBloqueados != objRemessa.IDs.Count)
                     {
                         throw new MensagemInformativa_Exception("O " + objRemessa.Descricao_Item + " foi alterado ou já saiu em outra remessa depois que a lista foi carregada. Nenhum processo foi criado. Para resolver, atualize a lista e marque os itens de novo.");
