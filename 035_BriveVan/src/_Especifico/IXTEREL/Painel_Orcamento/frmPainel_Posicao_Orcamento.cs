@@ -62,6 +62,7 @@ namespace BriveVan._Especifico.IXTEREL.Painel_Orcamento
             // cannot throw.
             string sebuPkeySql = (Sebu_Pkey ?? string.Empty).Replace("'", "''");
             CALTARIX.ConexaoSqlClient conexaoLocal = null;
+            bool transacaoIniciada = false;
 
             try
             {
@@ -101,6 +102,7 @@ namespace BriveVan._Especifico.IXTEREL.Painel_Orcamento
                 // The transaction starts only after the origin read, so the history insert and the
                 // quote update either both commit or both roll back.
                 conexaoLocal.Transacao_Begin();
+                transacaoIniciada = true;
                 conexaoLocal.Executar_Sql(sqlHistorico.SQL);
 
                 // Atualizar posição atual do orçamento
@@ -119,10 +121,10 @@ namespace BriveVan._Especifico.IXTEREL.Painel_Orcamento
             }
             catch (Exception ex)
             {
-                // If the connection constructor itself throws, conexaoLocal is still null here and
-                // this line throws inside the catch, so the error is never passed to
-                // Processar_Erro.
-                conexaoLocal.Transacao_Rollback();
+                // Rollback runs only once the transaction has begun, so an earlier error still
+                // reaches Processar_Erro.
+                if (transacaoIniciada)
+                    conexaoLocal.Transacao_Rollback();
                 Util.Erros.Processar_Erro(ex, null);
             }
             finally
