@@ -325,6 +325,8 @@ namespace BriveVan._Especifico.IXTEREL.Painel_Orcamento
             {
                 if (nCon != null && nCon.Estado_Conexao == ConnectionState.Open)
                     nCon.Fechar();
+
+                Util.Trabalho.Descansar();
             }
         }
         /// <summary>
