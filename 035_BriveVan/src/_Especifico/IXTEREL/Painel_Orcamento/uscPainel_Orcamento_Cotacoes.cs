@@ -310,6 +310,10 @@ namespace BriveVan._Especifico.IXTEREL.Painel_Orcamento
                     objFormulario.ShowDialog();
                     Atualizar_Grid();
                 }
+                else
+                {
+                    Util.Trabalho.Descansar();
+                }
 
                 return;
             }
