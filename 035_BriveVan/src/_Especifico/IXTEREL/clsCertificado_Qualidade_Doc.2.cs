@@ -83,9 +83,9 @@ namespace BriveVan._Especifico.IXTEREL
             set 
             { 
                 myNota_Fiscal_Propria = value;
-                // Setting null clears myNota_Saida_Id to null, not to String.Empty, and the lazy
-                // getter compares against String.Empty.
-                myNota_Saida_Id = myNota_Fiscal_Propria?.Pkey; 
+                // Setting null clears myNota_Saida_Id to String.Empty, which the lazy
+                // getter compares against.
+                myNota_Saida_Id = myNota_Fiscal_Propria?.Pkey ?? String.Empty; 
             }
                 }
 
@@ -115,9 +115,9 @@ namespace BriveVan._Especifico.IXTEREL
             set 
             { 
                 myNota_Fiscal_Terceiros = value; 
-                // The setter reads Pkey from the new value, so assigning null throws a
-                // NullReferenceException.
-                myNota_Entrada_Id = myNota_Fiscal_Terceiros.Pkey; 
+                // The setter reads Pkey from the new value; assigning null clears the id to
+                // String.Empty.
+                myNota_Entrada_Id = myNota_Fiscal_Terceiros?.Pkey ?? String.Empty; 
             }
         }
                         
@@ -161,9 +161,9 @@ namespace BriveVan._Especifico.IXTEREL
             set 
             { 
                 myModelo_Certificado = value;
-                // The setter reads ID from the new value, so assigning null throws a
-                // NullReferenceException.
-                myCerd_Mdcq_id = myModelo_Certificado.ID;
+                // The setter reads ID from the new value; assigning null clears the id to
+                // String.Empty.
+                myCerd_Mdcq_id = myModelo_Certificado?.ID ?? String.Empty;
             }
         }
         
