@@ -42,7 +42,7 @@ namespace BriveVan._Especifico.IXTEREL
                 myNota_Fiscal_Propria = value;
                 // Setting the invoice also sets the outgoing invoice ID that Salvar sends, so the
                 // object and the ID stay in step.
-                myNota_Saida_Id = ((myNota_Fiscal_Propria != null) ? myNota_Fiscal_Propria.Pkey : null);
+                myNota_Saida_Id = ((myNota_Fiscal_Propria != null) ? myNota_Fiscal_Propria.Pkey : string.Empty);
             }
 
                 // Loaded on first read when an outgoing invoice ID is known, then cached. An open
@@ -77,7 +77,7 @@ namespace BriveVan._Especifico.IXTEREL
             set
             {
                 myNota_Fiscal_Terceiros = value;
-                myNota_Entrada_Id = myNota_Fiscal_Terceiros.Pkey;
+                myNota_Entrada_Id = ((myNota_Fiscal_Terceiros != null) ? myNota_Fiscal_Terceiros.Pkey : string.Empty);
             }
 
             // Same lazy loading as Nota_Fiscal_Propria: the shared connection is reused when open,
@@ -117,7 +117,7 @@ namespace BriveVan._Especifico.IXTEREL
             {
                 myModelo_Certificado = value;
                 // Keeps the template ID that Salvar sends in step with the object.
-                myCerd_Mdcq_id = myModelo_Certificado.ID;
+                myCerd_Mdcq_id = ((myModelo_Certificado != null) ? myModelo_Certificado.ID : string.Empty);
             }
 
             // Same lazy loading as the invoice properties, keyed by the template ID.
