@@ -196,9 +196,8 @@ namespace BriveVan._Especifico.IXTEREL
         {
             myCarregado = true;
             myID = dsQry.Tables[0].Rows[0]["afor_id"].ToString();
-            // A NULL date in the row makes this cast throw, since DBNull can't be cast to
-            // DateTime?.
-            myEmissao = (DateTime?)dsQry.Tables[0].Rows[0]["afor_regi_date"];
+            // A NULL date in the row is read back as a null Emissao.
+            myEmissao = dsQry.Tables[0].Rows[0]["afor_regi_date"] == DBNull.Value ? (DateTime?)null : (DateTime?)dsQry.Tables[0].Rows[0]["afor_regi_date"];
             myDocumento = dsQry.Tables[0].Rows[0]["afor_docu_numb"].ToString();
             myAfor_Mdcq_id = dsQry.Tables[0].Rows[0]["afor_mdcq_id"].ToString();
             myObservacoes = dsQry.Tables[0].Rows[0]["afor_memo"].ToString();
