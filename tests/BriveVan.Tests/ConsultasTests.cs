@@ -14,7 +14,8 @@ namespace BriveVan.Tests
 {
     /// <summary>
     /// The query centre (frmConsultas): its tree lists the query panels it names, and choosing a node creates the panel its
-    /// node holds and shows it, with the node's code in the host panel's Tag.
+    /// node holds and shows it, with the node's code in the host panel's Tag. The cost-centre filter's split dialog
+    /// (frmCentros_Custo_Receita_Rateio) saves only a split that closes 100%.
     /// </summary>
     public class ConsultasTests
     {
@@ -83,6 +84,38 @@ namespace BriveVan.Tests
                 clicar.Invoke(frm, new object[] { tree, EventArgs.Empty });
                 Assert.IsType<BriveVan.Consultas.Financeiro.uscFinanceiro_Apuracoes>(Assert.Single(panel.Controls.Cast<Control>()));
                 Assert.Equal(string.Empty, panel.Tag);
+            }
+        }
+
+        [Fact]
+        public void Rateio_de_centros_de_custo_que_nao_fecha_100_nao_salva()
+        {
+            List<string> mensagens = new List<string>();
+            // The program's warning box is closed as it appears; its text is kept.
+            Timer fechar = new Timer { Interval = 200 };
+            fechar.Tick += (s, e) =>
+            {
+                foreach (Form aberto in Application.OpenForms.Cast<Form>().Where(f => f.GetType().FullName.Contains("MessageBox")).ToList())
+                {
+                    mensagens.Add(aberto.Text);
+                    aberto.Close();
+                }
+            };
+
+            // The split the cost-centre filter (uscRatear_Centro_Custo_ComboBoxEdit) hands the dialog: 60% + 39.6%.
+            using (var frm = new BriveVan._Componentes.frmCentros_Custo_Receita_Rateio())
+            {
+                foreach (var (sID, dPercentual) in new[] { ("A", 60m), ("B", 39.6m) })
+                    frm.Centros_Custo_Rateio.Add(new BriveVan.Objetos.clsCentro_Custo_Receita_Rateio { Centro_Custo_Receita = new BriveVan.Objetos.clsCentro_Custo_Receita(null) { ID = sID }, Percentual_Rateio = dPercentual });
+                frm.Show();
+                Application.DoEvents();
+
+                fechar.Start();
+                typeof(BriveVan._Componentes.frmCentros_Custo_Receita_Rateio).GetMethod("simpleButton_Salvar_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(frm, new object[] { null, EventArgs.Empty });
+                fechar.Stop();
+
+                Assert.Single(mensagens);
+                Assert.NotEqual(DialogResult.OK, frm.DialogResult);
             }
         }
     }

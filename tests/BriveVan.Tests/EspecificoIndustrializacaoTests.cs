@@ -1,8 +1,19 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas;
+using BriveVan._Especifico.FENVETOR.Navegador_Imagens;
 using BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_001;
+using BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_003;
+using BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F000966.C000966_052;
 using BriveVan._Especifico.FENVETOR.Importador_Tabelas.Esquemas.F016135.C016135_001;
+using BriveVan._Especifico.FENVETOR.uMovMe;
 using BriveVan._Especifico.IXTEREL.Industrializacao;
 using BriveVan.Objetos;
+using DevExpress.Spreadsheet;
+using DevExpress.XtraEditors;
 using Xunit;
 
 namespace BriveVan.Tests
@@ -10,7 +21,9 @@ namespace BriveVan.Tests
     /// <summary>
     /// The customer screens' rules that run without the server: the planned unit cost of an industrialisation
     /// process (items sent plus services, a service weighed on the scale costing weight x price per kg) and the
-    /// supplier price-sheet layouts picked by their code.
+    /// supplier price-sheet layouts picked by their code and the rows they read from a sheet; the agenda summary
+    /// refreshed with no date, which warns and ends the busy state, and the image index built from a folder that does
+    /// not exist, which ends the busy state too.
     /// </summary>
     public class EspecificoIndustrializacaoTests
     {
@@ -46,6 +59,156 @@ namespace BriveVan.Tests
             Assert.IsType<clsEsquema_C016135_001>(clsEsquema_Fabrica.Criar("016135_001"));
             Assert.Null(clsEsquema_Fabrica.Criar("966_001"));
             Assert.Null(clsEsquema_Fabrica.Criar(null));
+        }
+
+        [Fact]
+        public void Esquema_000966_003_Le_Centimetros_E_Leva_O_Pe_Para_A_Descricao()
+        {
+            Workbook objOrigem = Nova_Planilha();
+            Worksheet objPlanilha = objOrigem.Worksheets[0];
+            objPlanilha.Cells[0, 0].Value = "SOPHIE";
+            objPlanilha.Cells[1, 0].Value = "MEDIDAS";
+            objPlanilha.Cells[1, 1].Value = "DECOR";
+            objPlanilha.Cells[2, 0].Value = "180 a 200x100 mm / Ped. 70x110 Cub. (15x15x80)";
+            objPlanilha.Cells[2, 1].Value = 5000;
+
+            List<clsBriridor_Destino> listLinhas = new clsEsquema_C000966_003().Processar(objOrigem, Novo_Contexto("000966_003"));
+
+            // one row per width of the range, every 10 cm; the pedestal text is no size of its own
+            Assert.Equal(new double?[] { 180, 190, 200 }, listLinhas.Select(obj => obj.Largura));
+            Assert.All(listLinhas, obj => Assert.Equal(100, obj.Profundidade));
+            Assert.All(listLinhas, obj => Assert.Equal(75, obj.Altura));
+            Assert.All(listLinhas, obj => Assert.Equal("TAMPO DECOR / PED. 70X110 CUB. (15X15X80)", obj.Descricao_Acabamento));
+        }
+
+        [Fact]
+        public void Esquema_000966_052_Preco_Ao_Lado_De_Um_NC_Pega_O_Rotulo_Da_Briridor()
+        {
+            Workbook objOrigem = Nova_Planilha();
+            Worksheet objPlanilha = objOrigem.Worksheets[0];
+            objPlanilha.Cells[0, 0].Value = "CAMAS ESPECIAIS \"RIVALE\"";
+            objPlanilha.Cells[1, 1].Value = "Colchão Solteiro";
+            objPlanilha.Cells[1, 3].Value = "Colchão Casal";
+            objPlanilha.Cells[2, 0].Value = "Cama Completa";
+            objPlanilha.Cells[2, 1].Value = "N/C";
+            objPlanilha.Cells[2, 3].Value = 7416;
+            objPlanilha.Cells[3, 0].Value = "Cabeceira";
+            objPlanilha.Cells[3, 1].Value = 1200;
+            objPlanilha.Cells[3, 3].Value = 1500;
+
+            List<clsBriridor_Destino> listLinhas = new clsEsquema_C000966_052().Processar(objOrigem, Novo_Contexto("000966_052"));
+
+            Assert.Equal(new[] { "P/ CAMA SOLTEIRO", "COMPLETA, CASAL", "P/ CAMA CASAL" }, listLinhas.Select(obj => obj.Descricao_Acabamento));
+            Assert.Equal(new double?[] { 1200, 7416, 1500 }, listLinhas.Select(obj => obj.Custo));
+        }
+
+        [Fact]
+        public void Processador_Da_O_Prazo_Tambem_A_Briridor_Especial()
+        {
+            // lead time 20 with the own carrier 0189: 30 days
+            clsEsquema_Contexto objContexto = clsEsquema_Contexto.Criar("000966_003", "FENVETOR", null, 20, "0189");
+
+            List<clsBriridor_Destino> listLinhas = clsEsquema_Processador.Processar(new clsEsquema_Uma_Briridor(), Nova_Planilha(), objContexto);
+
+            Assert.Equal(new[] { "TAMPO DECOR", clsEsquema_Processador.cntDescricao_Especial }, listLinhas.Select(obj => obj.Descricao_Acabamento));
+            Assert.All(listLinhas, obj => Assert.Equal("30", obj.Prazo));
+        }
+
+        private static Workbook Nova_Planilha()
+        {
+            Workbook objOrigem = new Workbook();
+            objOrigem.Worksheets[0].Name = "PreçosFabrica";
+            return objOrigem;
+        }
+
+        private static clsEsquema_Contexto Novo_Contexto(string sCodigo)
+        {
+            return clsEsquema_Contexto.Criar(sCodigo, "FENVETOR", null, null, null);
+        }
+
+        private class clsEsquema_Uma_Briridor : IEsquema
+        {
+            public List<clsBriridor_Destino> Processar(IWorkbook objOrigem, clsEsquema_Contexto objContexto)
+            {
+                return new List<clsBriridor_Destino> { new clsBriridor_Destino { Tipo_Produto = "MESA JANTAR", Nome_Produto = "SOPHIE", Descricao_Acabamento = "TAMPO DECOR" } };
+            }
+        }
+
+        [Fact]
+        public void Resumo_Da_Agenda_Sem_Data_Avisa_E_Encerra_O_Trabalho()
+        {
+            // The "Data Inválida" warning is closed as it appears.
+            Timer fechar = new Timer { Interval = 200 };
+            fechar.Tick += (s, e) =>
+            {
+                foreach (Form aberto in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    aberto.Close();
+            };
+            try
+            {
+                using (var frm = new Form())
+                using (var usc = new uscManutencao_Agenda_Resumo { Dock = DockStyle.Fill })
+                {
+                    frm.Controls.Add(usc);
+                    frm.Show();
+                    Application.DoEvents();
+                    T Campo<T>(string sNome) { return (T)typeof(uscManutencao_Agenda_Resumo).GetField(sNome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(usc); }
+                    Campo<DateEdit>("dateEdit_Dia").EditValue = null;
+
+                    fechar.Start();
+                    Campo<SimpleButton>("simpleButton_Atualizar").PerformClick();
+                    fechar.Stop();
+
+                    Assert.False(Application.UseWaitCursor);
+                }
+            }
+            finally
+            {
+                fechar.Dispose();
+                Application.UseWaitCursor = false;
+            }
+        }
+
+        [Fact]
+        public void Indexar_Imagens_De_Pasta_Inexistente_Encerra_O_Trabalho()
+        {
+            // The confirmation is answered Yes as it appears.
+            Timer responder = new Timer { Interval = 200 };
+            responder.Tick += (s, e) =>
+            {
+                foreach (Form aberto in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    Button sim = aberto.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == DialogResult.Yes);
+                    if (sim != null)
+                        sim.PerformClick();
+                    else
+                        aberto.Close();
+                }
+            };
+            try
+            {
+                using (var frm = new Form())
+                using (var usc = new uscNavegador_Imagens_Config { Dock = DockStyle.Fill })
+                {
+                    frm.Controls.Add(usc);
+                    frm.Show();
+                    Application.DoEvents();
+                    T Campo<T>(string sNome) { return (T)typeof(uscNavegador_Imagens_Config).GetField(sNome, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(usc); }
+                    Campo<TextEdit>("textEdit_Caminho").Text = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+
+                    responder.Start();
+                    Assert.ThrowsAny<System.IO.IOException>(() => Campo<SimpleButton>("simpleButton_Indexar").PerformClick());
+                    responder.Stop();
+
+                    Assert.False(Application.UseWaitCursor);
+                    Assert.Equal("Aguardando", Campo<DevExpress.XtraLayout.LayoutControlItem>("layoutControlItem_Progresso").Text);
+                }
+            }
+            finally
+            {
+                responder.Dispose();
+                Application.UseWaitCursor = false;
+            }
         }
     }
 }

@@ -1,4 +1,12 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BriveVan._Especifico.Alrera.Codigo_Inteligente;
+using BriveVan.Componentes.Extensoes;
+using BriveVan.Global;
 using BriveVan.Objetos;
+using DevExpress.XtraEditors;
 using Xunit;
 using FenbeVo = BriveVan._Especifico.FenbeVo.Gerador;
 using ZALVEREN = BriveVan._Especifico.ZALVEREN.Gerador.Util_Gerador;
@@ -7,7 +15,9 @@ namespace BriveVan.Tests
 {
     /// <summary>
     /// The rules under the product generators that RenmeVik's connectors open (ZALVEREN_GERADOR, FENBEVO_GERADOR): the tag
-    /// that decides whether a conveyor belt already exists as a product, and the door generator's units and prices.
+    /// that decides whether a conveyor belt already exists as a product, and the door generator's units and prices. The
+    /// code generator's cut-plan dialog (frmPU_Plano_Corte_Novo) saved with no SQL Server reachable shows the error and
+    /// does not answer OK.
     /// </summary>
     public class GeradoresTests
     {
@@ -54,6 +64,56 @@ namespace BriveVan.Tests
             Assert.Equal(110, item.Preco_Tabela);
             Assert.Equal(115.5m, item.Unitario);
             Assert.Equal(173.25m, item.SubTotal);
+        }
+
+        [Fact]
+        public void Porta_Chapa_2_Manual_Conta_Laminas_Pela_Altura_Da_Segunda_Chapa()
+        {
+            // The manual second sheet takes one slat every 0.1 m of its own height.
+            var item = new FenbeVo.Info_Produto_Item { Perfil_Nome = "Porta Manual duas Chapas", Comprimento_01 = 3, Altura_01 = 2, Comprimento_02 = 2.5m, Altura_02 = 0.5m, Crpgmp_tag_unidade = "CHAPA_2_MAN" };
+            Assert.Equal(5, item.UND);
+            Assert.Equal(2.5m, item.MTS);
+        }
+
+        [Fact]
+        public void Plano_De_Corte_Salvo_Sem_Servidor_Mostra_O_Erro_E_Nao_Responde_OK()
+        {
+            string sServidor = GlobalUtil.Logon.SQL_Servidor;
+            GlobalUtil.Logon.SQL_Servidor = "localhost;Connect Timeout=1";
+            List<string> telas = new List<string>();
+            // The error screen is closed as it appears.
+            Timer responder = new Timer { Interval = 200 };
+            responder.Tick += (s, e) =>
+            {
+                foreach (Form aberto in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (aberto is frmPU_Plano_Corte_Novo)
+                        continue;
+                    telas.Add(aberto.GetType().Name);
+                    aberto.Close();
+                }
+            };
+            try
+            {
+                using (frmPU_Plano_Corte_Novo frm = new frmPU_Plano_Corte_Novo())
+                {
+                    frm.Show();
+                    Application.DoEvents();
+                    ((TextEdit)typeof(frmPU_Plano_Corte_Novo).GetField("textEdit_Nome", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(frm)).Text = "Plano A";
+
+                    responder.Start();
+                    frm.CALTARIX_Pegar_Botao_Confirmacao().PerformClick();
+                    responder.Stop();
+
+                    Assert.NotEmpty(telas);
+                    Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+                }
+            }
+            finally
+            {
+                responder.Dispose();
+                GlobalUtil.Logon.SQL_Servidor = sServidor;
+            }
         }
     }
 }

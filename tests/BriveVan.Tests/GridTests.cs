@@ -96,5 +96,53 @@ namespace BriveVan.Tests
                 Assert.Equal(12, objAberto.Conta_ID);
             }
         }
+
+        [Fact]
+        public void Lista_de_lancamentos_de_contrato_nao_aceita_digitacao()
+        {
+            string sServidor = BriveVan.Global.GlobalUtil.Logon.SQL_Servidor;
+            BriveVan.Global.GlobalUtil.Logon.SQL_Servidor = "localhost;Connect Timeout=1";
+            // The error screen of the load (no SQL Server here) is closed as it appears.
+            Timer fechar = new Timer { Interval = 200 };
+            using (Form frm = new Form())
+            using (var objPainel = new BriveVan._Especifico.CALTARIX_Sistemas.Administracao_Contratos.Lancamentos.uscCALTARIX_Lancamentos { Dock = DockStyle.Fill })
+            {
+                fechar.Tick += (s, e) =>
+                {
+                    foreach (Form aberto in Application.OpenForms.Cast<Form>().ToList())
+                        if (aberto != frm) aberto.Close();
+                };
+                try
+                {
+                    frm.Controls.Add(objPainel);
+                    frm.Show();
+                    fechar.Start();
+                    // As the contracts window opens its entries panel: the grid is set up and loaded.
+                    objPainel.Carregar();
+                    var relogio = System.Diagnostics.Stopwatch.StartNew();
+                    while (objPainel.CALTARIX_Trabalhando && relogio.ElapsedMilliseconds < 15000)
+                        Application.DoEvents();
+                    fechar.Stop();
+
+                    DataTable dt = new DataTable();
+                    dt.Columns.Add("clanc_id", typeof(string));
+                    dt.Columns.Add("Cliente", typeof(string));
+                    dt.Rows.Add("7", "Cliente A");
+                    var grade = (GridControl)objPainel.Controls.Find("gridControl_Sintetico", true).Single();
+                    grade.DataSource = dt;
+                    Application.DoEvents();
+                    var tabela = grade.Controls.OfType<DataGridView>().Single();
+
+                    var coluna = tabela.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Cliente");
+                    tabela.CurrentCell = tabela.Rows[0].Cells[coluna.Index];
+                    Assert.False(tabela.BeginEdit(true));
+                }
+                finally
+                {
+                    fechar.Dispose();
+                    BriveVan.Global.GlobalUtil.Logon.SQL_Servidor = sServidor;
+                }
+            }
+        }
     }
 }
