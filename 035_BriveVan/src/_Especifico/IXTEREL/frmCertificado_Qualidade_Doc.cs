@@ -1034,6 +1034,7 @@ namespace BriveVan._Especifico.IXTEREL
             textEdit_Dureza.EditValue = string.Empty;
             textEdit_Carga_Prova.EditValue = string.Empty;
             textEdit_Corrida.EditValue = string.Empty;
+            dateEdit_Ult_Certificado.EditValue = null;
         }
 
         private bool Item_ja_Incluso(clsCertificado_Qualidade_Item_Doc objCertificado_Item)
