@@ -366,8 +366,8 @@ namespace BriveVan._Especifico.LORRADOR
             objOsFechamento.Seq_02_Inicial_Resumo = textEdit_Seq2_Inicial_Resumo.Text;
             objOsFechamento.Seq_02_Final_Resumo = textEdit_Seq2_Final_Resumo.Text;
             objOsFechamento.Seq_03_Qtd_Selos = textEdit_Seq2_Qtd_Resumo.Text;
-            objOsFechamento.Seq_04_Inicial_Resumo = textEdit_Seq2_Inicial_Resumo.Text;
-            objOsFechamento.Seq_04_Final_Resumo = textEdit_Seq2_Final_Resumo.Text;
+            objOsFechamento.Seq_04_Inicial_Resumo = textEdit_Seq4_Inicial_Resumo.Text;
+            objOsFechamento.Seq_04_Final_Resumo = textEdit_Seq4_Final_Resumo.Text;
             // Fills the first and last service order numbers from the first row the procedure
             // returns. It must run before the header is saved so that they are stored with it.
             Pegar_Sequencia_Os_Cabec(objOsFechamento);
@@ -776,6 +776,7 @@ namespace BriveVan._Especifico.LORRADOR
                 }
 
             }
+            objConexao.Fechar();
             return dtReturn;
         }
 
@@ -1105,7 +1106,7 @@ namespace BriveVan._Especifico.LORRADOR
             objOsOsFechamentoNotaEntrada.Fechamento_Id = myID;
             objOsOsFechamentoNotaEntrada.Nota = textEdit_Nota.Text;
             objOsOsFechamentoNotaEntrada.Data = dateEdit_Data.DateTime;
-            objOsOsFechamentoNotaEntrada.Grupo = comboBoxEdit_Grupo.SelectedText;
+            objOsOsFechamentoNotaEntrada.Grupo = comboBoxEdit_Grupo.Text;
             objOsOsFechamentoNotaEntrada.Tipo_Nota = "Digitadas";
             decimal iqtd = 0;
             try

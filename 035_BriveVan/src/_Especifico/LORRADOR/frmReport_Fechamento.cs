@@ -485,8 +485,8 @@ namespace BriveVan._Especifico.LORRADOR
 			objOsFechamento_Aux.Seq_02_Inicial_Resumo = textEdit_Seq2_Inicial_Resumo.Text;
 			objOsFechamento_Aux.Seq_02_Final_Resumo = textEdit_Seq2_Final_Resumo.Text;
 			objOsFechamento_Aux.Seq_03_Qtd_Selos = textEdit_Seq2_Qtd_Resumo.Text;
-			objOsFechamento_Aux.Seq_04_Inicial_Resumo = textEdit_Seq2_Inicial_Resumo.Text;
-			objOsFechamento_Aux.Seq_04_Final_Resumo = textEdit_Seq2_Final_Resumo.Text;
+			objOsFechamento_Aux.Seq_04_Inicial_Resumo = textEdit_Seq4_Inicial_Resumo.Text;
+			objOsFechamento_Aux.Seq_04_Final_Resumo = textEdit_Seq4_Final_Resumo.Text;
 
 			Pegar_Sequencia_Os_Cabec(objOsFechamento_Aux);
 
