@@ -414,7 +414,7 @@ namespace BriveVan._Especifico.LORRADOR
 
         /// <summary>
         /// Reads only the first row of the first table. A summary date column that is NULL or empty
-        /// leaves the field unchanged rather than resetting it to MinValue.
+        /// resets the field to MinValue.
         /// </summary>
         private void _Carregar_Campos(DataSet dsQry)
         {
@@ -438,6 +438,8 @@ namespace BriveVan._Especifico.LORRADOR
             mySeq_01_Final_Resumo = Convert.ToString(dsQry.Tables[0].Rows[0]["rfaos_seq_01_final_resumo"]);
             if (!string.IsNullOrWhiteSpace(dsQry.Tables[0].Rows[0]["rfaos_seq_01_data_resumo"].ToString()))
                 mySeq_01_Final_Resumo_Data = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["rfaos_seq_01_data_resumo"]);
+            else
+                mySeq_01_Final_Resumo_Data = DateTime.MinValue;
             mySeq_01_Qtd_Selos = Convert.ToString(dsQry.Tables[0].Rows[0]["rfaos_seq_01_qtd_resumo"]);
             mySeq_02_Inicial_Resumo = Convert.ToString(dsQry.Tables[0].Rows[0]["rfaos_seq_02_inicial_resumo"]); ;
             mySeq_02_Final_Resumo = Convert.ToString(dsQry.Tables[0].Rows[0]["rfaos_seq_02_final_resumo"]);
@@ -445,6 +447,8 @@ namespace BriveVan._Especifico.LORRADOR
             mySeq_03_Final_Resumo = Convert.ToString(dsQry.Tables[0].Rows[0]["rfaos_seq_03_final_resumo"]);
             if (!string.IsNullOrWhiteSpace(dsQry.Tables[0].Rows[0]["rfaos_seq_03_data_resumo"].ToString()))
                 mySeq_03_Final_Resumo_Data = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["rfaos_seq_03_data_resumo"]);
+            else
+                mySeq_03_Final_Resumo_Data = DateTime.MinValue;
             mySeq_03_Qtd_Selos = Convert.ToString(dsQry.Tables[0].Rows[0]["rfaos_seq_03_qtd_resumo"]);
             mySeq_04_Inicial_Resumo = Convert.ToString(dsQry.Tables[0].Rows[0]["rfaos_seq_04_inicial_resumo"]);
             mySeq_04_Final_Resumo = Convert.ToString(dsQry.Tables[0].Rows[0]["rfaos_seq_04_final_resumo"]);
