@@ -618,11 +618,15 @@ namespace BriveVan._Especifico.LORRADOR
             myQtd_Selos = dsQry.Tables[0].Rows[0]["rfaos_qtd_selos"].ToString();
             mySeq_01_Inicial_Resumo = dsQry.Tables[0].Rows[0]["rfaos_seq_01_inicial_resumo"].ToString();
             mySeq_01_Final_Resumo = dsQry.Tables[0].Rows[0]["rfaos_seq_01_final_resumo"].ToString();
-            // A NULL summary date leaves the field unchanged. On a fresh object that is MinValue,
-            // which Salvar turns back into NULL, so the round trip keeps it empty.
+            // A NULL summary date is read as MinValue, which Salvar turns back into NULL, so the
+            // round trip keeps it empty.
             if (!string.IsNullOrWhiteSpace(dsQry.Tables[0].Rows[0]["rfaos_seq_01_data_resumo"].ToString()))
             {
                 mySeq_01_Final_Resumo_Data = (DateTime)dsQry.Tables[0].Rows[0]["rfaos_seq_01_data_resumo"];
+            }
+            else
+            {
+                mySeq_01_Final_Resumo_Data = DateTime.MinValue;
             }
             mySeq_01_Qtd_Selos = dsQry.Tables[0].Rows[0]["rfaos_seq_01_qtd_resumo"].ToString();
             mySeq_02_Inicial_Resumo = dsQry.Tables[0].Rows[0]["rfaos_seq_02_inicial_resumo"].ToString();
@@ -632,6 +636,10 @@ namespace BriveVan._Especifico.LORRADOR
             if (!string.IsNullOrWhiteSpace(dsQry.Tables[0].Rows[0]["rfaos_seq_03_data_resumo"].ToString()))
             {
                 mySeq_03_Final_Resumo_Data = (DateTime)dsQry.Tables[0].Rows[0]["rfaos_seq_03_data_resumo"];
+            }
+            else
+            {
+                mySeq_03_Final_Resumo_Data = DateTime.MinValue;
             }
             mySeq_03_Qtd_Selos = dsQry.Tables[0].Rows[0]["rfaos_seq_03_qtd_resumo"].ToString();
             mySeq_04_Inicial_Resumo = dsQry.Tables[0].Rows[0]["rfaos_seq_04_inicial_resumo"].ToString();
