@@ -245,6 +245,8 @@ namespace BriveVan._Especifico.Lanvoro.Lista_Preco_Venda
 
             Util.Trabalho.Iniciar(true);
             CALTARIX.ConexaoSqlClient Connection = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+            try
+            {
 
             CALTARIX.Stored_Procedure spCarregar = new CALTARIX.Stored_Procedure("sp_Peltedor_UcsImportacao_Preco_Custo_Carregar");
             Connection.Carregar_Stored_Procedure(spCarregar);
@@ -252,8 +254,7 @@ namespace BriveVan._Especifico.Lanvoro.Lista_Preco_Venda
 
 
             // Each row is updated and logged one at a time with no transaction. An exception
-            // partway through leaves the earlier products repriced and logged, and the wait
-            // indicator is never released.
+            // partway through leaves the earlier products repriced and logged.
             foreach (DataRow drResultado in dtbImposto.Rows)
             {
                 dIcmsReal = string.IsNullOrWhiteSpace(drResultado["ncmp_icms"].ToString()) ? 0 : Convert.ToDecimal(drResultado["ncmp_icms"]);
@@ -318,9 +319,13 @@ namespace BriveVan._Especifico.Lanvoro.Lista_Preco_Venda
 
                 Connection.Executar_Sql(SQLEdit_Principal.SQL);
             }
+            }
+            finally
+            {
             Connection.Fechar();
             Connection = null;
             Util.Trabalho.Descansar();
+            }
             Util.Mensagem.Exibir_Informacao("Lista de Preço Atualizada!");
         }
 

@@ -226,6 +226,8 @@ namespace BriveVan._Especifico.Lanvoro.Lista_Preco_Venda
 
             Util.Trabalho.Iniciar(true);
             var cnn = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+            try
+            {
 
             CALTARIX.Stored_Procedure spUcsImportacaoPreco = new CALTARIX.Stored_Procedure("sp_Peltedor_UcsImportacao_Preco_Custo_Carregar");
             cnn.Carregar_Stored_Procedure(spUcsImportacaoPreco);
@@ -284,9 +286,13 @@ namespace BriveVan._Especifico.Lanvoro.Lista_Preco_Venda
                 Sql_Log_Insert_Produto_Preco.CreateSQL();
                 cnn.Executar_Sql(Sql_Log_Insert_Produto_Preco.SQL);
             }
+            }
+            finally
+            {
             cnn.Fechar();
             cnn = null;
             Util.Trabalho.Descansar();
+            }
 
             Util.Mensagem.Exibir_Informacao("Lista de Preço Atualizada!");
         }
