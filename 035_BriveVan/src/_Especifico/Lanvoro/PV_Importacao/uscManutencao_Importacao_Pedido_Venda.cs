@@ -499,14 +499,14 @@ namespace BriveVan._Especifico.Lanvoro.PV_Importacao
                     }
                     else 
                     { 
-                        // Item line of an order already started. Order-level fields come from
-                        // briridorPriori (the order's first line), while email, money fields and
-                        // product fields come from the current line, since later lines may leave
-                        // the order columns blank.
+                        // Item line of an order already started. Order-level fields, including
+                        // email, come from briridorPriori (the order's first line), while money
+                        // fields and product fields come from the current line, since later lines
+                        // may leave the order columns blank.
                         SQLEdit objSqlPri = new SQLEdit();
                         objSqlPri.AddNew("Lanvoro_NuvemShop_Pedidos_Venda", SQLEdit.eType.SqlServer_Insert);
                         objSqlPri.Fd("numero_do_pedido", Campos[0].ToString().Trim(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                        objSqlPri.Fd("email", Campos[1].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSqlPri.Fd("email", briridorPriori[1].ToString(), SQLEdit.eSQLEdit_DataType.SQLEdit_String);
                         // The date is always taken from the first line of the order, so every item
                         // line of an order carries the same issue date.
                         objSqlPri.Fd("data", Convert.ToDateTime(briridorPriori[2].ToString()), SQLEdit.eSQLEdit_DataType.SQLEdit_DateTime);
@@ -667,8 +667,8 @@ namespace BriveVan._Especifico.Lanvoro.PV_Importacao
                 objSql.Fd("selo_ipi_valo", 0, SQLEdit.eSQLEdit_DataType.SQLEdit_Currency);
                 objSql.Fd("selo_cust_fkey", objCliente.ID, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
                 // The delivery address is used when it has a street or a city; otherwise the
-                // commercial address is used. In the commercial branch, city, state and country
-                // are written only when a city exists.
+                // commercial address is used. In either branch, city, state and country are
+                // written only when a city exists.
                 if (objCliente.Endereco_Entrega.Logradouro != "" || objCliente.Endereco_Entrega.Cidade != null)
                 {
                     objSql.Fd("selo_cust_deli_adrr", objCliente.Endereco_Entrega.Logradouro, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
@@ -676,9 +676,12 @@ namespace BriveVan._Especifico.Lanvoro.PV_Importacao
                     objSql.Fd("selo_cust_deli_comp", objCliente.Endereco_Entrega.Complemento, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
                     objSql.Fd("selo_cust_deli_zip", objCliente.Endereco_Entrega.CEP, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
                     objSql.Fd("selo_cust_deli_neib", objCliente.Endereco_Entrega.Bairro, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                    objSql.Fd("selo_cust_deli_city", objCliente.Endereco_Entrega.Cidade.Nome, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                    objSql.Fd("selo_cust_deli_stat", objCliente.Endereco_Entrega.Cidade.UF.Sigla, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                    objSql.Fd("selo_cust_deli_coun", objCliente.Endereco_Entrega.Cidade.Pais.Nome, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                    if (objCliente.Endereco_Entrega.Cidade != null)
+                    {
+                        objSql.Fd("selo_cust_deli_city", objCliente.Endereco_Entrega.Cidade.Nome, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSql.Fd("selo_cust_deli_stat", objCliente.Endereco_Entrega.Cidade.UF.Sigla, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSql.Fd("selo_cust_deli_coun", objCliente.Endereco_Entrega.Cidade.Pais.Nome, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                    }
                 }
                 else
                 {
@@ -816,7 +819,8 @@ namespace BriveVan._Especifico.Lanvoro.PV_Importacao
                         objSql.Fd("seli_perc_desconto_rateado", 0, SQLEdit.eSQLEdit_DataType.SQLEdit_Currency);
                         objSql.Fd("seli_ambiente_ordem", 0, SQLEdit.eSQLEdit_DataType.SQLEdit_Currency);
                         objSql.Fd("seli_cust_nao_contribuinte", 0, SQLEdit.eSQLEdit_DataType.SQLEdit_Bit);
-                        objSql.Fd("seli_cust_stat", objCliente.Endereco_Comercial.Cidade.UF.Sigla, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        if (objCliente.Endereco_Comercial.Cidade != null)
+                            objSql.Fd("seli_cust_stat", objCliente.Endereco_Comercial.Cidade.UF.Sigla, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
                         objSql.Fd("seli_explosao_pai_qtde", 0, SQLEdit.eSQLEdit_DataType.SQLEdit_Currency);
                         objSql.Fd("seli_sell_2_participacao_perc", 0, SQLEdit.eSQLEdit_DataType.SQLEdit_Currency);
 
@@ -877,9 +881,9 @@ namespace BriveVan._Especifico.Lanvoro.PV_Importacao
             objBuilder.Append(String.Format("pais,forma_de_entrega,forma_de_Pagamento,cupom_de_desconto,anotacoes_do_comprador,anotacoes_do_vendedor, "));
             objBuilder.Append(String.Format("data_de_pagamento,data_de_envio,canal,codigo_de_rastreio_do_envio,identificador_da_transação_no_meio_de_pagamento, "));
             objBuilder.Append(String.Format("identificador_do_Pedido,caltarix_selo_fkey,caltarix_site "));
-            // Pending orders are chosen by caltarix_selo_fkey being null, while this method sets
-            // caltarix_sebu_fkey on the lines it converts.
-            objBuilder.Append(String.Format("FROM Lanvoro_NuvemShop_Pedidos_Venda WHERE caltarix_selo_fkey is null ORDER BY numero_do_pedido desc "));
+            // Pending orders are chosen by caltarix_selo_fkey and caltarix_sebu_fkey being null;
+            // this method sets caltarix_sebu_fkey on the lines it converts.
+            objBuilder.Append(String.Format("FROM Lanvoro_NuvemShop_Pedidos_Venda WHERE caltarix_selo_fkey is null and caltarix_sebu_fkey is null ORDER BY numero_do_pedido desc "));
             DsPedidos = objConexao.Carregar_DataSet(objBuilder.ToString());
 
             foreach (DataRow Pedido in DsPedidos.Tables[0].Rows)
@@ -921,9 +925,12 @@ namespace BriveVan._Especifico.Lanvoro.PV_Importacao
                     objSql.Fd("sebu_cust_deli_comp", objCliente.Endereco_Entrega.Complemento, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
                     objSql.Fd("sebu_cust_deli_zip", objCliente.Endereco_Entrega.CEP, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
                     objSql.Fd("sebu_cust_deli_neib", objCliente.Endereco_Entrega.Bairro, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                    objSql.Fd("sebu_cust_deli_city", objCliente.Endereco_Entrega.Cidade.Nome, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                    objSql.Fd("sebu_cust_deli_stat", objCliente.Endereco_Entrega.Cidade.UF.Sigla, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
-                    objSql.Fd("sebu_cust_deli_coun", objCliente.Endereco_Entrega.Cidade.Pais.Nome, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                    if (objCliente.Endereco_Entrega.Cidade != null)
+                    {
+                        objSql.Fd("sebu_cust_deli_city", objCliente.Endereco_Entrega.Cidade.Nome, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSql.Fd("sebu_cust_deli_stat", objCliente.Endereco_Entrega.Cidade.UF.Sigla, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                        objSql.Fd("sebu_cust_deli_coun", objCliente.Endereco_Entrega.Cidade.Pais.Nome, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                    }
                 }
                 else
                 {
@@ -1063,9 +1070,10 @@ namespace BriveVan._Especifico.Lanvoro.PV_Importacao
 
                             objSql.Fd("sebi_ambiente_ordem", 0, SQLEdit.eSQLEdit_DataType.SQLEdit_Currency);
                             objSql.Fd("sebi_cust_nao_contribuinte", 0, SQLEdit.eSQLEdit_DataType.SQLEdit_Bit);
-                            // The customer's state comes from the commercial address city, which
-                            // has no null check here.
-                            objSql.Fd("sebi_cust_stat", objCliente.Endereco_Comercial.Cidade.UF.Sigla, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
+                            // The customer's state comes from the commercial address city and is
+                            // left unset when there is no city.
+                            if (objCliente.Endereco_Comercial.Cidade != null)
+                                objSql.Fd("sebi_cust_stat", objCliente.Endereco_Comercial.Cidade.UF.Sigla, SQLEdit.eSQLEdit_DataType.SQLEdit_String);
                             objSql.Fd("sebi_explosao_pai_qtde", 0, SQLEdit.eSQLEdit_DataType.SQLEdit_Currency);
                             objSql.Fd("sebi_sell_2_participacao_perc", 0, SQLEdit.eSQLEdit_DataType.SQLEdit_Currency);
 
