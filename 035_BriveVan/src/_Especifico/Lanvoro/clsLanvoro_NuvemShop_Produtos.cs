@@ -118,9 +118,9 @@ namespace BriveVan._Especifico.Lanvoro
             myLanvoroCSV = myLanvoroCSV + myAltura.ToString("f2", culture) + ";";
             myLanvoroCSV = myLanvoroCSV + myLargura.ToString("f2", culture) + ";";
             myLanvoroCSV = myLanvoroCSV + myComprimento.ToString("f2", culture) + ";";
-            // Stock is written with the current thread culture and no format string, so it keeps
+            // Stock is written with the same culture but no format string, so it keeps
             // whatever scale the decimal holds.
-            myLanvoroCSV = myLanvoroCSV + myEstoque.ToString() + ";";
+            myLanvoroCSV = myLanvoroCSV + myEstoque.ToString(culture) + ";";
             myLanvoroCSV = myLanvoroCSV + mySKU + ";";
             myLanvoroCSV = myLanvoroCSV + myCodigo_de_barras + ";";
             myLanvoroCSV = myLanvoroCSV + myExibir_na_loja + ";";
