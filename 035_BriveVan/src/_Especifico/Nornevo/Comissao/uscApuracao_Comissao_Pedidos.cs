@@ -153,7 +153,9 @@ namespace BriveVan._Especifico.Nornevo.Comissao {
 
             Util.Trabalho.Iniciar(true);
 
-            CALTARIX.ConexaoSqlClient oConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+            CALTARIX.ConexaoSqlClient oConexao = null;
+            try {
+            oConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
             CALTARIX.Stored_Procedure objStored_Procedure = new CALTARIX.Stored_Procedure("sp_Pridanix_uscApuracao_Comissao_Pedidos_Atualizar_Grid");
 
             // When no period is filled in, both bounds go as NULL and the procedure decides what
@@ -181,12 +183,14 @@ namespace BriveVan._Especifico.Nornevo.Comissao {
                 }
             }
 
-            oConexao.Fechar();
+            } finally {
+            if (oConexao != null) oConexao.Fechar();
             oConexao = null;
 
             Gerenciar_Ribbon();
 
             Util.Trabalho.Descansar();
+            }
         }
 
         private void Gerenciar_Ribbon() {
