@@ -363,51 +363,59 @@ namespace BriveVan._Especifico.PRIVERIO
       if (dcmComissaoSoma > 0)
       {
         CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
-        BriveVan.Objetos.clsTitulo_Pagar objTitulo = new BriveVan.Objetos.clsTitulo_Pagar(null, objConexao);
-        objTitulo.Auditado = false;
-        objTitulo.Conta_Fluxo_Caixa = new BriveVan.Objetos.clsConta_Fluxo_Caixa(null);
-        objTitulo.Conta_Fluxo_Caixa.ID = "010010081";
-        objTitulo.Criado_Por_Funcionario = new BriveVan.Objetos.clsFuncionario(null);
-        objTitulo.Criado_Por_Funcionario.ID = "010010000002";
-        objTitulo.Data_Emissao = DateTime.Now;
-        objTitulo.Data_Entrada_Carteira = DateTime.MinValue;
-        objTitulo.Data_Exportacao_Registro = DateTime.MinValue;
-        // The description is the rep of the first selected row; the click handler has already
-        // rejected selections that mix reps.
-        objTitulo.Descricao = strVendedor;
-        objTitulo.Documento = "DOCUMENTO";
-        objTitulo.Filial = new BriveVan.Objetos.clsFilial(null);
-        objTitulo.Filial.ID = "001";
-        objTitulo.Fornecedor = new BriveVan.Objetos.clsFornecedor(null);
-        objTitulo.Fornecedor.ID = "01000037";
-        objTitulo.Numero_Parcela = 1;
-        objTitulo.Observacoes = "Gerado Automaticamente";
-        objTitulo.Tipo_Movimento_Financeiro_Emissao = new BriveVan.Objetos.clsTipo_Movimento_Financeiro(null, objConexao);
-        objTitulo.Tipo_Movimento_Financeiro_Emissao.ID = "010001";
-        objTitulo.Tipo_Movimento_Financeiro_Emissao.Carregar();
-        objTitulo.Valor_Emissao = dcmComissaoSoma;
-        objTitulo.Vencimento_Atual = DateTime.Now;
-        // The title insert and the linking of every selected commission run in one transaction, so
-        // a failure partway does not leave a title that only some commissions point to.
-        objConexao.Transacao_Begin();
-        objTitulo.Salvar();
-
-        foreach (string s in lstComissoes)
+        try
         {
-          CALTARIX.SQLEdit objSQL = new CALTARIX.SQLEdit();
-          // Each selected commission gets the new title's key in cdmc_topa_fkey; that key is what
-          // later blocks the row from being selected again. Quotes in the key are doubled because
-          // it is written into the SQL text.
-          objSQL.Edit("PRIVERIO_Comissao", string.Format("WHERE cdmc_pkey = '{0}'", s.Replace("'", "''")), CALTARIX.SQLEdit.eType.Alterar);
-          objSQL.Fd("cdmc_topa_fkey", objTitulo.Pkey, CALTARIX.SQLEdit.eSQLEdit_DataType.Text, 0, false);
-          objSQL.CreateSQL();
+          BriveVan.Objetos.clsTitulo_Pagar objTitulo = new BriveVan.Objetos.clsTitulo_Pagar(null, objConexao);
+          objTitulo.Auditado = false;
+          objTitulo.Conta_Fluxo_Caixa = new BriveVan.Objetos.clsConta_Fluxo_Caixa(null);
+          objTitulo.Conta_Fluxo_Caixa.ID = "010010081";
+          objTitulo.Criado_Por_Funcionario = new BriveVan.Objetos.clsFuncionario(null);
+          objTitulo.Criado_Por_Funcionario.ID = "010010000002";
+          objTitulo.Data_Emissao = DateTime.Now;
+          objTitulo.Data_Entrada_Carteira = DateTime.MinValue;
+          objTitulo.Data_Exportacao_Registro = DateTime.MinValue;
+          // The description is the rep of the first selected row; the click handler has already
+          // rejected selections that mix reps.
+          objTitulo.Descricao = strVendedor;
+          objTitulo.Documento = "DOCUMENTO";
+          objTitulo.Filial = new BriveVan.Objetos.clsFilial(null);
+          objTitulo.Filial.ID = "001";
+          objTitulo.Fornecedor = new BriveVan.Objetos.clsFornecedor(null);
+          objTitulo.Fornecedor.ID = "01000037";
+          objTitulo.Numero_Parcela = 1;
+          objTitulo.Observacoes = "Gerado Automaticamente";
+          objTitulo.Tipo_Movimento_Financeiro_Emissao = new BriveVan.Objetos.clsTipo_Movimento_Financeiro(null, objConexao);
+          objTitulo.Tipo_Movimento_Financeiro_Emissao.ID = "010001";
+          objTitulo.Tipo_Movimento_Financeiro_Emissao.Carregar();
+          objTitulo.Valor_Emissao = dcmComissaoSoma;
+          objTitulo.Vencimento_Atual = DateTime.Now;
+          // The title insert and the linking of every selected commission run in one transaction, so
+          // a failure partway does not leave a title that only some commissions point to.
+          objConexao.Transacao_Begin();
+          objTitulo.Salvar();
 
-          objConexao.Executar_Sql(objSQL.SQL);
+          foreach (string s in lstComissoes)
+          {
+            CALTARIX.SQLEdit objSQL = new CALTARIX.SQLEdit();
+            // Each selected commission gets the new title's key in cdmc_topa_fkey; that key is what
+            // later blocks the row from being selected again. Quotes in the key are doubled because
+            // it is written into the SQL text.
+            objSQL.Edit("PRIVERIO_Comissao", string.Format("WHERE cdmc_pkey = '{0}'", s.Replace("'", "''")), CALTARIX.SQLEdit.eType.Alterar);
+            objSQL.Fd("cdmc_topa_fkey", objTitulo.Pkey, CALTARIX.SQLEdit.eSQLEdit_DataType.Text, 0, false);
+            objSQL.CreateSQL();
+
+            objConexao.Executar_Sql(objSQL.SQL);
+          }
+
+          objConexao.Transacao_Commit();
+
+          return true;
         }
-
-        objConexao.Transacao_Commit();
-
-        return true;
+        finally
+        {
+          // A transaction left open by a failure is rolled back before the connection is closed.
+          objConexao.Fechar_e_Rollback();
+        }
       }
       else
       {

@@ -418,6 +418,8 @@ namespace BriveVan._Especifico.PRIVERIO
             if (Total_Valor_Comissao > 0)
             {
                 ConexaoSqlClient objConexao = new ConexaoSqlClient(BriveVan.Util.Logon.String_Conexao);
+                try
+                {
                 BriveVan.Objetos.clsTitulo_Pagar objTItulo = new BriveVan.Objetos.clsTitulo_Pagar(null, objConexao);
                 objTItulo.Auditado = false;
 
@@ -476,6 +478,12 @@ namespace BriveVan._Especifico.PRIVERIO
                 objConexao.Transacao_Commit(false);
 
                 return true;
+                }
+                finally
+                {
+                    // A transaction left open by a failure is rolled back before the connection is closed.
+                    objConexao.Fechar_e_Rollback();
+                }
             }
 
             return false;
