@@ -216,9 +216,10 @@ namespace BriveVan._Especifico.PrisaVel
                     {
                         // The result is a list of file names, each followed by ';', so it always
                         // ends with one. An empty string means no file was fetched. Monta_Produto
-                        // skips the blank entry that splitting leaves at the end.
-                        Arquivos = Arquivos + oInfo.Name + ";";
-                        Upload_Documento_Cpdsistemas_Info(oInfo);
+                        // skips the blank entry that splitting leaves at the end. A file whose
+                        // upload fails is left out of the list.
+                        if (Upload_Documento_Cpdsistemas_Info(oInfo))
+                            Arquivos = Arquivos + oInfo.Name + ";";
                     }
                     else
                         break;
@@ -227,6 +228,8 @@ namespace BriveVan._Especifico.PrisaVel
                     break;
 
             }
+            if (oConexao != null) oConexao.Fechar();
+            Conexao.Fechar();
             return Arquivos;
         }
 
@@ -318,7 +321,7 @@ namespace BriveVan._Especifico.PrisaVel
         /// Uploads one local file into the fixed remote folder under its own file name. The FTP
         /// host, user and password are read from parameters on every call.
         /// </summary>
-        public void Upload_Documento_Cpdsistemas_Info(FileInfo info)
+        public bool Upload_Documento_Cpdsistemas_Info(FileInfo info)
         {
             ConexaoSqlClient Conexao;
 
@@ -367,6 +370,9 @@ namespace BriveVan._Especifico.PrisaVel
                     }
                 }
             }
+            if (sRetorno != "File Uploaded!")
+                Conexao.Fechar();
+            return sRetorno == "File Uploaded!";
         }
         #endregion
 

@@ -217,11 +217,11 @@ namespace BriveVan._Especifico.PrisaVel
                     {
                         break;
                     }
-                    // The name is listed whether or not the FTP upload succeeds, because the
-                    // upload method reports nothing back.
-                    arquivosAnexos += oArq.Name + ";";
-                    Upload_Documento_Cpdsistemas_Info(oArq); //Envia sempre para o FTP WooCommerce
+                    // The name is listed only when the FTP upload succeeds.
+                    if (Upload_Documento_Cpdsistemas_Info(oArq)) //Envia sempre para o FTP WooCommerce
+                        arquivosAnexos += oArq.Name + ";";
                 }
+                if (oRepositorioCon != null) oRepositorioCon.Fechar();
                 return arquivosAnexos;
 
             }
@@ -348,7 +348,7 @@ namespace BriveVan._Especifico.PrisaVel
         /// Opens a new FTP connection for each file and puts it in /woo/ under the same file name.
         /// Host, user and the encrypted password come from parameters.
         /// </summary>
-        public void Upload_Documento_Cpdsistemas_Info(FileInfo info)
+        public bool Upload_Documento_Cpdsistemas_Info(FileInfo info)
         {
             ConexaoSqlClient oCon = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
@@ -371,9 +371,10 @@ namespace BriveVan._Especifico.PrisaVel
             if (!success)
             {
                 // Failures are only written with Debug.Print, which does nothing in builds without
-                // DEBUG. The caller gets no signal.
+                // DEBUG. The caller gets false.
                 Debug.Print(ftp.LastErrorText);
-                return;
+                oCon.Fechar();
+                return false;
             }
 
             // Uploads go to this fixed remote folder. The image URL prefix in
@@ -382,7 +383,8 @@ namespace BriveVan._Especifico.PrisaVel
             if (!success)
             {
                 Debug.Print(ftp.LastErrorText);
-                return;
+                oCon.Fechar();
+                return false;
             }
 
             string local_file = info.FullName;
@@ -392,12 +394,14 @@ namespace BriveVan._Especifico.PrisaVel
             if (!success)
             {
                 Debug.Print(ftp.LastErrorText);
-                return;
+                oCon.Fechar();
+                return false;
             }
 
             ftp.Disconnect();
 
             oCon.Fechar();
+            return true;
         }
 
         /// <summary>
