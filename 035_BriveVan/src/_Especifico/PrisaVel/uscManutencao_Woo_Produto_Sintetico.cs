@@ -235,8 +235,12 @@ namespace BriveVan._Especifico.PrisaVel
             }
             catch
             {
-                ExtRibbonControl.CALTARIX_FindBarButtonItemByName(this.myRibbonControl, "barButtonItem_Detalhes").Enabled = false;
-                ExtRibbonControl.CALTARIX_FindBarButtonItemByName(this.myRibbonControl, "barButtonItem_Qualquer").Enabled = false;
+                if (this.myRibbonControl == null) return;
+                foreach (string sNome_Botao in new[] { "barButtonItem_Envio_Produto", "barButtonItem_Envio_Preco", "barButtonItem_Envio_Estoque" })
+                {
+                    var objBotao = ExtRibbonControl.CALTARIX_FindBarButtonItemByName(this.myRibbonControl, sNome_Botao);
+                    if (objBotao != null) objBotao.Enabled = false;
+                }
             }
         }
 
