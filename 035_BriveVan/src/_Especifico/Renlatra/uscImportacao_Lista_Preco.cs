@@ -270,13 +270,14 @@ namespace BriveVan._Especifico.Renlatra
                     // differently would be treated as data.
                     if (alinha[0].ToString().Trim()!="Produto")
                     {
+                       if (alinha.Length < 4) continue;
                        sProduto = alinha[0].ToString().Trim();
                        sCodigo = alinha[1].ToString().Trim();
                        // Quotes are trimmed only at the ends. A description containing ';' inside
                        // quotes would already have been split across columns by the plain Split
                        // above.
                        sDescProduto = alinha[2].ToString().Trim(new char[] { '"' });
-                       sMarca = alinha[7].ToString().Trim(new char[] { '"' });
+                       sMarca = alinha.Length > 7 ? alinha[7].ToString().Trim(new char[] { '"' }) : string.Empty;
 
                        // The cost is parsed with the current culture after removing the "R$"
                        // prefix, with or without a trailing space. For example, "R$ 1.234,56"
