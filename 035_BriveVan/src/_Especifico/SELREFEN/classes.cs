@@ -195,6 +195,11 @@ namespace BriveVan._Especifico.SELREFEN
                 // Reading is switched on by the first row with a blank F1.
                 if (row["F1"].ToString().Trim() == "")
                 {
+                    if (lItens_Preco.Count > 0)
+                    {
+                        break;
+                    }
+
                     leitura = true;
                 }
                 else
