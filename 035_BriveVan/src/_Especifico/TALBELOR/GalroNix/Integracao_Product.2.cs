@@ -229,6 +229,8 @@ namespace BriveVan._Especifico.TALBELOR.GalroNix
                 }
             }
             
+            if (conexao_repositorio != null) conexao_repositorio.Fechar();
+            conn.Fechar();
             return sRetorno;
 
 

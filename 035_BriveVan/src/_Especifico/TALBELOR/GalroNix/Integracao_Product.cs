@@ -226,6 +226,7 @@ namespace BriveVan._Especifico.TALBELOR.GalroNix
                     // listed even if the upload did not happen.
                     Upload_Documento_Telnevia_Info(objArquivo);
                 }
+                if (objConexaoRepositorio != null) objConexaoRepositorio.Fechar();
                 return idArquivo;
             }
             finally
