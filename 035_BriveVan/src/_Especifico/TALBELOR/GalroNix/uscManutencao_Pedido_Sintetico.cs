@@ -140,6 +140,8 @@ namespace BriveVan._Especifico.TALBELOR.GalroNix
             }
             catch
             {
+                if (myRibbonControl == null)
+                    return;
                 Extensoes.ExtRibbonControl.CALTARIX_FindBarButtonItemByName(myRibbonControl, "barButtonItem_Detalhes").Enabled = false;
                 Extensoes.ExtRibbonControl.CALTARIX_FindBarButtonItemByName(myRibbonControl, "barButtonItem_Qualquer").Enabled = false;
             }
