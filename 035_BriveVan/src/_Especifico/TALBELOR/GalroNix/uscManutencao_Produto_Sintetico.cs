@@ -228,8 +228,11 @@ namespace BriveVan._Especifico.TALBELOR.GalroNix
             }
             catch
             {
-                ((BarButtonItem)myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhes", false)).Enabled = false;
-                ((BarButtonItem)myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Qualquer", false)).Enabled = false;
+                if (myRibbonControl == null) return;
+                BarButtonItem objBotao = myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Detalhes", false) as BarButtonItem;
+                if (objBotao != null) objBotao.Enabled = false;
+                objBotao = myRibbonControl.CALTARIX_FindBarButtonItemByName("barButtonItem_Qualquer", false) as BarButtonItem;
+                if (objBotao != null) objBotao.Enabled = false;
             }
         }
         #endregion
