@@ -47,9 +47,9 @@ namespace BriveVan._Especifico.Temp
             if (CALTARIX.Util.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma importação") == DialogResult.No)
                 return;
             Util.Trabalho.Iniciar(true);
+            ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
             try
             {
-                ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
                 // Pending rows are those whose tore_pkey is null or empty. Setting tore_pkey
                 // further down is what removes a row from this set.
                 string cSql = "SELECT * FROM " + this.Banco + "_Receber WHERE ISNULL(tore_pkey, '')  = ''";
@@ -141,6 +141,7 @@ namespace BriveVan._Especifico.Temp
             }
             catch (Exception ex)
             {
+                objConexao.Fechar_e_Rollback();
                 Util.Erros.Processar_Erro(ex);
             }
 
@@ -152,8 +153,8 @@ namespace BriveVan._Especifico.Temp
                 return;
             Util.Trabalho.Iniciar(true);
 
-            // This connection is shared by every row. No transaction is opened here, so each
-            // Salvar, Movimentar and update call stands on its own.
+            // This connection is shared by every row. Each row's Salvar, Movimentar and update
+            // calls are committed together in one transaction.
             ConexaoSqlClient objConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
 
             try
@@ -276,15 +277,15 @@ namespace BriveVan._Especifico.Temp
                     objto.Vencimento_Atual = Convert.ToDateTime(dr["vencimento"]);
                     objto.Observacoes = dr["observacao"].ToString().Trim();
                     DateTime pagamento = Convert.ToDateTime(dr["pagamento"]);
+                    objConexao.Transacao_Begin();
                     objto.Carteira = new clsCarteira_Titulo( CALTARIX.Util.Sessao.Sessao_Atual, objConexao);
                     objto.Carteira.ID = "01903";
                     objto.Salvar();
 
                     // A non-positive valor_liquido means the bill is settled now. Interest and
                     // discount are posted first, then a write-off of emission + interest -
-                    // discount. For example, 1000 + 50 - 20 posts a write-off of 1030. Interest
-                    // and the write-off are dated to "pagamento". The discount is dated to the
-                    // current time.
+                    // discount. For example, 1000 + 50 - 20 posts a write-off of 1030. Interest,
+                    // discount and the write-off are dated to "pagamento".
                     if (vlrPago <= 0)
                     {
                         if (acresimoReal > 0)
@@ -300,7 +301,7 @@ namespace BriveVan._Especifico.Temp
                             clsTipo_Movimento_Financeiro objA = new clsTipo_Movimento_Financeiro( CALTARIX.Util.Sessao.Sessao_Atual, objConexao);
                             objA.ID = "010003";
                             objA.Carregar();
-                            objto.Movimentar(objA, DateTime.Now, decrescimoReal, "Abatimento");
+                            objto.Movimentar(objA, pagamento, decrescimoReal, "Abatimento");
                         }
 
                         clsTipo_Movimento_Financeiro objD = new clsTipo_Movimento_Financeiro( CALTARIX.Util.Sessao.Sessao_Atual, objConexao);
@@ -335,6 +336,7 @@ namespace BriveVan._Especifico.Temp
                     objSQL.Fd("topa_pkey", objto.Pkey);
                     objSQL.CreateSQL();
                     objConexao.Executar_Sql(objSQL.SQL);
+                    objConexao.Transacao_Commit(false);
                 }
 
                 Util.Trabalho.Descansar();
@@ -345,6 +347,7 @@ namespace BriveVan._Especifico.Temp
             }
             catch (Exception ex)
             {
+                objConexao.Fechar_e_Rollback();
                 Util.Erros.Processar_Erro(ex);
             }
 
