@@ -168,8 +168,8 @@ namespace BriveVan._Especifico.Temp
             }
         }
         /// <summary>
-        /// Imports staged payables. No transaction is opened here, so each title, its movements and
-        /// the topa_pkey mark are written as separate steps.
+        /// Imports staged payables. Each row gets its own transaction, so the title, its movements
+        /// and the topa_pkey mark are committed together.
         /// </summary>
         private void SimpleButton_Importar_Pagar_Click(object sender, EventArgs e)
         {
@@ -291,6 +291,7 @@ namespace BriveVan._Especifico.Temp
                         objTitulo_Pagar.Vencimento_Atual = Convert.ToDateTime(dr["vencimento"]);
                         objTitulo_Pagar.Observacoes = dr["observacao"].ToString().Trim();
                         DateTime datPagamento = Convert.ToDateTime(dr["pagamento"]);
+                        objConexao.Transacao_Begin();
 
                         objTitulo_Pagar.Carteira = new BriveVan.Objetos.clsCarteira_Titulo(Util.Sessao.Sessao_Atual, objConexao) { ID = "01903" };
 
@@ -319,7 +320,7 @@ namespace BriveVan._Especifico.Temp
                                 BriveVan.Objetos.clsTipo_Movimento_Financeiro objTipo_Movimento_Financeiro_Abatimento = new BriveVan.Objetos.clsTipo_Movimento_Financeiro(Util.Sessao.Sessao_Atual, objConexao) { ID = "010003" };
                                 objTipo_Movimento_Financeiro_Abatimento.Carregar();
 
-                                objTitulo_Pagar.Movimentar(objTipo_Movimento_Financeiro_Abatimento, DateTime.Now, decDecrecimo, "Abatimento");
+                                objTitulo_Pagar.Movimentar(objTipo_Movimento_Financeiro_Abatimento, datPagamento, decDecrecimo, "Abatimento");
                             }
 
                             //Baixa
@@ -360,6 +361,7 @@ namespace BriveVan._Especifico.Temp
                         objSQLEdit.CreateSQL();
 
                         objConexao.Executar_Sql(objSQLEdit.SQL);
+                        objConexao.Transacao_Commit();
 
                     }
 
@@ -371,6 +373,7 @@ namespace BriveVan._Especifico.Temp
                 }
                 catch (Exception ex)
                 {
+                    objConexao.Fechar_e_Rollback();
                     Util.Erros.Processar_Erro(ex);
                 }
             }
