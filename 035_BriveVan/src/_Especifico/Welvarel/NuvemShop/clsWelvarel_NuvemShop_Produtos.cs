@@ -265,9 +265,9 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
             sRetorno += myAltura.ToString("f2", cultura) + ";";
             sRetorno += myLargura.ToString("f2", cultura) + ";";
             sRetorno += myComprimento.ToString("f2", cultura) + ";";
-            // Unlike the other decimals, this uses the current culture and no fixed format. On a
-            // comma culture, 3.5 becomes "3,5", and a stored 10.00 may keep its scale as "10.00".
-            sRetorno += myEstoque.ToString() + ";";
+            // Like the other decimals, this uses en-US and a fixed two-place format. For example,
+            // 3.5 is written as "3.50".
+            sRetorno += myEstoque.ToString("f2", cultura) + ";";
             sRetorno += mySKU + ";";
             sRetorno += myCodigo_de_barras + ";";
             sRetorno += myExibir_na_loja + ";";
