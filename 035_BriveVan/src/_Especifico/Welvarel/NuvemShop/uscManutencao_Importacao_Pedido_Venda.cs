@@ -306,7 +306,7 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
 
                     // The header line is recognised by its second column reading "E-mail" and is
                     // skipped in both passes.
-                    if (arrStringCampos[1].ToString().Trim() == "E-mail")
+                    if (arrStringCampos.Length < 2 || arrStringCampos[1].ToString().Trim() == "E-mail")
                         continue;
 
                     StringBuilder sbSql_Item = new StringBuilder();
@@ -340,7 +340,7 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
                 {
                     string[] arrStringCampos = line.Split(';');
 
-                    if (arrStringCampos[1].ToString().Trim() == "E-mail")
+                    if (arrStringCampos.Length < 2 || arrStringCampos[1].ToString().Trim() == "E-mail")
                         continue;
 
                     if (arrStringCampos[1] == null)
@@ -429,7 +429,7 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
                         objSQLEdit.AddNew("Welvarel_NuvemShop_Pedidos_Venda");
 
                         objSQLEdit.Fd("numero_do_pedido", arrStringCampos[0].ToString().Trim(), SQLEdit.eSQLEdit_DataType.eString);
-                        objSQLEdit.Fd("email", arrStringCampos[1].ToString());
+                        objSQLEdit.Fd("email", Briridor[1].ToString());
                         // Taken from Briridor because continuation lines may carry blank order-level
                         // columns.
                         objSQLEdit.Fd("data", Convert.ToDateTime(Briridor[2].ToString()), SQLEdit.eSQLEdit_DataType.eDate);
@@ -579,9 +579,12 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
                     objEdit_Sell_Order.Fd("selo_cust_deli_comp", objCliente.Endereco_Entrega.Complemento, SQLEdit.eSQLEdit_DataType.eString);
                     objEdit_Sell_Order.Fd("selo_cust_deli_zip", objCliente.Endereco_Entrega.CEP, SQLEdit.eSQLEdit_DataType.eString);
                     objEdit_Sell_Order.Fd("selo_cust_deli_neib", objCliente.Endereco_Entrega.Bairro, SQLEdit.eSQLEdit_DataType.eString);
-                    objEdit_Sell_Order.Fd("selo_cust_deli_city", objCliente.Endereco_Entrega.Cidade.Nome, SQLEdit.eSQLEdit_DataType.eString);
-                    objEdit_Sell_Order.Fd("selo_cust_deli_stat", objCliente.Endereco_Entrega.Cidade.UF.Sigla, SQLEdit.eSQLEdit_DataType.eString);
-                    objEdit_Sell_Order.Fd("selo_cust_deli_coun", objCliente.Endereco_Entrega.Cidade.Pais.Nome, SQLEdit.eSQLEdit_DataType.eString);
+                    if (objCliente.Endereco_Entrega.Cidade != null)
+                    {
+                        objEdit_Sell_Order.Fd("selo_cust_deli_city", objCliente.Endereco_Entrega.Cidade.Nome, SQLEdit.eSQLEdit_DataType.eString);
+                        objEdit_Sell_Order.Fd("selo_cust_deli_stat", objCliente.Endereco_Entrega.Cidade.UF.Sigla, SQLEdit.eSQLEdit_DataType.eString);
+                        objEdit_Sell_Order.Fd("selo_cust_deli_coun", objCliente.Endereco_Entrega.Cidade.Pais.Nome, SQLEdit.eSQLEdit_DataType.eString);
+                    }
                 }
                 else
                 {
@@ -765,7 +768,7 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
                         objEdit_Sell_Order_Item.Fd("seli_cust_nao_contribuinte", 0, SQLEdit.eSQLEdit_DataType.eBoolean);
 
                         // seli_cust_stat
-                        objEdit_Sell_Order_Item.Fd("seli_cust_stat", objCliente.Endereco_Comercial.Cidade.UF.Sigla, SQLEdit.eSQLEdit_DataType.eString);
+                        objEdit_Sell_Order_Item.Fd("seli_cust_stat", objCliente.Endereco_Comercial.Cidade != null ? objCliente.Endereco_Comercial.Cidade.UF.Sigla : "", SQLEdit.eSQLEdit_DataType.eString);
 
                         objEdit_Sell_Order_Item.Fd("seli_explosao_pai_qtde", 0, SQLEdit.eSQLEdit_DataType.eDecimal);
                         objEdit_Sell_Order_Item.Fd("seli_sell_2_participacao_perc", 0, SQLEdit.eSQLEdit_DataType.eDecimal);
@@ -823,8 +826,8 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
             sbSql.Append(String.Format("pais,forma_de_entrega,forma_de_Pagamento,cupom_de_desconto,anotacoes_do_comprador,anotacoes_do_vendedor, "));
             sbSql.Append(String.Format("data_de_pagamento,data_de_envio,canal,codigo_de_rastreio_do_envio,identificador_da_transação_no_meio_de_pagamento, "));
             sbSql.Append(String.Format("identificador_do_Pedido,caltarix_selo_fkey,caltarix_site "));
-            // Same selection filter as the order path: rows whose caltarix_selo_fkey is null.
-            sbSql.Append(String.Format("FROM Welvarel_NuvemShop_Pedidos_Venda WHERE caltarix_selo_fkey is null ORDER BY numero_do_pedido desc "));
+            // Only rows not yet converted are picked: rows whose caltarix_data_criacao_pedido is null.
+            sbSql.Append(String.Format("FROM Welvarel_NuvemShop_Pedidos_Venda WHERE caltarix_data_criacao_pedido is null ORDER BY numero_do_pedido desc "));
 
             objDataSet = objConexao.Carregar_DataSet(sbSql.ToString());
 
@@ -870,9 +873,12 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
                     objEdit_Sell_Order.Fd("sebu_cust_deli_comp", objCliente.Endereco_Entrega.Complemento, SQLEdit.eSQLEdit_DataType.eString);
                     objEdit_Sell_Order.Fd("sebu_cust_deli_zip", objCliente.Endereco_Entrega.CEP, SQLEdit.eSQLEdit_DataType.eString);
                     objEdit_Sell_Order.Fd("sebu_cust_deli_neib", objCliente.Endereco_Entrega.Bairro, SQLEdit.eSQLEdit_DataType.eString);
-                    objEdit_Sell_Order.Fd("sebu_cust_deli_city", objCliente.Endereco_Entrega.Cidade.Nome, SQLEdit.eSQLEdit_DataType.eString);
-                    objEdit_Sell_Order.Fd("sebu_cust_deli_stat", objCliente.Endereco_Entrega.Cidade.UF.Sigla, SQLEdit.eSQLEdit_DataType.eString);
-                    objEdit_Sell_Order.Fd("sebu_cust_deli_coun", objCliente.Endereco_Entrega.Cidade.Pais.Nome, SQLEdit.eSQLEdit_DataType.eString);
+                    if (objCliente.Endereco_Entrega.Cidade != null)
+                    {
+                        objEdit_Sell_Order.Fd("sebu_cust_deli_city", objCliente.Endereco_Entrega.Cidade.Nome, SQLEdit.eSQLEdit_DataType.eString);
+                        objEdit_Sell_Order.Fd("sebu_cust_deli_stat", objCliente.Endereco_Entrega.Cidade.UF.Sigla, SQLEdit.eSQLEdit_DataType.eString);
+                        objEdit_Sell_Order.Fd("sebu_cust_deli_coun", objCliente.Endereco_Entrega.Cidade.Pais.Nome, SQLEdit.eSQLEdit_DataType.eString);
+                    }
                 }
                 else
                 {
@@ -948,7 +954,7 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
                 sbSql_Item.Append(String.Format("SELECT * FROM Welvarel_NuvemShop_Pedidos_Venda "));
                 // Ordered by id so the item sequence follows the order in which the lines were
                 // staged.
-                sbSql_Item.Append(String.Format("WHERE numero_do_pedido='{0}' order by id ", row["numero_do_pedido"].ToString().Replace("'", "''")));
+                sbSql_Item.Append(String.Format("WHERE numero_do_pedido='{0}' and caltarix_data_criacao_pedido is null order by id ", row["numero_do_pedido"].ToString().Replace("'", "''")));
                 objDataSetItem = objConexao.Carregar_DataSet(sbSql_Item.ToString());
                 // Item sequence number. It advances only for lines that become quote items, so
                 // skipped lines leave no gaps: with lines A, (blank SKU), B, the items get 1 and
@@ -1033,7 +1039,7 @@ namespace BriveVan._Especifico.Welvarel.NuvemShop
                             // sebi_cust_nao_contribuinte
                             objEdit_Sell_Order_Budget_Item.Fd("sebi_cust_nao_contribuinte", 0, SQLEdit.eSQLEdit_DataType.eBoolean);
                             // sebi_cust_stat
-                            objEdit_Sell_Order_Budget_Item.Fd("sebi_cust_stat", objCliente.Endereco_Comercial.Cidade.UF.Sigla, SQLEdit.eSQLEdit_DataType.eString);
+                            objEdit_Sell_Order_Budget_Item.Fd("sebi_cust_stat", objCliente.Endereco_Comercial.Cidade != null ? objCliente.Endereco_Comercial.Cidade.UF.Sigla : "", SQLEdit.eSQLEdit_DataType.eString);
                             // sebi_explosao_pai_qtde
                             objEdit_Sell_Order_Budget_Item.Fd("sebi_explosao_pai_qtde", 0, SQLEdit.eSQLEdit_DataType.eDecimal);
                             // sebi_sell_2_participacao_perc
