@@ -1140,7 +1140,7 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 					sSequencia_Codigo = iVerificar_Codigo.ToString().CALTARIX_Preencher_Zeros(8);
 				//---------------
 
-				sProduto_Codigo += sSequencia_Codigo;
+				sProduto_Codigo = sProduto_Codigo_Esquerda + sSequencia_Codigo;
 
 				objProduto.Codigo = sProduto_Codigo;
 
@@ -1837,7 +1837,7 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 					sSequencia_Codigo = iVerificar_Codigo.ToString().CALTARIX_Preencher_Zeros(8);
 				//---------------
 
-				sProduto_Codigo += sSequencia_Codigo;
+				sProduto_Codigo = sProduto_Codigo_Esquerda + sSequencia_Codigo;
 
 				objProduto.Codigo = sProduto_Codigo;
 
@@ -2189,7 +2189,7 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 					sSequencia_Codigo = iVerificar_Codigo.ToString().CALTARIX_Preencher_Zeros(8);
 				//---------------
 
-				sProduto_Codigo += sSequencia_Codigo;
+				sProduto_Codigo = sProduto_Codigo_Esquerda + sSequencia_Codigo;
 
 				objProduto.Codigo = sProduto_Codigo;
 
@@ -2394,7 +2394,7 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 					sSequencia_Codigo = iVerificar_Codigo.ToString().CALTARIX_Preencher_Zeros(8);
 				//---------------
 
-				sProduto_Codigo += sSequencia_Codigo;
+				sProduto_Codigo = sProduto_Codigo_Esquerda + sSequencia_Codigo;
 
 				objProduto.Codigo = sProduto_Codigo;
 
@@ -2707,7 +2707,7 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
 					sSequencia_Codigo = iVerificar_Codigo.ToString().CALTARIX_Preencher_Zeros(8);
 				//---------------
 
-				sProduto_Codigo += sSequencia_Codigo;
+				sProduto_Codigo = sProduto_Codigo_Esquerda + sSequencia_Codigo;
 
 				objProduto.Codigo = sProduto_Codigo;
 
