@@ -2252,7 +2252,7 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
             // The enum is stored as its integer value, so reordering or inserting members of eTipo
             // changes the meaning of rows already saved.
             sql.Fd("bkgerador_tipo", Convert.ToInt16(tipo), CALTARIX.SQLEdit.eSQLEdit_DataType.INT);
-            sql.Fd("bkgerador_tag", produto.Pkey, CALTARIX.SQLEdit.eSQLEdit_DataType.CHAR);
+            sql.Fd("bkgerador_tag", sTAG, CALTARIX.SQLEdit.eSQLEdit_DataType.CHAR);
             sql.CreateSQL();
 
             objConexao.Executar_Sql(sql.SQL);
