@@ -182,6 +182,7 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
         /// </summary>
         void Resetar_Wizard()
         {
+            fluentDesignFormContainer.Controls.Clear();
             CALTARIX_Retorno = new Util_Gerador.Util_Retorno();
             CALTARIX_Retorno.Botao_Anterior_Visivel = false;
             CALTARIX_Retorno.Botao_Proximo_Visivel = true;
