@@ -140,7 +140,7 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador {
 
 				definicao.Codigo = this.textEdit_PA_Codigo.Text;
 				definicao.Descricao = this.textEdit_PA_Descricao.Text;
-				definicao.UN = this.textEdit_MP_UN.Text;
+				definicao.UN = this.textEdit_PA_UN.Text;
 				// Throws if no closing type is selected, which lands in the catch below and rolls
 				// back.
 				definicao.Tipo_Fechamento_ID = this.comboBoxEdit_Fechamento.CALTARIX_Pegar_Item().Chave;
