@@ -158,7 +158,7 @@ namespace BriveVan._Especifico.ZALVEREN.Gerador
                 Util_Gerador.Definicao_Transmissao definicao = new Util_Gerador.Definicao_Transmissao();
                 definicao.Codigo = textEdit_PA_Codigo.Text;
                 definicao.Descricao = textEdit_PA_Descricao.Text;
-                definicao.UN = textEdit_MP_UN.Text;
+                definicao.UN = textEdit_PA_UN.Text;
 
                 // CALTARIX_Pegar_Item is called after validation in Proximo, which registers this combo
                 // as required.
