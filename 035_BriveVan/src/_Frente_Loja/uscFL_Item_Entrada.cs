@@ -372,7 +372,7 @@ namespace BriveVan._Frente_Loja
                 myItem = null;
 
                 // No automatico e na serie a quantidade e sempre 1.
-                decimal dQuantidade = checkEdit_Automatico.Checked || serie != null ? 1m : myPerfil.Quantidade_Inicial;
+                decimal dQuantidade = checkEdit_Automatico.Checked || serie != null ? 1m : (myPerfil == null ? 0m : myPerfil.Quantidade_Inicial);
                 // Quantidade and Quantidade_Total are always set together, here and in Aplicar.
                 myDocumento.Item(myRascunho).Quantidade = dQuantidade;
                 myDocumento.Item(myRascunho).Quantidade_Total = dQuantidade;
