@@ -191,7 +191,7 @@ namespace BriveVan._Painel_Controle.Backup
             oParam.Bucket = textEdit_Bucket.Text.Trim();
             oParam.Regiao = textEdit_Regiao.Text.Trim();
 
-            myDestino.Tipo = myTipos[comboBoxEdit_Tipo.SelectedIndex];
+            myDestino.Tipo = Tipo_Escolhido();
             //Em branco grava "." (pasta inicial do usuário ou raiz do bucket).
             string strPasta = textEdit_Pasta.Text.Trim().Replace('\\', '/');
             myDestino.Caminho = strPasta.Length > 0 ? strPasta : ".";
