@@ -68,6 +68,8 @@ namespace BriveVan._Painel_Controle.Direitos_Usuario_Grupo
 
             // Every revocation in the loop runs on this one connection and transaction, so the
             // batch is saved together at the commit below.
+            try
+            {
             loConexao.Transacao_Begin();
 
             foreach (string sBriridor in loLinhas)
@@ -96,7 +98,18 @@ namespace BriveVan._Painel_Controle.Direitos_Usuario_Grupo
 
             // The commit comes only after the loop, once every selected holder has been processed.
             loConexao.Transacao_Commit(false);
-            loConexao.Fechar();
+            }
+            catch
+            {
+                Util.Trabalho.Descansar();
+                throw;
+            }
+            finally
+            {
+                // A transaction left open by an exception is rolled back before the connection closes.
+                if (loConexao.Estado_Conexao == ConnectionState.Open)
+                    loConexao.Fechar_e_Rollback();
+            }
 
             // Reloads the holders so the grid shows the state just committed.
             Carregar_Usuario_Grupo();
@@ -128,6 +141,8 @@ namespace BriveVan._Painel_Controle.Direitos_Usuario_Grupo
 
                 // Grants share one transaction, opened after the directive is loaded on the same
                 // connection.
+                try
+                {
                 loConexao.Transacao_Begin();
 
                 foreach (clsUsrGrpSelecionado_EventArgs loItem in loRetorno)
@@ -155,7 +170,18 @@ namespace BriveVan._Painel_Controle.Direitos_Usuario_Grupo
                 }
 
                 loConexao.Transacao_Commit(false);
-                loConexao.Fechar();
+                }
+                catch
+                {
+                    Util.Trabalho.Descansar();
+                    throw;
+                }
+                finally
+                {
+                    // A transaction left open by an exception is rolled back before the connection closes.
+                    if (loConexao.Estado_Conexao == ConnectionState.Open)
+                        loConexao.Fechar_e_Rollback();
+                }
 
                 Carregar_Usuario_Grupo();
 
