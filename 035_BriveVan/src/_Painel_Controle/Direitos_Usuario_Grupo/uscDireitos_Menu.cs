@@ -40,9 +40,10 @@ namespace BriveVan._Painel_Controle.Direitos_Usuario_Grupo
                 layoutControlItem_Menu.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
             });
 
-            // The grid is reloaded when the tree is clicked, not when focus moves with the
+            // The grid is reloaded when the tree is clicked and when focus moves with the
             // keyboard.
             treeList_Menu.Click += TreeList_Menu_Click;
+            treeList_Menu.FocusedNodeChanged += TreeList_Menu_Click;
             gridView_Usuario_Grupo.FocusedRowChanged += GridView_Usuario_Grupo_FocusedRowChanged;
             barButtonItem_Adicionar.ItemClick += BarButtonItem_Adicionar_ItemClick;
             barButtonItem_Remover.ItemClick += BarButtonItem_Remover_ItemClick;
@@ -57,6 +58,9 @@ namespace BriveVan._Painel_Controle.Direitos_Usuario_Grupo
         /// </summary>
         private void BarButtonItem_Remover_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
+            if (treeList_Menu.FocusedNode == null || treeList_Menu.FocusedNode["Menu_ID"].ToString().IsNullOrWhiteSpace())
+                return;
+
             // Pega os IOs selecionados da busca
             var lstIO = gridView_Usuario_Grupo.CALTARIX_Pegar_Chaves("ID_Composto");
 
