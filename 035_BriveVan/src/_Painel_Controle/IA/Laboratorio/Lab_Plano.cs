@@ -215,6 +215,8 @@ namespace BriveVan._Painel_Controle.IA.Laboratorio
                     if (objCruzada != null)
                     {
                         string sValor = Rotulo(drBriridor[objCruzada.Campo], objCruzada.Periodo);
+                        if (sValor.Length == 0)
+                            sValor = "(vazio)";
                         lstCruzadas.Add(sValor);
                         lstDestinos.Add(sValor);
                     }
@@ -826,6 +828,15 @@ namespace BriveVan._Painel_Controle.IA.Laboratorio
             {
                 sErro = "O JSON da resposta é inválido: " + ex.Message;
                 return null;
+            }
+
+            foreach (string sLista in new string[] { "filtros", "agrupar", "colunas", "valores", "calculos", "filtros_resultado", "ordenar" })
+            {
+                if (Lista(objJson[sLista]).Any(delegate (JToken t) { return t.Type != JTokenType.Object; }))
+                {
+                    sErro = "A lista \"" + sLista + "\" da resposta traz item que não é objeto.";
+                    return null;
+                }
             }
 
             Lab_Plano objPlano = new Lab_Plano();
