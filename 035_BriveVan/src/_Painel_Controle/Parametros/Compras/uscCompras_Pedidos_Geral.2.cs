@@ -141,9 +141,12 @@ namespace BriveVan._Painel_Controle.Parametros.Compras {
                 // The suffix is trimmed so that " X " and "X" map to the same key. A new row
                 // starts with "Observações" as its suggested note.
                 string myKey = "ERP_CPRS_SUFX_" + myValorSufixo.Trim();
-                UtilParametros.Atualizar_Parametro(null, myKey, "Observações");
 
                 ConexaoSqlClient myConexao = new ConexaoSqlClient(Util.Logon.String_Conexao);
+                BriveVan.Objetos.clsParametro myParametro = new BriveVan.Objetos.clsParametro(Util.Sessao.Sessao_Atual, myConexao);
+                myParametro.ID = myKey;
+                if (!myParametro.Carregar()) UtilParametros.Atualizar_Parametro(null, myKey, "Observações");
+
                 Carregar_Sufixos(myConexao);
                 myConexao.Fechar();
 

@@ -156,9 +156,11 @@ namespace BriveVan._Painel_Controle.Parametros.Compras
                 // The suffix is trimmed, so " A " and "A" both map to ERP_CPRS_SUFX_A. The new
                 // entry starts with the text Observações.
                 string id = "ERP_CPRS_SUFX_" + sufixo.Trim();
-                UtilParametros.Atualizar_Parametro(null, id, "Observações", true);
 
                 CALTARIX.ConexaoSqlClient objConexao = new CALTARIX.ConexaoSqlClient(Util.Logon.String_Conexao);
+                // A suffix already stored keeps its note.
+                if (!new clsParametro(Util.Sessao.Sessao_Atual, objConexao) { ID = id }.Carregar())
+                    UtilParametros.Atualizar_Parametro(null, id, "Observações", true);
                 this.Carregar_Sufixos(objConexao);
                 objConexao.Fechar();
 
