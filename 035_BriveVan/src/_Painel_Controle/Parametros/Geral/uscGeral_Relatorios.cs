@@ -226,7 +226,7 @@ namespace BriveVan._Painel_Controle.Parametros.Geral
             // labelControl_Ajuda
             // 
             labelControl_Ajuda.Appearance.Options.UseTextOptions = true;
-            labelControl_Ajuda.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            labelControl_Ajuda.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             labelControl_Ajuda.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
             labelControl_Ajuda.Location = new System.Drawing.Point(4, 51);
             labelControl_Ajuda.Name = "labelControl_Ajuda";
