@@ -87,7 +87,7 @@ namespace BriveVan._Painel_Controle.Parametros.Outros {
             // labelControl_Instrucao
             // 
             this.labelControl_Instrucao.Appearance.Options.UseTextOptions = true;
-            this.labelControl_Instrucao.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.NoWrap;
+            this.labelControl_Instrucao.Appearance.TextOptions.WordWrap = DevExpress.Utils.WordWrap.Wrap;
             this.labelControl_Instrucao.AutoSizeMode = DevExpress.XtraEditors.LabelAutoSizeMode.Vertical;
             this.labelControl_Instrucao.Location = new System.Drawing.Point(4, 4);
             this.labelControl_Instrucao.Name = "labelControl_Instrucao";
