@@ -175,7 +175,7 @@ namespace BriveVan._Painel_Controle.Parametros.Vendas
             // Tries the current culture first, then the invariant one. If both fail the limit
             // becomes 0, which the help label says turns the limit off. For example, "abc" loads
             // as 0.
-            if (!decimal.TryParse(sMax, NumberStyles.Any, CultureInfo.CurrentCulture, out dMax) && !decimal.TryParse(sMax, NumberStyles.Any, CultureInfo.InvariantCulture, out dMax)) dMax = 0;
+            if (!decimal.TryParse(sMax, NumberStyles.Float, CultureInfo.CurrentCulture, out dMax) && !decimal.TryParse(sMax, NumberStyles.Any, CultureInfo.InvariantCulture, out dMax)) dMax = 0;
 
             textEdit_SELLPOINT_MAX_DESCONTO.EditValue = dMax;
 
