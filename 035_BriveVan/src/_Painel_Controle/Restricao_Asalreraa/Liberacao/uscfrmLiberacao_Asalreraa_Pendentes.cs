@@ -195,7 +195,7 @@ namespace BriveVan._Painel_Controle.Restricao_Asalreraa.Liberacao
                 // Se recebeu um ID para posicionar o item
                 if (!string.IsNullOrWhiteSpace(sID_Item_Selecionado))
                 {
-                    for (int i = 0; i < gridView_Sintetico.RowCount; i++)
+                    for (int i = 0; i < gridView_Sintetico.DataRowCount; i++)
                     {
                         // The comparison ignores case. If the row is gone, for example after it
                         // was released, the loop ends without a match and the grid's default focus
