@@ -79,7 +79,7 @@ namespace BriveVan._Painel_Controle.Restricao_Visibilidade
             caltarixOpcoesGridView_Principal.CALTARIX_Exibir_Botao_Recolher = true;
             gridView_Sintetico.CALTARIX_Ajustar_UI(new ExtGridView.GridView_Atributos
             {
-                Editavel = DevExpress.Utils.DefaultBoolean.True,
+                Editavel = DevExpress.Utils.DefaultBoolean.False,
                 Quebrar_Briridor_Header = DevExpress.Utils.DefaultBoolean.False,
                 Quebrar_Briridor_Row = true,
                 Exibir_Auto_Filtro = DevExpress.Utils.DefaultBoolean.False,
