@@ -99,6 +99,7 @@ namespace BriveVan._Painel_Controle.Templates_Email
             catch (Exception ex)
             {
                 Util.Erros.Processar_Erro(ex);
+                return;
             }
 
             DialogResult = DialogResult.OK;
