@@ -137,8 +137,12 @@ namespace BriveVan._Painel_Controle
 
     private void SimpleButton_Adicionar_Click(object sender, EventArgs e)
     {
-        // Filial is read without a null check; Adicionar is only meaningful after a branch was
-        // chosen, which also loads the grid.
+        // Adicionar is only meaningful after a branch was chosen, which also loads the grid.
+        if (uscFiltro_Filial_searchLookUpEdit_Filial.Filial == null)
+        {
+            Util.Mensagem.Exibir_Aviso("Selecione a filial!");
+            return;
+        }
         string _Site = uscFiltro_Filial_searchLookUpEdit_Filial.Filial.ID;
         // UF is null until a state is picked, so the null-conditional yields null and the check
         // below stops the insert.
