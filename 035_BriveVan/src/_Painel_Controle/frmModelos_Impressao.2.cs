@@ -454,6 +454,12 @@ namespace BriveVan._Painel_Controle
             if (sArquivo == string.Empty)
                 return;
 
+            // The focused row is read again, since a reload during the dialog replaces the grid table.
+            drModelo = gridView_Modelos.GetFocusedDataRow();
+
+            if (drModelo == null)
+                return;
+
             myGravando = true;
 
             try
