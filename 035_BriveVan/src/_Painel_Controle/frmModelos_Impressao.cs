@@ -378,6 +378,8 @@ namespace BriveVan._Painel_Controle
 
             string sArquivo = Escolher_Arquivo();
             if (sArquivo == string.Empty) return;
+            drModelo = gridView_Modelos.GetFocusedDataRow();
+            if (drModelo == null) return;
 
             // The flag stops CellValueChanged from saving; Montar below reads the row with the new
             // file already set.
