@@ -105,6 +105,7 @@ namespace BriveVan._Util.Formularios_Busca
             this.simpleButton_Cancelar.Size = new System.Drawing.Size(96, 32);
             this.simpleButton_Cancelar.TabIndex = 0;
             this.simpleButton_Cancelar.Text = "&Cancelar";
+            this.simpleButton_Cancelar.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             // 
             // simpleButton_Selecionar
             // 
@@ -113,6 +114,7 @@ namespace BriveVan._Util.Formularios_Busca
             this.simpleButton_Selecionar.Size = new System.Drawing.Size(96, 32);
             this.simpleButton_Selecionar.TabIndex = 0;
             this.simpleButton_Selecionar.Text = "Selecionar";
+            this.simpleButton_Selecionar.DialogResult = System.Windows.Forms.DialogResult.OK;
             // 
             // panelControl_Ocupado
             // 
