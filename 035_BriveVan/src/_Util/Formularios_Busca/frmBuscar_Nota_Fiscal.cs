@@ -351,6 +351,9 @@ using System;
 
             // Only the first table of the returned DataSet is bound.
             searchLookUpEdit_Item.Properties.DataSource = myStored.Retorno_DataSet.Tables[0];
+
+            myConexao.Fechar();
+            myConexao = null;
         }  // Fim Sub Carregar_Itens
 
      } // Fim Class FrmBuscar_Nota_Fiscal
