@@ -78,11 +78,14 @@ namespace BriveVan._Util.Seguranca
                 bool bAprovacoes_Concedidas = true;
 
 
-                // Every item is tried with the same user, even ones already approved or blocked,
+                // Every item not yet approved is tried with the same user, even blocked ones,
                 // so a partial failure still approves whatever this user is allowed to approve.
                 // Per-item messages are discarded here and replaced by one general warning.
                 foreach (clsRestricoes_Item objRestricao in Itens)
                 {
+                    if (objRestricao.Situacao == clsRestricoes_Item.eRestricoes_Item_Tipo.Autorizado)
+                        continue;
+
                     // Autorizando o item
                     if (!Autorizar_Item(objRestricao, objUsuario, out string sMensagem_Erro))
                         bAprovacoes_Concedidas = false;
