@@ -55,8 +55,11 @@ namespace BriveVan
             uscFiltro_Filial_searchLookUpEdit_Preferencial.CALTARIX_Permitir_Opcao_Todos = false;
             // The branches are loaded before the default is assigned, so the default can match a
             // loaded item.
-            uscFiltro_Filial_searchLookUpEdit_Preferencial.CALTARIX_Carregar(myConexao);
-            uscFiltro_Filial_searchLookUpEdit_Preferencial.Filial = Util.Logon.Usuario_Logado.Filial_Padrao;
+            this.Load += ((s, e) =>
+            {
+                uscFiltro_Filial_searchLookUpEdit_Preferencial.CALTARIX_Carregar(myConexao);
+                uscFiltro_Filial_searchLookUpEdit_Preferencial.Filial = Util.Logon.Usuario_Logado.Filial_Padrao;
+            });
         }
     }
 }
