@@ -187,7 +187,8 @@ namespace BriveVan
             comboBoxEdit_Empresa.Properties.Items.EndUpdate();
             // This runs right after the list is filled. When the list is empty, no item exists for
             // index 0.
-            comboBoxEdit_Empresa.SelectedIndex = 0;
+            if (comboBoxEdit_Empresa.Properties.Items.Count > 0)
+                comboBoxEdit_Empresa.SelectedIndex = 0;
         }
         private void Inicializar_Componentes()
         {
