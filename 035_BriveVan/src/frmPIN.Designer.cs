@@ -79,8 +79,8 @@ namespace BriveVan
             this.textEdit_PIN.Properties.Appearance.Options.UseTextOptions = true;
             this.textEdit_PIN.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             this.textEdit_PIN.Properties.Mask.BeepOnError = true;
-            this.textEdit_PIN.Properties.Mask.EditMask = "######";
-            this.textEdit_PIN.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.textEdit_PIN.Properties.Mask.EditMask = "\\d{0,6}";
+            this.textEdit_PIN.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.textEdit_PIN.Properties.Mask.UseMaskAsDisplayFormat = true;
             this.textEdit_PIN.Properties.PasswordChar = '●';
             this.textEdit_PIN.Size = new System.Drawing.Size(387, 32);

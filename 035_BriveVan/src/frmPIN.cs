@@ -89,8 +89,8 @@ namespace BriveVan
             textEdit_PIN.Properties.Appearance.Options.UseTextOptions = true;
             textEdit_PIN.Properties.Appearance.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
             textEdit_PIN.Properties.Mask.BeepOnError = true;
-            textEdit_PIN.Properties.Mask.EditMask = "######";
-            textEdit_PIN.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            textEdit_PIN.Properties.Mask.EditMask = "\\d{0,6}";
+            textEdit_PIN.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             textEdit_PIN.Properties.PasswordChar = '●';
         }
     }
