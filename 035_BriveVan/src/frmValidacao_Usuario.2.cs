@@ -115,6 +115,7 @@ namespace BriveVan
                 }
                 else
                 {
+                    this.myUsuario = null;
                     Util.Mensagem.Exibir_Aviso("Usuário ou Senha inválidos.");
                 }
             }

@@ -78,6 +78,7 @@ namespace BriveVan
             }
             else
             {
+                myUsuario = null;
                 Util.Mensagem.Exibir_Aviso("Usuário ou Senha inválidos.");
             }
         }
