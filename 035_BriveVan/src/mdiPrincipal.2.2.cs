@@ -23,8 +23,14 @@ namespace BriveVan
 
             // Child forms raise these events so this form can merge their ribbon or select a
             // ribbon page; the casts assume the payload is a RibbonControl or RibbonPage.
-            GlobalUtil.FormularioMDI.CALTARIX_FormularioMDI_Atualizar_Merge += (s, e) => Atualizar_Merge((RibbonControl)(object)e.RibbonControl_ToMerge);
-            GlobalUtil.FormularioMDI.CALTARIX_FormularioMDI_Selecionar_RibbonPage += (s, e) => Selecionar_RibbonPage((RibbonPage)(object)e.RibbonPage_ToSelect);
+            GlobalUtil.FormularioMDI.CALTARIX_FormularioMDI_Atualizar_Merge += FormularioMDI_Atualizar_Merge;
+            GlobalUtil.FormularioMDI.CALTARIX_FormularioMDI_Selecionar_RibbonPage += FormularioMDI_Selecionar_RibbonPage;
+            // The static events would otherwise keep a closed window alive after a logoff.
+            FormClosed += (s, ee) =>
+            {
+                GlobalUtil.FormularioMDI.CALTARIX_FormularioMDI_Atualizar_Merge -= FormularioMDI_Atualizar_Merge;
+                GlobalUtil.FormularioMDI.CALTARIX_FormularioMDI_Selecionar_RibbonPage -= FormularioMDI_Selecionar_RibbonPage;
+            };
             Shown += mdiPrincipal_Shown;
             // Reminders started when the form is shown are stopped when it closes.
             FormClosed += (s, ee) => mdiPrincipal_CRM_Lembretes.Encerrar();
@@ -187,6 +193,16 @@ namespace BriveVan
             };
         }
 
+        private void FormularioMDI_Atualizar_Merge(object sender, GlobalUtil.FormularioMDI.FormularioMDI_Atualizar_MergeEventArgs e)
+        {
+            Atualizar_Merge((RibbonControl)(object)e.RibbonControl_ToMerge);
+        }
+
+        private void FormularioMDI_Selecionar_RibbonPage(object sender, GlobalUtil.FormularioMDI.FormularioMDI_Selecionar_RibbonPageEventArgs e)
+        {
+            Selecionar_RibbonPage((RibbonPage)(object)e.RibbonPage_ToSelect);
+        }
+
         /// <summary>
         /// Evento do Mouse Down TabManager.
         /// Exibe um menu popup com o botão direito.
@@ -210,12 +226,21 @@ namespace BriveVan
             // The panel is shown and then hidden at once so it is created and laid out before the
             // saved visibility is applied; the saved choice then decides between Visible and
             // AutoHide.
+            // The saved choice is read first: Show and HideImmediately raise VisibilityChanged, which
+            // stores the panel's new state.
+            string ultimaOpcao = null;
+            try
+            {
+                ultimaOpcao = Componentes.Util.Registro.Pegar("ATMOS_dockPanel_Menu_Visibility");
+            }
+            catch
+            {
+            }
             dockPanel_Menu.Show();
             dockPanel_Menu.HideImmediately();
 
             try
             {
-                string ultimaOpcao = Componentes.Util.Registro.Pegar("ATMOS_dockPanel_Menu_Visibility");
                 // Only an exact match with the Visible name restores a pinned menu; any other
                 // stored text, an empty value or a read failure falls back to AutoHide.
                 if (ultimaOpcao == DevExpress.XtraBars.Docking.DockVisibility.Visible.ToString())

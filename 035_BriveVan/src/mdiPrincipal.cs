@@ -29,13 +29,12 @@ namespace BriveVan
 			this.dockPanel_Chat.Visibility = DockVisibility.AutoHide;
 			// These handlers subscribe to static events, so this form serves every request raised
 			// through GlobalUtil.FormularioMDI to merge a ribbon or select a ribbon page.
-			BriveVan.Global.GlobalUtil.FormularioMDI.CALTARIX_FormularioMDI_Atualizar_Merge += delegate(object _, BriveVan.Global.GlobalUtil.FormularioMDI.FormularioMDI_Atualizar_MergeEventArgs e)
+			BriveVan.Global.GlobalUtil.FormularioMDI.CALTARIX_FormularioMDI_Atualizar_Merge += this.FormularioMDI_Atualizar_Merge;
+			BriveVan.Global.GlobalUtil.FormularioMDI.CALTARIX_FormularioMDI_Selecionar_RibbonPage += this.FormularioMDI_Selecionar_RibbonPage;
+			base.FormClosed += delegate
 			{
-				this.Atualizar_Merge((RibbonControl)e.RibbonControl_ToMerge);
-			};
-			BriveVan.Global.GlobalUtil.FormularioMDI.CALTARIX_FormularioMDI_Selecionar_RibbonPage += delegate(object _, BriveVan.Global.GlobalUtil.FormularioMDI.FormularioMDI_Selecionar_RibbonPageEventArgs e)
-			{
-				this.Selecionar_RibbonPage((RibbonPage)e.RibbonPage_ToSelect);
+				BriveVan.Global.GlobalUtil.FormularioMDI.CALTARIX_FormularioMDI_Atualizar_Merge -= this.FormularioMDI_Atualizar_Merge;
+				BriveVan.Global.GlobalUtil.FormularioMDI.CALTARIX_FormularioMDI_Selecionar_RibbonPage -= this.FormularioMDI_Selecionar_RibbonPage;
 			};
 			base.Shown += this.mdiPrincipal_Shown;
 			// Reminders and chat are started in the Shown handler and stopped here, so both live
@@ -337,6 +336,16 @@ namespace BriveVan
 			return keyData == (Keys.Control | Keys.Shift | Keys.C) && mdiPrincipal_Chat.Abrir_Pelo_Atalho() || base.ProcessCmdKey(ref msg, keyData);
 		}
 
+		private void FormularioMDI_Atualizar_Merge(object sender, BriveVan.Global.GlobalUtil.FormularioMDI.FormularioMDI_Atualizar_MergeEventArgs e)
+		{
+			this.Atualizar_Merge((RibbonControl)e.RibbonControl_ToMerge);
+		}
+
+		private void FormularioMDI_Selecionar_RibbonPage(object sender, BriveVan.Global.GlobalUtil.FormularioMDI.FormularioMDI_Selecionar_RibbonPageEventArgs e)
+		{
+			this.Selecionar_RibbonPage((RibbonPage)e.RibbonPage_ToSelect);
+		}
+
 		private void xtraTabbedMdiManager_TabManager_MouseDown(object sender, MouseEventArgs e)
 		{
 			if (e.Button == MouseButtons.Right)
@@ -351,13 +360,21 @@ namespace BriveVan
 		{
 			// Show forces the panel's handle to exist, which triggers the menu load.
 			// HideImmediately then hides it without animation before the saved state is applied.
+			string visibilidade_Menu = null;
+			try
+			{
+				visibilidade_Menu = Registro.Pegar("ATMOS_dockPanel_Menu_Visibility");
+			}
+			catch
+			{
+			}
 			this.dockPanel_Menu.Show();
 			this.dockPanel_Menu.HideImmediately();
 			try
 			{
 				// Only a stored value equal to "Visible" shows the menu. A missing value, any
 				// other value or a registry error leaves it hidden.
-				if (Registro.Pegar("ATMOS_dockPanel_Menu_Visibility") == DockVisibility.Visible.ToString())
+				if (visibilidade_Menu == DockVisibility.Visible.ToString())
 				{
 					this.dockPanel_Menu.Visibility = DockVisibility.Visible;
 				}
