@@ -509,9 +509,7 @@ namespace BriveVan
                 DevExpress.XtraTreeList.Nodes.TreeListNode _NovoNodo_Favoritos;
 
                 _NovoNodo_Favoritos = mdiPrincipal.treeList_Menu.Invoke(new delegate_Invoke_treeList_Menu_AppendNode(treeList_Menu_AppendNode), new Object[] { mdiPrincipal, new object[] { Mensagens_Telas.mdiPrincipal___Meus_Favoritos, string.Empty, string.Empty }, null }) as TreeListNode;
-                _NovoNodo_Favoritos.ImageIndex = 141;
-                _NovoNodo_Favoritos.SelectImageIndex = _NovoNodo_Favoritos.ImageIndex;
-                _NovoNodo_Favoritos.StateImageIndex = _NovoNodo_Favoritos.ImageIndex;
+                Definir_Imagem_Nodo(mdiPrincipal, _NovoNodo_Favoritos, 141);
 
                 CALTARIX_Stored_Procedure objStored = new CALTARIX_Stored_Procedure("sp_mdiPrincipal_Inicializar_TreeList_Favoritos");
 
@@ -561,21 +559,19 @@ namespace BriveVan
                     // favourite. Favourite rows are never nested and always sit directly under the
                     // favourites root.
                     _NovoNodo = mdiPrincipal.treeList_Menu.Invoke(new delegate_Invoke_treeList_Menu_AppendNode(treeList_Menu_AppendNode), new Object[] { mdiPrincipal, new object[] { sDescricao, sNamespace, drwBriridor["awrmn_id"].ToString() }, _NovoNodo_Favoritos }) as TreeListNode;
-                    _NovoNodo.Tag = sForm;
+                    mdiPrincipal.treeList_Menu.Invoke((MethodInvoker)delegate { _NovoNodo.Tag = sForm; });
                     int iImageIndex = 35;
                     {
                         if (short.TryParse(drwBriridor["awrmn_icon_id"].ToString(), out short iImageIndex_Temp)) { iImageIndex = iImageIndex_Temp; }
                     }
-                    _NovoNodo.ImageIndex = iImageIndex;
-                    _NovoNodo.SelectImageIndex = iImageIndex;
-                    _NovoNodo.StateImageIndex = iImageIndex;
+                    Definir_Imagem_Nodo(mdiPrincipal, _NovoNodo, iImageIndex);
 
                     // An item is greyed out only when both direct and group access are zero. The
                     // "DISABLE" tag replaces the form name, so clicks and the context menu ignore
                     // the node.
                     if ((Convert.ToInt32(drwBriridor["Acesso_Direto"]) == 0) && (Convert.ToInt32(drwBriridor["Acesso_Grupo"]) == 0))
                     {
-                        _NovoNodo.Tag = "DISABLE";
+                        mdiPrincipal.treeList_Menu.Invoke((MethodInvoker)delegate { _NovoNodo.Tag = "DISABLE"; });
                     }
                 }
 
@@ -605,9 +601,7 @@ namespace BriveVan
                     {
                         if (short.TryParse(_Dados.Tables[0].Rows[0]["menes_icon_id"].ToString(), out short iImageIndex_Temp)) { iImageIndex_Modulo = iImageIndex_Temp; }
                     }
-                    _NovoNodo_Modulo.ImageIndex = iImageIndex_Modulo;
-                    _NovoNodo_Modulo.SelectImageIndex = iImageIndex_Modulo;
-                    _NovoNodo_Modulo.StateImageIndex = iImageIndex_Modulo;
+                    Definir_Imagem_Nodo(mdiPrincipal, _NovoNodo_Modulo, iImageIndex_Modulo);
 
                     Dictionary<string, DevExpress.XtraTreeList.Nodes.TreeListNode> cl_Nodes = new Dictionary<string, DevExpress.XtraTreeList.Nodes.TreeListNode>();
 
@@ -662,13 +656,11 @@ namespace BriveVan
                             sDescricao = drwBriridor["Descricao_PT_BR"].ToString();
 
                         _NovoNodo = mdiPrincipal.treeList_Menu.Invoke(new delegate_Invoke_treeList_Menu_AppendNode(treeList_Menu_AppendNode), new Object[] { mdiPrincipal, new object[] { sDescricao, sNamespace, drwBriridor["awrmn_id"].ToString() }, _NovoNodo_Pai }) as TreeListNode;
-                        _NovoNodo.Tag = sForm;
+                        mdiPrincipal.treeList_Menu.Invoke((MethodInvoker)delegate { _NovoNodo.Tag = sForm; });
 
-                        if (string.IsNullOrEmpty(_NovoNodo.Tag.ToString()))
+                        if (string.IsNullOrEmpty(sForm))
                         {
-                            _NovoNodo.ImageIndex = 34;
-                            _NovoNodo.SelectImageIndex = 34;
-                            _NovoNodo.StateImageIndex = 34;
+                            Definir_Imagem_Nodo(mdiPrincipal, _NovoNodo, 34);
                         }
                         else
                         {
@@ -676,16 +668,14 @@ namespace BriveVan
                             {
                                 if (short.TryParse(drwBriridor["awrmn_icon_id"].ToString(), out short iImageIndex_Temp)) { iImageIndex = iImageIndex_Temp; }
                             }
-                            _NovoNodo.ImageIndex = iImageIndex;
-                            _NovoNodo.SelectImageIndex = iImageIndex;
-                            _NovoNodo.StateImageIndex = iImageIndex;
+                            Definir_Imagem_Nodo(mdiPrincipal, _NovoNodo, iImageIndex);
                         }
 
                         // Same access rule as for favourites. It runs after the icon is chosen, so
                         // a disabled item keeps the icon of its form.
                         if ((Convert.ToInt32(drwBriridor["Acesso_Direto"]) == 0) && (Convert.ToInt32(drwBriridor["Acesso_Grupo"]) == 0))
                         {
-                            _NovoNodo.Tag = "DISABLE";
+                            mdiPrincipal.treeList_Menu.Invoke((MethodInvoker)delegate { _NovoNodo.Tag = "DISABLE"; });
                         }
 
                         // A repeated classification replaces the earlier entry, so later children
@@ -700,11 +690,11 @@ namespace BriveVan
                     // The favourites module and the "2…" module start collapsed; every other
                     // module starts expanded.
                     if ((sModulo != "10000000-0000-0000-0000-000000000000") && (sModulo != "20000000-0000-0000-0000-000000000000"))
-                        _NovoNodo_Modulo.Expanded = true;
+                        mdiPrincipal.treeList_Menu.Invoke((MethodInvoker)delegate { _NovoNodo_Modulo.Expanded = true; });
 
                     // Set inside the loop, so it is skipped when the module list is empty; the
                     // list always holds three entries, though.
-                    _NovoNodo_Favoritos.Expanded = true;
+                    mdiPrincipal.treeList_Menu.Invoke((MethodInvoker)delegate { _NovoNodo_Favoritos.Expanded = true; });
                 }
 
             }
@@ -718,6 +708,16 @@ namespace BriveVan
             // when loading fails.
             mdiPrincipal.treeList_Menu.Invoke(new delegate_Invoke_treeList_Menu(treeList_Menu_Configurar_Depois), new Object[] { mdiPrincipal });
             objConexao.Fechar();
+        }
+
+        private static void Definir_Imagem_Nodo(mdiPrincipal mdiPrincipal, TreeListNode objNode, int iImageIndex)
+        {
+            mdiPrincipal.treeList_Menu.Invoke((MethodInvoker)delegate
+            {
+                objNode.ImageIndex = iImageIndex;
+                objNode.SelectImageIndex = iImageIndex;
+                objNode.StateImageIndex = iImageIndex;
+            });
         }
 
         /// <summary>

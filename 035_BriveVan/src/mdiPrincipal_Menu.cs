@@ -509,9 +509,7 @@ namespace BriveVan
                 // The favourites root is appended first so it is always Nodes[0]. Its Tag stays
                 // null, so it cannot be opened or favourited.
                 DevExpress.XtraTreeList.Nodes.TreeListNode oNode_Favoritos = mdiPrincipal.treeList_Menu.Invoke(new delegate_Invoke_treeList_Menu_AppendNode(treeList_Menu_AppendNode), new object[] { mdiPrincipal, new object[] { Mensagens_Telas.mdiPrincipal___Meus_Favoritos, string.Empty, string.Empty }, null }) as TreeListNode;
-                oNode_Favoritos.ImageIndex = 141;
-                oNode_Favoritos.SelectImageIndex = oNode_Favoritos.ImageIndex;
-                oNode_Favoritos.StateImageIndex = oNode_Favoritos.ImageIndex;
+                Definir_Imagem_Nodo(mdiPrincipal, oNode_Favoritos, 141);
 
                 Stored_Procedure oSP_Favoritos = new Stored_Procedure("sp_mdiPrincipal_Inicializar_TreeList_Favoritos");
                 oSP_Favoritos.Adicionar_Parametro("@cultura", SqlDbType.VarChar, CultureInfo.CurrentUICulture.ToString(), false);
@@ -550,7 +548,7 @@ namespace BriveVan
                         sDescricao = oRow["Descricao_PT_BR"].ToString();
 
                     oNode = mdiPrincipal.treeList_Menu.Invoke(new delegate_Invoke_treeList_Menu_AppendNode(treeList_Menu_AppendNode), new object[] { mdiPrincipal, new object[] { sDescricao, sNamespace, oRow["awrmn_id"].ToString() }, oNode_Favoritos }) as TreeListNode;
-                    oNode.Tag = sFormulario;
+                    mdiPrincipal.treeList_Menu.Invoke((MethodInvoker)delegate { oNode.Tag = sFormulario; });
 
                     Int16 iIcone = 35;
 
@@ -559,15 +557,13 @@ namespace BriveVan
                         iIcone = i;
                     }
 
-                    oNode.ImageIndex = iIcone;
-                    oNode.SelectImageIndex = iIcone;
-                    oNode.StateImageIndex = iIcone;
+                    Definir_Imagem_Nodo(mdiPrincipal, oNode, iIcone);
                     
                     // The entry is disabled only when both direct and group access are zero. A
                     // DBNull in either column makes Convert throw, which the outer catch reports.
                     if (Convert.ToInt32(oRow["Acesso_Direto"]) == 0 && Convert.ToInt32(oRow["Acesso_Grupo"]) == 0)
                     {
-                        oNode.Tag = "DISABLE";
+                        mdiPrincipal.treeList_Menu.Invoke((MethodInvoker)delegate { oNode.Tag = "DISABLE"; });
                     }
                 }                
 
@@ -601,9 +597,7 @@ namespace BriveVan
                         iIcone = i;
                     }
 
-                    oNode.ImageIndex = iIcone;
-                    oNode.SelectImageIndex = iIcone;
-                    oNode.StateImageIndex = iIcone;
+                    Definir_Imagem_Nodo(mdiPrincipal, oNode, iIcone);
 
                     Dictionary<string, TreeListNode> odNode = new Dictionary<string, TreeListNode>();
 
@@ -652,13 +646,11 @@ namespace BriveVan
                             sDescricao = oRow["Descricao_PT_BR"].ToString();
 
                         DevExpress.XtraTreeList.Nodes.TreeListNode objNode = mdiPrincipal.treeList_Menu.Invoke(new delegate_Invoke_treeList_Menu_AppendNode(treeList_Menu_AppendNode), new object[] { mdiPrincipal, new object[] { sDescricao, sNamespace, oRow["awrmn_id"].ToString() }, objNode_Pai }) as TreeListNode;
-                        objNode.Tag = sFormulario;
+                        mdiPrincipal.treeList_Menu.Invoke((MethodInvoker)delegate { objNode.Tag = sFormulario; });
                         
-                        if (string.IsNullOrEmpty(objNode.Tag.ToString()))
+                        if (string.IsNullOrEmpty(sFormulario))
                         {
-                            objNode.ImageIndex = 34;
-                            objNode.SelectImageIndex = 34;
-                            objNode.StateImageIndex = 34;
+                            Definir_Imagem_Nodo(mdiPrincipal, objNode, 34);
                         }
                         else
                         {
@@ -669,14 +661,12 @@ namespace BriveVan
                                 iIcone2 = i2;
                             }
 
-                            objNode.ImageIndex = iIcone2;
-                            objNode.SelectImageIndex = iIcone2;
-                            objNode.StateImageIndex = iIcone2;
+                            Definir_Imagem_Nodo(mdiPrincipal, objNode, iIcone2);
                         }
 
                         if (Convert.ToInt32(oRow["Acesso_Direto"]) == 0 && Convert.ToInt32(oRow["Acesso_Grupo"]) == 0)
                         {
-                            objNode.Tag = "DISABLE";
+                            mdiPrincipal.treeList_Menu.Invoke((MethodInvoker)delegate { objNode.Tag = "DISABLE"; });
                         }
 
                         // A duplicate classification replaces the earlier entry, so later children
@@ -693,10 +683,10 @@ namespace BriveVan
                     // expanded.
                     if (sID != "10000000-0000-0000-0000-000000000000" && sID != "20000000-0000-0000-0000-000000000000")
                     {
-                        oNode.Expanded = true;
+                        mdiPrincipal.treeList_Menu.Invoke((MethodInvoker)delegate { oNode.Expanded = true; });
                     }
 
-                    oNode_Favoritos.Expanded = true;
+                    mdiPrincipal.treeList_Menu.Invoke((MethodInvoker)delegate { oNode_Favoritos.Expanded = true; });
                 }                
             }
             catch (Exception ex)
@@ -708,6 +698,20 @@ namespace BriveVan
             // BeginUnboundLoad in Configurar_Antes and the tree becomes visible again.
             mdiPrincipal.treeList_Menu.Invoke(new delegate_Invoke_treeList_Menu(treeList_Menu_Configurar_Depois), new object[] { mdiPrincipal });
             oSql.Fechar();
+        }
+
+        /// <summary>
+        /// Sets the node's three image indexes on the tree's own thread, because the menu loads
+        /// on the background worker.
+        /// </summary>
+        private static void Definir_Imagem_Nodo(mdiPrincipal mdiPrincipal, TreeListNode objNode, int iImageIndex)
+        {
+            mdiPrincipal.treeList_Menu.Invoke((MethodInvoker)delegate
+            {
+                objNode.ImageIndex = iImageIndex;
+                objNode.SelectImageIndex = iImageIndex;
+                objNode.StateImageIndex = iImageIndex;
+            });
         }
 
         /// <summary>
