@@ -67,7 +67,17 @@ namespace BriveVan
                 {
                     //Não deve verificar o botâo Adicionar Página, deve apenas verificar o Botao Indicador Conexao e todos os BarButtonItem.
                     if (item.GetType() == typeof(BarButtonItem) && (item as BarButtonItem).Tag != null && Guid.TryParse((item as BarButtonItem).Tag.ToString(), out Guid IdMenu))
-                        (item as BarButtonItem).Enabled = Logon.Possui_Acesso(new clsMenu(null) { ID = Guid.Parse((item as BarButtonItem).Tag.ToString()) });
+                    {
+                        // A failed access check disables that button and the loop goes on.
+                        try
+                        {
+                            (item as BarButtonItem).Enabled = Logon.Possui_Acesso(new clsMenu(null) { ID = Guid.Parse((item as BarButtonItem).Tag.ToString()) });
+                        }
+                        catch
+                        {
+                            (item as BarButtonItem).Enabled = false;
+                        }
+                    }
                 }
             }
             catch

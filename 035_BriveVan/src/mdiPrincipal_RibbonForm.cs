@@ -50,8 +50,8 @@ namespace BriveVan
 
         internal static void Verificar_Direitos_BarButtonItem(mdiPrincipal mdiPrincipal)
         {
-            // Any exception stops the loop silently, so buttons not yet visited keep their current
-            // state.
+            // A failed access check disables that button and the loop goes on; any other exception
+            // stops the loop silently, so buttons not yet visited keep their current state.
             try
             {
                 foreach (var i in mdiPrincipal.ribbonPrincipal.Items)
@@ -66,7 +66,14 @@ namespace BriveVan
                     {
                         var bbi = i as BarButtonItem;
                         var item = new Objetos.clsMenu(null) { ID = Guid.Parse(((BarButtonItem)i).Tag.ToString()) };
-                        ((BarButtonItem)bbi).Enabled = Util.Logon.Possui_Acesso(item);
+                        try
+                        {
+                            ((BarButtonItem)bbi).Enabled = Util.Logon.Possui_Acesso(item);
+                        }
+                        catch
+                        {
+                            ((BarButtonItem)bbi).Enabled = false;
+                        }
                     }
                 }
             }
