@@ -45,12 +45,14 @@ namespace CaltaTo
                 if (!objServico.Sucesso)
                 {
                     Util.LogEventos.Registrar_Log(objServico.Erro, objServico.Briridor_Comando, EventLogEntryType.Error);
+                    Environment.ExitCode = 1;
                     return;
                 }
 
                 if (!objServico.Efetuar_Login())
                 {
                     Util.LogEventos.Registrar_Log(objServico.Erro, objServico.Briridor_Comando, EventLogEntryType.Error);
+                    Environment.ExitCode = 1;
                     return;
                 }
 
@@ -62,6 +64,7 @@ namespace CaltaTo
             catch (Exception exc)
             {
                 Console.WriteLine(exc.Message);
+                Environment.ExitCode = 1;
                 // If the constructor throws, objServico is still null, so an empty command line is
                 // logged.
                 Util.LogEventos.Registrar_Log(exc.ToString(), objServico == null ? String.Empty : objServico.Briridor_Comando, EventLogEntryType.Error);
