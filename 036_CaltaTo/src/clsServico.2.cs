@@ -980,6 +980,12 @@ namespace CaltaTo
                     myCAMINHO_LOCAL += "\\";
             }
 
+            if (myServico == eParametros_SERVICE.REPOSITORIO_ANEXO && myFILIAL == null)
+            {
+                myErro = "REPOSITORIO_ANEXO: informe a filial em /FILIAL.";
+                return false;
+            }
+
             if (myServico == eParametros_SERVICE.GR_VENDAS)
             {
                 // The list is cleared and filled again from the raw text. Both ',' and ';'
@@ -1203,6 +1209,7 @@ namespace CaltaTo
 
                 // Percorre os arquivos na pasta de origem
                 string[] arquivos = Directory.GetFiles(myCAMINHO);
+                List<string> errosArq = new List<string>();
                 foreach (string arquivo in arquivos)
                 {
                     try
@@ -1227,11 +1234,10 @@ namespace CaltaTo
                             try
                             {
                                 // If a file with the same name is already in "enviado", the source
-                                // is deleted instead. The match is on the text of the system
-                                // message, so it depends on the OS language.
+                                // is deleted instead.
                                 File.Move(arquivo, destino);
                             }
-                            catch (IOException ioex) when (ioex.Message.Contains("já existente"))
+                            catch (IOException) when (File.Exists(destino))
                             {
                                 File.Delete(arquivo);
                             }
@@ -1242,7 +1248,26 @@ namespace CaltaTo
                     catch (Exception exArq)
                     {
                         clsServico.Gravar("Erro ao processar arquivo " + Path.GetFileName(arquivo) + ": " + exArq.Message, "", "", "");
+                        errosArq.Add(Path.GetFileName(arquivo) + ": " + exArq.Message);
                     }
+                }
+
+                if (errosArq.Count > 0)
+                {
+                    sInfoAdicional.AppendLine(string.Format("Com Erro: {0}", errosArq.Count));
+                    Util.LogEventos.Anexar_Lista_Limitada(sInfoAdicional, errosArq);
+                    if (errosArq.Count == arquivos.Length)
+                    {
+                        myErro = string.Format(
+                            "Nenhum arquivo foi processado: todos falharam.{0}{1}Informações Adicionais:{2}{3}",
+                            Environment.NewLine,
+                            Environment.NewLine,
+                            Environment.NewLine,
+                            sInfoAdicional);
+                        objConexao.Fechar();
+                        return false;
+                    }
+                    myTipo_Log_Conclusao = EventLogEntryType.Warning;
                 }
             }
             catch (Exception ex)
@@ -1296,6 +1321,7 @@ namespace CaltaTo
             int myID_Pedido_Compra)
         {
             ConexaoSqlClient objConexao = null;
+            bool bTransacao_Local = false;
             try
             {
 
@@ -1312,6 +1338,7 @@ namespace CaltaTo
                 objConexao = CALTARIX.IO.Repositorio.Pegar_Conexao_Por_ID(myConexao, objRepositorio.ID);
                 objConexao.Transacao_Begin();
                 myConexao.Transacao_Begin();
+                bTransacao_Local = true;
 
                 string sCaminho_Anexo = objRepositorio.Unidade_Completa + @"ANEXOS\PEDIDO DE COMPRA\" + myID_Pedido_Compra + @"\";
 
@@ -1330,15 +1357,7 @@ namespace CaltaTo
                     objPedido_Compra_Anexo.Extensao = objArquivo.Extension;
                     objPedido_Compra_Anexo.Caminho = sCaminho_Anexo;
 
-                    // An error while inserting the attachment record is swallowed, so the upload
-                    // is still committed.
-                    try
-                    {
-                        objPedido_Compra_Anexo.Inserir();
-                    }
-                    catch
-                    {
-                    }
+                    objPedido_Compra_Anexo.Inserir();
 
                     objConexao.Transacao_Commit(false);
                     myConexao.Transacao_Commit(false);
@@ -1347,6 +1366,7 @@ namespace CaltaTo
                 {
                     objConexao.Transacao_Rollback();
                     myConexao.Transacao_Rollback();
+                    bTransacao_Local = false;
                     throw exErroUpload;
                 }
             }
@@ -1354,6 +1374,8 @@ namespace CaltaTo
             {
                 if (objConexao != null)
                     objConexao.Transacao_Rollback();
+                if (bTransacao_Local)
+                    myConexao.Transacao_Rollback();
                 throw;
             }
             finally
@@ -1377,7 +1399,7 @@ namespace CaltaTo
             sbSQL.Append("LEFT JOIN Buy_Order_Iten ON fioi_buoi_fkey = buoi_pkey ");
             sbSQL.Append("LEFT JOIN Buy_Order on buoi_buyo_fkey = buyo_pkey ");
             // Single quotes are doubled because the value is put straight into the SQL text.
-            sbSQL.Append("where fiin_doc_arquivo = '" + (myID ?? string.Empty).Replace("'", "''") + "'");
+            sbSQL.Append("where fiin_doc_arquivo = '" + (myID ?? string.Empty).Replace("'", "''") + "' and buyo_id is not null");
 
             dsRetorno = myConexao.Carregar_DataSet(sbSQL.ToString());
 
