@@ -579,8 +579,8 @@ namespace CaltaTo
         /// <summary>
         /// Attaches each file in myCAMINHO to the purchase order linked to the fiscal document
         /// matched by its name, then moves the file to an "enviado" subfolder. Files with no match
-        /// are left in place. Per-file errors only reach Gravar, so the service returns true unless
-        /// the folder itself cannot be read or prepared.
+        /// are left in place. Per-file errors are listed in sInfoAdicional and end the run with a
+        /// warning, or with an error when every file failed.
         /// </summary>
         private bool Executar_Servico_REPOSITORIO_ANEXO(out StringBuilder sInfoAdicional)
         {
@@ -609,7 +609,9 @@ namespace CaltaTo
 
                 // GetFiles lists only the top-level files, so the "enviado" subfolder and its
                 // contents are never picked up again.
-                foreach (var arquivo in Directory.GetFiles(myCAMINHO))
+                var O10_arquivos = Directory.GetFiles(myCAMINHO);
+                var O10_lstErros = new List<string>();
+                foreach (var arquivo in O10_arquivos)
                 {
                     try
                     {
@@ -631,7 +633,7 @@ namespace CaltaTo
                                 // whose upload failed stays in place.
                                 File.Move(arquivo, caminhoDestino);
                             }
-                            catch (IOException ex) when (ex.Message.Contains("já existente"))
+                            catch (IOException) when (File.Exists(caminhoDestino))
                             {
                                 // delete o arquivo de origem se o destino ja existe
                                 File.Delete(arquivo);
@@ -645,7 +647,26 @@ namespace CaltaTo
                     catch (Exception ex)
                     {
                         Gravar("Erro ao processar arquivo " + Path.GetFileName(arquivo) + ": " + ex.Message, "", "", "");
+                        O10_lstErros.Add(Path.GetFileName(arquivo) + ": " + ex.Message);
                     }
+                }
+
+                if (O10_lstErros.Count > 0)
+                {
+                    sInfoAdicional.AppendLine(string.Format("Com Erro: {0}", O10_lstErros.Count));
+                    Util.LogEventos.Anexar_Lista_Limitada(sInfoAdicional, O10_lstErros);
+                    if (O10_lstErros.Count == O10_arquivos.Length)
+                    {
+                        myErro = string.Format(
+                            "Nenhum arquivo foi processado: todos falharam.{0}{1}Informações Adicionais:{2}{3}",
+                            Environment.NewLine,
+                            Environment.NewLine,
+                            Environment.NewLine,
+                            sInfoAdicional);
+                        O10_connLocal.Fechar();
+                        return false;
+                    }
+                    myTipo_Log_Conclusao = EventLogEntryType.Warning;
                 }
             }
             catch (Exception ex)
@@ -713,6 +734,7 @@ namespace CaltaTo
         private static void Insert_Repositor(BriveVan.Objetos.clsSessao mySessao, CALTARIX.ConexaoSqlClient myConexao, string myID_REPOSITORIO, string myTIPO_DOCUMENTO, string myCAMINHO, string myFILIAL, int myID_Pedido_Compra)
         {
             CALTARIX.ConexaoSqlClient O10_cnnRepositorio = null;
+            bool O10_bTransacao_Local = false;
 
             try
             {
@@ -728,6 +750,7 @@ namespace CaltaTo
                 // together below.
                 O10_cnnRepositorio.Transacao_Begin();
                 myConexao.Transacao_Begin();
+                O10_bTransacao_Local = true;
 
                 // Unidade_Completa is joined without adding a separator, so it must end in one.
                 // For example, order 1532 gives "<unit>ANEXOS\PEDIDO DE COMPRA\1532\".
@@ -754,7 +777,7 @@ namespace CaltaTo
                     }
                     catch (Exception)
                     {
-
+                        throw;
                     }
 
                     O10_cnnRepositorio.Transacao_Commit(false);
@@ -766,6 +789,7 @@ namespace CaltaTo
                     // exception is rethrown to the caller's per-file catch.
                     O10_cnnRepositorio.Transacao_Rollback();
                     myConexao.Transacao_Rollback();
+                    O10_bTransacao_Local = false;
 
                     throw O10_exRetorno;
                 }
@@ -775,6 +799,11 @@ namespace CaltaTo
                 if (O10_cnnRepositorio != null)
                 {
                     O10_cnnRepositorio.Transacao_Rollback();
+                }
+
+                if (O10_bTransacao_Local)
+                {
+                    myConexao.Transacao_Rollback();
                 }
 
                 throw;
@@ -807,15 +836,15 @@ namespace CaltaTo
             O10_stbSelect.Append("LEFT JOIN Buy_Order_Iten ON fioi_buoi_fkey = buoi_pkey ");
             O10_stbSelect.Append("LEFT JOIN Buy_Order on buoi_buyo_fkey = buyo_pkey ");
             // Single quotes are doubled so the value can sit inside the SQL string literal.
-            O10_stbSelect.Append("where fiin_doc_arquivo = '" + (myID ?? string.Empty).Replace("'", "''") + "'");
+            O10_stbSelect.Append("where fiin_doc_arquivo = '" + (myID ?? string.Empty).Replace("'", "''") + "' and buyo_id is not null");
 
             O10_dtsRetornaSQL = myConexao.Carregar_DataSet(O10_stbSelect.ToString());
 
             // Verificar se retornou registros
             if (O10_dtsRetornaSQL.Tables.Count > 0 && O10_dtsRetornaSQL.Tables[0].Rows.Count > 0)
             {
-                // Only the first row is read. The LEFT JOINs return a row with NULL buyo_id when
-                // the document exists without a linked order, and that case falls through to 0.
+                // Only the first row is read. Rows with NULL buyo_id are excluded by the query,
+                // so a document without a linked order returns no row and falls through to 0.
                 object O10_objValor = O10_dtsRetornaSQL.Tables[0].Rows[0]["buyo_id"];
                 if (O10_objValor != null && O10_objValor != DBNull.Value && !string.IsNullOrWhiteSpace(O10_objValor.ToString()))
                 {
@@ -2192,6 +2221,12 @@ namespace CaltaTo
                     if (myCAMINHO_LOCAL.CALTARIX_Pegar_Direita(1) != "\\")
                         myCAMINHO_LOCAL += "\\";
                 }
+            }
+
+            if (myServico == eParametros_SERVICE.REPOSITORIO_ANEXO && myFILIAL == null)
+            {
+                myErro = "REPOSITORIO_ANEXO: informe a filial em /FILIAL.";
+                return false;
             }
 
             if (myServico == eParametros_SERVICE.GR_VENDAS)
