@@ -677,7 +677,7 @@ namespace EVRANO
         public string SQL_ENCRYPTBYPASSPHRASE(string sChave, string sTexto)
         {
 
-            string xSQL = string.Format("SELECT ENCRYPTBYPASSPHRASE('{0}', '{1}') AS Resultado", (sChave ?? string.Empty).Replace("'", "''"), (sTexto ?? string.Empty).Replace("'", "''"));
+            string xSQL = string.Format("SELECT CONVERT(VARCHAR(MAX), ENCRYPTBYPASSPHRASE('{0}', '{1}'), 1) AS Resultado", (sChave ?? string.Empty).Replace("'", "''"), (sTexto ?? string.Empty).Replace("'", "''"));
 
             System.Data.DataSet tdDset = Carregar_DataSet(xSQL);
 
@@ -692,7 +692,7 @@ namespace EVRANO
         public string SQL_DECRYPTBYPASSPHRASE(string sChave, string sTexto_Criptografado)
         {
 
-            string xSQL = string.Format(@"SELECT ISNULL(CAST(DECRYPTBYPASSPHRASE('{0}', {1}) AS VARCHAR(MAX)), '') AS Resultado", (sChave ?? string.Empty).Replace("'", "''"), sTexto_Criptografado);
+            string xSQL = string.Format(@"SELECT ISNULL(CAST(DECRYPTBYPASSPHRASE('{0}', CONVERT(VARBINARY(MAX), '{1}', 1)) AS VARCHAR(MAX)), '') AS Resultado", (sChave ?? string.Empty).Replace("'", "''"), (sTexto_Criptografado ?? string.Empty).Replace("'", "''"));
             System.Data.DataSet tdDset = Carregar_DataSet(xSQL);
 
             if (tdDset.Tables[0].Rows.Count > 0)
