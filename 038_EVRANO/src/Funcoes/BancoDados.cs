@@ -144,12 +144,12 @@ namespace EVRANO.Funcoes
             {
                 SqlConnection objConexao = null;
                 SqlTransaction objTransaction = null;
-                Executar_Stored_Procedure(objStored_Procedure, ref objConexao, false, ref objTransaction, cntCommandTimeoutDefault, CommandType.StoredProcedure, Tipo_Retorno_SP);
+                Executar_Stored_Procedure(objStored_Procedure, ref objConexao, Tipo_Retorno_SP != eTipo_Retorno_SP.Retorno_DataReader, ref objTransaction, cntCommandTimeoutDefault, CommandType.StoredProcedure, Tipo_Retorno_SP);
             }
 
             public static void Carregar_Stored_Procedure(Stored_Procedure objStored_Procedure, SqlTransaction objTransaction, eTipo_Retorno_SP Tipo_Retorno_SP)
             {
-                SqlConnection objConexao = null;
+                SqlConnection objConexao = objTransaction?.Connection;
                 Executar_Stored_Procedure(objStored_Procedure, ref objConexao, false, ref objTransaction, cntCommandTimeoutDefault, CommandType.StoredProcedure, Tipo_Retorno_SP);
             }
 
@@ -181,12 +181,12 @@ namespace EVRANO.Funcoes
             {
                 SqlConnection objConexao = null;
                 SqlTransaction objTransaction = null;
-                _Executar_Sql(sSP, ref objConexao, false, ref objTransaction, cntCommandTimeoutDefault, CommandType.StoredProcedure);
+                _Executar_Sql(sSP, ref objConexao, true, ref objTransaction, cntCommandTimeoutDefault, CommandType.StoredProcedure);
             }
             public static void Executar_Stored_Procedure(string sSP, SqlTransaction objTransaction)
             {
-                SqlConnection objConexao = null;
-                _Executar_Sql(sSP, ref objConexao, false, ref objTransaction, cntCommandTimeoutDefault, CommandType.StoredProcedure);
+                SqlConnection objConexao = objTransaction?.Connection;
+                _Executar_Sql(sSP, ref objConexao, objTransaction == null, ref objTransaction, cntCommandTimeoutDefault, CommandType.StoredProcedure);
             }
 
             public static void Executar_Stored_Procedure(Stored_Procedure objStored_Procedure, [Optional, DefaultParameterValue(null)] ref SqlConnection objConn, [Optional, DefaultParameterValue(false)] bool bCloseConnOnEnd, [Optional, DefaultParameterValue(null)] ref SqlTransaction objTransaction, int iCommandTimeout = cntCommandTimeoutDefault, CommandType eCommandType = CommandType.Text, eTipo_Retorno_SP Tipo_Retorno_SP = eTipo_Retorno_SP.Retorno_Valor)
@@ -298,12 +298,12 @@ namespace EVRANO.Funcoes
             {
                 SqlConnection objConexao = null;
                 SqlTransaction objTransaction = null;
-                _Executar_Sql(sSql, ref objConexao, false, ref objTransaction, cntCommandTimeoutDefault);
+                _Executar_Sql(sSql, ref objConexao, true, ref objTransaction, cntCommandTimeoutDefault);
             }
             public static void Executar_Sql(string sSql, ref SqlTransaction objTransaction)
             {
-                SqlConnection objConexao = null;
-                _Executar_Sql(sSql, ref objConexao, false, ref objTransaction, cntCommandTimeoutDefault);
+                SqlConnection objConexao = objTransaction?.Connection;
+                _Executar_Sql(sSql, ref objConexao, objTransaction == null, ref objTransaction, cntCommandTimeoutDefault);
             }
             private static void _Executar_Sql(string sSql, ref SqlConnection objConn, bool bCloseConnOnEnd, ref SqlTransaction objTransaction, int iCommandTimeout = cntCommandTimeoutDefault, CommandType eCommandType = CommandType.Text)
             {
@@ -384,7 +384,7 @@ namespace EVRANO.Funcoes
             public static SqlDataReader Abrir_DataReader(string sSql)
             {
                 SqlConnection objConn = null;
-                return _Abrir_DataReader(sSql, ref objConn, CommandBehavior.Default, true, CommandType.Text);
+                return _Abrir_DataReader(sSql, ref objConn, CommandBehavior.CloseConnection, true, CommandType.Text);
             }
 
             private static SqlDataReader _Abrir_DataReader(string sComando, ref SqlConnection objConn, CommandBehavior eCommandBehavior, bool bAutoRead, CommandType eCommandType)
@@ -430,7 +430,7 @@ namespace EVRANO.Funcoes
             public static SqlDataReader Abrir_DataReader_SP(string sStoredProcedure)
             {
                 SqlConnection objConn = null;
-                return _Abrir_DataReader(sStoredProcedure, ref objConn, CommandBehavior.Default, true, CommandType.StoredProcedure);
+                return _Abrir_DataReader(sStoredProcedure, ref objConn, CommandBehavior.CloseConnection, true, CommandType.StoredProcedure);
             }
 
 
@@ -689,12 +689,12 @@ namespace EVRANO.Funcoes
             {
                 OleDbConnection objConexao = null;
                 OleDbTransaction objTransaction = null;
-                Executar_Stored_Procedure(objStored_Procedure, ref objConexao, false, ref objTransaction, cntCommandTimeoutDefault, CommandType.StoredProcedure, Tipo_Retorno_SP);
+                Executar_Stored_Procedure(objStored_Procedure, ref objConexao, Tipo_Retorno_SP != eTipo_Retorno_SP.Retorno_DataReader, ref objTransaction, cntCommandTimeoutDefault, CommandType.StoredProcedure, Tipo_Retorno_SP);
             }
 
             public static void Carregar_Stored_Procedure(Stored_Procedure_OleDb objStored_Procedure, OleDbTransaction objTransaction, eTipo_Retorno_SP Tipo_Retorno_SP)
             {
-                OleDbConnection objConexao = null;
+                OleDbConnection objConexao = objTransaction?.Connection;
                 Executar_Stored_Procedure(objStored_Procedure, ref objConexao, false, ref objTransaction, cntCommandTimeoutDefault, CommandType.StoredProcedure, Tipo_Retorno_SP);
             }
 
@@ -724,12 +724,12 @@ namespace EVRANO.Funcoes
             {
                 OleDbConnection objConexao = null;
                 OleDbTransaction objTransaction = null;
-                _Executar_Sql(sSP, ref objConexao, false, ref objTransaction, cntCommandTimeoutDefault, CommandType.StoredProcedure);
+                _Executar_Sql(sSP, ref objConexao, true, ref objTransaction, cntCommandTimeoutDefault, CommandType.StoredProcedure);
             }
             public static void Executar_Stored_Procedure(string sSP, OleDbTransaction objTransaction)
             {
-                OleDbConnection objConexao = null;
-                _Executar_Sql(sSP, ref objConexao, false, ref objTransaction, cntCommandTimeoutDefault, CommandType.StoredProcedure);
+                OleDbConnection objConexao = objTransaction?.Connection;
+                _Executar_Sql(sSP, ref objConexao, objTransaction == null, ref objTransaction, cntCommandTimeoutDefault, CommandType.StoredProcedure);
             }
 
             public static void Executar_Stored_Procedure(Stored_Procedure_OleDb objStored_Procedure, [Optional, DefaultParameterValue(null)] ref OleDbConnection objConn, [Optional, DefaultParameterValue(false)] bool bCloseConnOnEnd, [Optional, DefaultParameterValue(null)] ref OleDbTransaction objTransaction, int iCommandTimeout = cntCommandTimeoutDefault, CommandType eCommandType = CommandType.Text, eTipo_Retorno_SP Tipo_Retorno_SP = eTipo_Retorno_SP.Retorno_Valor)
@@ -840,12 +840,12 @@ namespace EVRANO.Funcoes
             {
                 OleDbConnection objConexao = null;
                 OleDbTransaction objTransaction = null;
-                _Executar_Sql(sSql, ref objConexao, false, ref objTransaction, cntCommandTimeoutDefault);
+                _Executar_Sql(sSql, ref objConexao, true, ref objTransaction, cntCommandTimeoutDefault);
             }
             public static void Executar_Sql(string sSql, ref OleDbTransaction objTransaction)
             {
-                OleDbConnection objConexao = null;
-                _Executar_Sql(sSql, ref objConexao, false, ref objTransaction, cntCommandTimeoutDefault);
+                OleDbConnection objConexao = objTransaction?.Connection;
+                _Executar_Sql(sSql, ref objConexao, objTransaction == null, ref objTransaction, cntCommandTimeoutDefault);
             }
 
             private static void _Executar_Sql(string sSql, ref OleDbConnection objConn, bool bCloseConnOnEnd, ref OleDbTransaction objTransaction, int iCommandTimeout = cntCommandTimeoutDefault, CommandType eCommandType = CommandType.Text)
@@ -889,7 +889,7 @@ namespace EVRANO.Funcoes
             public static OleDbDataReader Abrir_DataReader(string sSql)
             {
                 OleDbConnection objConn = null;
-                return _Abrir_DataReader(sSql, ref objConn);
+                return _Abrir_DataReader(sSql, ref objConn, CommandBehavior.CloseConnection);
             }
 
             private static OleDbDataReader _Abrir_DataReader(string sSql, ref OleDbConnection objConn, CommandBehavior eCommandBehavior = CommandBehavior.Default, bool bAutoRead = true)
