@@ -29,8 +29,8 @@ namespace EVRANO.ORM
 
         public static EVRANO.ORM.MetaDados.MetaDados_ColunaAttribute Pegar_Campo(Type type, string sCampo)
         {
-            // Obtem os atributos do tipo APP 
-            object[] myAttributes = type.GetCustomAttributes(typeof(EVRANO.ORM.MetaDados.MetaDados_ColunaAttribute), true);
+            // Obtem os atributos do campo do tipo APP 
+            object[] myAttributes = type.GetProperty(sCampo).GetCustomAttributes(typeof(EVRANO.ORM.MetaDados.MetaDados_ColunaAttribute), true);
 
             // seleciona o primeiro atributo do array obtido 
             return ((EVRANO.ORM.MetaDados.MetaDados_ColunaAttribute)myAttributes[0]);
