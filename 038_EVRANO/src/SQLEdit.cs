@@ -154,10 +154,10 @@ namespace EVRANO
                                 sTemp = "'" + f.Duplicar_Aspa(Conversions.ToString(vValor)) + "'";
                             else
                             {
-                                sTemp = f.Duplicar_Aspa(Conversions.ToString(vValor));
+                                sTemp = Conversions.ToString(vValor);
                                 if (sTemp.Length > iSize)
-                                    sTemp = f.Duplicar_Aspa(f.Pegar_Esquerda(sTemp, iSize));
-                                sTemp = "'" + sTemp + "'";
+                                    sTemp = f.Pegar_Esquerda(sTemp, iSize);
+                                sTemp = "'" + f.Duplicar_Aspa(sTemp) + "'";
                             }
                         }
 
