@@ -16,14 +16,16 @@ namespace JalvoTra.Objetos {
 
         public void Processar_Comando(List<string> argumentos) {
             try {
+                string sSenhaCifrada = null;
                 for (int i = 0; i < argumentos.Count; i++) {
                     if (argumentos[i] == "-u")
                         myUser = argumentos[i+1];
-                    else if (argumentos[i] == "-p") {
-                        myPass = argumentos[i+1];
-                        CALTARIX.Std.Criptografia cpe = new CALTARIX.Std.Criptografia($"{myUser.ToLower()}*=");
-                        myPass = cpe.Descriptografar(myPass, CipherMode.ECB);
-                    }
+                    else if (argumentos[i] == "-p")
+                        sSenhaCifrada = argumentos[i+1];
+                }
+                if (sSenhaCifrada != null) {
+                    CALTARIX.Std.Criptografia cpe = new CALTARIX.Std.Criptografia($"{myUser.ToLower()}*=");
+                    myPass = cpe.Descriptografar(sSenhaCifrada, CipherMode.ECB);
                 }
             }
             catch {

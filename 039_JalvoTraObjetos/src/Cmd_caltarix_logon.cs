@@ -19,6 +19,7 @@ namespace JalvoTra.Objetos
         {
             try
             {
+                string senhaCifrada = null;
                 for (int i = 0; i < argumentos.Count; i++)
                 {
                     if (argumentos[i] == "-u")
@@ -27,10 +28,14 @@ namespace JalvoTra.Objetos
                     }
                     else if (argumentos[i] == "-p")
                     {
-                        myPass = argumentos[i + 1];
-                        var cryp = new CALTARIX.Criptografia(myUser.ToLower() + "*=");
-                        myPass = cryp.Descriptografar(myPass, CipherMode.ECB);
+                        senhaCifrada = argumentos[i + 1];
                     }
+                }
+
+                if (senhaCifrada != null)
+                {
+                    var cryp = new CALTARIX.Criptografia(myUser.ToLower() + "*=");
+                    myPass = cryp.Descriptografar(senhaCifrada, CipherMode.ECB);
                 }
             }
             catch
