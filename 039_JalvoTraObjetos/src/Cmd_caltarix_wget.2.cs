@@ -50,7 +50,8 @@ namespace JalvoTra.Objetos {
                     }
                 }
 
-                string sArquivo = sLink.Split('/')[sLink.Split('/').Length - 1];
+                string sLinkSemQuery = sLink.Split('?', '#')[0].TrimEnd('/');
+                string sArquivo = sLinkSemQuery.Split('/')[sLinkSemQuery.Split('/').Length - 1];
                 string sDestino = sDiretorio + sArquivo;
                 if (File.Exists(sDestino) && !mySobrescrever) {
                     ConsoleKeyInfo cki;

@@ -67,7 +67,8 @@ namespace JalvoTra.Objetos
                     }
                 }
 
-                string sArquivoDownload = url.Split('/')[url.Split('/').Length - 1];
+                string sUrlSemQuery = url.Split('?', '#')[0].TrimEnd('/');
+                string sArquivoDownload = sUrlSemQuery.Split('/')[sUrlSemQuery.Split('/').Length - 1];
                 string sCaminhoLocal = destino + sArquivoDownload;
 
                 if (File.Exists(sCaminhoLocal) && !mySobrescrever)
