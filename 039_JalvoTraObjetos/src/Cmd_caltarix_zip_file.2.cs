@@ -40,7 +40,7 @@ namespace JalvoTra.Objetos {
                         mySobrescrever = true;
                 }
 
-                string sArquivoDestino = Path.ChangeExtension(sArquivoEntrada.Split('/')[sArquivoEntrada.Split('/').Length -1 ], "zip");
+                string sArquivoDestino = Path.Combine(sDiretorioDestino, Path.ChangeExtension(Path.GetFileName(sArquivoEntrada), "zip"));
                 if (File.Exists(sArquivoDestino) && !mySobrescrever) {
                     ConsoleKeyInfo cki;
                     do {
