@@ -51,7 +51,7 @@ namespace JalvoTra.Objetos
                     }
                 }
 
-                string ArquivoResultado = Path.ChangeExtension(origem.Split('/')[origem.Split('/').Length - 1], "zip");
+                string ArquivoResultado = Path.Combine(destino, Path.ChangeExtension(Path.GetFileName(origem), "zip"));
 
                 if (File.Exists(ArquivoResultado) && !mySobrescrever)
                 {

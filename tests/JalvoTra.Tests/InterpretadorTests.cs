@@ -60,12 +60,12 @@ namespace JalvoTra.Tests
             string pasta = Environment.CurrentDirectory;
             try
             {
-                // The zip takes the source's name with the .zip extension, in the current folder.
+                // The zip takes the source's name with the .zip extension, in the destination folder.
                 Environment.CurrentDirectory = raiz;
                 string saida = Capturar(() => new Cmd_caltarix_zip_file().Processar_Comando(new List<string> { origem, destino }));
 
-                Assert.Contains("Arquivo nota.zip gerado.", saida);
-                using (var zip = ZipFile.OpenRead(Path.Combine(raiz, "nota.zip")))
+                Assert.Contains("Arquivo " + Path.Combine(destino, "nota.zip") + " gerado.", saida);
+                using (var zip = ZipFile.OpenRead(Path.Combine(destino, "nota.zip")))
                 {
                     var entrada = Assert.Single(zip.Entries);
                     Assert.Equal("nota.xml", entrada.Name);
