@@ -55,7 +55,7 @@ namespace BriveVan.Componentes.CALTARIXAlteracaoMassa
 
             var atributos = new ExtGridView.GridView_Atributos()
             {
-                Editavel = DefaultBoolean.True,
+                Editavel = DefaultBoolean.False,
                 Quebrar_Briridor_Header = DefaultBoolean.False,
                 Quebrar_Briridor_Row = false,
                 Exibir_Auto_Filtro = DefaultBoolean.True,
@@ -72,8 +72,8 @@ namespace BriveVan.Componentes.CALTARIXAlteracaoMassa
             };
             gridView_Campos.CALTARIX_Ajustar_UI(atributos);
 
-            // The grid binds to the caller's list itself, so edits made in the grid change those
-            // entries directly.
+            // The grid binds to the caller's list itself and is read-only, so those entries are
+            // shown but not edited here.
             this.gridControl_Campos.DataSource = myDicionario;
 
             this.gridView_Campos.DoubleClick += GridView_Campos_DoubleClick;
