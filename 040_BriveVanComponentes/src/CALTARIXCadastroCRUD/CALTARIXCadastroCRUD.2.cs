@@ -136,10 +136,10 @@ namespace BriveVan.Componentes.CALTARIXCadastroCRUD
             else
             {
                 objRibbonPage_Cadastro = new RibbonPage(Idioma.Titulo_Pagina_Cadastro);
+                myRibbonControl.Pages.Add(objRibbonPage_Cadastro);
             }
 
             objRibbonPage_Cadastro.Name = string.Format("RibbonPage_{0}", Idioma.Titulo_Pagina_Cadastro);
-            myRibbonControl.Pages.Add(objRibbonPage_Cadastro);
             #endregion
 
             #region Ribbon Group CRUD
@@ -375,6 +375,8 @@ namespace BriveVan.Componentes.CALTARIXCadastroCRUD
         {
             // Desabilitar o ribbon ...
             myRibbonControl.Enabled = false;
+            try
+            {
             
             // Disparar o evento antes de mudar o estado, para verificar se pode ...
             CALTARIXCad_Estado_Antes_EventArgs Evt = new CALTARIXCad_Estado_Antes_EventArgs(myEstado_Atual, Botao_Pressionado);
@@ -513,6 +515,11 @@ namespace BriveVan.Componentes.CALTARIXCadastroCRUD
                 // Habilitar o ribbon ...
                 myRibbonControl.Enabled = true;
                 return false;
+            }
+            }
+            finally
+            {
+                myRibbonControl.Enabled = true;
             }
 
         }
