@@ -159,10 +159,10 @@ public class CALTARIXCadastroCRUD : Component
         else
         {
             objRibPag = new DevExpress.XtraBars.Ribbon.RibbonPage(Idiomas.Idioma.Titulo_Pagina_Cadastro);
+            myRibbonControl.Pages.Add(objRibPag);
         }
         // The name is built from the localized title, so it changes with the language.
         objRibPag.Name = $"RibbonPage_{Idiomas.Idioma.Titulo_Pagina_Cadastro}";
-        myRibbonControl.Pages.Add(objRibPag);
 
         DevExpress.XtraBars.Ribbon.RibbonPageGroup objRibGro;
         objRibGro = new DevExpress.XtraBars.Ribbon.RibbonPageGroup(Idiomas.Idioma.Titulo_Pagina_Cadastro_Grupo_CRUD);
@@ -353,6 +353,8 @@ public class CALTARIXCadastroCRUD : Component
         // The ribbon is disabled while host handlers run, so a second click cannot start another
         // action before this one finishes.
         myRibbonControl.Enabled = false;
+        try
+        {
         var antes = new CALTARIXCad_Estado_Antes_EventArgs(myEstado_Atual, Botao_Pressionado);
         // Handlers receive the current state and the pressed button, and can set Cancelar to stop
         // the action before anything happens.
@@ -450,6 +452,11 @@ public class CALTARIXCadastroCRUD : Component
         }
         myRibbonControl.Enabled = true;
         return false;
+        }
+        finally
+        {
+            myRibbonControl.Enabled = true;
+        }
     }
 
     /// <summary>
