@@ -258,6 +258,8 @@ namespace BriveVan.Componentes.CALTARIXCrystalReports
                 Exception erroSemExibicao = null;
                 int iTotalErro = 0;
 
+                System.Collections.Generic.HashSet<string> nomesUsados = new System.Collections.Generic.HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
                 foreach (var item in myPool)
                 {
                     iAtual++;
@@ -277,7 +279,10 @@ namespace BriveVan.Componentes.CALTARIXCrystalReports
                         if (!Directory.Exists(sCaminho))
                             Directory.CreateDirectory(sCaminho);
 
-                        string sNomeSemExtensao = item.Exportacao_Nome_Sem_Extensao;
+                        string sNomeBase = item.Exportacao_Nome_Sem_Extensao;
+                        string sNomeSemExtensao = sNomeBase;
+                        for (int i = 2; !nomesUsados.Add(sNomeSemExtensao); i++)
+                            sNomeSemExtensao = $"{sNomeBase}_{i}";
 
                         var options = new OpcoesExportacao();
                         options.Arquivo_Nome_Sem_Extensao = sNomeSemExtensao;
@@ -363,7 +368,10 @@ namespace BriveVan.Componentes.CALTARIXCrystalReports
         private Exception _Merge(System.Collections.Generic.List<string> filesToMerge, Modo opcoes, out string sArquivo_Final)
         {
             // The merged file takes its name and folder from Modo, not from any queue item.
-            sArquivo_Final = System.IO.Path.Combine(opcoes.Exportacao_Caminho, opcoes.Exportacao_Nome_Com_Extensao);
+            string sNomeFinal = opcoes.Exportacao_Nome_Sem_Extensao;
+            sArquivo_Final = System.IO.Path.Combine(opcoes.Exportacao_Caminho, sNomeFinal + opcoes.Exportacao_Extensao);
+            for (int i = 2; filesToMerge.Contains(sArquivo_Final, StringComparer.OrdinalIgnoreCase); i++)
+                sArquivo_Final = System.IO.Path.Combine(opcoes.Exportacao_Caminho, $"{sNomeFinal}_{i}{opcoes.Exportacao_Extensao}");
 
             using (var processor = new DevExpress.Pdf.PdfDocumentProcessor())
             {
