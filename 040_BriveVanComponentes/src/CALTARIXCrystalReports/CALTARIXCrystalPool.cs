@@ -94,6 +94,7 @@ namespace BriveVan.Componentes.CALTARIXCrystalReports
                 bool bContinuarEmErro = bContinuar_Em_Caso_De_Erro && !(opcoes.Deve_Efetuar_Merge && myPool.Count > 1);
                 Exception eUltimoErro = null;
                 int qtdErros = 0;
+                HashSet<string> nomesUsados = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
                 foreach (PoolItem item in myPool)
 				{
@@ -114,7 +115,12 @@ namespace BriveVan.Componentes.CALTARIXCrystalReports
 
                         // Read once because an unnamed item gets a new timestamp name on every
                         // read. The export and the existence check below must use the same name.
-                        string sNomeSemExtensao = item.Exportacao_Nome_Sem_Extensao;
+                        // A name already used in this queue gets a _2, _3, ... suffix, so no export
+                        // overwrites an earlier one.
+                        string sNomeBase = item.Exportacao_Nome_Sem_Extensao;
+                        string sNomeSemExtensao = sNomeBase;
+                        for (int i = 2; !nomesUsados.Add(sNomeSemExtensao); i++)
+                            sNomeSemExtensao = $"{sNomeBase}_{i}";
                         OpcoesExportacao oExportacao = new OpcoesExportacao();
                         oExportacao.Arquivo_Nome_Sem_Extensao = sNomeSemExtensao;
                         oExportacao.Destino = ExportDestinationType.DiskFile;
@@ -254,7 +260,12 @@ namespace BriveVan.Componentes.CALTARIXCrystalReports
 		/// </summary>
 		private Exception _Merge(List<string> filesToMerge, Modo opcoes, out string sArquivo_Final)
 		{
-			sArquivo_Final = Path.Combine(opcoes.Exportacao_Caminho, opcoes.Exportacao_Nome_Com_Extensao);
+			// A final name equal to one of the inputs gets a _2, _3, ... suffix, so the save never
+			// overwrites a file being merged.
+			string sNomeFinal = opcoes.Exportacao_Nome_Sem_Extensao;
+			sArquivo_Final = Path.Combine(opcoes.Exportacao_Caminho, sNomeFinal + opcoes.Exportacao_Extensao);
+			for (int i = 2; filesToMerge.Contains(sArquivo_Final, StringComparer.OrdinalIgnoreCase); i++)
+				sArquivo_Final = Path.Combine(opcoes.Exportacao_Caminho, $"{sNomeFinal}_{i}{opcoes.Exportacao_Extensao}");
 
 			using (PdfDocumentProcessor processor = new PdfDocumentProcessor())
 			{
@@ -366,7 +377,8 @@ namespace BriveVan.Componentes.CALTARIXCrystalReports
 				get
 				{
 					// A blank name falls back to "Relatorio_" plus yyyyMMdd_HHmmss. Two unnamed
-					// items exported in the same second therefore get the same file name.
+					// items read in the same second get the same name; CALTARIX_Processar_Fila adds
+					// the suffix that tells their files apart.
 					if (myExportacao_Nome_Sem_Extensao.IsNullOrWhiteSpace())
 					{
 						string sTimeStamp = DateTime.Now.ToString("yyyyMMdd_HHmmss");
