@@ -228,11 +228,11 @@ namespace BriveVan.Componentes.CALTARIXCrystalReports
                 }
             }
             // The extra filter is ANDed onto any filter stored in the report, e.g. "{a} = 1" plus
-            // "{b} = 2" gives "{a} = 1 AND {b} = 2".
+            // "{b} = 2" gives "({a} = 1) AND ({b} = 2)".
             if (!CALTARIX_SelectionFormula.IsNullOrWhiteSpace())
             {
                 if (myDocumento.DataDefinition.RecordSelectionFormula != string.Empty)
-                    myDocumento.DataDefinition.RecordSelectionFormula = myDocumento.DataDefinition.RecordSelectionFormula + " AND " + CALTARIX_SelectionFormula;
+                    myDocumento.DataDefinition.RecordSelectionFormula = "(" + myDocumento.DataDefinition.RecordSelectionFormula + ") AND (" + CALTARIX_SelectionFormula + ")";
                 else
                     myDocumento.DataDefinition.RecordSelectionFormula = CALTARIX_SelectionFormula;
             }
