@@ -288,7 +288,7 @@ namespace BriveVan.Componentes.CALTARIXCrystalReports
                 // The caller's filter is added to the report's own selection formula rather than
                 // replacing it.
                 if (myDocumento!.DataDefinition.RecordSelectionFormula != string.Empty)
-                    myDocumento.DataDefinition.RecordSelectionFormula = myDocumento.DataDefinition.RecordSelectionFormula + " AND " + CALTARIX_SelectionFormula;
+                    myDocumento.DataDefinition.RecordSelectionFormula = "(" + myDocumento.DataDefinition.RecordSelectionFormula + ") AND (" + CALTARIX_SelectionFormula + ")";
                 else
                     myDocumento.DataDefinition.RecordSelectionFormula = CALTARIX_SelectionFormula;
             }
