@@ -64,10 +64,16 @@ namespace BriveVan.Componentes.CALTARIXEditor_RTF_HTML
             {
                 // Both editors get the same content here, so edits made before this call are not
                 // copied over it at the next tab switch.
+                bool bRTF_Active = myIsRTF_Active;
+                bool bHTML_Active = myIsHTML_Active;
+                myIsRTF_Active = false;
+                myIsHTML_Active = false;
                 myIsHTML_Changed = false;
                 myIsRTF_Changed = false;
                 caltarixRichEditControl.CALTARIX_Texto = value;
                 richEditControl_HTML.Text = caltarixRichEditControl.CALTARIX_HTML;
+                myIsRTF_Active = bRTF_Active;
+                myIsHTML_Active = bHTML_Active;
             }
         }
 
@@ -77,10 +83,16 @@ namespace BriveVan.Componentes.CALTARIXEditor_RTF_HTML
             get { return richEditControl_HTML.Text; }
             set
             {
+                bool bRTF_Active = myIsRTF_Active;
+                bool bHTML_Active = myIsHTML_Active;
+                myIsRTF_Active = false;
+                myIsHTML_Active = false;
                 myIsHTML_Changed = false;
                 myIsRTF_Changed = false;
                 caltarixRichEditControl.CALTARIX_HTML = value;
                 richEditControl_HTML.Text = value;
+                myIsRTF_Active = bRTF_Active;
+                myIsHTML_Active = bHTML_Active;
             }
         }
 
@@ -179,7 +191,10 @@ namespace BriveVan.Componentes.CALTARIXEditor_RTF_HTML
                 // This is set only after the copy above, so the copy's own TextChanged is not
                 // counted as a user edit.
                 if (bCliqueReal)
+                {
+                    myIsHTML_Active = false;
                     myIsRTF_Active = true;
+                }
             }
             else if (e.Page == layoutControlGroup_HTML)
             {
@@ -197,7 +212,10 @@ namespace BriveVan.Componentes.CALTARIXEditor_RTF_HTML
 
                     
                 if (bCliqueReal)
+                {
+                    myIsRTF_Active = false;
                     myIsHTML_Active = true;
+                }
             }
             else if (e.Page == layoutControlGroup_WebBrowser)
             {
