@@ -103,8 +103,18 @@ namespace BriveVan.Componentes
             simpleButton_Buscar_CEP.Click += async (s, e) =>
             {
                 this.CALTARIX_Trabalho_Iniciar();
-                await Buscar_CEP();
-                this.CALTARIX_Trabalho_Descansar();
+                try
+                {
+                    await Buscar_CEP();
+                }
+                catch (Exception ex)
+                {
+                    GlobalUtil.Erros.Processar_Erro(ex);
+                }
+                finally
+                {
+                    this.CALTARIX_Trabalho_Descansar();
+                }
             };
 
             Inicializar_Componentes();
