@@ -404,7 +404,8 @@ namespace BriveVan.Componentes.CALTARIXExtensaoCadastral
                     objControlAtual = this.layoutControl_Principal.GetControlByName("checkEdit_" + sControlCount);
                     // A check box shows its own caption, so the label goes on the control as well
                     // as on its layout item.
-                    objControlAtual.Text = row[sApelido + "_campo_nome"].ToString();
+                    if (objControlAtual != null)
+                        objControlAtual.Text = row[sApelido + "_campo_nome"].ToString();
 
                     bBoolean = true;
                 }
