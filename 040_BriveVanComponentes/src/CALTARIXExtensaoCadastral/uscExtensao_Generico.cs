@@ -316,7 +316,7 @@ namespace BriveVan.Componentes.CALTARIXExtensaoCadastral
                     objControl = layoutControl_Principal.GetControlByName("checkEdit_" + sSufixo);
                     // A CheckEdit shows its own caption next to the box, so the label goes on the
                     // control as well as on its layout item.
-                    objControl.Text = row[sApelido + "_campo_nome"].ToString();
+                    if (objControl != null) objControl.Text = row[sApelido + "_campo_nome"].ToString();
                     bIsBit = true;
                 }
 
