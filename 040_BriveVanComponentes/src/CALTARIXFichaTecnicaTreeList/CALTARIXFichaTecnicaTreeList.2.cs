@@ -45,7 +45,7 @@ namespace BriveVan.Componentes.CALTARIXFichaTecnicaTreeList
             {
                 o.Conexao = objConexao;
 
-                _Carregar_TreeList_Recursivo(e.Node_Pai, o, o.Quantidade);
+                _Carregar_TreeList_Recursivo(e.Node_Pai, o, e.Quantidade_Total_Requerida);
             }
         }
 
