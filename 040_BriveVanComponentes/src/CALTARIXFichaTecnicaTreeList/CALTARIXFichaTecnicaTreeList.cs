@@ -57,7 +57,7 @@ namespace BriveVan.Componentes.CALTARIXFichaTecnicaTreeList
             {
                 // Each top-level item receives the caller's connection before it is walked.
                 objFicha.Conexao = objConexao;
-                _Carregar_TreeList_Recursivo(objEventArgs.Node_Pai, objFicha, objFicha.Quantidade);
+                _Carregar_TreeList_Recursivo(objEventArgs.Node_Pai, objFicha, objEventArgs.Quantidade_Total_Requerida);
             }
         }
 

@@ -44,7 +44,7 @@ namespace BriveVan.Producao.Ficha_Tecnica
             {
                 item.Conexao = objConexao;
 
-                this._Carregar_TreeList_Recursivo(evt.Node_Pai, item, item.Quantidade);
+                this._Carregar_TreeList_Recursivo(evt.Node_Pai, item, evt.Quantidade_Total_Requerida);
             }
         }
 

@@ -51,7 +51,7 @@ namespace BriveVan.Producao.Ficha_Tecnica {
 
             foreach (clsProduto_Ficha_Tecnica_Item item in Itens_Ficha_Tecnica) {
                 item.Conexao = objConexao;
-                _Carregar_TreeList_Recursivo(eventoArgs.Node_Pai, item, item.Quantidade);
+                _Carregar_TreeList_Recursivo(eventoArgs.Node_Pai, item, eventoArgs.Quantidade_Total_Requerida);
             }
         }
         /// <summary>
