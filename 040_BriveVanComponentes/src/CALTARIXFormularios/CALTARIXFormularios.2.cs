@@ -1237,6 +1237,8 @@ namespace BriveVan.Componentes.CALTARIXFormularios
 
             conn.Carregar_Stored_Procedure(SProc);
 
+            conn.Fechar();
+
             // Uses the first result table of the procedure as the grid source. It assumes the
             // procedure returns at least one table.
             var objForm = new Busca.frmBuscar_Funcionario(SProc.Retorno_DataSet.Tables[0], Multi_Selecao);
@@ -1273,7 +1275,7 @@ namespace BriveVan.Componentes.CALTARIXFormularios
             if (frm.ShowDialog() == DialogResult.OK)
             {
                 // Each selected key is loaded from the database only after OK. The same connection
-                // is shared across the loop and is not closed here.
+                // is shared across the loop and is closed after it.
                 ConexaoSqlClient conn = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
                 filiais = new List<clsFilial>();
 
@@ -1292,6 +1294,9 @@ namespace BriveVan.Componentes.CALTARIXFormularios
                     filiais.Add(objFilial);
                 }
 
+                conn.Fechar();
+
+                frm.Dispose();
                 frm = null;
                 return true;
             }
@@ -1299,6 +1304,7 @@ namespace BriveVan.Componentes.CALTARIXFormularios
             {
                 // On cancel the out list is empty, not null.
                 filiais = new List<clsFilial>();
+                frm.Dispose();
                 return false;
             }
         }
