@@ -361,6 +361,9 @@ namespace BriveVan.Componentes.CALTARIXFtp
             }
 
             bSucesso = ftp.Disconnect();
+
+            if (oErro != null)
+                throw oErro;
         }
 
         /// <summary>
@@ -516,6 +519,9 @@ namespace BriveVan.Componentes.CALTARIXFtp
             }
 
             bSucesso = ftp.Disconnect();
+
+            if (oErro != null)
+                throw oErro;
         }
 
         #endregion
