@@ -336,8 +336,8 @@ namespace BriveVan.Componentes.CALTARIXFtp
 
 		/// <summary>
 		/// Uploads as "&lt;name&gt;.parcial" and renames only after the transfer succeeded, so
-		/// "nota.xml" travels as "nota.xml.parcial". The cleanup deletes are best effort and their
-		/// results are ignored.
+		/// "nota.xml" travels as "nota.xml.parcial". The cleanup deletes are best effort; when the
+		/// rename fails after the old file was deleted, the partial is kept.
 		/// </summary>
 		public Exception CALTARIX_Upload_Arquivo_Completo(string sLocal_Remoto, string sArquivo_Local)
 		{
@@ -351,18 +351,22 @@ namespace BriveVan.Componentes.CALTARIXFtp
 				return ex;
 			}
 
+			bool bAlvo_Apagado = false;
 			Exception exRename = Operar_Remoto(sLocal_Remoto, ftp =>
 			{
-				// The delete result is discarded, so a missing target does not fail the step; only
+				// The delete result does not fail the step, so a missing target is fine; only
 				// the rename result counts.
-				ftp.DeleteRemoteFile(sNome);
+				bAlvo_Apagado = ftp.DeleteRemoteFile(sNome);
 				return ftp.RenameRemoteFile(sParcial, sNome);
 			});
 
 			if (exRename != null)
 			{
-				Operar_Remoto(sLocal_Remoto, ftp => ftp.DeleteRemoteFile(sParcial));
-				return new Exception("O arquivo chegou ao servidor, mas não foi possível dar a ele o nome " + sNome + ". O parcial foi apagado. " + exRename.Message);
+				if (!bAlvo_Apagado)
+				{
+					Operar_Remoto(sLocal_Remoto, ftp => ftp.DeleteRemoteFile(sParcial));
+				}
+				return new Exception("O arquivo chegou ao servidor, mas não foi possível dar a ele o nome " + sNome + ". " + (bAlvo_Apagado ? "O parcial " + sParcial + " foi mantido. " : "O parcial foi apagado. ") + exRename.Message);
 			}
 
 			return null;
@@ -379,9 +383,9 @@ namespace BriveVan.Componentes.CALTARIXFtp
 				{
 					return new Exception(ftp.LastErrorText);
 				}
-				// For "/" no directory change is made, so the operation runs in the folder the
-				// session is in after login.
-				if (sLocal_Remoto != "/" && !ftp.ChangeRemoteDir(sLocal_Remoto))
+				// The session always moves to sLocal_Remoto, the root included, before the
+				// operation runs.
+				if (!ftp.ChangeRemoteDir(sLocal_Remoto))
 				{
 					return new Exception(ftp.LastErrorText);
 				}
