@@ -612,7 +612,10 @@ namespace BriveVan.Componentes
         objGrid_Layout.Publico = false;
         objGrid_Layout.Salvar();
       }
-      catch { }
+      catch (Exception ex)
+      {
+        BriveVan.Global.GlobalUtil.Mensagem.Exibir_Erro("Não foi possível salvar o layout devido ao erro abaixo:\n\n" + ex.Message);
+      }
       finally
       {
         // Fechar sits in its own try because the connection is null if its constructor threw.
@@ -692,12 +695,24 @@ namespace BriveVan.Componentes
 
         if (BriveVan.Global.GlobalUtil.Mensagem.Exibir_Pergunta_Sim_Nao("Confirma exclusão do layout?") == BriveVan.Global.GlobalUtil.Mensagem.WindowsDialogResult.No) return;
 
-        ConexaoSqlClient objConexaoSqlClient = new ConexaoSqlClient(BriveVan.Global.GlobalUtil.Logon.String_Conexao);
-        BriveVan.Objetos.clsGrid_Layout objGrid_Layout = new BriveVan.Objetos.clsGrid_Layout(BriveVan.Global.GlobalUtil.Sessao.Sessao_Atual, objConexaoSqlClient);
-        objGrid_Layout.Componente_ID = myComponente_Id.ToString();
-        objGrid_Layout.ID = objLayout.ID;
-        objGrid_Layout.Excluir();
-        objConexaoSqlClient.Fechar();
+        ConexaoSqlClient objConexaoSqlClient = null;
+        try
+        {
+          objConexaoSqlClient = new ConexaoSqlClient(BriveVan.Global.GlobalUtil.Logon.String_Conexao);
+          BriveVan.Objetos.clsGrid_Layout objGrid_Layout = new BriveVan.Objetos.clsGrid_Layout(BriveVan.Global.GlobalUtil.Sessao.Sessao_Atual, objConexaoSqlClient);
+          objGrid_Layout.Componente_ID = myComponente_Id.ToString();
+          objGrid_Layout.ID = objLayout.ID;
+          objGrid_Layout.Excluir();
+        }
+        catch (Exception ex)
+        {
+          BriveVan.Global.GlobalUtil.Mensagem.Exibir_Erro("Não foi possível excluir o layout devido ao erro abaixo:\n\n" + ex.Message);
+          return;
+        }
+        finally
+        {
+          try { objConexaoSqlClient.Fechar(); } catch { }
+        }
 
         int myIndex = comboBoxEdit_Layout.SelectedIndex;
         // Index 0 is selected before the removal, so the item being removed is never the selected
@@ -715,11 +730,11 @@ namespace BriveVan.Componentes
       if (args.Cancelar) return;
 
       // Marking only works when the grid has a "Sel" column. Otherwise only the events are raised.
-      if (CALTARIX_GridView_Controlado.Columns.ColumnByFieldName("Sel") != null)
+      if (CALTARIX_GridView_Controlado != null && CALTARIX_GridView_Controlado.Columns.ColumnByFieldName("Sel") != null)
       {
-        // Row handles 0 to RowCount - 1 are the rows the view currently shows, so rows hidden by a
-        // filter are not changed.
-        for (int i = 0; i < CALTARIX_GridView_Controlado.RowCount; i++)
+        // Row handles 0 to DataRowCount - 1 are the data rows the view currently shows, so rows
+        // hidden by a filter are not changed.
+        for (int i = 0; i < CALTARIX_GridView_Controlado.DataRowCount; i++)
         {
           CALTARIX_GridView_Controlado.SetRowCellValue(i, "Sel", false);
         }
@@ -733,9 +748,9 @@ namespace BriveVan.Componentes
       if (args.Cancelar) return;
 
       // Same "Sel" column rule as unmarking.
-      if (CALTARIX_GridView_Controlado.Columns.ColumnByFieldName("Sel") != null)
+      if (CALTARIX_GridView_Controlado != null && CALTARIX_GridView_Controlado.Columns.ColumnByFieldName("Sel") != null)
       {
-        for (int i = 0; i < CALTARIX_GridView_Controlado.RowCount; i++)
+        for (int i = 0; i < CALTARIX_GridView_Controlado.DataRowCount; i++)
         {
           CALTARIX_GridView_Controlado.SetRowCellValue(i, "Sel", true);
         }
