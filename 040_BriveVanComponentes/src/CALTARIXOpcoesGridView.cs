@@ -1062,13 +1062,13 @@ namespace BriveVan.Componentes
                     Publico = false
                 };
 
-                // Any save error is discarded silently. The list is still reloaded below, so a
+                // A save error is shown to the user. The list is still reloaded below, so a
                 // failed save simply leaves the new name missing from it.
                 objGrid_Layout.Salvar();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                GlobalUtil.Mensagem.Exibir_Erro("Não foi possível salvar o layout devido ao erro abaixo:\n\n" + ex.Message);
             }
             finally
             {
@@ -1189,14 +1189,27 @@ namespace BriveVan.Componentes
                 return;
             }
 
-            var objConexao = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
-            var objGrid_Layout = new clsGrid_Layout(GlobalUtil.Sessao.Sessao_Atual, objConexao)
+            ConexaoSqlClient objConexao = null;
+            try
             {
-                Componente_ID = this.myComponente_Id.ToString(),
-                ID = objLayout.ID
-            };
-            objGrid_Layout.Excluir();
-            objConexao.Fechar();
+                objConexao = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
+                var objGrid_Layout = new clsGrid_Layout(GlobalUtil.Sessao.Sessao_Atual, objConexao)
+                {
+                    Componente_ID = this.myComponente_Id.ToString(),
+                    ID = objLayout.ID
+                };
+                objGrid_Layout.Excluir();
+            }
+            catch (Exception ex)
+            {
+                GlobalUtil.Mensagem.Exibir_Erro("Não foi possível excluir o layout devido ao erro abaixo:\n\n" + ex.Message);
+                return;
+            }
+            finally
+            {
+                try { objConexao.Fechar(); }
+                catch { }
+            }
 
             int iSelectedIndex = this.comboBoxEdit_Layout.SelectedIndex;
             // Switching to index 0 first restores the system-default layout through
@@ -1218,11 +1231,11 @@ namespace BriveVan.Componentes
             }
 
             // Runs only for a grid view with a column whose field name is "Sel". Values 0 to
-            // RowCount - 1 are passed as row handles, and each cell is set to false.
+            // DataRowCount - 1 are passed as row handles, and each cell is set to false.
             if (this.CALTARIX_GridView_Controlado != null
                 && this.CALTARIX_GridView_Controlado.Columns.ColumnByFieldName("Sel") != null)
             {
-                for (int i = 0; i < CALTARIX_GridView_Controlado.RowCount; i++)
+                for (int i = 0; i < CALTARIX_GridView_Controlado.DataRowCount; i++)
                 {
                     this.CALTARIX_GridView_Controlado.SetRowCellValue(i, "Sel", false);
                 }
@@ -1242,11 +1255,11 @@ namespace BriveVan.Componentes
             }
 
             // Same rule as Desmarcar: a grid view with a "Sel" column is required, and each handle
-            // from 0 to RowCount - 1 is set to true.
+            // from 0 to DataRowCount - 1 is set to true.
             if (this.CALTARIX_GridView_Controlado != null
                 && this.CALTARIX_GridView_Controlado.Columns.ColumnByFieldName("Sel") != null)
             {
-                for (int i = 0; i < CALTARIX_GridView_Controlado.RowCount; i++)
+                for (int i = 0; i < CALTARIX_GridView_Controlado.DataRowCount; i++)
                 {
                     this.CALTARIX_GridView_Controlado.SetRowCellValue(i, "Sel", true);
                 }
