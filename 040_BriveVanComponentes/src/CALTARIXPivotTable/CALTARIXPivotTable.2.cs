@@ -408,7 +408,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
                     TOP_Vertical.Caption = string.Format("▲TOP {0}", Formato.Caption);
                     TOP_Vertical.DisplayFolder = "• TOP N na Vertical";
                     TOP_Vertical.FieldName = Formato.Fieldname;
-                    TOP_Vertical.SummaryDisplayType = PivotSummaryDisplayType.RankInRowSmallestToLargest;
+                    TOP_Vertical.SummaryDisplayType = PivotSummaryDisplayType.RankInColumnLargestToSmallest;
                     TOP_Vertical.Area = PivotArea.FilterArea;
                     TOP_Vertical.Visible = false;
                     uscConsulta_Pivot_Tabela_Dinamica_Consulta.PivotGridControl_Consulta.Fields.Add(TOP_Vertical);
@@ -567,7 +567,7 @@ namespace BriveVan.Componentes.CALTARIXPivotTable
                     TOP_Vertical.Caption = string.Format("▲TOP {0}", Formato.Caption);
                     TOP_Vertical.DisplayFolder = "• TOP N na Vertical";
                     TOP_Vertical.FieldName = Formato.Fieldname;
-                    TOP_Vertical.SummaryDisplayType = PivotSummaryDisplayType.RankInRowSmallestToLargest;
+                    TOP_Vertical.SummaryDisplayType = PivotSummaryDisplayType.RankInColumnLargestToSmallest;
                     TOP_Vertical.Area = PivotArea.FilterArea;
                     TOP_Vertical.Visible = false;
                     uscConsulta_Pivot_Tabela_Dinamica_Consulta.PivotGridControl_Consulta.Fields.Add(TOP_Vertical);
