@@ -116,6 +116,8 @@ namespace BriveVan.Componentes.CALTARIXRepositorioDrive
                         sPast["Tipo"].ToString() != cntTipo_Unidade &&
                         sPast["Tipo"].ToString() != cntTipo_Root)
                     Gerenciar_Botoes();
+                else if (sPast["Tipo"].ToString() == cntTipo_Root && Modo == eModo.Unidade_OnDemand)
+                    Gerenciar_Botoes();
                 else
                 {
                     var sCaminho_Completo = $"{sPast["Unidade_Completa"]}{sPast["Caminho_Sem_Unidade"]}";
@@ -140,11 +142,11 @@ namespace BriveVan.Componentes.CALTARIXRepositorioDrive
                         {
                             Diretorio.Criar($"{sCaminho_Completo}{sNovoNome}\\");
 
-                            // A new folder under the root or a unit reloads the whole tree in full
-                            // mode. Under a directory, only that directory's children are
+                            // A new folder under the root or a unit reloads the whole tree for the
+                            // current mode. Under a directory, only that directory's children are
                             // reloaded.
                             if (sPast["Tipo"].ToString() == cntTipo_Root || sPast["Tipo"].ToString() == cntTipo_Unidade)
-                                CALTARIX_Carregar_Pasta_Full(myCaminho_Base_Completo, myPastasParametros!);
+                                Recarregar_Pastas();
                             else
                                 _Carregar_Pasta_Sob_Demanda(sPast);
                             break;
@@ -246,8 +248,8 @@ namespace BriveVan.Componentes.CALTARIXRepositorioDrive
         }
 
         /// <summary>
-        /// Rename and delete apply only to directories. A new folder can also go under the root or
-        /// a unit node. With no focused node, all three are disabled.
+        /// Rename and delete apply only to directories. A new folder can also go under a unit node,
+        /// or under the root in full mode. With no focused node, all three are disabled.
         /// </summary>
         private void Gerenciar_Botoes()
         {
@@ -266,7 +268,7 @@ namespace BriveVan.Componentes.CALTARIXRepositorioDrive
 
                 bNovaPasta = sPast["Tipo"].ToString() == cntTipo_Diretorio ||
                              sPast["Tipo"].ToString() == cntTipo_Unidade ||
-                             sPast["Tipo"].ToString() == cntTipo_Root;
+                             (sPast["Tipo"].ToString() == cntTipo_Root && Modo == eModo.Pasta_Full);
             }
 
             barButtonItem_Nova_Pasta.Enabled = bNovaPasta;
@@ -434,6 +436,8 @@ namespace BriveVan.Componentes.CALTARIXRepositorioDrive
                 sql.AppendLine(@"ORDER BY arqui_nome");
 
                 var dSet = oCon.Carregar_DataSet(sql.ToString());
+
+                oCon.Fechar();
 
                 myCaltarixRepositorioAnexos.Enabled = true;
                 myCaltarixRepositorioAnexos.CALTARIX_Limpar();
