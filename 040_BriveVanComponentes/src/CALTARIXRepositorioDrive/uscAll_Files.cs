@@ -163,7 +163,15 @@ namespace BriveVan.Componentes.CALTARIXRepositorioDrive
             }
 
             // Adquiri o arquivo do server e salva na temporaria;
-            Exception Resultado = CALTARIX.IO.Repositorio.Download_Arquivo(sCaminho, sArquivo, sTemp + "\\");
+            Exception Resultado;
+            try
+            {
+                Resultado = CALTARIX.IO.Repositorio.Download_Arquivo(sCaminho, sArquivo, sTemp + "\\");
+            }
+            catch (Exception ex)
+            {
+                Resultado = ex;
+            }
 
             // Verifica se ouve certo...;
             if (Resultado != null)
@@ -177,7 +185,16 @@ namespace BriveVan.Componentes.CALTARIXRepositorioDrive
             ProcessStartInfo PI = new ProcessStartInfo(sTemp + sArquivo) { UseShellExecute = true };
             // With shell execute, Windows opens the file in the program associated with its
             // extension.
-            Process.Start(PI);
+            try
+            {
+                Process.Start(PI);
+            }
+            catch (Exception ex)
+            {
+                GlobalUtil.Trabalho.Descansar();
+                GlobalUtil.Erros.Processar_Erro(ex);
+                return;
+            }
 
             // Trabalho;
             GlobalUtil.Trabalho.Descansar();
