@@ -284,36 +284,43 @@ namespace BriveVan.Componentes
 		{
 			if (objControle.Controle is CALTARIXTextEditNumero)
 			{
+				(objControle.Controle as CALTARIXTextEditNumero).Controle_TextEdit.Validating -= objControle_Validating;
 				(objControle.Controle as CALTARIXTextEditNumero).Controle_TextEdit.Validating += objControle_Validating;
 				(objControle.Controle as CALTARIXTextEditNumero).Controle_TextEdit.CausesValidation = false;
 			}
 			else if (objControle.Controle is CALTARIXFiltro_Produto_Persistencia_Single)
 			{
+				(objControle.Controle as CALTARIXFiltro_Produto_Persistencia_Single).CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Descricao.Validating -= objControle_Validating;
 				(objControle.Controle as CALTARIXFiltro_Produto_Persistencia_Single).CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Descricao.Validating += objControle_Validating;
 				(objControle.Controle as CALTARIXFiltro_Produto_Persistencia_Single).CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Descricao.CausesValidation = false;
 			}
 			else if (objControle.Controle is CALTARIXFiltro_Cliente_Persistencia_Single)
 			{
+				(objControle.Controle as CALTARIXFiltro_Cliente_Persistencia_Single).CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Descricao.Validating -= objControle_Validating;
 				(objControle.Controle as CALTARIXFiltro_Cliente_Persistencia_Single).CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Descricao.Validating += objControle_Validating;
 				(objControle.Controle as CALTARIXFiltro_Cliente_Persistencia_Single).CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Descricao.CausesValidation = false;
 			}
 			else if (objControle.Controle is CALTARIXFiltro_Fornecedor_Persistencia_Single)
 			{
+				(objControle.Controle as CALTARIXFiltro_Fornecedor_Persistencia_Single).CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Descricao.Validating -= objControle_Validating;
 				(objControle.Controle as CALTARIXFiltro_Fornecedor_Persistencia_Single).CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Descricao.Validating += objControle_Validating;
 				(objControle.Controle as CALTARIXFiltro_Fornecedor_Persistencia_Single).CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Descricao.CausesValidation = false;
 			}
 			else if (objControle.Controle is CALTARIXPersistencia_Simples)
 			{
+				(objControle.Controle as CALTARIXPersistencia_Simples).CALTARIX_Controle_TextEdit_Descricao.Validating -= objControle_Validating;
 				(objControle.Controle as CALTARIXPersistencia_Simples).CALTARIX_Controle_TextEdit_Descricao.Validating += objControle_Validating;
 				(objControle.Controle as CALTARIXPersistencia_Simples).CALTARIX_Controle_TextEdit_Descricao.CausesValidation = false;
 			}
 			else if (objControle.Controle is CALTARIXPersistencia_Single)
 			{
+				(objControle.Controle as CALTARIXPersistencia_Single).CALTARIX_Controle_TextEdit_Descricao.Validating -= objControle_Validating;
 				(objControle.Controle as CALTARIXPersistencia_Single).CALTARIX_Controle_TextEdit_Descricao.Validating += objControle_Validating;
 				(objControle.Controle as CALTARIXPersistencia_Single).CALTARIX_Controle_TextEdit_Descricao.CausesValidation = false;
 			}
 			else
 			{
+				objControle.Controle.Validating -= objControle_Validating;
 				objControle.Controle.Validating += objControle_Validating;
 				objControle.Controle.CausesValidation = false;
 			}
@@ -450,9 +457,10 @@ namespace BriveVan.Componentes
 
 			
 
-			// This relies on the resolved control being registered, because the result is read
-			// without a null check.
+			// A resolved control that is no longer in the list is not checked.
 			objControleValidado = CALTARIX_Pegar_Controle_Validado(objArgumentos.Controle_Validado);
+			if (objControleValidado == null)
+				return;
 
 			// The original message is passed along so a subscriber that changed the text on an
 			// earlier pass can restore it.
@@ -559,10 +567,10 @@ namespace BriveVan.Componentes
 							myDXErrorProvider.SetError(objControle, objArgumentos.Mensagem_de_Erro, objArgumentos.Tipo_Erro);
 						}
 					}
-					else if (objControle.Parent is CALTARIXPersistencia_Simples)
+					else if (objControle.Parent?.Parent is CALTARIXPersistencia_Simples)
 					{
 
-						if (string.IsNullOrWhiteSpace((objControle.Parent as CALTARIXPersistencia_Simples).CALTARIX_Chave_Primaria))
+						if (string.IsNullOrWhiteSpace((objControle.Parent.Parent as CALTARIXPersistencia_Simples).CALTARIX_Chave_Primaria))
 						{
 							e.Cancel = true;
 							myFlag_Sucesso_Validacao = false;
@@ -570,10 +578,10 @@ namespace BriveVan.Componentes
 							myDXErrorProvider.SetError(objControle, objArgumentos.Mensagem_de_Erro, objArgumentos.Tipo_Erro);
 						}
 					}
-					else if (objControle.Parent is CALTARIXPersistencia_Single)
+					else if (objControle.Parent?.Parent is CALTARIXPersistencia_Single)
 					{
 
-						if (string.IsNullOrWhiteSpace((objControle.Parent as CALTARIXPersistencia_Single).CALTARIX_Chave_Primaria))
+						if (string.IsNullOrWhiteSpace((objControle.Parent.Parent as CALTARIXPersistencia_Single).CALTARIX_Chave_Primaria))
 						{
 							e.Cancel = true;
 							myFlag_Sucesso_Validacao = false;
@@ -603,26 +611,26 @@ namespace BriveVan.Componentes
 							if (objItemControleValidado.TextEdit_Numerico_Tipo_Validacao == clsControle_Validado.eTextEdit_Numerico.Aceita_Qualquer_Numero)
 							{
 								double dValor = 0;
-								bValor_Valido = double.TryParse(objControle.EditValue.ToString(), out dValor);
+								bValor_Valido = double.TryParse(Convert.ToString(objControle.EditValue), out dValor);
 							}
 							else if (objItemControleValidado.TextEdit_Numerico_Tipo_Validacao == clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Zero)
 							{
-								bValor_Valido = Convert.ToDouble(objControle.EditValue.ToString()) > 0;
+								bValor_Valido = double.TryParse(Convert.ToString(objControle.EditValue), out double dValor) && dValor > 0;
 							}
 							else if (objItemControleValidado.TextEdit_Numerico_Tipo_Validacao == clsControle_Validado.eTextEdit_Numerico.Aceita_Menor_Zero)
 							{
-								bValor_Valido = Convert.ToDouble(objControle.EditValue.ToString()) < 0;
+								bValor_Valido = double.TryParse(Convert.ToString(objControle.EditValue), out double dValor) && dValor < 0;
 							}
 							else if (objItemControleValidado.TextEdit_Numerico_Tipo_Validacao == clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Igual_Zero)
 							{
 								// Boundary example: "0" passes here and under
 								// Aceita_Menor_Igual_Zero, but fails under Aceita_Maior_Zero and
 								// Aceita_Menor_Zero.
-								bValor_Valido = Convert.ToDouble(objControle.EditValue.ToString()) >= 0;
+								bValor_Valido = double.TryParse(Convert.ToString(objControle.EditValue), out double dValor) && dValor >= 0;
 							}
 							else if (objItemControleValidado.TextEdit_Numerico_Tipo_Validacao == clsControle_Validado.eTextEdit_Numerico.Aceita_Menor_Igual_Zero)
 							{
-								bValor_Valido = Convert.ToDouble(objControle.EditValue.ToString()) <= 0;
+								bValor_Valido = double.TryParse(Convert.ToString(objControle.EditValue), out double dValor) && dValor <= 0;
 							}
 
 							if (!bValor_Valido)

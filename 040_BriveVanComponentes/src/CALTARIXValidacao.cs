@@ -320,36 +320,43 @@ namespace BriveVan.Componentes
         {
             if (objControle.Controle is CALTARIXTextEditNumero)
             {
+                (objControle.Controle as CALTARIXTextEditNumero).Controle_TextEdit.Validating -= objControle_Validating;
                 (objControle.Controle as CALTARIXTextEditNumero).Controle_TextEdit.Validating += objControle_Validating;
                 (objControle.Controle as CALTARIXTextEditNumero).Controle_TextEdit.CausesValidation = false;
             }
             else if (objControle.Controle is CALTARIXFiltro_Produto_Persistencia_Single)
             {
+                (objControle.Controle as CALTARIXFiltro_Produto_Persistencia_Single).CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Descricao.Validating -= objControle_Validating;
                 (objControle.Controle as CALTARIXFiltro_Produto_Persistencia_Single).CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Descricao.Validating += objControle_Validating;
                 (objControle.Controle as CALTARIXFiltro_Produto_Persistencia_Single).CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Descricao.CausesValidation = false;
             }
             else if (objControle.Controle is CALTARIXFiltro_Cliente_Persistencia_Single)
             {
+                (objControle.Controle as CALTARIXFiltro_Cliente_Persistencia_Single).CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Descricao.Validating -= objControle_Validating;
                 (objControle.Controle as CALTARIXFiltro_Cliente_Persistencia_Single).CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Descricao.Validating += objControle_Validating;
                 (objControle.Controle as CALTARIXFiltro_Cliente_Persistencia_Single).CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Descricao.CausesValidation = false;
             }
             else if (objControle.Controle is CALTARIXFiltro_Fornecedor_Persistencia_Single)
             {
+                (objControle.Controle as CALTARIXFiltro_Fornecedor_Persistencia_Single).CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Descricao.Validating -= objControle_Validating;
                 (objControle.Controle as CALTARIXFiltro_Fornecedor_Persistencia_Single).CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Descricao.Validating += objControle_Validating;
                 (objControle.Controle as CALTARIXFiltro_Fornecedor_Persistencia_Single).CALTARIX_Controle_CALTARIXPersistencia_Single.CALTARIX_Controle_TextEdit_Descricao.CausesValidation = false;
             }
             else if (objControle.Controle is CALTARIXPersistencia_Simples)
             {
+                (objControle.Controle as CALTARIXPersistencia_Simples).CALTARIX_Controle_TextEdit_Descricao.Validating -= objControle_Validating;
                 (objControle.Controle as CALTARIXPersistencia_Simples).CALTARIX_Controle_TextEdit_Descricao.Validating += objControle_Validating;
                 (objControle.Controle as CALTARIXPersistencia_Simples).CALTARIX_Controle_TextEdit_Descricao.CausesValidation = false;
             }
             else if (objControle.Controle is CALTARIXPersistencia_Single)
             {
+                (objControle.Controle as CALTARIXPersistencia_Single).CALTARIX_Controle_TextEdit_Descricao.Validating -= objControle_Validating;
                 (objControle.Controle as CALTARIXPersistencia_Single).CALTARIX_Controle_TextEdit_Descricao.Validating += objControle_Validating;
                 (objControle.Controle as CALTARIXPersistencia_Single).CALTARIX_Controle_TextEdit_Descricao.CausesValidation = false;
             }
             else
             {
+                objControle.Controle.Validating -= objControle_Validating;
                 objControle.Controle.Validating += objControle_Validating;
                 objControle.Controle.CausesValidation = false;
             }
@@ -500,9 +507,12 @@ namespace BriveVan.Componentes
                 objEventArgs.Controle_Validado = (sender as Control);
             }
 
-            // The resolved control must be in the list, because the lookup result is dereferenced
-            // with no null check.
+            // A resolved control that is no longer in the list is not checked.
             clsControle_Validado objControleValidado = CALTARIX_Pegar_Controle_Validado(objEventArgs.Controle_Validado);
+            if (objControleValidado == null)
+            {
+                return;
+            }
             objEventArgs.Mensagem_de_Erro_Original = objControleValidado.Mensagem_Erro_Validacao_Original;
             objEventArgs.Mensagem_de_Erro = objControleValidado.Mensagem_Erro_Validacao;
 
@@ -610,11 +620,11 @@ namespace BriveVan.Componentes
                             return;
                         }
                     }
-                    else if (objControle.Parent is CALTARIXPersistencia_Simples)
+                    else if (objControle.Parent?.Parent is CALTARIXPersistencia_Simples)
                     {
                         // A lookup counts as filled only when a primary key is loaded. Description
                         // text typed without choosing a record fails.
-                        if (string.IsNullOrWhiteSpace((objControle.Parent as CALTARIXPersistencia_Simples).CALTARIX_Chave_Primaria))
+                        if (string.IsNullOrWhiteSpace((objControle.Parent.Parent as CALTARIXPersistencia_Simples).CALTARIX_Chave_Primaria))
                         {
                             e.Cancel = true;
                             myFlag_Sucesso_Validacao = false;
@@ -624,9 +634,9 @@ namespace BriveVan.Componentes
                             return;
                         }
                     }
-                    else if (objControle.Parent is CALTARIXPersistencia_Single)
+                    else if (objControle.Parent?.Parent is CALTARIXPersistencia_Single)
                     {
-                        if (string.IsNullOrWhiteSpace((objControle.Parent as CALTARIXPersistencia_Single).CALTARIX_Chave_Primaria))
+                        if (string.IsNullOrWhiteSpace((objControle.Parent.Parent as CALTARIXPersistencia_Single).CALTARIX_Chave_Primaria))
                         {
                             e.Cancel = true;
                             myFlag_Sucesso_Validacao = false;
@@ -661,23 +671,23 @@ namespace BriveVan.Componentes
                             // Menor_Zero fail, while Maior_Igual_Zero and Menor_Igual_Zero pass.
                             if (objControleValidado_TextEdit.TextEdit_Numerico_Tipo_Validacao == clsControle_Validado.eTextEdit_Numerico.Aceita_Qualquer_Numero)
                             {
-                                bValorValido = double.TryParse(objControle.EditValue.ToString(), out _);
+                                bValorValido = double.TryParse(Convert.ToString(objControle.EditValue), out _);
                             }
                             else if (objControleValidado_TextEdit.TextEdit_Numerico_Tipo_Validacao == clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Zero)
                             {
-                                bValorValido = Convert.ToDouble(objControle.EditValue.ToString()) > 0;
+                                bValorValido = double.TryParse(Convert.ToString(objControle.EditValue), out double dValor) && dValor > 0;
                             }
                             else if (objControleValidado_TextEdit.TextEdit_Numerico_Tipo_Validacao == clsControle_Validado.eTextEdit_Numerico.Aceita_Menor_Zero)
                             {
-                                bValorValido = Convert.ToDouble(objControle.EditValue.ToString()) < 0;
+                                bValorValido = double.TryParse(Convert.ToString(objControle.EditValue), out double dValor) && dValor < 0;
                             }
                             else if (objControleValidado_TextEdit.TextEdit_Numerico_Tipo_Validacao == clsControle_Validado.eTextEdit_Numerico.Aceita_Maior_Igual_Zero)
                             {
-                                bValorValido = Convert.ToDouble(objControle.EditValue.ToString()) >= 0;
+                                bValorValido = double.TryParse(Convert.ToString(objControle.EditValue), out double dValor) && dValor >= 0;
                             }
                             else if (objControleValidado_TextEdit.TextEdit_Numerico_Tipo_Validacao == clsControle_Validado.eTextEdit_Numerico.Aceita_Menor_Igual_Zero)
                             {
-                                bValorValido = Convert.ToDouble(objControle.EditValue.ToString()) <= 0;
+                                bValorValido = double.TryParse(Convert.ToString(objControle.EditValue), out double dValor) && dValor <= 0;
                             }
 
                             if (!bValorValido)
