@@ -236,13 +236,13 @@ namespace BriveVan.Componentes.CALTARIXWiki
             response.EnsureSuccessStatusCode();
 
             var json = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
-            // The signed URL is pulled from the JSON with a regular expression, which does not
-            // unescape JSON escape sequences.
-            var match = System.Text.RegularExpressions.Regex.Match(json, "\"url\"\\s*:\\s*\"([^\"]+)\"");
+            // The signed URL is pulled from the JSON with a regular expression, and its JSON escape
+            // sequences are then unescaped.
+            var match = System.Text.RegularExpressions.Regex.Match(json, "\"url\"\\s*:\\s*\"((?:[^\"\\\\]|\\\\.)+)\"");
             if (!match.Success)
                 throw new InvalidOperationException("Resposta inválida da API.");
 
-            var url = match.Groups[1].Value;
+            var url = System.Text.RegularExpressions.Regex.Unescape(match.Groups[1].Value);
             // Only absolute http or https links are opened, so no other scheme reaches the shell.
             if (!Uri.TryCreate(url, UriKind.Absolute, out var uri) || (uri.Scheme != Uri.UriSchemeHttp && uri.Scheme != Uri.UriSchemeHttps))
                 throw new InvalidOperationException("Resposta inválida da API.");

@@ -324,15 +324,15 @@ namespace BriveVan.Componentes.CALTARIXWiki
 
                 string payload = await response.Content.ReadAsStringAsync().ConfigureAwait(false);
 
-                // A regex takes the first "url" string property and stops at its first double
-                // quote. JSON escape sequences in the value are not decoded.
-                var match = Regex.Match(payload, "\"url\"\\s*:\\s*\"([^\"]+)\"");
+                // A regex takes the first "url" string property, up to its closing double quote,
+                // and the JSON escape sequences in the value are then decoded.
+                var match = Regex.Match(payload, "\"url\"\\s*:\\s*\"((?:[^\"\\\\]|\\\\.)+)\"");
                 if (!match.Success)
                 {
                     throw new InvalidOperationException("Resposta inválida da API.");
                 }
 
-                string targetUrl = match.Groups[1].Value;
+                string targetUrl = Regex.Unescape(match.Groups[1].Value);
 
                 Uri targetUri;
                 // Only absolute http or https URIs reach Process.Start, which hands them to the
