@@ -168,12 +168,13 @@ namespace BriveVan.Componentes.CPDD4Sign
 
             if (erro == null)
             {
-                // Each call overwrites erro, so only the dispatch result remains in erro after
-                // this block.
+                // A failed signer registration stops the loop and leaves its error in erro, so
+                // the dispatch is skipped.
                 foreach (clsSignatario signatario in Signatarios)
                 {
                     List<clsSignatario> criados;
                     erro = d4Sign.Criar_Signatario(documento, signatario, out criados);
+                    if (erro != null) break;
                 }
 
                 documento.Email_Ignorar = false;
@@ -181,13 +182,18 @@ namespace BriveVan.Componentes.CPDD4Sign
                 documento.Observacao_Envio = memoEdit_Memo.Text;
                 documento.Usuario_Envio_ID = GlobalUtil.D4Sign.TokenAPI;
 
-                erro = d4Sign.Enviar_Documento_Assinatura(documento);
+                if (erro == null) erro = d4Sign.Enviar_Documento_Assinatura(documento);
                 // Documento is exposed only after an upload was attempted, so callers should read
                 // it only when the dialog returns OK.
                 Documento = documento;
 
                 // The busy state is ended on both branches before closing or showing the message.
                 ExtControl.CALTARIX_Trabalho_Descansar(this);
+                if (erro != null)
+                {
+                    XtraMessageBox.Show(erro.Message, GlobalUtil.Titulo_Sistema, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
                 DialogResult = DialogResult.OK;
                 Close();
             }
