@@ -73,6 +73,7 @@ namespace BriveVan.Componentes.CPDEDI
                         else sSQL.AppendFormat("{0} ", objEDI.Dicionario[i].Campo);
                     }
                 }
+                if (sSQL.ToString().EndsWith(", ")) sSQL[sSQL.Length - 2] = ' ';
                 //Tabela
                 sSQL.AppendFormat("FROM {0} ", objEDI.Tabela);
                 //Where
