@@ -33,8 +33,8 @@ namespace BriveVan.Componentes.Extensoes
                 // This cast relies on a conversion from System.Drawing ImageFormat to
                 // DXImageFormat, so format must be one that the conversion supports.
                 chartControl.ExportToImage(stream, (DXImageFormat)format);
-                // The Image is built from the MemoryStream that the using block disposes on exit.
-                imgChart = Image.FromStream(stream);
+                // The Image is built from a copy of the exported bytes in a MemoryStream that stays open for the Image's lifetime.
+                imgChart = Image.FromStream(new MemoryStream(stream.ToArray()));
             }
             return imgChart;
         }
