@@ -21,7 +21,7 @@ namespace BriveVan.Componentes.Extensoes
             using (System.IO.MemoryStream objMemoryStream = new System.IO.MemoryStream())
             {
                 chartControl.ExportToImage(objMemoryStream, (DevExpress.Drawing.DXImageFormat)format);
-                image = System.Drawing.Image.FromStream(objMemoryStream);
+                image = System.Drawing.Image.FromStream(new System.IO.MemoryStream(objMemoryStream.ToArray()));
             }
 
             return image;
