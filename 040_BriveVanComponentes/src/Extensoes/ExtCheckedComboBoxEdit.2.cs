@@ -195,12 +195,13 @@ namespace BriveVan.Componentes.Extensoes
                     e.DisplayText = Compartilhado.RES_LBL_00020;
             };
 
+            checkedComboBoxEdit.Properties.Items.Clear();
+
             // Laço para adicionar os registros do DataSet ao checklist
             foreach (System.Data.DataRow drQry in dsQry.Tables[0].Rows)
             {
                 // The ID column is the item's key, which is what Pegar_Chave returns for SQL IN.
                 // In the display pattern, {0} is the ID, {1} the code and {2} the description.
-                // Items are appended to whatever the list already holds.
                 checkedComboBoxEdit.Properties.Items.Add(
                     new Dicionario(drQry[sCampo_ID].ToString(), string.Format(sPattern_Exibicao, drQry[sCampo_ID].ToString(), drQry[sCampo_Codigo].ToString(), drQry[sCampo_Descricao].ToString())),
                     bIsChecked

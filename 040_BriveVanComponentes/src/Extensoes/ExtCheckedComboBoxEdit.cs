@@ -87,6 +87,8 @@ namespace BriveVan.Componentes.Extensoes
                 }
             };
 
+            checkedComboBoxEdit.Properties.Items.Clear();
+
             // Only the first table of the DataSet is read; the three column names must exist in
             // it.
             foreach (DataRow dr in dsQry.Tables[0].Rows)
