@@ -200,7 +200,7 @@ namespace BriveVan.Componentes.Extensoes
                 // A control is left untouched if it matches the persistence prefix, the
                 // detail-session prefix or the ignore tag.
                 if (ctrl.Name.CALTARIX_Pegar_Esquerda(22) != "textEdit_Persistencia_" &&
-                    ctrl.Name.CALTARIX_Pegar_Esquerda(17) != "caltarixSessaoDetalhe_" &&
+                    ctrl.Name.CALTARIX_Pegar_Esquerda(22) != "caltarixSessaoDetalhe_" &&
                     sTag != "#IGNORAR_CALTARIX_Bloquear_Controles")
                     ctrl.ReadOnly = bBloquear;
             }
@@ -294,7 +294,7 @@ namespace BriveVan.Componentes.Extensoes
             foreach (SimpleButton ctrl in control)
             {
                 // Locking a button means disabling it, so Enabled takes the inverse of bBloquear.
-                if (ctrl.Name.CALTARIX_Pegar_Esquerda(26) != "simpleButton_Persistencia_" && ctrl.Name.CALTARIX_Pegar_Esquerda(17) != "caltarixSessaoDetalhe_")
+                if (ctrl.Name.CALTARIX_Pegar_Esquerda(26) != "simpleButton_Persistencia_" && ctrl.Name.CALTARIX_Pegar_Esquerda(22) != "caltarixSessaoDetalhe_")
                     ctrl.Enabled = !bBloquear;
             }
         }
