@@ -151,7 +151,7 @@ namespace BriveVan.Componentes.Extensoes
                 // A control is skipped when it has either prefix or this exact Tag string. A null
                 // Tag counts as an empty string.
                 if ((textEdit.Name.CALTARIX_Pegar_Esquerda(22) != "textEdit_Persistencia_") &&
-                    (textEdit.Name.CALTARIX_Pegar_Esquerda(17) != "caltarixSessaoDetalhe_") &&
+                    (textEdit.Name.CALTARIX_Pegar_Esquerda(22) != "caltarixSessaoDetalhe_") &&
                     (sTag != "#IGNORAR_CALTARIX_Bloquear_Controles"))
                 {
                     textEdit.ReadOnly = bBloquear;
@@ -212,7 +212,7 @@ namespace BriveVan.Componentes.Extensoes
             foreach (SimpleButton combo in CALTARIX_FindChildControlsOfType<SimpleButton>(Controle))
             {
                 if ((combo.Name.CALTARIX_Pegar_Esquerda(26) != "simpleButton_Persistencia_") &&
-                    (combo.Name.CALTARIX_Pegar_Esquerda(17) != "caltarixSessaoDetalhe_"))
+                    (combo.Name.CALTARIX_Pegar_Esquerda(22) != "caltarixSessaoDetalhe_"))
                 {
                     // Buttons are disabled when bBloquear is true, unlike editors, which become
                     // read-only.
