@@ -459,7 +459,7 @@ namespace BriveVan.Componentes.Extensoes
             }
 
             // Coletar os dados a partir do Grid View
-            for (int i = 0; i < gridView.RowCount; i++)
+            for (int i = 0; i < gridView.DataRowCount; i++)
             {
                 object[] dr = new object[dt.Columns.Count];
                 

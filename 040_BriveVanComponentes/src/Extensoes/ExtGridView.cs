@@ -324,8 +324,8 @@ namespace BriveVan.Componentes.Extensoes
         }
 
         /// <summary>
-        /// Builds a table from every column of the view, hidden ones included, and from row handles
-        /// 0 to RowCount-1 in the view's current order.
+        /// Builds a table from every column of the view, hidden ones included, and from data row
+        /// handles 0 to DataRowCount-1 in the view's current order.
         /// </summary>
         public static DataSet CALTARIX_Pegar_DataSet(this GridView gridView)
         {
@@ -341,7 +341,7 @@ namespace BriveVan.Componentes.Extensoes
                 else
                     table.Columns.Add(gridColumn.FieldName, gridColumn.ColumnType);
             }
-            for (int rowHandle = 0; rowHandle < ((BaseView)gridView).RowCount; ++rowHandle)
+            for (int rowHandle = 0; rowHandle < gridView.DataRowCount; ++rowHandle)
             {
                 object[] values = new object[table.Columns.Count];
                 for (int index = 0; index < table.Columns.Count; ++index)
