@@ -123,7 +123,7 @@ namespace BriveVan.Componentes.Filtros
         public void CALTARIX_Adicionar(BriveVan.Objetos.clsCentro_Custo_Receita objCentro_Custo_Receita)
         {
             // The description is stored as "Classificacao | Nome".
-            // CALTARIX_Pegar_Centros_Custo_Receita splits it back on '|', so changing this format
+            // CALTARIX_Pegar_Centros_Custo_Receita splits it back on " | ", so changing this format
             // breaks that method.
             comboBoxEdit_Centro_Custo.CALTARIX_Adicionar_Item(objCentro_Custo_Receita.ID, objCentro_Custo_Receita.Classificacao + " | " + objCentro_Custo_Receita.Nome);
 
@@ -141,10 +141,10 @@ namespace BriveVan.Componentes.Filtros
             {
                 BriveVan.Objetos.clsCentro_Custo_Receita objCentroCusto = new BriveVan.Objetos.clsCentro_Custo_Receita(null);
                 objCentroCusto.ID = item.Chave;
-                // The spaces around '|' are kept: "1.01 | Vendas" gives "1.01 " and " Vendas". A
-                // description without '|' makes index [1] throw.
-                objCentroCusto.Classificacao = item.Descricao.Split('|')[0];
-                objCentroCusto.Nome = item.Descricao.Split('|')[1];
+                // Split once on " | ": "1.01 | Vendas" gives "1.01" and "Vendas". A
+                // description without " | " makes index [1] throw.
+                objCentroCusto.Classificacao = item.Descricao.Split(new[] { " | " }, 2, StringSplitOptions.None)[0];
+                objCentroCusto.Nome = item.Descricao.Split(new[] { " | " }, 2, StringSplitOptions.None)[1];
                 objLista.Add(objCentroCusto);
             }
             return objLista;

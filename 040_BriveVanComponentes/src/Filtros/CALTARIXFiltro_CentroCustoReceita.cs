@@ -113,7 +113,7 @@ namespace BriveVan.Componentes.Filtros
         {
 
             // The display text is "Classificacao | Nome", the format that
-            // CALTARIX_Pegar_Centros_Custo_Receita splits on '|'.
+            // CALTARIX_Pegar_Centros_Custo_Receita splits on " | ".
             comboBoxEdit_Centro_Custo.CALTARIX_Adicionar_Item(objCentro_Custo_Receita.ID, objCentro_Custo_Receita.Classificacao + " | " + objCentro_Custo_Receita.Nome);
 
             // Selects the item just added so that it is the one shown.
@@ -129,13 +129,13 @@ namespace BriveVan.Componentes.Filtros
 
             foreach (var Item in comboBoxEdit_Centro_Custo.Properties.Items)
             {
-                // Only ID, Classificacao and Nome are rebuilt. Splitting "1.01 | Vendas" gives
-                // "1.01 " and " Vendas", with the spaces kept.
+                // Only ID, Classificacao and Nome are rebuilt. Splitting "1.01 | Vendas" once on
+                // " | " gives "1.01" and "Vendas".
                 clsCentro_Custo_Receita objCentro_Custo_Receita = new clsCentro_Custo_Receita(null)
                 {
                     ID = (Item as Dicionario).Chave,
-                    Classificacao = (Item as Dicionario).Descricao.Split('|')[0],
-                    Nome = (Item as Dicionario).Descricao.Split('|')[1]
+                    Classificacao = (Item as Dicionario).Descricao.Split(new[] { " | " }, 2, StringSplitOptions.None)[0],
+                    Nome = (Item as Dicionario).Descricao.Split(new[] { " | " }, 2, StringSplitOptions.None)[1]
                 };
                 Retorna.Add(objCentro_Custo_Receita);
             }
