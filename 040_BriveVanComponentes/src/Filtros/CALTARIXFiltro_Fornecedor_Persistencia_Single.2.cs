@@ -23,8 +23,8 @@ namespace BriveVan.Componentes.Filtros {
 			}
 		}
 		/// <summary>
-		/// Only Inativo shows the warning label. Desconhecida and Cadastro_Rascunho hide it, and
-		/// any other value leaves the label as it was.
+		/// Only Inativo shows the warning label. Desconhecida, Cadastro_Rascunho and any other
+		/// value hide it.
 		/// </summary>
 		BriveVan.Objetos.clsFornecedor.eSituacao Situacao {
 			set {
@@ -36,6 +36,8 @@ namespace BriveVan.Componentes.Filtros {
 				} else if (this.mySituacao == BriveVan.Objetos.clsFornecedor.eSituacao.Inativo) {
 					this.labelControl_Inativo.Text = BriveVan.Componentes.Idiomas.Idioma.CALTARIXFiltro_Cliente_Persistencia_Single__SIT_Em_Inativo;
 					this.labelControl_Inativo.Visible = true;
+				} else {
+					this.labelControl_Inativo.Visible = false;
 				}
 			}
 		}
