@@ -66,9 +66,8 @@ namespace BriveVan.Componentes.Filtros
                 if (DesignTimeHelper.IsInDesignMode(this) == true)
                     return Int32.MinValue;
 
-                // EditValue may be a string, because CALTARIX_Carregar stores the id as text, or
-                // the raw hifs_id from a grid pick. Convert.ToInt32 accepts both and returns the
-                // same number.
+                // EditValue holds the raw hifs_id, whether set by CALTARIX_Carregar or by a grid
+                // pick. Convert.ToInt32 returns it as a number.
                 return Convert.ToInt32(searchLookUpEdit_Historico.EditValue);
             }
         }
@@ -224,7 +223,7 @@ namespace BriveVan.Componentes.Filtros
             // rows the current selection is left as it is.
             if (dsQuery.Tables[0].Rows.Count == 1)
             {
-                searchLookUpEdit_Historico.EditValue = dsQuery.Tables[0].Rows[0]["hifs_id"].ToString();
+                searchLookUpEdit_Historico.EditValue = dsQuery.Tables[0].Rows[0]["hifs_id"];
 
                 // The cache is filled from the same row, with the values the change handler would
                 // store.
