@@ -78,7 +78,7 @@ namespace BriveVan.Componentes.Filtros
 
         /// <summary>
         /// int.MinValue means no selection. EditValue is converted here instead of using the cached
-        /// ID, so a string value such as the one set on single-row load also works.
+        /// ID, so a string value also works.
         /// </summary>
         [Browsable(false)]
         public int CALTARIX_Historico_ID
@@ -233,7 +233,7 @@ namespace BriveVan.Componentes.Filtros
             // With zero or several rows, nothing is selected by this method.
             if (myDataSet.Tables[0].Rows.Count == 1)
             {
-                this.searchLookUpEdit_Historico.EditValue = myDataSet.Tables[0].Rows[0]["hifs_id"].ToString();
+                this.searchLookUpEdit_Historico.EditValue = myDataSet.Tables[0].Rows[0]["hifs_id"];
                 myHifs_nome = myDataSet.Tables[0].Rows[0]["Nome"].ToString();
                 myHifs_desc = myDataSet.Tables[0].Rows[0]["hifs_desc"].ToString();
                 myHifs_ID = Convert.ToInt32(myDataSet.Tables[0].Rows[0]["hifs_id"]);
