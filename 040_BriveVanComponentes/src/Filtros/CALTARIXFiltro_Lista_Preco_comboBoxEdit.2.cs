@@ -86,7 +86,7 @@ namespace BriveVan.Componentes.Filtros
                 {
                     // The column name is built from the list number. List 1 is handled above, so
                     // only 2 to 10 reach here. For example, list 7 reads prod_sell_pric7.
-                    sSQL = string.Format("SELECT prod_sell_pric{0} AS Preco FROM Product WHERE prod_pkey = '{1}'", Numero, Escapar_Sql(produto.Pkey));
+                    sSQL = string.Format("SELECT ISNULL(prod_sell_pric{0}, 0) AS Preco FROM Product WHERE prod_pkey = '{1}'", Numero, Escapar_Sql(produto.Pkey));
                 }
                 else
                 {

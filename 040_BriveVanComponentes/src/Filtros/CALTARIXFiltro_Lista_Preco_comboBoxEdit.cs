@@ -338,8 +338,8 @@ namespace BriveVan.Componentes.Filtros
                 else if (Numero > 1 && Numero <= 10)
                 {
                     // Lists 2 to 10 read a numbered column, for example list 4 reads
-                    // prod_sell_pric4. There is no ISNULL here.
-                    sSql = string.Format("SELECT prod_sell_pric{0} AS Preco FROM Product WHERE prod_pkey = '{1}'", Numero, sPkey);
+                    // prod_sell_pric4, and turn NULL into 0.
+                    sSql = string.Format("SELECT ISNULL(prod_sell_pric{0}, 0) AS Preco FROM Product WHERE prod_pkey = '{1}'", Numero, sPkey);
                 }
                 else // Lista Inválida
                 {
