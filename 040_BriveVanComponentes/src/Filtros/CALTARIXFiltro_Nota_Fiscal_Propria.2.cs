@@ -178,6 +178,7 @@ namespace BriveVan.Componentes.Filtros
                 }
                 else
                 {
+                    myCarregando = false;
                     _CALTARIX_Limpar();
                     if (show_msg) GlobalUtil.Mensagem.Exibir_Aviso(cntNota_Nao_Encontrada);
                 }
