@@ -205,7 +205,9 @@ public partial class CALTARIXFiltro_Nota_Fiscal_Propria : XtraUserControl
       }
       else
       {
-        _CALTARIX_Limpar();
+        myCarregando = false;
+        _CALTARIX_Limpar(true, false);
+        myCarregando = true;
 
         if (show_msg == true)
         {
