@@ -261,7 +261,7 @@ namespace BriveVan.Componentes.Filtros
       // come after the column is added above.
       this.CALTARIX_Controle_SearchLookUpEdit.Properties.View.Columns["Pkey"].Visible = false;
       // Every change of EditValue re-derives all the read-only selection properties from the
-      // focused grid row. A null value resets them.
+      // selected row. A null value resets them.
       this.CALTARIX_Controle_SearchLookUpEdit.EditValueChanged += (s, e) =>
       {
         if (this.CALTARIX_Controle_SearchLookUpEdit.EditValue is null == true)
@@ -311,16 +311,17 @@ namespace BriveVan.Componentes.Filtros
     {
       if (View is null == false)
       {
-        // The ID comes from the prefixed EditValue, not from the grid row. Every cell read below
-        // must be non-null, because ToString on a null cell throws.
+        // The ID comes from the prefixed EditValue; the other fields come from the data source
+        // row whose key matches it, so they hold whether or not the popup was ever opened.
         this.CALTARIX_ID = Convert.ToInt32(this.CALTARIX_Controle_SearchLookUpEdit.EditValue.ToString().Substring(1));
-        this.CALTARIX_Pkey = View.GetFocusedRowCellValue("Pkey").ToString();
-        this.CALTARIX_Numero = View.GetFocusedRowCellValue("Numero").ToString();
-        this.CALTARIX_Tipo = View.GetFocusedRowCellValue("Tipo").ToString();
-        this.CALTARIX_Serie = View.GetFocusedRowCellValue("Serie").ToString();
-        this.CALTARIX_Emissao = Convert.ToDateTime(View.GetFocusedRowCellValue("Emissao"));
-        this.CALTARIX_Emitente_Destinatario = View.GetFocusedRowCellValue("Destinatario_Emitente").ToString();
-        this.CALTARIX_Total = Convert.ToDouble(View.GetFocusedRowCellValue("Total"));
+        System.Data.DataRowView myLinha = this.CALTARIX_Controle_SearchLookUpEdit.Properties.GetRowByKeyValue(this.CALTARIX_Controle_SearchLookUpEdit.EditValue) as System.Data.DataRowView;
+        this.CALTARIX_Pkey = Convert.ToString(myLinha?["Pkey"]);
+        this.CALTARIX_Numero = Convert.ToString(myLinha?["Numero"]);
+        this.CALTARIX_Tipo = Convert.ToString(myLinha?["Tipo"]);
+        this.CALTARIX_Serie = Convert.ToString(myLinha?["Serie"]);
+        this.CALTARIX_Emissao = Convert.ToDateTime(myLinha?["Emissao"]);
+        this.CALTARIX_Emitente_Destinatario = Convert.ToString(myLinha?["Destinatario_Emitente"]);
+        this.CALTARIX_Total = Convert.ToDouble(myLinha?["Total"]);
       }
       else
       {

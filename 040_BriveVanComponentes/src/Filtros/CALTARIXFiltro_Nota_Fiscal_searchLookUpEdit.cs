@@ -140,7 +140,7 @@ namespace BriveVan.Componentes.Filtros
             InitializeComponent();
 
             // Each column pairs a caption with a field name. The field names must match the ones
-            // _Preencher_Campos reads from the focused row.
+            // _Preencher_Campos reads from the selected row.
             myCALTARIXFiltro_SearchLookUp = new _CALTARIXFiltro_searchLookUpEdit("sp_CALTARIXFiltro_Nota_Fiscal_searchLookUpEdit_Carregar", Idiomas.Idioma.CALTARIXFiltro_Nota_Fiscal_searchLookUpEdit);
             myCALTARIXFiltro_SearchLookUp.CALTARIX_Adicionar_Coluna("Tipo", "Tipo", 0, DevExpress.Utils.HorzAlignment.Default, DevExpress.Utils.FormatType.None, "");
             myCALTARIXFiltro_SearchLookUp.CALTARIX_Adicionar_Coluna("Série", "Serie", 0, DevExpress.Utils.HorzAlignment.Default, DevExpress.Utils.FormatType.None, "");
@@ -150,7 +150,7 @@ namespace BriveVan.Componentes.Filtros
             myCALTARIXFiltro_SearchLookUp.CALTARIX_Adicionar_Coluna("Total", "Total", 0, DevExpress.Utils.HorzAlignment.Default, DevExpress.Utils.FormatType.None, "");
             myCALTARIXFiltro_SearchLookUp.CALTARIX_Adicionar_Coluna("Pkey", "Pkey", 0, DevExpress.Utils.HorzAlignment.Default, DevExpress.Utils.FormatType.None, "");
 
-            // Pkey is added as a column so its value can be read from the focused row, then hidden
+            // Pkey is added as a column so its value can be read from the selected row, then hidden
             // from the user. This must come after the column is added, because it is looked up by
             // name.
             CALTARIX_Controle_SearchLookUpEdit.Properties.View.Columns["Pkey"].Visible = false;
@@ -186,15 +186,16 @@ namespace BriveVan.Componentes.Filtros
                 // The ID comes from the edit value, not from the row. The one-letter prefix is
                 // stripped whatever its kind, so "T7" and "P7" both give 7.
                 CALTARIX_ID = Convert.ToInt32(CALTARIX_Controle_SearchLookUpEdit.EditValue.ToString().Substring(1));
-                // The other fields come from the row focused in the popup view, which is assumed
-                // to be the row just chosen.
-                CALTARIX_Pkey = View.GetFocusedRowCellValue("Pkey").ToString();
-                CALTARIX_Numero = View.GetFocusedRowCellValue("Numero").ToString();
-                CALTARIX_Tipo = View.GetFocusedRowCellValue("Tipo").ToString();
-                CALTARIX_Serie = View.GetFocusedRowCellValue("Serie").ToString();
-                CALTARIX_Emissao = Convert.ToDateTime(View.GetFocusedRowCellValue("Emissao"));
-                CALTARIX_Emitente_Destinatario = View.GetFocusedRowCellValue("Destinatario_Emitente").ToString();
-                CALTARIX_Total = Convert.ToDouble(View.GetFocusedRowCellValue("Total"));
+                // The other fields come from the data source row whose key matches the edit value,
+                // so they hold whether or not the popup was ever opened.
+                System.Data.DataRowView myLinha = CALTARIX_Controle_SearchLookUpEdit.Properties.GetRowByKeyValue(CALTARIX_Controle_SearchLookUpEdit.EditValue) as System.Data.DataRowView;
+                CALTARIX_Pkey = Convert.ToString(myLinha?["Pkey"]);
+                CALTARIX_Numero = Convert.ToString(myLinha?["Numero"]);
+                CALTARIX_Tipo = Convert.ToString(myLinha?["Tipo"]);
+                CALTARIX_Serie = Convert.ToString(myLinha?["Serie"]);
+                CALTARIX_Emissao = Convert.ToDateTime(myLinha?["Emissao"]);
+                CALTARIX_Emitente_Destinatario = Convert.ToString(myLinha?["Destinatario_Emitente"]);
+                CALTARIX_Total = Convert.ToDouble(myLinha?["Total"]);
             }
             else
             {
