@@ -100,10 +100,11 @@ namespace BriveVan.Componentes.Filtros
           myUnidade_Medida_Selecionada = null;
         else
         {
-          // The unit is read from the loaded row holding the current key, so that key must be in
-          // the list. "prod_unit" must match the column added above.
+          // The unit is read from the loaded row holding the current key; with no such row it is
+          // null. "prod_unit" must match the column added above.
           int myIndex = myControle.Properties.GetIndexByKeyValue(myControle.EditValue);
-          myUnidade_Medida_Selecionada = new clsUnidade_Medida(GlobalUtil.Sessao.Sessao_Atual) { ID = myControle.Properties.View.GetRowCellValue(myIndex, "prod_unit").ToString() };
+          object myValor = myIndex < 0 ? null : myControle.Properties.View.GetRowCellValue(myIndex, "prod_unit");
+          myUnidade_Medida_Selecionada = myValor == null ? null : new clsUnidade_Medida(GlobalUtil.Sessao.Sessao_Atual) { ID = myValor.ToString() };
         }
       };
 
