@@ -225,13 +225,17 @@ namespace BriveVan.Componentes.Filtros
                     {
                         clsTipo_Movimento myItem = new clsTipo_Movimento(GlobalUtil.Sessao.Sessao_Atual);
                         myItem.Pkey = searchLookUpEdit_Filtro.EditValue.ToString();
-                        // Pkey comes from EditValue, but ID comes from the focused row of the
-                        // popup grid. Convert.ToInt32 turns a null cell into 0.
-                        DevExpress.XtraGrid.Views.Grid.GridView gridView = searchLookUpEdit_Filtro.Properties.View;
-                        if (gridView != null)
+                        // Pkey comes from EditValue, and ID comes from the data source row whose
+                        // key matches it. Convert.ToInt32 turns a null cell into 0.
+                        object myRow = searchLookUpEdit_Filtro.Properties.GetRowByKeyValue(searchLookUpEdit_Filtro.EditValue);
+                        if (myRow != null)
                         {
-                            int myIDMovimento = Convert.ToInt32(gridView.GetFocusedRowCellValue("GridCol_ID"));
-                            myItem.ID = myIDMovimento;
+                            PropertyDescriptor myPropID = TypeDescriptor.GetProperties(myRow)["GridCol_ID"];
+                            if (myPropID != null)
+                            {
+                                int myIDMovimento = Convert.ToInt32(myPropID.GetValue(myRow));
+                                myItem.ID = myIDMovimento;
+                            }
                         }
                         return myItem;
                     }
