@@ -130,6 +130,9 @@ namespace BriveVan.Componentes.Repositorio
         /// </summary>
         private void GridControl_Arquivos_DragDrop(object sender, System.Windows.Forms.DragEventArgs e)
         {
+            // While uploading the add button is locked, and drops are refused the same way.
+            if (!this.simpleButton_Adicionar.Enabled) return;
+
             // recuperar a lista de filepath/filename
             string[] aArquivos = (string[])e.Data.GetData(System.Windows.Forms.DataFormats.FileDrop);
 
