@@ -429,7 +429,7 @@ namespace BriveVan.Componentes.SQL_Editor {
                     }
                 }
 
-                if (oLote.Length > 0) {
+                if (i + 1 > iBriridorInicial) {
                     oLote.Append("\r\n");
                 }
                 oLote.Append(sBriridor);
