@@ -101,7 +101,7 @@ namespace BriveVan.Componentes.SQL_Editor
         {
             // Only the placeholder item opens the login. After a connection the list holds just
             // the server name, so this branch no longer fires.
-            if ((barEditItem_Servidor.EditValue.ToString() == "<CONECTAR>"))
+            if ((Convert.ToString(((BaseEdit)sender).EditValue) == "<CONECTAR>"))
             {
                 Conectar();
             }
@@ -495,6 +495,11 @@ namespace BriveVan.Componentes.SQL_Editor
                     }
                 };
                 painel.Carregar();
+
+                foreach (var antigo in xtraTabPage_Painel.Controls.OfType<uscSQL_Editor_Painel>().ToList())
+                {
+                    antigo.Dispose();
+                }
 
                 xtraTabPage_Painel.Controls.Add(painel);
 

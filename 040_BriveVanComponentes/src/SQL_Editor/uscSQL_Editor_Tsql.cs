@@ -67,7 +67,7 @@ namespace BriveVan.Componentes.SQL_Editor
             // "<CONECTAR>" is the only item added by Inicializar_Componentes. After a good login
             // Conectar replaces the list with the server name, so this branch can fire only before
             // the first login.
-            if (this.barEditItem_Servidor.EditValue.ToString() == "<CONECTAR>")
+            if (Convert.ToString(((DevExpress.XtraEditors.BaseEdit)sender).EditValue) == "<CONECTAR>")
             {
                 this.Conectar();
             }
@@ -335,6 +335,12 @@ namespace BriveVan.Componentes.SQL_Editor
                 };
 
                 ctrl.Carregar();
+
+                foreach (var antigo in this.xtraTabPage_Painel.Controls.OfType<uscSQL_Editor_Painel>().ToList())
+                {
+                    antigo.Dispose();
+                }
+
                 this.xtraTabPage_Painel.Controls.Add(ctrl);
 
                 this.layoutControlItem_Abas.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
