@@ -204,7 +204,10 @@ namespace BriveVan.Componentes.SQL_Editor {
             // Botão para salvar a query
             this.barButtonItem_Salvar.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(delegate (object delSender, DevExpress.XtraBars.ItemClickEventArgs delE) {
 
-                this.Salvar();
+                var ex_Salvar = this.Salvar();
+
+                if (ex_Salvar != null)
+                    GlobalUtil.Erros.Processar_Erro(ex_Salvar);
 
             });
 
@@ -750,14 +753,17 @@ namespace BriveVan.Componentes.SQL_Editor {
         // Depois do background terminar de executar, enviando os resultados para o grid de resultado
         private void BackgroundWorker_Run_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e) {
 
-            // DoWork never sets e.Cancel, so e.Cancelled stays false and reading e.Result is
-            // allowed. A cancelled run is therefore shown through the same path as a finished one,
-            // with whatever SQLRun or exception it returned.
+            // DoWork never sets e.Cancel, so e.Cancelled stays false and, unless DoWork threw
+            // (e.Error), reading e.Result is allowed. A cancelled run is therefore shown through
+            // the same path as a finished one, with whatever SQLRun or exception it returned.
             Exception ex_Aborted = null;
             SQLRun SQLRun = null;
 
             // Pegar resultado
-            if (e.Result is Exception)
+            if (e.Error != null)
+                ex_Aborted = e.Error;
+
+            else if (e.Result is Exception)
                 ex_Aborted = e.Result as Exception;
 
             else if (e.Result is SQLRun)
