@@ -146,7 +146,11 @@ namespace BriveVan.Componentes.SQL_Editor
 
             this.barButtonItem_Salvar.ItemClick += (s, e) =>
             {
-                Salvar();
+                Exception exSalvar = Salvar();
+                if (exSalvar != null)
+                {
+                    BriveVan.Global.GlobalUtil.Erros.Processar_Erro(exSalvar);
+                }
             };
 
             this.barButtonItem_Limpar.ItemClick += (s, e) =>
@@ -205,7 +209,11 @@ namespace BriveVan.Componentes.SQL_Editor
             Exception exException = null;
             SQLRun sqlRunResult = null;
 
-            if (e.Result is Exception)
+            if (e.Error != null)
+            {
+                exException = e.Error;
+            }
+            else if (e.Result is Exception)
             {
                 exException = e.Result as Exception;
             }
