@@ -413,7 +413,7 @@ namespace BriveVan.Componentes.SQL_Editor
             // goes back through ReportProgress and is drawn on the UI thread by
             // Atualizar_Execucao. The cancel check is a lambda that reads the volatile flag, so a
             // click made after the run starts is still seen.
-            myRestore.Executar_Fila(myItens, iRecoverySimple, () => myCancelar, item => myWorker.ReportProgress(0, item));
+            myRestore.Executar_Fila(myExecucao, iRecoverySimple, () => myCancelar, item => myWorker.ReportProgress(0, item));
         }
 
         private void MyWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
