@@ -380,7 +380,7 @@ namespace BriveVan.Componentes.SQL_Editor
       bool cod_Recovery_Simple = (bool)e.Argument;
       // The worker never touches controls. Cancellation is polled through the delegate, and each
       // item goes back through ReportProgress so the grid refresh runs on the UI thread.
-      myRestore.Executar_Fila(myItens, cod_Recovery_Simple, () => myCancelar, item => myWorker.ReportProgress(0, item));
+      myRestore.Executar_Fila(myExecucao, cod_Recovery_Simple, () => myCancelar, item => myWorker.ReportProgress(0, item));
     }
 
     private void MyWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
