@@ -770,7 +770,7 @@ namespace BriveVan.Componentes.Util
             // Se quiser mostrar vendedor
             if (clsParametro.Pegar(objConexao, "NFE_VENDEDOR_CORPO", objFIL).Valor == "1")
             {
-                crystal.CALTARIX_Adicionar_Formula("f_vendedor", "'" + dr["sell_alia"].ToString() + "'");
+                crystal.CALTARIX_Adicionar_Formula("f_vendedor", "'" + CALTARIX.Funcoes.Texto.Duplicar_Aspa(dr["sell_alia"].ToString()) + "'");
             }
 
             // Se quiser mostrar contato cliente
@@ -779,7 +779,7 @@ namespace BriveVan.Componentes.Util
                 // The contact is left out for this specific customer key.
                 if (dr["fiou_cust_fkey"].ToString() != "01000000")
                 {
-                    crystal.CALTARIX_Adicionar_Formula("f_contato", "'" + dr["cont_desc"].ToString() + "'");
+                    crystal.CALTARIX_Adicionar_Formula("f_contato", "'" + CALTARIX.Funcoes.Texto.Duplicar_Aspa(dr["cont_desc"].ToString()) + "'");
                 }
             }
 
@@ -810,8 +810,7 @@ namespace BriveVan.Componentes.Util
                 // Endereco de cobrança completo
                 if (!dr["fiou_tall_memo"].ToString().IsNullOrWhiteSpace())
                 {
-                    // Duplicar_Aspa is applied to the memo text, but the composed address below is
-                    // embedded without it.
+                    // Duplicar_Aspa is applied to the memo text, and to the composed address below.
                     endereco_cobranca_completo = CALTARIX.Funcoes.Texto.Duplicar_Aspa(dr["fiou_tall_memo"].ToString());
                 }
                 else
@@ -830,8 +829,8 @@ namespace BriveVan.Componentes.Util
                     if (!sBairro.IsNullOrWhiteSpace()) endereco_cobranca_completo += " - " + sBairro;
                     if (!sCEP.IsNullOrWhiteSpace()) endereco_cobranca_completo += " - CEP: " + sCEP;
 
-                    endereco_cobranca_completo =
-                        "Endereco Cobranca: " + endereco_cobranca_completo + " - " + sCidade + "/" + sUF;
+                    endereco_cobranca_completo = CALTARIX.Funcoes.Texto.Duplicar_Aspa(
+                        "Endereco Cobranca: " + endereco_cobranca_completo + " - " + sCidade + "/" + sUF);
                 }
 
                 // Verificar se endereco de cobrança e não esta vazio
