@@ -195,9 +195,9 @@ namespace BriveVan.Componentes.Util
                     {
                         objConexao_Repo = CALTARIX.IO.Repositorio.Pegar_Conexao_Por_ID(objConexao, objEmail_Conta.Repositorio_Anexos.ID);
                     }
-                    catch (Exception ex)
+                    catch (Exception)
                     {
-                        return ex;
+                        throw;
                     }
 
                     objConexao_Repo.Transacao_Begin();

@@ -956,7 +956,7 @@ namespace BriveVan.Componentes.Util
             {
                // Conexao do repositorio usado na conta de email
                ConexaoSqlClient conexao_anexos_repositorio = null;
-               try { conexao_anexos_repositorio = CALTARIX.IO.Repositorio.Pegar_Conexao_Por_ID(objConexao, objEmail_Conta.Repositorio_Anexos.ID); } catch (Exception ex) { return ex; }
+               try { conexao_anexos_repositorio = CALTARIX.IO.Repositorio.Pegar_Conexao_Por_ID(objConexao, objEmail_Conta.Repositorio_Anexos.ID); } catch (Exception) { throw; }
                //
                conexao_anexos_repositorio.Transacao_Begin();
                objConexao.Transacao_Begin();
