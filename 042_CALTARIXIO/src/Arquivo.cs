@@ -33,7 +33,7 @@ namespace CALTARIX.IO
             string sArquivo = vsDivisao[vsDivisao.Length - 1];
             string sCaminho_Com_Unidade = sArquivo_Com_Caminho_Completo.Substring(0, sArquivo_Com_Caminho_Completo.Length - sArquivo.Length);
             string sUnidade = Diretorio.Pegar_Unidade(sCaminho_Com_Unidade, Diretorio.ePegar_Unidade_Formato.Completa);
-            string sCaminho_Sem_Unidade = sCaminho_Com_Unidade.Replace(sUnidade, string.Empty);
+            string sCaminho_Sem_Unidade = string.IsNullOrEmpty(sUnidade) ? sCaminho_Com_Unidade : sCaminho_Com_Unidade.Replace(sUnidade, string.Empty);
 
             if (Parte == eParte.Unidade) return sUnidade;
             if (Parte == eParte.Caminho_Sem_Unidade) return sCaminho_Sem_Unidade;

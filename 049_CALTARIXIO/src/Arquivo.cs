@@ -26,7 +26,7 @@ namespace CALTARIX.IO
             // folder with the same text as the file name is also cut from the path.
             var sCaminho = sArquivo_Com_Caminho_Completo.Replace(sNomeArquivo, string.Empty);
             var sCaminho_Unidade = Diretorio.Pegar_Unidade(sCaminho, Diretorio.ePegar_Unidade_Formato.Completa);
-            var sCaminho_Sem_Unidade = sCaminho.Replace(sCaminho_Unidade, string.Empty);
+            var sCaminho_Sem_Unidade = string.IsNullOrEmpty(sCaminho_Unidade) ? sCaminho : sCaminho.Replace(sCaminho_Unidade, string.Empty);
 
             if (Parte == eParte.Unidade) return sCaminho_Unidade;
             else if (Parte == eParte.Caminho_Sem_Unidade) return sCaminho_Sem_Unidade;
