@@ -91,6 +91,7 @@ namespace CALTARIX.IO
             // for this check.
             if (Possui_Arquivos(sCaminho_Completo))
             {
+                Repositorio_Filho.Fechar();
                 return new CaminhoNaoVazio_Exception(sCaminho_Completo);
             }
 
@@ -119,6 +120,10 @@ namespace CALTARIX.IO
             {
                 // Any failure during deletion is returned, not thrown.
                 return ex;
+            }
+            finally
+            {
+                Repositorio_Filho.Fechar();
             }
         }
 
@@ -261,6 +266,7 @@ namespace CALTARIX.IO
 
             if (Repositorio_Filho == null)
             {
+                Conexao.Fechar();
                 return string.Empty;
             }
 
@@ -280,6 +286,7 @@ namespace CALTARIX.IO
             }
 
             Repositorio_Filho.Fechar();
+            Conexao.Fechar();
 
             return Caminho;
         }
@@ -291,6 +298,7 @@ namespace CALTARIX.IO
 
             if (Repositorio_Filho == null)
             {
+                Conexao.Fechar();
                 return new UnidadeInexistente_Exception("Repositíro ID " + sID_Repositorio + " inexistente");
             }
 
@@ -304,8 +312,11 @@ namespace CALTARIX.IO
 
             Diretorio.ID = sID_Diretorio;
 
+            Conexao.Fechar();
+
             if (!Diretorio.Carregar())
             {
+                Repositorio_Filho.Fechar();
                 return new DiretorioInexistente_Exception("Diretório ID " + sID_Diretorio + " inexistente");
             }
 
@@ -319,6 +330,7 @@ namespace CALTARIX.IO
             // for this check.
             if (Existe(Repositorio_Local.Unidade_Completa + Novo_Caminho_Logico))
             {
+                Repositorio_Filho.Fechar();
                 return new DiretorioJaExiste_Exception("O caminho [" + Repositorio_Local.Unidade_Completa + Novo_Caminho_Logico + "] já existe");
             }
 
@@ -336,9 +348,9 @@ namespace CALTARIX.IO
             Script.AppendLine("            '" + Escapar_Sql(Novo_Caminho_Logico) + "'");
             Script.AppendLine("        )");
             // The LIKE prefix selects the folder itself and every path beneath it, so all
-            // descendants move together. Quotes are doubled by Escapar_Sql, but LIKE wildcards
-            // such as % or _ in the old path are still live here.
-            Script.AppendLine("WHERE diret_caminho_logico LIKE '" + Escapar_Sql(Diretorio.Caminho_Logico) + "%'");
+            // descendants move together. Quotes are doubled by Escapar_Sql, and LIKE wildcards
+            // such as % or _ in the old path are bracketed so they match only themselves.
+            Script.AppendLine("WHERE diret_caminho_logico LIKE '" + Escapar_Sql(Diretorio.Caminho_Logico).Replace("[", "[[]").Replace("%", "[%]").Replace("_", "[_]") + "%'");
 
             try
             {

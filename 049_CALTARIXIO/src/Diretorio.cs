@@ -241,7 +241,7 @@ namespace CALTARIX.IO
             ConexaoSqlClient objConexao_Master = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
             ConexaoSqlClient objConexao_Repositorio = Repositorio.Pegar_Conexao_Por_ID(objConexao_Master, sID_Repositorio);
 
-            if (objConexao_Repositorio == null) return string.Empty;
+            if (objConexao_Repositorio == null) { objConexao_Master.Fechar(); return string.Empty; }
 
             var sCaminho = string.Empty;
 
@@ -258,6 +258,7 @@ namespace CALTARIX.IO
             }
 
             objConexao_Repositorio.Fechar();
+            objConexao_Master.Fechar();
 
             return sCaminho;
         }
@@ -355,15 +356,16 @@ namespace CALTARIX.IO
             ConexaoSqlClient objConexao_Master = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
             ConexaoSqlClient objConexao_Repositorio = Repositorio.Pegar_Conexao_Por_ID(objConexao_Master, sID_Repositorio);
 
-            if (objConexao_Repositorio == null) return new UnidadeInexistente_Exception("Repositíro ID " + sID_Repositorio + " inexistente");
+            if (objConexao_Repositorio == null) { objConexao_Master.Fechar(); return new UnidadeInexistente_Exception("Repositíro ID " + sID_Repositorio + " inexistente"); }
 
             var sCaminho = string.Empty;
             clsRepositorio_Local objLocal = new clsRepositorio_Local(GlobalUtil.Sessao.Sessao_Atual, objConexao_Master);
             objLocal.ID = sID_Repositorio;
             objLocal.Carregar();
+            objConexao_Master.Fechar();
             clsDiretorio objDiretorio = new clsDiretorio(GlobalUtil.Sessao.Sessao_Atual, objConexao_Repositorio);
             objDiretorio.ID = sID_Diretorio;
-            if (!objDiretorio.Carregar()) { return new DiretorioInexistente_Exception("Diretório ID " + sID_Diretorio + " inexistente"); }
+            if (!objDiretorio.Carregar()) { objConexao_Repositorio.Fechar(); return new DiretorioInexistente_Exception("Diretório ID " + sID_Diretorio + " inexistente"); }
             sNovo_Nome = sNovo_Nome.Trim();
             //se posição < 0 é raiz, caminho Pai está vazio
             var posNomeDir = objDiretorio.Caminho_Logico.LastIndexOf(objDiretorio.Nome + @"\", StringComparison.OrdinalIgnoreCase);
@@ -376,6 +378,7 @@ namespace CALTARIX.IO
             // existing folder.
             if (Existe(objLocal.Unidade_Completa + sNovoCaminhoLogico))
             {
+                objConexao_Repositorio.Fechar();
                 return new DiretorioJaExiste_Exception("O caminho [" + objLocal.Unidade_Completa + sNovoCaminhoLogico + "] já existe");
             }
 
@@ -391,8 +394,9 @@ namespace CALTARIX.IO
             cSql_Atualiza_Caminho_Logico.AppendLine("            '" + sNovoCaminhoLogico.Replace("'", "''") + "'");
             cSql_Atualiza_Caminho_Logico.AppendLine("        )");
             // The LIKE prefix match selects the folder and all its descendants; quotes are doubled
-            // so names containing apostrophes stay valid SQL literals.
-            cSql_Atualiza_Caminho_Logico.AppendLine("WHERE diret_caminho_logico LIKE '" + objDiretorio.Caminho_Logico.Replace("'", "''") + "%'");
+            // so names containing apostrophes stay valid SQL literals; LIKE wildcards such as % or _
+            // in the old path are bracketed so they match only themselves.
+            cSql_Atualiza_Caminho_Logico.AppendLine("WHERE diret_caminho_logico LIKE '" + objDiretorio.Caminho_Logico.Replace("'", "''").Replace("[", "[[]").Replace("%", "[%]").Replace("_", "[_]") + "%'");
 
             try
             {
