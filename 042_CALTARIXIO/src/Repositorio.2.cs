@@ -235,7 +235,7 @@ namespace CALTARIX.IO
       ConexaoSqlClient _Conexao = Pegar_Conexao_Por_Caminho_Completo(_Conexao_Local, sCaminho_Destino);
       Exception x = Upload_HTML_Nativo(_Conexao, sNome, sHTML, sCaminho_Destino, eAcao_Duplicacao);
       _Conexao_Local.Fechar();
-      _Conexao.Fechar();
+      if (_Conexao != null) _Conexao.Fechar();
       return x;
     }
 
@@ -312,7 +312,7 @@ namespace CALTARIX.IO
       ConexaoSqlClient _Conexao = Pegar_Conexao_Por_Caminho_Completo(_Conexao_Local, sCaminho_Destino);
       Exception x = Upload_Arquivo(_Conexao, sArquivo_Origem, sCaminho_Destino);
       _Conexao_Local.Fechar();
-      _Conexao.Fechar();
+      if (_Conexao != null) _Conexao.Fechar();
       return x;
     }
 
@@ -646,20 +646,20 @@ namespace CALTARIX.IO
           clsArquivo _objArquivo = new clsArquivo(GlobalUtil.Sessao.Sessao_Atual, _Conexao);
           if (_objArquivo.Carregar_Por_Caminho_Logico(_Caminho_Lógico + sNome_Arquivo_Com_Extensao))
           {
-            return _Download_Arquivo(_Conexao, _objArquivo, sCaminho_Destino);
+            ex_retorno = _Download_Arquivo(_Conexao, _objArquivo, sCaminho_Destino);
           }
           else
           {
-            throw new Exception("Não foi possível serializar o arquivo " + sCaminho_Origem_Com_Unidade + sNome_Arquivo_Com_Extensao + " no destino " + sCaminho_Destino);
+            ex_retorno = new Exception("Não foi possível serializar o arquivo " + sCaminho_Origem_Com_Unidade + sNome_Arquivo_Com_Extensao + " no destino " + sCaminho_Destino);
           }
         }
         else
         {
-          // These connections are closed only on this branch.
-          _Conexao_Local.Fechar();
-          _Conexao.Fechar();
           //Não foi possível separar o caminho da unidade.
         }
+
+        _Conexao_Local.Fechar();
+        _Conexao.Fechar();
 
         return ex_retorno;
       }
@@ -713,7 +713,11 @@ namespace CALTARIX.IO
             }
             // Writes to the destination plus the stored name and extension. A file already there
             // is handled by Chilkat WriteFile.
-            _objBinData.WriteFile(sCaminho_Destino + objArquivo.Nome + objArquivo.Extensao);
+            success = _objBinData.WriteFile(sCaminho_Destino + objArquivo.Nome + objArquivo.Extensao);
+            if (!success)
+            {
+              return new Exception(_Global.LastErrorText);
+            }
             #region ARQUIVO LOG
             // The log is written only after the file has been written successfully.
             Pegar_Sessao_Repositorio(objConexao_Repositorio);
@@ -830,6 +834,7 @@ namespace CALTARIX.IO
             objArquivo_Meta_Dados = new clsArquivo_Meta_Dados(GlobalUtil.Sessao.Sessao_Atual, _Conexao);
             objArquivo_Meta_Dados.Arquivo = _objArquivo;
             objArquivo_Meta_Dados.Carregar();
+            _Conexao_Local.Fechar();
             return null;
           }
           else
@@ -875,6 +880,13 @@ namespace CALTARIX.IO
         }
         #endregion
 
+        if (_Conexao == null)
+        {
+          item.Saida_Arquivo_Existe = false;
+          item.Saida_Meta_Dados = null;
+          continue;
+        }
+
         string _Caminho_Logico = Util._Separar_Unidade_do_Caminho(item.Entrada_Caminho_Completo)[1];
         clsArquivo objArquivo = new clsArquivo(null, _Conexao);
         if (objArquivo.Carregar_Por_Caminho_Logico(_Caminho_Logico + item.Entrada_Arquivo_Completo))
@@ -896,7 +908,7 @@ namespace CALTARIX.IO
         }
       }
       #region LIBERAR CONEXÕES
-      foreach (KeyValuePair<string, ConexaoSqlClient> item in _Dic_Conexoes) item.Value.Fechar();
+      foreach (KeyValuePair<string, ConexaoSqlClient> item in _Dic_Conexoes) item.Value?.Fechar();
       _Dic_Conexoes.Clear();
       #endregion
     }

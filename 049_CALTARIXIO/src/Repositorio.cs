@@ -298,7 +298,7 @@ namespace CALTARIX.IO
             ConexaoSqlClient objConexao_Remoto = Pegar_Conexao_Por_Caminho_Completo(objConexao_Local, sCaminho_Destino);
             var excErro =  Upload_HTML_Nativo(objConexao_Remoto, sNome, sHTML, sCaminho_Destino, eAcao_Duplicacao);
             objConexao_Local.Fechar();
-            objConexao_Remoto.Fechar();
+            if (objConexao_Remoto != null) objConexao_Remoto.Fechar();
             return excErro;
         }
 
@@ -390,7 +390,7 @@ namespace CALTARIX.IO
             ConexaoSqlClient objConexao_Remoto = Pegar_Conexao_Por_Caminho_Completo(objConexao_Local, sCaminho_Destino);
             var excErro = Upload_Arquivo(objConexao_Remoto, sArquivo_Origem, sCaminho_Destino);
             objConexao_Local.Fechar();
-            objConexao_Remoto.Fechar();
+            if (objConexao_Remoto != null) objConexao_Remoto.Fechar();
             return excErro;
         }
 
@@ -726,9 +726,9 @@ namespace CALTARIX.IO
                         clsArquivo objArquivo = new clsArquivo(GlobalUtil.Sessao.Sessao_Atual, objConexao_Remoto);
                         if (objArquivo.Carregar_Por_Caminho_Logico(sCaminho_Logico + sNome_Arquivo_Com_Extensao))
                         {
-                            return _Download_Arquivo(objConexao_Remoto, objArquivo, sCaminho_Destino);
+                            elmErr = _Download_Arquivo(objConexao_Remoto, objArquivo, sCaminho_Destino);
                         }
-                        else throw new Exception("Não foi possível serializar o arquivo " + sCaminho_Origem_Com_Unidade + sNome_Arquivo_Com_Extensao + " no destino " + sCaminho_Destino);
+                        else elmErr = new Exception("Não foi possível serializar o arquivo " + sCaminho_Origem_Com_Unidade + sNome_Arquivo_Com_Extensao + " no destino " + sCaminho_Destino);
                     }
 
                     //FECHA as conexões
@@ -794,7 +794,11 @@ namespace CALTARIX.IO
                         }
 
                         //Serializa o arquivo no destino
-                        objData.WriteFile(sCaminho_Destino + objArquivo.Nome + objArquivo.Extensao);
+                        bSuc = objData.WriteFile(sCaminho_Destino + objArquivo.Nome + objArquivo.Extensao);
+                        if (!bSuc)
+                        {
+                            return new Exception(objGlob.LastErrorText);
+                        }
 
                         //Registra esse download dentro de LOG
                         var objSessao_Atual = Pegar_Sessao_Repositorio(objConexao_Repositorio);
@@ -900,6 +904,7 @@ namespace CALTARIX.IO
                         // The result of Carregar is not checked. The metadata object is returned
                         // even when nothing was loaded for it.
                         objArquivo_Meta_Dados.Carregar();
+                        objConexao_Local.Fechar();
                         return null;
                     }
                 }
@@ -953,6 +958,13 @@ namespace CALTARIX.IO
                     objConexao_Remoto = Pegar_Conexao_Por_Caminho_Completo(Par.Entrada_Caminho_Completo);
                     RemoteConnections.Add(sUnidade, objConexao_Remoto);
                 }
+
+                if (objConexao_Remoto == null)
+                {
+                    Par.Saida_Arquivo_Existe = false;
+                    Par.Saida_Meta_Dados = null;
+                    continue;
+                }
                 // Element 1 of the split is the path without its unit. It is joined directly with
                 // the file name for the lookup.
                 string sCaminho_Remoto_Sem_Unidade = Util._Separar_Unidade_do_Caminho(Par.Entrada_Caminho_Completo)[1];
@@ -981,7 +993,7 @@ namespace CALTARIX.IO
             // Every cached connection is closed once the whole list is done. An exception partway
             // through leaves them open.
             foreach (var Da in RemoteConnections)
-                Da.Value.Fechar();
+                Da.Value?.Fechar();
             RemoteConnections.Clear();
         }
         #endregion
