@@ -933,7 +933,8 @@ namespace CALTARIX.IO
 
                         // The written name is the stored name and extension, appended directly to
                         // sCaminho_Destino.
-                        objBinData.WriteFile(sCaminho_Destino + objArquivo.Nome + objArquivo.Extensao);
+                        if (!objBinData.WriteFile(sCaminho_Destino + objArquivo.Nome + objArquivo.Extensao))
+                            return new Exception(objChilkatGlobal.LastErrorText);
 
                         // The download log is written after the file, on the same connection,
                         // tagged with the revision that was read.
@@ -1109,6 +1110,13 @@ namespace CALTARIX.IO
                     dicConexoes.Add(sUnidade, objConexao_Repositorio);
                 }
 
+                if (objConexao_Repositorio == null)
+                {
+                    dr.Saida_Arquivo_Existe = false;
+                    dr.Saida_Meta_Dados = null;
+                    continue;
+                }
+
                 // Index 1 holds the path after the unit, and the file name is appended to it for
                 // the lookup.
                 string[] arPartes = Util._Separar_Unidade_do_Caminho(dr.Entrada_Caminho_Completo).ToArray();
@@ -1138,7 +1146,7 @@ namespace CALTARIX.IO
 
             //FECHA TODAS CONEXÕES
             foreach (KeyValuePair<string, ConexaoSqlClient> kvp in dicConexoes)
-                kvp.Value.Fechar();
+                kvp.Value?.Fechar();
 
             dicConexoes.Clear();
         }
