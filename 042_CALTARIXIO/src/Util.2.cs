@@ -130,9 +130,9 @@ namespace CALTARIX.IO
         /// <returns>Novo caminho sem a unidade. Ex: "PRO38/TESTE/k</returns>
         public static string Pegar_Novo_Caminho(string sCaminho_Completo_Sem_Unidade, string sNome_Pasta_Atual, string sNovo_Nome_Pasta)
         {
-            // The search includes the trailing backslash so that only a whole segment name matches
-            // at its end, and LastIndexOf picks the deepest occurrence. Letter case is ignored.
-            int iPos_Inicial = sCaminho_Completo_Sem_Unidade.LastIndexOf(sNome_Pasta_Atual + "\\", StringComparison.OrdinalIgnoreCase);
+            // The search includes the backslashes on both sides so that only a whole segment name
+            // matches, and LastIndexOf picks the deepest occurrence. Letter case is ignored.
+            int iPos_Inicial = ("\\" + sCaminho_Completo_Sem_Unidade).LastIndexOf("\\" + sNome_Pasta_Atual + "\\", StringComparison.OrdinalIgnoreCase);
 
             string sNovo_Caminho = string.Empty;
             // A match at position 0 and no match at all (-1) both leave the prefix empty, so the

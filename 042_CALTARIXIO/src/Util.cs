@@ -139,7 +139,7 @@ namespace CALTARIX.IO
         public static string Pegar_Novo_Caminho(string sCaminho_Completo_Sem_Unidade, string sNome_Pasta_Atual, string sNovo_Nome_Pasta)
         {
             //Definindo as variáveis locais
-            int iIndice_Pasta_Atual = sCaminho_Completo_Sem_Unidade.LastIndexOf(sNome_Pasta_Atual + @"\", StringComparison.OrdinalIgnoreCase);
+            int iIndice_Pasta_Atual = (@"\" + sCaminho_Completo_Sem_Unidade).LastIndexOf(@"\" + sNome_Pasta_Atual + @"\", StringComparison.OrdinalIgnoreCase);
 
             string Caminho_Novo = string.Empty;
             // Index 0 (the folder is the first one) and -1 (not found) both leave the prefix
