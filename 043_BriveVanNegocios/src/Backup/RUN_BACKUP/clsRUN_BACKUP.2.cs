@@ -218,6 +218,14 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
                 if (!bTeste)
                 {
                     myErros.Add(ex.Message);
+                    try
+                    {
+                        _Enviar_Aviso(objPerfil, new Servidor { Nome = Environment.MachineName }, DateTime.Now);
+                    }
+                    catch (Exception exAviso)
+                    {
+                        myAvisos.Add("Aviso por e-mail: não foi possível gravar o e-mail (" + exAviso.Message + ").");
+                    }
                     _Criar_Lembrete(objPerfil, Environment.MachineName, DateTime.Now);
                 }
                 objExecucao.Registrar_Conclusao(clsBackup_Execucao.eSituacao.Erro, ex.Message, sInfoAdicional.ToString());
@@ -278,6 +286,8 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
                 try
                 {
                     sSenhaZip = objPerfil.Zip_Senha;
+                    if (sSenhaZip.Length == 0)
+                        throw new Exception("a senha gravada decifrou vazia. Defina a senha de novo.");
                 }
                 catch (Exception ex)
                 {

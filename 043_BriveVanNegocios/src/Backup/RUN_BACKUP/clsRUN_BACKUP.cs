@@ -263,12 +263,21 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
             }
             catch (Exception ex)
             {
-                // The test never files a reminder. The message is added to myErros so the reminder
-                // memo shows it. The server name may not be known yet, so the machine name is used
-                // instead.
+                // The test never files a reminder or writes the e-mail. The message is added to
+                // myErros so the e-mail and the reminder memo show it. The server name may not be
+                // known yet, so the machine name is used instead.
                 if (!bTeste)
                 {
                     myErros.Add(ex.Message);
+
+                    try
+                    {
+                        _Enviar_Aviso(objPerfil, new Servidor { Nome = Environment.MachineName }, DateTime.Now);
+                    }
+                    catch (Exception exAviso)
+                    {
+                        myAvisos.Add("Aviso por e-mail: não foi possível gravar o e-mail (" + exAviso.Message + ").");
+                    }
 
                     _Criar_Lembrete(objPerfil, Environment.MachineName, DateTime.Now);
                 }
@@ -342,6 +351,11 @@ namespace BriveVan.Negocios.Backup.RUN_BACKUP
                 try
                 {
                     sSenha = objPerfil.Zip_Senha;
+
+                    if (sSenha.Length == 0)
+                    {
+                        throw new Exception("a senha gravada decifrou vazia. Defina a senha de novo.");
+                    }
                 }
                 catch (Exception ex)
                 {
