@@ -270,13 +270,15 @@ namespace BriveVan.Negocios
             }
             /// <summary>
             /// The reduction for the ST base. While ICMS_ST_BaseCalculo_Aliquota keeps its
-            /// decimal.MinValue default, this comes out as a huge positive number, which falls
+            /// decimal.MinValue default, this comes out as 0, which falls
             /// outside the (0, 100) ranges tested below.
             /// </summary>
             public decimal ICMS_ST_Reducao_Aliquota
             {
                 get
                 {
+                    if (ICMS_ST_BaseCalculo_Aliquota == decimal.MinValue)
+                        return 0M;
                     return 100.0M - ICMS_ST_BaseCalculo_Aliquota;
                 }
             }
@@ -522,10 +524,10 @@ namespace BriveVan.Negocios
                 }
             }
 
-            private decimal mySaida_ICMS_ST_Valor = 0;
+            private decimal mySaida_ICMS_ST_Valor = int.MinValue;
             /// <summary>
-            /// Reads the ST value. The backing field starts at 0, not at the int.MinValue marker,
-            /// so this getter only calls Calcular_ICMS_ST when that field holds the marker.
+            /// Reads the ST value. The backing field starts at the int.MinValue marker,
+            /// so this getter calls Calcular_ICMS_ST while that field holds the marker.
             /// </summary>
             public decimal Saida_ICMS_ST_Valor
             {
@@ -742,7 +744,7 @@ namespace BriveVan.Negocios
                     {
 
                     }
-                    else if ((Calcular_ICMS_ST_Diferencial_Especial_2 == false || Calcular_ICMS_ST_Diferencial_Especial_3 == false || Calcular_ICMS_ST_Diferencial_Especial_4 == false) || DIFAL_Aliquota_Especifica > 0)
+                    else if ((Calcular_ICMS_ST_Diferencial_Especial_2 == false && Calcular_ICMS_ST_Diferencial_Especial_3 == false && Calcular_ICMS_ST_Diferencial_Especial_4 == false) && DIFAL_Aliquota_Especifica <= 0)
                     {
                         // For example, a base of 1000 at 18 gives 180. With an own ICMS of 600 ×
                         // 12% = 72, the ST value is 108.

@@ -241,7 +241,7 @@ namespace BriveVan.Negocios.Fiscal.Impostos
         private double mySaida_ICMS_BC_ST_Valor = -2147483648;
         public double Saida_ICMS_BC_ST_Valor { get { if (mySaida_ICMS_BC_ST_Valor == -2147483648) Calcular_ICMS_BC_ST(); return mySaida_ICMS_BC_ST_Valor; } }
 
-        private double mySaida_ICMS_ST_Valor = 0;
+        private double mySaida_ICMS_ST_Valor = -2147483648;
 
         public double Saida_ICMS_ST_Valor { get { if (mySaida_ICMS_ST_Valor == -2147483648) Calcular_ICMS_ST(); return mySaida_ICMS_ST_Valor; } }
 
@@ -424,7 +424,7 @@ namespace BriveVan.Negocios.Fiscal.Impostos
                 {
                     //nao calcula aqui
                 }
-                else if (!(Calcular_ICMS_ST_Diferencial_Especial_2 && Calcular_ICMS_ST_Diferencial_Especial_3 && Calcular_ICMS_ST_Diferencial_Especial_4) || DIFAL_Aliquota_Especifica > 0)
+                else if (!(Calcular_ICMS_ST_Diferencial_Especial_2 || Calcular_ICMS_ST_Diferencial_Especial_3 || Calcular_ICMS_ST_Diferencial_Especial_4) && DIFAL_Aliquota_Especifica <= 0)
                 {
                     // The ST value is the destination tax on the ST base minus the own ICMS.
                     // Example: ST base 1502.44 at 18% gives 270.44; own base 1000 at 12% gives
