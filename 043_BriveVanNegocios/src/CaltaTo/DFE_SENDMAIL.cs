@@ -118,17 +118,25 @@ namespace BriveVan.Negocios.CaltaTo
                 // later row leaves the earlier rows committed and reaches the caller as an
                 // exception.
                 this.myConexao.Transacao_Begin();
-                objEmail.Salvar();
+                try
+                {
+                    objEmail.Salvar();
 
-                //preparando registro
-                clsNota_Fiscal_Propria_Email objNota_Fiscal_Propria_Email = new clsNota_Fiscal_Propria_Email(GlobalUtil.Sessao.Sessao_Atual, this.myConexao);
-                objNota_Fiscal_Propria_Email.Tipo = clsNota_Fiscal_Propria_Email.eTipo_Email.Qualidade;
-                objNota_Fiscal_Propria_Email.Email = objEmail;
-                objNota_Fiscal_Propria_Email.Nota_Fiscal_Propria = new clsNota_Fiscal_Propria(null);
-                // Convert.ToInt32 throws when fiou_id is DBNull.
-                objNota_Fiscal_Propria_Email.Nota_Fiscal_Propria.ID = Convert.ToInt32(item["fiou_id"]);
-                objNota_Fiscal_Propria_Email.Inserir();
-                this.myConexao.Transacao_Commit();
+                    //preparando registro
+                    clsNota_Fiscal_Propria_Email objNota_Fiscal_Propria_Email = new clsNota_Fiscal_Propria_Email(GlobalUtil.Sessao.Sessao_Atual, this.myConexao);
+                    objNota_Fiscal_Propria_Email.Tipo = clsNota_Fiscal_Propria_Email.eTipo_Email.Qualidade;
+                    objNota_Fiscal_Propria_Email.Email = objEmail;
+                    objNota_Fiscal_Propria_Email.Nota_Fiscal_Propria = new clsNota_Fiscal_Propria(null);
+                    // Convert.ToInt32 throws when fiou_id is DBNull.
+                    objNota_Fiscal_Propria_Email.Nota_Fiscal_Propria.ID = Convert.ToInt32(item["fiou_id"]);
+                    objNota_Fiscal_Propria_Email.Inserir();
+                    this.myConexao.Transacao_Commit();
+                }
+                catch
+                {
+                    this.myConexao.Transacao_Rollback();
+                    throw;
+                }
             }
 
             // When this returns, every row has produced one email, so the row count equals the
