@@ -275,9 +275,9 @@ namespace BriveVan.Negocios.Chat {
 
         // The names are compared ordinally, so a difference only in case still renames. An
         // existing file with the delivered name is deleted first, because File.Move fails when the
-        // target exists.
+        // target exists, unless the names differ only in case and may be the same file.
         if(!string.Equals(sSaiu, sEntrega, StringComparison.Ordinal)) {
-          if(File.Exists(sEntrega)) {
+          if(File.Exists(sEntrega) && !string.Equals(sSaiu, sEntrega, StringComparison.OrdinalIgnoreCase)) {
             File.Delete(sEntrega);
           }
           File.Move(sSaiu, sEntrega);
