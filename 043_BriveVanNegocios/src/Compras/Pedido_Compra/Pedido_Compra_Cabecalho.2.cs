@@ -93,7 +93,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
         // Comprador.Funcionario, which depends on it.
         _ = myPedido.Fornecedor;
         _ = myPedido.Comprador;
-        _ = myPedido.Comprador.Funcionario;
+        _ = myPedido.Comprador?.Funcionario;
         _ = myPedido.Condicao_Pagamento;
         _ = myPedido.Usuario_Criacao;
         _ = myPedido.Filial;
