@@ -145,6 +145,17 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
         }
 
         /// <summary>
+        /// Marks the installment as saved: it takes the stored ID and leaves the Inserido or
+        /// Alterado state, so a later save does not write it again.
+        /// </summary>
+        internal void Marcar_Salvo(int iID)
+        {
+            this.GridCol_ID = iID;
+            this.myCRUD_Situacao = eCRUD_Situacao.Carregado;
+            NotifyPropertyChanged(nameof(CRUD_Situacao));
+        }
+
+        /// <summary>
         /// Marks the installment as new for a copied order; int.MinValue as ID keeps it out of
         /// deletion in Salvar.
         /// </summary>

@@ -18,6 +18,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
       try
       {
         myItens = new System.Collections.Generic.List<Pedido_Compra_Duplicata>();
+        myItens_Excluidos = new System.Collections.Generic.List<Pedido_Compra_Duplicata>();
         this.Pedido_Compra = objPedido;
 
         // A missing key is fetched through this class's connection. The order's connection is
@@ -67,7 +68,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
     }
 
     /// <summary>
-    /// The record is loaded before the row leaves the list, so if loading throws, the list is
+    /// A saved record is loaded before the row leaves the list, so if loading throws, the list is
     /// unchanged. The database delete happens only in Salvar.
     /// </summary>
     public Exception Excluir(Pedido_Compra_Duplicata item)
@@ -79,7 +80,11 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
         conn = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
         clsPedido_Compra_Duplicata lcl_objItem = new clsPedido_Compra_Duplicata(GlobalUtil.Sessao.Sessao_Atual, conn);
         lcl_objItem.ID = item.GridCol_ID;
-        lcl_objItem.Carregar();
+        // A row that was never saved (ID int.MinValue) has nothing to load.
+        if (item.GridCol_ID != int.MinValue)
+        {
+          lcl_objItem.Carregar();
+        }
 
         myItens.Remove(item);
         myItens_Excluidos.Add(item);
@@ -121,6 +126,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
     {
       try
       {
+        var salvos = new System.Collections.Generic.List<Tuple<Pedido_Compra_Duplicata, clsPedido_Compra_Duplicata>>();
         myConexao.Transacao_Begin();
 
         foreach (Pedido_Compra_Duplicata duplicata in myItens_Excluidos)
@@ -170,6 +176,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
               }
 
               objDuplicata.Salvar();
+              salvos.Add(Tuple.Create(duplicata, objDuplicata));
             }
           }
         }
@@ -178,6 +185,11 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
         myItens_Excluidos.Clear();
 
         myConexao.Transacao_Commit(false);
+
+        foreach (var salvo in salvos)
+        {
+          salvo.Item1.Marcar_Salvo(salvo.Item2.ID);
+        }
 
         return null;
       }

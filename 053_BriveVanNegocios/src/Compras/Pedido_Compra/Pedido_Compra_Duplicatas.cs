@@ -64,6 +64,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
             try
             {
                 myItens = new List<Pedido_Compra_Duplicata>();
+                myItens_Excluidos = new List<Pedido_Compra_Duplicata>();
                 this.Pedido_Compra = objPedido;
 
                 // Reads the order's Pkey on this connection when it is missing, then detaches the
@@ -128,7 +129,9 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 objConexao = new EVRANO.ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
                 var executar = new clsPedido_Compra_Duplicata(GlobalUtil.Sessao.Sessao_Atual, objConexao);
                 executar.ID = item.GridCol_ID;
-                executar.Carregar();
+                // A row that was never saved (ID int.MinValue) has nothing to load.
+                if (item.GridCol_ID != int.MinValue)
+                    executar.Carregar();
 
                 myItens.Remove(item);
                 myItens_Excluidos.Add(item);
