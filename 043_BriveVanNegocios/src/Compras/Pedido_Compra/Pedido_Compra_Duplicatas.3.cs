@@ -79,6 +79,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
             try
             {
                 myItens = new List<Pedido_Compra_Duplicata>();
+                myItens_Excluidos = new List<Pedido_Compra_Duplicata>();
 
                 this.Pedido_Compra = objPedido;
                 // The order key is loaded only when missing, temporarily lending this object's
@@ -122,7 +123,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
         }
 
         /// <summary>
-        /// Loads the installment first so a nonexistent ID fails before the row leaves the list;
+        /// Loads a saved installment first so a nonexistent ID fails before the row leaves the list;
         /// the database delete happens only in Salvar.
         /// </summary>
         public Exception Excluir(Pedido_Compra_Duplicata item)
@@ -133,7 +134,9 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 conDefault = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
                 clsPedido_Compra_Duplicata duplicata = new clsPedido_Compra_Duplicata(GlobalUtil.Sessao.Sessao_Atual, conDefault);
                 duplicata.ID = item.GridCol_ID;
-                duplicata.Carregar();                
+                // Rows with ID int.MinValue were never saved, so there is nothing to load.
+                if (item.GridCol_ID != int.MinValue)
+                    duplicata.Carregar();                
                 this.myItens.Remove(item);
                 this.myItens_Excluidos.Add(item);
                 return null;
