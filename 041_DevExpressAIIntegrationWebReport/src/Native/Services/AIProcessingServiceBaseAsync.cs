@@ -251,8 +251,20 @@ namespace DevExpress.AIIntegration.Web.Reporting.Common.Native.Services {
                 var stringsChunks = ReportingChunksHelper.SplitStringsToChunks(strings);
 
                 string[] localizedStrings = Array.Empty<string>();
+                int sentCount = 0;
                 foreach(var chunk in stringsChunks) {
-                    var response = await LocalizeAsync(chunk.ToArray(), request.ToLanguage, temperature, promptAugmentation).ConfigureAwait(false);
+                    // An earlier chunk that returned fewer results than it sent would shift the
+                    // results of this chunk against their bricks.
+                    if(localizedStrings.Length < sentCount) {
+                        return new AITranslateDocumentResponse {
+                            ErrorMessage = "The translation result does not contain an item for every text.",
+                            Success = false,
+                            RequestAgain = false
+                        };
+                    }
+                    var chunkArray = chunk.ToArray();
+                    sentCount += chunkArray.Length;
+                    var response = await LocalizeAsync(chunkArray, request.ToLanguage, temperature, promptAugmentation).ConfigureAwait(false);
                     // The first failed chunk aborts the whole page, and nothing is stored.
                     if(!response.Success) {
                         return new AITranslateDocumentResponse {
