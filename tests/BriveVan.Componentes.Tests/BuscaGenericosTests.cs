@@ -14,7 +14,7 @@ using Xunit;
 
 namespace BriveVan.Componentes.Tests
 {
-    /// <summary>The search dialogs that receive their rows (pick lists) and the generic question dialogs.</summary>
+    /// <summary>The search dialogs and search look-up filters that receive their rows (pick lists) and the generic question dialogs.</summary>
     public class BuscaGenericosTests
     {
         private static string Avisos(Action acao)
@@ -51,6 +51,60 @@ namespace BriveVan.Componentes.Tests
                 objConfirmar.PerformClick();
                 Assert.Equal(DialogResult.OK, frm.DialogResult);
                 Assert.Equal(new[] { "P1:5102:Venda", "P3:5202:Devolução" }, frm.Tipo_Movimento_Selecionados.Select(t => t.Pkey + ":" + t.Codigo + ":" + t.Nome));
+            }
+        }
+
+        [Fact]
+        public void The_invoice_filter_reads_the_row_of_the_key_set_in_code_with_the_popup_never_opened()
+        {
+            var dtbNotas = new System.Data.DataTable();
+            foreach (string sCampo in new[] { "ID", "Completo", "Pkey", "Numero", "Tipo", "Serie", "Destinatario_Emitente" })
+                dtbNotas.Columns.Add(sCampo, typeof(string));
+            dtbNotas.Columns.Add("Emissao", typeof(DateTime));
+            dtbNotas.Columns.Add("Total", typeof(double));
+            dtbNotas.Rows.Add("P1", "NF 1", "K1", "0000000001", "Própria", "1", "Ana", new DateTime(2024, 1, 2), 10.5);
+            dtbNotas.Rows.Add("T2", "NF 2", "K2", "0000000002", "Terceiros", "2", "Bruno", new DateTime(2024, 3, 4), 20.0);
+            using (var frm = new Form())
+            {
+                var objFiltro = new Filtros.CALTARIXFiltro_Nota_Fiscal_searchLookUpEdit();
+                frm.Controls.Add(objFiltro);
+                frm.Show();
+                objFiltro.CALTARIX_Controle_SearchLookUpEdit.Properties.DisplayMember = "Completo";
+                objFiltro.CALTARIX_Controle_SearchLookUpEdit.Properties.ValueMember = "ID";
+                objFiltro.CALTARIX_Controle_SearchLookUpEdit.Properties.DataSource = dtbNotas;
+
+                objFiltro.CALTARIX_Controle_SearchLookUpEdit.EditValue = "T2";
+
+                Assert.Equal(2, objFiltro.CALTARIX_ID);
+                Assert.Equal("K2", objFiltro.CALTARIX_Pkey);
+                Assert.Equal("0000000002", objFiltro.CALTARIX_Numero);
+                Assert.Equal("Bruno", objFiltro.CALTARIX_Emitente_Destinatario);
+                Assert.Equal(new DateTime(2024, 3, 4), objFiltro.CALTARIX_Emissao);
+                Assert.Equal(20.0, objFiltro.CALTARIX_Total);
+            }
+        }
+
+        [Fact]
+        public void The_movement_type_filter_gives_the_ID_of_the_row_whose_Pkey_was_set_in_code()
+        {
+            var lItens = new List<Manutencao_Tipos_Movimento_GridCol>
+            {
+                new Manutencao_Tipos_Movimento_GridCol { GridCol_ID = 1, GridCol_Pkey = "P1", GridCol_Completo = "5102 - Venda" },
+                new Manutencao_Tipos_Movimento_GridCol { GridCol_ID = 2, GridCol_Pkey = "P2", GridCol_Completo = "1102 - Compra" }
+            };
+            using (var frm = new Form())
+            {
+                var objFiltro = new Filtros.CALTARIXFiltro_Tipo_Movimento_searchLookUpEdit();
+                frm.Controls.Add(objFiltro);
+                frm.Show();
+                objFiltro.CALTARIX_Controle_SearchLookUpEdit.Properties.DisplayMember = "GridCol_Completo";
+                objFiltro.CALTARIX_Controle_SearchLookUpEdit.Properties.ValueMember = "GridCol_Pkey";
+                objFiltro.CALTARIX_Controle_SearchLookUpEdit.Properties.DataSource = lItens;
+
+                objFiltro.CALTARIX_Controle_SearchLookUpEdit.EditValue = "P2";
+
+                Assert.Equal("P2", objFiltro.CALTARIX_Tipo_Movimento.Pkey);
+                Assert.Equal(2, objFiltro.CALTARIX_Tipo_Movimento.ID);
             }
         }
 

@@ -54,6 +54,15 @@ namespace BriveVan.Componentes.Tests
         }
 
         [Fact]
+        public void Blank_lines_at_the_start_of_a_batch_are_kept_so_its_lines_match_the_editor()
+        {
+            var lLotes = SQLRun.Separar_Lotes("SELECT 1\r\nGO\r\n\r\nSELECT 2");
+
+            Assert.Equal(3, lLotes[1].Briridor_Inicial);
+            Assert.Equal("\r\nSELECT 2", lLotes[1].Texto);
+        }
+
+        [Fact]
         public void A_batch_that_cannot_run_stops_the_script_and_is_reported_at_its_editor_line()
         {
             // The connection is never opened: the first batch fails with a non-server error.

@@ -23,7 +23,8 @@ namespace BriveVan.Tests
     /// process (items sent plus services, a service weighed on the scale costing weight x price per kg) and the
     /// supplier price-sheet layouts picked by their code and the rows they read from a sheet; the agenda summary
     /// refreshed with no date, which warns and ends the busy state, and the image index built from a folder that does
-    /// not exist, which ends the busy state too.
+    /// not exist, which ends the busy state too; the shop export line, whose stock is written with a point under a
+    /// comma culture, and the commission grid refreshed with no server, which ends the busy state.
     /// </summary>
     public class EspecificoIndustrializacaoTests
     {
@@ -207,6 +208,44 @@ namespace BriveVan.Tests
             finally
             {
                 responder.Dispose();
+                Application.UseWaitCursor = false;
+            }
+        }
+
+        [Fact]
+        public void Produto_NuvemShop_Escreve_O_Estoque_Com_Ponto_Em_Cultura_De_Virgula()
+        {
+            var culturaAnterior = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("pt-BR");
+                var objProduto = new BriveVan._Especifico.Lanvoro.clsLanvoro_NuvemShop_Produtos(new clsSessao(new clsUsuario())) { Estoque = 1.5m };
+
+                Assert.Contains(";1.5;", objProduto.ToString());
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culturaAnterior;
+            }
+        }
+
+        [Fact]
+        public void Apuracao_Comissao_Pedidos_Sem_Servidor_Encerra_O_Trabalho()
+        {
+            try
+            {
+                using (var usc = new BriveVan._Especifico.Nornevo.Comissao.uscApuracao_Comissao_Pedidos())
+                {
+                    MethodInfo atualizar = typeof(BriveVan._Especifico.Nornevo.Comissao.uscApuracao_Comissao_Pedidos)
+                        .GetMethod("Atualizar_Grid", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(string) }, null);
+
+                    Assert.ThrowsAny<Exception>(() => atualizar.Invoke(usc, new object[] { string.Empty }));
+
+                    Assert.False(Application.UseWaitCursor);
+                }
+            }
+            finally
+            {
                 Application.UseWaitCursor = false;
             }
         }

@@ -93,6 +93,26 @@ namespace BriveVan.Tests
         }
 
         [Fact]
+        public void Executar_Cruzado_Com_Rotulo_Em_Branco_Nao_Soma_Duas_Vezes_No_Total()
+        {
+            // A blank text in the cross column is its own column, never the group's total.
+            object objPlano = Ler("{\"agrupar\": [{\"campo\": \"cliente\"}], \"colunas\": [{\"campo\": \"regiao\"}],"
+                + " \"valores\": [{\"campo\": \"valor\", \"funcao\": \"soma\", \"titulo\": \"Total\"}]}", out _);
+            DataTable dtOrigem = new DataTable();
+            dtOrigem.Columns.Add("cliente", typeof(string));
+            dtOrigem.Columns.Add("regiao", typeof(string));
+            dtOrigem.Columns.Add("valor", typeof(decimal));
+            dtOrigem.Rows.Add("A", "Sul", 10m);
+            dtOrigem.Rows.Add("A", "", 5m);
+
+            object[] args = { dtOrigem, dtOrigem.Rows.Cast<DataRow>().ToList(), 0 };
+            DataTable dtResultado = (DataTable)tPlano.GetMethod("Executar").Invoke(objPlano, args);
+
+            Assert.Equal(string.Empty, Campo(objPlano, "Erro_Execucao"));
+            Assert.Equal(15m, Convert.ToDecimal(dtResultado.Rows[0]["Total Total"]));
+        }
+
+        [Fact]
         public void Validacao_Apos_O_Erro_Tomar_A_Tela_Nao_Quebra()
         {
             using (System.Windows.Forms.Form frm = new System.Windows.Forms.Form())

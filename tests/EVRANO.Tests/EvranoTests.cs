@@ -20,6 +20,28 @@ namespace EVRANO.Tests
         }
 
         [Fact]
+        public void SQLEdit_cuts_a_string_to_its_size_before_doubling_quotes()
+        {
+            var sql = new SQLEdit();
+            sql.AddNew("cliente");
+            sql.Fd("nome", "O'Brien", SQLEdit.eSQLEdit_DataType.sqlEdit_String, 3);
+            sql.CreateSQL();
+            Assert.Equal("INSERT INTO cliente (nome) VALUES ('O''B')", sql.SQL);
+        }
+
+        private class Cliente_MetaDados
+        {
+            [EVRANO.ORM.MetaDados.MetaDados_Coluna("cli_nome", EVRANO.ORM.MetaDados.eTipoColuna.Texto, 60)]
+            public string Nome { get; set; }
+        }
+
+        [Fact]
+        public void LerMetaDados_Pegar_Campo_reads_the_column_of_the_named_property()
+        {
+            Assert.Equal("cli_nome", EVRANO.ORM.LerMetaDados.Pegar_Campo(typeof(Cliente_MetaDados), "Nome").NomeColuna);
+        }
+
+        [Fact]
         public void Criptografia_round_trip_needs_the_same_key()
         {
             var cifra = new Criptografia("chave");
