@@ -118,13 +118,15 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
         {
             get
             {
-                // The IPI here is computed again from quantity * net price only, rounded to cents.
-                // It never includes the freight share that Recalcular_Item may add to
-                // GridCol_IPI_Valor. For example, 900 at 10% plus ICMS ST 20 gives 1010.
+                // The IPI here is computed again from quantity * net price, rounded to cents, plus
+                // the freight share rounded on its own when freight is in the IPI base. For
+                // example, 900 at 10% plus ICMS ST 20 gives 1010.
                 decimal temp = GridCol_Quantidade * GridCol_Unitario;
                 decimal dIPI = 0;
 
                 dIPI = System.Math.Round(temp * (GridCol_IPI_Aliquota / 100), 2, MidpointRounding.AwayFromZero);
+                if (GridCol_Frete_Na_Base_IPI && GridCol_Valor_Frete_Rateado > 0)
+                    dIPI += System.Math.Round(GridCol_Valor_Frete_Rateado * GridCol_IPI_Aliquota / 100, 2, MidpointRounding.AwayFromZero);
 
                 temp = temp + dIPI + GridCol_ICMS_ST_Valor;
                 return temp;
@@ -213,7 +215,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
         {
             // The flag stops the price setters below from recalculating. The list price,
             // percentage and net price are therefore stored exactly as read, even if they don't
-            // agree with each other. GridCol_IPI_Valor is not assigned here.
+            // agree with each other. GridCol_IPI_Valor is computed once at the end.
             myCarregando = true;
 
             myItem = new BriveVan.Objetos.clsPedido_Compra_Item(BriveVan.Global.GlobalUtil.Sessao.Sessao_Atual, myConexao);
@@ -272,6 +274,8 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 GridCol_Projeto_Label = Idiomas.Mensagens.Pedido_Compra_Itens_Msg_00002;
             }
 
+            GridCol_IPI_Valor = System.Math.Round(GridCol_Total_Produto * myGridCol_IPI_Aliquota / 100, 2, MidpointRounding.AwayFromZero)
+                + (GridCol_Frete_Na_Base_IPI && GridCol_IPI_Aliquota > 0 && GridCol_Valor_Frete_Rateado > 0 ? System.Math.Round(GridCol_Valor_Frete_Rateado * myGridCol_IPI_Aliquota / 100, 2, MidpointRounding.AwayFromZero) : 0);
             myCarregando = false;
         }
 
@@ -334,6 +338,8 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 GridCol_Projeto_Label = Idiomas.Mensagens.Pedido_Compra_Itens_Msg_00002;
             }
 
+            GridCol_IPI_Valor = System.Math.Round(GridCol_Total_Produto * myGridCol_IPI_Aliquota / 100, 2, MidpointRounding.AwayFromZero)
+                + (GridCol_Frete_Na_Base_IPI && GridCol_IPI_Aliquota > 0 && GridCol_Valor_Frete_Rateado > 0 ? System.Math.Round(GridCol_Valor_Frete_Rateado * myGridCol_IPI_Aliquota / 100, 2, MidpointRounding.AwayFromZero) : 0);
             myCarregando = false;
         }
 

@@ -155,9 +155,11 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
             get 
             {
                 decimal total = GridCol_Quantidade * GridCol_Unitario;
-                // IPI is recomputed here on the product value only. GridCol_IPI_Valor is not read,
-                // so freight IPI never enters the subtotal.
+                // IPI is recomputed here, without reading GridCol_IPI_Valor. Freight IPI is rounded
+                // separately and added only when freight is in the IPI base.
                 decimal ipi = Math.Round((total * (GridCol_IPI_Aliquota / 100)), 2, MidpointRounding.AwayFromZero);
+                if (GridCol_Frete_Na_Base_IPI && GridCol_Valor_Frete_Rateado > 0)
+                    ipi += Math.Round((GridCol_Valor_Frete_Rateado * GridCol_IPI_Aliquota) / 100, 2, MidpointRounding.AwayFromZero);
                 return (total + ipi + GridCol_ICMS_ST_Valor);
             }
         }
@@ -455,6 +457,9 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 this.GridCol_Projeto_Label = Idiomas.Mensagens.Pedido_Compra_Itens_Msg_00002;
             }
 
+            this.GridCol_IPI_Valor = Math.Round((GridCol_Total_Produto * myGridCol_IPI_Aliquota) / 100, 2, MidpointRounding.AwayFromZero)
+                + (GridCol_Frete_Na_Base_IPI && GridCol_IPI_Aliquota > 0 && GridCol_Valor_Frete_Rateado > 0 ? Math.Round((GridCol_Valor_Frete_Rateado * myGridCol_IPI_Aliquota) / 100, 2, MidpointRounding.AwayFromZero) : 0);
+
             this.myCarregando = false;
         }
 
@@ -515,6 +520,9 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                 this.GridCol_Projeto_Label = Idiomas.Mensagens.Pedido_Compra_Itens_Msg_00002;
             }
 
+            this.GridCol_IPI_Valor = Math.Round((GridCol_Total_Produto * myGridCol_IPI_Aliquota) / 100, 2, MidpointRounding.AwayFromZero)
+                + (GridCol_Frete_Na_Base_IPI && GridCol_IPI_Aliquota > 0 && GridCol_Valor_Frete_Rateado > 0 ? Math.Round((GridCol_Valor_Frete_Rateado * myGridCol_IPI_Aliquota) / 100, 2, MidpointRounding.AwayFromZero) : 0);
+
             this.myCarregando = false;
         }
 
@@ -522,8 +530,8 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
         {
             // Loading sets the price fields in an order where an early setter would otherwise
             // recompute Unitario from a discount percentage not yet loaded. While myCarregando is
-            // true, the stored unit price, discount and IPI values are kept as read, and
-            // GridCol_IPI_Valor is not computed.
+            // true, the stored unit price, discount and IPI values are kept as read; the load
+            // computes GridCol_IPI_Valor once at its end.
             if (myCarregando) return;
 
             if (fonte == eRecalculo_Fonte.GridCol_Unitario_Sem_Desconto)
