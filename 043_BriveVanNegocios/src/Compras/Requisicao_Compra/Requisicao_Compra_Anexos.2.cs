@@ -67,6 +67,7 @@ namespace BriveVan.Negocios.Compras.Requisicao_Compra
                     objAnexo.Conexao = null;
                     myAnexos.Add(objAnexo);
                 }
+                NotifyPropertyChanged(nameof(Anexos));
                 return null;
             }
             catch (System.Exception oEx)

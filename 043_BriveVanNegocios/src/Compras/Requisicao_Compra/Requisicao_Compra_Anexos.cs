@@ -46,8 +46,8 @@ namespace BriveVan.Negocios.Compras.Requisicao_Compra
         }
 
         /// <summary>
-        /// Errors are returned, not thrown. myAnexos is replaced through the field, so no
-        /// PropertyChanged is raised for Anexos.
+        /// Errors are returned, not thrown. PropertyChanged is raised for Anexos once the list
+        /// is loaded.
         /// </summary>
         public Exception Carregar(clsRequisicao_Compra objRequisicao_Compra)
         {
@@ -74,6 +74,7 @@ namespace BriveVan.Negocios.Compras.Requisicao_Compra
 
             }
 
+            NotifyPropertyChanged(nameof(Anexos));
             return null;
 
           }

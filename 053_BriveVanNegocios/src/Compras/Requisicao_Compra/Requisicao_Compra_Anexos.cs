@@ -55,8 +55,8 @@ namespace BriveVan.Negocios.Compras.Requisicao_Compra
                 objStored.Adicionar_Parametro("@requ_id", SqlDbType.Int, objRequisicao_Compra.ID);
                 this.myConexao.Carregar_Stored_Procedure(objStored);
 
-                // Assigned through the field, so Anexos raises no PropertyChanged. An exception
-                // partway through leaves only the items loaded so far.
+                // Assigned through the field; PropertyChanged for Anexos is raised once the list is
+                // loaded. An exception partway through leaves only the items loaded so far.
                 this.myAnexos = new List<clsRequisicao_Compra_Anexo>();
                 foreach (DataRow briridor in objStored.Retorno_DataSet.Tables[0].Rows)
                 {
@@ -71,6 +71,7 @@ namespace BriveVan.Negocios.Compras.Requisicao_Compra
                     this.myAnexos.Add(objRequisicao_Compra_Anexo);
                 }
 
+                NotifyPropertyChanged(nameof(Anexos));
                 return null;
             }
             catch (Exception ex)
