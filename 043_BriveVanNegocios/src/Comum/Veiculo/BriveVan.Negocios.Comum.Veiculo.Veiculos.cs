@@ -623,6 +623,7 @@ namespace BriveVan.Negocios.Comum.Veiculo
 
                 var sPlaca = Normalizar_Placa(veiculo.Placa);
                 var sUsuario_ID = objSessao?.Usuario?.ID ?? string.Empty;
+                var dicUsos_IDs = new Dictionary<Uso_Colaborador, int>();
                 // From here on, every write shares one transaction. The catch rolls it back if
                 // anything throws.
                 objConexao.Transacao_Begin();
@@ -721,7 +722,7 @@ namespace BriveVan.Negocios.Comum.Veiculo
                         objStoredProcedureSalvarUso.Adicionar_Parametro("@vecol_inicio", SqlDbType.Date, objUso.Inicio.Date, false);
                         objStoredProcedureSalvarUso.Adicionar_Parametro("@vecol_fim", SqlDbType.Date, Data_Ou_Nulo(objUso.Fim), false);
                         objConexao.Carregar_Stored_Procedure(objStoredProcedureSalvarUso);
-                        objUso.ID = Convert.ToInt32(objStoredProcedureSalvarUso.Retorno_DataSet.Tables[0].Rows[0]["vecol_id"]);
+                        dicUsos_IDs[objUso] = Convert.ToInt32(objStoredProcedureSalvarUso.Retorno_DataSet.Tables[0].Rows[0]["vecol_id"]);
                     }
                 }
 
@@ -737,6 +738,8 @@ namespace BriveVan.Negocios.Comum.Veiculo
                 veiculo.Placa = sPlaca;
                 veiculo.Leituras_Removidas.Clear();
                 veiculo.Usos_Removidos.Clear();
+                foreach (var kvUso in dicUsos_IDs)
+                    kvUso.Key.ID = kvUso.Value;
 
                 return null;
             }
