@@ -42,6 +42,9 @@ namespace BriveVan.Negocios.DFe
 
         private List<string> myArquivos_Processados;
 
+        // Arquivos cuja leitura falhou nesta varredura: ficam na pasta para nova leitura
+        private readonly List<string> myArquivos_Com_Erro = new List<string>();
+
         // Diz se existe ao menos um padrão de NFS-e configurado e ativo em alguma filial
         public bool Possui_NFSe_Configurada { get { return myPadrao_Por_Filial.Count > 0; } }
 
@@ -173,6 +176,7 @@ namespace BriveVan.Negocios.DFe
                 // opened.
                 if (!Possui_NFSe_Configurada) return null;
 
+                myArquivos_Com_Erro.Clear();
                 objConexao = new CALTARIX.ConexaoSqlClient(myString_Conexao);
 
                 foreach (var item in myFiliais)
@@ -195,8 +199,9 @@ namespace BriveVan.Negocios.DFe
                     var pastaRetorno = searchPath + "Retorno\\";
                     // The snapshot is taken before the standard handlers run. A file that is still
                     // present afterwards was not handled, for example because of an unknown suffix
-                    // or a swallowed exception, and is reported as unrecognized. Files that arrive
-                    // during processing are not in the snapshot.
+                    // or a swallowed exception, and is reported as unrecognized, unless a handler
+                    // kept it for a later scan. Files that arrive during processing are not in the
+                    // snapshot.
                     var arquivos_Antes = Directory.GetFiles(pastaRetorno);
                     var Padrao_Ativo = myPadrao_Por_Filial[item];
                     // Padrao_Ativo always holds one of the cntPadroes_Suportados values, because
@@ -270,7 +275,7 @@ namespace BriveVan.Negocios.DFe
                     Adicionar_Informativo(filePath, conteudo);
                     MoverParaLog(filePath, logPath);
                 }
-                catch { }
+                catch { myArquivos_Com_Erro.Add(filePath); }
             }
 
             // 2) Envio do lote: protocolo recebido ou erro de validação/processamento
@@ -475,6 +480,7 @@ namespace BriveVan.Negocios.DFe
                 {
                     // Files that a handler already moved no longer exist and are skipped.
                     if (!File.Exists(filePath)) continue; // já processado acima
+                    if (myArquivos_Com_Erro.Contains(filePath)) continue; // lido de novo na próxima varredura
 
                     var mensagem = "Arquivo de retorno não reconhecido";
                     var resumo = Resumir_Conteudo(Ler_Conteudo_Texto(filePath));
@@ -1411,10 +1417,9 @@ namespace BriveVan.Negocios.DFe
             string destPath = Path.Combine(logPath, Path.GetFileName(filePath));
             // Clears any earlier log copy with the same name, so a repeated return replaces it.
             try { File.Delete(destPath); } catch { }
-            try { File.Copy(filePath, destPath); } catch { }
-            // The source is deleted even when the copy failed. Each step's exception is swallowed,
-            // so the caller never sees a move failure.
-            try { File.Delete(filePath); } catch { }
+            // The source is deleted only after the copy succeeded. Each step's exception is
+            // swallowed, so the caller never sees a move failure.
+            try { Directory.CreateDirectory(logPath); File.Copy(filePath, destPath); File.Delete(filePath); } catch { }
         }
         public class DFe_Retorno_NFe_Concluido_EventArgs : EventArgs
         {
