@@ -65,6 +65,9 @@ namespace BriveVan.Negocios.DFe
 
         private List<string> myArquivos_Processados;
 
+        // Arquivos cuja leitura falhou nesta varredura: ficam na pasta para nova leitura
+        private readonly List<string> myArquivos_Com_Erro = new List<string>();
+
         #endregion
 
         #region Propriedades públicas
@@ -255,6 +258,7 @@ namespace BriveVan.Negocios.DFe
                 if (!Possui_NFSe_Configurada)
                     return null;
 
+                myArquivos_Com_Erro.Clear();
                 objConexao = new CALTARIX.ConexaoSqlClient(myString_Conexao);
 
                 foreach (string sFilial in myFiliais)
@@ -375,7 +379,7 @@ namespace BriveVan.Negocios.DFe
                     Adicionar_Informativo(filePath, content);
                     MoverParaLog(filePath, logPath);
                 }
-                catch { }
+                catch { myArquivos_Com_Erro.Add(filePath); }
             }
 
             // Retorno de Envio - Lote de RPS, XML
@@ -448,6 +452,8 @@ namespace BriveVan.Negocios.DFe
             // Retorno de Consulta de NFS-e
             foreach (string filePath in Directory.GetFiles(retornoPath, "*-loterps.xml"))
             {
+                if (filePath.EndsWith("-ret-loterps.xml", StringComparison.OrdinalIgnoreCase))
+                    continue;
                 try
                 {
                     string content = File.ReadAllText(filePath).TrimEnd();
@@ -557,7 +563,7 @@ namespace BriveVan.Negocios.DFe
                     Adicionar_Informativo(filePath, content);
                     MoverParaLog(filePath, logPath);
                 }
-                catch { }
+                catch { myArquivos_Com_Erro.Add(filePath); }
             }
 
             // Retorno de Envio (lote), XML: NFS-e gerada (InfNfse) ou lista de mensagens de retorno
@@ -672,7 +678,7 @@ namespace BriveVan.Negocios.DFe
                     Adicionar_Informativo(filePath, content);
                     MoverParaLog(filePath, logPath);
                 }
-                catch { }
+                catch { myArquivos_Com_Erro.Add(filePath); }
             }
 
             // Retorno de Envio (lote), XML
@@ -836,7 +842,7 @@ namespace BriveVan.Negocios.DFe
                     Adicionar_Informativo(filePath, content);
                     MoverParaLog(filePath, logPath);
                 }
-                catch { }
+                catch { myArquivos_Com_Erro.Add(filePath); }
             }
 
             // Retorno de Envio (lote), XML
@@ -897,6 +903,8 @@ namespace BriveVan.Negocios.DFe
             // Retorno de Consulta de NFS-e
             foreach (string filePath in Directory.GetFiles(retornoPath, "*-loterps.xml"))
             {
+                if (filePath.EndsWith("-ret-loterps.xml", StringComparison.OrdinalIgnoreCase))
+                    continue;
                 try
                 {
                     string content = File.ReadAllText(filePath).TrimEnd();
@@ -1001,7 +1009,7 @@ namespace BriveVan.Negocios.DFe
                     Adicionar_Informativo(filePath, content);
                     MoverParaLog(filePath, logPath);
                 }
-                catch { }
+                catch { myArquivos_Com_Erro.Add(filePath); }
             }
 
             // Retorno de envio (-ret-loterps.xml) e de consulta (-loterps.xml): nota fiscal gerada ou mensagem em <string>
@@ -1686,6 +1694,9 @@ namespace BriveVan.Negocios.DFe
                     // Files already moved by a handler are gone and are skipped.
                     if (!File.Exists(filePath))
                         continue;
+                    // Arquivos cuja leitura falhou ficam para a próxima varredura
+                    if (myArquivos_Com_Erro.Contains(filePath))
+                        continue;
 
                     string mensagem = "Arquivo de retorno não reconhecido";
                     string resumo = Resumir_Conteudo(Ler_Conteudo_Texto(filePath));
@@ -1818,10 +1829,10 @@ namespace BriveVan.Negocios.DFe
         {
             string destino = Path.Combine(logPath, Path.GetFileName(filePath));
             // File.Copy without overwrite fails when the destination exists, so a same-named file
-            // already in the log folder is removed first. Each of the three steps swallows its own
-            // error.
+            // already in the log folder is removed first, and a missing log folder is created. Each
+            // step swallows its own error; a failed copy leaves the source file in place.
             try { File.Delete(destino); } catch { }
-            try { File.Copy(filePath, destino); } catch { }
+            try { Directory.CreateDirectory(logPath); File.Copy(filePath, destino); } catch { return; }
             try { File.Delete(filePath); } catch { }
         }
 
