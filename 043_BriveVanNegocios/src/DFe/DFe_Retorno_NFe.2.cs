@@ -133,6 +133,7 @@ namespace BriveVan.Negocios.DFe
                     Informar_Arquivos_Nao_Reconhecidos(arquivos_Antes, sLogPath);
                 }
 
+                CALTARIX_Varredura_Concluida?.Invoke(this, new DFe_Retorno_NFe_Concluido_EventArgs { Arquivos_Processados = myArquivos_Processados });
                 return null;
             }
             catch (Exception ex)
@@ -359,11 +360,11 @@ namespace BriveVan.Negocios.DFe
                     }
                     else
                     {
-                        string sitStat = elemProtSit.Element("cStat")?.Value?.Trim() ?? "";
-                        string sitMotivo = elemProtSit.Element("xMotivo")?.Value?.Trim() ?? "";
-                        string sitProt = elemProtSit.Element("nProt")?.Value?.Trim() ?? "";
-                        string sitDigVal = elemProtSit.Element("digVal")?.Value?.Trim() ?? "";
-                        string sitDh = elemProtSit.Element("dhRecbto")?.Value?.Trim() ?? "";
+                        string sitStat = Elem(elemProtSit, "cStat")?.Value?.Trim() ?? "";
+                        string sitMotivo = Elem(elemProtSit, "xMotivo")?.Value?.Trim() ?? "";
+                        string sitProt = Elem(elemProtSit, "nProt")?.Value?.Trim() ?? "";
+                        string sitDigVal = Elem(elemProtSit, "digVal")?.Value?.Trim() ?? "";
+                        string sitDh = Elem(elemProtSit, "dhRecbto")?.Value?.Trim() ?? "";
                         DateTime? sitDt = ParseDhRecbto(sitDh);
                         string situacao = (sitStat + "-" + sitMotivo).Trim('-');
                         string statBase = sitStat.Length >= 3 ? sitStat.Substring(0, 3) : sitStat;
@@ -410,7 +411,10 @@ namespace BriveVan.Negocios.DFe
                         MoverParaLog(arquivo_Sit, logPath);
                     }
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    Adicionar_Informativo(arquivo_Sit, "Erro ao processar consulta de situação: " + ex.Message, false);
+                }
             }
         }
 
@@ -810,11 +814,11 @@ namespace BriveVan.Negocios.DFe
 
         private static void MoverParaLog(string filePath, string logPath)
         {
-            // The old copy in the log is deleted first because File.Copy does not overwrite. Each
-            // step has its own try, so a failure in one does not stop the next.
+            // The old copy in the log is deleted first because File.Copy does not overwrite. The
+            // source is deleted only when the copy succeeds.
             string logFile = Path.Combine(logPath, Path.GetFileName(filePath));
             try { File.Delete(logFile); } catch { }
-            try { File.Copy(filePath, logFile); } catch { }
+            try { Directory.CreateDirectory(logPath); File.Copy(filePath, logFile); } catch { return; }
             try { File.Delete(filePath); } catch { }
         }
 
