@@ -175,6 +175,7 @@ namespace BriveVan.Negocios.DFe
                     Processar_RetEnvEvento_Err(objConexao, retornopath, lognfepath, "-ret-env-cce.err", "110110");
                     Informar_Arquivos_Nao_Reconhecidos(zzarquivos_antes, lognfepath);
                 }
+                CALTARIX_Varredura_Concluida?.Invoke(this, new DFe_Retorno_NFe_Concluido_EventArgs { Arquivos_Processados = myArquivos_Processados });
                 return null;
             }
             catch (Exception ex)
@@ -1375,7 +1376,7 @@ namespace BriveVan.Negocios.DFe
 
         /// <summary>
         /// Copy and delete are used instead of a move, so an earlier log file with the same name is
-        /// replaced. The failure of each step is swallowed.
+        /// replaced. A failed copy leaves the file where it is; other failures are swallowed.
         /// </summary>
         private static void MoverParaLog(String filePath, String logPath)
         {
@@ -1385,9 +1386,10 @@ namespace BriveVan.Negocios.DFe
             catch { }
             try
             {
+                Directory.CreateDirectory(logPath);
                 File.Copy(filePath, destino);
             }
-            catch { }
+            catch { return; }
             try
             {
                 // If this delete fails, the file stays in Retorno and is met again on the next
