@@ -1063,7 +1063,7 @@ namespace BriveVan.Negocios.DFe
                         return new Exception(sMsgErro);
                     }
                 }
-                else if (objNota_Fiscal_Propria.Serie_Fiscal.Padrao_NFSE == "SIGISWEBB_VALINHOS")
+                else if (string.Equals(objNota_Fiscal_Propria.Serie_Fiscal.Padrao_NFSE, "SIGISSWEB_VALINHOS", StringComparison.OrdinalIgnoreCase))
                 {
                     clsNfse_Sigis_Valinhos_cbs objPadraoNFse = new clsNfse_Sigis_Valinhos_cbs(base.mySessao, objConexao);
                     try
