@@ -2877,7 +2877,7 @@ namespace BriveVan.Objetos.Interop
                         Salvar_Retorno(objMensagem, false, "FALHA! NÃO FOI POSSÍVEL GERAR O XML DA CONSULTA RPS (SIGCORP) - Chapecó" + e.ToString());
                         throw;
                     }
-                } else if (objNota_Fiscal.Serie_Fiscal.Padrao_NFSE == "SIGISWEBB_VALINHOS")
+                } else if (objNota_Fiscal.Serie_Fiscal.Padrao_NFSE == "SIGISSWEB_VALINHOS")
                 {
 
                     BriveVan.Objetos.Nfse.clsNfse_Sigis_Valinhos_cbs Valinhos_Consultar = new BriveVan.Objetos.Nfse.clsNfse_Sigis_Valinhos_cbs(mySessao, myConexao);

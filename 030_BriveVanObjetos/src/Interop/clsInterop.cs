@@ -3114,7 +3114,7 @@ namespace BriveVan.Objetos.Interop
                         throw;
                     }
                 }
-                else if (objNota_Fiscal.Serie_Fiscal.Padrao_NFSE == "SIGISWEBB_VALINHOS")
+                else if (objNota_Fiscal.Serie_Fiscal.Padrao_NFSE == "SIGISSWEB_VALINHOS")
                 {
                     BriveVan.Objetos.Nfse.clsNfse_Sigis_Valinhos_cbs objNFSe = new BriveVan.Objetos.Nfse.clsNfse_Sigis_Valinhos_cbs(mySessao, myConexao);
 

@@ -1168,7 +1168,7 @@ namespace BriveVan.Negocios.DFe
                         sMensagem = "FALHA! NÃO FOI POSSÍVEL GERAR O XML DA CONSULTA RPS (SIGCORP) - Chapecó - " + ex.Message;
                     }
                 }
-                else if (objNota_Fiscal.Serie_Fiscal.Padrao_NFSE == "SIGISWEBB_VALINHOS")
+                else if (objNota_Fiscal.Serie_Fiscal.Padrao_NFSE == "SIGISSWEB_VALINHOS")
                 {
                     clsNfse_Sigis_Valinhos_cbs objNfse = new clsNfse_Sigis_Valinhos_cbs(mySessao, objConexao);
                     try
