@@ -54,8 +54,8 @@ namespace BriveVan.Negocios.DFe.Manifesto
         }
 
         /// <summary>
-        /// With NSU_Especifico above zero, fetches just that one NSU after the normal first
-        /// request; zero or less behaves like the overload above.
+        /// With NSU_Especifico above zero, fetches just that one NSU; zero or less behaves like
+        /// the overload above.
         /// </summary>
         public void Verificar(clsFilial objFilial, int NSU_Especifico)
         {
@@ -90,9 +90,6 @@ namespace BriveVan.Negocios.DFe.Manifesto
             // The request resumes from the highest NSU already stored for this branch and document
             // type.
             int _NSU = Convert.ToInt32(objManifesto.Buscar_Ultimo_NSU(objFilial.ID, eTipo_Documento.CTe));
-            // Request and specific request share one file name, so the specific request written
-            // next replaces this one if UniNFe has not yet picked it up.
-            _Gerar_Xml_Consulta_NSU(_Pasta_Envio, _CNPJ, _Pegar_cUF_Autor(objFilial), _NSU);
 
             if (NSU_Especifico > 0)
             {
@@ -102,6 +99,8 @@ namespace BriveVan.Negocios.DFe.Manifesto
             }
             else
             {
+                // Request and specific request share one file name, so only one of them is sent.
+                _Gerar_Xml_Consulta_NSU(_Pasta_Envio, _CNPJ, _Pegar_cUF_Autor(objFilial), _NSU);
                 if (!_Ler_Retorno_Descompactar(_XML_Repositorio_CTe, _Pasta_Retorno, _CNPJ, objFilial))
                     return;
 
@@ -309,9 +308,9 @@ namespace BriveVan.Negocios.DFe.Manifesto
                 byte[] myByteArray = Convert.FromBase64String(mydrDocumento[2].ToString());
                 byte[] myByteArray_Descomprimido = GZip.Decompress(myByteArray);
 
-                // Decoded with the platform default encoding for parsing. The archived copy below
-                // is decoded separately through Texto_UTF8 from the raw bytes.
-                string _XML_Descomprimido = Encoding.Default.GetString(myByteArray_Descomprimido);
+                // Decoded as UTF-8 for parsing. The archived copy below is decoded separately
+                // through Texto_UTF8 from the raw bytes.
+                string _XML_Descomprimido = Encoding.UTF8.GetString(myByteArray_Descomprimido);
 
                 DataSet dsRestorno_Descomprimido = new DataSet();
                 dsRestorno_Descomprimido.ReadXml(new StringReader(_XML_Descomprimido), XmlReadMode.Auto);
