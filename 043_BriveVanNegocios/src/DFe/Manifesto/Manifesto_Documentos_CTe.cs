@@ -82,8 +82,6 @@ namespace BriveVan.Negocios.DFe.Manifesto
             // The query resumes from the last NSU stored for this branch and for CT-e.
             int iNSU = Convert.ToInt32(new clsManifesto_Documentos(mySessao, myConexao).Buscar_Ultimo_NSU(objFilial.ID, eTipo_Documento.CTE));
 
-            _Gerar_Xml_Consulta_NSU(sPasta_Envio, sCNPJ, _Pegar_cUF_Autor(objFilial), iNSU);
-
 			// A specific NSU gets a single read and returns. No paging happens on this path.
 			if (NSU_Especifico > 0)
             {
@@ -92,6 +90,8 @@ namespace BriveVan.Negocios.DFe.Manifesto
                 _Ler_Retorno_Descompactar(sCaminho_Base_XML, sPasta_Retorno, sCNPJ, objFilial);
                 return;
             }
+
+            _Gerar_Xml_Consulta_NSU(sPasta_Envio, sCNPJ, _Pegar_cUF_Autor(objFilial), iNSU);
 
             // _Ler_Retorno_Descompactar returns true or throws. A rejection ends the query as an
             // exception, not as false.
@@ -300,7 +300,7 @@ namespace BriveVan.Negocios.DFe.Manifesto
                 byte[] byt_gzip_Descompactado = GZip.Decompress(Convert.FromBase64String(dr_xml[2].ToString()));
                 // The bytes are decoded here only to parse them. The stored file is built from the
                 // same bytes through Texto_UTF8.
-                string sXML_Retorno_Descompactado = Encoding.Default.GetString(byt_gzip_Descompactado);
+                string sXML_Retorno_Descompactado = Encoding.UTF8.GetString(byt_gzip_Descompactado);
 
                 DataSet objDataSetSefaz = new DataSet();
                 objDataSetSefaz.ReadXml(new StringReader(sXML_Retorno_Descompactado), XmlReadMode.Auto);
