@@ -842,11 +842,9 @@ namespace BriveVan.Objetos.NFe.Manifesto
                             objManifesto.Data_Reg_Evento = DateTime.MinValue;
                             objManifesto.Data_Recebimento = Convert.ToDateTime(item_interno["dhRecbto"]);
                             objManifesto.Data_Registro = DateTime.Now;
-                            // vNF arrives with '.' as decimal separator. It is turned into ',' so
-                            // that a comma-decimal culture parses "1234.56" as "1234,56" =
-                            // 1234.56. Under a culture whose decimal separator is '.', the comma
-                            // is read as a group separator and gives 123456.
-                            objManifesto.Valor_NF = Convert.ToDecimal(item_interno["vNF"].ToString().Replace('.', ',')); ;
+                            // vNF arrives with '.' as decimal separator, so it is parsed with the
+                            // invariant culture: "1234.56" gives 1234.56 under any culture.
+                            objManifesto.Valor_NF = Convert.ToDecimal(item_interno["vNF"].ToString(), System.Globalization.CultureInfo.InvariantCulture); ;
                             objManifesto.NSU = retorno_NSU;
                             objManifesto.IE = item_interno["IE"].ToString();
 

@@ -6,6 +6,7 @@ using BriveVan.Objetos;
 using BriveVan.Objetos.Fiscal.Manifesto_Documentos;
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Threading;
@@ -68,9 +69,10 @@ namespace BriveVan.Negocios.DFe.Manifesto
             clsManifesto_Documentos objManifesto = new clsManifesto_Documentos(mySessao, myConexao);
 
             int _NSU = Convert.ToInt32(objManifesto.Buscar_Ultimo_NSU(objFilial.ID, eTipo_Documento.NFe));
-            // The specific request below reuses the sender, so this general request may be
-            // replaced before UniNFe reads it.
-            objConsultaDest.Gerar_Xml_Envio_De_Consulta_NSU(_NSU);
+            // The specific request below reuses the sender, so this general request is sent
+            // only when no specific NSU is asked for.
+            if (NSU_Especifico <= 0)
+                objConsultaDest.Gerar_Xml_Envio_De_Consulta_NSU(_NSU);
 
             if (NSU_Especifico > 0)
             {
@@ -230,9 +232,8 @@ namespace BriveVan.Negocios.DFe.Manifesto
                 byte[] myByteArray = Convert.FromBase64String(mydrDocumento[2].ToString());
                 byte[] myByteArray_Descomprimido = GZip.Decompress(myByteArray);
 
-                // Platform default encoding is used only for parsing; the raw bytes are what get
-                // written to disk.
-                string _XML_Descomprimido = Encoding.Default.GetString(myByteArray_Descomprimido);
+                // UTF-8 is used only for parsing; the raw bytes are what get written to disk.
+                string _XML_Descomprimido = Encoding.UTF8.GetString(myByteArray_Descomprimido);
 
                 DataSet dsRestorno_Descomprimido = new DataSet();
                 dsRestorno_Descomprimido.ReadXml(new StringReader(_XML_Descomprimido), XmlReadMode.Auto);
@@ -256,9 +257,9 @@ namespace BriveVan.Negocios.DFe.Manifesto
                     objManifesto.Data_Emissao = Convert.ToDateTime(mydrresNFeretDistDFeIntrestNFe["dhEmi"]);
                     objManifesto.Data_Recebimento = Convert.ToDateTime(mydrresNFeretDistDFeIntrestNFe["dhRecbto"]);
                     objManifesto.Data_Registro = myConexao.Pegar_Data_Servidor();
-                    // Swaps "." for "," for parsing under the current culture, so the result is
-                    // right only where comma is the decimal separator.
-                    objManifesto.Valor_NF = Convert.ToDecimal(mydrresNFeretDistDFeIntrestNFe["vNF"].ToString().Replace('.', ','));
+                    // Parsed with the invariant culture, since vNF always uses a point as the
+                    // decimal separator.
+                    objManifesto.Valor_NF = Convert.ToDecimal(mydrresNFeretDistDFeIntrestNFe["vNF"].ToString(), CultureInfo.InvariantCulture);
                     objManifesto.NSU = _NSU;
                     // Unlike the CT-e summary, IE, cSitNFe and tpNF are read unguarded, so a
                     // summary without them throws and aborts the rest of the batch.
@@ -378,7 +379,7 @@ namespace BriveVan.Negocios.DFe.Manifesto
                         }
 
                         foreach (DataRow mydr in dsRestorno_Descomprimido.Tables["ICMSTot"].Rows)
-                            objManifesto.Valor_NF = Convert.ToDecimal(mydr["vNF"].ToString().Replace('.', ','));
+                            objManifesto.Valor_NF = Convert.ToDecimal(mydr["vNF"].ToString(), CultureInfo.InvariantCulture);
 
                         foreach (DataRow mydr in dsRestorno_Descomprimido.Tables["infProt"].Rows)
                             objManifesto.Protocolo = mydr["nProt"].ToString();
