@@ -73,7 +73,6 @@ namespace BriveVan.Negocios.DFe.Manifesto
             clsManifesto_Documentos objManifesto = new clsManifesto_Documentos(mySessao, myConexao);
             int iUltimo_NSU = Convert.ToInt32(objManifesto.Buscar_Ultimo_NSU(objFilial.ID, global::BriveVan.Objetos.Fiscal.Manifesto_Documentos.eTipo_Documento.NFe));
 
-            objManifesto_Destinatario.Gerar_Xml_Envio_De_Consulta_NSU(iUltimo_NSU);
             // With a specific NSU only one response is processed and the paging loop below never
             // runs.
             if (NSU_Especifico > 0)
@@ -83,6 +82,7 @@ namespace BriveVan.Negocios.DFe.Manifesto
                 return;
             }
 
+            objManifesto_Destinatario.Gerar_Xml_Envio_De_Consulta_NSU(iUltimo_NSU);
             if (!_Ler_Retorno_Descompactar(sPasta_Transferencia, sPasta_Retorno, sCNPJ_Autor, objFilial))
             {
                 return;
@@ -259,7 +259,7 @@ namespace BriveVan.Negocios.DFe.Manifesto
                 string NSU = briridor[0].ToString();
                 byte[] GZXml = Convert.FromBase64String(briridor[2].ToString());
                 byte[] xmlret = CALTARIX.Funcoes.GZip.Decompress(GZXml);
-                string sXml = System.Text.Encoding.Default.GetString(xmlret);
+                string sXml = System.Text.Encoding.UTF8.GetString(xmlret);
 
                 DataSet dsXml = new DataSet();
                 dsXml.ReadXml(new StringReader(sXml), XmlReadMode.Auto);
@@ -285,7 +285,7 @@ namespace BriveVan.Negocios.DFe.Manifesto
                     objManifesto_Documentos.Data_Emissao = Convert.ToDateTime(briridorXml["dhEmi"]);
                     objManifesto_Documentos.Data_Recebimento = Convert.ToDateTime(briridorXml["dhRecbto"]);
                     objManifesto_Documentos.Data_Registro = myConexao.Pegar_Data_Servidor();
-                    objManifesto_Documentos.Valor_NF = Convert.ToDecimal(briridorXml["vNF"].ToString().Replace('.', ','));
+                    objManifesto_Documentos.Valor_NF = Convert.ToDecimal(briridorXml["vNF"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                     objManifesto_Documentos.NSU = NSU;
                     objManifesto_Documentos.IE = briridorXml["IE"].ToString();
                     // The DataRow indexer throws when the column is missing, so the absence of a
@@ -387,7 +387,7 @@ namespace BriveVan.Negocios.DFe.Manifesto
                         }
                         foreach (DataRow briridorNfe in dsXml.Tables["ICMSTot"].Rows)
                         {
-                            objManifesto_Documentos.Valor_NF = Convert.ToDecimal(briridorNfe["vNF"].ToString().Replace('.', ','));
+                            objManifesto_Documentos.Valor_NF = Convert.ToDecimal(briridorNfe["vNF"].ToString(), System.Globalization.CultureInfo.InvariantCulture);
                         }
                         foreach (DataRow briridorNfe in dsXml.Tables["infProt"].Rows)
                         {
