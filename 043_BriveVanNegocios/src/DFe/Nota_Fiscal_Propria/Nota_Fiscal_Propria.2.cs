@@ -119,9 +119,12 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
 
         // The attachments share objConexao with the header, so they must load before the finally
         // block closes it.
-        myAnexos.Carregar(objNota);
+        Exception exAnexos = myAnexos.Carregar(objNota);
 
         NotifyPropertyChanged("Anexos");
+
+        if (exAnexos != null)
+          return exAnexos;
 
         Carregado = true;
 
@@ -163,6 +166,9 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
     {
       myCabecalho = new Nota_Fiscal_Propria_Cabecalho(GlobalUtil.Sessao.Sessao_Atual);
       myCabecalho.Novo();
+      NotifyPropertyChanged("Cabecalho");
+
+      Anexos = null;
 
       Carregado = false;
     }

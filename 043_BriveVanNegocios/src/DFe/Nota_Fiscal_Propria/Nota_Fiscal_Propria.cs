@@ -146,8 +146,10 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
                 // Attachments are loaded with the same key and connection as the header. Carregado
                 // becomes true only after both succeed.
                 myAnexos = new Nota_Fiscal_Propria_Anexos(GlobalUtil.Sessao.Sessao_Atual, objConexao);
-                myAnexos.Carregar(_myXNota_Fiscal);
+                Exception exAnexos = myAnexos.Carregar(_myXNota_Fiscal);
                 NotifyPropertyChanged(nameof(Anexos));
+                if (exAnexos != null)
+                    return exAnexos;
 
                 this.Carregado = true;
                 return null;
@@ -535,13 +537,15 @@ namespace BriveVan.Negocios.DFe.Nota_Fiscal_Propria
         }
 
         /// <summary>
-        /// This replaces the header with an empty one that has no connection, and marks the invoice
-        /// as not loaded.
+        /// This replaces the header with an empty one that has no connection, drops the attachments
+        /// of any earlier invoice, and marks the invoice as not loaded.
         /// </summary>
         public void Novo()
         {
             this.myCabecalho = new Nota_Fiscal_Propria_Cabecalho(GlobalUtil.Sessao.Sessao_Atual);
             myCabecalho.Novo();
+            NotifyPropertyChanged(nameof(Cabecalho));
+            Anexos = null;
             this.Carregado = false;
         }
 
