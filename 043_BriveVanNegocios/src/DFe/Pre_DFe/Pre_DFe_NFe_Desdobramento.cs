@@ -633,6 +633,8 @@ namespace BriveVan.Negocios.DFe.Pre_DFe
             // Cleared right after the commit, so a failure while reloading does not attempt a
             // rollback on a committed transaction.
             bTransacao = false;
+            // The split is saved now, so a later call treats it as an adjustment of these items.
+            Modo = eModo.Ajuste;
 
             // Runs after the commit. An exception here is returned as an error even though the
             // split is already saved.
