@@ -112,7 +112,15 @@ namespace BriveVan.Negocios.DFe
 
                 if (!sCaminho_Repositorio.IsNullOrWhiteSpace())
                 {
-                    Exception excErro_Repositorio = Baixar_Do_Repositorio(objConexao, sCaminho_Repositorio, sPasta_Destino, out sArquivo_Local);
+                    Exception excErro_Repositorio;
+                    try
+                    {
+                        excErro_Repositorio = Baixar_Do_Repositorio(objConexao, sCaminho_Repositorio, sPasta_Destino, out sArquivo_Local);
+                    }
+                    catch (Exception eErro_Repositorio)
+                    {
+                        excErro_Repositorio = eErro_Repositorio;
+                    }
                     // A repository error is returned only when the note has no stored XML to fall
                     // back on.
                     if (excErro_Repositorio == null)

@@ -1007,7 +1007,9 @@ namespace BriveVan.Negocios.DFe
                     // The repository copy wins whenever it downloads. A failed download falls back
                     // to the XML stored on the note, and the repository error is returned only
                     // when the note has none.
-                    Exception erro = Baixar_Do_Repositorio(objConexao, sCaminho_Repositorio, sPasta_Destino, out sArquivo_Local);
+                    Exception erro;
+                    try { erro = Baixar_Do_Repositorio(objConexao, sCaminho_Repositorio, sPasta_Destino, out sArquivo_Local); }
+                    catch (Exception exRepositorio) { erro = exRepositorio; }
                     if (erro == null) { return null; }
 
                     if (sXML_Nota.IsNullOrWhiteSpace()) { return erro; }
