@@ -139,6 +139,7 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER {
                 objMensagemInfoAdicional.AppendLine(string.Format("Disparador com envio por e-mail de consulta do BI. Modo de email [{0}]", objDisparador.Especializacao_Email));
                 // {0} is filled with the recipients at the end, only after all uploads committed.
                 objMensagemInfoAdicional.AppendLine("Destinatários: {0}");
+                ConexaoSqlClient objConexaoRepositorio = null;
 
                 try {
                     // PREPARAÇÃO DA CHAMADA DE EXTERNO ATRAVÉS DE BRIRIDOR DE COMANDO
@@ -154,7 +155,7 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER {
                         " /cpduser:#000000000" +
                         " /MsgId:BI_EXPORT" +
                         " /bi_id:" + objDisparador.Chave_Disparador +
-                        " /bi_export_path:\"" + sCaminho_Destino + "\"";
+                        " /bi_export_path:\"" + sCaminho_Destino + "\\\"";
 
                     ProcessStartInfo objProcessStartInfo = new ProcessStartInfo {
                         WindowStyle = ProcessWindowStyle.Hidden,
@@ -193,7 +194,6 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER {
                         objEmail.Origem = objDisparador.Email_Conta.From;
 
                         if (objArquivos_Gerados.Count > 0) {
-                            ConexaoSqlClient objConexaoRepositorio = null;
                             objConexaoRepositorio = Repositorio.Pegar_Conexao_Por_ID(myConexao, objRepositorioAnexosOFX.ID);
 
                             // Both connections open transactions before the e-mail is saved, so a
@@ -240,6 +240,10 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER {
                         }
                     }
                 } catch (Exception ex) {
+                    if (objConexaoRepositorio != null && objConexaoRepositorio.Em_Transacao)
+                        objConexaoRepositorio.Transacao_Rollback();
+                    if (myConexao.Em_Transacao)
+                        myConexao.Transacao_Rollback();
                     return ex;
                 }
             } catch (Exception ex) {
@@ -321,6 +325,7 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER {
                                 }
 
                                 myConexao.Transacao_Commit(false);
+                                iEmails_Gereados++;
                             }
                             break;
 
