@@ -171,6 +171,7 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER
                 // must hold no other braces.
                 _sBuilder.AppendLine("Destinatários: {0}");
 
+                ConexaoSqlClient objConexaoRepositorio = null;
                 try
                 {
                     string sCALTARIXConector_Path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
@@ -179,7 +180,7 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER
                     // com disparadores rodando em paralelo na mesma maquina.
                     string sBI_Export_Path_Raiz = string.Format("{0}{1}\\", Path.GetTempPath(), DateTime.Now.Ticks);
                     // The export folder is quoted because the temp path may contain spaces.
-                    string sArgumentos = "/server:" + GlobalUtil.Logon.SQL_Servidor + " /db:" + GlobalUtil.Logon.SQL_Banco_Dados + " /user:" + GlobalUtil.Logon.SQL_Usuario + " /pass:" + GlobalUtil.Logon.SQL_Senha + " /cpduser:#000000000 /MsgId:BI_EXPORT /bi_id:" + objDisparador.Chave_Disparador + " /bi_export_path:\"" + sBI_Export_Path_Raiz + "\"";
+                    string sArgumentos = "/server:" + GlobalUtil.Logon.SQL_Servidor + " /db:" + GlobalUtil.Logon.SQL_Banco_Dados + " /user:" + GlobalUtil.Logon.SQL_Usuario + " /pass:" + GlobalUtil.Logon.SQL_Senha + " /cpduser:#000000000 /MsgId:BI_EXPORT /bi_id:" + objDisparador.Chave_Disparador + " /bi_export_path:\"" + sBI_Export_Path_Raiz + "\\\"";
 
                     ProcessStartInfo objProcessStartInfo = new ProcessStartInfo();
                     objProcessStartInfo.WindowStyle = ProcessWindowStyle.Hidden;
@@ -227,7 +228,7 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER
 
                         if (lstFiles.Count > 0)
                         {
-                            ConexaoSqlClient objConexaoRepositorio = null;
+                            objConexaoRepositorio = null;
                             objConexaoRepositorio = Repositorio.Pegar_Conexao_Por_ID(myConexao, objRepositorio.ID);
 
                             // Both transactions stay open across all uploads, so the e-mail and
@@ -286,6 +287,14 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER
                 }
                 catch (Exception ex)
                 {
+                    if (objConexaoRepositorio != null && objConexaoRepositorio.Em_Transacao)
+                    {
+                        objConexaoRepositorio.Transacao_Rollback();
+                    }
+                    if (myConexao.Em_Transacao)
+                    {
+                        myConexao.Transacao_Rollback();
+                    }
                     return ex;
                 }
             }
@@ -379,6 +388,7 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER
                         }
 
                         myConexao.Transacao_Commit(false);
+                        iGerados++;
                     }
                 }
                 else if (objDisparador.Especializacao_Email == clsDisparador.eEspecializacao_Email.Nota_Terceiros_Anexar_XML)

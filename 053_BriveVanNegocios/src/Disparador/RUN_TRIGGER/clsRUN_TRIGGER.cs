@@ -121,6 +121,7 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER
                 // result is written to the history.
                 sb.AppendLine("Destinatários: {0}");
 
+                ConexaoSqlClient myConexaoRedeConetora = null;
                 try
                 {
                     string exeLocal = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
@@ -130,7 +131,7 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER
                     string tmpDir = $"{Path.GetTempPath()}{DateTime.Now.Ticks}\\";
 
                     string sExecutavel = $"{exeLocal}\\cpdconector.exe";
-                    string sArgumentos = $"/server:{GlobalUtil.Logon.SQL_Servidor} /db:{GlobalUtil.Logon.SQL_Banco_Dados} /user:{GlobalUtil.Logon.SQL_Usuario} /pass:{GlobalUtil.Logon.SQL_Senha} /cpduser:#000000000 /MsgId:BI_EXPORT /bi_id:{objDisparador.Chave_Disparador} /bi_export_path:\"{tmpDir}\"";
+                    string sArgumentos = $"/server:{GlobalUtil.Logon.SQL_Servidor} /db:{GlobalUtil.Logon.SQL_Banco_Dados} /user:{GlobalUtil.Logon.SQL_Usuario} /pass:{GlobalUtil.Logon.SQL_Senha} /cpduser:#000000000 /MsgId:BI_EXPORT /bi_id:{objDisparador.Chave_Disparador} /bi_export_path:\"{tmpDir}\\\"";
 
                     ProcessStartInfo startInfo = new ProcessStartInfo();
                     startInfo.WindowStyle = ProcessWindowStyle.Hidden;
@@ -174,7 +175,6 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER
 
                         if (lstFiles.Count > 0)
                         {
-                            ConexaoSqlClient myConexaoRedeConetora = null;
                             myConexaoRedeConetora = Repositorio.Pegar_Conexao_Por_ID(myConexao, repositorio_Local.ID);
 
                             // Both transactions are opened before the e-mail is saved. The e-mail
@@ -234,6 +234,8 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER
                 }
                 catch (Exception ex)
                 {
+                    if (myConexaoRedeConetora != null && myConexaoRedeConetora.Em_Transacao) myConexaoRedeConetora.Transacao_Rollback();
+                    if (myConexao.Em_Transacao) myConexao.Transacao_Rollback();
                     return ex;
                 }
             }
@@ -331,6 +333,7 @@ namespace BriveVan.Negocios.Disparador.RUN_TRIGGER
                             }
 
                             myConexao.Transacao_Commit(false);
+                            iCount_OK++;
                         }
                     }
                     else if (objDisparador.Especializacao_Email == clsDisparador.eEspecializacao_Email.Nota_Fiscal_Terceiros_Anexar_XML_No_Repositorio_de_Anexo)
