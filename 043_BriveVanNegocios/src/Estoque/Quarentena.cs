@@ -479,6 +479,18 @@ namespace BriveVan.Negocios.Estoque
                 // Trava o lote antes de conferir o saldo no almoxarifado de destino
                 _Travar_Lote(objConexao, objLote.Origem, objLote.Item_Nota_Pkey, objLote.Programacao_OP_Pkey, objLote.Lote);
 
+                // The pair is read again with the lot locked, so a reversal committed meanwhile is seen
+                var objSPConferencia = new Stored_Procedure("sp_Negocios_Quarentena_Pegar_Transferencia");
+
+                objSPConferencia.Adicionar_Parametro("@chave", System.Data.SqlDbType.UniqueIdentifier, gChave, false);
+
+                objConexao.Carregar_Stored_Procedure(objSPConferencia);
+
+                var dtConferencia = objSPConferencia.Retorno_DataSet.Tables[0];
+
+                if (dtConferencia.Rows.Count != 2 || Convert.ToInt32(dtConferencia.Rows[0]["cancelados"]) > 0)
+                    return _Recusar(objConexao, ref boTransacao, new MensagemInformativa_Exception(Mensagens.Quarentena_Estorno_Nao_Encontrado));
+
                 clsAlmoxarifado objDestino = _Carregar_Almoxarifado(objSessao, objConexao, drEntrada["kard_almx_fkey"].ToString());
 
                 decimal dSaldo_Destino = objDestino.Pegar_Saldo_Lote(new clsProduto(objSessao) { Pkey = objLote.Produto_Pkey }, objLote.Lote);
