@@ -90,6 +90,7 @@ namespace BriveVan.Negocios.Estoque.Resumo_Saldos
             // Both totals are reset so a reload does not add to a previous sum.
             Saldo_Disponivel = 0;
             Saldo_Empenhado = 0;
+            Saldos_Estoque.Clear();
             foreach( DataRow dr in objSP.Retorno_DataSet.Tables[0].Rows )
             {
                Resumo_Saldos_Estoque item = new Resumo_Saldos_Estoque();
@@ -140,6 +141,7 @@ namespace BriveVan.Negocios.Estoque.Resumo_Saldos
          myConexao.Carregar_Stored_Procedure( objSP );
 
          Saldo_Em_Producao = 0;
+         Saldos_Em_Producao.Clear();
          foreach( DataRow dr in objSP.Retorno_DataSet.Tables[0].Rows )
          {
             Resumo_Saldos_Em_Producao item = new Resumo_Saldos_Em_Producao();
@@ -177,6 +179,7 @@ namespace BriveVan.Negocios.Estoque.Resumo_Saldos
          myConexao.Carregar_Stored_Procedure( objSP );
 
          Saldo_Encomendado = 0;
+         Saldos_Encomendado.Clear();
          foreach( DataRow dr in objSP.Retorno_DataSet.Tables[0].Rows )
          {
             Resumo_Saldos_Encomendado item = new Resumo_Saldos_Encomendado();

@@ -71,8 +71,7 @@ namespace BriveVan.Negocios.Estoque.Resumo_Saldos
         } = 0;
 
         /// <summary>
-        /// These lists are never cleared by the load methods, so calling a load twice appends
-        /// duplicate rows while the matching total is reset and shows only the last load.
+        /// Each load method clears its list before filling it, as it resets the matching total.
         /// </summary>
         public List<Resumo_Saldos_Estoque> Saldos_Estoque = new List<Resumo_Saldos_Estoque>();
         public List<Resumo_Saldos_Em_Producao> Saldos_Em_Producao = new List<Resumo_Saldos_Em_Producao>();
@@ -135,6 +134,7 @@ namespace BriveVan.Negocios.Estoque.Resumo_Saldos
                 // this, a second call would add onto the old values.
                 Saldo_Disponivel = 0;
                 Saldo_Empenhado = 0;
+                Saldos_Estoque.Clear();
 
                 // The procedure is expected to return two tables: per-warehouse rows first, then
                 // the quarantine total. A missing second table throws and ends up as the returned
@@ -192,6 +192,7 @@ namespace BriveVan.Negocios.Estoque.Resumo_Saldos
 
             // Reset here because the loop accumulates into this total.
             Saldo_Em_Producao = 0;
+            Saldos_Em_Producao.Clear();
 
             foreach (DataRow row in SP.Retorno_DataSet.Tables[0].Rows)
             {
@@ -236,6 +237,7 @@ namespace BriveVan.Negocios.Estoque.Resumo_Saldos
 
             // Reset here because the loop accumulates into this total.
             Saldo_Encomendado = 0;
+            Saldos_Encomendado.Clear();
 
             foreach (DataRow row in SP.Retorno_DataSet.Tables[0].Rows)
             {
