@@ -190,13 +190,12 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
             {
                 objConexao = new ConexaoSqlClient(Logon.String_Conexao);
 
-                // Any error returned by the overload is discarded here. Only exceptions make this
-                // method return non-null.
-                _ = Recarregar_Itens(objConexao);
+                // An error returned by the overload is handed on to the caller.
+                Exception? retorno = Recarregar_Itens(objConexao);
 
                 objConexao.Fechar();
 
-                return null; // Sucesso
+                return retorno;
             }
             catch (Exception bst)
             {
@@ -721,7 +720,12 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                 // A non-null Item1 from the lookup is its error. It is returned as-is, and no item
                 // is added.
                 if (retorna_procura.Item1 != null)
+                {
+                    if (objConexao.Estado_Conexao == ConnectionState.Open)
+                        objConexao.Fechar();
+
                     return retorna_procura.Item1;
+                }
 
                 if (sDocumento.IsNullOrWhiteSpace())
                     sDocumento = "AJUSTE";

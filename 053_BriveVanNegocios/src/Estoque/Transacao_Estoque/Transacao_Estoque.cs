@@ -126,7 +126,7 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
 
 
                 myConexao.Fechar();
-                return null;
+                return myResult;
             }
             catch(Exception ex)
             {
@@ -528,7 +528,10 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
 
                 var myVerificar = Consultas.Localizar_Numero_de_Serie(myConexao, numero_serie);
                 if(myVerificar.Erro != null)
+                {
+                    myConexao.Fechar();
                     return myVerificar.Erro;
+                }
 
                 if (sDocumento.IsNullOrWhiteSpace())
                     sDocumento = "AJUSTE";
