@@ -173,7 +173,7 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                 objConexao = new CALTARIX.ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
                 System.Exception erro = Recarregar_Itens(objConexao);
                 objConexao.Fechar();
-                return null;
+                return erro;
             }
             catch (Exception ex)
             {
@@ -681,7 +681,11 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                 // As used here, Item1 is the lookup error, Item2 the product key and Item5 the
                 // warehouse holding the serial.
                 var erroSERIE = Consultas.Localizar_Numero_de_Serie(objConexao, numero_serie);
-                if (erroSERIE.Item1 != null) { return erroSERIE.Item1; }
+                if (erroSERIE.Item1 != null)
+                {
+                    objConexao.Fechar();
+                    return erroSERIE.Item1;
+                }
 
                 // Empty documents and observations get fixed defaults so the item is never saved
                 // without them.
