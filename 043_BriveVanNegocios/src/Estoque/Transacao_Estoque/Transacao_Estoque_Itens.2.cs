@@ -137,6 +137,13 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
             get { return myGridCol_Documento; }
             set
             {
+                // While loading, the value is only stored, without calling Atualizar_Documento.
+                if (this.myCarregando)
+                {
+                    myGridCol_Documento = value;
+                    return;
+                }
+
                 // The edit is sent to the database only while the item has no kardex entry on
                 // either side. Once the item is processed, the assignment is ignored and the shown
                 // value stays unchanged.
@@ -150,7 +157,6 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                         this.myItem.Conexao = objConexao;
                         this.myItem.Atualizar_Documento(value);
                     }
-                    catch { }
                     finally
                     {
                         // The connection is closed only if it was actually opened.
@@ -160,9 +166,9 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                         this.myItem.Conexao = null;
                     }
 
-                    // The cached value is assigned after the save attempt and outside the try
-                    // block, so it reflects the requested value whether or not Atualizar_Documento
-                    // completed.
+                    // The cached value is assigned after the save and outside the try block. A
+                    // failed save reaches the caller, so the value is kept only when
+                    // Atualizar_Documento completed.
                     myGridCol_Documento = value;
                 }
             }
@@ -176,6 +182,13 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
             get { return myGridCol_Observacoes; }
             set
             {
+                // While loading, the notes are only stored, not written back.
+                if (this.myCarregando)
+                {
+                    myGridCol_Observacoes = value;
+                    return;
+                }
+
                 // The same rule applies as for the document: notes are persisted only while
                 // neither kardex ID is filled.
                 if (CALTARIX.Extensions.Extensoes.IsNullOrWhiteSpace(this.GridCol_Kardex_Origem_ID) && CALTARIX.Extensions.Extensoes.IsNullOrWhiteSpace(this.GridCol_Kardex_Destino_ID))
@@ -188,7 +201,6 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                         this.myItem.Conexao = objConexao;
                         this.myItem.Atualizar_Observacoes(value);
                     }
-                    catch { }
                     finally
                     {
                         if (objConexao != null && objConexao.Estado_Conexao == ConnectionState.Open) objConexao.Fechar();
@@ -366,8 +378,8 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
             this.GridCol_Almoxarifado_Origem = dr["Origem_Almx_Desc"].ToString();
             this.GridCol_Almoxarifado_Destino = dr["Destino_Almx_Desc"].ToString();
 
-            // These assignments go through the public setters, so the save logic in those setters
-            // runs during loading as well.
+            // These assignments go through the public setters, which only store the values while
+            // loading.
             this.GridCol_Documento = dr["treit_documento"].ToString();
             this.GridCol_Observacoes = dr["treit_observacoes"].ToString();
 
