@@ -91,8 +91,12 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
          set
          {
             // This runs during Carregar as well. Documento is assigned before the kardex IDs, so
-            // on a fresh object both IDs are still null and loading writes the stored value back
-            // through Atualizar_Documento.
+            // while loading the value is only stored, without calling Atualizar_Documento.
+            if( myCarregando )
+            {
+               myGridCol_Documento = value;
+               return;
+            }
             if( GridCol_Kardex_Origem_ID.IsNullOrWhiteSpace() & GridCol_Kardex_Destino_ID.IsNullOrWhiteSpace() )
             {
                ConexaoSqlClient objConexao = null;
@@ -107,6 +111,7 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                }
                catch
                {
+                  return;
                }
                finally
                {
@@ -117,7 +122,7 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                   myItem.Conexao = null;
                }
 
-               // The field is assigned whether or not the update succeeded. It is not assigned at
+               // The field is assigned only when the update succeeded. It is not assigned at
                // all once the item is processed, so the edit is ignored.
                myGridCol_Documento = value;
             }
@@ -129,7 +134,12 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
          set
          {
             // This follows the same rule and load order as GridCol_Documento: during Carregar, the
-            // notes are written back before the kardex IDs are read.
+            // notes are only stored, not written back.
+            if( myCarregando )
+            {
+               myGridCol_Observacoes = value;
+               return;
+            }
             if( GridCol_Kardex_Origem_ID.IsNullOrWhiteSpace() & GridCol_Kardex_Destino_ID.IsNullOrWhiteSpace() )
             {
                ConexaoSqlClient objConexao = null;
@@ -142,6 +152,7 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                }
                catch
                {
+                  return;
                }
                finally
                {

@@ -141,6 +141,13 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
             get { return myGridCol_Documento; }
             set
             {
+                // While loading, the value is only stored, without calling Atualizar_Documento.
+                if (myCarregando)
+                {
+                    myGridCol_Documento = value;
+                    return;
+                }
+
                 // Edits are saved only while no Kardex was generated for the item. Once the item
                 // is processed, the value is neither persisted nor shown as changed.
                 if (GridCol_Kardex_Origem_ID.IsNullOrWhiteSpace() && GridCol_Kardex_Destino_ID.IsNullOrWhiteSpace())
@@ -158,11 +165,11 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                         myItem.Conexao = myCon;
                         myItem.Atualizar_Documento(value);
                     }
-                    catch { }
+                    catch { return; }
                     finally
                     {
-                        // The connection is closed and detached even when the update fails. An
-                        // error is swallowed, but the new value is still shown in the grid.
+                        // The connection is closed and detached even when the update fails. The
+                        // new value is kept only when the update succeeded.
                         if (myCon != null && myCon.Estado_Conexao == ConnectionState.Open) myCon.Fechar();
                         myItem.Conexao = null;
                     }
@@ -179,6 +186,13 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
             get { return myGridCol_Observacoes; }
             set
             {
+                // While loading, the notes are only stored, not written back.
+                if (myCarregando)
+                {
+                    myGridCol_Observacoes = value;
+                    return;
+                }
+
                 // Same rule as the document column: observations can be changed only on pending
                 // items.
                 if (GridCol_Kardex_Origem_ID.IsNullOrWhiteSpace() && GridCol_Kardex_Destino_ID.IsNullOrWhiteSpace())
@@ -194,7 +208,7 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                         myItem.Conexao = myCon;
                         myItem.Atualizar_Observacoes(value);
                     }
-                    catch { }
+                    catch { return; }
                     finally
                     {
                         if (myCon != null && myCon.Estado_Conexao == ConnectionState.Open) myCon.Fechar();
@@ -291,9 +305,7 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
 
             GridCol_Almoxarifado_Origem = dr["Origem_Almx_Desc"].ToString();
             GridCol_Almoxarifado_Destino = dr["Destino_Almx_Desc"].ToString();
-            // At this point the Kardex IDs have not been assigned yet, so these setters see them
-            // empty and run their database update. Moving them below the Kardex assignments
-            // changes that.
+            // While loading, these setters only store the values.
             GridCol_Documento = dr["treit_documento"].ToString();
             GridCol_Observacoes = dr["treit_observacoes"].ToString();
 
