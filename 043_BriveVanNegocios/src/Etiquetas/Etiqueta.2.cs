@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Text.RegularExpressions;
 using CALTARIX;
 using CALTARIX.Extensions;
 using BriveVan.Objetos;
@@ -64,6 +65,8 @@ namespace BriveVan.Negocios.Etiquetas
 					break;
 				}
 			}
+
+			if (bValido && Regex.IsMatch(sTSQL, @"\b(exec|execute|alter|merge)\b|sp_executesql", RegexOptions.IgnoreCase)) { bValido = false; }
 
 			return bValido;
 		}

@@ -299,13 +299,14 @@ namespace BriveVan.Negocios.Etiquetas
         }
 
         /// <summary>
-        /// False if delete, update, truncate or drop appears as a whole word in any case.
+        /// False if delete, update, truncate, drop, exec, execute, alter, merge or sp_executesql
+        /// appears as a whole word in any case.
         /// "deleted_at" or "updated" do not match, but the word inside a comment or string literal
         /// does.
         /// </summary>
         private bool Validar_TSQL(string sTSQL)
         {
-            var arrayStopWords = new string[] { "delete", "update", "truncate", "drop" };
+            var arrayStopWords = new string[] { "delete", "update", "truncate", "drop", "exec", "execute", "alter", "merge", "sp_executesql" };
             bool bReturn = true;
 
             foreach (string sStopWord in arrayStopWords)
