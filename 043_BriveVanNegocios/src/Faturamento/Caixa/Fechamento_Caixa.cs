@@ -198,7 +198,7 @@ namespace BriveVan.Negocios.Faturamento.Caixa
 			{
 				return new MensagemInformativa_Exception("Informe a conta que vai receber a transferência, ou zere o valor para fechar sem transferir.");
 			}
-			if (this.Valor_Transferencia > this.Saldo_Atual)
+			if (this.Valor_Transferencia > 0 && this.Valor_Transferencia > this.Saldo_Atual)
 			{
 				return new MensagemInformativa_Exception(String.Format("O valor a transferir ({0:N2}) é maior que o saldo da conta caixa ({1:N2}). Informe um valor até {2:N2}.",this.Valor_Transferencia,this.Saldo_Atual,Math.Max(this.Saldo_Atual,0)));
 			}
