@@ -255,9 +255,10 @@ namespace BriveVan.Negocios.Faturamento.Faturar
             {
                 DataRow drItem = linhas[i];
                 string sProduto = drItem["prod_pkey"].ToString();
-                // Only consecutive rows of the same product share a note line, so merging follows
-                // the order of the rows in linhas. Without merging, every vale item gets its own
-                // line.
+                // All rows of the same product share one note line, wherever they appear in
+                // linhas. Without merging, every vale item gets its own line.
+                if (bJuntar)
+                    itemAtual = s.Itens.FirstOrDefault(x => x.Produto == sProduto);
                 if (!bJuntar || itemAtual == null || itemAtual.Produto != sProduto)
                 {
                     itemAtual = new Item_Simulado
