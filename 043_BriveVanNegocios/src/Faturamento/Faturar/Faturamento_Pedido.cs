@@ -460,7 +460,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
                     else if (pedaco.Item1 == 0 || objT.Quitar_Prazo)
                     {
                         // a baixa usa o código do tipo de pagamento e, sem ele, o da série
-                        if (objT.Quitar_AV)
+                        if (pedaco.Item1 != 0 || objT.Quitar_AV)
                         {
                             string sBaixa_Caixa = (objTipo.Baixa_Movimento_Financeiro_ID ?? string.Empty).Trim();
                             if (sBaixa_Caixa == string.Empty)
