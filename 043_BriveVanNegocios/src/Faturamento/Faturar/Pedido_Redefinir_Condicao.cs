@@ -123,7 +123,7 @@ namespace BriveVan.Negocios.Faturamento.Faturar
                     int iDias = Convert.ToInt32(objSetup["seto_days"]);
                     // Each parcel is rounded on its own to cents, half away from zero. This is why
                     // the sum can differ from the total by a few cents.
-                    decimal dValor = Math.Round(Convert.ToDecimal(objSetup["seto_perc"]) * dTotal / 100, 2, MidpointRounding.AwayFromZero);
+                    decimal dValor = Math.Round(Convert.ToDecimal(objSetup["seto_perc"]) * (dTotal - objIni.Credito_Sinal - objIni.Credito_Troca - objIni.Retencao_Fonte) / 100, 2, MidpointRounding.AwayFromZero);
 
                     objIni.Parcelas.Add(new Fechamento_Venda.Parcela_Inicial
                     {
