@@ -370,6 +370,7 @@ namespace BriveVan.Negocios.Faturamento
             if (myCobranca.Modo == Nota_Fiscal_Propria_Inclusao.eCobranca_Modo.Condicao && myCobranca.Condicao != string.Empty)
             {
                 var es = _Desdobrar_Condicao();
+                myCobranca.Recebimento = null;
                 // When the breakdown fails, the installments are cleared and its message becomes
                 // the only warning.
                 if (es != null)
