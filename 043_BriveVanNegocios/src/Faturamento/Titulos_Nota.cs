@@ -85,6 +85,7 @@ namespace BriveVan.Negocios.Faturamento
 			internal decimal Taxa_Percentual;
 			internal string Baixa_Movimento_ID = string.Empty;
 			internal bool Baixa_Gera_Banco;
+			internal string Plano_Derivado = string.Empty;
 		}
 
 		public class Resultado
@@ -170,6 +171,9 @@ namespace BriveVan.Negocios.Faturamento
 				// Account plan precedence is the parcela's own plan, then the payment type's, then
 				// the invoice default.
 				var sPlano = (p.Plano_Contas_ID ?? string.Empty).Trim();
+				if (sPlano != string.Empty && sPlano == p.Plano_Derivado)
+					sPlano = string.Empty;
+				var bProprio = sPlano != string.Empty;
 				if (sPlano == string.Empty && objTipo != null)
 					sPlano = (objTipo.Plano_Contas_ID ?? string.Empty).Trim();
 				if (sPlano == string.Empty)
@@ -178,6 +182,7 @@ namespace BriveVan.Negocios.Faturamento
 				if (sPlano == string.Empty)
 					throw new MensagemInformativa_Exception(string.Format("A parcela {0} está sem plano de contas: nem o tipo de pagamento nem a nota têm.", p.Sequencia));
 
+				p.Plano_Derivado = bProprio ? string.Empty : sPlano;
 				p.Plano_Contas_ID = sPlano;
 
 				// À vista em empresa com controle de caixa é recebida no caixa.
