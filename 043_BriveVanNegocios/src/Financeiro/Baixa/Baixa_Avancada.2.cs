@@ -193,7 +193,10 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                 Documento_Agrupado = Documento_Agrupado_Sugerido;
                 Exception exValidarDados = _Validar_Titulos_Carregados();
                 if (exValidarDados != null)
+                {
+                    Titulos = new List<Titulo>();
                     return exValidarDados;
+                }
                 // The second result set must always have one row, even when every movement column
                 // is null.
                 DataRow drMovimentosEspeciais = dsDados.Tables[1].Rows[0];
@@ -209,7 +212,10 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                 {
                     Exception exMovimentosAgrupamento = _Validar_Movimentos_Agrupamento();
                     if (exMovimentosAgrupamento != null)
+                    {
+                        Titulos = new List<Titulo>();
                         return exMovimentosAgrupamento;
+                    }
                 }
                 // Standard movements that fail their rule become blank instead of raising an
                 // error. The screen uses the Permite_ and Motivo_ pairs to disable the field and

@@ -379,6 +379,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                 Exception excErro = _Validar_Titulos_Carregados();
                 if (excErro != null)
                 {
+                    Titulos = new List<Titulo>();
                     return excErro;
                 }
 
@@ -398,6 +399,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                     Exception excErroAgrupamento = Validar_Movimentos_Agrupamento();
                     if (excErroAgrupamento != null)
                     {
+                        Titulos = new List<Titulo>();
                         return excErroAgrupamento;
                     }
                 }
