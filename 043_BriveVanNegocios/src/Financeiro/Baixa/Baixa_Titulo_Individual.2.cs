@@ -247,6 +247,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                 // Loading a title resets the recorded flag, so one instance can settle several
                 // titles one after another.
                 Movimentado = false;
+                Titulo_Pkey = string.Empty;
                 this.Natureza = Natureza;
 
                 Stored_Procedure cmd;
