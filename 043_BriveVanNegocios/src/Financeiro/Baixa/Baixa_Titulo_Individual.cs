@@ -189,6 +189,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                 this.myNovo_Pagar = null;
                 this.myNovo_Receber = null;
                 this.Titulo_ID = int.MinValue;
+                this.Titulo_Pkey = string.Empty;
 
                 Stored_Procedure wStored;
                 if (Natureza == eNatureza_Titulo.Receber)
@@ -691,7 +692,7 @@ namespace BriveVan.Negocios.Financeiro.Baixa
                         this._Registrar_Evento_Titulo_Novo(wConta);
                     }
 
-                    if (this.Usar_Credito_Terceiro)
+                    if (this.Usar_Credito_Terceiro && wConta != null)
                     {
                         this._Registrar_Evento_Credito_Terceiro(wConta);
                     }
