@@ -66,6 +66,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                 string msg_mora = string.Empty;
                 string msg_multa = string.Empty;
                 string msg_corpo = string.Empty;
+                string sql_1a_via = null;
 
                 Stored_Procedure proc = new Stored_Procedure("sp_Negocios_Financeiro_Boleto_Caixa_Pegar_Dados");
                 proc.Adicionar_Parametro("@tore_id", SqlDbType.Int, tore_id, false);
@@ -188,7 +189,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
 
                     edt.CreateSQL();
 
-                    cnn.Executar_Sql(edt.SQL);
+                    sql_1a_via = edt.SQL;
                 }
                 else
                 {
@@ -233,12 +234,14 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     codg_benef, cntCarteira, nosso_num, Convert.ToDateTime(row["tore_due__date"]), Convert.ToDecimal(row["tore_valu_liqu"])
                     );
 
-                // The first-print update has already been saved by now, so a failed generation
-                // leaves the number and messages stored without barcode data.
+                // The first-print update is saved only after a successful generation, so a failed
+                // generation leaves the title as not yet printed.
                 if (!boleto.Sucesso)
                 {
                     return new Exception(string.Format("{0} - (tore_id = {1})", boleto.Erro, tore_id));
                 }
+
+                if (sql_1a_via != null) cnn.Executar_Sql(sql_1a_via);
 
                 SQLEdit edt2 = new SQLEdit();
 
