@@ -143,7 +143,6 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     SQLEdit edt = new SQLEdit();
 
                     edt.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), SQLEdit.eType.Update);
-                    edt.Fd("tore_boleto_bacc_fkey", sBacc_Pkey);
                     string bank_pkey = cnn.Pegar_Campo("SELECT bacc_bank_fkey FROM Bank_Account WHERE bacc_pkey = '" + sBacc_Pkey.Replace("'", "''") + "'").ToString().Trim();
                     // The bank is taken from the chosen account because the locally printing
                     // account may point to another bank.
@@ -233,6 +232,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                 SQLEdit edt2 = new SQLEdit();
 
                 edt2.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), SQLEdit.eType.Update);
+                edt2.Fd("tore_boleto_bacc_fkey", sBacc_Pkey);
                 edt2.Fd("tore_boleto_ipte", boleto.IPTE_Formatado);
                 edt2.Fd("tore_boleto_barras", boleto.Codigo_Barras);
                 edt2.Fd("tore_boleto_barras_codificado", ">>>PNG<<<");
