@@ -98,7 +98,6 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                     // The WHERE clause is built from the int tore_id, so only digits reach the SQL
                     // text.
                     oSQL.Edit("Account_ToReceive", string.Format("WHERE tore_id = '{0}'", tore_id), CALTARIX.SQLEdit.eType.Update);
-                    oSQL.Fd("tore_boleto_bacc_fkey", sBacc_Pkey);
 
                     string sBank = oCon.Pegar_Campo("SELECT bacc_bank_fkey FROM Bank_Account WHERE bacc_pkey = '" + sBacc_Pkey.Replace("'", "''") + "'").ToString().Trim();
                     oSQL.Fd("tore_boleto_bank_fkey", sBank);
@@ -176,6 +175,7 @@ namespace BriveVan.Negocios.Financeiro.Boleto
                 // current due date and value.
                 oSQL_Boleto.Fd("tore_boleto_nosso_numero", oResultado.Nosso_Numero_Calculado);
                 oSQL_Boleto.Fd("tore_boleto_nosso_numero_dac", oResultado.DAC_Nosso_Numero);
+                oSQL_Boleto.Fd("tore_boleto_bacc_fkey", sBacc_Pkey);
 
                 oSQL_Boleto.CreateSQL();
                 oCon.Executar_Sql(oSQL_Boleto.SQL);
