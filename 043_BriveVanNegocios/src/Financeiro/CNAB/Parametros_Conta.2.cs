@@ -393,6 +393,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB
                 }
 
                 List<string> lstConflitos = new List<string>();
+                List<KeyValuePair<Parametro, string>> lstGravados = new List<KeyValuePair<Parametro, string>>();
                 // This flag makes sure the rollback in the catch runs only while a transaction is
                 // still open, and never after a commit or an explicit rollback.
                 bool bTransacao_Aberta = false;
@@ -443,6 +444,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB
                         // The log's previous value is null for a newly inserted parameter and
                         // empty for an existing null value, so the log can tell the two apart.
                         Log_Parametro_CNAB.Registrar(myConexao, cntFonte, Conta_Pkey, objParametro.ID, objParametro.Existia ? objParametro.Valor_Lido ?? string.Empty : null, sValor_Gravar, sOrigem);
+                        lstGravados.Add(new KeyValuePair<Parametro, string>(objParametro, sValor_Gravar));
                     }
 
                     if (lstConflitos.Count > 0)
@@ -456,6 +458,13 @@ namespace BriveVan.Negocios.Financeiro.CNAB
                         // entries are saved together or not at all.
                         myConexao.Transacao_Commit(false);
                         bTransacao_Aberta = false;
+
+                        foreach (KeyValuePair<Parametro, string> kvGravado in lstGravados)
+                        {
+                            kvGravado.Key.Valor_Lido = kvGravado.Value;
+                            kvGravado.Key.Valor = _Aparar(kvGravado.Value);
+                            kvGravado.Key.Existia = true;
+                        }
                     }
                 }
                 catch

@@ -360,6 +360,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB
                 }
 
                 List<string> conflitos = new List<string>();
+                List<KeyValuePair<Parametro, string>> gravados = new List<KeyValuePair<Parametro, string>>();
                 bool transacaoIniciada = false;
                 try
                 {
@@ -396,6 +397,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB
                         // A parameter with no row is logged with a null previous value. An
                         // existing row holding NULL is logged as empty.
                         Log_Parametro_CNAB.Registrar(myConexao, cntFonte, Conta_Pkey, objParametro.ID, objParametro.Existia ? (objParametro.Valor_Lido ?? string.Empty) : null, valorGravar, origem);
+                        gravados.Add(new KeyValuePair<Parametro, string>(objParametro, valorGravar));
                     }
                     // Any conflict discards the whole batch, so the database never keeps part of
                     // one save.
@@ -408,6 +410,13 @@ namespace BriveVan.Negocios.Financeiro.CNAB
                     {
                         myConexao.Transacao_Commit(false);
                         transacaoIniciada = false;
+
+                        foreach (KeyValuePair<Parametro, string> gravado in gravados)
+                        {
+                            gravado.Key.Valor_Lido = gravado.Value;
+                            gravado.Key.Valor = _Aparar(gravado.Value);
+                            gravado.Key.Existia = true;
+                        }
                     }
                 }
                 catch
