@@ -380,7 +380,7 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
                 objBoleto.Append("1");
                 objBoleto.Append("02");
                 objBoleto.Append(Campo.Num(objEmpresa.CNPJ, 14));
-                objBoleto.Append(sCodTransmissao);
+                objBoleto.Append(Campo.Num(sCodTransmissao, 20));
                 objBoleto.Append(Campo.Alfa(item.Pkey, 25));
                 objBoleto.Append(bIsBoletoLocal ? Campo.Num(Gerador_Itau_400.Direita(item.Nosso_Numero, 8), 8) : Campo.Num("0", 8));
                 objBoleto.Append(Campo.Num("0", 6) + " ");
@@ -428,10 +428,10 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
                     (
                         "2" +
                         Campo.Alfa(string.Empty, 16) +
-                        sCodTransmissao +
+                        Campo.Num(sCodTransmissao, 20) +
                         Campo.Alfa(string.Empty, 10) +
                         "01" + Campo.Alfa(Campo.Sem_Acentos(listInstrucao[0]), 50) +
-                        ("02" + Campo.Alfa(listInstrucao.Count >= 2 ? listInstrucao[1] : string.Empty, 50)) +
+                        ("02" + Campo.Alfa(Campo.Sem_Acentos(listInstrucao.Count >= 2 ? listInstrucao[1] : string.Empty), 50)) +
                         "03" + Campo.Alfa(string.Empty, 50) +
                         Campo.Alfa(string.Empty, 179) + sInstrucaoC1 +
                         Campo.Alfa(string.Empty, 9) + Campo.Num(iSequencial++, 6)

@@ -81,9 +81,8 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
                 briridor.Append("1");
                 briridor.Append("02");
                 briridor.Append(Campo.Num(objEmpresa.CNPJ, 14));
-                // The transmission code is appended as is, without padding, so its length must
-                // already match the layout.
-                briridor.Append(codigoTransmissao);
+                // The transmission code is padded to 20 digits, as in the header.
+                briridor.Append(Campo.Num(codigoTransmissao, 20));
                 briridor.Append(Campo.Alfa(titu.Pkey, 25));
                 // With local printing on, only the last 8 characters of our number are kept;
                 // otherwise 8 zeros are sent.
@@ -139,12 +138,12 @@ namespace BriveVan.Negocios.Financeiro.CNAB.Remessa
                     arrayRetorno.Add(
                     "2" +
                     Campo.Alfa(string.Empty, 16) +
-                    codigoTransmissao + 
+                    Campo.Num(codigoTransmissao, 20) + 
                     Campo.Alfa(string.Empty, 10) + 
                     "01" +
                     Campo.Alfa(Campo.Sem_Acentos(mensagensBoleto[0]), 50) +
                     "02" +
-                    Campo.Alfa((mensagensBoleto.Count >= 2 ? mensagensBoleto[1] : string.Empty), 50) +
+                    Campo.Alfa(Campo.Sem_Acentos(mensagensBoleto.Count >= 2 ? mensagensBoleto[1] : string.Empty), 50) +
                     "03" +
                     Campo.Alfa(string.Empty, 50) +
                     Campo.Alfa(string.Empty, 179) +
