@@ -517,9 +517,11 @@ namespace BriveVan.Negocios.Financeiro.Cheques
                     if (string.IsNullOrWhiteSpace(Conta_Banco_Codigo) == false && Conta_Banco_Codigo != sBanco_Codigo)
                         return new MensagemInformativa_Exception($"O cheque lido é do banco {sBanco_Codigo}, e a conta {Conta_Rotulo} é do banco {Conta_Banco_Codigo}. Confira se o cheque é do talão desta conta.");
 
-                    // Keeps only the digits and drops leading zeros. For example, "0123-4" becomes
-                    // "1234". Agencies with fewer than 3 significant digits are not compared.
-                    string sAg_Conta = new string(Conta_Agencia.Where(char.IsDigit).ToArray()).TrimStart('0');
+                    // Keeps only the digits before any '-', at most the 4 the CMC7 carries, and
+                    // drops leading zeros. For example, "0123-4" becomes "123". Agencies with
+                    // fewer than 3 significant digits are not compared.
+                    string sAg_Digitos = new string(Conta_Agencia.Split('-')[0].Where(char.IsDigit).ToArray());
+                    string sAg_Conta = (sAg_Digitos.Length > 4 ? sAg_Digitos.Substring(0, 4) : sAg_Digitos).TrimStart('0');
                     if (sAg_Conta.Length >= 3 && sAg_Conta != sAgencia.TrimStart('0'))
                         return new MensagemInformativa_Exception($"O cheque lido é da agência {sAgencia}, e a conta {Conta_Rotulo} é da agência {Conta_Agencia}. Confira se o cheque é do talão desta conta.");
 

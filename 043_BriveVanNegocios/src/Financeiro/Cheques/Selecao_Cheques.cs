@@ -564,10 +564,12 @@ namespace BriveVan.Negocios.Financeiro.Cheques
                     {
                         return new MensagemInformativa_Exception("O cheque lido é do banco " + sBanco_Codigo + ", e a conta " + Conta_Rotulo + " é do banco " + Conta_Banco_Codigo + ". Confira se o cheque é do talão desta conta.");
                     }
-                    // Only digits are compared, without leading zeros. An account agency "0123-4"
-                    // becomes "1234" and matches a read of "1234". The check is skipped when the
-                    // account agency has fewer than 3 significant digits.
-                    String sAgencia_Conta = new String((Conta_Agencia ?? String.Empty).Where(Char.IsDigit).ToArray()).TrimStart('0');
+                    // Only the digits before any '-' are compared, at most the 4 the CMC7 carries,
+                    // without leading zeros. An account agency "0123-4" becomes "123" and matches a
+                    // read of "0123". The check is skipped when the account agency has fewer than 3
+                    // significant digits.
+                    String sAgencia_Digitos = new String((Conta_Agencia ?? String.Empty).Split('-')[0].Where(Char.IsDigit).ToArray());
+                    String sAgencia_Conta = (sAgencia_Digitos.Length > 4 ? sAgencia_Digitos.Substring(0, 4) : sAgencia_Digitos).TrimStart('0');
                     if (sAgencia_Conta.Length >= 3 && sAgencia_Conta != sAgencia.TrimStart('0'))
                     {
                         return new MensagemInformativa_Exception("O cheque lido é da agência " + sAgencia + ", e a conta " + Conta_Rotulo + " é da agência " + Conta_Agencia + ". Confira se o cheque é do talão desta conta.");
