@@ -300,7 +300,7 @@ namespace BriveVan.Negocios.Financeiro.Tipo_Pagamento
                 case eModalidade.Cobranca_Bancaria:
                     return 15;
                 case eModalidade.Vale_Credito:
-                    return 5;
+                    return 21;
                 default:
                     return null;
             }
