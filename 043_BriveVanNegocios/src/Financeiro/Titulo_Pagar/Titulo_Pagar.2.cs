@@ -96,7 +96,7 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Pagar
                 // and the header's error is what gets returned.
                 myMovimentos = new Titulo_Pagar_Movimentos(mySessao.ID, myString_Conexao);
                 myMovimentos.Carregar(objTitulo);
-                NotifyPropertyChanged("Itens");
+                NotifyPropertyChanged("Movimentos");
 
                 return e;
             }
@@ -148,7 +148,7 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Pagar
             }
             finally 
             {
-                objConexao.Fechar();
+                objConexao?.Fechar();
                 myCabecalho.Titulo.Conexao = null;
             }
             return retorno;

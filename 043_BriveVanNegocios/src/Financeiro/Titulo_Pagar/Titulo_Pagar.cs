@@ -89,7 +89,7 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Pagar
                 // Movements are reloaded even when the header load failed.
                 myMovimentos = new Titulo_Pagar_Movimentos(mySessao.ID, myString_Conexao);
                 myMovimentos.Carregar(oTitulo);
-                NotifyPropertyChanged("Itens");
+                NotifyPropertyChanged("Movimentos");
                 return ex;
             }
             catch (Exception ex)
@@ -134,7 +134,7 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Pagar
             }
             finally
             {
-                objConexao.Fechar();
+                objConexao?.Fechar();
                 ((ClasseBase)myCabecalho.Titulo).Conexao = null;
             }
             return ex;
