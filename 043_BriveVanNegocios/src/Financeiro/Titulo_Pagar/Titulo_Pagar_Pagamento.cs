@@ -218,7 +218,13 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Pagar
         /// <summary>Retira o código de barras do boleto do título.</summary>
         public static Exception Remover_Boleto(String sTitulo_Pkey, String sFonte, ConexaoSqlClient objConexao = null)
         {
-            return _Gravar(sTitulo_Pkey, cntForma_Boleto, String.Empty, null, null, sFonte, objConexao);
+            Exception eErro = Carregar(sTitulo_Pkey, out Situacao_Pagamento objSituacao, objConexao);
+            if (eErro != null)
+            {
+                return eErro;
+            }
+
+            return _Gravar(sTitulo_Pkey, objSituacao.Forma == cntForma_Pix ? cntForma_Pix : cntForma_Boleto, String.Empty, null, null, sFonte, objConexao);
         }
 
         #endregion
@@ -363,7 +369,7 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Pagar
                 // Order matters: Pix first, then code removal, then the move from Pix to boleto,
                 // then inclusion or replacement of the code.
                 String sResumo;
-                if (sForma == cntForma_Pix)
+                if (sForma == cntForma_Pix && sCodigo == objAnterior.Codigo_Barras)
                 {
                     sResumo = objAnterior.Forma == cntForma_Pix
                                     ? "Chave Pix do título trocada"
