@@ -65,6 +65,8 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Repeticao
                 this.Natureza = Natureza;
                 myOrigem_Pagar = null;
                 myOrigem_Receber = null;
+                Origem_Pkey = string.Empty;
+                Itens = new List<Repeticao_Titulo_Item>();
 
                 if (Natureza == eNatureza_Titulo.Pagar)
                 {
