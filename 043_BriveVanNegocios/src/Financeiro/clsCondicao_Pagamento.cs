@@ -398,8 +398,10 @@ namespace BriveVan.Negocios.Financeiro
                 {
                     this.Tipo_Pagamento = null;
                 }
-
-                this.Tipo_Pagamento.Conexao = null;
+                else
+                {
+                    this.Tipo_Pagamento.Conexao = null;
+                }
 
                 return null;
             }
@@ -432,8 +434,10 @@ namespace BriveVan.Negocios.Financeiro
             {
                 this.Tipo_Pagamento = null;
             }
-
-            this.Tipo_Pagamento.Conexao = null;
+            else
+            {
+                this.Tipo_Pagamento.Conexao = null;
+            }
         }
     }
 }
