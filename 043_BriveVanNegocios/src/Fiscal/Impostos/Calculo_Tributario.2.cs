@@ -253,6 +253,8 @@ namespace BriveVan.Negocios.Fiscal.Impostos
             // the state. The CFOP, the map filter and the rate rules all follow from that.
             if (this.UF_Destino.IsNullOrWhiteSpace())
                 this.UF_Destino = this.UF_Origem;//Infelizmente preciso tira esse campo.
+            if (this.Pais_Destino.IsNullOrWhiteSpace())
+                this.Pais_Destino = this.Pais_Origem;
 
             //Inicializa as variaveis de regra de Negócio.
             //Loop em toda a nota, pegando variaveis que impactam na integração. 

@@ -749,6 +749,12 @@ namespace BriveVan.Negocios.Fiscal.Impostos
                 UF_Destino = UF_Origem;
             }
 
+            // Sem País de Destino informado, prevalece o País da Filial como País de Destino
+            if (Pais_Destino.IsNullOrWhiteSpace())
+            {
+                Pais_Destino = Pais_Origem;
+            }
+
             _Inicializar_Regras_Produto();
 
             _Ler_Configuracoes_PIS_COFINS();

@@ -129,6 +129,7 @@ namespace BriveVan.Negocios.Fiscal.Impostos
         private void _Calcular()
         {
             if (UF_Destino.IsNullOrWhiteSpace()) UF_Destino = UF_Origem;
+            if (Pais_Destino.IsNullOrWhiteSpace()) Pais_Destino = Pais_Origem;
             bool calcular_partilha = false;
             if (myTipo_Movimento.Movimento_de_Venda_Faturamento)
             {
