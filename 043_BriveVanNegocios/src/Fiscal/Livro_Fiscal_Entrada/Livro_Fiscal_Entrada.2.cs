@@ -505,10 +505,10 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
                         else if (objNF_Propria.Destinatario.Eh_Fornecedor)
                             item_Livro_Fiscal_Entrada_C113.Emitente_Destinatario = objNF_Propria.Destinatario.Fornecedor.Fantasia;
                     }
-                    else if (!dr["pdnfe_det_C113_referenciada_fiin_id"].ToString().IsNullOrWhiteSpace())
+                    else if (!dr["pdnfe_C113_referenciada_fiin_id"].ToString().IsNullOrWhiteSpace())
                     {
                         clsNota_Fiscal_Terceiros objNF_Terceiro = new clsNota_Fiscal_Terceiros(mySessao, myConexao);
-                        objNF_Terceiro.ID = Convert.ToInt32(dr["pdnfe_det_C113_referenciada_fiin_id"]);
+                        objNF_Terceiro.ID = Convert.ToInt32(dr["pdnfe_C113_referenciada_fiin_id"]);
                         objNF_Terceiro.Carregar();
 
                         item_Livro_Fiscal_Entrada_C113 = new Livro_Fiscal_Entrada_C113();

@@ -416,11 +416,11 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
                             objItemC113.Emitente_Destinatario = objNF_Propria.Destinatario.Fornecedor.Fantasia;
 
                     }
-                    else if (!objRow["pdnfe_det_C113_referenciada_fiin_id"].ToString().IsNullOrWhiteSpace())
+                    else if (!objRow["pdnfe_C113_referenciada_fiin_id"].ToString().IsNullOrWhiteSpace())
                     {
                         clsNota_Fiscal_Terceiros objNF_Terceiros = new clsNota_Fiscal_Terceiros(mySessao, myConexao);
 
-                        objNF_Terceiros.ID = Convert.ToInt32(objRow["pdnfe_det_C113_referenciada_fiin_id"]);
+                        objNF_Terceiros.ID = Convert.ToInt32(objRow["pdnfe_C113_referenciada_fiin_id"]);
                         objNF_Terceiros.Carregar();
 
                         objItemC113 = new Livro_Fiscal_Entrada_C113();
