@@ -487,11 +487,11 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
                         else if (objNF.Destinatario.Eh_Fornecedor)
                             objItem_C113.Emitente_Destinatario = objNF.Destinatario.Fornecedor.Fantasia;
                     }
-                    else if (!string.IsNullOrWhiteSpace(Briridor["pdnfe_det_C113_referenciada_fiin_id"].ToString()))
+                    else if (!string.IsNullOrWhiteSpace(Briridor["pdnfe_C113_referenciada_fiin_id"].ToString()))
                     {
                         // Carrega a nota fiscal de terceiros
                         clsNota_Fiscal_Terceiros objNF = new clsNota_Fiscal_Terceiros(mySessao, myConexao);
-                        objNF.ID = Convert.ToInt32(Briridor["pdnfe_det_C113_referenciada_fiin_id"]);
+                        objNF.ID = Convert.ToInt32(Briridor["pdnfe_C113_referenciada_fiin_id"]);
                         objNF.Carregar();
 
                         // Cria o objeto final
