@@ -170,6 +170,10 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros.Motor
 
                 return null;
             }
+            catch (Exception ex)
+            {
+                return ex;
+            }
             finally
             {
                 // Closes only a connection opened here, and only if it is still open.
