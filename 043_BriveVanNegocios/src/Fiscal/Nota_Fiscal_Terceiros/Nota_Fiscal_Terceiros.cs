@@ -230,7 +230,8 @@ namespace BriveVan.Negocios.Fiscal.Nota_Fiscal_Terceiros
                     Nota_Fiscal.Desconto +
                     Nota_Fiscal.Despesas_Acessorias +
                     Nota_Fiscal.Seguro +
-                    Nota_Fiscal.ICMS_Valor_ST;
+                    Nota_Fiscal.ICMS_Valor_ST +
+                    Nota_Fiscal.IPI_Valor;
 
             if (Nota_Fiscal.Frete_Embutido)
             {
