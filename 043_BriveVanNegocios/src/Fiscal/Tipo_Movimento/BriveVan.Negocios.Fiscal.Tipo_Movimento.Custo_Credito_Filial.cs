@@ -207,6 +207,8 @@ namespace BriveVan.Negocios.Fiscal.Tipo_Movimento {
                 // The return value is null on success. Branches and warnings are in the out lists,
                 // which start empty on every call.
                 return null;
+            } catch (Exception excErro) {
+                return excErro;
             } finally {
                 // The connection is closed only when this method opened it. A connection passed in
                 // by the caller stays open.
