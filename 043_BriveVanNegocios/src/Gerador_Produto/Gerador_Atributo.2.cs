@@ -409,7 +409,7 @@ namespace BriveVan.Negocios.Gerador_Produto
                     // exactly the named value; value IDs are compared as strings.
                     if (preench_item.Atributo.ID == Convert.ToInt32(row_cond["SE_ATRIBUTO_gratr_id"]))
                     {
-                        if (preench_item.Valor_Atributo.ID == row_cond["VALOR_FOR_gratv_id"].ToString())
+                        if (preench_item.Valor_Atributo != null && preench_item.Valor_Atributo.ID == row_cond["VALOR_FOR_gratv_id"].ToString())
                         {
                             bCondicao_Atendida = true;
                             break;
