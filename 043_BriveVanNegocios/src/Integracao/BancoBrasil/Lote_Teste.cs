@@ -413,7 +413,7 @@ namespace BriveVan.Negocios.Integracao.BancoBrasil
 
                 string[] asConta = objMassa.Conta.Split('-');
                 var objCancelamento = new clsPagamentos_Lote.Pedido_Cancelamento();
-                objCancelamento.Codigo_Contrato = long.Parse(objMassa.Contrato.Trim());
+                objCancelamento.Codigo_Contrato = long.Parse(Somente_Digitos(objMassa.Contrato));
                 objCancelamento.Agencia = int.Parse(Somente_Digitos(objMassa.Agencia));
                 objCancelamento.Conta = long.Parse(Somente_Digitos(asConta[0]));
                 objCancelamento.Digito_Conta = asConta.Length > 1 ? asConta[1].Trim().ToUpperInvariant() : string.Empty;
