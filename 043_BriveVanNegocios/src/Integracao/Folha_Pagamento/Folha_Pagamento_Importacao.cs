@@ -216,7 +216,7 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
 
                 return null;
             }
-            catch
+            catch (Exception ex)
             {
                 if (objConexao != null && objConexao.Estado_Conexao == ConnectionState.Open)
                 {
@@ -226,7 +226,7 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
                     }
                 }
 
-                throw;
+                return ex;
             }
             finally
             {
