@@ -333,7 +333,7 @@ namespace BriveVan.Negocios.Integracao.Folha_Pagamento
                 Data_Pagamento = dData,
                 Valor = dValor,
                 Nome = Cortar(sNome == string.Empty ? "SEM NOME NO ARQUIVO" : sNome, 120),
-                Codigo = Cortar(_Campo(sRegistro, 74 + iDeslocamento, 6).Trim(), 20)
+                Codigo = Cortar(_Campo(sRegistro, 74 + iDeslocamento, 20).Trim(), 20)
             };
 
             //Documento da empresa, data, lote e sequência dão igual se o mesmo arquivo for lido de novo.
