@@ -139,10 +139,10 @@ namespace BriveVan.Negocios.Integracao.Linter
                     decimal tempMax = Convert.ToDecimal(row["dritn_temperatura_maxima"]);
                     // Number of ten-degree lot classes for the row's temperature range, counting
                     // both ends. Example: min 2, max 25 gives (23 / 10) = 2.3, which
-                    // Convert.ToInt16 rounds to 2, plus 1 gives 3 classes: 2, 12 and 22. A range
-                    // such as 0 to 15 gives 1.5, which rounds to even 2, so the last class (20)
-                    // lies past the maximum.
-                    var indc = Convert.ToInt16((tempMax - tempMin) / 10) + 1;
+                    // Math.Truncate cuts to 2, plus 1 gives 3 classes: 2, 12 and 22. A range
+                    // such as 0 to 15 gives 1.5, which is cut to 1, so the last class is 10
+                    // and none lies past the maximum.
+                    var indc = Convert.ToInt16(Math.Truncate((tempMax - tempMin) / 10)) + 1;
 
                     // A maximum at least ten degrees below the minimum makes indc zero or
                     // negative, and the row is only counted for progress. A range too wide for
@@ -192,7 +192,7 @@ namespace BriveVan.Negocios.Integracao.Linter
                     decimal tempMin = Convert.ToDecimal(row["dritn_temperatura_minima"]);
                     decimal tempMax = Convert.ToDecimal(row["dritn_temperatura_maxima"]);
                     // Same class calculation and rounding as for the operation rows above.
-                    var indc = Convert.ToInt16((tempMax - tempMin) / 10) + 1;
+                    var indc = Convert.ToInt16(Math.Truncate((tempMax - tempMin) / 10)) + 1;
 
                     if (indc > 0)
                     {

@@ -245,13 +245,12 @@ namespace BriveVan.Negocios.Integracao.Linter
                 {
                     string sClasse = string.Empty;
                     decimal iMinima = Convert.ToDecimal(objRow["dritn_temperatura_minima"]);
-                    // One class per 10 degrees, counted up from the minimum. Convert.ToInt16
-                    // rounds to the nearest whole number, with ties going to even, instead of
-                    // truncating. For example, min 20 and max 45 give 25 / 10 = 2.5, which rounds
-                    // to 2, so 3 classes (20, 30, 40). Max 46 gives 2.6, which rounds to 3, so 4
-                    // classes, reaching 50. A range wider than 327,670 degrees does not fit Int16
+                    // One class per 10 degrees, counted up from the minimum. The step count is
+                    // truncated. For example, min 20 and max 45 give 25 / 10 = 2.5, cut to 2, so
+                    // 3 classes (20, 30, 40). Max 46 gives 2.6, also cut to 2, so no class lies
+                    // past the maximum. A range wider than 327,670 degrees does not fit Int16
                     // and throws, ending the pass through the catch below.
-                    int iTotal_Classes = Convert.ToInt16((Convert.ToDecimal(objRow["dritn_temperatura_maxima"]) - iMinima) / 10) + 1;
+                    int iTotal_Classes = Convert.ToInt16(Math.Truncate((Convert.ToDecimal(objRow["dritn_temperatura_maxima"]) - iMinima) / 10)) + 1;
 
                     // When the maximum sits far enough below the minimum, the count drops to zero
                     // or less and the row gets no class and no update. For example, min 50 and max
@@ -318,7 +317,7 @@ namespace BriveVan.Negocios.Integracao.Linter
                 {
                     string sClasse = string.Empty;
                     decimal iMinima = Convert.ToDecimal(objRow["dritn_temperatura_minima"]);
-                    int iTotal_Classes = Convert.ToInt16((Convert.ToDecimal(objRow["dritn_temperatura_maxima"]) - iMinima) / 10) + 1;
+                    int iTotal_Classes = Convert.ToInt16(Math.Truncate((Convert.ToDecimal(objRow["dritn_temperatura_maxima"]) - iMinima) / 10)) + 1;
 
                     if (iTotal_Classes > 0)
                     {

@@ -184,10 +184,10 @@ namespace BriveVan.Negocios.Integracao.Linter
                     double dblTemperaturaMinima = Convert.ToDouble(row["dritn_temperatura_minima"]);
                     double dblTemperaturaMaxima = Convert.ToDouble(row["dritn_temperatura_maxima"]);
                     // One class for every 10 degrees, counting both ends. For example, min 20 and
-                    // max 45 gives (25/10)=2.5, which rounds to even as 2, plus 1 for 3 classes:
-                    // 20, 30 and 40. When max is below min by more than 10, the count drops to 0
+                    // max 45 gives (25/10)=2.5, which is truncated to 2, plus 1 for 3 classes:
+                    // 20, 30 and 40. When max is below min by 10 or more, the count drops to 0
                     // or below and the row is skipped.
-                    int iQuantidadeTemperaturas = Convert.ToInt16((dblTemperaturaMaxima - dblTemperaturaMinima) / 10) + 1;
+                    int iQuantidadeTemperaturas = Convert.ToInt16(Math.Truncate((dblTemperaturaMaxima - dblTemperaturaMinima) / 10)) + 1;
                     
                     if (iQuantidadeTemperaturas > 0)
                     {
@@ -238,7 +238,7 @@ namespace BriveVan.Negocios.Integracao.Linter
                     double dblTemperaturaMaxima = Convert.ToDouble(row["dritn_temperatura_maxima"]);
                     // Uses the same 10-degree rule as the operations table, so both tables produce
                     // matching class strings.
-                    int iQuantidadeTemperaturas = Convert.ToInt16((dblTemperaturaMaxima - dblTemperaturaMinima) / 10) + 1;
+                    int iQuantidadeTemperaturas = Convert.ToInt16(Math.Truncate((dblTemperaturaMaxima - dblTemperaturaMinima) / 10)) + 1;
 
                     if (iQuantidadeTemperaturas > 0)
                     {
