@@ -113,9 +113,9 @@ namespace BriveVan.Negocios.Integracao.SIQ_Systems
 
                 StringBuilder objSql = new StringBuilder();
                 objSql.AppendLine("SELECT name");
-                // Unlike the prefix, this joins LINKEDSERVER and DATABASE without checking for
-                // blanks.
-                objSql.AppendLine("FROM " + LINKEDSERVER + "." + DATABASE + ".sys.tables");
+                // A blank LINKEDSERVER is left out. A blank DATABASE after a server stays as an
+                // empty part, so the server's default database is used.
+                objSql.AppendLine("FROM " + (LINKEDSERVER.IsNullOrWhiteSpace() ? (DATABASE.IsNullOrWhiteSpace() ? "" : DATABASE + ".") : LINKEDSERVER + "." + DATABASE + ".") + "sys.tables");
                 objSql.AppendLine("WHERE name LIKE 'SIQ_%'");
                 objSql.AppendLine("ORDER BY name");
 
