@@ -239,6 +239,7 @@ namespace BriveVan.Negocios.Producao.Atribuicao_MP
 
             var bLocal = false;
             var bTransacao = false;
+            var iID_Original = regra.ID;
 
             try
             {
@@ -318,6 +319,8 @@ namespace BriveVan.Negocios.Producao.Atribuicao_MP
                 // loop do not roll back a transaction that was never opened.
                 if (objConexao is not null && objConexao.Estado_Conexao == ConnectionState.Open && bTransacao)
                     objConexao.Transacao_Rollback();
+                if (bTransacao)
+                    regra.ID = iID_Original;
                 throw;
             }
             finally

@@ -263,6 +263,7 @@ namespace BriveVan.Negocios.Producao.Atribuicao_MP
 
             bool bConnection_Open = false;
             bool bTransacao = false;
+            int iID_Original = regra.ID;
 
             try
             {
@@ -349,6 +350,10 @@ namespace BriveVan.Negocios.Producao.Atribuicao_MP
                     {
                         objConexao.Transacao_Rollback();
                     }
+                }
+                if (bTransacao)
+                {
+                    regra.ID = iID_Original;
                 }
                 throw;
             }
