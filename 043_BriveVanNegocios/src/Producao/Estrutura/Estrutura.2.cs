@@ -197,7 +197,7 @@ namespace BriveVan.Negocios.Producao.Estrutura
                 string sPrmo_Fkey;
                 // An offline sheet set on the parent's own item takes precedence over the
                 // product's current sheet. This lets an item keep a frozen structure.
-                if (itemPai.Produto_Ficha_Tecnica_Item.Prmi_Offline_prmo_fkey != string.Empty)
+                if (!itemPai.Eh_Estrutura_Online)
                     sPrmo_Fkey = itemPai.Produto_Ficha_Tecnica_Item.Prmi_Offline_prmo_fkey;
                 else
                     if (oRow2["prod_prmo_fkey"].ToString() != string.Empty)
@@ -626,8 +626,9 @@ namespace BriveVan.Negocios.Producao.Estrutura
                         // Atiinge itens com produtos com estrutura
                         if (camada.Possui_Filhos)
                         {
+                            string sPrmo_Origem = (camada.Produto_Ficha_Tecnica_Item != null && !camada.Eh_Estrutura_Online) ? camada.Produto_Ficha_Tecnica_Item.Prmi_Offline_prmo_fkey : camada.Produto_Prmo_Pkey;
                             // Cria a nova ficha tecnica e produto se já não foram criadas
-                            if (!dicPares_FT_Para_Replicacao.ContainsKey(camada.Produto_Prmo_Pkey)) 
+                            if (!dicPares_FT_Para_Replicacao.ContainsKey(sPrmo_Origem)) 
                             {
                                 // The new sheet is inserted before the product copy, so the copy
                                 // can point to it.
@@ -638,7 +639,7 @@ namespace BriveVan.Negocios.Producao.Estrutura
                                 else
                                     objNovo_Produto_Ficha_Tecnica.Fantasma = false; 
                                 objNovo_Produto_Ficha_Tecnica.Inserir();
-                                dicPares_FT_Para_Replicacao.Add(camada.Produto_Prmo_Pkey, objNovo_Produto_Ficha_Tecnica.ID);
+                                dicPares_FT_Para_Replicacao.Add(sPrmo_Origem, objNovo_Produto_Ficha_Tecnica.ID);
                             }
 
                             if (!dicPares_Para_Replicacao.ContainsKey(camada.Produto_Pkey)) 
@@ -653,7 +654,7 @@ namespace BriveVan.Negocios.Producao.Estrutura
                                 // The duplicate is attached to this connection before it is
                                 // updated.
                                 objNovo_Produto.Conexao = myConexao;                         
-                                string sIdFichaTecnicaReplica = dicPares_FT_Para_Replicacao[camada.Produto_Prmo_Pkey];
+                                string sIdFichaTecnicaReplica = dicPares_FT_Para_Replicacao[sPrmo_Origem];
                                 objNovo_Produto.Atualizar_Ficha_Tecnica(new clsProduto_Ficha_Tecnica() { ID = sIdFichaTecnicaReplica });
 
                                 Ajustar_Novo_Produto(Parametros, objNovo_Produto);
@@ -664,10 +665,14 @@ namespace BriveVan.Negocios.Producao.Estrutura
 
                     // A second pass is used so that every replica product and sheet exists before
                     // any item refers to them.
+                    HashSet<string> setItens_Replicados = new HashSet<string>();
                     foreach (Estrutura_Item camada in camadas)
                     {
                         string sPrmo_Pkey;   
                           
+                        if (camada.Produto_Ficha_Tecnica_Item != null && !setItens_Replicados.Add(camada.Produto_Ficha_Tecnica_Item.ID))
+                            continue;
+
                         // A parent sheet that was not mapped falls back to the receiving sheet.
                         if (dicPares_FT_Para_Replicacao.ContainsKey(camada.Prmo_Pai))
                             sPrmo_Pkey = dicPares_FT_Para_Replicacao[camada.Prmo_Pai];

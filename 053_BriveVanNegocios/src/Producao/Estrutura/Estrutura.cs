@@ -199,7 +199,8 @@ namespace BriveVan.Negocios.Producao.Estrutura
                             // The maps are keyed by source key, so a sheet or product that appears
                             // in several branches is duplicated only once and every occurrence
                             // points to the same copy.
-                            if (dicFT_Replicadas.ContainsKey(objEstruturaItem.Produto_Prmo_Pkey) == false)
+                            string sPrmo_Origem = (objEstruturaItem.Produto_Ficha_Tecnica_Item != null && !objEstruturaItem.Eh_Estrutura_Online) ? objEstruturaItem.Produto_Ficha_Tecnica_Item.Prmi_Offline_prmo_fkey : objEstruturaItem.Produto_Prmo_Pkey;
+                            if (dicFT_Replicadas.ContainsKey(sPrmo_Origem) == false)
                             {
                                 //Duplicar FT
                                 clsProduto_Ficha_Tecnica objNova_Produto_Ficha_Tecnica = new clsProduto_Ficha_Tecnica(mySessao, myConexao);
@@ -207,7 +208,7 @@ namespace BriveVan.Negocios.Producao.Estrutura
                                 if (objEstruturaItem.Produto_Ficha_Tecnica_Item != null) objNova_Produto_Ficha_Tecnica.Fantasma = objEstruturaItem.Produto_Ficha_Tecnica_Item.Produto_Ficha_Tecnica.Fantasma;
                                 else objNova_Produto_Ficha_Tecnica.Fantasma = false;
                                 objNova_Produto_Ficha_Tecnica.Inserir();
-                                dicFT_Replicadas.Add(objEstruturaItem.Produto_Prmo_Pkey, objNova_Produto_Ficha_Tecnica.ID);
+                                dicFT_Replicadas.Add(sPrmo_Origem, objNova_Produto_Ficha_Tecnica.ID);
                             }
 
                             if (dicProdutos_Replicados.ContainsKey(objEstruturaItem.Produto_Pkey) == false)
@@ -223,7 +224,7 @@ namespace BriveVan.Negocios.Producao.Estrutura
                                 objNovo_Produto.Conexao = myConexao;
 
                                 //Associar na nova
-                                string sFT = dicFT_Replicadas[objEstruturaItem.Produto_Prmo_Pkey];
+                                string sFT = dicFT_Replicadas[sPrmo_Origem];
                                 objNovo_Produto.Atualizar_Ficha_Tecnica(new clsProduto_Ficha_Tecnica(null) { ID = sFT });
 
                                 Ajustar_Novo_Produto(Parametros, objNovo_Produto);
@@ -234,8 +235,11 @@ namespace BriveVan.Negocios.Producao.Estrutura
                     }
 
                     //Inserir Item
+                    HashSet<string> setItens_Replicados = new HashSet<string>();
                     foreach (Estrutura_Item objEstruturaItem in ListaEstrutura)
                     {
+                        if (objEstruturaItem.Produto_Ficha_Tecnica_Item != null && setItens_Replicados.Add(objEstruturaItem.Produto_Ficha_Tecnica_Item.ID) == false) continue;
+
                         // Items whose source sheet was not mapped fall back to the receiving
                         // sheet.
                         string sProdutoFT = dicFT_Replicadas.ContainsKey(objEstruturaItem.Prmo_Pai) ? dicFT_Replicadas[objEstruturaItem.Prmo_Pai] : myProduto_Ficha_Tecnica.ID;
@@ -476,7 +480,7 @@ namespace BriveVan.Negocios.Producao.Estrutura
                 // The parent item's offline sheet key wins over the product's current sheet. This
                 // way an offline structure expands the frozen sheet it points to instead of the
                 // live one.
-                if (itemPai.Produto_Ficha_Tecnica_Item.Prmi_Offline_prmo_fkey != string.Empty)
+                if (!itemPai.Eh_Estrutura_Online)
                     sPrmo_PkeyFilho = itemPai.Produto_Ficha_Tecnica_Item.Prmi_Offline_prmo_fkey;
                 else if (objDataRow["prod_prmo_fkey"].ToString() != string.Empty)
                     sPrmo_PkeyFilho = objDataRow["prod_prmo_fkey"].ToString();
