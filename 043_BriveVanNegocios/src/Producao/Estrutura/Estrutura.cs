@@ -230,7 +230,7 @@ namespace BriveVan.Negocios.Producao.Estrutura
                 string sProd_prmo_pkey_Item;
                 // An offline structure set on the parent's structure item takes precedence over
                 // the structure linked to the product itself.
-                if (itemPai.Produto_Ficha_Tecnica_Item.Prmi_Offline_prmo_fkey != string.Empty)
+                if (!(itemPai.Produto_Ficha_Tecnica_Item.Prmi_Offline_prmo_fkey.IsNullOrWhiteSpace() || itemPai.Produto_Ficha_Tecnica_Item.Prmi_Offline_prmo_fkey == Guid.Empty.ToString()))
                 {
                     sProd_prmo_pkey_Item = itemPai.Produto_Ficha_Tecnica_Item.Prmi_Offline_prmo_fkey;
                 }
@@ -680,7 +680,10 @@ namespace BriveVan.Negocios.Producao.Estrutura
 
                     if (eItem.Possui_Filhos)
                     {
-                        if (!colecaoControleProdutosImportados.ContainsKey(eItem.Produto_Prmo_Pkey))
+                        // An item with an offline structure was expanded from that structure, so
+                        // that is the one its children name as their parent.
+                        string sPrmo_Origem = (eItem.Produto_Ficha_Tecnica_Item != null && !eItem.Eh_Estrutura_Online) ? eItem.Produto_Ficha_Tecnica_Item.Prmi_Offline_prmo_fkey : eItem.Produto_Prmo_Pkey;
+                        if (!colecaoControleProdutosImportados.ContainsKey(sPrmo_Origem))
                         {
                             var fichaTechneic = new BriveVan.Objetos.clsProduto_Ficha_Tecnica(mySessao, myConexao);
                             fichaTechneic.Bloqueado = false;
@@ -697,7 +700,7 @@ namespace BriveVan.Negocios.Producao.Estrutura
                             // Inserted before the product is duplicated, so its ID is already in
                             // the map when the duplicate is linked below.
                             fichaTechneic.Inserir();
-                            colecaoControleProdutosImportados.Add(eItem.Produto_Prmo_Pkey, fichaTechneic.ID);
+                            colecaoControleProdutosImportados.Add(sPrmo_Origem, fichaTechneic.ID);
                         }
 
 
@@ -707,7 +710,7 @@ namespace BriveVan.Negocios.Producao.Estrutura
                             // Each duplicate uses up the next code from the scheme.
                             var objNovo_Produto = objOrigem_Produto.Duplicar(objPadrao_De_Codigo.Pegar_Proximo_Codigo());
                             objNovo_Produto.Conexao = myConexao;
-                            var sNova_Ficha_ID = colecaoControleProdutosImportados[eItem.Produto_Prmo_Pkey];
+                            var sNova_Ficha_ID = colecaoControleProdutosImportados[sPrmo_Origem];
                             objNovo_Produto.Atualizar_Ficha_Tecnica(new BriveVan.Objetos.clsProduto_Ficha_Tecnica(null) { ID = sNova_Ficha_ID });
                             Ajustar_Novo_Produto(Parametros, objNovo_Produto);
                             colecaoFichaRejuvenescida.Add(eItem.Produto_Pkey, objNovo_Produto.Pkey);
@@ -716,9 +719,16 @@ namespace BriveVan.Negocios.Producao.Estrutura
                 }
 
                 // Needs the first pass to be complete, so that every parent structure and
-                // duplicated product is already mapped.
+                // duplicated product is already mapped. A structure that occurs under several
+                // parents has one replica, so each of its items is inserted once.
+                var colecaoItensReplicados = new HashSet<string>();
                 foreach (var eItem in colecaoEstrutura)
                 {
+                    if (eItem.Produto_Ficha_Tecnica_Item != null && !colecaoItensReplicados.Add(eItem.Produto_Ficha_Tecnica_Item.ID))
+                    {
+                        continue;
+                    }
+
                     string ficha;
                     // Items whose parent structure was not mapped, such as the root row with its
                     // empty Prmo_Pai, go into this structure.
