@@ -231,6 +231,7 @@ namespace BriveVan.Negocios.Producao.Estrutura
                 GlobalUtil.Seguranca.Registrar_Evento(this.myConexao, eEventos.Ficha_Tecnica_Alterar_Qtde, "BriveVan.Negocios.Producao.Estrutura.Estrutura_Item.Alterar_Quantidade", sPai_Codigo, sPai_Descricao, sObservacoes, null, new KeyValuePair<string, string>("Código", objProduto.Codigo.Trim()), new KeyValuePair<string, string>("Descrição", objProduto.Descricao.Trim()));
 
                 myConexao.Transacao_Commit(false);
+                this.myProduto_Ficha_Tecnica_Item.Quantidade = dNova_Quantidade;
 
                 return null;
             }

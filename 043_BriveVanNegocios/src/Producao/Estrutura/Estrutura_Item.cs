@@ -180,6 +180,7 @@ namespace BriveVan.Negocios.Producao.Estrutura
                     new KeyValuePair<string, string>("Descrição", objProduto.Descricao.Trim()));
 
                 myConexao.Transacao_Commit(false);
+                myProduto_Ficha_Tecnica_Item.Quantidade = dNova_Quantidade;
                 return null;
             }
             catch (Exception err)

@@ -239,6 +239,7 @@ namespace BriveVan.Negocios.Producao.Estrutura
                 );
 
                 this.myConexao.Transacao_Commit(false);
+                this.myProduto_Ficha_Tecnica_Item.Quantidade = dNova_Quantidade;
                 #endregion
 
                 return null;
