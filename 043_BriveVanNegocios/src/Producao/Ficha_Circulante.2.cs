@@ -1103,10 +1103,11 @@ namespace BriveVan.Negocios.Producao
                     if (GridCol_flcr_order < 1)
                         return null;
                     
-                    // The neighbour is found by schedule key only, so rows whose prom_fkey is NULL
-                    // are not matched here. An empty result means this is already the first row,
-                    // and nothing changes.
-                    string flcr_pkeyOrderAnterior = objConexao.Pegar_Campo($"SELECT flcr_pkey FROM Process_Flow_Report WHERE flcr_prom_fkey = '{Texto_Sql(GridCol_flcr_prom_fkey)}' AND flcr_sequencia = {GridCol_Sequencia} AND flcr_order = {GridCol_flcr_order - 1}").ToString();
+                    // The neighbour is found by schedule key, or by order key with a NULL
+                    // prom_fkey on an order-only sheet. An empty result means this is already the
+                    // first row, and nothing changes.
+                    string sEscopo = GridCol_flcr_prom_fkey.IsNullOrWhiteSpace() ? $"flcr_prom_fkey IS NULL AND flcr_pror_fkey = '{Texto_Sql(GridCol_flcr_pror_fkey)}'" : $"flcr_prom_fkey = '{Texto_Sql(GridCol_flcr_prom_fkey)}'";
+                    string flcr_pkeyOrderAnterior = objConexao.Pegar_Campo($"SELECT flcr_pkey FROM Process_Flow_Report WHERE {sEscopo} AND flcr_sequencia = {GridCol_Sequencia} AND flcr_order = {GridCol_flcr_order - 1}").ToString();
                     Exception x = null;
                     if (!flcr_pkeyOrderAnterior.IsNullOrWhiteSpace())
                     {
@@ -1173,9 +1174,10 @@ namespace BriveVan.Negocios.Producao
                 {
                     objConexao = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
                     // Mirror of Alterar_Ordem_Up: the row with the next order is looked up, and
-                    // there is nothing to do when none exists (the last row). The lookup is by
-                    // schedule key only.
-                    string flcr_pkeyOrderPosterior = objConexao.Pegar_Campo($"SELECT flcr_pkey FROM Process_Flow_Report WHERE flcr_prom_fkey = '{Texto_Sql(GridCol_flcr_prom_fkey)}' AND flcr_sequencia = {GridCol_Sequencia} AND flcr_order = {GridCol_flcr_order + 1}").ToString();
+                    // there is nothing to do when none exists (the last row). The lookup is
+                    // scoped the same way.
+                    string sEscopo = GridCol_flcr_prom_fkey.IsNullOrWhiteSpace() ? $"flcr_prom_fkey IS NULL AND flcr_pror_fkey = '{Texto_Sql(GridCol_flcr_pror_fkey)}'" : $"flcr_prom_fkey = '{Texto_Sql(GridCol_flcr_prom_fkey)}'";
+                    string flcr_pkeyOrderPosterior = objConexao.Pegar_Campo($"SELECT flcr_pkey FROM Process_Flow_Report WHERE {sEscopo} AND flcr_sequencia = {GridCol_Sequencia} AND flcr_order = {GridCol_flcr_order + 1}").ToString();
                     Exception x = null;
                     if (!flcr_pkeyOrderPosterior.IsNullOrWhiteSpace())
                     {
@@ -1389,6 +1391,7 @@ namespace BriveVan.Negocios.Producao
             public Exception _Suspender_Modulo_Coletor_Apos(string sLog_Fonte, bool bloquear, string observacoes_coletor, string sMotivo_Suspensao, ConexaoSqlClient objConexao = null)
             {
                 bool bFechar = false;
+                bool bInTransacao = false;
                 try
                 {
                     if (objConexao == null)
@@ -1415,6 +1418,7 @@ namespace BriveVan.Negocios.Producao
                     // The flag change and the audit event share one transaction, so a suspension
                     // or release is never stored without its event, or the reverse.
                     objConexao.Transacao_Begin();
+                    bInTransacao = true;
                     objConexao.Executar_Stored_Procedure(spSuspensao); 
                     
                     string sDescricao_Evento;
@@ -1445,6 +1449,10 @@ namespace BriveVan.Negocios.Producao
                 }
                 catch
                 {
+                    if (bInTransacao)
+                        if (objConexao != null)
+                            if (objConexao.Estado_Conexao == ConnectionState.Open)
+                                objConexao.Transacao_Rollback();
                     throw;
                 }
                 finally

@@ -601,9 +601,10 @@ namespace BriveVan.Negocios.Producao
                     if (GridCol_flcr_order < 1)
                         return null;
 
-                    // The neighbour is searched by schedule key only, so for a sheet without a
-                    // schedule the empty key is compared literally.
-                    var flcr_pkey_anterior = objConexao.Pegar_Campo("SELECT flcr_pkey FROM Process_Flow_Report WHERE flcr_prom_fkey = '" + Sql_Texto(GridCol_flcr_prom_fkey) + "' AND flcr_sequencia = " + GridCol_Sequencia + " AND flcr_order = " + (GridCol_flcr_order - 1),
+                    // The neighbour is searched by schedule key, or by order key with a NULL
+                    // schedule key on a sheet without a schedule.
+                    string sEscopo = GridCol_flcr_prom_fkey.IsNullOrWhiteSpace() ? "flcr_prom_fkey IS NULL AND flcr_pror_fkey = '" + Sql_Texto(GridCol_flcr_pror_fkey) + "'" : "flcr_prom_fkey = '" + Sql_Texto(GridCol_flcr_prom_fkey) + "'";
+                    var flcr_pkey_anterior = objConexao.Pegar_Campo("SELECT flcr_pkey FROM Process_Flow_Report WHERE " + sEscopo + " AND flcr_sequencia = " + GridCol_Sequencia + " AND flcr_order = " + (GridCol_flcr_order - 1),
                                                                     null).ToString();
 
                     if (!flcr_pkey_anterior.IsNullOrWhiteSpace())
@@ -669,7 +670,8 @@ namespace BriveVan.Negocios.Producao
                 {
                     objConexao = new ConexaoSqlClient(GlobalUtil.Logon.String_Conexao);
 
-                    var flcr_pkey_seguinte = objConexao.Pegar_Campo("SELECT flcr_pkey FROM Process_Flow_Report WHERE flcr_prom_fkey = '" + Sql_Texto(GridCol_flcr_prom_fkey) + "' AND flcr_sequencia = " + GridCol_Sequencia + " AND flcr_order = " + (GridCol_flcr_order + 1),
+                    string sEscopo = GridCol_flcr_prom_fkey.IsNullOrWhiteSpace() ? "flcr_prom_fkey IS NULL AND flcr_pror_fkey = '" + Sql_Texto(GridCol_flcr_pror_fkey) + "'" : "flcr_prom_fkey = '" + Sql_Texto(GridCol_flcr_prom_fkey) + "'";
+                    var flcr_pkey_seguinte = objConexao.Pegar_Campo("SELECT flcr_pkey FROM Process_Flow_Report WHERE " + sEscopo + " AND flcr_sequencia = " + GridCol_Sequencia + " AND flcr_order = " + (GridCol_flcr_order + 1),
                                                                     null).ToString();
 
                     if (!flcr_pkey_seguinte.IsNullOrWhiteSpace())
