@@ -1501,6 +1501,7 @@ namespace BriveVan.Negocios.Producao
             public Exception _Suspender_Modulo_Coletor_Apos(string sLog_Fonte, bool bloquear, string observacoes_coletor, string sMotivo_Suspensao, ConexaoSqlClient objConexao = null)
             {
                 bool bFechar_Conexao = false;
+                bool bTransacao_Iniciada = false;
                 try
                 {
                     if (objConexao == null)
@@ -1530,6 +1531,7 @@ namespace BriveVan.Negocios.Producao
                     // The flag update and the event record share one transaction, and the commit
                     // comes only after both have run.
                     objConexao.Transacao_Begin();
+                    bTransacao_Iniciada = true;
                     objConexao.Executar_Stored_Procedure(objStored);
 
                     string sObservacao;
@@ -1573,6 +1575,8 @@ namespace BriveVan.Negocios.Producao
                 }
                 catch (Exception)
                 {
+                    if (bTransacao_Iniciada && objConexao != null && objConexao.Estado_Conexao == ConnectionState.Open)
+                        objConexao.Transacao_Rollback();
                     throw;
                 }
                 finally
