@@ -50,10 +50,9 @@ namespace BriveVan.Negocios.Producao.MRP
             Stored_Procedure spt = new Stored_Procedure("sp_Negocios_MRP_Pegar_Fluxo_Demanda_Consumo");
             spt.Adicionar_Parametro("@mrppr_id", SqlDbType.Int, sMrppr_ID, false);
 
-            // With no product, the procedure receives a null @mrpdm_prod_fkey in place of
-            // @prod_pkey.
+            // With no product, the procedure receives a null @prod_pkey.
             if (objProduto == null)
-                spt.Adicionar_Parametro("@mrpdm_prod_fkey", SqlDbType.Char, DBNull.Value, false);
+                spt.Adicionar_Parametro("@prod_pkey", SqlDbType.Char, DBNull.Value, false);
             else
                 spt.Adicionar_Parametro("@prod_pkey", SqlDbType.Char, objProduto.Pkey, false);
 

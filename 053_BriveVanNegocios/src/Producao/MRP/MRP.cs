@@ -57,10 +57,9 @@ namespace BriveVan.Negocios.Producao.MRP
         {
             Stored_Procedure tmpSP = new Stored_Procedure("sp_Negocios_MRP_Pegar_Fluxo_Demanda_Consumo");
             tmpSP.Adicionar_Parametro("@mrppr_id", SqlDbType.Int, sMrppr_ID);
-            // With no product, the filter is sent as a null @mrpdm_prod_fkey instead of
-            // @prod_pkey.
+            // With no product, the filter is sent as a null @prod_pkey.
             if (objProduto == null)
-                tmpSP.Adicionar_Parametro("@mrpdm_prod_fkey", SqlDbType.Char, DBNull.Value);
+                tmpSP.Adicionar_Parametro("@prod_pkey", SqlDbType.Char, DBNull.Value);
             else
                 tmpSP.Adicionar_Parametro("@prod_pkey", SqlDbType.Char, objProduto.ID);
             myConexao.Carregar_Stored_Procedure(tmpSP);
