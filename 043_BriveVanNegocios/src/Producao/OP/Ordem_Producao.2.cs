@@ -188,14 +188,18 @@ namespace BriveVan.Negocios.Producao.OP {
                     myCabecalho.Ordem_Producao.Status_Ordem_Producao.Conexao = null;
 
 
-                myComponentes.Conexao = null;
-                foreach (var item in myComponentes.Itens) {
-                    item.Conexao = null;
+                if (myComponentes != null) {
+                    myComponentes.Conexao = null;
+                    foreach (var item in myComponentes.Itens) {
+                        item.Conexao = null;
+                    }
                 }
 
-                myProgramacao.Conexao = null;
-                foreach (var prog in myProgramacao.Programacoes) {
-                    prog.Conexao = null;
+                if (myProgramacao != null) {
+                    myProgramacao.Conexao = null;
+                    foreach (var prog in myProgramacao.Programacoes) {
+                        prog.Conexao = null;
+                    }
                 }
             }
         }
@@ -706,7 +710,12 @@ namespace BriveVan.Negocios.Producao.OP {
 
                     // Reloads the new order so that its ID and Pkey, assigned on save, are
                     // available for item, dependent and map copies.
-                    novaOP.Carregar();
+                    if (Retorno == null) Retorno = novaOP.Carregar();
+                    if (Retorno != null) {
+                        if (bCriar_Conexao) objConexao.Fechar();
+
+                        return Retorno;
+                    }
 
                     if (novaOP.Cabecalho.Ordem_Producao.Conexao == null ||
                         novaOP.Cabecalho.Ordem_Producao.Conexao.Estado_Conexao == ConnectionState.Closed)

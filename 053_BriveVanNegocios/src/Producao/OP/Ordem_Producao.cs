@@ -176,8 +176,10 @@ namespace BriveVan.Negocios.Producao.OP
                 // created leaves the later fields from the previous load, or null if none was
                 // loaded.
                 myCabecalho.Conexao = null;
-                myComponentes.Conexao = null;
-                myProgramacao.Conexao = null;
+                if (myComponentes != null)
+                    myComponentes.Conexao = null;
+                if (myProgramacao != null)
+                    myProgramacao.Conexao = null;
             }
         }
 
@@ -748,12 +750,18 @@ namespace BriveVan.Negocios.Producao.OP
 
                     // The destination is saved without reserving its structure, because components
                     // are registered below with exact quantities and reservation is adjusted
-                    // afterwards. The return value is overwritten by later steps, so a save
-                    // failure is not reported from here.
+                    // afterwards. A failed save or reload ends the split with its error.
                     exRetorno = objDestino.Salvar(false, objConexao);
                     // Carregar opens its own connection, outside the caller's transaction, so the
                     // just-saved destination order must already be visible to it.
-                    objDestino.Carregar();
+                    if (exRetorno == null)
+                        exRetorno = objDestino.Carregar();
+                    if (exRetorno != null)
+                    {
+                        if (bNovaConexao)
+                            objConexao.Fechar_e_Rollback();
+                        return exRetorno;
+                    }
                     if ((objDestino.Cabecalho.Ordem_Producao.Conexao == null || objDestino.Cabecalho.Ordem_Producao.Conexao.Estado_Conexao == ConnectionState.Closed))
                         objDestino.Cabecalho.Ordem_Producao.Conexao = objConexao;
 
