@@ -263,12 +263,18 @@ namespace BriveVan.Negocios.Producao.OP
                 if (myCabecalho.Ordem_Producao.Status_Ordem_Producao != null)
                     myCabecalho.Ordem_Producao.Status_Ordem_Producao.Conexao = null;
 
-                myComponentes.Conexao = null;
-                foreach (Ordem_Producao_Item Item in myComponentes.Itens)
-                    Item.Conexao = null;
-                myProgramacao.Conexao = null;
-                foreach (Ordem_Producao_Programacao Programacao in myProgramacao.Programacoes)
-                    Programacao.Conexao = null;
+                if (myComponentes != null)
+                {
+                    myComponentes.Conexao = null;
+                    foreach (Ordem_Producao_Item Item in myComponentes.Itens)
+                        Item.Conexao = null;
+                }
+                if (myProgramacao != null)
+                {
+                    myProgramacao.Conexao = null;
+                    foreach (Ordem_Producao_Programacao Programacao in myProgramacao.Programacoes)
+                        Programacao.Conexao = null;
+                }
             }
         }
 
@@ -891,8 +897,15 @@ namespace BriveVan.Negocios.Producao.OP
                     // The destination is saved without reserving the structure. Reservation
                     // happens once in Ajustar_Empenho, after the components are registered.
                     retorno = objOP_Nova.Salvar(false, objConexao);
+                    if (retorno == null)
+                        retorno = objOP_Nova.Carregar();
+                    if (retorno != null)
+                    {
+                        if (desconectar == true)
+                            objConexao.Fechar_e_Rollback();
+                        return retorno;
+                    }
 
-                    objOP_Nova.Carregar();
                     if (objOP_Nova.Cabecalho.Ordem_Producao.Conexao == null || objOP_Nova.Cabecalho.Ordem_Producao.Conexao.Estado_Conexao == ConnectionState.Closed)
                         objOP_Nova.Cabecalho.Ordem_Producao.Conexao = objConexao;
 
