@@ -63,6 +63,7 @@ namespace BriveVan.Negocios.Producao.OP
                     anexo.Conexao = null;
                     myAnexos.Add(anexo);
                 }
+                NotifyPropertyChanged(nameof(Anexos));
 
                 return null;
             }

@@ -59,6 +59,7 @@ namespace BriveVan.Negocios.Producao.OP
 					objAnexo.Conexao = null;
 					myAnexos.Add(objAnexo);
 				}
+				NotifyPropertyChanged(nameof(Anexos));
 				return null;
 			}
 			catch (System.Exception e)

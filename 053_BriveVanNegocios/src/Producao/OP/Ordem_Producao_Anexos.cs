@@ -48,7 +48,7 @@ namespace BriveVan.Negocios.Producao.OP
                 myConexao.Carregar_Stored_Procedure(tmpSP);
 
                 // The list is replaced only after the procedure returns, so on error the previous
-                // list stays. This sets the field directly, so PropertyChanged is not raised.
+                // list stays.
                 myAnexos = new List<clsOrdem_Producao_Anexo>();
                 foreach (DataRow rw in tmpSP.Retorno_DataSet.Tables[0].Rows)
                 {
@@ -62,6 +62,7 @@ namespace BriveVan.Negocios.Producao.OP
                     objOrdemAnexo.Conexao = null;
                     myAnexos.Add(objOrdemAnexo);
                 }
+                NotifyPropertyChanged(nameof(Anexos));
 
                 return null;
             }
