@@ -54,8 +54,8 @@ namespace BriveVan.Negocios.Producao.OP
         }
         List<Dep> myDependentes = null;
         /// <summary>
-        /// Set to a message when any linked sales-order item has criticality above zero; it is
-        /// never cleared back to empty by this class.
+        /// Set to a message when any linked sales-order item has criticality above zero; each
+        /// load of the dependents clears it first.
         /// </summary>
         public string Mensagem_PV_Critico
         {
@@ -92,6 +92,7 @@ namespace BriveVan.Negocios.Producao.OP
         private void _Carregar_Dependentes(clsOrdem_Producao objOrdem_Producao)
         {
             myDependentes = new List<Dep>();
+            Mensagem_PV_Critico = string.Empty;
             Stored_Procedure sp = new Stored_Procedure("sp_Negocios_Ordem_Producao_Cabecalho_Pegar_Dependentes");
             sp.Adicionar_Parametro("@pror_id", System.Data.SqlDbType.Int, objOrdem_Producao.ID, false);
             myConexao.Carregar_Stored_Procedure(sp);

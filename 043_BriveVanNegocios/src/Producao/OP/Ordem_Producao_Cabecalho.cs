@@ -90,6 +90,7 @@ namespace BriveVan.Negocios.Producao.OP
         {
             // A new list is built on each load, so earlier references keep the old rows.
             myDependentes = new List<Dep>();
+            Mensagem_PV_Critico = string.Empty;
 
             CALTARIX.Stored_Procedure objProc = new CALTARIX.Stored_Procedure("sp_Negocios_Ordem_Producao_Cabecalho_Pegar_Dependentes");
             objProc.Adicionar_Parametro("@pror_id", System.Data.SqlDbType.Int, objOrdem_Producao.ID, false);

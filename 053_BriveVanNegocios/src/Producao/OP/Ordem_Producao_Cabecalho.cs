@@ -117,12 +117,13 @@ namespace BriveVan.Negocios.Producao.OP
 		}
 
 		/// <summary>
-		/// Rebuilds the dependents list from scratch. Mensagem_PV_Critico is only ever set, never
-		/// cleared, so it survives later reloads. If several rows are critical, the last one wins.
+		/// Rebuilds the dependents list from scratch and clears Mensagem_PV_Critico first. If
+		/// several rows are critical, the last one wins.
 		/// </summary>
 		private void _Carregar_Dependentes( clsOrdem_Producao objOrdem_Producao)
 		{
 			myDependentes = new List<Dep>();
+			Mensagem_PV_Critico = string.Empty;
 
 			Stored_Procedure stored = new Stored_Procedure("sp_Negocios_Ordem_Producao_Cabecalho_Pegar_Dependentes");
 			stored.Adicionar_Parametro("@pror_id", SqlDbType.Int, objOrdem_Producao.ID, false);
