@@ -130,10 +130,10 @@ namespace BriveVan.Negocios.Producao.OP
 
                 return null;
 
-            } catch
+            } catch (Exception ex)
             {
                 if ((objConexao != null && objConexao.Estado_Conexao == ConnectionState.Open) && bTransacao) objConexao.Transacao_Rollback();
-                throw;
+                return ex;
             }
         }
 

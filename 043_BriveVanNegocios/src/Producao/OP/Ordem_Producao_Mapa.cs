@@ -102,9 +102,8 @@ namespace BriveVan.Negocios.Producao.OP
         /// <summary>
         /// Shared body of both Abrir overloads. The order must be loaded, have a whole positive
         /// quantity, and have no map rows yet. The procedure and the audit event run in one
-        /// transaction, so the map rows and the event are committed or rolled back together. Unlike
-        /// the other methods, an unexpected error is rethrown after the rollback, and the public
-        /// Abrir overloads have no catch, so it reaches their caller.
+        /// transaction, so the map rows and the event are committed or rolled back together. An
+        /// unexpected error is returned after the rollback, as in the other methods.
         /// </summary>
         private static Exception _Abrir(string sLog_Fonte, clsOrdem_Producao op, ConexaoSqlClient objConexao)
         {
@@ -158,14 +157,14 @@ namespace BriveVan.Negocios.Producao.OP
 
                 return null;
             }
-            catch
+            catch (Exception ex)
             {
                 // Rolls back only when a transaction was begun here and the connection is still
                 // open.
                 if ((objConexao != null) && (objConexao.Estado_Conexao == ConnectionState.Open) && (bTransacao_Ativa))
                     objConexao.Transacao_Rollback();
 
-                throw;
+                return ex;
             }
         }
 
