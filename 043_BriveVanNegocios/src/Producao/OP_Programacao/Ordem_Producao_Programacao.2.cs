@@ -706,7 +706,7 @@ namespace BriveVan.Negocios.Producao.OP_Programacao
                 objConexao.Transacao_Begin();
                 transacao = true;
 
-                if (parametrosBaixa.Materias_Prima.Count > 0)
+                if (parametrosBaixa.Materias_Prima != null)
                 {
 
                     string obs = $"Programação: {parametrosBaixa.Prom_regi_date:dd/MM/yyyy} Sequencia: {parametrosBaixa.Prom_qty_sequencia}";
@@ -805,6 +805,8 @@ namespace BriveVan.Negocios.Producao.OP_Programacao
                                 decimal custoTotalPA;
                                 if (parametrosBaixa.Tipo_Custo == ParametrosBaixa.eTipo_Baixa.Manual)
                                     custoTotalPA = parametrosBaixa.Custo_Unitario_Manual;
+                                else if (parametrosBaixa.Qtde_a_Produzir == 0M)
+                                    custoTotalPA = 0M;
                                 else
                                     custoTotalPA = Math.Round(custoTotalMP / parametrosBaixa.Qtde_a_Produzir, 4, MidpointRounding.AwayFromZero);
 

@@ -730,9 +730,8 @@ namespace BriveVan.Negocios.Producao.OP_Programacao
                 // above.
                 bMovimentou = true;
 
-                // With no raw-material lines, nothing is posted and the batch stays unrecorded,
-                // yet the empty transaction is still committed.
-                if (parametrosBaixa.Materias_Prima.Count > 0)
+                // With no raw-material lines, only the finished good is posted.
+                if (parametrosBaixa.Materias_Prima != null)
                 {
                     string observacoesKardex = $"Programação: {parametrosBaixa.Prom_regi_date:dd/MM/yyyy} Sequencia: {parametrosBaixa.Prom_qty_sequencia}";
 
@@ -822,6 +821,8 @@ namespace BriveVan.Negocios.Producao.OP_Programacao
                                 #region parametros entrada PA
                                 if (parametrosBaixa.Tipo_Custo == ParametrosBaixa.eTipo_Baixa.Manual)
                                     custo = parametrosBaixa.Custo_Unitario_Manual;
+                                else if (parametrosBaixa.Qtde_a_Produzir == 0)
+                                    custo = 0;
                                 else
                                     custo = Math.Round(custo / parametrosBaixa.Qtde_a_Produzir, 4, MidpointRounding.AwayFromZero);
 
