@@ -664,10 +664,10 @@ namespace BriveVan.Negocios.Producao.OP_Programacao
                 // Marks that a transaction is open, so the catch rolls back only after
                 // Transacao_Begin has actually run.
                 flag1 = true;
-                // With no raw-material lines nothing below runs. No stock moves and
-                // Registrar_Baixa_PA is not called, yet the method still commits and returns null.
-                // A negative Qtde_a_Produzir behaves the same way.
-                if (parametrosBaixa.Materias_Prima.Count > 0)
+                // With no raw-material lines only the finished good is posted. A negative
+                // Qtde_a_Produzir moves no stock and calls no Registrar_Baixa_PA, yet the method
+                // still commits and returns null.
+                if (parametrosBaixa.Materias_Prima != null)
                 {
                     string str = string.Format("Programação: {0:dd/MM/yyyy} Sequencia: {1}", (object)parametrosBaixa.Prom_regi_date, (object)parametrosBaixa.Prom_qty_sequencia);
                     if (parametrosBaixa.Qtde_a_Produzir >= 0M)
@@ -776,7 +776,7 @@ namespace BriveVan.Negocios.Producao.OP_Programacao
                                 // example, materials totalling 125.5 over 40 units give 3.1375. In
                                 // Manual mode the typed unit cost is used instead, and the
                                 // material total gathered above plays no part.
-                                num = parametrosBaixa.Tipo_Custo != Ordem_Producao_Programacao.ParametrosBaixa.eTipo_Baixa.Manual ? Math.Round(num / parametrosBaixa.Qtde_a_Produzir, 4, MidpointRounding.AwayFromZero) : parametrosBaixa.Custo_Unitario_Manual;
+                                num = parametrosBaixa.Tipo_Custo != Ordem_Producao_Programacao.ParametrosBaixa.eTipo_Baixa.Manual ? (parametrosBaixa.Qtde_a_Produzir == 0M ? 0M : Math.Round(num / parametrosBaixa.Qtde_a_Produzir, 4, MidpointRounding.AwayFromZero)) : parametrosBaixa.Custo_Unitario_Manual;
                                 Movimentacao.Parametros _parametros2 = new Movimentacao.Parametros();
                                 _parametros2.Produto_ID = parametrosBaixa.Item_Fabricado_Prod_Pkey;
                                 clsAlmoxarifado clsAlmoxarifado3 = new clsAlmoxarifado((clsSessao)null);
