@@ -39,9 +39,9 @@ namespace BriveVan.Negocios.Producao.Tipo_Status_OP
         public const Int32 cntCor_Sem_Cor = 0x00FFFFFF;
 
         /// <summary>
-        /// Zero, any negative value and 0x00FFFFFF all count as no colour.
+        /// Any negative value and 0x00FFFFFF count as no colour. Zero is black.
         /// </summary>
-        public static bool Eh_Sem_Cor(Int32 iCor_Win32) => iCor_Win32 <= 0 || iCor_Win32 == Status_OP.cntCor_Sem_Cor;
+        public static bool Eh_Sem_Cor(Int32 iCor_Win32) => iCor_Win32 < 0 || iCor_Win32 == Status_OP.cntCor_Sem_Cor;
 
         /// <summary>
         /// Returns the first table of the grid procedure. The returned Exception is always null;
