@@ -118,9 +118,8 @@ namespace BriveVan.Negocios.Seguranca
                     restricao.GridCol_craen_selo = Convert.ToBoolean(dr["craen_selo"]);
                     restricao.GridCol_craen_buyo = Convert.ToBoolean(dr["craen_buyo"]);
                     restricao.GridCol_craen_pror = Convert.ToBoolean(dr["craen_pror"]);
-                    // Convert.ToInt32 throws on DBNull, so a null crevt_chave_int aborts the whole
-                    // load.
-                    restricao.GridCol_crevt_chave_int = Convert.ToInt32(dr["crevt_chave_int"]);
+                    // A null crevt_chave_int keeps the not-loaded marker.
+                    restricao.GridCol_crevt_chave_int = dr["crevt_chave_int"] == DBNull.Value ? Int32.MinValue : Convert.ToInt32(dr["crevt_chave_int"]);
                     restricao.GridCol_crevt_chave_guid = dr["crevt_chave_guid"].ToString();
                     restricao.GridCol_crevt_chave_varchar = dr["crevt_chave_varchar"].ToString();
 
