@@ -576,6 +576,10 @@ namespace BriveVan.Negocios.Servicos.Contrato
                 objFechamento_Gerado = null;
                 return ex;
             }
+            finally
+            {
+                if (objConexao != null && objConexao.Estado_Conexao == ConnectionState.Open) objConexao.Fechar();
+            }
         }
     }
 }

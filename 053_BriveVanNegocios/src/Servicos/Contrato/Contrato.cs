@@ -418,7 +418,7 @@ namespace BriveVan.Negocios.Servicos.Contrato
             catch (Exception exErro)
             {
                 // A rollback is attempted only while the connection is open and inside a
-                // transaction. The connection is not closed here.
+                // transaction.
                 if (objConexao != null)
                 {
                     if (objConexao.Estado_Conexao == ConnectionState.Open && objConexao.Em_Transacao)
@@ -428,6 +428,10 @@ namespace BriveVan.Negocios.Servicos.Contrato
                 objFechamento_Gerado = null;
 
                 return exErro;
+            }
+            finally
+            {
+                if (objConexao != null && objConexao.Estado_Conexao == ConnectionState.Open) objConexao.Fechar();
             }
         }
     }
