@@ -62,7 +62,7 @@ namespace BriveVan.Negocios.Servicos.Contrato
         
         public void Novo()
         {
-            myContrato = new clsContrato(GlobalUtil.Sessao.Sessao_Atual, myConexao);
+            Contrato = new clsContrato(GlobalUtil.Sessao.Sessao_Atual, myConexao);
         }
 
         public void Carregar(clsContrato objContrato)
@@ -76,6 +76,7 @@ namespace BriveVan.Negocios.Servicos.Contrato
             // line it can no longer reach the database.
             var customer = myContrato.Cliente; // carrega o virtual...
             myContrato.Conexao = null; // limpa a conexão do contrato
+            NotifyPropertyChanged(nameof(Contrato));
         }
         
         #endregion Funções e rotinas

@@ -39,12 +39,12 @@ namespace BriveVan.Negocios.Servicos.Contrato
         #region Métodos
 
         /// <summary>
-        /// Sets the field directly, so no PropertyChanged is raised for Contrato. The session comes
+        /// Sets the property, so PropertyChanged is raised for Contrato. The session comes
         /// from GlobalUtil, not from the constructor argument.
         /// </summary>
         public void Novo()
         {
-            this.myContrato = new clsContrato(GlobalUtil.Sessao.Sessao_Atual, this.myConexao);
+            this.Contrato = new clsContrato(GlobalUtil.Sessao.Sessao_Atual, this.myConexao);
         }
 
         public void Carregar(clsContrato objContrato)
@@ -56,6 +56,7 @@ namespace BriveVan.Negocios.Servicos.Contrato
             _ = this.myContrato.Cliente;
             // Detached so the loaded contract does not keep the connection.
             this.myContrato.Conexao = null;
+            this.NotifyPropertyChanged(nameof(Contrato));
         }
         #endregion
     }

@@ -45,7 +45,7 @@ namespace BriveVan.Negocios.Servicos.Contrato
 
         public void Novo()
         {
-            myContrato = new clsContrato(GlobalUtil.Sessao.Sessao_Atual, myConexao);
+            Contrato = new clsContrato(GlobalUtil.Sessao.Sessao_Atual, myConexao);
         }
 
         /// <summary>
@@ -61,6 +61,7 @@ namespace BriveVan.Negocios.Servicos.Contrato
             var Cliente = myContrato.Cliente;
 
             myContrato.Conexao = null;
+            NotifyPropertyChanged(nameof(Contrato));
         }
     }
 }
