@@ -365,11 +365,12 @@ namespace BriveVan.Negocios.Servicos.Contrato
                 objConexao.Transacao_Commit(false);
                 bTransacao = false;
 
-                // The list is reloaded through the new connection after the commit, then detached
-                // so the object does not keep the connection that is closed below.
+                // The list is reloaded through the new connection after the commit, then the
+                // previous connection is put back so the object does not keep the one closed below.
+                ConexaoSqlClient objConexao_Anterior = myConexao;
                 Conexao = objConexao;
-                Carregar_Participantes();
-                Conexao = null;
+                try { Carregar_Participantes(); }
+                finally { Conexao = objConexao_Anterior; }
 
                 return null;
             }
@@ -403,9 +404,10 @@ namespace BriveVan.Negocios.Servicos.Contrato
                 participacao.ID = iID;
                 participacao.Excluir();
 
+                ConexaoSqlClient objConexao_Anterior = myConexao;
                 Conexao = objConexao;
-                Carregar_Participantes();
-                Conexao = null;
+                try { Carregar_Participantes(); }
+                finally { Conexao = objConexao_Anterior; }
 
                 return null;
             }
