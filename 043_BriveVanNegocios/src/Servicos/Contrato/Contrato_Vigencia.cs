@@ -336,9 +336,10 @@ namespace BriveVan.Negocios.Servicos.Contrato
                 //
                 objConexao.Transacao_Commit(false); bTransacao_Iniciada = false;
                 //
+                var objConexao_Original = base.Conexao;
                 base.Conexao = objConexao;
-                this.Carregar_Participantes();
-                base.Conexao = null;
+                try { this.Carregar_Participantes(); }
+                finally { base.Conexao = objConexao_Original; }
                 //
                 return null;
             }
@@ -363,9 +364,10 @@ namespace BriveVan.Negocios.Servicos.Contrato
                 //
                 new clsContrato_Vigencia_Participante(this.mySessao, objConexao) { ID = iID }.Excluir();
                 //
+                var objConexao_Original = base.Conexao;
                 base.Conexao = objConexao;
-                this.Carregar_Participantes();
-                base.Conexao = null;
+                try { this.Carregar_Participantes(); }
+                finally { base.Conexao = objConexao_Original; }
                 //
                 return null;
             }
