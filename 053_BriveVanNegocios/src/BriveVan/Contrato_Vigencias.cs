@@ -81,8 +81,8 @@ namespace BriveVan
 
                         myConexao.Carregar_Stored_Procedure(myStored);
 
-                        // This assigns the field, not the property, so no PropertyChanged event is
-                        // raised for ItemsVigencias.
+                        // This assigns the field, not the property, so PropertyChanged is raised
+                        // for ItemsVigencias once, after the list is filled.
                         myItensVigencias = new List<Contrato_Vigencia>();
 
                         foreach (DataRow dr in myStored.Retorno_DataSet.Tables[0].Rows)
@@ -96,6 +96,7 @@ namespace BriveVan
 
                             myItensVigencias.Add(objVigencia);
                         }
+                        NotifyPropertyChanged(nameof(ItemsVigencias));
                     }
                     catch (Exception ex)
                     {

@@ -70,8 +70,8 @@ namespace BriveVan.Negocios.Servicos.Contrato
                 objSP.Adicionar_Parametro("@ctrto_id", SqlDbType.Int, this.Contrato.ID, false);
                 myConexao.Carregar_Stored_Procedure(objSP);
 
-                // Writes the field, not the property, so no PropertyChanged is raised while
-                // reloading the list.
+                // Writes the field, not the property, so PropertyChanged is raised once, after
+                // the list is filled.
                 myItensVigencias = new List<Contrato_Vigencia>();
                 foreach (DataRow dr in objSP.Retorno_DataSet.Tables[0].Rows)
                 {
@@ -79,6 +79,7 @@ namespace BriveVan.Negocios.Servicos.Contrato
                     objVigencia.Carregar(dr);
                     myItensVigencias.Add(objVigencia);
                 }
+                NotifyPropertyChanged(nameof(ItemsVigencias));
 
                 return null;
             }
