@@ -77,6 +77,7 @@ namespace BriveVan.Negocios.Servicos.Contrato
                     myItensVigencias.Add(oItem);
                 }
 
+                NotifyPropertyChanged("ItemsVigencias");
                 return null;
             }
             catch (Exception ex)
