@@ -100,18 +100,26 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
                 myItens = new Ordem_Servico_Itens(GlobalUtil.Sessao.Sessao_Atual, GlobalUtil.Logon.String_Conexao);//nova conexão por thread
                 tasks.Add(Task.Factory.StartNew(() =>
                 {
-                    myItens.Carregar(objOrdem_Servico);
+                    var exItens = myItens.Carregar(objOrdem_Servico);
                     myItens.Conexao.Fechar();
                     myItens.Conexao = null;
+                    if (exItens != null)
+                    {
+                        throw exItens;
+                    }
                     Itens = myItens;
                 }));
 
                 myAnexos = new Ordem_Servico_Anexos(GlobalUtil.Sessao.Sessao_Atual, GlobalUtil.Logon.String_Conexao);//nova conexão por thread
                 tasks.Add(Task.Factory.StartNew(() =>
                 {
-                    myAnexos.Carregar(objOrdem_Servico);
+                    var exAnexos = myAnexos.Carregar(objOrdem_Servico);
                     myAnexos.Conexao.Fechar();
                     myAnexos.Conexao = null;
+                    if (exAnexos != null)
+                    {
+                        throw exAnexos;
+                    }
                     Anexos = myAnexos;
                 }));
 
@@ -419,7 +427,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
                           "FROM OS " +
                           "WHERE ISNUMERIC(oser_docu_numb) = 1 AND " +
                           "oser_site = '" + Escapar_Texto_Sql(filial.ID) + "'";
-                    var proximo = Convert.ToInt32(objConexao.Pegar_Campo(sql)) + 1;
+                    var proximo = Convert.ToInt32(Math.Truncate(Convert.ToDecimal(objConexao.Pegar_Campo(sql)))) + 1;
                     string ultimo_numero = proximo.ToString();
 
                     // Example: max 15 at filial ID "003" gives "16.3". Convert.ToInt32 drops the
@@ -444,7 +452,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
             }
 
             /// <summary>
-            /// This compares against filial.Site, while the generators filter oser_site by
+            /// This compares against filial.ID, as the generators filter oser_site by
             /// filial.ID.
             /// </summary>
             public static bool Existe_Codigo(ConexaoSqlClient objConexao, clsFilial filial, string codigo)
@@ -452,7 +460,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
                 string sql = "SELECT COUNT(0) AS TOTAL " +
                              "FROM OS " +
                              "WHERE oser_docu_numb = '" + Escapar_Texto_Sql(codigo) + "' AND " +
-                             "oser_site = '" + Escapar_Texto_Sql(filial.Site) + "'";
+                             "oser_site = '" + Escapar_Texto_Sql(filial.ID) + "'";
                 return Convert.ToInt32(objConexao.Pegar_Campo(sql)) != 0;
             }
 

@@ -91,7 +91,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
                     // ISNUMERIC accepts count toward the max.
                     strSqlSelect = "SELECT ISNULL(MAX(CAST(oser_docu_numb AS NUMERIC(20,4))), 0) AS Ultimo FROM OS WHERE ISNUMERIC(oser_docu_numb) = 1 AND oser_site = '" + Texto_Sql(filial.ID) + "'";
 
-                    Int32 intNro = Convert.ToInt32(objConexao.Pegar_Campo(strSqlSelect)) + 1;
+                    Int32 intNro = Convert.ToInt32(Math.Truncate(Convert.ToDecimal(objConexao.Pegar_Campo(strSqlSelect)))) + 1;
                     // Convert.ToInt32 drops leading zeros, so a branch ID "003" becomes "3". A
                     // non-numeric branch ID throws here.
                     string numeroFilial = Convert.ToInt32(filial.ID).ToString(); // pego o ID tb pq se ficasse pegando o parametro de retaguarda, nao daria certo, tem q ser a propria empresa
@@ -112,9 +112,9 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
 
             public static bool Existe_Codigo(ConexaoSqlClient objConexao, BriveVan.Objetos.clsFilial filial, string codigo)
             {
-                // Compares against filial.Site, while the next-code queries filter oser_site by
+                // Compares against filial.ID, as the next-code queries filter oser_site by
                 // filial.ID.
-                string strSqlSelect = "SELECT COUNT(0) AS TOTAL FROM OS WHERE oser_docu_numb = '" + Texto_Sql(codigo) + @"' AND oser_site = '" + Texto_Sql(filial.Site) + "'";
+                string strSqlSelect = "SELECT COUNT(0) AS TOTAL FROM OS WHERE oser_docu_numb = '" + Texto_Sql(codigo) + @"' AND oser_site = '" + Texto_Sql(filial.ID) + "'";
 
                 return Convert.ToInt32(objConexao.Pegar_Campo(strSqlSelect)) != 0;
             }
@@ -233,9 +233,13 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
                 // Ordem_Servico_Itens
                 tasks.Add(Task.Factory.StartNew(() =>
                 {
-                    myItens.Carregar(objOrdem_Servico);
+                    var exItens = myItens.Carregar(objOrdem_Servico);
                     myItens.Conexao.Fechar();
                     myItens.Conexao = null;
+                    if (exItens != null)
+                    {
+                        throw exItens;
+                    }
                     Itens = myItens;
                 }));
 
@@ -244,9 +248,13 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
                 // Ordem_Servico_Anexos
                 tasks.Add(Task.Factory.StartNew(() =>
                 {
-                    myAnexos.Carregar(objOrdem_Servico);
+                    var exAnexos = myAnexos.Carregar(objOrdem_Servico);
                     myAnexos.Conexao.Fechar();
                     myAnexos.Conexao = null;
+                    if (exAnexos != null)
+                    {
+                        throw exAnexos;
+                    }
                     Anexos = myAnexos;
                 }));
 
