@@ -54,7 +54,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
         #region Métodos
         public void Novo()
         {
-            myOrdem_Servico = new clsOrdem_Servico(Global.GlobalUtil.Sessao.Sessao_Atual, myConexao);
+            Ordem_Servico = new clsOrdem_Servico(Global.GlobalUtil.Sessao.Sessao_Atual, myConexao);
         }
 
         public void Carregar(clsOrdem_Servico objOrdem_Servico)
@@ -66,6 +66,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
             // Reading Cliente forces the client to load now, while the connection is still
             // attached; the result itself is not used.
             var carregado = myOrdem_Servico.Cliente;
+            NotifyPropertyChanged(nameof(Ordem_Servico));
         }
 
         /// <summary>

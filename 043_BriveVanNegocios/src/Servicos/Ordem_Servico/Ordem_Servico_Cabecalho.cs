@@ -47,7 +47,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
 
         public void Novo()
         {
-            this.myOrdem_Servico = new clsOrdem_Servico(GlobalUtil.Sessao.Sessao_Atual, this.myConexao);
+            this.Ordem_Servico = new clsOrdem_Servico(GlobalUtil.Sessao.Sessao_Atual, this.myConexao);
         }
 
         /// <summary>
@@ -61,6 +61,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
             this.myOrdem_Servico.Pkey = objOrdem_Servico.Pkey;
             this.myOrdem_Servico.Carregar();
             var __cliente = myOrdem_Servico.Cliente;
+            NotifyPropertyChanged(nameof(Ordem_Servico));
         }
 
         /// <summary>

@@ -72,7 +72,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
 
         public void Novo()
         {
-            this.myOrdem_Servico = new clsOrdem_Servico(GlobalUtil.Sessao.Sessao_Atual, this.myConexao);
+            this.Ordem_Servico = new clsOrdem_Servico(GlobalUtil.Sessao.Sessao_Atual, this.myConexao);
         }
 
         /// <summary>
@@ -88,6 +88,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
             this.myOrdem_Servico.Carregar();
 
             clsCliente cliente = this.myOrdem_Servico.Cliente;
+            this.NotifyPropertyChanged(nameof(Ordem_Servico));
         }
         #region Funções Faturar/Financeiro
         /// <summary>
