@@ -217,6 +217,10 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
                         }
                     }
                 }
+                Itens = myItens;
+                Itens_Faturamento_Produtos = myItens_Faturamento_Produtos;
+                Itens_Faturamento_Servicos = myItens_Faturamento_Servicos;
+                myItens_Excluidos.Clear();
                 return null;
             }
             catch (Exception ex)

@@ -294,7 +294,10 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
                         }
                     }
                 }
-
+                this.Itens = this.myItens;
+                this.Itens_Faturamento_Produtos = this.myItens_Faturamento_Produtos;
+                this.Itens_Faturamento_Servicos = this.myItens_Faturamento_Servicos;
+                this.myItens_Excluidos.Clear();
 
                 return null;
             }
