@@ -109,9 +109,13 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
                 myItens = new Ordem_Servico_Itens(GlobalUtil.Sessao.Sessao_Atual, GlobalUtil.Logon.String_Conexao);
                 tasks.Add(Task.Factory.StartNew(() =>
                 {
-                    myItens.Carregar(objOrdem_Servico);
+                    var exItens = myItens.Carregar(objOrdem_Servico);
                     myItens.Conexao.Fechar();
                     myItens.Conexao = null;
+                    if (exItens != null)
+                    {
+                        throw exItens;
+                    }
                     Itens = myItens;
                 }));
 
@@ -120,9 +124,13 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
                 myAnexos = new Ordem_Servico_Anexos(GlobalUtil.Sessao.Sessao_Atual, GlobalUtil.Logon.String_Conexao);
                 tasks.Add(Task.Factory.StartNew(() =>
                 {
-                    myAnexos.Carregar(objOrdem_Servico);
+                    var exAnexos = myAnexos.Carregar(objOrdem_Servico);
                     myAnexos.Conexao.Fechar();
                     myAnexos.Conexao = null;
+                    if (exAnexos != null)
+                    {
+                        throw exAnexos;
+                    }
                     Anexos = myAnexos;
                 }));
 
@@ -401,11 +409,11 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
                 else if (GlobalUtil.Logon.Empresa.ID_Customizacao == "FENVETOR_CAMBUI")
                 {
                     // The number is the counter, a dot, then the branch ID as an integer. Example:
-                    // highest "15.2" casts to 15.2, Convert.ToInt32 rounds it to 15, and the
+                    // highest "15.2" casts to 15.2, Math.Truncate cuts it to 15, and the
                     // branch "02" makes the next one "16.2". A non-numeric branch ID throws
                     // FormatException.
                     oser_docu_numb = "SELECT ISNULL(MAX(CAST(oser_docu_numb AS NUMERIC(20,4))), 0) AS Ultimo FROM OS WHERE ISNUMERIC(oser_docu_numb) = 1 AND oser_site = '" + Sql_Texto(filial.ID) + "'";
-                    var proximo = Convert.ToInt32(objConexao.Pegar_Campo(oser_docu_numb)) + 1;
+                    var proximo = Convert.ToInt32(Math.Truncate(Convert.ToDecimal(objConexao.Pegar_Campo(oser_docu_numb)))) + 1;
                     var sufixo = Convert.ToInt32(filial.ID).ToString();
                     retorno = string.Format("{0}.{1}", proximo, sufixo);
                 }
@@ -427,7 +435,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
             public static bool Existe_Codigo(ConexaoSqlClient objConexao, clsFilial filial, string codigo)
             {
                 string oser_docu_numb;
-                oser_docu_numb = "SELECT COUNT(0) AS TOTAL FROM OS WHERE oser_docu_numb = '" + Sql_Texto(codigo) + "' AND oser_site = '" + Sql_Texto(filial.Site) + "'";
+                oser_docu_numb = "SELECT COUNT(0) AS TOTAL FROM OS WHERE oser_docu_numb = '" + Sql_Texto(codigo) + "' AND oser_site = '" + Sql_Texto(filial.ID) + "'";
                 var total = Convert.ToInt32(objConexao.Pegar_Campo(oser_docu_numb));
                 return total != 0;
             }
