@@ -136,7 +136,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                     myException = objValidacoes.Validar(ref restricoes, objConexao);
 
                     // INTERCEPTAÇÃO DO FLUXO
-                    if (myException != null && !sSP_Interceptacao_Fluxo_Sebu_To_Selo.IsNullOrWhiteSpace())
+                    if (myException == null && !sSP_Interceptacao_Fluxo_Sebu_To_Selo.IsNullOrWhiteSpace())
                         myException = this.Interceptcao_Fluxo_Sebu_To_Selo(sSP_Interceptacao_Fluxo_Sebu_To_Selo, drOrcamento["sebu_pkey"].ToString(), ref restricoes, ref mensagem_alerta, objConexao);
                 }
 
