@@ -221,8 +221,8 @@ namespace BriveVan.Negocios.Vendas.Orcamento
 				// would still be null here, or an older instance.
 				myCabecalho.Conexao = null!;
 				myItens.Conexao = null!;
-				myDuplicatas.Conexao = null!;
-				myAnexos.Conexao = null!;
+				if (myDuplicatas != null) myDuplicatas.Conexao = null!;
+				if (myAnexos != null) myAnexos.Conexao = null!;
 			}
 		}
 

@@ -205,11 +205,11 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                     if (objConexao.Estado_Conexao == ConnectionState.Open) objConexao.Fechar();
                 // Runs even after a failure. If a part's constructor threw, that field may still
                 // hold the previous object, or be null after Novo, which never creates the
-                // installments or attachments.
+                // installments or attachments, so those two are skipped when null.
                 this.myCabecalho.Conexao = null;
                 this.myItens.Conexao = null;
-                this.myDuplicatas.Conexao = null;
-                this.myAnexos.Conexao = null;
+                if (this.myDuplicatas != null) this.myDuplicatas.Conexao = null;
+                if (this.myAnexos != null) this.myAnexos.Conexao = null;
             }
         }
 
