@@ -2263,13 +2263,13 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                 // Nothing is written here. The revision exists only in memory until Salvar, where
                 // _Concluir_Revisao links it to its origin inside the save transaction.
                 myCabecalho.Preparar_Revisao(sNumero, objConexao);
+                Exception erroPreco = null;
                 foreach (Orcamento_Item item in myItens.Itens)
                 {
                     item.Duplicar();
-                    if (!bReprecificar) continue;
+                    if (!bReprecificar || erroPreco != null) continue;
 
-                    erro = _Reler_Preco_Lista(objFormacao, item, dAcrescimo);
-                    if (erro != null) return erro;
+                    erroPreco = _Reler_Preco_Lista(objFormacao, item, dAcrescimo);
                 }
 
                 _Iniciar_Copia();
@@ -2277,7 +2277,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                 // origin is set last. Its presence is what makes Salvar treat the next insert as a
                 // revision.
                 myRevisao_Origem = objOrigem;
-                return null;
+                return erroPreco;
             }
             catch (Exception E)
             {
