@@ -73,8 +73,8 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                     myDuplicatas.Add(item);
                 }
 
-                // Raised with the name "Itens", which is not the Duplicatas property name.
-                this.NotifyPropertyChanged("Itens");
+                // Raised with the Duplicatas property name.
+                this.NotifyPropertyChanged(nameof(Duplicatas));
                 return null;
             }
             catch (Exception e)
