@@ -174,14 +174,14 @@ namespace BriveVan.Negocios.Vendas
                     string sql = "SELECT COUNT(0) AS Total FROM Moviment_Type_User WHERE mtyu_moty_fkey = '" + Escapar_Sql(Moty_Pkey) + "' " +
                                  "AND mtyu_pedido = 1";
                     // Movement types with no per-user order entries are open to everyone; when
-                    // entries exist, a warning is raised if the current user has one, so the table
-                    // also lists blocked users.
+                    // entries exist, a warning is raised if the current user has none, so the table
+                    // lists allowed users.
                     if (Convert.ToInt16(objConexao.Pegar_Campo(sql)) > 0)
                     {
                         sql = "SELECT COUNT(0) AS Total FROM Moviment_Type_User WHERE mtyu_moty_fkey = '" + Escapar_Sql(Moty_Pkey) + "' " +
                               "AND mtyu_pedido = 1 " +
                               "AND mtyu_cuse_fkey = '" + Escapar_Sql(Convert.ToString(mySessao.Usuario.ID)) + "'";
-                        if (Convert.ToInt16(objConexao.Pegar_Campo(sql)) > 0)
+                        if (Convert.ToInt16(objConexao.Pegar_Campo(sql)) == 0)
                         {
                             clsRestricoes_Item restricao = new clsRestricoes_Item();
                             restricao.Situacao = clsRestricoes_Item.eRestricoes_Item_Tipo.tipoAviso;
