@@ -205,6 +205,12 @@ namespace BriveVan.Negocios.Vendas.Pedidos
 			}
 			catch (Exception erro)
 			{
+				// After the commit the order exists, so a later error is kept as a warning.
+				if (!_transacao_aberta && resultado.Pedido_ID != int.MinValue)
+				{
+					resultado.Avisos.Add(erro.Message);
+					return null;
+				}
 				if (_transacao_aberta && objConexao != null && objConexao.Estado_Conexao == ConnectionState.Open)
 				{
 					//garante o rollback de todas as transacoes da rotina em aberto
