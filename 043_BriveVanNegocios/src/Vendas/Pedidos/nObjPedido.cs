@@ -275,6 +275,8 @@ namespace BriveVan.Negocios.Vendas.Pedidos
                     myItens.Add(objItem);
                 }
 
+                NotifyPropertyChanged("Itens");
+
                 return null;
             }
             catch (Exception Erro)
