@@ -119,7 +119,7 @@ namespace BriveVan.Objetos
             // Trim removes padding that fixed-width character columns may add.
             Empresa_ID = dr["bupo_ente"].ToString().Trim();
             Codigo = dr["bupo_code"].ToString().Trim();
-            Cor = Convert.ToInt32(dr["bupo_color"]);
+            Cor = dr["bupo_color"] == DBNull.Value ? 0 : Convert.ToInt32(dr["bupo_color"]);
             Situacao_Aberto = Convert.ToBoolean(dr["bupo_sebu_aberto"]);
             Situacao_Parcial = Convert.ToBoolean(dr["bupo_sebu_parcial"]);
             Posicao_Orcamento_Fechado = Convert.ToBoolean(dr["bupo_sebu_fechado"]);

@@ -110,8 +110,8 @@ namespace BriveVan
                 Empresa_ID = dr["bupo_ente"].ToString().Trim();
                 Codigo = dr["bupo_code"].ToString().Trim();
                 // Convert.ToInt32 and Convert.ToBoolean throw InvalidCastException on DBNull, so
-                // every numeric and flag column here must be non-null.
-                Cor = Convert.ToInt32(dr["bupo_color"]);
+                // every numeric and flag column here but the colour must be non-null.
+                Cor = dr["bupo_color"] == DBNull.Value ? 0 : Convert.ToInt32(dr["bupo_color"]);
                 Situacao_Aberto = Convert.ToBoolean(dr["bupo_sebu_aberto"]);
                 Situacao_Parcial = Convert.ToBoolean(dr["bupo_sebu_parcial"]);
                 Posicao_Orcamento_Fechado = Convert.ToBoolean(dr["bupo_sebu_fechado"]);

@@ -143,7 +143,9 @@ namespace BriveVan.Negocios.Vendas.Posicoes_Orcamento
                     Nome = xRow["bupo_desc"].ToString().Trim(),
                     Cor_Argb = (xRow["bupo_cor_argb"] != DBNull.Value
                         ? Convert.ToInt32(xRow["bupo_cor_argb"])
-                        : Win32_Para_Argb(Convert.ToDouble(xRow["bupo_color"]))),
+                        : (xRow["bupo_color"] != DBNull.Value
+                            ? Win32_Para_Argb(Convert.ToDouble(xRow["bupo_color"]))
+                            : (Int32?)null)),
                     Aberto = Convert.ToBoolean(xRow["bupo_sebu_aberto"]),
                     Parcial = Convert.ToBoolean(xRow["bupo_sebu_parcial"]),
                     Fechado = Convert.ToBoolean(xRow["bupo_sebu_fechado"]),
