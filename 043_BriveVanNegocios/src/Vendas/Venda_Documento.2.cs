@@ -350,8 +350,10 @@ namespace BriveVan.Negocios.Vendas
                         {
                             antes[item] = Item_Venda(item).Unitario;
 
-                            //o maior entre a lista e o unitário, arredondado como na venda
-                            Item_Venda(item).Unitario = arredondamentoSubstituicao.Unitario(Math.Max(Item_Venda(item).Preco_Original, Item_Venda(item).Unitario));
+                            //o maior entre a lista e o unitário, arredondado como na venda; com fator, comparado sem impostos e devolvido com impostos
+                            decimal fatorItem = Item_Venda(item).Fator_Liquidez;
+                            decimal dMaior = Math.Max(Item_Venda(item).Preco_Original, fatorItem > 0 ? Venda_Preco_Liquido.Liquido(Item_Venda(item).Unitario, fatorItem) : Item_Venda(item).Unitario);
+                            Item_Venda(item).Unitario = arredondamentoSubstituicao.Unitario(fatorItem > 0 ? dMaior * fatorItem : dMaior);
                         }
                     }
                 }
