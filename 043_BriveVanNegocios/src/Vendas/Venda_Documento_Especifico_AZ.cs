@@ -96,7 +96,7 @@ namespace BriveVan.Negocios.Vendas
 					: item.Unitario;
 
 				dValor_Liquido += Math.Round(item.Quantidade_Total * dUnitario_Liquido, 2, MidpointRounding.AwayFromZero);
-				dValor_Tabela += item.Preco_Original * item.Quantidade;
+				dValor_Tabela += item.Preco_Original * item.Quantidade_Total;
 
 				decimal dValor_Item = Math.Round(item.Quantidade_Total * item.Unitario, 2, MidpointRounding.AwayFromZero);
 				// Gross item value adds IPI as a percentage and ICMS ST as an amount, rounded per
