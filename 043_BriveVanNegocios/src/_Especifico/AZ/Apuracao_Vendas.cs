@@ -47,7 +47,7 @@ namespace BriveVan.Negocios._Especifico.AZ
             string sClienteAtendido_Empresa = myConexao.Pegar_Nome_Banco_Dados_Servidor().ToUpper();
 
             //Pegando data do parametro AZ_PROPORCIONAL_ICMS_BASE_PIS_COFINS_DATA
-            DateTime dtParametro_Proporcional_ICMS_Base_Pis_Cofins_Data = Convert.ToDateTime(clsParametro.Pegar(myConexao, "AZ_PROPORCIONAL_ICMS_BASE_PIS_COFINS_DATA", "").Valor);
+            DateTime dtParametro_Proporcional_ICMS_Base_Pis_Cofins_Data = DateTime.MinValue;
 
             // Iniciando conexão
             myConexao.Transacao_Begin();
@@ -55,6 +55,9 @@ namespace BriveVan.Negocios._Especifico.AZ
             // Processando Apuração Vendas...
             try
             {
+                if (sClienteAtendido_Empresa == "AZ")
+                    dtParametro_Proporcional_ICMS_Base_Pis_Cofins_Data = Convert.ToDateTime(clsParametro.Pegar(myConexao, "AZ_PROPORCIONAL_ICMS_BASE_PIS_COFINS_DATA", "").Valor);
+
                 // Salvando processo PL Apuração Vendas
                 Processo_Apuracao_Vendas.Inserir();
 

@@ -58,15 +58,18 @@ namespace BriveVan.Negocios._Especifico.AZ
             // Pegar Multitenancy
             var Banco = myConexao.Pegar_Nome_Banco_Dados_Servidor().ToUpper();
             // Items registered on or after this parameter date take ICMS off the PIS/COFINS base.
-            // The value must convert to a date, or the method throws before the transaction
-            // starts.
-            DateTime DataInicioPISCOFINS = Convert.ToDateTime(clsParametro.Pegar(myConexao, "AZ_PROPORCIONAL_ICMS_BASE_PIS_COFINS_DATA", "").Valor);
+            // Only the AZ database reads it, inside the try below, so a value that does not
+            // convert to a date is returned as the error.
+            DateTime DataInicioPISCOFINS = DateTime.MinValue;
 
             // Everything from the header insert through the seller filter commits or rolls back
             // together.
             myConexao.Transacao_Begin();
             try
             {
+                if (Banco == "AZ")
+                    DataInicioPISCOFINS = Convert.ToDateTime(clsParametro.Pegar(myConexao, "AZ_PROPORCIONAL_ICMS_BASE_PIS_COFINS_DATA", "").Valor);
+
                 Processo_Apuracao_Vendas.Inserir();
 
                 var sqlItensVenda = new StringBuilder();
