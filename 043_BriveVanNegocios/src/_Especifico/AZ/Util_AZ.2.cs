@@ -354,10 +354,10 @@ namespace BriveVan.Negocios._Especifico.AZ
                 decimal dPeso;
                 dPeso = 0;
 
-                // With NumberStyles.None only plain digits parse. "125" gives 125, while "12,5",
-                // "-3" or " 7" fail, and a failed TryParse leaves dPeso at 0, so such rows add
-                // nothing to the total.
-                decimal.TryParse(dr["catv_value_string"].ToString(), System.Globalization.NumberStyles.None, new System.Globalization.CultureInfo("pt-Br"), out dPeso);
+                // With NumberStyles.AllowDecimalPoint digits and the pt-Br decimal separator parse.
+                // "125" gives 125 and "12,5" gives 12.5, while "-3" or " 7" fail, and a failed
+                // TryParse leaves dPeso at 0, so such rows add nothing to the total.
+                decimal.TryParse(dr["catv_value_string"].ToString(), System.Globalization.NumberStyles.AllowDecimalPoint, new System.Globalization.CultureInfo("pt-Br"), out dPeso);
 
                 dr["Valor"] = dPeso;
 
