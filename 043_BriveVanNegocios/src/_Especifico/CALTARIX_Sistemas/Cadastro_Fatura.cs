@@ -388,7 +388,7 @@ namespace BriveVan.Negocios._Especifico.CALTARIX_Sistemas
                 }
 
                 // contrato 'N' nao emite nota: grava so o titulo, com o vencimento digitado, e liga o titulo na fatura
-                if (pntErro == null && drNota["Emite_Nota"].ToString().Trim() == "N")
+                if (pntErro == null && drNota.Table.Columns.Contains("Emite_Nota") && drNota["Emite_Nota"].ToString().Trim() == "N")
                 {
                     pntErro = this._Gravar_Titulo(drNota, Convert.ToDecimal(drNota["cfatu_total"]), DateTime.Today, string.Empty, dVencimento, out var sTore_Pkey);
                     if (pntErro != null)
