@@ -245,7 +245,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
 
             foreach (DataRow r in myDataSet.Tables[0].Rows)
             {
-                if (r["prod_bar__code"].ToString().ToUpper() == "PV-20911.1/1/5".ToUpper())
+                if (r["prod_bar__code"].ToString().ToUpper() == "PV-20911.1/1/5".ToUpper() && System.Diagnostics.Debugger.IsAttached)
                     System.Diagnostics.Debugger.Break();
 
                 // Raised before the increment, so Atual is the 1-based position of the row being
@@ -801,7 +801,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                 resultado *= fProporcao;
 
                 //  Verificando o percentual dos quais as parcelas representam no total do pedido
-                dPerc_Contribuicao = resultado / dTotal_Pedido;
+                dPerc_Contribuicao = dTotal_Pedido != 0 ? resultado / dTotal_Pedido : 0;
 
                 //  Verificando o valor proporcional do item em referencia ao total das parcelas de aluguel
                 dparc_valor_proporcional = dTotal_Item * dPerc_Contribuicao;

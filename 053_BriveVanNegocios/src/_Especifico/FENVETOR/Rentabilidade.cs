@@ -589,7 +589,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                 // Each receivable is scaled by this order's share of all orders with the same
                 // document number, then taken as a fraction of this order's value. That fraction
                 // is applied to the item total, so the item gets its own slice of every due date.
-                dPerc_Item = dTotal / dTotal_Pedido;
+                dPerc_Item = dTotal_Pedido != 0 ? dTotal / dTotal_Pedido : 0;
                 dTotalComEncargos = dTotal_Item * dPerc_Item;
 
                 nTotalDias = Convert.ToInt32((Convert.ToDateTime(rwReceber["tore_orig_due__date"]).Date - Convert.ToDateTime(rwReceber["tore_orig_due__date"]).AddMonths(-1).Date).TotalDays);
