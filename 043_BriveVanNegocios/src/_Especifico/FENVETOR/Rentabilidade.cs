@@ -276,7 +276,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
             {
                 #region Chamada de progresso
 
-                if (drProd["prod_bar__code"].ToString().ToUpper() == "PV-20911.1/1/5".ToUpper())
+                if (System.Diagnostics.Debugger.IsAttached && drProd["prod_bar__code"].ToString().ToUpper() == "PV-20911.1/1/5".ToUpper())
                 {
                     System.Diagnostics.Debugger.Break();
                 }
@@ -954,7 +954,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                 // This reduces to tore_valu / VLR_Total, the share of the document's total that
                 // falls due on this date. Multiplying it by the item total gives the item's part:
                 // a receivable of 1000 on a document summing 2000, for an item of 500, gives 250.
-                Total_Parcela_Ori = (Convert.ToDecimal(drTR["tore_valu"]) * FENVETOR_VLR_INDICE / dTotal_Pedido);
+                Total_Parcela_Ori = dTotal_Pedido != 0 ? (Convert.ToDecimal(drTR["tore_valu"]) * FENVETOR_VLR_INDICE / dTotal_Pedido) : 0;
                 Total_Parcela = dTotal_Item * Total_Parcela_Ori;
 
                 Dias_Tot_Mes = (decimal)(Convert.ToDateTime(drTR["tore_orig_due__date"]).Date - Convert.ToDateTime(drTR["tore_orig_due__date"]).AddMonths(-1).Date).Days;
