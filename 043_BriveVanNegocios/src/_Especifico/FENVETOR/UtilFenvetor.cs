@@ -142,7 +142,7 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                     // With no advance, PercMerc stays 1 and PercAdiantamento stays 0, so the whole
                     // received amount goes to forecast payables and the receivables step is
                     // skipped.
-                    if (TotalAdiantamento > 0)
+                    if (TotalAdiantamento > 0 && TotalEmitido > 0)
                     {
                         // With an advance, the received amount is split by the advance's share of
                         // the issued total. For example, an advance of 300 on 1000 issued gives
