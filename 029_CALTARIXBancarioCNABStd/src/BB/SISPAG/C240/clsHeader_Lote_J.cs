@@ -157,8 +157,8 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
                 Texto.Pegar_Texto_Largura_Fixa(Controle_Registro, 1) +
                 myServico_Tipo_Operacao +
                 myServico_Tipo_Pagamento.ToString() +
-                Texto.Pegar_Texto_Largura_Fixa(((int)Servico_Forma_Pagamento).ToString(), 2) +
-                Texto.Pegar_Texto_Largura_Fixa(Servico_Layout_Lote.ToString(), 3) +
+                Texto.Pegar_Texto_Largura_Fixa(((int)Servico_Forma_Pagamento).ToString(), 2, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
+                Texto.Pegar_Texto_Largura_Fixa(Servico_Layout_Lote.ToString(), 3, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
                 Texto.Pegar_Texto_Largura_Fixa(CNAB, 1) +
 
                 Texto.Pegar_Texto_Largura_Fixa(((int)Empresa_Inscricao_Tipo).ToString(), 1) +

@@ -364,8 +364,8 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
             arquivo += myServico_Tipo_Pagamento;
             // The enum's underlying integer is written, not its name, so renumbering the enum
             // changes the file contents.
-            arquivo += Texto.Pegar_Texto_Largura_Fixa(((int)myServico_Forma_Pagamento).ToString(), 2);
-            arquivo += Texto.Pegar_Texto_Largura_Fixa(myServico_Layout_Lote.ToString(), 3);
+            arquivo += Texto.Pegar_Texto_Largura_Fixa(((int)myServico_Forma_Pagamento).ToString(), 2, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            arquivo += Texto.Pegar_Texto_Largura_Fixa(myServico_Layout_Lote.ToString(), 3, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
             arquivo += Texto.Pegar_Texto_Largura_Fixa(myCNAB, 1);
 
             arquivo += Texto.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString(), 1);
@@ -380,9 +380,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
             arquivo += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Conta_Corrente_Agencia_Codigo.ToString(), 5, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
             arquivo += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Conta_Corrente_Agencia_DV, 1, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             arquivo += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Conta_Corrente_Conta_Numero.ToString(), 12, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direita);
-            // This value is appended directly, so it must be exactly one character. The empty
-            // default adds nothing and moves every later field one position left.
-            arquivo += myEmpresa_Conta_Corrente_Conta_DV;
+            arquivo += Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Conta_Corrente_Conta_DV, 1, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // The constant 0 adds one fixed character after the account check digit.
             arquivo += myEmpresa_Conta_Corrente_DV.ToString();
 

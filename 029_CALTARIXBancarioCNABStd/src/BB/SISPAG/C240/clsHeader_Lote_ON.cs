@@ -36,8 +36,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
         string myEmpresa_Conta_Corrente_Agencia_DV = string.Empty;
         private int myEmpresa_Conta_Corrente_Conta_Numero;
         /// <summary>
-        /// Appended raw with no width, so it must hold exactly one character. An empty value drops
-        /// a column, and a longer one pushes the company name and everything after it to the right.
+        /// Written in one column, space-filled when empty.
         /// </summary>
         string myEmpresa_Conta_Corrente_Conta_DV = string.Empty;
         /// <summary>
@@ -196,8 +195,8 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
         /// <summary>
         /// Builds the whole record in one expression, then strips accents from the finished string.
         /// Numbers use '0' as the fill character and text uses ' ', each with the width passed
-        /// beside it. The checked value, the fixed "C", the "98", the account check digit and the
-        /// trailing "0" go in without a width helper.
+        /// beside it. The checked value, the fixed "C", the "98" and the trailing "0" go in without a
+        /// width helper.
         /// </summary>
         public override string ToString()
         {
@@ -210,8 +209,8 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
                 CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.Controle_Registro, 1) +
                 Servico_Tipo_Operacao +
                 myServico_Tipo_Pagamento.ToString() +
-                CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myServico_Forma_Pagamento).ToString(), 2) +
-                CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Layout_Lote.ToString(), 3) +
+                CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myServico_Forma_Pagamento).ToString(), 2, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
+                CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myServico_Layout_Lote.ToString(), 3, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
                 CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB, 1) +
                 CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString(), 1) +
                 CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero.ToString(), 14, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
@@ -222,7 +221,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
                 CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Conta_Corrente_Agencia_Codigo.ToString(), 5, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
                 CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Conta_Corrente_Agencia_DV, 1, ' ', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita) +
                 CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Conta_Corrente_Conta_Numero.ToString(), 12, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda) +
-                myEmpresa_Conta_Corrente_Conta_DV +
+                CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Conta_Corrente_Conta_DV, 1, ' ', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita) +
                 myEmpresa_Conta_Corrente_DV.ToString() +
                 CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Nome, 30, ' ', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita) +
                 CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(myInformacao_1, 40, ' ', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Direita) +

@@ -64,8 +64,7 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
         private string myEmpresa_Conta_Corrente_Conta_Numero;
 
         /// <summary>
-        /// Appended as-is with no width control. It must be exactly one character, or the record
-        /// will not be 240 columns.
+        /// Written in one column, zero-filled when empty.
         /// </summary>
         private string myEmpresa_Conta_Corrente_Conta_DV = string.Empty;
 
@@ -429,8 +428,8 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
             // payment form (2), layout (3) and a 1-column filler.
             tReturn += "C";
             tReturn += myServico_Tipo_Pagamento.ToString();
-            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int) myServico_Forma_Pagamento).ToString(), 2);
-            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myServico_Layout_Lote.ToString(), 3);
+            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int) myServico_Forma_Pagamento).ToString(), 2, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myServico_Layout_Lote.ToString(), 3, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCNAB, 1);
 
             // Company registration: type (1) and number (14, '0' fill), ending at column 32.
@@ -449,9 +448,7 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
             tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(CALTARIX.Std.Funcoes.Textos.Pegar_Numeros(myEmpresa_Conta_Corrente_Agencia_Codigo), 5, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Conta_Corrente_Agencia_DV, 1, '0');
             tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(CALTARIX.Std.Funcoes.Textos.Pegar_Numeros(myEmpresa_Conta_Corrente_Conta_Numero), 12, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            // Not passed through the width helper. An empty or longer value shifts every column
-            // after it.
-            tReturn += myEmpresa_Conta_Corrente_Conta_DV;
+            tReturn += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Conta_Corrente_Conta_DV, 1, '0');
             tReturn += myEmpresa_Conta_Corrente_DV;
 
             // Company name (30) and free information (40), ending at column 142.

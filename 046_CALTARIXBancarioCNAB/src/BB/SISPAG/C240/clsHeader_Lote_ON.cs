@@ -211,8 +211,8 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240 {
             strRetorno += Servico_Tipo_Pagamento;
             // The enum's numeric value is written, not its name, so the enum values must match the
             // codes the layout expects.
-            strRetorno += Textos.Pegar_Texto_Largura_Fixa(((int)Servico_Forma_Pagamento).ToString(), 2);
-            strRetorno += Textos.Pegar_Texto_Largura_Fixa(Servico_Layout_Lote.ToString(), 3);
+            strRetorno += Textos.Pegar_Texto_Largura_Fixa(((int)Servico_Forma_Pagamento).ToString(), 2, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            strRetorno += Textos.Pegar_Texto_Largura_Fixa(Servico_Layout_Lote.ToString(), 3, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             strRetorno += Textos.Pegar_Texto_Largura_Fixa(CNAB, 1);
 
             strRetorno += Textos.Pegar_Texto_Largura_Fixa(((int)Empresa_Inscricao_Tipo).ToString(), 1);
@@ -226,10 +226,10 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240 {
 
             // Zero-padded agency code. For example, 1234 becomes "01234".
             strRetorno += Textos.Pegar_Texto_Largura_Fixa(Empresa_Conta_Corrente_Agencia_Codigo.ToString(), 5, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+            strRetorno += Textos.Pegar_Texto_Largura_Fixa(Empresa_Conta_Corrente_Agencia_DV, 1, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
             strRetorno += Textos.Pegar_Texto_Largura_Fixa(Empresa_Conta_Corrente_Conta_Numero.ToString(), 12, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            // Appended with no width applied, so this value must be exactly one character or every
-            // later position moves.
-            strRetorno += Empresa_Conta_Corrente_Conta_DV;
+            // Space-padded to exactly one character so that every later position stays in place.
+            strRetorno += Textos.Pegar_Texto_Largura_Fixa(Empresa_Conta_Corrente_Conta_DV, 1, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
             // Writes the constant 0 as the single character "0".
             strRetorno += Empresa_Conta_Corrente_DV.ToString();
 
