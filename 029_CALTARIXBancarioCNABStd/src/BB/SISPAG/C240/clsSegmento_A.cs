@@ -208,7 +208,7 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
             // The movement code enum is cast to int and zero-padded to two columns, so a member
             // with value 5 is written as 05.
             Registro += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myServico_Movimento_Codigo).ToString(), 2, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            if(myFavorecido_Camara == clsTipos_Enum.eCodigo_Camara_Centralizadora.NENHUM)
+            if(myFavorecido_Camara != clsTipos_Enum.eCodigo_Camara_Centralizadora.NENHUM)
                 Registro += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myFavorecido_Camara).ToString(), 3, '0', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             else
                 Registro += CALTARIX.Funcoes.Texto.Pegar_Texto_Largura_Fixa("", 3, ' ', CALTARIX.Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);

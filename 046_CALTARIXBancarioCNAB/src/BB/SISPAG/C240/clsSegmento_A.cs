@@ -362,10 +362,10 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
             myRetorno += Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Movimento_Tipo).ToString(), 1, ' ');
             // Enum values are written as their integer codes; a value of 3 becomes "03".
             myRetorno += Textos.Pegar_Texto_Largura_Fixa(((int)myServico_Movimento_Codigo).ToString(), 2, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            // Only the NENHUM value writes its numeric code; any other value leaves three blanks.
+            // Any value other than NENHUM writes its numeric code; NENHUM leaves three blanks.
             // Keep this branch in sync with how the enum is used by callers, since the code
             // written depends on it.
-            if (myFavorecido_Camara == clsTipos_Enum.eCodigo_Camara_Centralizadora.NENHUM)
+            if (myFavorecido_Camara != clsTipos_Enum.eCodigo_Camara_Centralizadora.NENHUM)
                 myRetorno += Textos.Pegar_Texto_Largura_Fixa(((int)myFavorecido_Camara).ToString(), 3, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             else
                 myRetorno += Textos.Pegar_Texto_Largura_Fixa(string.Empty, 3, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
