@@ -342,7 +342,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
                 mystring += "N";
             else
                 mystring += "A";
-            mystring += myData_Emissao_Titulo.ToString("ddMMyyyy");
+            mystring += (myData_Emissao_Titulo == DateTime.MinValue ? myData_Vencimento : myData_Emissao_Titulo).ToString("ddMMyyyy");
             mystring += Texto.Pegar_Texto_Largura_Fixa(((int)myJuros_Mora_Codigo).ToString(), 1);
             // Like the discount date, an unset interest date is written as eight zeros instead of
             // 01010001.

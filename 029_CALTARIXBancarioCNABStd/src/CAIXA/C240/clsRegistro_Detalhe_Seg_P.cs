@@ -284,9 +284,9 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
 
         /// <summary>
         /// Enum fields are written as their numeric values, so renumbering an enum changes the
-        /// file. Only the discount and interest dates turn DateTime.MinValue into eight zeros; the other dates
-        /// are always formatted ddMMyyyy. Aceite writes N only for Nao_Aceite and A for every other
-        /// value.
+        /// file. Only the discount and interest dates turn DateTime.MinValue into eight zeros; an unset issue
+        /// date takes the due date; the other dates are always formatted ddMMyyyy. Aceite writes N only for
+        /// Nao_Aceite and A for every other value.
         /// </summary>
         public override string ToString()
         {
@@ -347,7 +347,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
             else
                 retorno += "A";
             // 110-117 Data de Emissão do Título
-            retorno += myData_Emissao_Titulo.ToString("ddMMyyyy");
+            retorno += (myData_Emissao_Titulo == DateTime.MinValue ? myData_Vencimento : myData_Emissao_Titulo).ToString("ddMMyyyy");
             // 118-118 Código do Juros
             retorno += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)myJuros_Mora_Codigo).ToString(), 1);
             // 119-126 Data de Juros

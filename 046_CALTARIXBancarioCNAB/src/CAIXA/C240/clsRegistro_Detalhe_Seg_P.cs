@@ -470,13 +470,16 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
                 myret += "N";
             else 
                 myret += "A";
-            myret += Data_Emissao_Titulo.ToString("ddMMyyyy");
+            myret += (this.myData_Emissao_Titulo == DateTime.MinValue ? Data_Vencimento : Data_Emissao_Titulo).ToString("ddMMyyyy");
             myret += Textos.Pegar_Texto_Largura_Fixa(((int)this.myJuros_Mora_Codigo).ToString(), 1);
-            myret += Juros_Data_Mora.ToString("ddMMyyyy");
+            if (this.myJuros_Data_Mora == DateTime.MinValue)
+                myret += "00000000";
+            else
+                myret += Juros_Data_Mora.ToString("ddMMyyyy");
             myret += Textos.Pegar_Numero_Largura_Fixa(this.myJuros_Mora_Percentual, 2, 15);
             myret += Textos.Pegar_Texto_Largura_Fixa(((int)this.myDesconto_Codigo).ToString(), 1);
             // An unset discount date is written as eight zeros instead of the "01010001" MinValue
-            // would give; other unset dates get no such handling.
+            // would give, as is an unset interest date above.
             if (this.myDesconto_Data == DateTime.MinValue)
                 myret += "00000000";
             else
