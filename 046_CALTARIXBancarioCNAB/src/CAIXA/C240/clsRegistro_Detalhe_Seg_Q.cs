@@ -215,7 +215,7 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
             else
                 aRetorno +=
                     CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(
-                    mySacador_Avalista_Numero_Inscricao, 15, ' ',
+                    mySacador_Avalista_Numero_Inscricao, 15, '0',
                     CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             aRetorno +=
                 CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(
