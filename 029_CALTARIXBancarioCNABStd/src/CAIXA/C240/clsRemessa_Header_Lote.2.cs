@@ -37,7 +37,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
         /// </summary>
         private DateTime myControle_Cobranca_Data_Gravacao = DateTime.MaxValue;
         /// <summary>
-        /// MinValue stays in place unless set, and is written as 01010001.
+        /// MinValue stays in place unless set, and is written as 00000000.
         /// </summary>
         private DateTime myData_do_Credito = DateTime.MinValue;
         private string myCNAB_02 = string.Empty;
@@ -283,7 +283,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
             //Data de Gravação do Arquivo de Remessa
             mylinha += myControle_Cobranca_Data_Gravacao.ToString("ddMMyyyy");
             //Data de Crédito
-            mylinha += myData_do_Credito.ToString("ddMMyyyy");
+            mylinha += (myData_do_Credito == DateTime.MinValue) ? "00000000" : myData_do_Credito.ToString("ddMMyyyy");
             //CNAB
             mylinha += Funcoes.Texto.Pegar_Texto_Largura_Fixa(myCNAB_02, 33);
             

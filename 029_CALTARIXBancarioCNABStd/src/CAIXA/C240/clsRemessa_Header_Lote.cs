@@ -61,7 +61,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
 		/// </summary>
 		private DateTime myControle_Cobranca_Data_Gravacao = DateTime.MaxValue;
 		/// <summary>
-		/// Defaults to DateTime.MinValue, which is written as "01010001" unless a date is set.
+		/// Defaults to DateTime.MinValue, which is written as "00000000" unless a date is set.
 		/// </summary>
 		private DateTime myData_do_Credito = DateTime.MinValue;
 
@@ -209,7 +209,7 @@ namespace CALTARIX.Bancario.CNAB.Std.CAIXA.C240
 
 			((decimal)myControle_Cobrança_Num_Rem_Ret).Pegar_Numero_Largura_Fixa(0, 8) +
 			myControle_Cobranca_Data_Gravacao.ToString("ddMMyyyy") +
-			myData_do_Credito.ToString("ddMMyyyy") +
+			(myData_do_Credito == DateTime.MinValue ? "00000000" : myData_do_Credito.ToString("ddMMyyyy")) +
 
 			myCNAB_02.Pegar_Texto_Largura_Fixa(33)
 			);

@@ -266,7 +266,7 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
         /// </summary>
         private System.DateTime myControle_Cobranca_Data_Gravacao = System.DateTime.MaxValue;
         /// <summary>
-        /// This default is MinValue. If it is never set, the credit date goes out as "01010001".
+        /// This default is MinValue. If it is never set, the credit date goes out as "00000000".
         /// </summary>
         private System.DateTime myData_do_Credito = System.DateTime.MinValue;
 
@@ -346,7 +346,7 @@ namespace CALTARIX.Bancario.CNAB.CAIXA.C240
             t += this.myControle_Cobranca_Data_Gravacao.ToString("ddMMyyyy");
 
 
-            t += this.myData_do_Credito.ToString("ddMMyyyy");
+            t += (this.myData_do_Credito == System.DateTime.MinValue) ? "00000000" : this.myData_do_Credito.ToString("ddMMyyyy");
 
             //-- 9
             t += Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(this.myCNAB_02, 33);
