@@ -182,9 +182,8 @@ namespace CALTARIX.Bancario.CNAB.INTER
         {
             int iFator = 0;
             DateTime DataBase = new DateTime(2000, 7, 3);
-            // Convert.ToInt32 rounds the fractional days, so a time-of-day part can move the
-            // factor by one.
-            iFator = Convert.ToInt32(((TimeSpan)(Data - DataBase)).TotalDays + 1000);
+            // Only the date part is used, so a time of day does not move the factor.
+            iFator = Convert.ToInt32(((TimeSpan)(Data.Date - DataBase)).TotalDays + 1000);
             return iFator;
         }
 
