@@ -569,7 +569,7 @@ namespace CALTARIX.Bancario.CNAB.SICOOB.C240
 
             t += Textos.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Descontada_Qtd, 0, 6);  //Qtde de títulos
             t += Textos.Pegar_Numero_Largura_Fixa(myTotalizacao_Cobranca_Descontada_Valor, 2, 17);//Valor total dos títulos
-            if(myNumero_Aviso  == 0) t += Textos.Pegar_Numero_Largura_Fixa(myNumero_Aviso, 0, 8);  //Número do aviso
+            if(myNumero_Aviso  != 0) t += Textos.Pegar_Numero_Largura_Fixa(myNumero_Aviso, 0, 8);  //Número do aviso
             else t += Textos.Pegar_Texto_Largura_Fixa("", 8, ' ');  //Número do aviso
 
             t += Textos.Pegar_Texto_Largura_Fixa(myCNAB_01, 117);    //Complemento do registro
