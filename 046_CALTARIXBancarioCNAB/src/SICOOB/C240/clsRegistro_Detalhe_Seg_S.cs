@@ -108,7 +108,7 @@ namespace CALTARIX.Bancario.CNAB.SICOOB.C240
         /// <summary>
         /// Writes the shared control fields, then the service fields, then the print-type digit, 18
         /// columns in all (3+4+1+5+1+1+2+1). The rest depends on the print type: Frente and Verso
-        /// add 82 columns (2+2+78), and any other type adds five 40-column texts plus 22 filler,
+        /// add 222 columns (2+140+2+78), and any other type adds five 40-column texts plus 22 filler,
         /// reaching 240. Accents are stripped only after the whole line is assembled.
         /// </summary>
         public override string ToString()
@@ -134,7 +134,7 @@ namespace CALTARIX.Bancario.CNAB.SICOOB.C240
                 myTipo_Impressao == clsTipos_Enum.eIdentificacao_Impressao.Verso)
             {
                 t += Textos.Pegar_Texto_Largura_Fixa(myNumero_Briridor_Impressa, 2);
-                t = t ?? "";
+                t += Textos.Pegar_Texto_Largura_Fixa(myMensagem, 140);
                 t += Textos.Pegar_Texto_Largura_Fixa(myTipo_Fonte, 2);
                 t += Textos.Pegar_Texto_Largura_Fixa(myCNAB_01, 78);
             }
