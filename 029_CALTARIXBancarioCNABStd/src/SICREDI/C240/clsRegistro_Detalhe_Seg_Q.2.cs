@@ -184,7 +184,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
             if (mySacador_Avalista_Tipo_Inscricao == clsTipos_Enum.eTipo_Inscricao_Empresa.NAO)
                 lStr += "000000000000000";
             else 
-                lStr += Texto.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Numero_Inscricao, 15, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.ePegar_Texto_Largura_Fixa_Lado_Direita);
+                lStr += Texto.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Numero_Inscricao, 15, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.ePegar_Texto_Largura_Fixa_Lado_Direita);
             lStr += Texto.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Nome, 40, ' ');
             lStr += Texto.Pegar_Texto_Largura_Fixa(myCodigo_Banco_Correspondente_Compensacao, 3);
             lStr += Texto.Pegar_Texto_Largura_Fixa(myNosso_Numero_Banco_Correspondente, 20, ' ');

@@ -223,12 +223,11 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240
             u += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)this.mySacador_Avalista_Tipo_Inscricao).ToString(), 1);
 
             // When there is no guarantor, the 15-column number is forced to zeros whatever the
-            // number property holds. Otherwise it is space-filled, unlike the payer's number,
-            // which is zero-filled.
+            // number property holds. Otherwise it is zero-filled like the payer's number.
             if (this.mySacador_Avalista_Tipo_Inscricao == clsTipos_Enum.eTipo_Inscricao_Empresa.NAO)
                 u += "000000000000000";
             else
-                u += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.mySacador_Avalista_Numero_Inscricao, 15, ' ', Texto.ePegar_Texto_Largura_Fixa_Lado.Direito);
+                u += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.mySacador_Avalista_Numero_Inscricao, 15, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direito);
 
             // Written even when the type is NAO, so the name should be left empty in that case.
             u += Funcoes.Texto.Pegar_Texto_Largura_Fixa(this.mySacador_Avalista_Nome, 40, ' ');

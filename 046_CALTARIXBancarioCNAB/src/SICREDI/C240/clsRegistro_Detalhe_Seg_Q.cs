@@ -170,7 +170,7 @@ namespace CALTARIX.Bancario.CNAB.SICREDI.C240
                 lResultado += "000000000000000";
             else
                 lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(
-                    mySacador_Avalista_Numero_Inscricao, 15, ' ', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
+                    mySacador_Avalista_Numero_Inscricao, 15, '0', CALTARIX.Std.Funcoes.Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Nome, 40, ' ');
             lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myCodigo_Banco_Correspondente_Compensacao, 3);
             lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(myNosso_Numero_Banco_Correspondente, 20, ' ');

@@ -152,8 +152,7 @@ namespace CALTARIX.Bancario.CNAB.SOFISA.C240
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(myServico.CNAB, 1);
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(((int)myServico.Cod_Mov_Remessa).ToString("00"), 2);
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(((int)myPagador_Tipo_Inscricao).ToString(), 1);
-            // Payer registration is padded with zeros on the left, unlike the
-            // guarantor's, which pads with spaces.
+            // Payer registration is padded with zeros on the left, as is the guarantor's.
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(myPagador_Numero_Inscricao, 15,'0',Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(myPagador_Nome, 40,' ');
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(myPagador_Endereco, 40, ' ');
@@ -166,7 +165,7 @@ namespace CALTARIX.Bancario.CNAB.SOFISA.C240
             // When no guarantor is set, the number column is filled with zeros whatever value is
             // stored.
             if (mySacador_Avalista_Tipo_Inscricao == clsTipos_Enum.eTipo_Inscricao_Empresa.NAO) sValor = sValor + "000000000000000";
-            else sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Numero_Inscricao, 15, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Direita);
+            else sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Numero_Inscricao, 15, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(mySacador_Avalista_Nome, 40, ' ');
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(myCodigo_Banco_Correspondente_Compensacao, 3);
             // Padded with spaces on the side named Esquerda, in 20 columns.
