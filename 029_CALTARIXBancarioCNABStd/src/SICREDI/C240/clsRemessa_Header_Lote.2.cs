@@ -152,7 +152,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SICREDI.C240
             // The registration number is left-padded with zeros to 15 columns.
             myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 15, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda));
             myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio, 20, ' ', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda));
-            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_Codigo, 5, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda));
+            myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(Funcoes.Texto.Pegar_Numeros(myEmpresa_CC_Agencia_Codigo), 5, '0', Funcoes.Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda));
             myBriridor.Append(Funcoes.Texto.Pegar_Texto_Largura_Fixa(myEmpresa_CC_Agencia_DV, 1));
             // Non-digits are stripped from the account number before it is zero-padded to 12
             // columns, so formatted input such as "12.345-6" is accepted.
