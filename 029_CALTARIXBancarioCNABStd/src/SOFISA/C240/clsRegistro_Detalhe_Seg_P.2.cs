@@ -456,7 +456,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240
                 u += "A";
             u += this.myData_Emissao_Titulo.ToString("ddMMyyyy");
             u += Funcoes.Texto.Pegar_Texto_Largura_Fixa(((int)this.myJuros_Mora_Codigo).ToString(), 1);
-            u += this.myJuros_Data_Mora.ToString("ddMMyyyy");
+            if (this.myJuros_Data_Mora == DateTime.MinValue) u += "00000000"; else u += this.myJuros_Data_Mora.ToString("ddMMyyyy");
             // The interest percentage uses the same numeric rule as the amounts: two decimals, 15
             // columns.
             u += Funcoes.Texto.Pegar_Numero_Largura_Fixa(this.myJuros_Mora_Percentual, 2, 15);

@@ -408,7 +408,7 @@ namespace CALTARIX.Bancario.CNAB.SICOOB.C240
         public clsTipos_Enum.eCodigo_Juros_Mora Juros_Mora_Codigo { get => myJuros_Mora_Codigo; set => myJuros_Mora_Codigo = value; }
 
         /// <summary>
-        /// Not special-cased in ToString: MinValue becomes "01010001".
+        /// MinValue means no interest date. ToString writes "00000000" for it.
         /// </summary>
         private DateTime myJuros_Data_Mora = DateTime.MinValue;
 
@@ -671,7 +671,7 @@ namespace CALTARIX.Bancario.CNAB.SICOOB.C240
             t += myData_Emissao_Titulo.ToString("ddMMyyyy");
 
             t += Textos.Pegar_Texto_Largura_Fixa(((int)myJuros_Mora_Codigo).ToString(), 1);
-            t += myJuros_Data_Mora.ToString("ddMMyyyy");
+            if (myJuros_Data_Mora == DateTime.MinValue) t += "00000000"; else t += myJuros_Data_Mora.ToString("ddMMyyyy");
             t += Textos.Pegar_Numero_Largura_Fixa(myJuros_Mora_Percentual, 2, 15);
 
 

@@ -319,12 +319,11 @@ namespace CALTARIX.Bancario.CNAB.SICREDI.C240
                 lResultado += "N";
             else
                 lResultado += "A";
-            // The issue date and the interest date have no MinValue check, so leaving them unset
-            // writes "01010001".
+            // The issue date has no MinValue check, so leaving it unset writes "01010001".
             lResultado += myData_Emissao_Titulo.ToString("ddMMyyyy");
             // The interest code takes one position from the enum's integer value.
             lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myJuros_Mora_Codigo).ToString(), 1);
-            lResultado += myJuros_Data_Mora.ToString("ddMMyyyy");
+            if (myJuros_Data_Mora == DateTime.MinValue) lResultado += "00000000"; else lResultado += myJuros_Data_Mora.ToString("ddMMyyyy");
             lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Numero_Largura_Fixa(myJuros_Mora_Percentual, 2, 15);
             lResultado += CALTARIX.Std.Funcoes.Textos.Pegar_Texto_Largura_Fixa(((int)myDesconto_Codigo).ToString(), 1);
             // An unset discount date is written as eight zeros instead of a formatted MinValue.

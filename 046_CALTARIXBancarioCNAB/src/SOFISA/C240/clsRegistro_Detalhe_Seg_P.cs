@@ -325,7 +325,7 @@ namespace CALTARIX.Bancario.CNAB.SOFISA.C240
             // number loses its first two.
             myNum_Documento = myNum_Documento.Substring(Math.Max(0, myNum_Documento.Length - 10));
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(myNum_Documento, 15, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
-            // Due, issue and interest dates are printed without a MinValue check, so an unset date
+            // Due and issue dates are printed without a MinValue check, so an unset date
             // prints as 01010001.
             sValor = sValor + myData_Vencimento.ToString("ddMMyyyy");
             sValor = sValor + Textos.Pegar_Numero_Largura_Fixa(myValor_Titulo, 2, 15);
@@ -336,7 +336,7 @@ namespace CALTARIX.Bancario.CNAB.SOFISA.C240
             if (myAceite == clsTipos_Enum.eIdentificacao_Titulo.Nao_Aceite) sValor = sValor + "N"; else sValor = sValor + "A";
             sValor = sValor + myData_Emissao_Titulo.ToString("ddMMyyyy");
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(((int)myJuros_Mora_Codigo).ToString(), 1);
-            sValor = sValor + myJuros_Data_Mora.ToString("ddMMyyyy");
+            if (myJuros_Data_Mora == DateTime.MinValue) { sValor = sValor + "00000000"; } else sValor = sValor + myJuros_Data_Mora.ToString("ddMMyyyy");
             sValor = sValor + Textos.Pegar_Numero_Largura_Fixa(myJuros_Mora_Percentual, 2, 15);
             sValor = sValor + Textos.Pegar_Texto_Largura_Fixa(((int)myDesconto_Codigo).ToString(), 1);
             // An unset discount date prints as eight zeros instead of a date.
