@@ -76,7 +76,7 @@ namespace CALTARIX.Bancario.CNAB.Std.SOFISA.C240
             // The enum's numeric value is written as a single character, so it must stay within
             // one digit.
             _StrBuilder.Append(Texto.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString(), 1));
-            _StrBuilder.Append(Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 14));
+            _StrBuilder.Append(Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 14, '0', ePegar_Texto_Largura_Fixa_Lado.Esquerda));
             _StrBuilder.Append(Texto.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio, 20, ' ', ePegar_Texto_Largura_Fixa_Lado.Esquerda));
             // Agency and account pass through Pegar_Numeros and are left-padded with '0' to 5 and
             // 12, unlike the free-text fields.

@@ -175,9 +175,8 @@ namespace CALTARIX.Bancario.CNAB.SOFISA.C240
             vSaida += (myCNAB_01 = Textos.Pegar_Texto_Largura_Fixa(string.Empty, 9));                                                           //Header [Arquivo] [CNAB]  Caractere x(9)
 
             vSaida += Textos.Pegar_Texto_Largura_Fixa(((int)myEmpresa_Inscricao_Tipo).ToString(), 1);                                           //Header [Arquivo] [Tipo Inscricao - 2] Caractere x(01)
-            // Unlike the batch header, this has no zero-fill argument, so a short number is padded
-            // with the helper's default character.
-            vSaida += Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 14);                                                          //Header [Arquivo] [Cpf Cgc - 2] Numerico 9(14)
+            // Like the batch header, a short number is zero-filled on the left.
+            vSaida += Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Inscricao_Numero, 14, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);    //Header [Arquivo] [Cpf Cgc - 2] Numerico 9(14)
             vSaida += Textos.Pegar_Texto_Largura_Fixa(myEmpresa_Convenio, 20, ' ', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);             //Header [Arquivo] [Convenio] Caractere x(20)
 
             // Only digits are kept before padding, e.g. "12-3" becomes 00123 in 5 columns.
