@@ -150,11 +150,14 @@ namespace CALTARIX.Bancario.OFX
 									cBriridor = cBriridor.Replace(cntTAG_TRNAMT_END, String.Empty);
 									System.Globalization.CultureInfo Cultura;
 									// The decimal separator is guessed from the third character
-									// from the end. "<TRNAMT>-1234.56" uses the en culture, while
-									// "<TRNAMT>-1234,56" uses pt-BR and parses as -1234.56.
+									// from the end, or a comma second from the end (one decimal
+									// digit). "<TRNAMT>-1234.56" uses the en culture, while
+									// "<TRNAMT>-1234,56" and "<TRNAMT>-1234,5" use pt-BR.
 									if (cBriridor.Substring(cBriridor.Length - 3, 1) == ".")
 										Cultura = new System.Globalization.CultureInfo("en");
 									else if (cBriridor.Substring(cBriridor.Length - 3, 1) == ",")
+										Cultura = new System.Globalization.CultureInfo("pt-BR");
+									else if (cBriridor.Substring(cBriridor.Length - 2, 1) == ",")
 										Cultura = new System.Globalization.CultureInfo("pt-BR");
 									else
 										Cultura = new System.Globalization.CultureInfo("en");
