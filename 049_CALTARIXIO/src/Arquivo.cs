@@ -24,7 +24,7 @@ namespace CALTARIX.IO
             var sNomeArquivo = partes[partes.Length - 1];
             // Replace removes every occurrence of the file name, not just the trailing one, so a
             // folder with the same text as the file name is also cut from the path.
-            var sCaminho = sArquivo_Com_Caminho_Completo.Replace(sNomeArquivo, string.Empty);
+            var sCaminho = sNomeArquivo.Length == 0 ? sArquivo_Com_Caminho_Completo : sArquivo_Com_Caminho_Completo.Replace(sNomeArquivo, string.Empty);
             var sCaminho_Unidade = Diretorio.Pegar_Unidade(sCaminho, Diretorio.ePegar_Unidade_Formato.Completa);
             var sCaminho_Sem_Unidade = string.IsNullOrEmpty(sCaminho_Unidade) ? sCaminho : sCaminho.Replace(sCaminho_Unidade, string.Empty);
 
