@@ -408,7 +408,7 @@ namespace CALTARIX.IO
                 cSql_Atualiza_Caminho_Logico.AppendLine("UPDATE _Diretorio");
                 cSql_Atualiza_Caminho_Logico.AppendLine("SET");
                 cSql_Atualiza_Caminho_Logico.AppendLine("    diret_nome = '" + sNovo_Nome.Replace("'", "''") + "'");
-                cSql_Atualiza_Caminho_Logico.AppendLine("WHERE diret_id = '" + (sID_Diretorio ?? string.Empty).Replace("'", "''") + "%'");
+                cSql_Atualiza_Caminho_Logico.AppendLine("WHERE diret_id = '" + (sID_Diretorio ?? string.Empty).Replace("'", "''") + "'");
 
                 objConexao_Repositorio.Executar_Sql(cSql_Atualiza_Caminho_Logico.ToString());
 
