@@ -508,7 +508,7 @@ namespace CALTARIX.NFSe.Schemas.Valinhos
             // digits.
             Mensagem += Numero_Destinatario.ToString().Pegar_Texto_Largura_Fixa(10);
             Mensagem += Complemento_Destinatario.ToUpper().Pegar_Texto_Largura_Fixa(40);
-            Mensagem += CEP_Destinatario.ToString().Pegar_Texto_Largura_Fixa(8);
+            Mensagem += CEP_Destinatario.ToString("00000000").Pegar_Texto_Largura_Fixa(8);
             Mensagem += Bairro_Destinatario.ToUpper().Pegar_Texto_Largura_Fixa(100);
             Mensagem += Cidade_Destinatario.ToUpper().Pegar_Texto_Largura_Fixa(100);
             Mensagem += UF_Destinatario.Pegar_Texto_Largura_Fixa(2);
