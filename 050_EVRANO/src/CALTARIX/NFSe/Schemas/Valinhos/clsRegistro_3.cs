@@ -68,7 +68,7 @@ namespace CALTARIX.NFSe.Schemas.Valinhos
             Mensagem += myNumero_RPS_Responsavel_NFSe.Pegar_Texto_Largura_Fixa(10);
             // The date is rendered as 8 characters in the order day, month, year before the width
             // call.
-            Mensagem += myData_Cancelamento.ToString("ddMMyyyy").Pegar_Texto_Largura_Fixa(3);
+            Mensagem += myData_Cancelamento.ToString("ddMMyyyy").Pegar_Texto_Largura_Fixa(8);
             // The reason is upper-cased, so its case on input makes no difference to the output.
             Mensagem += myMotivo_Cancelamento.ToUpper().Pegar_Texto_Largura_Fixa(150);
             Mensagem += myIdentificador_3.ToString().Pegar_Texto_Largura_Fixa(173);
