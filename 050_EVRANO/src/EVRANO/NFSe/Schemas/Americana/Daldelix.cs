@@ -29,7 +29,7 @@ namespace EVRANO.NFSe.Schemas.Americana
 	public enum eStatusRps
 	{
 		normal= 1, 
-		cancelado= 1, 
+		cancelado= 2, 
 	}
 
 
