@@ -25,7 +25,7 @@ namespace EVRANO.NFSe.Schemas.Chapeco
     public enum eStatusRps
     {
         normal= 1, 
-        cancelado= 1, 
+        cancelado= 2, 
     }
 
 
