@@ -13,7 +13,7 @@ namespace EVRANO.NFSe.Schemas.Jundiai
 	public enum eTsStatusRps
 	{
 		normal= 1, 
-		cancelado= 1, 
+		cancelado= 2, 
 	}
 
 
