@@ -335,7 +335,7 @@ namespace EVRANO.NFSe.Schemas.Jundiai
             oXmlWriter.WriteAttributeString("versao", "10.00");
             oXmlWriter.WriteElementString("tipos", "NumeroLote", null, myNumeroLote.ToString());
             oXmlWriter.WriteStartElement("tipos", "Prestador", null);
-            oXmlWriter.WriteStartElement("tipos", "CfpCnpj", null);
+            oXmlWriter.WriteStartElement("tipos", "CpfCnpj", null);
             oXmlWriter.WriteElementString("tipos", "Cnpj", null, Cnpj);
             oXmlWriter.WriteEndElement();
             oXmlWriter.WriteElementString("tipos", "InscricaoMunicipal", null, myInscricaoMunicipal);
