@@ -131,8 +131,13 @@ namespace CALTARIX.SAT.Std
                     {
                         retorno = DarumaFramework_SAT.Declaracoes.aCFeVender_SAT_Daruma(dados);
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        mensagem = "Ocorreu erro no registro de item!" + ex.Message;
+                        retorno = DarumaFramework_SAT.Declaracoes.tCFeCancelar_SAT_Daruma();
+                        mensagem += DarumaFramework_SAT.Declaracoes.TrataRetorno(retorno);
+                        objEx = new Exception(mensagem, ex);
+                        return (false);
                     }
 
                     // An item failure cancels the coupon, and the message holds both the item
