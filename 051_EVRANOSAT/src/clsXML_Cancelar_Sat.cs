@@ -52,6 +52,7 @@ namespace CALTARIX.SAT.Std
             // validation.
             XML_CABEC += string.Format("<infCFe chCanc=\"{0}\">", mychave) ;
             XML_CABEC += "<ide>" ;
+            string XML_DEST = "";
 
             if (!(myCNPJ == ""))
             {
@@ -67,7 +68,7 @@ namespace CALTARIX.SAT.Std
             {
                 if (CALTARIX.Funcoes.Documentos.Eh_CPF_Valido(myCPF))
                 {
-                    XML_CABEC += string.Format("<CPF>{0}</CPF>", myCPF);
+                    XML_DEST = string.Format("<CPF>{0}</CPF>", myCPF);
 
 
                 }
@@ -76,11 +77,11 @@ namespace CALTARIX.SAT.Std
 
             
             XML_CABEC += string.Format("<signAC>{0}</signAC>" ,mySigAcSat);
-            // The till number is always 001, and emit, dest and total are written empty.
+            // The till number is always 001, emit and total are written empty, and dest holds the consumer CPF when there is one.
             XML_CABEC += "<numeroCaixa>001</numeroCaixa>";
             XML_CABEC += "</ide>";
             XML_CABEC += "<emit/>";
-            XML_CABEC += "<dest></dest>";
+            XML_CABEC += "<dest>" + XML_DEST + "</dest>";
             XML_CABEC += "<total/>";
 
 

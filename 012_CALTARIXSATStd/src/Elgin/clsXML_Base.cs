@@ -162,25 +162,13 @@ namespace CALTARIX.SAT.Std.Elgin
             mXML += "<infCFe chCanc=\"" + mychave + "\">";
             // Dados Internos:
             mXML += "<ide>";
-            // A non-empty CNPJ takes precedence: the CPF is looked at only when CNPJ is empty. If
-            // CNPJ is set but invalid, neither CNPJ nor CPF is written, even when the CPF is
-            // valid.
+            // A valid CNPJ goes in ide; a valid consumer CPF goes in dest below.
             if (myCNPJ != "")
             {
                 if (CALTARIX.Funcoes.Documentos.Eh_CNPJ_Valido(myCNPJ))
                 {
                     // Coloca CNPJ.
                     mXML += string.Format("<CNPJ>{0}</CNPJ>", myCNPJ);
-                }
-            }
-            else if (myCPF != "")
-            {
-                // An invalid CPF is dropped silently, leaving ide with only signAC and
-                // numeroCaixa.
-                if (CALTARIX.Funcoes.Documentos.Eh_CPF_Valido(myCPF))
-                {
-                    // Coloca CPF.
-                    mXML += string.Format("<CPF>{0}</CPF>", myCPF);
                 }
             }
             // Coloca assinatura de ativação.
@@ -192,13 +180,13 @@ namespace CALTARIX.SAT.Std.Elgin
             // Dados da Empresa.
             mXML += "<emit/>";
             // Dados do Cliente.
-            mXML += "<dest></dest>";
+            mXML += "<dest>" + (myCPF != "" && CALTARIX.Funcoes.Documentos.Eh_CPF_Valido(myCPF) ? string.Format("<CPF>{0}</CPF>", myCPF) : "") + "</dest>";
             // Total da venda.
             mXML += "<total/>";
             // Finaliza cancelamento.
             mXML += "</infCFe>";
-            // The emit, dest and total elements are written empty on purpose, so the cancellation
-            // carries only the key in chCanc plus the ide data.
+            // The emit and total elements are written empty, so the cancellation carries the key
+            // in chCanc, the ide data and the consumer CPF.
             mXML += "</CFeCanc>";
             return mXML;
         }

@@ -38,25 +38,19 @@ namespace CALTARIX.SAT.Std.Elgin {
             // Chave goes into the chCanc attribute exactly as given, with no check.
             xml += "<infCFe chCanc=\"" + this.mychave + "\">";
             xml += "<ide>";
-            // CNPJ takes precedence. When it is set, CPF is ignored even if the CNPJ fails
-            // validation, and in that case neither document is written.
+            // A valid CNPJ goes in ide; a valid consumer CPF goes in dest below.
             if (this.myCNPJ != "") {
                 if (Documentos.Eh_CNPJ_Valido(this.myCNPJ)) {
                     xml += String.Format("<CNPJ>{0}</CNPJ>", this.myCNPJ);
-                }
-            }
-            else if (this.myCPF != "") {
-                if (Documentos.Eh_CPF_Valido(this.myCPF)) {
-                    xml += String.Format("<CPF>{0}</CPF>", this.myCPF);
                 }
             }
             xml += String.Format("<signAC>{0}</signAC>", this.mySigAcSat);
             // The register number is fixed at 001, the same value clsXML_Inicio sends.
             xml += String.Format("<numeroCaixa>001</numeroCaixa>");
             xml += "</ide>";
-            // emit, dest and total are always sent empty in a cancellation.
+            // emit and total are always sent empty in a cancellation; dest holds the consumer CPF when there is one.
             xml += "<emit/>";
-            xml += "<dest></dest>";
+            xml += "<dest>" + (this.myCPF != "" && Documentos.Eh_CPF_Valido(this.myCPF) ? String.Format("<CPF>{0}</CPF>", this.myCPF) : "") + "</dest>";
             xml += "<total/>";
             xml += "</infCFe>";
             xml += "</CFeCanc>";
