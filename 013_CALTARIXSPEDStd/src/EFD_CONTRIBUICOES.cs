@@ -121,9 +121,8 @@ namespace CALTARIX.SPED.Std
 			o9900RegistroC100.QTD_REG_BLC += this.mvarRegistro_0000.Registro_C001.Registros_C100.Count;
 			o9900RegistroC500.QTD_REG_BLC += this.mvarRegistro_0000.Registro_C001.Registros_C500.Count;
 
-			// iIndice is a ushort, so the loop can only reach C100 indexes up to 65535. When the
-			// list is empty, Count - 1 is -1 and the loop body never runs.
-			for (ushort iIndice = 0; iIndice <= (this.mvarRegistro_0000.Registro_C001.Registros_C100.Count - 1); iIndice++)
+			// When the list is empty, Count - 1 is -1 and the loop body never runs.
+			for (int iIndice = 0; iIndice <= (this.mvarRegistro_0000.Registro_C001.Registros_C100.Count - 1); iIndice++)
             {
 				if (this.mvarRegistro_0000.Registro_C001.Registros_C100.Count > 0)
                 {
@@ -161,7 +160,7 @@ namespace CALTARIX.SPED.Std
 			o9900RegistroA010.QTD_REG_BLC += this.mvarRegistro_0000.Registro_A001.Registros_A010.Count;
 			o9900RegistroA100.QTD_REG_BLC += this.mvarRegistro_0000.Registro_A001.Registros_A100.Count;
 
-			for (ushort iIndice = 0; iIndice <= (this.mvarRegistro_0000.Registro_A001.Registros_A100.Count - 1); iIndice++)
+			for (int iIndice = 0; iIndice <= (this.mvarRegistro_0000.Registro_A001.Registros_A100.Count - 1); iIndice++)
             {
 				if (this.mvarRegistro_0000.Registro_A001.Registros_A100.Count > 0)
                 {

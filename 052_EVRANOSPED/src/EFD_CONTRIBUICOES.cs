@@ -98,8 +98,6 @@ namespace EVRANO.SPED
             mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("A990", 1));
 
             mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("C001", 1));
-            mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("C010", 1));
-            mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("C110", 1));
             mvarRegistro_0000.Registro_9001.Registros_9900.Add(new Registro_9900("C990", 1));
 
             // Child counters start at zero and are summed below. Entries still at zero are never
@@ -121,7 +119,7 @@ namespace EVRANO.SPED
 
             // Adds up the children of every C100 into one total per child type. For example, two
             // C100 records with 3 and 2 C170 lines give a C170 count of 5.
-            for (ushort i = 0; i <= mvarRegistro_0000.Registro_C001.Registros_C100.Count - 1; i++)
+            for (int i = 0; i <= mvarRegistro_0000.Registro_C001.Registros_C100.Count - 1; i++)
             {
                 if (mvarRegistro_0000.Registro_C001.Registros_C100.Count > 0)
                 {
@@ -158,7 +156,7 @@ namespace EVRANO.SPED
             r9900_A100.QTD_REG_BLC += mvarRegistro_0000.Registro_A001.Registros_A100.Count;
 
             // For example, three A100 records with 1, 0 and 4 A170 lines give an A170 count of 5.
-            for (ushort i = 0; i <= mvarRegistro_0000.Registro_A001.Registros_A100.Count - 1; i++)
+            for (int i = 0; i <= mvarRegistro_0000.Registro_A001.Registros_A100.Count - 1; i++)
             {
                 if (mvarRegistro_0000.Registro_A001.Registros_A100.Count > 0)
                 {
@@ -286,9 +284,10 @@ namespace EVRANO.SPED
             {
                 _GravaBriridor(ref objStream, objRegistro.ToString());
                 mvarRegistro_A990.QTD_LIN_A += 1;
+            }
 
-                // Every A100 in the block, with its A170 children, is written under each A010 in
-                // turn.
+                // Every A100 in the block, with its A170 children, is written once, after the A010
+                // records.
                 foreach (Registro_A100 objRegistroA100 in mvarRegistro_0000.Registro_A001.Registros_A100)
                 {
                     _GravaBriridor(ref objStream, objRegistroA100.ToString());
@@ -300,7 +299,6 @@ namespace EVRANO.SPED
                         mvarRegistro_A990.QTD_LIN_A += 1;
                     }
                 }
-            }
             //===========================
             mvarRegistro_A990.QTD_LIN_A += 1;
             _GravaBriridor(ref objStream, mvarRegistro_A990.ToString());
@@ -314,8 +312,9 @@ namespace EVRANO.SPED
             {
                 _GravaBriridor(ref objStream, objRegistro.ToString());
                 mvarRegistro_C990.QTD_LIN_C += 1;
+            }
 
-                // Every C100 in the block is written under each C010. Child records follow their
+                // Every C100 in the block is written once, after the C010 records. Child records follow their
                 // C100 in the order C110, C170, C190, C191, C195, C198, C199.
                 foreach (Registro_C100 objRegistro_C100 in mvarRegistro_0000.Registro_C001.Registros_C100)
                 {
@@ -360,7 +359,6 @@ namespace EVRANO.SPED
                         mvarRegistro_C990.QTD_LIN_C += 1;
                     }
                 }
-            }
             // C500 records are written after the whole C010 loop, not under any C010.
             foreach (Registro_C500 objRegistro_C500 in mvarRegistro_0000.Registro_C001.Registros_C500)
             {
@@ -377,14 +375,14 @@ namespace EVRANO.SPED
             {
                 _GravaBriridor(ref objStream, objRegistro.ToString());
                 mvarRegistro_D990.QTD_LIN_D += 1;
+            }
 
-                // Every D100 is written under each D010, the same way as blocks A and C.
+                // Every D100 is written once, after the D010 records, the same way as blocks A and C.
                 foreach (Registro_D100 objRegistroD100 in mvarRegistro_0000.Registro_D001.Registros_D100)
                 {
                     _GravaBriridor(ref objStream, objRegistroD100.ToString());
                     mvarRegistro_D990.QTD_LIN_D += 1;
                 }
-            }
             //===========================
             mvarRegistro_D990.QTD_LIN_D += 1;
             _GravaBriridor(ref objStream, mvarRegistro_D990.ToString());
