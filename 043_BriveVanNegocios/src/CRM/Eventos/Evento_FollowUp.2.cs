@@ -91,6 +91,8 @@ namespace BriveVan.Negocios.CRM.Eventos
                     Pkey = this.myEvento_FollowUp.Pkey
                 };
                 this.myEvento_FollowUp = new clsEvento_FollowUp(GlobalUtil.Sessao.Sessao_Atual, GlobalUtil.Logon.String_Conexao);
+                this.myEvento_FollowUp.ID = objEvento.ID;
+                this.myEvento_FollowUp.Pkey = objEvento.Pkey;
                 listTarefas.Add(Task.Factory.StartNew(() =>
                 {
                     this.myEvento_FollowUp.ID = objEvento.ID;
@@ -104,7 +106,7 @@ namespace BriveVan.Negocios.CRM.Eventos
                 listTarefas.Add(Task.Factory.StartNew(() =>
                 {
                     // The attachments task reads myEvento_FollowUp.ID while the other task may
-                    // still be loading it, but it uses only the ID already assigned above it.
+                    // still be loading it, so it uses only the ID assigned before the tasks start.
                     this.myAnexos.Carregar(this.myEvento_FollowUp);
                     // Carregar returns errors instead of throwing, so an attachment load failure
                     // does not reach the AggregateException.

@@ -59,6 +59,8 @@ namespace BriveVan.Negocios.CRM.Eventos
                 objEvento.ID = myEvento_FollowUp.ID;
                 objEvento.Pkey = myEvento_FollowUp.Pkey;
                 myEvento_FollowUp = new clsEvento_FollowUp(GlobalUtil.Sessao.Sessao_Atual, GlobalUtil.Logon.String_Conexao);
+                myEvento_FollowUp.ID = objEvento.ID;
+                myEvento_FollowUp.Pkey = objEvento.Pkey;
                 lstTasks.Add(Task.Factory.StartNew(() =>
                 {
                     myEvento_FollowUp.ID = objEvento.ID;
