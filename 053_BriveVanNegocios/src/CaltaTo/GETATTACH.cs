@@ -53,12 +53,14 @@ namespace BriveVan.Negocios.CaltaTo
                         catch { }
 
                         // download do repositório
-                        objException = CALTARIX.IO.Repositorio.Download_Arquivo(objConexaoAnexos, Briridor["emanx_caminho"].ToString(), sArquivo_Nome_Temp, sDiretorio_Temp);
+                        Exception objException_Anexo = CALTARIX.IO.Repositorio.Download_Arquivo(objConexaoAnexos, Briridor["emanx_caminho"].ToString(), sArquivo_Nome_Temp, sDiretorio_Temp);
+                        objException = objException ?? objException_Anexo;
 
                         // Processar XML
-                        if (objException == null)
+                        if (objException_Anexo == null)
                         {
-                            objException = Processar_XML(sDiretorio_Temp + sArquivo_Nome_Temp, sCaminho_Local);
+                            objException_Anexo = Processar_XML(sDiretorio_Temp + sArquivo_Nome_Temp, sCaminho_Local);
+                            objException = objException ?? objException_Anexo;
                             
                         }
 
