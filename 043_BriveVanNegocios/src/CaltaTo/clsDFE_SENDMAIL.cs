@@ -125,15 +125,23 @@ namespace BriveVan.Negocios.CaltaTo
                 objEmail.Template_Email = objEmail_Template;
 
                 // Each email and its invoice link commit in their own transaction, so a failure
-                // midway keeps earlier rows committed.
+                // midway keeps earlier rows committed and rolls back the failing one.
                 this.myConexao.Transacao_Begin();
-                objEmail.Salvar();
-                clsNota_Fiscal_Propria_Email objNota_Fiscal_Propria_Email = new clsNota_Fiscal_Propria_Email(GlobalUtil.Sessao.Sessao_Atual, this.myConexao);
-                objNota_Fiscal_Propria_Email.Tipo = clsNota_Fiscal_Propria_Email.eTipo_Email.Qualidade;
-                objNota_Fiscal_Propria_Email.Email = objEmail;
-                objNota_Fiscal_Propria_Email.Nota_Fiscal_Propria = new clsNota_Fiscal_Propria(null) { ID = Convert.ToInt32(objRow["fiou_id"]) };
-                objNota_Fiscal_Propria_Email.Inserir();
-                this.myConexao.Transacao_Commit(false);
+                try
+                {
+                    objEmail.Salvar();
+                    clsNota_Fiscal_Propria_Email objNota_Fiscal_Propria_Email = new clsNota_Fiscal_Propria_Email(GlobalUtil.Sessao.Sessao_Atual, this.myConexao);
+                    objNota_Fiscal_Propria_Email.Tipo = clsNota_Fiscal_Propria_Email.eTipo_Email.Qualidade;
+                    objNota_Fiscal_Propria_Email.Email = objEmail;
+                    objNota_Fiscal_Propria_Email.Nota_Fiscal_Propria = new clsNota_Fiscal_Propria(null) { ID = Convert.ToInt32(objRow["fiou_id"]) };
+                    objNota_Fiscal_Propria_Email.Inserir();
+                    this.myConexao.Transacao_Commit(false);
+                }
+                catch
+                {
+                    this.myConexao.Transacao_Rollback();
+                    throw;
+                }
             }
 
             // Counts rows returned by the procedure, which matches the emails created only when no

@@ -110,6 +110,8 @@ namespace BriveVan.Negocios.CaltaTo
 
                 // salvar
                 myConexao.Transacao_Begin();
+                try
+                {
                 objEmail.Salvar();
 
                 // Relacionar Fatura com os emails gerados
@@ -120,6 +122,12 @@ namespace BriveVan.Negocios.CaltaTo
                 objEmail_Pivot.Inserir();
 
                 myConexao.Transacao_Commit(false);
+                }
+                catch
+                {
+                    myConexao.Transacao_Rollback();
+                    throw;
+                }
             }
 
             return objSP.Retorno_DataSet.Tables[0].Rows.Count;
