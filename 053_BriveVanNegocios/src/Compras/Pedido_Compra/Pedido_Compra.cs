@@ -817,7 +817,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                         else
                         {
                             // Se a aprovação estiver concluída, altera o status geral do pedido para APROVADO.
-                            double idSomaAprovacoesPercentual = Convert.ToDouble(objConexao.Pegar_Campo($"SELECT SUM(pcapr_aprovacao_percentual) FROM EVRANO_Pedidos_Compra_Aprovacoes WHERE pcapr_buyo_fkey = '{objPedido.Pkey}'"));
+                            double idSomaAprovacoesPercentual = Convert.ToDouble(objConexao.Pegar_Campo($"SELECT SUM(pcapr_aprovacao_percentual) FROM EVRANO_Pedidos_Compra_Aprovacoes WHERE pcapr_buyo_fkey = '{objPedido.Pkey}' AND pcapr_aprovacao_ativa = 1"));
                             if (idSomaAprovacoesPercentual >= 100)
                             {
                                 sp = new Stored_Procedure("sp_Negocios_Pedido_Compra_Alterar_Situacao_Aprovacao_Registrar_Posicao");
