@@ -140,7 +140,8 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
 
         /// <summary>
         /// Only the IPI part is rounded, to 2 places with midpoint away from zero. With 125.00 at
-        /// 10% and ST 5.00 the result is 125.00 + 12.50 + 5.00 = 142.50.
+        /// 10% and ST 5.00 the result is 125.00 + 12.50 + 5.00 = 142.50. IPI on the apportioned
+        /// freight, rounded on its own, is added when freight is in the IPI base.
         /// </summary>
         public Double GridCol_SubTotal
         {
@@ -148,6 +149,8 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
             {
                 var total = GridCol_Quantidade * GridCol_Unitario;
                 var total_ipi = Math.Round(total * (GridCol_IPI_Aliquota / 100), 2, MidpointRounding.AwayFromZero);
+                if (GridCol_Frete_Na_Base_IPI && GridCol_Valor_Frete_Rateado > 0)
+                    total_ipi += Math.Round(GridCol_Valor_Frete_Rateado * GridCol_IPI_Aliquota / 100, 2, MidpointRounding.AwayFromZero);
                 total += total_ipi + GridCol_ICMS_ST_Valor;
 
                 return total;
@@ -309,6 +312,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
             GridCol_Observacoes = dr["buoi_memo"].ToString();
             GridCol_Buoi_indicador_buoi_fkey = dr["buoi_indicador_buoi_fkey"].ToString();
             GridCol_Buoi_indicador_unitario = Convert.ToDouble(dr["buoi_indicador_unitario"]);
+            GridCol_IPI_Valor = Math.Round(GridCol_Total_Produto * myGridCol_IPI_Aliquota / 100, 2, MidpointRounding.AwayFromZero) + (GridCol_Frete_Na_Base_IPI && GridCol_IPI_Aliquota > 0 && GridCol_Valor_Frete_Rateado > 0 ? Math.Round(GridCol_Valor_Frete_Rateado * myGridCol_IPI_Aliquota / 100, 2, MidpointRounding.AwayFromZero) : 0);
 
             myCarregando = false;
         }
@@ -361,6 +365,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
             GridCol_Observacoes_Tipo_Enum = Item.Observacoes_Tipo;
             GridCol_Buoi_indicador_buoi_fkey = Item.Buoi_indicador_buoi_fkey;
             GridCol_Buoi_indicador_unitario = Item.Buoi_indicador_unitario;
+            GridCol_IPI_Valor = Math.Round(GridCol_Total_Produto * myGridCol_IPI_Aliquota / 100, 2, MidpointRounding.AwayFromZero) + (GridCol_Frete_Na_Base_IPI && GridCol_IPI_Aliquota > 0 && GridCol_Valor_Frete_Rateado > 0 ? Math.Round(GridCol_Valor_Frete_Rateado * myGridCol_IPI_Aliquota / 100, 2, MidpointRounding.AwayFromZero) : 0);
 
             myCarregando = false;
         }
