@@ -244,7 +244,7 @@ namespace BriveVan.Negocios.Compras.Pedido_Compra
                     Data_Entrega_Fornecedor_Original = dTempo_Resuprimento,
                     Unitario = dValor_Unitario,
                     Unitario_Sem_Desconto = dValor_Unitario_Tabela,
-                    Desconto_Valor = (dValor_Unitario_Tabela * dQuantidade) - (dValor_Unitario_Tabela * dQuantidade),
+                    Desconto_Valor = (dValor_Unitario_Tabela * dQuantidade) - (dValor_Unitario * dQuantidade),
                     Desconto_Percentual = dPercentual_Desconto,
                     Descricao_Produto = prod.Descricao,
                     Documento_Atendido = sSelo_Docu_Numb,
