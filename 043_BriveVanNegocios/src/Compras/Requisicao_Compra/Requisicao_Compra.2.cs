@@ -88,7 +88,7 @@ namespace BriveVan.Negocios.Compras.Requisicao_Compra
                     {
                         // Task exceptions surface here only through Task.WaitAll as an
                         // AggregateException. Anexos.Carregar catches internally and returns its
-                        // exception, so an attachment load failure does not reach this catch.
+                        // exception, which the attachments task rethrows so it reaches this catch.
                         myCabecalho.Carregar(myRequisicao);
                         myCabecalho.Conexao.Fechar();
                         // Reassigning through the property raises PropertyChanged on the
@@ -101,8 +101,9 @@ namespace BriveVan.Negocios.Compras.Requisicao_Compra
                 listTasks.Add(
                     Task.Factory.StartNew(() =>
                     {
-                        myAnexos.Carregar(myRequisicao);
+                        Exception exAnexos = myAnexos.Carregar(myRequisicao);
                         myAnexos.Conexao.Fechar();
+                        if (exAnexos != null) throw exAnexos;
                         Anexos = myAnexos;
                     })
                 );

@@ -76,8 +76,10 @@ namespace BriveVan.Negocios.Compras.Requisicao_Compra
             this.myAnexos = new Requisicao_Compra_Anexos(GlobalUtil.Sessao.Sessao_Atual, GlobalUtil.Logon.String_Conexao);
             list.Add(Task.Factory.StartNew(() =>
             {
-              this.myAnexos.Carregar(this.myRequisicao);
+              // Carregar returns its error instead of throwing; it is rethrown so WaitAll reports it.
+              Exception exAnexos = this.myAnexos.Carregar(this.myRequisicao);
               this.myAnexos.Conexao.Fechar();
+              if (exAnexos != null) throw exAnexos;
               this.Anexos = this.myAnexos;
             }));
             Task.WaitAll(list.ToArray());

@@ -86,14 +86,15 @@ namespace BriveVan.Negocios.Compras.Requisicao_Compra
                 this.myAnexos = new Requisicao_Compra_Anexos(GlobalUtil.Sessao.Sessao_Atual, GlobalUtil.Logon.String_Conexao);
                 tasks.Add(Task.Factory.StartNew(() =>
                 {
-                    this.myAnexos.Carregar(this.myRequisicao);
+                    Exception exAnexos = this.myAnexos.Carregar(this.myRequisicao);
                     this.myAnexos.Conexao.Fechar();
+                    if (exAnexos != null) throw exAnexos;
                     this.Anexos = this.myAnexos;
                 }));
 
                 // WaitAll rethrows task exceptions wrapped in an AggregateException, which is
                 // caught below. Requisicao_Compra_Anexos.Carregar returns its errors instead of
-                // throwing, so only thrown failures arrive here.
+                // throwing, so its task rethrows any returned errors to make them arrive here.
                 Task.WaitAll(tasks.ToArray());
                 // Reached only when neither task threw.
                 this.Carregado = true;
