@@ -23,7 +23,7 @@ namespace BriveVan.Negocios.DFe
                 XmlSerializer mySerializer = new XmlSerializer(typeof(TNfeProc));
                 // FileMode.Open throws when the file does not exist, and that exception is
                 // returned. The using block closes the file even when deserialization fails.
-                using (FileStream myFileStream = new FileStream(sArquivo_XML, FileMode.Open))
+                using (FileStream myFileStream = new FileStream(sArquivo_XML, FileMode.Open, FileAccess.Read))
                 {
                     objNFeProc = (TNfeProc)mySerializer.Deserialize(myFileStream);
                 }
@@ -47,7 +47,7 @@ namespace BriveVan.Negocios.DFe
                 //avulso
                 // Create an instance of the XmlSerializer.
                 XmlSerializer mySerializer = new XmlSerializer(typeof(TNFeInfNFe));
-                using (FileStream myFileStream = new FileStream(sArquivo_XML, FileMode.Open))
+                using (FileStream myFileStream = new FileStream(sArquivo_XML, FileMode.Open, FileAccess.Read))
                 {
                     objInfNFe = (TNFeInfNFe)mySerializer.Deserialize(myFileStream);
                 }
@@ -71,7 +71,7 @@ namespace BriveVan.Negocios.DFe
                 //avulso
                 // Create an instance of the XmlSerializer.
                 XmlSerializer mySerializer = new XmlSerializer(typeof(TProtNFe));
-                using (FileStream myFileStream = new FileStream(sArquivo_XML, FileMode.Open))
+                using (FileStream myFileStream = new FileStream(sArquivo_XML, FileMode.Open, FileAccess.Read))
                 {
                     objProtNFe = (TProtNFe)mySerializer.Deserialize(myFileStream);
                 }
