@@ -111,9 +111,9 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
             myRetorno += Texto.Pegar_Numero_Largura_Fixa(myArquivo_Numero_Sequencial, 0, 6);
             myRetorno += Texto.Pegar_Texto_Largura_Fixa(myArquivo_Layout, 3, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             myRetorno += Texto.Pegar_Numero_Largura_Fixa(myArquivo_Desnsidade, 0, 5);
-            myRetorno += Texto.Pegar_Texto_Largura_Fixa(myReservado_Banco, 19, ' ');
+            myRetorno += Texto.Pegar_Texto_Largura_Fixa(myReservado_Banco, 20, ' ');
             myRetorno += Texto.Pegar_Texto_Largura_Fixa(myReservado_Empresa, 20, ' ');
-            myRetorno += Texto.Pegar_Texto_Largura_Fixa(myBrancos, 12, ' ');
+            myRetorno += Texto.Pegar_Texto_Largura_Fixa(myBrancos, 11, ' ');
             myRetorno += Texto.Pegar_Texto_Largura_Fixa(myIdentificacao, 3, ' ');
             myRetorno += Texto.Pegar_Texto_Largura_Fixa(myControle_Vans, 3, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             myRetorno += Texto.Pegar_Texto_Largura_Fixa(myServico, 2, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Esquerda);

@@ -207,8 +207,8 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
             // agreement 33-41, agreement code 42-45, reserved 46-50, test flag 51-52, agency 53-57
             // with check digit 58, account 59-70 with check digits 71-72, company name 73-102,
             // bank name 103-132, CNAB_02 133-142, file code 143, date 144-151, time 152-157,
-            // sequence 158-163, layout 164-166, density 167-171, bank reserved 172-190, company
-            // reserved 191-210, blanks 211-222, identification 223-225, VANS 226-228, service
+            // sequence 158-163, layout 164-166, density 167-171, bank reserved 172-191, company
+            // reserved 192-211, blanks 212-222, identification 223-225, VANS 226-228, service
             // 229-230, occurrence 231-240. The enum casts write the numeric value, so a member
             // above 9 cannot fit its one column. Agency and account pass through Pegar_Numeros
             // before padding here. The batch header does not apply that step.
@@ -243,9 +243,9 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
                     + Texto.Pegar_Numero_Largura_Fixa(myArquivo_Numero_Sequencial, 0, 6)
                     + Texto.Pegar_Texto_Largura_Fixa(myArquivo_Layout, 3, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direito)
                     + Texto.Pegar_Numero_Largura_Fixa(myArquivo_Desnsidade, 0, 5)
-                    + Texto.Pegar_Texto_Largura_Fixa(myReservado_Banco, 19, ' ')
+                    + Texto.Pegar_Texto_Largura_Fixa(myReservado_Banco, 20, ' ')
                     + Texto.Pegar_Texto_Largura_Fixa(myReservado_Empresa, 20, ' ')
-                    + Texto.Pegar_Texto_Largura_Fixa(myBrancos, 12, ' ')
+                    + Texto.Pegar_Texto_Largura_Fixa(myBrancos, 11, ' ')
                     + Texto.Pegar_Texto_Largura_Fixa(myIdentificacao, 3, ' ')
                     + Texto.Pegar_Texto_Largura_Fixa(myControle_Vans, 3, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direito)
                     + Texto.Pegar_Texto_Largura_Fixa(myServico, 2, '0', Texto.ePegar_Texto_Largura_Fixa_Lado.Direito)

@@ -186,13 +186,13 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
                 0, 5, '0');
 
             conteudo += Texto.Pegar_Texto_Largura_Fixa(
-                this.myReservado_Banco, 19, ' ');
+                this.myReservado_Banco, 20, ' ');
 
             conteudo += Texto.Pegar_Texto_Largura_Fixa(
                 this.myReservado_Empresa, 20, ' ');
 
             conteudo += Texto.Pegar_Texto_Largura_Fixa(
-                this.myBrancos, 12, ' ');
+                this.myBrancos, 11, ' ');
 
             conteudo += Texto.Pegar_Texto_Largura_Fixa(
                 this.myIdentificacao, 3, ' ');

@@ -462,9 +462,9 @@ namespace CALTARIX.Bancario.CNAB.Std.BB.SISPAG.C240
 				Texto.Pegar_Numero_Largura_Fixa(myArquivo_Numero_Sequencial, 0, 6, '0') +
 				Texto.Pegar_Texto_Largura_Fixa(myArquivo_Layout, 3, ' ') +
 				Texto.Pegar_Numero_Largura_Fixa(myArquivo_Desnsidade, 0, 5, '0') +
-				Texto.Pegar_Texto_Largura_Fixa(myReservado_Banco, 19, ' ') +
+				Texto.Pegar_Texto_Largura_Fixa(myReservado_Banco, 20, ' ') +
 				Texto.Pegar_Texto_Largura_Fixa(myReservado_Empresa, 20, ' ') +
-				Texto.Pegar_Texto_Largura_Fixa(myBrancos, 12, ' ') +
+				Texto.Pegar_Texto_Largura_Fixa(myBrancos, 11, ' ') +
 				Texto.Pegar_Texto_Largura_Fixa(myIdentificacao, 3, ' ') +
 				Texto.Pegar_Texto_Largura_Fixa(myControle_Vans, 3, '0') +
 				Texto.Pegar_Texto_Largura_Fixa(myServico, 2, '0') +

@@ -241,9 +241,9 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240 {
             strRetorno += Textos.Pegar_Texto_Largura_Fixa(myArquivo_Layout, 3, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             // Density is written as a five-position number with no decimal places.
             strRetorno += Textos.Pegar_Numero_Largura_Fixa(myArquivo_Desnsidade, 0, 5);
-            strRetorno += Textos.Pegar_Texto_Largura_Fixa(myReservado_Banco, 19, ' ');
+            strRetorno += Textos.Pegar_Texto_Largura_Fixa(myReservado_Banco, 20, ' ');
             strRetorno += Textos.Pegar_Texto_Largura_Fixa(myReservado_Empresa, 20, ' ');
-            strRetorno += Textos.Pegar_Texto_Largura_Fixa(myBrancos, 12, ' ');
+            strRetorno += Textos.Pegar_Texto_Largura_Fixa(myBrancos, 11, ' ');
             strRetorno += Textos.Pegar_Texto_Largura_Fixa(myIdentificacao, 3, ' ');
             strRetorno += Textos.Pegar_Texto_Largura_Fixa(myControle_Vans, 3, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);
             strRetorno += Textos.Pegar_Texto_Largura_Fixa(myServico, 2, '0', Textos.ePegar_Texto_Largura_Fixa_Lado.Esquerda);

@@ -111,9 +111,9 @@ namespace CALTARIX.Bancario.CNAB.BB.SISPAG.C240
 			vRetorno += Pegar_Numero_Largura_Fixa(myArquivo_Numero_Sequencial, 0, 6, '0');
 			vRetorno += Pegar_Texto_Largura_Fixa(this.myArquivo_Layout, 3, ' ');
 			vRetorno += Pegar_Numero_Largura_Fixa(this.myArquivo_Desnsidade, 0, 5, '0');
-			vRetorno += Pegar_Texto_Largura_Fixa(this.myReservado_Banco, 19, ' ');
+			vRetorno += Pegar_Texto_Largura_Fixa(this.myReservado_Banco, 20, ' ');
 			vRetorno += Pegar_Texto_Largura_Fixa(this.myReservado_Empresa, 20, ' ');
-			vRetorno += Pegar_Texto_Largura_Fixa(this.myBrancos, 12, ' ');
+			vRetorno += Pegar_Texto_Largura_Fixa(this.myBrancos, 11, ' ');
 			vRetorno += Pegar_Texto_Largura_Fixa(this.myIdentificacao, 3, ' ');
 			vRetorno += Pegar_Texto_Largura_Fixa(this.myControle_Vans, 3, '0');
 			vRetorno += Pegar_Texto_Largura_Fixa(this.myServico, 2, '0');
