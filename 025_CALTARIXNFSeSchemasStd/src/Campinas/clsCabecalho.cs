@@ -432,11 +432,6 @@ namespace CALTARIX.NFSe.Schemas.Std.Campinas
                 o.WriteAttributeString("xmlns", "xsi", null, "http://www.w3.org/2001/XMLSchema-instance");
                 o.WriteAttributeString("xmlns", "tipos", null, "http://localhost:8080/WsNFe2/tp");
                 o.WriteAttributeString("xsi", "schemaLocation", null, "http://localhost:8080/WsNFe2/lote http://localhost:8080/WsNFe2/xsd/ReqConsultaNotas.xsd");
-                // REQ envio Lote
-                o.WriteStartElement("ns1", "ReqEnvioLoteRPS", "http://localhost:8080/WsNFe2/lote");
-                o.WriteAttributeString("xmlns", "xsi", null, "http://www.w3.org/2001/XMLSchema-instance");
-                o.WriteAttributeString("xmlns", "tipos", null, "http://localhost:8080/WsNFe2/tp");
-                o.WriteAttributeString("xsi", "schemaLocation", null, "http://localhost:8080/WsNFe2/lote http://localhost:8080/WsNFe2/xsd/ReqEnvioLoteRPS.xsd");
                 // Cabeçalho
                 o.WriteStartElement("Cabecalho");
                 o.WriteAttributeString("Id", "Consulta:notas");
@@ -450,7 +445,7 @@ namespace CALTARIX.NFSe.Schemas.Std.Campinas
                 o.WriteElementString("NotaInicial", myLote_Rps[0].Numero_NFSe.ToString());
                 o.WriteElementString("Versao", "1");
                 o.WriteEndElement();
-                // Fecha REQ Envio Lote
+                // Fecha ReqConsultaNotas
                 o.WriteEndElement();
 
                 o.Flush();

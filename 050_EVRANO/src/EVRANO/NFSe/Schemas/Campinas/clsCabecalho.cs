@@ -498,12 +498,6 @@ namespace EVRANO.NFSe.Schemas.Campinas
                 writer.WriteAttributeString("xmlns", "tipos", null, "http://localhost:8080/WsNFe2/tp");
                 writer.WriteAttributeString("xsi", "schemaLocation", null, "http://localhost:8080/WsNFe2/lote http://localhost:8080/WsNFe2/xsd/ReqConsultaNotas.xsd");
 
-                // velha
-                writer.WriteStartElement("ns1", "ReqEnvioLoteRPS", "http://localhost:8080/WsNFe2/lote");
-                writer.WriteAttributeString("xmlns", "xsi", null, "http://www.w3.org/2001/XMLSchema-instance");
-                writer.WriteAttributeString("xmlns", "tipos", null, "http://localhost:8080/WsNFe2/tp");
-                writer.WriteAttributeString("xsi", "schemaLocation", null, "http://localhost:8080/WsNFe2/lote http://localhost:8080/WsNFe2/xsd/ReqEnvioLoteRPS.xsd");
-
                 // bloco cabeçalho
                 //  <Cabecalho>
                 writer.WriteStartElement("Cabecalho");
