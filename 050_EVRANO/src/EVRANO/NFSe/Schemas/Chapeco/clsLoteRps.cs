@@ -120,9 +120,8 @@ namespace EVRANO.NFSe.Schemas.Chapeco
                     oWriter.WriteElementString("Competencia", oListaRps.DataEmissao.ToString("yyyy-MM-dd"));
                     // Serviço
                     oWriter.WriteStartElement("Servico");
-                    // The Servico element opened above is closed inside this loop body. The
-                    // nesting only comes out as written when the list holds exactly one service.
-                    // With none, Servico stays open and the later end calls close other elements.
+                    // The Servico element opened above is closed once, after this loop, whatever
+                    // the number of services in the list.
                     foreach (clsServico oServico in oListaRps.Servico)
                     {
                         //Itens Serviço
@@ -167,8 +166,8 @@ namespace EVRANO.NFSe.Schemas.Chapeco
                         oWriter.WriteElementString("ExigibilidadeISS", "1");
                         // Incidence municipality repeats the service's CodigoMunicipio.
                         oWriter.WriteElementString("MunicipioIncidencia", oServico.CodigoMunicipio);
-                        oWriter.WriteEndElement();
                     }
+                    oWriter.WriteEndElement();
 
                     // Prestador
                     oWriter.WriteStartElement("Prestador");
