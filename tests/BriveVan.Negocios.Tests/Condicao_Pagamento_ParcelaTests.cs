@@ -20,5 +20,16 @@ namespace BriveVan.Negocios.Tests
             objParcela.Col_Vencimento = new DateTime(2024, 2, 29);
             Assert.Equal(29, objParcela.Col_Dias);
         }
+
+        [Fact]
+        public void A_payment_type_that_is_not_loaded_leaves_the_installment_without_a_type()
+        {
+            Condicao_Pagamento_Parcela objParcela = new Condicao_Pagamento_Parcela(new DateTime(2024, 1, 31));
+
+            objParcela.Aplicar_Tipo_Pagamento(new BriveVan.Objetos.clsTipo_Pagamento { ID = "001" });
+
+            Assert.Null(objParcela.Tipo_Pagamento);
+            Assert.Equal(string.Empty, objParcela.Col_Tipo_Pagamento_ID);
+        }
     }
 }

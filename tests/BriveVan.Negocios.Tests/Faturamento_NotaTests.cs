@@ -1,4 +1,7 @@
+using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
 using BriveVan.Negocios.Faturamento;
 using BriveVan.Negocios.Faturamento.Faturar;
 using BriveVan.Objetos;
@@ -57,6 +60,32 @@ namespace BriveVan.Negocios.Tests
             Assert.IsType<MensagemInformativa_Exception>(objDuplicatas.Adicionar_Parcela(30, 10m));
             Assert.Null(objDuplicatas.Saldo_Parcelas(out decimal dSaldo));
             Assert.Equal(0m, dSaldo);
+        }
+
+        [Fact]
+        public void Merging_vale_products_puts_each_product_on_one_note_line_wherever_its_rows_stand()
+        {
+            DataTable dt = new DataTable();
+            foreach (string sColuna in new[] { "prod_pkey", "Descricao", "Unidade", "buac_code", "Codigo" })
+                dt.Columns.Add(sColuna, typeof(string));
+            dt.Columns.Add("Unitario", typeof(decimal));
+            dt.Columns.Add("buai_pkey", typeof(Guid));
+            dt.Columns.Add("buac_pkey", typeof(Guid));
+            dt.Rows.Add("A", "PRODUTO A", "UN", "V1", "A", 10m, Guid.NewGuid(), Guid.NewGuid());
+            dt.Rows.Add("B", "PRODUTO B", "UN", "V1", "B", 5m, Guid.NewGuid(), Guid.NewGuid());
+            dt.Rows.Add("A", "PRODUTO A", "UN", "V2", "A", 10m, Guid.NewGuid(), Guid.NewGuid());
+
+            Faturamento_Pedido.Simulacao s = new Faturamento_Pedido.Simulacao();
+            Faturamento_Pedido.Fechamento_Vale_Simulado f = new Faturamento_Pedido.Fechamento_Vale_Simulado();
+            object objErro = typeof(Faturamento_Pedido).GetMethod("_Montar_Itens_Vale", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(
+                new Faturamento_Pedido((clsSessao)null),
+                new object[] { new List<DataRow> { dt.Rows[0], dt.Rows[1], dt.Rows[2] }, new List<decimal> { 2m, 1m, 3m }, true, s, f, new Dictionary<int, DataRow>() });
+
+            Assert.Null(objErro);
+            Assert.Equal(2, s.Itens.Count);
+            Assert.Equal(5m, s.Itens[0].Quantidade);
+            Assert.Equal(1m, s.Itens[1].Quantidade);
+            Assert.Equal(new[] { 1, 2, 1 }, f.Vinculos.ConvertAll(v => v.Item_Nota).ToArray());
         }
     }
 }

@@ -55,5 +55,22 @@ namespace BriveVan.Negocios.Tests
             // A payment outside a batch.
             Assert.Contains("pagamento fora de lote", Ler(sCabecalho, Registro((1, "001"), (8, "3"), (14, "A")), sTrailer).Erro);
         }
+
+        [Fact]
+        public void A_payment_keeps_the_whole_twenty_position_reference_of_its_segment_A()
+        {
+            Folha_Pagamento_Importacao.Leitura objLeitura = Ler(
+                Registro((1, "001"), (8, "0"), (18, "2"), (19, "12345678000195"), (143, "1")),
+                Registro((1, "001"), (4, "0001"), (8, "1"), (10, "30")),
+                Registro((1, "001"), (4, "0001"), (8, "3"), (9, "00001"), (14, "A"), (44, "FULANO DE TAL"),
+                    (74, "PAGTO-2026-000012345"), (94, "05032026"), (102, "BRL"), (120, "000000000150000")),
+                Registro((1, "001"), (4, "0001"), (8, "5"), (18, "000003"), (24, "000000000000150000")),
+                Registro((1, "001"), (8, "9"), (18, "000001"), (24, "000005")));
+
+            Assert.Equal(string.Empty, objLeitura.Erro);
+            Assert.Single(objLeitura.Linhas);
+            Assert.Equal(1500m, objLeitura.Linhas[0].Valor);
+            Assert.Equal("PAGTO-2026-000012345", objLeitura.Linhas[0].Codigo);
+        }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using Xunit;
 using Inter = CALTARIX.Bancario.CNAB.INTER.C400;
+using Sispag = CALTARIX.Bancario.CNAB.BB.SISPAG.C240;
 using Sicoob = CALTARIX.Bancario.CNAB.SICOOB.C240;
 using Sicredi = CALTARIX.Bancario.CNAB.SICREDI;
 
@@ -43,6 +44,37 @@ namespace CALTARIX.Bancario.CNAB.Tests
             Assert.Equal(44, sCodigo.Length);
             Assert.Equal("11" + objParametro.NossoNumeroCalculado, sCodigo.Substring(19, 11));
             Assert.Equal(47, objBoleto.Briridor_digitavel().Length);
+        }
+
+        // BB SISPAG batch header ON with the check digits left blank, as their fields say: 240 positions, the layout
+        // version zero-filled and the account after a blank agency digit.
+        [Fact]
+        public void BB_Sispag_Header_Lote_ON_Com_240_Posicoes_E_DVs_Em_Branco()
+        {
+            string h = new Sispag.clsHeader_Lote_ON
+            {
+                Servico_Forma_Pagamento = Sispag.clsTipos_Enum.eHeader_Lote_ON_Forma_Pagamento.Sem_Codigo_Barras,
+                Servico_Layout_Lote = 30,
+                Empresa_Conta_Corrente_Agencia_Codigo = 1234,
+                Empresa_Conta_Corrente_Conta_Numero = 6789
+            }.ToString();
+            Assert.Equal(240, h.Length);
+            Assert.Equal("11030", h.Substring(11, 5));
+            Assert.Equal("01234 000000006789 0", h.Substring(52, 20));
+        }
+
+        // SICOOB segment S printed on the front: the message goes into its 140 positions and the record is 240.
+        [Fact]
+        public void Sicoob_Segmento_S_Frente_Com_Mensagem()
+        {
+            string s = new Sicoob.clsRegistro_Detalhe_Seg_S(new Sicoob.clsServico { Sequencia_Registro = 3, Segmento = "S" })
+            {
+                Tipo_Impressao = Sicoob.clsTipos_Enum.eIdentificacao_Impressao.Frente,
+                Numero_Briridor_Impressa = "01",
+                Mensagem = "NAO RECEBER APOS O VENCIMENTO"
+            }.ToString();
+            Assert.Equal(240, s.Length);
+            Assert.Equal("NAO RECEBER APOS O VENCIMENTO", s.Substring(20, 140).Trim());
         }
     }
 }

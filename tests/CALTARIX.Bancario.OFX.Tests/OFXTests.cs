@@ -47,5 +47,28 @@ namespace CALTARIX.Bancario.OFX.Tests
                 File.Delete(sArquivo);
             }
         }
+
+        // An amount written with a comma and a single decimal digit is read in the pt-BR culture.
+        [Fact]
+        public void Valor_Com_Virgula_E_Uma_Casa_Decimal()
+        {
+            string sArquivo = Path.GetTempFileName();
+            File.WriteAllText(sArquivo, string.Join("\r\n",
+                "OFXHEADER:100", "", "<OFX>", "<BANKTRANLIST>",
+                "<STMTTRN>", "<TRNTYPE>DEBIT</TRNTYPE>", "<DTPOSTED>20260305</DTPOSTED>", "<TRNAMT>-1234,5</TRNAMT>", "<FITID>A1</FITID>", "</STMTTRN>",
+                "</BANKTRANLIST>", "</OFX>"));
+            try
+            {
+                var objOFX = new clsOFX();
+                objOFX.Carregar_Arquivo(sArquivo);
+
+                Assert.Single(objOFX.Transacoes);
+                Assert.Equal(-1234.5, objOFX.Transacoes[0].TRNAMT, 2);
+            }
+            finally
+            {
+                File.Delete(sArquivo);
+            }
+        }
     }
 }

@@ -89,5 +89,27 @@ namespace CALTARIX.NFSe.Schemas.Std.Tests
             oCancelamento.Load(mPasta + "11222333000181_000000000008-env-canrps.xml");
             Assert.Equal("417", oCancelamento.SelectSingleNode("//Nota/NumeroNota").InnerText);
         }
+
+        // NFS-e Campinas: the notes query is one ReqConsultaNotas document with its Cabecalho right under the root.
+        [Fact]
+        public void Campinas_Consulta_Notas_Com_Cabecalho_Na_Raiz()
+        {
+            var cCabecalho = new Campinas.clsCabecalho(mPasta) { Cod_Cidade = "6291", CPF_CNPJ_Remetente = "11222333000181", Data_Inicio = new DateTime(2026, 3, 1), Data_Fim = new DateTime(2026, 3, 31) };
+            cCabecalho.Lote_Rps.Add(new Campinas.clsLoteRps { Inscricao_Municipal_Prestador = "123456", Numero_RPS = 8, Numero_NFSe = 417 });
+
+            cCabecalho.Gerar_Xml_ReqConsultaNotas();
+            var oConsulta = new XmlDocument();
+            oConsulta.Load(mPasta + "11222333000181_000000000008-ped-sitnfse.xml");
+            Assert.Equal("ReqConsultaNotas", oConsulta.DocumentElement.LocalName);
+            Assert.Equal("417", oConsulta.DocumentElement.SelectSingleNode("Cabecalho/NotaInicial")?.InnerText);
+        }
+
+        // NFS-e Valinhos: the cancellation line carries the whole date (ddMMyyyy) after the RPS number.
+        [Fact]
+        public void Valinhos_Cancelamento_Com_Data_Inteira()
+        {
+            var objRegistro = new global::CALTARIX.NFSe.Schemas.Valinhos.clsRegistro_3 { Numero_RPS_Responsavel_NFSe = "0000000042", Data_Cancelamento = new DateTime(2026, 3, 15), Motivo_Cancelamento = "ERRO" };
+            Assert.StartsWith("3" + "0000000042" + "15032026", objRegistro.ToString());
+        }
     }
 }

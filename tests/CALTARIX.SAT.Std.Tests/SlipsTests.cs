@@ -15,5 +15,23 @@ namespace CALTARIX.SAT.Std.Tests
             Assert.Equal("dest", oXml.DocumentElement.Name);
             Assert.Equal("RUA A", oXml.DocumentElement.SelectSingleNode("entrega/xLgr").InnerText);
         }
+
+        // Cancelling a coupon issued to a consumer identified by CPF: the CPF goes in dest, and ide
+        // keeps the software house CNPJ alone (Daruma and Elgin requests).
+        [Fact]
+        public void Cancelamento_Com_CPF_No_Dest()
+        {
+            foreach (string sXml in new[] {
+                new clsXML_Cancelar_Sat { Chave = "CFe35260311222333000181590000000010000012345678", CNPJ = "11222333000181", CPF = "52998224725", SigAcSat = "SIG" }.ToString(),
+                new Elgin.clsXML_Cancelar_Sat { Chave = "CFe35260311222333000181590000000010000012345678", CNPJ = "11222333000181", CPF = "52998224725", SigAcSat = "SIG" }.ToString() })
+            {
+                var oXml = new XmlDocument();
+                oXml.LoadXml(sXml);
+                XmlNode inf = oXml.DocumentElement.SelectSingleNode("infCFe");
+                Assert.Equal("52998224725", inf.SelectSingleNode("dest/CPF")?.InnerText);
+                Assert.Null(inf.SelectSingleNode("ide/CPF"));
+                Assert.Equal("11222333000181", inf.SelectSingleNode("ide/CNPJ").InnerText);
+            }
+        }
     }
 }
