@@ -367,6 +367,14 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                                     }
                                     else // Erro na movimentação de entrada.
                                     {
+                                        // In Single mode the exit leg is undone before the error
+                                        // is recorded, so no exit is committed without its entry.
+                                        if (Transacao.Tipo_Transacao == clsTransacao_Estoque.eTransacao.Transacao_Por_Item)
+                                        {
+                                            objConexao.Transacao_Rollback();
+                                            objConexao.Transacao_Begin();
+                                        }
+
                                         // The error text is written to the item through the shared
                                         // connection. In All mode, the later rollback also
                                         // discards this write.

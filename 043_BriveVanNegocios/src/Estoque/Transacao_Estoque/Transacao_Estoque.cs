@@ -332,6 +332,12 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                                     }
                                     else
                                     {
+                                        if (myTransacao_Estoque.Tipo_Transacao == clsTransacao_Estoque.eTransacao.Processada)
+                                        {
+                                            objConexao.Transacao_Rollback();
+                                            objConexao.Transacao_Begin();
+                                        }
+
                                         //Registrar o erro -------------
                                         objItem.Atualizar_Erro(retorno.Message);
                                         //------------------------------

@@ -236,6 +236,12 @@ namespace BriveVan.Negocios.Estoque.Transacao_Estoque
                                     }
                                     else
                                     {
+                                        if (Transacao.Tipo_Transacao == Objetos.clsTransacao_Estoque.eTransacao.Um_por_Um)
+                                        {
+                                            myConexao.Transacao_Rollback();
+                                            myConexao.Transacao_Begin();
+                                        }
+
                                         myItem.Atualizar_Erro(myResult.Message);
                                         iQtde_Itens_Erro++;
 
