@@ -65,11 +65,12 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Pagar
                 clsTitulo_Pagar objTitulo = new clsTitulo_Pagar(null);
                 objTitulo.ID = myCabecalho.Titulo.ID;
 
-                myCabecalho = new Titulo_Pagar_Cabecalho(GlobalUtil.Sessao.Sessao_Atual, GlobalUtil.Logon.String_Conexao);
-                myCabecalho.Carregar(objTitulo);
+                Titulo_Pagar_Cabecalho objCabecalho = new Titulo_Pagar_Cabecalho(GlobalUtil.Sessao.Sessao_Atual, GlobalUtil.Logon.String_Conexao);
+                objCabecalho.Carregar(objTitulo);
                 // The header opened its own connection from the connection string, so it is closed
                 // here once loading ends.
-                myCabecalho.Conexao.Fechar();
+                objCabecalho.Conexao.Fechar();
+                myCabecalho = objCabecalho;
 
                 // The backing field was set directly, so the change notification has to be raised
                 // by hand.
@@ -88,6 +89,7 @@ namespace BriveVan.Negocios.Financeiro.Titulo_Pagar
         {
             myCabecalho = new Titulo_Pagar_Cabecalho(GlobalUtil.Sessao.Sessao_Atual);
             myCabecalho.Novo();
+            NotifyPropertyChanged(nameof(Cabecalho));
             Carregado = false;
         }
     }
