@@ -205,8 +205,7 @@ namespace BriveVan.Negocios.Fiscal.FCI
                             objReg5020.NOME_MERCADORIA == objFCI.Descricao_Produto)
                         {
                             // Guid.Parse throws on a malformed code. That exception reaches the
-                            // catch below with the transaction still open, and that catch does not
-                            // roll back.
+                            // catch below, which rolls back the open transaction.
                             objFCI.Atualizar_Protocolo(Guid.Parse(objReg5020.CODIGO_FCI));
 
                             bAtualizou = true;
@@ -230,8 +229,9 @@ namespace BriveVan.Negocios.Fiscal.FCI
             }
             catch (Exception e)
             {
-                // This catch does not roll back, so an error raised after Transacao_Begin leaves
-                // the transaction open on the caller's connection.
+                // A rollback is attempted only when a transaction is open, because a failure while
+                // loading the file or the remittance happens before any transaction starts.
+                if (objConexao.Em_Transacao) objConexao.Transacao_Rollback();
                 return e;
             }
         }
