@@ -46,13 +46,13 @@ namespace BriveVan.Negocios.Fiscal.Livro_Fiscal_Entrada
         }
 
         /// <summary>
-        /// Validated means Data_Validacao is set. The setter ignores the value it is given and
-        /// always stamps the current time, so assigning false still marks the record as validated.
+        /// Validated means Data_Validacao is set. Assigning true stamps the current time, and
+        /// assigning false clears Data_Validacao so the record is no longer validated.
         /// </summary>
         public bool Validado
         {
             get { return Data_Validacao != DateTime.MinValue; }
-            set { Data_Validacao = DateTime.Now; }
+            set { Data_Validacao = value ? DateTime.Now : DateTime.MinValue; }
         }
 
         public List<Livro_Fiscal_Entrada_Item> Items { get; private set; }
