@@ -51,8 +51,8 @@ namespace BriveVan.Negocios.Integracao.Linter
 
         /// <summary>
         /// Runs the export steps and then derives lot classes in this process. Returns null on
-        /// success, or the first exception caught by a step or class phase. A failure while
-        /// creating the log header is not caught here and propagates to the caller.
+        /// success, or the first exception caught while creating the log header or by a step or
+        /// class phase.
         /// </summary>
         public Exception Exportar()
         {
@@ -64,10 +64,17 @@ namespace BriveVan.Negocios.Integracao.Linter
             // every later Registrar_LOG row is attached to it, so this must run before the first
             // step.
             var sp_LOG = new CALTARIX.Stored_Procedure("sp_Drummer_LOG_Adicionar");
-            sp_LOG.Adicionar_Parametro("@drlog_sessa_id", System.Data.SqlDbType.Int, this.mySessao.ID);
-            sp_LOG.Adicionar_Parametro_Retorno("@chave", System.Data.SqlDbType.Int);
-            this.myConexao.Executar_Stored_Procedure(sp_LOG);
-            this.myID_Log = Convert.ToInt32(sp_LOG.Retorno_Valor);
+            try
+            {
+                sp_LOG.Adicionar_Parametro("@drlog_sessa_id", System.Data.SqlDbType.Int, this.mySessao.ID);
+                sp_LOG.Adicionar_Parametro_Retorno("@chave", System.Data.SqlDbType.Int);
+                this.myConexao.Executar_Stored_Procedure(sp_LOG);
+                this.myID_Log = Convert.ToInt32(sp_LOG.Retorno_Valor);
+            }
+            catch (Exception exLog)
+            {
+                return exLog;
+            }
 
             // Limpar dados anteriores
             ex = this._Executar(1, "sp_Drummer_Reset", "Limpando dados anteriores...");
@@ -272,10 +279,17 @@ namespace BriveVan.Negocios.Integracao.Linter
             CALTARIX_Iniciar?.Invoke(this, e);
 
             var sp_LOG = new CALTARIX.Stored_Procedure("sp_Drummer_LOG_Adicionar");
-            sp_LOG.Adicionar_Parametro("@drlog_sessa_id", System.Data.SqlDbType.Int, this.mySessao.ID);
-            sp_LOG.Adicionar_Parametro_Retorno("@chave", System.Data.SqlDbType.Int);
-            this.myConexao.Executar_Stored_Procedure(sp_LOG);
-            this.myID_Log = Convert.ToInt32(sp_LOG.Retorno_Valor);
+            try
+            {
+                sp_LOG.Adicionar_Parametro("@drlog_sessa_id", System.Data.SqlDbType.Int, this.mySessao.ID);
+                sp_LOG.Adicionar_Parametro_Retorno("@chave", System.Data.SqlDbType.Int);
+                this.myConexao.Executar_Stored_Procedure(sp_LOG);
+                this.myID_Log = Convert.ToInt32(sp_LOG.Retorno_Valor);
+            }
+            catch (Exception exLog)
+            {
+                return exLog;
+            }
 
             // Limpar dados anteriores
             ex = this._Executar(1, "sp_Drummer_Reset_NOVO", "Limpando dados anteriores...");

@@ -83,10 +83,17 @@ namespace BriveVan.Negocios.Integracao.Linter
 
             // ----- Atribui ID do LOG ------
             Stored_Procedure objSTLog = new Stored_Procedure("sp_Drummer_LOG_Adicionar");
-            objSTLog.Adicionar_Parametro("@drlog_sessa_id", SqlDbType.Int, mySessao.ID, false);
-            objSTLog.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
-            myConexao.Executar_Stored_Procedure(objSTLog);
-            this.myID_Log = Convert.ToInt32(objSTLog.Retorno_Valor);
+            try
+            {
+                objSTLog.Adicionar_Parametro("@drlog_sessa_id", SqlDbType.Int, mySessao.ID, false);
+                objSTLog.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
+                myConexao.Executar_Stored_Procedure(objSTLog);
+                this.myID_Log = Convert.ToInt32(objSTLog.Retorno_Valor);
+            }
+            catch (Exception exLog)
+            {
+                return exLog;
+            }
 
             Exception objExcep;
 
@@ -431,10 +438,17 @@ namespace BriveVan.Negocios.Integracao.Linter
 
             // ----- Atribui ID do LOG ------
             Stored_Procedure objSTLog = new Stored_Procedure("sp_Drummer_LOG_Adicionar");
-            objSTLog.Adicionar_Parametro("@drlog_sessa_id", SqlDbType.Int, mySessao.ID, false);
-            objSTLog.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
-            myConexao.Executar_Stored_Procedure(objSTLog);
-            this.myID_Log = Convert.ToInt32(objSTLog.Retorno_Valor);
+            try
+            {
+                objSTLog.Adicionar_Parametro("@drlog_sessa_id", SqlDbType.Int, mySessao.ID, false);
+                objSTLog.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
+                myConexao.Executar_Stored_Procedure(objSTLog);
+                this.myID_Log = Convert.ToInt32(objSTLog.Retorno_Valor);
+            }
+            catch (Exception exLog)
+            {
+                return exLog;
+            }
 
             Exception objExcep;
 

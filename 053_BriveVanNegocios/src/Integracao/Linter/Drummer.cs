@@ -72,10 +72,17 @@ namespace BriveVan.Negocios.Integracao.Linter
             // Creates the log header first, because every Registrar_LOG call below needs its key
             // in myID_Log.
             EVRANO.Stored_Procedure objBanco = new EVRANO.Stored_Procedure("sp_Drummer_LOG_Adicionar");
-            objBanco.Adicionar_Parametro("@drlog_sessa_id", SqlDbType.Int, this.mySessao.ID);
-            objBanco.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
-            this.myConexao.Executar_Stored_Procedure(objBanco);
-            this.myID_Log = Convert.ToInt32(objBanco.Retorno_Valor);
+            try
+            {
+                objBanco.Adicionar_Parametro("@drlog_sessa_id", SqlDbType.Int, this.mySessao.ID);
+                objBanco.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
+                this.myConexao.Executar_Stored_Procedure(objBanco);
+                this.myID_Log = Convert.ToInt32(objBanco.Retorno_Valor);
+            }
+            catch (Exception ex)
+            {
+                return ex;
+            }
 
             // 1 - Progresso: Executa a primeira SP (Drummer_Reset)
             e = _Executar(1, "sp_Drummer_Reset", "Limpando dados anteriores...");
