@@ -227,7 +227,14 @@ namespace BriveVan.Negocios.Integracao.Paytrack
                 }
                 objEdit.Fd("paytrack_identificador", paytrack_identificador, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                 objEdit.Fd("paytrack_centro_de_custo", paytrack_centro_de_custo, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
-                objEdit.Fd("paytrack_percentual", paytrack_percentual, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                if (paytrack_percentual != decimal.MinValue)
+                {
+                    objEdit.Fd("paytrack_percentual", paytrack_percentual, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                }
+                else
+                {
+                    objEdit.Fd("paytrack_percentual", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                }
                 if (paytrack_quantidade != decimal.MinValue)
                 {
                     objEdit.Fd("paytrack_quantidade", paytrack_quantidade, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
@@ -238,7 +245,14 @@ namespace BriveVan.Negocios.Integracao.Paytrack
                     objEdit.Fd("paytrack_quantidade", 0, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
                 }
                 objEdit.Fd("paytrack_moeda", paytrack_moeda, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
-                objEdit.Fd("paytrack_valor", paytrack_valor, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                if (paytrack_valor != decimal.MinValue)
+                {
+                    objEdit.Fd("paytrack_valor", paytrack_valor, SQLEdit.eSQLEdit_DataType.sqlEdit_Number);
+                }
+                else
+                {
+                    objEdit.Fd("paytrack_valor", "NULL", SQLEdit.eSQLEdit_DataType.sqlEdit_NoChanges);
+                }
                 objEdit.Fd("paytrack_justificativa", paytrack_justificativa, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                 objEdit.Fd("paytrack_projeto", paytrack_projeto, SQLEdit.eSQLEdit_DataType.sqlEdit_String);
                 objEdit.Fd("paytrack_unidade_negocio", paytrack_unidade_negocio, SQLEdit.eSQLEdit_DataType.sqlEdit_String);

@@ -203,7 +203,10 @@ namespace BriveVan.Negocios.Integracao.Paytrack
 
             	oSql.Fd("paytrack_identificador", this.paytrack_identificador, SQLEdit.eSQLEdit_DataType.Text);
             	oSql.Fd("paytrack_centro_de_custo", this.paytrack_centro_de_custo, SQLEdit.eSQLEdit_DataType.Text);
-            	oSql.Fd("paytrack_percentual", this.paytrack_percentual, SQLEdit.eSQLEdit_DataType.Numerico);
+            	if (this.paytrack_percentual != Double.MinValue)
+            		oSql.Fd("paytrack_percentual", this.paytrack_percentual, SQLEdit.eSQLEdit_DataType.Numerico);
+            	else
+            		oSql.Fd("paytrack_percentual", "NULL", SQLEdit.eSQLEdit_DataType.Sql);
 
             	// An unset quantity is stored as 0, not NULL.
             	if (this.paytrack_quantidade != Double.MinValue)
@@ -212,7 +215,10 @@ namespace BriveVan.Negocios.Integracao.Paytrack
             		oSql.Fd("paytrack_quantidade", 0, SQLEdit.eSQLEdit_DataType.Numerico);
 
             	oSql.Fd("paytrack_moeda", this.paytrack_moeda, SQLEdit.eSQLEdit_DataType.Text);
-            	oSql.Fd("paytrack_valor", this.paytrack_valor, SQLEdit.eSQLEdit_DataType.Numerico);
+            	if (this.paytrack_valor != Double.MinValue)
+            		oSql.Fd("paytrack_valor", this.paytrack_valor, SQLEdit.eSQLEdit_DataType.Numerico);
+            	else
+            		oSql.Fd("paytrack_valor", "NULL", SQLEdit.eSQLEdit_DataType.Sql);
             	oSql.Fd("paytrack_justificativa", this.paytrack_justificativa, SQLEdit.eSQLEdit_DataType.Text);
             	oSql.Fd("paytrack_projeto", this.paytrack_projeto, SQLEdit.eSQLEdit_DataType.Text);
             	oSql.Fd("paytrack_unidade_negocio", this.paytrack_unidade_negocio, SQLEdit.eSQLEdit_DataType.Text);
