@@ -26,10 +26,10 @@ namespace BriveVan.Negocios.Producao.MRP
                     Arvore_Demandas ato = new Arvore_Demandas();
 
                     ato.MRP_Demanda = Demanda;
-                    ato.Eh_Alvo = true;
+                    ato.Eh_Alvo = ReferenceEquals(Demanda, Alvo);
 
                     // Inserting at the front leaves the outermost requisitor first and the
-                    // starting demand last. Every entry, not only Alvo, is marked Eh_Alvo.
+                    // starting demand last. Only Alvo is marked Eh_Alvo.
                     olts.Insert(0, ato);
 
                     // The walk stops only at a demand with no requisitor, so a cycle in the

@@ -37,7 +37,7 @@ namespace BriveVan.Negocios.Producao.MRP
                     //Cria objeto de estrutura "Árvore", para armazenar os níveis de dependência
                     Arvore_Demandas _objTree = new Arvore_Demandas();
                     _objTree.MRP_Demanda = Demanda_TMP;
-                    _objTree.Eh_Alvo = true;
+                    _objTree.Eh_Alvo = ReferenceEquals(Demanda_TMP, Alvo);
 
                     //Insere no início da lista
                     _objTreeList.Insert(0, _objTree);

@@ -36,7 +36,7 @@ namespace BriveVan.Negocios.Producao.MRP
                 {
                     Arvore_Demandas objArvore_Demandas = new Arvore_Demandas();
                     objArvore_Demandas.MRP_Demanda = Item;
-                    objArvore_Demandas.Eh_Alvo = true;
+                    objArvore_Demandas.Eh_Alvo = ReferenceEquals(Item, Alvo);
                     // Inserting at the front makes the list run from the topmost requester down to
                     // Alvo. If C is requested by B and B by A, the result is A, B, C.
                     listArvore_Demandas.Insert(0, objArvore_Demandas);
