@@ -502,9 +502,8 @@ namespace BriveVan.Negocios.Producao.OP
                             oEstoque.Almoxarifado = oAlmoxarifado_mp;
                             oEstoque.Produto = oProduto;
 
-                            // If no stock row exists, the values set in the constructor stay as
-                            // they were (available and shortfall 0, coverage 100), but the needed
-                            // quantity is still updated.
+                            // If no stock row exists, available stock is taken as zero and the
+                            // whole need is a shortfall.
                             if (oEstoque.Carregar_Por_Produto())
                             {
                                 // Pega a quantidade de MP programada, verificando o saldo programado para saída do produto que ainda não fora atendido com base na movimentação do Picking
@@ -540,6 +539,12 @@ namespace BriveVan.Negocios.Producao.OP
                                     else
                                         oMP.GridCol_Perc_Atendimento = 100;
                                 }
+                            }
+                            else
+                            {
+                                oMP.GridCol_Saldo_Fisico_Menos_Programado = 0;
+                                oMP.GridCol_Insuficiencia = saldo_necessario > 0 ? saldo_necessario : 0;
+                                oMP.GridCol_Perc_Atendimento = saldo_necessario > 0 ? 0 : 100;
                             }
                         }
                         else

@@ -513,9 +513,8 @@ namespace BriveVan.Negocios.Producao.OP
 							objEstoque.Almoxarifado = objAlmoxarifado;
 							objEstoque.Produto = objProdutoMP;
 
-							// If no stock record is found, this material keeps the balance,
-							// shortfall and coverage from the previous call, or 0/0/100 when it
-							// has only just been loaded.
+							// If no stock record is found, available stock is taken as zero and
+							// the whole need is a shortfall.
 							if (objEstoque.Carregar_Por_Produto())
 							{
 								//Remove qtde. já programada do saldo físico
@@ -543,6 +542,12 @@ namespace BriveVan.Negocios.Producao.OP
 								{ MP.GridCol_Perc_Atendimento = (dSaldo_Fisico_Menos_Programado / dSaldo_Necessario) * 100M; }
 								else
 								{ MP.GridCol_Perc_Atendimento = 100M; }
+							}
+							else
+							{
+								MP.GridCol_Saldo_Fisico_Menos_Programado = 0;
+								MP.GridCol_Insuficiencia = dSaldo_Necessario > 0 ? dSaldo_Necessario : 0;
+								MP.GridCol_Perc_Atendimento = dSaldo_Necessario > 0 ? 0 : 100;
 							}
 						}
 						else

@@ -515,8 +515,8 @@ namespace BriveVan.Negocios.Producao.OP
                             clsEstoque objEstoque = new clsEstoque(GlobalUtil.Sessao.Sessao_Atual, objConexao);
                             objEstoque.Almoxarifado = objAlmoxarifado_MP;
                             objEstoque.Produto = objProduto;
-                            // If the product has no stock record in the warehouse, the row keeps
-                            // its previous shortfall and coverage values and is not reset.
+                            // If the product has no stock record in the warehouse, available stock
+                            // is taken as zero and the whole need is a shortfall.
                             if (objEstoque.Carregar_Por_Produto())
                             {
                                 double dSaldo_Programado = Pegar_Saldo_MP_Programado(objConexao, objProduto, objAlmoxarifado_MP, null);
@@ -549,6 +549,12 @@ namespace BriveVan.Negocios.Producao.OP
                                         objOP_Material.GridCol_Perc_Atendimento = 100;
                                 }
 
+                            }
+                            else
+                            {
+                                objOP_Material.GridCol_Saldo_Fisico_Menos_Programado = 0;
+                                objOP_Material.GridCol_Insuficiencia = dQtde_Necessaria > 0 ? dQtde_Necessaria : 0;
+                                objOP_Material.GridCol_Perc_Atendimento = dQtde_Necessaria > 0 ? 0 : 100;
                             }
                         }
                         else
