@@ -71,11 +71,11 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
                 objProcedure.Adicionar_Parametro("@oser_site", SqlDbType.Char, DBNull.Value, false);
 
             // DateTime.MinValue means no opening date filter. Only the start date is checked, so
-            // when a start is set the end date is sent as is, even if it was left at MinValue.
+            // when a start is set the end date is sent as is, or as null if it was left at MinValue.
             if (Filtros.Data_Abertura_Inicio != DateTime.MinValue)
             {
                 objProcedure.Adicionar_Parametro("@Abertura_Data_Inicial", SqlDbType.DateTime, Filtros.Data_Abertura_Inicio);
-                objProcedure.Adicionar_Parametro("@Abertura_Data_Final", SqlDbType.DateTime, Filtros.Data_Abertura_Fim);
+                objProcedure.Adicionar_Parametro("@Abertura_Data_Final", SqlDbType.DateTime, Filtros.Data_Abertura_Fim != DateTime.MinValue ? (object)Filtros.Data_Abertura_Fim : DBNull.Value);
             }
             else
             {
@@ -88,7 +88,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
             if (Filtros.Data_Encerramento_Inicio != DateTime.MinValue)
             {
                 objProcedure.Adicionar_Parametro("@Encerramento_Data_Inicial", SqlDbType.DateTime, Filtros.Data_Encerramento_Inicio);
-                objProcedure.Adicionar_Parametro("@Encerramento_Data_Final", SqlDbType.DateTime, Filtros.Data_Encerramento_Fim);
+                objProcedure.Adicionar_Parametro("@Encerramento_Data_Final", SqlDbType.DateTime, Filtros.Data_Encerramento_Fim != DateTime.MinValue ? (object)Filtros.Data_Encerramento_Fim : DBNull.Value);
             }
             else
             {

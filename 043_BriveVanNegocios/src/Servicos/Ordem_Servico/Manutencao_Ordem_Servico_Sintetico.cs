@@ -51,12 +51,12 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
                 myRetorno.Adicionar_Parametro("@oser_site", SqlDbType.Char, DBNull.Value);
 
             // The end of the opening period is sent only together with its start and is passed
-            // exactly as set. If the start is DateTime.MinValue, both bounds go as DBNull, so an
-            // end set on its own is ignored.
+            // as set, or as DBNull if it is DateTime.MinValue. If the start is DateTime.MinValue,
+            // both bounds go as DBNull, so an end set on its own is ignored.
             if (Filtros.Data_Abertura_Inicio != DateTime.MinValue)
             {
                 myRetorno.Adicionar_Parametro("@Abertura_Data_Inicial", SqlDbType.DateTime, Filtros.Data_Abertura_Inicio);
-                myRetorno.Adicionar_Parametro("@Abertura_Data_Final", SqlDbType.DateTime, Filtros.Data_Abertura_Fim);
+                myRetorno.Adicionar_Parametro("@Abertura_Data_Final", SqlDbType.DateTime, Filtros.Data_Abertura_Fim != DateTime.MinValue ? (object)Filtros.Data_Abertura_Fim : DBNull.Value);
             }
             else
             {
@@ -68,7 +68,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
             if (Filtros.Data_Encerramento_Inicio != DateTime.MinValue)
             {
                 myRetorno.Adicionar_Parametro("@Encerramento_Data_Inicial", SqlDbType.DateTime, Filtros.Data_Encerramento_Inicio);
-                myRetorno.Adicionar_Parametro("@Encerramento_Data_Final", SqlDbType.DateTime, Filtros.Data_Encerramento_Fim);
+                myRetorno.Adicionar_Parametro("@Encerramento_Data_Final", SqlDbType.DateTime, Filtros.Data_Encerramento_Fim != DateTime.MinValue ? (object)Filtros.Data_Encerramento_Fim : DBNull.Value);
             }
             else
             {

@@ -60,13 +60,13 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
                 objProc.Adicionar_Parametro("@oser_site", SqlDbType.Char, DBNull.Value, false);
 
             // DateTime.MinValue on the start date means the opening-date filter is off. Only the
-            // start date is tested. When it is set, the end date is sent as it stands, even if it
-            // is still MinValue. When it is not set, both bounds go as NULL together, so a lone
+            // start date is tested. When it is set, the end date is sent as it stands, or as NULL
+            // if it is still MinValue. When it is not set, both bounds go as NULL together, so a lone
             // end date is never sent.
             if (Filtros.Data_Abertura_Inicio != DateTime.MinValue)
             {
                 objProc.Adicionar_Parametro("@Abertura_Data_Inicial", SqlDbType.DateTime, Filtros.Data_Abertura_Inicio, false);
-                objProc.Adicionar_Parametro("@Abertura_Data_Final", SqlDbType.DateTime, Filtros.Data_Abertura_Fim, false);
+                objProc.Adicionar_Parametro("@Abertura_Data_Final", SqlDbType.DateTime, Filtros.Data_Abertura_Fim != DateTime.MinValue ? (object)Filtros.Data_Abertura_Fim : DBNull.Value, false);
             }
             else
             {
@@ -79,7 +79,7 @@ namespace BriveVan.Negocios.Servicos.Ordem_Servico
             if (Filtros.Data_Encerramento_Inicio != DateTime.MinValue)
             {
                 objProc.Adicionar_Parametro("@Encerramento_Data_Inicial", SqlDbType.DateTime, Filtros.Data_Encerramento_Inicio, false);
-                objProc.Adicionar_Parametro("@Encerramento_Data_Final", SqlDbType.DateTime, Filtros.Data_Encerramento_Fim, false);
+                objProc.Adicionar_Parametro("@Encerramento_Data_Final", SqlDbType.DateTime, Filtros.Data_Encerramento_Fim != DateTime.MinValue ? (object)Filtros.Data_Encerramento_Fim : DBNull.Value, false);
             }
             else
             {
