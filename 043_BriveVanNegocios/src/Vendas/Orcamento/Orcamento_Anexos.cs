@@ -50,7 +50,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                 _spCarregar.Adicionar_Parametro("@buyo_id", SqlDbType.Int, objOrcamento.ID, false);
                 myConexao.Carregar_Stored_Procedure(_spCarregar);
 
-                // Assigned to the field, so PropertyChanged is not raised for Anexos.
+                // Filled through the field; PropertyChanged is raised for Anexos once the list is full.
                 myAnexos = new List<clsPedido_Compra_Anexo>();
                 foreach (DataRow dr in _spCarregar.Retorno_DataSet.Tables[0].Rows)
                 {
@@ -61,6 +61,7 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                     anexo.Conexao = null;
                     myAnexos.Add(anexo);
                 }
+                this.NotifyPropertyChanged("Anexos");
                 return null;
             }
             catch (Exception e)

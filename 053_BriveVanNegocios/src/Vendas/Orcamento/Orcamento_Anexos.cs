@@ -76,6 +76,8 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                     myAnexos.Add(objAnexo);
                 }
 
+                NotifyPropertyChanged("Anexos");
+
                 return null;
             }
             catch (Exception ex)
