@@ -19,7 +19,8 @@ namespace BriveVan.Negocios._Especifico.AZ
 
         /// <summary>
         /// Rebuilds the product list of each qualifying route step. When sProm_Pkey is filled it
-        /// takes precedence over sPror_Pkey, both for the steps chosen and for the balance used.
+        /// takes precedence over sPror_Pkey, both for the steps chosen and for the balance used;
+        /// otherwise only the order's steps with no programming are chosen.
         /// </summary>
         public static void Atribuir_Produto_Rota(String sPror_Pkey, String sProm_Pkey, CALTARIX.ConexaoSqlClient objConexao)
         {
@@ -33,7 +34,7 @@ namespace BriveVan.Negocios._Especifico.AZ
             if (!String.IsNullOrWhiteSpace(sProm_Pkey))
                 oSql.AppendLine("WHERE flcr_prom_fkey = '" + Escapar_Sql(sProm_Pkey) + "'");
             else
-                oSql.AppendLine("WHERE flcr_pror_fkey = '" + Escapar_Sql(sPror_Pkey) + "'");
+                oSql.AppendLine("WHERE flcr_pror_fkey = '" + Escapar_Sql(sPror_Pkey) + "' AND flcr_prom_fkey IS NULL");
 
             // Only the three listed operations and auto-picking operations are returned. Any other
             // branch below is reached only for rows where oper_auto_picking is 1.

@@ -30,7 +30,7 @@ namespace BriveVan.Negocios._Especifico.AZ {
             if (!sProm_Pkey.IsNullOrWhiteSpace()) {
                 SQL.AppendLine("WHERE flcr_prom_fkey = '" + Escapar(sProm_Pkey) + "'");
             } else {
-                SQL.AppendLine("WHERE flcr_pror_fkey = '" + Escapar(sPror_Pkey) + "'");
+                SQL.AppendLine("WHERE flcr_pror_fkey = '" + Escapar(sPror_Pkey) + "' AND flcr_prom_fkey IS NULL");
             }
 
             SQL.AppendLine("    AND (");

@@ -22,7 +22,7 @@ namespace BriveVan.Negocios._Especifico.AZ
 
         /// <summary>
         /// A non-blank sProm_Pkey takes precedence and selects steps by flcr_prom_fkey. Otherwise
-        /// steps are selected by the production order sPror_Pkey.
+        /// steps of the production order sPror_Pkey that have no movement are selected.
         /// </summary>
         public static void Atribuir_Produto_Rota(string sPror_Pkey, string sProm_Pkey, ConexaoSqlClient objConexao)
         {
@@ -36,7 +36,7 @@ namespace BriveVan.Negocios._Especifico.AZ
             if (!sProm_Pkey.IsNullOrWhiteSpace())
                 sb.AppendLine("WHERE flcr_prom_fkey = '" + _Escapar_Sql(sProm_Pkey) + "'");
             else
-                sb.AppendLine("WHERE flcr_pror_fkey = '" + _Escapar_Sql(sPror_Pkey) + "'");
+                sb.AppendLine("WHERE flcr_pror_fkey = '" + _Escapar_Sql(sPror_Pkey) + "' AND flcr_prom_fkey IS NULL");
 
             sb.AppendLine("    AND (");
             sb.AppendLine("        flcr_oper_fkey IN (");
