@@ -302,9 +302,17 @@ namespace BriveVan.Negocios._Especifico.FENVETOR
                 sSql.Append(String.Format("WHERE dist_pkey = '{0}'", Sql_Texto(retorno.Itens[0].Dist_Pkey)));
             }
 
-            // This lookup runs before the try block. If the recipient row is missing or the query
-            // fails, the exception is thrown to the caller instead of being returned.
-            DataRow cust_dist = objConexao.Carregar_DataSet(sSql.ToString()).Tables[0].Rows[0];
+            // This lookup runs before the main try block. If the recipient row is missing or the
+            // query fails, the exception is returned to the caller, which rolls back the batch.
+            DataRow cust_dist;
+            try
+            {
+                cust_dist = objConexao.Carregar_DataSet(sSql.ToString()).Tables[0].Rows[0];
+            }
+            catch (Exception ex)
+            {
+                return ex;
+            }
 
             try
             {
