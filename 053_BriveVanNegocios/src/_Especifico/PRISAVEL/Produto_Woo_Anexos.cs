@@ -73,6 +73,8 @@ namespace BriveVan.Negocios._Especifico.PRISAVEL
                     myAnexos.Add(ItemAnexo);
                 }
 
+                NotifyPropertyChanged(nameof(Anexos));
+
                 return null;
             }
             catch (Exception Ex)
