@@ -56,7 +56,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
       set
       {
         myOcorrencia = value;
-        myCoobs_cocrr_id = myOcorrencia?.ID;
+        myCoobs_cocrr_id = myOcorrencia?.ID ?? string.Empty;
       }
     }
 
@@ -94,7 +94,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
       set
       {
         myContato = value;
-        myCoobs_cont_id = myContato?.ID;
+        myCoobs_cont_id = myContato?.ID ?? string.Empty;
       }
     }
     #endregion

@@ -52,7 +52,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
             {
                 
                 this.myOcorrencia = value;
-                this.myCoobs_cocrr_id = this.myOcorrencia?.ID;
+                this.myCoobs_cocrr_id = this.myOcorrencia?.ID ?? string.Empty;
             }
         }
         public clsContato Contato
@@ -83,7 +83,7 @@ namespace BriveVan.Objetos.CALTARIXAdmin
             set
             {  
                 this.myContato = value;
-                this.myCoobs_cont_id = this.myContato?.ID;
+                this.myCoobs_cont_id = this.myContato?.ID ?? string.Empty;
             }
         }
 
