@@ -51,7 +51,7 @@ namespace BriveVan.Objetos.CNAB.CAIXA.C240
             objQuery = new StringBuilder();
             // The file sequence is numbered per bank account: one more than the highest sequence
             // already stored for that account in cnab_file.
-            objQuery.Append(string.Format("select (Max(isnull(cnfi_sequ,0)) + 1) as cnfi_sequ  from cnab_file where cnfi_Bacc_Fkey = '{0}'", Convert.ToString(objTitulos[0].Tore_Boleto_Bacc_Fkey).Replace("'", "''")));
+            objQuery.Append(string.Format("select (isnull(Max(cnfi_sequ),0) + 1) as cnfi_sequ  from cnab_file where cnfi_Bacc_Fkey = '{0}'", Convert.ToString(objTitulos[0].Tore_Boleto_Bacc_Fkey).Replace("'", "''")));
             objDataSet = objConexao.Carregar_DataSet(objQuery.ToString());
             int iSequenciaArquivo = Convert.ToInt32(objDataSet.Tables[0].Rows[0]["cnfi_sequ"]);
 
