@@ -19,9 +19,9 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
         /// </summary>
         public String Montar_Arquivo_Remessa(ConexaoSqlClient objConexao, String sCaminho_Arquivo, List< clsTitulo_Pagar> objTitulos, clsConta_Bancaria objContaBancario)
         {
-            // Every counter except the two lot counters starts at 1 and is added into the trailer
-            // totals below, so changing a starting value shifts the record counts written to the
-            // file.
+            // Every counter except the two lot counters starts at 1, and all but Numero_Registro_Remessa
+            // are added into the trailer totals below, so changing a starting value shifts the record
+            // counts written to the file.
             int Controle_Registro_Remessa = 1, Controle_Registro_Remessa_Detalhe = 1, Controle_Registro_Remessa_Trailler_Arquivo = 1, Numero_Registro_Remessa = 1,
                 Controle_Registro_Segmento = 1, Controle_Geral_Lote = 0, Controle_Detalhe_Lote = 0;
             double Total_Valor = 0;
@@ -59,8 +59,8 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
             clsSegmento_J_Trailer_J objJTrailler = new clsSegmento_J_Trailer_J();
             objJTrailler.Controle_Tipo_Registro = "5";
             objJTrailler.Controle_Codigo_Lote = objSispagSeg.Controle_Lote;
-            // With 3 titles this is 1 + 7 + 1 = 9 records for the lot.
-            objJTrailler.Total_Qtd_Registros = Numero_Registro_Remessa + Controle_Registro_Segmento + Controle_Registro_Remessa_Detalhe;
+            // With 3 titles this is 7 + 1 = 8 records for the lot.
+            objJTrailler.Total_Qtd_Registros = Controle_Registro_Segmento + Controle_Registro_Remessa_Detalhe;
             objJTrailler.Valor_Total_Pago = Total_Valor;
             objArquivo.WriteLine(objJTrailler.ToString());
             objArquivo_Memoria.AppendLine(objJTrailler.ToString());
@@ -70,8 +70,8 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
             objTrailler.Controle_Codigo_Lote = 9999;
             objTrailler.Controle_Tipo_Registro = "9";
             objTrailler.Total_Qtd_Lote = Controle_Geral_Lote;
-            // With 3 titles this is 1 + 1 + 7 + 1 + 1 = 11 records for the file.
-            objTrailler.Total_Qtd_Registro = Controle_Registro_Remessa_Trailler_Arquivo + Numero_Registro_Remessa + Controle_Registro_Segmento + Controle_Registro_Remessa_Detalhe
+            // With 3 titles this is 1 + 7 + 1 + 1 = 10 records for the file.
+            objTrailler.Total_Qtd_Registro = Controle_Registro_Remessa_Trailler_Arquivo + Controle_Registro_Segmento + Controle_Registro_Remessa_Detalhe
                 + Controle_Registro_Remessa;
             objArquivo.WriteLine(objTrailler.ToString());
             objArquivo_Memoria.AppendLine(objTrailler.ToString());
