@@ -44,13 +44,14 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
             foreach (clsTitulo_Pagar objTitulo in objTitulos)
             {
                 // Each title adds two records, J and J52, each taking the next sequence number.
-                // With 3 titles the counter ends at 1 + 3 * 2 = 7.
+                // The counter also counts the lot header, so the records are numbered from 1 as
+                // counter - 1. With 3 titles the counter ends at 1 + 3 * 2 = 7.
                 Controle_Registro_Segmento++;
-                objArquivo.WriteLine(objSispagSeg.Segmento_J(objTitulo, Controle_Registro_Segmento));
-                objArquivo_Memoria.AppendLine(objSispagSeg.Segmento_J(objTitulo, Controle_Registro_Segmento));
+                objArquivo.WriteLine(objSispagSeg.Segmento_J(objTitulo, Controle_Registro_Segmento - 1));
+                objArquivo_Memoria.AppendLine(objSispagSeg.Segmento_J(objTitulo, Controle_Registro_Segmento - 1));
                 Controle_Registro_Segmento++;
-                objArquivo.WriteLine(objSispagSeg.Segmento_J52(objTitulo, Controle_Registro_Segmento));
-                objArquivo_Memoria.AppendLine(objSispagSeg.Segmento_J52(objTitulo, Controle_Registro_Segmento));
+                objArquivo.WriteLine(objSispagSeg.Segmento_J52(objTitulo, Controle_Registro_Segmento - 1));
+                objArquivo_Memoria.AppendLine(objSispagSeg.Segmento_J52(objTitulo, Controle_Registro_Segmento - 1));
                 // The lot trailer total is the sum of Valor_Liquido, the same value written as
                 // Valor_Pagamento in each J record.
                 Total_Valor += objTitulo.Valor_Liquido;

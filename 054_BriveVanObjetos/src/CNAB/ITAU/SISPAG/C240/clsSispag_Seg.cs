@@ -18,6 +18,7 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
         {
             myConta_Bancaria = objConta_Bancaria;
             myNumero_Lote = Numero_Lote;
+            Controle_Lote = Numero_Lote;
         }
 
         /// <summary>
@@ -102,17 +103,17 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
         public String Segmento_J(clsTitulo_Pagar objTitulo, int Numero_Registro)
         {
             clsSegmento_J objSegmentoJ = new clsSegmento_J();
-            objSegmentoJ.Controle_Codigo_Lote = Numero_Registro;
+            objSegmentoJ.Controle_Codigo_Lote = myNumero_Lote;
             objSegmentoJ.Codigo_Segmento = "J";
             objSegmentoJ.Controle_Tipo_Registro = "3";
-            objSegmentoJ.Numero_Registro = 1;
+            objSegmentoJ.Numero_Registro = Numero_Registro;
             objSegmentoJ.Tipo_Movimento = clsTipos_Enum.eTipo_Movimento.Inclusao;
             objSegmentoJ.Barras_Codigo_Barras_Favorecido = objTitulo.SISPAG.Codigo_Barra;
             // The substrings assume a 44-digit barcode: currency at 3, check digit at 4, value at
             // 9-18 and free field at 19-43. A shorter code throws.
             objSegmentoJ.Barras_Moeda = objTitulo.SISPAG.Codigo_Barra.Substring(3, 1);
             objSegmentoJ.Barras_DV = objTitulo.SISPAG.Codigo_Barra.Substring(4, 1);
-            objSegmentoJ.Barras_Fator_Vencimento = objTitulo.SISPAG.Codigo_Barra.Substring(6, 4);
+            objSegmentoJ.Barras_Fator_Vencimento = objTitulo.SISPAG.Codigo_Barra.Substring(5, 4);
             objSegmentoJ.Barras_Valor_Codigo_Barras = Convert.ToDouble(objTitulo.SISPAG.Codigo_Barra.Substring(9, 8) + "." + objTitulo.SISPAG.Codigo_Barra.Substring(17, 2), System.Globalization.CultureInfo.InvariantCulture);
             objSegmentoJ.Barras_Campo_Livre = objTitulo.SISPAG.Codigo_Barra.Substring(19, 25);
             // The payee name written here is the supplier's company name.
@@ -134,9 +135,9 @@ namespace BriveVan.Objetos.CNAB.ITAU.SISPAG.C240
         public String Segmento_J52(clsTitulo_Pagar objTitulo, int Numero_Registro)
         {
             clsSegmento_J52 objJ52 = new clsSegmento_J52();
-            objJ52.Controle_Codigo_Lote = Numero_Registro;
+            objJ52.Controle_Codigo_Lote = myNumero_Lote;
             objJ52.Controle_Tipo_Registro = "3";
-            objJ52.Numero_Registro = 1;
+            objJ52.Numero_Registro = Numero_Registro;
             objJ52.Tipo_Movimento = clsTipos_Enum.eTipo_Movimento.Inclusao;
             objJ52.Codigo_Identificacao_Registro = "52";
             objJ52.Sacado_Tipo_Inscricao = clsTipos_Enum.eTipo_Inscricao.CNPJ;
