@@ -492,13 +492,21 @@ namespace BriveVan.Objetos.Complexos
             double dNova_Quantidade = myQuantidade - dQuantidade_Parcial;
             // The update, write-off and insert run in one transaction on this connection.
             myConexao.Transacao_Begin();
-            this.Atualizar(dQuantidade_Parcial);                                                              
-            this.Baixar();
-            // Clearing ID sends Salvar down the insert path. The stock key and origin keys stay,
-            // so the new reservation inherits them.
-            ID = string.Empty;
-            Quantidade = dNova_Quantidade;
-            Salvar();
+            try
+            {
+                this.Atualizar(dQuantidade_Parcial);                                                              
+                this.Baixar();
+                // Clearing ID sends Salvar down the insert path. The stock key and origin keys stay,
+                // so the new reservation inherits them.
+                ID = string.Empty;
+                Quantidade = dNova_Quantidade;
+                Salvar();
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
             myConexao.Transacao_Commit(false);
 
         }//Fim do Metodo Baixar
