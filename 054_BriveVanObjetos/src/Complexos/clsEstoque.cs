@@ -463,7 +463,8 @@ namespace BriveVan.Objetos.Complexos
             // The transaction is opened before the stock record is looked up, so a stock record
             // created here and the reservation are committed together.
             myConexao.Transacao_Begin();
-
+            try
+            {
             clsEstoque objEstoque = new clsEstoque(mySessao, myConexao);
             objEstoque.Almoxarifado = objAlmoxarifado;
             objEstoque.Produto = objProduto;
@@ -510,6 +511,12 @@ namespace BriveVan.Objetos.Complexos
             myConexao.Transacao_Commit(false);
             objEstoque = null;
             objEmpenho = null;
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         /// <summary>
@@ -966,6 +973,8 @@ namespace BriveVan.Objetos.Complexos
                     if (objTipo_Movimento.Movimenta_Estoque)
                     {
                         myConexao.Transacao_Begin();
+                        try
+                        {
                         // A partial withdrawal lowers the reservation by the quantity. For
                         // example, 10 reserved with 4 moved out leaves 6 reserved.
                         if (dQuantidade < objEmpenho.Quantidade)
@@ -991,6 +1000,12 @@ namespace BriveVan.Objetos.Complexos
                             objRegistro_Kardex_Gerado = objKardex_Gerado;
                         }
                         myConexao.Transacao_Commit(false);
+                        }
+                        catch
+                        {
+                            myConexao.Transacao_Rollback();
+                            throw;
+                        }
                     }
                     else
                     {
@@ -1035,7 +1050,8 @@ namespace BriveVan.Objetos.Complexos
                         // The balance change and the ledger entry are committed together. Creating
                         // the stock record above happens before this transaction is opened.
                         myConexao.Transacao_Begin();
-
+                        try
+                        {
                         myConexao.Executar_Stored_Procedure(objProcedure);
                         Objetos.clsKardex objKardex_Gerado = new Objetos.clsKardex(mySessao, myConexao);
                         objKardex_Gerado.Movimentar(dData_Movimento, objAlmoxarifado, objProduto, bCancelamento, objTipo_Movimento, objDocumento_Origem_Movimento, dQuantidade, dCusto, sDocumento, sObservacoes, sChave_Transferencia_Almoxarifados, objLote, "");
@@ -1045,6 +1061,12 @@ namespace BriveVan.Objetos.Complexos
                         objEstoque = null;
                         objKardex_Gerado = null;
                         objProcedure = null;
+                        }
+                        catch
+                        {
+                            myConexao.Transacao_Rollback();
+                            throw;
+                        }
                     }
                 }
                 #endregion
@@ -1084,7 +1106,8 @@ namespace BriveVan.Objetos.Complexos
 
 
                     myConexao.Transacao_Begin();
-
+                    try
+                    {
                     myConexao.Executar_Stored_Procedure(objProcedure);
                     Objetos.clsKardex objKardex_Gerado = new Objetos.clsKardex(mySessao, myConexao);
                     objKardex_Gerado.Movimentar(dData_Movimento, objAlmoxarifado, objProduto, bCancelamento, objTipo_Movimento, objDocumento_Origem_Movimento, dQuantidade, dCusto, sDocumento, sObservacoes, sChave_Transferencia_Almoxarifados, objLote, "");
@@ -1094,6 +1117,12 @@ namespace BriveVan.Objetos.Complexos
                     objEstoque = null;
                     objKardex_Gerado = null;
                     objProcedure = null;
+                    }
+                    catch
+                    {
+                        myConexao.Transacao_Rollback();
+                        throw;
+                    }
                 }
 
                 #endregion
@@ -1121,6 +1150,8 @@ namespace BriveVan.Objetos.Complexos
                 // One transaction covers all the reversals, so the outgoing and incoming sides of
                 // a transfer are committed together.
                 myConexao.Transacao_Begin();
+                try
+                {
                 foreach (DataRow dr in objProcedure.Retorno_DataSet.Tables[0].Rows)
                 {
                     Objetos.clsTipo_Movimento objTipo_Movimento = new Objetos.clsTipo_Movimento(mySessao, myConexao);
@@ -1161,6 +1192,12 @@ namespace BriveVan.Objetos.Complexos
                     }
                 }
                 myConexao.Transacao_Commit(false);
+                }
+                catch
+                {
+                    myConexao.Transacao_Rollback();
+                    throw;
+                }
             }
 
             return true;
