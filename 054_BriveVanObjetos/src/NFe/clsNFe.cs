@@ -1800,9 +1800,8 @@ namespace BriveVan.Objetos.NFe
                 if (objcofinsCST == "01" || objcofinsCST == "02")
                 {
                     NewDataSet.COFINSAliqRow objcofinsAliqRow = objNewDataSet.COFINSAliq.NewCOFINSAliqRow();
-                    // The COFINS rate and other groups are written with the PIS CST, not the
-                    // COFINS CST.
-                    objcofinsAliqRow.CST = objpisCST; //cofins ou pits não batem mesmo no SEFAZ?
+                    // The COFINS rate and other groups are written with the COFINS CST.
+                    objcofinsAliqRow.CST = objcofinsCST; //cofins ou pits não batem mesmo no SEFAZ?
                     objcofinsAliqRow.vBC = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.COFINS_BC_Valor, 2);
                     objcofinsAliqRow.pCOFINS = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.COFINS_Aliquota, 2);
                     objcofinsAliqRow.vCOFINS = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.COFINS_Valor, 2);
@@ -1819,7 +1818,7 @@ namespace BriveVan.Objetos.NFe
                 else
                 {
                     NewDataSet.COFINSOutrRow objcofinsOutrRow = objNewDataSet.COFINSOutr.NewCOFINSOutrRow();
-                    objcofinsOutrRow.CST = objpisCST; //cofins ou pits não batem mesmo no SEFAZ?
+                    objcofinsOutrRow.CST = objcofinsCST; //cofins ou pits não batem mesmo no SEFAZ?
                     objcofinsOutrRow.vBC = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.COFINS_BC_Valor, 2);
                     objcofinsOutrRow.pCOFINS = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.COFINS_Aliquota, 2);
                     objcofinsOutrRow.vCOFINS = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.COFINS_Valor, 2);
