@@ -152,8 +152,8 @@ namespace BriveVan.Objetos.Pre_DFe.NFe
             }
 
             Stored_Procedure sp = new Stored_Procedure("sp_clsPre_DFe_NFe_Det_Pedido_Carregar_ID");
-			sp.Adicionar_Parametro("@pdnfe_det_ipi_pdnfe_det_id", SqlDbType.Int, myPdnfe_det_buoi_pdnfe_det_id);
-            sp.Adicionar_Parametro("@pdnfe_det_ipi_pdnfe_det_id", SqlDbType.Int, myPdnfe_det_buoi_buoi_fkey);
+			sp.Adicionar_Parametro("@pdnfe_det_buoi_pdnfe_det_id", SqlDbType.Int, myPdnfe_det_buoi_pdnfe_det_id);
+            sp.Adicionar_Parametro("@pdnfe_det_buoi_buoi_fkey", SqlDbType.Char, myPdnfe_det_buoi_buoi_fkey);
 
             bool bRetorno;
 			try
