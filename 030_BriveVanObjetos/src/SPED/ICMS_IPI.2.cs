@@ -188,9 +188,8 @@ namespace BriveVan.Objetos.SPED
                 }
 
                 objRegistroC100.SER = objNota.Serie_Fiscal.Serie;
-                // The number is converted directly. A number with any non-digit character throws
-                // here, and nothing in this method catches it.
-                objRegistroC100.NUM_DOC = Convert.ToInt64(objNota.Numero);
+                // Only the digits of the number are converted, as in the other paths.
+                objRegistroC100.NUM_DOC = Convert.ToInt64(CALTARIX.Funcoes.Texto.Pegar_Numeros(objNota.Numero));
                 objRegistroC100.CHV_NFE = objNota.Nota_Fiscal_Eletronica.Chave_Acesso.Chave_Acesso;
                 objRegistroC100.DT_DOC = objNota.Data_Emissao;
 

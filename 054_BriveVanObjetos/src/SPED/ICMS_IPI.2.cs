@@ -202,7 +202,7 @@ namespace BriveVan.Objetos.SPED
 				}
 
 				objRegistro_C100.SER = oNP.Serie_Fiscal.Serie;
-				objRegistro_C100.NUM_DOC = Convert.ToInt64(oNP.Numero);
+				objRegistro_C100.NUM_DOC = Convert.ToInt64(Texto.Pegar_Numeros(oNP.Numero));
 				objRegistro_C100.CHV_NFE = oNP.Nota_Fiscal_Eletronica.Chave_Acesso.Chave_Acesso;
 				objRegistro_C100.DT_DOC = oNP.Data_Emissao;
 				// DateTime.MinValue means there is no exit date. In that case the emission date is
