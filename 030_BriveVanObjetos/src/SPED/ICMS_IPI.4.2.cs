@@ -191,10 +191,9 @@ namespace BriveVan.Objetos.SPED
                     // amount is reported (VL_NT is 0).
                     objReg00100.VL_SERV = Convert.ToDecimal(drDocumentos["fiin_valu"]);
                     // These values come from SUM subqueries over the document's items. A document
-                    // with no items yields DBNull, and Convert.ToDecimal throws on DBNull, so
-                    // every selected document needs at least one item.
-                    objReg00100.VL_BC_ICMS = Convert.ToDecimal(drDocumentos["Credito_ICMS_Base"]);
-                    objReg00100.VL_ICMS = Convert.ToDecimal(drDocumentos["Credito_ICMS"]);
+                    // with no items yields DBNull, which is read as zero.
+                    objReg00100.VL_BC_ICMS = drDocumentos.IsNull("Credito_ICMS_Base") ? 0 : Convert.ToDecimal(drDocumentos["Credito_ICMS_Base"]);
+                    objReg00100.VL_ICMS = drDocumentos.IsNull("Credito_ICMS") ? 0 : Convert.ToDecimal(drDocumentos["Credito_ICMS"]);
                     objReg00100.VL_NT = 0.00M;
                     objReg00100.COD_INF = string.Empty;
                     objReg00100.COD_CTA = drDocumentos["Conta_Contabil"].ToString().Trim();
@@ -439,13 +438,13 @@ namespace BriveVan.Objetos.SPED
                     objReg00500.VL_TERC = 0.00M;
                     // VL_DA comes from the document's fiin_disp_valu column.
                     objReg00500.VL_DA = Convert.ToDecimal(drDocumentos00["fiin_disp_valu"]);
-                    objReg00500.VL_BC_ICMS = Convert.ToDecimal(drDocumentos00["Credito_ICMS_Base"]);
-                    objReg00500.VL_ICMS = Convert.ToDecimal(drDocumentos00["Credito_ICMS"]);
+                    objReg00500.VL_BC_ICMS = drDocumentos00.IsNull("Credito_ICMS_Base") ? 0 : Convert.ToDecimal(drDocumentos00["Credito_ICMS_Base"]);
+                    objReg00500.VL_ICMS = drDocumentos00.IsNull("Credito_ICMS") ? 0 : Convert.ToDecimal(drDocumentos00["Credito_ICMS"]);
                     objReg00500.COD_INF = string.Empty;
-                    // PIS and COFINS are the sums of the items' credit values and need at least
-                    // one item, as with the ICMS sums.
-                    objReg00500.VL_PIS = Convert.ToDecimal(drDocumentos00["Credito_PIS"]);
-                    objReg00500.VL_COFINS = Convert.ToDecimal(drDocumentos00["Credito_COFINS"]);
+                    // PIS and COFINS are the sums of the items' credit values; with no item they
+                    // are read as zero, as with the ICMS sums.
+                    objReg00500.VL_PIS = drDocumentos00.IsNull("Credito_PIS") ? 0 : Convert.ToDecimal(drDocumentos00["Credito_PIS"]);
+                    objReg00500.VL_COFINS = drDocumentos00.IsNull("Credito_COFINS") ? 0 : Convert.ToDecimal(drDocumentos00["Credito_COFINS"]);
                     objReg00500.COD_CTA = drDocumentos00["Conta_Contabil"].ToString();
                     // Every D500 here is written with the commercial/industrial subscriber type.
                     objReg00500.TP_ASSINANTE = CALTARIX.SPED.Std.ICMS_IPI.Registro_D500.eTP_ASSINANTE.ComercialIndustrial;

@@ -43,9 +43,7 @@ namespace BriveVan.Objetos.SPED
                 sbSQL.Append("    fiin_in___date, fiin_valu, fiin_disc_valu, fiin_prod_valu, fiin_tran_valu, ");
                 sbSQL.Append("    fiin_insu_valu, fiin_disp_valu, fiin_tax1_basi, fiin_tax1_valu, fiin_tax4_basi, ");
                 sbSQL.Append("    fiin_tax4_valu, fiin_tax2_valu, dist_docu_01, cust_docu_01, ");
-                // These SUMs return NULL for a document with no item rows. The Convert.ToDecimal
-                // calls that read them then throw, so every selected document is expected to have
-                // at least one item.
+                // These SUMs return NULL for a document with no item rows, which is read as zero.
                 sbSQL.Append("    (SELECT SUM(fiit_pis_credito_valor) FROM Fiscal_Document_In_Item WHERE fiit_fiin_fkey = fiin_pkey) AS Credito_PIS, ");
                 sbSQL.Append("    (SELECT SUM(fiit_cofins_credito_valor) FROM Fiscal_Document_In_Item WHERE fiit_fiin_fkey = fiin_pkey) AS Credito_COFINS, ");
                 sbSQL.Append("    (SELECT SUM(fiit_icms_credito_valor_base) FROM Fiscal_Document_In_Item WHERE fiit_fiin_fkey = fiin_pkey) AS Credito_ICMS_Base, ");
@@ -206,8 +204,8 @@ namespace BriveVan.Objetos.SPED
                     objSPED_Record_D100.VL_SERV = Convert.ToDecimal(drEntrada["fiin_valu"]);                                //Valor do CTe
                     // Header base and ICMS come from the item credit sums, not from the header tax
                     // columns. This keeps them equal to the total of the D190 rows built below.
-                    objSPED_Record_D100.VL_BC_ICMS = Convert.ToDecimal(drEntrada["Credito_ICMS_Base"]);                     //Base de calculo do ICMS do CTe
-                    objSPED_Record_D100.VL_ICMS = Convert.ToDecimal(drEntrada["Credito_ICMS"]);                             //Valor do ICMS do CTe
+                    objSPED_Record_D100.VL_BC_ICMS = drEntrada.IsNull("Credito_ICMS_Base") ? 0 : Convert.ToDecimal(drEntrada["Credito_ICMS_Base"]);                     //Base de calculo do ICMS do CTe
+                    objSPED_Record_D100.VL_ICMS = drEntrada.IsNull("Credito_ICMS") ? 0 : Convert.ToDecimal(drEntrada["Credito_ICMS"]);                             //Valor do ICMS do CTe
                     objSPED_Record_D100.VL_NT = decimal.Zero;                                                               //Valor não tributados  - SPEDArquivo Digital – ICMS_Dicionário Técnico, registro D170, Campo 12 (VL_ITEM), Campo 13 (VL_DESC), libro fiscal de Entrada de Operações Tributadas c/ ICMS e Recibo de Prestação de Serviços
                     objSPED_Record_D100.COD_INF = string.Empty;                                                             //Informação existente no Registro 0500 somente quando existir observações
                     // Trimmed because the account subquery can return padded or empty text.
@@ -474,13 +472,13 @@ namespace BriveVan.Objetos.SPED
                     // VL_DA comes from fiin_disp_valu, while third-party and non-taxed service
                     // values are fixed at zero.
                     objSPED_Record_D500.VL_DA = Convert.ToDecimal(drEntrada["fiin_disp_valu"]);
-                    objSPED_Record_D500.VL_BC_ICMS = Convert.ToDecimal(drEntrada["Credito_ICMS_Base"]);                     //Base de calculo do ICMS
-                    objSPED_Record_D500.VL_ICMS = Convert.ToDecimal(drEntrada["Credito_ICMS"]);                             //Valor do ICMS
+                    objSPED_Record_D500.VL_BC_ICMS = drEntrada.IsNull("Credito_ICMS_Base") ? 0 : Convert.ToDecimal(drEntrada["Credito_ICMS_Base"]);                     //Base de calculo do ICMS
+                    objSPED_Record_D500.VL_ICMS = drEntrada.IsNull("Credito_ICMS") ? 0 : Convert.ToDecimal(drEntrada["Credito_ICMS"]);                             //Valor do ICMS
                     objSPED_Record_D500.COD_INF = string.Empty;                                                             //Informação existente no Registro 0500 somente quando existir observações
                     // PIS and COFINS on D500 come from the item credit sums. Like the ICMS sums,
-                    // they are NULL for a document with no items.
-                    objSPED_Record_D500.VL_PIS = Convert.ToDecimal(drEntrada["Credito_PIS"]);
-                    objSPED_Record_D500.VL_COFINS = Convert.ToDecimal(drEntrada["Credito_COFINS"]);
+                    // they are NULL for a document with no items, read as zero.
+                    objSPED_Record_D500.VL_PIS = drEntrada.IsNull("Credito_PIS") ? 0 : Convert.ToDecimal(drEntrada["Credito_PIS"]);
+                    objSPED_Record_D500.VL_COFINS = drEntrada.IsNull("Credito_COFINS") ? 0 : Convert.ToDecimal(drEntrada["Credito_COFINS"]);
                     objSPED_Record_D500.COD_CTA = drEntrada["Conta_Contabil"].ToString();
                     // Every telephone entry is reported with the same fixed subscriber type.
                     objSPED_Record_D500.TP_ASSINANTE = CALTARIX.SPED.Std.ICMS_IPI.Registro_D500.eTP_ASSINANTE.Comercial_ou_industrial;

@@ -171,8 +171,8 @@ namespace BriveVan.Objetos.SPED
                     oSped_D100.VL_SERV = Convert.ToDouble(DRow["fiin_valu"]);
                     // The base and ICMS values are the summed item credits, not the header tax
                     // fields.
-                    oSped_D100.VL_BC_ICMS = Convert.ToDouble(DRow["Credito_ICMS_Base"]);
-                    oSped_D100.VL_ICMS = Convert.ToDouble(DRow["Credito_ICMS"]);
+                    oSped_D100.VL_BC_ICMS = DRow.IsNull("Credito_ICMS_Base") ? 0 : Convert.ToDouble(DRow["Credito_ICMS_Base"]);
+                    oSped_D100.VL_ICMS = DRow.IsNull("Credito_ICMS") ? 0 : Convert.ToDouble(DRow["Credito_ICMS"]);
                     oSped_D100.VL_NT = 0;
                     oSped_D100.COD_INF = string.Empty;
                     oSped_D100.COD_CTA = DRow["Conta_Contabil"].ToString().Trim();
@@ -423,11 +423,11 @@ namespace BriveVan.Objetos.SPED
                     // The D500 amounts come from the header totals and the summed item credits,
                     // including PIS and COFINS.
                     oSped_D500.VL_DA = Convert.ToDouble(DRow["fiin_disp_valu"]);
-                    oSped_D500.VL_BC_ICMS = Convert.ToDouble(DRow["Credito_ICMS_Base"]);
-                    oSped_D500.VL_ICMS = Convert.ToDouble(DRow["Credito_ICMS"]);
+                    oSped_D500.VL_BC_ICMS = DRow.IsNull("Credito_ICMS_Base") ? 0 : Convert.ToDouble(DRow["Credito_ICMS_Base"]);
+                    oSped_D500.VL_ICMS = DRow.IsNull("Credito_ICMS") ? 0 : Convert.ToDouble(DRow["Credito_ICMS"]);
                     oSped_D500.COD_INF = string.Empty;
-                    oSped_D500.VL_PIS = Convert.ToDouble(DRow["Credito_PIS"]);
-                    oSped_D500.VL_COFINS = Convert.ToDouble(DRow["Credito_COFINS"]);
+                    oSped_D500.VL_PIS = DRow.IsNull("Credito_PIS") ? 0 : Convert.ToDouble(DRow["Credito_PIS"]);
+                    oSped_D500.VL_COFINS = DRow.IsNull("Credito_COFINS") ? 0 : Convert.ToDouble(DRow["Credito_COFINS"]);
                     oSped_D500.COD_CTA = DRow["Conta_Contabil"].ToString();
                     oSped_D500.TP_ASSINANTE = EVRANO.SPED.ICMS_IPI.Registro_D500.eTP_ASSINANTE.Telecom_SVA_23_24_25;
 
