@@ -42,6 +42,8 @@ namespace BriveVan.Objetos.SPED
             // together and the IsNullOrWhiteSpace checks below see them as having none.
             SQL.Append("    ISNULL(ivt1_dist_fkey, '') AS ivt1_dist_fkey,");
             SQL.Append("    ISNULL(MAX(dist_code), '') AS dist_code,");
+            SQL.Append("    MAX(dist_docu_01) AS dist_docu_01,");
+            SQL.Append("    MAX(cust_docu_01) AS cust_docu_01,");
             SQL.Append("    ISNULL(ivt1_cust_fkey, '') AS ivt1_cust_fkey,");
             SQL.Append("    ISNULL(MAX(cust_code), '') AS cust_code ");
             SQL.Append("FROM Inventory_Count_1 ");
@@ -288,10 +290,11 @@ namespace BriveVan.Objetos.SPED
                 SQL.Append("    RTRIM(LTRIM(pror_docu_numb)) + '-SQ-' + RTRIM(LTRIM(prom_qty_sequencia)) AS OP, ");
                 SQL.Append("    prom_regi_date, ");
                 SQL.Append("    RTRIM(LTRIM(prod_bar__code)) AS Codigo, ");
-                SQL.Append("    prod_desc, prod_unit, prod_spti_fkey, prod_fisc_clas, prod_defa_tax1, prod_cest ");
+                SQL.Append("    prod_desc, prod_unit, prod_spti_fkey, prod_fisc_clas, prod_defa_tax1, prod_cest, unme_desc ");
                 SQL.Append("FROM Production_Order_Moviment ");
                 SQL.Append("INNER JOIN Production_Order ON prom_pror_fkey = pror_pkey ");
                 SQL.Append("INNER JOIN Product ON pror_prod_fkey = prod_pkey ");
+                SQL.Append("LEFT JOIN Unit_Measure ON prod_unit = unme_pkey ");
                 SQL.Append("WHERE ");
                 // The upper bound is 23:59 so that movements later on the last day still count.
                 SQL.Append($"   prom_regi_date BETWEEN '{dData_Inicial.ToString("yyyy-MM-dd 00:00")}' AND '{dData_Final.ToString("yyyy-MM-dd 23:59")}' ");
@@ -348,10 +351,11 @@ namespace BriveVan.Objetos.SPED
                 SQL.Append("    prom_pkey, RTRIM(LTRIM(pror_docu_numb)) + '-SQ-' + RTRIM(LTRIM(prom_qty_sequencia)) AS OP, ");
                 SQL.Append("    prom_regi_date, prom_end__date, prom_qty_produzido, ");
                 SQL.Append("    RTRIM(LTRIM(prod_bar__code)) AS Codigo, ");
-                SQL.Append("    prod_desc, prod_unit, prod_spti_fkey, prod_fisc_clas, prod_defa_tax1, prod_cest ");
+                SQL.Append("    prod_desc, prod_unit, prod_spti_fkey, prod_fisc_clas, prod_defa_tax1, prod_cest, unme_desc ");
                 SQL.Append("FROM Production_Order_Moviment ");
                 SQL.Append("INNER JOIN Production_Order ON prom_pror_fkey = pror_pkey ");
                 SQL.Append("INNER JOIN Product ON pror_prod_fkey = prod_pkey ");
+                SQL.Append("LEFT JOIN Unit_Measure ON prod_unit = unme_pkey ");
                 SQL.Append("WHERE ");
                 // The second pass selects by end date, so an order started before the period but
                 // finished within it is included.
@@ -402,10 +406,11 @@ namespace BriveVan.Objetos.SPED
                     SQL.Append("    kard_data, ");
                     SQL.Append("    RTRIM(LTRIM(prod_bar__code)) AS Codigo, ");
                     SQL.Append("    prhy_saldo_utilizado, ");
-                    SQL.Append("    prod_desc, prod_unit, prod_spti_fkey, prod_fisc_clas, prod_defa_tax1, prod_cest ");
+                    SQL.Append("    prod_desc, prod_unit, prod_spti_fkey, prod_fisc_clas, prod_defa_tax1, prod_cest, unme_desc ");
                     SQL.Append("FROM Production_Order_Moviment_History ");
                     SQL.Append("INNER JOIN Kardex ON prhy_baixa_kard_fkey = kard_pkey ");
                     SQL.Append("INNER JOIN Product ON prhy_prod_fkey = prod_pkey ");
+                    SQL.Append("LEFT JOIN Unit_Measure ON prod_unit = unme_pkey ");
                     SQL.Append("WHERE ");
                     // The movement key is quoted, with embedded single quotes doubled.
                     SQL.Append($"   prhy_prom_fkey = '{objRow["prom_pkey"].ToString().Replace("'", "''")}' ");
