@@ -303,8 +303,8 @@ namespace BriveVan.Objetos._ITWorks
         }
 
         /// <summary>
-        /// Guid.Parse throws a FormatException outside the try block, so a malformed ID is not
-        /// translated by Erros. The method returns false, not an exception, when no row matches.
+        /// The ID is sent as text, the same way Carregar_Por_Chave sends it to this procedure.
+        /// The method returns false, not an exception, when no row matches.
         /// </summary>
         public bool Carregar()
         {
@@ -314,7 +314,7 @@ namespace BriveVan.Objetos._ITWorks
                 throw Erros.Traduzir_Erro(new CampoNaoPreenchido_Exception("ID"));
             }
             Stored_Procedure objStored = new Stored_Procedure("sp_clsITWorks_Integracao_Carregar_ID");
-            objStored.Adicionar_Parametro("@ID", SqlDbType.UniqueIdentifier, Guid.Parse(myID));
+            objStored.Adicionar_Parametro("@ID", SqlDbType.VarChar, myID);
 
             try
             {
