@@ -139,7 +139,7 @@ namespace BriveVan.Objetos
             }
             else
             {
-                spBD = new Stored_Procedure("sp_clsBordero_Salvar_Atualizar");
+                spBD = new Stored_Procedure("sp_clsBordero_Titulo_Salvar_Atualizar");
                 spBD.Adicionar_Parametro("@brti_id", SqlDbType.Int, myID, false);
             }
 
