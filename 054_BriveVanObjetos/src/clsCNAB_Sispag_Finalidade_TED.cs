@@ -134,7 +134,7 @@ namespace BriveVan.Objetos
 
             try
             {
-                myConexao.Carregar_Stored_Procedure(objSP_Carregar, ConexaoSqlClient.eTipo_Retorno_SP.Response);
+                myConexao.Carregar_Stored_Procedure(objSP_Carregar, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
             }
             catch (Exception ex)
             {
