@@ -100,7 +100,7 @@ namespace BriveVan.Objetos
 
             try
             {
-                myConexao.Carregar_Stored_Procedure(objSP, ConexaoSqlClient.eTipo_Retorno_SP.ExecuteReader);
+                myConexao.Carregar_Stored_Procedure(objSP);
             }
             catch (Exception ex)
             {
