@@ -223,7 +223,7 @@ namespace BriveVan.Objetos
 
             try
             {
-                myConexao.Carregar_Stored_Procedure(objSP_Carregar, EVRANO.ConexaoSqlClient.eTipo_Retorno_SP.Response);
+                myConexao.Carregar_Stored_Procedure(objSP_Carregar, EVRANO.ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
             }
             catch (Exception ex)
             {
