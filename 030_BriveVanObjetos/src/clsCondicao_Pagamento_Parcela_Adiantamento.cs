@@ -113,10 +113,10 @@ namespace BriveVan.Objetos
             objQuery.Adicionar_Parametro("@inadv_tall_fkey", System.Data.SqlDbType.Char, myInadv_tall_fkey, false);
             objQuery.Adicionar_Parametro("@inadv_dias", System.Data.SqlDbType.Int, Dias, false);
             objQuery.Adicionar_Parametro("@inadv_percentual", System.Data.SqlDbType.Decimal, Percentual, false);
-            // Only an already assigned Tipo_Pagamento object supplies the type; a key loaded from
-            // the database alone is not sent, and NULL goes instead.
-            if (myTipo_Pagamento != null)
-                objQuery.Adicionar_Parametro("@inadv_acpa_fkey", System.Data.SqlDbType.Char, myTipo_Pagamento.ID, false);
+            // The stored key supplies the type, whether loaded from the database or taken from an
+            // assigned Tipo_Pagamento; NULL goes when it is blank.
+            if (!string.IsNullOrWhiteSpace(myInadv_acpa_fkey))
+                objQuery.Adicionar_Parametro("@inadv_acpa_fkey", System.Data.SqlDbType.Char, myInadv_acpa_fkey, false);
             else
                 objQuery.Adicionar_Parametro("@inadv_acpa_fkey", System.Data.SqlDbType.Char, DBNull.Value, false);
 

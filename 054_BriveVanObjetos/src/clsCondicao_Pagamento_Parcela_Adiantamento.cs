@@ -160,10 +160,10 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@inadv_dias", SqlDbType.Int, Dias, false);
             // The double percentage is sent as a SQL decimal parameter.
             objSP.Adicionar_Parametro("@inadv_percentual", SqlDbType.Decimal, Percentual, false);
-            // The payment type is optional. Its key comes from the cached object, and NULL is sent
+            // The payment type is optional. Its stored key is sent, and NULL is sent
             // when none is held.
-            if (myTipo_Pagamento != null)
-                objSP.Adicionar_Parametro("@inadv_acpa_fkey", SqlDbType.Char, myTipo_Pagamento.ID, false);
+            if (!string.IsNullOrWhiteSpace(myInadv_acpa_fkey))
+                objSP.Adicionar_Parametro("@inadv_acpa_fkey", SqlDbType.Char, myInadv_acpa_fkey, false);
             else
                 objSP.Adicionar_Parametro("@inadv_acpa_fkey", SqlDbType.Char, DBNull.Value, false);
 
