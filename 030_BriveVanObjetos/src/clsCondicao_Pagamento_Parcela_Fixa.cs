@@ -114,9 +114,9 @@ namespace BriveVan.Objetos
             objQuery.Adicionar_Parametro("@infxd_tall_fkey", System.Data.SqlDbType.Char, myInadv_tall_fkey, false);
             objQuery.Adicionar_Parametro("@infxd_dias", System.Data.SqlDbType.Int, Dias, false);
             objQuery.Adicionar_Parametro("@infxd_percentual", System.Data.SqlDbType.Decimal, Percentual, false);
-            // The type comes from the assigned object only; when none is set, NULL is stored.
-            if (myTipo_Pagamento != null)
-                objQuery.Adicionar_Parametro("@infxd_acpa_fkey", System.Data.SqlDbType.Char, myTipo_Pagamento.ID, false);
+            // The type comes from the stored key; when it is blank, NULL is stored.
+            if (!string.IsNullOrWhiteSpace(myInadv_acpa_fkey))
+                objQuery.Adicionar_Parametro("@infxd_acpa_fkey", System.Data.SqlDbType.Char, myInadv_acpa_fkey, false);
             else
                 objQuery.Adicionar_Parametro("@infxd_acpa_fkey", System.Data.SqlDbType.Char, DBNull.Value, false);
 

@@ -161,10 +161,10 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro("@infxd_dias", SqlDbType.Int, Dias, false);
             // The double percentage is passed as a SQL decimal parameter.
             objSP.Adicionar_Parametro("@infxd_percentual", SqlDbType.Decimal, Percentual, false);
-            // The payment type is optional. Its key is taken from the cached object, and NULL is
-            // sent when no object is held.
-            if (myTipo_Pagamento !=null)
-                objSP.Adicionar_Parametro("@infxd_acpa_fkey", SqlDbType.Char, myTipo_Pagamento.ID, false);
+            // The payment type is optional. Its key is read from the stored key, and NULL is
+            // sent when the key is blank.
+            if (!string.IsNullOrWhiteSpace(myInadv_acpa_fkey))
+                objSP.Adicionar_Parametro("@infxd_acpa_fkey", SqlDbType.Char, myInadv_acpa_fkey, false);
             else
                 objSP.Adicionar_Parametro("@infxd_acpa_fkey", SqlDbType.Char, DBNull.Value, false);
 
