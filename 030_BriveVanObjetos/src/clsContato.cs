@@ -497,6 +497,10 @@ namespace BriveVan.Objetos
             myCont_fkey = dsQry.Tables[0].Rows[0]["cont_fkey"].ToString().Trim();
             // Upper-cased here so the owner getters can compare against the upper-case tags.
             myCont_tabl = dsQry.Tables[0].Rows[0]["cont_tabl"].ToString().ToUpper().Trim();
+            myCont_criacao_sessa_id = dsQry.Tables[0].Rows[0]["cont_criacao_sessa_id"].ToString().Trim();
+            this.mySessao_Criacao = null;
+            myCont_alteracao_sessa_id = dsQry.Tables[0].Rows[0]["cont_alteracao_sessa_id"].ToString().Trim();
+            this.mySessao_Alteracao = null;
             this.RG = dsQry.Tables[0].Rows[0]["cont_rg"].ToString().ToUpper();
             this.CPF = dsQry.Tables[0].Rows[0]["cont_cpf"].ToString().ToUpper();
 

@@ -429,6 +429,11 @@ namespace BriveVan.Objetos
             // resolves the linked record.
             myCont_tabl     = dsQry.Tables[0].Rows[0]["cont_tabl"].ToString().ToUpper().Trim();
 
+            myCont_criacao_sessa_id   = dsQry.Tables[0].Rows[0]["cont_criacao_sessa_id"].ToString().Trim();
+            mySessao_Criacao          = null;
+            myCont_alteracao_sessa_id = dsQry.Tables[0].Rows[0]["cont_alteracao_sessa_id"].ToString().Trim();
+            mySessao_Alteracao        = null;
+
             RG              = dsQry.Tables[0].Rows[0]["cont_rg"].ToString().ToUpper();
             CPF             = dsQry.Tables[0].Rows[0]["cont_cpf"].ToString ().ToUpper ();
 
