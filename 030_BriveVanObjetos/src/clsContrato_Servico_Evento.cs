@@ -386,6 +386,7 @@ namespace BriveVan.Objetos
             // The client key comes from the load result, not from a column this class saves, so
             // Cliente_id set by hand is never written by Salvar.
             myCliente_id = dsQry.Tables[0].Rows[0]["cust_pkey"].ToString();
+            myCliente = null;
         }
 
         #endregion

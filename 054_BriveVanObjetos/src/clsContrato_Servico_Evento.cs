@@ -263,6 +263,7 @@ namespace BriveVan.Objetos
             // column, and is never sent by Salvar; the client can only be reached when the load
             // procedure supplies it.
             myCliente_id = dsQry.Tables[0].Rows[0]["cust_pkey"].ToString();
+            myCliente = null;
         }
 
         #endregion
