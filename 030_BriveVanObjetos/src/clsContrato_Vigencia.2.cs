@@ -145,7 +145,7 @@ namespace BriveVan.Objetos
             objSQL.Adicionar_Parametro("@ctrvg_ctrto_id", SqlDbType.VarChar, myCtrvg_ctrto_id);
 
             objSQL.Adicionar_Parametro("@ctrvg_data_vigencia_inicio", SqlDbType.DateTime, Data_Vigencia_Inicio);
-            objSQL.Adicionar_Parametro("@ctrvg_data_proxima_renovacao", SqlDbType.DateTime, Data_Proxima_Renovacao);
+            objSQL.Adicionar_Parametro("@ctrvg_data_proxima_renovacao", SqlDbType.DateTime, Data_Proxima_Renovacao == DateTime.MinValue ? (object)DBNull.Value : Data_Proxima_Renovacao);
             objSQL.Adicionar_Parametro("@ctrvg_observacoes", SqlDbType.VarChar, Observacoes);
             try
             {
@@ -172,7 +172,7 @@ namespace BriveVan.Objetos
             CALTARIX.Stored_Procedure objSQL = new CALTARIX.Stored_Procedure("sp_clsContrato_Vigencia_Salvar_Atualizar");
             objSQL.Adicionar_Parametro("@ctrvg_id", SqlDbType.Int, ID);
             objSQL.Adicionar_Parametro("@ctrvg_data_vigencia_inicio", SqlDbType.DateTime, this.Data_Vigencia_Inicio);
-            objSQL.Adicionar_Parametro("@ctrvg_data_proxima_renovacao", SqlDbType.DateTime, this.Data_Proxima_Renovacao);
+            objSQL.Adicionar_Parametro("@ctrvg_data_proxima_renovacao", SqlDbType.DateTime, this.Data_Proxima_Renovacao == DateTime.MinValue ? (object)DBNull.Value : this.Data_Proxima_Renovacao);
             objSQL.Adicionar_Parametro("@ctrvg_observacoes", SqlDbType.VarChar, this.Observacoes);
 
             try

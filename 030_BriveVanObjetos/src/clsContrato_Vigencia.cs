@@ -120,7 +120,7 @@ namespace BriveVan.Objetos
             objSP.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
             objSP.Adicionar_Parametro("@ctrvg_ctrto_id", SqlDbType.VarChar, myCtrvg_ctrto_id, false);
             objSP.Adicionar_Parametro("@ctrvg_data_vigencia_inicio", SqlDbType.DateTime, Data_Vigencia_Inicio, false);
-            objSP.Adicionar_Parametro("@ctrvg_data_proxima_renovacao", SqlDbType.DateTime, Data_Proxima_Renovacao, false);
+            objSP.Adicionar_Parametro("@ctrvg_data_proxima_renovacao", SqlDbType.DateTime, Data_Proxima_Renovacao == DateTime.MinValue ? (object)DBNull.Value : Data_Proxima_Renovacao, false);
             objSP.Adicionar_Parametro("@ctrvg_observacoes", SqlDbType.VarChar, Observacoes, false);
             try
             {
@@ -148,7 +148,7 @@ namespace BriveVan.Objetos
             Stored_Procedure objSP = new Stored_Procedure("sp_clsContrato_Vigencia_Salvar_Atualizar");
             objSP.Adicionar_Parametro("@ctrvg_id", SqlDbType.Int, ID, false);
             objSP.Adicionar_Parametro("@ctrvg_data_vigencia_inicio", SqlDbType.DateTime, Data_Vigencia_Inicio, false);
-            objSP.Adicionar_Parametro("@ctrvg_data_proxima_renovacao", SqlDbType.DateTime, Data_Proxima_Renovacao, false);
+            objSP.Adicionar_Parametro("@ctrvg_data_proxima_renovacao", SqlDbType.DateTime, Data_Proxima_Renovacao == DateTime.MinValue ? (object)DBNull.Value : Data_Proxima_Renovacao, false);
             objSP.Adicionar_Parametro("@ctrvg_observacoes", SqlDbType.VarChar, Observacoes, false);
 
             try

@@ -125,9 +125,10 @@ namespace BriveVan.Objetos
             myProcedure.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
 
             myProcedure.Adicionar_Parametro("@ctrvg_ctrto_id", SqlDbType.VarChar, myCtrvg_ctrto_id, false);
-            // Dates are sent as they are. A property left unset still holds DateTime.MinValue.
+            // The start date is sent as it is. A renewal date left unset still holds
+            // DateTime.MinValue and is sent as null.
             myProcedure.Adicionar_Parametro("@ctrvg_data_vigencia_inicio", SqlDbType.DateTime, Data_Vigencia_Inicio, false);
-            myProcedure.Adicionar_Parametro("@ctrvg_data_proxima_renovacao", SqlDbType.DateTime, Data_Proxima_Renovacao, false);
+            myProcedure.Adicionar_Parametro("@ctrvg_data_proxima_renovacao", SqlDbType.DateTime, Data_Proxima_Renovacao == DateTime.MinValue ? (object)DBNull.Value : Data_Proxima_Renovacao, false);
             myProcedure.Adicionar_Parametro("@ctrvg_observacoes", SqlDbType.VarChar, Observacoes, false);
 
             try
