@@ -384,9 +384,9 @@ namespace BriveVan.Objetos
                 myCvcsm_cvgcs_id        = Int32.MinValue;
             myGrupo_Consumivel          = null;
             myCvcsm_criacao_sessa_id    = dsQry.Tables[0].Rows[0]["cvcsm_criacao_sessa_id"].ToString();
-            Sessao_Criacao              = null;
+            mySessao_Criacao            = null;
             myCvcsm_alteracao_sessa_id  = dsQry.Tables[0].Rows[0]["cvcsm_alteracao_sessa_id"].ToString();
-            Sessao_Alteracao            = null;
+            mySessao_Alteracao          = null;
             Data_Criacao                = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["cvcsm_criacao_data"]);
             Data_Alteracao              = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["cvcsm_alteracao_data"]);
             Data_Emissao                = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["cvcsm_emissao"]);
