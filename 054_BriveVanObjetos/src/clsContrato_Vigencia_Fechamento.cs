@@ -244,7 +244,7 @@ namespace BriveVan.Objetos
             this.myCvfch_selo_fkey = dsQry.Tables[0].Rows[0]["cvfch_selo_fkey"].ToString();
             this.myPedido_Venda = null;
             this.myCvfch_sessa_id = dsQry.Tables[0].Rows[0]["cvfch_sessa_id"].ToString();
-            this.Sessao_Criacao = null;
+            this.mySessao_Criacao = null;
             this.Data_Criacao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["cvfch_criacao_data"]);
             this.Observacoes = dsQry.Tables[0].Rows[0]["cvfch_observacoes"].ToString();
             // Starting a new list keeps repeated loads from adding the items twice.
