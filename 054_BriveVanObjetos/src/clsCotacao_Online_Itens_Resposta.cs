@@ -160,11 +160,13 @@ namespace BriveVan.Objetos
       cmdQry.Adicionar_Parametro("@coirs_prazo_dias", SqlDbType.Int, Produto_Prazo_Dias, false);
       cmdQry.Adicionar_Parametro("@coirs_numero_orcamento", SqlDbType.VarChar, Numero_Orcamento, false);
       cmdQry.Adicionar_Parametro("@coirs_validade", SqlDbType.DateTime, Data_Validade, false);
+      bool bTransacao = false;
       try
       {
         // The main row and the extension slots are written in one transaction. It is committed
         // only after both procedures have run.
         myConexao.Transacao_Begin();
+        bTransacao = true;
         myConexao.Executar_Stored_Procedure(cmdQry);
         // The extension call needs the new key, so ID is set before that call is built.
         if (bNovo) ID = cmdQry.Retorno_Valor.ToString();
@@ -185,9 +187,15 @@ namespace BriveVan.Objetos
         }
         myConexao.Executar_Stored_Procedure(cmdQry);
         myConexao.Transacao_Commit(false);
+        bTransacao = false;
       }
       catch (Exception erro)
       {
+        if (bTransacao)
+        {
+          try { myConexao.Transacao_Rollback(); } catch { }
+          if (bNovo) ID = string.Empty;
+        }
         throw CALTARIX.Exceptions.Erros.Traduzir_Erro(erro);
       }
       // myCarregado is set only after an insert, and an update leaves it as it was.
