@@ -344,6 +344,11 @@ namespace BriveVan.Objetos
             else
                 Tentativas = 0;
 
+            if (dsQry.Tables[0].Columns.Contains("email_imap_uid") && dsQry.Tables[0].Rows[0]["email_imap_uid"] != DBNull.Value)
+                IMAP_UID = Convert.ToInt32(dsQry.Tables[0].Rows[0]["email_imap_uid"]);
+            else
+                IMAP_UID = 0;
+
             // Attachments are reloaded on every full load, at one procedure call per attachment
             // plus one for the list.
             _Carregar_Anexos();

@@ -286,6 +286,11 @@ namespace BriveVan.Objetos
             else
                 this.Tentativas = 0;
 
+            if (dsQry.Tables[0].Columns.Contains("email_imap_uid") && dsQry.Tables[0].Rows[0]["email_imap_uid"] != DBNull.Value)
+                this.IMAP_UID = Convert.ToInt32(dsQry.Tables[0].Rows[0]["email_imap_uid"]);
+            else
+                this.IMAP_UID = 0;
+
             _Carregar_Anexos();
         }
 

@@ -498,6 +498,10 @@ namespace BriveVan.Objetos
             Erros = dsQry.Tables[0].Rows[0]["email_erros"].ToString();
             Caixa_Id = dsQry.Tables[0].Rows[0]["email_emcai_id"].ToString();
             myEmail_emtpl_id = dsQry.Tables[0].Rows[0]["email_emtpl_id"].ToString();
+            if (dsQry.Tables[0].Columns.Contains("email_imap_uid") && dsQry.Tables[0].Rows[0]["email_imap_uid"] != DBNull.Value)
+                IMAP_UID = Convert.ToInt32(dsQry.Tables[0].Rows[0]["email_imap_uid"]);
+            else
+                IMAP_UID = 0;
 
             // Each load also replaces the attachment list, with one extra query for every
             // attachment.
