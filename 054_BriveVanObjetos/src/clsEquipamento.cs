@@ -23,7 +23,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (myCentro_Trabalho == null && myOuqu_centr_id != String.Empty)
+                if (myCentro_Trabalho == null && !String.IsNullOrEmpty(myOuqu_centr_id))
                 {
                     // An already open connection is handed to the centre and used as is, so the
                     // load runs on the caller's connection and leaves it open.
@@ -63,7 +63,7 @@ namespace BriveVan.Objetos
             {
                 // Same lazy load as the work centre: the cached shift is returned while it exists,
                 // and an empty key means no shift for that day.
-                if (myTurno_Segunda == null && myOuqu_seg_turn_fkey != string.Empty)
+                if (myTurno_Segunda == null && !string.IsNullOrEmpty(myOuqu_seg_turn_fkey))
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
@@ -93,7 +93,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (myTurno_Terca == null && myOuqu_ter_turn_fkey != string.Empty)
+                if (myTurno_Terca == null && !string.IsNullOrEmpty(myOuqu_ter_turn_fkey))
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
@@ -123,7 +123,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (myTurno_Quarta == null && myOuqu_qua_turn_fkey != string.Empty)
+                if (myTurno_Quarta == null && !string.IsNullOrEmpty(myOuqu_qua_turn_fkey))
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
@@ -153,7 +153,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (myTurno_Quinta == null && myOuqu_qui_turn_fkey != string.Empty)
+                if (myTurno_Quinta == null && !string.IsNullOrEmpty(myOuqu_qui_turn_fkey))
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
@@ -183,7 +183,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (myTurno_Sexta == null && myOuqu_sex_turn_fkey != string.Empty)
+                if (myTurno_Sexta == null && !string.IsNullOrEmpty(myOuqu_sex_turn_fkey))
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
@@ -213,7 +213,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (myTurno_Sabado == null && myOuqu_sab_turn_fkey != string.Empty)
+                if (myTurno_Sabado == null && !string.IsNullOrEmpty(myOuqu_sab_turn_fkey))
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
@@ -243,7 +243,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (myTurno_Domingo == null && myOuqu_dom_turn_fkey != string.Empty)
+                if (myTurno_Domingo == null && !string.IsNullOrEmpty(myOuqu_dom_turn_fkey))
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {
