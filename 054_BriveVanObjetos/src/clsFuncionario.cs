@@ -763,11 +763,11 @@ namespace BriveVan.Objetos
             // saved as "-1", which loads back as Indefinido.
             sp.Adicionar_Parametro("@empl_type_sala", SqlDbType.VarChar, Convert.ToInt16(Tipo_Remuneracao).ToString());
             // The time fields are sent as fractions of a day. An unset field still holds
-            // double.MinValue and is sent as that value.
-            sp.Adicionar_Parametro("@empl_in___time", SqlDbType.Decimal, myEmpl_in___time);
-            sp.Adicionar_Parametro("@empl_out__time", SqlDbType.Decimal, myEmpl_out__time);
-            sp.Adicionar_Parametro("@empl_lunc_out__time", SqlDbType.Decimal, myEmpl_lunc_out__time);
-            sp.Adicionar_Parametro("@empl_lunc_in___time", SqlDbType.Decimal, myEmpl_lunc_in___time);
+            // double.MinValue and is sent as 0.
+            sp.Adicionar_Parametro("@empl_in___time", SqlDbType.Decimal, myEmpl_in___time == double.MinValue ? 0 : myEmpl_in___time);
+            sp.Adicionar_Parametro("@empl_out__time", SqlDbType.Decimal, myEmpl_out__time == double.MinValue ? 0 : myEmpl_out__time);
+            sp.Adicionar_Parametro("@empl_lunc_out__time", SqlDbType.Decimal, myEmpl_lunc_out__time == double.MinValue ? 0 : myEmpl_lunc_out__time);
+            sp.Adicionar_Parametro("@empl_lunc_in___time", SqlDbType.Decimal, myEmpl_lunc_in___time == double.MinValue ? 0 : myEmpl_lunc_in___time);
             sp.Adicionar_Parametro("@empl_memo", SqlDbType.VarChar, Observacoes);
             sp.Adicionar_Parametro("@empl_inativo", SqlDbType.Bit, Inativo);
             sp.Adicionar_Parametro("@empl_carteira_reservista", SqlDbType.VarChar, Reservista_Numero);
