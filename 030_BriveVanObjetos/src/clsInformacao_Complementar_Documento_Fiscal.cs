@@ -135,9 +135,8 @@ namespace BriveVan.Objetos
 
             Stored_Procedure cmdTemp = new Stored_Procedure("sp_EVRANO_clsInformacao_Complementar_Documento_Fiscal_Carregar_Codigo");
 
-            // The code is sent as Int, so a non-numeric code fails at execution even though it
-            // passed the whitespace check.
-            cmdTemp.Adicionar_Parametro("@Codigo", SqlDbType.Int, myCodigo);
+            // The code is text (saved as VarChar), so it is sent as VarChar.
+            cmdTemp.Adicionar_Parametro("@Codigo", SqlDbType.VarChar, myCodigo);
 
             try
             {

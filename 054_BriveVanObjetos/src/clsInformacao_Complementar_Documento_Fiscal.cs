@@ -115,7 +115,7 @@ namespace BriveVan.Objetos
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro(new CALTARIX.Exceptions.CampoNaoPreenchido_Exception("Codigo"));
 
             Stored_Procedure objSP = new Stored_Procedure("sp_EVRANO_clsInformacao_Complementar_Documento_Fiscal_Carregar_Codigo");
-            objSP.Adicionar_Parametro("@Codigo", System.Data.SqlDbType.Int, myCodigo, false);
+            objSP.Adicionar_Parametro("@Codigo", System.Data.SqlDbType.VarChar, myCodigo, false);
             try
             {
                 myConexao.Carregar_Stored_Procedure(objSP, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
