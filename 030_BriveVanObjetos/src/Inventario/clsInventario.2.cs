@@ -420,6 +420,7 @@ namespace BriveVan.Objetos.Inventario
             Data_Criacao = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["inve_data_criacao"]);
             Disponivel_SPED_Bloco_H = Convert.ToBoolean(dsQry.Tables[0].Rows[0]["inve_visivel_sped"]);
             Disponivel_SPED_Bloco_K = Convert.ToBoolean(dsQry.Tables[0].Rows[0]["inve_bloco_k"]);
+            Inventario_Por_Lote = Convert.ToBoolean(dsQry.Tables[0].Rows[0]["inve_inventario_lote"]);
             Restricao_WHERE = dsQry.Tables[0].Rows[0]["inve_restricao_where"].ToString();
         }
 
