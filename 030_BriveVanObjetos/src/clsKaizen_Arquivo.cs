@@ -34,7 +34,7 @@ namespace BriveVan.Objetos
 
         // Propriedades
         #region Propriedades
-        public string Nome_Completo => (myNome + "." + myExtensao);
+        public string Nome_Completo => (myNome + "." + myExtensao?.TrimStart('.'));
         public clsKaizen Kaizen
         {
             get

@@ -32,7 +32,7 @@ namespace BriveVan.Objetos
 
         public string Nome_Completo
         {
-            get { return myNome + "." + myExtensao; }
+            get { return myNome + "." + myExtensao?.TrimStart('.'); }
         }
 
         /// <summary>
