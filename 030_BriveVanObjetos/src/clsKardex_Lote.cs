@@ -696,18 +696,27 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(erro);
             }
 
-            // The recalculation and the commit run only when myID was blank before the call. The
-            // new key comes from the @chave return parameter, so Carregado is set only for a fresh
-            // insert.
+            // The new key comes from the @chave return parameter only when myID was blank before
+            // the call, so Carregado is set only for a fresh insert. The recalculation and the
+            // commit always run.
             if (string.IsNullOrWhiteSpace(myID))
             {
                 myID = objStored_Procedure.Retorno_Valor.ToString();
                 myCarregado = true;
+            }
 
+            try
+            {
                 myLote.Recalcular_Saldo();
 
                 // Finalizar transação
                 myConexao.Transacao_Commit(false);
+            }
+            catch (Exception erro)
+            {
+                myConexao.Transacao_Rollback();
+
+                throw Erros.Traduzir_Erro(erro);
             }
         }
 

@@ -562,19 +562,28 @@ namespace BriveVan.Objetos
                 throw Erros.Traduzir_Erro(ex);
             }
 
-            // The new ID, the lot balance recalculation and the commit run only when the entry had
-            // no ID before this call.
+            // The new ID is taken only when the entry had no ID before this call. The lot balance
+            // recalculation and the commit always run.
             if (string.IsNullOrWhiteSpace(myID))
             {
                 // Holds the key returned through @chave.
                 myID = myStored_Procedure.Retorno_Valor.ToString();
                 myCarregado = true;
+            }
 
+            try
+            {
                 // Runs before the commit, so the balance is updated on the same connection as the
                 // new row.
                 myLote.Recalcular_Saldo();
 
                 myConexao.Transacao_Commit(false);
+            }
+            catch (Exception ex)
+            {
+                myConexao.Transacao_Rollback();
+
+                throw Erros.Traduzir_Erro(ex);
             }
         }
 
