@@ -56,8 +56,8 @@ namespace BriveVan.Objetos
             set
             {
                 myModelo = value;
-                // Keeps the key in step with the object. Setting null makes the key null.
-                myModct_model_id = myModelo?.ID;
+                // Keeps the key in step with the object. Setting null clears the key.
+                myModct_model_id = myModelo?.ID ?? string.Empty;
             }
         }
         #endregion
