@@ -25,7 +25,7 @@ namespace BriveVan.Objetos
          get
          {
             if (myModelo == null)
-               if (myModmd_model_id != string.Empty)
+               if (!string.IsNullOrEmpty(myModmd_model_id))
                   if (myConexao.Estado_Conexao == ConnectionState.Open)
                   {
                      myModelo = new clsModelo(mySessao, myConexao);

@@ -39,7 +39,7 @@ namespace BriveVan.Objetos
             {
                 // Loads the model on first read and caches it until Modelo is set or a new row is
                 // loaded.
-                if (myModelo == null && myModmd_model_id != string.Empty)
+                if (myModelo == null && !string.IsNullOrEmpty(myModmd_model_id))
                 {
                     // An open shared connection is reused, so the load runs on whatever is already
                     // on it. Otherwise the model opens its own connection from the string and
