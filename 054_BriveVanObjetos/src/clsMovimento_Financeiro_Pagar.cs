@@ -506,6 +506,8 @@ namespace BriveVan.Objetos
                 // validating or reading the referenced objects therefore happens before anything
                 // touches the database.
                 myConexao.Transacao_Begin();
+                try
+                {
                 myConexao.Executar_Stored_Procedure(sp);
 
                 // This runs after the insert and inside the same transaction. It applies the
@@ -522,6 +524,12 @@ namespace BriveVan.Objetos
                 sp.Adicionar_Parametro("@Flag_Valor_Desconto", SqlDbType.Int, myTipo_Movimento_Financeiro.Flag_Valor_Desconto, false);
                 sp.Adicionar_Parametro("@Movimento_Quitacao", SqlDbType.Bit, myTipo_Movimento_Financeiro.Movimento_Quitacao, false);
                 myConexao.Executar_Stored_Procedure(sp);
+                }
+                catch
+                {
+                    myConexao.Transacao_Rollback();
+                    throw;
+                }
 
                 // This commits the insert and the balance update together.
                 myConexao.Transacao_Commit(false);

@@ -405,6 +405,8 @@ namespace BriveVan.Objetos
             // building them leaves no transaction open. From here the movement record and the
             // instalment posting share one transaction.
             myConexao.Transacao_Begin();
+            try
+            {
             myConexao.Executar_Stored_Procedure(objStored_Procedure);
 
             //Movimentar as parcelas 
@@ -421,6 +423,12 @@ namespace BriveVan.Objetos
             objStored_Procedure.Adicionar_Parametro("@Flag_Valor_Desconto", SqlDbType.Int, myTipo_Movimento_Financeiro.Flag_Valor_Desconto, false);
             objStored_Procedure.Adicionar_Parametro("@Movimento_Quitacao", SqlDbType.Bit, myTipo_Movimento_Financeiro.Movimento_Quitacao, false);
             myConexao.Executar_Stored_Procedure(objStored_Procedure);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
 
             // Committing only after both procedures run keeps a recorded movement from existing
             // without its instalment posting.
