@@ -74,7 +74,7 @@ namespace BriveVan.Objetos
                     if (myMovimento_Bancario_Importacao != null)
                         myPamo_bamoi_id = myMovimento_Bancario_Importacao.ID;
                     else
-                        myPamo_bamoi_id = null;
+                        myPamo_bamoi_id = string.Empty;
                 }
             }
 

@@ -75,7 +75,7 @@ namespace BriveVan.Objetos
                 // previous key when given null, so their getter loads the old record again on the
                 // next read.
                 myMovimento_Bancario_Importacao = value;
-                myRemo_bamoi_id = myMovimento_Bancario_Importacao?.ID;
+                myRemo_bamoi_id = myMovimento_Bancario_Importacao?.ID ?? String.Empty;
 
             }
         }
