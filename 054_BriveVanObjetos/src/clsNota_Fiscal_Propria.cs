@@ -512,7 +512,7 @@ namespace BriveVan.Objetos
 
             if (String.IsNullOrWhiteSpace(Pkey))
             {
-                objSP = new EVRANO.Stored_Procedure("sp_clsClasse_Salvar_Inserir");
+                objSP = new EVRANO.Stored_Procedure("sp_clsNota_Fiscal_Propria_Salvar_Inserir");
                 objSP.Adicionar_Parametro_Retorno("@chave", SqlDbType.Int);
             }
             else
