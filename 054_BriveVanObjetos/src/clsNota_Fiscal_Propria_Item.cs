@@ -205,9 +205,8 @@ namespace BriveVan.Objetos {
             set {
                 myMascara_Unidade = value;
                 // The null-conditional means assigning null clears both the cache and the key. The
-                // key becomes null rather than empty, so the getter's comparison with an empty
-                // string does not stop it from creating and loading a mask with a null ID.
-                myFiot_pumc_fkey = myMascara_Unidade?.ID;
+                // key becomes empty, so the getter then returns null without loading a mask.
+                myFiot_pumc_fkey = myMascara_Unidade?.ID ?? string.Empty;
             }
         }
 
