@@ -731,6 +731,7 @@ namespace BriveVan.Objetos
 				Custo_Atualizado_no_Cadastro = false;
 
 			Peso_Liquido_Unitario = Convert.ToDouble(dsQry.Tables[0].Rows[0]["fiit_peso_liquido_unitario"]);
+			FCI = dsQry.Tables[0].Rows[0]["fiit_numero_fci"] == DBNull.Value ? Guid.Empty : (Guid)dsQry.Tables[0].Rows[0]["fiit_numero_fci"];
 
 			myNota_Fiscal_Terceiros = null;
 			myFiit_fiin_fkey = dsQry.Tables[0].Rows[0]["fiit_fiin_fkey"].ToString();
