@@ -1452,6 +1452,9 @@ namespace BriveVan.Objetos
             this.mySebu_carr_fkey = myRow["sebu_carr_fkey"].ToString();
             this.myTransportadora = null;
 
+            this.mySebu_redespacho_carr_fkey = myRow["sebu_redespacho_carr_fkey"].ToString();
+            this.myRedespacho = null;
+
             this.mySebu_Sell_Fkey = myRow["sebu_sell_fkey"].ToString();
             this.myVendedor_1 = null;
             this.mySebu_Sell2_Fkey = myRow["sebu_sell2_fkey"].ToString();
@@ -1460,6 +1463,9 @@ namespace BriveVan.Objetos
             this.myVendedor_3 = null;
             this.mySebu_Sell4_Fkey = myRow["sebu_sell4_fkey"].ToString();
             this.myVendedor_4 = null;
+
+            this.mySebu_efet_fkey = myRow["sebu_sell_efet_fkey"].ToString();
+            this.myVendedor_Emitente = null;
 
             this.mySebu_Site = myRow["sebu_site"].ToString();
             this.myFilial = null;
