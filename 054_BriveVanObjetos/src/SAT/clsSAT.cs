@@ -200,8 +200,7 @@ namespace BriveVan.Objetos.SAT
                     objXMLImpostos.COFINSAliqvCOFINS = objItemNota.COFINS_Valor;
                     objXMLImpostos.COFINSAliqvBC = objItemNota.COFINS_BC_Valor;
                 }
-                // For COFINS CST 03, the value is written into the "Outr" field, not into a Qtde
-                // value field.
+                // For COFINS CST 03, the value is written into the Qtde value field.
                 if (objItemNota.CST_COFINS.ID == "03")
                 {
                     objXMLImpostos.COFINSQtdevAliqProd = objItemNota.COFINS_Aliquota;
