@@ -50,9 +50,7 @@ namespace BriveVan.Negocios
                 }
                 else
                     myProduto = produto;
-                // Fabricado is read from the argument, not from myProduto, so on the reload path
-                // it keeps the caller's value.
-                Fabricado = produto.Fabricado;
+                Fabricado = myProduto.Fabricado;
                 var _with2 = myProduto;
 
                 Eh_Servico = _with2.Eh_Servico;
@@ -959,13 +957,13 @@ namespace BriveVan.Negocios
                                     {
                                         mySaida_ICMS_BC_ST_Valor = (mySaida_ICMS_BC_ST_Valor / (1 - (MyIE / 100)));
                                     }
-                                    else if (DIFAL_Aliquota_Especifica > 0)
+                                    else if (DIFAL_Aliquota_Especifica > 0 && MyIE > myFCP)
                                     {
                                         // The base is scaled by the specific rate over the rate
                                         // difference. For example, a rate of 6 with destination 18
                                         // and origin 12 gives 6 × 1000 / 6 = 1000. The rate
                                         // difference is never zero here, because the destination
-                                        // rate must be above the line's rate.
+                                        // rate must be above the origin rate.
                                         decimal myAND;
                                         decimal myBSO;
                                         myAND = MyIE - myFCP;

@@ -2114,7 +2114,7 @@ namespace BriveVan.Negocios.Fiscal.Impostos
                                         // 100 is 100.
                                         mySaida_ICMS_BC_ST_Valor = mySaida_ICMS_BC_ST_Valor / (1 - (dICMS_Aliquota_ICMS_Uf_Dest / (1.00M * 100)));
                                     }
-                                    else if (DIFAL_Aliquota_Especifica > decimal.Zero)
+                                    else if (DIFAL_Aliquota_Especifica > decimal.Zero && dICMS_Aliquota_ICMS_Uf_Dest > dICMS)
                                     {
                                         Decimal dICMS_dif = dICMS_Aliquota_ICMS_Uf_Dest - dICMS;
                                         // Scales the base by the specific DIFAL rate over the rate

@@ -48,7 +48,7 @@ namespace BriveVan.Negocios.Fiscal.Impostos
         {
             get
             {
-                if (!Eh_Servico)
+                if (Eh_Servico)
                 {
                     return Math.Round(Quantidade * Unitario, 2, MidpointRounding.AwayFromZero);
                 }
@@ -263,11 +263,11 @@ namespace BriveVan.Negocios.Fiscal.Impostos
 
         public double Saida_IPI_BC_Valor { get { return Pegar_IPI_BC_Valor(); } }
 
-        private double myIPI_qUnid_Via_Formula = double.MinValue;
+        private double myIPI_qUnid_Via_Formula = -2147483648;
 
         public double IPI_qUnid { get { if (myIPI_qUnid_Via_Formula == -2147483648) Calcular_IPI_Valor(); return myIPI_qUnid_Via_Formula; } }
 
-        private double myIPI_vUnid_Via_Formula = double.MinValue;
+        private double myIPI_vUnid_Via_Formula = -2147483648;
 
         public double IPI_vUnid { get { if (myIPI_vUnid_Via_Formula == -2147483648) Calcular_IPI_Valor(); return myIPI_vUnid_Via_Formula; } }
 
@@ -320,7 +320,7 @@ namespace BriveVan.Negocios.Fiscal.Impostos
             }
             else
                 myProduto = produto;
-            Fabricado = produto.Fabricado;
+            Fabricado = myProduto.Fabricado;
             Eh_Servico = myProduto.Eh_Servico;
             // Only the digits of the NCM are kept, because it is the key for the rate lookups.
             NCM = myProduto.NCM.CALTARIX_Pegar_Numeros();
@@ -640,16 +640,15 @@ namespace BriveVan.Negocios.Fiscal.Impostos
                                 {
                                     mySaida_ICMS_BC_ST_Valor = mySaida_ICMS_BC_ST_Valor / (1 - (taxa_destino_ST / 100));
                                 }
-                                else if (DIFAL_Aliquota_Especifica > 0)
+                                else if (DIFAL_Aliquota_Especifica > 0 && taxa_destino_ST > taxa_interestadual_simples)
                                 {
                                     double taxa = taxa_destino_ST - taxa_interestadual_simples;
                                     // Scales the base by the specific rate over the rate
                                     // difference. Example: specific 2, difference 6, base 1000
                                     // gives 333.33. A difference of zero cannot reach this line,
                                     // because the branch requires the destination rate to exceed
-                                    // the interstate rate. That holds only when
-                                    // taxa_interestadual_simples equals ICMS_Aliquota; for a
-                                    // Simples Nacional issuer it comes from the database.
+                                    // the interstate rate, also for a Simples Nacional issuer
+                                    // whose interstate rate comes from the database.
                                     double vICMSST = DIFAL_Aliquota_Especifica * mySaida_ICMS_BC_ST_Valor / taxa;
                                     mySaida_ICMS_BC_ST_Valor = vICMSST;
                                 }
