@@ -654,8 +654,8 @@ namespace BriveVan.Negocios.Producao.OP
                 // With one schedule, a new schedule is created for the remainder only when the
                 // existing one exceeds the remainder and is not a disassembly; appointments, route
                 // and RQD are moved to it and the original schedule is deleted before the order
-                // quantity is saved. If the condition fails, exRetorno stays null and the order
-                // quantity is never reduced, yet the destination order is still created below.
+                // quantity is saved. If the condition fails, the order quantity is reduced and
+                // saved directly.
                 if (this.Cabecalho.Ordem_Producao.Programacoes.Count == 1)
                 {
                     if (this.Cabecalho.Ordem_Producao.Programacoes[0].Quantidade > dRestante
@@ -706,6 +706,12 @@ namespace BriveVan.Negocios.Producao.OP
                                 }
                             }
                         }
+                    }
+                    else
+                    {
+                        //Atualizando a ordem.
+                        this.Cabecalho.Ordem_Producao.Quantidade = dRestante;
+                        exRetorno = Salvar(true, objConexao);
                     }
 
                 }
