@@ -276,18 +276,18 @@ namespace BriveVan.Negocios.Vendas.Orcamento
 						codigo = myCabecalho.Orcamento.Pegar_Proximo_Numero();
 
 						// Up to 100 tries. On each clash the number after the first 6 characters
-						// is incremented, for example "ABC123" + "41" becomes "ABC12342". This
+						// is incremented, for example "ABC123" + "0041" becomes "ABC1230042". This
 						// assumes the generated code is longer than 6 characters with a numeric
-						// tail, and incrementing drops any leading zeros. If all 100 tries clash,
+						// tail, and the tail keeps its width. If all 100 tries clash,
 						// codigo is cleared and the save is refused.
 						for (int i = 0; i < 100; i++)
 						{
-							var sql = "SELECT COUNT(0) AS TOTAL FROM Buy_Order WHERE buyo_docu_numb = '" + (codigo ?? string.Empty).Replace("'", "''") + "' AND buyo_site = '" + Convert.ToString((object)myCabecalho.Orcamento.Filial!.ID).Replace("'", "''") + "'";
+							var sql = "SELECT COUNT(0) AS TOTAL FROM Sell_Order_BUdget WHERE sebu_docu_numb = '" + (codigo ?? string.Empty).Replace("'", "''") + "' AND sebu_site = '" + Convert.ToString((object)myCabecalho.Orcamento.Filial!.ID).Replace("'", "''") + "'";
 							if (Convert.ToInt32(conn.Pegar_Campo(sql)!) != 0)
 							{
 								if (i < 99)
 								{
-									codigo = $"{codigo!.Substring(0, 6)}{Convert.ToInt32(codigo.Substring(6)) + 1}";
+									codigo = $"{codigo!.Substring(0, 6)}{(Convert.ToInt32(codigo.Substring(6)) + 1).ToString().PadLeft(codigo.Length - 6, '0')}";
 								}
 								else
 								{

@@ -272,18 +272,18 @@ namespace BriveVan.Negocios.Vendas.Orcamento
                         codigo = myCabecalho.Orcamento.Pegar_Proximo_Numero();
                         // Up to 100 tries, bumping the numeric suffix after the first six
                         // characters each time a clash is found. Example: "ORC0010042" becomes
-                        // "ORC001" + 43 = "ORC00143"; leading zeros in the suffix are lost. The
+                        // "ORC001" + "0043" = "ORC0010043"; the suffix keeps its width. The
                         // code must be longer than six characters with a numeric remainder, or
                         // Substring or Convert throws and the catch returns that exception.
                         for (Int32 i = 0; i < 100; i++)
                         {
                             /* Verificar se o numero existe no banco */
-                            String sql = "SELECT COUNT(0) AS TOTAL FROM Buy_Order WHERE buyo_docu_numb = '" + codigo?.Replace("'", "''") + "' AND buyo_site = '" + this.myCabecalho.Orcamento.Filial.ID + "'";
+                            String sql = "SELECT COUNT(0) AS TOTAL FROM Sell_Order_BUdget WHERE sebu_docu_numb = '" + codigo?.Replace("'", "''") + "' AND sebu_site = '" + this.myCabecalho.Orcamento.Filial.ID + "'";
                             if (Convert.ToInt32(objConexao.Pegar_Campo(sql, null)) != 0)
                             {
                                 // On the final try the code is emptied so the check below reports
                                 // failure rather than using a number that still clashes.
-                                if (i < 99) codigo = String.Format("{0}{1}", codigo.Substring(0, 6), Convert.ToInt32(codigo.Substring(6)) + 1);
+                                if (i < 99) codigo = String.Format("{0}{1}", codigo.Substring(0, 6), (Convert.ToInt32(codigo.Substring(6)) + 1).ToString().PadLeft(codigo.Length - 6, '0'));
                                 else codigo = String.Empty;
                             }
                             else break;
