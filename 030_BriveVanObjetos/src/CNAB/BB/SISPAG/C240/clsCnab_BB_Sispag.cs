@@ -325,7 +325,7 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
             clsHeader_Lote_AB objHeader_Lote_AB = new clsHeader_Lote_AB()
             {
                 Controle_Codigo_BB = "1", // Pagamentos (Comprovantes OBRIGATÓRIO) - "1"
-                Controle_Lote = 1,
+                Controle_Lote = myNumero_Lote,
                 Controle_Registro = "1",
                 Servico_Tipo_Operacao = "C",
                 Servico_Tipo = clsTipos_Enum.eTipo_Servico.Pagamento_Fornecedor,

@@ -80,8 +80,8 @@ namespace BriveVan.Objetos.CNAB.BB.SISPAG.C240
             clsHeader_Lote_AB Header_Lote_AB = new clsHeader_Lote_AB();
 
             Header_Lote_AB.Controle_Codigo_BB = "1";
-            Header_Lote_AB.Controle_Lote = 1;
-            // The batch number 1 set here is copied to the public field that the A/B trailer
+            Header_Lote_AB.Controle_Lote = myNumero_Lote;
+            // The batch number set here is copied to the public field that the A/B trailer
             // reads, so this header must be built before that trailer.
             Controle_Lote = Header_Lote_AB.Controle_Lote;
             Header_Lote_AB.Controle_Registro = "1";
