@@ -139,11 +139,11 @@ namespace BriveVan.Objetos.CNAB.SICOOB.C240
                 string sCodigoCobranca = "4";
                 string sLivre = "     ";
 
-                // This yields a nine-character suffix: "01" + "01" + "01" + "4" + five spaces.
-                string sOutrosComplementos = sNumeroConvenio + sParcela + sGrupo + sCodigoCobranca + sLivre;
+                // This yields a ten-character suffix: "01" + "01" + "4" + five spaces.
+                string sOutrosComplementos = sParcela + sGrupo + sCodigoCobranca + sLivre;
                 // The title's own number is reduced to digits and zero-padded to 10, then the
-                // suffix is added, for 19 characters. For Nosso_Numero "123" this gives
-                // "0000000123" + "010101" + "4" + five spaces.
+                // suffix is added, for 20 characters. For Nosso_Numero "123" this gives
+                // "0000000123" + "0101" + "4" + five spaces.
                 objRegistro_Detalhe_Seg_P.Nosso_Numero = Texto.Preencher_Zeros(Texto.Pegar_Numeros(objTitulo.Nosso_Numero), 10) + sOutrosComplementos; // Número que identifica o título do título no banco de dados
 
                 // Caracteristica da cobrança 
