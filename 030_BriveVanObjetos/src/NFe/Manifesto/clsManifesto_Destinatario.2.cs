@@ -588,17 +588,18 @@ namespace BriveVan.Objetos.NFe.Manifesto
                 {
                     Display("[LOG] Processando procEventoNFe");
                     // In procEventoNFe only the row with infEvento_Id "1" is saved, and the loop
-                    // stops after it. The date from row "0" is set on an object that is then
-                    // replaced, so it does not reach the saved row.
+                    // stops after it. The date from row "0" is kept and set on the saved row.
+                    DateTime dtData_Evento = DateTime.MinValue;
                     foreach (DataRow dr1 in _oDS_XML_Tipo.Tables[2].Rows)
                     {
                         objManifesto = new clsManifesto(objSessao, objConexao);
                         if (dr1["infEvento_Id"].ToString() == "0")
                         {
-                            objManifesto.Data_Evento = Convert.ToDateTime(dr1["dhEvento"]);
+                            dtData_Evento = Convert.ToDateTime(dr1["dhEvento"]);
                         }
                         if (dr1["infEvento_Id"].ToString() == "1")
                         {
+                            objManifesto.Data_Evento = dtData_Evento;
                             objManifesto.ID_Sessao = objSessao.ID;
                             objManifesto.Chave_Acesso = dr1["chNFe"].ToString();
                             objManifesto.Numero_NF = dr1["chNFe"].ToString().Substring(25, 9);

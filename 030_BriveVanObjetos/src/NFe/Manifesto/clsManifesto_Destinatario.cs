@@ -722,6 +722,7 @@ namespace BriveVan.Objetos.NFe.Manifesto
                     //Ciencia, ou desconhecimento da operação.
                     case "procEventoNFe":
                         Display($"[LOG] Processando procEventoNFe");
+                        DateTime dtData_Evento = DateTime.MinValue;
                         foreach (DataRow item_interno in Dados_Docs.Tables[2].Rows)
                         {
                             //Para declarar o manifesto novamente!!!
@@ -731,11 +732,12 @@ namespace BriveVan.Objetos.NFe.Manifesto
                             // after it.
                             if (item_interno["infEvento_Id"].ToString() == "0")
                             {
-                                objManifesto.Data_Evento = Convert.ToDateTime(item_interno["dhEvento"]);
+                                dtData_Evento = Convert.ToDateTime(item_interno["dhEvento"]);
                             }
 
                             if (item_interno["infEvento_Id"].ToString() == "1")
                             {
+                                objManifesto.Data_Evento = dtData_Evento;
                                 objManifesto.ID_Sessao = objSessao.ID;
                                 objManifesto.Chave_Acesso = item_interno["chNFe"].ToString();
                                 objManifesto.Numero_NF = item_interno["chNFe"].ToString().Substring(25, 9);

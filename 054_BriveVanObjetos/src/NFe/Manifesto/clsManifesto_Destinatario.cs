@@ -475,6 +475,7 @@ namespace BriveVan.Objetos.NFe.Manifesto
                 // not listed here are skipped without saving anything.
                 if (dsLeitura_NFe.Tables[0].TableName == "procEventoNFe")
                 {
+                    DateTime dtData_Evento = DateTime.MinValue;
                     foreach (DataRow dmNFe2 in dsLeitura_NFe.Tables[2].Rows)
                     {
                         objManifesto = new clsManifesto(objSessao, objConexao);
@@ -483,12 +484,13 @@ namespace BriveVan.Objetos.NFe.Manifesto
                         // saves the record, and the break stops after that first save.
                         if (dmNFe2["infEvento_Id"].ToString() == "0")
                         {
-                            objManifesto.Data_Evento = Convert.ToDateTime(dmNFe2["dhEvento"]);
+                            dtData_Evento = Convert.ToDateTime(dmNFe2["dhEvento"]);
                         }
 
 
                         if (dmNFe2["infEvento_Id"].ToString() == "1")
                         {
+                            objManifesto.Data_Evento = dtData_Evento;
                             objManifesto.ID_Sessao = objSessao.ID;
                             objManifesto.Chave_Acesso = dmNFe2["chNFe"].ToString();
                             // Characters 25 to 33 of the 44-digit key are taken as the invoice
