@@ -1375,7 +1375,7 @@ namespace BriveVan.Objetos.NFe
                                 irCST00.modBC = "0";
                                 irCST00.vBC = iItem.ICMS_BC_Valor.Formatar_Numero_SQL(2);
                                 irCST00.pICMS = iItem.ICMS_Aliquota.Formatar_Numero_SQL(2);
-                                irCST00.vICMS = iItem.ICMS_Valor.Formatar_Numero_SQL(2);
+                                irCST00.vICMS = (iItem.ICMS_Valor - iItem.ICMS_vFCP).Formatar_Numero_SQL(2);
                                 irCST00.pFCP = iItem.ICMS_pFCP.Formatar_Numero_SQL(2);
                                 irCST00.vFCP = iItem.ICMS_vFCP.Formatar_Numero_SQL(2);
                                 irCST00.ICMSRow = irICMS;
@@ -1429,7 +1429,7 @@ namespace BriveVan.Objetos.NFe
                                 irCST20.vBCFCP = iItem.ICMS_vBCFCP.Formatar_Numero_SQL(2);
                                 irCST20.pFCP = iItem.ICMS_pFCP.Formatar_Numero_SQL(2);
                                 irCST20.vFCP = iItem.ICMS_vFCP.Formatar_Numero_SQL(2);
-                                irCST20.vICMS = iItem.ICMS_Valor.Formatar_Numero_SQL(2);
+                                irCST20.vICMS = (iItem.ICMS_Valor - iItem.ICMS_vFCP).Formatar_Numero_SQL(2);
                                 irCST20.vICMSDeson = iItem.ICMS_Valor_Desoneracao.Formatar_Numero_SQL(2);
                                 irCST20.motDesICMS = iItem.NFE_motDesICMS;
                                 // indDeduzDeson is always "1" wherever it is written.
@@ -1490,7 +1490,7 @@ namespace BriveVan.Objetos.NFe
                                 irCST51.vICMSOp = iItem.ICMS_Diferimento_vICMSOp.Formatar_Numero_SQL(2);
                                 irCST51.pDif = iItem.ICMS_Diferimento_pDif.Formatar_Numero_SQL(2);
                                 irCST51.vICMSDif = iItem.ICMS_Diferimento_vICMSDif.Formatar_Numero_SQL(2);
-                                irCST51.vICMS = iItem.ICMS_Valor.Formatar_Numero_SQL(2);
+                                irCST51.vICMS = (iItem.ICMS_Valor - iItem.ICMS_vFCP).Formatar_Numero_SQL(2);
                                 irCST51.vBCFCP = iItem.ICMS_vBCFCP.Formatar_Numero_SQL(2);
                                 irCST51.pFCP = iItem.ICMS_pFCP.Formatar_Numero_SQL(2);
                                 irCST51.vFCP = iItem.ICMS_vFCP.Formatar_Numero_SQL(2);
@@ -1529,7 +1529,7 @@ namespace BriveVan.Objetos.NFe
                                 irCST70.pRedBC = iItem.ICMS_Reducao_Aliquota.Formatar_Numero_SQL(2);
                                 irCST70.vBC = iItem.ICMS_BC_Valor.Formatar_Numero_SQL(2);
                                 irCST70.pICMS = iItem.ICMS_Aliquota.Formatar_Numero_SQL(2);
-                                irCST70.vICMS = iItem.ICMS_Valor.Formatar_Numero_SQL(2);
+                                irCST70.vICMS = (iItem.ICMS_Valor - iItem.ICMS_vFCP).Formatar_Numero_SQL(2);
                                 irCST70.vBCFCP = iItem.ICMS_vBCFCP.Formatar_Numero_SQL(2);
                                 irCST70.pFCP = iItem.ICMS_pFCP.Formatar_Numero_SQL(2);
                                 irCST70.vFCP = iItem.ICMS_vFCP.Formatar_Numero_SQL(2);
@@ -1563,7 +1563,7 @@ namespace BriveVan.Objetos.NFe
                                 irCST90.vBC = iItem.ICMS_BC_Valor.Formatar_Numero_SQL(2);
                                 irCST90.pRedBC = iItem.ICMS_Reducao_Aliquota.Formatar_Numero_SQL(2);
                                 irCST90.pICMS = iItem.ICMS_Aliquota.Formatar_Numero_SQL(2);
-                                irCST90.vICMS = iItem.ICMS_Valor.Formatar_Numero_SQL(2);
+                                irCST90.vICMS = (iItem.ICMS_Valor - iItem.ICMS_vFCP).Formatar_Numero_SQL(2);
                                 irCST90.vBCFCP = iItem.ICMS_vBCFCP.Formatar_Numero_SQL(2);
                                 irCST90.pFCP = iItem.ICMS_pFCP.Formatar_Numero_SQL(2);
                                 irCST90.vFCP = iItem.ICMS_vFCP.Formatar_Numero_SQL(2);

@@ -1311,7 +1311,7 @@ namespace BriveVan.Objetos.NFe
                                 objNFe_400_ICMS00Row.modBC = "0";
                                 objNFe_400_ICMS00Row.vBC = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_BC_Valor, 2);
                                 objNFe_400_ICMS00Row.pICMS = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Aliquota, 2);
-                                objNFe_400_ICMS00Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Valor, 2);
+                                objNFe_400_ICMS00Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Valor - item.ICMS_vFCP, 2);
                                 objNFe_400_ICMS00Row.pFCP = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_pFCP, 2);
                                 objNFe_400_ICMS00Row.vFCP = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_vFCP, 2);
                                 objNFe_400_ICMS00Row.ICMSRow = objNFe_400_ICMSRow;
@@ -1393,7 +1393,7 @@ namespace BriveVan.Objetos.NFe
                                 objNFe_400_ICMS20Row.pFCP = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_pFCP, 2);
                                 objNFe_400_ICMS20Row.vFCP = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_vFCP, 2);
 
-                                objNFe_400_ICMS20Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Valor, 2);
+                                objNFe_400_ICMS20Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Valor - item.ICMS_vFCP, 2);
 
                                 objNFe_400_ICMS20Row.vICMSDeson = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Valor_Desoneracao, 2);
                                 objNFe_400_ICMS20Row.motDesICMS = item.NFE_motDesICMS;
@@ -1460,7 +1460,7 @@ namespace BriveVan.Objetos.NFe
                                 objNFe_400_ICMS51Row.vICMSOp = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Diferimento_vICMSOp, 2);
                                 objNFe_400_ICMS51Row.pDif = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Diferimento_pDif, 2);
                                 objNFe_400_ICMS51Row.vICMSDif = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Diferimento_vICMSDif, 2);
-                                objNFe_400_ICMS51Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Valor, 2);
+                                objNFe_400_ICMS51Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Valor - item.ICMS_vFCP, 2);
 
                                 objNFe_400_ICMS51Row.vBCFCP = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_vBCFCP, 2);
                                 objNFe_400_ICMS51Row.pFCP = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_pFCP, 2);
@@ -1505,7 +1505,7 @@ namespace BriveVan.Objetos.NFe
                                 objNFe_400_ICMS70Row.pRedBC = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Reducao_Aliquota, 2);
                                 objNFe_400_ICMS70Row.vBC = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_BC_Valor, 2);
                                 objNFe_400_ICMS70Row.pICMS = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Aliquota, 2);
-                                objNFe_400_ICMS70Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Valor, 2);
+                                objNFe_400_ICMS70Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Valor - item.ICMS_vFCP, 2);
 
                                 objNFe_400_ICMS70Row.vBCFCP = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_vBCFCP, 2);
                                 objNFe_400_ICMS70Row.pFCP = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_pFCP, 2);
@@ -1566,7 +1566,7 @@ namespace BriveVan.Objetos.NFe
                                 objNFe_400_ICMS90Row.vBC = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_BC_Valor, 2);
                                 objNFe_400_ICMS90Row.pRedBC = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Reducao_Aliquota, 2);
                                 objNFe_400_ICMS90Row.pICMS = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Aliquota, 2);
-                                objNFe_400_ICMS90Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Valor, 2);
+                                objNFe_400_ICMS90Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Valor - item.ICMS_vFCP, 2);
 
                                 objNFe_400_ICMS90Row.vBCFCP = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_vBCFCP, 2);
                                 objNFe_400_ICMS90Row.pFCP = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_pFCP, 2);

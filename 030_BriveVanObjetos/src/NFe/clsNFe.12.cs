@@ -1338,7 +1338,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS00Row.modBC = "0";
                             ICMS00Row.vBC = _Nota_Fiscal_Item.ICMS_BC_Valor.Formatar_Numero_SQL(2);
                             ICMS00Row.pICMS = _Nota_Fiscal_Item.ICMS_Aliquota.Formatar_Numero_SQL(2);
-                            ICMS00Row.vICMS = _Nota_Fiscal_Item.ICMS_Valor.Formatar_Numero_SQL(2);
+                            ICMS00Row.vICMS = (_Nota_Fiscal_Item.ICMS_Valor - _Nota_Fiscal_Item.ICMS_vFCP).Formatar_Numero_SQL(2);
                             ICMS00Row.pFCP = _Nota_Fiscal_Item.ICMS_pFCP.Formatar_Numero_SQL(2);
                             ICMS00Row.vFCP = _Nota_Fiscal_Item.ICMS_vFCP.Formatar_Numero_SQL(2);
                             ICMS00Row.ICMSRow = ICMSRow;
@@ -1394,7 +1394,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS20Row.vBCFCP = _Nota_Fiscal_Item.ICMS_vBCFCP.Formatar_Numero_SQL(2);
                             ICMS20Row.pFCP = _Nota_Fiscal_Item.ICMS_pFCP.Formatar_Numero_SQL(2);
                             ICMS20Row.vFCP = _Nota_Fiscal_Item.ICMS_vFCP.Formatar_Numero_SQL(2);
-                            ICMS20Row.vICMS = _Nota_Fiscal_Item.ICMS_Valor.Formatar_Numero_SQL(2);
+                            ICMS20Row.vICMS = (_Nota_Fiscal_Item.ICMS_Valor - _Nota_Fiscal_Item.ICMS_vFCP).Formatar_Numero_SQL(2);
                             ICMS20Row.vICMSDeson = _Nota_Fiscal_Item.ICMS_Valor_Desoneracao.Formatar_Numero_SQL(2);
                             ICMS20Row.motDesICMS = _Nota_Fiscal_Item.NFE_motDesICMS;
                             ICMS20Row.indDeduzDeson = "1";
@@ -1458,7 +1458,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS51Row.vICMSOp = _Nota_Fiscal_Item.ICMS_Diferimento_vICMSOp.Formatar_Numero_SQL(2);
                             ICMS51Row.pDif = _Nota_Fiscal_Item.ICMS_Diferimento_pDif.Formatar_Numero_SQL(2);
                             ICMS51Row.vICMSDif = _Nota_Fiscal_Item.ICMS_Diferimento_vICMSDif.Formatar_Numero_SQL(2);
-                            ICMS51Row.vICMS = _Nota_Fiscal_Item.ICMS_Valor.Formatar_Numero_SQL(2);
+                            ICMS51Row.vICMS = (_Nota_Fiscal_Item.ICMS_Valor - _Nota_Fiscal_Item.ICMS_vFCP).Formatar_Numero_SQL(2);
                             ICMS51Row.vBCFCP = _Nota_Fiscal_Item.ICMS_vBCFCP.Formatar_Numero_SQL(2);
                             ICMS51Row.pFCP = _Nota_Fiscal_Item.ICMS_pFCP.Formatar_Numero_SQL(2);
                             ICMS51Row.vFCP = _Nota_Fiscal_Item.ICMS_vFCP.Formatar_Numero_SQL(2);
@@ -1498,7 +1498,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS70Row.pRedBC = _Nota_Fiscal_Item.ICMS_Reducao_Aliquota.Formatar_Numero_SQL(2);
                             ICMS70Row.vBC = _Nota_Fiscal_Item.ICMS_BC_Valor.Formatar_Numero_SQL(2);
                             ICMS70Row.pICMS = _Nota_Fiscal_Item.ICMS_Aliquota.Formatar_Numero_SQL(2);
-                            ICMS70Row.vICMS = _Nota_Fiscal_Item.ICMS_Valor.Formatar_Numero_SQL(2);
+                            ICMS70Row.vICMS = (_Nota_Fiscal_Item.ICMS_Valor - _Nota_Fiscal_Item.ICMS_vFCP).Formatar_Numero_SQL(2);
                             ICMS70Row.vBCFCP = _Nota_Fiscal_Item.ICMS_vBCFCP.Formatar_Numero_SQL(2);
                             ICMS70Row.pFCP = _Nota_Fiscal_Item.ICMS_pFCP.Formatar_Numero_SQL(2);
                             ICMS70Row.vFCP = _Nota_Fiscal_Item.ICMS_vFCP.Formatar_Numero_SQL(2);
@@ -1534,7 +1534,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS90Row.vBC = _Nota_Fiscal_Item.ICMS_BC_Valor.Formatar_Numero_SQL(2);
                             ICMS90Row.pRedBC = _Nota_Fiscal_Item.ICMS_Reducao_Aliquota.Formatar_Numero_SQL(2);
                             ICMS90Row.pICMS = _Nota_Fiscal_Item.ICMS_Aliquota.Formatar_Numero_SQL(2);
-                            ICMS90Row.vICMS = _Nota_Fiscal_Item.ICMS_Valor.Formatar_Numero_SQL(2);
+                            ICMS90Row.vICMS = (_Nota_Fiscal_Item.ICMS_Valor - _Nota_Fiscal_Item.ICMS_vFCP).Formatar_Numero_SQL(2);
                             ICMS90Row.vBCFCP = _Nota_Fiscal_Item.ICMS_vBCFCP.Formatar_Numero_SQL(2);
                             ICMS90Row.pFCP = _Nota_Fiscal_Item.ICMS_pFCP.Formatar_Numero_SQL(2);
                             ICMS90Row.vFCP = _Nota_Fiscal_Item.ICMS_vFCP.Formatar_Numero_SQL(2);

@@ -1143,7 +1143,7 @@ namespace BriveVan.Objetos.NFe
                             rowICMS00.modBC = "0"; // Os 0 (zeros) conforme visto no manual
                             rowICMS00.vBC = Numeros.Formatar_Numero_SQL(vItem.ICMS_BC_Valor, 2);
                             rowICMS00.pICMS = Numeros.Formatar_Numero_SQL(vItem.ICMS_Aliquota, 2);
-                            rowICMS00.vICMS = Numeros.Formatar_Numero_SQL(vItem.ICMS_Valor, 2);
+                            rowICMS00.vICMS = Numeros.Formatar_Numero_SQL(vItem.ICMS_Valor - vItem.ICMS_vFCP, 2);
                             rowICMS00.pFCP = Numeros.Formatar_Numero_SQL(vItem.ICMS_pFCP, 2);
                             rowICMS00.vFCP = Numeros.Formatar_Numero_SQL(vItem.ICMS_vFCP, 2);
                             rowICMS00.ICMSRow = rowICMS;
@@ -1201,7 +1201,7 @@ namespace BriveVan.Objetos.NFe
                             rowICMS20.vBCFCP = Numeros.Formatar_Numero_SQL(vItem.ICMS_vBCFCP, 2);
                             rowICMS20.pFCP = Numeros.Formatar_Numero_SQL(vItem.ICMS_pFCP, 2);
                             rowICMS20.vFCP = Numeros.Formatar_Numero_SQL(vItem.ICMS_vFCP, 2);
-                            rowICMS20.vICMS = Numeros.Formatar_Numero_SQL(vItem.ICMS_Valor, 2);
+                            rowICMS20.vICMS = Numeros.Formatar_Numero_SQL(vItem.ICMS_Valor - vItem.ICMS_vFCP, 2);
                             rowICMS20.vICMSDeson = Numeros.Formatar_Numero_SQL(vItem.ICMS_Valor_Desoneracao, 2);
                             rowICMS20.motDesICMS = vItem.NFE_motDesICMS;
                             rowICMS20.ICMSRow = rowICMS;
@@ -1260,7 +1260,7 @@ namespace BriveVan.Objetos.NFe
                             rowICMS51.vICMSOp = Numeros.Formatar_Numero_SQL(0, 2);
                             rowICMS51.pDif = Numeros.Formatar_Numero_SQL(0, 2);
                             rowICMS51.vICMSDif = Numeros.Formatar_Numero_SQL(0, 2);
-                            rowICMS51.vICMS = Numeros.Formatar_Numero_SQL(vItem.ICMS_Valor, 2);
+                            rowICMS51.vICMS = Numeros.Formatar_Numero_SQL(vItem.ICMS_Valor - vItem.ICMS_vFCP, 2);
                             rowICMS51.vBCFCP = Numeros.Formatar_Numero_SQL(vItem.ICMS_vBCFCP, 2);
                             rowICMS51.pFCP = Numeros.Formatar_Numero_SQL(vItem.ICMS_pFCP, 2);
                             rowICMS51.vFCP = Numeros.Formatar_Numero_SQL(vItem.ICMS_vFCP, 2);
@@ -1299,7 +1299,7 @@ namespace BriveVan.Objetos.NFe
                             rowICMS70.pRedBC = Numeros.Formatar_Numero_SQL(vItem.ICMS_Reducao_Aliquota, 2);
                             rowICMS70.vBC = Numeros.Formatar_Numero_SQL(vItem.ICMS_BC_Valor, 2);
                             rowICMS70.pICMS = Numeros.Formatar_Numero_SQL(vItem.ICMS_Aliquota, 2);
-                            rowICMS70.vICMS = Numeros.Formatar_Numero_SQL(vItem.ICMS_Valor, 2);
+                            rowICMS70.vICMS = Numeros.Formatar_Numero_SQL(vItem.ICMS_Valor - vItem.ICMS_vFCP, 2);
                             rowICMS70.vBCFCP = Numeros.Formatar_Numero_SQL(vItem.ICMS_vBCFCP, 2);
                             rowICMS70.pFCP = Numeros.Formatar_Numero_SQL(vItem.ICMS_pFCP, 2);
                             rowICMS70.vFCP = Numeros.Formatar_Numero_SQL(vItem.ICMS_vFCP, 2);
@@ -1334,7 +1334,7 @@ namespace BriveVan.Objetos.NFe
                             rowICMS90.vBC = Numeros.Formatar_Numero_SQL(vItem.ICMS_BC_Valor, 2);
                             rowICMS90.pRedBC = Numeros.Formatar_Numero_SQL(vItem.ICMS_Reducao_Aliquota, 2);
                             rowICMS90.pICMS = Numeros.Formatar_Numero_SQL(vItem.ICMS_Aliquota, 2);
-                            rowICMS90.vICMS = Numeros.Formatar_Numero_SQL(vItem.ICMS_Valor, 2);
+                            rowICMS90.vICMS = Numeros.Formatar_Numero_SQL(vItem.ICMS_Valor - vItem.ICMS_vFCP, 2);
                             rowICMS90.vBCFCP = Numeros.Formatar_Numero_SQL(vItem.ICMS_vBCFCP, 2);
                             rowICMS90.pFCP = Numeros.Formatar_Numero_SQL(vItem.ICMS_pFCP, 2);
                             rowICMS90.vFCP = Numeros.Formatar_Numero_SQL(vItem.ICMS_vFCP, 2);

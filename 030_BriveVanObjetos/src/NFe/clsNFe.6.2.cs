@@ -1846,7 +1846,7 @@ namespace BriveVan.Objetos.NFe
 
                             ICMS00.vICMS =
                                 Numeros.Formatar_Numero_SQL(
-                                    objItem.ICMS_Valor, 2);
+                                    objItem.ICMS_Valor - objItem.ICMS_vFCP, 2);
 
                             ICMS00.pFCP = Numeros.Formatar_Numero_SQL(
                                 objItem.ICMS_pFCP, 2);
@@ -1979,7 +1979,7 @@ namespace BriveVan.Objetos.NFe
 
                             ICMS20.vICMS =
                                 Numeros.Formatar_Numero_SQL(
-                                    objItem.ICMS_Valor, 2);
+                                    objItem.ICMS_Valor - objItem.ICMS_vFCP, 2);
 
                             ICMS20.vICMSDeson =
                                 Numeros.Formatar_Numero_SQL(
@@ -2118,7 +2118,7 @@ namespace BriveVan.Objetos.NFe
 
                             ICMS51.vICMS =
                                 Numeros.Formatar_Numero_SQL(
-                                    objItem.ICMS_Valor, 2);
+                                    objItem.ICMS_Valor - objItem.ICMS_vFCP, 2);
 
                             ICMS51.vBCFCP = Numeros.Formatar_Numero_SQL(
                                 objItem.ICMS_vBCFCP, 2);
@@ -2219,7 +2219,7 @@ namespace BriveVan.Objetos.NFe
 
                             ICMS70.vICMS =
                                 Numeros.Formatar_Numero_SQL(
-                                    objItem.ICMS_Valor, 2);
+                                    objItem.ICMS_Valor - objItem.ICMS_vFCP, 2);
 
                             ICMS70.vBCFCP = Numeros.Formatar_Numero_SQL(
                                 objItem.ICMS_vBCFCP, 2);
@@ -2306,7 +2306,7 @@ namespace BriveVan.Objetos.NFe
 
                             ICMS90.vICMS =
                                 Numeros.Formatar_Numero_SQL(
-                                    objItem.ICMS_Valor, 2);
+                                    objItem.ICMS_Valor - objItem.ICMS_vFCP, 2);
 
                             ICMS90.vBCFCP = Numeros.Formatar_Numero_SQL(
                                 objItem.ICMS_vBCFCP, 2);

@@ -1228,7 +1228,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS00Row.modBC = "0";
                             ICMS00Row.vBC = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_BC_Valor, 2);
                             ICMS00Row.pICMS = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Aliquota, 2);
-                            ICMS00Row.vICMS = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor, 2);
+                            ICMS00Row.vICMS = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor - objNota_Fiscal_Propria_Item.ICMS_vFCP, 2);
                             ICMS00Row.pFCP = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_pFCP, 2);
                             ICMS00Row.vFCP = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_vFCP, 2);
 
@@ -1282,7 +1282,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS20Row.pFCP = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_pFCP, 2);
                             ICMS20Row.vFCP = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_vFCP, 2);
 
-                            ICMS20Row.vICMS = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor, 2);
+                            ICMS20Row.vICMS = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor - objNota_Fiscal_Propria_Item.ICMS_vFCP, 2);
                             ICMS20Row.vICMSDeson = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor_Desoneracao, 2);
                             ICMS20Row.motDesICMS = (9).ToString();
 
@@ -1346,7 +1346,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS51Row.vICMSOp = Numeros.Formatar_Numero_SQL(0, 2);
                             ICMS51Row.pDif = Numeros.Formatar_Numero_SQL(0, 2);
                             ICMS51Row.vICMSDif = Numeros.Formatar_Numero_SQL(0, 2);
-                            ICMS51Row.vICMS = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor, 2);
+                            ICMS51Row.vICMS = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor - objNota_Fiscal_Propria_Item.ICMS_vFCP, 2);
 
                             ICMS51Row.vBCFCP = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_vBCFCP, 2);
                             ICMS51Row.pFCP = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_pFCP, 2);
@@ -1386,7 +1386,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS70Row.pRedBC = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Reducao_Aliquota, 2);
                             ICMS70Row.vBC = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_BC_Valor, 2);
                             ICMS70Row.pICMS = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Aliquota, 2);
-                            ICMS70Row.vICMS = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor, 2);
+                            ICMS70Row.vICMS = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor - objNota_Fiscal_Propria_Item.ICMS_vFCP, 2);
 
                             ICMS70Row.vBCFCP = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_vBCFCP, 2);
                             ICMS70Row.pFCP = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_pFCP, 2);
@@ -1421,7 +1421,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS90Row.vBC = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_BC_Valor, 2);
                             ICMS90Row.pRedBC = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Reducao_Aliquota, 2);
                             ICMS90Row.pICMS = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Aliquota, 2);
-                            ICMS90Row.vICMS = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor, 2);
+                            ICMS90Row.vICMS = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor - objNota_Fiscal_Propria_Item.ICMS_vFCP, 2);
 
                             ICMS90Row.vBCFCP = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_vBCFCP, 2);
                             ICMS90Row.pFCP = Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_pFCP, 2);

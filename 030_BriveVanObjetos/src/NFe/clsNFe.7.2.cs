@@ -1274,7 +1274,7 @@ namespace BriveVan.Objetos.NFe
                                 ICMS00.pICMS = (objNota_Fiscal_Item.ICMS_Aliquota).Formatar_Numero_SQL(2);
 
 
-                                ICMS00.vICMS = objNota_Fiscal_Item.ICMS_Valor.Formatar_Numero_SQL(2);
+                                ICMS00.vICMS = (objNota_Fiscal_Item.ICMS_Valor - objNota_Fiscal_Item.ICMS_vFCP).Formatar_Numero_SQL(2);
 
                                 ICMS00.pFCP = objNota_Fiscal_Item.ICMS_pFCP.Formatar_Numero_SQL(2);
                                 ICMS00.vFCP = objNota_Fiscal_Item.ICMS_vFCP.Formatar_Numero_SQL(2);
@@ -1343,7 +1343,7 @@ namespace BriveVan.Objetos.NFe
                                 ICMS20.vBCFCP = objNota_Fiscal_Item.ICMS_vBCFCP.Formatar_Numero_SQL(2);
                                 ICMS20.pFCP = objNota_Fiscal_Item.ICMS_pFCP.Formatar_Numero_SQL(2);
                                 ICMS20.vFCP = objNota_Fiscal_Item.ICMS_vFCP.Formatar_Numero_SQL(2);
-                                ICMS20.vICMS = objNota_Fiscal_Item.ICMS_Valor.Formatar_Numero_SQL(2);
+                                ICMS20.vICMS = (objNota_Fiscal_Item.ICMS_Valor - objNota_Fiscal_Item.ICMS_vFCP).Formatar_Numero_SQL(2);
 
                                 //*************************************
                                 //#Documentação específicas
@@ -1420,7 +1420,7 @@ namespace BriveVan.Objetos.NFe
                                 ICMS51.vICMSOp = 0.0M.Formatar_Numero_SQL(2);
                                 ICMS51.pDif = 0.0M.Formatar_Numero_SQL(2);
                                 ICMS51.vICMSDif = 0.0M.Formatar_Numero_SQL(2);
-                                ICMS51.vICMS = objNota_Fiscal_Item.ICMS_Valor.Formatar_Numero_SQL(2);
+                                ICMS51.vICMS = (objNota_Fiscal_Item.ICMS_Valor - objNota_Fiscal_Item.ICMS_vFCP).Formatar_Numero_SQL(2);
 
                                 ICMS51.vBCFCP = objNota_Fiscal_Item.ICMS_vBCFCP.Formatar_Numero_SQL(2);
                                 ICMS51.pFCP = objNota_Fiscal_Item.ICMS_pFCP.Formatar_Numero_SQL(2);
@@ -1455,7 +1455,7 @@ namespace BriveVan.Objetos.NFe
                                 ICMS70.pRedBC = objNota_Fiscal_Item.ICMS_Reducao_Aliquota.Formatar_Numero_SQL(2);
                                 ICMS70.vBC = objNota_Fiscal_Item.ICMS_BC_Valor.Formatar_Numero_SQL(2);
                                 ICMS70.pICMS = objNota_Fiscal_Item.ICMS_Aliquota.Formatar_Numero_SQL(2);
-                                ICMS70.vICMS = objNota_Fiscal_Item.ICMS_Valor.Formatar_Numero_SQL(2);
+                                ICMS70.vICMS = (objNota_Fiscal_Item.ICMS_Valor - objNota_Fiscal_Item.ICMS_vFCP).Formatar_Numero_SQL(2);
 
                                 ICMS70.vBCFCP = objNota_Fiscal_Item.ICMS_vBCFCP.Formatar_Numero_SQL(2);
                                 ICMS70.pFCP = objNota_Fiscal_Item.ICMS_pFCP.Formatar_Numero_SQL(2);
@@ -1492,7 +1492,7 @@ namespace BriveVan.Objetos.NFe
                                 ICMS90.vBC = objNota_Fiscal_Item.ICMS_BC_Valor.Formatar_Numero_SQL(2);
                                 ICMS90.pRedBC = objNota_Fiscal_Item.ICMS_Reducao_Aliquota.Formatar_Numero_SQL(2);
                                 ICMS90.pICMS = objNota_Fiscal_Item.ICMS_Aliquota.Formatar_Numero_SQL(2);
-                                ICMS90.vICMS = objNota_Fiscal_Item.ICMS_Valor.Formatar_Numero_SQL(2);
+                                ICMS90.vICMS = (objNota_Fiscal_Item.ICMS_Valor - objNota_Fiscal_Item.ICMS_vFCP).Formatar_Numero_SQL(2);
 
                                 ICMS90.vBCFCP = objNota_Fiscal_Item.ICMS_vBCFCP.Formatar_Numero_SQL(2);
                                 ICMS90.pFCP = objNota_Fiscal_Item.ICMS_pFCP.Formatar_Numero_SQL(2);

@@ -1346,7 +1346,7 @@ namespace BriveVan.Objetos.NFe
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS00.modBC = "0";
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS00.vBC = Numeros.Formatar_Numero_SQL(gProduto.ICMS_BC_Valor, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS00.pICMS = Numeros.Formatar_Numero_SQL(gProduto.ICMS_Aliquota, 2);
-                            gNFe_Produto_Detalhamento_Produto_Imposto_ICMS00.vICMS = Numeros.Formatar_Numero_SQL(gProduto.ICMS_Valor, 2);
+                            gNFe_Produto_Detalhamento_Produto_Imposto_ICMS00.vICMS = Numeros.Formatar_Numero_SQL(gProduto.ICMS_Valor - gProduto.ICMS_vFCP, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS00.pFCP = Numeros.Formatar_Numero_SQL(gProduto.ICMS_pFCP, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS00.vFCP = Numeros.Formatar_Numero_SQL(gProduto.ICMS_vFCP, 2);
 
@@ -1397,7 +1397,7 @@ namespace BriveVan.Objetos.NFe
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS20.vBCFCP = Numeros.Formatar_Numero_SQL(gProduto.ICMS_vBCFCP, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS20.pFCP = Numeros.Formatar_Numero_SQL(gProduto.ICMS_pFCP, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS20.vFCP = Numeros.Formatar_Numero_SQL(gProduto.ICMS_vFCP, 2);
-                            gNFe_Produto_Detalhamento_Produto_Imposto_ICMS20.vICMS = Numeros.Formatar_Numero_SQL(gProduto.ICMS_Valor, 2);
+                            gNFe_Produto_Detalhamento_Produto_Imposto_ICMS20.vICMS = Numeros.Formatar_Numero_SQL(gProduto.ICMS_Valor - gProduto.ICMS_vFCP, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS20.vICMSDeson = Numeros.Formatar_Numero_SQL(gProduto.ICMS_Valor_Desoneracao, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS20.motDesICMS = gProduto.NFE_motDesICMS;
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS20.ICMSRow = gNFe_Produto_Detalhamento_Produto_Imposto_ICMS;
@@ -1450,7 +1450,7 @@ namespace BriveVan.Objetos.NFe
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS51.vICMSOp = Numeros.Formatar_Numero_SQL(0, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS51.pDif = Numeros.Formatar_Numero_SQL(0, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS51.vICMSDif = Numeros.Formatar_Numero_SQL(0, 2);
-                            gNFe_Produto_Detalhamento_Produto_Imposto_ICMS51.vICMS = Numeros.Formatar_Numero_SQL(gProduto.ICMS_Valor, 2);
+                            gNFe_Produto_Detalhamento_Produto_Imposto_ICMS51.vICMS = Numeros.Formatar_Numero_SQL(gProduto.ICMS_Valor - gProduto.ICMS_vFCP, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS51.vBCFCP = Numeros.Formatar_Numero_SQL(gProduto.ICMS_vBCFCP, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS51.pFCP = Numeros.Formatar_Numero_SQL(gProduto.ICMS_pFCP, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS51.vFCP = Numeros.Formatar_Numero_SQL(gProduto.ICMS_vFCP, 2);
@@ -1487,7 +1487,7 @@ namespace BriveVan.Objetos.NFe
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS70.pRedBC = Numeros.Formatar_Numero_SQL(gProduto.ICMS_Reducao_Aliquota, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS70.vBC = Numeros.Formatar_Numero_SQL(gProduto.ICMS_BC_Valor, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS70.pICMS = Numeros.Formatar_Numero_SQL(gProduto.ICMS_Aliquota, 2);
-                            gNFe_Produto_Detalhamento_Produto_Imposto_ICMS70.vICMS = Numeros.Formatar_Numero_SQL(gProduto.ICMS_Valor, 2);
+                            gNFe_Produto_Detalhamento_Produto_Imposto_ICMS70.vICMS = Numeros.Formatar_Numero_SQL(gProduto.ICMS_Valor - gProduto.ICMS_vFCP, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS70.vBCFCP = Numeros.Formatar_Numero_SQL(gProduto.ICMS_vBCFCP, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS70.pFCP = Numeros.Formatar_Numero_SQL(gProduto.ICMS_pFCP, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS70.vFCP = Numeros.Formatar_Numero_SQL(gProduto.ICMS_vFCP, 2);
@@ -1515,7 +1515,7 @@ namespace BriveVan.Objetos.NFe
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS90.vBC = Numeros.Formatar_Numero_SQL(gProduto.ICMS_BC_Valor, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS90.pRedBC = Numeros.Formatar_Numero_SQL(gProduto.ICMS_Reducao_Aliquota, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS90.pICMS = Numeros.Formatar_Numero_SQL(gProduto.ICMS_Aliquota, 2);
-                            gNFe_Produto_Detalhamento_Produto_Imposto_ICMS90.vICMS = Numeros.Formatar_Numero_SQL(gProduto.ICMS_Valor, 2);
+                            gNFe_Produto_Detalhamento_Produto_Imposto_ICMS90.vICMS = Numeros.Formatar_Numero_SQL(gProduto.ICMS_Valor - gProduto.ICMS_vFCP, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS90.vBCFCP = Numeros.Formatar_Numero_SQL(gProduto.ICMS_vBCFCP, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS90.pFCP = Numeros.Formatar_Numero_SQL(gProduto.ICMS_pFCP, 2);
                             gNFe_Produto_Detalhamento_Produto_Imposto_ICMS90.vFCP = Numeros.Formatar_Numero_SQL(gProduto.ICMS_vFCP, 2);

@@ -1203,7 +1203,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS00.modBC = "0";
                             ICMS00.vBC = Numeros.Formatar_Numero_SQL(item.ICMS_BC_Valor, 2);
                             ICMS00.pICMS = Numeros.Formatar_Numero_SQL(item.ICMS_Aliquota, 2);
-                            ICMS00.vICMS = Numeros.Formatar_Numero_SQL(item.ICMS_Valor, 2);
+                            ICMS00.vICMS = Numeros.Formatar_Numero_SQL(item.ICMS_Valor - item.ICMS_vFCP, 2);
                             ICMS00.pFCP = Numeros.Formatar_Numero_SQL(item.ICMS_pFCP, 2);
                             ICMS00.vFCP = Numeros.Formatar_Numero_SQL(item.ICMS_vFCP, 2);
                             ICMS00.ICMSRow = icmsRow;
@@ -1257,7 +1257,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS20.vBCFCP = Numeros.Formatar_Numero_SQL(item.ICMS_vBCFCP, 2);
                             ICMS20.pFCP = Numeros.Formatar_Numero_SQL(item.ICMS_pFCP, 2);
                             ICMS20.vFCP = Numeros.Formatar_Numero_SQL(item.ICMS_vFCP, 2);
-                            ICMS20.vICMS = Numeros.Formatar_Numero_SQL(item.ICMS_Valor, 2);
+                            ICMS20.vICMS = Numeros.Formatar_Numero_SQL(item.ICMS_Valor - item.ICMS_vFCP, 2);
                             ICMS20.vICMSDeson = Numeros.Formatar_Numero_SQL(item.ICMS_Valor_Desoneracao, 2);
                             ICMS20.motDesICMS = item.NFE_motDesICMS;
                             ICMS20.ICMSRow = icmsRow;
@@ -1316,7 +1316,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS51.vICMSOp = Funcoes.Numeros.Formatar_Numero_SQL(0, 2);
                             ICMS51.pDif = Funcoes.Numeros.Formatar_Numero_SQL(0, 2);
                             ICMS51.vICMSDif = Funcoes.Numeros.Formatar_Numero_SQL(0, 2);
-                            ICMS51.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Valor, 2);
+                            ICMS51.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_Valor - item.ICMS_vFCP, 2);
                             ICMS51.vBCFCP = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_vBCFCP, 2);
                             ICMS51.pFCP = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_pFCP, 2);
                             ICMS51.vFCP = Funcoes.Numeros.Formatar_Numero_SQL(item.ICMS_vFCP, 2);
@@ -1362,7 +1362,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS70.pRedBC = Numeros.Formatar_Numero_SQL(item.ICMS_Reducao_Aliquota, 2);
                             ICMS70.vBC = Numeros.Formatar_Numero_SQL(item.ICMS_BC_Valor, 2);
                             ICMS70.pICMS = Numeros.Formatar_Numero_SQL(item.ICMS_Aliquota, 2);
-                            ICMS70.vICMS = Numeros.Formatar_Numero_SQL(item.ICMS_Valor, 2);
+                            ICMS70.vICMS = Numeros.Formatar_Numero_SQL(item.ICMS_Valor - item.ICMS_vFCP, 2);
                             ICMS70.vBCFCP = Numeros.Formatar_Numero_SQL(item.ICMS_vBCFCP, 2);
                             ICMS70.pFCP = Numeros.Formatar_Numero_SQL(item.ICMS_pFCP, 2);
                             ICMS70.vFCP = Numeros.Formatar_Numero_SQL(item.ICMS_vFCP, 2);
@@ -1392,7 +1392,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS90.vBC = Numeros.Formatar_Numero_SQL(item.ICMS_BC_Valor, 2);
                             ICMS90.pRedBC = Numeros.Formatar_Numero_SQL(item.ICMS_Reducao_Aliquota, 2);
                             ICMS90.pICMS = Numeros.Formatar_Numero_SQL(item.ICMS_Aliquota, 2);
-                            ICMS90.vICMS = Numeros.Formatar_Numero_SQL(item.ICMS_Valor, 2);
+                            ICMS90.vICMS = Numeros.Formatar_Numero_SQL(item.ICMS_Valor - item.ICMS_vFCP, 2);
                             ICMS90.vBCFCP = Numeros.Formatar_Numero_SQL(item.ICMS_vBCFCP, 2);
                             ICMS90.pFCP = Numeros.Formatar_Numero_SQL(item.ICMS_pFCP, 2);
                             ICMS90.vFCP = Numeros.Formatar_Numero_SQL(item.ICMS_vFCP, 2);

@@ -1192,7 +1192,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS00.modBC = "0";
                             ICMS00.vBC = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_BC_Valor, 2);
                             ICMS00.pICMS = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_Aliquota, 2);
-                            ICMS00.vICMS = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_Valor, 2);
+                            ICMS00.vICMS = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_Valor - objItemNota_Fiscal.ICMS_vFCP, 2);
 
                             ICMS00.pFCP = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_pFCP, 2);
                             ICMS00.vFCP = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_vFCP, 2);
@@ -1256,7 +1256,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS20.pFCP = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_pFCP, 2);
                             ICMS20.vFCP = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_vFCP, 2);
 
-                            ICMS20.vICMS = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_Valor, 2);
+                            ICMS20.vICMS = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_Valor - objItemNota_Fiscal.ICMS_vFCP, 2);
                             ICMS20.vICMSDeson = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_Valor_Desoneracao, 2);
 
                             ICMS20.motDesICMS = objItemNota_Fiscal.NFE_motDesICMS;
@@ -1318,7 +1318,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS51.pDif = Numeros.Formatar_Numero_SQL(0, 2);
                             ICMS51.vICMSDif = Numeros.Formatar_Numero_SQL(0, 2);
 
-                            ICMS51.vICMS = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_Valor, 2);
+                            ICMS51.vICMS = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_Valor - objItemNota_Fiscal.ICMS_vFCP, 2);
                             ICMS51.vBCFCP = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_vBCFCP, 2);
                             ICMS51.pFCP = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_pFCP, 2);
                             ICMS51.vFCP = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_vFCP, 2);
@@ -1359,7 +1359,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS70.pRedBC = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_Reducao_Aliquota, 2);
                             ICMS70.vBC = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_BC_Valor, 2);
                             ICMS70.pICMS = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_Aliquota, 2);
-                            ICMS70.vICMS = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_Valor, 2);
+                            ICMS70.vICMS = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_Valor - objItemNota_Fiscal.ICMS_vFCP, 2);
 
                             ICMS70.vBCFCP = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_vBCFCP, 2);
 
@@ -1396,7 +1396,7 @@ namespace BriveVan.Objetos.NFe
                             ICMS90.vBC = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_BC_Valor, 2);
                             ICMS90.pRedBC = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_Reducao_Aliquota, 2);
                             ICMS90.pICMS = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_Aliquota, 2);
-                            ICMS90.vICMS = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_Valor, 2);
+                            ICMS90.vICMS = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_Valor - objItemNota_Fiscal.ICMS_vFCP, 2);
 
                             ICMS90.vBCFCP = Numeros.Formatar_Numero_SQL(objItemNota_Fiscal.ICMS_vBCFCP, 2);
 

@@ -1215,7 +1215,7 @@ namespace BriveVan.Objetos.NFe
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS00Row.modBC = "0";
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS00Row.vBC = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_BC_Valor, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS00Row.pICMS = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_Aliquota, 2);
-                            NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS00Row.vICMS = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_Valor, 2);
+                            NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS00Row.vICMS = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_Valor - objNota_Fiscal_Item.ICMS_vFCP, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS00Row.pFCP = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_pFCP, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS00Row.vFCP = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_vFCP, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS00Row.ICMSRow = NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMSRow;
@@ -1260,7 +1260,7 @@ namespace BriveVan.Objetos.NFe
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS20Row.vBCFCP = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_vBCFCP, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS20Row.pFCP = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_pFCP, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS20Row.vFCP = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_vFCP, 2);
-                            NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS20Row.vICMS = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_Valor, 2);
+                            NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS20Row.vICMS = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_Valor - objNota_Fiscal_Item.ICMS_vFCP, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS20Row.vICMSDeson = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_Valor_Desoneracao, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS20Row.motDesICMS = "9";
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS20Row.ICMSRow = NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMSRow;
@@ -1307,7 +1307,7 @@ namespace BriveVan.Objetos.NFe
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS51Row.vICMSOp = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(0, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS51Row.pDif = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(0, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS51Row.vICMSDif = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(0, 2);
-                            NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS51Row.vICMS = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_Valor, 2);
+                            NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS51Row.vICMS = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_Valor - objNota_Fiscal_Item.ICMS_vFCP, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS51Row.vBCFCP = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_vBCFCP, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS51Row.pFCP = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_pFCP, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS51Row.vFCP = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_vFCP, 2);
@@ -1336,7 +1336,7 @@ namespace BriveVan.Objetos.NFe
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS70Row.pRedBC = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_Reducao_Aliquota, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS70Row.vBC = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_BC_Valor, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS70Row.pICMS = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_Aliquota, 2);
-                            NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS70Row.vICMS = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_Valor, 2);
+                            NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS70Row.vICMS = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_Valor - objNota_Fiscal_Item.ICMS_vFCP, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS70Row.vBCFCP = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_vBCFCP, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS70Row.pFCP = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_pFCP, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS70Row.vFCP = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_vFCP, 2);
@@ -1362,7 +1362,7 @@ namespace BriveVan.Objetos.NFe
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS90Row.vBC = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_BC_Valor, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS90Row.pRedBC = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_Reducao_Aliquota, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS90Row.pICMS = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_Aliquota, 2);
-                            NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS90Row.vICMS = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_Valor, 2);
+                            NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS90Row.vICMS = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_Valor - objNota_Fiscal_Item.ICMS_vFCP, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS90Row.vBCFCP = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_vBCFCP, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS90Row.pFCP = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_pFCP, 2);
                             NFe_400_pl_009_V4_NT_2016_002_v1_50_ICMS90Row.vFCP = EVRANO.Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Item.ICMS_vFCP, 2);

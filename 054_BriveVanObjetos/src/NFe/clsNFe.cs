@@ -1180,7 +1180,7 @@ namespace BriveVan.Objetos.NFe
                                 objICMS00Row.modBC = "0";
                                 objICMS00Row.vBC = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_BC_Valor, 2);                                
                                 objICMS00Row.pICMS = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Aliquota, 2);
-                                objICMS00Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor, 2);
+                                objICMS00Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor - objNota_Fiscal_Propria_Item.ICMS_vFCP, 2);
                                 objICMS00Row.pFCP = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_pFCP, 2);
                                 objICMS00Row.vFCP = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_vFCP, 2);
                                 objICMS00Row.ICMSRow = objICMSRow;
@@ -1237,7 +1237,7 @@ namespace BriveVan.Objetos.NFe
                                 objICMS20Row.vBCFCP = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_vBCFCP, 2);
                                 objICMS20Row.pFCP = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_pFCP, 2);
                                 objICMS20Row.vFCP = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_vFCP, 2);
-                                objICMS20Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor, 2);
+                                objICMS20Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor - objNota_Fiscal_Propria_Item.ICMS_vFCP, 2);
                                 objICMS20Row.vICMSDeson = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor_Desoneracao, 2);
                                 objICMS20Row.motDesICMS = objNota_Fiscal_Propria_Item.NFE_motDesICMS;
                                 objICMS20Row.ICMSRow = objICMSRow;
@@ -1298,7 +1298,7 @@ namespace BriveVan.Objetos.NFe
                                 objICMS51Row.vICMSOp = Funcoes.Numeros.Formatar_Numero_SQL(0, 2);
                                 objICMS51Row.pDif = Funcoes.Numeros.Formatar_Numero_SQL(0, 2);
                                 objICMS51Row.vICMSDif = Funcoes.Numeros.Formatar_Numero_SQL(0, 2);
-                                objICMS51Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor, 2);
+                                objICMS51Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor - objNota_Fiscal_Propria_Item.ICMS_vFCP, 2);
                                 objICMS51Row.vBCFCP = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_vBCFCP, 2);
                                 objICMS51Row.pFCP = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_pFCP, 2);
                                 objICMS51Row.vFCP = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_vFCP, 2);
@@ -1337,7 +1337,7 @@ namespace BriveVan.Objetos.NFe
                                 objICMS70Row.pRedBC = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Reducao_Aliquota, 2);
                                 objICMS70Row.vBC = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_BC_Valor, 2);
                                 objICMS70Row.pICMS = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Aliquota, 2);
-                                objICMS70Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor, 2);
+                                objICMS70Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor - objNota_Fiscal_Propria_Item.ICMS_vFCP, 2);
                                 objICMS70Row.vBCFCP = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_vBCFCP, 2);
                                 objICMS70Row.pFCP = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_pFCP, 2);
                                 objICMS70Row.vFCP = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_vFCP, 2);
@@ -1371,7 +1371,7 @@ namespace BriveVan.Objetos.NFe
                                 objICMS90Row.vBC = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_BC_Valor, 2);
                                 objICMS90Row.pRedBC = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Reducao_Aliquota, 2);
                                 objICMS90Row.pICMS = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Aliquota, 2);
-                                objICMS90Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor, 2);
+                                objICMS90Row.vICMS = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_Valor - objNota_Fiscal_Propria_Item.ICMS_vFCP, 2);
                                 objICMS90Row.vBCFCP = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_vBCFCP, 2);
                                 objICMS90Row.pFCP = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_pFCP, 2);
                                 objICMS90Row.vFCP = Funcoes.Numeros.Formatar_Numero_SQL(objNota_Fiscal_Propria_Item.ICMS_vFCP, 2);
