@@ -493,7 +493,8 @@ namespace BriveVan.Objetos.Pre_DFe.NFe
             var objQry = new Stored_Procedure("sp_clsPre_DFe_NFe_Existe_Chave");
             objQry.Adicionar_Parametro("@pdnfe_chNFe", SqlDbType.VarChar, sChave);
             objConexao.Carregar_Stored_Procedure(objQry);
-            return (objQry.Retorno_DataSet.Tables[0].Rows.Count > 1);
+            DataTable objTable = objQry.Retorno_DataSet.Tables[0];
+            return (objTable.Rows.Count > 0 && Convert.ToInt32(objTable.Rows[0][0]) > 0);
         }
         //-----------------------------------------------------------------------------
         public void Associar_Nota_Fiscal_Terceiros(clsNota_Fiscal_Terceiros objNota_Fiscal_Terceiros)
