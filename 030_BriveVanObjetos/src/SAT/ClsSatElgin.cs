@@ -107,18 +107,17 @@ namespace BriveVan.Objetos.SAT
                 #region Imposto
                 objXML_Impostos.vItem12741 = objItem.Lei_Transparencia_Valor_Total;
                 dVlr_tributo_lei += (objItem.Lei_Transparencia_Valor_Total);
-                // Unlike clsSAT, there is no CST 90 branch here, so such items carry no ICMS
-                // group.
+                // As in clsSAT, CST 90 goes into the ICMS00 group with the stored rate.
                 if (objXML_Cabecalho.Regime_tributario != "Simples_Nacional")
                 {
-                    if (objItem.CST_ICMS.ID == "00" || objItem.CST_ICMS.ID == "20")
+                    if (objItem.CST_ICMS.ID == "00" || objItem.CST_ICMS.ID == "20" || objItem.CST_ICMS.ID == "90")
                     {
                         objXML_Impostos.ICMS00Orig = objItem.CST_ICMS_Origem.ID;
                         objXML_Impostos.ICMS00CST = objItem.CST_ICMS.ID;
-                        if (objItem.CST_ICMS.ID == "20")
+                        if (objItem.CST_ICMS.ID == "20" && objItem.Total_Produto_Servico != 0)
                         {
                             // Derived rate: ICMS 18.00 on 100.00 gives 18.00, and 4.50 on 100.00
-                            // gives 4.50. A zero total throws.
+                            // gives 4.50. A zero total takes the stored rate below.
                             objXML_Impostos.ICMS00pICMS = Math.Round(objItem.ICMS_Valor / objItem.Total_Produto_Servico * 100.0M, 2);
 
                         }

@@ -84,13 +84,11 @@ namespace BriveVan.Objetos.SAT
                     {
                         objICMS.ICMS00Orig = objItem.CST_ICMS_Origem.ID;
                         objICMS.ICMS00CST = objItem.CST_ICMS.ID;
-                        if (objItem.CST_ICMS.ID == "20")
+                        if ((objItem.CST_ICMS.ID == "20") && (objItem.Total_Produto_Servico != 0))
                         {
                             // For CST 20 the rate is worked out from value over base, scaled
                             // first and then rounded to two places. Example: 12.34 / 100 gives
-                            // 12.34. A zero Total_Produto_Servico throws
-                            // DivideByZeroException, which the caller catches only at the send
-                            // step, so here it escapes the method.
+                            // 12.34. A zero Total_Produto_Servico takes the stored rate below.
                             objICMS.ICMS00pICMS = Math.Round(objItem.ICMS_Valor / objItem.Total_Produto_Servico * 100.0m, 2);
                         }
                         else

@@ -68,12 +68,11 @@ namespace BriveVan.Objetos.SAT
                     {
                         objXML_Impostos.ICMS00Orig = objItem.CST_ICMS_Origem.ID;
                         objXML_Impostos.ICMS00CST = objItem.CST_ICMS.ID;
-                        if (objItem.CST_ICMS.ID == "20")
+                        if (objItem.CST_ICMS.ID == "20" && objItem.Total_Produto_Servico != 0)
                         {
                             // For CST 20 the rate comes from value over product total, scaled
                             // and then rounded to two places. For example, 12.34 / 100.00 gives
-                            // 12.34. A zero Total_Produto_Servico throws DivideByZeroException
-                            // here, outside the try.
+                            // 12.34. A zero Total_Produto_Servico takes the stored rate below.
                             objXML_Impostos.ICMS00pICMS = Math.Round(objItem.ICMS_Valor / objItem.Total_Produto_Servico * 100.0M, 2);
 
                         }

@@ -94,15 +94,15 @@ namespace BriveVan.Objetos.SAT
 
                 if (objCabecalho.Regime_tributario != "Simples_Nacional")
                 {
-                    if ((objItem.CST_ICMS.ID == "00") || (objItem.CST_ICMS.ID == "20"))
+                    if ((objItem.CST_ICMS.ID == "00") || (objItem.CST_ICMS.ID == "20") || (objItem.CST_ICMS.ID == "90"))
                     {
                         objICMS.ICMS00Orig = objItem.CST_ICMS_Origem.ID;
                         objICMS.ICMS00CST = objItem.CST_ICMS.ID;
-                        if (objItem.CST_ICMS.ID == "20")
+                        if ((objItem.CST_ICMS.ID == "20") && (objItem.Total_Produto_Servico != 0))
                         {
                             // The same rate as the generic path, scaled and then rounded to two
-                            // places. Example: 4.50 / 100 gives 4.50. A zero product total makes
-                            // this divide throw.
+                            // places. Example: 4.50 / 100 gives 4.50. A zero product total takes
+                            // the stored rate below.
                             objICMS.ICMS00pICMS = Math.Round(objItem.ICMS_Valor / objItem.Total_Produto_Servico * 100.0m, 2);
                         }
                         else
@@ -113,7 +113,7 @@ namespace BriveVan.Objetos.SAT
                         objICMS.ICMS00vICMS = objItem.ICMS_Valor;
                     }
 
-                    // Unlike the generic path, CST 90 gets no ICMS fields here.
+                    // CST 90 goes into the ICMS00 group above with the stored rate.
                     if ((objItem.CST_ICMS.ID == "40") || (objItem.CST_ICMS.ID == "41") || (objItem.CST_ICMS.ID == "50") || (objItem.CST_ICMS.ID == "60"))
                     {
                         objICMS.ICMS40CST = objItem.CST_ICMS.ID;

@@ -99,16 +99,16 @@ namespace BriveVan.Objetos.SAT
                 //ICMS
                 if (objXML_Cabecalho.Regime_tributario != "Simples_Nacional")
                 {
-                    // Same ICMS mapping as clsSAT, except there is no CST 90 branch, so a CST 90
-                    // item gets no ICMS group here. The CST 20 division has the same zero-total
-                    // risk.
-                    if (objItemNota.CST_ICMS.ID == "00" || objItemNota.CST_ICMS.ID == "20")
+                    // Same ICMS mapping as clsSAT. CST 90 goes into the ICMS00 group with the
+                    // stored rate.
+                    if (objItemNota.CST_ICMS.ID == "00" || objItemNota.CST_ICMS.ID == "20" || objItemNota.CST_ICMS.ID == "90")
                     {
                         objXMLImpostos.ICMS00Orig = objItemNota.CST_ICMS_Origem.ID;
                         objXMLImpostos.ICMS00CST = objItemNota.CST_ICMS.ID;
                         // The CST 20 rate is derived from the value. Example: 6.28 / 23.37 =
-                        // 0.2687, times 100 and rounded to two places gives 26.87.
-                        if (objItemNota.CST_ICMS.ID == "20")
+                        // 0.2687, times 100 and rounded to two places gives 26.87. A zero product
+                        // total falls back to the stored rate.
+                        if (objItemNota.CST_ICMS.ID == "20" && objItemNota.Total_Produto_Servico != 0)
                             objXMLImpostos.ICMS00pICMS = Math.Round(objItemNota.ICMS_Valor / objItemNota.Total_Produto_Servico * 100, 2);
                         else
                             objXMLImpostos.ICMS00pICMS = objItemNota.ICMS_Aliquota;

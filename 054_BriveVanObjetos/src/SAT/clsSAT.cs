@@ -105,13 +105,11 @@ namespace BriveVan.Objetos.SAT
                         // 6,28 / 23.37 * 100
                         // o resultado = 26.872 arredondar até 2 casa
                         // valor = 26.87 % nesse caso
-                        if (objItemNota.CST_ICMS.ID == "20")
+                        // A zero Total_Produto_Servico falls back to the stored rate.
+                        if (objItemNota.CST_ICMS.ID == "20" && objItemNota.Total_Produto_Servico != 0)
                             objXMLImpostos.ICMS00pICMS = Math.Round(objItemNota.ICMS_Valor / objItemNota.Total_Produto_Servico * 100, 2);
                         else
                             objXMLImpostos.ICMS00pICMS = objItemNota.ICMS_Aliquota;
-                        // If Total_Produto_Servico is zero on a CST 20 item, the division above
-                        // gives infinity or NaN, since these are floating-point values, and no
-                        // exception is thrown.
                         objXMLImpostos.ICMS00vICMS = objItemNota.ICMS_Valor;
                     }
                     // CST 90 also goes into the ICMS00 group, using the stored rate as it is.
