@@ -125,7 +125,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 			objSped.Registro_0000.Registro_0001.Registro_0111.REC_BRU_TOTAL = 0;
 
             OnMudanca_StatusEvent("Gerando Bloco 0120 - Identificação de EFD-Contribuições Sem Dados a Escriturar", 0, 0);
-            objSped.Registro_0000.Registro_0001.Registro_0120.MES_REFER = "092020";
+            objSped.Registro_0000.Registro_0001.Registro_0120.MES_REFER = dData_Inicio.ToString("MMyyyy");
             objSped.Registro_0000.Registro_0001.Registro_0120.INF_COMP = "MANUAL";
 
             OnMudanca_StatusEvent("Gerando Bloco 0140 - Tabela de Cadastro de Estabelecimentos", 0, 0);

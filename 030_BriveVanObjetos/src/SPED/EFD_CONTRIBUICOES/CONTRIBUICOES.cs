@@ -177,7 +177,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 			//
 			OnMudanca_StatusEvent("Gerando Bloco 0120 - Identificação de EFD-Contribuições Sem Dados a Escriturar", 0, 0);
 			
-			objSped.Registro_0000.Registro_0001.Registro_0120.MES_REFER = "092020";
+			objSped.Registro_0000.Registro_0001.Registro_0120.MES_REFER = dData_Inicio.ToString("MMyyyy");
 			objSped.Registro_0000.Registro_0001.Registro_0120.INF_COMP = "MANUAL";
 
 			//
@@ -334,7 +334,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 					objRegistro_A100.IND_OPER = CALTARIX.SPED.Std.Util.eIND_OPER.Saida;
 				else
 					objRegistro_A100.IND_OPER = CALTARIX.SPED.Std.Util.eIND_OPER.Entrada;
-				objRegistro_A100.IND_EMIT = CALTARIX.SPED.Std.Util.eIND_EMIT.Terceiros;
+				objRegistro_A100.IND_EMIT = CALTARIX.SPED.Std.Util.eIND_EMIT.EmissaoPropria;
 				objRegistro_A100.COD_PART = sCodigo_Participante;
 				// Only Impressa and Cancelada are mapped. Any other situation leaves COD_SIT at
 				// the record's default.

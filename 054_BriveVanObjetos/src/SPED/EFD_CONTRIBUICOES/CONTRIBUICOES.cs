@@ -158,9 +158,9 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
 
             OnMudanca_StatusEvent("Gerando Bloco 0120 - Identificação de EFD-Contribuições Sem Dados a Escriturar", 0, 0);
 
-            // The reference month and the complementary text are fixed values. Nothing here
-            // depends on dData_Inicio.
-            objSped.Registro_0000.Registro_0001.Registro_0120.MES_REFER = "092020";
+            // The reference month is taken from dData_Inicio. The complementary text is a fixed
+            // value.
+            objSped.Registro_0000.Registro_0001.Registro_0120.MES_REFER = dData_Inicio.ToString("MMyyyy");
             objSped.Registro_0000.Registro_0001.Registro_0120.INF_COMP = "MANUAL";
 
             #endregion
@@ -380,8 +380,8 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
                 // Any movement type that is not an exit is recorded as a service acquisition.
                 if(oNotaFiscal.Tipo_Movimento.Tipo == clsTipo_Movimento.eTipo.Saida) oRegistro_A100.IND_OPER = EVRANO.SPED.Util.eIND_OPER.Saída_PrestaçãoDeServiço;
                 else oRegistro_A100.IND_OPER = EVRANO.SPED.Util.eIND_OPER.Entrada_AquisiçãoDeServiço;
-                // Own-issue notes are marked as issued by third parties in this A100 block.
-                oRegistro_A100.IND_EMIT = EVRANO.SPED.Util.eIND_EMIT.TerceirosEmissao;
+                // Own-issue notes are marked as the company's own issue in this A100 block.
+                oRegistro_A100.IND_EMIT = EVRANO.SPED.Util.eIND_EMIT.Emissão_Própria;
                 oRegistro_A100.COD_PART = sCOD_PART;
                 // Only printed and cancelled notes set COD_SIT. Any other situation leaves
                 // whatever value Registro_A100 starts with.
@@ -1480,9 +1480,9 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
                 oRegistro_C100.DT_E_S = Convert.ToDateTime(oRow["fiin_in___date"]);
                 oRegistro_C100.VL_DOC = Convert.ToDouble(oRow["fiin_valu"]);
                 // Outros is mapped to the ledger's own Outros value. Any other indicator is
-                // assigned directly.
+                // cast across by its numeric value.
                 if(oNotaFiscal.Pegar_Indicador_Forma_Pagamento() == clsNota_Fiscal_Terceiros.eNFe_IndPag.Outros) oRegistro_C100.IND_PGTO = EVRANO.SPED.Util.eIND_PGTO.Outros;
-                else oRegistro_C100.IND_PGTO = oNotaFiscal.Pegar_Indicador_Forma_Pagamento();
+                else oRegistro_C100.IND_PGTO = (EVRANO.SPED.Util.eIND_PGTO)oNotaFiscal.Pegar_Indicador_Forma_Pagamento();
                 oRegistro_C100.VL_DESC = Convert.ToDouble(oRow["fiin_disc_valu"]);
                 oRegistro_C100.VL_ABAT_NT = 0;
                 oRegistro_C100.IND_FRT = EVRANO.SPED.Util.eIND_FRT.DeTerceiros;
@@ -2091,7 +2091,7 @@ namespace BriveVan.Objetos.SPED.EFD_CONTRIBUICOES
                 oRegistro_A100.DT_EXE_SERV = Convert.ToDateTime(oRow["fiin_in___date"]);
                 oRegistro_A100.VL_DOC = Convert.ToDouble(oRow["fiin_valu"]);
                 if (oNotaFiscal.Pegar_Indicador_Forma_Pagamento() == clsNota_Fiscal_Terceiros.eNFe_IndPag.Outros) oRegistro_A100.IND_PGTO = EVRANO.SPED.Util.eIND_PGTO.Outros;
-                else oRegistro_A100.IND_PGTO = oNotaFiscal.Pegar_Indicador_Forma_Pagamento();
+                else oRegistro_A100.IND_PGTO = (EVRANO.SPED.Util.eIND_PGTO)oNotaFiscal.Pegar_Indicador_Forma_Pagamento();
                 oRegistro_A100.VL_DESC = Convert.ToDouble(oRow["fiin_disc_valu"]);
                 // The PIS and COFINS bases are the full document value. The PIS and COFINS values
                 // are the item credit sums.
