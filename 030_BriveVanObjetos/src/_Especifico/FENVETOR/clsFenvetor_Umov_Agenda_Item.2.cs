@@ -275,7 +275,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
                 }
                 else
                 {
-                    SP.Adicionar_Parametro("@augi_fiot_fkey", SqlDbType.VarChar, myNota_Fiscal_Propria_Item.ID, false);
+                    SP.Adicionar_Parametro("@augi_fiot_fkey", SqlDbType.VarChar, myNota_Fiscal_Propria_Item.Pkey, false);
                     // Reading Produto here may load the invoice item's product from the database.
                     SP.Adicionar_Parametro("@augi_prod_fkey", SqlDbType.VarChar, myNota_Fiscal_Propria_Item.Produto.Pkey, false);
                 }
@@ -391,7 +391,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
                 }
                 else
                 {
-                    SP.Adicionar_Parametro("@augi_fiot_fkey", SqlDbType.VarChar, myNota_Fiscal_Propria_Item.ID, false);
+                    SP.Adicionar_Parametro("@augi_fiot_fkey", SqlDbType.VarChar, myNota_Fiscal_Propria_Item.Pkey, false);
                     SP.Adicionar_Parametro("@augi_prod_fkey", SqlDbType.VarChar, myNota_Fiscal_Propria_Item.Produto.Pkey, false);
                 }
             }

@@ -332,7 +332,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
                 {
                     // The invoice item is referenced by its ID, not its Pkey. Its Produto must
                     // resolve to an object here, since its Pkey is read directly.
-                    objSP.Adicionar_Parametro("@augi_fiot_fkey", System.Data.SqlDbType.VarChar, this.myNota_Fiscal_Propria_Item.ID, false);
+                    objSP.Adicionar_Parametro("@augi_fiot_fkey", System.Data.SqlDbType.VarChar, this.myNota_Fiscal_Propria_Item.Pkey, false);
                     objSP.Adicionar_Parametro("@augi_prod_fkey", System.Data.SqlDbType.VarChar, this.myNota_Fiscal_Propria_Item.Produto.Pkey, false);
                 }
 
@@ -457,7 +457,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
                 }
                 else
                 {
-                    objSP.Adicionar_Parametro("@augi_fiot_fkey", System.Data.SqlDbType.VarChar, this.myNota_Fiscal_Propria_Item.ID, false);
+                    objSP.Adicionar_Parametro("@augi_fiot_fkey", System.Data.SqlDbType.VarChar, this.myNota_Fiscal_Propria_Item.Pkey, false);
                     objSP.Adicionar_Parametro("@augi_prod_fkey", System.Data.SqlDbType.VarChar, this.myNota_Fiscal_Propria_Item.Produto.Pkey, false);
                 }
 

@@ -244,7 +244,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
                     objSP.Adicionar_Parametro("@augi_prod_fkey", SqlDbType.VarChar, myProduto.ID);
                 }
                 else{
-                    objSP.Adicionar_Parametro("@augi_fiot_fkey", SqlDbType.VarChar, myNota_Fiscal_Propria_Item.ID);
+                    objSP.Adicionar_Parametro("@augi_fiot_fkey", SqlDbType.VarChar, myNota_Fiscal_Propria_Item.Pkey);
                     objSP.Adicionar_Parametro("@augi_prod_fkey", SqlDbType.VarChar, myNota_Fiscal_Propria_Item.Produto.ID);
                 }
             }
@@ -346,7 +346,7 @@ namespace BriveVan.Objetos._Especifico.FENVETOR
                 }
                 else
                 {
-                    objSP.Adicionar_Parametro("@augi_fiot_fkey", SqlDbType.VarChar, myNota_Fiscal_Propria_Item.ID);
+                    objSP.Adicionar_Parametro("@augi_fiot_fkey", SqlDbType.VarChar, myNota_Fiscal_Propria_Item.Pkey);
                     objSP.Adicionar_Parametro("@augi_prod_fkey", SqlDbType.VarChar, myNota_Fiscal_Propria_Item.Produto.ID);
                 }
             }
