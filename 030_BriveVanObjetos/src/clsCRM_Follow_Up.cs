@@ -61,7 +61,7 @@ namespace BriveVan.Objetos
       {
          get
          {
-            if(myEmail == null && myCrmf_email_id != string.Empty)
+            if(myEmail == null && !string.IsNullOrEmpty(myCrmf_email_id))
             {
                if(myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                {

@@ -87,7 +87,7 @@ public class clsCRM_Follow_Up : ClasseBase
     {
         get
         {
-            if (this.myEmail == null && this.myCrmf_email_id != string.Empty)
+            if (this.myEmail == null && !string.IsNullOrEmpty(this.myCrmf_email_id))
             {
                 if (this.myConexao.Estado_Conexao == ConnectionState.Open)
                 {
