@@ -380,6 +380,7 @@ namespace BriveVan.Objetos
 			clsSP.Adicionar_Parametro("@ceat_cerq_id", SqlDbType.Int, ID, false);
 			myConexao.Carregar_Stored_Procedure(clsSP, ConexaoSqlClient.eTipo_Retorno_SP.Tabelas);
 
+			myAtributos.Clear();
 			foreach (DataRow rows in clsSP.Retorno_DataSet.Tables[0].Rows)
 			{
 				clsCertificado_Qualidade_Atributo objAtributo = new clsCertificado_Qualidade_Atributo(null);

@@ -462,6 +462,7 @@ namespace BriveVan.Objetos
             spBD.Adicionar_Parametro("@ceat_cerq_id", SqlDbType.Int, ID, false);
             myConexao.Carregar_Stored_Procedure(spBD, ConexaoSqlClient.eTipo_Retorno_SP.DataSet);
 
+            myAtributos.Clear();
             foreach (DataRow Row in spBD.Retorno_DataSet.Tables[0].Rows)
             {
                 // Created with no session and filled only from the row's columns.
