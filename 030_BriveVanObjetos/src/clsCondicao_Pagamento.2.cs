@@ -137,13 +137,13 @@ namespace BriveVan.Objetos
             get
             {
                 // A count of zero triggers a reload from the database. A term that genuinely has
-                // no installments queries again on every read. Reading this before an ID exists
-                // throws, so a new object should be given a list through the setter.
-                if (myParcelas_Saldo.Count == 0)
+                // no installments queries again on every read. While no ID exists no load is
+                // attempted.
+                if (myParcelas_Saldo.Count == 0 && !string.IsNullOrWhiteSpace(ID))
                 {
                     _Carregar_Parcelas_Saldo();
-                    myParcelas_Saldo_Definidas = true;
                 }
+                myParcelas_Saldo_Definidas = true;
                 return myParcelas_Saldo;
             }
             set { myParcelas_Saldo = value; myParcelas_Saldo_Definidas = true; }
@@ -157,7 +157,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (myParcelas_Adiantamento.Count == 0)
+                if (myParcelas_Adiantamento.Count == 0 && !string.IsNullOrWhiteSpace(ID))
                     _Carregar_Parcelas_Adiantamento();
                 return myParcelas_Adiantamento;
             }
@@ -172,7 +172,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (myParcelas_Fixa.Count == 0)
+                if (myParcelas_Fixa.Count == 0 && !string.IsNullOrWhiteSpace(ID))
                     _Carregar_Parcelas_Fixa();
                 return myParcelas_Fixa;
             }

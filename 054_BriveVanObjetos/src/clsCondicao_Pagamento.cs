@@ -132,7 +132,7 @@ namespace BriveVan.Objetos
         public string Serie { get; set; } = string.Empty;
         /// <summary>
         /// An empty list triggers a load from the database on each read, so a term with no balance
-        /// installments queries again every time, and the load throws while ID is empty.
+        /// installments queries again every time; while ID is empty no load is attempted.
         /// </summary>
         public List<clsCondicao_Pagamento_Parcela> Parcelas_Saldo
         {
@@ -140,11 +140,11 @@ namespace BriveVan.Objetos
             {
                 // The loader appends to the existing list, so it relies on the count being zero
                 // here to avoid duplicates.
-                if (myParcelas_Saldo.Count == 0)
+                if (myParcelas_Saldo.Count == 0 && !string.IsNullOrWhiteSpace(ID))
                 {
                     _Carregar_Parcelas_Saldo();
-                    myParcelas_Saldo_Definidas = true;
                 }
+                myParcelas_Saldo_Definidas = true;
                 return myParcelas_Saldo;
             }
             set
@@ -155,17 +155,17 @@ namespace BriveVan.Objetos
         }
         private List<clsCondicao_Pagamento_Parcela> myParcelas_Saldo = new List<clsCondicao_Pagamento_Parcela>();
         /// <summary>
-        /// Same lazy rule as Parcelas_Saldo: empty means load, which needs ID set.
+        /// Same lazy rule as Parcelas_Saldo: empty means load, skipped while ID is empty.
         /// </summary>
         public List<clsCondicao_Pagamento_Parcela_Adiantamento> Parcelas_Adiantamento
         {
             get
             {
-                if (myParcelas_Adiantamento.Count == 0)
+                if (myParcelas_Adiantamento.Count == 0 && !string.IsNullOrWhiteSpace(ID))
                 {
                     _Carregar_Parcelas_Adiantamento();
-                    myParcelas_Adiantamento_Definidas = true;
                 }
+                myParcelas_Adiantamento_Definidas = true;
                 return myParcelas_Adiantamento;
             }
             set
@@ -176,17 +176,17 @@ namespace BriveVan.Objetos
         }
         private List<clsCondicao_Pagamento_Parcela_Adiantamento> myParcelas_Adiantamento = new List<clsCondicao_Pagamento_Parcela_Adiantamento>();
         /// <summary>
-        /// Same lazy rule as Parcelas_Saldo: empty means load, which needs ID set.
+        /// Same lazy rule as Parcelas_Saldo: empty means load, skipped while ID is empty.
         /// </summary>
         public List<clsCondicao_Pagamento_Parcela_Fixa> Parcelas_Fixa
         {
             get
             {
-                if (myParcelas_Fixa.Count == 0)
+                if (myParcelas_Fixa.Count == 0 && !string.IsNullOrWhiteSpace(ID))
                 {
                     _Carregar_Parcelas_Fixa();
-                    myParcelas_Fixa_Definidas = true;
                 }
+                myParcelas_Fixa_Definidas = true;
                 return myParcelas_Fixa;
             }
             set
