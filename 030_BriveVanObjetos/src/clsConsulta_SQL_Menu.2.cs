@@ -476,12 +476,14 @@ namespace BriveVan.Objetos
                 smSQL.Adicionar_Parametro("@sqlqm_cuse_fkey", SqlDbType.Char, DBNull.Value);
             }
 
+            bool bTransacao_Aberta = false;
             try
             {
                 // The menu row and all description rows are written in one transaction, so no
-                // description points to a menu that was not saved. The catch only translates the
-                // error and does not roll back here.
+                // description points to a menu that was not saved. The catch rolls it back before
+                // translating the error.
                 myConexao.Transacao_Begin();
+                bTransacao_Aberta = true;
                 myConexao.Executar_Stored_Procedure(smSQL);
 
                 // Salva dados dos descritivo
@@ -505,10 +507,13 @@ namespace BriveVan.Objetos
                 }
 
                 myConexao.Transacao_Commit(false);
+                bTransacao_Aberta = false;
                 myCarregado = true;
             }
             catch (Exception Excecao)
             {
+                if (bTransacao_Aberta)
+                    myConexao.Transacao_Rollback();
                 throw Erros.Traduzir_Erro(Excecao);
             }
         }

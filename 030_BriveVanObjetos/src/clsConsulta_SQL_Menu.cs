@@ -258,11 +258,13 @@ namespace BriveVan.Objetos
 				objSP.Adicionar_Parametro("@sqlqm_cuse_fkey", System.Data.SqlDbType.Char, DBNull.Value, false);
 			}
 
+			bool bTransacao_Aberta = false;
 			try
 			{
 				// The menu insert and every description insert run in one transaction, committed
 				// only after the last description.
 				myConexao.Transacao_Begin();
+				bTransacao_Aberta = true;
 				myConexao.Executar_Stored_Procedure(objSP);
 
 				foreach(KeyValuePair<string, clsConsulta_SQL_Menu_Descricao> de in myDescricao)
@@ -287,11 +289,14 @@ namespace BriveVan.Objetos
 				}
 
 				myConexao.Transacao_Commit(false);
+				bTransacao_Aberta = false;
 
 				myCarregado = true;
 			}
 			catch (Exception e)
 			{
+				if (bTransacao_Aberta)
+					myConexao.Transacao_Rollback();
 				throw Erros.Traduzir_Erro(e);
 			}
 		}

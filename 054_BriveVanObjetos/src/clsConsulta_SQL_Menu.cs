@@ -151,10 +151,12 @@ namespace BriveVan.Objetos
             else
                 objSp.Adicionar_Parametro( "@sqlqm_cuse_fkey", SqlDbType.Char, DBNull.Value );
 
+            bool bTransacao_Aberta = false;
             try {
                 // The menu and its descriptions are inserted in one transaction. Each description
                 // is built on this connection so it joins that transaction.
                 myConexao.Transacao_Begin();
+                bTransacao_Aberta = true;
                 myConexao.Executar_Stored_Procedure( objSp );
 
                 foreach ( KeyValuePair<string, clsConsulta_SQL_Menu_Descricao> kvp in myDescricao ) {
@@ -172,9 +174,12 @@ namespace BriveVan.Objetos
                 }
 
                 myConexao.Transacao_Commit();
+                bTransacao_Aberta = false;
 
                 myCarregado = true;
             } catch ( Exception exErro ) {
+                if ( bTransacao_Aberta )
+                    myConexao.Transacao_Rollback();
                 throw CALTARIX.Exceptions.Erros.Traduzir_Erro( exErro );
             }
         }
