@@ -158,7 +158,7 @@ namespace BriveVan.Objetos
             {
                 if (myBanco == null)
                 {
-                    if (myBacc_bank_fkey != string.Empty)
+                    if (!string.IsNullOrEmpty(myBacc_bank_fkey))
                     {
                         if (myConexao.Estado_Conexao == ConnectionState.Open)
                         {

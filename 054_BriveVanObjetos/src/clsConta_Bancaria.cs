@@ -46,7 +46,7 @@ namespace BriveVan.Objetos
             {
                 // Loads lazily, once, from the stored key. If the connection is open it is shared;
                 // otherwise a new connection is used and then closed after loading.
-                if (myBanco == null && myBacc_bank_fkey != string.Empty)
+                if (myBanco == null && !string.IsNullOrEmpty(myBacc_bank_fkey))
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -146,7 +146,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                // Cliente uses a whitespace check where Banco compares against an empty string, so
+                // Cliente uses a whitespace check where Banco checks only for null or empty, so
                 // a key made only of spaces loads nothing here.
                 if (myCliente == null && !myBacc_cust_fkey.IsNullOrWhiteSpace())
                 {
@@ -531,6 +531,8 @@ namespace BriveVan.Objetos
             // inside Transferir_Para, which already began a transaction on the same connection,
             // how these nest depends on the ConexaoSqlClient wrapper.
             myConexao.Transacao_Begin();
+            try
+            {
             EVRANO.Stored_Procedure objSP = new EVRANO.Stored_Procedure("sp_clsConta_Bancaria_Recalcular_Saldo");
             objSP.Adicionar_Parametro("@bamo_bacc_fkey", SqlDbType.Char, this.Pkey);
             objSP.Adicionar_Parametro("@Data_Referencia", SqlDbType.DateTime, dData_Referencia);
@@ -567,9 +569,15 @@ namespace BriveVan.Objetos
                 }
                 myConexao.Executar_Stored_Procedure(objSP_Update);
             }
-            // Commit is reached only when every update succeeds. An exception leaves the
-            // transaction open, because nothing here rolls it back.
+            // Commit is reached only when every update succeeds. An exception rolls the
+            // transaction back and is rethrown.
             myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
         }
 
         private enum eTipo_Saldo
@@ -692,6 +700,8 @@ namespace BriveVan.Objetos
             // The debit, the credit and both recalculations all run on this account's connection,
             // so they commit or fail together at the final commit.
             myConexao.Transacao_Begin();
+            try
+            {
             clsMovimento_Bancario objMovimento_Bancario_Saida = new clsMovimento_Bancario(mySessao, myConexao);
             objMovimento_Bancario_Saida.Conta_Bancaria = this;
             objMovimento_Bancario_Saida.Data_Referencia = dData_Movimento;
@@ -728,6 +738,12 @@ namespace BriveVan.Objetos
             objConta_Destino_Transacao.Pkey = objConta_Bancaria_Destino.Pkey;
             objConta_Destino_Transacao.Recalcular_Saldo(dData_Movimento);
             myConexao.Transacao_Commit(false);
+            }
+            catch
+            {
+                myConexao.Transacao_Rollback();
+                throw;
+            }
             return true;
         }
 
