@@ -52,7 +52,7 @@ namespace BriveVan.Objetos
                 myMenu = value;
 
                 // Keeps the stored menu id in step with the menu object.
-                myDiret_awrmn_id = myMenu?.ID.ToString();
+                myDiret_awrmn_id = myMenu?.ID.ToString() ?? string.Empty;
             }
         }
 
