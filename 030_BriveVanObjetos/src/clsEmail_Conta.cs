@@ -644,7 +644,7 @@ namespace BriveVan.Objetos
             
             myConexao.Carregar_Stored_Procedure(objSP);
 
-            return Convert.ToInt16(objSP.Retorno_DataSet.Tables[0].Rows[0]["Total"]) > 0;
+            return Convert.ToInt64(objSP.Retorno_DataSet.Tables[0].Rows[0]["Total"]) > 0;
         }
 
         public clsEmail_Caixa Pegar_Caixa_Saida()

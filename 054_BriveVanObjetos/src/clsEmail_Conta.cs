@@ -359,8 +359,7 @@ namespace BriveVan.Objetos
             else
                 spQry.Adicionar_Parametro("@emcon_rpool_id", SqlDbType.UniqueIdentifier, System.DBNull.Value, false);
 
-            // @emcon_rpool_id above depends on the cached repository object, not on the stored id.
-            // A loaded account whose Repositorio_Anexos was never read is saved with NULL.
+            // @emcon_rpool_id above depends on the stored id, which the Repositorio_Anexos setter keeps in step.
             try
             {
                 // The transaction covers the account row and, on insert, the four default
@@ -485,9 +484,8 @@ namespace BriveVan.Objetos
 
             myConexao.Carregar_Stored_Procedure(spQry);
 
-            // Expects one row with a Total column. Convert.ToInt16 throws OverflowException above
-            // 32767.
-            return Convert.ToInt16(spQry.Retorno_DataSet.Tables[0].Rows[0]["Total"]) > 0;
+            // Expects one row with a Total column.
+            return Convert.ToInt64(spQry.Retorno_DataSet.Tables[0].Rows[0]["Total"]) > 0;
         }
 
         /// <summary>
