@@ -156,10 +156,9 @@ namespace BriveVan.Objetos
                     c = "3";
                 }
 
-                // The loaded origin is cached on first read and kept. If Conteudo_Importacao_Real
-                // changes later, this property still returns the origin computed from the earlier
-                // value.
-                if (myOrigem_Calculada == null)
+                // The loaded origin is cached on first read and kept while the computed code stays
+                // the same; a change of Conteudo_Importacao_Real that moves the code loads it again.
+                if (myOrigem_Calculada == null || myOrigem_Calculada.ID != c)
                 {
                     if (myConexao.Estado_Conexao == System.Data.ConnectionState.Open)
                     {

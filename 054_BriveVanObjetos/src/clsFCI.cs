@@ -241,9 +241,9 @@ namespace BriveVan.Objetos
                    sOrigem_Calculada = "3";
                 }
 
-                // The origin is loaded only on the first read and then kept in myOrigem_Calculada.
-                // Later reads return that cached object.
-                if (this.myOrigem_Calculada == null)
+                // The origin is loaded on the first read and kept in myOrigem_Calculada.
+                // Later reads return that cached object unless the calculated code has changed.
+                if (this.myOrigem_Calculada == null || this.myOrigem_Calculada.ID != sOrigem_Calculada)
                 {
                     if (this.myConexao.Estado_Conexao == ConnectionState.Open)
                     {
