@@ -251,6 +251,7 @@ namespace BriveVan.Objetos
             try {
                 Stored_Procedure objSP = new Stored_Procedure("sp_clsLista_Preco_Adicionar_Produtos_Faltantes");
                 objSP.Adicionar_Parametro("@prolp_id", SqlDbType.Int, this.ID, false);
+                this.myConexao.Executar_Stored_Procedure(objSP);
                 return null;
             }
             catch {
