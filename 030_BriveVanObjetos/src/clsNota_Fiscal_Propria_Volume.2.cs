@@ -356,6 +356,7 @@ namespace BriveVan.Objetos
             this.myInvoice = null;
             this.myEmbalagem_Despacho = null;
             myfiov_embds_id = dsQry.Tables[0].Rows[0]["fiov_embds_id"].ToString();
+            myItens = null;
         }
 
         /// <summary>

@@ -39,7 +39,7 @@ namespace BriveVan.Objetos
         {
             get
             {
-                if (myNota_Fiscal_Propria == null && (myFiov_fiou_fkey != string.Empty))
+                if (myNota_Fiscal_Propria == null && !myFiov_fiou_fkey.IsNullOrWhiteSpace())
                 {
                     if (myConexao.Estado_Conexao == ConnectionState.Open)
                     {
@@ -362,6 +362,7 @@ namespace BriveVan.Objetos
             myInvoice = null;
             myEmbalagem_Despacho = null;
             myfiov_embds_id = dsQry.Tables[0].Rows[0]["fiov_embds_id"].ToString();
+            myItens = null;
         }
 
         /// <summary>
