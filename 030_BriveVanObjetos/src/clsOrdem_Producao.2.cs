@@ -828,18 +828,18 @@ namespace BriveVan.Objetos
             // The suggested cost method is always sent as "M".
             myRotina.Adicionar_Parametro("@pror_custo_sugerido", System.Data.SqlDbType.Char, "M");
             myRotina.Adicionar_Parametro("@pror_memo", System.Data.SqlDbType.VarChar, Observacoes);
-            // Only the loaded or assigned objects are checked, not the key fields. An order whose
-            // type or status was never touched after Carregar saves null for them.
-            if (myTipo_Ordem_Producao != null)
-                myRotina.Adicionar_Parametro("@pror_poty_fkey", System.Data.SqlDbType.Char, myTipo_Ordem_Producao.ID);
+            // Type and status are read from the key fields, which the property setters keep in
+            // sync with the cached objects.
+            if (!string.IsNullOrEmpty(myPror_poty_fkey))
+                myRotina.Adicionar_Parametro("@pror_poty_fkey", System.Data.SqlDbType.Char, myPror_poty_fkey);
             else
                 myRotina.Adicionar_Parametro("@pror_poty_fkey", System.Data.SqlDbType.Char, DBNull.Value);
             myRotina.Adicionar_Parametro("@pror_inspecao", System.Data.SqlDbType.Bit, Requer_Inspecao);
             myRotina.Adicionar_Parametro("@pror_inspecao_memo", System.Data.SqlDbType.VarChar, Observacoes_Inspecao);
             myRotina.Adicionar_Parametro("@pror_lead_time_previsto", System.Data.SqlDbType.Int, Lead_Time_Previsto);
             myRotina.Adicionar_Parametro("@pror_inspecao_tipo", System.Data.SqlDbType.VarChar, Tipo_Inspecao);
-            if (myStatus_Order_Producao != null)
-                myRotina.Adicionar_Parametro("@pror_post_fkey", System.Data.SqlDbType.VarChar, myStatus_Order_Producao.ID);
+            if (!string.IsNullOrEmpty(myPror_post_fkey))
+                myRotina.Adicionar_Parametro("@pror_post_fkey", System.Data.SqlDbType.VarChar, myPror_post_fkey);
             else
                 myRotina.Adicionar_Parametro("@pror_post_fkey", System.Data.SqlDbType.VarChar, DBNull.Value);
             myRotina.Adicionar_Parametro("@pror_atende_norma", System.Data.SqlDbType.VarChar, Norma_Atendida);
@@ -901,6 +901,7 @@ namespace BriveVan.Objetos
             }
             else
             {
+                if (string.IsNullOrWhiteSpace(Pkey)) Carregar_Atributo(this, "Pkey");
                 if (bEmpenhar_Estrutura)
                 {
                     Ajustar_Empenho();

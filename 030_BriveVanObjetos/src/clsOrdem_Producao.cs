@@ -823,11 +823,11 @@ namespace BriveVan.Objetos
 					Observacoes,
 					false);
 
-				if (myTipo_Ordem_Producao != null)
+				if (!string.IsNullOrEmpty(myPror_poty_fkey))
 				{
 					objSP.Adicionar_Parametro("@pror_poty_fkey",
 						System.Data.SqlDbType.Char,
-						myTipo_Ordem_Producao.ID,
+						myPror_poty_fkey,
 						false);
 				}
 				else
@@ -858,11 +858,11 @@ namespace BriveVan.Objetos
 					Tipo_Inspecao,
 					false);
 
-				if (myStatus_Order_Producao != null)
+				if (!string.IsNullOrEmpty(myPror_post_fkey))
 				{
 					objSP.Adicionar_Parametro("@pror_post_fkey",
 						System.Data.SqlDbType.VarChar,
-						myStatus_Order_Producao.ID,
+						myPror_post_fkey,
 						false);
 				}
 				else
@@ -966,6 +966,7 @@ namespace BriveVan.Objetos
 			{
 				//No caso de Cancelamento dos Itens
 				//ja inclui o ajuste do saldo pendente que esse procedimento demanda
+				if (string.IsNullOrWhiteSpace(Pkey)) Carregar_Atributo(this, "Pkey");
 				if (bEmpenhar_Estrutura)
 				{
 					Ajustar_Empenho();

@@ -532,10 +532,10 @@ namespace BriveVan.Objetos
             
             objFuncao.Adicionar_Parametro("@pror_memo", SqlDbType.VarChar, Observacoes);
 
-            // Type and status are read from the cached objects, not from the stored keys. An order
-            // loaded but never accessed through these properties therefore sends NULL for both.
-            if (myTipo_Ordem_Producao != null)
-                objFuncao.Adicionar_Parametro("@pror_poty_fkey", SqlDbType.Char, myTipo_Ordem_Producao.ID);
+            // Type and status are read from the stored keys, which the property setters keep in
+            // sync with the cached objects.
+            if (!String.IsNullOrEmpty(myPror_poty_fkey))
+                objFuncao.Adicionar_Parametro("@pror_poty_fkey", SqlDbType.Char, myPror_poty_fkey);
             else
                 objFuncao.Adicionar_Parametro("@pror_poty_fkey", SqlDbType.Char, DBNull.Value);
 
@@ -546,8 +546,8 @@ namespace BriveVan.Objetos
 
                 objFuncao.Adicionar_Parametro("@pror_inspecao_tipo", SqlDbType.VarChar, Tipo_Inspecao);
 
-            if (myStatus_Order_Producao != null)
-                objFuncao.Adicionar_Parametro("@pror_post_fkey", SqlDbType.VarChar, myStatus_Order_Producao.ID);
+            if (!String.IsNullOrEmpty(myPror_post_fkey))
+                objFuncao.Adicionar_Parametro("@pror_post_fkey", SqlDbType.VarChar, myPror_post_fkey);
             else
                 objFuncao.Adicionar_Parametro("@pror_post_fkey", SqlDbType.VarChar, DBNull.Value);
             
@@ -604,6 +604,7 @@ namespace BriveVan.Objetos
             else
             {
                 
+                if (String.IsNullOrWhiteSpace(Pkey)) Carregar_Atributo(this, new string[] { "Pkey" });
                 if (bEmpenhar_Estrutura)
                 {
                     Ajustar_Empenho();
@@ -1327,12 +1328,11 @@ namespace BriveVan.Objetos
 
                 if (objFuncao.Retorno_DataSet.Tables[0].Rows.Count > 0)
                 {
-                    // A non-blank stored classification yields sequence 1 and order 1. A blank one
-                    // reaches the parsing branch, where converting its empty last part to an int
-                    // throws.
-                    if (string.IsNullOrWhiteSpace(objFuncao.Retorno_DataSet.Tables[0].Rows[0]["pror_classificacao"].ToString()))
+                    // A non-blank stored classification continues its sequence and order. A blank
+                    // one yields sequence 1 and order 1.
+                    if (!string.IsNullOrWhiteSpace(objFuncao.Retorno_DataSet.Tables[0].Rows[0]["pror_classificacao"].ToString()))
                     {
-                        iSequencia = System.Convert.ToInt32(_Pegar_Parte_Final_Classificacao(objFuncao.Retorno_DataSet.Tables[0].Rows[0]["pror_classificacao"].ToString()));
+                        iSequencia = System.Convert.ToInt32(_Pegar_Parte_Final_Classificacao(objFuncao.Retorno_DataSet.Tables[0].Rows[0]["pror_classificacao"].ToString())) + 1;
                         iOrdem = System.Convert.ToInt32(objFuncao.Retorno_DataSet.Tables[0].Rows[0]["pror_classificacao_ordem"].ToString()) + 1;
                     }
                     else
