@@ -123,9 +123,8 @@ namespace BriveVan.Objetos
             set
             {
                 myOrdem_Producao_Programacao = value;
-                // Unlike the other setters this dereferences the value, so assigning null throws
-                // NullReferenceException.
-                myPrhy_prom_fkey = myOrdem_Producao_Programacao.Pkey;
+                // As in the other setters, assigning null clears the key to empty.
+                myPrhy_prom_fkey = myOrdem_Producao_Programacao?.Pkey ?? string.Empty;
             }
         }
 

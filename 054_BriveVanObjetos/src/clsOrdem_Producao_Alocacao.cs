@@ -118,9 +118,8 @@ namespace BriveVan.Objetos
             set
             {
                 myOrdem_Producao_Programacao   =  value;
-                // Same rule as the item setter: a null schedule leaves the key null rather than
-                // empty.
-                myPrhy_prom_fkey      =  myOrdem_Producao_Programacao?.Pkey;
+                // Same rule as the item setter: a null schedule clears the key to empty.
+                myPrhy_prom_fkey      =  myOrdem_Producao_Programacao?.Pkey ?? string.Empty;
                
             }
         }
