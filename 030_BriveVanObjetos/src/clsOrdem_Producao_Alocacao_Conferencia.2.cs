@@ -44,8 +44,8 @@ namespace BriveVan.Objetos
             set
             {
                 myOrdem_Producao_Alocacao = value;
-                // Assigning null sets the key to null, so the getter will not reload afterwards.
-                myPomhp_prhy_id = myOrdem_Producao_Alocacao?.ID;
+                // Assigning null clears the key to empty, so the getter will not reload afterwards.
+                myPomhp_prhy_id = myOrdem_Producao_Alocacao?.ID ?? string.Empty;
             }
         }
 
@@ -154,8 +154,8 @@ namespace BriveVan.Objetos
         }
 
         /// <summary>
-        /// Reads only the entry's own columns; the allocation link is not restored, so
-        /// Ordem_Producao_Alocacao returns null after Carregar unless it is assigned.
+        /// Reads the entry's columns and its allocation key; the cached allocation is cleared, so
+        /// Ordem_Producao_Alocacao loads the linked allocation on demand.
         /// </summary>
         private void _Carregar_Campos(DataSet dsQry)
         {
@@ -164,6 +164,8 @@ namespace BriveVan.Objetos
             Data = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pomhp_data"]);
             Quantidade = Convert.ToDecimal(dsQry.Tables[0].Rows[0]["pomhp_qtde"]);
             Localizacao = dsQry.Tables[0].Rows[0]["pomhp_localizacao"].ToString();
+            myPomhp_prhy_id = dsQry.Tables[0].Rows[0]["pomhp_prhy_id"].ToString();
+            myOrdem_Producao_Alocacao = null;
         }
     }
 }

@@ -49,10 +49,9 @@ namespace BriveVan.Objetos
             set
             {
                 myOrdem_Producao_Alocacao = value;
-                // Unlike the other setters here, null is accepted, but it leaves the key null
-                // rather than empty, so the lazy getter's empty check passes and it will try to
-                // load an allocation with a null ID.
-                myPomhp_prhy_id = myOrdem_Producao_Alocacao?.ID; 
+                // Unlike the other setters here, null is accepted; it leaves the key empty, so
+                // the lazy getter does not try to load an allocation.
+                myPomhp_prhy_id = myOrdem_Producao_Alocacao?.ID ?? string.Empty; 
             }
         }
         private String myPomhp_prhy_id = string.Empty;
@@ -116,14 +115,16 @@ namespace BriveVan.Objetos
         /// <param name="dsQry"></param>
         private void _Carregar_Campos(DataSet dsQry)
         {
-            // The allocation key is not read back from the row, so after loading,
-            // Ordem_Producao_Alocacao keeps whatever link was set before.
+            // The allocation key is read back from the row and the cached allocation is cleared,
+            // so Ordem_Producao_Alocacao loads the linked allocation on demand.
             myCarregado = true;
 
             ID = dsQry.Tables[0].Rows[0]["pomhp_id"].ToString();
             Data = Convert.ToDateTime(dsQry.Tables[0].Rows[0]["pomhp_data"]);
             Quantidade = Convert.ToDouble(dsQry.Tables[0].Rows[0]["pomhp_qtde"]);
             Localizacao = dsQry.Tables[0].Rows[0]["pomhp_localizacao"].ToString();
+            myPomhp_prhy_id = dsQry.Tables[0].Rows[0]["pomhp_prhy_id"].ToString();
+            myOrdem_Producao_Alocacao = null;
         }
     }
 }
