@@ -61,5 +61,16 @@ namespace BriveVan.Objetos.Tests
             Assert.Equal("|0110|2|1|1|2|", objSped.Registro_0000.Registro_0001.Registro_0110.ToString());
             Assert.Equal("1", objSped.Registro_0000.Registro_0001.Registros_0140[0].COD_EST);
         }
+
+        /// <summary>
+        /// Record 0120 names the month of the period asked for (January 2025), as mmyyyy.
+        /// </summary>
+        [Fact]
+        public void Registro_0120_traz_o_mes_do_periodo()
+        {
+            var objSped = Montar_Ate_A_Primeira_Leitura();
+
+            Assert.Equal("|0120|012025|MANUAL|", objSped.Registro_0000.Registro_0001.Registro_0120.ToString());
+        }
     }
 }
