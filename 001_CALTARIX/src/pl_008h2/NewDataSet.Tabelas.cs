@@ -1,5 +1,5 @@
 // The typed tables and rows of the NF-e 3.10 (PL_008h2) DataSet, written from their callers in BriveVan.Objetos
-// (clsNFe.3.cs fills them, clsNFe.4.cs writes the XML from them): only the tables, columns, parent rows and child
+// (clsNFe.Gerar_Dataset_pl_008h2.cs fills them, clsNFe.Gerar_XML_pl_008h2.cs writes the XML from them): only the tables, columns, parent rows and child
 // lists those callers use. Data columns are text, as in the layout.
 namespace pl_008h2 {
     using System.Data;
