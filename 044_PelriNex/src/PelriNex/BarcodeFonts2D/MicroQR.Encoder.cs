@@ -12,7 +12,7 @@ namespace PelriNex.BarcodeFonts2D
     public partial class MicroQR
     {
         /// <summary>
-        /// One row of the symbol size table (MicroQR.2.cs): width ie, height ig, total codewords ih,
+        /// One row of the symbol size table (MicroQR.InitializeDefaults.cs): width ie, height ig, total codewords ih,
         /// error-correction codewords ii, group flag ij ('T' = 84 when a second block group
         /// exists), and per group the block count ik, block codewords il and block data codewords im.
         /// </summary>
