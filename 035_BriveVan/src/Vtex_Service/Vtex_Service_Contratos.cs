@@ -1,4 +1,4 @@
-// Written from its callers: the data classes of the catalogue web service's contract (IService.2.cs, ServiceClient.cs) that
+// Written from its callers: the data classes of the catalogue web service's contract (IService.Contrato_Servico.cs, ServiceClient.cs) that
 // no part holds, beside the three that IService.cs holds (IntegrationDTO, IntegrationWarehouseDTO, OrderDTO).
 // Each holds only the members its callers use: the FENVETOR VTEX/SOAP classes (vtexProduto, vtexSku, vtexImagem, vtexEstoque)
 // and ServiceClient's out-parameter operations. Their data-contract namespace is the one IService.cs's classes carry; the

@@ -1,5 +1,5 @@
 // Written from its callers: the main window's "GESTAOPV" menu record opens _Especifico.Dorvevia.Gestao_PV.frmManutencao_Liberacoes
-// (mdiPrincipal.3.cs), and this folder's order-portfolio panel, uscDorvevia_Liberacoes_Carteira_Pedidos, takes the form
+// (mdiPrincipal.Uso_Interno.cs), and this folder's order-portfolio panel, uscDorvevia_Liberacoes_Carteira_Pedidos, takes the form
 // that hosts it. As Faturamento's and Norratra's release screens of the same name host their portfolio panels, it gives the
 // panel its ribbon page (Criar_Ribbon), sets the buttons (Gerenciar_Ribbon) and starts it (Carregar).
 using System.Windows.Forms;

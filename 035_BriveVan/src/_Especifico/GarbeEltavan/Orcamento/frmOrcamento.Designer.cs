@@ -1,4 +1,4 @@
-// Written from its callers: no part holds the designer half of this form (frmOrcamento.4.cs declares its
+// Written from its callers: no part holds the designer half of this form (frmOrcamento.Controles_Construtor.cs declares its
 // controls and calls InitializeComponent; frmOrcamento.cs and .3.cs use them). It creates every declared
 // control and puts the header fields on the layout, the product and service grids with their ribbons on
 // their tabs, and the cost, target and simulation fields on the budget tab. The handlers are attached by
