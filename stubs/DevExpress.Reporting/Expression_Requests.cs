@@ -1,5 +1,5 @@
 // Stand-in members (outside suite, not to be had here) that DevExpress.AIIntegration.Wpf.Reporting and
-// 009_DevExpressAIIntegrationWpf call: what an expression may name (columns, parameters, functions), the data
+// DevExpress.AIIntegration.Wpf call: what an expression may name (columns, parameters, functions), the data
 // access localizer's captions, and the prompt-to-expression request with retries, which goes for real to the
 // registered IChatClient through the reporting requests' PromptToExpressionRequest.
 using System;
