@@ -1,4 +1,4 @@
-// Stand-in members (outside suite, not to be had here) that DevExpress.AIIntegration.Desktop, 024_DevExpressAIIntegrationDocs,
+// Stand-in members (outside suite, not to be had here) that DevExpress.AIIntegration.Desktop, DevExpress.AIIntegration.Docs,
 // 026_DevExpressAIIntegrationReporting and the report parts (010, 016, 018, 037, 041) call.
 using System;
 using System.Collections.Generic;
