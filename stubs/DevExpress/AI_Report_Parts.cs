@@ -1,5 +1,5 @@
 // Stand-in members (outside suite, not to be had here) that DevExpress.AIIntegration.Desktop, DevExpress.AIIntegration.Docs,
-// 026_DevExpressAIIntegrationReporting and the report parts (010, 016, 018, 037, 041) call.
+// DevExpress.AIIntegration.Reporting.Common and the report parts (010, 016, 018, 037, 041) call.
 using System;
 using System.Collections.Generic;
 using System.IO;
